@@ -1,0 +1,8 @@
+namespace DravoTec.WinForms.Internal.Highlight
+{
+	public enum HighlightEvent
+	{
+		Url,
+		UrlStatus
+	}
+}

@@ -1,0 +1,13 @@
+using DravoTec.WinForms.Adornments;
+using DravoTec.WinForms.Drawing;
+
+namespace DravoTec.WinForms.Internal.Highlight
+{
+	/// <summary>
+	/// An object that reports whether it matches the current highlight for a given context.
+	/// </summary>
+	public interface IHighlightObject
+	{
+		bool IsHighlight(Chart chart, object contextData, HighlightEventArgs args);
+	}
+}

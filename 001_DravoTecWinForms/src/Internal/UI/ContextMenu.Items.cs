@@ -1,0 +1,512 @@
+// DravoTec.WinForms.Internal.UI
+using DravoTec.WinForms.Properties;
+using SysaVo.WinForms.Data;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+
+namespace DravoTec.WinForms.Internal.UI
+{
+	internal abstract partial class DataFieldMenuItem : SysaVo.WinForms.Internal.IContextMenuItem
+	{
+		private ChartHolder chartHolder;
+		private bool closeOnClick;
+		private DataField dataField;
+		private int id;
+		private Point location;
+		private bool selected;
+		private bool visible;
+		private int imageIndex;
+		private SysaVo.WinForms.Internal.ContextMenu menu;
+		private bool forceList;
+		private int width;
+		private int height;
+		private SysaVo.WinForms.Internal.DrawItemCmdState state;
+
+		/// <summary>
+		/// Order matters: the field must be set before its type code picks the image, and measuring
+		/// comes last so it sees the text, image and paint handler set up here.
+		/// </summary>
+		protected DataFieldMenuItem(DataField field, int buttonId, ChartHolder holder)
+		{
+			this.SetChartHolder(holder);
+			this.SetDataField(field);
+			this.SetId(buttonId);
+			this.SetImageIndex(DataFieldChartExtensions.GetDataFieldTypeCode(this.GetDataField()));
+			this.SetCloseOnClick(true);
+			((SysaVo.WinForms.Internal.IContextMenuItem)this).Visible = true;
+			this.InitializeSize();
+		}
+
+		[System.Runtime.CompilerServices.SpecialName]
+		internal ChartHolder GetChartHolder()
+		{
+			return chartHolder;
+		}
+
+
+		[System.Runtime.CompilerServices.SpecialName]
+		private void SetChartHolder(ChartHolder A_0)
+		{
+			chartHolder = A_0;
+		}
+
+
+		[System.Runtime.CompilerServices.SpecialName]
+		public Chart GetChart()
+		{
+			return GetChartHolder().GetChart();
+		}
+
+
+		bool SysaVo.WinForms.Internal.IContextMenuItem.CloseOnClick
+		{
+			get
+			{
+				return closeOnClick;
+			}
+		}
+
+		[System.Runtime.CompilerServices.SpecialName]
+		public void SetCloseOnClick(bool A_0)
+		{
+			closeOnClick = A_0;
+		}
+
+
+		[System.Runtime.CompilerServices.SpecialName]
+		public DataField GetDataField()
+		{
+			return dataField;
+		}
+
+
+		[System.Runtime.CompilerServices.SpecialName]
+		private void SetDataField(DataField A_0)
+		{
+			dataField = A_0;
+		}
+
+
+		int SysaVo.WinForms.Internal.IContextMenuItem.ID
+		{
+			get
+			{
+				return id;
+			}
+		}
+
+		[System.Runtime.CompilerServices.SpecialName]
+		private void SetId(int A_0)
+		{
+			id = A_0;
+		}
+
+
+		Point SysaVo.WinForms.Internal.IContextMenuItem.Location
+		{
+			get
+			{
+				return location;
+			}
+			set
+			{
+				location = value;
+			}
+		}
+
+
+		bool SysaVo.WinForms.Internal.IContextMenuItem.Selected
+		{
+			get
+			{
+				return selected;
+			}
+			set
+			{
+				selected = value;
+			}
+		}
+
+
+		bool SysaVo.WinForms.Internal.IContextMenuItem.Visible
+		{
+			get
+			{
+				return visible;
+			}
+			set
+			{
+				visible = value;
+			}
+		}
+
+
+		/// <summary>
+		/// A null field gives a null caption rather than throwing.
+		/// </summary>
+		string SysaVo.WinForms.Internal.IContextMenuItem.Text
+		{
+			get
+			{
+				if (GetDataField() != null)
+				{
+					return GetDataField().DisplayName;
+				}
+				return null;
+			}
+		}
+
+		string SysaVo.WinForms.Internal.IContextMenuItem.AlternateText
+		{
+			get
+			{
+				return null;
+			}
+		}
+
+		int SysaVo.WinForms.Internal.IContextMenuItem.ImageIndex
+		{
+			get
+			{
+				return imageIndex;
+			}
+		}
+
+		[System.Runtime.CompilerServices.SpecialName]
+		private void SetImageIndex(int A_0)
+		{
+			imageIndex = A_0;
+		}
+
+
+		SysaVo.WinForms.Internal.ContextMenu SysaVo.WinForms.Internal.IContextMenuItem.Menu
+		{
+			get
+			{
+				return menu;
+			}
+			set
+			{
+				menu = value;
+			}
+		}
+
+		/// <summary>
+		/// Items after a separator always show the right-hand image, which comes from the red X
+		/// strip in RightImageStrip at 16x16.
+		/// </summary>
+		SysaVo.WinForms.Internal.MenuItemRightImageMode SysaVo.WinForms.Internal.IContextMenuItem.RightImageMode
+		{
+			get
+			{
+				if (((SysaVo.WinForms.Internal.IContextMenuItem)this).AfterSeparator)
+				{
+					return SysaVo.WinForms.Internal.MenuItemRightImageMode.ShowAlways;
+				}
+				return SysaVo.WinForms.Internal.MenuItemRightImageMode.Default;
+			}
+		}
+
+		System.Drawing.Size SysaVo.WinForms.Internal.IContextMenuItem.RightImageSize
+		{
+			get
+			{
+				return new System.Drawing.Size(16, 16);
+			}
+		}
+
+		bool SysaVo.WinForms.Internal.IContextMenuItem.Checked
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		bool SysaVo.WinForms.Internal.IContextMenuItem.ForceList
+		{
+			get
+			{
+				return forceList;
+			}
+			set
+			{
+				forceList = value;
+			}
+		}
+
+		/// <summary>
+		/// Returns every field in the collection whose parent chain contains A_0, so the result
+		/// holds A_0's descendants. A_0 itself is left out.
+		/// </summary>
+		public static List<DataField> GetUnrelatedFields(DataField A_0, DataFieldCollection A_1)
+		{
+			List<DataField> result = new List<DataField>();
+			using (IEnumerator<DataField> enumerator = A_1.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					DataField current = enumerator.Current;
+					if (current != A_0 && DataFieldMenuItem.IsAncestorField(A_0, current))
+					{
+						result.Add(current);
+					}
+				}
+			}
+			return result;
+		}
+
+
+		/// <summary>
+		/// True only when A_0 is a strict ancestor of A_1, found by walking A_1's parents and
+		/// comparing references. A field is never its own ancestor, and a field with no parent
+		/// yields false.
+		/// </summary>
+		public static bool IsAncestorField(DataField A_0, DataField A_1)
+		{
+			for (DataField dataField = A_1.ParentField; dataField != null; dataField = dataField.ParentField)
+			{
+				if (object.ReferenceEquals(A_0, dataField))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+
+		/// <summary>
+		/// Walks up from A_0's parent and stops at the first ancestor already in the collection, so
+		/// that ancestor and those above it are left out. Inserting at the front orders the list
+		/// outermost first. For example, with the chain A &gt; B &gt; C &gt; A_0 and only A in the
+		/// collection, the result is [B, C]. It is empty when the direct parent is already present
+		/// or there is no parent.
+		/// </summary>
+		public static List<DataField> GetAncestorFields(DataField A_0, DataFieldCollection A_1)
+		{
+			List<DataField> list = new List<DataField>();
+			for (DataField dataField = A_0.ParentField; dataField != null; dataField = dataField.ParentField)
+			{
+				if (A_1.Contains(dataField))
+				{
+					break;
+				}
+				list.Insert(0, dataField);
+			}
+			return list;
+		}
+
+
+		[System.Runtime.CompilerServices.SpecialName]
+		protected SysaVo.WinForms.Internal.IMenuItemPaint GetPaintHandler()
+		{
+			return GetChartHolder().GetPaint();
+		}
+
+
+		/// <summary>
+		/// Derived items can override this to change what is measured and drawn. The same flags are
+		/// used for both, so size and drawing stay consistent.
+		/// </summary>
+		[System.Runtime.CompilerServices.SpecialName]
+		protected virtual SysaVo.WinForms.Internal.CommandPaintFlags GetPaintFlags()
+		{
+			return SysaVo.WinForms.Internal.CommandPaintFlags.Text | SysaVo.WinForms.Internal.CommandPaintFlags.Image | SysaVo.WinForms.Internal.CommandPaintFlags.RightImage | SysaVo.WinForms.Internal.CommandPaintFlags.FullWidth;
+		}
+
+
+		[System.Runtime.CompilerServices.SpecialName]
+		protected virtual SysaVo.WinForms.Internal.HiliteFlags GetHiliteFlags()
+		{
+			return SysaVo.WinForms.Internal.HiliteFlags.None;
+		}
+
+
+		int SysaVo.WinForms.Internal.IContextMenuItem.Width
+		{
+			get
+			{
+				return width;
+			}
+			set
+			{
+				width = value;
+			}
+		}
+
+		int SysaVo.WinForms.Internal.IContextMenuItem.Height
+		{
+			get
+			{
+				return height;
+			}
+			set
+			{
+				height = value;
+			}
+		}
+
+		SysaVo.WinForms.Internal.DrawItemCmdState SysaVo.WinForms.Internal.IContextMenuItem.State
+		{
+			get
+			{
+				return state;
+			}
+			set
+			{
+				state = value;
+			}
+		}
+
+		System.Drawing.Image SysaVo.WinForms.Internal.IContextMenuItem.RightImageStrip
+		{
+			get
+			{
+				return Resources.redXButton;
+			}
+		}
+
+		/// <summary>
+		/// Measuring goes through the owning menu's command height, so the menu must be reachable
+		/// when this runs.
+		/// </summary>
+		private void InitializeSize()
+		{
+			MeasureItem();
+		}
+
+		protected void PlaceAt(int A_0)
+		{
+			DataFieldMenuItem.MoveMenuItem((SysaVo.WinForms.Internal.IContextMenuItem)this, A_0);
+		}
+
+
+		/// <summary>
+		/// Rebuilds the menu from scratch through the command's fill delegate, so any earlier
+		/// entries are discarded.
+		/// </summary>
+		internal void BuildSubMenu()
+		{
+			DataFieldMenuItem menuItem = null;
+			((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.MenuItems.Clear();
+			SysaVo.WinForms.Command command = (SysaVo.WinForms.Command)((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.Command;
+			command.FillMenuSubItemsDelegate(new SysaVo.WinForms.Internal.FillCommandMenuSubItemsArgs(((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.MenuItems, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.MenuContext));
+			// Selects the first rebuilt entry bound to this item's field, compared with ==, and
+			// stops there. If no entry matches, nothing is selected.
+			for (int i = 0; i < ((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.MenuItems.Count; i++)
+			{
+				menuItem = (((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.MenuItems[i] as DataFieldMenuItem);
+				if (menuItem != null && menuItem.GetDataField() == this.GetDataField())
+				{
+					((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.Select(menuItem);
+					break;
+				}
+			}
+			((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.PrepareLayout();
+		}
+
+		/// <summary>
+		/// The item is removed before it is inserted, so A_1 is an index into the list after
+		/// removal. For example, moving the first of four items to 2 leaves it third in the final
+		/// list. A_1 must be within 0..Count-1 of the shortened list.
+		/// </summary>
+		internal static void MoveMenuItem(SysaVo.WinForms.Internal.IContextMenuItem A_0, int A_1)
+		{
+			A_0.Menu.MenuItems.Remove(A_0);
+			A_0.Menu.MenuItems.Insert(A_1, A_0);
+		}
+
+
+		/// <summary>
+		/// Measures against a throwaway 1x1 bitmap because no window surface is needed. Both the
+		/// height hint and the minimum use the menu's command height.
+		/// </summary>
+		protected virtual void MeasureItem()
+		{
+			Bitmap image = new Bitmap(1, 1);
+			Graphics graphics = System.Drawing.Graphics.FromImage(image);
+			System.Windows.Forms.MeasureItemEventArgs measureItemEventArgs = new System.Windows.Forms.MeasureItemEventArgs(graphics, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.m_iCommandHeight);
+			SysaVo.WinForms.Internal.MeasureItemCmdEventArgs measureItemCmdEventArgs = new SysaVo.WinForms.Internal.MeasureItemCmdEventArgs(measureItemEventArgs.Graphics, null, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.m_iCommandHeight, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu.m_iCommandHeight);
+			GetPaintHandler().OnMeasureItem(measureItemCmdEventArgs, GetPaintFlags(), (SysaVo.WinForms.Internal.IContextMenuItem)this);
+			((SysaVo.WinForms.Internal.IContextMenuItem)this).Width = measureItemCmdEventArgs.ItemWidth;
+			((SysaVo.WinForms.Internal.IContextMenuItem)this).Height = measureItemCmdEventArgs.ItemHeight;
+		}
+
+
+		public virtual void OnPaint(PaintEventArgs e)
+		{
+			// Width is passed both as the item width and as the full drawing width, with no
+			// offset.
+			SysaVo.WinForms.Internal.DrawItemCmdEventArgs drawItemCmdEventArgs = new SysaVo.WinForms.Internal.DrawItemCmdEventArgs(e.Graphics, null, e.ClipRectangle, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Height, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, 0);
+			SysaVo.WinForms.Internal.DrawItemCmdState state = drawItemCmdEventArgs.State;
+			SysaVo.WinForms.Internal.DrawItemCmdState state2;
+			if (!((SysaVo.WinForms.Internal.IContextMenuItem)this).Selected)
+			{
+				state2 = SysaVo.WinForms.Internal.DrawItemCmdState.None;
+			}
+			else
+			{
+				state2 = SysaVo.WinForms.Internal.DrawItemCmdState.Selected;
+			}
+			// Keeps whatever state the args start with and adds Selected on top.
+			drawItemCmdEventArgs.State = state | state2;
+			Point point = ((SysaVo.WinForms.Internal.IContextMenuItem)this).Location;
+			int x = point.X;
+			point = ((SysaVo.WinForms.Internal.IContextMenuItem)this).Location;
+			// The hot-track test uses a row FontHeight tall at the item's location, not the
+			// measured item height.
+			Rectangle rectangle = new Rectangle(x, point.Y, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, FontHeight);
+			// The mouse position is converted to the menu's client coordinates, matching Location,
+			// so the item highlights only while the pointer is over it at paint time.
+			if (rectangle.Contains(((Control)((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu).PointToClient(Control.MousePosition)))
+			{
+				drawItemCmdEventArgs.State |= SysaVo.WinForms.Internal.DrawItemCmdState.HotTrack;
+			}
+			GetPaintHandler().OnDrawItem(drawItemCmdEventArgs, GetPaintFlags(), GetHiliteFlags(), (SysaVo.WinForms.Internal.IContextMenuItem)this);
+		}
+
+		/// <summary>
+		/// Shared by the data field items: holds the chart and one XP-style painter loaded with the
+		/// data field type image strip in 16x16 cells, which ImageIndex selects from.
+		/// </summary>
+		internal class ChartHolder
+		{
+			private Chart chart;
+			private SysaVo.WinForms.Internal.IMenuItemPaint paint;
+
+			public ChartHolder(Chart chart)
+			{
+				this.SetChart(chart);
+				this.SetPaint(new SysaVo.WinForms.Internal.PaintXP());
+				this.GetPaint().SetImage(Resources.DataFieldType, 16, 16);
+			}
+
+			[System.Runtime.CompilerServices.SpecialName]
+			public Chart GetChart()
+			{
+				return chart;
+			}
+
+			[System.Runtime.CompilerServices.SpecialName]
+			public void SetChart(Chart A_0)
+			{
+				chart = A_0;
+			}
+
+			[System.Runtime.CompilerServices.SpecialName]
+			public SysaVo.WinForms.Internal.IMenuItemPaint GetPaint()
+			{
+				return paint;
+			}
+
+			[System.Runtime.CompilerServices.SpecialName]
+			public void SetPaint(SysaVo.WinForms.Internal.IMenuItemPaint A_0)
+			{
+				paint = A_0;
+			}
+		}
+	}
+}

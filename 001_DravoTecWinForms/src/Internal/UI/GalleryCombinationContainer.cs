@@ -1,0 +1,16 @@
+namespace DravoTec.WinForms.Internal.UI
+{
+	/// <summary>
+	/// Gallery category for combination charts.
+	/// </summary>
+	internal class GalleryCombinationContainer : GalleryMenuContainer
+	{
+		protected override string Key
+		{
+			get
+			{
+				return "COMBINATION";
+			}
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace DravoTec.WinForms.Internal.UI
+{
+	/// <summary>
+	/// Gallery category for surface and contour charts.
+	/// </summary>
+	internal class GallerySurfaceContourContainer : GalleryMenuContainer
+	{
+		protected override string Key
+		{
+			get
+			{
+				return "SURFACECONTOUR";
+			}
+		}
+	}
+}

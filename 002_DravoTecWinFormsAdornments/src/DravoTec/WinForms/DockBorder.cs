@@ -1,0 +1,12 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// Whether a docked element sits outside or inside the border.
+    /// </summary>
+    public enum DockBorder
+    {
+        None,
+        External,
+        Internal
+    }
+}

@@ -1,0 +1,892 @@
+using Excel = Interop.Excel9;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using SynoTix;
+using MekmSession;
+using MekmTranslator;
+using MEKM3;
+
+namespace MEKMStatistic
+{
+   public class frmRuntimeUsers : TransForm
+   {
+      private IContainer components;
+      private ProgressBar progressBar1;
+      private Timer tmrStart;
+      private Button btnCancel;
+      private Dictionary<Guid, int[]> UserCounters = new Dictionary<Guid, int[]>();
+      private Dictionary<Guid, DsStat.DxNmUserSessionRow> UserNames = new Dictionary<Guid, DsStat.DxNmUserSessionRow>();
+      private bool mayclose = true;
+      private SqlConnection Connection;
+      private IntervalTypes IntervalUnit;
+      private DateTime IntervalFirst;
+      private DateTime IntervalLast;
+      private Session ModulSession;
+      private Session UserSession;
+      private int UseEventNr;
+      private string EventName;
+      private bool SplitIntervals;
+      private int IntervalCount;
+      private Guid ModulSessionID;
+      private Guid UserSessionID;
+      private DsStatTableAdapters.DxNmUserSessionTableAdapter taNmUserSession;
+      private DsStatTableAdapters.RuntimeUsersSumTableAdapter taRuntimeUsersSum;
+      private DsStatTableAdapters.RuntimeUsersSplitsTableAdapter taRuntimeUsersSplits;
+      private DsStat.DxNmUserSessionDataTable dtNmUserSession;
+      private DsStat.RuntimeUsersSumDataTable dtRuntimeUsersSum;
+      private DsStat.RuntimeUsersSplitsDataTable dtRuntimeUsersSplit;
+      private int UserCount;
+      private DateTime[] IntervalStartTimes;
+      private xlApplication xlApp;
+      private bool abort;
+      public frmRuntimeUsers()
+      {
+         this.InitializeComponent();
+         this.Translate();
+         this.Translate("SumSheetName", "Summe");
+         this.Translate("UserColumn", "Benutzer");
+         this.Translate("TypeColumn", "Typ");
+         this.Translate("PKColumn", "PK");
+         this.Translate("CompanyColumn", "Firma");
+         this.Translate("DepartmentColumn", "Abteilung");
+         this.Translate("GroupColumn", "Gruppe");
+         this.Translate("SumColumn", "Summe");
+         this.Translate("Sum", "Summe:");
+         this.Translate("IsGarageMaster", "WerkstattMaster");
+         this.Translate("IsUserMaster", "Benutzer+Master");
+         this.Translate("IsMaster", "Master");
+         this.Translate("IsUser", "Benutzer");
+         this.Translate("IsBattery", "Batterie");
+         this.Translate("FilterSheetName", "Filter");
+         this.Translate("FilterGroupColumn", "Gruppe");
+         this.Translate("FilterModuleColumn", "Modul");
+         this.Translate("FilterText", "In dieser Statistik sind nur die folgenden Module enthalten:");
+         this.Translate("PerUser", "pro Benutzer");
+      }
+
+      public frmRuntimeUsers(string Text, SqlConnection Connection, IntervalTypes IntervalUnit, DateTime IntervalFirst, DateTime IntervalLast, Session ModulSession, Session UserSession, int UseEventNr, string EventName, bool SplitIntervals)
+      {
+         this.InitializeComponent();
+         this.Translate();
+         this.Text = Text;
+         this.Connection = Connection;
+         this.IntervalUnit = IntervalUnit;
+         this.IntervalFirst = IntervalFirst;
+         this.IntervalLast = IntervalLast;
+         this.ModulSession = ModulSession;
+         this.UserSession = UserSession;
+         this.UseEventNr = UseEventNr;
+         this.EventName = EventName;
+         this.SplitIntervals = SplitIntervals;
+         if (ModulSession == null)
+            this.ModulSessionID = Guid.Empty;
+         else
+            this.ModulSessionID = ModulSession.SessionID;
+         // UserSession is required. ModulSession is optional, and without it ModulSessionID is
+         // Guid.Empty, which also means no filter sheet is written.
+         if (UserSession == null)
+            throw new ArgumentNullException("UserSession");
+         this.UserSessionID = UserSession.SessionID;
+         switch (IntervalUnit)
+         {
+            case IntervalTypes.Day:
+               // 864000000000 ticks is one day (10^7 ticks per second x 86400). Integer division
+               // drops a partial day. For example, a first and last day two days apart give 2 + 1
+               // = 3 intervals.
+               this.IntervalCount = (int)((IntervalLast.Ticks - IntervalFirst.Ticks) / 864000000000L + 1L);
+               break;
+            case IntervalTypes.Week:
+               // Whole weeks between the two start days, plus one. Days 14 apart give 14 / 7 + 1 =
+               // 3 weeks.
+               this.IntervalCount = (int)((IntervalLast.Ticks - IntervalFirst.Ticks) / 864000000000L / 7L + 1L);
+               break;
+            case IntervalTypes.Month:
+               // Counts calendar months inclusively. Month 11 of year Y to month 2 of year Y+1
+               // gives (Y+1)*12 + 2 - Y*12 - 11 + 1 = 4.
+               this.IntervalCount = IntervalLast.Year * 12 + IntervalLast.Month - IntervalFirst.Year * 12 - IntervalFirst.Month + 1;
+               break;
+            default:
+               throw new ArgumentException("Unknown IntervalUnit", nameof(IntervalUnit));
+         }
+      }
+
+      /// <summary>
+      /// Centers over containerForm, then clamps into the working area of that screen. If the form
+      /// is wider than the area, the left edge wins.
+      /// </summary>
+      public void CenterFormTo(Form containerForm)
+      {
+         Point location = new Point();
+         Size size = this.Size;
+         Rectangle workingArea = Screen.GetWorkingArea(containerForm);
+         Rectangle bounds = containerForm.Bounds;
+         location.X = (bounds.Left + bounds.Right - size.Width) / 2;
+         if (location.X < workingArea.X)
+            location.X = workingArea.X;
+         else if (location.X + size.Width > workingArea.X + workingArea.Width)
+            location.X = workingArea.X + workingArea.Width - size.Width;
+         location.Y = (bounds.Top + bounds.Bottom - size.Height) / 2;
+         if (location.Y < workingArea.Y)
+            location.Y = workingArea.Y;
+         else if (location.Y + size.Height > workingArea.Y + workingArea.Height)
+            location.Y = workingArea.Y + workingArea.Height - size.Height;
+         this.Location = location;
+      }
+
+      /// <summary>
+      /// Any close attempt stops the running work at its next TestAbort check. It is cancelled
+      /// while the work is still running.
+      /// </summary>
+      private void frmRuntimeUsers_FormClosing(object sender, FormClosingEventArgs e)
+      {
+         this.abort = true;
+         if (!this.mayclose)
+            e.Cancel = true;
+         this.btnCancel.Enabled = false;
+      }
+
+      private void btnCancel_Click(object sender, EventArgs e)
+      {
+         this.abort = true;
+         this.btnCancel.Enabled = false;
+      }
+
+      /// <summary>
+      /// Once abort is set, every check calls xlApp.Abort. xlApp is created before CreateStatistic
+      /// runs, so it is set by the time this is reached.
+      /// </summary>
+      private bool TestAbort()
+      {
+         if (this.abort)
+         {
+            this.xlApp.Abort();
+            return true;
+         }
+         return false;
+      }
+
+      private void frmRuntimeUsers_Shown(object sender, EventArgs e)
+      {
+         this.tmrStart.Enabled = true;
+      }
+
+      /// <summary>
+      /// The work starts from a one-shot timer after Shown, so the progress window is painted
+      /// first. It runs on the UI thread, and the DoEvents calls keep Cancel and closing
+      /// responsive.
+      /// </summary>
+      private void tmrStart_Tick(object sender, EventArgs e)
+      {
+         this.tmrStart.Enabled = false;
+         try
+         {
+            this.xlApp = new xlApplication("MekmStatistic.xla");
+         }
+         catch (SynoTixNotInstalledException ex)
+         {
+            frmErrorBox.ShowDialog(this, ErrorNums.MsgOutlookNotFound, "Mobile Easykey Manager", ex);
+            this.Close();
+            return;
+         }
+         catch (SynoTixException ex)
+         {
+            // Errors that carry an inner exception propagate. The others are shown and the form
+            // closes.
+            if (ex.InnerException != null)
+               throw ex;
+            frmErrorBox.ShowDialog(this, ErrorNums.ErrOutlook, "Mobile Easykey Manager", ex);
+            this.Close();
+            return;
+         }
+         // While mayclose is false, a close request only sets abort. The form closes itself once
+         // the work has ended.
+         this.mayclose = false;
+         try
+         {
+            this.CreateStatistic();
+         }
+         finally
+         {
+            this.mayclose = true;
+         }
+         this.Close();
+      }
+
+      /// <summary>
+      /// Runs the whole statistic. It disposes UserSession and ModulSession, so the form owns both
+      /// sessions once it is built with them.
+      /// </summary>
+      private bool CreateStatistic()
+      {
+         bool flag = false;
+         try
+         {
+            // UserSession is disposed when this block ends, even if an error occurs.
+            using (this.UserSession)
+            {
+               this.taNmUserSession = new DsStatTableAdapters.DxNmUserSessionTableAdapter();
+               try
+               {
+                  this.taRuntimeUsersSum = new DsStatTableAdapters.RuntimeUsersSumTableAdapter();
+                  try
+                  {
+                     this.taRuntimeUsersSplits = new DsStatTableAdapters.RuntimeUsersSplitsTableAdapter();
+                     try
+                     {
+                        this.dtNmUserSession = new DsStat.DxNmUserSessionDataTable();
+                        try
+                        {
+                           this.dtRuntimeUsersSum = new DsStat.RuntimeUsersSumDataTable();
+                           try
+                           {
+                              this.dtRuntimeUsersSplit = new DsStat.RuntimeUsersSplitsDataTable();
+                              try
+                              {
+                                 this.taNmUserSession.Timeout = StatGlobals.Timeout;
+                                 this.taRuntimeUsersSum.Timeout = StatGlobals.Timeout;
+                                 this.taRuntimeUsersSplits.Timeout = StatGlobals.Timeout;
+                                 this.taNmUserSession.Connection = this.Connection;
+                                 this.taRuntimeUsersSum.Connection = this.Connection;
+                                 this.taRuntimeUsersSplits.Connection = this.Connection;
+                                 this.Calc(this.IntervalUnit, this.IntervalFirst, this.IntervalLast);
+                                 // Export is skipped after an abort, because IntervalStartTimes
+                                 // may be only partly filled.
+                                 if (!this.abort)
+                                    flag = this.Export(this.IntervalUnit, this.IntervalFirst, this.IntervalLast);
+                              }
+                              finally
+                              {
+                                 if (this.dtRuntimeUsersSplit != null)
+                                    this.dtRuntimeUsersSplit.Dispose();
+                              }
+                           }
+                           finally
+                           {
+                              if (this.dtRuntimeUsersSum != null)
+                                 this.dtRuntimeUsersSum.Dispose();
+                           }
+                        }
+                        finally
+                        {
+                           if (this.dtNmUserSession != null)
+                              this.dtNmUserSession.Dispose();
+                        }
+                     }
+                     finally
+                     {
+                        if (this.taRuntimeUsersSplits != null)
+                           this.taRuntimeUsersSplits.Dispose();
+                     }
+                  }
+                  finally
+                  {
+                     if (this.taRuntimeUsersSum != null)
+                        this.taRuntimeUsersSum.Dispose();
+                  }
+               }
+               finally
+               {
+                  if (this.taNmUserSession != null)
+                     this.taNmUserSession.Dispose();
+               }
+            }
+         }
+         finally
+         {
+            // ModulSession may be null when there is no module filter.
+            if (ModulSession != null)
+               ModulSession.Dispose();
+         }
+         return flag;
+      }
+
+      private bool Export(IntervalTypes IntervalUnit, DateTime IntervalFirst, DateTime IntervalLast)
+      {
+         // Column numbers: 1 to 6 hold user data, 7 holds the sum, and 8 onward holds intervals
+         // (or one column per sheet on the summary). Row 1 holds the title and totals, row 2 the
+         // headers, and rows 3 onward the users.
+         int index1 = 1;
+         int index2 = 2;
+         int index3 = 3;
+         int index4 = 4;
+         int index5 = 5;
+         int index6 = 6;
+         int index7 = 7;
+         int index8 = 8;
+         string str1 = this.EventName + " " + this.Translate("PerUser", "pro Benutzer");
+         xlWorksheet xlWorksheet = this.xlApp.AddWorksheet(this.Translate("SumSheetName", "Summe"));
+         int num3;
+         switch (IntervalUnit)
+         {
+            case IntervalTypes.Day:
+               DateTime dateTime1 = new DateTime(IntervalFirst.Year, IntervalFirst.Month, 1);
+               DateTime dateTime2 = new DateTime(IntervalLast.Year, IntervalLast.Month, 1);
+               // For the Day unit there is one sheet per calendar month touched, so num3 counts
+               // months, not days.
+               num3 = dateTime2.Year * 12 + dateTime2.Month - (dateTime1.Year * 12 + dateTime1.Month) + 1;
+               xlWorksheet.Range(1, 1, 1, index7 - 1).MergeCells = true;
+               xlWorksheet.Cell(1, 1).Value = (object)(IntervalFirst.ToShortDateString() + " " + CommonTranslations.To + " " + IntervalLast.ToShortDateString() + "   (" + CommonTranslations.ConfidentialData + ")");
+               xlWorksheet.CenterHeader = str1 + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)IntervalFirst.ToShortDateString(), (object)IntervalLast.ToShortDateString());
+               break;
+            case IntervalTypes.Week:
+               DateTimeKW dateTimeKw1 = new DateTimeKW(IntervalFirst);
+               DateTimeKW dateTimeKw2 = new DateTimeKW(IntervalLast);
+               // The Week unit uses the same DateTimeKW.Year as the grouping at 337, so the sheet
+               // count and the sheets actually opened come from one rule.
+               num3 = dateTimeKw2.Year - dateTimeKw1.Year + 1;
+               xlWorksheet.Range(1, 1, 1, index7 - 1).MergeCells = true;
+               xlWorksheet.Cell(1, 1).Value = (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString() + " " + CommonTranslations.To + " " + dateTimeKw2.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
+               xlWorksheet.CenterHeader = str1 + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString()), (object)dateTimeKw2.ToString());
+               break;
+            case IntervalTypes.Month:
+               num3 = IntervalLast.Year - IntervalFirst.Year + 1;
+               xlWorksheet.Range(1, 1, 1, index7 - 1).MergeCells = true;
+               xlWorksheet.Cell(1, 1).Value = (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString() + " " + CommonTranslations.To + " " + CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
+               xlWorksheet.CenterHeader = str1 + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString()), (object)(CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString()));
+               break;
+            default:
+               throw new Exception("Unknown IntervalUnit");
+         }
+         // numArray[i] is the index of the first interval on sheet i. The entry numArray[num3] =
+         // IntervalCount is a sentinel, so numArray[i+1] - numArray[i] is always the interval
+         // count of sheet i. For example, 40 days starting on the 10th of a month give 0, 22, 40.
+         int[] numArray = new int[num3 + 1];
+         xlWorksheet[] worksheetArray = new xlWorksheet[num3];
+         int index9 = 0;
+         numArray[num3] = this.IntervalCount;
+         int num4 = 0;
+         // A new sheet opens whenever the month (Day unit) or the year (Week and Month units)
+         // changes. num4 starts at 0, which no month or year equals, so the first interval always
+         // opens sheet 0. This relies on IntervalStartTimes being fully filled by Calc.
+         for (int index10 = 0; index10 < this.IntervalCount; ++index10)
+         {
+            switch (IntervalUnit)
+            {
+               case IntervalTypes.Day:
+                  if (num4 != this.IntervalStartTimes[index10].Month)
+                  {
+                     num4 = this.IntervalStartTimes[index10].Month;
+                     numArray[index9] = index10;
+                     string name = CommonTranslations.GetMonthShortName(this.IntervalStartTimes[index10].Month) + "-" + this.IntervalStartTimes[index10].Year.ToString();
+                     worksheetArray[index9] = this.xlApp.AddWorksheet(name);
+                     worksheetArray[index9].Cell(2, index7).Value = (object)name;
+                     // The summary sheet has one column per month or year sheet, filled with that
+                     // sheet's totals.
+                     xlWorksheet.Cell(2, index8 + index9).Value = (object)name;
+                     ++index9;
+                  }
+                  break;
+               case IntervalTypes.Week:
+                  DateTimeKW dateTimeKw = new DateTimeKW(this.IntervalStartTimes[index10]);
+                  if (num4 != dateTimeKw.Year)
+                  {
+                     num4 = dateTimeKw.Year;
+                     numArray[index9] = index10;
+                     string name = dateTimeKw.Year.ToString();
+                     worksheetArray[index9] = this.xlApp.AddWorksheet(name);
+                     worksheetArray[index9].Cell(2, index7).Value = (object)name;
+                     xlWorksheet.Cell(2, index8 + index9).Value = (object)name;
+                     ++index9;
+                  }
+                  break;
+               case IntervalTypes.Month:
+                  if (num4 != this.IntervalStartTimes[index10].Year)
+                  {
+                     num4 = this.IntervalStartTimes[index10].Year;
+                     numArray[index9] = index10;
+                     string name = this.IntervalStartTimes[index10].Year.ToString();
+                     worksheetArray[index9] = this.xlApp.AddWorksheet(name);
+                     worksheetArray[index9].Cell(2, index7).Value = (object)name;
+                     xlWorksheet.Cell(2, index8 + index9).Value = (object)name;
+                     ++index9;
+                  }
+                  break;
+               default:
+                  throw new Exception("Unknown IntervalUnit");
+            }
+            Application.DoEvents();
+            if (this.TestAbort())
+               return false;
+         }
+         xlWorksheet.Cell(2, index1).Value = (object)this.Translate("UserColumn", "Benutzer");
+         xlWorksheet.Cell(2, index2).Value = (object)this.Translate("TypeColumn", "Typ");
+         xlWorksheet.Cell(2, index3).Value = (object)this.Translate("PKColumn", "PK");
+         xlWorksheet.Cell(2, index4).Value = (object)this.Translate("CompanyColumn", "Firma");
+         xlWorksheet.Cell(2, index5).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
+         xlWorksheet.Cell(2, index6).Value = (object)this.Translate("GroupColumn", "Gruppe");
+         xlWorksheet.Cell(2, index7).Value = (object)this.Translate("SumColumn", "Summe");
+         // The last column is index7 + num3, that is, 7 fixed columns plus one per sheet.
+         xlWorksheet.Range(1, 1, 2, num3 + index7).BordersAll = Excel.XlBorderWeight.xlMedium;
+         xlRange xlRange1 = xlWorksheet.Range(2, 1, 2, num3 + index7);
+         xlRange1.Interior.ColorIndex = 6;
+         xlRange1.Interior.Pattern = Excel.Constants.xlSolid;
+         xlRange1.HorizontalAlignment = Excel.Constants.xlCenter;
+         xlRange1.VerticalAlignment = Excel.Constants.xlCenter;
+         xlRange1.RowHeight = 48.0;
+         xlRange1.DoAutoFilterMacro();
+         xlRange xlRange2 = xlWorksheet.Range(1, 1, 1, num3 + index7);
+         xlRange2.Interior.ColorIndex = 15;
+         xlRange2.Interior.Pattern = Excel.Constants.xlSolid;
+         xlRange2.BorderRight = Excel.XlBorderWeight.xlMedium;
+         xlRange2.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
+         xlRange2.Font.Bold = true;
+         xlRange xlRange3 = xlWorksheet.Range(1, index7, this.UserCount + 2, index7);
+         xlRange3.Interior.ColorIndex = 15;
+         xlRange3.Interior.Pattern = Excel.Constants.xlSolid;
+         xlRange3.BorderLeft = Excel.XlBorderWeight.xlMedium;
+         xlRange3.BorderRight = Excel.XlBorderWeight.xlMedium;
+         xlRange3.Font.Bold = true;
+         // Durations are stored as fractions of a day (seconds / 86400). "[h]:mm:ss" lets hours
+         // run past 24. For example, 90000 s gives 1.0417, shown as 25:00:00.
+         xlWorksheet.Range(1, index7, 1, num3 + index7).NumberFormat = "[h]:mm:ss";
+         xlWorksheet.Range(3, index7, this.UserCount + 2, num3 + index7).NumberFormat = "[h]:mm:ss";
+         for (int index10 = 0; index10 < num3; ++index10)
+         {
+            int num5 = numArray[index10 + 1] - numArray[index10];
+            string[] strArray = new string[num5];
+            for (int index11 = 0; index11 < num5; ++index11)
+            {
+               DateTime dateTime3 = this.IntervalStartTimes[numArray[index10] + index11];
+               switch (IntervalUnit)
+               {
+                  case IntervalTypes.Day:
+                     strArray[index11] = dateTime3.ToShortDateString();
+                     break;
+                  case IntervalTypes.Week:
+                     DateTimeKW dateTimeKw = new DateTimeKW(dateTime3);
+                     strArray[index11] = CommonTranslations.CalendarWeekShort + " " + dateTimeKw.ToString();
+                     break;
+                  case IntervalTypes.Month:
+                     strArray[index11] = CommonTranslations.GetMonthShortName(dateTime3.Month) + "/" + dateTime3.Year.ToString();
+                     break;
+                  default:
+                     throw new Exception("Unknown IntervalUnit");
+               }
+            }
+            worksheetArray[index10].CenterHeader = str1;
+            worksheetArray[index10].Range(1, 1, 1, index7 - 1).MergeCells = true;
+            worksheetArray[index10].Cell(1, 1).Value = (object)(this.Translate("Sum", "Summe") + "   (" + CommonTranslations.ConfidentialData + ")");
+            worksheetArray[index10].Cell(2, index1).Value = (object)this.Translate("UserColumn", "Benutzer");
+            worksheetArray[index10].Cell(2, index2).Value = (object)this.Translate("TypeColumn", "Typ");
+            worksheetArray[index10].Cell(2, index3).Value = (object)this.Translate("PKColumn", "PK");
+            worksheetArray[index10].Cell(2, index4).Value = (object)this.Translate("CompanyColumn", "Firma");
+            worksheetArray[index10].Cell(2, index5).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
+            worksheetArray[index10].Cell(2, index6).Value = (object)this.Translate("GroupColumn", "Gruppe");
+            worksheetArray[index10].Cell(2, index7).Value = (object)this.Translate("SumColumn", "Summe");
+            // The labels are written in one call as an array across columns 8 to 7 + num5.
+            worksheetArray[index10].Range(2, index8, 2, index7 + num5).Value = (object)strArray;
+            worksheetArray[index10].Range(1, 1, 2, num5 + index7).BordersAll = Excel.XlBorderWeight.xlMedium;
+            xlRange xlRange4 = worksheetArray[index10].Range(2, 1, 2, num5 + index7);
+            xlRange4.Interior.ColorIndex = 6;
+            xlRange4.Interior.Pattern = Excel.Constants.xlSolid;
+            xlRange4.HorizontalAlignment = Excel.Constants.xlCenter;
+            xlRange4.VerticalAlignment = Excel.Constants.xlCenter;
+            xlRange4.RowHeight = 48.0;
+            xlRange4.DoAutoFilterMacro();
+            xlRange xlRange5 = worksheetArray[index10].Range(1, 1, 1, num5 + index7);
+            xlRange5.Interior.ColorIndex = 15;
+            xlRange5.Interior.Pattern = Excel.Constants.xlSolid;
+            xlRange5.BorderRight = Excel.XlBorderWeight.xlMedium;
+            xlRange5.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
+            xlRange5.Font.Bold = true;
+            xlRange xlRange6 = worksheetArray[index10].Range(1, index7, this.UserCount + 2, index7);
+            xlRange6.Interior.ColorIndex = 15;
+            xlRange6.Interior.Pattern = Excel.Constants.xlSolid;
+            xlRange6.BorderLeft = Excel.XlBorderWeight.xlMedium;
+            xlRange6.BorderRight = Excel.XlBorderWeight.xlMedium;
+            xlRange6.Font.Bold = true;
+            worksheetArray[index10].Range(1, index7, 1, num5 + index7).NumberFormat = "[h]:mm:ss";
+            worksheetArray[index10].Range(3, index7, this.UserCount + 2, num5 + index7).NumberFormat = "[h]:mm:ss";
+            Application.DoEvents();
+            if (this.TestAbort())
+               return false;
+         }
+         // These are the column totals over all users, one per interval, and they fill row 1 of
+         // each sheet.
+         int[] numArray1 = new int[this.IntervalCount];
+         for (int index10 = 0; index10 < this.IntervalCount; ++index10)
+            numArray1[index10] = 0;
+         int num6 = 0;
+         foreach (KeyValuePair<Guid, int[]> userCounter in this.UserCounters)
+         {
+            // UserNames and UserCounters are filled together in Calc, so this lookup always finds
+            // the key.
+            DsStat.DxNmUserSessionRow userName = this.UserNames[userCounter.Key];
+            string str2;
+            if (userName.XFirstname.Length > 0 && userName.XLastname.Length > 0)
+               str2 = userName.XFirstname + " " + userName.XLastname;
+            else
+               str2 = userName.XFirstname + userName.XLastname;
+            string str3 = "";
+            if (userName.IsMaster && userName.IsGarage)
+               str3 = this.Translate("IsGarageMaster", "WerkstattMaster");
+            else if (userName.IsMaster && userName.IsUser)
+               str3 = this.Translate("IsUserMaster", "Benutzer+Master");
+            else if (userName.IsMaster)
+               str3 = this.Translate("IsMaster", "Master");
+            else if (userName.IsUser)
+               str3 = this.Translate("IsUser", "Benutzer");
+            else if (userName.IsBattery)
+               str3 = this.Translate("IsBattery", "Batterie");
+            else
+               str3 = CommonTranslations.Unknown;
+            string xpkNumber = userName.XPkNumber;
+            string xcompany = userName.XCompany;
+            string xdepartment = userName.XDepartment;
+            string str4 = !userName.IsGroupNameNull() ? userName.GroupName : "";
+            xlWorksheet.Cell(3 + num6, index1).Value = (object)str2;
+            xlWorksheet.Cell(3 + num6, index2).Value = (object)str3;
+            xlWorksheet.Cell(3 + num6, index3).Value = (object)xpkNumber;
+            xlWorksheet.Cell(3 + num6, index4).Value = (object)xcompany;
+            xlWorksheet.Cell(3 + num6, index5).Value = (object)xdepartment;
+            xlWorksheet.Cell(3 + num6, index6).Value = (object)str4;
+            int num7 = 0;
+            int num8 = 0;
+            int[] numArray2 = userCounter.Value;
+            for (int index10 = 0; index10 < num3; ++index10)
+            {
+               worksheetArray[index10].Cell(3 + num6, index1).Value = (object)str2;
+               worksheetArray[index10].Cell(3 + num6, index2).Value = (object)str3;
+               worksheetArray[index10].Cell(3 + num6, index3).Value = (object)xpkNumber;
+               worksheetArray[index10].Cell(3 + num6, index4).Value = (object)xcompany;
+               worksheetArray[index10].Cell(3 + num6, index5).Value = (object)xdepartment;
+               worksheetArray[index10].Cell(3 + num6, index6).Value = (object)str4;
+               num8 = 0;
+               int num9 = numArray[index10 + 1] - numArray[index10];
+               object[] objArray = new object[num9];
+               int index11 = 0;
+               for (int index12 = numArray[index10]; index12 < numArray[index10 + 1]; ++index12)
+               {
+                  // Values of zero or below stay blank and are left out of both the row total and
+                  // the column totals.
+                  if (numArray2[index12] > 0)
+                  {
+                     num8 += numArray2[index12];
+                     // Seconds divided by 86400 gives an Excel time value.
+                     objArray[index11] = (object)((double)numArray2[index12] / 86400.0);
+                     numArray1[index12] += numArray2[index12];
+                  }
+                  else
+                     objArray[index11] = (object)"";
+                  ++index11;
+               }
+               // The whole row segment is written in one call.
+               worksheetArray[index10].Range(3 + num6, index8, 3 + num6, index7 + num9).Value = (object)objArray;
+               worksheetArray[index10].Cell(3 + num6, index7).Value = (object)((double)num8 / 86400.0);
+               num7 += num8;
+               if (num8 > 0)
+                  xlWorksheet.Cell(3 + num6, index8 + index10).Value = (object)((double)num8 / 86400.0);
+               else
+                  xlWorksheet.Cell(3 + num6, index8 + index10).Value = (object)"";
+               this.progressBar1.Increment(num9);
+               Application.DoEvents();
+               if (this.TestAbort())
+                  return false;
+            }
+            xlWorksheet.Cell(3 + num6, index7).Value = (object)((double)num7 / 86400.0);
+            ++num6;
+         }
+         int num10 = 0;
+         int num11 = 0;
+         for (int index10 = 0; index10 < num3; ++index10)
+         {
+            num11 = 0;
+            int num5 = numArray[index10 + 1] - numArray[index10];
+            object[] objArray = new object[num5];
+            int index11 = 0;
+            for (int index12 = numArray[index10]; index12 < numArray[index10 + 1]; ++index12)
+            {
+               num11 += numArray1[index12];
+               objArray[index11] = (object)((double)numArray1[index12] / 86400.0);
+               ++index11;
+            }
+            // Row 1 gets the per-interval totals, with the sheet total in the sum column.
+            worksheetArray[index10].Range(1, index8, 1, index7 + num5).Value = (object)objArray;
+            worksheetArray[index10].Cell(1, index7).Value = (object)((double)num11 / 86400.0);
+            num10 += num11;
+            xlWorksheet.Cell(1, index8 + index10).Value = (object)((double)num11 / 86400.0);
+            worksheetArray[index10].Range(1, 1, 1, index7 + num5).EntireColumn.AutoFit();
+            this.progressBar1.Increment(num5);
+            Application.DoEvents();
+            if (this.TestAbort())
+               return false;
+         }
+         xlWorksheet.Cell(1, index7).Value = (object)((double)num10 / 86400.0);
+         xlWorksheet.Range(1, 1, 1, index7 + num3).EntireColumn.AutoFit();
+         // A filter sheet is written only when a module session was given.
+         if (this.ModulSessionID != Guid.Empty)
+         {
+            xlWorksheet xlWorksheet1 = this.xlApp.AddWorksheet(this.Translate("FilterSheetName", "Filter"), xlWorksheet, (xlWorksheet)null);
+            xlWorksheet1.Cell(3, 1).Value = (object)this.Translate("FilterModuleColumn", "Modul");
+            xlWorksheet1.Cell(3, 2).Value = (object)this.Translate("FilterGroupColumn", "Gruppe");
+            xlRange xlRange4 = xlWorksheet1.Range(3, 1, 3, 2);
+            xlRange4.Interior.ColorIndex = 15;
+            xlRange4.Interior.Pattern = Excel.Constants.xlSolid;
+            xlRange4.BordersAll = Excel.XlBorderWeight.xlMedium;
+            int index10 = 4;
+            using (DsStat.DxNmModulSessionDataTable sessionDataTable = new DsStat.DxNmModulSessionDataTable())
+            {
+               using (DsStatTableAdapters.DxNmModulSessionTableAdapter modulSessionTableAdapter = new DsStatTableAdapters.DxNmModulSessionTableAdapter())
+               {
+                  modulSessionTableAdapter.Timeout = StatGlobals.Timeout;
+                  modulSessionTableAdapter.Connection = this.Connection;
+                  modulSessionTableAdapter.Fill(sessionDataTable, this.ModulSessionID);
+                  foreach (DsStat.DxNmModulSessionRow row in sessionDataTable.Rows)
+                  {
+                     xlWorksheet1.Cell(index10, 1).Value = (object)row.Name;
+                     xlWorksheet1.Cell(index10, 2).Value = (object)(!row.IsGroupNameNull() ? row.GroupName : "");
+                     ++index10;
+                  }
+               }
+            }
+            xlWorksheet1.Range(1, 1, 1, 2).EntireColumn.AutoFit();
+            xlWorksheet1.Cell(1, 1).Value = (object)this.Translate("FilterText", "In dieser Statistik sind nur die folgenden Module enthalten:");
+            xlWorksheet1.Cell(1, 1).Font.Bold = true;
+            xlWorksheet1.Cell(3, 3).Select();
+         }
+         // The summary sheet is activated, and Excel is shown only when everything has been
+         // written.
+         xlWorksheet.Activate();
+         this.xlApp.Visible = true;
+         return true;
+      }
+
+      private void Calc(IntervalTypes IntervalUnit, DateTime IntervalFirst, DateTime IntervalLast)
+      {
+         this.taNmUserSession.Fill(this.dtNmUserSession, this.UserSessionID);
+         foreach (DsStat.DxNmUserSessionRow row in this.dtNmUserSession.Rows)
+         {
+            int[] numArray = new int[this.IntervalCount];
+            for (int index = 0; index < this.IntervalCount; ++index)
+               numArray[index] = 0;
+            // Dictionary.Add throws on a duplicate UserID, so the user session rows must have
+            // unique users. Every counter array has one slot per interval.
+            this.UserCounters.Add(row.UserID, numArray);
+            this.UserNames.Add(row.UserID, row);
+         }
+         Application.DoEvents();
+         if (this.TestAbort())
+            return;
+         this.UserCount = this.dtNmUserSession.Rows.Count;
+         // Calc adds UserCount per interval and Export adds num9 per user and sheet. Each of these
+         // adds up to IntervalCount * UserCount, which is why the Maximum is twice that.
+         this.progressBar1.Maximum = this.IntervalCount * this.UserCount * 2;
+         CInterval interval = new CInterval(0, IntervalFirst, IntervalUnit);
+         this.IntervalStartTimes = new DateTime[this.IntervalCount];
+         // With splitting on, sessions logged before the first interval are credited first, for
+         // the part that runs into the range.
+         if (this.SplitIntervals)
+            this.AddBeforeFirstInterval(interval);
+         while (interval.Start <= IntervalLast)
+         {
+            // The start time is stored under IntervalNr before the interval is summed. Export
+            // later reads these times for sheet grouping and column labels.
+            this.IntervalStartTimes[interval.IntervalNr] = interval.Start;
+            this.AddInterval(interval);
+            this.progressBar1.Increment(this.UserCount);
+            Application.DoEvents();
+            // On abort the loop stops early and later start times stay default. CreateStatistic
+            // checks abort before calling Export.
+            if (!this.TestAbort())
+               interval.Next();
+            else
+               break;
+         }
+      }
+
+      private void AddBeforeFirstInterval(CInterval Interval)
+      {
+         switch (this.UseEventNr)
+         {
+            case 1:
+               // UseEventNr selects the log type passed to the query: 1 gives 11, 2 gives 13,
+               // anything else gives 8. AddInterval repeats the same mapping.
+               this.taRuntimeUsersSplits.FillBySessionLogBeforeStartTime(this.dtRuntimeUsersSplit, (byte)11, Interval.Start.ToUniversalTime(), this.ModulSessionID, this.UserSessionID);
+               break;
+            case 2:
+               this.taRuntimeUsersSplits.FillBySessionLogBeforeStartTime(this.dtRuntimeUsersSplit, (byte)13, Interval.Start.ToUniversalTime(), this.ModulSessionID, this.UserSessionID);
+               break;
+            default:
+               this.taRuntimeUsersSplits.FillBySessionLogBeforeStartTime(this.dtRuntimeUsersSplit, (byte)8, Interval.Start.ToUniversalTime(), this.ModulSessionID, this.UserSessionID);
+               break;
+         }
+         foreach (DsStat.RuntimeUsersSplitsRow row in this.dtRuntimeUsersSplit.Rows)
+         {
+            // Rows with no positive duration, or for users outside the user session, are ignored.
+            if (row.Duration > 0 && this.UserCounters.ContainsKey(row.UserID))
+            {
+               int[] userCounter = this.UserCounters[row.UserID];
+               // The log time is converted to local time because the intervals are local and are
+               // only sent to the database as UTC.
+               this.AddSplits(userCounter, Interval.Clone(), row.LogTime.ToLocalTime(), row.Duration);
+            }
+         }
+      }
+
+      /// <summary>
+      /// Spreads one session of Duration seconds, logged at LogTime (local time), across
+      /// consecutive intervals. It works on its own clone of Interval, so it can step forward
+      /// without moving the caller's interval. For example, with day intervals, a log at 22:00 with
+      /// Duration 108000 gives 7200 to that day, 86400 to the next and 14400 to the day after.
+      /// Seconds that fall past the last counter are dropped.
+      /// </summary>
+      private void AddSplits(int[] IntervalCounters, CInterval Interval, DateTime LogTime, int Duration)
+      {
+         // This part of the session lies before the interval and is cut off. (Start - LogTime)
+         // ticks / 10^7 gives seconds.
+         if (LogTime < Interval.Start)
+         {
+            Duration -= (int)((Interval.Start.Ticks - LogTime.Ticks) / 10000000L);
+            LogTime = Interval.Start;
+         }
+         // This session began inside the interval, so the interval gets its time from LogTime up
+         // to End. This branch does not look at Duration.
+         if (LogTime > Interval.Start)
+         {
+            int num = (int)((Interval.End.Ticks - LogTime.Ticks) / 10000000L);
+            IntervalCounters[Interval.IntervalNr] += num;
+            Duration -= num;
+            Interval.Next();
+         }
+         // Whole intervals are filled first and the last one gets the remainder. The bound on
+         // IntervalCounters.Length stops the loop at the end of the requested range.
+         for (; Duration > 0 && Interval.IntervalNr < IntervalCounters.Length; Interval.Next())
+         {
+            if (Duration > Interval.IntervalLength)
+            {
+               IntervalCounters[Interval.IntervalNr] += Interval.IntervalLength;
+               Duration -= Interval.IntervalLength;
+            }
+            else
+            {
+               IntervalCounters[Interval.IntervalNr] += Duration;
+               Duration = 0;
+            }
+         }
+      }
+
+      private void AddInterval(CInterval Interval)
+      {
+         switch (this.UseEventNr)
+         {
+            case 1:
+               if (this.SplitIntervals)
+               {
+                  // The sum adapter takes UserSessionID before ModulSessionID. The splits adapter
+                  // takes them in the opposite order.
+                  this.taRuntimeUsersSum.FillWithSplit(this.dtRuntimeUsersSum, (byte)11, Interval.Start.ToUniversalTime(), new DateTime?(Interval.End.ToUniversalTime()), this.UserSessionID, this.ModulSessionID);
+                  break;
+               }
+               this.taRuntimeUsersSum.FillWithoutSplit(this.dtRuntimeUsersSum, (byte)11, Interval.Start.ToUniversalTime(), Interval.End.ToUniversalTime(), this.UserSessionID, this.ModulSessionID);
+               break;
+            case 2:
+               if (this.SplitIntervals)
+               {
+                  this.taRuntimeUsersSum.FillWithSplit(this.dtRuntimeUsersSum, (byte)13, Interval.Start.ToUniversalTime(), new DateTime?(Interval.End.ToUniversalTime()), this.UserSessionID, this.ModulSessionID);
+                  break;
+               }
+               this.taRuntimeUsersSum.FillWithoutSplit(this.dtRuntimeUsersSum, (byte)13, Interval.Start.ToUniversalTime(), Interval.End.ToUniversalTime(), this.UserSessionID, this.ModulSessionID);
+               break;
+            default:
+               if (this.SplitIntervals)
+               {
+                  this.taRuntimeUsersSum.FillWithSplit(this.dtRuntimeUsersSum, (byte)8, Interval.Start.ToUniversalTime(), new DateTime?(Interval.End.ToUniversalTime()), this.UserSessionID, this.ModulSessionID);
+                  break;
+               }
+               this.taRuntimeUsersSum.FillWithoutSplit(this.dtRuntimeUsersSum, (byte)8, Interval.Start.ToUniversalTime(), Interval.End.ToUniversalTime(), this.UserSessionID, this.ModulSessionID);
+               break;
+         }
+         foreach (DsStat.RuntimeUsersSumRow row in this.dtRuntimeUsersSum.Rows)
+         {
+            if (this.UserCounters.ContainsKey(row.UserID))
+            {
+               int[] userCounter = this.UserCounters[row.UserID];
+               // A null DurationSum adds nothing.
+               if (!row.IsDurationSumNull())
+                  userCounter[Interval.IntervalNr] += row.DurationSum;
+            }
+         }
+         // Without splitting, each session counts only in the interval its query returns. With
+         // splitting, sessions crossing into later intervals are spread by AddSplits.
+         if (!this.SplitIntervals)
+            return;
+         switch (this.UseEventNr)
+         {
+            case 1:
+               this.taRuntimeUsersSplits.FillBySession(this.dtRuntimeUsersSplit, 11, Interval.Start.ToUniversalTime(), new DateTime?(Interval.End.ToUniversalTime()), this.ModulSessionID, this.UserSessionID);
+               break;
+            case 2:
+               this.taRuntimeUsersSplits.FillBySession(this.dtRuntimeUsersSplit, 13, Interval.Start.ToUniversalTime(), new DateTime?(Interval.End.ToUniversalTime()), this.ModulSessionID, this.UserSessionID);
+               break;
+            default:
+               this.taRuntimeUsersSplits.FillBySession(this.dtRuntimeUsersSplit, 8, Interval.Start.ToUniversalTime(), new DateTime?(Interval.End.ToUniversalTime()), this.ModulSessionID, this.UserSessionID);
+               break;
+         }
+         foreach (DsStat.RuntimeUsersSplitsRow row in this.dtRuntimeUsersSplit.Rows)
+         {
+            if (this.UserCounters.ContainsKey(row.UserID))
+            {
+               int[] userCounter = this.UserCounters[row.UserID];
+               this.AddSplits(userCounter, Interval.Clone(), row.LogTime.ToLocalTime(), row.Duration);
+            }
+         }
+      }
+
+      protected override void Dispose(bool disposing)
+      {
+         if (disposing && this.components != null)
+            this.components.Dispose();
+         base.Dispose(disposing);
+      }
+
+      private void InitializeComponent()
+      {
+         this.components = new Container();
+         ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(frmRuntimeUsers));
+         this.progressBar1 = new ProgressBar();
+         this.tmrStart = new Timer(this.components);
+         this.btnCancel = new Button();
+         this.SuspendLayout();
+         this.progressBar1.Location = new Point(13, 13);
+         this.progressBar1.Name = "progressBar1";
+         this.progressBar1.Size = new Size(431, 23);
+         this.progressBar1.Step = 1;
+         this.progressBar1.Style = ProgressBarStyle.Continuous;
+         this.progressBar1.TabIndex = 0;
+         this.tmrStart.Interval = 10;
+         this.tmrStart.Tick += new EventHandler(this.tmrStart_Tick);
+         this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+         this.btnCancel.AutoSize = true;
+         this.btnCancel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+         this.btnCancel.Location = new Point(371, 52);
+         this.btnCancel.Name = "btnCancel";
+         this.btnCancel.Padding = new Padding(2);
+         this.btnCancel.Size = new Size(73, 27);
+         this.btnCancel.TabIndex = 1;
+         this.btnCancel.Text = "Abbrechen";
+         this.btnCancel.UseVisualStyleBackColor = true;
+         this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+         this.AutoScaleDimensions = new SizeF(6f, 13f);
+         this.AutoScaleMode = AutoScaleMode.Font;
+         this.ClientSize = new Size(456, 91);
+         this.Controls.Add(this.btnCancel);
+         this.Controls.Add(this.progressBar1);
+         this.FormBorderStyle = FormBorderStyle.FixedSingle;
+         this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+         this.MaximizeBox = false;
+         this.MinimizeBox = false;
+         this.Name = nameof(frmRuntimeUsers);
+         this.StartPosition = FormStartPosition.CenterParent;
+         this.Text = "~Statistik berechnen...";
+         this.Shown += new EventHandler(this.frmRuntimeUsers_Shown);
+         this.FormClosing += new FormClosingEventHandler(this.frmRuntimeUsers_FormClosing);
+         this.ResumeLayout(false);
+         this.PerformLayout();
+      }
+   }
+}

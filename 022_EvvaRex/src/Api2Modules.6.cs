@@ -1,0 +1,72 @@
+using System;
+
+using EvroLin;
+using Nancy;
+using Newtonsoft.Json;
+using LannezoBackgroundGlobals;
+using LannezoError;
+using LannezoGuids;
+using LANNEZO3;
+using LannezoGlobals;
+using ElviLix;
+using System.Security.Cryptography;
+using ZalriLin;
+using Nancy.ModelBinding;
+using System.Dynamic;
+using Nancy.IO;
+using LannezoTranslator;
+using ValsaRa.LannezoDt;
+using ValsaRa.DataSetDg;
+using ValsaRaAlarm.DataSetAlarm;
+using DataSetDpwr = ZalriLin.DataSetDpwr;
+using NordeTro;
+using LannezoDrivers;
+
+namespace EvvaRex
+{
+	public partial class Api2Modules : NancyModule
+	{
+		/// <summary>
+		/// Group as sent to clients; ids are Guid strings.
+		/// </summary>
+		[Serializable]
+		public class ModuleGroupData
+		{
+			public string id;
+			public string parentId;
+			public string name;
+			public bool isScope;
+			public bool isSubScope;
+		}
+		[Serializable]
+		public class NewGroup
+		{
+			public string name;
+		}
+
+		[Serializable]
+		public class ModuleData
+		{
+			public string id;
+			public string parentGroupId;
+			public string derivedFrom;
+			public string name;
+			public int pos;
+			public int objectCount;
+			public string state;
+		}
+
+		/// <summary>
+		/// One field of a PATCH body; value stays dynamic so any JSON type can bind.
+		/// </summary>
+		[Serializable]
+		public class NewDataField
+		{
+			public string id;
+			public dynamic value;
+
+		}
+
+
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using Nancy;
+using Newtonsoft.Json;
+using Nancy.Extensions;
+using EvroLin;
+using LannezoApp;
+using LANNEZO3;
+using LannezoTranslator;
+using ValsaRa.LannezoDt;
+
+namespace EvvaRex
+{
+	public partial class Api2Modules : NancyModule
+	{
+		/// <summary>
+		/// Translates the module name; a "ref:" result has the prefix cut off, and texts longer
+		/// than 40 characters take 40 characters after the prefix.
+		/// </summary>
+		private static string GetName(LANNEZO3.DataSetLannezo3.ModulesRow row)
+		{
+			string nameMD = CommonTranslations.ResourceManager.GetValue(row.ModulName);
+			if (!nameMD.StartsWith("ref:"))
+			{
+				return nameMD;
+			}
+			if (nameMD.Length > 40)
+			{
+				return nameMD.Substring(4, 40);
+			}
+			return nameMD.Substring(4);
+		}
+	}
+}

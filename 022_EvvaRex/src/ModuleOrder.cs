@@ -1,0 +1,120 @@
+using LANNEZO3;
+using ValsaRa;
+using System;
+using System.Collections.Generic;
+
+namespace EvvaRex
+{
+	/// <summary>
+	/// State of one order sent to a module, mapped from internal order values to the public enums.
+	/// </summary>
+	public class ModuleOrder
+	{
+		public enum OrderStatusEnum
+		{
+			creating						= 0,
+			created							= 1,
+			running							= 2,
+			success							= 3,
+			deleted							= 4,
+			obsolete						= 5,
+			error							= 6
+		}
+
+		public enum OrderTypesEnum
+		{
+			status					= 1,
+			program					= 2,
+			info					= 3
+		}
+
+		public Guid						modulId						{ get; private set; }
+		public int						orderId						{ get; private set; }
+
+		public OrderTypesEnum			type						{ get; private set; }
+		public OrderStatusEnum			state						{ get; private set; }
+		public List<OrderTypes>			content						{ get; private set; }
+		public DateTime					creationTime				{ get; private set; }
+		public DateTime?				finishTime					{ get; private set; }
+		public string					errorText					{ get; private set; }
+		public int?						progress					{ get; private set; }
+
+		public ModuleOrder()
+        {
+
+        }
+
+		public ModuleOrder(Guid ModulId, int OrderId, OrderGroupTypes OrderGroup, OrderStates orderState, OrderTypes orderType, short Progress, DateTime CreationTime, DateTime? FinishTime, string ErrorText)
+		{
+			modulId			= ModulId;
+			orderId			= OrderId;
+			// Cast by number, so OrderGroupTypes values must match OrderTypesEnum 1 to 3.
+			type			= (OrderTypesEnum)OrderGroup;
+			
+			// Collapses internal states into the public ones; Aborted counts as created and
+			// DeliveredAckError as success. Any state not listed becomes error.
+			switch (orderState)
+			{
+				case OrderStates.New:
+				case OrderStates.WaitForContactLost:
+					state	= OrderStatusEnum.creating;
+					break;
+
+				case OrderStates.WaitForServer:
+				case OrderStates.Completing:
+				case OrderStates.WaitForFinish:
+				case OrderStates.FinishContinueNextOrder:
+				case OrderStates.WaitForDelivered:
+				case OrderStates.Delivered:
+				case OrderStates.Acknowledged:
+				case OrderStates.Aborted:
+					state	= OrderStatusEnum.created;
+					break;
+
+				case OrderStates.ProgramLoops:
+					state	= OrderStatusEnum.running;
+					break;
+
+				case OrderStates.FinishedOK:
+				case OrderStates.DeliveredAckError:
+				case OrderStates.FinishedNoCrashcheck:
+				case OrderStates.Confirmed:
+					state	= OrderStatusEnum.success;
+					break;
+
+				case OrderStates.Deleted:
+					state	= OrderStatusEnum.deleted;
+					break;
+
+				case OrderStates.Forced:
+					state	= OrderStatusEnum.obsolete;
+					break;
+
+				default:
+					state	= OrderStatusEnum.error;
+					break;
+			}
+
+			content			= new List<OrderTypes>();
+
+			// orderType is a flag set; each named flag it contains is listed, leaving out names
+			// that start with an underscore.
+			foreach (OrderTypes value in Enum.GetValues(typeof(OrderTypes)))
+			{
+				if (!value.ToString().StartsWith("_") && ((orderType & value) > 0))
+					content.Add(value);
+			}
+
+			// -1 and -2 mean no progress known; other negative values are reported by magnitude,
+			// so -40 becomes 40.
+			if (Progress == -1 || Progress == -2)
+				progress	= null;
+			else
+				progress	= Math.Abs(Progress);
+
+			this.creationTime	= CreationTime;
+			this.finishTime		= FinishTime;
+			this.errorText		= ErrorText;
+		}
+	}
+}

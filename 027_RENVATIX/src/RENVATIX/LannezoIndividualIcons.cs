@@ -1,0 +1,264 @@
+using System;
+
+namespace RENVATIX
+{
+    /// <summary>
+    /// Hanterar hur ikoner för enskilda objekt i databasen visas.
+    /// 
+    /// Bör ej användas mer eller mindre än de formar som tar hand om visningen av ikoner om elementen i databasen
+    /// </summary>
+    public class LannezoIndividualIcons : IDisposable
+    {
+        ValsaRa.LannezoDsysConfig dsysConfig;
+        bool allowModulProfilesIcons;
+        bool allowCrashProfilesIcons;
+        bool allowKpiProfilesIcons;
+        bool allowFinanceProfilesIcons;
+        bool allowShiftmodelIcons;
+        bool allowAnyIcons;
+
+        /// <summary>
+        /// Every flag defaults to false when its configuration parameter is absent, so icons stay
+        /// off unless explicitly enabled.
+        /// </summary>
+        public LannezoIndividualIcons(ValsaRa.LannezoDsysConfig lannezoDsysConfig)
+        {
+            dsysConfig = lannezoDsysConfig;
+            allowModulProfilesIcons = dsysConfig.GetParamValueBool("chkModulProfilesIndividualIcons", false);
+            allowCrashProfilesIcons = dsysConfig.GetParamValueBool("chkCrashProfilesIndividualIcons", false);
+            allowKpiProfilesIcons = dsysConfig.GetParamValueBool("chkKpiProfilesIndividualIcons", false);
+            allowFinanceProfilesIcons = dsysConfig.GetParamValueBool("chkFinanceProfilesIndividualIcons", false);
+            allowShiftmodelIcons = dsysConfig.GetParamValueBool("chkShiftModelsIndividualIcons", false);
+            // Computed once from the five flags read above; later configuration changes are not
+            // seen until a new instance is built.
+            allowAnyIcons = AllowModulProfilesIcons || AllowCrashProfilesIcons || AllowKpiProfilesIcons || AllowFinanceProfilesIcons || AllowShiftmodelIcons;
+        }
+
+        public void Dispose()
+        {
+            // Only the configuration reference is released; the cached flags stay readable after
+            // disposal.
+            dsysConfig = null;
+        }
+
+        #region Properties
+
+        public bool AllowModulProfilesIcons
+        {
+            get
+            {
+                return allowModulProfilesIcons;                
+            }
+        }
+
+        public bool AllowCrashProfilesIcons
+        {
+            get
+            {
+                return allowCrashProfilesIcons;
+            }
+        }
+
+        public bool AllowKpiProfilesIcons
+        {
+            get
+            {
+                return allowKpiProfilesIcons;
+            }
+        }
+
+        public bool AllowFinanceProfilesIcons
+        {
+            get
+            {
+                return allowFinanceProfilesIcons;
+            }
+        }
+
+        public bool AllowShiftmodelIcons
+        {
+            get
+            {
+                return allowShiftmodelIcons;
+            }
+        }
+
+        public bool AllowAnyIcons
+        {
+            get
+            {
+                return allowAnyIcons;
+            }
+        }
+
+        #endregion
+
+        #region GetIndividualIcons
+
+        public bool AllowIndividualIcons(DataSetRenvatix.ProfilesRow row)
+        {
+            //om varje enskilt objekts ikon ska hanteras
+            if (allowAnyIcons)
+            {
+                // Profile types not listed here, such as smart lock and operator, fall out of the
+                // switch and get false even when AllowAnyIcons is true.
+                switch ((HybridProfileTypes)row.ProfileType)
+                {
+                    //basic
+                    case HybridProfileTypes.HYBRID_BASIC_PROFILE:
+                    //port
+                    case HybridProfileTypes.HYBRID_EXTENDED_PROFILE:
+                    //counterpunkt
+                    case HybridProfileTypes.HYBRID_COUNTER_POINT_PROFILE:
+                        {
+                            return AllowModulProfilesIcons;
+                        }
+                    //crash/blocked
+                    case HybridProfileTypes.HYBRID_CRASH_PROFILE:
+                    // Both crash variants share the crash-profile flag, so one setting governs all
+                    // three crash types.
+                    case HybridProfileTypes.HYBRID_CRASH2R_PROFILE:
+                    case HybridProfileTypes.HYBRID_CRASH2_PROFILE:
+                        {
+                            return AllowCrashProfilesIcons;
+                        }
+                    //kpi
+                    case HybridProfileTypes.HYBRID_KPI_PROFILE:
+                        {
+                            return AllowKpiProfilesIcons;
+                        }
+                    //finance
+                    case HybridProfileTypes.HYBRID_FI_PROFILE:
+                        {
+                            return AllowFinanceProfilesIcons;
+                        }
+                    //shiftmodel/holiday
+                    case HybridProfileTypes.HYBRID_SHIFT_MODEL_PROFILE:
+                    // Holiday lists have no flag of their own and follow the shift-model setting.
+                    case HybridProfileTypes.HYBRID_HOLIDAY_LIST_PROFILE:
+                        {
+                            return AllowShiftmodelIcons;
+                        }
+
+                }
+            }
+            // Reached when no category flag is set, or when the profile type has no case above.
+            return false;
+        }
+
+        /// <summary>
+        /// The row is not inspected; every KPI profile row gets the same answer from the stored
+        /// flag.
+        /// </summary>
+        public bool AllowIndividualIcons(DataSetRenvatix.KpiProfilesRow row)
+        {
+            return allowKpiProfilesIcons;
+        }
+
+        public bool AllowIndividualIcons(DataSetRenvatix.FiProfileRow row)
+        {
+            return allowFinanceProfilesIcons;
+        }
+
+        public bool AllowIndividualIcons(DataSetRenvatix.ShiftModelsRow row)
+        {
+            return allowShiftmodelIcons;
+        }
+
+        /// <summary>
+        /// Uses the shift-model flag, matching the holiday-list case in the ProfilesRow overload.
+        /// </summary>
+        public bool AllowIndividualIcons(DataSetRenvatix.HolidayListRow row)
+        {
+            return allowShiftmodelIcons;
+        }
+
+        #endregion
+
+        #region GetDefaultIcon
+
+        public Guid GetDefaultIcon(DataSetRenvatix.ProfilesRow row)
+        {
+            // Unlike AllowIndividualIcons, this switch does not depend on any configuration flag,
+            // so a default icon is always resolved by type.
+            switch ((HybridProfileTypes)row.ProfileType)
+            {
+                case HybridProfileTypes.HYBRID_CRASH_PROFILE:
+                    {
+                        return LannezoGuids.GuidProfileCrashIcon;
+                    }
+                case HybridProfileTypes.HYBRID_CRASH2_PROFILE:
+                    {
+                        return LannezoGuids.GuidProfileCrash2RC3Icon;
+                    }
+                case HybridProfileTypes.HYBRID_CRASH2R_PROFILE:
+                    {
+                        return LannezoGuids.GuidProfileCrash2RIcon;
+                    }
+                case HybridProfileTypes.HYBRID_SMART_LOCK_PROFILE:
+                    {
+                        return LannezoGuids.GuidProfileSmartLockIcon;
+                    }
+                case HybridProfileTypes.HYBRID_BASIC_PROFILE:
+                // Counter-point profiles share the basic icon, while extended profiles have no
+                // case and get Guid.Empty.
+                case HybridProfileTypes.HYBRID_COUNTER_POINT_PROFILE:
+                    {
+                        return LannezoGuids.GuidProfileBasicIcon;
+                    }
+                case HybridProfileTypes.HYBRID_OPERATOR_PROFILE:
+                    {
+                        return LannezoGuids.GuidProfileModularProIcon;
+                    }
+                case HybridProfileTypes.HYBRID_KPI_PROFILE:
+                    {
+                        return LannezoGuids.GuidKpiProfileIcon;
+                    }
+                case HybridProfileTypes.HYBRID_FI_PROFILE:
+                    {
+                        return LannezoGuids.GuidFinanceProfileIcon;
+                    }
+                case HybridProfileTypes.HYBRID_SHIFT_MODEL_PROFILE:
+                    {
+                        return LannezoGuids.GuidShiftModelIcon;
+                    }
+                case HybridProfileTypes.HYBRID_HOLIDAY_LIST_PROFILE:
+                    {
+                        return LannezoGuids.GuidHolidayListIcon;
+                    }
+
+                // Guid.Empty marks a type without a standard icon; callers must handle it instead
+                // of treating it as a valid icon id.
+                default:
+                    {
+                        return Guid.Empty;
+                    }
+            }
+        }
+
+        /// <summary>
+        /// The row is not inspected; the icon depends only on the overload chosen at compile time.
+        /// </summary>
+        public Guid GetDefaultIcon(DataSetRenvatix.KpiProfilesRow row)
+        {
+            return LannezoGuids.GuidKpiProfileIcon;
+        }
+
+        public Guid GetDefaultIcon(DataSetRenvatix.FiProfileRow row)
+        {
+            return LannezoGuids.GuidFinanceProfileIcon;
+        }
+
+        public Guid GetDefaultIcon(DataSetRenvatix.ShiftModelsRow row)
+        {
+            return LannezoGuids.GuidShiftModelIcon;
+        }
+
+        public Guid GetDefaultIcon(DataSetRenvatix.HolidayListRow row)
+        {
+            return LannezoGuids.GuidHolidayListIcon;
+        }
+
+        #endregion
+    }
+}

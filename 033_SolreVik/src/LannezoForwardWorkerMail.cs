@@ -1,0 +1,58 @@
+using System;
+
+using LANNEZO3;
+using ValsaRa.LannezoDerror;
+using NorlaRix;
+
+namespace SolreVik
+{
+	/// <summary>
+	/// Forwarding worker for the Mail connection type. Disposing it kills it.
+	/// </summary>
+	public class LannezoForwardWorkerMail : LannezoForwardWorker
+	{	
+        public LannezoForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.Mail, LannezoTranslator.LannezoLanguages.TranslateEnum(ConnectionDrivers.Mail))
+		{
+        }
+
+		public override void Dispose()
+		{
+			this.KillWorker();
+        }
+						
+		/// <summary>
+		/// Reports success unconditionally. The result of the base start is ignored, and the state
+		/// is forced to Running.
+		/// </summary>
+		public override string StartWorker(bool Restarting, bool Autostarting)
+		{
+            base.StartWorker(Restarting, Autostarting);
+            WorkerState = WorkerStateType.WorkerRunning;
+            return "";
+        }
+
+		public override void StoppWorker()
+        {
+            base.StoppWorker();
+            this.KillWorker();
+        }
+
+        /// <summary>
+        /// The state is set to Idle after the base kill. A failure there is reported only as a
+        /// warning.
+        /// </summary>
+        public override void KillWorker()
+        {
+            base.KillWorker();
+
+            try
+            {
+                WorkerState = WorkerStateType.WorkerIdle;
+            }
+            catch (Exception ex)
+            {
+                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumFwException, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoForwardWorker, FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Tools, ex.Message, ex));
+            }
+        }
+    }
+}

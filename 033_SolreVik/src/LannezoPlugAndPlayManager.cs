@@ -1,0 +1,870 @@
+using System;
+using System.Collections;
+using System.Text;
+
+using LANNEZO3;
+using LANNEZO3.Remote.Client;
+using ValsaRa.LannezoDerror;
+using LannezoError;
+using LannezoTranslator;
+using NorlaRix;
+
+namespace SolreVik
+{
+    /// <summary>
+    /// Owns every plug-and-play driver it starts, keyed by the configuration PlugID, and relays the
+    /// drivers' events to the application. Disposing kills and disposes all running drivers.
+    /// </summary>
+    public class LannezoPlugAndPlayManager : IDisposable
+
+    {
+        public event EventHandler WorkerStateChanged;
+        public event EventHandler WorkerInfoChanged;
+        public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        public event EventHandler StartInternalSelroniaWorker;
+        public event EventHandler<LannezoTransponderEventArgs> TransponderChanged;
+        public event EventHandler<LannezoOrderWorkerModulStateChangedEventArgs> InterfaceModulStateChanged;
+        public event EventHandler<LannezoOrderWorkerConnectNewModulEventArgs> InterfaceNewModul;
+        public event EventHandler<LannezoOrderWorkerFormatLogEventArgs> InterfaceFormatRunning;
+        public event EventHandler<LannezoOrderWorkerConnectModulEventArgs> InterfaceConnected;
+        public event EventHandler<LannezoOrderWorkerConnectModulEventArgs> InterfacePreModulXchangeConnected;
+        public event EventHandler<LannezoOrderWorkerDoOrderEventArgs> InterfaceStartOrder;
+        public event EventHandler<LannezoOrderWorkerAbortedOrderEventArgs> InterfaceOrderAborted;
+        public event EventHandler<LannezoOrderWorkerProgressEventArgs> InterfaceProgress;
+        public event EventHandler<LannezoOrderWorkerOrderDoneEventArgs> InterfaceOrderDone;
+        public event EventHandler<LannezoOrderWorkerModulDoneEventArgs> InterfaceModulDone;
+        public event EventHandler<LannezoOrderWorkerDisconnectedEventArgs> InterfaceDisconnected;
+
+        private const int TableReaderHardwareType = 0x10000001;
+
+        protected readonly string sqlConnectionString;
+        protected readonly LannezoTcpNotifyClient lannezoNotifyClient;
+        protected readonly string databaseName;
+        protected readonly bool isService;
+        protected readonly string computerName;
+        protected readonly LannezoAutoSums AutoSums;
+
+        /// <summary>
+        /// Only stores its arguments. No driver is started until AutoStart or StartWorker is
+        /// called.
+        /// </summary>
+        public LannezoPlugAndPlayManager(string DatabaseName, string SqlConnectionString, LannezoTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService, string ComputerName)
+        {
+            this.AutoSums = AutoSums;
+            this.sqlConnectionString = SqlConnectionString;
+            this.lannezoNotifyClient = LannezoNotifyClient;
+            this.databaseName = DatabaseName;
+            this.isService = IsService;
+            this.computerName = ComputerName;
+        }
+
+        /// <summary>
+        /// Holds only drivers that were actually started, keyed by PlugID, so a GUID can appear
+        /// here at most once. Always lock SyncRoot when enumerating or doing check-then-act,
+        /// because drivers remove themselves from worker threads through Worker_WorkerStateChanged.
+        /// </summary>
+        protected Hashtable runningPnPWorkers = Hashtable.Synchronized(new Hashtable());
+
+        public void Dispose()
+        {
+            // KillAll can raise errors from drivers and subscribers. Dispose swallows them so that
+            // teardown always completes.
+            try
+            {
+                this.KillAll();
+            }
+            catch
+            {
+                ;
+            }
+        }
+
+        public int CountRunningDrivers
+        {
+            get
+            {
+                lock (runningPnPWorkers.SyncRoot)
+                {
+                    return runningPnPWorkers.Count;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sums RunningOrders over all registered drivers under the lock. If no driver is
+        /// registered the result is 0.
+        /// </summary>
+        public int CountRunningOrders
+        {
+            get
+            {
+                lock (runningPnPWorkers.SyncRoot)
+                {
+                    int counter = 0;
+                    foreach (IWorkersInterface Driver in runningPnPWorkers.Values)
+                    {
+                        counter = counter + Driver.RunningOrders;
+                    }
+                    return counter;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds one line per driver in the form "Name (orders)". With no drivers it returns an
+        /// empty string.
+        /// </summary>
+        public string RunningDriversAndOrders
+        {
+            get
+            {
+                StringBuilder RunningDrivers = new StringBuilder();
+
+                lock (runningPnPWorkers.SyncRoot)
+                {
+                    foreach (IWorkersInterface Driver in runningPnPWorkers.Values)
+                    {
+                        RunningDrivers.AppendLine(Driver.Name + " (" + Driver.RunningOrders.ToString() + ")");
+                    }
+                }
+
+                return RunningDrivers.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Starts every configured row as an autostart. A row counts as started only when its
+        /// result is "". In service mode every row's PlugID is returned whatever the result,
+        /// including rows skipped by the autostart settings ("X").
+        /// </summary>
+        public Guid[] AutoStart()
+        {
+            ArrayList StartedIds = new ArrayList();
+
+            // If the configuration file cannot be read, the table is empty and no driver starts.
+            DataSetDriverConfig.DbPlugAndPlayManagerDataTable PluginTable = this.LoadFromXml();
+
+            foreach (DataSetDriverConfig.DbPlugAndPlayManagerRow PluginRow in PluginTable.Rows)
+            {
+                string StartPluginResult = this.StartPnPHardware(PluginRow, false, true);
+                if (StartPluginResult == "" || isService)
+                {
+                    StartedIds.Add(PluginRow.PlugID);
+                }
+            }
+
+            return (Guid[])StartedIds.ToArray(typeof(Guid));
+        }
+
+        public void SetDatabaseMaintenance(bool state)
+        {
+            // This unlocked count is only a fast exit. The snapshot below is what decides which
+            // drivers are used.
+            if (this.CountRunningDrivers <= 0)
+            {
+                return;
+            }
+
+            // The drivers are copied under the lock and called outside it. A driver call can raise
+            // WorkerStateChanged, which removes entries under the same lock. Enumerating the live
+            // table instead would throw on modification.
+            LannezoWorker[] Drivers;
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                runningPnPWorkers.Values.CopyTo(Drivers, 0);
+            }
+
+            foreach (LannezoWorker Driver in Drivers)
+            {
+                try
+                {
+                    Driver.WorkerMaintenance = state;
+                }
+                catch (ObjectDisposedException)
+                {
+                    // A driver can be disposed by the idle handler between the snapshot and this
+                    // call. Such a driver is skipped without any message.
+                    continue;
+                }
+                catch (Exception ex)
+                {
+                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same snapshot pattern as SetDatabaseMaintenance. Each failure is reported as a warning
+        /// and does not stop the remaining drivers.
+        /// </summary>
+        public void SuspendAll()
+        {
+            if (this.CountRunningDrivers <= 0)
+            {
+                return;
+            }
+
+            LannezoWorker[] Drivers;
+
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                runningPnPWorkers.Values.CopyTo(Drivers, 0);
+            }
+
+            foreach (LannezoWorker Driver in Drivers)
+            {
+                try
+                {
+                    Driver.SuspendWorker();
+                }
+                catch (ObjectDisposedException)
+                {
+                    continue;
+                }
+                catch (Exception ex)
+                {
+                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same snapshot pattern. Resume failures use the resume error number but are still only
+        /// warnings.
+        /// </summary>
+        public void ResumeAll()
+        {
+            if (this.CountRunningDrivers <= 0)
+            {
+                return;
+            }
+
+            LannezoWorker[] Drivers;
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                runningPnPWorkers.Values.CopyTo(Drivers, 0);
+            }
+
+            foreach (LannezoWorker Driver in Drivers)
+            {
+                try
+                {
+                    Driver.ResumeWorker();
+                }
+                catch (ObjectDisposedException)
+                {
+                    continue;
+                }
+                catch (Exception ex)
+                {
+                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorResume, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                }
+            }
+        }
+
+        /// <summary>
+        /// With serialDriversOnly set, only the table reader type is skipped. Every other driver
+        /// type is stopped.
+        /// </summary>
+        public void StoppAll(bool serialDriversOnly = false)
+        {
+            if (this.CountRunningDrivers <= 0)
+            {
+                return;
+            }
+
+            LannezoWorker[] Drivers;
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                runningPnPWorkers.Values.CopyTo(Drivers, 0);
+            }
+
+            foreach (LannezoWorker Driver in Drivers)
+            {
+                try
+                {
+                    if (serialDriversOnly && (int)Driver.WorkerType == TableReaderHardwareType)
+                    {
+                        continue;
+                    }
+
+                    Driver.StoppWorker();
+                }
+                catch (ObjectDisposedException)
+                {
+                    continue;
+                }
+                catch (Exception ex)
+                {
+                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorStopp, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Kills all drivers, waits briefly for them to deregister, then disposes them and empties
+        /// the table. Killing failures are shown as error popups rather than warnings.
+        /// </summary>
+        public void KillAll()
+        {
+            LannezoWorker[] Drivers;
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                // The emptiness check is inside the lock here, so the count and the copy agree.
+                if (runningPnPWorkers.Count <= 0)
+                {
+                    return;
+                }
+
+                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                runningPnPWorkers.Values.CopyTo(Drivers, 0);
+            }
+
+            foreach (LannezoWorker Driver in Drivers)
+            {
+                // The name is read before KillWorker. If FullName itself throws, the error is
+                // reported with an empty name.
+                string Name = "";
+                try
+                {
+                    Name = Driver.FullName;
+                    Driver.KillWorker();
+                }
+                catch (ObjectDisposedException)
+                {
+                    continue;
+                }
+                catch (Exception ex)
+                {
+                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorKill, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, Name, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                }
+            }
+
+            // Gives drivers up to 100 × 10 ms, about one second, to report Idle and remove
+            // themselves. After that the method continues regardless. Count on the synchronized
+            // table is read without the lock.
+            for (int counter = 0; counter < 100; counter++)
+            {
+                if (runningPnPWorkers.Count <= 0)
+                {
+                    break;
+                }
+
+                System.Threading.Thread.Sleep(10);
+            }
+
+            // Disposes every driver in the snapshot, including drivers that the idle handler may
+            // already have disposed.
+            foreach (LannezoWorker Driver in Drivers)
+            {
+                Driver.Dispose();
+            }
+
+            // Clears any entries that did not deregister during the wait, so the table is empty
+            // when the method returns.
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                runningPnPWorkers.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Never throws. On a read failure it reports an error popup naming the configuration file
+        /// and returns an empty table. Callers then see no rows, and FindByPlugID returns null.
+        /// </summary>
+        private DataSetDriverConfig.DbPlugAndPlayManagerDataTable LoadFromXml()
+        {
+            try
+            {
+                return DriverConfigXml.LoadPlugAndPlayXml();
+            }
+            catch (Exception ex)
+            {
+                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorLoad, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, SolreVikCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", SolreVikCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
+                return new DataSetDriverConfig.DbPlugAndPlayManagerDataTable();
+            }
+        }
+
+        protected virtual void OnTransponderChanged(object sender, LannezoTransponderEventArgs e)
+        {
+            if (TransponderChanged != null)
+            {
+                TransponderChanged(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// Creates the driver for one configuration row, registers it and starts it. The result is
+        /// "" on success and "X" when an autostart is suppressed by settings. Any other value is an
+        /// error text, and the caller may see a leading "**". Error popups are raised only when
+        /// Restarting is false; the text is returned either way.
+        /// </summary>
+        private string StartPnPHardware(DataSetDriverConfig.DbPlugAndPlayManagerRow row, bool Restarting, bool Autostarting)
+        {
+            string LannezoStartResult;
+            Guid guid;
+            string LannezoErrorText;
+
+            try
+            {
+                guid = row.PlugID;
+
+                // HardwareConnection is stored as an integer. The table reader case compares it
+                // against TableReaderHardwareType, which is cast into the enum.
+                switch ((ConnectionDrivers)row.HardwareConnection)
+                {
+                    case ConnectionDrivers.Cable:
+                        {
+                            // The polling flags use 0xff for on and 0 for off, taken from the
+                            // global cable settings. Infrared uses the same settings.
+                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Cable, LannezoGuids.GuidCable, SolreVikCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, LannezoGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, LannezoGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
+                            // Handlers are attached before any start, so that the state change
+                            // raised on the suppressed path also reaches the application.
+                            SelroniaWorker.InterfaceModulStateChanged += new EventHandler<LannezoOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
+                            SelroniaWorker.InterfaceNewModul += new EventHandler<LannezoOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
+                            SelroniaWorker.InterfaceFormatRunning += new EventHandler<LannezoOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
+                            SelroniaWorker.InterfaceConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfaceConnected);
+                            SelroniaWorker.InterfacePreModulXchangeConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfacePreModulXchangeConnected);
+                            SelroniaWorker.InterfaceDisconnected += new EventHandler<LannezoOrderWorkerDisconnectedEventArgs>(this.SerialPollWorker_InterfaceDisconnected);
+                            SelroniaWorker.InterfaceModulDone += new EventHandler<LannezoOrderWorkerModulDoneEventArgs>(this.SerialPollWorker_InterfaceModulDone);
+                            SelroniaWorker.InterfaceOrderAborted += new EventHandler<LannezoOrderWorkerAbortedOrderEventArgs>(this.SerialPollWorker_InterfaceOrderAborted);
+                            SelroniaWorker.InterfaceOrderDone += new EventHandler<LannezoOrderWorkerOrderDoneEventArgs>(this.SerialPollWorker_InterfaceOrderDone);
+                            SelroniaWorker.InterfaceProgress += new EventHandler<LannezoOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
+                            SelroniaWorker.InterfaceStartOrder += new EventHandler<LannezoOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
+                            SelroniaWorker.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
+                            SelroniaWorker.WorkerInfoChanged += new EventHandler(this.Worker_WorkerInfoChanged);
+                            SelroniaWorker.WorkerStateChanged += new EventHandler(this.Worker_WorkerStateChanged);
+
+                            // && binds tighter than ||. An autostart is suppressed when cable
+                            // autostart is disabled, or when the config tool is running. A manual
+                            // start ignores both conditions.
+                            if (Autostarting && !LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartCable || Autostarting && MekConfigTool.MekConfigToolRunning)
+                            {
+                                // A suppressed driver is never added to the table. Only its
+                                // current state is announced.
+                                SelroniaWorker.OnWorkerStateChanged(); // return internal state unchanged
+                                LannezoStartResult = "X";
+                            }
+                            else
+                            {
+                                // The driver is registered before StartWorker, so state and error
+                                // events raised during start can find it. A second start for the
+                                // same PlugID throws on Add. The catch below then returns the
+                                // exception message.
+                                lock (runningPnPWorkers.SyncRoot)
+                                {
+                                    runningPnPWorkers.Add(guid, SelroniaWorker);
+                                }
+
+                                if (StartInternalSelroniaWorker != null) StartInternalSelroniaWorker(this, EventArgs.Empty);
+
+                                LannezoStartResult = SelroniaWorker.StartWorker(Restarting, Autostarting);
+                            }
+                            break;
+                        }
+                    case ConnectionDrivers.Infrared:
+                        {
+                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Infrared, LannezoGuids.GuidInfrared, SolreVikCommonTranslation.InfraredCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, LannezoGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, LannezoGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, true, true, row.AutoDetect);
+                            SelroniaWorker.InterfaceModulStateChanged += new EventHandler<LannezoOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
+                            SelroniaWorker.InterfaceNewModul += new EventHandler<LannezoOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
+                            SelroniaWorker.InterfaceFormatRunning += new EventHandler<LannezoOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
+                            SelroniaWorker.InterfaceConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfaceConnected);
+                            SelroniaWorker.InterfacePreModulXchangeConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfacePreModulXchangeConnected);
+                            SelroniaWorker.InterfaceDisconnected += new EventHandler<LannezoOrderWorkerDisconnectedEventArgs>(this.SerialPollWorker_InterfaceDisconnected);
+                            SelroniaWorker.InterfaceModulDone += new EventHandler<LannezoOrderWorkerModulDoneEventArgs>(this.SerialPollWorker_InterfaceModulDone);
+                            SelroniaWorker.InterfaceOrderAborted += new EventHandler<LannezoOrderWorkerAbortedOrderEventArgs>(this.SerialPollWorker_InterfaceOrderAborted);
+                            SelroniaWorker.InterfaceOrderDone += new EventHandler<LannezoOrderWorkerOrderDoneEventArgs>(this.SerialPollWorker_InterfaceOrderDone);
+                            SelroniaWorker.InterfaceProgress += new EventHandler<LannezoOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
+                            SelroniaWorker.InterfaceStartOrder += new EventHandler<LannezoOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
+                            SelroniaWorker.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
+                            SelroniaWorker.WorkerInfoChanged += new EventHandler(this.Worker_WorkerInfoChanged);
+                            SelroniaWorker.WorkerStateChanged += new EventHandler(this.Worker_WorkerStateChanged);
+
+                            // Unlike cable, infrared autostart ignores whether the config tool is
+                            // running.
+                            if (Autostarting && !LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartInfrared)
+                            {
+                                SelroniaWorker.OnWorkerStateChanged(); // return internal state unchanged
+                                LannezoStartResult = "X";
+                            }
+                            else
+                            {
+                                lock (runningPnPWorkers.SyncRoot)
+                                {
+                                    runningPnPWorkers.Add(guid, SelroniaWorker);
+                                }
+
+                                if (StartInternalSelroniaWorker != null) StartInternalSelroniaWorker(this, EventArgs.Empty);
+
+                                LannezoStartResult = SelroniaWorker.StartWorker(Restarting, Autostarting);
+                            }
+                            break;
+                        }
+                    case (ConnectionDrivers)TableReaderHardwareType:
+                        // The table reader is not supported in service mode. Its start always
+                        // fails there with the not-implemented text.
+                        if (isService)
+                        {
+                            if (!Restarting)
+                            {
+                                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, SolreVikCommonTranslation.DriverNotImplementedAsServiceError + " (" + LannezoLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
+                            }
+                            LannezoStartResult = SolreVikCommonTranslation.DriverNotImplementedAsServiceError;
+                            break;
+                        }
+                        else
+                        {
+                            // Table reader events go through TransponderChanged. The order-worker
+                            // Interface events are not wired for this driver.
+                            LannezoWorkerTableReader tableReadWriter = new LannezoWorkerTableReader(guid, row.HardwareAddress, true, row.AutoDetect);
+                            tableReadWriter.TransponderChanged += new EventHandler<LannezoTransponderEventArgs>(this.workerTableReader_TransponderChanged);
+
+                            tableReadWriter.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
+                            tableReadWriter.WorkerInfoChanged += new EventHandler(this.Worker_WorkerInfoChanged);
+                            tableReadWriter.WorkerStateChanged += new EventHandler(this.Worker_WorkerStateChanged);
+
+                            // Unlike the serial drivers, StartInternalSelroniaWorker is not raised for
+                            // the table reader.
+                            if (Autostarting && !LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartTable)
+                            {
+                                tableReadWriter.OnWorkerStateChanged(); // return internal state unchanged
+                                LannezoStartResult = "X";
+                            }
+                            else
+                            {
+                                lock (runningPnPWorkers.SyncRoot)
+                                {
+                                    runningPnPWorkers.Add(guid, tableReadWriter);
+                                }
+
+                                LannezoStartResult = tableReadWriter.StartWorker(Restarting, Autostarting);
+                            }
+                            break;
+                        }
+                    default:
+                        // An unknown connection type yields an error text and starts nothing.
+                        LannezoErrorText = SolreVikCommonTranslation.DriverTypeUnknown + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+                        if (!Restarting)
+                        {
+                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, LannezoErrorText));
+                        }
+                        LannezoStartResult = LannezoErrorText;
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                // On a restart the failure is returned silently, so repeated restart attempts do
+                // not raise new popups.
+                if (!Restarting)
+                {
+                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwException, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                }
+                LannezoStartResult = ex.Message;
+            }
+
+            return LannezoStartResult;
+        }
+
+        /// <summary>
+        /// When a driver reaches Idle, it is removed from the table and disposed. Listeners receive
+        /// a DummyWorker snapshot taken before disposal, never the disposed instance. Any other
+        /// state is forwarded with the real driver as sender.
+        /// </summary>
+        private void Worker_WorkerStateChanged(object sender, EventArgs e)
+        {
+            LannezoWorker Worker = (LannezoWorker)sender;
+
+            // This handler may run on a driver thread while one of the *All methods is using a
+            // snapshot. That is why those methods tolerate ObjectDisposedException.
+            if (Worker.WorkerState == WorkerStateType.WorkerIdle)
+            {
+                lock (runningPnPWorkers.SyncRoot)
+                {
+                    if (runningPnPWorkers.ContainsKey(Worker.WorkerID))
+                    {
+                        runningPnPWorkers.Remove(Worker.WorkerID);
+                    }
+                }
+
+                DummyWorker worker = new DummyWorker(Worker, WorkerStateType.WorkerIdle);
+                Worker.Dispose();
+                Worker = null;
+
+                if (this.WorkerStateChanged != null)
+                {
+                    this.WorkerStateChanged(worker, e);
+                }
+            }
+            else
+            {
+                if (this.WorkerStateChanged != null)
+                {
+                    this.WorkerStateChanged(sender, e);
+                }
+            }
+        }
+
+        private void Worker_WorkerInfoChanged(object sender, EventArgs e)
+        {
+            if (this.WorkerInfoChanged != null)
+            {
+                this.WorkerInfoChanged(sender, e);
+            }
+        }
+
+        private void Worker_ErrorMessage(object sender, LannezoBackgroundServiceErrorEventArgs e)
+        {
+            if (this.ErrorMessage != null)
+            {
+                this.ErrorMessage(sender, e);
+            }
+        }
+
+        private void workerTableReader_TransponderChanged(object sender, LannezoTransponderEventArgs e)
+        {
+            OnTransponderChanged(sender, e);
+        }
+
+        /// <summary>
+        /// All Interface events are suppressed in service mode, where no interactive subscriber is
+        /// expected.
+        /// </summary>
+        private void SerialPollWorker_InterfaceModulStateChanged(object sender, LannezoOrderWorkerModulStateChangedEventArgs e)
+        {
+            if (!isService && this.InterfaceModulStateChanged != null)
+            {
+                this.InterfaceModulStateChanged(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceNewModul(object sender, LannezoOrderWorkerConnectNewModulEventArgs e)
+        {
+            if (!isService && this.InterfaceNewModul != null)
+            {
+                this.InterfaceNewModul(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceStartOrder(object sender, LannezoOrderWorkerDoOrderEventArgs e)
+        {
+            if (!isService && this.InterfaceStartOrder != null)
+            {
+                this.InterfaceStartOrder(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceProgress(object sender, LannezoOrderWorkerProgressEventArgs e)
+        {
+            if (!isService && this.InterfaceProgress != null)
+            {
+                this.InterfaceProgress(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceOrderDone(object sender, LannezoOrderWorkerOrderDoneEventArgs e)
+        {
+            if (!isService && this.InterfaceOrderDone != null)
+            {
+                this.InterfaceOrderDone(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceOrderAborted(object sender, LannezoOrderWorkerAbortedOrderEventArgs e)
+        {
+            if (!isService && this.InterfaceOrderAborted != null)
+            {
+                this.InterfaceOrderAborted(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceModulDone(object sender, LannezoOrderWorkerModulDoneEventArgs e)
+        {
+            if (!isService && this.InterfaceModulDone != null)
+            {
+                this.InterfaceModulDone(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceDisconnected(object sender, LannezoOrderWorkerDisconnectedEventArgs e)
+        {
+            if (!isService && this.InterfaceDisconnected != null)
+            {
+                this.InterfaceDisconnected(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfacePreModulXchangeConnected(object sender, LannezoOrderWorkerConnectModulEventArgs e)
+        {
+            if (!isService && this.InterfacePreModulXchangeConnected != null)
+            {
+                this.InterfacePreModulXchangeConnected(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceConnected(object sender, LannezoOrderWorkerConnectModulEventArgs e)
+        {
+            if (!isService && this.InterfaceConnected != null)
+            {
+                this.InterfaceConnected(sender, e);
+            }
+        }
+
+        private void SerialPollWorker_InterfaceFormatRunning(object sender, LannezoOrderWorkerFormatLogEventArgs e)
+        {
+            if (!isService && this.InterfaceFormatRunning != null)
+            {
+                this.InterfaceFormatRunning(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// Errors are raised with this manager as sender, unlike the driver errors relayed by
+        /// Worker_ErrorMessage. A subscriber that throws ObjectDisposedException, for example a
+        /// closed window, is ignored.
+        /// </summary>
+        protected virtual void OnErrorMessage(LannezoBackgroundServiceErrorEventArgs e)
+        {
+            if (this.ErrorMessage != null)
+            {
+                try
+                {
+                    this.ErrorMessage(this, e);
+                }
+                catch (ObjectDisposedException)
+                {
+                    ;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the running driver, or else a DummyWorker in Idle state built from the
+        /// configuration. Returns null only when the PlugID is not configured. Each miss rereads
+        /// the configuration file.
+        /// </summary>
+        public IWorkersInterface GetWorker(Guid WorkerID)
+        {
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                if (runningPnPWorkers.ContainsKey(WorkerID))
+                {
+                    return (IWorkersInterface)this.runningPnPWorkers[WorkerID];
+                }
+            }
+
+            DataSetDriverConfig.DbPlugAndPlayManagerRow PlugAndPlayManagerRow = LoadFromXml().FindByPlugID(WorkerID);
+
+            if (PlugAndPlayManagerRow != null)
+            {
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.WorkerIdle, "", false, "");
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Same as the overload above, except that a configured but not-running driver is reported
+        /// as WorkerShouldRunning when oughtRunning is true.
+        /// </summary>
+        public IWorkersInterface GetWorker(Guid WorkerID, bool oughtRunning)
+        {
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                if (runningPnPWorkers.ContainsKey(WorkerID))
+                {
+                    return (IWorkersInterface)this.runningPnPWorkers[WorkerID];
+                }
+            }
+
+            DataSetDriverConfig.DbPlugAndPlayManagerRow PlugAndPlayManagerRow = LoadFromXml().FindByPlugID(WorkerID);
+
+            if (PlugAndPlayManagerRow != null)
+            {
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.WorkerShouldRunning : WorkerStateType.WorkerIdle, "", false, "");
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        public string StartWorker(Guid WorkerID)
+        {
+            return this.StartWorker(WorkerID, false);
+        }
+
+        /// <summary>
+        /// The result is "" on success and "*not*found*" when no configuration row has this PlugID.
+        /// Otherwise the error text is prefixed with the translated driver type. A leading "**" is
+        /// kept in front, for example "**xyz" becomes "**Cable: xyz".
+        /// </summary>
+        public string StartWorker(Guid WorkerID, bool Restarting)
+        {
+            LannezoWorker Worker = null;
+
+            lock (runningPnPWorkers.SyncRoot)
+            {
+                if (runningPnPWorkers.ContainsKey(WorkerID))
+                {
+                    Worker = (LannezoWorker)this.runningPnPWorkers[WorkerID];
+                }
+            }
+
+            if (Worker != null)
+            {
+                // A live driver is left untouched and reported as already running.
+                if (Worker.IsAlive())
+                {
+                    return Worker.FullName + ": " + SolreVikCommonTranslation.DriverAlreadyRunning;
+                }
+                else
+                {
+                    // A registered but dead driver is disposed and removed first, so the new
+                    // driver's Add does not fail on the duplicate key.
+                    Worker.Dispose();
+                    lock (runningPnPWorkers.SyncRoot)
+                    {
+                        if (runningPnPWorkers.ContainsKey(WorkerID))
+                        {
+                            runningPnPWorkers.Remove(WorkerID);
+                        }
+                    }
+                }
+            }
+
+            DataSetDriverConfig.DbPlugAndPlayManagerRow PlugAndPlayManagerRow = this.LoadFromXml().FindByPlugID(WorkerID);
+
+            if (PlugAndPlayManagerRow != null)
+            {
+                // Manual start, so the autostart settings cannot suppress it and the result is
+                // never "X".
+                string StartWorkerResult = this.StartPnPHardware(PlugAndPlayManagerRow, Restarting, false);
+
+                if (StartWorkerResult == "")
+                {
+                    return "";
+                }
+                else
+                {
+                    if (StartWorkerResult.StartsWith("**"))
+                    {
+                        return "**" + LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection) + ": " + StartWorkerResult.Substring(2);
+                    }
+                    else
+                    {
+                        return LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection) + ": " + StartWorkerResult;
+                    }
+                }
+            }
+
+            return "*not*found*";
+        }
+    }
+}

@@ -1,0 +1,1607 @@
+#define LIVE
+#define LOG_BTR
+#define SHOW_CRC_STATISTICS
+#define PROFILING
+#define ENABLE_DEBUG_WRITER
+#define TRACE_ACKNOWLEDGE_ORDER
+#define DURING_ORDER_REREAD_LOG_WITH_OLD_TIME
+
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Net.NetworkInformation;
+using System.Threading;
+using MEKM3;
+using MEKM3.Remote.Client;
+using ValsaRa;
+using MekmDrivers.DataSetDriversTableAdapters;
+using MekmTranslator;
+using SELRONIA.Easykey.CrashRemote;
+using SELRONIA.Easykey.Hybrid;
+using SELRONIA.Easykey.NetManager.Driver;
+using MekmDd = ValsaRa.MekmDd;
+using DriverAddress = SELRONIA.Easykey.NetManager.Driver.ModuleAddress;
+
+namespace SolreVik
+{
+   
+   public delegate void WriteDebugHandler(EventLogTableAdapter EventLogTA, string DriverClassFullName, Guid ModulID, string Message);
+    
+    public partial class SelroniaProxyWithDb : IDisposable
+    {
+
+        public ValsaRa.MekmDa.PriorityTypes ActualPriority;
+       
+       /// <summary>
+        /// SELRONIA-Treiber mit Datenbankanbindung
+       /// </summary>
+       public readonly ConnectionProxy Proxy;
+       /// <summary>
+       /// Worker
+       /// </summary>
+       private readonly MekmOrderWorkerInterface Worker;
+       /// <summary>
+       /// Bootloader vorhanden ?
+       /// </summary>
+       private BootloaderType bootloader;
+       /// <summary>
+       /// FW-Flushed
+       /// </summary>
+       private bool FW_FlushedSuccessfully;
+       /// <summary>
+       /// Letzte Signalstärke
+       /// </summary>
+       private int? LastSignalStrength;
+       /// <summary>
+       /// Hybrid-Type
+       /// </summary>
+       private int HybridType = 0;
+       /// <summary>
+       /// Hybrid-Version
+       /// </summary>
+       private int HybridVersion = 0;
+       /// <summary>
+       /// Hybrid-Sub-Version
+       /// </summary>
+       private int? hybridSubVersion = null;
+       /// <summary>
+       /// Module supports Gps Log
+       /// </summary>
+       private bool ModuleSupportsGpsLog = false;
+       /// <summary>
+       /// Hybrid-Adresse
+       /// </summary>
+       private int hybridAddress;
+       /// <summary>
+       /// Datenbank-ID
+       /// </summary>
+       private int databaseID;
+       /// <summary>
+       /// Smart Lock V2 Snr
+       /// </summary>
+       private int? smartLockV2Snr;
+       /// <summary>
+       /// Die HwID, also die manuell konfigurierbare Nummer am Gerät.
+       /// </summary>
+       public long HwId;
+       /// <summary>
+       /// UpdateNr
+       /// </summary>
+       private int UpdateNr;
+       /// <summary>
+       /// Letzes Crash-Datum
+       /// </summary>
+       private DateTime? LastCrashTime = null;
+       /// <summary>
+       /// ModulID
+       /// </summary>
+       Guid modulID;
+       /// <summary>
+       /// ModulName
+       /// </summary>
+       string ModulName;
+       /// <summary>
+       /// Datanbankname
+       /// </summary>
+       private readonly string DatabaseName;
+       /// <summary>
+       /// Connectionstring
+       /// </summary>
+       private readonly string ConnectionString;
+       /// <summary>
+       /// Treiberadressse
+       /// </summary>
+       private readonly DriverAddress ConnectionAddress;
+       /// <summary>
+       /// Anzeige ConnectionAddress
+       /// </summary>
+       public readonly string ConnectionAddressString;
+       /// <summary>
+       /// Anzeige ConnectionFriendlyName
+       /// </summary>
+       public readonly string ConnectionFriendlyName;
+       /// <summary>
+       /// MAC address of this driver.
+       /// </summary>
+       public readonly PhysicalAddress ConnectionMacAddress;
+       /// <summary>
+       /// Quellgruppe
+       /// </summary>
+       private readonly ValsaRa.MekmDerror.ErrorLogSources ErrorSource;
+       private readonly string FullName;
+       /// <summary>
+       /// Tyb der Verbindung 
+       /// </summary>
+       private readonly ConnectionDrivers WorkerType;
+       /// <summary>
+       /// ID des Treibertyps
+       /// </summary>
+       private readonly Guid WorkerTypeGuid;
+       /// <summary>
+       /// ID Des Workers
+       /// </summary>
+       private readonly Guid WorkerID;
+       /// <summary>
+       /// Welche Verbindungen sind erlaubt
+       /// </summary>
+       private readonly ConnectionDrivers AllowedConnections;
+       /// <summary>
+       /// Konfiguration für das umschalten der Polling-Intervalle
+       /// </summary>
+       private readonly PollingConfigType PollingConfig;
+       private MekmTcpNotifyClient MekmNotifyClient;
+       private SqlConnection Connection;
+       private ValsaRa.MekmDa Da;
+       private ValsaRa.MekmDx Dx;
+       private ValsaRa.MekmDsys Dsys;
+       private ValsaRa.MekmDsysConfig DsysConfig;
+       ValsaRa.MekmDd Dd;
+       private MekmPolling polling;
+       private ValsaRaAlarm_T DbAlarm;
+       private int oldpercent = 0;
+       private CrashState crashState = CrashState.NoCrash;
+       private ModuleStatus moduleStatus = new ModuleStatus();
+       private HybridLogEntry hybridLastLogEntry = null;
+       private DoOrderConditions actualOrderConditions = DoOrderConditions.None;
+       /// <summary>
+       /// Letzte ReadFEState Daten (Für Blinken)
+       /// </summary>
+       private byte[] StateBytes = null;
+       private ModulHwStateFlags modulStateBits = ModulHwStateFlags.None;
+       /// <summary>
+       /// Letzter PositionString
+       /// </summary>
+       private string lastPositionString = null;
+       /// <summary>
+       /// Feste Position
+       /// </summary>
+       private string fixedPosition = null;
+       /// <summary>
+       /// GPS-Position
+       /// </summary>
+       private string actualGpsPositionX = null;
+       /// <summary>
+       /// ActualAccesspointMacAddress
+       /// </summary>
+       private long? currentAccessPointMacAddress = null;
+       private HybridMemoryPartition hybridMemoryPartition = null;
+       public bool LastExecutedOrderWasReadLog = false;
+       private DebugWriter debugWriter = null;
+       private bool locked = false;
+       private long? lastTimeDiff = null;
+       object syncGlobalOrderErrorText = new object();
+       string globalOrderErrorText = string.Empty;
+       ModulTypes modulType = ModulTypes.NONE;
+       private bool ActualBlinkIsAlternate = false;
+       private OrderStates prevOrderState = OrderStates.RESET;
+
+       private DateTime NextSetLastDriverStateRefreshValidTime = DateTime.MinValue;
+
+       /// <summary>
+       /// Constructor
+       /// </summary>
+       public SelroniaProxyWithDb(MekmOrderWorkerInterface Worker, DataSetDriversTableAdapters.EventLogTableAdapter EventLog, string FullName, ConnectionDrivers WorkerType, Guid WorkerTypeGuid, Guid WorkerID, ConnectionDrivers AllowedConnections, PollingConfigType PollingConfig, ValsaRa.MekmDerror.ErrorLogSources ErrorSource, DriverAddress ConnectionAddress, ConnectionMediaType ConnectionMediaType, string ConnectionName, PhysicalAddress ConnectionMacAddress, WriteDebugHandler WriteDebug, DebugWriter debugWriter, long BluetoothRetries, long BluetoothRetryInterval, long BluetoothQueryServices, long BluetoothPrefetch, long BluetoothLinkTimeout, long PluggedIn, long BatteryLevel, long InCradle, long ChargeMode, string ConnectionString, int LockPrio, object driverLock, int DatabaseID)
+       {
+         List<int> PrioStack = new List<int>();
+         // SSL databases use their own lock timeout.
+         int LockTimeout = MekmDatabaseSettings.DatabaseSettins.Settings.DriverLockTimeout;
+         if(DatabaseID == ValsaRaAlarmGlobals.DriverLockDatabaseIdSsl)
+           LockTimeout = MekmDatabaseSettings.DatabaseSettins.Settings.DriverLockTimeoutSSL;
+         string TimeoutString = "LockTimeout: " + LockTimeout.ToString();
+         try
+         {
+           PrioStack.Add(LockPrio);
+           Lock lockObject = new Lock("SelroniaProxyWithDb1");
+           // The lock timeout text goes into the lock message so the catch block can recognise a
+           // timeout by that text.
+           lockObject.TryEnter(driverLock, LockTimeout, DebugLocks ? "SELRONIAProxyWithDB constructor" + TimeoutString : string.Empty);
+           this.debugWriter = debugWriter;
+           this.FullName = FullName;
+           this.DatabaseName = MekmDatabaseSettings.DatabaseSettins.GetDatabaseNameFromID(DatabaseID);
+           this.WorkerType = WorkerType;
+           this.WorkerTypeGuid = WorkerTypeGuid;
+           this.WorkerID = WorkerID;
+           this.AllowedConnections = AllowedConnections;
+           this.PollingConfig = PollingConfig;
+           this.ErrorSource = ErrorSource;
+           this.ConnectionAddress = ConnectionAddress;
+           if(ConnectionAddress != null)
+           {
+             this.ConnectionAddressString = ConnectionAddress.ToString();
+             this.ConnectionFriendlyName = ConnectionAddress.FriendlyName;
+             this.ConnectionMacAddress = ConnectionMacAddress;
+           }
+           else
+           {
+             this.ConnectionAddressString = string.Empty;
+             this.ConnectionFriendlyName = string.Empty;
+             this.ConnectionMacAddress = null;
+           }
+           this.Worker = Worker;
+           this.databaseID = DatabaseID;
+           this.ConnectionString = ConnectionString;
+           if(debugWriter != null)
+             debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> new Connection...");
+
+           {
+             this.Connection = new SqlConnection(ConnectionString);
+             this.Connection.StatisticsEnabled = true;
+             this.Da = new ValsaRa.MekmDa(Connection);
+             this.DsysConfig = new ValsaRa.MekmDsysConfig(Connection);
+             this.Dx = new ValsaRa.MekmDx(Connection);
+             this.Dsys = new ValsaRa.MekmDsys(Connection);
+             this.Dd = new ValsaRa.MekmDd(Connection);
+             this.MekmNotifyClient = new MekmTcpNotifyClient(Connection);
+             this.DbAlarm = new ValsaRaAlarm_T(Connection);
+             if(debugWriter != null)
+               debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> ...new Connection");
+
+             this.polling = new MekmPolling(Lockups.LockingFirmwarePriority, Connection);
+
+             ModulLockInfoManager.Instance.Attach(polling);
+
+           }
+           if(debugWriter != null)
+             debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> new ConnectionProxy...");
+
+           this.Proxy = new ConnectionProxy(ConnectionAddress, ConnectionMediaType, ConnectionName, ConnectionMacAddress, BluetoothRetries, BluetoothRetryInterval, BluetoothQueryServices, BluetoothPrefetch, BluetoothLinkTimeout, PluggedIn, BatteryLevel, InCradle, ChargeMode, (s, e) => WriteDebug(EventLog, FullName, Guid.Empty, s));
+         }
+         catch(ThreadAbortException)
+         {
+           throw;
+         }
+         catch(Exception ex)
+         {
+           // A lock timeout is expected to arrive with a ThreadAbortException as inner exception.
+           // Its state is added to the logged text. Any other exception here is not reported.
+           if(ex.Message.Contains(TimeoutString))
+           {
+             NorlaRix.MekmBackgroundServiceErrorEventArgs ErrorMessageArgs = new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverLockTimeOutWhileConnecting_3990, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, Guid.Empty,AlroLor.SourceCompanyTypes.MINIBOX, ((ThreadAbortException)ex.InnerException).ExceptionState + " " + ex.Message, ex);
+             if(debugWriter != null)
+               debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> " + string.Format("{0}: {1}", ErrorMessageArgs.Message, ErrorMessageArgs.Exception.Message));
+             MekmDriversFunc.WriteErrorLog(EventLog, ErrorMessageArgs);
+           }
+
+         }
+         if(debugWriter != null)
+           debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> ...new ConnectionProxy");
+
+         // Subscribed after the try block. If the proxy was never built, Proxy is null at this
+         // point.
+         Proxy.Error += Proxy_Error;
+         Proxy.ModuleLost += Proxy_ModuleLost;
+         Proxy.OrderProgress += Proxy_OrderProgress;         
+       }
+
+       public event EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs> ErrorMessage;
+       public event EventHandler<MekmOrderWorkerProgressEventArgs> Progress;
+
+
+       public Guid ModulID
+       {
+         get
+         {
+           return modulID;
+         }
+       }
+       /// <summary>
+       /// Bootloader vorhanden ?
+       /// </summary>
+       public BootloaderType Bootloader
+       {
+         get
+         {
+           return bootloader;
+         }
+       }
+       /// <summary>
+       /// Hybrid-Sub-Version
+       /// </summary>
+       public int? HybridSubVersion
+       {
+         get
+         {
+           return hybridSubVersion;
+         }
+       }
+       public int HybridTypeVersion
+       {
+         get
+         {
+           // Packs type and version into one int as type * 256 + version, so the version must stay
+           // below 256 to keep the two apart. Example: type 70, version 80 gives 17920.
+           return HybridType * 256 + HybridVersion;
+         }
+       }
+       /// <summary>
+       /// Hybrid-Adresse
+       /// </summary>
+       public int HybridAddress
+       {
+         get
+         {
+           return hybridAddress;
+         }
+       }
+       /// <summary>
+       /// Datenbank-ID
+       /// </summary>
+       public int DatabaseID
+       {
+         get
+         {
+           return databaseID;
+         }
+       }
+       /// <summary>
+       /// Smart Lock V2 Snr
+       /// </summary>
+       public int? SmartLockV2Snr
+       {
+         get
+         {
+           return smartLockV2Snr;
+         }
+       }
+       public bool Disconnected { get; private set; }
+       public int PreInitOrderID { get; set; }
+       public bool IsPreInit { get; private set; }
+       public bool IsPreInitOriginalAfterXchange { get; private set; }
+       public bool IsPreInitOriginalBeforeXchange { get; private set; }
+       /// <summary>
+       /// LastModulStateBits
+       /// </summary>
+       public ModulHwStateFlags LastModulStateBits
+       {
+         get
+         {
+          return modulStateBits;
+         }
+       }
+       /// <summary>
+       /// Kann die Speichergröße des Moduls verändert werden.
+       /// </summary>
+       public bool MemResizable
+       {
+         get
+         {
+           return (HybridType == 68);
+         }
+       }
+
+       /// <summary>
+       /// Schließt die Verbindung zum Modul.
+       /// </summary>
+       public void Dispose()
+       {
+         // The proxy's handlers are removed first so no callbacks reach the data objects once they
+         // are disposed.
+         Proxy.Error -= Proxy_Error;
+         Proxy.ModuleLost -= Proxy_ModuleLost;
+         Proxy.OrderProgress -= Proxy_OrderProgress;
+         if(DbAlarm != null)
+         {
+           DbAlarm.Dispose();
+           DbAlarm = null;
+         }
+         if(Dx != null)
+         {
+           Dx.Dispose();
+           Dx = null;
+         }
+         if(Da != null)
+         {
+           Da.Dispose();
+           Da = null;
+         }
+         if(Dd != null)
+         {
+           Dd.Dispose();
+           Dd = null;
+         }
+         if(Dsys != null)
+         {
+           Dsys.Dispose();
+           Dsys = null;
+         }
+         if(DsysConfig != null)
+         {
+           DsysConfig.Dispose();
+           DsysConfig = null;
+         }
+         if(Connection != null)
+         {
+           Connection.Dispose();
+           Connection = null;
+         }
+       }
+
+       public bool IsConnected()
+       {
+         return Proxy.IsConnected();
+       }
+       public void TestCrashRePush()
+       {
+         if(crashState != CrashState.NoCrash)
+         {
+           if(!Proxy.ReadState().IsCrash)
+           {
+             crashState = CrashState.NoCrash;
+             SendCrashPush();
+           }
+         }
+       }
+       public void SendCrashPush()
+       {
+         return;
+       }
+       public void ReadSubVersionAndSnr(IoControllerConnection Connection)
+       {
+         try
+         {
+           // The serial number is read only once, for type 70 from version 80 on. A failure is
+           // reported and does not stop the sub-version read below.
+           if(smartLockV2Snr == null && HybridType == 70 && HybridVersion >= 80)
+           {
+             smartLockV2Snr = (int)Connection.SmartLockReadSerialNumber();
+           }
+         }
+         catch(Exception ex)
+         {
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_UndefinedError_29701, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.MINIBOX, ex.Message, ex));
+         }
+         try
+         {
+           if(HybridType == 70 && HybridVersion >= 80)
+           {
+             for(int i = 0; i < 3; i++)
+             {
+               // Raw request: '*', command 8, the hybrid address as high byte then low byte, a
+               // spare byte, and a checksum byte. The checksum covers the bytes from index 1 up to
+               // the last one.
+               byte[] s = new byte[] { (byte)'*', 8, (byte)(HybridAddress >> 8), (byte)(HybridAddress & 0xff), 0, 0 };
+               byte cs = EasykeyProtocol.Checksum(s, 1, s.Length - 2);
+               s[s.Length - 1] = cs;
+               byte[] r = Connection.SendRawCommand(s, false, false, false);
+               cs = EasykeyProtocol.Checksum(r, 1, r.Length - 2);
+               // Up to three tries. Only a reply whose checksum matches gives the sub-version,
+               // taken from the byte before the checksum. After three failed tries a checksum
+               // error is reported.
+               if(cs == r[r.Length - 1])
+               {
+                 hybridSubVersion = r[r.Length - 2];
+                 return;
+               }
+             }
+             OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_HybridSubVersionChecksumError_29801, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.MINIBOX, "External Read HybridSubVersion ChecksumError"));
+           }
+         }
+         catch(Exception ex)
+         {
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_UndefinedError_29701, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.MINIBOX, ex.Message, ex));
+         }
+
+       }
+       public int IdentifyModul()
+       {
+         moduleStatus = Proxy.ReadState();
+         if(moduleStatus.IsCrash)
+         {
+           crashState = Proxy.ReadCrashDetail();
+           if(crashState == CrashState.NoCrash)
+             crashState = CrashState.GeneralCrash;
+         }
+         else
+           crashState = CrashState.NoCrash;
+
+         hybridLastLogEntry = Proxy.ReadLatestHybridLogEntry(PossibleProperties.HasCSIII);
+       
+         if(debugWriter != null && hybridLastLogEntry != null)
+         {
+           debugWriter.WriteLine("SelroniaProxyWithDb.IdentifyModul: hybridLastLogEntry.LastLogTime = " + hybridLastLogEntry.LastLogTime.ToShortDateString() + " " + hybridLastLogEntry.LastLogTime.ToLongTimeString() + " (" + hybridLastLogEntry.LastLogTime.Ticks.ToString() + " Ticks)");
+         }
+         
+         actualOrderConditions = GetOrderConditions(crashState, moduleStatus, hybridLastLogEntry);
+         if(modulID == Guid.Empty)
+         {
+           // An unknown module gets an init order only when the current conditions allow updates.
+           // A missing order, a new address of 0 or an empty ID returns -1.
+           if((actualOrderConditions & PollingConfig.DoUpdateOrderConditions) != 0)
+           {
+             int UpdateNr = 0;
+             int NewHybridAddress = 0;
+             int RetVal = GetInitOrder(ref modulID, ref UpdateNr, ref NewHybridAddress);
+             if(RetVal == 0 || NewHybridAddress == 0 || modulID == Guid.Empty)
+             {
+               return -1;
+             }
+             else
+             {
+               if(ConnectionAddress != null)
+                 Dd.SetConnecting(WorkerID, ConnectionAddressString, modulID);
+             }
+             return RetVal;
+
+           }
+         }
+         else
+         {
+           // A module found by its old address after an exchange skips the config checks below.
+           if(IsPreInitOriginalAfterXchange)
+             return 0;
+           int DxModuleHybridType = 0;
+           int DxModuleHybridVersion = 0;
+           Dx.GetHybridTypeAndVersion(modulID, ref DxModuleHybridType, ref DxModuleHybridVersion);
+           // -1 means the database has no type stored. When the type changed, the whole mirrored
+           // config is cleared, but only if no init order is already pending to rewrite it.
+           if(DxModuleHybridType != -1 && DxModuleHybridType != HybridType) // Alte Konfiguration ist für den Typen nicht mehr ok.
+           {
+             if(!InitOrderExisits())
+             { // Es gibt keinen Init Order mehr
+               Dx.taDxMirrorModulSettings.ClearAllCriticalConfig(modulID);
+               Dx.taDxMirrorModulSettings.ClearAllConfig(modulID);
+               Dx.taDxMirrorModulSettings.ClearAllConfigAlarm(modulID);
+             }
+           }
+           else if(DxModuleHybridVersion != -1 && DxModuleHybridVersion != HybridVersion) // Configverlust bei Versionswechsel
+           {
+             // A version change clears only plain config and alarm config, each one only when no
+             // matching order is pending.
+             if(!ConfigOrderExisits())
+             {
+               Dx.taDxMirrorModulSettings.ClearAllConfig(modulID);
+             }
+             if(!ConfigAlarmOrderExisits())
+             {
+               Dx.taDxMirrorModulSettings.ClearAllConfigAlarm(modulID);
+             }
+           }
+         }
+         return 0;
+       }
+       public int GetSmartLockV2FirmwareOrder(ModulTypes ModulType)
+       {
+         object o = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.RELAIS, SmartLockV2Snr.Value, (int)ModulType);
+         if (o != null && o.GetType() != typeof(DBNull))
+         {
+           int OrderID = (int)o;
+           object modulIdResult = Da.taDaOrders.GetModulID(OrderID);
+           if (modulIdResult != null && modulIdResult.GetType() != typeof(DBNull))
+           {
+             object updateNrResult = Da.taUpdate.GetUpdateNr(OrderID);
+             if (updateNrResult != null && updateNrResult.GetType() != typeof(DBNull))
+             {
+               UpdateNr = (int)updateNrResult;
+               SetModulID((Guid)modulIdResult);
+               return OrderID;
+             }
+           }
+         }
+         return 0;
+       }
+       public void SetModulID(Guid ModulID)
+       {
+         modulID = ModulID;
+         Dd.SetConnecting(WorkerID, ConnectionAddressString, modulID);
+         SetLastIPAddressAndSignalStrength(ModulID);
+         // Marks the driver state as valid for 120, together with the last position text.
+         Dx.taDxModulesState.SetLastDriverStateOn(WorkerID, lastPositionString, 120, modulID);
+       }
+
+       private void SetLastIPAddressAndSignalStrength(Guid ModulID)
+       {
+        if (ConnectionAddress != null && ConnectionAddress.GetType() != typeof(SerialAddress))
+        {
+         Dx.taDxModulesState.SetLastIPAddressAndSignalStrength(ConnectionAddressString, ModulID, LastSignalStrength);
+         if (!String.IsNullOrWhiteSpace(ConnectionFriendlyName))
+         {
+          Dx.taDxModulesState.SetLastFriendlyName(ConnectionFriendlyName, ModulID);
+         }
+         if (ConnectionMacAddress != null)
+         {
+          Dx.taDxModulesState.SetLastMacAddress(ConnectionMacAddress.ToString(), ModulID);
+         }
+        }
+       }
+       public bool LockModul()
+       {
+         // If the lock fails, the connection is shown as not connected. UnlockModul only releases
+         // a lock this instance holds.
+         if (!Da.LockModul(this.modulID))
+         {
+           locked = false;
+           Dd.SetConnectionStateTo(WorkerID, ConnectionAddressString, MekmDd.DdConnectionStates.NOT_CONNECTED);
+           return false;
+         }
+         else
+         {
+           locked = true;
+           return true;
+         }
+       }
+       public void UnlockModul()
+       {
+         if(locked)
+         {
+           locked = false;
+           Da.UnlockModul(modulID);
+         }
+       }
+       public ModulHwStateFlags GetModulStateBits(bool reread)
+       {
+         // Cached bits are reused unless a reread is asked for or nothing has been read yet. A
+         // full read starts again from None.
+         if(reread || modulStateBits == ModulHwStateFlags.None)
+         {
+           modulStateBits = ModulHwStateFlags.None;
+           if(PossibleProperties.HasCSIII)
+           {
+             try
+             {
+               if(Proxy.ReadCrashRemoteTeachState())
+                 modulStateBits |= ModulHwStateFlags.IsTeaching;
+             }
+             catch(SELRONIA.Easykey.Hybrid.EasykeyProtocolException)
+             {
+               // After a protocol error the teach state is read a second time. An error on that
+               // second read goes up to the caller.
+               if(Proxy.ReadCrashRemoteTeachState())
+                 modulStateBits |= ModulHwStateFlags.IsTeaching;
+             }
+             catch(SubModuleNotRespondingException)
+             {
+               // A missing CS sub-module is expected for PreInit modules, so it is not flagged for
+               // them.
+               if(!(IsPreInit || IsPreInitOriginalBeforeXchange))
+                 modulStateBits |= ModulHwStateFlags.HasNoCsIII;
+             }
+           }
+           StateBytes = Proxy.ReadExtendedState();
+           // An empty extended state falls back to the basic module status further down.
+           if(StateBytes.Length >= 1)
+           {
+             if((StateBytes[0] & 0x04) > 0)
+               modulStateBits |= ModulHwStateFlags.IsLoggedOn;
+             else
+               modulStateBits |= ModulHwStateFlags.IsLoggedOff;
+             if((StateBytes[0] & 0x20) == 0)
+               modulStateBits |= ModulHwStateFlags.IsInModulHalter;
+             else
+               modulStateBits |= ModulHwStateFlags.IsNotInModulHalter;
+             if((StateBytes[0] & 0x040) == 0)
+             {
+               if(StateBytes.Length > 2)
+               {
+                 if((StateBytes[2] & 0x040) > 0)
+                   modulStateBits |= ModulHwStateFlags.IsInGpsCableCradle;
+                 else if((StateBytes[2] & 0x020) > 0)
+                   modulStateBits |= ModulHwStateFlags.IsInAlarmClockCradle;
+                 else
+                   modulStateBits |= ModulHwStateFlags.IsInPowerCradle;
+               }
+               else
+               modulStateBits |= ModulHwStateFlags.IsInPowerCradle;
+             }
+             // Gpsmodul
+             // ------
+             if(StateBytes.Length > 5 && (StateBytes[5] & 0x01) > 0)
+             {
+               modulStateBits |= ModulHwStateFlags.IsGpsModulInWakeUpState;
+             }
+             // Byte 7 bit 0 means GPS module data is present. Bit 1 marks a receive-buffer
+             // overrun. Otherwise bit 2 gives on-board or not, and byte 1 is compared with the
+             // battery threshold.
+             if(StateBytes.Length > 7 && (StateBytes[7] & 0x01) > 0)
+             {
+               if((StateBytes[7] & 0x02) > 0)
+                 modulStateBits |= ModulHwStateFlags.ModulHwStateIsGpsModulRxBufferOverrunException;
+               else
+               {
+                 bool BatteryWeak = StateBytes[1] < MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold;
+                 if((StateBytes[7] & 0x04) > 0)
+                 {
+                   if(BatteryWeak)
+                     modulStateBits |= ModulHwStateFlags.ModulHwState10IStandingOnBoardWeakBattery;
+                   else
+                     modulStateBits |= ModulHwStateFlags.ModulHwState10IStandingOnBoard;
+                 }
+                 else
+                 {
+                   if(BatteryWeak)
+                     modulStateBits |= ModulHwStateFlags.ModulHwState00INotOnBoardWeakBattery;
+                   else
+                     modulStateBits |= ModulHwStateFlags.ModulHwState00INotStandingOnBoard;
+                 }
+               }
+             }
+             // Tlock 
+             // ------
+
+             if(StateBytes.Length > 8)
+             {
+               // The low two bits of byte 8 equal to 1 mean the module is in the gateway.
+               if((StateBytes[8] & 0x03) == 1) // im Gateway
+               {
+                 // GW erkannt         
+                 if((StateBytes[8] & 0x08) > 0)
+                 {
+                   modulStateBits |= ModulHwStateFlags.GatewayActiveInGatewayDoesNotLockLocks;
+                 }
+               }
+               else if((StateBytes[8] & 0x02) > 0) // als Object angemeldet
+               {
+                 // GW emp funden bzw Gw Map erkannt
+                 if((StateBytes[8] & 0x08) > 0)
+                 {
+                   modulStateBits |= ModulHwStateFlags.GatewayActiveInGatewayDoesNotLockLocks;
+                 }
+                 else
+                 {
+                   if((StateBytes[8] & 0x04) == 0)
+                     modulStateBits |= ModulHwStateFlags.GatewayTransmitterStateLockActiveNoGatewayFoundError;
+                   else
+                     modulStateBits |= ModulHwStateFlags.GatewayTransmitterStateLockActiveGatewayFound;
+                 }
+               }
+             }
+
+             // Tlock Akkugstatus Display
+             // ------
+             if(StateBytes.Length > 9)
+             {
+               // Per display byte, green wins over yellow and yellow over red, so only one icon
+               // flag is set.
+               if((StateBytes[9] & 0x04) > 0)
+                 modulStateBits |= ModulHwStateFlags.GraphicDisplayIconGreen;
+               else if((StateBytes[9] & 0x02) > 0)
+                 modulStateBits |= ModulHwStateFlags.GraphicDisplayIconYellow;
+               else if((StateBytes[9] & 0x01) > 0)
+                 modulStateBits |= ModulHwStateFlags.GraphicDisplayIconRed;
+             }
+             // Tlock WebServer Akkugstatus Display
+             // ------
+             if(StateBytes.Length > 10)
+             {
+               if((StateBytes[10] & 0x04) > 0)
+                 modulStateBits |= ModulHwStateFlags.GatewayDisplayIconGreen;
+               else if((StateBytes[10] & 0x02) > 0)
+                 modulStateBits |= ModulHwStateFlags.GatewayDisplayIconYellow;
+               else if((StateBytes[10] & 0x01) > 0)
+                 modulStateBits |= ModulHwStateFlags.GatewayDisplayIconRed;
+             }
+
+             // Tlock Akkugstatus Module
+             // ------
+             if(StateBytes.Length > 11)
+             {
+               if((StateBytes[11] & 0x04) > 0)
+                 modulStateBits |= ModulHwStateFlags.ModulIconGreen;
+               else if((StateBytes[11] & 0x02) > 0)
+                 modulStateBits |= ModulHwStateFlags.ModulIconYellow;
+               else if((StateBytes[11] & 0x01) > 0)
+                 modulStateBits |= ModulHwStateFlags.ModulIconRed;
+             }
+           }
+           else
+           {
+             ModuleStatus tmpModuleStatus = Proxy.ReadState();
+             if(tmpModuleStatus.IsLoggedOn)
+               modulStateBits |= ModulHwStateFlags.IsLoggedOn;
+             else
+               modulStateBits |= ModulHwStateFlags.IsLoggedOff;
+             if(tmpModuleStatus.IsSeated)
+               modulStateBits |= ModulHwStateFlags.IsInModulHalter;
+             else
+               modulStateBits |= ModulHwStateFlags.IsNotInModulHalter;
+             if(tmpModuleStatus.IsCrash)
+               modulStateBits |= ModulHwStateFlags.IsInPowerCradle;
+           }
+         }
+         return modulStateBits;
+       }
+
+       public MekmOrderWorkerConnectModulEventArgs Get_MekmOrderWorkerConnectModulEmptyEventArgs(int InitOrderID, ModulHwStateFlags ActualModulStateBits, bool PreInitNoInteractive)
+       {
+         int TotalHybridTypeVersion = HybridType * 256 + HybridVersion;
+         return new MekmOrderWorkerConnectModulEventArgs(Worker, ModulID, ModulType, HybridAddress, TotalHybridTypeVersion, hybridSubVersion, Disconnected, true, PreInitOrderID, IsPreInitOriginalBeforeXchange, PreInitNoInteractive, 0, InitOrderID, ConnectionAddressString, ActualModulStateBits, TimeSpan.Zero, false, -1, -1, -1, -1, -1, -1, -1, -1);
+       }
+       public MekmOrderWorkerConnectModulEventArgs Get_MekmOrderWorkerConnectModulEventArgs(int InitOrderID, ModulHwStateFlags ActualModulStateBits, bool PreModulXchangeNoInteractive, int PreInitReadOldLogOrderID = 0)
+       {
+         DataSetDx.DxModulesStateRow StateRow = null;
+         HybridLogState LogState = null;
+         int NewCsIIIEntries = 0;
+         long TimeDiffTicks = 0;
+         long BtrCounter = -1;
+         long EffCounter = -1;
+         int TotalHybridTypeVersion = 0;
+
+         // Modules in a bootloader are not queried. The event then carries zeros and -1 counters.
+         if(Bootloader == BootloaderType.None)
+         {
+           StateRow = GetDxModulStateRow();
+           hybridMemoryPartition = Proxy.ReadMemoryPartition();
+           LogState = Proxy.ReadHybridLogState(StateRow.LastFullLogEntryPosition, StateRow.LastFullLogEntryTime, StateRow.LastFullLogEntryValue);
+           if(PossibleProperties.HasCSIII)
+           {
+             try
+             {
+               if(LogState != null && LogState.NewLogEntries > 0)
+                 NewCsIIIEntries = Proxy.ReadCrashRemoteLogEntryCount(StateRow.LastFullLogEntryTime);
+               else
+               {
+                 // With no new hybrid log entries, counting starts one second after the last CS
+                 // entry time so that entry is not counted again.
+                 NewCsIIIEntries = Proxy.ReadCrashRemoteLogEntryCount(StateRow.LastFullLogCsEntryTime.AddSeconds(1));
+               }
+             }
+             catch
+             {
+               // Only PreInit exchanges without interaction tolerate a failed CS log count.
+               // Otherwise the error goes to the caller.
+               if(!PreModulXchangeNoInteractive)
+                 throw;
+               // if PreInit -> ignore
+             }
+           }
+           try
+           {
+             // A FormatException means the time difference could not be parsed. long.MinValue
+             // stands for unknown from here on.
+             TimeDiffTicks = Proxy.ReadTimeDiff();
+           }
+           catch(FormatException)
+           {
+             TimeDiffTicks = long.MinValue;
+           }
+           BtrCounter = Proxy.ReadBtr();
+           EffCounter = Proxy.ReadEffBtr();
+           TotalHybridTypeVersion = HybridType * 256 + HybridVersion;
+         }
+
+         // The module's time difference arrives in seconds and is scaled to ticks by 10,000,000.
+         // long.MinValue marks an unreadable value and becomes TimeSpan.MinValue.
+         return new MekmOrderWorkerConnectModulEventArgs(Worker, ModulID, ModulType, HybridAddress, TotalHybridTypeVersion, hybridSubVersion, Disconnected, true, PreInitOrderID, IsPreInitOriginalBeforeXchange, PreModulXchangeNoInteractive, PreInitReadOldLogOrderID, InitOrderID, ConnectionAddressString, ActualModulStateBits, TimeDiffTicks == long.MinValue ? TimeSpan.MinValue : new TimeSpan(TimeDiffTicks * 10000000), MemResizable, hybridMemoryPartition == null ? 0 : hybridMemoryPartition.MaxTransponderCount, hybridMemoryPartition == null ? 0 : hybridMemoryPartition.LogSize, LogState == null ? 0 : LogState.TotalLogEntries, LogState == null ? 0 : LogState.NewLogEntries + NewCsIIIEntries, StateRow == null || StateRow.IsLastBtrCounterNull() ? -1 : StateRow.LastBtrCounter, StateRow == null || StateRow.IsLastEffCounterNull() ? -1 : StateRow.LastEffCounter, BtrCounter, EffCounter);
+       }
+       public MekmOrderWorkerOrderDoneEventArgs Get_MekmOrderWorkerOrderDoneEventArgs(int OrderID, OrderDoneMessages OrderMessage)
+       {
+         DataSetDx.DxModulesStateRow StateRow = GetDxModulStateRow();
+         HybridMemoryPartition memoryPartition = Proxy.ReadMemoryPartition();
+         HybridLogState LogState = Proxy.ReadHybridLogState(StateRow.LastFullLogEntryPosition, StateRow.LastFullLogEntryTime, StateRow.LastFullLogEntryValue);
+         int NewCsIIIEntries = 0;
+         if(PossibleProperties.HasCSIII)
+         {
+           if(LogState != null && LogState.NewLogEntries > 0)
+             NewCsIIIEntries = Proxy.ReadCrashRemoteLogEntryCount(StateRow.LastFullLogEntryTime);
+           else
+             NewCsIIIEntries = Proxy.ReadCrashRemoteLogEntryCount(StateRow.LastFullLogCsEntryTime.AddSeconds(1));
+         }
+         long TimeDiffTicks;
+         try
+         {
+           TimeDiffTicks = Proxy.ReadTimeDiff();
+         }
+         catch(FormatException)
+         {
+           TimeDiffTicks = long.MinValue;
+         }
+         long BtrCounter = Proxy.ReadBtr();
+         long EffCounter = Proxy.ReadEffBtr();
+         GetVersionResponse hybridTypeAndVersion = Proxy.ReadTypeAndVersion();
+         HybridVersion = hybridTypeAndVersion.ModuleVersion;
+         HybridType = hybridTypeAndVersion.ModuleType;
+         // Type and version are read again from the module after the order, because the order may
+         // have changed the firmware. The state bits are always reread.
+         return new MekmOrderWorkerOrderDoneEventArgs(Worker, ModulID, OrderID, OrderMessage, HybridTypeVersion, hybridSubVersion, GetModulStateBits(true), TimeDiffTicks == long.MinValue ? TimeSpan.MinValue : new TimeSpan(TimeDiffTicks * 10000000), memoryPartition == null ? 0 : memoryPartition.LogSize, LogState == null ? 0 : LogState.TotalLogEntries, LogState == null ? 0 : LogState.NewLogEntries + NewCsIIIEntries, StateRow.IsLastBtrCounterNull() ? -1 : StateRow.LastBtrCounter, StateRow.IsLastEffCounterNull() ? -1 : StateRow.LastEffCounter, BtrCounter, EffCounter);
+       }
+
+      public int CreateSL2FWUpdate(int HybridTypeVersion, int SmartLockV2Snr, bool FirmwareOnly)
+       {
+         return polling.Create_FWUpdate_SmartLockV2(HybridTypeVersion, SmartLockV2Snr, FirmwareOnly);
+       }
+       public int Create_PreInitReadOldLog()
+       {
+         return polling.Create_PreInitReadOldLog(ModulID);
+       }
+       public void RePollingLog()
+       {
+         DateTime? LatestCrashRemoteLog=null;
+
+         moduleStatus = Proxy.ReadState();
+         if(moduleStatus.IsCrash)
+         {
+           crashState = Proxy.ReadCrashDetail();
+           if(crashState == CrashState.NoCrash)
+             crashState = CrashState.GeneralCrash;
+         }
+         else if(crashState != CrashState.NoCrash)
+         {
+           crashState = CrashState.NoCrash;
+           SendCrashPush();
+         }
+         hybridLastLogEntry = Proxy.ReadLatestHybridLogEntry(PossibleProperties.HasCSIII);
+         if(debugWriter != null && hybridLastLogEntry != null)
+         {
+           debugWriter.WriteLine("SelroniaProxyWithDb.RePollingLog: hybridLastLogEntry.LastLogTime = " + hybridLastLogEntry.LastLogTime.ToShortDateString() + " " + hybridLastLogEntry.LastLogTime.ToLongTimeString() + " (" + hybridLastLogEntry.LastLogTime.Ticks.ToString() + " Ticks)");
+         }
+         actualOrderConditions = GetOrderConditions(crashState, moduleStatus, hybridLastLogEntry);
+         ModulSignalStateTypes ModulSignalStateType = ModulSignalStateTypes.None;
+         if(PossibleProperties.HasCSIII)
+         {
+           LatestCrashRemoteLog = Proxy.ReadLatestCrashRemoteLogTime();
+         }
+         long TimeDiffTicks;
+         try
+         {
+           TimeDiffTicks = Proxy.ReadTimeDiff();
+         }
+         catch(FormatException)
+         {
+           TimeDiffTicks = long.MinValue;
+         }
+         int TotalHybridTypeVersion = HybridType * 256 + HybridVersion;
+         if(hybridLastLogEntry != null)
+         {
+           polling.DoPolling(WorkerType, ModulID, HybridAddress, TotalHybridTypeVersion, null, hybridLastLogEntry.LastLogPos, hybridLastLogEntry.LastLogTransponder, hybridLastLogEntry.LastLogTime, LatestCrashRemoteLog, actualOrderConditions, TimeDiffTicks, GetModulState(crashState, moduleStatus), ref ModulSignalStateType, false, false, true, false, false, false, false, false, true);
+         }
+         else
+         {
+           polling.DoPolling(WorkerType, ModulID, HybridAddress, TotalHybridTypeVersion, null, 0, 0, MEKM3.Globals.NullDate, LatestCrashRemoteLog, actualOrderConditions, TimeDiffTicks, GetModulState(crashState, moduleStatus), ref ModulSignalStateType, false, false, true, false, false, false, false, false, true);
+         }
+         // A short pause after each polling pass.
+         Thread.Sleep(10);
+       }
+       string ActualGpsPositionX
+       {
+         get
+         {
+           // Read once per instance. An empty string marks a query that was done and gave no
+           // position, so it is not asked again.
+           if(actualGpsPositionX == null)
+           {
+             try
+             {
+               actualGpsPositionX = Proxy.QueryPosition();
+               if(actualGpsPositionX == null)
+                 actualGpsPositionX = ""; // Gps-Adapter ist eingesteckt, hat aber kein GPS, z. B. bei Adapter defekt 
+             }
+             catch(Exception ex)
+             {
+               if(Debugger.IsAttached)
+                 throw ex;
+               OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.GpsMousePositionError_13501, WorkerMessageType.WARNING, ErrorSource, FullName, ModulID, AlroLor.SourceCompanyTypes.HYRIE, ex.Message, ex));
+               actualGpsPositionX = "";
+             }                                  
+           }
+           return actualGpsPositionX;
+         }
+       }
+       /// <summary>
+       /// Typ des MEKM3-Moduls
+       /// </summary>
+       ModulTypes ModulType
+       {
+         get
+         {
+           if(ModulID == Guid.Empty)
+             return ModulTypes.NONE;
+
+           if(modulType == ModulTypes.NONE)
+           {
+             modulType = Dx.GetModulType(ModulID);
+           }
+           // PreInit modules cannot be SSL types, so an SSL type becomes SSL2. Virtual, gateway
+           // and manual types throw. Any other type becomes CSIII.
+           if(PreInitOrderID != 0 || IsPreInitOriginalAfterXchange)
+           {
+             switch(modulType)
+             {
+               // Keine PreInits möglich, daher muss es ein Default-Modul gewesen sein
+               case ModulTypes.SSL2:
+               case ModulTypes.SSL3:
+               case ModulTypes.SSL5:
+                 modulType = ModulTypes.SSL2;
+                 break;
+               case ModulTypes.VIRTUELL1:
+               case ModulTypes.VIRTUELL2:
+               case ModulTypes.UNKNOWN_GATEWAY_TYPE:
+               case ModulTypes.MANUEL_NO_INIT_MODUL_TYPE:
+                 throw new NotSupportedException();
+               default:
+                 modulType = ModulTypes.CSIII; // Default (wird von ValsaRaAlarm auch so angenommen)
+                 break;
+             }
+           }
+           return modulType;
+         }
+       }
+       PossibleModulProperties PossibleProperties
+       {
+         get
+         {
+           return GlobalModulTypes.GetPossibleProperties(this.ModulType);
+         }
+       }
+       public void SetStateAndTimeAndPositionX()
+       {
+         List<MekmTableChangeFlags> changeFlags = new List<MekmTableChangeFlags>();
+         changeFlags.Add(MekmTableChangeFlags.DxModulesState);
+         if(StateBytes == null)
+           StateBytes = Proxy.ReadExtendedState();
+         if(StateBytes != null)
+         {           
+           DataSetDxTableAdapters.DxModulesStateTableAdapter DxModulesStateTA = Dx.taDxModulesState;
+           ModulStateTypes StateType = GetModulState(crashState, moduleStatus);
+           Nullable<bool> TlockInShiplan = (StateBytes.Length > 5) ? (Nullable<bool>)((StateBytes[5] & 0x01) > 0) : null;
+           Nullable<byte> ContactState = (StateBytes.Length > 8) ? (Nullable<byte>)StateBytes[8] : null; // Kontaktzustand
+           Nullable<byte> VeloState = (StateBytes.Length > 11) ? (Nullable<byte>)StateBytes[11] : null;
+           Nullable<byte> AutomowerState = (StateBytes.Length > 9) ? (Nullable<byte>)StateBytes[9] : null;
+           Nullable<byte> AutoLockState = (StateBytes.Length > 10) ? (Nullable<byte>)StateBytes[10] : null;
+           Nullable<byte> GerminatorState = (StateBytes.Length > 0) ? (Nullable<byte>)StateBytes[0] : null;
+           Nullable<byte> SmartTerraState = (StateBytes.Length > 2) ? (Nullable<byte>)StateBytes[2] : null;
+           Nullable<byte> SmartBoxState = (StateBytes.Length > 6) ? (Nullable<byte>)StateBytes[6] : null;
+           Nullable<byte> AutoLockBikeE2State = (StateBytes.Length > 7) ? (Nullable<byte>)StateBytes[7] : null;
+           // The GPS alarm value is byte 1, and it is stored only when byte 7 bit 0 marks GPS
+           // data.
+           Nullable<byte> GpsModulAlarm = (StateBytes.Length > 7 && ((StateBytes[7] & 0x01) == 1)) ? (Nullable<byte>)StateBytes[1] : null;
+           // Alarm reset, battery test and the T1 change flag happen only when the update hit a
+           // row.
+           if(DxModulesStateTA.SetStateAndTime((int)StateType, TlockInShiplan, ContactState, VeloState, AutomowerState, AutoLockState, GerminatorState, SmartTerraState, SmartBoxState, AutoLockBikeE2State, GpsModulAlarm, ModulID) > 0)
+           {
+             DbAlarm.ResetStateAlarm(ModulID);
+             DbAlarm.GetDbAlarmCache(ModulID).TestLoadSensorBatteryCapacity();
+             changeFlags.Add(MekmTableChangeFlags.DxModulesStateT1);
+           }
+           SetPositionX();
+         }
+
+         MekmNotifyClient.SetNotify(changeFlags);
+       }
+       public void SetPositionX()
+       {
+         if(!String.IsNullOrWhiteSpace(ActualGpsPositionX))
+         {
+           // A position starting with "G," is GPS and checked against the GPS alarm when the
+           // module has no GPS log of its own. Anything else is stored as a HySELRONIA ID.
+           if(ActualGpsPositionX.StartsWith("G,"))
+           {// GPS
+             if(Dx.taDxModulesState.SetLastPositionX(ActualGpsPositionX, ModulID) > 0)
+               if(!ModuleSupportsGpsLog)
+                 DbAlarm.GetDbAlarmCache(modulID).TestGPSAlarm(ActualGpsPositionX);
+           }
+           else
+           {// HySELRONIA ID
+             Dx.taDxModulesState.SetLastPositionX(ActualGpsPositionX, ModulID);
+           }
+         }
+         // Set Access Point Data
+         // ---------------------
+         if(currentAccessPointMacAddress != null && currentAccessPointMacAddress < 281474976710655)
+         {
+           // GPS Position -> default
+           if(string.IsNullOrWhiteSpace(ActualGpsPositionX))
+           {
+             // The indoor access-point position is stored only when there is no GPS or HySELRONIA
+             // position.
+             Dx.taDxModulesState.SetLastPositionX_SaveIndoorLocator("M," + ((long)currentAccessPointMacAddress).ToString("X12"), ModulID);
+           }
+         }
+         if(currentAccessPointMacAddress != null && currentAccessPointMacAddress < 281474976710655)
+         {
+           Dx.taDxModulesState.SetLastAccessPointMac(currentAccessPointMacAddress, ModulID);
+         }
+       }
+       public void ChangeBlinking(bool ActualBlinkAlternate, int ActualBlinkFrequency)
+       {
+         Proxy.ChangeBlinking(ActualBlinkAlternate, ActualBlinkFrequency);
+       }
+
+    public void Blink(bool ActualBlinkAlternate)
+       {
+        try
+        {
+          // The driver-state validity is stored for 120 seconds and refreshed at most every 60
+          // seconds, so it is renewed before it runs out.
+          if(NextSetLastDriverStateRefreshValidTime < DateTime.Now)
+          {
+            Dx.taDxModulesState.SetLastDriverStateRefreshValidTime(120, modulID, WorkerID);
+            NextSetLastDriverStateRefreshValidTime = DateTime.Now.AddSeconds(60);
+          }
+        }
+        catch(Exception ex)
+        {
+          if(Debugger.IsAttached)
+            throw ex;
+        }
+
+         if(ActualBlinkAlternate)
+         {
+           if(ActualBlinkIsAlternate)
+             Proxy.Blink(true, false);
+           else
+             Proxy.Blink(false, true);
+           // In alternate mode the two outputs take turns on each call.
+           ActualBlinkIsAlternate = !ActualBlinkIsAlternate;
+         }
+         else
+           Proxy.Blink(true, true);
+       }
+       void LoadModulIdAndNameBySmartLockV2Snr(int SmartLockV2Snr, int HybridType)
+       {
+         DataSetDx.ModulesRow ModulRow = Dx.GetModulRow_BySmartLockV2Snr(SmartLockV2Snr, HybridType);
+         if(ModulRow == null)
+         {
+           modulID = Guid.Empty;
+           return;
+         }
+         modulID = ModulRow.ModulID;
+         SetLastIPAddressAndSignalStrength(modulID);
+         ModulName = ModulRow.Name;
+         Disconnected = ModulRow.Disconnected;
+       }
+       void LoadModulIdAndNameByHybridId()
+       {
+         // HwId 0 means no hardware ID is known, and no database lookup is made.
+         if(HwId == 0)
+         {
+           modulID = Guid.Empty;
+           return;
+         }
+         // Lookup order: current address in the current database, then the PreInit address, then
+         // the old address from before an exchange. The first hit sets the matching PreInit flag.
+         object result = Dx.taDxModulesState.GetModulIdByHybridIdAndActualDbID(hybridAddress, databaseID, (int)ModulTypes.MANUEL_NO_INIT_MODUL_TYPE, (int)ModulTypes.UNKNOWN_GATEWAY_TYPE);
+         if(result != null && result.GetType() == typeof(Guid))
+         {
+           modulID = (Guid)result;
+           if(Dx.taDxModulesState.IsOldPreInitModulBeforeChange(hybridAddress, databaseID) > 0)
+             IsPreInitOriginalBeforeXchange = true;
+           else
+             SetLastIPAddressAndSignalStrength(modulID);
+         }
+         else
+         {
+           result = Dx.taDxModulesState.GetModulIDByHybridIDAndPreInitDbID(hybridAddress, (int)ModulTypes.MANUEL_NO_INIT_MODUL_TYPE, (int)ModulTypes.UNKNOWN_GATEWAY_TYPE, databaseID);
+           if(result != null && result.GetType() == typeof(Guid))
+           {
+             modulID = (Guid)result;
+             IsPreInit = true;
+           }
+           else
+           {
+             result = Dx.taDxModulesState.GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(hybridAddress, (int)ModulTypes.MANUEL_NO_INIT_MODUL_TYPE, (int)ModulTypes.UNKNOWN_GATEWAY_TYPE, databaseID);
+             if(result != null && result.GetType() == typeof(Guid))
+             {
+               modulID = (Guid)result;
+               IsPreInitOriginalAfterXchange = true;
+             }
+           }
+         }
+         if(modulID != Guid.Empty)
+         {
+           DataSetDx.ModulesRow ModulRow = Dx.GetModulRow(modulID);
+           ModulName = ModulRow.Name;
+           Disconnected = ModulRow.Disconnected;
+         }
+       }
+       int GetInitOrder(ref Guid ModulID, ref int UpdateNr, ref int newHybridAddress)
+       {
+         if(ModulID == Guid.Empty)
+         {
+           object ret = null;
+           // A serial number, when present, selects the init query by hybrid type. Type 70 is
+           // searched only from version 80 on. Any other type falls back to the old-address
+           // search.
+           if (SmartLockV2Snr != null && SmartLockV2Snr.Value != 0)
+           {
+             switch (HybridType)
+             {
+               case 50:
+               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.CSIII);
+               break;
+               case 51:
+               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.TLOCK2);
+               break;
+               case 70:
+               if (HybridVersion >= 80)
+                 ret = Da.taDaOrders.GetInitOrderBySmartLockV2SnrModultyp7((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.CSIII, (int)ModulTypes.TLOCK2, (int)ModulTypes.TLOCK3, (int)ModulTypes.TLOCK5, (int)ModulTypes.SSL2, (int)ModulTypes.SSL3, (int)ModulTypes.SSL5);
+               break;
+               case 80:
+               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.ELK3_MIFARE);
+               break;
+               default:
+                 break;
+             }
+           }
+           if (ret == null)
+           { // Suche vorhandene Initialisierung auch nach alter HybridID (negativ)
+             // Earlier initialisations are stored under the negated hybrid address.
+             ret = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, -1 * hybridAddress);
+           }
+           if (ret != null && ret.GetType() != typeof(DBNull))
+           {
+             int OrderID = (int)ret;
+             object modulIdResult = Da.taDaOrders.GetModulID(OrderID);
+             if (modulIdResult != null && modulIdResult.GetType() != typeof(DBNull))
+             {
+               object ret2 = Da.taUpdate.GetUpdateNr(OrderID);
+               if (ret2 != null && ret2.GetType() != typeof(DBNull))
+               {
+                 newHybridAddress = Da.taDaState.GetHybridID(OrderID) ?? 0;
+                 UpdateNr = (int)ret2;
+                 ModulID = (Guid)modulIdResult;
+                 SetLastIPAddressAndSignalStrength(ModulID);
+                 return OrderID;
+               }
+             }
+           }
+           int HybridTypeVersion = HybridType * 256 + HybridVersion;
+           // With no existing init order, an auto-init order is created. It is keyed by serial
+           // number when one is known, otherwise by hybrid address.
+           if (SmartLockV2Snr != null)
+           {
+             int NewSmartLockV2Snr = SmartLockV2Snr.Value;
+             return polling.Create_AutoInit_SmartLockV2(HybridTypeVersion, NewSmartLockV2Snr, ref ModulID, ref newHybridAddress);
+           }
+           else
+           {
+             return polling.Create_AutoInit(HybridTypeVersion, hybridAddress, ref ModulID, ref newHybridAddress);
+           }
+         }
+         return 0;
+       }
+       bool InitOrderExisits()
+       {
+         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)(OrderGroupTypes.PROGRAMMING | OrderGroupTypes.CMASK), 0, (int)OrderTypes.INITMODUL);
+         if(result == null || result.GetType() == typeof(DBNull))
+           return false;
+         return true;
+       }
+       bool ConfigOrderExisits()
+       {
+         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)(OrderGroupTypes.PROGRAMMING | OrderGroupTypes.CMASK), 0, (int)OrderTypes.CONFIGURE);
+         if(result == null || result.GetType() == typeof(DBNull))
+           return false;
+         return true;
+       }
+       bool ConfigAlarmOrderExisits()
+       {
+         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)(OrderGroupTypes.PROGRAMMING | OrderGroupTypes.CMASK), 0, (int)OrderTypes.ALARM_CONFIGURE);
+         if(result == null || result.GetType() == typeof(DBNull))
+           return false;
+         return true;
+       }
+       /// <summary>
+       /// A new order is requested
+       /// </summary>
+       public int GetNextOrder(int LastOrderID)
+       {
+         int RetVal = LastOrderID;
+         int NextModulOrderID = 0;
+         object o;
+         DataSetDa.DaOrdersDataTable DaOrdersDataTable = null;
+
+         if(LastOrderID == 0)
+         {
+           // First call only: this query picks the highest-priority pending order and seeds
+           // ActualPriority from its row. Later calls skip this and continue at the priority kept
+           // from the previous call.
+           o = Da.taDaOrders.GetNextPossibleOrderWithPriorityAndNolock(modulID, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.QUARZ), hybridAddress, (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_PREINIT_OLD, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED, (int)OrderStates.VIRTUALIZE_REQUEST_RECEIVED, (int)OrderStates.WAIT4_VIRTUALIZE_RESPONSE);
+           if(o == null || o.GetType() == typeof(DBNull))
+             return 0;
+           NextModulOrderID = (int)o;
+           DaOrdersDataTable = Da.taDaOrders.GetDataByOrderID(NextModulOrderID);
+           if(DaOrdersDataTable.Count == 0)
+           {
+             ActualPriority = MekmDa.PriorityTypes.LOW;
+             NextModulOrderID = 0;
+           }
+           else
+             ActualPriority = (ValsaRa.MekmDa.PriorityTypes)DaOrdersDataTable[0].Priority;
+         }
+         while(true)
+         {
+           OrderStates OrderState;
+           if(NextModulOrderID == 0)
+           {
+             // Looks for the next order after RetVal within the current priority. The connection
+             // type passed is the worker's own type for VIRTUELL workers or SSL connections, and
+             // QUARZ otherwise.
+             o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, RetVal, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.QUARZ), (byte)ActualPriority, hybridAddress, (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_PREINIT_OLD, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED, (int)OrderStates.VIRTUALIZE_REQUEST_RECEIVED, (int)OrderStates.WAIT4_VIRTUALIZE_RESPONSE);
+             if(o == null || o.GetType() == typeof(DBNull))
+             {
+               // When the current priority has nothing left, the priority steps down one level at
+               // a time and the search restarts from order 0. It stops at UNDEF or at the first
+               // hit, and the method returns 0 if even UNDEF has nothing.
+               do
+               {
+                 ActualPriority--;
+                 o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, 0, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.QUARZ), (byte)ActualPriority, hybridAddress, (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_PREINIT_OLD, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED, (int)OrderStates.VIRTUALIZE_REQUEST_RECEIVED, (int)OrderStates.WAIT4_VIRTUALIZE_RESPONSE);
+               }
+               while(ActualPriority > MekmDa.PriorityTypes.UNDEF && (o == null || o.GetType() == typeof(DBNull)));
+               if(o == null || o.GetType() == typeof(DBNull))
+                 return 0;
+             }
+
+             NextModulOrderID = (int)o;
+             DaOrdersDataTable = Da.taDaOrders.GetDataByOrderID(NextModulOrderID);
+             // The order vanished between the lookup and the row read. Looping again with
+             // NextModulOrderID still set would reread the same ID, so this relies on the next
+             // pass finding something else.
+             if(DaOrdersDataTable.Count == 0)
+               continue;
+           }
+           // RetVal tracks the last order looked at. The next query searches after it, so orders
+           // that were skipped are not fetched again in this call.
+           RetVal = NextModulOrderID;
+           OrderTypes OrderType = (OrderTypes)DaOrdersDataTable[0].OrderType;
+
+           // UpdateFw muss manuell gestartet werden
+           if((OrderType & OrderTypes.UPDATEFW) != 0)
+           {
+             NextModulOrderID = 0;
+             continue;
+           }
+           // GateWayTypen und Relais sind bei manchen Treibern nicht möglich
+           switch(WorkerType)
+           {
+             case ConnectionDrivers.IROUTER:
+             case ConnectionDrivers.MINIBOX:
+             case ConnectionDrivers.VIRTUELL:
+             case ConnectionDrivers.MSL_CONNECT:
+               break;
+             default:
+               if(OrderType == OrderTypes.RELAIS)
+               {
+                 NextModulOrderID = 0;
+                 continue;
+               }
+               break;
+           }
+           OrderState = (OrderStates)DaOrdersDataTable[0].OrderState;
+           switch(OrderState)
+           {
+             case OrderStates.CREATED:
+               // An INITMODUL order is held back while teaching is the only non-battery state bit.
+               // Battery bits are masked out so a battery icon flag does not hide the teaching
+               // state.
+               if((OrderType == OrderTypes.INITMODUL) && ((modulStateBits & ~ModulHwStateFlags.BatteryStatusAnyFlag) == ModulHwStateFlags.IsTeaching))
+               {
+                 NextModulOrderID = 0;
+                 continue;
+               }
+               break;
+             case OrderStates.EXECUTIVE:
+               if((OrderType & OrderTypes.BLINKER) > 0)
+               {
+                 NextModulOrderID = 0;
+                 continue;
+               }
+               // An EXECUTIVE order is treated as stale once its state is older than 20 seconds.
+               // It is reset to the previously seen state and the search moves on. A newer one may
+               // belong to another thread, so the method returns 0 and waits for the next round.
+               if(DaOrdersDataTable[0].OrderStateTime < DateTime.Now.AddSeconds(-20))
+               {
+                 ResetExecutingOrder(NextModulOrderID);
+                 NextModulOrderID = 0;
+                 continue;
+               }
+               else
+               {
+                 // Wait next round, May be this is the order of the other thread
+                
+                 return 0;
+               }
+             case OrderStates.DONE_ERROR:
+             case OrderStates.DONE_OK:
+             case OrderStates.DONE_CANCELED:
+             case OrderStates.DONE_TIMEOUT:
+               NextModulOrderID = 0;
+               continue;
+             case OrderStates.WORKER:
+             case OrderStates.WORKER_LOCKED:
+               // The work-item counter is raised and the state moves from WORKER to WORKER_LOCKED.
+               // The order is returned only if the update hit a row. Otherwise the loop repeats
+               // with the same NextModulOrderID.
+               uint WorkItems = Da.taDaOrders.GetWorkItems(NextModulOrderID) ?? 0;
+               // ResetExecutingOrder restores this remembered state when it later finds the order
+               // stuck in EXECUTIVE.
+               prevOrderState = OrderState;
+               if(Da.taDaOrders.UpdateWorkItems((int)OrderStates.WORKER, (int)OrderStates.WORKER_LOCKED, WorkItems + 1, NextModulOrderID) <= 0)
+               {
+                 Debug.Fail("Fehler 'Update auf ORDER_STATE.WORKER_LOCKED'!!!");
+               }
+               else
+                 return NextModulOrderID;
+               break;
+             default:
+               return NextModulOrderID;
+           }
+         }
+       }
+       public int CountSavingOrders()
+       {
+         object ret = Da.taDaOrders.CountSavingOrders(modulID, (int)OrderStates.CREATED, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED);
+         if(ret != null && ret.GetType() != typeof(DBNull))
+           return (int)ret;
+         return 0;
+       }
+       protected bool ResetExecutingOrder(int OrderID)
+       {
+         // Only succeeds while the order is still EXECUTIVE. The return value tells whether a row
+         // was changed.
+         return Da.taDaOrders.UpdateOrderState((int)prevOrderState, OrderID, (int)OrderStates.EXECUTIVE) > 0;
+       }
+       public DataSetDx.DxModulesStateRow GetDxModulStateRow()
+       {
+         return Dx.GetModulStateRow(ModulID); 
+       }
+       public bool StillOpenOrders()
+       {
+         return Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID, (int)AllowedConnections, (int)(WorkerType | ConnectionDrivers.QUARZ), (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED).GetValueOrDefault() > 0;
+       }
+       ModulStateTypes GetModulState(CrashState crashState, ModuleStatus moduleStatus)
+       {
+         if(crashState == CrashState.CrashAtMinus20Degrees)
+           return ModulStateTypes.Crash_at_minus_20C;
+         else if(crashState == CrashState.GeneralCrash)
+           return ModulStateTypes.Crash;
+         else if(moduleStatus.IsLoggedOn)
+           return ModulStateTypes.LoggedOn;
+         return ModulStateTypes.LoggedOff;
+       }
+       /// <summary>
+       /// Flags are ORed into the field's current value and never cleared here, so conditions from
+       /// earlier reads stay set for the life of this object.
+       /// </summary>
+       DoOrderConditions GetOrderConditions(CrashState crashState, ModuleStatus moduleStatus, HybridLogEntry hybridLogEntry)
+       {
+         if(crashState == CrashState.CrashAtMinus20Degrees)
+           actualOrderConditions |= DoOrderConditions.CrashAtMinus20C;
+         if(crashState == CrashState.GeneralCrash)
+           actualOrderConditions |= DoOrderConditions.Crash;
+         if(moduleStatus.IsLoggedOn)
+         {
+           if(moduleStatus.IsSeated)
+             actualOrderConditions |= DoOrderConditions.LoggedOn;
+           else
+             actualOrderConditions |= DoOrderConditions.LoggedOnNotSeated;
+         }
+         else
+           actualOrderConditions |= DoOrderConditions.LoggedOff;
+         // Transponder number 3 in the latest log entry marks the ServiceTransponder condition.
+         if(hybridLogEntry != null && hybridLogEntry.LastLogTransponder == 3)
+           actualOrderConditions |= DoOrderConditions.ServiceTransponder;
+         return actualOrderConditions;
+       }
+       private void OnErrorMessage(NorlaRix.MekmBackgroundServiceErrorEventArgs e)
+       {
+         if(ErrorMessage != null)
+         {
+           try
+           {
+             // A handler that was disposed on the way is ignored, so reporting does not throw.
+             ErrorMessage(this, e);
+           }
+           catch(ObjectDisposedException)
+           {
+           }
+         }
+
+       }
+       private void OnProgress(MekmOrderWorkerProgressEventArgs e)
+      {
+        try
+        {
+          if(NextSetLastDriverStateRefreshValidTime < DateTime.Now)
+          {
+            Dx.taDxModulesState.SetLastDriverStateRefreshValidTime(120, modulID, WorkerID);
+            NextSetLastDriverStateRefreshValidTime = DateTime.Now.AddSeconds(60);
+          }
+        }
+        catch(Exception ex)
+        {
+          if(Debugger.IsAttached)
+            throw ex;
+        }
+        if(Progress != null)
+        {
+          try
+          {
+               Progress(this, e);
+          }
+          catch(ObjectDisposedException)
+          {
+          }
+        }
+       }
+
+       private void Proxy_ModuleLost(object sender, EventArgs e)
+       {
+       }
+
+       /// <summary>
+       /// Fehler Übersetzen
+       /// </summary>
+       private void Proxy_Error(object sender, DriverErrorEventArgs e)
+       {
+         string ErrorMessage = MekmLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
+        
+         ErrorMessage = string.Format(ErrorMessage, e.Param);
+         WorkerMessageType MessageType = WorkerMessageType.ERROR;
+         switch(e.ErrorLevel)
+         {
+           case DriverErrorEventArgs.DriverErrorLevel.Error:
+             MessageType = WorkerMessageType.ERROR;
+             break;
+           case DriverErrorEventArgs.DriverErrorLevel.CriticalError:
+             MessageType = WorkerMessageType.CRITICAL_ERROR;
+             break;
+           case DriverErrorEventArgs.DriverErrorLevel.Warning:
+             MessageType = WorkerMessageType.WARNING;
+             break;
+         }
+         // A read timeout counts against the module's read-error counter. The error message is
+         // suppressed when the counter update touched a row. Without a module ID, or if no row
+         // changed, it falls through and is reported.
+         if(e.ErrorType == DriverErrorEventArgs.DriverErrorType.MyRxTimeout)
+         {
+           if(modulID != Guid.Empty)
+           {
+             int Dbresult = Dx.taDxModulesState.IncHybridReadErrorWithRelais(modulID);
+             if(Dbresult > 0)
+               return;
+           }
+         }
+         else if(e.ErrorType == DriverErrorEventArgs.DriverErrorType.ExtTransponderRxTimeout)
+         {
+           if(modulID != Guid.Empty)
+           {
+             int Dbresult = Dx.taDxModulesState.IncHybridReadErrorWithoutRelais(modulID);
+             if(Dbresult > 0)
+               return;
+           }
+         }
+
+         // Error and critical messages are kept as the text for the running session. Access goes
+         // through the lock because the message may be read from another thread.
+         if(e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.Error || e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.CriticalError)
+         { // Fehlertexte für Sessionverkehr ablegen
+           lock(syncGlobalOrderErrorText)
+           {
+             globalOrderErrorText = ErrorMessage;
+           }
+         }
+         if(MessageType == WorkerMessageType.CRITICAL_ERROR)
+         {
+           
+           // The error number is 10000 plus the driver error type, so every driver error type maps
+           // to its own number.
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((ErrorNums)(10000 + (int)e.ErrorType), MessageType, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.HYRIE, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + ErrorMessage, e.Exception));
+         }
+         else
+         {
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((ErrorNums)(10000 + (int)e.ErrorType), MessageType, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.HYRIE, ErrorMessage, e.Exception));
+         }
+       }
+     }
+ }

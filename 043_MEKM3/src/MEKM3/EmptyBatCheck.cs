@@ -1,0 +1,85 @@
+using System;
+using System.Data.SqlClient;
+using System.Threading;
+using System.Windows.Forms;
+
+
+using ValsaRa;
+using MekmTranslator;
+using MEKM3.Remote.Client;
+
+
+namespace MEKM3
+{
+	public partial class EmptyBatCheck
+	{
+		Form parent;
+		MekmTcpNotifyClient MekmNotifyClient;
+		SqlConnection Connection;
+		Guid[] Modules;
+		MekmDx Dx;
+		DataSetDx.DxLogDataTable dtLog = new ValsaRa.DataSetDx.DxLogDataTable();
+
+		frmLogCheckProgress LogCheckProgress;
+		bool abort;
+		int ModulesChanged;
+		private Guid ModulID;
+		string name;
+
+		public EmptyBatCheck(Form Parent, MekmTcpNotifyClient MekmNotifyClient, string ConnectionString, Guid[] Modules)
+		{
+			this.parent = Parent;
+			this.MekmNotifyClient = MekmNotifyClient;
+			this.Modules = Modules;
+			// The second argument is a fixed source path string handed to SqlEx.NewSqlConnection.
+			this.Connection = SqlEx.NewSqlConnection(ConnectionString, "D:\\TALBENOR\\Projekte\\MEKM_2025.0\\__MekmMain\\EmptyBatCheck.cs");
+			this.Dx = new MekmDx(this.Connection, false);
+			// Dx timeout set to 240.
+			this.Dx.Timeout = 240;
+		}
+
+		public void Start()
+		{
+			LogCheckProgress = new frmLogCheckProgress();
+			LogCheckProgress.Left = parent.Left;
+			LogCheckProgress.Top = parent.Top;
+			LogCheckProgress.Abort += LogCheckProgress_Abort;
+			
+			// Starts the progress dialog with the total module count and zero done before the
+			// worker thread begins.
+			LogCheckProgress.DoModul(Modules.Length, 0, "", 100);
+			LogCheckProgress.Show(parent);
+
+			// The check runs on a thread-pool thread. DoModul and the progress calls therefore run
+			// off the UI thread.
+			ThreadPool.QueueUserWorkItem(DoCheck);
+		}
+
+		private void LogCheckProgress_Abort(object sender, EventArgs e)
+		{
+			// Only a flag. The worker sees it after the current module and its 500 ms pause, so
+			// abort is never immediate.
+			abort = true;
+		}
+
+		private void DoCheck(object state)
+		{
+			for (int i=0;i<Modules.Length;i++)
+			{
+				DoModul(i);
+				Thread.Sleep(500); // da die Darstellung laengere Zeit benoetigen kann sollte man etwas warten 
+
+				if (abort)
+				{
+					break;
+				}
+			}
+			// Cleared after the loop whether it finished or was aborted.
+			ctrlModulLog.logCheck = null;
+
+			// Reports the number of changed modules once at the end, also after an abort.
+			LogCheckProgress.DoDone(ModulesChanged);
+
+		}
+	}
+}

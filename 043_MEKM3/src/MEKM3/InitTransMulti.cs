@@ -1,0 +1,865 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Diagnostics.CodeAnalysis;
+using System.ComponentModel;
+using System.Drawing;
+
+using MekmSession;
+
+using ValsaRa;
+using ValsaRa.Data;
+
+using MekmData;
+
+namespace MEKM3
+{
+    /// <summary>
+    /// Base for edit panels that follow one navigation tree, chosen by TreeType. TreeType must be
+    /// set before Init runs, because Init, InitDispose and every selection property switch on it.
+    /// </summary>
+    public class InitTransMulti: InitTrans
+    {
+        private TreeTypes treeType;
+
+        private ctrlMainTreeModules mainTreeModules;
+        private ctrlMainTreeUsers mainTreeUsers;
+        private ctrlMainTreeLocations mainTreeLocations;
+        
+        private ctrlMainTreeUsers mainTreeBatteries;
+        private ctrlMainTreeProfiles mainTreeProfiles;
+        private ctrlMainTreeAlarmProfiles mainTreeAlarmProfiles;
+        private ctrlMainTreeUsers mainTreeSwRights;
+        
+        public InitTransMulti()
+        {
+        }
+
+        public TreeTypes TreeType
+        {
+            get { return treeType; }
+            set { treeType = value; }
+        }
+
+
+        /// <summary>
+        /// Order matters in each tree case: subscribe to SelectionChanged first, then run
+        /// base.Init, then call the handler once by hand. The panel then loads data for whatever is
+        /// already selected, and it still gets any selection change raised during base.Init.
+        /// </summary>
+        protected override void Init(Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
+        {
+            switch (treeType)
+            {
+                case TreeTypes.Modul:
+                case TreeTypes.Modules:
+                    MainTreeModules.SelectionChanged += mainTreeModules_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    // The manual call passes the tree's current node and count, so the first load
+                    // matches a real selection event.
+                    mainTreeModules_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(MainTreeModules.SelNode, MainTreeModules.SelNodesCount));
+                    break;
+                case TreeTypes.User:
+                    // User and Battery trees share one handler, because both only trigger a full
+                    // refresh.
+                    MainTreeUsers.SelectionChanged += mainTreeUsersBatteries_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    // The field read here was filled by the MainTreeUsers property on the line
+                    // above. The same holds for the other cases below.
+                    mainTreeUsersBatteries_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeUsers.SelNode, mainTreeUsers.SelNodesCount));
+                    break;
+                case TreeTypes.Location:
+                    MainTreeLocations.SelectionChanged += mainTreeLocations_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    mainTreeLocations_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeLocations.SelNode, mainTreeLocations.SelNodesCount));
+                    break;
+                case TreeTypes.Battery:
+                    MainTreeBatteries.SelectionChanged += mainTreeUsersBatteries_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    mainTreeUsersBatteries_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeBatteries.SelNode, mainTreeBatteries.SelNodesCount));
+                    break;
+                case TreeTypes.Profiles:
+                    MainTreeProfiles.SelectionChanged += mainTreeProfiles_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    mainTreeProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeProfiles.SelNode, mainTreeProfiles.SelNodesCount));
+                    break;
+                case TreeTypes.AlarmProfiles:
+                    MainTreeAlarmProfiles.SelectionChanged += mainTreeAlarmProfiles_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    mainTreeAlarmProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeAlarmProfiles.SelNode, mainTreeAlarmProfiles.SelNodesCount));
+                    break;
+                case TreeTypes.SwRights:
+                    MainTreeSwRights.SelectionChanged += MainTreeSwRights_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    MainTreeSwRights_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeSwRights.SelNode, mainTreeSwRights.SelNodesCount));
+                    break;
+                // None means TreeType was never set. Failing here is better than showing a panel
+                // bound to no tree.
+                case TreeTypes.None:
+                    throw new Exception("TreeType not assigned");
+                // These types have no navigation tree of their own. Nothing is subscribed, and the
+                // data loads once with the current software user.
+                case TreeTypes.Finance:
+                case TreeTypes.Statistic:
+                case TreeTypes.Shifts:
+                default:
+                    base.Init(Database, softwareUser);
+                    RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Must remove exactly the handler Init added for the same TreeType. Otherwise the tree
+        /// keeps a reference to this panel and keeps refreshing it after it is gone. Change
+        /// TreeType only while not initialised, or the wrong handler is removed.
+        /// </summary>
+        protected override void InitDispose()
+        {
+
+            switch (treeType)
+            {
+                case TreeTypes.Modul:
+                case TreeTypes.Modules:
+                    MainTreeModules.SelectionChanged -= mainTreeModules_SelectionChanged;
+                    break;
+                case TreeTypes.User:
+                    MainTreeUsers.SelectionChanged -= mainTreeUsersBatteries_SelectionChanged;
+                    break;
+                case TreeTypes.Location:
+                    MainTreeLocations.SelectionChanged -= mainTreeLocations_SelectionChanged;
+                    break;
+                case TreeTypes.Battery:
+                    MainTreeBatteries.SelectionChanged -= mainTreeUsersBatteries_SelectionChanged;
+                    break;
+                case TreeTypes.Profiles:
+                    MainTreeProfiles.SelectionChanged -= mainTreeProfiles_SelectionChanged;
+                    break;
+                case TreeTypes.AlarmProfiles:
+                    MainTreeAlarmProfiles.SelectionChanged -= mainTreeAlarmProfiles_SelectionChanged;
+                    break;
+                case TreeTypes.SwRights:
+                    MainTreeSwRights.SelectionChanged -= MainTreeSwRights_SelectionChanged;
+                    break;
+                // Types without a tree subscribed nothing in Init, so there is nothing to remove.
+                default:
+                    break;
+            }
+            // Handlers are removed before base cleanup, so no selection event can reach a panel
+            // that is half torn down.
+            base.InitDispose();
+        }
+
+        /// <summary>
+        /// Fetches the shared tree from Main on first use and keeps it. A null result is not
+        /// cached, so the next access asks Main again. The other tree getters below work the same
+        /// way.
+        /// </summary>
+        private ctrlMainTreeModules MainTreeModules
+        {
+            get
+            {
+                if (mainTreeModules != null) return mainTreeModules;
+                mainTreeModules = Main.GetMainTreeModule;
+                return mainTreeModules;
+            }
+        }
+
+        private ctrlMainTreeUsers MainTreeUsers
+        {
+            get
+            {
+                if (mainTreeUsers != null) return mainTreeUsers;
+                mainTreeUsers = Main.GetMainTreeUser;
+                return mainTreeUsers;
+            }
+        }
+
+        private ctrlMainTreeLocations MainTreeLocations
+        {
+            get
+            {
+                if (mainTreeLocations != null) return mainTreeLocations;
+                mainTreeLocations = Main.GetMainTreeLocations;
+                return mainTreeLocations;
+            }
+        }
+
+        /// <summary>
+        /// The battery tree uses the users tree control type, so the user-row members also serve
+        /// batteries.
+        /// </summary>
+        private ctrlMainTreeUsers MainTreeBatteries
+        {
+            get
+            {
+                if (mainTreeBatteries != null) return mainTreeBatteries;
+                mainTreeBatteries = Main.GetMainTreeBattery;
+                return mainTreeBatteries;
+            }
+        }
+
+        private ctrlMainTreeProfiles MainTreeProfiles
+        {
+            get
+            {
+                if (mainTreeProfiles != null) return mainTreeProfiles;
+                mainTreeProfiles = Main.GetMainTreeProfile;
+                return mainTreeProfiles;
+            }
+        }
+
+        private ctrlMainTreeAlarmProfiles MainTreeAlarmProfiles
+        {
+            get
+            {
+                if (mainTreeAlarmProfiles != null) return mainTreeAlarmProfiles;
+                mainTreeAlarmProfiles = Main.GetMainTreeAlarmProfile;
+                return mainTreeAlarmProfiles;
+            }
+        }
+
+        /// <summary>
+        /// The software-rights tree also uses the users tree control type.
+        /// </summary>
+        private ctrlMainTreeUsers MainTreeSwRights
+        {
+            get
+            {
+                if (mainTreeSwRights != null) return mainTreeSwRights;
+                mainTreeSwRights = Main.GetMainTreeSwRights;
+                return mainTreeSwRights;
+            }
+        }
+
+        /// <summary>
+        /// Suspending layout around the reload stops controls from re-laying out once per change.
+        /// The finally block makes sure layout always resumes, even if the refresh throws. The
+        /// other handlers follow the same pattern.
+        /// </summary>
+        protected virtual void mainTreeModules_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+        void mainTreeUsersBatteries_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+        private void mainTreeLocations_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+        private void mainTreeProfiles_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+
+        private void mainTreeAlarmProfiles_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+
+        /// <summary>
+        /// No case in Init subscribes this handler.
+        /// </summary>
+        private void MainTreeFinance_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+
+        /// <summary>
+        /// No case in Init subscribes this handler.
+        /// </summary>
+        private void mainTreeShifts_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+
+        private void MainTreeSwRights_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SuspendAllLayout();
+            try
+            {
+                RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+
+        #region selecting/selected data
+
+        /// <summary>
+        /// Only the module and location trees support selecting the root. Every other type throws,
+        /// including None.
+        /// </summary>
+        public void SelectRoot()
+        {
+            switch (treeType)
+            {
+                case TreeTypes.Modul:
+                case TreeTypes.Modules:
+                    MainTreeModules.SelectRoot();
+                    break;
+                case TreeTypes.Location:
+                    MainTreeLocations.SelectRoot();
+                    break;
+                default:
+                    throw new Exception("TreeType not assigned or not possible");
+            }
+        }
+
+        /// <summary>
+        /// Hidden from the designer and not serialised, because the value comes from the live tree
+        /// at run time. The same holds for the other hidden properties below.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int SelNodesCount
+        {
+            // Finance, Statistic, Shifts and None have no tree, so they throw here. The same holds
+            // for the other selection properties.
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelNodesCount;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelNodesCount;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelNodesCount;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelNodesCount;
+                    case TreeTypes.Profiles:
+                        return MainTreeProfiles.SelNodesCount;
+                    case TreeTypes.AlarmProfiles:
+                        return MainTreeAlarmProfiles.SelNodesCount;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelNodesCount;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<string> SelectedNodeNames
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedNodeNames;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedNodeNames;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelectedNodeNames;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedNodeNames;
+                    case TreeTypes.Profiles:
+                        return MainTreeProfiles.SelectedNodeNames;
+                    case TreeTypes.AlarmProfiles:
+                        return MainTreeAlarmProfiles.SelectedNodeNames;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedNodeNames;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Names of the selected group nodes only, as opposed to SelectedNodeNames.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<string> SelectedGroupNodeNames
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedGroupNodeNames;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedGroupNodeNames;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelectedGroupNodeNames;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedGroupNodeNames;
+                    case TreeTypes.Profiles:
+                        return MainTreeProfiles.SelectedGroupNodeNames;
+                    case TreeTypes.AlarmProfiles:
+                        return MainTreeAlarmProfiles.SelectedGroupNodeNames;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedGroupNodeNames;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<string> SelectedScopeNodeNames
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedScopeNodeNames;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedScopeNodeNames;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelectedScopeNodeNames;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedScopeNodeNames;
+                    case TreeTypes.Profiles:
+                        return MainTreeProfiles.SelectedScopeNodeNames;
+                    case TreeTypes.AlarmProfiles:
+                        return MainTreeAlarmProfiles.SelectedScopeNodeNames;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedScopeNodeNames;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Profiles and AlarmProfiles are not handled here and throw, even though they have a tree.
+        /// SelectedNodeID and SelectedNodeIcon behave the same way.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string SelectedNodeText
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedNodeText;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedNodeText;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelectedNodeText;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedNodeText;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedNodeText;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Nullable, so a tree can report that no node is selected.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Guid? SelectedNodeID
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedNodeID;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedNodeID;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelectedNodeID;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedNodeID;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedNodeID;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public TreeNode SelNode
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelNode;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelNode;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelNode;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelNode;
+                    case TreeTypes.Profiles:
+                        return MainTreeProfiles.SelNode;
+                    case TreeTypes.AlarmProfiles:
+                        return MainTreeAlarmProfiles.SelNode;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelNode;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Image SelectedNodeIcon
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedNodeIcon;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedNodeIcon;
+                    case TreeTypes.Location:
+                        return MainTreeLocations.SelectedNodeIcon;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedNodeIcon;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedNodeIcon;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+                
+            }
+        }
+
+        /// <summary>
+        /// Only module, user, battery and software-rights trees expose group rows. Location,
+        /// Profiles and AlarmProfiles throw here.
+        /// </summary>
+        public Dictionary<Guid, Guid> SelectedGroupAndSubgroupIDs
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedModulRows.GroupIDs;
+                    case TreeTypes.User:
+                        return MainTreeUsers.SelectedUserRows.GroupIDs;
+                    case TreeTypes.Battery:
+                        return MainTreeBatteries.SelectedUserRows.GroupIDs;
+                    case TreeTypes.SwRights:
+                        return MainTreeSwRights.SelectedUserRows.GroupIDs;
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Convenience overload that leaves deleted entries out (AddDeleted = false).
+        /// </summary>
+        public void FillSession(Session session, SoftwareUser SwUser, SoftwareUser.ScopeRightNames? SwRight, bool AddGroups)
+        {
+            FillSession(session, SwUser, SwRight, AddGroups, false);
+        }
+
+        /// <summary>
+        /// Hands filling to the active tree with the caller's user, optional scope right and flags.
+        /// None and the tree-less types throw, so there is no silent empty session.
+        /// </summary>
+        public void FillSession(Session session, SoftwareUser SwUser, SoftwareUser.ScopeRightNames? SwRight, bool AddGroups, bool AddDeleted)
+        {
+            switch (TreeType)
+            {
+                case TreeTypes.Modul:
+                case TreeTypes.Modules:
+                    MainTreeModules.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.User:
+                    mainTreeUsers.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.Location:
+                    mainTreeLocations.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.Battery:
+                    mainTreeBatteries.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.Profiles:
+                    mainTreeProfiles.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.AlarmProfiles:
+                    mainTreeAlarmProfiles.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.SwRights:
+                    mainTreeSwRights.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
+                case TreeTypes.None:
+                    throw new Exception("TreeType not assigned");
+                default:
+                    throw new Exception("Unknown TreeType");
+            }
+        }
+
+        /// <summary>
+        /// Returns rows only when TreeType is exactly Modul. Modules and every other type give
+        /// null, so callers must check for null.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ModulRowCollection SelectedModulRows
+        {
+            get
+            {
+                if (treeType == TreeTypes.Modul) return MainTreeModules.SelectedModulRows;
+                else return null;
+            }
+        }
+
+        /// <summary>
+        /// Null unless TreeType is User. The battery and software-rights rows have their own
+        /// properties below.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public UserRowCollection SelectedUserRows
+        {
+            get
+            {
+                if (treeType == TreeTypes.User) return mainTreeUsers.SelectedUserRows;
+                else return null;
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public UserRowCollection SelectedSwUserRows
+        {
+            get
+            {
+                if (treeType == TreeTypes.SwRights) return mainTreeSwRights.SelectedUserRows;
+                else return null;
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public UserRowCollection SelectedBatteryRows
+        {
+            get
+            {
+                if (treeType == TreeTypes.Battery) return mainTreeBatteries.SelectedUserRows;
+                else return null;
+            }
+        }
+
+        /// <summary>
+        /// Unlike the other selection properties, None does not throw here. It falls through to the
+        /// module tree.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool RootSelected
+        {
+            get
+            {
+                switch (TreeType)
+                {
+                    case TreeTypes.None:
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.RootSelected;
+                    case TreeTypes.User:
+                        return mainTreeUsers.RootUsersSelected;
+                    case TreeTypes.Location:
+                        return mainTreeLocations.RootSelected;
+                    case TreeTypes.Battery:
+                        return mainTreeBatteries.RootUsersSelected;
+                    // Profile trees have no root flag. A selected node without a parent counts as
+                    // the root, so a selected node is required here.
+                    case TreeTypes.Profiles:
+                        return mainTreeProfiles.SelNode.Parent == null;
+                    case TreeTypes.AlarmProfiles:
+                        return mainTreeAlarmProfiles.SelNode.Parent == null;
+                    case TreeTypes.SwRights:
+                        return mainTreeSwRights.RootUsersSelected;
+                    default:
+                        throw new Exception("Unknown TreeType");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only the software-rights tree has a root ID. Every other tree type, and None, gives
+        /// Guid.Empty.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Guid RootGuid
+        {
+            get
+            {
+                switch (TreeType)
+                {
+                    case TreeTypes.None:
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                    case TreeTypes.User:
+                    case TreeTypes.Location:
+                    case TreeTypes.Battery:
+                    case TreeTypes.Profiles:
+                    case TreeTypes.AlarmProfiles:
+                        return Guid.Empty;
+                    case TreeTypes.SwRights:
+                        TreeNode node = mainTreeSwRights.SelNode;
+                        // With no selection there is no root to find, so the method returns
+                        // Guid.Empty instead of walking from null.
+                        if (node == null) return Guid.Empty;
+                        while (node.Parent != null) node = node.Parent;
+                        // A root tag is either a TreeNodeEx carrying the Guid or a boxed Guid. Any
+                        // other tag type makes the cast below throw InvalidCastException.
+                        if (node.Tag is TreeNodeEx) return ((TreeNodeEx)node.Tag).Guid;
+                        return (Guid)node.Tag;
+                    default:
+                        throw new Exception("Unknown TreeType");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Scopes of the selected node itself. SelectedElementScopes below adds the subnodes'
+        /// scopes.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<Guid> SelectedScopes // Scopes in curr tree node ONLY
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedModulRows.Scopes;
+                    case TreeTypes.User:
+                        return mainTreeUsers.SelectedUserRows.Scopes;
+                    case TreeTypes.Location:
+                        return mainTreeLocations.SelectedLocationRows.Scopes;
+                    case TreeTypes.Battery:
+                        return mainTreeBatteries.SelectedUserRows.Scopes;
+                    case TreeTypes.Profiles:
+                        // The profile trees keep one scope list, so both scope properties return
+                        // the same list for them.
+                        return mainTreeProfiles.Scopes;
+                    case TreeTypes.AlarmProfiles:
+                        return mainTreeAlarmProfiles.Scopes;
+                    case TreeTypes.SwRights:
+                        return mainTreeSwRights.SelectedUserRows.Scopes;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Scopes of the selected node plus all of its subnodes. For the row-based trees this is a
+        /// superset of SelectedScopes.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<Guid> SelectedElementScopes  // Scopes in curr tree node AND subnodes
+        {
+            get
+            {
+                switch (treeType)
+                {
+                    case TreeTypes.Modul:
+                    case TreeTypes.Modules:
+                        return MainTreeModules.SelectedModulRows.ModulScopes;
+                    case TreeTypes.User:
+                        return mainTreeUsers.SelectedUserRows.UserScopes;
+                    case TreeTypes.Location:
+                        return mainTreeLocations.SelectedLocationRows.LocationScopes;
+                    case TreeTypes.Battery:
+                        return mainTreeBatteries.SelectedUserRows.UserScopes;
+                    case TreeTypes.Profiles:
+                        return mainTreeProfiles.Scopes;
+                    case TreeTypes.AlarmProfiles:
+                        return mainTreeAlarmProfiles.Scopes;
+                    case TreeTypes.SwRights:
+                        return mainTreeSwRights.SelectedUserRows.UserScopes;
+
+                    default:
+                        throw new Exception("TreeType not assigned");
+                }
+            }
+        }
+
+        #endregion selecting/selected data
+    }
+}

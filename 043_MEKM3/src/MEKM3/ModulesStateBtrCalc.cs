@@ -1,0 +1,101 @@
+using MEKM3.ActionQueue;
+using MEKM3.ValsaRa;
+using System;
+using System.Reflection;
+
+namespace MEKM3
+{
+    /// <summary>
+    /// Provides the logic for determining the BTR alarm state of a module.
+    /// </summary>
+    public static partial class ModulesStateBtrCalc
+    {
+        /// <summary>
+        /// Derives warning, alarm and overdue limits in seconds for one operating-hour counter and
+        /// upserts them; always returns 1.
+        /// </summary>
+        private static int CalcByUIAlarmProfile(Mekm3Sql Database, DataSetMekm3.UI_AlarmProfilesRow UI_AlarmProfile, Guid ModulID, Byte Btr, Int64 AlarmValue)
+        {
+            // Byte is unsigned, so only the upper bound can fail; Btr indexes the Active and
+            // AlarmType arrays.
+            if (Btr < 0 || Btr > 9)
+            {
+                throw new ArgumentOutOfRangeException(nameof(Btr), "Btr must be between 0 and 9");
+            }
+            if (ModulID == Guid.Empty)
+            {
+                throw new ArgumentNullException(nameof(ModulID), "ModulID must not be Guid.Empty");
+            }
+            if (UI_AlarmProfile == null)
+            {
+                throw new ArgumentNullException("UI_AlarmProfileRow");
+            }
+
+            // An inactive counter or a zero limit means no state applies, so any stored row is
+            // removed rather than left stale.
+            if (!MekmDatabaseSettings.DatabaseSettins.BtrAlarm.Active[Btr] || AlarmValue == 0)
+            {
+                Database.Dx.taDxModulesStateBtrCalc.DeleteByModulAndBtr(ModulID, Btr);
+                return 1;
+            }
+
+            Int64? BtrWarningValue, BtrAlarmValue, BtrOverdueValue;
+            
+            BtrWarningValue = null;
+            BtrAlarmValue = null;
+            BtrOverdueValue = null;
+
+            // The profile offsets are in hours and the limits in seconds: a limit of 36000 with
+            // WarningParam1 = 2 gives a warning at 36000 - 7200 = 28800.
+            if (UI_AlarmProfile.WarningUse && UI_AlarmProfile.WarningUseInHW)
+            {
+                BtrWarningValue = AlarmValue - (3600 * UI_AlarmProfile.WarningParam1);
+                // Clamped so a warning lead larger than the limit yields 0 instead of a negative
+                // value.
+                if (BtrWarningValue.Value < 0)
+                {
+                    BtrWarningValue = 0;
+                }
+            }
+
+            if (UI_AlarmProfile.AlarmUseInHW)
+            {
+                BtrAlarmValue = AlarmValue;
+            }
+
+            // Overdue is the limit plus OverdueParam1 hours, capped at Globals.MaxBtr.
+            if (UI_AlarmProfile.OverdueUse && UI_AlarmProfile.OverdueUseInHW)
+            {
+                BtrOverdueValue = AlarmValue + (3600 * UI_AlarmProfile.OverdueParam1);
+                if (BtrOverdueValue.Value > Globals.MaxBtr)
+                {
+                    BtrOverdueValue = Globals.MaxBtr;
+                }
+            }
+
+            // Update first; when no row matched, insert, so each module and counter pair keeps at
+            // most one row.
+            if (Database.Dx.taDxModulesStateBtrCalc.SetData(MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[(int)Btr], BtrWarningValue, BtrAlarmValue, BtrOverdueValue, ModulID, Btr) == 0)
+            {
+                Database.Dx.taDxModulesStateBtrCalc.Insert(ModulID, Btr, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[(int)Btr], BtrWarningValue, BtrAlarmValue, BtrOverdueValue);
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// Calculates the BTR alarm state of a module based on its configuration onces and safes the result in a DxModulesStateBtrCalc object.
+        /// </summary>
+        /// <param name="ModulID"></param>
+        /// <param name="Btr">Value between 0 and 9</param>
+        /// <param name="AlarmValue"></param>
+        public static void CalcByModul(Mekm3Sql Database, Guid ModulID, Byte Btr, Int64? AlarmValue, bool SetDirty = true)
+        {
+            DataSetMekm3.ModulesRow Module = Database.dsMekm3.Modules.FindByModulID(ModulID);
+            if (Module == null)
+            {
+                throw new ArgumentException("Modul not found");
+            }
+            CalcByModul(Database, Module, Btr, AlarmValue, SetDirty);
+        }
+    }
+}

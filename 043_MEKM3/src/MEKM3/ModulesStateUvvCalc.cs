@@ -1,0 +1,149 @@
+using MEKM3.ActionQueue;
+using System;
+using System.Collections.Generic;
+
+namespace MEKM3
+{
+    /// <summary>
+    /// Provides the logic for determining the UVV alarm state of a module.
+    /// </summary>
+    public static partial class ModulesStateUvvCalc
+    {
+        /// <summary>
+        /// Recalculates one inspection channel for every module that is not deleted, or clears the
+        /// channel's states for all modules when it is deactivated.
+        /// </summary>
+        public static void CalcByChannel(Mekm3Sql Database, byte channel, bool activated)
+        {
+            if (activated)
+            {
+                Exception InnerEx = null;
+                foreach (DataSetMekm3.ModulesRow ModulRow in Database.dsMekm3.Modules)
+                {
+                    if (!ModulRow.Deleted)
+                    {
+                        // A module without an inspection row loses all its stored inspection
+                        // states, on every channel, not only this one.
+                        var uvvRow = Database.Dx.GetModulStateUvvRow(ModulRow.ModulID);
+                        if (uvvRow == null)
+                        {
+                            Database.Dx.taDxModulesStateUvvCalc.DeleteByModulID(ModulRow.ModulID);
+                            continue;
+                        }
+
+                        // A failure on one module does not stop the loop; the remaining modules
+                        // are still calculated.
+                        try
+                        {
+                            CalcByModul(Database, ModulRow, channel, uvvRow.GetNextUvvAlarm(channel));
+                        }
+                        catch (Exception ex)
+                        {
+                            if (InnerEx == null)
+                            {
+                                InnerEx = ex;
+                            }
+                        }
+                    }
+                }
+                // Only the first failure is rethrown, wrapped, after all modules have been
+                // processed; later failures are dropped.
+                if (InnerEx != null)
+                {
+                    throw new Exception(InnerEx.Message, InnerEx);
+                }
+            }
+            else
+            {
+                Database.Dx.taDxModulesStateUvvCalc.DeleteByChannel(channel);
+            }
+        }
+
+        /// <summary>
+        /// Tells recalculate the UVV alarm states, after a delete action.
+        /// </summary>
+        /// <param name="ModulIDs">List of Modul-IDs on which the UVV alarm state shall be recalculated</param>
+        public static void CalcByModul(Mekm3Sql Database, List<Guid> ModulIDs)
+        {
+            // Each ID is recalculated on its own; the first exception is kept and rethrown after
+            // the loop, so one bad ID does not block the others.
+            Exception InnerEx = null;
+            foreach (Guid ModulID in ModulIDs)
+            {
+                try
+                {
+                    CalcByModul(Database, ModulID);
+                }
+                catch (Exception ex)
+                {
+                    if(InnerEx == null)
+                    {
+                        InnerEx = ex;
+                    }
+                }
+            }
+            if(InnerEx != null)
+            {
+                throw new Exception(InnerEx.Message, InnerEx);
+            }
+        }
+
+        /// <summary>
+        /// Tells recalculate the UVV alarm states, after a delete action.
+        /// </summary>
+        /// <param name="ModulIDs">List of Modul-IDs on which the UVV alarm state shall be recalculated</param>
+        public static void CalcByModul(Mekm3Sql Database, List<Guid> ModulIDs, Byte Uvv)
+        {
+            // Unlike the Guid overload below, an ID that is not in Modules is skipped silently
+            // instead of raising an error.
+            Exception InnerEx = null;
+            foreach (Guid ModulID in ModulIDs)
+            {
+                var module = Database.dsMekm3.Modules.FindByModulID(ModulID);
+                if(module != null)
+                {
+                    // A missing inspection row clears every channel of that module, not just the
+                    // channel passed in Uvv.
+                    var uvvRow = Database.Dx.GetModulStateUvvRow(ModulID);
+                    if (uvvRow == null)
+                    {
+                        Database.Dx.taDxModulesStateUvvCalc.DeleteByModulID(ModulID);
+                        continue;
+                    }
+
+                    try
+                    {
+                        CalcByModul(Database, module, Uvv, uvvRow.GetNextUvvAlarm(Uvv));
+                    }
+                    catch (Exception ex)
+                    {
+                        if (InnerEx == null)
+                        {
+                            InnerEx = ex;
+                        }
+                    }
+                }
+            }
+            // Only the first collected exception surfaces, wrapped with its message.
+            if (InnerEx != null)
+            {
+                throw new Exception(InnerEx.Message, InnerEx);
+            }
+        }
+
+        /// <summary>
+        /// Will calculate the UVV alarm state of a module and set make a entry in DxModkulesStateUvvCalc afterwards.
+        /// </summary>
+        /// <param name="ModulID"></param>
+        public static void CalcByModul(Mekm3Sql Database, Guid ModulID, Byte Uvv, DateTime? AlarmDate, bool SetDirty = true, bool SetImmediately = false)
+        {
+            // Throws for an unknown ID, so callers that batch IDs catch this per module.
+            DataSetMekm3.ModulesRow Module = Database.dsMekm3.Modules.FindByModulID(ModulID);
+            if (Module == null)
+            {
+                throw new ArgumentException("Modul not found");
+            }
+            CalcByModul(Database, Module, Uvv, AlarmDate, SetDirty, SetImmediately);
+        }
+    }
+}

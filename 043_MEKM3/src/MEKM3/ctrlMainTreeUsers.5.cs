@@ -1,0 +1,211 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using MEKM3.DbIcons;
+using MekmBackgroundGlobals;
+using NorlaRix;
+using MekmClient;
+using MekmData;
+using ValsaRa;
+using MekmDfinance;
+using MekmDocuments;
+using MekmDriverSettings;
+using MekmGlobals;
+using MekmGlobalTreeView;
+using MekmReportTreeView;
+using VelvaRa;
+using MekmSqlSmo;
+using MekmTools;
+using MekmTranslator;
+using MekmTypes;
+using BriteRio;
+using RwForms;
+using RwHexBox;
+using RwImageCombos;
+
+namespace MEKM3
+{
+	public partial class ctrlMainTreeUsers : InitTrans
+	{
+		/// <summary>
+		/// Orders tree nodes by the first character of Name: M root sections first, then one fixed
+		/// group, then R, then G, then one fixed A entry, then by status and text. Every Name must
+		/// be non-empty.
+		/// </summary>
+		public class UserNodeSorter : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				TreeNode treeNode = x as TreeNode;
+				TreeNode treeNode2 = y as TreeNode;
+				if (treeNode.Name[0] == 'M' && treeNode2.Name[0] != 'M')
+				{
+					return -1;
+				}
+				if (treeNode.Name[0] != 'M' && treeNode2.Name[0] == 'M')
+				{
+					return 1;
+				}
+				// Root sections order among themselves by name, so "M1:" through "M6:" keep their
+				// numeric order.
+				if (treeNode.Name[0] == 'M' && treeNode2.Name[0] == 'M')
+				{
+					return string.Compare(treeNode.Name, treeNode2.Name);
+				}
+				if (treeNode.Name == "G:ffdcf8ed-4379-4e33-b88c-455fa38af77b")
+				{
+					return -1;
+				}
+				if (treeNode2.Name == "G:ffdcf8ed-4379-4e33-b88c-455fa38af77b")
+				{
+					return 1;
+				}
+				if (treeNode.Name[0] == 'R' && treeNode2.Name[0] != 'R')
+				{
+					return -1;
+				}
+				if (treeNode.Name[0] != 'R' && treeNode2.Name[0] == 'R')
+				{
+					return 1;
+				}
+				if (treeNode.Name[0] == 'G' && treeNode2.Name[0] != 'G')
+				{
+					return -1;
+				}
+				if (treeNode.Name[0] != 'G' && treeNode2.Name[0] == 'G')
+				{
+					return 1;
+				}
+				if (treeNode.Name == "A:816f2a9e-13b9-40d2-bb79-66f4a973c0bf")
+				{
+					return -1;
+				}
+				if (treeNode2.Name == "A:816f2a9e-13b9-40d2-bb79-66f4a973c0bf")
+				{
+					return 1;
+				}
+				// ImageKey must be at least 3 characters or the index checks below throw; the last
+				// two or three characters carry the W and M status markers.
+				int num = treeNode.ImageKey.Length - 1;
+				int num2 = treeNode2.ImageKey.Length - 1;
+				bool flag = treeNode.ImageKey[num] == 'W' || treeNode.ImageKey[num - 1] == 'W';
+				bool flag2 = treeNode2.ImageKey[num2] == 'W' || treeNode2.ImageKey[num2 - 1] == 'W';
+				bool flag3 = treeNode.ImageKey[num] == 'M' || treeNode.ImageKey[num - 1] == 'M' || treeNode.ImageKey[num - 2] == 'M';
+				bool flag4 = treeNode2.ImageKey[num2] == 'M' || treeNode2.ImageKey[num2 - 1] == 'M' || treeNode2.ImageKey[num2 - 2] == 'M';
+				// Entries marked both W and M come first, then W alone, then M alone, then the
+				// rest.
+				if (flag && flag3 && !(flag2 && flag4))
+				{
+					return -1;
+				}
+				if (!(flag && flag3) && flag2 && flag4)
+				{
+					return 1;
+				}
+				if (flag && !flag2)
+				{
+					return -1;
+				}
+				if (!flag && flag2)
+				{
+					return 1;
+				}
+				if (flag3 && !flag4)
+				{
+					return -1;
+				}
+				if (!flag3 && flag4)
+				{
+					return 1;
+				}
+				// Nodes of the same kind sort by display text only, so equal texts compare as
+				// equal.
+				if (treeNode.Name[0] == treeNode2.Name[0])
+				{
+					return string.Compare(treeNode.Text, treeNode2.Text);
+				}
+				// Across kinds, text decides; on a tie, L entries go after any other kind and the
+				// rest fall back to the node name.
+				int num3 = string.Compare(treeNode.Text, treeNode2.Text);
+				if (num3 == 0)
+				{
+					if (treeNode.Name[0] == 'L' && treeNode2.Name[0] != 'L')
+					{
+						return 1;
+					}
+					if (treeNode.Name[0] != 'L' && treeNode2.Name[0] == 'L')
+					{
+						return -1;
+					}
+					return string.Compare(treeNode.Name, treeNode2.Name);
+				}
+				return num3;
+			}
+		}
+
+		/// <summary>
+		/// Root names start with M so the sorter always keeps them above every other node.
+		/// </summary>
+		private static string prefixRootSettings = "M1:";
+		private static string prefixRootAdmins = "M2:";
+		private static string prefixRootUsers = "M3:";
+		private static string prefixRootScopes = "M4:";
+		private static string prefixRootGlobalRights = "M5:";
+		private static string prefixRootScopeRights = "M6:";
+		private static string prefixAdmins = "A:";
+		private static string prefixScopes = "S:";
+		private static string prefixScopeRights = "X:";
+		private static string prefixGlobalRights = "Y:";
+		
+		/// <summary>
+		/// Snapshot of the user fields shown in the tree, kept to tell whether a node must be
+		/// redrawn.
+		/// </summary>
+		private class OldFilteredRowType
+		{
+			private readonly string Firstname;
+
+			private readonly string Lastname;
+
+			private readonly Guid Icon;
+
+			private readonly bool IsValid;
+
+			private readonly bool IsMaster;
+
+			private readonly bool IsGarage;
+
+			private readonly bool IsUser;
+
+			public OldFilteredRowType(DataSetMekm3.UsersRow row)
+			{
+				Firstname = row.Firstname;
+				Lastname = row.Lastname;
+				Icon = row.Icon;
+				IsValid = row.IsValid;
+				IsMaster = row.IsMaster;
+				IsGarage = row.IsGarage;
+				IsUser = row.IsUser;
+			}
+
+			/// <summary>
+			/// True if any shown field differs from the snapshot; other row columns are ignored.
+			/// </summary>
+			public bool IsChaged(DataSetMekm3.UsersRow row)
+			{
+				return Firstname != row.Firstname
+				       || Lastname != row.Lastname
+				       || Icon != row.Icon
+				       || IsValid != row.IsValid
+				       || IsMaster != row.IsMaster
+				       || IsGarage != row.IsGarage
+				       || IsUser != row.IsUser;
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,180 @@
+using ValsaRa;
+using LannezoSession;
+using System;
+using System.Windows.Forms;
+
+namespace RENVATIX
+{
+    /// <summary>
+    /// Panel base that follows the profile tree. The profile, KPI, Fi, shift-model and holiday-list
+    /// selections all share one stored id.
+    /// </summary>
+    public class InitTransProfile : InitTrans
+    {
+
+        ctrlMainTreeProfiles mainTreeProfiles;
+
+        TreeNode selectedNode = null;
+        Guid profileID = Guid.Empty;
+        Guid profileGroupID = Guid.Empty;
+
+        public InitTransProfile()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// The handler is attached before base.Init and then called once by hand, so the first
+        /// reload reflects the current selection.
+        /// </summary>
+        protected override void Init(Lannezo3Sql Database, SoftwareUser softwareUser)
+        {
+            MainTreeProfiles.SelectionChanged += new EventHandler<MainTreeSelectionChangedEventArgs>(mainTreeProfiles_SelectionChanged);
+            base.Init(Database, softwareUser);
+            this.mainTreeProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(MainTreeProfiles.SelNode, MainTreeProfiles.SelNodesCount));
+        }
+
+        /// <summary>
+        /// Finds the tree on first use and caches it. The handlers read mainTreeProfiles directly,
+        /// so Init must resolve it through this getter first. With no ctrlMain ancestor, the loop
+        /// ends in a NullReferenceException.
+        /// </summary>
+        private ctrlMainTreeProfiles MainTreeProfiles
+        {
+            get
+            {
+                if (mainTreeProfiles != null)
+                    return mainTreeProfiles;
+
+                Control l = Parent;
+                while (!(l is ctrlMain)) { l = l.Parent; }
+
+                mainTreeProfiles = ((ctrlMain)l).MainTreeProfile;
+
+                return mainTreeProfiles;
+            }
+        }
+
+        /// <summary>
+        /// The checks run in a fixed order and the first non-null row sets profileID, so if several
+        /// rows were non-null at once, the earlier kinds would win.
+        /// </summary>
+        protected virtual void mainTreeProfiles_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            this.selectedNode = mainTreeProfiles.SelNode;
+
+            if (mainTreeProfiles.SelectedProfileRow != null)
+                this.profileID = mainTreeProfiles.SelectedProfileRow.ProfileID;
+            else if (mainTreeProfiles.SelectedKpiProfileRow != null)
+                this.profileID = mainTreeProfiles.SelectedKpiProfileRow.ProfileID;
+            else if (mainTreeProfiles.SelectedFiProfileRow != null)
+                this.profileID = mainTreeProfiles.SelectedFiProfileRow.ID;
+            else if (mainTreeProfiles.SelectedShiftModelRow != null)
+                this.profileID = mainTreeProfiles.SelectedShiftModelRow.ID;
+            else if (mainTreeProfiles.SelectedHolidayListRow != null)
+                this.profileID = mainTreeProfiles.SelectedHolidayListRow.ID;
+            else
+                this.profileID = Guid.Empty;
+
+            if (mainTreeProfiles.SelectedProfileGroupRow != null)
+                this.profileGroupID = mainTreeProfiles.SelectedProfileGroupRow.GroupID;
+            else
+                this.profileGroupID = Guid.Empty;
+
+            // Layout stays suspended during the reload and is always resumed, even when the
+            // refresh throws.
+            base.SuspendAllLayout();
+            try
+            {
+                base.RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);
+            }
+            finally { base.ResumeAllLayout(); }
+        }
+
+        protected void ChangeTreeNodeIconName(string NewIcon, string NewText)
+        {
+            mainTreeProfiles.ChangeTreeNodeIconName(new MainTreeCriticalDataChangedEventArgs(this.selectedNode, NewIcon, NewText));
+        }
+
+
+        /// <summary>
+        /// Each Selected* getter returns its row only if that row's id equals profileID. Because
+        /// the id is shared, a row of a lower-priority kind returns null whenever a higher-priority
+        /// row set the id.
+        /// </summary>
+        public DataSetRenvatix.ProfilesRow SelectedProfileRow
+        {
+            get
+            {
+                if ((mainTreeProfiles.SelectedProfileRow != null) && (mainTreeProfiles.SelectedProfileRow.ProfileID == profileID))
+                    return mainTreeProfiles.SelectedProfileRow;
+                else
+                    return null;
+            }
+        }
+
+        public DataSetRenvatix.KpiProfilesRow SelectedKpiProfileRow
+        {
+            get
+            {
+                if ((mainTreeProfiles.SelectedKpiProfileRow != null) && (mainTreeProfiles.SelectedKpiProfileRow.ProfileID == profileID))
+                    return mainTreeProfiles.SelectedKpiProfileRow;
+                else
+                    return null;
+            }
+        }
+
+        public DataSetRenvatix.FiProfileRow SelectedFiProfileRow
+        {
+            get
+            {
+                if ((mainTreeProfiles.SelectedFiProfileRow != null) && (mainTreeProfiles.SelectedFiProfileRow.ID == profileID))
+                    return mainTreeProfiles.SelectedFiProfileRow;
+                else
+                    return null;
+            }
+        }
+
+        public DataSetRenvatix.ShiftModelsRow SelectedShiftModelRow
+        {
+            get
+            {
+                if ((mainTreeProfiles.SelectedShiftModelRow != null) && (mainTreeProfiles.SelectedShiftModelRow.ID == profileID))
+                    return mainTreeProfiles.SelectedShiftModelRow;
+                else
+                    return null;
+            }
+        }
+
+        public DataSetRenvatix.HolidayListRow SelectedHolidayListRow
+        {
+            get
+            {
+                if ((mainTreeProfiles.SelectedHolidayListRow != null) && (mainTreeProfiles.SelectedHolidayListRow.ID == profileID))
+                    return mainTreeProfiles.SelectedHolidayListRow;
+                else
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// Group rows keep a separate stored id, so an entry and a group can both resolve at the
+        /// same time.
+        /// </summary>
+        public DataSetRenvatix.ProfileGroupsRow SelectedProfileGroupRow
+        {
+            get
+            {
+                if ((mainTreeProfiles.SelectedProfileGroupRow != null) && (mainTreeProfiles.SelectedProfileGroupRow.GroupID == profileGroupID))
+                    return mainTreeProfiles.SelectedProfileGroupRow;
+                else
+                    return null;
+            }
+        }
+
+        public HybridProfileTypes SelectedProfileType { get { return mainTreeProfiles.SelectedProfileType; } }
+        public TreeNode SelNode { get { return mainTreeProfiles.SelNode; } }
+        public int SelNodesCount { get { return mainTreeProfiles.SelNodesCount; } }
+        public Guid SelectedScope { get { return mainTreeProfiles.SelectedScope; } }
+    }
+}

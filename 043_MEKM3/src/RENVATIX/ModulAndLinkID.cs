@@ -1,0 +1,25 @@
+using System;
+using ValsaRa;
+using LannezoDg;
+using Microsoft.Win32;
+using Rw;
+using LannezoTranslator;
+
+
+namespace RENVATIX
+{
+    /// <summary>
+    /// A value type pairing a link with a module; the default instance holds two empty Guids.
+    /// </summary>
+    public struct ModulAndLinkID
+    {
+        public readonly Guid LinkID;
+        public readonly Guid ModulID;
+
+        public ModulAndLinkID(Guid linkID, Guid modulID)
+        {
+            this.LinkID = linkID;
+            this.ModulID = modulID;
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+
+namespace SysaVo.WinForms.Data.Expressions 
+{
+	/// <summary>
+	/// Determines whether a left hand operand has value on the same day or 1 day before right hand operand.
+	/// </summary>
+	public sealed class DateTimeSameDayAndDayBefore : BinaryOperation<bool, DateTime>
+	{
+        /// <summary>
+        /// Initializes a new instance of <see cref="DateTimeSameDayAndDayBefore"/> class.
+        /// </summary>
+        public DateTimeSameDayAndDayBefore()
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of <see cref="DateTimeSameDayAndDayBefore"/> class.
+        /// </summary>
+        /// <param name="field">the field to use as a left hand operand. </param>
+        /// <param name="value">the value to use as a right hand operand. </param>
+        public DateTimeSameDayAndDayBefore(DateTimeDataField field, DateTime value) : base((DataField)field, value)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of <see cref="DateTimeSameDayAndDayBefore"/> class.
+        /// </summary>
+        /// <param name="leftHandOperand">a left hand operand. </param>
+        /// <param name="rightHandOperand">a right hand operand.</param>
+		public DateTimeSameDayAndDayBefore(IOperand<DateTime> leftHandOperand, IOperand<DateTime> rightHandOperand) : base(leftHandOperand, rightHandOperand)
+        {
+        }
+        /// <summary>
+        /// Gets the operation id.
+        /// </summary>
+        /// <value>The id.</value>
+		protected override string OperationID
+		{
+			get {return OperationBase.SameDayAndDayBefore;}
+		}
+
+        /// <summary>
+        /// Invokes this operation against specified data row and gets the result as a Boolean value.
+        /// </summary>
+        /// <param name="dataRow">data row</param>
+        /// <returns>True, if a left hand operand has value on the same day or 1 day before right hand operand; otherwise, false.</returns>
+		public override bool GetTypedValue(object dataRow)
+		{
+            DateTime leftHandValue = LeftHandOperand.GetTypedValue(dataRow);
+
+            DateTime rightHandValue = RightHandOperand.GetTypedValue(dataRow);
+
+            // The difference is right minus left, so the left value must not be later than the
+            // right value by a full day or more for a match.
+            TimeSpan diff = rightHandValue.Subtract(leftHandValue);
+            // Days truncates toward zero, so it counts whole 24-hour spans and not calendar days.
+            // A 30-hour gap gives 1 and matches, while 23:00 on one day to 01:00 two days later is
+            // 26 hours, gives 1 and also matches.
+            int dayDif = diff.Days;
+			// A left value later than the right by less than 24 hours still gives 0 and passes, so
+			// the test is not strictly "before".
+			if (dayDif == 1 || dayDif == 0)
+                return true;
+			return false;
+		}
+	}
+}

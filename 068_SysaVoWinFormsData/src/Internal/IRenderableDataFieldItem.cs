@@ -1,0 +1,10 @@
+namespace SysaVo.WinForms.Data.Internal
+{
+	public interface IRenderableDataFieldItem
+	{
+		DataField DataField
+		{
+			get; set;
+		}
+	}
+}
