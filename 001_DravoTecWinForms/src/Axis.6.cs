@@ -356,7 +356,7 @@ namespace DravoTec.WinForms
 			if (AxisTitle == null)
 				state.offsetY = 0;
 			else
-				state.offsetY = AxisTitle.a(graphics);
+				state.offsetY = AxisTitle.GetHeight(graphics);
 
 			state.isStaggered = (styles & AxisStyles.Show2Levels) != 0;
 			state.showTicks = (styles & AxisStyles.NotClipped) == 0 && (!FirstScale.IsAutoStep || FirstScale.CustomSteps != null);

@@ -581,17 +581,17 @@ namespace DravoTec.WinForms
 
     #region ICommandRouter Members
 
-    int[] ICommandRouter.IndexesArray
+    int[] ICommandRouter.MenuIds
     {
       get
       {
-        return ((ICommandRouter)this.Axis).IndexesArray;
+        return ((ICommandRouter)this.Axis).MenuIds;
       }
     }
 
-    void ICommandRouter.RepaintAxis(ICollection invalidated, ActionBarPanel panel)
+    void ICommandRouter.SetAttributes(ICollection invalidated, ActionBarPanel panel)
     {
-      ((ICommandRouter)this.Axis).RepaintAxis(invalidated, panel);
+      ((ICommandRouter)this.Axis).SetAttributes(invalidated, panel);
     }
 
     SysaVo.WinForms.Data.DataField ICommandRouter.GetDataField()
@@ -623,9 +623,9 @@ namespace DravoTec.WinForms
       }
     }
 
-    void ICommandRouter.PaintAxis(SysaVo.WinForms.Data.DataField field, SysaVo.WinForms.Data.IDataAnalysisTransformer transformer)
+    void ICommandRouter.SelectDataField(SysaVo.WinForms.Data.DataField field, SysaVo.WinForms.Data.IDataAnalysisTransformer transformer)
     {
-      ((ICommandRouter)this.Axis).PaintAxis(field, transformer);
+      ((ICommandRouter)this.Axis).SelectDataField(field, transformer);
     }
 
     /// <summary>

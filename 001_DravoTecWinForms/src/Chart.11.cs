@@ -127,7 +127,7 @@ public partial class Chart : IAmbient, IDataAmbient
 	{
 		get
 		{
-			return scaleInfo;
+			return scaleLayout;
 		}
 	}
 

@@ -143,7 +143,7 @@ namespace DravoTec.WinForms
     /// </summary>
     private void SnapIndexToGroup(SeriesAttributes series, ref int index)
     {
-      int groupSize = series.ad();
+      int groupSize = series.GetGroupSize();
       if (groupSize > 1)
       {
         Gallery gallery = series.Gallery;

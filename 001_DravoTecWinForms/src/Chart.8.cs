@@ -262,7 +262,7 @@ namespace DravoTec.WinForms
             }
             // Only the top-docked title matching the Hovered flag is drawn in the frame; if it is
             // missing, the frame title is left as it was.
-            Title title = this.TitleCollection.GetTitle(DockArea.Top, ChartPartFlags.Hovered);
+            Title title = this.TitleCollection.FindByDock(DockArea.Top, ChartPartFlags.Hovered);
             if (title == null)
             {
                 return;

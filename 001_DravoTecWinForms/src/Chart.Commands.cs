@@ -894,7 +894,7 @@ namespace DravoTec.WinForms
 						mChart.Titles.Add(new TitleDockable());
 					// With no title present an empty one is added first, so the first title always
 					// exists before it is edited.
-					mChart.Titles[0].i();
+					mChart.Titles[0].Edit();
 					break;
 				case CommandId.ExportFile:
 					bCancel = false;

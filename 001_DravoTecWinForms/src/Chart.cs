@@ -110,17 +110,6 @@ namespace DravoTec.WinForms
 		private BindingListSource bindingList;
 		private IRandomAccessDataProvider dataProvider;
 		private ILegendItemCollection[] legendItemCache;
-		private CustomPaintEventHandler prePaintHandler;
-		private CustomPaintEventHandler postPaintHandler;
-		private AxisLabelEventHandler axisLabelHandler;
-		private PointLabelEventHandler pointLabelHandler;
-		private PaintMarkerEventHandler prePaintMarkerHandler;
-		private PaintMarkerEventHandler paintMarkerHandler;
-		private ConditionalAttributesEventHandler conditionalAttributesHandler;
-		private CommandUIEventHandler internalCommandHandler;
-		private CommandUIEventHandler userCommandHandler;
-		private ChangedByUserEventHandler changedByUserHandler;
-		private AxisEventHandler userScrollHandler;
 		private EventHandler layoutHandler;
 		private UserZoomingEventHandler userZoomingHandler;
 		private EventHandler zoomedHandler;

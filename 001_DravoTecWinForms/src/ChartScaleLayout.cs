@@ -405,7 +405,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 	private void UpdatePaneBounds() {
 		for (int paneIndex = 0; paneIndex < m_paneInfo.Length; paneIndex++) {
 			Pane pane = m_chart.Panes[paneIndex];
-			m_paneInfo[paneIndex].bounds = pane.b(this);
+			m_paneInfo[paneIndex].bounds = pane.GetBounds(this);
 			m_paneInfo[paneIndex].multipleScales = false;
 			foreach (AxisY ay in pane.AxisCollection) {
 				if (ay.Scales.Count > 1) {
@@ -747,7 +747,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 		}
 
 		if (m_chart.TitleCollection != null)
-			m_chart.TitleCollection.a(graphics, current, ref zones);
+			m_chart.TitleCollection.PaintWithFlags(graphics, current, ref zones);
 
 		AreaMargins cMargins = m_chart.Frame.Margins;
 		AreaMargins defaults;

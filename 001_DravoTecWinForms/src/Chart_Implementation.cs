@@ -33,7 +33,7 @@ namespace DravoTec.WinForms
 
 			// While this label bit is set, nothing past the flag adjustment runs, including the
 			// invalidation and layout steps below.
-			if ( ( adu & LabelFlags.Center ) != 0 )
+			if ( ( stateFlags & LabelFlags.Center ) != 0 )
 				return;
 
 			bool invalidate = ( repaint & RepaintFlags.Invalidate ) != 0;
@@ -44,14 +44,14 @@ namespace DravoTec.WinForms
 				// 0.
 				int sizeChanged = invalidate ? 1 : 0;
 
-				if ( ( repaint & ( RepaintFlags.Invalidate | RepaintFlags.LegendBox | RepaintFlags.ApplyToAll ) ) != 0 && aev != null )
+				if ( ( repaint & ( RepaintFlags.Invalidate | RepaintFlags.LegendBox | RepaintFlags.ApplyToAll ) ) != 0 && legendBox != null )
 				{
-					( (IDockableBar)aev ).BarEvent( BarEvent.SizeChanged, sizeChanged );
+					( (IDockableBar)legendBox ).BarEvent( BarEvent.SizeChanged, sizeChanged );
 				}
 
-				if ( ( repaint & ( RepaintFlags.Invalidate | RepaintFlags.DataGrid | RepaintFlags.ApplyToAll ) ) != 0 && aew != null )
+				if ( ( repaint & ( RepaintFlags.Invalidate | RepaintFlags.DataGrid | RepaintFlags.ApplyToAll ) ) != 0 && dataGrid != null )
 				{
-					( (IDockableBar)aew ).BarEvent( BarEvent.SizeChanged, sizeChanged );
+					( (IDockableBar)dataGrid ).BarEvent( BarEvent.SizeChanged, sizeChanged );
 				}
 			}
 			else
@@ -60,32 +60,32 @@ namespace DravoTec.WinForms
 					ChartSettings.m_pendingUpdates |= RepaintFlags.Invalidate;
 
 				// A full invalidate applied to all elements becomes a single repaint event
-				// broadcast through aex, instead of invalidating each bar rectangle separately.
+				// broadcast through frame, instead of invalidating each bar rectangle separately.
 				if ( invalidate && ( repaint & RepaintFlags.ApplyToAll ) != 0 )
 				{
-					if ( aex != null )
-						aex.SendBarEvent( BarEvent.Repaint, null );
+					if ( frame != null )
+						frame.SendBarEvent( BarEvent.Repaint, null );
 				}
 				else
 				{
-					if ( ( repaint & RepaintFlags.LegendBox ) != 0 && aev != null )
+					if ( ( repaint & RepaintFlags.LegendBox ) != 0 && legendBox != null )
 					{
-						Invalidate( aev.DisplayRectangle );
+						Invalidate( legendBox.DisplayRectangle );
 					}
 
-					if ( ( repaint & RepaintFlags.DataGrid ) != 0 && aew != null )
+					if ( ( repaint & RepaintFlags.DataGrid ) != 0 && dataGrid != null )
 					{
-						Invalidate( aew.DisplayRectangle );
+						Invalidate( dataGrid.DisplayRectangle );
 					}
 
-					if ( ( repaint & RepaintFlags.ToolBar ) != 0 && aez != null )
+					if ( ( repaint & RepaintFlags.ToolBar ) != 0 && toolBar != null )
 					{
-						Invalidate( aez.DisplayRectangle );
+						Invalidate( toolBar.DisplayRectangle );
 					}
 
-					if ( ( repaint & RepaintFlags.MenuBar ) != 0 && afa != null )
+					if ( ( repaint & RepaintFlags.MenuBar ) != 0 && secondaryToolBar != null )
 					{
-						Invalidate( afa.DisplayRectangle );
+						Invalidate( secondaryToolBar.DisplayRectangle );
 					}
 				}
 
@@ -98,19 +98,19 @@ namespace DravoTec.WinForms
 			// Skipped while IgnoreInvalDraw is set, even when Invalidate was requested.
 			if ( invalidate && ( ChartSettings.m_flags & ScaleFlags.IgnoreInvalDraw ) == 0 )
 			{
-				agl.z();
+				chartArea.Invalidate();
 			}
 
-			if ( afc != null && afc.x() )
+			if ( actionBarCache != null && actionBarCache.Visible )
 			{
-				Invalidate( ( (Control)afc ).DisplayRectangle );
+				Invalidate( ( (Control)actionBarCache ).DisplayRectangle );
 			}
 
 			// The toolbar rectangle can be invalidated twice for the same request; repeating the
 			// same region only merges into the existing update region.
-			if ( aez != null && aez.Visible && ( repaint & RepaintFlags.ToolBar ) != 0 )
+			if ( toolBar != null && toolBar.Visible && ( repaint & RepaintFlags.ToolBar ) != 0 )
 			{
-				Invalidate( aez.DisplayRectangle );
+				Invalidate( toolBar.DisplayRectangle );
 			}
 
 			if ( ( repaint & RepaintFlags.RecalcLayout ) != 0 )
@@ -129,9 +129,9 @@ namespace DravoTec.WinForms
 		private void SetStyles()
 		{
 			bool doubleBuffer = false;
-			if ( ( adj & ChartStyles.DoubleBuffer ) != 0 )
+			if ( ( chartStyles & ChartStyles.DoubleBuffer ) != 0 )
 			{
-				IAdornment border = aex.Border;
+				IAdornment border = frame.Border;
 				// Double buffering is enabled only when there is no border or the border sets bit
 				// 16 in its flags; otherwise the style is turned off even if DoubleBuffer is
 				// requested.
@@ -142,8 +142,8 @@ namespace DravoTec.WinForms
 
 		void ToggleDoubleBuffering()
 		{
-			bool isDouble = (adj & ChartStyles.DoubleBuffer) != 0;
-			aex.SendBarEvent( BarEvent.SetDoubleBuffer, isDouble );
+			bool isDouble = (chartStyles & ChartStyles.DoubleBuffer) != 0;
+			frame.SendBarEvent( BarEvent.SetDoubleBuffer, isDouble );
 			SetStyles();
 		}
 
@@ -160,12 +160,12 @@ namespace DravoTec.WinForms
 			LayoutFlag flags;
 
 			ChartSettings.u();
-			// The pending layout bits are cleared before aex lays out, so a request raised during
+			// The pending layout bits are cleared before frame lays out, so a request raised during
 			// layout stays pending rather than being lost.
 			ChartSettings.m_pendingUpdates &= ~LayoutPendingFlags;
 			
 			flags = LayoutFlag.Interactive;
-			if ( aeg.t() )
+			if ( ( chartStyles & ChartStyles.OnlyChart ) != 0 )
 			{
 				flags |= LayoutFlag.IgnoreBars;
 			}
@@ -173,12 +173,12 @@ namespace DravoTec.WinForms
 			{
 				flags |= LayoutFlag.FullLayout;
 			}
-            aex.RecalcLayout(gEx, flags);
+            frame.RecalcLayout(gEx, flags);
 		}
 
 		private Rectangle GetAreaBounds()
 		{
-			return agl.t();
+			return chartArea.Bounds;
 		}
 
 		internal bool IsDesignMode
@@ -202,12 +202,12 @@ namespace DravoTec.WinForms
 				p.Demand();
 				// The Padding label bit records the result of the last check; it is set on success
 				// and cleared on denial.
-				adu |= LabelFlags.Padding;
+				stateFlags |= LabelFlags.Padding;
 				return true;
 			}
 			catch ( SecurityException )
 			{
-				adu &= ~LabelFlags.Padding;
+				stateFlags &= ~LabelFlags.Padding;
 				return false;
 			}
 		}
@@ -216,32 +216,32 @@ namespace DravoTec.WinForms
 
 		internal void HighlightElement( IHitTestElement element )
 		{
-			IHighlightManager highlight = aep;
+			IHighlightManager highlight = highlightAttributes;
 
-			if (!aep.Enabled)
+			if (!highlightAttributes.Enabled)
 				return;
 
 			highlight.ShowHighlightedObject( element as IHighlightObject, true );
-			// agn pairs the Lock(1) here with the Lock(-1) in UpdateHighlight, so each lock is
+			// highlightActive pairs the Lock(1) here with the Lock(-1) in UpdateHighlight, so each lock is
 			// released only once.
-			agn = true;
+			highlightActive = true;
 			highlight.Lock( 1 );
-			afb.IsPendingUpdate = true;
+			cachedBinding.IsPendingUpdate = true;
 		}
 
 		internal void UpdateHighlight( bool clear )
 		{
 			// Without an active highlight this returns at once and never unlocks, keeping the lock
 			// count balanced.
-			if ( !agn )
+			if ( !highlightActive )
 				return;
 
-			agn = false;
-			IHighlightManager highlight = aep;
+			highlightActive = false;
+			IHighlightManager highlight = highlightAttributes;
 			highlight.Lock( -1 );
 
 			if ( clear )
-				aep.ClearHighlight( null );
+				highlightAttributes.ClearHighlight( null );
 		}
 
 		internal string ID
@@ -256,7 +256,7 @@ namespace DravoTec.WinForms
 		{
 			get
 			{
-				return agl;
+				return chartArea;
 			}
 		}
 
@@ -338,7 +338,7 @@ namespace DravoTec.WinForms
 					SetStyle(ControlStyles.SupportsTransparentBackColor, false);
 					SetStyle(ControlStyles.Opaque, true);
 				}
-				adj |= ChartStyles.CacheImage;
+				chartStyles |= ChartStyles.CacheImage;
 			}
 			else
 			{
@@ -347,7 +347,7 @@ namespace DravoTec.WinForms
 					SetStyle(ControlStyles.Opaque, false);
 					SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 				}
-				adj &= ~ChartStyles.CacheImage;
+				chartStyles &= ~ChartStyles.CacheImage;
 			}
 		}
 	}

@@ -355,7 +355,7 @@ namespace DravoTec.WinForms
             return;
         }
 
-        ICommandContext ICommandRouter.OnClick(Point location)
+        ICommandContext ICommandRouter.GetCommandContext(Point location)
         {
             ((IHitTest)this).HitTest(location);
             return this;

@@ -312,7 +312,7 @@ namespace DravoTec.WinForms
 				{
 					// The value is divided by the scale unit of its axis section before
 					// formatting.
-					text = axis.GetActiveFormat().a(value / axis.FindScaleAtValue(value).ScaleUnit);
+					text = axis.GetActiveFormat().FormatNumber(value / axis.FindScaleAtValue(value).ScaleUnit);
 				}
 			}
 			if (text != null)

@@ -9,8 +9,6 @@ using SysaVo.WinForms.Internal;
 
 namespace DravoTec.WinForms
 {
-	[System.ComponentModel.ToolboxItem(false)]
-    [TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public sealed partial class DataGrid : DockableBar, IPropertyManagerContainer, IRequiresAmbient, DravoTec.WinForms.Internal.IHitTestElement, IHotSpot, IScrollBarContainer, ICommandRouter, ICommandContext, IHighlightSource, IHighlightListener, IHitTest, IDockableBarMouse
 	{
 		private const int ContainerCount      = 0x2;

@@ -123,7 +123,7 @@ namespace DravoTec.WinForms
 			this.backgroundColor = global::System.Drawing.Color.Empty;
 			this.accentColor = global::System.Drawing.Color.Empty;
 			this.pageColor = this.DefaultPageColor;
-			this.h();
+			this.UpdateState();
 			this.ResetBorder();
 			this.ResetBackground();
 			this.LegendBox.ResetVisible();

@@ -477,7 +477,7 @@ namespace DravoTec.WinForms
 				{
 					galleryId = (Gallery)highlightAttr;
 					IGalleryTypeEx galleryTypeEx;
-					chart.AllSeries.GetGalleryType(galleryId, out galleryType, out galleryTypeEx);
+					chart.AllSeries.CreateGalleryType(galleryId, out galleryType, out galleryTypeEx);
 					highlightAttr = galleryType.GetAttr((int)galleryId, GalleryAttribute.Highlight, this, null);
 				}
 				galleryPoints = (PointAttributes)highlightAttr;

@@ -84,7 +84,7 @@ namespace DravoTec.WinForms
 			int series = 0; 
 			foreach (SeriesAttributes item in this)
 			{
-				if (item.ab())
+				if (item.Visible)
 					++series;
 			}
 			return series;
@@ -133,7 +133,7 @@ namespace DravoTec.WinForms
             base.PrepareItemBeforeAdding(item, index);
 
             if (item != null)
-                item.an();
+                item.OnAddedToCollection();
         }
 
         internal void ApplyData(IData data)
@@ -150,7 +150,7 @@ namespace DravoTec.WinForms
             // The out value is written into found and never read afterwards, but the call on the
             // first item still runs.
             if (count > 0)
-                this[0].a(out found);
+                this[0].GetGroupCount(out found);
 
             if (series == count)
                 return;
@@ -397,7 +397,7 @@ namespace DravoTec.WinForms
                 items.Add(new LegendItemWrapper(item, item.Bindings.Y.DisplayName));
 
                 int groupCount;
-                item.a(out groupCount);
+                item.GetGroupCount(out groupCount);
 
                 int groupFirst;
                 int groupLast;
@@ -436,7 +436,7 @@ namespace DravoTec.WinForms
         internal void ResetEachSeries()
         {
             foreach (SeriesAttributes item in this)
-                item.ae();
+                item.Clear();
         }
 
         #region Object Members

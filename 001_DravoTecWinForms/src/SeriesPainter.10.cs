@@ -7,6 +7,7 @@ using SysaVo.WinForms.Internal.Vector;
 
 using DravoTec.WinForms.Adornments;
 using DravoTec.WinForms.Internal;
+using Binding = SysaVo.WinForms.Internal.Vector.Binding;
 
 namespace DravoTec.WinForms {
     internal sealed partial class SeriesPainter : PaintMarkBase {

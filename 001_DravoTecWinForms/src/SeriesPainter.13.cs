@@ -44,7 +44,7 @@ namespace DravoTec.WinForms {
                 else {
                     int visibleIndex = 0;
                     while (series < seriesCount) {
-                        SeriesAttributes seriesAttributes = auo.c(series);
+                        SeriesAttributes seriesAttributes = auo.GetSeries(series);
                         if (seriesAttributes.Visible) {
                             if (visibleIndex >= cell) {
                                 break;
@@ -133,7 +133,7 @@ namespace DravoTec.WinForms {
             if (auo.TitleCollection == null) {
                 return null;
             }
-            return auo.TitleCollection.a(this, marginsArray);
+            return auo.TitleCollection.HitTest(this, marginsArray);
         }
 
         private IHitTestElement HitTestPanes(int x, int y, bool titles) {
@@ -291,7 +291,7 @@ namespace DravoTec.WinForms {
 
         private sealed partial class AttributePool : IDisposable {
             public AttributePool() {
-                auw = new PooledAttribute[2];
+                entries = new PooledAttribute[2];
             }
         }
     }

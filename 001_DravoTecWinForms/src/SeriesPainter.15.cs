@@ -67,15 +67,15 @@ namespace DravoTec.WinForms
 			}
 			private bool MatchesFontEntry(AttributesBase attributes, int index)
 			{
-				if (attributes.markerFont.Name != auw[index].q)
+				if (attributes.markerFont.Name != entries[index].FontName)
 				{
 					return false;
 				}
-				if (attributes.markerFont.Style != auw[index].r)
+				if (attributes.markerFont.Style != entries[index].FontStyle)
 				{
 					return false;
 				}
-				return attributes.markerSize == auw[index].s;
+				return attributes.markerSize == entries[index].MarkerSize;
 			}
 			private Font CreateMarkerFont(AttributesBase attributes)
 			{
@@ -94,21 +94,21 @@ namespace DravoTec.WinForms
 			}
 			private void DisposeFontEntry(int index)
 			{
-				if (auw[index].n != null)
+				if (entries[index].Brush != null)
 				{
-					auw[index].n.Dispose();
+					entries[index].Brush.Dispose();
 				}
-				if (auw[index].o != null)
+				if (entries[index].BorderPen != null)
 				{
-					auw[index].o.Dispose();
+					entries[index].BorderPen.Dispose();
 				}
-				if (auw[index].g != null)
+				if (entries[index].LinePen != null)
 				{
-					auw[index].g.Dispose();
+					entries[index].LinePen.Dispose();
 				}
-				if (auw[index].t != null)
+				if (entries[index].Font != null)
 				{
-					auw[index].t.Dispose();
+					entries[index].Font.Dispose();
 				}
 			}
 			/// <summary>
@@ -116,7 +116,7 @@ namespace DravoTec.WinForms
 			/// </summary>
 			public void Dispose()
 			{
-				for (int i = 0; i < auw.Length; i++)
+				for (int i = 0; i < entries.Length; i++)
 				{
 					this.DisposeFontEntry(i);
 				}
@@ -134,7 +134,7 @@ namespace DravoTec.WinForms
 				// Panes with zero proportion are not visible and yield no rectangle.
 				if (pane.Proportion != 0.0)
 				{
-					yield return pane.b(scaleInfo);
+					yield return pane.GetBounds(scaleInfo);
 				}
 			}
 		}

@@ -429,7 +429,7 @@ namespace DravoTec.WinForms
 
 			if (!m_hitTesting && LabelArranger != null)
 			{
-				LabelArranger.Arrange(this, (m_attributesGlobal.typeProp & GalleryProp.Connected) != 0);
+				LabelArranger.Render(this, (m_attributesGlobal.typeProp & GalleryProp.Connected) != 0);
 			}
 			if (m_gx.CurrentObject != null)
 			{

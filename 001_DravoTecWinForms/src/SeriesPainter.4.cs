@@ -13,8 +13,8 @@ namespace DravoTec.WinForms
 		private void PaintSeriesPoints(AttributesBase[] attributesList, LogicalItem[][] items)
 		{
 			int seriesIndex = attributesList[0].seriesIndex;
-			SeriesAttributes sAttributes = PointLabelHost.c(seriesIndex);
-			int interval = sAttributes.ad();
+			SeriesAttributes sAttributes = PointLabelHost.GetSeries(seriesIndex);
+			int interval = sAttributes.GetGroupSize();
 			for(int i = 0; i < items.Length; i++)
 			{
 				// Only every interval-th series is drawn, counted from the first series index, so
@@ -156,7 +156,7 @@ namespace DravoTec.WinForms
 			// are resolved.
 			if(LabelArranger != null)
 			{
-				LabelArranger.a(label, p1, attributes, alignment, lineAlignment);
+				LabelArranger.AddLabel(label, p1, attributes, alignment, lineAlignment);
 				return;
 			}
 			object currentObject = m_gx.CurrentObject;

@@ -119,7 +119,7 @@ namespace DravoTec.WinForms
 					colorIndex = series;
 					patternIndex = group;
 					int groupCount;
-					((System.Collections.ObjectModel.Collection<SeriesAttributes>)seriesAttributes)[series].a(out groupCount);
+					((System.Collections.ObjectModel.Collection<SeriesAttributes>)seriesAttributes)[series].GetGroupCount(out groupCount);
 					// Pivot groups fade by 128/groupCount per group: with groupCount 4, group 0 is
 					// 255, group 1 is 223, group 3 is 159. Math.Max keeps alpha from going below
 					// zero when group reaches past 2*groupCount.

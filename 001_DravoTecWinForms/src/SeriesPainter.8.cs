@@ -278,7 +278,7 @@ namespace DravoTec.WinForms
 			// LabelArranger to skip ClearBounds.
 			LabelArranger = PointLabelHost.AllSeries.PointLabelOrganizer;
 			if (LabelArranger.Enabled)
-				LabelArranger.BeginArrange();
+				LabelArranger.ResetLabels();
 			else
 				LabelArranger = null;
 			return true;
@@ -291,7 +291,7 @@ namespace DravoTec.WinForms
 
 			if (LabelArranger!=null)
 			{
-				LabelArranger.ClearBounds();
+				LabelArranger.ReleaseLabels();
 				LabelArranger = null;
 			}
 			GraphicsStyles.Dispose();

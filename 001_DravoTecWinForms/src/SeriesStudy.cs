@@ -169,7 +169,7 @@ namespace DravoTec.WinForms
 				// Requires an owner series; a study made with the parameterless constructor and no
 				// OwnerSeries assigned fails here.
 				ownerSeries.MarkerShape=MarkerShape.None;
-				((PointAttributes)ownerSeries).a(RepaintFlags.Invalidate);
+				((PointAttributes)ownerSeries).Invalidate(RepaintFlags.Invalidate);
 			}
 		}
 		

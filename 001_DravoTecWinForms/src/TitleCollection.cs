@@ -79,7 +79,7 @@ namespace DravoTec.WinForms
                     {
                         TitleDockable dockable = enumerator.Current;
                         Rectangle empty = Rectangle.Empty;
-                        dockable.a(painter, areas, ref empty, false, HighlightState.Normal);
+                        dockable.Paint(painter, areas, ref empty, false, HighlightState.Normal);
                     }
                 }
                 finally
@@ -109,7 +109,7 @@ namespace DravoTec.WinForms
                     // class.
                     if (dockable != null)
                     {
-                        dockable.a(graphics, flags, ref bounds, ref num);
+                        dockable.LayoutMargins(graphics, flags, ref bounds, ref num);
                     }
                 }
             }
@@ -162,7 +162,7 @@ namespace DravoTec.WinForms
                         // Each title gets a fresh empty rectangle, so no layout carries over from
                         // one title to the next.
                         Rectangle empty = Rectangle.Empty;
-                        dockable.a(painter, areas, ref empty, false, HighlightState.Normal);
+                        dockable.Paint(painter, areas, ref empty, false, HighlightState.Normal);
                         // The title is painted through the painter and then checked for a hit, so
                         // the first title in collection order under the pointer is returned.
                         if (painter.HitTestCheck())

@@ -5,6 +5,7 @@ using System.IO;
 using DravoTec.WinForms.Adornments.Internal;
 using SysaVo.WinForms.Internal;
 using SysaVo.WinForms.Internal.Vector;
+using Binding = SysaVo.WinForms.Internal.Vector.Binding;
 
 namespace DravoTec.WinForms.Adornments
 {

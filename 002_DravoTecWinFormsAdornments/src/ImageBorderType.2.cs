@@ -30,6 +30,10 @@ namespace DravoTec.WinForms.Adornments
         Butterfly,
         Gel,
         Museum,
-        Pulsar
+        Pulsar,
+        Glass1,
+        Glass2,
+        Glass3,
+        Glass4
     }
 }

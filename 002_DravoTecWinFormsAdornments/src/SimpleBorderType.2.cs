@@ -16,6 +16,12 @@ namespace DravoTec.WinForms.Adornments
         Raised,
         Etched,
         Bump,
-        Sunken
+        Sunken,
+        SimpleSideBySide,
+        SimpleFrame,
+        SimpleSideIn,
+        SimpleEmboss1,
+        SimpleEmboss2,
+        SimpleEmboss3
     }
 }

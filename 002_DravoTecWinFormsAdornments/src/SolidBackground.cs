@@ -12,6 +12,7 @@ namespace DravoTec.WinForms.Adornments {
     using DravoTec.WinForms.Adornments.Internal;
 
     using SysaVo.WinForms.Internal;
+using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
 
     [TypeConverter(typeof(InstanceDescriptorConverter))]
     public class SolidBackground : MarshalByRefObject, IPropertyManagerContainer, IAdornment, IDisposable, IBackgroundAdornmentPainter, IBackgroundAdornment, IPersistable {

@@ -3,6 +3,7 @@ namespace DravoTec.WinForms.Gauge {
     using DravoTec.WinForms.Gauge.Designer;
     using DravoTec.WinForms.Gauge.Primitives;
     using SysaVo.WinForms.Internal;
+    using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
     using System;
     using System.ComponentModel;
     using System.Drawing.Design;
@@ -21,11 +22,15 @@ namespace DravoTec.WinForms.Gauge {
             m_thickness = 0.005f;            
         }
 
+        internal override BaseGauge GetGauge() {
+            return m_owner != null ? m_owner.RelatedGauge : null;
+        }
+
         internal override PaletteKind PaletteTarget {
             get { return m_Palette; }
         }
 
-        [Percentage(0.005f, 0.03f,  DravoTec.WinForms.Gauge.Designer.Percentage.DecimalPlaces.Three)]
+        [Percentage(0.005f, 0.03f,  3)]
         [DefaultValue(0.005f)]
         [Editor("DravoTec.Designer.Gauge.PercentageEditor, DravoTec.Designer.Gauge.8, Version=8.0.6234.29754, Culture=neutral, PublicKeyToken=a1878e2052c08dce", typeof(UITypeEditor))]
         [EldevexDescription("BarBorder.Thickness")]

@@ -284,10 +284,10 @@ namespace DravoTec.WinForms.Gauge
 		/// </summary>
 		internal virtual void BuildNodeTree()
 			{
-			this.treeNode.Children().Add(this.GetBorder().RootNode);
-			this.GetBorder().InsideItemsNode.Children().Add(this.Images.CollectionNode);
-			this.GetBorder().InsideItemsNode.Children().Add(this.Titles.CollectionNode);
-			this.GetBorder().InsideItemsNode.Children().Add(this.InnerGauges.CollectionNode);
+			this.treeNode.Children.Add(this.GetBorder().RootNode);
+			this.GetBorder().InsideItemsNode.Children.Add(this.Images.CollectionNode);
+			this.GetBorder().InsideItemsNode.Children.Add(this.Titles.CollectionNode);
+			this.GetBorder().InsideItemsNode.Children.Add(this.InnerGauges.CollectionNode);
 			}
 
 

@@ -73,7 +73,10 @@ namespace DravoTec.WinForms.Gauge
 			set { innerGauge = value; }
 		}
 
-		internal BaseGauge OuterGauge { get; }
+		internal BaseGauge OuterGauge
+		{
+			get { return innerGauge != null ? innerGauge.OuterGauge : null; }
+		}
 
 		[NotifyParentProperty(true)]
 		[DravoTec.WinForms.Gauge.Designer.EldevexDescription("BaseGauge.Antialiasing")]
@@ -188,7 +191,7 @@ namespace DravoTec.WinForms.Gauge
 
 		internal void DrawLayout(IGraphicsEx A_0)
 		{
-			this.DrawLayers(A_0, new RectangleF(0, 0, layout.d().Width, layout.d().Height));
+			this.DrawLayers(A_0, new RectangleF(0, 0, layout.GetSize().Width, layout.GetSize().Height));
 		}
 
 		private void DrawLayers(IGraphicsEx A_0, RectangleF A_1)
@@ -203,23 +206,23 @@ namespace DravoTec.WinForms.Gauge
 		/// </summary>
 		private void DrawLayersOfType(IGraphicsEx A_0, RectangleF A_1, GaugeLayerType A_2)
 		{
-			var size = RenderingSystem.h().c();
+			var size = RenderingSystem.GetSize();
 			if (size.Height == 0 || size.Width == 0)
 				return;
-			drawingStatus = a4.b;
-			var bitmap = new Bitmap(layout.d().Width, layout.d().Height);
+			drawingStatus = DravoTec.WinForms.Gauge.DrawingStatus.Drawing;
+			var bitmap = new Bitmap(layout.GetSize().Width, layout.GetSize().Height);
 			var graphics = Graphics.FromImage(bitmap);
 			var graphics2 = A_0.Graphics;
 			var ixGraphicsEx = A_0;
 			// From here on, drawing goes to the bitmap. The caller's Graphics is kept in graphics2
 			// and is always put back before the method returns.
 			A_0.Graphics = graphics;
-			if (!RenderingSystem.h().h())
+			if (!RenderingSystem.Surface.IsTransparent())
 			{
 				Brush brush = new SolidBrush(BackColor);
 				try
 				{
-					ixGraphicsEx.PaintRectangle(brush, null, new Rectangle(Point.Empty, RenderingSystem.h().c()));
+					ixGraphicsEx.PaintRectangle(brush, null, new Rectangle(Point.Empty, RenderingSystem.GetSize()));
 				}
 				finally
 				{
@@ -233,7 +236,7 @@ namespace DravoTec.WinForms.Gauge
 			// active. painter.Paint still runs in both cases.
 			if (painter.GetActivePainter() == 0)
 			{
-				var args = new CustomPaintEventArgs(ixGraphicsEx.Graphics, RenderingSystem.d());
+				var args = new CustomPaintEventArgs(ixGraphicsEx.Graphics, RenderingSystem.GetSize());
 				if (customPaint != null)
 					customPaint(this, args);
 				if (!RenderingSystem.o())
@@ -257,7 +260,7 @@ namespace DravoTec.WinForms.Gauge
 				this.DrawCaption(ixGraphicsEx);
 			}
 			painter.Paint(A_0);
-			drawingStatus = a4.c;
+			drawingStatus = DravoTec.WinForms.Gauge.DrawingStatus.Drawn;
 			A_0.Graphics = graphics2;
 			if (bitmap != null)
 			{
@@ -267,7 +270,7 @@ namespace DravoTec.WinForms.Gauge
 			}
 		}
 
-		internal a4 DrawingStatus
+		internal DravoTec.WinForms.Gauge.DrawingStatus DrawingStatus
 		{
 			get { return drawingStatus; }
 		}
@@ -285,7 +288,7 @@ namespace DravoTec.WinForms.Gauge
 			var format = new StringFormat();
 			format.Alignment = StringAlignment.Near;
 			format.LineAlignment = StringAlignment.Far;
-			A_0.DrawString(s, font, Brushes.Black, new Rectangle(Point.Empty, RenderingSystem.d()), format);
+			A_0.DrawString(s, font, Brushes.Black, new Rectangle(Point.Empty, RenderingSystem.GetSize()), format);
 			format.Dispose();
 			font.Dispose();
 		}

@@ -19,6 +19,7 @@ namespace DravoTec.WinForms.Gauge
     using DravoTec.WinForms.Gauge.Primitives;
     using DravoTec.WinForms.Gauge.UI;
     using SysaVo.WinForms.Internal;
+    using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
     using System.IO;
 
     /// <summary>

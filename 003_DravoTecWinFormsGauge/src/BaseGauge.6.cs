@@ -153,14 +153,14 @@ namespace DravoTec.WinForms.Gauge
 			{
 				// Binding changes made while the gauge is initializing are ignored here, so
 				// BeforeDataBinding is not rebuilt once for every binding added during setup.
-				if (gauge.InitializingStatus == InitializationState.Initializing)
+				if (gauge.InitializingStatus == InitializationPhase.Initializing)
 					return;
 				// The list is cleared and rebuilt from all current bindings, so an added or
 				// removed binding never leaves a stale or duplicate reference behind.
 				gauge.BeforeDataBinding.Clear();
 				foreach (Binding binding in gauge.DataBindings)
 				{
-					DataBoundPropertyDescriptor[] descriptors = this.GetBindingHandler().GetDescriptors();
+					DataBoundPropertyDescriptor[] descriptors = this.GetKey().GetDescriptors();
 					for (int index = 0; index < descriptors.Length; index++)
 					{
 						DataBoundPropertyDescriptor descriptor = descriptors[index];
@@ -182,7 +182,7 @@ namespace DravoTec.WinForms.Gauge
 			/// <returns>
 			/// An array with one element for each data binding.
 			/// </returns>
-			public ElementValue[] GetBindingAdapters()
+			public ElementValue[] GetBindings()
 			{
 				ArrayList adapters = new ArrayList();
 				foreach (Binding binding in gauge.DataBindings)
@@ -225,7 +225,7 @@ namespace DravoTec.WinForms.Gauge
 				throw new System.NotSupportedException("The expression are not supported in WinForms.");
 			}
 
-			public BindingKey GetBindingHandler()
+			public BindingKey GetKey()
 			{
 				// The provider is created on first use and then reused for the life of this
 				// adapter.

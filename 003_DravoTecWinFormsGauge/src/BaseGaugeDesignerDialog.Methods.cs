@@ -75,7 +75,7 @@ namespace DravoTec.WinForms.Gauge {
             return result;
         }
 
-        DataBoundPropertyDescriptor[] BindingKey.Create() {
+        DataBoundPropertyDescriptor[] BindingKey.GetDescriptors() {
             ArrayList resultList = new ArrayList();
 		    // The outer gauge's own references come first, followed by those of each inner gauge,
 		    // all bound to the outer gauge.
@@ -98,7 +98,7 @@ namespace DravoTec.WinForms.Gauge {
 			m_gauge = gauge;
 		}
 
-		DataBoundPropertyDescriptor[] BindingKey.Create() {
+		DataBoundPropertyDescriptor[] BindingKey.GetDescriptors() {
 			// Turns each pending reference from BeforeDataBinding into a descriptor, keeping their
 			// order.
 			Internal.DelayedReferenceCollection delayedReferences=m_gauge.BeforeDataBinding;
@@ -120,7 +120,7 @@ namespace DravoTec.WinForms.Gauge {
 			m_baseGauge = gauge;
 		}
 
-		DataBoundPropertyDescriptor[] BindingKey.Create() {
+		DataBoundPropertyDescriptor[] BindingKey.GetDescriptors() {
             // Both providers are built together on the first call and reused afterwards.
             while(m_innerProviderCreator==null) {
                 m_innerProviderCreator=new DataBindingReferenceProvider(m_baseGauge);
@@ -129,8 +129,8 @@ namespace DravoTec.WinForms.Gauge {
             ArrayList resultList=new ArrayList();
             // Pending references are listed before the generated ones, so they lead the combined
             // array.
-            resultList.AddRange(m_innerProviderCreator.Create());
-            resultList.AddRange(m_mainProviderCreator.Create());
+            resultList.AddRange(m_innerProviderCreator.GetDescriptors());
+            resultList.AddRange(m_mainProviderCreator.GetDescriptors());
             return(DataBoundPropertyDescriptor[])resultList.ToArray(typeof(DataBoundPropertyDescriptor));
 		}
 	}

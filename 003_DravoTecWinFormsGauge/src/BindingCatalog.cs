@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DravoTec.WinForms.Gauge.Primitives;
-using DravoTec.WinForms.Gauge.Primitives.Interfaces;
 
 namespace DravoTec.WinForms.Gauge
 {
@@ -38,7 +37,7 @@ namespace DravoTec.WinForms.Gauge
       throw new NotSupportedException("AddBinding is not supported.");
     }
 
-    void BindingAdapter.AddBinding(DataBoundPropertyDescriptor property, string dataMember)
+    void BindingAdapter.AddExpressionBinding(DataBoundPropertyDescriptor property, string dataMember)
     {
       throw new NotSupportedException("AddBinding is not supported.");
     }

@@ -12,7 +12,7 @@ namespace DravoTec.WinForms.Gauge {
     [TypeConverter(typeof(Designer.MappingConverter))]
     public class CustomLabelHash : IPersistable, IEnumerable, IPropertyManagerContainer {
         #region IPropertyManagerContainer members
-        PropertyManager.ContainerCollection IPropertyManagerContainer.____ContainerCollection {
+        private PropertyManager.ContainerCollection ContainerCollection {
             get { return null; }
         }
         void IPropertyManagerContainer.ResolveNestedProperties(BinaryWriter propertyMgrStream, int propertyKey, int parentIndex, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty) {

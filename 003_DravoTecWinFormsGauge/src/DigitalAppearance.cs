@@ -40,7 +40,7 @@ namespace DravoTec.WinForms.Gauge
 		private DigitalCharacterStyle characterStyleValue;
 		private byte offDigitTransparencyValue;
 		private LayoutAttributes layout;
-		private by digitalAdapter;
+		private DigitalCharacterAdapter digitalAdapter;
 		private float distanceValue;
 		private DigitalPanel owner;
 
@@ -311,17 +311,17 @@ namespace DravoTec.WinForms.Gauge
 			set { characterStyleValue = propertyManager.Set(value, 2); ax(); }
 		}
 		
-		private by DigitalAdapter
+		private DigitalCharacterAdapter DigitalAdapter
 		{
 			get
 			{
 				// The adapter is rebuilt only when the mapping kind of the current character style
 				// no longer matches the cached adapter type, so changing DigitalCharacterStyle
 				// switches renderers lazily on next access.
-				if (!(digitalAdapter is bz) && GetMetaDataCharacter().Mapping == DigitalMappingType.Led)
-					digitalAdapter = new bz(this);
-				else if (!(digitalAdapter is b1) && GetMetaDataCharacter().Mapping != DigitalMappingType.Led)
-					digitalAdapter = new b1(this);
+				if (!(digitalAdapter is LedCharacterAdapter) && GetMetaDataCharacter().Mapping == DigitalMappingType.Led)
+					digitalAdapter = new LedCharacterAdapter(this);
+				else if (!(digitalAdapter is SegmentCharacterAdapter) && GetMetaDataCharacter().Mapping != DigitalMappingType.Led)
+					digitalAdapter = new SegmentCharacterAdapter(this);
 				return digitalAdapter;
 			}
 		}
@@ -364,12 +364,12 @@ namespace DravoTec.WinForms.Gauge
 			get { return ResourceLibrary.Current.a(GetMetaDataCharacter().Mapping); }
 		}
 
-		internal override BaseGauge GetOwnerGauge()
+		internal override BaseGauge GetGauge()
 		{
 			return owner;
 		}
 
-		internal override PaletteKind PaletteTarget { get { return PaletteKind.o; } }
+		internal override PaletteKind PaletteTarget { get { return PaletteKind.NumericalCharacter; } }
 
 		/// <summary>
 		/// Gets the layout settings.
@@ -401,13 +401,13 @@ namespace DravoTec.WinForms.Gauge
 		}
 
 		#region IDigitalChars impl.
-		CharacterSets IDigitalContainer.SupportedCharacterSet { get { return DigitalAdapter.b(); } }
+		CharacterSets IDigitalContainer.SupportedCharacterSet { get { return DigitalAdapter.GetSupportedCharacterSet(); } }
 
 		bool IDigitalContainer.SupportCharacter(char digit)
 		{
 			// A character counts as supported if the style's mapping table has an entry for it or
 			// the adapter accepts it.
-			return Mapping[digit] != null || DigitalAdapter.a(digit);
+			return Mapping[digit] != null || DigitalAdapter.SupportsCharacter(digit);
 		}
 		#endregion
 	}

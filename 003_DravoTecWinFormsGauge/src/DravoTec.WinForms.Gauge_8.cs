@@ -21,9 +21,9 @@ namespace DravoTec.WinForms.Gauge
 			this.gauge = gauge;
 		}
 
-		public ab GetActivePainter()
+		public PainterState GetActivePainter()
 		{
-			ab state;
+			PainterState state;
 			this.CreatePainter(out state);
 			return state;
 		}
@@ -31,7 +31,7 @@ namespace DravoTec.WinForms.Gauge
 		public void Paint(IGraphicsEx graphics)
 		{
 			Size size = default(Size);
-			ab state;
+			PainterState state;
 			GaugePainter.ContentPainter painter = this.CreatePainter(out state);
 			if (painter != null)
 			{
@@ -48,7 +48,7 @@ namespace DravoTec.WinForms.Gauge
 			}
 		}
 
-		private GaugePainter.ContentPainter CreatePainter(out ab state)
+		private GaugePainter.ContentPainter CreatePainter(out PainterState state)
 		{
 			GaugePainter.ContentPainter result;
 			// A nonzero value from k() counts as a licence failure and takes priority over the
@@ -56,19 +56,19 @@ namespace DravoTec.WinForms.Gauge
 			if ((int)this.gauge.License.k() != 0)
 			{
 				GaugePainter.LicenseErrorPainter errorPainter = new GaugePainter.LicenseErrorPainter(this.gauge);
-				state = ab.b;
+				state = PainterState.Notice;
 				result = errorPainter;
 			}
 			else if (this.gauge.License.t())
 			{
 				GaugePainter.NagLogoPainter logoPainter = new GaugePainter.NagLogoPainter(this.gauge);
-				state = ab.b;
+				state = PainterState.Notice;
 				result = logoPainter;
 			}
 			else
 			{
-				// State a with no painter means Paint draws nothing extra.
-				state = ab.a;
+				// State None with no painter means Paint draws nothing extra.
+				state = PainterState.None;
 				result = null;
 			}
 			return result;
@@ -111,8 +111,8 @@ namespace DravoTec.WinForms.Gauge
 				// The logo is wrapped in its own container so that the container can be placed
 				// without changing the scale already set on the logo.
 				ElementContainer container = new ElementContainer();
-				container.Children().a(logo);
-				this.root.Children().a(container);
+				container.Children.Add(logo);
+				this.root.Children.Add(container);
 				((GaugeItem)container).b(new PointF(0.5f, -(size.Height / size.Width) / 2f));
 			}
 

@@ -19,57 +19,57 @@ namespace DravoTec.WinForms.Gauge
 		{
 			switch (value)
 			{
-			case AnchorSide.c:
+			case AnchorSide.Minor:
 				return "Minor";
-			case AnchorSide.b:
+			case AnchorSide.Medium:
 				return "Medium";
-			case AnchorSide.a:
+			case AnchorSide.Major:
 				return "Major";
 			default:
 				throw new InvalidEnumArgumentException();
 			}
 		}
 
-		public static string DrawingToolName(s value)
+		public static string DrawingToolName(DrawingTool value)
 		{
 			switch (value)
 			{
-			case s.a:
+			case DrawingTool.Brush:
 				return "Brush";
-			case s.b:
+			case DrawingTool.Pen:
 				return "Pen";
 			default:
 				throw new InvalidEnumArgumentException();
 			}
 		}
 
-		public static string RenderStageName(t value)
+		public static string RenderStageName(RenderStage value)
 		{
 			switch (value)
 			{
-			case t.a:
+			case RenderStage.Drawing:
 				return "Drawing";
-			case t.f:
+			case RenderStage.Updating:
 				return "Updating";
-			case t.b:
+			case RenderStage.PreProcessingBeforeDrawing:
 				return "PreProcessingBeforeDrawing";
-			case t.k:
+			case RenderStage.DecryptionLicense:
 				return "DecryptionLicense";
-			case t.h:
+			case RenderStage.LoadPalette:
 				return "LoadPalette";
-			case t.l:
+			case RenderStage.HitTesting:
 				return "HitTesting";
-			case t.e:
+			case RenderStage.DrawingGdiOnly:
 				return "DrawingGdiOnly";
-			case t.c:
+			case RenderStage.DrawingSvgOnly:
 				return "DrawingSvgOnly";
-			case t.j:
+			case RenderStage.License:
 				return "License";
-			case t.g:
+			case RenderStage.LoadSvg:
 				return "LoadSvg";
-			case t.d:
+			case RenderStage.DrawingShadowOnly:
 				return "DrawingShadowOnly";
-			case t.i:
+			case RenderStage.UpdateShadow:
 				return "UpdateShadow";
 			default:
 				throw new InvalidEnumArgumentException();
@@ -297,49 +297,49 @@ namespace DravoTec.WinForms.Gauge
 			switch (key = value.ToLower().Trim())
 			{
 			case "default":
-				return Customization.PaletteKind.b;
+				return Customization.PaletteKind.Default;
 			case "outsideborder":
-				return Customization.PaletteKind.c;
+				return Customization.PaletteKind.OutsideBorder;
 			case "insideborder":
-				return Customization.PaletteKind.d;
+				return Customization.PaletteKind.InsideBorder;
 			case "alternateinsideborder":
-				return Customization.PaletteKind.e;
+				return Customization.PaletteKind.AlternateInsideBorder;
 			case "indicator":
-				return Customization.PaletteKind.f;
+				return Customization.PaletteKind.Indicator;
 			case "majortickmark":
-				return Customization.PaletteKind.g;
+				return Customization.PaletteKind.MajorTickmark;
 			case "mediumtickmark":
-				return Customization.PaletteKind.h;
+				return Customization.PaletteKind.MediumTickmark;
 			case "minortickmark":
-				return Customization.PaletteKind.i;
+				return Customization.PaletteKind.MinorTickmark;
 			case "scale":
-				return Customization.PaletteKind.j;
+				return Customization.PaletteKind.Scale;
 			case "scaleborder":
-				return Customization.PaletteKind.k;
+				return Customization.PaletteKind.ScaleBorder;
 			case "stripborder":
-				return Customization.PaletteKind.l;
+				return Customization.PaletteKind.StripBorder;
 			case "label":
-				return Customization.PaletteKind.m;
+				return Customization.PaletteKind.Label;
 			case "capcolor":
-				return Customization.PaletteKind.n;
+				return Customization.PaletteKind.CapColor;
 			case "numericalcharacter":
-				return Customization.PaletteKind.o;
+				return Customization.PaletteKind.NumericalCharacter;
 			case "cover":
-				return Customization.PaletteKind.p;
+				return Customization.PaletteKind.Cover;
 			case "section1":
-				return Customization.PaletteKind.q;
+				return Customization.PaletteKind.Section1;
 			case "section2":
-				return Customization.PaletteKind.r;
+				return Customization.PaletteKind.Section2;
 			case "section3":
-				return Customization.PaletteKind.s;
+				return Customization.PaletteKind.Section3;
 			case "alternatesection1":
-				return Customization.PaletteKind.t;
+				return Customization.PaletteKind.AlternateSection1;
 			case "alternatesection2":
-				return Customization.PaletteKind.u;
+				return Customization.PaletteKind.AlternateSection2;
 			case "alternatesection3":
-				return Customization.PaletteKind.v;
+				return Customization.PaletteKind.AlternateSection3;
 			case "notdefined":
-				return Customization.PaletteKind.a;
+				return Customization.PaletteKind.NotDefined;
 			default:
 				// The message quotes the input as passed in, untrimmed and in its original case,
 				// so the caller sees exactly what failed.
@@ -357,19 +357,19 @@ namespace DravoTec.WinForms.Gauge
 			switch (key = value.ToLower().Trim())
 			{
 			case "none":
-				return ChartFlags.a;
+				return ChartFlags.None;
 			case "doublebuffer":
-				return ChartFlags.b;
+				return ChartFlags.DoubleBuffer;
 			case "appliedstartandsweepangle":
-				return ChartFlags.c;
+				return ChartFlags.AppliedStartAndSweepAngle;
 			case "appliedradius":
-				return ChartFlags.d;
+				return ChartFlags.AppliedRadius;
 			case "borderclipping":
-				return ChartFlags.e;
+				return ChartFlags.BorderClipping;
 			case "optimizedinvalidation":
-				return ChartFlags.f;
+				return ChartFlags.OptimizedInvalidation;
 			case "all":
-				return ChartFlags.g;
+				return ChartFlags.All;
 			default:
 				throw new System.FormatException(string.Format("Impossible to convert \"{0}\" to \"PerformanceSettings\".", value));
 			}

@@ -233,12 +233,12 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
   /// </summary>
   /// <param name="Object"></param>
   /// <param name="Level"></param>
-  internal override void BuildTree(object Object, RenderEventArgs Level)
+  internal override void UpdateTreeNodes(object Object, RenderEventArgs Level)
   {
     FillerRenderer renderer;
     // The base class builds its part first, then the renderer replaces the children of the root
     // node.
-    base.BuildTree(Object, Level);
+    base.UpdateTreeNodes(Object, Level);
     renderer = new FillerRenderer(this);
     renderer.BuildNodes(Level);
   }
@@ -774,7 +774,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
         {
           get { return owner_.GetFillerThickness(); }
         }
-        float IFillableLayer.Start
+        float IFillableLayer.Offset
         {
           get { return start_; }
         }

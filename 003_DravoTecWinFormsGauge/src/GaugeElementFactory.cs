@@ -13,7 +13,7 @@ namespace DravoTec.WinForms.Gauge
         /// </summary>
         /// <param name="sizing">The sizing.</param>
         /// <returns></returns>
-        public IGaugeElement CreateElement(ChartSizing sizing)
+        public override IGaugeElement CreateElement(ChartSizing sizing)
         {
             return new DefaultGaugeElement(sizing);
         }

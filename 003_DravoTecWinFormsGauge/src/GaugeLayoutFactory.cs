@@ -15,7 +15,7 @@ namespace DravoTec.WinForms.Gauge
 			this.host = host;
 		}
 
-		public IGaugeElement CreateLayout(ChartSizing sizing)
+		public override IGaugeElement CreateElement(ChartSizing sizing)
 		{
 			return new OrientedLayout(host.GetOrientation(), sizing, host);
 		}
@@ -89,24 +89,24 @@ namespace DravoTec.WinForms.Gauge
 			{
 				return true;
 			}
-			public override Orientation GetOrientation()
+			public override Orientation Orientation
 			{
-				return orientation;
+				get { return orientation; }
 			}
 
 			public override RectangleF ComputeBounds()
 			{
 				float x, y;
-				if (this.Host().GetParent() == null)
+				if (this.Host.GetParent() == null)
 				{
 					float ratio;
-					switch (this.LayoutOrientation())
+					switch (this.Orientation)
 					{
 						case Orientation.Vertical:
-							ratio = (float)ContentSize().Height / ContentSize().Width;
+							ratio = (float)ContentSize.Height / ContentSize.Width;
 							break;
 						default:
-							ratio = (float)ContentSize().Width / ContentSize().Height;
+							ratio = (float)ContentSize.Width / ContentSize.Height;
 							break;
 					}
 					x = 1;
@@ -116,12 +116,12 @@ namespace DravoTec.WinForms.Gauge
 				}
 				else
 				{
-					SizeF size = this.Host().GetPreferredSize();
+					SizeF size = this.Host.GetPreferredSize();
 					x = size.Width;
 					y = size.Height;
 					// The preferred size is given in the parent's orientation, so it is swapped
 					// when this layout runs the other way.
-					if (this.Host().GetParent().GetOrientation() != this.LayoutOrientation())
+					if (this.Host.GetParent().GetOrientation() != this.Orientation)
 					{
 						ShareUtils.Swap(ref x, ref y);
 					}
@@ -132,12 +132,12 @@ namespace DravoTec.WinForms.Gauge
 			float ComputeThickness()
 			{
 				RectangleF bounds = ComputeBounds();
-				switch (this.Host().HasBorder())
+				switch (this.Host.HasBorder())
 				{
 					case false:
 						return bounds.Height;
 					default:
-						return GaugeLayoutFactory.ComputeScale(bounds, (MetaDataComposite)this.Host().GetBorder());
+						return GaugeLayoutFactory.ComputeScale(bounds, (MetaDataComposite)this.Host.GetBorder());
 				}
 			}
 
@@ -153,11 +153,11 @@ namespace DravoTec.WinForms.Gauge
 			public override RectangleF ComputeDisplayBounds()
 			{
 				RectangleF area = this.ComputeBounds();
-				switch (this.Host().HasBorder())
+				switch (this.Host.HasBorder())
 				{
 					case true:
-						MetaDataLinearBorder border = (MetaDataLinearBorder)this.Host().GetBorder();
-						GaugeTreeNode shape = this.Host().GetTree().FindNode(border.Center);
+						MetaDataLinearBorder border = (MetaDataLinearBorder)this.Host.GetBorder();
+						GaugeTreeNode shape = this.Host.GetTree().FindNode(border.Center);
 
 						float thickness = this.ComputeThickness();
 						SizeF outer = new SizeF(area.Width, thickness);
@@ -180,7 +180,7 @@ namespace DravoTec.WinForms.Gauge
 				matrix.Translate(+size.Width / 2.0F, -size.Height / 2.0F);
 
 				float m;
-				switch (this.LayoutOrientation())
+				switch (this.Orientation)
 				{
 					default:
 						// The length is normalized to om, so scaling by the width maps it to the

@@ -17,7 +17,7 @@ namespace DravoTec.WinForms.Gauge
 
 		private BindingKey GetBindingKey()
 		{
-			return this.gauge.BindingAdapter.b();
+			return this.gauge.BindingAdapter.GetKey();
 		}
 
 		private BindingAdapter GetBindingAdapter()
@@ -27,7 +27,7 @@ namespace DravoTec.WinForms.Gauge
 
 		public bool HasElements()
 		{
-			return this.GetBindingAdapter().a().Length != 0;
+			return this.GetBindingAdapter().GetBindings().Length != 0;
 		}
 
 		/// <summary>
@@ -40,11 +40,11 @@ namespace DravoTec.WinForms.Gauge
 			{
 				return null;
 			}
-			ElementValue[] array = this.GetBindingAdapter().a();
+			ElementValue[] array = this.GetBindingAdapter().GetBindings();
 			for (int i = 0; i < array.Length; i++)
 			{
 				ElementValue elementValue = array[i];
-				if (elementValue.b() == A_0.Name)
+				if (elementValue.GetPropertyName() == A_0.Name)
 				{
 					return elementValue;
 				}
@@ -101,18 +101,18 @@ namespace DravoTec.WinForms.Gauge
 			ElementValue existing = this.FindElementValue(A_0);
 			if (existing != null)
 			{
-				this.GetBindingAdapter().a(existing);
+				this.GetBindingAdapter().RemoveBinding(existing);
 			}
 			// Both the source and a non-empty field are needed; a source with a null or empty
 			// field falls through to the text branch.
 			if (A_2 != string.Empty && A_2 != null && A_1 != null)
 			{
-				this.GetBindingAdapter().a(A_0, A_1, A_2);
+				this.GetBindingAdapter().AddBinding(A_0, A_1, A_2);
 				return;
 			}
 			if (!string.IsNullOrEmpty(A_3))
 			{
-				this.GetBindingAdapter().a(A_0, A_3);
+				this.GetBindingAdapter().AddExpressionBinding(A_0, A_3);
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				return null;
 			}
-			return elementValue.c();
+			return elementValue.GetReference();
 		}
 
 		public bool ContainsElement(IElement element, string element_prop)

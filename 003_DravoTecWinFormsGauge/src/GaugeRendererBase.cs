@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 
 using SysaVo.WinForms.Internal;
 
-using DravoTec.WinForms.Gauge.Core;
 using DravoTec.WinForms.Gauge.Tree;
 using DravoTec.WinForms.Gauge.Customization;
 using System.Reflection;

@@ -18,7 +18,7 @@ namespace DravoTec.WinForms.Gauge
 		/// Constructor starting values. The Reset methods further down pass their own fallback
 		/// values, and those are not always these constants.
 		/// </summary>
-		const ChartFlags defaultPerformanceSettings = ChartFlags.Any;
+		const ChartFlags defaultPerformanceSettings = ChartFlags.All;
 		const int defaultToolTipAutomaticDelay = 500;
 		const float defaultLinearFontFactor = 1.2f;
 		const int defaultCriticalPixelSize = 4;
@@ -174,7 +174,7 @@ namespace DravoTec.WinForms.Gauge
 		}
 
 		/// <summary>Gets the current value for configuring performance related issues.
-		/// <para>Default is ChartFlags.Any.</para></summary>
+		/// <para>Default is ChartFlags.All.</para></summary>
 		public ChartFlags GetPerformanceSettings()
 		{
 			return _performanceSettings;
@@ -193,7 +193,7 @@ namespace DravoTec.WinForms.Gauge
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetPerformanceSettings()
 		{
-			_performanceSettings = _props.Reset<ChartFlags>(PropertyIndex.PerformanceSettings, ChartFlags.Normal);
+			_performanceSettings = _props.Reset<ChartFlags>(PropertyIndex.PerformanceSettings, ChartFlags.All);
 		}
 
 		/// <summary>Returns true if the PerformanceSettings property has been set.</summary>
@@ -834,7 +834,7 @@ namespace DravoTec.WinForms.Gauge
 					_performanceSettings = _props.Set<ChartFlags>(sPerformanceSettings, PropertyIndex.PerformanceSettings);
 			}
 			// A full load resets a missing or skipped property. For PerformanceSettings that gives
-			// ChartFlags.Normal.
+			// ChartFlags.All.
 			if (resetMissing && !found)
 				ResetPerformanceSettings();
 

@@ -8,10 +8,9 @@ using System.Reflection;
 using System.Text;
 using SysaVo.WinForms.Internal;
 using DravoTec.WinForms.Gauge.CalculatedValues;
-using DravoTec.WinForms.Gauge.Customization.Internal;
-using DravoTec.WinForms.Gauge.Engine;
 using DravoTec.WinForms.Gauge.Primitives;
 using DravoTec.WinForms.Gauge.HitDetection;
+using DravoTec.WinForms.Gauge.Tree;
 
 namespace DravoTec.WinForms.Gauge
 {

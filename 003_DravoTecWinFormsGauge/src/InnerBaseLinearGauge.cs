@@ -62,7 +62,7 @@ namespace DravoTec.WinForms.Gauge
 		[CategoryType(EldevexCategoryType.Layout)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
 		Editor("DravoTec.Designer.Gauge.RelativeSizeEditor, DravoTec.Designer.Gauge.8, Version=8.0.6234.29754, Culture=neutral, PublicKeyToken=a1878e2052c08dce", typeof(System.Drawing.Design.UITypeEditor)),
-		TypeConverter(typeof(SizeFConverter))]
+		TypeConverter(typeof(DravoTec.WinForms.Gauge.Designer.SizeFConverter))]
 		public SizeF Size
 		{
 			get 
@@ -130,7 +130,7 @@ namespace DravoTec.WinForms.Gauge
 		/// <summary>
 		/// Not implemented.
 		/// </summary>
-		PropertyManager.ContainerCollection IPropertyManagerContainer.Containers
+		private PropertyManager.ContainerCollection Containers
 		{
 			get
 			{

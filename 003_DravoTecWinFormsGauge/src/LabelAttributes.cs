@@ -93,7 +93,7 @@ namespace DravoTec.WinForms.Gauge
 		#endregion
 		#region Internal
 
-		internal override BaseGauge GetRelatedGauge()
+		internal override BaseGauge GetGauge()
 		{
 			return parent.RelatedGauge;
 		}
@@ -281,7 +281,7 @@ namespace DravoTec.WinForms.Gauge
 		{
 			get
 			{
-				return PaletteKind.m;
+				return PaletteKind.Label;
 			}
 		}
 

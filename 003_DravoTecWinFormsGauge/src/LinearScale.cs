@@ -71,14 +71,14 @@ namespace DravoTec.WinForms.Gauge
 
 			// The strip collection node is inserted at child index 0 of the root's g() node and
 			// registered with the graphical base layer.
-			RootNode.g().a(0, (GaugeItem)xn.CollectionNode);
-			GraphicalBaseLayer.c(xn.CollectionNode);
+			RootNode.Children.Insert(0, (GaugeItem)xn.CollectionNode);
+			GraphicalBaseLayer.AddChild(xn.CollectionNode);
 		}
 
 		/// <exclude/>
-		internal override void ArrangeChildren(object sender, RenderEventArgs args)
+		internal override void UpdateTreeNodes(object sender, RenderEventArgs args)
 		{
-			base.ArrangeChildren(sender, args);
+			base.UpdateTreeNodes(sender, args);
 
 			// Only anchor-point layouts are positioned here. Other targets are placed by
 			// SetPosition during the layout update.
@@ -512,7 +512,7 @@ namespace DravoTec.WinForms.Gauge
 			get { return new RectangleF(new PointF(0, -AppliedThickness), new SizeF(AppliedSize, AppliedThickness)); }
 		}
 
-		internal override StripCollection GetStripCollection()
+		internal override StripCollection GetStrips()
 		{
 			return Stripes;
 		}
@@ -559,7 +559,7 @@ namespace DravoTec.WinForms.Gauge
 			return ValueFromPosition(point.X);
 		}
 
-		internal override ILabelMetrics CreateLabelOffsetProvider()
+		internal override ILabelMetrics CreateLabelProvider()
 		{
 			return new LabelOffsetProvider(this);
 		}
@@ -761,14 +761,14 @@ namespace DravoTec.WinForms.Gauge
 				xt = scale;
 			}
 
-			public float Leading()
+			public float Leading
 			{
-				return .2f;
+				get { return .2f; }
 			}
 
-			float ILabelMetrics.Descent()
+			float ILabelMetrics.Descent
 			{
-				return Leading();
+				get { return Leading; }
 			}
 		}
 	}

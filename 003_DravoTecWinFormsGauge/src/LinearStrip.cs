@@ -51,7 +51,7 @@ namespace DravoTec.WinForms.Gauge
 		/// Gets or sets the size of the strip relative to the gauge's size. Less or equal to 100 percent to fit in the gauge.
 		/// </summary>
 		/// <value>The size of the strip. 100% indicates that the diameter of the strip equals the diameter of the gauge</value>
-		[Designer.Percentage(-0.5f, 0.5f, Designer.PercentageAnchorType.Left)]
+		[Designer.Percentage(-0.5f, 0.5f)]
 		[System.ComponentModel.Description("The size of the strip. 100% indicates that the diameter of the strip equals the diameter of the gauge")]
 		[System.ComponentModel.Editor("DravoTec.Designer.Gauge.PercentageEditor, DravoTec.Designer.Gauge.8, Version=8.0.6234.29754, Culture=neutral, PublicKeyToken=a1878e2052c08dce", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.DefaultValue(DefaultOffset)]

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.ComponentModel;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Internal.Serialization;
 using DravoTec.WinForms.Gauge.Designer;
 using DravoTec.WinForms.Gauge.Designer.Services;
 using DravoTec.WinForms.Gauge.Primitives;
@@ -631,17 +630,17 @@ namespace DravoTec.WinForms.Gauge
                 owner = element;
             }
 
-            ILabeledElement Labeling.ILabelHost.Label2( )
+            ILabeledElement Labeling.ILabelHost.Label2
             {
-                return owner;
+                get { return owner; }
             }
 
             /// <summary>
             /// The label is always placed with no extra offset from the marker.
             /// </summary>
-            float Labeling.ILabelHost.Offset( )
+            float Labeling.ILabelHost.Offset
             {
-                return 0f;
+                get { return 0f; }
             }
         }
         #endregion

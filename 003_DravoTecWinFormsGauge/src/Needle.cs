@@ -152,20 +152,20 @@ namespace DravoTec.WinForms.Gauge {
         /// The purpose of this method is to provide enough color values to apply a new color scheme to the gauge
         /// in a way that it's visually appealing.
         /// </remarks>
-        Color[] IColorMaskable.MaskColors() {
+        Color[] IColorMaskable.MaskColors { get {
             // Assumes the related scale is a RadialScale; any other scale type makes this cast
             // throw.
             var e = ((RadialScale)this.RelatedScale).Cap.Color;
             // The order must match MaskLayers: index 0 is the needle colour, index 1 is the cap
             // colour.
             return new Color[2] { this.AppliedColorImpl, e };
-        }
+        } }
 
         /// <summary>
         /// Gets an array of <see cref="MaskTypes"/> to use when parsing the vectors of this object.
         /// </summary>
-        MaskTypes[] IColorMaskable.MaskLayers() {
-            return new MaskTypes[2] { MaskTypes.Color, MaskTypes.CapColor };
+        MaskTypes[] IColorMaskable.MaskLayers {
+            get { return new MaskTypes[2] { MaskTypes.Color, MaskTypes.CapColor }; }
         }
 
         internal override bool SupportSubHitZone {

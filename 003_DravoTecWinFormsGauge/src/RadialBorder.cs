@@ -33,13 +33,13 @@ namespace DravoTec.WinForms.Gauge
 			// A hidden border lets inside items use the full radius (ratio 1).
 			if (!Visible)
 			{
-				this.InsideItemsNode.SetLocationRatio(1f);
+				this.InsideItemsNode.SetScaleFactor(1f);
 				return;
 			}
 			MetaDataRadialBorder mdrb = ResourceLibrary.Current.GetMetaData (this.BorderStyle);
 			// When visible, inside items are placed within the largest scale radius that the
 			// current style's metadata allows.
-			this.InsideItemsNode.SetLocationRatio(mdrb.MaxScaleRadius);
+			this.InsideItemsNode.SetScaleFactor(mdrb.MaxScaleRadius);
 		}
 		/// <summary>
 		/// A RadialBorderStyle enumeration value that represents the predefined style of a border.
@@ -54,7 +54,7 @@ namespace DravoTec.WinForms.Gauge
 		[Editor("DravoTec.Designer.Gauge.StyleEditor,DravoTec.Designer.Gauge.8, Version=8.0.6234.29754, Culture=neutral, PublicKeyToken=a1878e2052c08dce", typeof(System.Drawing.Design.UITypeEditor))]
 		[CategoryType(EldevexCategoryType.Appearance)]
 		[EldevexDescription("RadialBorder.Style")]
-		[StyleEditor (StyleEditorFormat.Symbol, StyleEditorTypes.Border, 1f, "Glare, InsideEffects", "Border")]
+		[StyleEditor (3, 3, 1f, "Glare, InsideEffects", "Border")]
 		public RadialBorderStyle BorderStyle
 		{
 			get

@@ -11,7 +11,7 @@ namespace DravoTec.WinForms.Gauge
 	/// Settings for the centre cap of a radial scale. Slot 0 of the property manager holds the look
 	/// and slot 1 the size; that order must match propertyNames in the static constructor.
 	/// </summary>
-	public sealed class RadialCap : Primitives.BaseElement, Primitives.ISizeable
+	public sealed class RadialCap : BaseElement, Primitives.ISizeable
 	{
 		private const int KeepUnsetPropertiesFlag = 1;
 		private static readonly RadialCapStyle defaultStyle;
@@ -30,6 +30,10 @@ namespace DravoTec.WinForms.Gauge
 			radialCapStyle = defaultStyle;
 			sizeRatio = 0.1f;
 			owner = scale;
+		}
+		internal override BaseGauge GetGauge()
+		{
+			return owner.RelatedGauge;
 		}
 		protected internal override bool DefaultVisible
 		{

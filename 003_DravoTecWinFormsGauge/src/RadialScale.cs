@@ -81,7 +81,7 @@ namespace DravoTec.WinForms.Gauge
 
 			// Only the strip collection node is added to the graphical base layer. The cap node
 			// stays a child of RootNode.
-			GraphicalBaseLayer.Add(stripes.CollectionNode);
+			GraphicalBaseLayer.AddChild(stripes.CollectionNode);
 		}
 
 
@@ -134,7 +134,7 @@ namespace DravoTec.WinForms.Gauge
 		/// <summary>
 		/// Adjusts the <see cref="Scale" />'s measure unities regarding the mathematical properties.
 		/// </summary>
-		internal override float RoundAngle(float ang)
+		internal override float RoundToPrecision(float ang)
 		{
 			// The angle is reduced first and then rounded to two decimals, so values that differ
 			// only by float noise compare equal.
@@ -152,7 +152,7 @@ namespace DravoTec.WinForms.Gauge
 			if (!Visible)
 				return false;
 
-			return (GaugeSettings.GetInstance().GetPerformanceSettings() & ChartFlags.IgnoringVisibility) != 0;
+			return (GaugeSettings.GetInstance().GetPerformanceSettings() & ChartFlags.AppliedRadius) != 0;
 		}
 		
 		/// <summary>
@@ -164,7 +164,7 @@ namespace DravoTec.WinForms.Gauge
 				return;
 
 			var nr = CalculateOptimalRadius(context);
-			RootNode.SetMeasurementUnitLength(nr);
+			RootNode.SetScaleFactor(nr);
 		}
 
 		/// <summary>
@@ -375,7 +375,7 @@ namespace DravoTec.WinForms.Gauge
 		/// Estimates the position angle of a point corresponding to a scale value.
 		/// </summary>
 		/// <param name="val">A value to transform in angle position</param>		
-		internal override float ConvertValueToAngle(double val)
+		internal override float PositionFromValue(double val)
 		{
 			float startAngleCandidate, sweepAngleCandidate;
 
@@ -417,13 +417,13 @@ namespace DravoTec.WinForms.Gauge
 		/// <param name="second">The second value</param>		
 		internal AngleRelation GetAngleRelation(double first, double second)
 		{
-			var degA = ConvertValueToAngle(first);
-			var degB = ConvertValueToAngle(second);
+			var degA = PositionFromValue(first);
+			var degB = PositionFromValue(second);
 
 			// The midpoint is taken in value space. For example, first 20 and second 80 give 20 +
 			// 60 / 2 = 50.
 			var midA = Math.Min(first, second) + Math.Abs(second - first) / 2;
-			var degMidA = ConvertValueToAngle(midA);
+			var degMidA = PositionFromValue(midA);
 
 			// Both differences are measured from the first angle, in the same rotational direction
 			// after reduction.
@@ -446,7 +446,7 @@ namespace DravoTec.WinForms.Gauge
 		/// Estimates the value corresponging to a given absolute radial position in a <see cref="RadialScale" />.
 		/// </summary>
 		/// <param name="ang">An angle to transform in value.</param>				
-		internal override double ConvertAngleToValue(float ang)
+		internal override double ValueFromPosition(float ang)
 		{
 			float startAngleCandidate, sweepAngleCandidate;
 
@@ -469,7 +469,7 @@ namespace DravoTec.WinForms.Gauge
 
 			double ret = Min + (ang - startAngleCandidate) * (Max - Min) / sweepAngleCandidate;
 
-			VectorUtils.Placeholder(ShareUtils.ReduceAngle(ang), ConvertValueToAngle(ret), 3f);
+			VectorUtils.Placeholder(ShareUtils.ReduceAngle(ang), PositionFromValue(ret), 3f);
 
 			// The value is returned as is only when AdjustToOverlaps leaves it unchanged.
 			// Otherwise the angle falls outside the scale and snaps to whichever end it is nearer,
@@ -478,7 +478,7 @@ namespace DravoTec.WinForms.Gauge
 			if(ret == AdjustToOverlaps(ret))
 				return ret;
 
-			var maxAng = ConvertValueToAngle(Max);
+			var maxAng = PositionFromValue(Max);
 
 			if(GaugeUtilities.NearestAngle(startAngleCandidate, maxAng, ang) == startAngleCandidate)
 				return Min;
@@ -486,7 +486,7 @@ namespace DravoTec.WinForms.Gauge
 			return Max;
 		}
 
-		internal override double GetHitValue(PointF point, IndicatorSubHitTests type)
+		internal override double GetValueAtPoint(PointF point, IndicatorSubHitTests type)
 		{
 			float ang;
 
@@ -505,13 +505,13 @@ namespace DravoTec.WinForms.Gauge
 			}
 			#endregion
 
-			double ret = ConvertAngleToValue(ang);
+			double ret = ValueFromPosition(ang);
 			return ret;
 		}
 
-		internal override void AttachNodes(Object sender, RenderEventArgs e)
+		internal override void UpdateTreeNodes(Object sender, RenderEventArgs e)
 		{
-			base.AttachNodes(sender, e);
+			base.UpdateTreeNodes(sender, e);
 
 			if(this.Visible == false)
 				Cap.RootNode.Children.Clear();
@@ -838,19 +838,19 @@ namespace DravoTec.WinForms.Gauge
 
 			#region IAngleSource Members
 
-			float IAngleSource.StartAngle
+			float IAngleSource.StartAngle()
 			{
-				get { return this.outer.StartAngle; }
+				return this.outer.StartAngle;
 			}
 
-			float IAngleSource.SweepAngle
+			float IAngleSource.SweepAngle()
 			{
-				get { return this.outer.SweepAngle; }
+				return this.outer.SweepAngle;
 			}
 
-			RadialScale IAngleSource.Outer
+			RadialScale IAngleSource.Scale()
 			{
-				get { return outer; }
+				return outer;
 			}
 
 			#endregion

@@ -26,7 +26,7 @@ namespace DravoTec.WinForms.Gauge {
         public ScaleBar(Scale scale): base(scale) {
             // The border is created once and is read-only, so callers configure it in place rather
             // than replacing it.
-            this.border = new BarBorder(this.scale, PaletteKind.Normal);
+            this.border = new BarBorder(this.scale, PaletteKind.ScaleBorder);
         }
 
         /// <summary>
@@ -72,55 +72,55 @@ namespace DravoTec.WinForms.Gauge {
                 this.scale = scale;
             }
 
-            float IStripStyle.Radius() {
+            float IStripStyle.Radius { get {
                 // A radial scale reports a radius factor of 1 and any other scale reports 0.
                 if (!(this.scale is RadialScale)) {
                     return 0f;
                 }
                 return 1f;
-            }
+            } }
 
-            float IStripStyle.Thickness2() {
+            float IStripStyle.Thickness2 { get {
                 return this.scale.AppliedThickness;
-            }
+            } }
 
-            BarBorder IStripStyle.StripBorder() {
+            BarBorder IStripStyle.BorderElement { get {
                 // The border comes from scale.Bar and not from this instance, so it is whatever
                 // bar the scale currently holds.
                 return this.scale.Bar.Border;
-            }
+            } }
 
-            Color IStripStyle.AlternateColor2() {
+            Color IStripStyle.AlternateColor2 { get {
                 // With no alternate colour, solid fill and no gradient, the scale strip is drawn
                 // in one colour and the hatch value has no effect.
                 return Color.Empty;
-            }
+            } }
 
-            Color IStripStyle.StripColor() {
+            Color IStripStyle.Color { get {
                 return ((IColorable)this.scale).AppliedColor;
-            }
+            } }
 
-            HatchStyle IStripStyle.Hatch() {
+            HatchStyle IStripStyle.Hatch { get {
                 return HatchStyle.BackwardDiagonal;
-            }
+            } }
 
-            StripFillType IStripStyle.FillType2() {
+            StripFillType IStripStyle.FillType2 { get {
                 return StripFillType.Solid;
-            }
+            } }
 
-            double IStripStyle.StartValue() {
+            double IStripStyle.StartValue { get {
                 // The strip covers the scale's whole range from MinValue to MaxValue, read each
                 // time it is drawn.
                 return this.scale.MinValue;
-            }
+            } }
 
-            double IStripStyle.EndValue() {
+            double IStripStyle.EndValue { get {
                 return this.scale.MaxValue;
-            }
+            } }
 
-            bool IStripStyle.IsGradient() {
+            bool IStripStyle.IsGradient { get {
                 return false;
-            }
+            } }
         }
     }
 }

@@ -4,7 +4,6 @@ namespace DravoTec.WinForms.Gauge
 	using System.Drawing.Drawing2D;
 	using SysaVo.WinForms;
 	using SysaVo.WinForms.Internal;
-	using SysaVo.WinForms.Drawing;
 	using DravoTec.WinForms.Gauge.Primitives;
 	using DravoTec.WinForms.Gauge.Tree;
 
@@ -63,15 +62,15 @@ namespace DravoTec.WinForms.Gauge
 			{
 				get {return ScaleStyle.Thickness2;}
 			}
-			BarBorder IStripStyle.Border
+			BarBorder IStripStyle.BorderElement
 			{
-				get {return ScaleStyle.Border;}
+				get {return ScaleStyle.BorderElement;}
 			}
 			Color IStripStyle.AlternateColor2
 			{
 				get {return ScaleStyle.AlternateColor2;}
 			}
-			Color IStripStyle.FillColor
+			Color IStripStyle.Color
 			{
 				// Only the fill color is section-specific; geometry, border, hatch and fill type
 				// all follow the scale bar.

@@ -34,7 +34,7 @@ namespace DravoTec.WinForms.Gauge
 			this.pattern = HatchStyle.BackwardDiagonal;
 			this.fillType = StripFillType.Solid;
 			this.useFullRangeForGradient = false;
-			this.border = new BarBorder(this, DravoTec.WinForms.Gauge.Customization.PaletteKind.Border);
+			this.border = new BarBorder(this, DravoTec.WinForms.Gauge.Customization.PaletteKind.StripBorder);
 		}
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace DravoTec.WinForms.Gauge
 		/// converts into a palette key.
 		/// </summary>
 		private int GetPaletteIndex() => 
-			(this.RelatedScale == null) ? -1 : this.RelatedScale.g().a(this);
+			(this.RelatedScale == null) ? -1 : this.RelatedScale.GetStrips().IndexOfElement(this);
 
 		internal override DravoTec.WinForms.Gauge.Customization.PaletteKind PaletteTarget =>
 			DravoTec.WinForms.Gauge.Customization.ColorPalette.IndexToKey(this.GetPaletteIndex());
@@ -68,17 +68,17 @@ namespace DravoTec.WinForms.Gauge
 			this.UpdateGauge();
 		}
 
-		internal override void BuildTreeNodes(object sender, RenderEventArgs e)
+		internal override void UpdateTreeNodes(object sender, RenderEventArgs e)
 		{
 			// The root is cleared on every render, so repeated renders do not stack elements and a
 			// hidden strip ends up with no drawable.
-			this.RootNode.g().Clear();
+			this.RootNode.Children.Clear();
 			if (this.Visible)
 			{
 				// The provider reads the strip's properties through the IStripStyle calls, so
 				// changes made after this point are still picked up when it is read.
 				StripValueProvider senderAsLayout = new StripValueProvider(this);
-				this.RootNode.g().a(new ScaleBarElement(this, senderAsLayout, this.RelatedScale));
+				this.RootNode.Children.Add(new ScaleBarElement(this, senderAsLayout, this.RelatedScale));
 			}
 		}
 
@@ -440,31 +440,31 @@ namespace DravoTec.WinForms.Gauge
 				this.strip = strip;
 			}
 
-			float IStripStyle.Radius() => 
-				this.strip.b();
+			float IStripStyle.Radius => 
+				this.strip.GetStripRadius();
 
-			double IStripStyle.StartValue() => 
+			double IStripStyle.StartValue => 
 				this.strip.MinValue;
 
-			double IStripStyle.EndValue() => 
+			double IStripStyle.EndValue => 
 				this.strip.MaxValue;
 
-			bool IStripStyle.IsGradient() => 
+			bool IStripStyle.IsGradient => 
 				this.strip.UseFullRangeForGradient;
 
-			BarBorder IStripStyle.StripBorder() => 
+			BarBorder IStripStyle.BorderElement => 
 				this.strip.Border;
 
-			Color IStripStyle.AlternateColor2() => 
+			Color IStripStyle.AlternateColor2 => 
 				this.strip.AlternateColor;
 
-			Color IStripStyle.MainColor() => 
+			Color IStripStyle.Color => 
 				this.strip.AppliedColorImpl;
 
-			HatchStyle IStripStyle.Hatch() => 
+			HatchStyle IStripStyle.Hatch => 
 				this.strip.Pattern;
 
-			StripFillType IStripStyle.FillType2() => 
+			StripFillType IStripStyle.FillType2 => 
 				this.strip.FillType;
 		}
 	}

@@ -88,7 +88,7 @@ namespace DravoTec.WinForms.Gauge
             /// Frees the bitmap before the base shape, since this subclass owns the bitmap passed
             /// to its constructor.
             /// </summary>
-            public override void ReleaseResources()
+            public override void Dispose()
             {
                 bitmap.Dispose();
                 base.Dispose();

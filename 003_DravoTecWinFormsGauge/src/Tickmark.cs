@@ -114,6 +114,11 @@ namespace DravoTec.WinForms.Gauge
 			}
 		}
 
+		internal override BaseGauge GetGauge()
+		{
+			return this.inRelatedBaseSection != null ? this.inRelatedBaseSection.RelatedGauge : null;
+		}
+
 		DravoTec.WinForms.Gauge.Primitives.BaseSection ILabeledElement.RelatedBaseSection
 		{
 			get
@@ -170,14 +175,14 @@ namespace DravoTec.WinForms.Gauge
 				switch (inType)
 				{
 					case AnchorSide.Medium:
-						returnPaletteEntery = PaletteKind.TickmarksMedium;
+						returnPaletteEntery = PaletteKind.MediumTickmark;
 						break;
 					case AnchorSide.Major:
-						returnPaletteEntery = PaletteKind.TickmarksMajor;
+						returnPaletteEntery = PaletteKind.MajorTickmark;
 						break;
 					case AnchorSide.Minor:
 					default:
-						returnPaletteEntery = PaletteKind.TickmarksMinor;
+						returnPaletteEntery = PaletteKind.MinorTickmark;
 						break;
 				}
 				return returnPaletteEntery;
@@ -290,7 +295,7 @@ namespace DravoTec.WinForms.Gauge
 		/// <summary>
 		/// Gets and sets the Style of the Tickmarks.
 		/// </summary>
-		[Editor("DravoTec.Designer.Gauge.StyleEditor, DravoTec.Designer.Gauge.8, Version=8.0.6234.29754, Culture=neutral, PublicKeyToken=a1878e2052c08dce", typeof(UITypeEditor)), NotifyParentProperty(true), CategoryType(EldevexCategoryType.Appearance), System.ComponentModel.TypeConverterAttribute(typeof(BoundsConverter)), Designer.StyleEditor(TickmarkStyles.__Tickmark01_1, TickmarkStyles.Tickmark_None, 2), EldevexDescription("Tickmark.Style")]
+		[Editor("DravoTec.Designer.Gauge.StyleEditor, DravoTec.Designer.Gauge.8, Version=8.0.6234.29754, Culture=neutral, PublicKeyToken=a1878e2052c08dce", typeof(UITypeEditor)), NotifyParentProperty(true), CategoryType(EldevexCategoryType.Appearance), System.ComponentModel.TypeConverterAttribute(typeof(BoundsConverter)), Designer.StyleEditor(2, 6, 2f), EldevexDescription("Tickmark.Style")]
 		public TickmarkStyle TickmarkStyle
 		{
 			get
@@ -491,7 +496,7 @@ namespace DravoTec.WinForms.Gauge
 					// ascent is below descent the medium tickmark gets a step of 0.0 rather than a
 					// halved major step.
 					ILabelMetrics mediumMetrics = relatedScale.AutoStepConfiguration;
-					if (mediumMetrics.Ascent() < mediumMetrics.Descent())
+					if (mediumMetrics.Ascent < mediumMetrics.Descent)
 					{
 						return 0.0;
 					}
@@ -503,7 +508,7 @@ namespace DravoTec.WinForms.Gauge
 				ILabelMetrics minorMetrics = relatedScale.AutoStepConfiguration;
 				// Minor tickmarks need ascent at least twice the descent; otherwise they also fall
 				// back to a step of 0.0.
-				if (minorMetrics.Ascent() < minorMetrics.Descent() * 2f)
+				if (minorMetrics.Ascent < minorMetrics.Descent * 2f)
 				{
 					return 0.0;
 				}

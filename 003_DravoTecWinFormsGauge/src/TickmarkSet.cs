@@ -153,9 +153,9 @@ namespace DravoTec.WinForms.Gauge
                 {
                     ElementContainer group = new ElementContainer();
                     groups[label.GetTickmark()] = group;
-                    RootNode.Children().Add((IPositionable)group);
+                    RootNode.Children.Add((IPositionable)group);
                 }
-                ((ElementContainer)groups[label.GetTickmark()]).Children().Add((IPositionable)node);
+                ((ElementContainer)groups[label.GetTickmark()]).Children.Add((IPositionable)node);
                 LabelRenderer renderer = new LabelRenderer(new LabelContext(node, text, label.GetOffset(), label.GetValue()));
                 renderer.Render(label, args);
             }
@@ -204,6 +204,8 @@ namespace DravoTec.WinForms.Gauge
 
         BaseSection IHasFormat.RelatedBaseSection => _section;
 
+        internal override BaseGauge GetGauge() => _section != null ? _section.RelatedGauge : null;
+
         internal override IViewable ViewableLink
         {
             get
@@ -219,7 +221,7 @@ namespace DravoTec.WinForms.Gauge
 
         internal override IColorable ColorableLink => ViewableLink as IColorable;
 
-        internal override PaletteKind PaletteTarget => PaletteKind.Tickmarks;
+        internal override PaletteKind PaletteTarget => PaletteKind.MajorTickmark;
 
         /// <summary>
         /// Built on first use and dropped by ResetCalculatorState, so a new calculator is made

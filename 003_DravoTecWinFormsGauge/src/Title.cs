@@ -222,16 +222,16 @@ namespace DravoTec.WinForms.Gauge
 			GaugeFont ILabelStyle.Font { get { return owner.Font; } }
 			Color ILabelStyle.TextColor { get { return owner.Color; } }
 			string ILabelStyle.Text2 { get { return owner.DisplayedText; } }
-			StringAlignment ILabelStyle.LineAlignment { get { return StringAlignment.Near; } }
+			StringAlignment ILabelStyle.AlignmentHorz { get { return StringAlignment.Near; } }
 			StringAlignment ILabelStyle.Alignment { get { return StringAlignment.Near; } }
-			SizeF ILabelStyle.Size { get { return size; } }
+			public SizeF Size { get { return size; } }
 		}
 		
 		internal override LabelLayout CreateNode(RenderEventArgs args)
 		{
 			// The title takes its size from the first child of the root node, scaled. This cast
 			// throws if that child is not a PlacedLabel.
-			PlacedLabel parentLabel = (PlacedLabel)RootNode.GetChildren().GetAt(0);
+			PlacedLabel parentLabel = (PlacedLabel)RootNode.Children[0];
 			float width = parentLabel.GetStyle().Size.Width * parentLabel.GetScale();
 			return new LabelLayout(this, new SizeF(width, parentLabel.GetStyle().Size.Height * parentLabel.GetScale()), PointF.Empty);
 		}

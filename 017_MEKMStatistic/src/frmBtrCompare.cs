@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
-using MekmGlobals;
+using MEKM3;
 using MekmSession;
 using SynoTix;
 using Excel = Interop.Excel9;

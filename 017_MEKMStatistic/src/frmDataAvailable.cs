@@ -1,5 +1,5 @@
 using MEKM3.DbIcons;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using System;

@@ -8,8 +8,8 @@ using SynoTix;
 using MekmGlobalException;
 using MEKM3;
 using MekmSession;
-using MekmTypes;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 using MekmTranslator;
 
 namespace MEKMStatistic

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using MEKM3.MekmUserSettings;
+using static MEKM3.MekmUserSettings;
 using MEKMStatistic.DsStatTableAdapters;
 using MekmTranslator;
 using MWControlSuite;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using MekmTranslator;
 using MEKM3;
-using MekmGlobals;
+using MEKM3;
 using ValsaRa;
 using MEKM3.ServiceTools;
 using MEKM3.DbIcons;
@@ -17,7 +17,7 @@ using BriteRio;
 using RwTreeViewEx.ModulGroupTreeView;
 using MEKM3.Migration;
 using ElviLix;
-using MekmTypes;
+using MEKM3;
 
 namespace MEKMStatistic
 {

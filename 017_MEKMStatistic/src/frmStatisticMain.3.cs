@@ -16,7 +16,7 @@ using MekmTreeView;
 using BriteRio;
 using MekmGlobalException;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using SynoTix;
 using ValsaRa;
 using MEKMStatistic.DsStatTableAdapters;

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using MEKMGlobals;
+using MEKM3;
 using MEKMProject;
 using MekmTools.Project;
 using MEKMViewSystem;

@@ -1,10 +1,9 @@
-using ValsaRa.DataSetDg;
+using static ValsaRa.DataSetDg;
 using Nancy;
 using Nancy.Security;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using LanviTec_Web.Services;
 
 namespace EvvaRex
 {

@@ -1,12 +1,7 @@
-using LANNEZO3;
-using LANNEZO3.Lannezo3DataSetTableAdapters;
+using MEKM3;
 using EvvaRex;
-using ValsaRa.Functionality;
-using LannezoDg;
-using LannezoError;
-using LannezoGuids;
-using LannezoGuids.LannezoBatterySB;
-using LANNEZOTranslatorNameSpace.Translator;
+using static ValsaRa.MekmDg;
+using MEKM3;
 using Nancy;
 using Nancy.Extensions;
 using Nancy.Security;
@@ -66,7 +61,7 @@ namespace EvvaRex
                     List<UserGroup> ret = new List<UserGroup>();
 
                     Api2.Data.UpdateUserGroups();
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
                     Api2.Data.Database.dsLannezo3.UserGroups.DefaultView.RowFilter = "IsBatteryGroup=1";
                     Api2.Data.Database.dsLannezo3.UserGroups.DefaultView.Sort = "Name ASC";
 
@@ -80,7 +75,7 @@ namespace EvvaRex
 
                     foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserGroups.DefaultView)
                     {
-                        DataSetLannezo3.UserGroupsRow row = (DataSetLannezo3.UserGroupsRow)rowView.Row;
+                        DataSetMekm3.UserGroupsRow row = (DataSetMekm3.UserGroupsRow)rowView.Row;
                         if (allParents || row.Parent == Guid.Empty)
                         {
                             bool view = (scopes.FindByScopeID(row.Scope)?.UsersView ?? 0) > 0;
@@ -100,7 +95,7 @@ namespace EvvaRex
                 lock (Api2.Data.syncConnection)
                 {
                     Api2.Data.UpdateUserGroups();
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
                     Api2.Data.Database.dsLannezo3.UserGroups.DefaultView.RowFilter = "IsBatteryGroup=1";
 
                     // An unknown group id gives not_found instead of an empty list.
@@ -112,8 +107,8 @@ namespace EvvaRex
 
                         foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserGroups.DefaultView)
                         {
-                            DataSetLannezo3.UserGroupsRow row = (DataSetLannezo3.UserGroupsRow)rowView.Row;
-                            DataSetLannezo3.UserGroupsRow parent = row;
+                            DataSetMekm3.UserGroupsRow row = (DataSetMekm3.UserGroupsRow)rowView.Row;
+                            DataSetMekm3.UserGroupsRow parent = row;
                             // With "sub", walk up the parent chain until the requested group or
                             // the root is reached, so descendants at any depth are matched.
                             // Without it only direct children match.
@@ -152,10 +147,10 @@ namespace EvvaRex
                 }
 
                 Api2.Data.UpdateUserGroups();
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
 
                 {
-                    DataSetLannezo3.UserGroupsRow row = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(id);
+                    DataSetMekm3.UserGroupsRow row = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(id);
                     if (row != null)
                     {
                         bool view = (scopes.FindByScopeID(row.Scope)?.UsersView ?? 0) > 0;
@@ -201,7 +196,7 @@ namespace EvvaRex
                 FilterValues.Count > 0;
             // A row passes only when every given filter matches; within one filter the
             // comma-separated values are alternatives. With no filter parameters every row passes.
-            bool Filter(DataSetLannezo3.UsersRow row)
+            bool Filter(DataSetMekm3.UsersRow row)
             {
                 if (!filtered)
                     return true;
@@ -329,12 +324,12 @@ namespace EvvaRex
                 {
                     var rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights;
 
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Scopes, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Locations, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Locations, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                     if (alarms)
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     if (links)
                         Api2.Data.UpdateUserGroups();
 
@@ -348,7 +343,7 @@ namespace EvvaRex
                         List<Battery> ret = new List<Battery>();
                         foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.Users.DefaultView)
                         {
-                            var row = (DataSetLannezo3.UsersRow)rowView.Row;
+                            var row = (DataSetMekm3.UsersRow)rowView.Row;
                             Battery battery = new Battery(rights, ((RestUser)this.Context.CurrentUser).languageCode, row, dxState, Request.Query);
                             // Battery signals missing view rights with an empty id, so those rows
                             // are dropped silently instead of failing the whole list.
@@ -363,7 +358,7 @@ namespace EvvaRex
                         Api2.Data.Database.dsLannezo3.UserLinks.DefaultView.RowFilter = "IsBattery=1 AND Deleted=0";
                         foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView)
                         {
-                            var row = (DataSetLannezo3.UserLinksRow)rowView.Row;
+                            var row = (DataSetMekm3.UserLinksRow)rowView.Row;
                             // At the root without "sub", only batteries linked to no group count,
                             // and each battery is added once even when it has several links.
                             if (row.Deleted == false && row.UserGroup == Guid.Empty && ret.ContainsKey(row.UserID) == false)
@@ -372,7 +367,7 @@ namespace EvvaRex
                                 // User gibts nicht
                                 if (urow == null || urow.IsDeleted == true)
                                     continue;
-                                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
+                                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
                                 Battery battery = new Battery(rights, ((RestUser)this.Context.CurrentUser).languageCode, urow, dxState, Request.Query);
                                 if (battery.id != Guid.Empty && Filter(urow))
                                     ret.Add(urow.UserID, battery);
@@ -385,12 +380,12 @@ namespace EvvaRex
                 {
                     var rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights;
 
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Scopes, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Locations, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Locations, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                     if (alarms)
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     if (links || allParents)
                         Api2.Data.UpdateUserGroups();
 
@@ -417,7 +412,7 @@ namespace EvvaRex
                         Api2.Data.Database.dsLannezo3.UserLinks.DefaultView.RowFilter = "IsBattery=1 AND Deleted=0";
                         foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView)
                         {
-                            var row = (DataSetLannezo3.UserLinksRow)rowView.Row;
+                            var row = (DataSetMekm3.UserLinksRow)rowView.Row;
                             if (row.Deleted == false && ret.ContainsKey(row.UserID) == false && possibleGroups.ContainsKey(row.UserGroup) == false)
                             {
                                 if (!checkedGroups.ContainsKey(row.UserGroup))
@@ -467,7 +462,7 @@ namespace EvvaRex
                         Api2.Data.Database.dsLannezo3.UserLinks.DefaultView.RowFilter = "IsBattery=1 AND Deleted=0";
                         foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView)
                         {
-                            var row = (DataSetLannezo3.UserLinksRow)rowView.Row;
+                            var row = (DataSetMekm3.UserLinksRow)rowView.Row;
                             // Without "sub" only direct links to the requested group count.
                             if (row.Deleted == false && row.UserGroup == Id.Value && ret.ContainsKey(row.UserID) == false)
                             {
@@ -497,19 +492,19 @@ namespace EvvaRex
             {
                 var dxState = alarms ? Api2.Data.DxUsersState : null;
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Scopes, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
                 // The battery is looked up before the other tables are filled, so an unknown id
                 // returns not_found without loading them.
-                DataSetLannezo3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
+                DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
 
                 string lng = ((RestUser)this.Context.CurrentUser).languageCode;
                 if (user != null)
                 {
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Locations, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Locations, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                     if (alarms)
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     if (links)
                         Api2.Data.UpdateUserGroups();
 
@@ -536,13 +531,13 @@ namespace EvvaRex
             {
                 var dxState = Api2.Data.DxUsersState;
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Scopes, Globals.NullDate);
-                DataSetLannezo3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
 
                 string lng = ((RestUser)this.Context.CurrentUser).languageCode;
                 if (user != null)
                 {
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     var rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights;
                     // Viewing alarms needs the BatteryView right on the battery's parent scope; a
                     // missing rights entry counts as zero.
@@ -555,17 +550,17 @@ namespace EvvaRex
 
                     // Alarm slots are defined by the configured alarm names; blank names are
                     // skipped, and the public id is 1-based, so slot 0 becomes "ExpirationDate1".
-                    for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
-                        if (!string.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
+                    for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
+                        if (!string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
                         {
                             int ind = i + 1;
                             var guid = user.GetAlarmProfileExpiration(i);
-                            DataSetLannezo3.UI_AlarmProfilesRow alarmProfile = null;
+                            DataSetMekm3.UI_AlarmProfilesRow alarmProfile = null;
                             if (guid != Guid.Empty)
                                 alarmProfile = Api2.Data.Database.dsLannezo3.UI_AlarmProfiles.FindByAlarmProfileID(guid);
                             ret.Add(new BatteryAlarm(
                                 $"ExpirationDate{ind}",
-                                ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i],
+                                ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i],
                                 alarmProfile,
                                 alarmProfile == null || state == null ? (ValsaRa.DbAlarmLevel?)null : (ValsaRa.DbAlarmLevel)state[$"Expiration{ind}AlarmState"],
                                 user.GetExpirationDate(i)));
@@ -590,13 +585,13 @@ namespace EvvaRex
             {
                 var dxState = Api2.Data.DxUsersState;
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Scopes, Globals.NullDate);
-                DataSetLannezo3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
 
                 string lng = ((RestUser)this.Context.CurrentUser).languageCode;
                 if (user != null)
                 {
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     var rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights;
                     if ((rights?.FindByScopeID(user.ParentScope)?.BatteryView ?? 0) == 0)
                         return new Api2Response(lng, Api2Response.ErrorCodes.no_rights);
@@ -608,16 +603,16 @@ namespace EvvaRex
                         // 0 to 255 give not_found. A zero wraps to 255 when cast to byte and is
                         // then caught by the range check below.
                         try { ind = (byte)(byte.Parse(alarmId.Substring("EXPIRATIONDATE".Length)) - 1); } catch { return new Api2Response(lng, Api2Response.ErrorCodes.not_found, "Ungültige alarmId", "invalid alarmId").ToJsonResponse(); }
-                        if (ind < 0 || ind >= ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length)
+                        if (ind < 0 || ind >= ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length)
                             return new Api2Response(lng, Api2Response.ErrorCodes.not_found, "Ungültige alarmId", "invalid alarmId").ToJsonResponse();
                         // A slot whose alarm name is blank is not defined, even when its index is
                         // in range.
-                        if (string.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[ind]))
+                        if (string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[ind]))
                             return new Api2Response(lng, Api2Response.ErrorCodes.not_found, $"alarmId {sAlarmId} ist nicht definiert", $"alarmId {sAlarmId} is not defined").ToJsonResponse();
 
                         int i = ind + 1;
                         var guid = user.GetAlarmProfileExpiration(ind);
-                        DataSetLannezo3.UI_AlarmProfilesRow alarmProfile = null;
+                        DataSetMekm3.UI_AlarmProfilesRow alarmProfile = null;
                         if (guid != Guid.Empty)
                             alarmProfile = Api2.Data.Database.dsLannezo3.UI_AlarmProfiles.FindByAlarmProfileID(guid);
 
@@ -625,7 +620,7 @@ namespace EvvaRex
 
                         return new BatteryAlarm(
                                 $"ExpirationDate{i}",
-                                ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[ind],
+                                ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[ind],
                                 alarmProfile,
                                 alarmProfile == null || state == null ? (ValsaRa.DbAlarmLevel?)null : (ValsaRa.DbAlarmLevel)state[$"Expiration{i}AlarmState"],
                                 user.GetExpirationDate(ind));
@@ -644,12 +639,12 @@ namespace EvvaRex
             List<BatteryAlarmType> ret = new List<BatteryAlarmType>();
             // Lists the same slots and ids as the alarm endpoints, so clients can map ids to names
             // without a battery.
-            for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
-                if (!string.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
+            for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
+                if (!string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
                 {
                     int ind = i + 1;
                     ret.Add(new BatteryAlarmType($"ExpirationDate{ind}",
-                        ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]));
+                        ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]));
                 }
             return ret;
         }
@@ -681,20 +676,20 @@ namespace EvvaRex
                 if (Api2.Data.DsysConfig.GetParamValueBool("chkViewBatDescription2", true))
                     ret.Add(new BatteryData(lng, description2Row, null, "Description2", DataField.Api2IdFieldTypes.no));
             }
-            for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length; i++)
+            for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length; i++)
             {
-                var name = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i];
+                var name = ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i];
                 if (!string.IsNullOrWhiteSpace(name))
                 {
-                    int extraRow = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnRowNum[i];
+                    int extraRow = ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnRowNum[i];
                     // Extra fields use the same page*1000 + row encoding, so they interleave with
                     // the built-in fields when sorted.
-                    extraRow += ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnPage[i] * 1000;
+                    extraRow += ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnPage[i] * 1000;
 
                     // The name "B{i}" is what clients pass back as a filter key, as in filter[B3].
                     ret.Add(new BatteryData(lng, extraRow, null, $"B{i}", name,
-                        (DataField.Api2IdFieldTypes)ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.Unique[i],
-                        ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldValues[i]));
+                        (DataField.Api2IdFieldTypes)ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.Unique[i],
+                        ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldValues[i]));
                 }
             }
 

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using ElviLix;
 using ValsaRa;
-using LANNEZO3;
+using MEKM3;
 using Nancy;
 using Nancy.Security;
 using Newtonsoft.Json;
@@ -27,7 +27,7 @@ namespace EvvaRex
         public object GetLogComment( string sModuleId, string sLogTimeUtc, string sLogPosition)
         {
             string sLanguage = ((RestUser)Context.CurrentUser).languageCode;
-            string sUserId = ((RestUser)Context.CurrentUser).id;
+            string sUserId = ((RestUser)Context.CurrentUser).id.ToString();
 
             Guid guidModuleId;
             try
@@ -113,7 +113,7 @@ namespace EvvaRex
         public object GetLastCrashComment(string sModuleId)
         {
             string sLanguage = ((RestUser)Context.CurrentUser).languageCode;
-            string sUserId = ((RestUser)Context.CurrentUser).id;
+            string sUserId = ((RestUser)Context.CurrentUser).id.ToString();
 
             Guid guidModuleId;
             try

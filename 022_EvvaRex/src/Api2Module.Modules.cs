@@ -1,10 +1,11 @@
+using MEKM3;
 using System;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using LANNEZO3;
+using MEKM3;
 using ValsaRa;
-using LannezoTranslator;
+using MekmTranslator;
 using Nancy.ModelBinding;
 
 namespace EvvaRex
@@ -47,7 +48,7 @@ namespace EvvaRex
                 Guid parentScope = Guid.Empty;
                 DataSetDg.DgRightsScopeViewDataTable scopeRights = user.ActualScopeRights;
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vModulesWithoutDeleted, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vModulesWithoutDeleted, Globals.NullDate);
 
                 // At the root, the rights row for the empty scope decides. A missing rights row
                 // counts as zero, so the user is refused.
@@ -64,7 +65,7 @@ namespace EvvaRex
                     // The group table is refreshed first so that a group created since the last
                     // fill is found.
                     Api2.Data.UpdateModulGroups();
-                    DataSetLannezo3.ModulGroupsRow row = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(parentId);
+                    DataSetMekm3.ModulGroupsRow row = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(parentId);
 
                     if (row == null)
                     {
@@ -89,15 +90,15 @@ namespace EvvaRex
                 // Apart from the name and the scope, the row starts with fixed defaults: the
                 // module icon, the default alarm profile, the crash thresholds, no load sensor
                 // with the default threshold, and the current time as creation time.
-                DataSetLannezo3.ModulesRow newModul = Api2.Data.Database.dsLannezo3.Modules.AddModulesRowX(
-                    newId, false, false, DateTime.Now, Globals.NullDate, LannezoGuids.GuidModulIcon, payload.name, "", "", "", Guid.Empty, 0, 0, Guid.Empty, null, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, LannezoGuids.GuidAlarmProfileDefaultUvv1, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", 0, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, 0, Guid.Empty, parentScope, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Globals.CrashValue1, Globals.CrashValue2, Globals.CrashValue3, Globals.CrashMicValue1, Globals.CrashMicValue2, Globals.CrashMicValue3, false, Guid.Empty, Guid.Empty, Guid.Empty, Globals.NoLoadSensor, Globals.LoadSensorThreshold_Default, Guid.Empty, Guid.Empty, false, Guid.Empty, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, null, true, null, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
+                DataSetMekm3.ModulesRow newModul = Api2.Data.Database.dsLannezo3.Modules.AddModulesRowX(
+                    newId, false, false, DateTime.Now, Globals.NullDate, MekmGuids.GuidModulIcon, payload.name, "", "", "", Guid.Empty, 0, 0, Guid.Empty, null, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, MekmGuids.GuidAlarmProfileDefaultUvv1, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", 0, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, 0, Guid.Empty, parentScope, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Globals.CrashValue1, Globals.CrashValue2, Globals.CrashValue3, Globals.CrashMicValue1, Globals.CrashMicValue2, Globals.CrashMicValue3, false, Guid.Empty, Guid.Empty, Guid.Empty, Globals.NoLoadSensor, Globals.LoadSensorThreshold_Default, Guid.Empty, Guid.Empty, false, Guid.Empty, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, null, true, null, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
 
                 // Without a name, the row is saved once so the database can assign ModulNr. The
                 // row is then looked up again and named from it, for example "Modul 42". The
                 // rename is written by the update further down.
                 if (string.IsNullOrWhiteSpace(payload.name))
                 {
-                    Api2.Data.Database.Update(Lannezo3DataSet.UITables.vModules, true);
+                    Api2.Data.Database.Update(Mekm3DataSet.UITables.vModules, true);
                     newModul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(newId);
                     newModul.Name = CommonTranslations.Modul + " " + newModul.ModulNr.ToString();
                 }
@@ -109,11 +110,11 @@ namespace EvvaRex
                 Api2.Data.Database.dsLannezo3.ModulLinks.AddModulLinksRow(newId, Guid.NewGuid(), null, parentId, false, parentScope);
                 // Modules are written before links so that the link's module reference already
                 // exists in the database.
-                Api2.Data.Database.Update(Lannezo3DataSet.UITables.vModules, true);
-                Api2.Data.Database.Update(Lannezo3DataSet.UITables.vModulLinks, true);
+                Api2.Data.Database.Update(Mekm3DataSet.UITables.vModules, true);
+                Api2.Data.Database.Update(Mekm3DataSet.UITables.vModulLinks, true);
                 // Reloads the table and looks the row up again, so the response reflects what was
                 // actually stored, including ModulNr.
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vModules, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vModules, Globals.NullDate);
                 newModul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(newId);
                 if (newModul == null)
                 {
@@ -155,14 +156,14 @@ namespace EvvaRex
             lock (Api2.Data.syncConnection)
             {
                 Api2.Data.Dt.OverrideActualUser = userId;
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vModules, Globals.NullDate);
-                DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(moduleId);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vModules, Globals.NullDate);
+                DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(moduleId);
 
                 if (modul == null)
                 {
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Modul nicht gefunden", "module not found").ToJsonResponse();
                 }
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vModulLinks, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vModulLinks, Globals.NullDate);
                 // The user needs the ModulesDelete right in every scope the module is linked into.
                 // One missing scope refuses the whole delete.
                 if (!((RestUser)Context.CurrentUser).ActualScopeRights.HaRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesDelete, Api2.Data.Database.dsLannezo3.ModulLinks.GetScopes(moduleId).ToArray()))
@@ -170,10 +171,10 @@ namespace EvvaRex
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights);
                 }
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vnmModulUser, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vnmModulUser, Globals.NullDate);
                 // The authorisations are collected before the check because they are counted in
                 // the message and then deleted in the loop below.
-                DataSetLannezo3.nmModulUserRow[] empls = (DataSetLannezo3.nmModulUserRow[])Api2.Data.Database.dsLannezo3.nmModulUser.Select("ModulID = '" + moduleId.ToString() + "'");
+                DataSetMekm3.nmModulUserRow[] empls = (DataSetMekm3.nmModulUserRow[])Api2.Data.Database.dsLannezo3.nmModulUser.Select("ModulID = '" + moduleId.ToString() + "'");
 
                 if (!deleteAll)
                 {
@@ -227,28 +228,28 @@ namespace EvvaRex
                 while (Api2.Data.Dx.DeleteTop1000Log_ByModulIDUnsorted(modul.ModulID) > 0) { }
                 // Each authorisation is traced and recorded in nmModulUserDeleted before its row
                 // is deleted, so the removal stays visible in the trace and in the deleted table.
-                using (LannezoDt.ManualStep step = Api2.Data.Database.Dt.AddManualStep(userId, LannezoDt.TraceActions.delete, LannezoDt.Tables.nmModulUser))
+                using (MekmDt.ManualStep step = Api2.Data.Database.Dt.AddManualStep(userId, MekmDt.TraceActions.delete, MekmDt.Tables.nmModulUser))
                 {
-                    foreach (DataSetLannezo3.nmModulUserRow empl in empls)
+                    foreach (DataSetMekm3.nmModulUserRow empl in empls)
                     {
                         step.AddManualTrace(empl.UserID, empl.ModulID, false, false);
                         Api2.Data.Database.dsLannezo3.nmModulUserDeleted.AddnmModulUserDeletedRow(empl.ModulID, empl.UserID);
                         empl.Delete();
                     }
-                } //using (LannezoDt.ManualStep step...)
+                } //using (MekmDt.ManualStep step...)
                 // Authorisation deletions are written before the links go, while the module still
                 // belongs to its scopes.
-                Api2.Data.Database.Update(Lannezo3DataSet.UITables.vnmModulUser, true);
+                Api2.Data.Database.Update(Mekm3DataSet.UITables.vnmModulUser, true);
 
                 // Links are deleted directly in the database and then synchronised from the
                 // DataSet.
                 Api2.Data.Database.taModulLinks.DeleteAllLinks(moduleId);
-                Api2.Data.Database.Update(Lannezo3DataSet.UITables.vModulLinks, true);
+                Api2.Data.Database.Update(Mekm3DataSet.UITables.vModulLinks, true);
                 // The module is soft-deleted. The row stays with Deleted set and a new change
                 // time, so other clients that read by change time can see the deletion.
                 modul.Deleted = true;
                 modul.LastChangeTime = DateTime.Now;
-                Api2.Data.Database.Update(Lannezo3DataSet.UITables.vModules, true);
+                Api2.Data.Database.Update(Mekm3DataSet.UITables.vModules, true);
 
                 return new Api2Response();
             }
@@ -320,15 +321,15 @@ namespace EvvaRex
                 lock (Api2.Data.syncConnection)
                 {
                     Api2.Data.Dt.OverrideActualUser = userId;
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vModules, Globals.NullDate);
-                    DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(moduleId);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vModules, Globals.NullDate);
+                    DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(moduleId);
 
                     if (modul == null)
                     {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Modul nicht gefunden", "module not found").ToJsonResponse();
                     }
 
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vModulLinks, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vModulLinks, Globals.NullDate);
                     // Editing needs ModulesEdit in every scope the module is linked into.
                     if (!((RestUser)Context.CurrentUser).ActualScopeRights.HaRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesEdit, Api2.Data.Database.dsLannezo3.ModulLinks.GetScopes(moduleId).ToArray()))
                     {
@@ -363,14 +364,14 @@ namespace EvvaRex
                                     }
                                     // Profiles are refilled so that one created since the last
                                     // fill can be found.
-                                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vProfiles, Globals.NullDate);
+                                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vProfiles, Globals.NullDate);
                                     if (guid == Guid.Empty)
                                     {
                                         modul.ProfileGuid = guid;
                                     }
                                     else
                                     {
-                                        DataSetLannezo3.ProfilesRow profile = Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(guid);
+                                        DataSetMekm3.ProfilesRow profile = Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(guid);
                                         // Profile types 2, 41 and 42 are refused here and are the
                                         // only types accepted as a crash profile below. A profile
                                         // of the wrong kind gets the same "not found" message as
@@ -392,7 +393,7 @@ namespace EvvaRex
                                     {
                                         return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Der Wert '" + data.value + "' für " + data.id + " konnte nicht als guid interpretiert werden.", "The value '" + data.value + "' for " + data.id + " could not be interpreted as guid.");
                                     }
-                                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vProfiles, Globals.NullDate);
+                                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vProfiles, Globals.NullDate);
                                     // Guid.Empty clears the crash profile without any lookup.
                                     if (guid == Guid.Empty)
                                     {
@@ -400,7 +401,7 @@ namespace EvvaRex
                                     }
                                     else
                                     {
-                                        DataSetLannezo3.ProfilesRow profile = Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(guid);
+                                        DataSetMekm3.ProfilesRow profile = Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(guid);
                                         if (profile == null)
                                         {
                                             return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Das Profil mit der id '" + data.value + "' wurde nicht gefunden.", "The profile with id '" + data.value + "' was not found.");
@@ -419,12 +420,12 @@ namespace EvvaRex
                                     {
                                         return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Der Wert '" + data.value + "' für " + data.id + " konnte nicht als guid interpretiert werden.", "The value '" + data.value + "' for " + data.id + " could not be interpreted as guid.");
                                     }
-                                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vFiProfiles, Globals.NullDate);
+                                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vFiProfiles, Globals.NullDate);
                                     // Guid.Empty clears the finance profile. Any other Guid must
                                     // exist in FiProfile.
                                     if (guid != Guid.Empty)
                                     {
-                                        DataSetLannezo3.FiProfileRow profile = Api2.Data.Database.dsLannezo3.FiProfile.FindByID(guid);
+                                        DataSetMekm3.FiProfileRow profile = Api2.Data.Database.dsLannezo3.FiProfile.FindByID(guid);
                                         if (profile == null)
                                         {
                                             return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Das Profil mit der id '" + data.value + "' wurde nicht gefunden.", "The profile with id '" + data.value + "' was not found.");
@@ -439,12 +440,12 @@ namespace EvvaRex
                                     {
                                         return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Der Wert '" + data.value + "' für " + data.id + " konnte nicht als guid interpretiert werden.", "The value '" + data.value + "' for " + data.id + " could not be interpreted as guid.");
                                     }
-                                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vKpiProfiles, Globals.NullDate);
+                                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vKpiProfiles, Globals.NullDate);
                                     // Guid.Empty clears the KPI profile. Any other Guid must exist
                                     // in KpiProfiles.
                                     if (guid != Guid.Empty)
                                     {
-                                        DataSetLannezo3.KpiProfilesRow profile = Api2.Data.Database.dsLannezo3.KpiProfiles.FindByProfileID(guid);
+                                        DataSetMekm3.KpiProfilesRow profile = Api2.Data.Database.dsLannezo3.KpiProfiles.FindByProfileID(guid);
                                         if (profile == null)
                                         {
                                             return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Das Profil mit der id '" + data.value + "' wurde nicht gefunden.", "The profile with id '" + data.value + "' was not found.");
@@ -459,12 +460,12 @@ namespace EvvaRex
                                     {
                                         return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Der Wert '" + data.value + "' für " + data.id + " konnte nicht als guid interpretiert werden.", "The value '" + data.value + "' for " + data.id + " could not be interpreted as guid.");
                                     }
-                                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.vShiftModels, Globals.NullDate);
+                                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.vShiftModels, Globals.NullDate);
                                     // Guid.Empty clears the shift model. Any other Guid must exist
                                     // in ShiftModels.
                                     if (guid != Guid.Empty)
                                     {
-                                        DataSetLannezo3.ShiftModelsRow profile = Api2.Data.Database.dsLannezo3.ShiftModels.FindByID(guid);
+                                        DataSetMekm3.ShiftModelsRow profile = Api2.Data.Database.dsLannezo3.ShiftModels.FindByID(guid);
                                         if (profile == null)
                                         {
                                             return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Das Schichtmodell mit der id '" + data.value + "' wurde nicht gefunden.", "The shift model with id '" + data.value + "' was not found.");
@@ -670,7 +671,7 @@ namespace EvvaRex
 
                     // All accepted changes are written in one update, which is reached only after
                     // every pair has passed its checks.
-                    Api2.Data.Database.Update(Lannezo3DataSet.UITables.vModules, true);
+                    Api2.Data.Database.Update(Mekm3DataSet.UITables.vModules, true);
                 }
                 return new Api2Response();
             }

@@ -4,7 +4,6 @@ using System.Data;
 using ValsaRa;
 using Nancy;
 using Nancy.ModelBinding;
-using Api2.Objects;
 
 namespace EvvaRex
 {
@@ -47,7 +46,7 @@ namespace EvvaRex
                     // all reads in this request see one state.
                     Api2.Data.UpdateModulGroups();
 
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups, LANNEZO3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups, MEKM3.Globals.NullDate);
 
                     // The sort is set on the shared DefaultView, so it must happen inside the lock
                     // and before enumerating the view.
@@ -60,7 +59,7 @@ namespace EvvaRex
 
                     foreach (DataRowView row in Api2.Data.Database.dsLannezo3.ModulGroups.DefaultView)
                     {
-                        var group = (LANNEZO3.DataSetLannezo3.ModulGroupsRow)row.Row;
+                        var group = (MEKM3.DataSetMekm3.ModulGroupsRow)row.Row;
 
                         // With "sub" every group in the table is considered; without it only
                         // top-level groups (Parent is Guid.Empty) are.
@@ -84,7 +83,7 @@ namespace EvvaRex
                 {
                     Api2.Data.UpdateModulGroups();
 
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups, LANNEZO3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups, MEKM3.Globals.NullDate);
 
                     // Checked after the refresh so a newly added group is found; unknown ids give
                     // not_found rather than an empty list.
@@ -97,7 +96,7 @@ namespace EvvaRex
                     var returnGroups = new List<ModuleGroup>();
                     foreach (DataRowView row in Api2.Data.Database.dsLannezo3.ModulGroups.DefaultView)
                     {
-                        var group = (LANNEZO3.DataSetLannezo3.ModulGroupsRow)row.Row;
+                        var group = (MEKM3.DataSetMekm3.ModulGroupsRow)row.Row;
 
                         var g1 = group;
                         if (onlyScope)
@@ -156,7 +155,7 @@ namespace EvvaRex
 
                 Api2.Data.UpdateModulGroups();
 
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups, MEKM3.Globals.NullDate);
 
                 var group = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(id);
                 if (group != null)

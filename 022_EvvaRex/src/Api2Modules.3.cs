@@ -1,11 +1,10 @@
 using MEKM3;
-using MekmClient;
 using ValsaRa;
-using ValsaRa.DataSetDx;
-using ValsaRa.DataSetDxCenterView;
+using static ValsaRa.DataSetDx;
+using static ValsaRa.DataSetDxCenterView;
 using AlroLor;
-using MekmGuids;
-using MekmTypes;
+using MEKM3;
+using MEKM3;
 using Nancy;
 using Nancy.Responses;
 using Nancy.Responses.Negotiation;
@@ -18,7 +17,7 @@ using System.Runtime.InteropServices;
 
 namespace EvvaRex
 {
-  public class Api2Modules : NancyModule
+  public partial class Api2Modules : NancyModule
   {
     private object GetGroupModules(string sid)
     {

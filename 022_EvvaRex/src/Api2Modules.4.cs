@@ -1,13 +1,14 @@
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using ValsaRa;
-using ValsaRa.DataSetDg;
+using static ValsaRa.DataSetDg;
 using Nancy;
-using global::LANNEZO3;
+using global::MEKM3;
 
 namespace EvvaRex
 {
-    public class Api2Modules : NancyModule
+    public partial class Api2Modules : NancyModule
     {
         /// <summary>
         /// Parses the id text and delegates to GetModuleByGuid. An unparseable id returns
@@ -54,7 +55,7 @@ namespace EvvaRex
                 var DstatCurrentKpiView = infos ? Api2.Data.DstatCurrentKpiView : null;
                 // The Modules table must be filled before FindByModulID, or the lookup runs
                 // against stale or empty rows.
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Modules, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Modules, Globals.NullDate);
 
                 var md = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
 
@@ -63,13 +64,13 @@ namespace EvvaRex
                 if (md == null)
                     return new Api2Response(language, Api2Response.ErrorCodes.not_found).ToJsonResponse();
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Scopes, Globals.NullDate);
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.ModuleGroups, Globals.NullDate);
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.ModuleTypes, Globals.NullDate);
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.AlarmProfiles, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ModuleGroups, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ModuleTypes, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.AlarmProfiles, Globals.NullDate);
                 // DrivingRights is loaded only when infos or drivingRights is asked for.
                 if (infos || drivingRights)
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.DrivingRights, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.DrivingRights, Globals.NullDate);
 
                 // Group membership is refreshed only when links are requested.
                 if (links)
@@ -113,7 +114,7 @@ namespace EvvaRex
                 var DxModulesStateBtr = Api2.Data.DxModulesStateBtr;
                 var DxModulesStateUvv = Api2.Data.DxModulesStateUvv;
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Modules, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Modules, Globals.NullDate);
                 // Modules was filled just above so this lookup sees current rows.
                 var md = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
                 var language = ((RestUser)Context.CurrentUser).languageCode;
@@ -125,7 +126,7 @@ namespace EvvaRex
 
                 // Alarm profiles are loaded once before both loops, which then read profiles by
                 // id.
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.AlarmProfiles, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.AlarmProfiles, Globals.NullDate);
 
                 var list = new List<ModuleAlarm>(); // Ergebnisliste enthält alle ModuleAlarm's dieses Moduls
                 
@@ -135,9 +136,9 @@ namespace EvvaRex
                 // Every configured inspection slot with a non-blank name is a candidate. It is
                 // silently dropped when the unit has no profile assigned or the profile cannot be
                 // loaded, so the list can be empty.
-                for (var i = 0; i < LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
+                for (var i = 0; i < MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
                 {
-                    if (string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i])) continue;
+                    if (string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i])) continue;
                     var apid = md.GetAlarmProfileUvv((int)i);
                     if(apid == Guid.Empty) continue;
                     var apr = Api2.Data.Database.GetAlarmProfile(apid, true);
@@ -151,7 +152,7 @@ namespace EvvaRex
                         new ModuleAlarm(
                             "UVV" + (i + 1),
                             ModuleAlarmType.AlarmTypeEnum.Uvv,
-                            LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
+                            MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
                             apr,
                             nextAlarm.Year > 2000 ? (DbAlarmLevel?)dxModulesStateRow?.GetUvvAlarmState(i) : null,
                             nextAlarm
@@ -164,9 +165,9 @@ namespace EvvaRex
                 var dxModulesStateBtrRow = DxModulesStateBtr.FindByModulID(id);
                 // Same filtering as the inspection slots: a blank name, an unassigned profile or
                 // an unknown profile skips the slot without an error.
-                for(var i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
+                for(var i = 0; i < MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
                 {
-                    if (string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i])) continue;
+                    if (string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i])) continue;
                     var apid = md.GetAlarmProfileBtr(i);
                     if (apid == Guid.Empty) continue;
                     var apr = Api2.Data.Database.GetAlarmProfile(apid,true);
@@ -180,8 +181,8 @@ namespace EvvaRex
                     list.Add(
                         new ModuleAlarm(
                             "BTR" + (i + 1),
-                            LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.BtrMain : ModuleAlarmType.AlarmTypeEnum.BtrRe,
-                            LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
+                            MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.BtrMain : ModuleAlarmType.AlarmTypeEnum.BtrRe,
+                            MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
                             apr,
                             nextAlarm > 0 ? (DbAlarmLevel?)dxModulesStateBtrRow?.GetBtrAlarmState((int) i) : null,
                             nextAlarm
@@ -227,7 +228,7 @@ namespace EvvaRex
                     return new Api2Response(((RestUser)Context.CurrentUser).languageCode,
                         Api2Response.ErrorCodes.slowdown).ToJsonResponse();
 
-                Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Modules, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Modules, Globals.NullDate);
 
                 // A missing unit gets an explicit "Module not found" text, unlike GetModuleAlarms,
                 // which returns not_found without text.
@@ -253,11 +254,11 @@ namespace EvvaRex
                     // fewer than 256 slots are configured.
                     i--;
                     // Ids beyond the configured slot count are unknown, not merely unassigned.
-                    if (i >= LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length)
+                    if (i >= MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length)
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "alarmId " + alarmId + " nicht gefunden", "alarmId " + alarmId + " not found", null).ToJsonResponse();
                     // A slot with a blank name counts as not defined even though its index is in
                     // range.
-                    if (string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
+                    if (string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "alarmId " + alarmId + " ist nicht vergeben", "alarmId " + alarmId + " not defined", null).ToJsonResponse();
                     var apid = md.GetAlarmProfileUvv(i);
                     // An empty profile Guid means nothing is assigned to this slot for the unit.
@@ -265,7 +266,7 @@ namespace EvvaRex
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "Es ist kein Alarmprofil zugewiesen", "No alarm profile is assigned", null).ToJsonResponse();
                     // Profiles are loaded only after the slot checks pass, so rejected ids do no
                     // table work.
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.AlarmProfiles, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.AlarmProfiles, Globals.NullDate);
                     var apr = Api2.Data.Database.GetAlarmProfile(apid);
                     if (apr == null)
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "Alarmprofil nicht gefunden", "Alarm profile not found", null).ToJsonResponse();
@@ -279,7 +280,7 @@ namespace EvvaRex
                     (
                         "UVV" + (i+1),
                         ModuleAlarmType.AlarmTypeEnum.Uvv,
-                        LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
+                        MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
                         apr,
                         nextAlarm.Year > 2000 ? (DbAlarmLevel?)dxModulesStateRow?.GetUvvAlarmState(i) : null,
                         nextAlarm
@@ -297,14 +298,14 @@ namespace EvvaRex
                     // rejected by the length check below.
                     i--;
                     // Ids beyond the configured outage slots are reported as not found.
-                    if (i >= LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length)
+                    if (i >= MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length)
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "alarmId " + alarmId + " nicht gefunden", "alarmId " + alarmId + " not found", null).ToJsonResponse();
-                    if (string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
+                    if (string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "alarmId " + alarmId + " ist nicht vergeben", "alarmId " + alarmId + " not defined", null).ToJsonResponse();
                     var apid = md.GetAlarmProfileBtr(i);
                     if (apid == Guid.Empty)
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "Es ist kein Alarmprofil zugewiesen", "No alarm profile is assigned", null).ToJsonResponse();
-                    Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.AlarmProfiles, Globals.NullDate);
+                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.AlarmProfiles, Globals.NullDate);
                     var apr = Api2.Data.Database.GetAlarmProfile(apid);
                     if (apr == null)
                         return new Api2Response(language, Api2Response.ErrorCodes.not_found, "Alarmprofil nicht gefunden", "Alarm profile not found", null).ToJsonResponse();
@@ -316,8 +317,8 @@ namespace EvvaRex
                     return new ModuleAlarm
                     (
                         "BTR" + (i + 1),
-                        LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.BtrMain : ModuleAlarmType.AlarmTypeEnum.BtrRe,
-                        LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
+                        MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.BtrMain : ModuleAlarmType.AlarmTypeEnum.BtrRe,
+                        MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
                         apr,
                         nextAlarm > 0 ? (DbAlarmLevel?)dxModulesStateBtrRow?.GetBtrAlarmState(i) : null,
                         nextAlarm

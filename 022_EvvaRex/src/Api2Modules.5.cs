@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using Microsoft.Win32;
 using Nancy;
 using System;
@@ -36,12 +37,12 @@ namespace EvvaRex
 
             // The module tables are loaded first so that ModulLinks holds current rows before the
             // lookup.
-            Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Modules, Globals.NullDate);
+            Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, Globals.NullDate);
 
             // The module exists if any non-deleted link exists. Viewing is allowed if the caller's
             // rights in at least one linked scope exceed VAllenVerboten, and the loop stops at the
             // first such scope.
-            foreach (DataSetLannezo3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
+            foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
             {
                 moduleExists = true;
                 if (rights.FindByScopeID(modLink.Scope).CommcenterView > Rights.WAPersRights.VAllenVerboten)
@@ -121,9 +122,9 @@ namespace EvvaRex
             bool moduleExists = false;
             var rights = ((RestUser)Context.CurrentUser).ActualScopeRights;
 
-            Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Modules, Globals.NullDate);
+            Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, Globals.NullDate);
 
-            foreach (DataSetLannezo3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
+            foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
             {
                 moduleExists = true;
                 if (rights.FindByScopeID(modLink.Scope).CommcenterView > Rights.WAPersRights.VAllenVerboten)
@@ -197,21 +198,21 @@ namespace EvvaRex
         {
             List<ModuleAlarmType> alarmTypes = new List<ModuleAlarmType>();
 
-            for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
+            for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
+                if (!string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
                 {
                     // UVV alarms are always reported as time alarms.
-                    alarmTypes.Add(new ModuleAlarmType("UVV" + (i + 1), ModuleAlarmType.AlarmTypeEnum.time, ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
+                    alarmTypes.Add(new ModuleAlarmType("UVV" + (i + 1), ModuleAlarmType.AlarmTypeEnum.time, ValsaRa.MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
                 }
             }
 
-            for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
+            for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
+                if (!string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
                 {
                     // A BTR type of 0 means hours, and every other value means impact.
-                    alarmTypes.Add(new ModuleAlarmType("BTR" + (i + 1), ((ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0) ? ModuleAlarmType.AlarmTypeEnum.hours : ModuleAlarmType.AlarmTypeEnum.impact), ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
+                    alarmTypes.Add(new ModuleAlarmType("BTR" + (i + 1), ((ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0) ? ModuleAlarmType.AlarmTypeEnum.hours : ModuleAlarmType.AlarmTypeEnum.impact), ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
                 }
             }
 
@@ -223,7 +224,7 @@ namespace EvvaRex
         /// but the field list is still built, so it can serve as a template. The result is sorted
         /// by position.
         /// </summary>
-        internal object GetDataFields(LANNEZO3.DataSetLannezo3.ModulesRow Row)
+        internal object GetDataFields(MEKM3.DataSetMekm3.ModulesRow Row)
         {
             string lang = ((RestUser)Context.CurrentUser).languageCode;
 
@@ -361,20 +362,20 @@ namespace EvvaRex
                 result.Add(new ModuleData(lang, chkViewModulDescription2Row, Row?.Type, "Type"));
             }
 
-            for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
+            for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
             {
-                string name = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i];
+                string name = ValsaRa.MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i];
                 if (!string.IsNullOrWhiteSpace(name))
                 {
-                    int pos = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.ShowOnRowNum[i];
+                    int pos = ValsaRa.MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.ShowOnRowNum[i];
                     // Same row + page * 1000 key as the standard fields. Row 3 on page 2 gives
                     // 2003, so extra fields interleave with the configurable standard fields in
                     // the final sort.
-                    pos += ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.ShowOnPage[i] * 1000;
+                    pos += ValsaRa.MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.ShowOnPage[i] * 1000;
 
                     // The extra field id M{i} follows the slot index. The Unique setting is cast
                     // directly to the id field type.
-                    result.Add(new ModuleData(lang, pos, Row?.M(i), $"M{i}", name, (DataField.Api2IdFieldTypes)ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.Unique[i], ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldValues[i]));
+                    result.Add(new ModuleData(lang, pos, Row?.M(i), $"M{i}", name, (DataField.Api2IdFieldTypes)ValsaRa.MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.Unique[i], ValsaRa.MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldValues[i]));
                 }
             }
 

@@ -3,24 +3,18 @@ using System;
 using EvroLin;
 using Nancy;
 using Newtonsoft.Json;
-using LannezoBackgroundGlobals;
-using LannezoError;
-using LannezoGuids;
-using LANNEZO3;
-using LannezoGlobals;
+using MEKM3;
+using MEKM3;
+using MEKM3;
 using ElviLix;
 using System.Security.Cryptography;
-using ZalriLin;
 using Nancy.ModelBinding;
 using System.Dynamic;
 using Nancy.IO;
-using LannezoTranslator;
-using ValsaRa.LannezoDt;
-using ValsaRa.DataSetDg;
-using ValsaRaAlarm.DataSetAlarm;
-using DataSetDpwr = ZalriLin.DataSetDpwr;
+using MekmTranslator;
+using static ValsaRa.MekmDt;
+using static ValsaRa.DataSetDg;
 using NordeTro;
-using LannezoDrivers;
 
 namespace EvvaRex
 {

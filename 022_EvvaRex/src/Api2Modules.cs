@@ -15,10 +15,10 @@ namespace EvvaRex
             this.RequiresAuthentication();
 
             // Returns top-level groups and modules.
-            Get["/"] = _ => GetGroupModules();
+            Get["/"] = _ => GetGroupModules(null);
 
             // Creates a module without a group.
-            Post["/"] = _ => AddModule();
+            Post["/"] = _ => AddModule(null);
 
             // The moduleId capture also matches single-segment paths such as "groups" and
             // "alarmTypes". Nancy scores literal segments above captures, so those literal routes
@@ -35,10 +35,10 @@ namespace EvvaRex
             //======================================================================
 
 
-            Get["/groups"] = _ => GetGroups();
+            Get["/groups"] = _ => GetGroups(null);
 
 
-            Post["/groups"] = _ => AddGroup();
+            Post["/groups"] = _ => AddGroup(null);
 
 
             // The literal "/groups/dataFields" route outranks this capture in the same way.
@@ -96,7 +96,7 @@ namespace EvvaRex
             Get["/alarmTypes"] = _ => GetAlarmTypes();
             Get["/groups/dataFields"] = _ => GetGroupDataFields();
 
-            Get["/dataFields"] = _ => GetDataFields();
+            Get["/dataFields"] = _ => GetDataFields(null);
         }
     }
 }

@@ -1,15 +1,13 @@
 using Nancy;
 using Nancy.ModelBinding;
 using Newtonsoft.Json;
-using LannezoTypes;
+using MEKM3;
 using Newtonsoft.Json.Linq;
 using System.Dynamic;
-using LannezoTranslator;
-using LannezoBackgroundGlobals;
-using LANNEZO3;
-using ValsaRa.LannezoDt;
+using MekmTranslator;
+using MEKM3;
+using static ValsaRa.MekmDt;
 using Nancy.Extensions;
-using static LannezoGlobals.LannezoGlobals;
 
 namespace EvvaRex
 {

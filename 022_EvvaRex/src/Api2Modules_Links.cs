@@ -6,11 +6,10 @@ using Nancy.Extensions;
 using Newtonsoft.Json;
 using Nancy.ModelBinding;
 using System.Dynamic;
-using LannezoTypes;
-using LANNEZO3;
-using LannezoTranslator;
-using ValsaRa.LannezoDt;
-using static LannezoGlobals.LannezoGlobals;
+using MEKM3;
+using MEKM3;
+using MekmTranslator;
+using static ValsaRa.MekmDt;
 
 namespace EvvaRex
 {
@@ -58,7 +57,7 @@ namespace EvvaRex
 					// Groups are refreshed and refilled before the lookup, so a group created
 					// since the last fill is found.
 					Api2.Data.UpdateModulGroups();
-					Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups);
+					Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups);
 
 					var row = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(gid);
 					if (row == null)
@@ -70,18 +69,18 @@ namespace EvvaRex
 
 				// With no rights row for the scope, the right falls back to its default, which the
 				// zero check below rejects.
-				var right = actualRights.FindByScopeID(scope)?.ModulesMove ?? default(ValsaRa.LannezoDt.rights);
+				var right = actualRights.FindByScopeID(scope)?.ModulesMove ?? default(ValsaRa.MekmDt.rights);
 
 				if (right == 0) return new Api2Response(lc, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
 				// The request body carries only the module id, bound as a bare Guid.
 				Guid moduleId = this.Bind<Guid>();
 
-				Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulLinks);
+				Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulLinks);
 
 				if (add)
 				{
-					Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Modules);
+					Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules);
 					// Only an add checks that the module exists; an unlink only needs a matching,
 					// not yet deleted link row.
 					if (Api2.Data.Database.dsLannezo3.Modules.FindByModulID(moduleId) == null)
@@ -95,7 +94,7 @@ namespace EvvaRex
 				{
 					// The Guids are formatted with ToString, so the filter has no user-supplied
 					// text in it.
-					var rows = (LANNEZO3.DataSetLannezo3.ModulLinksRow[])Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + moduleId.ToString() + "' AND ModulGroup='" + gid.ToString() + "' AND Deleted='false'");
+					var rows = (MEKM3.DataSetMekm3.ModulLinksRow[])Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + moduleId.ToString() + "' AND ModulGroup='" + gid.ToString() + "' AND Deleted='false'");
 					if (rows.Length == 0)
 					{
 						return new Api2Response(lc, Api2Response.ErrorCodes.not_found, "Das Modul wurde in dieser Modulgruppe nicht gefunden", "The module was not found in this module group", null).ToJsonResponse();
@@ -114,7 +113,7 @@ namespace EvvaRex
 					}
 				}
 				// Runs after both branches, saving either the added row or the local Deleted flag.
-				Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.ModulLinks, true);
+				Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.ModulLinks, true);
 				return new Api2Response();
 			}
 		}
@@ -152,7 +151,7 @@ namespace EvvaRex
 				Guid scope = Guid.Empty;
 
 				var actualRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
-				Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups);
+				Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups);
 
 				if (parentId == Guid.Empty)
 				{
@@ -195,8 +194,8 @@ namespace EvvaRex
 					} while (Api2.Data.Database.dsLannezo3.ModulGroups.Select("Name = '" + newName.Replace("'", "''") + "'").Length > 0);
 				}
 
-				Api2.Data.Database.dsLannezo3.ModulGroups.AddModulGroupsRow(newGroupId, LANNEZO3.LannezoGuids.GuidModulGroupIcon, newName, "", parentId, null, false, scope);
-				Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups, true);
+				Api2.Data.Database.dsLannezo3.ModulGroups.AddModulGroupsRow(newGroupId, MEKM3.MekmGuids.GuidModulGroupIcon, newName, "", parentId, null, false, scope);
+				Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.ModulGroups, true);
 				// After the save the groups are reloaded; a new group missing from the reload is
 				// answered as not_found.
 				Api2.Data.UpdateModulGroups();
@@ -235,7 +234,7 @@ namespace EvvaRex
 			{
 				Api2.Data.Dt.OverrideActualUser = userId;
 
-				Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups);
+				Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups);
 
 				var row = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(gid);
 				if (row == null)
@@ -259,7 +258,7 @@ namespace EvvaRex
 				var childRows = Api2.Data.Database.dsLannezo3.ModulGroups.Select("[Parent]='" + gid.ToString() + "'");
 				int childRowsCount = childRows?.Length ?? 0;
 
-				Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulLinks);
+				Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulLinks);
 				int linkRowsCount = Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulGroup='" + gid.ToString() + "' AND Deleted='false'")?.Length ?? 0;
 
 				// Subgroups and active module links block deletion even with deleteAll.
@@ -270,8 +269,8 @@ namespace EvvaRex
 						"the module group '" + row.Name + "' is not empty!", null).ToJsonResponse();
 				}
 
-				Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.nmModulgroupUsergroup);
-				var ntRows = (LANNEZO3.DataSetLannezo3.nmModulgroupUsergroupRow[])Api2.Data.Database.dsLannezo3.nmModulgroupUsergroup.Select("ModulGroupID = '" + gid.ToString() + "'");
+				Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.nmModulgroupUsergroup);
+				var ntRows = (MEKM3.DataSetMekm3.nmModulgroupUsergroupRow[])Api2.Data.Database.dsLannezo3.nmModulgroupUsergroup.Select("ModulGroupID = '" + gid.ToString() + "'");
 
 				if (!deleteAll)
 				{
@@ -305,17 +304,17 @@ namespace EvvaRex
 				// the calling user.
 				using (var dt = Api2.Data.Database.Dt.AddManualStep(userId, TraceActions.delete, Tables.ModulGroups))
 				{
-					foreach (LANNEZO3.DataSetLannezo3.nmModulgroupUsergroupRow ntRow in ntRows)
+					foreach (MEKM3.DataSetMekm3.nmModulgroupUsergroupRow ntRow in ntRows)
 					{
 						dt.AddManualTrace(ntRow.UserGroupID, ntRow.ModulGroupID, false, false);
 						ntRow.Delete();
 					}
 				}
 				// Authorisations are saved before the group row itself is deleted.
-				Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.nmModulgroupUsergroup, true);
+				Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.nmModulgroupUsergroup, true);
 
 				row.Delete();
-				Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups, true);
+				Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.ModulGroups, true);
 
 				return new Api2Response();
 			}
@@ -349,7 +348,7 @@ namespace EvvaRex
 				{
 					Api2.Data.Dt.OverrideActualUser = userId;
 
-					Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups);
+					Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.ModulGroups);
 					var row = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(gid);
 					if (row == null)
 					{
@@ -379,7 +378,7 @@ namespace EvvaRex
 								"The id '" + ndf.id + "' is unknown.", null);
 						}
 					}
-					Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.ModulGroups, true);
+					Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.ModulGroups, true);
 				}
 
 				return new Api2Response();

@@ -3,10 +3,9 @@ using Nancy;
 using Newtonsoft.Json;
 using Nancy.Extensions;
 using EvroLin;
-using LannezoApp;
-using LANNEZO3;
-using LannezoTranslator;
-using ValsaRa.LannezoDt;
+using MEKM3;
+using MekmTranslator;
+using static ValsaRa.MekmDt;
 
 namespace EvvaRex
 {
@@ -16,7 +15,7 @@ namespace EvvaRex
 		/// Translates the module name; a "ref:" result has the prefix cut off, and texts longer
 		/// than 40 characters take 40 characters after the prefix.
 		/// </summary>
-		private static string GetName(LANNEZO3.DataSetLannezo3.ModulesRow row)
+		private static string GetName(MEKM3.DataSetMekm3.ModulesRow row)
 		{
 			string nameMD = CommonTranslations.ResourceManager.GetValue(row.ModulName);
 			if (!nameMD.StartsWith("ref:"))

@@ -1,6 +1,5 @@
 using NorlaRix;
-using ValsaRa.BookIO.TripExtend;
-using ValsaRa.DataSetDx;
+using static ValsaRa.DataSetDx;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -9,7 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
-using static LANNEZO3.Globals;
+using static MEKM3.Globals;
 
 namespace EvvaRex
 {
@@ -22,11 +21,11 @@ namespace EvvaRex
         TcpListener Listener;
         AsyncCallback AcceptTcpClientCallback;
 
-        LANNEZO3.Remote.Client.LannezoTcpNotifyClient localLannezoNotifyClient;
+        MEKM3.Remote.Client.MekmTcpNotifyClient localLannezoNotifyClient;
 
-        public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        public event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
 
-        public Api2Push(int Port, LANNEZO3.Remote.Client.LannezoTcpNotifyClient LannezoNotifyClient)
+        public Api2Push(int Port, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient)
         {           
             this.CloseAllConnections();
             Shutdown = false;
@@ -106,7 +105,7 @@ namespace EvvaRex
                 if (Shutdown)
                     return;
                 Listener.BeginAcceptTcpClient(AcceptTcpClientCallback, Listener);
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Error, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
             }
 
         }
@@ -127,7 +126,7 @@ namespace EvvaRex
                         }
                         catch (Exception ex)
                         {
-                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Error, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
                         }
                         Connections[t.swUser.Value] = t;
                     }                      
@@ -166,11 +165,11 @@ namespace EvvaRex
             }
         }
 
-        protected virtual void OnErrorMessage(LannezoBackgroundServiceErrorEventArgs e)
+        protected virtual void OnErrorMessage(MekmBackgroundServiceErrorEventArgs e)
         {
             if (ErrorMessage != null)
             {
-                EventHandler<LannezoBackgroundServiceErrorEventArgs> handler = ErrorMessage;
+                EventHandler<MekmBackgroundServiceErrorEventArgs> handler = ErrorMessage;
                 if (handler != null)
                 {
                     try
@@ -182,7 +181,7 @@ namespace EvvaRex
             }
         }
 
-        private void LannezoNotifyClient_Notify(object sender, LANNEZO3.Remote.Client.LannezoTcpNotifyClientEventArgs e)
+        private void LannezoNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
         {
             try
             {
@@ -200,7 +199,7 @@ namespace EvvaRex
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Error, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
             }
 
         }

@@ -1,15 +1,15 @@
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Timers;
-using static LANNEZO3.Globals;
+using static MEKM3.Globals;
 using ValsaRa;
-using ValsaRa.DataSetDx;
-using ValsaRa.DataSetDg;
-using ValsaRa.BookIO.TripExtend;
-using LANNEZO3;
+using static ValsaRa.DataSetDx;
+using static ValsaRa.DataSetDg;
+using MEKM3;
 using NorlaRix;
 
 namespace EvvaRex
@@ -20,7 +20,7 @@ namespace EvvaRex
         bool Disposing;
         public event EventHandler Connected;
         public event EventHandler ConnectionClosed;
-        public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        public event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
         object SyncStream = new object();
         object LockSendQueue = new object();
         bool sending;
@@ -51,11 +51,11 @@ namespace EvvaRex
 
         }
 
-        protected virtual void OnErrorMessage(LannezoBackgroundServiceErrorEventArgs e)
+        protected virtual void OnErrorMessage(MekmBackgroundServiceErrorEventArgs e)
         {
             if (ErrorMessage != null)
             {
-                EventHandler<LannezoBackgroundServiceErrorEventArgs> handler = ErrorMessage;
+                EventHandler<MekmBackgroundServiceErrorEventArgs> handler = ErrorMessage;
                 if (handler != null)
                 {
                     try
@@ -106,7 +106,7 @@ namespace EvvaRex
                                     this.sendbuffer = Encoding.UTF8.GetBytes("Crash:user is not a guid\n");
                                     this.tcpClient.GetStream().Write(this.sendbuffer, 0, this.sendbuffer.Length);
                                 }
-                                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Warning, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, "user is not a guid"));
+                                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, "user is not a guid"));
 
                                 Close();
                                 return;
@@ -119,7 +119,7 @@ namespace EvvaRex
                                 this.sendbuffer = Encoding.UTF8.GetBytes("Crash:no user\n");
                                 this.tcpClient.GetStream().Write(this.sendbuffer, 0, this.sendbuffer.Length);
                             }
-                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Warning, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, "no user"));
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, "no user"));
                             Close();
                             return;
                         }
@@ -137,7 +137,7 @@ namespace EvvaRex
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Error, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
                 }
                 lock (SyncStream)
                 {
@@ -162,7 +162,7 @@ namespace EvvaRex
         {
             foreach (System.Data.DataRow dr in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + ModuleID + "' AND Deleted=0"))
             {
-                LANNEZO3.DataSetLannezo3.ModulLinksRow ModulLink = dr as LANNEZO3.DataSetLannezo3.ModulLinksRow;
+                MEKM3.DataSetMekm3.ModulLinksRow ModulLink = dr as MEKM3.DataSetMekm3.ModulLinksRow;
                 DgRightsScopeViewRow r = ActualScopeRights.FindByScopeID(ModulLink.Scope);
                 if ((r == null ? 0 : r.ModulesView) > 0)
                 {
@@ -223,7 +223,7 @@ namespace EvvaRex
                     lock (Api2.Data.syncConnection)
                     {
                         ActualScopeRights = Api2.Data.Dg.GetScopeRightsFromSwUser(swUser.Value);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.dxPushCrash, NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.dxPushCrash, NullDate);
                     }
 
                     Guid? LastModuleID = null;
@@ -284,7 +284,7 @@ namespace EvvaRex
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexCrashPushGeneral, LANNEZO3.WorkerMessageType.Warning, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex, "Api2PushConnection", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2PushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
                 Close();
             }
             finally

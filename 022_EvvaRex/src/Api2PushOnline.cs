@@ -104,9 +104,9 @@ namespace EvvaRex
 
                     if (message.apnDeviceToken.StartsWith("MEKMTEST"))
                     {
-                        Api2.Data.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexOnlinePush,
-                            LANNEZO3.WorkerMessageType.Information, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex,
-                            "ApplePush", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, message.ToString()));
+                        Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush,
+                            MEKM3.WorkerMessageType.Information, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
+                            "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, message.ToString()));
 
                         continue;
                     }
@@ -150,21 +150,21 @@ namespace EvvaRex
                                 {
                                     BadDeviceTokens[message.apnDeviceToken] = 0;
                                 }
-                                Api2.Data.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexOnlinePush, LANNEZO3.WorkerMessageType.Warning, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex,
-                                    "ApplePush", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, response.Error.Reason.ToString()));
+                                Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
+                                    "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, response.Error.Reason.ToString()));
                             }
                             else
                             {
-                                Api2.Data.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexOnlinePush, LANNEZO3.WorkerMessageType.Error, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex,
-                                    "ApplePush", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, response.Error.Reason.ToString()));
+                                Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
+                                    "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, response.Error.Reason.ToString()));
                             }
                         }
 
                     }
                     catch (Exception ex)
                     {
-                        Api2.Data.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EvvaRexOnlinePush, LANNEZO3.WorkerMessageType.Error, ValsaRa.LannezoDerror.ErrorLogSources.EvvaRex,
-                            "ApplePush", Guid.Empty, LannezoError.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                        Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
+                            "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
                     }
                 }
             }

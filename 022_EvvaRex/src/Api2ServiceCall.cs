@@ -1,10 +1,11 @@
+using MEKM3;
 using System;
 using System.Data;
 using Nancy;
 using Nancy.Responses;
 using Nancy.Security;
 using ValsaRa;
-using LANNEZO3;
+using MEKM3;
 using System.Collections.Generic;
 
 namespace EvvaRex
@@ -69,10 +70,10 @@ namespace EvvaRex
         ///
         Dictionary<Guid, bool> modulesAllowed = new Dictionary<Guid, bool>();
         // Must run before ModulLinks is read, or the link table may be empty or stale.
-        Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Modules, LANNEZO3.Globals.NullDate); // bring data into Lannezo3DataSet
+        Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, MEKM3.Globals.NullDate); // bring data into Mekm3DataSet
         foreach (DataRow generic in Api2.Data.Database.dsLannezo3.ModulLinks.Select("Deleted=0"))
         {
-          LANNEZO3.DataSetLannezo3.ModulLinksRow modLink = (LANNEZO3.DataSetLannezo3.ModulLinksRow)generic; // convert to strongly typed
+          MEKM3.DataSetMekm3.ModulLinksRow modLink = (MEKM3.DataSetMekm3.ModulLinksRow)generic; // convert to strongly typed
           // A module is allowed when any of its live links belongs to an allowed scope.
           if (scopeAllowedForModules.ContainsKey(modLink.Scope) == true)
             modulesAllowed[modLink.ModulID] = true;
@@ -146,7 +147,7 @@ namespace EvvaRex
 
         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights; // here we're using a cache
 
-        Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Modules, LANNEZO3.Globals.NullDate); // bring data into Lannezo3DataSet
+        Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, MEKM3.Globals.NullDate); // bring data into Mekm3DataSet
 
         bool allowedForModules = false;
         bool allowedForCallCenter = false;
@@ -154,7 +155,7 @@ namespace EvvaRex
         // Only live links of this module are checked.
         foreach (DataRow generic in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + dr.ModulID.ToString() + "' AND Deleted=0"))
         {
-          LANNEZO3.DataSetLannezo3.ModulLinksRow modLink = (LANNEZO3.DataSetLannezo3.ModulLinksRow)generic; // convert to strongly typed
+          MEKM3.DataSetMekm3.ModulLinksRow modLink = (MEKM3.DataSetMekm3.ModulLinksRow)generic; // convert to strongly typed
 
           DataSetDg.DgRightsScopeViewRow rightsScope = rights.FindByScopeID(modLink.Scope);
 

@@ -1,9 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq.Expressions;
-using Api2.Data;
-using Api2.Data.RowWrappers;
-using LannezoBackgroundGlobals;
 using ValsaRa;
 using Nancy;
 using Nancy.Extensions;
@@ -78,7 +75,7 @@ namespace EvvaRex
 			expirationDate = ExpirationDate;
 		}
 
-		public UserModulclassValue(DataSetDsys.ModulClassesRow modulClass, LANNEZO3.DataSetLannezo3.nmUserClassRow nmUserClassRow)
+		public UserModulclassValue(DataSetDsys.ModulClassesRow modulClass, MEKM3.DataSetMekm3.nmUserClassRow nmUserClassRow)
 		{
 			id = modulClass.ID;
 			name = modulClass.Name;
@@ -166,9 +163,9 @@ namespace EvvaRex
         /// <summary>
         /// Uses the information of a row object to set its member values.
         /// </summary>
-        /// <param name="row">The <see cref="LANNEZO3.DataSetLannezo3.UserGroupsRow"/> row to work with.</param>
+        /// <param name="row">The <see cref="MEKM3.DataSetMekm3.UserGroupsRow"/> row to work with.</param>
         /// <param name="mayView">NOTE: Is expected to be false at this point, when it doesn't fall under the viewable groups.</param>
-        public UserGroup(LANNEZO3.DataSetLannezo3.UserGroupsRow row, bool mayView)
+        public UserGroup(MEKM3.DataSetMekm3.UserGroupsRow row, bool mayView)
         {
             // A null row stands for the root group, which counts as an area and has itself as area
             // root.

@@ -1,8 +1,7 @@
 #region Using Directives
 
-using LANNEZO3;
-using LannezoData;
-using LannezoData.Documents;
+using MEKM3;
+using MEKM3;
 using ValsaRa;
 using Nancy.Security;
 using System;
@@ -87,25 +86,25 @@ namespace EvvaRex
 			{
 				// Built-in transponders are answered before any database access and without
 				// checking assignments or the filter date.
-				return new Element(LannezoGuids.GuidPcMaster, "LANNEZO", LannezoGuids.GuidPcMasterIcon.ToString());
+				return new Element(MekmGuids.GuidPcMaster, "LANNEZO", MekmGuids.GuidPcMasterIcon.ToString());
 			}
 
 			// Transponder App-Master
 			if (lTransponderId == LannezoHybrid.Hybrid.AppMasterTransponder)
 			{
-				return new Element(LannezoGuids.GuidAppMaster, LannezoTranslator.CommonTranslations.EasyReport, LannezoGuids.GuidAppMasterIcon.ToString());
+				return new Element(MekmGuids.GuidAppMaster, MekmTranslator.CommonTranslations.EasyReport, MekmGuids.GuidAppMasterIcon.ToString());
 			}
 
 			// Transponder Standardmonteur
 			if (lTransponderId == LannezoHybrid.Hybrid.Transponder0815)
 			{
-				return new Element(LannezoGuids.Guid0815Transponder, LannezoTranslator.CommonTranslations.LannezoMonteur0815, LannezoGuids.Guid0815TransponderIcon.ToString());
+				return new Element(MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.LannezoMonteur0815, MekmGuids.Guid0815TransponderIcon.ToString());
 			}
 
 			// Transponder 115er
 			if (lTransponderId == LannezoHybrid.Hybrid.Transponder115)
 			{
-				return new Element(LannezoGuids.Guid115Transponder, LannezoTranslator.CommonTranslations.Transponder115, LannezoGuids.Guid115TransponderIcon.ToString());
+				return new Element(MekmGuids.Guid115Transponder, MekmTranslator.CommonTranslations.Transponder115, MekmGuids.Guid115TransponderIcon.ToString());
 			}
 
 			DataSetDg.DgRightsScopeViewDataTable actualScopeRights;
@@ -131,18 +130,18 @@ namespace EvvaRex
 
 					// Users must be filled before FindByUserID; a miss falls back to reading the
 					// row straight from the database.
-					Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, Globals.NullDate);
-					DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(apiSearchUserID);
+					Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
+					DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(apiSearchUserID);
 					if (userRow == null)
 					{
 						// Benutzer ist nicht geladen, direkt aus der Datenbank lesen
-						using (DataSetLannezo3.UsersDataTable dt = Api2.Data.Database.taUsers.GetDataBy11(apiSearchUserID))
+						using (DataSetMekm3.UsersDataTable dt = Api2.Data.Database.taUsers.GetDataBy11(apiSearchUserID))
 						{
 							if (dt.Count > 0)
 							{
 								// UserGroups is filled before building the element in every
 								// success path.
-								Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
+								Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
 								return Element.NewElement(dt[0], actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, lang);
 							}
 
@@ -150,19 +149,19 @@ namespace EvvaRex
 						}
 					}
 
-					Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
+					Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
 					return Element.NewElement(userRow, actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, lang);
 				}
 
 				// TransponderId ohne Filterdatum
-				Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, Globals.NullDate);
+				Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
 				// Without a date, only non-deleted users currently holding the number match; with
 				// several matches the first row wins.
 				DataRow[] rows = Api2.Data.Database.dsLannezo3.Users.Select("Transponder=" + lTransponderId.ToString() + " AND Deleted=0");
 				if (rows.Length != 0)
 				{
-					Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups, Globals.NullDate);
-					return Element.NewElement((DataSetLannezo3.UsersRow)rows[0], actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, lang);
+					Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
+					return Element.NewElement((DataSetMekm3.UsersRow)rows[0], actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, lang);
 				}
 
 				return new Api2Response(lang, Api2Response.ErrorCodes.not_found, "Die transponderId ist aktuell keinem Benutzer zugewiesen", "the transponderId is not currently assigned to any user").ToJsonResponse();

@@ -1,18 +1,8 @@
 using Nancy;
 using Nancy.ModelBinding;
 using Nancy.Security;
-using Lannezo;
-using TableCode = ValsaRa.TableCode;
-using EvvaRex.Dto;
 using Vo = ValsaRa;
-using LannezoDsys;
-using static Lannezo.LannezoGlobals;
-using static LannezoBackgroundGlobals.LannezoBackgroundGlobals;
-using static LannezoError.LannezoError;
-using static LannezoPermGlobals.LannezoPermGlobals;
-using static LannezoPermGlobals.UsersPerm;
-using static LannezoPermGlobals.GroupsPerm;
-using static LannezoPermGlobals.DriversPerm;
+using static ValsaRa.MekmDsys;
 
 namespace EvvaRex
 {
@@ -74,9 +64,9 @@ namespace EvvaRex
 
             // Add and remove share one handler. The isAdd flag alone picks the direction, and the
             // same pattern is used for authorisations and modulclasses.
-            Patch["/groups/{groupId}/links/add"] = parameters => Links(parameters.groupId, isAdd: true);
+            Patch["/groups/{groupId}/links/add"] = parameters => Links(parameters.groupId, add: true);
 
-            Patch["/groups/{groupId}/links/remove"] = parameters => Links(parameters.groupId, isAdd: false);
+            Patch["/groups/{groupId}/links/remove"] = parameters => Links(parameters.groupId, add: false);
             #endregion
 
             #region Alarms

@@ -1,6 +1,7 @@
+using MEKM3;
 using EvvaRex;
-using LANNEZO3;
-using LANNEZO3.DataSetLannezo3TableAdapters;
+using MEKM3;
+using MEKM3.DataSetMekm3TableAdapters;
 using Nancy;
 using Nancy.ModelBinding;
 using System;
@@ -32,7 +33,7 @@ namespace EvvaRex {
 					var list = new List<UserGroup>();
 
 					Api2.Data.UpdateUserGroups();
-					Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups);
+					Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups);
 
 					// The filter and sort are set on the shared DefaultView, so they must stay
 					// inside the lock and be set before enumerating.
@@ -46,7 +47,7 @@ namespace EvvaRex {
 					}
 
 					foreach (var gv in Api2.Data.Database.dsLannezo3.UserGroups.DefaultView) {
-						var g = (DataSetLannezo3.UserGroupsRow)((DataRowView)gv).Row;
+						var g = (DataSetMekm3.UserGroupsRow)((DataRowView)gv).Row;
 
 						// Without subpath only top-level groups (Parent is Guid.Empty) are listed.
 						if (subpath || g.Parent == Guid.Empty) {
@@ -63,7 +64,7 @@ namespace EvvaRex {
 			} else {
 				lock (Api2.Data.syncConnection) {
 					Api2.Data.UpdateUserGroups();
-					Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups);
+					Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups);
 
 					Api2.Data.Database.dsLannezo3.UserGroups.DefaultView.RowFilter = "IsUserGroup=1";
 
@@ -77,7 +78,7 @@ namespace EvvaRex {
 					var list = new List<UserGroup>();
 
 					foreach (var gv in Api2.Data.Database.dsLannezo3.UserGroups.DefaultView) {
-						var g = (DataSetLannezo3.UserGroupsRow)((DataRowView)gv).Row;
+						var g = (DataSetMekm3.UserGroupsRow)((DataRowView)gv).Row;
 						var ancestor = g;
 
 						if (subpath) {
@@ -118,7 +119,7 @@ namespace EvvaRex {
 					return new UserGroup(null, has_user_scope_right);
 				} else {
 					Api2.Data.UpdateUserGroups();
-					Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserGroups);
+					Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups);
 
 					var g = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(id);
 					if (g != null) {

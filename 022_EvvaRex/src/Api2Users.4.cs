@@ -1,10 +1,11 @@
+using MEKM3;
 using ValsaRa;
 using Nancy;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using LANNEZO3;
+using MEKM3;
 
 namespace EvvaRex
 {
@@ -66,7 +67,7 @@ namespace EvvaRex
       bool filtered = filterLocked.HasValue || filterUser.HasValue || filterMaster.HasValue || filterRepair.HasValue || filterLowspeed.HasValue || filterFirstname != null || filterLastname != null || filterTransponder != null || FilterValues.Count > 0;
       // All given filters must match (AND); within one filter any comma-separated value may match
       // (OR).
-      bool Filter(LANNEZO3.DataSetLannezo3.UsersRow row, User user)
+      bool Filter(MEKM3.DataSetMekm3.UsersRow row, User user)
       {
         if (!filtered)
           return true;
@@ -216,14 +217,14 @@ namespace EvvaRex
         if ((groupId ?? Guid.Empty) == Guid.Empty)
         {
           rights = ((RestUser)Context.CurrentUser).ActualScopeRights;
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Dg, LANNEZO3.Globals.NullDate);
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Dt, LANNEZO3.Globals.NullDate);
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Dg, MEKM3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Dt, MEKM3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
           if (s || alarms)
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.DsysCard, LANNEZO3.Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.DsysCard, MEKM3.Globals.NullDate);
           if (s2)
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.DocumentsCsv, LANNEZO3.Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.DocumentsCsv, MEKM3.Globals.NullDate);
 
           if (q)
             Api2.Data.UpdateUserGroups();
@@ -238,7 +239,7 @@ namespace EvvaRex
             List<User> list = new List<User>();
             foreach (DataRowView userV in Api2.Data.Database.dsLannezo3.Users.DefaultView)
             {
-              LANNEZO3.DataSetLannezo3.UsersRow user = (LANNEZO3.DataSetLannezo3.UsersRow)userV.Row;
+              MEKM3.DataSetMekm3.UsersRow user = (MEKM3.DataSetMekm3.UsersRow)userV.Row;
               if (user != null)
               {
                 User u = new User(this, rights, lc, user, dxUsersState, Request.Query);
@@ -257,13 +258,13 @@ namespace EvvaRex
             Api2.Data.Database.dsLannezo3.UserLinks.DefaultView.RowFilter = "IsUser=1 AND Deleted=0";
             foreach (DataRowView linkV in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView)
             {
-              DataSetLannezo3.UserLinksRow link = (DataSetLannezo3.UserLinksRow)linkV.Row;
+              DataSetMekm3.UserLinksRow link = (DataSetMekm3.UserLinksRow)linkV.Row;
               if (!link.Deleted && (link.UserGroup == Guid.Empty) && !table.ContainsKey(link.UserID))
               {
-                LANNEZO3.DataSetLannezo3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
+                MEKM3.DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
                 if (user != null && !user.IsDeleted)
                 {
-                  Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
+                  Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
                   User u = new User(this, rights, lc, user, dxUsersState, Request.Query);
                   if ((u.id != Guid.Empty) && Filter(user, u)) 
                     table.Add(user.UserID, u);
@@ -276,14 +277,14 @@ namespace EvvaRex
         else
         {
           rights = ((RestUser)Context.CurrentUser).ActualScopeRights;
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Dg, LANNEZO3.Globals.NullDate);
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Dt, LANNEZO3.Globals.NullDate);
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
-          Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Dg, MEKM3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Dt, MEKM3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
+          Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
           if (s || alarms)
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.DsysCard, LANNEZO3.Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.DsysCard, MEKM3.Globals.NullDate);
           if (s2)
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.DocumentsCsv, LANNEZO3.Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.DocumentsCsv, MEKM3.Globals.NullDate);
 
           if (flag || q)
             Api2.Data.UpdateUserGroups();
@@ -295,22 +296,22 @@ namespace EvvaRex
           {
             // md holds groups known to lie outside the requested subtree and md2 groups known to
             // lie inside it; Guid.Empty is seeded as outside, so ungrouped links are skipped.
-            Dictionary<Guid, LANNEZO3.DataSetLannezo3.UserLinksRow> md = new Dictionary<Guid, DataSetLannezo3.UserLinksRow> { };
+            Dictionary<Guid, MEKM3.DataSetMekm3.UserLinksRow> md = new Dictionary<Guid, DataSetMekm3.UserLinksRow> { };
             md.Add(Guid.Empty, null);
-            Dictionary<Guid, LANNEZO3.DataSetLannezo3.UserLinksRow> md2 = new Dictionary<Guid, DataSetLannezo3.UserLinksRow> { };
+            Dictionary<Guid, MEKM3.DataSetMekm3.UserLinksRow> md2 = new Dictionary<Guid, DataSetMekm3.UserLinksRow> { };
             md2.Add(groupId.Value, null);
             Dictionary<Guid, User> d = new Dictionary<Guid, User>();
             Api2.Data.Database.dsLannezo3.UserLinks.DefaultView.RowFilter = "IsUser=1 AND Deleted=0";
             foreach (DataRowView linkV in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView)
             {
-              LANNEZO3.DataSetLannezo3.UserLinksRow link = (LANNEZO3.DataSetLannezo3.UserLinksRow)linkV.Row;
+              MEKM3.DataSetMekm3.UserLinksRow link = (MEKM3.DataSetMekm3.UserLinksRow)linkV.Row;
               // Skips repeated users and links whose group is already known to be outside the
               // tree.
               if (!link.Deleted && !d.ContainsKey(link.UserID) && !md.ContainsKey(link.UserGroup))
               {
                 if (!md2.ContainsKey(link.UserGroup))
                 {
-                  LANNEZO3.DataSetLannezo3.UserGroupsRow userGroup = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
+                  MEKM3.DataSetMekm3.UserGroupsRow userGroup = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
                   List<Guid> md3 = new List<Guid>();
                   // Walks up the parents until the root or the requested group is reached;
                   // FindByGroupID must find every parent or userGroup becomes null.
@@ -338,7 +339,7 @@ namespace EvvaRex
                   }
                 }
 
-                LANNEZO3.DataSetLannezo3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
+                MEKM3.DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
                 if (user != null && !user.IsDeleted)
                 {
                   User u = new User(this, rights, lc, user, dxUsersState, Request.Query);
@@ -355,11 +356,11 @@ namespace EvvaRex
             Api2.Data.Database.dsLannezo3.UserLinks.DefaultView.RowFilter = "IsUser=1 AND Deleted=0";
             foreach (DataRowView linkV in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView)
             {
-              LANNEZO3.DataSetLannezo3.UserLinksRow link = (LANNEZO3.DataSetLannezo3.UserLinksRow)linkV.Row;
+              MEKM3.DataSetMekm3.UserLinksRow link = (MEKM3.DataSetMekm3.UserLinksRow)linkV.Row;
               // Without subgroups only direct members of the group are listed.
               if (!link.Deleted && (link.UserGroup == groupId) && !d.ContainsKey(link.UserID))
               {
-                LANNEZO3.DataSetLannezo3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
+                MEKM3.DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
                 if (user != null && !user.IsDeleted)
                 {
                   User u = new User(this, rights, lc, user, dxUsersState, Request.Query);

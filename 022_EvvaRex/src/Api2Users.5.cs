@@ -9,12 +9,9 @@ using Nancy.Responses.Negotiation;
 
 using Newtonsoft.Json;
 
-using LannezoTypes;
+using MEKM3;
 using ValsaRa;
-using ValsaRa.DataSetReportPrinter;
-using ValsaRa.DataSetLannezoComponents;
 
-using LannezoBackgroundGlobals;
 
 namespace EvvaRex
 {
@@ -50,23 +47,23 @@ namespace EvvaRex
                 var dtDxUsersState = alarms ? Api2.Data.DxUsersState : null;
 
                 // The user table is refreshed before the lookup so the user row is current.
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
 
                 var userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(idUser);
                 string languageCode = ((RestUser)Context.CurrentUser).languageCode;
 
                 if (userRow != null)
                 {
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.nmUserClass, LANNEZO3.Globals.NullDate);
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UI_AlarmProfiles, LANNEZO3.Globals.NullDate);
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Scopes, LANNEZO3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.nmUserClass, MEKM3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UI_AlarmProfiles, MEKM3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Scopes, MEKM3.Globals.NullDate);
 
                     // Class values and alarms need the DsysConfig UI data loaded first.
                     if (alarms || withModulClassValues)
-                        Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.DsysConfigUI, LANNEZO3.Globals.NullDate);
+                        Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.DsysConfigUI, MEKM3.Globals.NullDate);
 
                     if (driverCards)
-                        Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Drivers, LANNEZO3.Globals.NullDate);
+                        Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Drivers, MEKM3.Globals.NullDate);
 
                     if (links)
                     {
@@ -106,15 +103,15 @@ namespace EvvaRex
             {
                 var dtDxUsersState = Api2.Data.DxUsersState;
 
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
 
                 var userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(idUser);
                 string languageCode = ((RestUser)Context.CurrentUser).languageCode;
 
                 if (userRow != null)
                 {
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Scopes, LANNEZO3.Globals.NullDate);
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UI_AlarmProfiles, LANNEZO3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Scopes, MEKM3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UI_AlarmProfiles, MEKM3.Globals.NullDate);
 
                     var dtScopeRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
                     // A missing rights table, a missing scope row and a zero UsersView all count
@@ -133,14 +130,14 @@ namespace EvvaRex
 
                     // Each configured expiration name is one alarm slot. Blank names mark unused
                     // slots and produce no alarm.
-                    for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
+                    for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
                     {
-                        if (!String.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]))
+                        if (!String.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]))
                         {
                             int n = i + 1;
 
                             Guid idAPExpiration = userRow.GetAlarmProfileExpiration(i);
-                            LANNEZO3.DataSetLannezo3.UI_AlarmProfilesRow rowAPExpiration = null;
+                            MEKM3.DataSetMekm3.UI_AlarmProfilesRow rowAPExpiration = null;
 
                             // An empty Guid means no profile is assigned, so the lookup is skipped
                             // and the profile stays null.
@@ -153,20 +150,20 @@ namespace EvvaRex
                             // "Expiration{n}AlarmState" both use n = i + 1. Slots with blank names
                             // are skipped, so ids can have gaps, but an id always maps to the same
                             // slot. GetUserAlarm reverses this numbering.
-                            alarms.Add(new UserAlarm($"ExpirationDate{n}", LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i], rowAPExpiration, (userState != null) ? (DbAlarmLevel?)userState[$"Expiration{n}AlarmState"] : null, userRow.GetExpirationDate(i)));
+                            alarms.Add(new UserAlarm($"ExpirationDate{n}", MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i], rowAPExpiration, (userState != null) ? (DbAlarmLevel?)userState[$"Expiration{n}AlarmState"] : null, userRow.GetExpirationDate(i)));
                         }
                     }
 
                     // The filter is built from Guid.ToString(), which yields only hex digits and
                     // dashes, so the quoted literal always has the same shape.
-                    foreach (var rowMCU in Api2.Data.Database.dsLannezo3.nmUserClass.Select($"UserID='{idUser.ToString()}'").OfType<LANNEZO3.DataSetLannezo3.nmUserClassRow>())
+                    foreach (var rowMCU in Api2.Data.Database.dsLannezo3.nmUserClass.Select($"UserID='{idUser.ToString()}'").OfType<MEKM3.DataSetMekm3.nmUserClassRow>())
                     {
                         Guid idAP = rowMCU.AlarmProfile;
                         var rowClass = Api2.Data.DsysConfig.ModulClasses.FindByID(rowMCU.ModulClassID);
 
                         if (rowClass != null)
                         {
-                            LANNEZO3.DataSetLannezo3.UI_AlarmProfilesRow rowAP = null;
+                            MEKM3.DataSetMekm3.UI_AlarmProfilesRow rowAP = null;
 
                             if (idAP != Guid.Empty)
                             {
@@ -209,14 +206,14 @@ namespace EvvaRex
             {
                 var dtDxUsersState = Api2.Data.DxUsersState;
 
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
 
                 var userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(idUser);
                 string languageCode = ((RestUser)Context.CurrentUser).languageCode;
 
                 if (userRow != null)
                 {
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Scopes, LANNEZO3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Scopes, MEKM3.Globals.NullDate);
 
                     var dtScopeRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
                     var rightsScope = dtScopeRights?.FindByScopeID(userRow.ParentScope);
@@ -246,18 +243,18 @@ namespace EvvaRex
 
                         // Rejects indexes past the configured slots, including the wrapped value
                         // 255.
-                        if (alarmId < 0 || alarmId >= LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length)
+                        if (alarmId < 0 || alarmId >= MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length)
                             return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Ungültige alarmId", "invalid alarmId", null).ToJsonResponse();
 
                         // A slot inside the range but with a blank name is treated as undefined,
                         // matching the list endpoint.
-                        if (String.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[alarmId]))
+                        if (String.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[alarmId]))
                             return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, $"alarmId {sAlarmId} ist nicht definiert", $"alarmId {sAlarmId} is not defined", null).ToJsonResponse();
 
                         int n = alarmId + 1;
 
                         Guid idAPExpiration = userRow.GetAlarmProfileExpiration(alarmId);
-                        LANNEZO3.DataSetLannezo3.UI_AlarmProfilesRow rowAPExpiration = null;
+                        MEKM3.DataSetMekm3.UI_AlarmProfilesRow rowAPExpiration = null;
 
                         // An empty Guid means no profile is assigned, so the lookup is skipped.
                         if (idAPExpiration != Guid.Empty)
@@ -267,7 +264,7 @@ namespace EvvaRex
 
                         var userState = dtDxUsersState.FindByUserID(idUser);
 
-                        return new UserAlarm($"ExpirationDate{n}", LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[alarmId], rowAPExpiration, (userState != null) ? (DbAlarmLevel?)userState[$"Expiration{n}AlarmState"] : null, userRow.GetExpirationDate(alarmId));
+                        return new UserAlarm($"ExpirationDate{n}", MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[alarmId], rowAPExpiration, (userState != null) ? (DbAlarmLevel?)userState[$"Expiration{n}AlarmState"] : null, userRow.GetExpirationDate(alarmId));
                     }
                     else
                     {
@@ -283,7 +280,7 @@ namespace EvvaRex
 
                         // Loaded only on this branch, since the expiration branch does not need
                         // it.
-                        Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.nmUserClass, LANNEZO3.Globals.NullDate);
+                        Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.nmUserClass, MEKM3.Globals.NullDate);
 
                         var rowClass = Api2.Data.DsysConfig.ModulClasses.FindByID(idModulClass);
                         if (rowClass == null)
@@ -297,7 +294,7 @@ namespace EvvaRex
 
 
                         Guid idAP = rowModulClassUser.AlarmProfile;
-                        LANNEZO3.DataSetLannezo3.UI_AlarmProfilesRow rowAP = null;
+                        MEKM3.DataSetMekm3.UI_AlarmProfilesRow rowAP = null;
 
                         if (idAP != Guid.Empty)
                         {

@@ -1,10 +1,10 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using ElviLix;
 using ValsaRa;
-using ValsaRa.SoftwareUser;
-using LannezoDg;
-using LannezoDocuments;
-using LannezoDt;
+using static ValsaRa.SoftwareUser;
+using static ValsaRa.MekmDg;
+using static ValsaRa.MekmDt;
 using Nancy;
 using Nancy.ModelBinding;
 using Nancy.Security;
@@ -47,16 +47,16 @@ namespace EvvaRex {
             // the user tables. They have to be checked before the lookups, or they would come back
             // as not found.
             if (lTransponder == LannezoHybrid.Hybrid.PcMasterTransponder) {
-                return new Element(LANNEZO3.LannezoGuids.GuidPcMaster, "LANNEZO", LANNEZO3.LannezoGuids.GuidPcMasterIcon.ToString());
+                return new Element(MEKM3.MekmGuids.GuidPcMaster, "LANNEZO", MEKM3.MekmGuids.GuidPcMasterIcon.ToString());
             }
             if (lTransponder == LannezoHybrid.Hybrid.AppMasterTransponder) {
-                return new Element(LANNEZO3.LannezoGuids.GuidAppMaster, LannezoTranslator.CommonTranslations.EasyReport, LANNEZO3.LannezoGuids.GuidAppMasterIcon.ToString());
+                return new Element(MEKM3.MekmGuids.GuidAppMaster, MekmTranslator.CommonTranslations.EasyReport, MEKM3.MekmGuids.GuidAppMasterIcon.ToString());
             }
             if (lTransponder == LannezoHybrid.Hybrid.Transponder0815) {
-                return new Element(LANNEZO3.LannezoGuids.Guid0815Transponder, LannezoTranslator.CommonTranslations.LannezoMonteur0815, LANNEZO3.LannezoGuids.Guid0815TransponderIcon.ToString());
+                return new Element(MEKM3.MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.LannezoMonteur0815, MEKM3.MekmGuids.Guid0815TransponderIcon.ToString());
             }
             if (lTransponder == LannezoHybrid.Hybrid.Transponder115) {
-                return new Element(LANNEZO3.LannezoGuids.Guid115Transponder, LannezoTranslator.CommonTranslations.Transponder115, LANNEZO3.LannezoGuids.Guid115TransponderIcon.ToString());
+                return new Element(MEKM3.MekmGuids.Guid115Transponder, MekmTranslator.CommonTranslations.Transponder115, MEKM3.MekmGuids.Guid115TransponderIcon.ToString());
             }
             // Every read of the shared dataset happens under syncConnection, because FillUITable
             // refills tables that other requests also use.
@@ -70,16 +70,16 @@ namespace EvvaRex {
                     if (key0 == Guid.Empty) {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "transponderId mit filter_transponder_date nicht gefunden", "transponderId with filter_transponder_date not found").ToJsonResponse();
                     }
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
-                    LANNEZO3.DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(key0);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
+                    MEKM3.DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(key0);
                     // If the user is missing from the filled Users table, the row is read directly
                     // with GetDataBy11. This lets a historic holder still be returned.
                     if (userRow == null) {
-                        using (LANNEZO3.DataSetLannezo3.UsersDataTable deletedUser = Api2.Data.Database.taUsers.GetDataBy11(key0)) {
+                        using (MEKM3.DataSetMekm3.UsersDataTable deletedUser = Api2.Data.Database.taUsers.GetDataBy11(key0)) {
                             if (deletedUser.Count > 0) {
                                 // UserLinks must be filled before NewElement is called, in each
                                 // branch that returns an element.
-                                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
+                                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
                                 return Element.NewElement(deletedUser[0], actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, languageCode);
 
                             }
@@ -87,16 +87,16 @@ namespace EvvaRex {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found).ToJsonResponse();
 
                     }
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
                     return Element.NewElement(userRow, actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, languageCode);
                 }
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
                 // Without a date, only a user who is not deleted and currently holds the id
                 // counts. If several rows match, the first one is returned.
                 DataRow[] userRows = Api2.Data.Database.dsLannezo3.Users.Select("Transponder=" + lTransponder.ToString() + " AND Deleted=0");
                 if (userRows.Length > 0) {
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
-                    return Element.NewElement((LANNEZO3.DataSetLannezo3.UsersRow)userRows[0], actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, languageCode);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
+                    return Element.NewElement((MEKM3.DataSetMekm3.UsersRow)userRows[0], actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, languageCode);
                 }
                 return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Die transponderId ist aktuell keinem Benutzer zugewiesen", "the transponderId is not currently assigned to any user").ToJsonResponse();
 
@@ -120,7 +120,7 @@ namespace EvvaRex {
         /// Row may be null. In that case every value is null and the result only describes the
         /// fields, such as labels, positions and id types.
         /// </summary>
-        internal object GetDataFields(LANNEZO3.DataSetLannezo3.UsersRow Row) {
+        internal object GetDataFields(MEKM3.DataSetMekm3.UsersRow Row) {
             var languageCode = ((RestUser)Context.CurrentUser).languageCode;
             List <UserData> ret = new List<UserData>();
             lock (Api2.Data.syncConnection) {
@@ -161,7 +161,7 @@ namespace EvvaRex {
                 chkViewUserMobilePhoneRow += Api2.Data.DsysConfig.GetParamValueInt("chkViewUserMobilePhoneMainPage", 0) * 1000;
                 chkViewUserEMailRow += Api2.Data.DsysConfig.GetParamValueInt("chkViewUserEMailMainPage", 0) * 1000;
                 chkViewUserDescription2Row += Api2.Data.DsysConfig.GetParamValueInt("chkViewUserDescription2MainPage", 0) * 1000;
-                ret.Add(new UserData(languageCode, chkViewUserLanguageRow, ValsaRa.LannezoDatabaseSettings.DatabaseSettins.Language.GetLanguageName((int?)Row?.Language), "Language"));
+                ret.Add(new UserData(languageCode, chkViewUserLanguageRow, ValsaRa.MekmDatabaseSettings.DatabaseSettins.Language.GetLanguageName((int?)Row?.Language), "Language"));
                 if (Api2.Data.DsysConfig.GetParamValueBool("chkViewUserCompany", true)) {
                     ret.Add(new UserData(languageCode, chkViewUserCompanyRow, Row?.XCompany, "Company"));
                 }
@@ -182,14 +182,14 @@ namespace EvvaRex {
                 }
                 // Extra field slots with a blank name are skipped. The field key "U"+i keeps the
                 // slot index, even when earlier slots are empty.
-                for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames.Length; i++) {
-                    string sFieldName = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[i];
+                for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames.Length; i++) {
+                    string sFieldName = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[i];
                     if (!string.IsNullOrWhiteSpace(sFieldName)) {
-                        int chkViewUserUExtra = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.ShowOnRowNum[i];
-                        chkViewUserUExtra += ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.ShowOnPage[i] * 1000;
+                        int chkViewUserUExtra = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserExtraFields.ShowOnRowNum[i];
+                        chkViewUserUExtra += ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserExtraFields.ShowOnPage[i] * 1000;
                         // The Unique setting is cast through int onto Api2IdFieldTypes, so the two
                         // enums have to keep matching numeric values.
-                        ret.Add(new UserData(languageCode, chkViewUserUExtra, Row?.XU[i], "U"+i.ToString(), sFieldName, (DataField.Api2IdFieldTypes)(int)ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.Unique[i], ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldValues[i]));
+                        ret.Add(new UserData(languageCode, chkViewUserUExtra, Row?.XU[i], "U"+i.ToString(), sFieldName, (DataField.Api2IdFieldTypes)(int)ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserExtraFields.Unique[i], ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldValues[i]));
                     }
                 }
             }
@@ -201,10 +201,10 @@ namespace EvvaRex {
             lock (Api2.Data.syncConnection) {
                 // Alarm ids are 1-based. For example, slot 0 becomes "ExpirationDate1", and blank
                 // slots leave gaps in the numbering.
-                for (int i=0; i<ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++) {
-                    if (!String.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i])) {
+                for (int i=0; i<ValsaRa.MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++) {
+                    if (!String.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i])) {
                         int iID = i+1;
-                        ret.Add(new UserAlarmType(string.Format("ExpirationDate{0}", iID), ValsaRa.LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]));
+                        ret.Add(new UserAlarmType(string.Format("ExpirationDate{0}", iID), ValsaRa.MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]));
                     }
                 }
                 // Module classes are listed after the expiration alarms and use their class ID as
@@ -235,22 +235,22 @@ namespace EvvaRex {
                 // Trace entries written while handling this request are attributed to the calling
                 // API user.
                 Api2.Data.Dt.OverrideActualUser = actualUserId;
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
-                LANNEZO3.DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(key1);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
+                MEKM3.DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(key1);
                 if (userRow == null) {
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Benutzer {userId} nicht gefunden", "user {userId} not found").ToJsonResponse();
                 }
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
                 // Deletion needs the UsersDelete right in every scope the user is linked to, not
                 // just in one of them.
                 if (!((RestUser)Context.CurrentUser).ActualScopeRights.HaRightForAllScopes(ScopeRightNames.UsersDelete, Api2.Data.Database.dsLannezo3.UserLinks.GetScopes(key1).ToArray())) {
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights);
                 }
 
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.nmModulUser, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.nmModulUser, MEKM3.Globals.NullDate);
                 // These rows are selected before the deleteAll check, so the count in the message
                 // and the rows deleted below are the same set.
-                DataSetLannezo3.nmModulUserRow[] nmModulUserRows = (DataSetLannezo3.nmModulUserRow[])Api2.Data.Database.dsLannezo3.nmModulUser.Select("UserID = '" + key1.ToString() + "'");
+                DataSetMekm3.nmModulUserRow[] nmModulUserRows = (DataSetMekm3.nmModulUserRow[])Api2.Data.Database.dsLannezo3.nmModulUser.Select("UserID = '" + key1.ToString() + "'");
                 if (!bDeleteAll) {
                     int modulUserCount = nmModulUserRows.Length;
                     int docCount = Api2.Data.Doc.CountDocuments(key1, TreeTypes.User);
@@ -280,22 +280,22 @@ namespace EvvaRex {
                 // Update.
                 Api2.Data.Doc.DeleteAllDocuments(key1, DocumentTypes.User, actualUserId);
                 Api2.Data.Dstat.DeleteUserBatteryStatistics(null, userRow.UserNr);
-                using (ValsaRa.LannezoDt.ManualStep ms = Api2.Data.Database.Dt.AddManualStep(actualUserId, ValsaRa.LannezoDt.TraceActions.UpdateUserState, ValsaRa.LannezoDt.Tables.nmModulUser)) {
+                using (ValsaRa.MekmDt.ManualStep ms = Api2.Data.Database.Dt.AddManualStep(actualUserId, ValsaRa.MekmDt.TraceActions.UpdateUserState, ValsaRa.MekmDt.Tables.nmModulUser)) {
                     // Each removed permission is traced and copied into nmModulUserDeleted before
                     // the row is marked for deletion. The deletion only reaches the database with
                     // the Update call that follows.
-                    foreach (DataSetLannezo3.nmModulUserRow nmModulUserRow in nmModulUserRows) {
+                    foreach (DataSetMekm3.nmModulUserRow nmModulUserRow in nmModulUserRows) {
                         ms.AddManualTrace(nmModulUserRow.UserID, nmModulUserRow.ModulID, false);
                         Api2.Data.Database.dsLannezo3.nmModulUserDeleted.AddnmModulUserDeletedRow(nmModulUserRow.ModulID, nmModulUserRow.UserID);
                         nmModulUserRow.Delete();
                     }
                 }
-                Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.nmModulUser);
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.nmUserClass, LANNEZO3.Globals.NullDate);
-                using (ValsaRa.LannezoDt.ManualStep ms = Api2.Data.Database.Dt.AddManualStep(actualUserId, ValsaRa.LannezoDt.TraceActions.UpdateUserState, ValsaRa.LannezoDt.Tables.nmUserClass)) {
+                Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.nmModulUser);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.nmUserClass, MEKM3.Globals.NullDate);
+                using (ValsaRa.MekmDt.ManualStep ms = Api2.Data.Database.Dt.AddManualStep(actualUserId, ValsaRa.MekmDt.TraceActions.UpdateUserState, ValsaRa.MekmDt.Tables.nmUserClass)) {
                     // Class memberships follow the same pattern, being traced and copied into
                     // nmUserClassDeleted.
-                    foreach (DataSetLannezo3.nmUserClassRow r in Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + key1.ToString() + "'")) {
+                    foreach (DataSetMekm3.nmUserClassRow r in Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + key1.ToString() + "'")) {
                         if (r != null) {
                             ms.AddManualTrace(r.ModulClassID, r.UserID, false);
                             Api2.Data.Database.dsLannezo3.nmUserClassDeleted.AddnmUserClassDeletedRow(r.UserID, r.ModulClassID);
@@ -303,9 +303,9 @@ namespace EvvaRex {
                         }
                     }
                 }
-                Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.nmUserClass);
+                Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.nmUserClass);
                 Api2.Data.Database.taUserLinks.DeleteAllLinks(key1);
-                Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.UserLinks);
+                Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.UserLinks);
                 // The user row is only flagged as deleted and stamped with a time, not removed.
                 // key2 is cleared in every case.
                 userRow.IsDeleted = true;
@@ -313,7 +313,7 @@ namespace EvvaRex {
                 userRow.key2 = null;
                 // key1 is cleared at once only when final data-protection deletion is on,
                 // auto-delete is not disabled, and the delay count is 0.
-                if (ValsaRa.LannezoDatabaseSettings.DatabaseSettins.AutoDelete.UseDataprotectionDeleteFinally && !LANNEZO3.LannezoGlobalSettings.GlobalSettings.GetDisableAutoDelete && ValsaRa.LannezoDatabaseSettings.DatabaseSettins.AutoDelete.DataprotectionDeleteFinallyCount == 0) {
+                if (ValsaRa.MekmDatabaseSettings.DatabaseSettins.AutoDelete.UseDataprotectionDeleteFinally && !MEKM3.MekmGlobalSettings.GlobalSettings.GetDisableAutoDelete && ValsaRa.MekmDatabaseSettings.DatabaseSettins.AutoDelete.DataprotectionDeleteFinallyCount == 0) {
                     userRow.key1 = null;
                 }
                 // The main transponder is written to the history as ten hex digits. The optional
@@ -327,7 +327,7 @@ namespace EvvaRex {
                 }
                 // The Users table is saved last, after the transponder history entries have been
                 // written.
-                Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.Users);
+                Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.Users);
                 return new Api2Response();
             }
         }
@@ -355,8 +355,8 @@ namespace EvvaRex {
                     scope = Guid.Empty;
                 } else {
                     Api2.Data.UpdateUserGroups();
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UserGroups, LANNEZO3.Globals.NullDate);
-                    LANNEZO3.DataSetLannezo3.UserGroupsRow userGroupRow = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(key1);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UserGroups, MEKM3.Globals.NullDate);
+                    MEKM3.DataSetMekm3.UserGroupsRow userGroupRow = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(key1);
                     if (userGroupRow == null) {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Benutzergruppe {groupId} nicht gefunden", "user group {groupId} not found").ToJsonResponse();
                     }
@@ -372,10 +372,10 @@ namespace EvvaRex {
 
                 // The user id is bound from the request body, not taken from the route.
                 Guid userId = this.Bind<Guid>();
-                Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.UserLinks, LANNEZO3.Globals.NullDate);
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UserLinks, MEKM3.Globals.NullDate);
                 if (add) {
-                    Api2.Data.Database.FillUITable(LANNEZO3.Lannezo3DataSet.UITables.Users, LANNEZO3.Globals.NullDate);
-                    LANNEZO3.DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userId);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Users, MEKM3.Globals.NullDate);
+                    MEKM3.DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userId);
                     if (userRow == null) {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Benutzer nicht gefunden", "User not found").ToJsonResponse();
                     }
@@ -385,7 +385,7 @@ namespace EvvaRex {
                 } else {
                     // Only a link that is not already deleted counts. If more than one matches,
                     // only the first is removed.
-                    LANNEZO3.DataSetLannezo3.UserLinksRow[] userLinkRows= (LANNEZO3.DataSetLannezo3.UserLinksRow[])Api2.Data.Database.dsLannezo3.UserLinks.Select("UserID='" + userId.ToString() + "' AND UserGroup='"+key1.ToString()+"' AND Deleted='false'");
+                    MEKM3.DataSetMekm3.UserLinksRow[] userLinkRows= (MEKM3.DataSetMekm3.UserLinksRow[])Api2.Data.Database.dsLannezo3.UserLinks.Select("UserID='" + userId.ToString() + "' AND UserGroup='"+key1.ToString()+"' AND Deleted='false'");
                     if (userLinkRows.Length == 0) {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "Der Benutzer wurde in dieser Benutzergruppe nicht gefunden","The user was not found in this user group").ToJsonResponse();
                     }
@@ -398,7 +398,7 @@ namespace EvvaRex {
 
                     }
                 }
-                Api2.Data.Database.Update(LANNEZO3.Lannezo3DataSet.UITables.UserLinks);
+                Api2.Data.Database.Update(MEKM3.Mekm3DataSet.UITables.UserLinks);
                 return new Api2Response();
             }
         }

@@ -5,7 +5,7 @@ using System.Linq;
 using MEKM3;
 using ValsaRa;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 
 namespace EvvaRex
 {

@@ -6,13 +6,10 @@ using Nancy.Json;
 using Nancy.Responses;
 using Nancy.Routing;
 using Nancy.Security;
-using Nancy.ViewEngines.SuperSimpleViewEngine;
 
 using Newtonsoft.Json;
 
-using NancyApi;
-
-using static LannezoTypes.Operations.UserOperations;
+using static MekmTypes.Operations.UserOperations;
 
 
 namespace EvvaRex

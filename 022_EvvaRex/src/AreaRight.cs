@@ -238,9 +238,9 @@ namespace EvvaRex
             // Slot i of the configured BTR alarm names maps to row column "InfocenterSet" + "Btr"
             // + (i+1) + "Alarm". A slot with a blank name is skipped entirely, and its column is
             // not read.
-            for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; ++i)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; ++i)
             {
-                string desc = LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i];
+                string desc = MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i];
                 if(string.IsNullOrWhiteSpace(desc))
                     continue;
 
@@ -266,9 +266,9 @@ namespace EvvaRex
             // Same merge as for BTR alarms, but the columns are InfocenterSetUvv1,
             // InfocenterSetUvv2 and so on, without an "Alarm" suffix, and the ids are UVV1, UVV2
             // and so on.
-            for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; ++i)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; ++i)
             {
-                string desc = LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i];
+                string desc = MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i];
                 if (string.IsNullOrWhiteSpace(desc))
                     continue;
 
@@ -330,9 +330,9 @@ namespace EvvaRex
 
             // Expiry sub-rights are driven by the configured ExpirationDate alarm names. Slot i
             // reads column UsersEditExpiration(i+1) and gets the id UsersExpiration(i+1).
-            for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; ++i)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; ++i)
             {
-                string desc = LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i];
+                string desc = MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i];
                 if (string.IsNullOrWhiteSpace(desc))
                     continue;
 
@@ -371,9 +371,9 @@ namespace EvvaRex
             batteryEditDrivingRights |= Row.BatteryEditDrivingRights > 0;
             // Uses the BatteryExpirationDate names, not ExpirationDate. Slot i reads column
             // BatteryEditExpiration(i+1) and gets the id BatteryExpiration(i+1).
-            for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; ++i)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; ++i)
             {
-                string desc = LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i];
+                string desc = MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i];
                 if (string.IsNullOrWhiteSpace(desc))
                     continue;
 

@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +36,7 @@ namespace EvvaRex
     (
       ValsaRa.DataSetDg.DgRightsScopeViewDataTable ActualScopeRights,
       string Language,
-      DataSetLannezo3.UsersRow Row,
+      DataSetMekm3.UsersRow Row,
       ValsaRa.DataSetDx.DxUsersStateDataTable DxUsersState,
       dynamic Query
     )
@@ -68,7 +69,7 @@ namespace EvvaRex
       // its area and scope right only once.
       var ScopesWithRight = new Dictionary<Guid, bool>();
       // Für jede Gruppen-Link-Referenz
-      foreach (DataSetLannezo3.UserLinksRow UsersRow in
+      foreach (DataSetMekm3.UserLinksRow UsersRow in
         Api2.Data.Database.dsLannezo3.UserLinks.Select("UserID='" +
                                                     Row.UserID.ToString() +
                                                     "' AND Deleted=0"))
@@ -109,8 +110,8 @@ namespace EvvaRex
             // group.
             if (UsersRow.UserGroup == Guid.Empty)
               links.Add(new LinkElement(Guid.Empty,
-                                        LannezoTranslator.CommonTranslations.Batteries,
-                                        LannezoGuids.GuidBatteryGroupIcon.ToString(),
+                                        MekmTranslator.CommonTranslations.Batteries,
+                                        MekmGuids.GuidBatteryGroupIcon.ToString(),
                                         UsersRow.UserLinkID,
                                         LinkElement.LinkType.battery));
             else
@@ -186,19 +187,19 @@ namespace EvvaRex
 
         // The extra-field arrays are indexed in parallel with FieldNames and with Row.XU. A blank
         // name skips that slot, but its index still sets the id "B" + i.
-        for (var i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length; i++)
+        for (var i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length; i++)
         {
-          var sh = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i];
+          var sh = ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i];
           if (string.IsNullOrWhiteSpace(sh)) continue;
-          var ro = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnRowNum[i];
-          ro += ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnPage[i] * 1000;
+          var ro = ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnRowNum[i];
+          ro += ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.ShowOnPage[i] * 1000;
           li.Add(new BatteryData(Language,
                                  ro,
                                  Row.XU[i],
                                  "B" + i.ToString(),
                                  sh,
-                                 (DataField.Api2IdFieldTypes)ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.Unique[i],
-                                 ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldValues[i]));
+                                 (DataField.Api2IdFieldTypes)ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.Unique[i],
+                                 ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldValues[i]));
         }
         // The ordering is stable, so fields with equal positions keep the order in which they were
         // added.
@@ -212,17 +213,17 @@ namespace EvvaRex
         var userState = DxUsersState.FindByUserID(Row.UserID);
         if (userState != null)
         {
-          for (var i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
+          for (var i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
           {
-            if (!string.IsNullOrWhiteSpace(ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
+            if (!string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
             {
               //Expiration1AlarmState
               var sh = i + 1;
               var alarmId = Row.GetAlarmProfileExpiration(i);
-              DataSetLannezo3.UI_AlarmProfilesRow alarmRow = null;
+              DataSetMekm3.UI_AlarmProfilesRow alarmRow = null;
               if (alarmId != Guid.Empty) alarmRow = Api2.Data.Database.dsLannezo3.UI_AlarmProfiles.FindByAlarmProfileID(alarmId);
               alarms.Add(new BatteryAlarm($"ExpirationDate{sh}",
-                                          ValsaRa.LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i],
+                                          ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i],
                                           alarmRow,
                                           alarmRow == null ? (ValsaRa.DbAlarmLevel?)null : (ValsaRa.DbAlarmLevel)userState[$"Expiration{sh}AlarmState"],
                                           Row.GetExpirationDate(i)));

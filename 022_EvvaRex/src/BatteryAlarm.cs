@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using System;
 
 namespace EvvaRex
@@ -29,7 +30,7 @@ namespace EvvaRex
     /// No level means inactive. active_no_check leaves the state null, and any level not listed
     /// becomes ok.
     /// </summary>
-    public BatteryAlarm(string id, string name, DataSetLannezo3.UI_AlarmProfilesRow profileRow, ValsaRa.DbAlarmLevel? dbAlarmLevel) : base(id, name)
+    public BatteryAlarm(string id, string name, DataSetMekm3.UI_AlarmProfilesRow profileRow, ValsaRa.DbAlarmLevel? dbAlarmLevel) : base(id, name)
     {
       if (profileRow != null)
       {
@@ -54,7 +55,7 @@ namespace EvvaRex
     /// An alarm is enabled only with a real expiration date, one that is neither the null date nor
     /// the inactive date, and with a profile. Otherwise it has no thresholds.
     /// </summary>
-    public BatteryAlarm(string id, string name, DataSetLannezo3.UI_AlarmProfilesRow profileRow, ValsaRa.DbAlarmLevel? dbAlarmLevel, DateTime expirationDate) : this(id, name, profileRow, dbAlarmLevel)
+    public BatteryAlarm(string id, string name, DataSetMekm3.UI_AlarmProfilesRow profileRow, ValsaRa.DbAlarmLevel? dbAlarmLevel, DateTime expirationDate) : this(id, name, profileRow, dbAlarmLevel)
     {
       enabled = expirationDate > Globals.NullDate && expirationDate != Globals.InactiveDate && profileRow != null;
       if (enabled.Value)

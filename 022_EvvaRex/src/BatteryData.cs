@@ -1,4 +1,4 @@
-using LannezoTranslator;
+using MekmTranslator;
 using System.Data;
 
 namespace EvvaRex
@@ -12,7 +12,7 @@ namespace EvvaRex
     /// <summary>
     /// One shared table instance supplies column metadata to every field.
     /// </summary>
-    static DataTable table = new LANNEZO3.DataSetLannezo3.UsersDataTable();
+    static DataTable table = new MEKM3.DataSetMekm3.UsersDataTable();
     public BatteryData() { }
     public BatteryData(string language,
                        int pos,
@@ -24,7 +24,7 @@ namespace EvvaRex
              pos,
              value,
              id,
-             LannezoLanguages.Translate("Table\\Batteries\\" + id, id),
+             MekmLanguages.Translate("Table\\Batteries\\" + id, id),
              isIdField,
              null)
     {

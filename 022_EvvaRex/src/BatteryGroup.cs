@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using System;
 
 namespace EvvaRex
@@ -22,7 +23,7 @@ namespace EvvaRex
 
     public BatteryGroup
     (
-      DataSetLannezo3.UserGroupsRow row,
+      DataSetMekm3.UserGroupsRow row,
       bool mayView
     )
     {

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Text;
 using ValsaRa;
-using LANNEZO3.Languages;
-using ValsaRa.DataSetDsys;
-using LannezoGlobals;
+using static ValsaRa.DataSetDsys;
+using MEKM3;
 
 namespace EvvaRex
 {
@@ -145,11 +144,11 @@ namespace EvvaRex
 				maxLenght = -1;
 				StringBuilder stringBuilder = new StringBuilder();
 				// Empty language slots are skipped; the rest are quoted with a leading space.
-				for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNames.Length; i++)
+				for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.Language.LanguageNames.Length; i++)
 				{
-					if (!string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNames[i]))
+					if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.Language.LanguageNames[i]))
 					{
-						stringBuilder.Append(" '" + LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNames[i].Trim() + "'");
+						stringBuilder.Append(" '" + MekmDatabaseSettings.DatabaseSettins.Language.LanguageNames[i].Trim() + "'");
 					}
 				}
 				if (language.ToLowerInvariant().StartsWith("de"))

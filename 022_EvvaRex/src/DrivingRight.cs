@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using System;
 
 namespace EvvaRex
@@ -22,7 +23,7 @@ namespace EvvaRex
     /// A null row gives null. Without view permission, a locked placeholder is returned that keeps
     /// only the valid flag.
     /// </summary>
-    public static DrivingRight NewDrivingRight(DataSetLannezo3.ModulesRow row,
+    public static DrivingRight NewDrivingRight(DataSetMekm3.ModulesRow row,
                                                bool mayView,
                                                bool valid,
                                                string Language)
@@ -32,7 +33,7 @@ namespace EvvaRex
       else return new DrivingRight(Language, valid);
     }
 
-    public static DrivingRight NewDrivingRight(DataSetLannezo3.UsersRow row,
+    public static DrivingRight NewDrivingRight(DataSetMekm3.UsersRow row,
                                                bool mayView,
                                                bool valid,
                                                string Language)
@@ -53,11 +54,11 @@ namespace EvvaRex
       name = (Language.ToLowerInvariant().StartsWith("de"))
         ? "<<Anzeige gesperrt>>"
         : "<<Display locked>>";
-      icon = LannezoGuids.GuidLockedIcon.ToString();
+      icon = MekmGuids.GuidLockedIcon.ToString();
     }
 
     public DrivingRight(string Language,
-                        DataSetLannezo3.ModulesRow row,
+                        DataSetMekm3.ModulesRow row,
                         bool valid)
     {
       viewRight = DrivingRightViewRightEnum.yes;
@@ -68,7 +69,7 @@ namespace EvvaRex
     }
 
     public DrivingRight(string Language,
-                        DataSetLannezo3.UsersRow row,
+                        DataSetMekm3.UsersRow row,
                         bool valid)
     {
       // The privacy setting decides how a battery is shown: by name, masked, or by transponder

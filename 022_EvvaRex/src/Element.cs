@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using ValsaRa;
-using ValsaRa.DataSetDg;
-using ValsaRa.DataSetDsys;
-using LANNEZO3;
-using LANNEZO3.DataSetLannezo3;
-using LannezoGlobals;
+using static ValsaRa.DataSetDg;
+using static ValsaRa.DataSetDsys;
+using MEKM3;
+using static MEKM3.DataSetMekm3;
+using UsersRow = MEKM3.DataSetMekm3.UsersRow;
+using MEKM3;
 
 namespace EvvaRex
 {
@@ -317,7 +318,7 @@ namespace EvvaRex
 			// Any language starting with "de", in any case, gets German text; all others get
 			// English.
 			name = (Language.ToLowerInvariant().StartsWith("de") ? "<<Anzeige gesperrt>>" : "<<Display locked>>");
-			icon = LannezoGuids.GuidLockedIcon.ToString();
+			icon = MekmGuids.GuidLockedIcon.ToString();
 		}
 
 		public Element(string Language, bool WorkCouncilProtected)
@@ -332,7 +333,7 @@ namespace EvvaRex
 				viewRight = ViewRightEnum.no;
 				name = (Language.ToLowerInvariant().StartsWith("de") ? "<<Anzeige gesperrt>>" : "<<Display locked>>");
 			}
-			icon = LannezoGuids.GuidLockedIcon.ToString();
+			icon = MekmGuids.GuidLockedIcon.ToString();
 		}
 
 		public Element(Guid id, long Transponder, bool IsDeleted, string Language, DataRightEnum? dataRight = null)
@@ -346,7 +347,7 @@ namespace EvvaRex
 			{
 				name += (Language.ToLowerInvariant().StartsWith("de") ? " (gelöscht)" : " (deleted)");
 			}
-			icon = LannezoGuids.GuidUserAnonymIcon.ToString();
+			icon = MekmGuids.GuidUserAnonymIcon.ToString();
 		}
 
 		public Element(Guid id, string name, string icon)

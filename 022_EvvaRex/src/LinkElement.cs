@@ -1,6 +1,6 @@
 using System;
-using LANNEZO3;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 
 namespace EvvaRex
 {
@@ -51,7 +51,7 @@ namespace EvvaRex
         {
             viewRight = ViewRightEnum.no;
             groupName = (Language.ToLowerInvariant().StartsWith("de")) ? "<<Anzeige gesperrt>>": "<<Display locked>>";
-            groupIcon = LANNEZO3.LannezoGuids.GuidLockedIcon.ToString();
+            groupIcon = MEKM3.MekmGuids.GuidLockedIcon.ToString();
             path = (Language.ToLowerInvariant().StartsWith("de")) ? "<<Anzeige gesperrt>>" : "<<Display locked>>";
         }
     }

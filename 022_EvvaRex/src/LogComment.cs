@@ -1,5 +1,5 @@
 using System;
-using LANNEZO3;
+using MEKM3;
 
 namespace EvvaRex
 {

@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using ValsaRa;
 using System;
 using System.Collections.Generic;
@@ -29,7 +30,7 @@ namespace EvvaRex
 
         public Module() { }
 
-        public Module(Api2Modules api2Modules, DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, string Language, DataSetLannezo3.ModulesRow Row, DataSetDx.DxModulesStateDataTable DxModulesState, DataSetDxCenterView.DxModulesStateProgDataTable DxModulesStateProg, DataSetDx.DxModulesStateBtrDataTable DxModulesStateBtr, DataSetDx.DxModulesStateUvvDataTable DxModulesStateUvv, DataSetDx.DxModulRtcDataTable DxModulRtc, DataSetDstat.StatLogCurrentKpiViewDataTable DstatCurrentKpiView, dynamic Query)
+        public Module(Api2Modules api2Modules, DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, string Language, DataSetMekm3.ModulesRow Row, DataSetDx.DxModulesStateDataTable DxModulesState, DataSetDxCenterView.DxModulesStateProgDataTable DxModulesStateProg, DataSetDx.DxModulesStateBtrDataTable DxModulesStateBtr, DataSetDx.DxModulesStateUvvDataTable DxModulesStateUvv, DataSetDx.DxModulRtcDataTable DxModulRtc, DataSetDstat.StatLogCurrentKpiViewDataTable DstatCurrentKpiView, dynamic Query)
         {
 
             bool bAddress = (bool)Query["address"];
@@ -86,7 +87,7 @@ namespace EvvaRex
             // Deleted links are left out. The filter text puts the module Guid in quotes.
             foreach (System.Data.DataRow dr in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + Row.ModulID + "' AND Deleted=0"))
             {
-                DataSetLannezo3.ModulLinksRow ModulLink = (DataSetLannezo3.ModulLinksRow)dr;
+                DataSetMekm3.ModulLinksRow ModulLink = (DataSetMekm3.ModulLinksRow)dr;
 
                 if (!done.ContainsKey(ModulLink.Scope))
                 {
@@ -128,7 +129,7 @@ namespace EvvaRex
                         // A link to the empty group adds a generic modules entry. The group lookup
                         // below then runs too.
                         if (ModulLink.ModulGroup == Guid.Empty)
-                            links.Add(new LinkElement(Guid.Empty, LannezoTranslator.CommonTranslations.Modules, LANNEZO3.LannezoGuids.GuidModulGroupIcon.ToString(), ModulLink.ModulLinkID, LinkElement.LinkType.module));
+                            links.Add(new LinkElement(Guid.Empty, MekmTranslator.CommonTranslations.Modules, MEKM3.MekmGuids.GuidModulGroupIcon.ToString(), ModulLink.ModulLinkID, LinkElement.LinkType.module));
 
                         var ModulGroup = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(ModulLink.ModulGroup);
                         if (ModulGroup != null)
@@ -151,7 +152,7 @@ namespace EvvaRex
                 settings = new ModuleSettings(ActualScopeRights, Language, Row);
 
             if (bDatas)
-                datas = api2Modules.GetDataFields(Row);
+                datas = (List<ModuleData>)api2Modules.GetDataFields(Row);
 
             if (bAlarms)
             {
@@ -163,9 +164,9 @@ namespace EvvaRex
                     // Only alarm slots with a non-blank configured name and an assigned, existing
                     // alarm profile are listed. The slot index i gives the name suffix, for
                     // example UVV1 for i = 0.
-                    for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
+                    for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
                     {
-                        if (!string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
+                        if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
                         {
                             Guid guid = Row.GetAlarmProfileUvv(i);
                             if (guid != Guid.Empty)
@@ -177,7 +178,7 @@ namespace EvvaRex
                                     // An alarm state is given only when the next due time is after
                                     // the year 2000. Earlier values count as unset, so the level
                                     // is null.
-                                    alarms.Add(new ModuleAlarm("UVV" + (i + 1), ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_UVV, LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i], profile, timestamp.Year > 2000 ? (DbAlarmLevel?)stateUvv.GetUvvAlarmState(i) : null, timestamp));
+                                    alarms.Add(new ModuleAlarm("UVV" + (i + 1), ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_UVV, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i], profile, timestamp.Year > 2000 ? (DbAlarmLevel?)stateUvv.GetUvvAlarmState(i) : null, timestamp));
                                 }
                             }
                         }
@@ -187,9 +188,9 @@ namespace EvvaRex
                 var stateBtr = DxModulesStateBtr.FindByModulID(Row.ModulID);
                 if (stateBtr != null)
                 {
-                    for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
+                    for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
                     {
-                        if (!string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
+                        if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
                         {
                             Guid guid = Row.GetAlarmProfileBtr(i);
                             if (guid != Guid.Empty)
@@ -201,7 +202,7 @@ namespace EvvaRex
                                     // AlarmType 0 means a battery alarm, and any other value a
                                     // battery life alarm. The state is given only when the
                                     // timestamp is above 0.
-                                    alarms.Add(new ModuleAlarm("BTR" + (i + 1), LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_BATTERY : ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_BATTERY_LIFE, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i], profile, timestamp > 0 ? (DbAlarmLevel?)stateBtr.GetBtrAlarmState(i) : null, timestamp));
+                                    alarms.Add(new ModuleAlarm("BTR" + (i + 1), MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_BATTERY : ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_BATTERY_LIFE, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i], profile, timestamp > 0 ? (DbAlarmLevel?)stateBtr.GetBtrAlarmState(i) : null, timestamp));
                                 }
                             }
                         }
@@ -226,7 +227,7 @@ namespace EvvaRex
                     foreach (DataSetDx.nmApiModulUserViewRow ApiModulUserView in TableApiModulUserView)
                     {
 
-                        DataSetLannezo3.UsersRow User = Api2.Data.Database.dsLannezo3.Users.FindByUserID(ApiModulUserView.UserID);
+                        DataSetMekm3.UsersRow User = Api2.Data.Database.dsLannezo3.Users.FindByUserID(ApiModulUserView.UserID);
 
                         // A driver is invalid when locked or when the expiration date is before
                         // today. When the module has a class, the driver is also invalid if the

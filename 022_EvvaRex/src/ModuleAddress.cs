@@ -1,8 +1,7 @@
-using LANNEZO3;
-using LANNEZO3.DataSetLannezo3;
-using ValsaRa.DataSetDx;
-using ValsaRa.DataSetPwr;
-using LannezoGlobals;
+using MEKM3;
+using static MEKM3.DataSetMekm3;
+using static ValsaRa.DataSetDx;
+using MEKM3;
 
 namespace EvvaRex
 {

@@ -1,11 +1,8 @@
 using System;
-using LANNEZO3;
-using LANNEZO3.DataSetLannezo3;
+using MEKM3;
+using static MEKM3.DataSetMekm3;
 using ValsaRa;
-using ValsaRa.DataSetBatterie;
-using ValsaRa.DataSetCompressor;
-using ValsaRa.DataSetDg;
-using ValsaRa.DataSetWaterbath;
+using static ValsaRa.DataSetDg;
 using static ValsaRa.SoftwareUser;
 
 namespace EvvaRex

@@ -1,5 +1,4 @@
-using ValsaRaAlarm;
-using LannezoTypes;
+using MEKM3;
 
 namespace EvvaRex
 {

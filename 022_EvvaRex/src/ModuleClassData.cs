@@ -2,7 +2,7 @@ using ValsaRa;
 using System.Collections.Generic;
 using Nancy.Json;
 using System.Data;
-using LannezoTranslator;
+using MekmTranslator;
 using System;
 
 namespace EvvaRex
@@ -16,7 +16,7 @@ namespace EvvaRex
         }
 
         public ModuleClassData(string language, int pos, string value, string id, Api2IdFieldTypes isIdField = Api2IdFieldTypes.no)
-            : base(language, table, pos, value, id, LannezoLanguages.Translate(@"Table\ModulClasses\" + id, id), isIdField: isIdField)
+            : base(language, table, pos, value, id, MekmLanguages.Translate(@"Table\ModulClasses\" + id, id), isIdField: isIdField)
         {
             // specialization for ModuleClass
         }

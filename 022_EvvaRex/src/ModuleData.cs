@@ -1,20 +1,21 @@
+using MEKM3;
 using System.Data;
 using ValsaRa;
-using LANNEZO3;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 
 namespace EvvaRex
 {
     public class ModuleData : DataField
     {
-        static private DataTable table = new DataSetLannezo3.ModulesDataTable();
+        static private DataTable table = new DataSetMekm3.ModulesDataTable();
 
         public ModuleData()
         {
         }
 
         public ModuleData(string language, int pos, string value, string id, Api2IdFieldTypes isIdField = Api2IdFieldTypes.no, string list = null)
-            : base(language, table, pos, value, id, LannezoLanguages.Translate(@"Table\Modules\" + id, id), isIdField, list)
+            : base(language, table, pos, value, id, MekmLanguages.Translate(@"Table\Modules\" + id, id), isIdField, list)
         {
         }
 

@@ -1,18 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Api2.Data;
 using ValsaRa;
-using ValsaRa.DataSetDg;
-using ValsaRa.DataSetDsys;
-using LANNEZO3;
-using LANNEZO3.DataSetLannezo3;
-using LANNEZO3.Languages;
-using LannezoGlobals;
+using static ValsaRa.DataSetDg;
+using static ValsaRa.DataSetDsys;
+using MEKM3;
+using static MEKM3.DataSetMekm3;
+using MEKM3;
 using Nancy;
 using Nancy.Json;
-using static ValsaRa.LannezoDatabaseSettings;
+using static ValsaRa.MekmDatabaseSettings;
 using static ValsaRa.SoftwareUser;
-using static LannezoGlobals.Modules;
 
 namespace EvvaRex
 {

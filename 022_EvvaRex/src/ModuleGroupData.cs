@@ -3,20 +3,20 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using Nancy.Json;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace EvvaRex
 {
     public class ModuleGroupData : DataField
     {
-        static private DataTable table = new LANNEZO3.DataSetLannezo3.ModulGroupsDataTable();
+        static private DataTable table = new MEKM3.DataSetMekm3.ModulGroupsDataTable();
 
         public ModuleGroupData()
         {
         }
 
         public ModuleGroupData(string language, int pos, string value, string id, Api2IdFieldTypes isIdField = Api2IdFieldTypes.no)
-            : base(language, table, pos, value, id, LannezoLanguages.Translate(@"Table\ModulGroups\" + id, id), isIdField: isIdField)
+            : base(language, table, pos, value, id, MekmLanguages.Translate(@"Table\ModulGroups\" + id, id), isIdField: isIdField)
         {
         }
 

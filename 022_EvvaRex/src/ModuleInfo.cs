@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using ValsaRa;
 using System;
 using System.Collections.Generic;
@@ -85,7 +86,7 @@ namespace EvvaRex
 		/// not be null whenever stateRow or a dirty stateProgRow is given.
 		/// </summary>
 		public ModuleInfo(ValsaRa.DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, AreaRight rights, string Language, 
-				DataSetLannezo3.ModulesRow moduleRow,
+				DataSetMekm3.ModulesRow moduleRow,
 				ValsaRa.DataSetDx.DxModulesStateRow stateRow,
 				ValsaRa.DataSetDxCenterView.DxModulesStateProgRow stateProgRow,
 				ValsaRa.DataSetDx.DxModulRtcRow rtcRow,
@@ -240,9 +241,9 @@ namespace EvvaRex
 				#region ApplicationCounters
 				// Only named counters are reported; an empty name skips that slot, and the list
 				// stays null when no slot is named.
-				for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name.Length; i++)
+				for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UserCounters.Name.Length; i++)
 				{
-					if (LannezoDatabaseSettings.DatabaseSettins != null && LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i] != "")
+					if (MekmDatabaseSettings.DatabaseSettins != null && MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i] != "")
 					{
 						if (applicationCounters == null)
 						{
@@ -253,19 +254,19 @@ namespace EvvaRex
 						long? usedCount = null;
 
 						// Counters of the type hidden by ViewCounterType stay null.
-						if (Api2.Data.DsysConfig.ViewCounterType != LannezoDsysConfig.ViewCounterTypes.Used)
+						if (Api2.Data.DsysConfig.ViewCounterType != MekmDsysConfig.ViewCounterTypes.Used)
 						{
 							// Counter value is the total minus the reading stored for slot i; if
 							// the total or rtcRow is missing the result is 0, not null.
 							loginCount			= (loginHours - (rtcRow?.GetUserBtr(i))) ?? 0;
 						}
 
-						if (Api2.Data.DsysConfig.ViewCounterType != LannezoDsysConfig.ViewCounterTypes.Login)
+						if (Api2.Data.DsysConfig.ViewCounterType != MekmDsysConfig.ViewCounterTypes.Login)
 						{
 							usedCount	= (usedHours - (rtcRow?.GetUserEff(i))) ?? 0;
 						}
 
-						applicationCounters.Add(new ApplicationCounter(LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i], loginCount, usedCount));
+						applicationCounters.Add(new ApplicationCounter(MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i], loginCount, usedCount));
 					}
 				}
 				#endregion
@@ -313,7 +314,7 @@ namespace EvvaRex
 		/// Builds the flag list in a fixed order; dummy and virtual modules and modules without a
 		/// hardware state row get exactly one flag.
 		/// </summary>
-		public List<ModulHwStateFlags> GetHwState(DataSetLannezo3.ModulesRow modulRow, DataSetDx.DxModulesStateRow stateRow)
+		public List<ModulHwStateFlags> GetHwState(DataSetMekm3.ModulesRow modulRow, DataSetDx.DxModulesStateRow stateRow)
 		{
 			List<ModulHwStateFlags> moduleState = new List<ModulHwStateFlags>();
 
@@ -430,8 +431,8 @@ namespace EvvaRex
 				{
 					// A missing capacity is taken as the threshold itself, which does not count as
 					// insufficient.
-					var capacity	= !stateRow.IsLoadSensorBatteryCapacityNull() ? stateRow.LoadSensorBatteryCapacity : LannezoDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold;
-					var insufficientCapacity = capacity < LannezoDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold;
+					var capacity	= !stateRow.IsLoadSensorBatteryCapacityNull() ? stateRow.LoadSensorBatteryCapacity : MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold;
+					var insufficientCapacity = capacity < MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold;
 
 					if (((stateRow.HW_StateD7 >> 2) & 1) > 0)
 					{

@@ -1,4 +1,4 @@
-using LANNEZO3;
+using MEKM3;
 using ValsaRa;
 using System;
 using System.Collections.Generic;

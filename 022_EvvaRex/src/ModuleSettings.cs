@@ -1,8 +1,7 @@
-using ValsaRa.DataSetDg;
-using LannezoData;
-using LANNEZO3;
+using MEKM3;
+using static ValsaRa.DataSetDg;
+using MEKM3;
 using System.Text.RegularExpressions;
-using ValsaRa.DataSetDsysConfig;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -39,14 +38,14 @@ namespace EvvaRex
         {
         }
 
-        public ModuleSettings(DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, string Language, DataSetLannezo3.ModulesRow Row)
+        public ModuleSettings(DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, string Language, DataSetMekm3.ModulesRow Row)
         {
             // The profile, finance, KPI and shift model tables are filled before the Find lookups
             // below, which read from them.
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.ProfileUITable, Globals.NullDate);
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.FiProfileUITable, Globals.NullDate);
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.KpiProfileUITable, Globals.NullDate);
-            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.ShiftModelUITable, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ProfileUITable, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.FiProfileUITable, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.KpiProfileUITable, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ShiftModelUITable, Globals.NullDate);
 
             this.offline = Row.Disconnected;
             this.locked = Row.Locked;

@@ -1,7 +1,5 @@
-using ValsaRa.DataSetDg;
-using LannezoData;
-using LANNEZO3;
-using ValsaRa.DataSetDsysConfig;
+using static ValsaRa.DataSetDg;
+using MEKM3;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
-using LannezoDsys;
-using LannezoError;
-using LannezoTranslator;
+using static ValsaRa.MekmDsys;
+using MekmTranslator;
 
 namespace EvvaRex
 {

@@ -1,13 +1,7 @@
 using System;
-using ValsaRa.DataSetDsew;
-using ValsaRa.DataSetDstat;
-using LannezoData;
-using ValsaRa.DataSetDg;
-using LannezoDto;
-using LANNEZO3;
-using ValsaRa.DataSetDsysConfig;
-using Api2.Data;
-using Satloc;
+using static ValsaRa.DataSetDstat;
+using static ValsaRa.DataSetDg;
+using MEKM3;
 using System.Globalization;
 
 namespace EvvaRex

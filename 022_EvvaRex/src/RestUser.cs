@@ -123,7 +123,7 @@ namespace EvvaRex
       languageCode  = LanguageCode.ToLower();
       // LanguageNr is used as an index, so it must lie inside the range of LanguageNames or the
       // constructor throws.
-      language      = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNamesToLower[LanguageNr];
+      language      = ValsaRa.MekmDatabaseSettings.DatabaseSettins.Language.LanguageNamesToLower[LanguageNr];
       languageNr    = LanguageNr;
       token         = System.Guid.NewGuid();
       // Example: a timeout of 30 minutes gives 1800 seconds of allowed idle time.

@@ -1,6 +1,6 @@
 using System.Text;
 using ValsaRa;
-using LANNEZO3;
+using MEKM3;
 
 namespace EvvaRex
 {

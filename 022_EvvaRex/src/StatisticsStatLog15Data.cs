@@ -64,7 +64,7 @@ namespace EvvaRex
 		{
 			// Time15 is the slot index within the day, each worth 15 minutes; slot 37 starts 9
 			// hours 15 minutes after the start of that day, before conversion to local time.
-			date = LANNEZO3.Globals.NullDate.AddDays(row.Date).AddMinutes(15 * row.Time15).ToLocalTime();
+			date = MEKM3.Globals.NullDate.AddDays(row.Date).AddMinutes(15 * row.Time15).ToLocalTime();
 			dataTime = row.DataTime;
 			timeCorrection = row.TimeCorrection;
 			garageTime = row.GarageTime;

@@ -71,7 +71,7 @@ namespace EvvaRex
 			// Same date rule as the per-user daily data, but with no zero check: Date 0 gives the
 			// base date itself rather than null. ShiftStart counts 15-minute steps, so 8 moves the
 			// start by 2 hours.
-			date = LANNEZO3.Globals.NullDate.AddDays(row.Date).AddMinutes(15 * row.ShiftStart).ToLocalTime();
+			date = MEKM3.Globals.NullDate.AddDays(row.Date).AddMinutes(15 * row.ShiftStart).ToLocalTime();
 			dataTime = row.DataTime;
 			timeCorrection = row.TimeCorrection;
 			garageTime = row.GarageTime;

@@ -22,15 +22,15 @@ namespace EvvaRex
 		public StatisticsStatLogGarageData(DataSetDg.DgRightsScopeViewDataTable actualScopeRights, string language, DataSetDstat.StatLogGarageRow row)
 		{
 			// Timestamps are seconds after the base date, converted to local time.
-			garageOn = LANNEZO3.Globals.NullDate.AddSeconds(row.GarageOn).ToLocalTime();
+			garageOn = MEKM3.Globals.NullDate.AddSeconds(row.GarageOn).ToLocalTime();
 			if (!row.IsGarageOnUserNull())
 			{
 				if (row.GarageOnUser != 0)
 				{
-					LANNEZO3.DataSetLannezo3.UserNrsRow userNrRow = Api2.Data.Database.dsLannezo3.UserNrs.FindByUserNr(row.GarageOnUser);
+					MEKM3.DataSetMekm3.UserNrsRow userNrRow = Api2.Data.Database.dsLannezo3.UserNrs.FindByUserNr(row.GarageOnUser);
 					if (!(userNrRow is null))
 					{
-						LANNEZO3.DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userNrRow.UserID);
+						MEKM3.DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userNrRow.UserID);
 						if (!(userRow is null))
 						{
 							// sofort Benutzer Objekt gefunden
@@ -42,16 +42,16 @@ namespace EvvaRex
 			}
 			if (!row.IsGarageOffNull())
 			{
-				garageOff = LANNEZO3.Globals.NullDate.AddSeconds(row.GarageOff).ToLocalTime();
+				garageOff = MEKM3.Globals.NullDate.AddSeconds(row.GarageOff).ToLocalTime();
 			}
 			if (!row.IsGarageOffUserNull())
 			{
 				if (row.GarageOffUser != 0)
 				{
-					LANNEZO3.DataSetLannezo3.UserNrsRow userNrRow = Api2.Data.Database.dsLannezo3.UserNrs.FindByUserNr(row.GarageOffUser);
+					MEKM3.DataSetMekm3.UserNrsRow userNrRow = Api2.Data.Database.dsLannezo3.UserNrs.FindByUserNr(row.GarageOffUser);
 					if (!(userNrRow is null))
 					{
-						LANNEZO3.DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userNrRow.UserID);
+						MEKM3.DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userNrRow.UserID);
 						if (!(userRow is null))
 						{
 							// sofort Benutzer Objekt gefunden

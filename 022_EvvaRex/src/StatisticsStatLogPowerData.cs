@@ -51,17 +51,17 @@ namespace EvvaRex
 		/// </summary>
 		public StatisticsStatLogPowerData(DataSetDg.DgRightsScopeViewDataTable actualScopeRights, string language, DataSetDstat.StatLogPowerRow row)
 		{
-			powerOn = LANNEZO3.Globals.NullDate.AddSeconds(row.PowerOn).ToLocalTime();
+			powerOn = MEKM3.Globals.NullDate.AddSeconds(row.PowerOn).ToLocalTime();
 			// The battery number is looked up in the user number table like a user; 0, null or an
 			// unknown number leaves battery null.
 			if (!row.IsBatteryNrNull())
 			{
 				if (row.BatteryNr != 0)
 				{
-					LANNEZO3.DataSetLannezo3.UserNrsRow userNrRow = Api2.Data.Database.dsLannezo3.UserNrs.FindByUserNr(row.BatteryNr);
+					MEKM3.DataSetMekm3.UserNrsRow userNrRow = Api2.Data.Database.dsLannezo3.UserNrs.FindByUserNr(row.BatteryNr);
 					if (!(userNrRow is null))
 					{
-						LANNEZO3.DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userNrRow.UserID);
+						MEKM3.DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(userNrRow.UserID);
 						if (!(userRow is null))
 						{
 							// sofort Benutzer Objekt gefunden
@@ -90,7 +90,7 @@ namespace EvvaRex
 			timeCorrection = row.TimeCorrection;
 			if (!row.IsPowerOffNull())
 			{
-				powerOff = LANNEZO3.Globals.NullDate.AddSeconds(row.PowerOff).ToLocalTime();
+				powerOff = MEKM3.Globals.NullDate.AddSeconds(row.PowerOff).ToLocalTime();
 			}
 			if (!row.IsPowerOffInGarageNull())
 			{

@@ -53,7 +53,7 @@ namespace EvvaRex
 			// Date 0 means no date and stays null; otherwise it is days after the base date plus
 			// ShiftStart steps of 15 minutes, so Date 3 with ShiftStart 4 gives the base date plus
 			// 3 days and 1 hour, then converted to local time.
-			date = (row.Date == 0) ? null : new System.DateTime?(LANNEZO3.Globals.NullDate.AddDays(row.Date).AddMinutes(15 * row.ShiftStart).ToLocalTime());
+			date = (row.Date == 0) ? null : new System.DateTime?(MEKM3.Globals.NullDate.AddDays(row.Date).AddMinutes(15 * row.ShiftStart).ToLocalTime());
 			timeCorrection = row.TimeCorrection;
 			garageTime = row.GarageTime;
 			crashRelaisTime = row.CrashRelaisTime;

@@ -1,4 +1,5 @@
-using LANNEZO3;
+using MEKM3;
+using MEKM3;
 using ValsaRa;
 using System;
 using System.Collections.Generic;
@@ -62,7 +63,7 @@ namespace EvvaRex
 
         }
 
-        public User(Api2Users api2Users, ValsaRa.DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, string Language, LANNEZO3.DataSetLannezo3.UsersRow Row, ValsaRa.DataSetDx.DxUsersStateDataTable DxUsersState, dynamic Query)
+        public User(Api2Users api2Users, ValsaRa.DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, string Language, MEKM3.DataSetMekm3.UsersRow Row, ValsaRa.DataSetDx.DxUsersStateDataTable DxUsersState, dynamic Query)
         {
             bool bmodulClasses_legacy = false;
             bool bmodulclassValues = false;
@@ -124,7 +125,7 @@ namespace EvvaRex
             if (bmodulClasses_legacy)
             {
                 modulClasses_legacy = new List<Element>();
-                foreach (DataSetLannezo3.nmUserClassRow connectionRow in Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + Row.UserID + "'"))
+                foreach (DataSetMekm3.nmUserClassRow connectionRow in Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + Row.UserID + "'"))
                 {
                     modulClasses_legacy.Add(Element.NewElement((DataRow)Api2.Data.DsysConfig.ModulClasses.FindByID(connectionRow.ModulClassID)));
                 }
@@ -136,7 +137,7 @@ namespace EvvaRex
                 // row where the user is not assigned to that class.
                 foreach (DataSetDsys.ModulClassesRow modulClass in Api2.Data.DsysConfig.ModulClasses)
                 {
-                    DataSetLannezo3.nmUserClassRow connectionRow = (DataSetLannezo3.nmUserClassRow)Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + Row.UserID + "' AND ModulClassID='" + modulClass.ID + "'").FirstOrDefault();
+                    DataSetMekm3.nmUserClassRow connectionRow = (DataSetMekm3.nmUserClassRow)Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + Row.UserID + "' AND ModulClassID='" + modulClass.ID + "'").FirstOrDefault();
 
                     modulclassValues.Add(new UserModulclassValue(modulClass, connectionRow));
                 }
@@ -160,7 +161,7 @@ namespace EvvaRex
             // Each scope is checked once; the first link to a scope records in _scopeRights
             // whether it is visible, and later links to the same scope reuse that result for the
             // links list.
-            foreach (DataSetLannezo3.UserLinksRow userLinkViewRow in Api2.Data.Database.dsLannezo3.UserLinks.Select("UserID='" + Row.UserID + "' AND Deleted=0"))
+            foreach (DataSetMekm3.UserLinksRow userLinkViewRow in Api2.Data.Database.dsLannezo3.UserLinks.Select("UserID='" + Row.UserID + "' AND Deleted=0"))
             {
                 if (!_scopeRights.ContainsKey(userLinkViewRow.Scope))
                 {
@@ -207,9 +208,9 @@ namespace EvvaRex
                         // which has no row in UserGroups and gets the common translated name and
                         // fixed icon.
                         if (userLinkViewRow.UserGroup == System.Guid.Empty)
-                            links.Add(new LinkElement(System.Guid.Empty, LannezoTranslator.CommonTranslations.Users, LANNEZO3.LannezoGuids.GuidUserGroupIcon.ToString(), userLinkViewRow.UserLinkID, LinkElement.LinkType.user));
+                            links.Add(new LinkElement(System.Guid.Empty, MekmTranslator.CommonTranslations.Users, MEKM3.MekmGuids.GuidUserGroupIcon.ToString(), userLinkViewRow.UserLinkID, LinkElement.LinkType.user));
 
-                        DataSetLannezo3.UserGroupsRow uG = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(userLinkViewRow.UserGroup);
+                        DataSetMekm3.UserGroupsRow uG = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(userLinkViewRow.UserGroup);
                         if (uG != null)
                             links.Add(new LinkElement(uG.GroupID, uG.Name, uG.Icon.ToString(), userLinkViewRow.UserLinkID, LinkElement.LinkType.user));
                     }
@@ -230,7 +231,7 @@ namespace EvvaRex
 
             if (bdatas)
             {
-                datas = api2Users.GetDataFields(Row);
+                datas = (List<UserData>)api2Users.GetDataFields(Row);
             }
 
             if (balarms)
@@ -245,26 +246,26 @@ namespace EvvaRex
                     // Expiration slots are numbered from 1, so slot index 0 pairs with field
                     // "Expiration1AlarmState" and key "ExpirationDate1"; slots with a blank alarm
                     // name are skipped.
-                    for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
+                    for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
                     {
-                        if (!string.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]))
+                        if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]))
                         {
                             int n = i + 1;
                             Guid expAlarmProfileGuid = Row.GetAlarmProfileExpiration(i);
 
-                            DataSetLannezo3.UI_AlarmProfilesRow expAlarmProfile = null;
+                            DataSetMekm3.UI_AlarmProfilesRow expAlarmProfile = null;
 
                             if (expAlarmProfileGuid != System.Guid.Empty)
                                 expAlarmProfile = Api2.Data.Database.dsLannezo3.UI_AlarmProfiles.FindByAlarmProfileID(expAlarmProfileGuid);
 
                             // The alarm level is reported only when an alarm profile is set and
                             // found; otherwise it is null.
-                            alarms.Add(new UserAlarm($"ExpirationDate{n}", LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i], expAlarmProfile, expAlarmProfile != null ? (DbAlarmLevel?)(DbAlarmLevel)userState[$"Expiration{n}AlarmState"] : null, Row.GetExpirationDate(i)));
+                            alarms.Add(new UserAlarm($"ExpirationDate{n}", MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i], expAlarmProfile, expAlarmProfile != null ? (DbAlarmLevel?)(DbAlarmLevel)userState[$"Expiration{n}AlarmState"] : null, Row.GetExpirationDate(i)));
                         }
                     }
                 }
 
-                foreach (DataSetLannezo3.nmUserClassRow classConnection in Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + Row.UserID + "'"))
+                foreach (DataSetMekm3.nmUserClassRow classConnection in Api2.Data.Database.dsLannezo3.nmUserClass.Select("UserID='" + Row.UserID + "'"))
                 {
                     Guid profileGuid = classConnection.AlarmProfile;
                     DataSetDsys.ModulClassesRow classRow = Api2.Data.DsysConfig.ModulClasses.FindByID(classConnection.ModulClassID);
@@ -272,7 +273,7 @@ namespace EvvaRex
                     // Class links whose module class is no longer configured are left out.
                     if (classRow != null)
                     {
-                        DataSetLannezo3.UI_AlarmProfilesRow classProfile = null;
+                        DataSetMekm3.UI_AlarmProfilesRow classProfile = null;
                         if (profileGuid != System.Guid.Empty)
                             classProfile = Api2.Data.Database.dsLannezo3.UI_AlarmProfiles.FindByAlarmProfileID(profileGuid);
 

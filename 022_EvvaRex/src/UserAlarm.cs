@@ -18,7 +18,7 @@ namespace EvvaRex {
         public UserAlarm() {
         }
 
-        public UserAlarm(string id, string name, LANNEZO3.DataSetLannezo3.UI_AlarmProfilesRow profileRow, DbAlarmLevel? dbAlarmLevel) : base(id, name) {
+        public UserAlarm(string id, string name, MEKM3.DataSetMekm3.UI_AlarmProfilesRow profileRow, DbAlarmLevel? dbAlarmLevel) : base(id, name) {
             if (profileRow != null)
                 alarmProfile = new Element(profileRow.AlarmProfileID, profileRow.Name, profileRow.Icon.ToString());
             // No level means inactive; DbAlarmLevel.inactive instead leaves alarmState null, and
@@ -32,10 +32,10 @@ namespace EvvaRex {
                 default: this.alarmState = AlarmStateEnum.ok; break;
             }
         }
-        public UserAlarm(string id, string name, LANNEZO3.DataSetLannezo3.UI_AlarmProfilesRow profileRow, DbAlarmLevel? dbAlarmLevel,  DateTime expirationDate) : this(id, name, profileRow, dbAlarmLevel) {
+        public UserAlarm(string id, string name, MEKM3.DataSetMekm3.UI_AlarmProfilesRow profileRow, DbAlarmLevel? dbAlarmLevel,  DateTime expirationDate) : this(id, name, profileRow, dbAlarmLevel) {
             // Enabled only with a profile and an expiration date after NullDate that is not
             // InactiveDate.
-            enabled = (expirationDate > LANNEZO3.Globals.NullDate && expirationDate!= LANNEZO3.Globals.InactiveDate && profileRow != null );
+            enabled = (expirationDate > MEKM3.Globals.NullDate && expirationDate!= MEKM3.Globals.InactiveDate && profileRow != null );
             if (enabled == true) {
                 // Alarm time is the expiration plus AlarmParam1 minutes; warning and overdue are
                 // offsets of whole days from it, e.g. WarningParam1 2 gives two days before.

@@ -1,4 +1,4 @@
-using LannezoTranslator;
+using MekmTranslator;
 using System.Data;
 
 namespace EvvaRex {
@@ -6,14 +6,14 @@ namespace EvvaRex {
         /// <summary>
         /// One shared table instance is passed to every field as its schema source.
         /// </summary>
-        private static DataTable table = new LANNEZO3.DataSetLannezo3.UsersDataTable();
+        private static DataTable table = new MEKM3.DataSetMekm3.UsersDataTable();
 
         public UserData() {
         }
 
         public UserData(string language, int pos, string value, string id,
            DataField.Api2IdFieldTypes isIdField = DataField.Api2IdFieldTypes.no)
-         : base(language, UserData.table, pos, value, id, LannezoLanguages.Translate("Table\\Users\\" + id, id), isIdField, null) {
+         : base(language, UserData.table, pos, value, id, MekmLanguages.Translate("Table\\Users\\" + id, id), isIdField, null) {
         }
         
         public UserData(string language, int pos, string value, string id,

@@ -1,4 +1,4 @@
-using LANNEZO3;
+using MEKM3;
 using System;
 using System.Linq;
 using System.Text;
@@ -9,16 +9,16 @@ namespace ValsaRa
     /// Raises, lowers and clears the battery charge and battery replacement alarm groups; profile
     /// parameters are minutes, durations are seconds.
     /// </summary>
-    public class BelmeFen_T_BatLoadChange
+    public class ValsaRaAlarm_T_BatLoadChange
     {
-        BelmeFen_T DbAlarm;
+        ValsaRaAlarm_T DbAlarm;
         /// <summary>
         /// Factor from profile minutes to seconds; for example, AlarmParam1 = 30 gives a limit of
         /// 1800 seconds.
         /// </summary>
         const int MinutesToSecond = 60;
 
-        public BelmeFen_T_BatLoadChange(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_BatLoadChange(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -31,8 +31,8 @@ namespace ValsaRa
         {
             bool res = false;
 
-            Guid Icon = LannezoGuids.GuidAlarmProfileBatLoadIcon;
-            Guid Group = BelmeFen_T.DbAlarmGroup.BatLoad;
+            Guid Icon = MekmGuids.GuidAlarmProfileBatLoadIcon;
+            Guid Group = ValsaRaAlarm_T.DbAlarmGroup.BatLoad;
 
             lock (DbAlarm.syncObject)
             {
@@ -57,8 +57,8 @@ namespace ValsaRa
         {
             bool res = false;
 
-            Guid Icon = LannezoGuids.GuidAlarmProfileBatChangeIcon;
-            Guid Group = BelmeFen_T.DbAlarmGroup.BatChange;
+            Guid Icon = MekmGuids.GuidAlarmProfileBatChangeIcon;
+            Guid Group = ValsaRaAlarm_T.DbAlarmGroup.BatChange;
 
             lock (DbAlarm.syncObject)
             {
@@ -112,7 +112,7 @@ namespace ValsaRa
                 Limit = AlarmProfileRow.WarningUse ? AlarmProfileRow.WarningParam1 * MinutesToSecond : AlarmProfileRow.AlarmParam1 * MinutesToSecond;
             }
 
-            AddAlarmBat(ModulRow, UtcAlarmBeginTime, AlarmProfileRow, PowerOffDuration, Limit, AlarmLevel, BelmeFen_T.DbAlarmGroup.BatLoad, LannezoGuids.GuidAlarmProfileBatLoadIcon);
+            AddAlarmBat(ModulRow, UtcAlarmBeginTime, AlarmProfileRow, PowerOffDuration, Limit, AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.BatLoad, MekmGuids.GuidAlarmProfileBatLoadIcon);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace ValsaRa
                 Limit = AlarmProfileRow.WarningUse ? AlarmProfileRow.WarningParam1 * MinutesToSecond : AlarmProfileRow.AlarmParam1 * MinutesToSecond;
             }
 
-            AddAlarmBat(ModulRow, UtcAlarmBeginTime, AlarmProfileRow, PowerOffDuration, Limit, AlarmLevel, BelmeFen_T.DbAlarmGroup.BatChange, LannezoGuids.GuidAlarmProfileBatChangeIcon);
+            AddAlarmBat(ModulRow, UtcAlarmBeginTime, AlarmProfileRow, PowerOffDuration, Limit, AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.BatChange, MekmGuids.GuidAlarmProfileBatChangeIcon);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System;
-using LANNEZO3;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 using static ValsaRa.DataSetDbAlarm;
 
 namespace ValsaRa
@@ -8,15 +8,15 @@ namespace ValsaRa
     /// <summary>
     /// BTR Alarmierung
     /// </summary>
-    public class BelmeFen_T_Btr
+    public class ValsaRaAlarm_T_Btr
     {
         /// <summary>
         /// Shared alarm context. Its syncObject, its transaction and its table adapters are used
         /// for all database access in this class.
         /// </summary>
-        private BelmeFen_T DbAlarm;
+        private ValsaRaAlarm_T DbAlarm;
 
-        public BelmeFen_T_Btr(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_Btr(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -63,43 +63,43 @@ namespace ValsaRa
                     {
                         case 1:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr1Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr1;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr1;
                             break;
                         case 2:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr2Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr2;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr2;
                             break;
                         case 3:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr3Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr3;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr3;
                             break;
                         case 4:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr4Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr4;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr4;
                             break;
                         case 5:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr5Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr5;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr5;
                             break;
                         case 6:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr6Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr6;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr6;
                             break;
                         case 7:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr7Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr7;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr7;
                             break;
                         case 8:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr8Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr8;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr8;
                             break;
                         case 9:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr9Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr9;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr9;
                             break;
                         case 10:
                             Saved = DbAlarm.taModulesStateBtr.SetNextBtr10Alarm(NewAlarmValue, ModulID) > 0;
-                            Group = BelmeFen_T.DbAlarmGroup.Btr10;
+                            Group = ValsaRaAlarm_T.DbAlarmGroup.Btr10;
                             break;
                         default:
                             // Only counters 1 to 10 exist. Any other number leaves the using block
@@ -160,16 +160,16 @@ namespace ValsaRa
                         return;
 
                     // bereits alarmierte BTR-Grenzen überprüfen
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr1, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[0] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr1Alarm, ModulStateBtrRow.Btr1AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr2, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[1] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr2Alarm, ModulStateBtrRow.Btr2AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr3, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[2] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr3Alarm, ModulStateBtrRow.Btr3AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr4, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[3] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr4Alarm, ModulStateBtrRow.Btr4AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr5, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[4] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr5Alarm, ModulStateBtrRow.Btr5AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr6, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[5] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr6Alarm, ModulStateBtrRow.Btr6AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr7, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[6] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr7Alarm, ModulStateBtrRow.Btr7AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr8, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[7] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr8Alarm, ModulStateBtrRow.Btr8AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr9, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[8] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr9Alarm, ModulStateBtrRow.Btr9AlarmState);
-                    BtrAlarmTestBtr(ModulRow, BelmeFen_T.DbAlarmGroup.Btr10, newestBtr.BtrTime, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[9] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr10Alarm, ModulStateBtrRow.Btr10AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr1, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[0] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr1Alarm, ModulStateBtrRow.Btr1AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr2, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[1] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr2Alarm, ModulStateBtrRow.Btr2AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr3, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[2] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr3Alarm, ModulStateBtrRow.Btr3AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr4, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[3] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr4Alarm, ModulStateBtrRow.Btr4AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr5, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[4] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr5Alarm, ModulStateBtrRow.Btr5AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr6, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[5] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr6Alarm, ModulStateBtrRow.Btr6AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr7, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[6] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr7Alarm, ModulStateBtrRow.Btr7AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr8, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[7] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr8Alarm, ModulStateBtrRow.Btr8AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr9, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[8] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr9Alarm, ModulStateBtrRow.Btr9AlarmState);
+                    BtrAlarmTestBtr(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.Btr10, newestBtr.BtrTime, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[9] == 0 ? newestBtr.RuntimeCounter : newestBtr.EffectiveCounter, ModulStateBtrRow.NextBtr10Alarm, ModulStateBtrRow.Btr10AlarmState);
 
                     // Relativierte Laufzeit überprüfen
                     BtrAlarmTestRels(ModulRow, ModulStateRow, newestBtr);
@@ -310,8 +310,8 @@ namespace ValsaRa
             long Temp1 = 0;
             long Temp2 = 0;
 
-            UI_AlarmProfilesRow profile1 = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.RelBtr);
-            UI_AlarmProfilesRow profile2 = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.RelEff);
+            UI_AlarmProfilesRow profile1 = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.RelBtr);
+            UI_AlarmProfilesRow profile2 = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.RelEff);
             // A missing profile falls back to a 30-day window. The value is still computed and
             // stored even though no alarm is raised.
             long days1 = (profile1 != null ? profile1.AlarmParam1 : 30);
@@ -321,7 +321,7 @@ namespace ValsaRa
             if (prevBtr != null)
             {
                 Temp1 = BtrAlarmTestRel(ModulRow,
-                                       BelmeFen_T.DbAlarmGroup.RelBtr,
+                                       ValsaRaAlarm_T.DbAlarmGroup.RelBtr,
                                        newestBtr.BtrTime,
                                        newestBtr.RuntimeCounter,
                                        days1,
@@ -339,7 +339,7 @@ namespace ValsaRa
             if (prevBtr != null)
             {
                 Temp2 = BtrAlarmTestRel(ModulRow,
-                                       BelmeFen_T.DbAlarmGroup.RelEff,
+                                       ValsaRaAlarm_T.DbAlarmGroup.RelEff,
                                        newestBtr.BtrTime,
                                        newestBtr.EffectiveCounter,
                                        days2,
@@ -382,7 +382,7 @@ namespace ValsaRa
         {
             long prevCounter = 0;
             // RelBtr compares runtime counters. Every other group compares effective counters.
-            if (Group == BelmeFen_T.DbAlarmGroup.RelBtr)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelBtr)
             {
                 prevCounter = prevBtr.RuntimeCounter;
             }
@@ -512,7 +512,7 @@ namespace ValsaRa
         {
             lock (DbAlarm.syncObject)
             {
-                if (Group == BelmeFen_T.DbAlarmGroup.RelBtr)
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelBtr)
                     return DbAlarm.taBtr.GetRelStateSum(ModulID, From, To, 30).GetValueOrDefault();
                 return DbAlarm.taBtr.GetRelStateSumEff(ModulID, From, To, 30).GetValueOrDefault();
             }
@@ -550,9 +550,9 @@ namespace ValsaRa
 
             // A BTR type of 0 selects the runtime icon profile. Any other type selects the
             // effective-hours icon profile.
-            Guid AlarmProfileID = BelmeFen_T.DbAlarmGroup.GetBtrType(Group) == 0 ?
-                                  LannezoGuids.GuidAlarmProfileBtrIcon :
-                                  LannezoGuids.GuidAlarmProfileEffIcon;
+            Guid AlarmProfileID = ValsaRaAlarm_T.DbAlarmGroup.GetBtrType(Group) == 0 ?
+                                  MekmGuids.GuidAlarmProfileBtrIcon :
+                                  MekmGuids.GuidAlarmProfileEffIcon;
 
             lock (DbAlarm.syncObject)
             {
@@ -658,12 +658,12 @@ namespace ValsaRa
             ret = ret.Replace("%A", OldAlarmLimit == 0 ? CommonTranslations.Inactive : FormatBtrAlarmLimit(OldAlarmLimit));
             ret = ret.Replace("%V", FormatBtrAlarmValue(AlarmTrigger));
 
-            if (BelmeFen_T.DbAlarmGroup.GetBtrType(Group) == 0)
+            if (ValsaRaAlarm_T.DbAlarmGroup.GetBtrType(Group) == 0)
                 ret = ret.Replace("%E", CommonTranslations.AlarmEinschaltstunden);
             else
                 ret = ret.Replace("%E", CommonTranslations.AlarmNutzungsstunden);
 
-            ret = ret.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, Group));
+            ret = ret.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, Group));
 
             int days;
             switch (AlarmLevel)
@@ -690,7 +690,7 @@ namespace ValsaRa
                         else
                         {
                             double deltaRuntimedays = (UtcAlarmBeginTime.Ticks - prevBtr.BtrTime.Ticks) / 864000000000.0; // Ticks pro Tag
-                            double deltaRuntimePercent = AlarmTrigger - (BelmeFen_T.DbAlarmGroup.GetBtrType(Group) == 0 ? prevBtr.RuntimeCounter : prevBtr.EffectiveCounter);
+                            double deltaRuntimePercent = AlarmTrigger - (ValsaRaAlarm_T.DbAlarmGroup.GetBtrType(Group) == 0 ? prevBtr.RuntimeCounter : prevBtr.EffectiveCounter);
                             deltaRuntimePercent -= GetRelBtrBetween(ModulID, Group, prevBtr.BtrTime, UtcAlarmBeginTime);
                             double diff = OldAlarmLimit - AlarmTrigger;
 
@@ -736,7 +736,7 @@ namespace ValsaRa
                     else if (ret.Contains("%T") || ret.Contains("%D"))
                     {
                         double deltaRuntimedays = (ReseTime.Ticks - lastBtr.BtrTime.Ticks) / 864000000000.0; // Ticks pro Tag
-                        double deltaRuntimePercent = AlarmTrigger - (BelmeFen_T.DbAlarmGroup.GetBtrType(Group) == 0 ? lastBtr.RuntimeCounter : lastBtr.EffectiveCounter);
+                        double deltaRuntimePercent = AlarmTrigger - (ValsaRaAlarm_T.DbAlarmGroup.GetBtrType(Group) == 0 ? lastBtr.RuntimeCounter : lastBtr.EffectiveCounter);
                         deltaRuntimePercent -= GetRelBtrBetween(ModulID, Group, lastBtr.BtrTime, ReseTime);
                         double diff = NewAlarmLimit - AlarmTrigger;
 
@@ -770,9 +770,9 @@ namespace ValsaRa
                                     long deltaRuntimeseconds,
                                     UI_AlarmProfilesRow AlarmProfileRow)
         {
-            Guid AlarmProfileID = Group == BelmeFen_T.DbAlarmGroup.RelEff ?
-                                  LannezoGuids.GuidAlarmProfileRelEffIcon :
-                                  LannezoGuids.GuidAlarmProfileRelBtrIcon;
+            Guid AlarmProfileID = Group == ValsaRaAlarm_T.DbAlarmGroup.RelEff ?
+                                  MekmGuids.GuidAlarmProfileRelEffIcon :
+                                  MekmGuids.GuidAlarmProfileRelBtrIcon;
 
             lock (DbAlarm.syncObject)
             {
@@ -860,14 +860,14 @@ namespace ValsaRa
             ret = ret.Replace("%V", ActualValue);
             ret = ret.Replace("%A", ActualLimit);
 
-            if (BelmeFen_T.DbAlarmGroup.GetBtrType(Group) == 0)
+            if (ValsaRaAlarm_T.DbAlarmGroup.GetBtrType(Group) == 0)
                 ret = ret.Replace("%E", CommonTranslations.AlarmEinschaltstunden);
             else
                 ret = ret.Replace("%E", CommonTranslations.AlarmNutzungsstunden);
 
             // The level name is always looked up for the RelBtr group, for both RelBtr and RelEff
             // alarms.
-            ret = ret.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.RelBtr));
+            ret = ret.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.RelBtr));
 
             return ret;
         }
@@ -937,12 +937,12 @@ namespace ValsaRa
 
             // The relative groups have fixed icon profiles. Counter groups get their icon profile
             // from GetBtrIcon.
-            if (Group == BelmeFen_T.DbAlarmGroup.RelBtr)
-                profile = LannezoGuids.GuidAlarmProfileRelBtrIcon;
-            else if (Group == BelmeFen_T.DbAlarmGroup.RelEff)
-                profile = LannezoGuids.GuidAlarmProfileRelEffIcon;
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelBtr)
+                profile = MekmGuids.GuidAlarmProfileRelBtrIcon;
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelEff)
+                profile = MekmGuids.GuidAlarmProfileRelEffIcon;
             else
-                profile = BelmeFen_T.DbAlarmGroup.GetBtrIcon(Group);
+                profile = ValsaRaAlarm_T.DbAlarmGroup.GetBtrIcon(Group);
 
             lock (DbAlarm.syncObject)
             {

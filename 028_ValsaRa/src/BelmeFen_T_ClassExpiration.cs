@@ -1,7 +1,7 @@
 using System;
 
-using LANNEZO3;
-using LANNEZO3.Accessor.DataSetDbAlarmTableAdapters;
+using MEKM3;
+using ValsaRa.DataSetDbAlarmTableAdapters;
 using System.Data;
 
 namespace ValsaRa
@@ -10,10 +10,10 @@ namespace ValsaRa
     /// Raises warning, alarm, overdue and reset entries when a user's class qualification nears or
     /// passes its expiration.
     /// </summary>
-    public class BelmeFen_T_ClassExpiration
+    public class ValsaRaAlarm_T_ClassExpiration
     {
-        private BelmeFen_T DbAlarm;
-        public BelmeFen_T_ClassExpiration(BelmeFen_T DbAlarm)
+        private ValsaRaAlarm_T DbAlarm;
+        public ValsaRaAlarm_T_ClassExpiration(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -298,7 +298,7 @@ namespace ValsaRa
             
             str = str.Replace("%A", AlarmLimitDate.ToShortDateString());
 
-            str = str.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.Expiration1));
+            str = str.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.Expiration1));
             str = str.Replace("%E", ClassName);
 
             int Days;

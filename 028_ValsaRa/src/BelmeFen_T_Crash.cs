@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using LANNEZO3;
+using MEKM3;
 
 namespace ValsaRa
 {
@@ -9,7 +9,7 @@ namespace ValsaRa
     /// Turns crash events reported by a module into crash alarm log entries, with the sensor
     /// readings packed into one long parameter and the texts built from templates.
     /// </summary>
-    public class BelmeFen_T_Crash
+    public class ValsaRaAlarm_T_Crash
     {
         public enum CrashAlarmType
         {
@@ -24,9 +24,9 @@ namespace ValsaRa
             ActiveIII = 3 + (2 << 4)
         };
         //---------------------------------------------------------------------
-        private BelmeFen_T DbAlarm;
+        private ValsaRaAlarm_T DbAlarm;
         //---------------------------------------------------------------------
-        public BelmeFen_T_Crash(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_Crash(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -53,54 +53,54 @@ namespace ValsaRa
             switch(CrashAlarmType)
             {
                 case CrashAlarmType.Reset:
-                    group  = BelmeFen_T.DbAlarmGroup.Crash;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.Crash;
                     level  = DbAlarmLevel.Reset_NoAlarm;
-                    icon = LannezoGuids.GuidCrashResetIcon;
+                    icon = MekmGuids.GuidCrashResetIcon;
                     break;
                 case CrashAlarmType.Passiv:
-                    group  = BelmeFen_T.DbAlarmGroup.Crash;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.Crash;
                     level  = DbAlarmLevel.Warning;
-                    icon = LannezoGuids.GuidCrashPassiveIcon;
+                    icon = MekmGuids.GuidCrashPassiveIcon;
                     break;
                 case CrashAlarmType.Aktiv:
-                    group  = BelmeFen_T.DbAlarmGroup.Crash;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.Crash;
                     level  = DbAlarmLevel.Alarm;
-                    icon = LannezoGuids.GuidCrashActiveIcon;
+                    icon = MekmGuids.GuidCrashActiveIcon;
                     break;
                 case CrashAlarmType.PassivI:
-                    group  = BelmeFen_T.DbAlarmGroup.CrashIntPassive;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.CrashIntPassive;
                     level  = DbAlarmLevel.Warning;
-                    icon = LannezoGuids.GuidCrashPassiveI_Icon;
+                    icon = MekmGuids.GuidCrashPassiveI_Icon;
                     break;
                 case CrashAlarmType.PassivII:
-                    group  = BelmeFen_T.DbAlarmGroup.CrashIntPassive;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.CrashIntPassive;
                     level  = DbAlarmLevel.Alarm;
-                    icon = LannezoGuids.GuidCrashPassiveII_Icon;
+                    icon = MekmGuids.GuidCrashPassiveII_Icon;
                     break;
                 case CrashAlarmType.PassivIII:
-                    group  = BelmeFen_T.DbAlarmGroup.CrashIntPassive;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.CrashIntPassive;
                     level  = DbAlarmLevel.Overdue;
-                    icon = LannezoGuids.GuidCrashPassiveIII_Icon;
+                    icon = MekmGuids.GuidCrashPassiveIII_Icon;
                     break;
                 case CrashAlarmType.ActiveI:
-                    group  = BelmeFen_T.DbAlarmGroup.CrashIntActive;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.CrashIntActive;
                     level  = DbAlarmLevel.Warning;
-                    icon = LannezoGuids.GuidCrashActiveI_Icon;
+                    icon = MekmGuids.GuidCrashActiveI_Icon;
                     break;
                 case CrashAlarmType.ActiveII:
-                    group  = BelmeFen_T.DbAlarmGroup.CrashIntActive;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.CrashIntActive;
                     level  = DbAlarmLevel.Alarm;
-                    icon = LannezoGuids.GuidCrashActiveII_Icon;
+                    icon = MekmGuids.GuidCrashActiveII_Icon;
                     break;
                 case CrashAlarmType.ActiveIII:
-                    group  = BelmeFen_T.DbAlarmGroup.CrashIntActive;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.CrashIntActive;
                     level  = DbAlarmLevel.Overdue;
-                    icon = LannezoGuids.GuidCrashActiveIII_Icon;
+                    icon = MekmGuids.GuidCrashActiveIII_Icon;
                     break;
                 default:
-                    group  = BelmeFen_T.DbAlarmGroup.Crash;
+                    group  = ValsaRaAlarm_T.DbAlarmGroup.Crash;
                     level  = DbAlarmLevel.Alarm;
-                    icon = LannezoGuids.GuidCrashActiveIcon;
+                    icon = MekmGuids.GuidCrashActiveIcon;
                 break;
             }
             // The duplicate check, the profile lookup and the insert run under the shared lock, so
@@ -197,7 +197,7 @@ namespace ValsaRa
                         // A reset level, or an earlier reset-level crash entry for this module
                         // before this time, finishes the alarm as already reset.
                         if ((byte)level == 0 ||
-                            DbAlarm.taDbAlarmLog.CountBeforeThis(ModulRow.ModulID, UtcAlarmBeginTime, BelmeFen_T.DbAlarmGroup.Crash, 0).GetValueOrDefault() > 0)
+                            DbAlarm.taDbAlarmLog.CountBeforeThis(ModulRow.ModulID, UtcAlarmBeginTime, ValsaRaAlarm_T.DbAlarmGroup.Crash, 0).GetValueOrDefault() > 0)
                         {
                             DbAlarm.Alarm.FinishAddAlarmResetted(n, level, str, strm, null, null);
                         }
@@ -235,35 +235,35 @@ namespace ValsaRa
             res = res.Replace("%RX", CS3ValueQV.HasValue ? CS3ValueQV.Value.ToString() : "-");
             res = res.Replace("%RML", FormatCrashLevel(CS3ValueLevel));
             res = res.Replace("%RM", CS3Value.HasValue ? CS3Value.Value.ToString() : "-");
-            res = res.Replace("%RV", CS3Duration.HasValue ? CS3Duration.Value.ToString() + " " + LannezoTranslator.CommonTranslations.SingleLetterMillisecond_ms : "-");
+            res = res.Replace("%RV", CS3Duration.HasValue ? CS3Duration.Value.ToString() + " " + MekmTranslator.CommonTranslations.SingleLetterMillisecond_ms : "-");
             switch (CrashAlarmType)
             {
                 case CrashAlarmType.Reset:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashReset);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashReset);
                     break;
                 case CrashAlarmType.Passiv:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashPassive);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashPassive);
                     break;
                 case CrashAlarmType.Aktiv:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashActive);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashActive);
                     break;
                 case CrashAlarmType.PassivI:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashPassiveI);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashPassiveI);
                     break;
                 case CrashAlarmType.PassivII:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashPassiveII);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashPassiveII);
                     break;
                 case CrashAlarmType.PassivIII:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashPassiveIII);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashPassiveIII);
                     break;
                 case CrashAlarmType.ActiveI:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashActiveI);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashActiveI);
                     break;
                 case CrashAlarmType.ActiveII:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashActiveII);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashActiveII);
                     break;
                 case CrashAlarmType.ActiveIII:
-                    res = res.Replace("%E", LannezoTranslator.CommonTranslations.CrashActiveIII);
+                    res = res.Replace("%E", MekmTranslator.CommonTranslations.CrashActiveIII);
                     break;
                 default:
                     res = res.Replace("%E", CrashAlarmType.ToString());

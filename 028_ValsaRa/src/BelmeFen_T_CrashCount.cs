@@ -1,14 +1,14 @@
 using System;
-using LANNEZO3;
+using MEKM3;
 using System.Linq;
 
 namespace ValsaRa
 {
-	public class BelmeFen_T_CrashCount
+	public class ValsaRaAlarm_T_CrashCount
 	{
-		private BelmeFen_T DbAlarm;
+		private ValsaRaAlarm_T DbAlarm;
 
-		public BelmeFen_T_CrashCount(BelmeFen_T DbAlarm)
+		public ValsaRaAlarm_T_CrashCount(ValsaRaAlarm_T DbAlarm)
 		{
 			this.DbAlarm = DbAlarm;
 		}
@@ -20,7 +20,7 @@ namespace ValsaRa
 			{
 				// Opens its own transaction only if none is active, so an outer caller keeps
 				// control of the commit.
-				using (LANNEZO3.PelmeNo t = (DbAlarm.Transaction == null) ? DbAlarm.PelmeNoStart() : null)
+				using (MEKM3.PelmeNo t = (DbAlarm.Transaction == null) ? DbAlarm.PelmeNoStart() : null)
 				{
 					// Returning here disposes the transaction without committing it.
 					if (ModulStateCrashCountRow == null)
@@ -75,12 +75,12 @@ namespace ValsaRa
 
 		private bool AlarmTestCrashCount(DataSetDbAlarm.ModulesRow ModulRow, DataSetDbAlarm.DxModulesStateCrashCountRow ModulStateCrashCountRow, bool RecalcToday)
 		{
-			DataSetDbAlarm.UI_AlarmProfilesRow CrashCount1Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.CrashCountI);
-			DataSetDbAlarm.UI_AlarmProfilesRow CrashCount2Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.CrashCountII);
-			DataSetDbAlarm.UI_AlarmProfilesRow CrashCount3Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.CrashCountIII);
-			DataSetDbAlarm.UI_AlarmProfilesRow relCrashCount1Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.RelCrashCountI);
-			DataSetDbAlarm.UI_AlarmProfilesRow relCrashCount2Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.RelCrashCountII);
-			DataSetDbAlarm.UI_AlarmProfilesRow relCrashCount3Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.RelCrashCountIII);
+			DataSetDbAlarm.UI_AlarmProfilesRow CrashCount1Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.CrashCountI);
+			DataSetDbAlarm.UI_AlarmProfilesRow CrashCount2Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.CrashCountII);
+			DataSetDbAlarm.UI_AlarmProfilesRow CrashCount3Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII);
+			DataSetDbAlarm.UI_AlarmProfilesRow relCrashCount1Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI);
+			DataSetDbAlarm.UI_AlarmProfilesRow relCrashCount2Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII);
+			DataSetDbAlarm.UI_AlarmProfilesRow relCrashCount3Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII);
 
 			// The newest statistic day is treated as possibly incomplete, so evaluation stops one
 			// day earlier; 0 or no data means nothing has been evaluated.
@@ -122,22 +122,22 @@ namespace ValsaRa
 				for (short lastDay = needFromDay; lastDay <= statMaxDay; lastDay++)
 				{
 					Console.WriteLine(lastDay.ToString() + "  /  " + statMaxDay.ToString());
-					CrashCount1 = CrashCountAlarm(ModulRow, BelmeFen_T.DbAlarmGroup.CrashCountI, statMinDay, lastDay,
+					CrashCount1 = CrashCountAlarm(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.CrashCountI, statMinDay, lastDay,
 						CrashCount1Profile, ModulStateCrashCountRow.CrashCount1AlarmState);
-					CrashCount2 = CrashCountAlarm(ModulRow, BelmeFen_T.DbAlarmGroup.CrashCountII, statMinDay, lastDay,
+					CrashCount2 = CrashCountAlarm(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.CrashCountII, statMinDay, lastDay,
 						CrashCount2Profile, ModulStateCrashCountRow.CrashCount2AlarmState);
-					CrashCount3 = CrashCountAlarm(ModulRow, BelmeFen_T.DbAlarmGroup.CrashCountIII, statMinDay, lastDay,
+					CrashCount3 = CrashCountAlarm(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII, statMinDay, lastDay,
 						CrashCount3Profile, ModulStateCrashCountRow.CrashCount3AlarmState);
 					// Relative groups get a first full day 28 days earlier than the absolute
 					// groups, which widens how far back their windows may reach.
 					relCrashCount1 = RelCrashCountAlarm(ModulRow,
-						BelmeFen_T.DbAlarmGroup.RelCrashCountI, (short)(statMinDay - 28), lastDay,
+						ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI, (short)(statMinDay - 28), lastDay,
 						relCrashCount1Profile, ModulStateCrashCountRow.RelCrashCount1AlarmState);
 					relCrashCount2 = RelCrashCountAlarm(ModulRow,
-						BelmeFen_T.DbAlarmGroup.RelCrashCountII, (short)(statMinDay - 28), lastDay,
+						ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII, (short)(statMinDay - 28), lastDay,
 						relCrashCount2Profile, ModulStateCrashCountRow.RelCrashCount2AlarmState);
 					relCrashCount3 = RelCrashCountAlarm(ModulRow,
-						BelmeFen_T.DbAlarmGroup.RelCrashCountIII, (short)(statMinDay - 28), lastDay,
+						ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII, (short)(statMinDay - 28), lastDay,
 						relCrashCount3Profile, ModulStateCrashCountRow.RelCrashCount3AlarmState);
 
 					changed |= CrashCount1.changed || CrashCount2.changed || CrashCount3.changed ||
@@ -324,7 +324,7 @@ namespace ValsaRa
 
 			rtn.days = (short)(LastFullDay - statisticFirstDay + 1);
 
-			if (Group == BelmeFen_T.DbAlarmGroup.CrashCountI)
+			if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountI)
 			{
 				if (ActiveAndPassive)
 				{
@@ -337,7 +337,7 @@ namespace ValsaRa
 						statisticFirstDay, LastFullDay) ?? 0;
 				}
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountII)
 			{
 				if (ActiveAndPassive)
 				{
@@ -350,7 +350,7 @@ namespace ValsaRa
 						statisticFirstDay, LastFullDay) ?? 0;
 				}
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountIII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII)
 			{
 				if (ActiveAndPassive)
 				{
@@ -410,7 +410,7 @@ namespace ValsaRa
 			int crashCount;
 			long? usedTime;
 
-			if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountI)
+			if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI)
 			{
 				if (ActiveAndPassive)
 				{
@@ -423,7 +423,7 @@ namespace ValsaRa
 						statisticFirstDay, LastFullDay) ?? 0;
 				}
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII)
 			{
 				if (ActiveAndPassive)
 				{
@@ -436,7 +436,7 @@ namespace ValsaRa
 						statisticFirstDay, LastFullDay) ?? 0;
 				}
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountIII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII)
 			{
 				if (ActiveAndPassive)
 				{
@@ -488,7 +488,7 @@ namespace ValsaRa
 					int crashCountBefore;
 					long? usedTimeBefore;
 
-					if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountI)
+					if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI)
 					{
 						if (ActiveAndPassive)
 						{
@@ -501,7 +501,7 @@ namespace ValsaRa
 								statisticFirstDayBefore, (short)(statisticFirstDay - 1)) ?? 0;
 						}
 					}
-					else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountII)
+					else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII)
 					{
 						if (ActiveAndPassive)
 						{
@@ -514,7 +514,7 @@ namespace ValsaRa
 								statisticFirstDayBefore, (short)(statisticFirstDay - 1)) ?? 0;
 						}
 					}
-					else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountIII)
+					else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII)
 					{
 						if (ActiveAndPassive)
 						{
@@ -557,14 +557,14 @@ namespace ValsaRa
 		private bool AddAlarmCrashCount(DataSetDbAlarm.ModulesRow ModulRow, Guid Group, DbAlarmLevel AlarmLevel, DateTime UtcAlarmBeginTime,
 			int daycount, int crashCount, DataSetDbAlarm.UI_AlarmProfilesRow AlarmProfileRow)
 		{
-			Guid profileGuid = LannezoGuids.GuidAlarmProfileCrashCountIcon;
-			if (Group == BelmeFen_T.DbAlarmGroup.CrashCountI)
+			Guid profileGuid = MekmGuids.GuidAlarmProfileCrashCountIcon;
+			if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountI)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileCrashCount1Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileCrashCount1Icon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountII)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileCrashCount2Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileCrashCount2Icon;
 			}
 
 			int limit = 0;
@@ -601,9 +601,9 @@ namespace ValsaRa
 				// reported.
 				if (AlarmID != 0)
 				{
-					string valueLimit = string.Format(LannezoTranslator.CommonTranslations.CrashCountAlarmValue,
+					string valueLimit = string.Format(MekmTranslator.CommonTranslations.CrashCountAlarmValue,
 						limit.ToString(), daycount.ToString());
-					string valueActual = string.Format(LannezoTranslator.CommonTranslations.CrashCountAlarmValue,
+					string valueActual = string.Format(MekmTranslator.CommonTranslations.CrashCountAlarmValue,
 						crashCount.ToString(), daycount.ToString());
 					string AlarmText = FormatCrashCountText(row.AlarmText, ModulRow, Group, AlarmLevel, valueActual, valueLimit);
 
@@ -623,14 +623,14 @@ namespace ValsaRa
 		private bool AddAlarmRelCrashCount(DataSetDbAlarm.ModulesRow ModulRow, Guid Group, DbAlarmLevel AlarmLevel, DateTime UtcAlarmBeginTime,
 			RelCrashCountValue c, double reference, DataSetDbAlarm.UI_AlarmProfilesRow AlarmProfileRow)
 		{
-			Guid profileGuid = LannezoGuids.GuidAlarmProfileRelCrashCountIcon;
-			if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountI)
+			Guid profileGuid = MekmGuids.GuidAlarmProfileRelCrashCountIcon;
+			if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileRelCrashCount1Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileRelCrashCount1Icon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileRelCrashCount2Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileRelCrashCount2Icon;
 			}
 
 			long percentage;
@@ -683,10 +683,10 @@ namespace ValsaRa
 						null, row);
 				if (AlarmID != 0)
 				{
-					string AlarmTextValue = string.Format(LannezoTranslator.CommonTranslations.RelCrashCountAlarmLimit,
+					string AlarmTextValue = string.Format(MekmTranslator.CommonTranslations.RelCrashCountAlarmLimit,
 						reference.ToString("0.00"), c.days.ToString(),
 						AlarmProfileRow.WarningParam2.ToString(), AlarmProfileRow.AlarmParam2.ToString());
-					string AlarmTextReference = string.Format(LannezoTranslator.CommonTranslations.RelCrashCountAlarmValue,
+					string AlarmTextReference = string.Format(MekmTranslator.CommonTranslations.RelCrashCountAlarmValue,
 						reference.ToString("0.00"), c.days.ToString(), percentageString);
 					string AlarmText = FormatCrashCountText(row.AlarmText, ModulRow, Group, AlarmLevel, AlarmTextReference, AlarmTextValue);
 
@@ -712,31 +712,31 @@ namespace ValsaRa
 
 			rtn = rtn.Replace("%V", ActualValue);
 			rtn = rtn.Replace("%A", ActualLimit);
-			if (Group == BelmeFen_T.DbAlarmGroup.CrashCountI)
+			if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountI)
 			{
-				rtn = rtn.Replace("%E", LannezoTranslator.CommonTranslations.AlarmCrashCountI);
+				rtn = rtn.Replace("%E", MekmTranslator.CommonTranslations.AlarmCrashCountI);
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountII)
 			{
-				rtn = rtn.Replace("%E", LannezoTranslator.CommonTranslations.AlarmCrashCountII);
+				rtn = rtn.Replace("%E", MekmTranslator.CommonTranslations.AlarmCrashCountII);
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountIII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII)
 			{
-				rtn = rtn.Replace("%E", LannezoTranslator.CommonTranslations.AlarmCrashCountIII);
+				rtn = rtn.Replace("%E", MekmTranslator.CommonTranslations.AlarmCrashCountIII);
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountI)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI)
 			{
-				rtn = rtn.Replace("%E", LannezoTranslator.CommonTranslations.AlarmRelCrashCountI);
+				rtn = rtn.Replace("%E", MekmTranslator.CommonTranslations.AlarmRelCrashCountI);
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII)
 			{
-				rtn = rtn.Replace("%E", LannezoTranslator.CommonTranslations.AlarmRelCrashCountII);
+				rtn = rtn.Replace("%E", MekmTranslator.CommonTranslations.AlarmRelCrashCountII);
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountIII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII)
 			{
-				rtn = rtn.Replace("%E", LannezoTranslator.CommonTranslations.AlarmRelCrashCountIII);
+				rtn = rtn.Replace("%E", MekmTranslator.CommonTranslations.AlarmRelCrashCountIII);
 			}
-			rtn = rtn.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, Group));
+			rtn = rtn.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, Group));
 
 			return rtn;
 		}
@@ -744,29 +744,29 @@ namespace ValsaRa
 		private void ClearCrashCountAlarm(Guid ModulID, Guid Group)
 		{
 			Guid profileGuid = Guid.Empty;
-			if (Group == BelmeFen_T.DbAlarmGroup.CrashCountI)
+			if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountI)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileCrashCount1Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileCrashCount1Icon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountII)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileCrashCount2Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileCrashCount2Icon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.CrashCountIII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileCrashCountIcon;
+				profileGuid = MekmGuids.GuidAlarmProfileCrashCountIcon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountI)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileRelCrashCount1Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileRelCrashCount1Icon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileRelCrashCount2Icon;
+				profileGuid = MekmGuids.GuidAlarmProfileRelCrashCount2Icon;
 			}
-			else if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountIII)
+			else if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII)
 			{
-				profileGuid = LannezoGuids.GuidAlarmProfileRelCrashCountIcon;
+				profileGuid = MekmGuids.GuidAlarmProfileRelCrashCountIcon;
 			}
 			else
 			{

@@ -1,6 +1,6 @@
-using ValsaRaAccess.DataSetDbAlarmTableAdapters;
-using LANNEZO3;
-using LannezoDatabaseSettings;
+using ValsaRa.DataSetDbAlarmTableAdapters;
+using MEKM3;
+using static ValsaRa.MekmDatabaseSettings;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -11,13 +11,13 @@ using System.Web;
 
 namespace ValsaRa
 {
-    public class BelmeFen_T_Expiration
+    public class ValsaRaAlarm_T_Expiration
     {
-        private BelmeFen_T DbAlarm;
+        private ValsaRaAlarm_T DbAlarm;
 
         private DataSetDbAlarm.UserExpirationViewDataTable dtUserExpirationView;
         private DataSetDbAlarm.UI_AlarmProfilesDataTable dtProfiles;
-        public BelmeFen_T_Expiration(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_Expiration(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -62,19 +62,19 @@ namespace ValsaRa
                 switch (ExpirationNr)
                 {
                     case 1:
-                        Group = BelmeFen_T.DbAlarmGroup.BatExpiration1;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration1;
                         break;
                     case 2:
-                        Group = BelmeFen_T.DbAlarmGroup.BatExpiration2;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration2;
                         break;
                     case 3:
-                        Group = BelmeFen_T.DbAlarmGroup.BatExpiration3;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration3;
                         break;
                     case 4:
-                        Group = BelmeFen_T.DbAlarmGroup.BatExpiration4;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration4;
                         break;
                     case 5:
-                        Group = BelmeFen_T.DbAlarmGroup.BatExpiration5;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration5;
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("ExpirationNr");
@@ -85,19 +85,19 @@ namespace ValsaRa
                 switch (ExpirationNr)
                 {
                     case 1:
-                        Group = BelmeFen_T.DbAlarmGroup.Expiration1;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration1;
                         break;
                     case 2:
-                        Group = BelmeFen_T.DbAlarmGroup.Expiration2;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration2;
                         break;
                     case 3:
-                        Group = BelmeFen_T.DbAlarmGroup.Expiration3;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration3;
                         break;
                     case 4:
-                        Group = BelmeFen_T.DbAlarmGroup.Expiration4;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration4;
                         break;
                     case 5:
-                        Group = BelmeFen_T.DbAlarmGroup.Expiration5;
+                        Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration5;
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("ExpirationNr");
@@ -261,9 +261,9 @@ namespace ValsaRa
                                                         continue;
                                                     }
                                                 }
-                                                // BelmeFen_T.DbAlarmGroup.Expiration is indexed by
+                                                // ValsaRaAlarm_T.DbAlarmGroup.Expiration is indexed by
                                                 // the 0-based slot i.
-                                                TestExpirationAlarm(row.UserID, ProfileRow, row.XName, expirationAlarmName[i], BelmeFen_T.DbAlarmGroup.Expiration[i], UtcNow, row.GetExpirationDate(i));
+                                                TestExpirationAlarm(row.UserID, ProfileRow, row.XName, expirationAlarmName[i], ValsaRaAlarm_T.DbAlarmGroup.Expiration[i], UtcNow, row.GetExpirationDate(i));
 
                                                 AlarmMinuteOfDay = ProfileRow.AlarmParam1;
                                                 // AlarmParam1 is read as a minute of the day. A
@@ -300,7 +300,7 @@ namespace ValsaRa
 
                                             if (ProfileRow != null)
                                             {
-                                                TestBatExpirationAlarm(row.UserID, ProfileRow, row.XName, batExpirationAlarmName[i], BelmeFen_T.DbAlarmGroup.BatExpiration[i], UtcNow, row.GetExpirationDate(i));
+                                                TestBatExpirationAlarm(row.UserID, ProfileRow, row.XName, batExpirationAlarmName[i], ValsaRaAlarm_T.DbAlarmGroup.BatExpiration[i], UtcNow, row.GetExpirationDate(i));
 
                                                 AlarmMinuteOfDay = ProfileRow.AlarmParam1;
                                                 if (AlarmMinuteOfDay < CurrentMinutesOfDay) // Se depois das 24 h
@@ -478,29 +478,29 @@ namespace ValsaRa
             long AlarmLimit, Guid? Causer)
         {
             Guid Icon;
-            if (Group == BelmeFen_T.DbAlarmGroup.Expiration1)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.Expiration1)
             {
                 Icon = DatabaseSettins.ExpirationDate.IconID[0];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.Expiration2)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.Expiration2)
             {
                 Icon = DatabaseSettins.ExpirationDate.IconID[1];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.Expiration3)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.Expiration3)
             {
                 Icon = DatabaseSettins.ExpirationDate.IconID[2];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.Expiration4)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.Expiration4)
             {
                 Icon = DatabaseSettins.ExpirationDate.IconID[3];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.Expiration5)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.Expiration5)
             {
                 Icon = DatabaseSettins.ExpirationDate.IconID[4];
             }
             else
             {
-                Icon = LannezoGuids.GuidAlarmProfileExpiration1Icon;
+                Icon = MekmGuids.GuidAlarmProfileExpiration1Icon;
             }
 
             lock (DbAlarm.syncObject)
@@ -559,29 +559,29 @@ namespace ValsaRa
         DateTime UtcAlarmBeginTime, DateTime AlarmLimitDate, DateTime NewAlarmLimitDate, long AlarmTrigger, long AlarmLimit, Guid? Causer)
         {
             Guid Icon;
-            if (Group == BelmeFen_T.DbAlarmGroup.BatExpiration1)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatExpiration1)
             {
                 Icon = DatabaseSettins.BatteryExpirationDate.IconID[0];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.BatExpiration2)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatExpiration2)
             {
                 Icon = DatabaseSettins.BatteryExpirationDate.IconID[1];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.BatExpiration3)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatExpiration3)
             {
                 Icon = DatabaseSettins.BatteryExpirationDate.IconID[2];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.BatExpiration4)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatExpiration4)
             {
                 Icon = DatabaseSettins.BatteryExpirationDate.IconID[3];
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.BatExpiration5)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatExpiration5)
             {
                 Icon = DatabaseSettins.BatteryExpirationDate.IconID[4];
             }
             else
             {
-                Icon = LannezoGuids.GuidAlarmProfileBatExpiration1Icon;
+                Icon = MekmGuids.GuidAlarmProfileBatExpiration1Icon;
             }
 
             lock (DbAlarm.syncObject)
@@ -638,7 +638,7 @@ namespace ValsaRa
             AlarmText = AlarmText.Replace("%E", ExpirationName);
             // The level name is always looked up with the first battery group, whatever slot
             // raised the alarm.
-            AlarmText = AlarmText.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.BatExpiration1));
+            AlarmText = AlarmText.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.BatExpiration1));
 
             AlarmText = AlarmText.Replace("%K", ExpirationName);
             AlarmText = AlarmText.Replace("%C", ExpirationName);
@@ -685,7 +685,7 @@ namespace ValsaRa
             AlarmText = AlarmText.Replace("%E", ExpirationName);
             // The level name is always looked up with the first expiration group, whatever slot
             // raised the alarm.
-            AlarmText = AlarmText.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.Expiration1));
+            AlarmText = AlarmText.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.Expiration1));
 
             AlarmText = AlarmText.Replace("%K", ExpirationName);
             AlarmText = AlarmText.Replace("%C", ExpirationName);
@@ -727,13 +727,13 @@ namespace ValsaRa
                 {
                     // An index with no matching group or icon entry falls back to the first group
                     // and its default icon instead of failing.
-                    Group = BelmeFen_T.DbAlarmGroup.BatExpiration[ExpirationNr0];
+                    Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration[ExpirationNr0];
                     Icon = DatabaseSettins.BatteryExpirationDate.IconID[ExpirationNr0];
                 }
                 catch
                 {
-                    Group = BelmeFen_T.DbAlarmGroup.BatExpiration1;
-                    Icon = LannezoGuids.GuidAlarmProfileBatExpiration1Icon;
+                    Group = ValsaRaAlarm_T.DbAlarmGroup.BatExpiration1;
+                    Icon = MekmGuids.GuidAlarmProfileBatExpiration1Icon;
                 }
                 // Only battery resets record the entry itself as the causer. For other resets the
                 // causer stays null.
@@ -743,13 +743,13 @@ namespace ValsaRa
             {
                 try
                 {
-                    Group = BelmeFen_T.DbAlarmGroup.Expiration[ExpirationNr0];
+                    Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration[ExpirationNr0];
                     Icon = DatabaseSettins.ExpirationDate.IconID[ExpirationNr0];
                 }
                 catch
                 {
-                    Group = BelmeFen_T.DbAlarmGroup.Expiration1;
-                    Icon = LannezoGuids.GuidAlarmProfileExpiration1Icon;
+                    Group = ValsaRaAlarm_T.DbAlarmGroup.Expiration1;
+                    Icon = MekmGuids.GuidAlarmProfileExpiration1Icon;
                 }
             }
 

@@ -1,15 +1,15 @@
-using LANNEZO3;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 using System;
 using static ValsaRa.DataSetDbAlarm;
 
 namespace ValsaRa
 {
-    public class BelmeFen_T_HwClock
+    public class ValsaRaAlarm_T_HwClock
     {
-        private BelmeFen_T DbAlarm;
+        private ValsaRaAlarm_T DbAlarm;
 
-        public BelmeFen_T_HwClock(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_HwClock(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -41,7 +41,7 @@ namespace ValsaRa
 
         private void HwClockAlarmTest(ModulesRow ModulRow, DateTime UtcAlarmBeginTime, long diffSeconds, byte AlarmState)
         {
-            var Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.HwClock);
+            var Profile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.HwClock);
             // With no profile for this module, an alarm that is not already inactive is reset, so
             // a removed profile does not leave an alarm standing.
             if (Profile == null)
@@ -73,8 +73,8 @@ namespace ValsaRa
             {
                 UI_AlarmProfilesPartRow ProfilePart = DbAlarm.Profile.GetAlarmProfilePartRow(AlarmProfileRow, AlarmLevel);
 
-                int AlarmNumber = DbAlarm.Alarm.IncAlarm(ModulRow.ModulID, LannezoGuids.GuidAlarmProfileHwClockAccuracyIcon,
-                    BelmeFen_T.DbAlarmGroup.HwClock, AlarmLevel, UtcAlarmBeginTime, UtcAlarmBeginTime,
+                int AlarmNumber = DbAlarm.Alarm.IncAlarm(ModulRow.ModulID, MekmGuids.GuidAlarmProfileHwClockAccuracyIcon,
+                    ValsaRaAlarm_T.DbAlarmGroup.HwClock, AlarmLevel, UtcAlarmBeginTime, UtcAlarmBeginTime,
                     AlarmTrigger, AlarmLimit, null, ProfilePart);
                 // A zero alarm number means IncAlarm created no alarm entry, so no text is built
                 // or finished.
@@ -99,7 +99,7 @@ namespace ValsaRa
             // both times in the same h:mm:ss form.
             return DbAlarm.ResolveModulRelatedText(Text, ModulRow)
                 .Replace("%D", FormatHxClockDiff(AlarmTrigger))
-                .Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.HwClock))
+                .Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.HwClock))
                 .Replace("%A", FormatHxClockDiff(AlarmLimit));
         }
 
@@ -135,10 +135,10 @@ namespace ValsaRa
 
         private void ClearHwClockAlarm(Guid ModulID)
         {
-            Guid ProfileGuid = LannezoGuids.GuidAlarmProfileHwClockAccuracyIcon;
+            Guid ProfileGuid = MekmGuids.GuidAlarmProfileHwClockAccuracyIcon;
             lock (DbAlarm.syncObject)
             {
-                int AlarmNumber = DbAlarm.Alarm.IncAlarm(ModulID, ProfileGuid, BelmeFen_T.DbAlarmGroup.HwClock, DbAlarmLevel.Reset_NoAlarm, null,
+                int AlarmNumber = DbAlarm.Alarm.IncAlarm(ModulID, ProfileGuid, ValsaRaAlarm_T.DbAlarmGroup.HwClock, DbAlarmLevel.Reset_NoAlarm, null,
                     DateTime.UtcNow, DateTime.UtcNow.Ticks, 0, null, null);
                 if (AlarmNumber != 0)
                 {

@@ -1,4 +1,4 @@
-using LANNEZO3;
+using MEKM3;
 using System;
 
 namespace ValsaRa
@@ -7,11 +7,11 @@ namespace ValsaRa
     /// Checks performance indicators of a module against warning and alarm thresholds, one alarm
     /// group per indicator.
     /// </summary>
-    public class BelmeFen_T_Kpi
+    public class ValsaRaAlarm_T_Kpi
     {
-        BelmeFen_T DbAlarm;
+        ValsaRaAlarm_T DbAlarm;
 
-        public BelmeFen_T_Kpi(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_Kpi(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -44,13 +44,13 @@ namespace ValsaRa
         {
             // All five indicators are always evaluated, without short-circuiting; the result is
             // true when any of them changed the log.
-            bool p = BtrAlarmKpi(ModulRow, BelmeFen_T.DbAlarmGroup.KpiPower, CurrentKpiRow.Date, CurrentKpiRow.KpiPower, ModulStateKpiRow.PowerKpiAlarmState, (KpiProfileRow?.Power) ?? DbAlarm.KpiThresholdsPower, ModulStateKpiRow.ThresholdPower);
-            bool l = BtrAlarmKpi(ModulRow, BelmeFen_T.DbAlarmGroup.KpiLogin, CurrentKpiRow.Date, CurrentKpiRow.KpiLogin, ModulStateKpiRow.LoginKpiAlarmState, (KpiProfileRow?.Login) ?? DbAlarm.KpiThresholdsLogin, ModulStateKpiRow.ThresholdLogin);
-            bool u = BtrAlarmKpi(ModulRow, BelmeFen_T.DbAlarmGroup.KpiUsed, CurrentKpiRow.Date, CurrentKpiRow.KpiUsed, ModulStateKpiRow.UsedKpiAlarmState, (KpiProfileRow?.Used) ?? DbAlarm.KpiThresholdsUsed, ModulStateKpiRow.ThresholdUsed);
+            bool p = BtrAlarmKpi(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.KpiPower, CurrentKpiRow.Date, CurrentKpiRow.KpiPower, ModulStateKpiRow.PowerKpiAlarmState, (KpiProfileRow?.Power) ?? DbAlarm.KpiThresholdsPower, ModulStateKpiRow.ThresholdPower);
+            bool l = BtrAlarmKpi(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.KpiLogin, CurrentKpiRow.Date, CurrentKpiRow.KpiLogin, ModulStateKpiRow.LoginKpiAlarmState, (KpiProfileRow?.Login) ?? DbAlarm.KpiThresholdsLogin, ModulStateKpiRow.ThresholdLogin);
+            bool u = BtrAlarmKpi(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.KpiUsed, CurrentKpiRow.Date, CurrentKpiRow.KpiUsed, ModulStateKpiRow.UsedKpiAlarmState, (KpiProfileRow?.Used) ?? DbAlarm.KpiThresholdsUsed, ModulStateKpiRow.ThresholdUsed);
             // Guid.Empty is passed as the group when the indicator was not seen, so the profile
             // lookup can find no profile for it.
-            bool b = BtrAlarmKpi(ModulRow, CurrentKpiRow.BlsSeen ? BelmeFen_T.DbAlarmGroup.KpiBls : Guid.Empty, CurrentKpiRow.Date, CurrentKpiRow.KpiBls, ModulStateKpiRow.BlsKpiAlarmState, (KpiProfileRow?.Bls) ?? DbAlarm.KpiThresholdsBls, ModulStateKpiRow.ThresholdBls);
-            bool t = BtrAlarmKpi(ModulRow, BelmeFen_T.DbAlarmGroup.KpiTotal, CurrentKpiRow.Date, CurrentKpiRow.KpiTotal, ModulStateKpiRow.TotalKpiAlarmState, (KpiProfileRow?.Total) ?? DbAlarm.KpiThresholdsTotal, ModulStateKpiRow.ThresholdTotal);
+            bool b = BtrAlarmKpi(ModulRow, CurrentKpiRow.BlsSeen ? ValsaRaAlarm_T.DbAlarmGroup.KpiBls : Guid.Empty, CurrentKpiRow.Date, CurrentKpiRow.KpiBls, ModulStateKpiRow.BlsKpiAlarmState, (KpiProfileRow?.Bls) ?? DbAlarm.KpiThresholdsBls, ModulStateKpiRow.ThresholdBls);
+            bool t = BtrAlarmKpi(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.KpiTotal, CurrentKpiRow.Date, CurrentKpiRow.KpiTotal, ModulStateKpiRow.TotalKpiAlarmState, (KpiProfileRow?.Total) ?? DbAlarm.KpiThresholdsTotal, ModulStateKpiRow.ThresholdTotal);
             return p || l || u || b || t;
         }
 
@@ -83,9 +83,9 @@ namespace ValsaRa
             // Login and Total values are scaled by GetKpiY, and Total also by GetKpiZ, before
             // comparison and display.
             double CurrentKpiValueCalc = CurrentKpiValue;
-            if (Group == BelmeFen_T.DbAlarmGroup.KpiLogin || Group == BelmeFen_T.DbAlarmGroup.KpiTotal)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiLogin || Group == ValsaRaAlarm_T.DbAlarmGroup.KpiTotal)
                 CurrentKpiValueCalc *= DbAlarm.GetKpiY(ModulRow);
-            if (Group == BelmeFen_T.DbAlarmGroup.KpiTotal)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiTotal)
                 CurrentKpiValueCalc *= DbAlarm.GetKpiZ(ModulRow);
 
             string[] Thresholds = sThresholds.Split(new char[] { '-' });
@@ -110,7 +110,7 @@ namespace ValsaRa
                     // Both limits are packed into one number, alarm in the upper 16 bits; for
                     // example, alarm 50 and warning 30 give 50 × 65536 + 30 = 3276830. Values of
                     // 65536 or more overlap.
-                    AlarmID = DbAlarm.Alarm.IncAlarm(ModulRow.ModulID, Icon, Group, DbAlarmLevel.TestOk, DateTime.UtcNow, DateTime.UtcNow, null, ((ThresholdsAlarm << 16) + ThresholdsWarning), LannezoDt.ActualUser, AlarmProfilePartRow);
+                    AlarmID = DbAlarm.Alarm.IncAlarm(ModulRow.ModulID, Icon, Group, DbAlarmLevel.TestOk, DateTime.UtcNow, DateTime.UtcNow, null, ((ThresholdsAlarm << 16) + ThresholdsWarning), MekmDt.ActualUser, AlarmProfilePartRow);
                     if (AlarmID != 0)
                     {
                         string text = FormatResetKpiText(AlarmProfilePartRow.AlarmText, ModulRow, UtcAlarmBeginTime, CurrentKpiValueCalc, ThresholdsAlarm, ThresholdsWarning, OldThresholdsAlarm, OldThresholdsWarning);
@@ -173,31 +173,31 @@ namespace ValsaRa
         /// </summary>
         private Guid GetIcon(Guid Group)
         {
-            Guid Icon = LannezoGuids.GuidAlarmProfileKpiIcon;
+            Guid Icon = MekmGuids.GuidAlarmProfileKpiIcon;
 
-            if (Group == BelmeFen_T.DbAlarmGroup.KpiPower)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiPower)
             {
-                Icon = LannezoGuids.GuidAlarmProfileKpiPowerIcon;
-
-            }
-            else if (Group == BelmeFen_T.DbAlarmGroup.KpiLogin)
-            {
-                Icon = LannezoGuids.GuidAlarmProfileKpiLoginIcon;
+                Icon = MekmGuids.GuidAlarmProfileKpiPowerIcon;
 
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.KpiUsed)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiLogin)
             {
-                Icon = LannezoGuids.GuidAlarmProfileKpiUsedIcon;
+                Icon = MekmGuids.GuidAlarmProfileKpiLoginIcon;
 
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.KpiBls)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiUsed)
             {
-                Icon = LannezoGuids.GuidAlarmProfileKpiBlsIcon;
+                Icon = MekmGuids.GuidAlarmProfileKpiUsedIcon;
 
             }
-            else if (Group == BelmeFen_T.DbAlarmGroup.KpiTotal)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiBls)
             {
-                Icon = LannezoGuids.GuidAlarmProfileKpiTotalIcon;
+                Icon = MekmGuids.GuidAlarmProfileKpiBlsIcon;
+
+            }
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiTotal)
+            {
+                Icon = MekmGuids.GuidAlarmProfileKpiTotalIcon;
             }
 
             return Icon;

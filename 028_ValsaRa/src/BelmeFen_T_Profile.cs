@@ -7,10 +7,10 @@ namespace ValsaRa
     /// shared table adapters runs under DbAlarm.syncObject, so callers on different threads never
     /// use the same adapter at once.
     /// </summary>
-    public class BelmeFen_T_Profile
+    public class ValsaRaAlarm_T_Profile
     {
-        private BelmeFen_T DbAlarm;
-        public BelmeFen_T_Profile(BelmeFen_T DbAlarm)
+        private ValsaRaAlarm_T DbAlarm;
+        public ValsaRaAlarm_T_Profile(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -61,85 +61,85 @@ namespace ValsaRa
             {
                 // Each IsXxxNull check must come before its getter, because reading a null typed
                 // column throws instead of returning a default.
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr1) { if (ModulRow.IsAlarmProfileBtr1Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr1; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr2) { if (ModulRow.IsAlarmProfileBtr2Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr2; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr3) { if (ModulRow.IsAlarmProfileBtr3Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr3; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr4) { if (ModulRow.IsAlarmProfileBtr4Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr4; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr5) { if (ModulRow.IsAlarmProfileBtr5Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr5; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr6) { if (ModulRow.IsAlarmProfileBtr6Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr6; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr7) { if (ModulRow.IsAlarmProfileBtr7Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr7; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr8) { if (ModulRow.IsAlarmProfileBtr8Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr8; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr9) { if (ModulRow.IsAlarmProfileBtr9Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr9; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Btr10) { if (ModulRow.IsAlarmProfileBtr10Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr10; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv1) { if (ModulRow.IsAlarmProfileUvv1Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv1; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv2) { if (ModulRow.IsAlarmProfileUvv2Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv2; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv3) { if (ModulRow.IsAlarmProfileUvv3Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv3; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv4) { if (ModulRow.IsAlarmProfileUvv4Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv4; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv5) { if (ModulRow.IsAlarmProfileUvv5Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv5; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv6) { if (ModulRow.IsAlarmProfileUvv6Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv6; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv7) { if (ModulRow.IsAlarmProfileUvv7Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv7; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv8) { if (ModulRow.IsAlarmProfileUvv8Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv8; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv9) { if (ModulRow.IsAlarmProfileUvv9Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv9; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv10) { if (ModulRow.IsAlarmProfileUvv10Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv10; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv11) { if (ModulRow.IsAlarmProfileUvv11Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv11; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv12) { if (ModulRow.IsAlarmProfileUvv12Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv12; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv13) { if (ModulRow.IsAlarmProfileUvv13Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv13; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv14) { if (ModulRow.IsAlarmProfileUvv14Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv14; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv15) { if (ModulRow.IsAlarmProfileUvv15Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv15; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv16) { if (ModulRow.IsAlarmProfileUvv16Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv16; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv17) { if (ModulRow.IsAlarmProfileUvv17Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv17; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv18) { if (ModulRow.IsAlarmProfileUvv18Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv18; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv19) { if (ModulRow.IsAlarmProfileUvv19Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv19; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Uvv20) { if (ModulRow.IsAlarmProfileUvv20Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv20; }
-                if (Group == BelmeFen_T.DbAlarmGroup.KpiPower) { if (ModulRow.IsAlarmProfileKpiPowerNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiPower; }
-                if (Group == BelmeFen_T.DbAlarmGroup.KpiLogin) { if (ModulRow.IsAlarmProfileKpiLoginNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiLogin; }
-                if (Group == BelmeFen_T.DbAlarmGroup.KpiUsed) { if (ModulRow.IsAlarmProfileKpiUsedNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiUsed; }
-                if (Group == BelmeFen_T.DbAlarmGroup.KpiBls) { if (ModulRow.IsAlarmProfileKpiBlsNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiBls; }
-                if (Group == BelmeFen_T.DbAlarmGroup.KpiTotal) { if (ModulRow.IsAlarmProfileKpiTotalNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiTotal; }
-                if (Group == BelmeFen_T.DbAlarmGroup.RelBtr) { if (ModulRow.IsAlarmProfileRelBtrNull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelBtr; }
-                if (Group == BelmeFen_T.DbAlarmGroup.RelEff) { if (ModulRow.IsAlarmProfileRelEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelEff; }
-                if (Group == BelmeFen_T.DbAlarmGroup.WorkloadPower) { if (ModulRow.IsAlarmProfileWorkloadPowerNull()) { return Guid.Empty; } return ModulRow.AlarmProfileWorkloadPower; }
-                if (Group == BelmeFen_T.DbAlarmGroup.WorkloadLogin) { if (ModulRow.IsAlarmProfileWorkloadLoginNull()) { return Guid.Empty; } return ModulRow.AlarmProfileWorkloadLogin; }
-                if (Group == BelmeFen_T.DbAlarmGroup.WorkloadEff) { if (ModulRow.IsAlarmProfileWorkloadEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileWorkloadEff; }
-                if (Group == BelmeFen_T.DbAlarmGroup.BatLoad) { if (ModulRow.IsAlarmProfileBatLoadNull()) { return Guid.Empty; } return ModulRow.AlarmProfileBatLoad; }
-                if (Group == BelmeFen_T.DbAlarmGroup.BatChange) { if (ModulRow.IsAlarmProfileBatChangeNull()) { return Guid.Empty; } return ModulRow.AlarmProfileBatChange; }
-                if (Group == BelmeFen_T.DbAlarmGroup.CrashCountI) { if (ModulRow.IsAlarmProfileCrashCountINull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrashCountI; }
-                if (Group == BelmeFen_T.DbAlarmGroup.CrashCountII) { if (ModulRow.IsAlarmProfileCrashCountIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrashCountII; }
-                if (Group == BelmeFen_T.DbAlarmGroup.CrashCountIII) { if (ModulRow.IsAlarmProfileCrashCountIIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrashCountIII; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr1) { if (ModulRow.IsAlarmProfileBtr1Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr1; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr2) { if (ModulRow.IsAlarmProfileBtr2Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr2; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr3) { if (ModulRow.IsAlarmProfileBtr3Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr3; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr4) { if (ModulRow.IsAlarmProfileBtr4Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr4; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr5) { if (ModulRow.IsAlarmProfileBtr5Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr5; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr6) { if (ModulRow.IsAlarmProfileBtr6Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr6; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr7) { if (ModulRow.IsAlarmProfileBtr7Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr7; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr8) { if (ModulRow.IsAlarmProfileBtr8Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr8; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr9) { if (ModulRow.IsAlarmProfileBtr9Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr9; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Btr10) { if (ModulRow.IsAlarmProfileBtr10Null()) { return Guid.Empty; } return ModulRow.AlarmProfileBtr10; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv1) { if (ModulRow.IsAlarmProfileUvv1Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv1; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv2) { if (ModulRow.IsAlarmProfileUvv2Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv2; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv3) { if (ModulRow.IsAlarmProfileUvv3Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv3; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv4) { if (ModulRow.IsAlarmProfileUvv4Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv4; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv5) { if (ModulRow.IsAlarmProfileUvv5Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv5; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv6) { if (ModulRow.IsAlarmProfileUvv6Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv6; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv7) { if (ModulRow.IsAlarmProfileUvv7Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv7; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv8) { if (ModulRow.IsAlarmProfileUvv8Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv8; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv9) { if (ModulRow.IsAlarmProfileUvv9Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv9; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv10) { if (ModulRow.IsAlarmProfileUvv10Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv10; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv11) { if (ModulRow.IsAlarmProfileUvv11Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv11; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv12) { if (ModulRow.IsAlarmProfileUvv12Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv12; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv13) { if (ModulRow.IsAlarmProfileUvv13Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv13; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv14) { if (ModulRow.IsAlarmProfileUvv14Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv14; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv15) { if (ModulRow.IsAlarmProfileUvv15Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv15; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv16) { if (ModulRow.IsAlarmProfileUvv16Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv16; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv17) { if (ModulRow.IsAlarmProfileUvv17Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv17; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv18) { if (ModulRow.IsAlarmProfileUvv18Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv18; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv19) { if (ModulRow.IsAlarmProfileUvv19Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv19; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Uvv20) { if (ModulRow.IsAlarmProfileUvv20Null()) { return Guid.Empty; } return ModulRow.AlarmProfileUvv20; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiPower) { if (ModulRow.IsAlarmProfileKpiPowerNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiPower; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiLogin) { if (ModulRow.IsAlarmProfileKpiLoginNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiLogin; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiUsed) { if (ModulRow.IsAlarmProfileKpiUsedNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiUsed; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiBls) { if (ModulRow.IsAlarmProfileKpiBlsNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiBls; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.KpiTotal) { if (ModulRow.IsAlarmProfileKpiTotalNull()) { return Guid.Empty; } return ModulRow.AlarmProfileKpiTotal; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelBtr) { if (ModulRow.IsAlarmProfileRelBtrNull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelBtr; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelEff) { if (ModulRow.IsAlarmProfileRelEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelEff; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower) { if (ModulRow.IsAlarmProfileWorkloadPowerNull()) { return Guid.Empty; } return ModulRow.AlarmProfileWorkloadPower; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin) { if (ModulRow.IsAlarmProfileWorkloadLoginNull()) { return Guid.Empty; } return ModulRow.AlarmProfileWorkloadLogin; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff) { if (ModulRow.IsAlarmProfileWorkloadEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileWorkloadEff; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatLoad) { if (ModulRow.IsAlarmProfileBatLoadNull()) { return Guid.Empty; } return ModulRow.AlarmProfileBatLoad; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatChange) { if (ModulRow.IsAlarmProfileBatChangeNull()) { return Guid.Empty; } return ModulRow.AlarmProfileBatChange; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountI) { if (ModulRow.IsAlarmProfileCrashCountINull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrashCountI; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountII) { if (ModulRow.IsAlarmProfileCrashCountIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrashCountII; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII) { if (ModulRow.IsAlarmProfileCrashCountIIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrashCountIII; }
 
-                if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountI) { if (ModulRow.IsAlarmProfileRelCrashCountINull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelCrashCountI; }
-                if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountII) { if (ModulRow.IsAlarmProfileRelCrashCountIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelCrashCountII; }
-                if (Group == BelmeFen_T.DbAlarmGroup.RelCrashCountIII) { if (ModulRow.IsAlarmProfileRelCrashCountIIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelCrashCountIII; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI) { if (ModulRow.IsAlarmProfileRelCrashCountINull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelCrashCountI; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII) { if (ModulRow.IsAlarmProfileRelCrashCountIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelCrashCountII; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII) { if (ModulRow.IsAlarmProfileRelCrashCountIIINull()) { return Guid.Empty; } return ModulRow.AlarmProfileRelCrashCountIII; }
 
-                if (Group == BelmeFen_T.DbAlarmGroup.State) { if (ModulRow.IsAlarmProfileStateNull()) { return Guid.Empty; } return ModulRow.AlarmProfileState; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.State) { if (ModulRow.IsAlarmProfileStateNull()) { return Guid.Empty; } return ModulRow.AlarmProfileState; }
                 // The LoadSensorBatteryCapacity group reads the AlarmProfileLoadSensorBattery
                 // column. The group and column names differ here.
-                if (Group == BelmeFen_T.DbAlarmGroup.LoadSensorBatteryCapacity) { if (ModulRow.IsAlarmProfileLoadSensorBatteryNull()) { return Guid.Empty; } return ModulRow.AlarmProfileLoadSensorBattery; }
-                if (Group == BelmeFen_T.DbAlarmGroup.GPS) { if (ModulRow.IsAlarmProfileGPSNull()) { return Guid.Empty; } return ModulRow.AlarmProfileGPS; }
-                if (Group == BelmeFen_T.DbAlarmGroup.LongPower) { if (ModulRow.IsAlarmProfileLongPowerNull()) { return Guid.Empty; } return ModulRow.AlarmProfileLongPower; }
-                if (Group == BelmeFen_T.DbAlarmGroup.LongLogin) { if (ModulRow.IsAlarmProfileLongLoginNull()) { return Guid.Empty; } return ModulRow.AlarmProfileLongLogin; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity) { if (ModulRow.IsAlarmProfileLoadSensorBatteryNull()) { return Guid.Empty; } return ModulRow.AlarmProfileLoadSensorBattery; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.GPS) { if (ModulRow.IsAlarmProfileGPSNull()) { return Guid.Empty; } return ModulRow.AlarmProfileGPS; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.LongPower) { if (ModulRow.IsAlarmProfileLongPowerNull()) { return Guid.Empty; } return ModulRow.AlarmProfileLongPower; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.LongLogin) { if (ModulRow.IsAlarmProfileLongLoginNull()) { return Guid.Empty; } return ModulRow.AlarmProfileLongLogin; }
 
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceAvgBtr) { if (ModulRow.IsAlarmProfileFinanceAvgBtrNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceAvgBtr; }
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceAvgEff) { if (ModulRow.IsAlarmProfileFinanceAvgEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceAvgEff; }
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceMonthBtr) { if (ModulRow.IsAlarmProfileFinanceMonthBtrNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceMonthBtr; }
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceMonthEff) { if (ModulRow.IsAlarmProfileFinanceMonthEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceMonthEff; }
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceMonth) { if (ModulRow.IsAlarmProfileFinanceMonthNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceMonth; }
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceTotal) { if (ModulRow.IsAlarmProfileFinanceTotalNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceTotal; }
-                if (Group == BelmeFen_T.DbAlarmGroup.FinanceAvg) { if (ModulRow.IsAlarmProfileFinanceAvgNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceAvg; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceAvgBtr) { if (ModulRow.IsAlarmProfileFinanceAvgBtrNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceAvgBtr; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceAvgEff) { if (ModulRow.IsAlarmProfileFinanceAvgEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceAvgEff; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceMonthBtr) { if (ModulRow.IsAlarmProfileFinanceMonthBtrNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceMonthBtr; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceMonthEff) { if (ModulRow.IsAlarmProfileFinanceMonthEffNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceMonthEff; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceMonth) { if (ModulRow.IsAlarmProfileFinanceMonthNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceMonth; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceTotal) { if (ModulRow.IsAlarmProfileFinanceTotalNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceTotal; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.FinanceAvg) { if (ModulRow.IsAlarmProfileFinanceAvgNull()) { return Guid.Empty; } return ModulRow.AlarmProfileFinanceAvg; }
 
-                if (Group == BelmeFen_T.DbAlarmGroup.Crash) { if (ModulRow.IsAlarmProfileCrashNull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrash; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Event1) { if (ModulRow.IsAlarmProfileEvent1Null()) { return Guid.Empty; } return ModulRow.AlarmProfileEvent1; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Event2) { if (ModulRow.IsAlarmProfileEvent2Null()) { return Guid.Empty; } return ModulRow.AlarmProfileEvent2; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Garage) { if (ModulRow.IsAlarmProfileGarageNull()) { return Guid.Empty; } return ModulRow.AlarmProfileGarage; }
-                if (Group == BelmeFen_T.DbAlarmGroup.HybridBat) { if (ModulRow.IsAlarmProfileHybridBatNull()) { return Guid.Empty; } return ModulRow.AlarmProfileHybridBat; }
-                if (Group == BelmeFen_T.DbAlarmGroup.HwClock) { if (ModulRow.IsAlarmProfileHwClockNull()) { return Guid.Empty; } return ModulRow.AlarmProfileHwClock; }
-                if (Group == BelmeFen_T.DbAlarmGroup.DepartureControl) { if (ModulRow.IsAlarmProfileDepartureControlNull()) { return Guid.Empty; } return ModulRow.AlarmProfileDepartureControl; }
-                if (Group == BelmeFen_T.DbAlarmGroup.Elektrolyt) { if (ModulRow.IsAlarmProfileElektrolytNull()) { return Guid.Empty; } return ModulRow.AlarmProfileElektrolyt; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Crash) { if (ModulRow.IsAlarmProfileCrashNull()) { return Guid.Empty; } return ModulRow.AlarmProfileCrash; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Event1) { if (ModulRow.IsAlarmProfileEvent1Null()) { return Guid.Empty; } return ModulRow.AlarmProfileEvent1; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Event2) { if (ModulRow.IsAlarmProfileEvent2Null()) { return Guid.Empty; } return ModulRow.AlarmProfileEvent2; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Garage) { if (ModulRow.IsAlarmProfileGarageNull()) { return Guid.Empty; } return ModulRow.AlarmProfileGarage; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.HybridBat) { if (ModulRow.IsAlarmProfileHybridBatNull()) { return Guid.Empty; } return ModulRow.AlarmProfileHybridBat; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.HwClock) { if (ModulRow.IsAlarmProfileHwClockNull()) { return Guid.Empty; } return ModulRow.AlarmProfileHwClock; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.DepartureControl) { if (ModulRow.IsAlarmProfileDepartureControlNull()) { return Guid.Empty; } return ModulRow.AlarmProfileDepartureControl; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Elektrolyt) { if (ModulRow.IsAlarmProfileElektrolytNull()) { return Guid.Empty; } return ModulRow.AlarmProfileElektrolyt; }
 
                 // These expiration groups never have a per-module profile and always yield
                 // Guid.Empty.
-                if (Group == BelmeFen_T.DbAlarmGroup.Expiration1) { return Guid.Empty; }
-                if (Group == BelmeFen_T.DbAlarmGroup.BatExpiration1) { return Guid.Empty; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.Expiration1) { return Guid.Empty; }
+                if (Group == ValsaRaAlarm_T.DbAlarmGroup.BatExpiration1) { return Guid.Empty; }
             }
             return Guid.Empty;
         }
@@ -218,7 +218,7 @@ namespace ValsaRa
                 // read the same columns in every branch.
                 if (AlarmGroup.HasValue)
                 {
-                    if (AlarmGroup.Value == BelmeFen_T.DbAlarmGroup.CrashIntPassive)
+                    if (AlarmGroup.Value == ValsaRaAlarm_T.DbAlarmGroup.CrashIntPassive)
                     {
                         switch (AlarmLevel)
                         {
@@ -286,7 +286,7 @@ namespace ValsaRa
                                 return null;
                         }
                     }
-                    else if (AlarmGroup.Value == BelmeFen_T.DbAlarmGroup.CrashIntActive)
+                    else if (AlarmGroup.Value == ValsaRaAlarm_T.DbAlarmGroup.CrashIntActive)
                     {
                         switch (AlarmLevel)
                         {

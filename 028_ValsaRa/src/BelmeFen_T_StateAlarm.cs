@@ -1,5 +1,5 @@
 using System;
-using LANNEZO3;
+using MEKM3;
 
 namespace ValsaRa
 {
@@ -7,11 +7,11 @@ namespace ValsaRa
     /// Raises, lowers and clears the state-update alarm group of a module, and reports how long
     /// until the next state check is due.
     /// </summary>
-    public class BelmeFen_T_StateAlarm
+    public class ValsaRaAlarm_T_StateAlarm
     {
-        BelmeFen_T DbAlarm;
+        ValsaRaAlarm_T DbAlarm;
 
-        public BelmeFen_T_StateAlarm(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_StateAlarm(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
@@ -174,8 +174,8 @@ namespace ValsaRa
         /// </summary>
         bool AddStateAlarm(Guid ModulID, DbAlarmLevel AlarmLevel, DateTime UtcAlarmBeginTime, Guid AlarmProfileID, DateTime LastStatusTimeLocal)
         {
-            Guid Icon = LannezoGuids.GuidAlarmProfileStateIcon;
-            Guid Group = BelmeFen_T.DbAlarmGroup.State;
+            Guid Icon = MekmGuids.GuidAlarmProfileStateIcon;
+            Guid Group = ValsaRaAlarm_T.DbAlarmGroup.State;
 
             lock (DbAlarm.syncObject)
             {
@@ -205,8 +205,8 @@ namespace ValsaRa
         /// </summary>
         bool DecStateAlarm(Guid ModulID, DbAlarmLevel AlarmLevel, DateTime UtcAlarmBeginTime, Guid AlarmProfileID, DateTime LastStatusTimeLocal)
         {
-            Guid Icon = LannezoGuids.GuidAlarmProfileStateIcon;
-            Guid Group = BelmeFen_T.DbAlarmGroup.State;
+            Guid Icon = MekmGuids.GuidAlarmProfileStateIcon;
+            Guid Group = ValsaRaAlarm_T.DbAlarmGroup.State;
 
             lock (DbAlarm.syncObject)
             {
@@ -232,8 +232,8 @@ namespace ValsaRa
         string FormatStateAlarmText(string Text, Guid ModulID, DbAlarmLevel AlarmLevel, DateTime LastStatusTimeLocal)
         {
             string res = DbAlarm.ResolveModulRelatedText(Text, ModulID)
-                .Replace("%E", LannezoTranslator.CommonTranslations.AlarmNoState)
-                .Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.State))
+                .Replace("%E", MekmTranslator.CommonTranslations.AlarmNoState)
+                .Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.State))
                 .Replace("%T", LastStatusTimeLocal.ToShortDateString() + " " + LastStatusTimeLocal.ToLongTimeString());
 
             // Despite its name, DurationSeconds holds whole minutes, so %V shows hours:minutes;
@@ -253,8 +253,8 @@ namespace ValsaRa
         {
             bool res = false;
 
-            Guid Icon = LannezoGuids.GuidAlarmProfileStateIcon;
-            Guid Group = BelmeFen_T.DbAlarmGroup.State;
+            Guid Icon = MekmGuids.GuidAlarmProfileStateIcon;
+            Guid Group = ValsaRaAlarm_T.DbAlarmGroup.State;
 
             lock (DbAlarm.syncObject)
             {

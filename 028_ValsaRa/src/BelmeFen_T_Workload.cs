@@ -1,14 +1,11 @@
 namespace ValsaRa
 {
-    using HDW_ZPS;
-    using LANNEZO3;
+    using MEKM3;
     using ElviLix;
-    using LannezoClient;
-    using LannezoDsys;
-    using LannezoGlobals;
-    using LannezoGuids;
-    using LannezoTranslator;
-    using PelmeNo;
+    using static ValsaRa.MekmDsys;
+    using MEKM3;
+    using MEKM3;
+    using MekmTranslator;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -16,20 +13,20 @@ namespace ValsaRa
     /*******************************************************************
         W O R K L O A D
      *******************************************************************/
-    public class BelmeFen_T_Workload
+    public class ValsaRaAlarm_T_Workload
     {
         #region -- variables --------------------
-        BelmeFen_T DbAlarm;
+        ValsaRaAlarm_T DbAlarm;
         #endregion
         #region -- constructor --------------------
-        public BelmeFen_T_Workload(BelmeFen_T DbAlarm)
+        public ValsaRaAlarm_T_Workload(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
         }
         #endregion
 
         #region --public/internals------------------------
-        internal bool TestAlarm(DataSetDbAlarm.ModulesRow ModulRow, DataSetDbAlarm.DxModulesStateRow ModulStateRow, List<BelmeFen_T.DbAlarmCache.DbAlarmShift> Chached_DbAlarmShifts)
+        internal bool TestAlarm(DataSetDbAlarm.ModulesRow ModulRow, DataSetDbAlarm.DxModulesStateRow ModulStateRow, List<ValsaRaAlarm_T.DbAlarmCache.DbAlarmShift> Chached_DbAlarmShifts)
         {
             bool Result = false;
 
@@ -55,7 +52,7 @@ namespace ValsaRa
         #endregion
 
         #region --private---------------------------------
-        bool isWorkday(BelmeFen_T.DbAlarmCache.DbAlarmShift shift, DateTime date)
+        bool isWorkday(ValsaRaAlarm_T.DbAlarmCache.DbAlarmShift shift, DateTime date)
         {
             // A holiday overrides the weekday flags of the shift.
             if (shift.Holidays.Contains(date))
@@ -86,7 +83,7 @@ namespace ValsaRa
             }
             return false;
         }
-        short DaysBefore(List<BelmeFen_T.DbAlarmCache.DbAlarmShift> DbAlarmShifts, short LastDay, int workdays, ref long totalWorkSeconds)
+        short DaysBefore(List<ValsaRaAlarm_T.DbAlarmCache.DbAlarmShift> DbAlarmShifts, short LastDay, int workdays, ref long totalWorkSeconds)
         {
             if (DbAlarmShifts.Count > 0)
             {
@@ -156,15 +153,15 @@ namespace ValsaRa
         }
 
 
-        bool BtrAlarmTestWorkloads(DataSetDbAlarm.ModulesRow ModulRow, DataSetDbAlarm.DxModulesStateRow ModulStateRow, List<BelmeFen_T.DbAlarmCache.DbAlarmShift> DbAlarmShifts)
+        bool BtrAlarmTestWorkloads(DataSetDbAlarm.ModulesRow ModulRow, DataSetDbAlarm.DxModulesStateRow ModulStateRow, List<ValsaRaAlarm_T.DbAlarmCache.DbAlarmShift> DbAlarmShifts)
         {
             long pow, log, eff;
             pow = log = eff = 0;
             bool AlarmChanged = false;
 
-            DataSetDbAlarm.UI_AlarmProfilesRow pow_ProfileRow = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.WorkloadPower);
-            DataSetDbAlarm.UI_AlarmProfilesRow log_ProfileRow = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.WorkloadLogin);
-            DataSetDbAlarm.UI_AlarmProfilesRow eff_ProfileRow = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, BelmeFen_T.DbAlarmGroup.WorkloadEff);
+            DataSetDbAlarm.UI_AlarmProfilesRow pow_ProfileRow = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower);
+            DataSetDbAlarm.UI_AlarmProfilesRow log_ProfileRow = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin);
+            DataSetDbAlarm.UI_AlarmProfilesRow eff_ProfileRow = DbAlarm.Profile.GetAlarmProfileRow(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff);
 
             short? lastDate = DbAlarm.taStatLog24.GetMaxDate(ModulRow.ModulNr);
 
@@ -185,9 +182,9 @@ namespace ValsaRa
             bool log_AlarmChanged = false;
             bool eff_AlarmChanged = false;
 
-            pow = BtrAlarmWorkload(ModulRow, BelmeFen_T.DbAlarmGroup.WorkloadPower, FirstFullDay, LastFullDay, pow_ProfileRow, ModulStateRow.WorkloadPowerAlarmState, DbAlarmShifts, ref pow_AlarmChanged);
-            log = BtrAlarmWorkload(ModulRow, BelmeFen_T.DbAlarmGroup.WorkloadLogin, FirstFullDay, LastFullDay, log_ProfileRow, ModulStateRow.WorkloadLoginAlarmState, DbAlarmShifts, ref log_AlarmChanged);
-            eff = BtrAlarmWorkload(ModulRow, BelmeFen_T.DbAlarmGroup.WorkloadEff, FirstFullDay, LastFullDay, eff_ProfileRow, ModulStateRow.WorkloadEffAlarmState, DbAlarmShifts, ref eff_AlarmChanged);
+            pow = BtrAlarmWorkload(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower, FirstFullDay, LastFullDay, pow_ProfileRow, ModulStateRow.WorkloadPowerAlarmState, DbAlarmShifts, ref pow_AlarmChanged);
+            log = BtrAlarmWorkload(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin, FirstFullDay, LastFullDay, log_ProfileRow, ModulStateRow.WorkloadLoginAlarmState, DbAlarmShifts, ref log_AlarmChanged);
+            eff = BtrAlarmWorkload(ModulRow, ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff, FirstFullDay, LastFullDay, eff_ProfileRow, ModulStateRow.WorkloadEffAlarmState, DbAlarmShifts, ref eff_AlarmChanged);
             AlarmChanged = pow_AlarmChanged || log_AlarmChanged || eff_AlarmChanged;
 
             lock (DbAlarm.syncObject)
@@ -199,7 +196,7 @@ namespace ValsaRa
 
             return AlarmChanged;
         }
-        long BtrAlarmWorkload(DataSetDbAlarm.ModulesRow ModulRow, Guid Group, short FirstFullDay, short LastFullDay, DataSetDbAlarm.UI_AlarmProfilesRow profile, byte AlarmState, List<BelmeFen_T.DbAlarmCache.DbAlarmShift> DbAlarmShifts, ref bool AlarmChanged)
+        long BtrAlarmWorkload(DataSetDbAlarm.ModulesRow ModulRow, Guid Group, short FirstFullDay, short LastFullDay, DataSetDbAlarm.UI_AlarmProfilesRow profile, byte AlarmState, List<ValsaRaAlarm_T.DbAlarmCache.DbAlarmShift> DbAlarmShifts, ref bool AlarmChanged)
         {
             short FirstDay = 0;
             // Default window used only when no profile exists. The percent is still computed so a
@@ -277,11 +274,11 @@ namespace ValsaRa
             if (FirstDay < FirstFullDay)
                 return int.MaxValue;
             int workload = 0;
-            if (Group == BelmeFen_T.DbAlarmGroup.WorkloadPower)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower)
                 workload = DbAlarm.taStatLog24.GetPowerSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadLogin)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin)
                 workload = DbAlarm.taStatLog24.GetLoginSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadEff)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff)
                 workload = DbAlarm.taStatLog24.GetUsedSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
             else
                 throw new System.Exception("unknown DbAlarmGroup");
@@ -292,13 +289,13 @@ namespace ValsaRa
         bool AddAlarmWorkload(DataSetDbAlarm.ModulesRow ModulRow, Guid Group, DbAlarmLevel AlarmLevel, DateTime UtcAlarmBeginTime, int workdays, int percent, DataSetDbAlarm.UI_AlarmProfilesRow AlarmProfileRow)
         {
 
-            Guid groupIcon = LannezoGuids.GuidAlarmProfileWorkloadIcon;
-            if (Group == BelmeFen_T.DbAlarmGroup.WorkloadPower)
-                groupIcon = LannezoGuids.GuidAlarmProfileWorkloadPowerIcon;
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadLogin)
-                groupIcon = LannezoGuids.GuidAlarmProfileWorkloadLoginIcon;
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadEff)
-                groupIcon = LannezoGuids.GuidAlarmProfileWorkloadEffIcon;
+            Guid groupIcon = MekmGuids.GuidAlarmProfileWorkloadIcon;
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower)
+                groupIcon = MekmGuids.GuidAlarmProfileWorkloadPowerIcon;
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin)
+                groupIcon = MekmGuids.GuidAlarmProfileWorkloadLoginIcon;
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff)
+                groupIcon = MekmGuids.GuidAlarmProfileWorkloadEffIcon;
 
             // Reset_NoAlarm matches no case and keeps limit 0.
             int limit = 0;
@@ -344,25 +341,25 @@ namespace ValsaRa
             Text = DbAlarm.ResolveModulRelatedText(Text, ModulRow);
             Text = Text.Replace("%V", ActualValue);
             Text = Text.Replace("%A", ActualLimit);
-            if (Group == BelmeFen_T.DbAlarmGroup.WorkloadPower)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower)
                 Text = Text.Replace("%E", CommonTranslations.AlarmWorkloadPower);
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadLogin)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin)
                 Text = Text.Replace("%E", CommonTranslations.AlarmWorkloadLogin);
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadEff)
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff)
                 Text = Text.Replace("%E", CommonTranslations.AlarmWorkloadEff);
-            Text = Text.Replace("%L", BelmeFen_T.AlarmLevelName(AlarmLevel, BelmeFen_T.DbAlarmGroup.RelBtr));
+            Text = Text.Replace("%L", ValsaRaAlarm_T.AlarmLevelName(AlarmLevel, ValsaRaAlarm_T.DbAlarmGroup.RelBtr));
             return Text;
         }
 
         void ClearWorkloadAlarm(Guid ModulID, Guid Group)
         {
             Guid GroupIcon = Guid.Empty;
-            if (Group == BelmeFen_T.DbAlarmGroup.WorkloadPower)
-                GroupIcon = LannezoGuids.GuidAlarmProfileWorkloadPowerIcon;
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadLogin)
-                GroupIcon = LannezoGuids.GuidAlarmProfileWorkloadLoginIcon;
-            else if (Group == BelmeFen_T.DbAlarmGroup.WorkloadEff)
-                GroupIcon = LannezoGuids.GuidAlarmProfileWorkloadEffIcon;
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower)
+                GroupIcon = MekmGuids.GuidAlarmProfileWorkloadPowerIcon;
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin)
+                GroupIcon = MekmGuids.GuidAlarmProfileWorkloadLoginIcon;
+            else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff)
+                GroupIcon = MekmGuids.GuidAlarmProfileWorkloadEffIcon;
             else
                 throw new System.ArgumentException("Invalid AlarmGroup");
 

@@ -1,7 +1,5 @@
 namespace ValsaRa
 {
-    using MekmDG   = MEKM3.MekmDg;
-    using MekmTypes= MEKM3.Types;
     using MEKM3;
     using System;
     using System.Data.SqlClient;
@@ -310,7 +308,7 @@ namespace ValsaRa
                 // The parameter is decoded with the database's DBID. A value saved for another
                 // database therefore fails to decode, which falls into the catch and denies
                 // access.
-                try { Params = MekmDG.Base64ToParam(ParamValue, "<SAVE_PASSPHRASE>", DBID).Split(';'); }
+                try { Params = MekmDg.Base64ToParam(ParamValue, "<SAVE_PASSPHRASE>", DBID).Split(';'); }
                 catch { return false; }
                 for (int i = 1; i < Params.Length; i++)
                 {
@@ -352,7 +350,7 @@ namespace ValsaRa
                 string EmailAddress = MekmCrypt.Decrypt(CryptedEmailAddress, false).ToLowerInvariant().Trim();
                 string ParamValue = GetParamValueEmailPermissionLive();
                 string[] Params;
-                try { Params = MekmDG.Base64ToParam(ParamValue, "<SAVE_PASSPHRASE>", DBID).Split(';'); }
+                try { Params = MekmDg.Base64ToParam(ParamValue, "<SAVE_PASSPHRASE>", DBID).Split(';'); }
                 catch { return false; }
                 for (int i = 1; i < Params.Length; i++)
                 {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Globalization;
 using MEKM3; 
 using MekmTranslator;
-using MekmDsys;
+using static ValsaRa.MekmDsys;
 using SELRONIA.Easykey.NetManager.Driver;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
 using System;
 using MEKM3;
 using MekmTranslator;
-using MekmDsys;
+using static ValsaRa.MekmDsys;
 
 namespace ValsaRa
 {

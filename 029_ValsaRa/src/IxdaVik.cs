@@ -80,7 +80,7 @@ namespace ValsaRa
             if (CauserID == Guid.Empty)
                 return "";
             // Empty and suppressed IDs return without a database query.
-            if (CauserID == LANNEZO3.LannezoGuids.GuidUserInfoSupressed)
+            if (CauserID == MEKM3.MekmGuids.GuidUserInfoSupressed)
                 return "<<****>>";
             DataSetDbAlarmEmail.CausersDataTable causersT = taCausers.GetDataByCauserID(CauserID);
             if (causersT.Count <= 0)
@@ -93,7 +93,7 @@ namespace ValsaRa
             switch((LogProhibitionTypes)logProhibitions.HideAlarmCauser)
                 {
                 case LogProhibitionTypes.Dataprotection:
-                return LannezoTranslator.CommonTranslations.Dataprotection;
+                return MekmTranslator.CommonTranslations.Dataprotection;
                 case LogProhibitionTypes.TransponderNumber:
                     // A missing or zero transponder falls back to the causer ID.
                     if (causersR.IsTransponderNull()||causersR.Transponder == 0)
@@ -102,7 +102,7 @@ namespace ValsaRa
                         return "[" + causersR.Transponder.ToString("X10") + "]";
 
                 default:
-                    using(LannezoCrypt sec=new LannezoCrypt(causersR.key1))
+                    using(MekmCrypt sec=new MekmCrypt(causersR.key1))
                         {
                         string firstname = causersR.IsFirstnameNull() ? "":sec.Decrypt(causersR.Firstname,false);
                         string lastname = causersR.IsLastnameNull() ? "" : sec.Decrypt(causersR.Lastname,false);

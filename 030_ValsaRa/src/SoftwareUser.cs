@@ -44,7 +44,7 @@ namespace ValsaRa
         /// <param name="Dg"></param>
         /// <param name="Icon"></param>
         /// <returns></returns>
-        public static SoftwareUser GetDefaultUser(BeldaNia Dg, Image Icon)
+        public static SoftwareUser GetDefaultUser(MekmDg Dg, Image Icon)
         {
             // The default user replaces any signed-in user. It has no e-mail, so it always reports
             // under the default reporter.
@@ -61,7 +61,7 @@ namespace ValsaRa
         /// <param name="AdminName"></param>
         /// <param name="Icon"></param>
         /// <returns></returns>
-        public static SoftwareUser GetAdminUser(BeldaNia Dg, Guid AdminID, string AdminName, string Email, Image Icon, bool IsService, bool HideBackupWarning)
+        public static SoftwareUser GetAdminUser(MekmDg Dg, Guid AdminID, string AdminName, string Email, Image Icon, bool IsService, bool HideBackupWarning)
         {
             // A service name is kept only for service admins, and a plain admin gets "".
             SoftwareUser.actualSoftwareUser = new SoftwareUser(Dg, AdminID, Icon,IsService,IsService?AdminName:"", HideBackupWarning);
@@ -87,7 +87,7 @@ namespace ValsaRa
         /// <param name="Icon"></param>
         /// <param name="UserID"></param>
         /// <returns></returns>
-        public static SoftwareUser GetSoftwareUser(BeldaNia Dg, string Name, string Email, Image Icon, Guid UserID, Guid IconGuid, bool HideBackupWarning)
+        public static SoftwareUser GetSoftwareUser(MekmDg Dg, string Name, string Email, Image Icon, Guid UserID, Guid IconGuid, bool HideBackupWarning)
         {
             SoftwareUser.actualSoftwareUser = new SoftwareUser(Dg, Name, Icon, UserID, IconGuid, HideBackupWarning);
             // Same rule as for admins: without a usable e-mail, errors go to the default reporter.
@@ -130,7 +130,7 @@ namespace ValsaRa
         /// <param name="Icon"></param>
         /// <param name="UserID"></param>
         /// <returns></returns>
-        public static SoftwareUser GetApiSoftwareUser(BeldaNia Dg, string Name, Image Icon, Guid UserID, Guid IconGuid)
+        public static SoftwareUser GetApiSoftwareUser(MekmDg Dg, string Name, Image Icon, Guid UserID, Guid IconGuid)
         {
             // The API user is not stored in actualSoftwareUser and leaves the error reporter
             // unchanged, so it never replaces the signed-in user. Its backup warning is always
@@ -170,7 +170,7 @@ namespace ValsaRa
         /// <param name="Dg"></param>
         /// <param name="AdminID"></param>
         /// <param name="Icon"></param>
-        private SoftwareUser(BeldaNia Dg, Guid AdminID, Image Icon, bool IsService, string ServiceName, bool HideBackupWarning)
+        private SoftwareUser(MekmDg Dg, Guid AdminID, Image Icon, bool IsService, string ServiceName, bool HideBackupWarning)
         {
             this.Dg = Dg;
             this.userID = AdminID;
@@ -194,7 +194,7 @@ namespace ValsaRa
         /// </summary>
         /// <param name="Dg"></param>
         /// <param name="Icon"></param>
-        private SoftwareUser(BeldaNia Dg, Image Icon)
+        private SoftwareUser(MekmDg Dg, Image Icon)
         {
             this.userID = Guid.Empty;
             this.image = Icon;
@@ -215,7 +215,7 @@ namespace ValsaRa
         /// <param name="Name"></param>
         /// <param name="Icon"></param>
         /// <param name="UserID"></param>
-        private SoftwareUser(BeldaNia Dg, string Name, Image Icon, Guid UserID, Guid IconGuid, bool HideBackupWarning)
+        private SoftwareUser(MekmDg Dg, string Name, Image Icon, Guid UserID, Guid IconGuid, bool HideBackupWarning)
         {
             this.userID = UserID;
             this.image = Icon;
@@ -232,7 +232,7 @@ namespace ValsaRa
         /// <summary>
         /// Frischt alle Rechte auf.
         /// </summary>
-        public void RefreshRights(BeldaNia Dg)
+        public void RefreshRights(MekmDg Dg)
         {
             // Dg is replaced as well, so later scope lookups use the given instance. For an admin
             // this loads rows for the admin ID, but the isAdmin checks still answer true without
@@ -676,7 +676,7 @@ namespace ValsaRa
         /// <summary>
         /// Die Datenbank
         /// </summary>
-        private BeldaNia Dg;
+        private MekmDg Dg;
 
         /// <summary>
         /// Die globalen Rechte

@@ -74,7 +74,7 @@ namespace ValsaRa
             {
                 return null;
             }
-            using (LannezoCrypt K = new LannezoCrypt(row.key2))
+            using (MekmCrypt K = new MekmCrypt(row.key2))
             {
                 string s = K.Decrypt(row.EmailResetPasswordRnd, false);
                 return s;
@@ -91,7 +91,7 @@ namespace ValsaRa
             DataSetDpwr.PWLockedRow row = GetPwLockedRow(ID);
             if (row == null)
             {
-                using (LannezoCrypt K = new LannezoCrypt(true))
+                using (MekmCrypt K = new MekmCrypt(true))
                 {
                     byte[] key = K.Key;
                     // This generated key becomes key2. It encrypts the code and the lockout check
@@ -104,7 +104,7 @@ namespace ValsaRa
             }
             else
             {
-                using (LannezoCrypt crypt = new LannezoCrypt(row.key2))
+                using (MekmCrypt crypt = new MekmCrypt(row.key2))
                 {
                     string EmailResetPasswordRnd = crypt.Encrypt(rnd, true);
                     taPwLocked.SetEmailResetPasswordRnd(EmailResetPasswordRnd, ID);
@@ -154,7 +154,7 @@ namespace ValsaRa
                     // bytes, 32 in all. SetPwResetLockedSeconds and IncPwResetLockedSeconds build
                     // it the same way, and any difference makes every check below fail.
                     byte[] buffer = new byte[] { row.Timestamp[0], row.Timestamp[1], row.Timestamp[2], row.Timestamp[3], row.Timestamp[4], row.Timestamp[5], row.Timestamp[6], row.Timestamp[7], 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-                    using (LannezoCrypt crypt = new LannezoCrypt(row.key2, buffer))
+                    using (MekmCrypt crypt = new MekmCrypt(row.key2, buffer))
                     {
                         string timeTicks = crypt.Decrypt(row.LockedCrypt, false);
                         // LockedCrypt must decrypt to LockedTill's ticks in uppercase hex without
@@ -198,7 +198,7 @@ namespace ValsaRa
             DataSetDpwr.PWLockedRow row = GetPwLockedRow(ID);
             if (row == null)
             {
-                using (LannezoCrypt K = new LannezoCrypt(true))
+                using (MekmCrypt K = new MekmCrypt(true))
                 {
                     taPwLocked.InsertPWReset(ID, K.Key, null, null);
                 }
@@ -207,7 +207,7 @@ namespace ValsaRa
             // values. The check value is made from them.
             row = GetPwLockedRow(ID);
             byte[] ba = row.Timestamp;
-            using (LannezoCrypt crypt = new LannezoCrypt(taPwLocked.GetKey2(ID), new byte[] { ba[0], ba[1], ba[2], ba[3], ba[4], ba[5], ba[6], ba[7], 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 }))
+            using (MekmCrypt crypt = new MekmCrypt(taPwLocked.GetKey2(ID), new byte[] { ba[0], ba[1], ba[2], ba[3], ba[4], ba[5], ba[6], ba[7], 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 }))
             {
                 string LokedCrypt = crypt.Encrypt(row.LockedTill.Ticks.ToString("X"), true);
                 taPwLocked.UpdateLokedCrypt(LokedCrypt, ID);
@@ -233,7 +233,7 @@ namespace ValsaRa
             this.taPwLocked.IncLockedTill(ID);
             row = GetPwLockedRow(ID);
             byte[] ba = row.Timestamp;
-            using (LannezoCrypt crypt = new LannezoCrypt(this.taPwLocked.GetKey2(ID), new byte[] { ba[0], ba[1], ba[2], ba[3], ba[4], ba[5], ba[6], ba[7], 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 }))
+            using (MekmCrypt crypt = new MekmCrypt(this.taPwLocked.GetKey2(ID), new byte[] { ba[0], ba[1], ba[2], ba[3], ba[4], ba[5], ba[6], ba[7], 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 }))
             {
                 string LokedCrypt = crypt.Encrypt(row.LockedTill.Ticks.ToString("X"), true);
                 this.taPwLocked.UpdateLokedCrypt(LokedCrypt, ID);

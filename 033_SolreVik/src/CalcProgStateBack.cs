@@ -6,7 +6,7 @@ using System.Threading;
 using MEKM3;
 
 using ValsaRa;
-using ValsaRa.MekmDatabaseSettings;
+using static ValsaRa.MekmDatabaseSettings;
 
 namespace SolreVik
 {

@@ -8,17 +8,17 @@ using System.Text;
 using System.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 using log4net;
-using LANNEZO3;
-using LANNEZO3.Remote.Client;
+using MEKM3;
+using MEKM3.Remote.Client;
 using ValsaRa;
 using static ValsaRa.DataSetDa;
 using ValsaRa.DataSetDxTableAdapters;
 using static ValsaRa.DataSetDx;
-using static ValsaRa.LannezoDx;
-using static ValsaRa.LannezoDerror;
+using static ValsaRa.MekmDx;
+using static ValsaRa.MekmDerror;
 using LannezoDocuments;
 using LannezoError;
-using LannezoGlobals;
+using MEKM3;
 using LannezoHybrid;
 using LannezoProtocol;
 
@@ -144,7 +144,7 @@ namespace SolreVik
             }
         }
 
-        public DbDriverBasicSmartA(LannezoDu Du, LannezoDa Da, LannezoDx Dx, LannezoDxServiceCall DxServiceCall, LannezoDsysAccessPoints DsysAccessPoints, LannezoDerror Derror, Documents DDocuments, LannezoTcpNotifyClient LannezoNotifyClient) :
+        public DbDriverBasicSmartA(MekmDu Du, MekmDa Da, MekmDx Dx, MekmDxServiceCall DxServiceCall, MekmDsysAccessPoints DsysAccessPoints, MekmDerror Derror, Documents DDocuments, MekmTcpNotifyClient LannezoNotifyClient) :
             base(Du, Da, Dx, DxServiceCall, DsysAccessPoints, Derror, DDocuments, LannezoNotifyClient)
         {
         }
@@ -296,7 +296,7 @@ namespace SolreVik
         /// oldest first, until none is left. Returns true if at least one order was picked up, even
         /// if it then ended in error.
         /// </summary>
-        public override bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<LannezoTableChangeFlags> TableChangeFlags)
+        public override bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<MekmTableChangeFlags> TableChangeFlags)
         {
             bool IsOrderWorked = false;
 
@@ -400,11 +400,11 @@ namespace SolreVik
                                     {
                                         l = Da.taLog.GetCellCount(OrderID); c = l ?? default(int);
                                         Da.taDaOrders.SetCellCount(c, OrderID);
-                                        TableChangeFlags.Add(LannezoTableChangeFlags.DaOrders_DaCell_DaLog);
+                                        TableChangeFlags.Add(MekmTableChangeFlags.DaOrders_DaCell_DaLog);
                                     }
 
-                                    TableChangeFlags.Add(LannezoTableChangeFlags.DaOrders_DaState_DaUpdates);
-                                    TableChangeFlags.Add(LannezoTableChangeFlags.DaOrders_DaUpdates);
+                                    TableChangeFlags.Add(MekmTableChangeFlags.DaOrders_DaState_DaUpdates);
+                                    TableChangeFlags.Add(MekmTableChangeFlags.DaOrders_DaUpdates);
 
                                     // The finish time falls back to the current local time when
                                     // the order has none recorded.
@@ -417,7 +417,7 @@ namespace SolreVik
                                     { // cellcount nur zählen, wenn geloggt wurde
                                         l = Da.taLog.GetCellCount(OrderID); c = l ?? default(int);
                                         Da.taDaOrders.SetCellCount(c, OrderID);
-                                        TableChangeFlags.Add(LannezoTableChangeFlags.DaOrders_DaCell_DaLog);
+                                        TableChangeFlags.Add(MekmTableChangeFlags.DaOrders_DaCell_DaLog);
                                     }
 
                                     Dx.taDxModulesState.SetRunningInfoCount_LastInfoOrderTime_ByModulID(daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime, ModulID, 3, 0x08000000, 1);
@@ -493,7 +493,7 @@ namespace SolreVik
                                                             // updates.
                                                             Dx.taDxLogTemp.DeleteOlderEntries(row.ID, row.ModulID);
 
-                                                            TableChangeFlags.Add(LannezoTableChangeFlags.DxLog);
+                                                            TableChangeFlags.Add(MekmTableChangeFlags.DxLog);
 
                                                             transaction.Commit();
                                                         }
@@ -522,8 +522,8 @@ namespace SolreVik
                                 }
                             }
 
-                            TableChangeFlags.Add(LannezoTableChangeFlags.DaOrders_DaFiles);
-                            TableChangeFlags.Add(LannezoTableChangeFlags.DaOrders_DaUpdates);
+                            TableChangeFlags.Add(MekmTableChangeFlags.DaOrders_DaFiles);
+                            TableChangeFlags.Add(MekmTableChangeFlags.DaOrders_DaUpdates);
                         }
                         continue;
                     }
@@ -588,7 +588,7 @@ namespace SolreVik
             bool BtrOrUpdate;
 
             if (daStateRow == null)
-                throw new NullReferenceException(SolreVikCommonTranslation.OrderImportIncompleteError);
+                throw new NullReferenceException(MekmDriversCommonTranslation.OrderImportIncompleteError);
 
             BtrOrUpdate = false;
 
@@ -754,9 +754,9 @@ namespace SolreVik
         /// </summary>
         private UserMasterGarageType GetUserMasterGarage(Guid UserID)
         {
-            if (UserID == LannezoGuids.Guid0815Transponder)
+            if (UserID == MekmGuids.Guid0815Transponder)
                 return UserMasterGarageType.UserMasterGarage;
-            if (UserID == LannezoGuids.Guid115Transponder)
+            if (UserID == MekmGuids.Guid115Transponder)
                 return UserMasterGarageType.Garage;
             object o = Da.taOrders_Modules.GetIsUserMasterGarageByUserID(UserID);
             if (o == null || o.GetType() != typeof(int))
@@ -1384,12 +1384,12 @@ namespace SolreVik
                     break;
                 case LogActions.LockLatchedBatMissing:
                     if (ModulID != null)
-                        Dx.taDxModulesState.SetLastBattery(LannezoGuids.GuidBatMissing, ModulID.Value, RowDate);
+                        Dx.taDxModulesState.SetLastBattery(MekmGuids.GuidBatMissing, ModulID.Value, RowDate);
                     break;
                 case LogActions.LockLatchedReaderFailure:
                 case LogActions.LockUnlatchedReaderFailure:
                     if (ModulID != null)
-                        Dx.taDxModulesState.SetLastBattery(LannezoGuids.GuidBatReaderError, ModulID.Value, RowDate);
+                        Dx.taDxModulesState.SetLastBattery(MekmGuids.GuidBatReaderError, ModulID.Value, RowDate);
                     break;
                 case LogActions.LockUnlatched:
                     if (ModulID != null)
@@ -2205,19 +2205,19 @@ namespace SolreVik
                     if (next != null && next.LogDate >= row.LogDate && next.LogDate <= row.LogDate.AddSeconds(1))
                     {
                         if (next.LogValue == 0x0102) // 0x0815 suche weiter
-                            UserGuid = LannezoGuids.Guid0815Transponder;
+                            UserGuid = MekmGuids.Guid0815Transponder;
                         else if (next.LogValue == 0x0115) // 1.15 suche weiter
-                            UserGuid = LannezoGuids.Guid115Transponder;
+                            UserGuid = MekmGuids.Guid115Transponder;
                         else
                         {
                             UserGuid = Du.GetUserID(next.LogValue, next.LogDate, ref UserRef);
                         }
 
                         if (UserGuid == Guid.Empty)
-                            UserGuid = LannezoGuids.GuidPc;
+                            UserGuid = MekmGuids.GuidPc;
                     }
                     else
-                        UserGuid = LannezoGuids.GuidPc;
+                        UserGuid = MekmGuids.GuidPc;
 
                     if (ModulID != null)
                         Dx.taDxModulesState.SetLastGarageOn(RowDate, UserGuid, ModulID.Value);
@@ -2235,19 +2235,19 @@ namespace SolreVik
                     if (next != null && next.LogDate >= row.LogDate && next.LogDate <= row.LogDate.AddSeconds(1))
                     {
                         if (next.LogValue == 0x0102) // 0x0815 suche weiter
-                            UserGuid2 = LannezoGuids.Guid0815Transponder;
+                            UserGuid2 = MekmGuids.Guid0815Transponder;
                         else if (next.LogValue == 0x0115) // 1.15 suche weiter
-                            UserGuid2 = LannezoGuids.Guid115Transponder;
+                            UserGuid2 = MekmGuids.Guid115Transponder;
                         else
                         {
                             UserGuid2 = Du.GetUserID(next.LogValue, next.LogDate, ref UserRef2);
                         }
 
                         if (UserGuid2 == Guid.Empty)
-                            UserGuid2 = LannezoGuids.GuidPc;
+                            UserGuid2 = MekmGuids.GuidPc;
                     }
                     else
-                        UserGuid2 = LannezoGuids.GuidPc;
+                        UserGuid2 = MekmGuids.GuidPc;
 
                     if (ModulID != null)
                         Dx.taDxModulesState.SetLastGarageOff(RowDate, UserGuid2, ModulID.Value);
@@ -3747,7 +3747,7 @@ namespace SolreVik
                 }
                 compressed = ms.ToArray();
             }
-            DDocuments.AddDocument(TreeTypes.Modul, daOrderRow.ModulID, filename, "diagnosis", "", compressed, uncompressed, compressed.Length, LannezoGuids.GuidLannezo);
+            DDocuments.AddDocument(TreeTypes.Modul, daOrderRow.ModulID, filename, "diagnosis", "", compressed, uncompressed, compressed.Length, MekmGuids.GuidLannezo);
 
             Dx.taDxModulesState.SetLastDiagnosis(daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime, (daReportRow.IsReportStateNull() ? -1 : daReportRow.ReportState), daOrderRow.ModulID);
         }

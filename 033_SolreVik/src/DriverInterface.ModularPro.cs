@@ -29,27 +29,27 @@ namespace SolreVik
 
         private readonly DateTime DateTime0 = new DateTime(0L);
 
-        public DbDriverModularProA(LannezoDu Du, LannezoDa Da, LannezoDx Dx, LannezoDxServiceCall DxServiceCall, LannezoDsysAccessPoints DsysAccessPoints, LannezoDerror Derror, LannezoDocuments.Documents DDocuments, LANNEZO3.Remote.Client.LannezoTcpNotifyClient LannezoNotifyClient)
+        public DbDriverModularProA(MekmDu Du, MekmDa Da, MekmDx Dx, MekmDxServiceCall DxServiceCall, MekmDsysAccessPoints DsysAccessPoints, MekmDerror Derror, LannezoDocuments.Documents DDocuments, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient)
             : base(Du, Da, Dx, DxServiceCall, DsysAccessPoints, Derror, DDocuments, LannezoNotifyClient)
         {
             Du.ErrorMessage += Du_ErrorMessage;
         }
-        private void Du_ErrorMessage(object sender, LannezoDerror.LannezoExceptionEventArgs e)
+        private void Du_ErrorMessage(object sender, MekmDerror.LannezoExceptionEventArgs e)
         {
             if (e.ex == null)
             {
-                Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, LannezoDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.message, "", e.fixedHash, null, null);
+                Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.message, "", e.fixedHash, null, null);
             }
             else
             {
                 if (e.message == null)
-                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, LannezoDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.ex);
+                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.ex);
                 else
-                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, LannezoDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.ex, e.message);
+                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.ex, e.message);
             }
         }
 
-        public override bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, LANNEZO3.ModulTypes ModulType, List<LANNEZO3.Remote.Client.LannezoTableChangeFlags> TableChangeFlags)
+        public override bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, MEKM3.ModulTypes ModulType, List<MEKM3.Remote.Client.MekmTableChangeFlags> TableChangeFlags)
         {
             bool allOrdersDone = false;
 
@@ -115,7 +115,7 @@ namespace SolreVik
                                                 // in table order, so an init file only affects the
                                                 // rows that follow it.
                                                 init = file.GetFile<FileProtocolJson.Init>(daFilesRow);
-                                                using (ElviLix.LannezoCrypt crypt = new ElviLix.LannezoCrypt("AES_KEY_PLACEHOLDER"))
+                                                using (ElviLix.MekmCrypt crypt = new ElviLix.MekmCrypt("AES_KEY_PLACEHOLDER"))
                                                     file.SetCryptesPassword(crypt.Encrypt(init.Password, true));
 
                                                 break;
@@ -158,25 +158,25 @@ namespace SolreVik
                         // The check runs from the strongest completion bit to the weakest:
                         // Executed first, then TransferToModulStarted, then
                         // TransferToModulFinishedOk.
-                        if ((this.daOrderRow.OrderType & (int)LANNEZO3.OrderTypes.Grouped) == 0)
+                        if ((this.daOrderRow.OrderType & (int)MEKM3.OrderTypes.Grouped) == 0)
                         {
-                            if ((daOrderRow.OrderDone & (int)(LANNEZO3.OrderTypes.Executed)) != 0)
+                            if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.Executed)) != 0)
                             { Da.SetAllOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID); Dx.taDxModulesState.ClearHybridErrorCounters(ModulID); }
                             else
-                                if ((daOrderRow.OrderDone & (int)(LANNEZO3.OrderTypes.TransferToModulStarted)) != 0)
+                                if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.TransferToModulStarted)) != 0)
                             {
                                 // Older orders become obsolete only when their state is within the
                                 // bits given here. The mirror tables are emptied only if that call
                                 // reports success.
-                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (LANNEZO3.OrderTypes)(daOrderRow.OrderDone | (int)LANNEZO3.OrderTypes.TransferToModulFinishedOk | (int)LANNEZO3.OrderTypes.TransferToModulFailure)))
+                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (MEKM3.OrderTypes)(daOrderRow.OrderDone | (int)MEKM3.OrderTypes.TransferToModulFinishedOk | (int)MEKM3.OrderTypes.TransferToModulFailure)))
                                 {
                                     DeleteAllMirror(daOrderRow.OrderID, daOrderRow.ModulID);
                                 }
                             }
                             else
-                                    if ((daOrderRow.OrderDone & (int)(LANNEZO3.OrderTypes.TransferToModulFinishedOk)) != 0)
+                                    if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.TransferToModulFinishedOk)) != 0)
                             {
-                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (LANNEZO3.OrderTypes)(daOrderRow.OrderDone | (int)LANNEZO3.OrderTypes.TransferToModulFailure)))
+                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (MEKM3.OrderTypes)(daOrderRow.OrderDone | (int)MEKM3.OrderTypes.TransferToModulFailure)))
                                 {
                                     DeleteAllMirror(daOrderRow.OrderID, daOrderRow.ModulID);
                                 }
@@ -185,7 +185,7 @@ namespace SolreVik
                         // The crash fields are reset before Import so that values from an earlier
                         // order cannot carry over into this one.
                         LastCrashCauser = Guid.Empty;
-                        LastCrashLocalDate = LANNEZO3.Globals.NullDate;
+                        LastCrashLocalDate = MEKM3.Globals.NullDate;
                         Import();
                         // The order is recorded as finished before the logs and counters are
                         // written. If a later step throws, the order still counts as finished, and
@@ -193,21 +193,21 @@ namespace SolreVik
                         Da.SetOrderFinished(ModulID, OrderID, (daOrderRow.OrderDone & 65535) != 0);
 
                         #region Protokollsetzen
-                        if ((daOrderRow.OrderType & (int)LANNEZO3.OrderTypes.Grouped) == 0)
+                        if ((daOrderRow.OrderType & (int)MEKM3.OrderTypes.Grouped) == 0)
                         {
                             if ((daOrderRow.OrderDone & 65535) != 0 ||
-                                (daOrderRow.OrderDone & (int)LANNEZO3.OrderTypes.Executed) != 0)
+                                (daOrderRow.OrderDone & (int)MEKM3.OrderTypes.Executed) != 0)
                             {
                                 // The log cell count is refreshed here only when none of the bits
                                 // masked by 224 are set and the order carried log data.
-                                if ((daOrderRow.OrderDone & 224) == 0 && ((daOrderRow.OrderDone & (int)LANNEZO3.OrderTypes.LogData) != 0))
+                                if ((daOrderRow.OrderDone & 224) == 0 && ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.LogData) != 0))
                                 {
                                     int cellcount = Da.taLog.GetCellCount(OrderID) ?? 0;
                                     Da.taDaOrders.SetCellCount(cellcount, OrderID);
-                                    TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.OrderCells);
+                                    TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.OrderCells);
                                 }
-                                TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.Orders);
-                                TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.OrdersFilesData);
+                                TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.Orders);
+                                TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.OrdersFilesData);
                                 // The last finish time falls back to the current local time when
                                 // the order has no ExecutionFinishTime. The same fallback is used
                                 // in SaveStatus.
@@ -217,11 +217,11 @@ namespace SolreVik
                             }
                             else
                             {
-                                if ((daOrderRow.OrderDone & (int)LANNEZO3.OrderTypes.LogData) != 0)
+                                if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.LogData) != 0)
                                 {
                                     int cellcount = Da.taLog.GetCellCount(OrderID) ?? 0;
                                     Da.taDaOrders.SetCellCount(cellcount, OrderID);
-                                    TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.OrderCells);
+                                    TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.OrderCells);
                                 }
                                 Dx.taDxModulesState.SetRunningInfoCount_LastInfoOrderTime_ByModulID(daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime, ModulID, 3, 134217728, 1);
 
@@ -303,13 +303,13 @@ namespace SolreVik
                                                         // are therefore removed only if the whole change
                                                         // commits.
                                                         Dx.taDxLogTemp.DeleteOlderEntries(tempRow.ID, tempRow.ModulID);
-                                                        TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.Log);
+                                                        TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.Log);
                                                         tran.Commit();
                                                     }
                                                     catch (Exception ex)
                                                     {
                                                         tran.Rollback();
-                                                        Derror.AddAutoActionLog(LannezoDx.ErrorLogTypes.DatabaseError, DriverInterfaceGuid, ModulID, LannezoDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, ex);
+                                                        Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.DatabaseError, DriverInterfaceGuid, ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, ex);
                                                     }
 
                                                 }
@@ -325,8 +325,8 @@ namespace SolreVik
                             }
 
                         }
-                        TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.OrdersFiles);
-                        TableChangeFlags.Add(LANNEZO3.Remote.Client.LannezoTableChangeFlags.OrdersFilesData);
+                        TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.OrdersFiles);
+                        TableChangeFlags.Add(MEKM3.Remote.Client.MekmTableChangeFlags.OrdersFilesData);
 
                         #endregion Protokollsetzen
                     }
@@ -337,13 +337,13 @@ namespace SolreVik
                         // the order error.
                         if (eMessage.Length >= 499)
                             eMessage = eMessage.Substring(0, 499);
-                        Derror.AddAutoActionLog(LannezoDx.ErrorLogTypes.ImportError, DriverInterfaceGuid, ModulID, LannezoDerror.ErrorLogSources.DriverIntern, ex2);
+                        Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.ImportError, DriverInterfaceGuid, ModulID, MekmDerror.ErrorLogSources.DriverIntern, ex2);
 
                         Da.taDaOrders.SetErrorCode(OrderID, 10, eMessage);
                         // The module's program state is marked dirty when the order row could not
                         // be loaded or when the order carries program or executed bits. This makes
                         // the module get reprogrammed.
-                        if (daOrderRow == null || (daOrderRow.OrderType & 65535) != 0 || (daOrderRow.OrderType & (int)LANNEZO3.OrderTypes.Executed) != 0)
+                        if (daOrderRow == null || (daOrderRow.OrderType & 65535) != 0 || (daOrderRow.OrderType & (int)MEKM3.OrderTypes.Executed) != 0)
                             Dx.taDxModulesState.SetProgStateDirtyByModulID(ModulID);
 
                     }
@@ -400,9 +400,9 @@ namespace SolreVik
             // The ident and state files are required. Without them, the order fails through the
             // import error path.
             if (ident == null)
-                throw new NullReferenceException(SolreVikCommonTranslation.OrderImportIncomplete_IdentMissing);
+                throw new NullReferenceException(MekmDriversCommonTranslation.OrderImportIncomplete_IdentMissing);
             if (state == null)
-                throw new NullReferenceException(SolreVikCommonTranslation.OrderImportIncomplete_StateMissing);
+                throw new NullReferenceException(MekmDriversCommonTranslation.OrderImportIncomplete_StateMissing);
 
             bool readLogDone = false;
             bool levelChanged = false;
@@ -432,7 +432,7 @@ namespace SolreVik
 
             // Grouped orders are rejected here. This also throws for every grouped order that
             // reaches Import.
-            if ((daOrderRow.OrderType & (int)(LANNEZO3.OrderTypes.Grouped)) != 0)
+            if ((daOrderRow.OrderType & (int)(MEKM3.OrderTypes.Grouped)) != 0)
             {
                 throw new NotImplementedException("Modultausch vorbereiten ist noch nicht implementiert");
             }
@@ -442,7 +442,7 @@ namespace SolreVik
             }
             // Runtimes are written when the order set them or when it requested a runtime reset. A
             // true result signals the runtime update to listeners.
-            if (setruntime != null || (daOrderRow.OrderDone & (int)LANNEZO3.OrderTypes.ResetRuntime) != 0)
+            if (setruntime != null || (daOrderRow.OrderDone & (int)MEKM3.OrderTypes.ResetRuntime) != 0)
             {
                 readLogDone = SaveBTR();
             }
@@ -454,7 +454,7 @@ namespace SolreVik
                 SaveConfigGsm();
                 SaveConfigAlarm();
             }
-            else if ((daOrderRow.OrderType & (Int32)(LANNEZO3.OrderTypes.ConfigData)) != 0)
+            else if ((daOrderRow.OrderType & (Int32)(MEKM3.OrderTypes.ConfigData)) != 0)
             {
                 Dx.taDxMirrorModulSettings.ClearCalcConfig(daOrderRow.ModulID);
             }
@@ -464,9 +464,9 @@ namespace SolreVik
             if (transponder != null) SaveUpdate();
             // The WLAN firmware result is saved only when the order type is exactly that update
             // and the done bits confirm it.
-            if ((daOrderRow.OrderDone & (int)LANNEZO3.OrderTypes.UpdateFWWLANOk) != 0 && daOrderRow.OrderType == (int)LANNEZO3.OrderTypes.UpdateFWWLANOk) SaveFirmwareF_WLAN();
+            if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.UpdateFWWLANOk) != 0 && daOrderRow.OrderType == (int)MEKM3.OrderTypes.UpdateFWWLANOk) SaveFirmwareF_WLAN();
 
-            if ((daOrderRow.OrderDone & (int)LANNEZO3.OrderTypes.DiagnosticOrder) != 0) SaveDiagnostic();
+            if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.DiagnosticOrder) != 0) SaveDiagnostic();
 
             // SaveStatus always runs last, so it can use everything the steps above stored.
             levelChanged = SaveStatus();
@@ -484,15 +484,15 @@ namespace SolreVik
         {
             // The serial number reported by the module must match the one the order was created
             // for. A mismatch aborts the import.
-            if (ident.SerialNumber != daOrderRow.SerialNumber) throw new Exception(SolreVikCommonTranslation.IdentSerialNumberError);
+            if (ident.SerialNumber != daOrderRow.SerialNumber) throw new Exception(MekmDriversCommonTranslation.IdentSerialNumberError);
             // Zero affected rows means the module row was not found, so the serial number could
             // not be stored.
-            if (Dx.taModules.SetSmartLockV2Snr(ident.SerialNumber, ModulID) == 0) throw new Exception(SolreVikCommonTranslation.IdentSerialNumberWriteError);
+            if (Dx.taModules.SetSmartLockV2Snr(ident.SerialNumber, ModulID) == 0) throw new Exception(MekmDriversCommonTranslation.IdentSerialNumberWriteError);
             // Bit 1 of OrderDone selects battery date state 1. Any other value selects state 2.
             Dx.taDxModulesState.SetHybridBatUtcDate(DateTime.UtcNow, (daOrderRow.OrderDone & 1) != 0 ? (byte)1 : (byte)2, ModulID);
             OnModulAlarm(ValsaRa.ValsaRaAlarm_T.DbAlarmGroup.HybridBat, ValsaRa.DbAlarmLevel.Alarm);
 
-            using (ElviLix.LannezoCrypt crypt = new ElviLix.LannezoCrypt("AES_KEY_PLACEHOLDER"))
+            using (ElviLix.MekmCrypt crypt = new ElviLix.MekmCrypt("AES_KEY_PLACEHOLDER"))
                 Dx.taDxModulesState.SetManagagerId(this.init.ManagerId, crypt.Encrypt(this.init.Password, true), this.ModulID);
 
             // Initialising a module resets its last log entry and update number, so reading starts
@@ -565,7 +565,7 @@ namespace SolreVik
                         }
                         catch (SqlException sqle)
                         {
-                            if (sqle.Number == (int)ValsaRa.LannezoDx.SQLExceptionNumbers.DuplicateKey)
+                            if (sqle.Number == (int)ValsaRa.MekmDx.SQLExceptionNumbers.DuplicateKey)
                             {
                                 Dx.taDxModulRtcHist.UpdateFromDxModulRtc(ModulID, state.ModuleTime);
                             }
@@ -768,9 +768,9 @@ namespace SolreVik
                 // A crash with no transponder is classed as a burglary. A crash with a transponder
                 // is classed as a crash. Without a crash, the state is Blocked if someone is
                 // logged in and Open otherwise.
-                LANNEZO3.ModulStateTypes c2Type = state.IsCrash ? (string.IsNullOrWhiteSpace(state.LastCrashTransponder) ? LANNEZO3.ModulStateTypes.Burglary : LANNEZO3.ModulStateTypes.Crash)
+                MEKM3.ModulStateTypes c2Type = state.IsCrash ? (string.IsNullOrWhiteSpace(state.LastCrashTransponder) ? MEKM3.ModulStateTypes.Burglary : MEKM3.ModulStateTypes.Crash)
 
-                : (state.IsLogin ? LANNEZO3.ModulStateTypes.Blocked : LANNEZO3.ModulStateTypes.Open);
+                : (state.IsLogin ? MEKM3.ModulStateTypes.Blocked : MEKM3.ModulStateTypes.Open);
                 byte batteryState = 0;
                 // The authorization and defect bits are set only when ELS battery use is enabled.
                 // Bits 4 and 8 also require battery authorization to be enabled.

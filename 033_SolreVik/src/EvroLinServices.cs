@@ -586,20 +586,20 @@ namespace SolreVik
                            {
                               var originalAlarmSeconds = state[0].GetNextBtrAlarm(i);
 
-                              OperatingHoursAlarm.AlarmStateEnum alarmState = OperatingHoursAlarm.AlarmStateEnum.Off;
+                              OperatingHoursAlarm.AlarmStateEnum alarmState = OperatingHoursAlarm.AlarmStateEnum.OK;
 
                               switch (state[0].GetBtrAlarmState(i))
                               {
-                                 case DbAlarmLevel.Signal:
-                                    alarmState = OperatingHoursAlarm.AlarmStateEnum.Signal;
+                                 case DbAlarmLevel.Warning:
+                                    alarmState = OperatingHoursAlarm.AlarmStateEnum.WARNING;
                                     break;
 
                                  case DbAlarmLevel.Alarm:
-                                    alarmState = OperatingHoursAlarm.AlarmStateEnum.Alarm;
+                                    alarmState = OperatingHoursAlarm.AlarmStateEnum.ALARM;
                                     break;
 
-                                 case DbAlarmLevel.Error:
-                                    alarmState = OperatingHoursAlarm.AlarmStateEnum.Error;
+                                 case DbAlarmLevel.Overdue:
+                                    alarmState = OperatingHoursAlarm.AlarmStateEnum.OVERDUE;
                                     break;
 
                                     // All other = Off
@@ -649,20 +649,20 @@ namespace SolreVik
                               // mean the alarm is switched off, and no date is returned for it.
                               var alarmEnabled = alarmDate > Globals.NullDate && alarmDate != Globals.InactiveDate;
 
-                              TimeAlarm.AlarmStateEnum alarmState = TimeAlarm.AlarmStateEnum.Off;
+                              TimeAlarm.AlarmStateEnum alarmState = TimeAlarm.AlarmStateEnum.OK;
 
                               switch (state[0].GetUvvAlarmState(i))
                               {
-                                 case DbAlarmLevel.Signal:
-                                    alarmState = TimeAlarm.AlarmStateEnum.Signal;
+                                 case DbAlarmLevel.Warning:
+                                    alarmState = TimeAlarm.AlarmStateEnum.WARNING;
                                     break;
 
                                  case DbAlarmLevel.Alarm:
-                                    alarmState = TimeAlarm.AlarmStateEnum.Alarm;
+                                    alarmState = TimeAlarm.AlarmStateEnum.ALARM;
                                     break;
 
-                                 case DbAlarmLevel.Error:
-                                    alarmState = TimeAlarm.AlarmStateEnum.Error;
+                                 case DbAlarmLevel.Overdue:
+                                    alarmState = TimeAlarm.AlarmStateEnum.OVERDUE;
                                     break;
 
                                     // All other = Off
@@ -678,6 +678,130 @@ namespace SolreVik
 
             return alarms;
 
+         }
+         catch (Exception ex)
+         {
+            OnApiException(ex);
+            throw;
+         }
+      }
+
+      /// <summary>
+      /// Sets the next operating hours alarm of one slot (the alarm id is the slot index that
+      /// GetOperatingHoursAlarmsByModuleId reports) to the given hours. A disabled alarm or one
+      /// without hours is switched off (0). Only slots the Get would list can be patched, and the
+      /// change is logged as a reset caused by the acting user.
+      /// </summary>
+      public void PatchOperatingHoursAlarm(Guid currentMekmUserId, Guid moduleId, string alarmId, OperatingHoursAlarm operatingHoursAlarm)
+      {
+         try
+         {
+            int i;
+            if (!UseMaintenance || MEKM3.GlobalVersion.LightMode || !int.TryParse(alarmId, out i) || i < 0 || i >= (int)AlarmProfileTypes.BtrAlarmMax || MekmDatabaseSettings.DatabaseSettins.BtrAlarm.Active[i] != true)
+            {
+               throw new EvroLinArgumentOutOfRangeException(nameof(alarmId));
+            }
+
+            SoftwareUser su = GetSoftwareUser(currentMekmUserId);
+            if (!(su is null) && !su.IsAdmin && !su.HasScopeRightForModul(SoftwareUser.InfoCenterSetBtr[i], moduleId))
+            {
+               throw new EvroLinUnauthorizedAccessException();
+            }
+
+            using (this.ConnectionSync.Lock("EvroLinServices.PatchOperatingHoursAlarm"))
+            {
+               using (var state = taBtrAlarms.GetDataByModulID(moduleId))
+               {
+                  if (state.Count == 0)
+                  {
+                     throw new EvroLinModulNotFoundException(moduleId.ToString());
+                  }
+                  Guid alarmProfileId = state[0].GetAlarmProfileBtr(i);
+                  if (alarmProfileId == Guid.Empty)
+                  {
+                     throw new EvroLinAlarmProfileNotFoundException(alarmId);
+                  }
+
+                  // Hours come in, seconds are stored, as the Get reports them back: 2 h is
+                  // stored as 7200 s.
+                  long newAlarmSeconds = operatingHoursAlarm.Enabled == false || operatingHoursAlarm.AlarmHours == null ? 0 : operatingHoursAlarm.AlarmHours.Value * 3600;
+
+                  // The actual counter is the one the slot's alarm type counts: operating hours
+                  // for type 0, effective hours otherwise. A missing counter reads as 0.
+                  var cache = DbAlarm.GetDbAlarmCache(moduleId);
+                  var moduleStateRow = cache.Cached_ModulStateRow;
+                  long actualCounter = 0;
+                  if (moduleStateRow != null)
+                  {
+                     if (MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0)
+                        actualCounter = moduleStateRow.IsLastBtrCounterNull() ? 0 : moduleStateRow.LastBtrCounter;
+                     else
+                        actualCounter = moduleStateRow.IsLastEffCounterNull() ? 0 : moduleStateRow.LastEffCounter;
+                  }
+
+                  // The alarm engine takes the 1-based slot number and returns false when the
+                  // profile is unknown.
+                  if (!DbAlarm.ResetBtrAlarm(moduleId, alarmProfileId, cache.Cached_ModulRow?.Name, i + 1, actualCounter, state[0].GetNextBtrAlarm(i), newAlarmSeconds, currentMekmUserId))
+                  {
+                     throw new EvroLinAlarmProfileNotFoundException(alarmId);
+                  }
+               }
+            }
+         }
+         catch (Exception ex)
+         {
+            OnApiException(ex);
+            throw;
+         }
+      }
+
+      /// <summary>
+      /// Sets the next time alarm of one slot (the alarm id is the slot index that
+      /// GetTimeAlarmsByModuleId reports) to the given date. A disabled alarm or one without a
+      /// date is switched off (the null date). Only slots the Get would list can be patched, and
+      /// the change is logged as a reset caused by the acting user.
+      /// </summary>
+      public void PatchTimeAlarm(Guid currentMekmUserId, Guid moduleId, string alarmId, TimeAlarm timeAlarm)
+      {
+         try
+         {
+            int i;
+            if (!UseMaintenance || !int.TryParse(alarmId, out i) || i < 0 || i >= (int)AlarmProfileTypes.UvvAlarmMax || MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i] == "")
+            {
+               throw new EvroLinArgumentOutOfRangeException(nameof(alarmId));
+            }
+
+            SoftwareUser su = GetSoftwareUser(currentMekmUserId);
+            if (!(su is null) && !su.IsAdmin && !su.HasScopeRightForModul(SoftwareUser.InfoCenterSetUvv[i], moduleId))
+            {
+               throw new EvroLinUnauthorizedAccessException();
+            }
+
+            using (this.ConnectionSync.Lock("EvroLinServices.PatchTimeAlarm"))
+            {
+               using (var state = taUvvAlarms.GetDataByModulID(moduleId))
+               {
+                  if (state.Count == 0)
+                  {
+                     throw new EvroLinModulNotFoundException(moduleId.ToString());
+                  }
+                  Guid alarmProfileId = state[0].GetAlarmProfileUvv(i);
+                  if (alarmProfileId == Guid.Empty)
+                  {
+                     throw new EvroLinAlarmProfileNotFoundException(alarmId);
+                  }
+
+                  DateTime newAlarmDate = timeAlarm.Enabled == false || timeAlarm.AlarmDate == null ? Globals.NullDate : timeAlarm.AlarmDate.Value;
+
+                  var cache = DbAlarm.GetDbAlarmCache(moduleId);
+                  // The alarm engine takes the 1-based slot number and returns false when no
+                  // alarm entry could be written.
+                  if (!DbAlarm.ResetUvvAlarm(moduleId, alarmProfileId, cache.Cached_ModulRow?.Name, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i], i + 1, state[0].GetNextUvvAlarm(i), newAlarmDate, currentMekmUserId))
+                  {
+                     throw new EvroLinAlarmProfileNotFoundException(alarmId);
+                  }
+               }
+            }
          }
          catch (Exception ex)
          {

@@ -3,12 +3,12 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Collections;
 using SELRONIA.Easykey.EvvaRex.EvroLin;
-using LannezoTranslator;
+using MekmTranslator;
 using NorlaRix;
-using LANNEZO3;
+using MEKM3;
 using ValsaRa;
-using LannezoDError=ValsaRa.LannezoDerror;
-using LANNEZO3.Remote.Client;
+using LannezoDError=ValsaRa.MekmDerror;
+using MEKM3.Remote.Client;
 using LannezoError;
 
 namespace SolreVik
@@ -26,7 +26,7 @@ namespace SolreVik
 			ConnectionDrivers WorkerType,
 			string Name,
             string HardwareAddress ) 
-			: base(WorkerID, WorkerType,Name, LannezoLanguages.TranslateEnum(WorkerType),  HardwareAddress, "", true)  // es gibt für die Threads keine Beschreibung
+			: base(WorkerID, WorkerType,Name, MekmLanguages.TranslateEnum(WorkerType),  HardwareAddress, "", true)  // es gibt für die Threads keine Beschreibung
 		{ }
 			
 	}
@@ -37,7 +37,7 @@ namespace SolreVik
         /// <summary>
         /// Notification-Client
         /// </summary>
-        protected readonly LannezoTcpNotifyClient lannezoNotifyClient;
+        protected readonly MekmTcpNotifyClient lannezoNotifyClient;
 
         /// <summary>
         /// Connection-String
@@ -68,7 +68,7 @@ namespace SolreVik
         #endregion
 
         #region constructor
-        public LannezoFileManager(string DatabaseName, string SqlConnectionString, LannezoTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService)
+        public LannezoFileManager(string DatabaseName, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService)
         {
             this.AutoSums = AutoSums;
             this.sqlConnectionString = SqlConnectionString;
@@ -350,7 +350,7 @@ namespace SolreVik
 			}
 			catch (Exception ex)
 			{
-                this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_writeSettings, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, SolreVikCommonTranslation.ReadSettingsError + " (FileDriver.xml)", SolreVikCommonTranslation.ReadSettingsError + " (FileDriver.xml)" + "\n\n" + ex.Message, ex));
+                this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_writeSettings, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)" + "\n\n" + ex.Message, ex));
                 return new DataSetDriverConfig.DbFileManagerDataTable();
             }
 
@@ -377,9 +377,9 @@ namespace SolreVik
 					case (int)FileDriverTypes.FinanceImport: //Financetools Import/Export Driver
 						if (!this.AutoSums.Finance.Valid)
 						{
-							err = CommonTranslations.NoLicense + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
-								SolreVikCommonTranslation.DriverFinanceImportNeedsSoftwareModul + "\r\n" + SolreVikCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A0160C90-4160-4A74-BF38-AC893B7E326A}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
+							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+								MekmDriversCommonTranslation.DriverFinanceImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A0160C90-4160-4A74-BF38-AC893B7E326A}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							// The "*no*license*" sentinel is checked by AutoStart, so its text
 							// must stay unchanged here and in the other licence branches.
 							return "*no*license*";
@@ -390,9 +390,9 @@ namespace SolreVik
 				    case (int)FileDriverTypes.UserImport: // User Import
 						if (!AutoSums.UserImportDriver.Valid)
 						{
-							err = CommonTranslations.NoLicense + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
-								SolreVikCommonTranslation.DriverUserImportNeedsSoftwareModul + "\r\n" + SolreVikCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{E85ECFB5-267B-4C5E-A39D-C8A5DDC0AB77}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
+							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+								MekmDriversCommonTranslation.DriverUserImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{E85ECFB5-267B-4C5E-A39D-C8A5DDC0AB77}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
 						driver = new LannezoFileWorkerUserImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
@@ -401,9 +401,9 @@ namespace SolreVik
 					case (int)FileDriverTypes.StatImport: // Statistik Import
 						if (!AutoSums.StatImportDriver.Valid)
 						{
-							err = CommonTranslations.NoLicense + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
-								SolreVikCommonTranslation.DriverStatImportNeedsSoftwareModul + "\r\n" + SolreVikCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A163CB32-9D94-4D39-BC60-E0DF1A92E64E}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
+							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+								MekmDriversCommonTranslation.DriverStatImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A163CB32-9D94-4D39-BC60-E0DF1A92E64E}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
 						driver = new LannezoFileWorkerStatImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
@@ -412,9 +412,9 @@ namespace SolreVik
 				    case (int)FileDriverTypes.BtrImport: // Btrieve Import
 						if (!AutoSums.BtrImportDriver.Valid)
 						{
-							err = CommonTranslations.NoLicense + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
-								SolreVikCommonTranslation.DriverBtrImportNeedsSoftwareModul + "\r\n" + SolreVikCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{{32552AF5-9C08-4522-8498-020064EE3EF5}}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
+							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+								MekmDriversCommonTranslation.DriverBtrImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{{32552AF5-9C08-4522-8498-020064EE3EF5}}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
 						driver = new LannezoFileWorkerBtrImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
@@ -423,7 +423,7 @@ namespace SolreVik
 					default:
 						// An unknown driver type returns the message text, not a sentinel. Under a
 						// service, AutoStart therefore still keeps this ID.
-						err = SolreVikCommonTranslation.DriverTypeUnknown + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+						err = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
 						// muß hier noch nicht verschwinden
 						if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_worker, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err));
 						return err;
@@ -549,7 +549,7 @@ namespace SolreVik
                 this.LoadFromXml().FindByFileDriverID(WorkerID);
             if (driverRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, LannezoLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), LannezoLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), "", WorkerStateType.Stopped, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), "", WorkerStateType.Stopped, "", false, "");
             }
 
             return null;
@@ -574,7 +574,7 @@ namespace SolreVik
             {
                 // With oughtRunning set, a configured worker that is not in the table is reported
                 // as Starting rather than Stopped.
-                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, LannezoLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), LannezoLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), "", (oughtRunning == true) ? WorkerStateType.Starting : WorkerStateType.Stopped, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), "", (oughtRunning == true) ? WorkerStateType.Starting : WorkerStateType.Stopped, "", false, "");
             }
 
             return null;
@@ -603,7 +603,7 @@ namespace SolreVik
                 // dead entry is disposed and removed before it is started again.
                 if (driver.IsAlive())
                 {
-                    return driver.FullName + ": " + SolreVikCommonTranslation.DriverAlreadyRunning;
+                    return driver.FullName + ": " + MekmDriversCommonTranslation.DriverAlreadyRunning;
                 }
                 driver.Dispose();
                 lock (this.runningFileWorkers.SyncRoot)
@@ -626,11 +626,11 @@ namespace SolreVik
                 }
                 else if (result.StartsWith("**"))
                 {
-                    return "**" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ": " + result.Substring(2);
+                    return "**" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ": " + result.Substring(2);
                 }
                 else
                 {
-                    return LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ": " + result;
+                    return MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ": " + result;
                 }
             }
             // "*not*found*" is returned only when the ID is missing from the configuration file,

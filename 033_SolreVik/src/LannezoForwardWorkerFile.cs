@@ -1,12 +1,12 @@
 namespace SolreVik
 {
 	using MEK_Driver;
-	using LANNEZO3;
+	using MEKM3;
 	using NorlaRix;
 	using ValsaRa;
 	using IxdaVik;
     using LannezoSession;
-    using LannezoTranslator;
+    using MekmTranslator;
     using System;
 
     /// <summary>
@@ -18,7 +18,7 @@ namespace SolreVik
         /// Konstruktor.
         /// </summary>
         /// <param name="WorkerID"></param>
-        public LannezoForwardWorkerFile(Guid WorkerID) : base(WorkerID, ConnectionDrivers.FileConnection, LannezoLanguages.TranslateEnum(ConnectionDrivers.FileConnection))
+        public LannezoForwardWorkerFile(Guid WorkerID) : base(WorkerID, ConnectionDrivers.FileConnection, MekmLanguages.TranslateEnum(ConnectionDrivers.FileConnection))
         {
         }
 
@@ -75,7 +75,7 @@ namespace SolreVik
             {
                 // An exception while setting the state is not rethrown. It is reported through the
                 // error event, so a caller of Kill, Stopp or Dispose sees no exception.
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.VisitDeviceUpdateError, WorkerMessageType.ErrorMessage, ValsaRa.LannezoDerror.ErrorLogSources.Driver, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.LanneZoKft, exc.Message, exc));
+                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.VisitDeviceUpdateError, WorkerMessageType.ErrorMessage, ValsaRa.MekmDerror.ErrorLogSources.Driver, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.LanneZoKft, exc.Message, exc));
             }
         }
         #endregion

@@ -1,7 +1,7 @@
 using System;
 
-using LANNEZO3;
-using ValsaRa.LannezoDerror;
+using MEKM3;
+using static ValsaRa.MekmDerror;
 using NorlaRix;
 
 namespace SolreVik
@@ -11,7 +11,7 @@ namespace SolreVik
 	/// </summary>
 	public class LannezoForwardWorkerMail : LannezoForwardWorker
 	{	
-        public LannezoForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.Mail, LannezoTranslator.LannezoLanguages.TranslateEnum(ConnectionDrivers.Mail))
+        public LannezoForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.Mail, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.Mail))
 		{
         }
 

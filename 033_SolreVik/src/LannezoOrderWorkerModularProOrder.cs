@@ -14,9 +14,9 @@ using LannezoClient;
 using ValsaRa;
 using ValsaRa.DataSetDa;
 using ValsaRa.DataSetDx;
-using LANNEZO3;
+using MEKM3;
 using LannezoError;
-using LannezoTranslator;
+using MekmTranslator;
 using SolreVik.SolreVikCommon.Language;
 
 namespace SolreVik;
@@ -103,7 +103,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     return res;
 
                 if (!c.GetIdent(ref ident, ref cryptedIdent))
-                    return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAK, SolreVikCommonTranslation.ModularPro_IdentError);
+                    return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAK, MekmDriversCommonTranslation.ModularPro_IdentError);
             }
             c.Da.taDaFiles.InsertFile(orderRow.OrderID, "ident", true, true, cryptedIdent, 0);
         }
@@ -133,7 +133,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                             return res;
 
                         if (!c.GetIdent(ref ident, ref cryptedIdent))
-                            return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAK, SolreVikCommonTranslation.ModularPro_IdentError);
+                            return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAK, MekmDriversCommonTranslation.ModularPro_IdentError);
 
                         c.Da.taDaFiles.InsertFile(orderRow.OrderID, "ident", true, true, cryptedIdent, 0);
 
@@ -156,7 +156,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                         c.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
                             ErrorNums.eUnknownModulError,
                             WorkerMessageType.WorkerMessageTypeError,
-                            (int)ValsaRa.LannezoDerror.ErrorLogSources.elsIOError,
+                            (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
                             c.FullName,
                             orderRow.ModulID,
                             LannezoError.SourceCompanyTypes.scmtSubSystem,
@@ -298,7 +298,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         using var zipStream = new MemoryStream();
         using (var zipOutputStream = new ZipOutputStream(zipStream))
         {
-            using (var crypt = new LannezoCrypt("<fix-password-init>"))
+            using (var crypt = new MekmCrypt("<fix-password-init>"))
                 zipOutputStream.Password = crypt.Decrypt("", false);
 
             var entry = new ZipEntry("SetTime");
@@ -332,18 +332,18 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                 if (isInit)
                 {
                     connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, LannezoOrderWorkerModularProProtocol.Results.NAKLOGIN)));
-                    return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAKLOGIN, SolreVikCommonTranslation.ModularPro_InitWhileLoggedIn);
+                    return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAKLOGIN, MekmDriversCommonTranslation.ModularPro_InitWhileLoggedIn);
                 }
                 else
                 {
                     c.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
                         ErrorNums.eModulDelayedWithCommand,
                         WorkerMessageType.WorkerMessageTypeWarning,
-                        (int)ValsaRa.LannezoDerror.ErrorLogSources.elsIOError,
+                        (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
                         c.FullName,
                         orderRow.ModulID,
                         SourceCompanyTypes.scmtSubSystem,
-                        SolreVikCommonTranslation.ModularPro_SetTimeDelayed
+                        MekmDriversCommonTranslation.ModularPro_SetTimeDelayed
                         ));
 
                     connectionDebugWriter?.WriteLine(superDebug?.WriteResult(debugname, res));
@@ -381,7 +381,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     memStream.Position = 0;
                     using (var zipFile = new ZipFile(memStream))
                     {
-                        using (var crypt = new LannezoCrypt("<fix-password-state>"))
+                        using (var crypt = new MekmCrypt("<fix-password-state>"))
                             zipFile.Password = crypt.Decrypt(cryptedPassword, false);
                         foreach (ZipEntry entry in zipFile)
                         {
@@ -471,7 +471,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         c.Da.taDaOrders.UpdateOrderState((int)prevOrderState, OrderID, (int)OrderStates.vehstNotActiv);
     }
 
-    LANNEZO3.OrderStates prevOrderState;
+    MEKM3.OrderStates prevOrderState;
     class SuperDebug
     {
         JsonSerializerOptions options = new JsonSerializerOptions { WriteIndented = true };
@@ -527,19 +527,19 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                                 case "ident":
                                 case "settime":
                                     {
-                                        using var crypt = new LannezoCrypt("<fix-password-init>");
+                                        using var crypt = new MekmCrypt("<fix-password-init>");
                                         zipFile.Password = crypt.Decrypt("", false);
                                     }
                                     break;
                                 case "init":
                                     {
-                                        using var crypt = new LannezoCrypt("<fix-password-init>");
+                                        using var crypt = new MekmCrypt("<fix-password-init>");
                                         zipFile.Password = crypt.Decrypt("", false);
                                     }
                                     break;
                                 default:
                                     {
-                                        using var crypt = new LannezoCrypt("<fix-password-state>");
+                                        using var crypt = new MekmCrypt("<fix-password-state>");
                                         zipFile.Password = crypt.Decrypt(cryptedPassword, false);
                                     }
                                     break;
@@ -553,7 +553,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                                 {
                                     var init = JsonSerializer.Deserialize<FileProtocolJson.Init>(zipFile.GetInputStream(entry));
 
-                                    using var crypt = new LannezoCrypt("<fix-password-state>");
+                                    using var crypt = new MekmCrypt("<fix-password-state>");
                                     cryptedPassword = crypt.Encrypt(init.Password, true);
                                     File.WriteAllText(path, JsonSerializer.Serialize(init));
                                 }
@@ -573,7 +573,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                 this.c.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
                         ErrorNums.eDiskAccessError,
                         WorkerMessageType.WorkerMessageTypeWarning,
-                        (int)ValsaRa.LannezoDerror.ErrorLogSources.elsCryptingError,
+                        (int)ValsaRa.MekmDerror.ErrorLogSources.elsCryptingError,
                         this.c.FullName,
                         orderRow.ModulID,
                         SourceCompanyTypes.scmtSubSystem,

@@ -12,13 +12,13 @@ namespace SolreVik
 {
     public abstract class LannezoOrderWorkerSelronia : LannezoOrderWorkerInterface
     {
-        protected ValsaRa.LannezoDd Dd;
+        protected ValsaRa.MekmDd Dd;
 
         protected readonly System.Guid WorkerTypeGuid = System.Guid.Empty;        
         protected readonly string DatabaseName;
         protected readonly string DebugFileName;
         protected readonly string SuperDebugDirectory;        
-        protected readonly ValsaRa.LannezoDerror.ErrorLogSources ErrorSource;
+        protected readonly ValsaRa.MekmDerror.ErrorLogSources ErrorSource;
 
         protected List<SelroniaProxyWithDb> runningProxies = new List<SelroniaProxyWithDb>();
         protected CalcProgStateBack CalcProgState;
@@ -30,21 +30,21 @@ namespace SolreVik
 
         object syncKillWorker = new object();
 
-        public LannezoOrderWorkerSelronia(System.Guid WorkerID, LANNEZO3.ConnectionDrivers WorkerType, System.Guid WorkerTypeGuid, string Name, string SqlConnectionString, LANNEZO3.Remote.Client.LannezoTcpNotifyClient LannezoNotifyClient, PollingConfigType PollingConfig, LANNEZO3.ConnectionDrivers AllowedConnections, 
-                                  string HardwareAddress, string HardwareConfig, string NameHardwareExtention, string DatabaseName, string ComputerName, ValsaRa.LannezoDerror.ErrorLogSources ErrorSource, bool AllowInitOrders, DriverWorkerUserInterfaceVisibillityType InterfaceVisibillity)
+        public LannezoOrderWorkerSelronia(System.Guid WorkerID, MEKM3.ConnectionDrivers WorkerType, System.Guid WorkerTypeGuid, string Name, string SqlConnectionString, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient, PollingConfigType PollingConfig, MEKM3.ConnectionDrivers AllowedConnections, 
+                                  string HardwareAddress, string HardwareConfig, string NameHardwareExtention, string DatabaseName, string ComputerName, ValsaRa.MekmDerror.ErrorLogSources ErrorSource, bool AllowInitOrders, DriverWorkerUserInterfaceVisibillityType InterfaceVisibillity)
             : base(WorkerID, WorkerType, Name, SqlConnectionString, LannezoNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, NameHardwareExtention, AllowInitOrders, InterfaceVisibillity)
         {
             this.WorkerTypeGuid = WorkerTypeGuid;
                       
             // Make filename for Debug
-            if (LANNEZO3.LannezoGlobalSettings.GlobalSettings.DriversDebugMode)
-                DebugFileName = Path.Combine(LANNEZO3.LannezoGlobalSettings.GlobalSettings.DriversDebugDirectoryName, DebugWriter.MakeProperFileName(Name)) + ".lannezo";
+            if (MEKM3.MekmGlobalSettings.GlobalSettings.DriversDebugMode)
+                DebugFileName = Path.Combine(MEKM3.MekmGlobalSettings.GlobalSettings.DriversDebugDirectoryName, DebugWriter.MakeProperFileName(Name)) + ".lannezo";
             else
                 DebugFileName = "";
 
             // Super debug => Save comunication bin data to files
-            if (LANNEZO3.LannezoGlobalSettings.GlobalSettings.DriversSuperDebugMode)
-                SuperDebugDirectory = LANNEZO3.LannezoGlobalSettings.GlobalSettings.DriversDebugDirectoryName;
+            if (MEKM3.MekmGlobalSettings.GlobalSettings.DriversSuperDebugMode)
+                SuperDebugDirectory = MEKM3.MekmGlobalSettings.GlobalSettings.DriversDebugDirectoryName;
             else
                 SuperDebugDirectory = "";
           
@@ -56,7 +56,7 @@ namespace SolreVik
             {
                 // Registers this worker in the database and marks it stopped until a start
                 // succeeds.
-                Dd = new ValsaRa.LannezoDd(new System.Data.SqlClient.SqlConnection(SqlConnectionString), false);
+                Dd = new ValsaRa.MekmDd(new System.Data.SqlClient.SqlConnection(SqlConnectionString), false);
                 Dd.AddDriver(WorkerID, ComputerName, DriverTypeName, Name);
                 Dd.DriverStop(WorkerID);
             }            
@@ -107,7 +107,7 @@ namespace SolreVik
 
                if (SelroniaDriver.IsStarted == false)
                {
-                   if (WorkerType == LANNEZO3.ConnectionDrivers.EasykeyDriverWlan)
+                   if (WorkerType == MEKM3.ConnectionDrivers.EasykeyDriverWlan)
                    {
                        // On WLAN the driver start sometimes hangs at random. It gets three
                        // attempts, 1 s and then 2 s apart. A failure on the third attempt goes to
@@ -119,7 +119,7 @@ namespace SolreVik
                        }
                        catch (Exception ex)
                        {
-                           this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.CannotStartDriver, LANNEZO3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, SolreVikCommonTranslation.CannotStartDriver + " - Try 1", ex));
+                           this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 1", ex));
                            System.Threading.Thread.Sleep(1000);
                            try
                            {
@@ -127,7 +127,7 @@ namespace SolreVik
                            }
                            catch
                            {
-                               this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.CannotStartDriver, LANNEZO3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, SolreVikCommonTranslation.CannotStartDriver + " - Try 2", ex));
+                               this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 2", ex));
                                System.Threading.Thread.Sleep(2000);
                                SelroniaDriver.Start();
                            }               
@@ -176,20 +176,20 @@ namespace SolreVik
                // During a restart the start failure is only returned as text, not raised as an
                // error message.
                if (!Restarting)
-                   this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.CannotStartDriver, LANNEZO3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, SolreVikCommonTranslation.CannotStartDriver, ex));
+                   this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver, ex));
                
-               this.WorkerState = LANNEZO3.WorkerStateType.Stopped;
-               return SolreVikCommonTranslation.CannotStartDriver + " - " + ex.Message;
+               this.WorkerState = MEKM3.WorkerStateType.Stopped;
+               return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
            }
 
            // The notify handler is subscribed only after a successful start.
-           LannezoNotifyClient.Notify += new EventHandler<LANNEZO3.Remote.Client.LannezoTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
+           LannezoNotifyClient.Notify += new EventHandler<MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
 
-           WorkerState = LANNEZO3.WorkerStateType.Running;
+           WorkerState = MEKM3.WorkerStateType.Running;
            return "";
         }
 
-        protected virtual void LannezoNotifyClient_Notify(object sender, LANNEZO3.Remote.Client.LannezoTcpNotifyClientEventArgs e)
+        protected virtual void LannezoNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
         {
         }
 
@@ -208,23 +208,23 @@ namespace SolreVik
                 return;
 
             Guid CompanyGuid = Guid.Empty;
-            string Nfo = LannezoTranslator.LannezoLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
+            string Nfo = MekmTranslator.MekmLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
             // The translated message is a format string filled from the driver's parameters.
             Nfo = string.Format(Nfo, (Object[])e.Param);
                                
             SaveInternalDebugData("DriverError: " + e.ErrorLevel + ": " + Nfo);
 
-            LANNEZO3.WorkerMessageType MsgType = LANNEZO3.WorkerMessageType.Error;
+            MEKM3.WorkerMessageType MsgType = MEKM3.WorkerMessageType.Error;
             switch (e.ErrorLevel)
             {
                 case DriverErrorEventArgs.DriverErrorLevel.Error:
-                    MsgType = LANNEZO3.WorkerMessageType.Error;
+                    MsgType = MEKM3.WorkerMessageType.Error;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Fatal:
-                    MsgType = LANNEZO3.WorkerMessageType.Fatal;
+                    MsgType = MEKM3.WorkerMessageType.Fatal;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Warning:
-                    MsgType = LANNEZO3.WorkerMessageType.Warning;
+                    MsgType = MEKM3.WorkerMessageType.Warning;
                     break;
             }
 
@@ -232,19 +232,19 @@ namespace SolreVik
 
             // A fatal driver error kills the worker. Per the comment below, the driver is then
             // started again by Restart.
-            if (MsgType == LANNEZO3.WorkerMessageType.Fatal)
+            if (MsgType == MEKM3.WorkerMessageType.Fatal)
             {
                 // Net manager si jiz sám vrací alarm
                 // Spolecnost "?" prosadil, aby se alarm z driveru zobrazoval, aby se 
                 // rychle mohl ostatnim uzivatelum nahlasit problem PnP driveru.
-                this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs((LANNEZO3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, SolreVikCommonTranslation.StopUnexpectedDriver, SolreVikCommonTranslation.StopUnexpectedDriver + "\n" + Nfo, e.Exception));
+                this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + Nfo, e.Exception));
                 // driver bude znovu startovat v drive "Restart"
                 StartKillWorker();                               
 
             }
             else if (e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.UnsupportedSubVersion)
             {
-                var aaa = new NorlaRix.LannezoBackgroundServiceErrorEventArgs((LANNEZO3.ErrorNums)(10000 + (int)e.ErrorType), LANNEZO3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Unknown, Nfo, e.Exception);
+                var aaa = new NorlaRix.LannezoBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Unknown, Nfo, e.Exception);
                 // An unsupported sub version is always a warning with an unknown source company,
                 // and ShowWarning is set on it.
                 aaa.ShowWarning = true;     // do databáze se taky uloží i když je konfigurativa nahozena negativn, jen se na ni nečeká
@@ -252,7 +252,7 @@ namespace SolreVik
             }
             else
             {
-                this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs((LANNEZO3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, Nfo, e.Exception));
+                this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, Nfo, e.Exception));
             }
         }
 
@@ -270,9 +270,9 @@ namespace SolreVik
                 string DisplayName = null;
                 switch (WorkerType)
                 {
-                    case LANNEZO3.ConnectionDrivers.EasykeyDriverWlan:
-                    case LANNEZO3.ConnectionDrivers.EasykeyDriverBluetooth:
-                    case LANNEZO3.ConnectionDrivers.EasykeyDriverUsb:
+                    case MEKM3.ConnectionDrivers.EasykeyDriverWlan:
+                    case MEKM3.ConnectionDrivers.EasykeyDriverBluetooth:
+                    case MEKM3.ConnectionDrivers.EasykeyDriverUsb:
                         // The machine name is put in front unless the worker name already starts
                         // with it, compared without case. Other worker types leave DisplayName
                         // null.
@@ -295,11 +295,11 @@ namespace SolreVik
                 // three Easykey drivers. The Easykey types carry on to ModulConnected.
                 if (ProxyDb.Disconnected || WorkerMaintenance)
                 {
-                    if (WorkerType != LANNEZO3.ConnectionDrivers.EasykeyDriverWlan &&       
-                        WorkerType != LANNEZO3.ConnectionDrivers.EasykeyDriverUsb &&
-                        WorkerType != LANNEZO3.ConnectionDrivers.EasykeyDriverBluetooth)
+                    if (WorkerType != MEKM3.ConnectionDrivers.EasykeyDriverWlan &&       
+                        WorkerType != MEKM3.ConnectionDrivers.EasykeyDriverUsb &&
+                        WorkerType != MEKM3.ConnectionDrivers.EasykeyDriverBluetooth)
                     {
-                        ModulDisconnect(ProxyDb, LANNEZO3.ModulSignalStateTypes.Unknown, DisconnectReasons.ModulDisconnectedOffline);
+                        ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.Unknown, DisconnectReasons.ModulDisconnectedOffline);
                         return;
                     }
                 }
@@ -312,7 +312,7 @@ namespace SolreVik
                 // read. The module is then released with reason Ready instead of starting work.
                 if (killDriver || waitForOrdersAndStop)
                 {
-                    ModulDisconnect(ProxyDb, LANNEZO3.ModulSignalStateTypes.Unknown, DisconnectReasons.Ready);      
+                    ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.Unknown, DisconnectReasons.Ready);      
                     return;
                 }
 
@@ -340,7 +340,7 @@ namespace SolreVik
 
                             if (killDriver || waitForOrdersAndStop)
                             {
-                                ModulDisconnect(ProxyDb, LANNEZO3.ModulSignalStateTypes.Unknown, DisconnectReasons.Ready);
+                                ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.Unknown, DisconnectReasons.Ready);
                             }
                             else
                             {
@@ -358,7 +358,7 @@ namespace SolreVik
                 try
                 {
                 if (!killDriver && !waitForOrdersAndStop)
-                    this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.WorkerInlineUnexpectedError, LANNEZO3.WorkerMessageType.Error, ErrorSource, this.FullName, ProxyGuid, LannezoError.SourceCompanyTypes.Unknown, ex.Message, ex));
+                    this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerInlineUnexpectedError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, ProxyGuid, LannezoError.SourceCompanyTypes.Unknown, ex.Message, ex));
                 }
                 catch
                 { }
@@ -401,7 +401,7 @@ namespace SolreVik
         {
             this.OnErrorMessage(e);
             // A fatal error from any proxy takes the whole worker down.
-            if (e.MessageType == LANNEZO3.WorkerMessageType.Fatal)
+            if (e.MessageType == MEKM3.WorkerMessageType.Fatal)
                 StartKillWorker();
         }
 
@@ -432,7 +432,7 @@ namespace SolreVik
         }
 
         protected abstract bool ModulConnected(SelroniaProxyWithDb ProxyDb);
-        protected abstract void ModulDisconnect(SelroniaProxyWithDb ProxyDb, LANNEZO3.ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason);
+        protected abstract void ModulDisconnect(SelroniaProxyWithDb ProxyDb, MEKM3.ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason);
 
         /// <summary>
         /// Stopping is deferred while orders run. The last proxy to finish calls StartKillWorker in
@@ -443,7 +443,7 @@ namespace SolreVik
             base.StoppWorker();
 
             waitForOrdersAndStop = true;
-            WorkerState = LANNEZO3.WorkerStateType.Suspended;      
+            WorkerState = MEKM3.WorkerStateType.Suspended;      
             // With nothing running there is no finally block left to trigger the kill, so it
             // starts here.
             if (RunningOrders <= 0)

@@ -6,8 +6,8 @@ using System.Net;
 using System.Threading;
 using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Exceptions;
-using LANNEZO3;
-using LANNEZO3.Remote.Client;
+using MEKM3;
+using MEKM3.Remote.Client;
 using LannezoError;
 using NorlaRix;
 using ValsaRa;
@@ -49,8 +49,8 @@ namespace SolreVik
 
         byte[] LastTimestamp = new byte[8];
 
-        public LannezoOrderWorkerSelroniaBluetooth(Guid WorkerID, ConnectionDrivers WorkerType, string Name, string SqlConnectionString, LannezoTcpNotifyClient LannezoNotifyClient, PollingConfigType PollingConfig, ConnectionDrivers AllowedConnections, string HardwareAddress, string HardwareConfig, string DatabaseName, string ComputerName, string ReturnAddress)
-            : base(WorkerID, WorkerType, LannezoGuids.GuidBluetooth, Name, SqlConnectionString, LannezoNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, GetNameHardwareExtention(WorkerType, HardwareAddress, HardwareConfig), DatabaseName, ComputerName, ValsaRa.LannezoDerror.ErrorLogSources.BluetoothDriver, false, DriverWorkerUserInterfaceVisibillityType.Disable)
+        public LannezoOrderWorkerSelroniaBluetooth(Guid WorkerID, ConnectionDrivers WorkerType, string Name, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, PollingConfigType PollingConfig, ConnectionDrivers AllowedConnections, string HardwareAddress, string HardwareConfig, string DatabaseName, string ComputerName, string ReturnAddress)
+            : base(WorkerID, WorkerType, MekmGuids.GuidBluetooth, Name, SqlConnectionString, LannezoNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, GetNameHardwareExtention(WorkerType, HardwareAddress, HardwareConfig), DatabaseName, ComputerName, ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, false, DriverWorkerUserInterfaceVisibillityType.Disable)
         {
             this.ReturnAddress = ReturnAddress;
         }
@@ -63,13 +63,13 @@ namespace SolreVik
         private static string GetNameHardwareExtention(ConnectionDrivers WorkerType, string HardwareAddress, string HardwareConfig)
         {
             if (String.IsNullOrWhiteSpace(HardwareConfig) || HardwareConfig.StartsWith("stickactive"))
-                return SolreVikCommonTranslation.Active + " " + SolreVikCommonTranslation.Stick;
+                return MekmDriversCommonTranslation.Active + " " + MekmDriversCommonTranslation.Stick;
             else if (HardwareConfig.StartsWith("stick"))
-                return SolreVikCommonTranslation.Passive + " " + SolreVikCommonTranslation.Stick;
+                return MekmDriversCommonTranslation.Passive + " " + MekmDriversCommonTranslation.Stick;
             else if (HardwareConfig.StartsWith("active,") || HardwareConfig.StartsWith("ap3201active,"))
-                return SolreVikCommonTranslation.Active + " " + HardwareAddress;
+                return MekmDriversCommonTranslation.Active + " " + HardwareAddress;
             else
-                return SolreVikCommonTranslation.Passive + " " + HardwareAddress;
+                return MekmDriversCommonTranslation.Passive + " " + HardwareAddress;
         }
 
         public override string StartWorker(bool Restarting = false, bool Autostarting = false)
@@ -119,29 +119,29 @@ namespace SolreVik
                             {
                                 //bluetooth adaptor nicht aktiv
                                 case CheckBluetooth.CheckBluetoothResult.BluetoothDisabled:
-                                    sBtMessage = SolreVikCommonTranslation.BluetoothDisabled;
+                                    sBtMessage = MekmDriversCommonTranslation.BluetoothDisabled;
                                     break;
                                 //fehler bei nuget library aufgetreten
                                 case CheckBluetooth.CheckBluetoothResult.Error:
-                                    sBtMessage = SolreVikCommonTranslation.BluetoothError;
+                                    sBtMessage = MekmDriversCommonTranslation.BluetoothError;
                                     break;
                                 //bluetooth adaptor nicht angeschlossen
                                 case CheckBluetooth.CheckBluetoothResult.NonBluetoothadaptor:
-                                    sBtMessage = SolreVikCommonTranslation.NoBluetooth;
+                                    sBtMessage = MekmDriversCommonTranslation.NoBluetooth;
                                     break;
                                 //mek modul (generation 3 coder) nicht im pairing modus aber auch kein bluetooth device aus die mek modul simuliert. (sena usw)
                                 case CheckBluetooth.CheckBluetoothResult.OnlyNormalBluetooth:
-                                    sBtMessage = SolreVikCommonTranslation.BluetoothWithoutMEK;
+                                    sBtMessage = MekmDriversCommonTranslation.BluetoothWithoutMEK;
                                     break;
                                 //sena wird erkannt und unmöglich ist eingestellt, error weil aktive modulsuche auch eingeschaltet ist
                                 //mek modul im pairing modus wurde erkannt, bluetouth treiber ist unmöglich, error weil aktive modulsuche auch eingeschaltet ist
                                 case CheckBluetooth.CheckBluetoothResult.CsrPairingModeWithoutOs:
                                 case CheckBluetooth.CheckBluetoothResult.MeklockWasFoundAndBluetoothNotPossible:
-                                    sBtMessage = SolreVikCommonTranslation.BluetoothSenaError;
+                                    sBtMessage = MekmDriversCommonTranslation.BluetoothSenaError;
                                     break;
                                 //sena wird erkannt, wird aber ignoriert
                                 case CheckBluetooth.CheckBluetoothResult.OnlyNormalBluetoothSenaFound:
-                                    sBtMessage = SolreVikCommonTranslation.BluetoothWithoutMEK_SenaPresent;
+                                    sBtMessage = MekmDriversCommonTranslation.BluetoothWithoutMEK_SenaPresent;
                                     break;
                                 //bluetoothstack erfolgreich gefunden
                                 case CheckBluetooth.CheckBluetoothResult.OK:
@@ -247,7 +247,7 @@ namespace SolreVik
                         // The message depends on whether a driver already exists: the generic
                         // config error if it does, otherwise the original message.
                         if (SelroniaDriver != null)
-                            throw new Exception(SolreVikCommonTranslation.DriverConfigError, ex);
+                            throw new Exception(MekmDriversCommonTranslation.DriverConfigError, ex);
                         else
                             throw new Exception(ex.Message, ex);
                     }
@@ -263,12 +263,12 @@ namespace SolreVik
                         if (!Restarting)
                         {
                             OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
-                                ValsaRa.LannezoDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, SolreVikCommonTranslation.CannotStartDriver,
-                                SolreVikCommonTranslation.CannotStartDriver + "\n" + SolreVikCommonTranslation.InvalidResponseAddress + " (" + sParams[0] + ")"));
+                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
+                                MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.InvalidResponseAddress + " (" + sParams[0] + ")"));
                         }
 
                         WorkerState = WorkerStateType.Stopped;
-                        sError = SolreVikCommonTranslation.CannotStartDriver + " - " + SolreVikCommonTranslation.InvalidResponseAddress + " (" + sParams[0] + ")";
+                        sError = MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.InvalidResponseAddress + " (" + sParams[0] + ")";
                         return sError;
                     }
 
@@ -281,12 +281,12 @@ namespace SolreVik
                         if (!Restarting)
                         {
                             OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
-                                ValsaRa.LannezoDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, SolreVikCommonTranslation.CannotStartDriver,
-                                SolreVikCommonTranslation.CannotStartDriver + "\n" + SolreVikCommonTranslation.NoResponsePort));
+                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
+                                MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.NoResponsePort));
                         }
 
                         WorkerState = WorkerStateType.Stopped;
-                        sError = SolreVikCommonTranslation.CannotStartDriver + " - " + SolreVikCommonTranslation.NoResponsePort;
+                        sError = MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.NoResponsePort;
                         return sError;
                     }
 
@@ -298,13 +298,13 @@ namespace SolreVik
                         if (!Restarting)
                         {
                             OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
-                                ValsaRa.LannezoDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, SolreVikCommonTranslation.CannotStartDriver,
-                                SolreVikCommonTranslation.CannotStartDriver + "\n" + SolreVikCommonTranslation.InvalidResponsePort + " (" + sParams[1] + ")"));
+                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
+                                MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.InvalidResponsePort + " (" + sParams[1] + ")"));
                         }
 
                         WorkerState = WorkerStateType.Stopped;
 
-                        sError = SolreVikCommonTranslation.CannotStartDriver + " - " + SolreVikCommonTranslation.InvalidResponsePort + " (" + sParams[1] + ")";
+                        sError = MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.InvalidResponsePort + " (" + sParams[1] + ")";
                         return sError;
                     }
 
@@ -431,7 +431,7 @@ namespace SolreVik
                     catch (Exception ex)
                     {
                         if (SelroniaDriver != null)
-                            throw new Exception(SolreVikCommonTranslation.DriverConfigError, ex);
+                            throw new Exception(MekmDriversCommonTranslation.DriverConfigError, ex);
                         else
                             throw new Exception(ex.Message, ex);
                     }
@@ -442,11 +442,11 @@ namespace SolreVik
                 if (!Restarting)
                 {
                     OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
-                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, SolreVikCommonTranslation.CannotStartDriver, ex));
+                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
 
                 WorkerState = WorkerStateType.Stopped;
-                sError = SolreVikCommonTranslation.CannotStartDriver + " - " + ex.Message;
+                sError = MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
                 return sError;
             }
 
@@ -473,7 +473,7 @@ namespace SolreVik
 
                         if (SearchActiveModules)
                         {
-                            if (!LannezoGlobalSettings.GlobalSettings.DriversDisableCyclicPassiveConnect)
+                            if (!MekmGlobalSettings.GlobalSettings.DriversDisableCyclicPassiveConnect)
                                 timerPassiveConnect = new Timer(new TimerCallback(ForceImmediatelyConnections), true, 60000, 60000);
                         }
                     }
@@ -495,11 +495,11 @@ namespace SolreVik
                 if (!Restarting)
                 {
                     OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
-                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, SolreVikCommonTranslation.CannotStartDriver, ex));
+                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
 
                 WorkerState = WorkerStateType.Stopped;
-                sError = SolreVikCommonTranslation.CannotStartDriver + " - " + ex.Message;
+                sError = MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
             }
 
             return sError;
@@ -523,7 +523,7 @@ namespace SolreVik
                 }
 
                 OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
-                    ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(SolreVikCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress), e.Exception));
+                    ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress), e.Exception));
 
                 try
                 {
@@ -535,7 +535,7 @@ namespace SolreVik
                 catch (Exception ex)
                 {
                     OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
-                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, SolreVikCommonTranslation.CannotStartDriver, ex));
+                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, MekmDriversCommonTranslation.CannotStartDriver, ex));
 
                     WorkerState = WorkerStateType.Stopped;
                 }
@@ -548,8 +548,8 @@ namespace SolreVik
                 //wenn man restart ausfuehrt nicht loggen
                 {
                     OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Error,
-                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(SolreVikCommonTranslation.BluetoothAccessPointConnectTimeout + " "
-                            + SolreVikCommonTranslation.TryingRestartDriver, HardwareAddress), e.Exception));
+                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout + " "
+                            + MekmDriversCommonTranslation.TryingRestartDriver, HardwareAddress), e.Exception));
                 }
 
                 //driver fehler, driver neu starten
@@ -565,7 +565,7 @@ namespace SolreVik
                 try
                 {
                     OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
-                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(SolreVikCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress)));
+                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress)));
                 }
                 catch
                 { }
@@ -600,7 +600,7 @@ namespace SolreVik
 
                 if (SearchActiveModules)
                 {
-                    if (!LannezoGlobalSettings.GlobalSettings.DriversDisableCyclicPassiveConnect)
+                    if (!MekmGlobalSettings.GlobalSettings.DriversDisableCyclicPassiveConnect)
                         timerPassiveConnect = new Timer(new TimerCallback(ForceImmediatelyConnections), true, 60000, 60000);
                 }
             }

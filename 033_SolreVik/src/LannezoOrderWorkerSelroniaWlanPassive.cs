@@ -7,7 +7,7 @@ using SELRONIA.Easykey.NetManager.Driver;
 using ValsaRa;
 
 using LannezoDriverGlobals;
-using LANNEZO3.Classes;
+using MEKM3.Classes;
 
 namespace SolreVik
 {
@@ -27,11 +27,11 @@ namespace SolreVik
         private Dictionary<string, string> passiveWlanHostTargets = new Dictionary<string, string>();
         private byte[] LastTimestamp = new byte[8];
 
-        public LannezoOrderWorkerSelroniaWlanPassive(Guid WorkerID, LANNEZO3.ConnectionDrivers WorkerType, string Name, string SqlConnectionString, LANNEZO3.Remote.Client.LannezoTcpNotifyClient LannezoNotifyClient,
-          PollingConfigType PollingConfig, LANNEZO3.ConnectionDrivers AllowedConnections,
+        public LannezoOrderWorkerSelroniaWlanPassive(Guid WorkerID, MEKM3.ConnectionDrivers WorkerType, string Name, string SqlConnectionString, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient,
+          PollingConfigType PollingConfig, MEKM3.ConnectionDrivers AllowedConnections,
           string HardwareAddress, string HardwareConfig, string DatabaseName, string ComputerName, string SocketPassword, Guid DriverGuid
           ) : base(WorkerID, WorkerType, DriverGuid, Name, SqlConnectionString, LannezoNotifyClient, PollingConfig, AllowedConnections,
-          HardwareAddress, HardwareConfig, SolreVikCommonTranslation.Passive, DatabaseName, ComputerName, ValsaRa.LannezoDerror.ErrorLogSources.WorkerIP, false, DriverWorkerUserInterfaceVisibillityType.Normal)
+          HardwareAddress, HardwareConfig, MekmDriversCommonTranslation.Passive, DatabaseName, ComputerName, ValsaRa.MekmDerror.ErrorLogSources.WorkerIP, false, DriverWorkerUserInterfaceVisibillityType.Normal)
         {
             this.SocketPassword = SocketPassword;
         }
@@ -44,7 +44,7 @@ namespace SolreVik
 
             // The state stays InitFailed until SelroniaDriverStart sets it. Any failure while reading
             // settings or creating the driver ends in Stopped.
-            WorkerState = LANNEZO3.WorkerStateType.InitFailed; // Assume worker failed to init
+            WorkerState = MEKM3.WorkerStateType.InitFailed; // Assume worker failed to init
 
             try
             {
@@ -120,8 +120,8 @@ namespace SolreVik
                         // is not reported again.
                         if (!Restarting)
                         {
-                            OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.WorkerStartErrorReadSettings, LANNEZO3.WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty,
-                            LannezoError.SourceCompanyTypes.LANNEZO_System, SolreVikCommonTranslation.ReadSettingsError, e));
+                            OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartErrorReadSettings, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty,
+                            LannezoError.SourceCompanyTypes.LANNEZO_System, MekmDriversCommonTranslation.ReadSettingsError, e));
                         }
                     }
                 }
@@ -161,10 +161,10 @@ namespace SolreVik
                 catch { }
 
                 if (!Restarting)
-                    OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.WorkerStartError, LANNEZO3.WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty,
-                          default(LannezoError.SourceCompanyTypes), SolreVikCommonTranslation.CannotStartDriver, e));
-                WorkerState = LANNEZO3.WorkerStateType.Stopped;
-                return SolreVikCommonTranslation.CannotStartDriver + " - " + e.Message;
+                    OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartError, MEKM3.WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty,
+                          default(LannezoError.SourceCompanyTypes), MekmDriversCommonTranslation.CannotStartDriver, e));
+                WorkerState = MEKM3.WorkerStateType.Stopped;
+                return MekmDriversCommonTranslation.CannotStartDriver + " - " + e.Message;
             }
 
             return SelroniaDriverStart(Restarting);
@@ -197,8 +197,8 @@ namespace SolreVik
                         // Only orders in the states New, Running, Placing or Runover count as
                         // open. The driver mask also includes the special-timing passive wireless
                         // flag.
-                        if (Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModuleID, (int)AllowedConnections, (int)(WorkerType | LANNEZO3.ConnectionDrivers.PassiveWirelessWithSpecialTiming),
-                                                                                  (int)LANNEZO3.OrderStates.New, (int)LANNEZO3.OrderStates.Running, (int)LANNEZO3.OrderStates.Placing, (int)LANNEZO3.OrderStates.Runover) > 0)
+                        if (Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModuleID, (int)AllowedConnections, (int)(WorkerType | MEKM3.ConnectionDrivers.PassiveWirelessWithSpecialTiming),
+                                                                                  (int)MEKM3.OrderStates.New, (int)MEKM3.OrderStates.Running, (int)MEKM3.OrderStates.Placing, (int)MEKM3.OrderStates.Runover) > 0)
                         {
                             PauseSeconds = ConnectTimeIfOrdersInMinutes * 60;
                         }
@@ -215,7 +215,7 @@ namespace SolreVik
                 // are not reported.
                 if ((!killDriver) && (!waitForOrdersAndStop))
                 {
-                    OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.DriverUnableToCreateConnectionFromInfoEvent, LANNEZO3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
+                    OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverUnableToCreateConnectionFromInfoEvent, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
                     LannezoError.SourceCompanyTypes.LANNEZO_System, e.Message, e));
                 }
                 // On failure the shorter order interval is used, so a module with pending work is
@@ -234,7 +234,7 @@ namespace SolreVik
                 {
                     if ((!killDriver) && (!waitForOrdersAndStop))
                     {
-                        OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.WorkerDbUpdateErrorRuntime, LANNEZO3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
+                        OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDbUpdateErrorRuntime, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
                         LannezoError.SourceCompanyTypes.LANNEZO_System, e.Message, e));
                     }
                 }
@@ -264,7 +264,7 @@ namespace SolreVik
             base.KillWorker();
         }
 
-        protected override void ModulDisconnect(SelroniaProxyWithDb ProxyDb, LANNEZO3.ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason)
+        protected override void ModulDisconnect(SelroniaProxyWithDb ProxyDb, MEKM3.ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason)
         {
 
             try
@@ -316,7 +316,7 @@ namespace SolreVik
                 {
                     if ((!killDriver) && (!waitForOrdersAndStop))
                     {
-                        OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.WorkerDriverSub1, LANNEZO3.WorkerMessageType.Error, ErrorSource, FullName, ProxyDb.ModulID,
+                        OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDriverSub1, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ProxyDb.ModulID,
                               default(LannezoError.SourceCompanyTypes), e.Message, e));
                     }
                 }

@@ -2,11 +2,11 @@ using System;
 using System.Collections;
 using System.Text;
 
-using LANNEZO3;
-using LANNEZO3.Remote.Client;
-using ValsaRa.LannezoDerror;
+using MEKM3;
+using MEKM3.Remote.Client;
+using static ValsaRa.MekmDerror;
 using LannezoError;
-using LannezoTranslator;
+using MekmTranslator;
 using NorlaRix;
 
 namespace SolreVik
@@ -38,7 +38,7 @@ namespace SolreVik
         private const int TableReaderHardwareType = 0x10000001;
 
         protected readonly string sqlConnectionString;
-        protected readonly LannezoTcpNotifyClient lannezoNotifyClient;
+        protected readonly MekmTcpNotifyClient lannezoNotifyClient;
         protected readonly string databaseName;
         protected readonly bool isService;
         protected readonly string computerName;
@@ -48,7 +48,7 @@ namespace SolreVik
         /// Only stores its arguments. No driver is started until AutoStart or StartWorker is
         /// called.
         /// </summary>
-        public LannezoPlugAndPlayManager(string DatabaseName, string SqlConnectionString, LannezoTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService, string ComputerName)
+        public LannezoPlugAndPlayManager(string DatabaseName, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService, string ComputerName)
         {
             this.AutoSums = AutoSums;
             this.sqlConnectionString = SqlConnectionString;
@@ -384,7 +384,7 @@ namespace SolreVik
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorLoad, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, SolreVikCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", SolreVikCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
+                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorLoad, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
                 return new DataSetDriverConfig.DbPlugAndPlayManagerDataTable();
             }
         }
@@ -421,7 +421,7 @@ namespace SolreVik
                         {
                             // The polling flags use 0xff for on and 0 for off, taken from the
                             // global cable settings. Infrared uses the same settings.
-                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Cable, LannezoGuids.GuidCable, SolreVikCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, LannezoGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, LannezoGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
+                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Cable, MekmGuids.GuidCable, MekmDriversCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
                             // Handlers are attached before any start, so that the state change
                             // raised on the suppressed path also reaches the application.
                             SelroniaWorker.InterfaceModulStateChanged += new EventHandler<LannezoOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
@@ -442,7 +442,7 @@ namespace SolreVik
                             // && binds tighter than ||. An autostart is suppressed when cable
                             // autostart is disabled, or when the config tool is running. A manual
                             // start ignores both conditions.
-                            if (Autostarting && !LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartCable || Autostarting && MekConfigTool.MekConfigToolRunning)
+                            if (Autostarting && !MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartCable || Autostarting && MekConfigTool.MekConfigToolRunning)
                             {
                                 // A suppressed driver is never added to the table. Only its
                                 // current state is announced.
@@ -468,7 +468,7 @@ namespace SolreVik
                         }
                     case ConnectionDrivers.Infrared:
                         {
-                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Infrared, LannezoGuids.GuidInfrared, SolreVikCommonTranslation.InfraredCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, LannezoGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, LannezoGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, LannezoGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, true, true, row.AutoDetect);
+                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Infrared, MekmGuids.GuidInfrared, MekmDriversCommonTranslation.InfraredCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, true, true, row.AutoDetect);
                             SelroniaWorker.InterfaceModulStateChanged += new EventHandler<LannezoOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
                             SelroniaWorker.InterfaceNewModul += new EventHandler<LannezoOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
                             SelroniaWorker.InterfaceFormatRunning += new EventHandler<LannezoOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
@@ -486,7 +486,7 @@ namespace SolreVik
 
                             // Unlike cable, infrared autostart ignores whether the config tool is
                             // running.
-                            if (Autostarting && !LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartInfrared)
+                            if (Autostarting && !MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartInfrared)
                             {
                                 SelroniaWorker.OnWorkerStateChanged(); // return internal state unchanged
                                 LannezoStartResult = "X";
@@ -511,9 +511,9 @@ namespace SolreVik
                         {
                             if (!Restarting)
                             {
-                                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, SolreVikCommonTranslation.DriverNotImplementedAsServiceError + " (" + LannezoLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
+                                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
                             }
-                            LannezoStartResult = SolreVikCommonTranslation.DriverNotImplementedAsServiceError;
+                            LannezoStartResult = MekmDriversCommonTranslation.DriverNotImplementedAsServiceError;
                             break;
                         }
                         else
@@ -529,7 +529,7 @@ namespace SolreVik
 
                             // Unlike the serial drivers, StartInternalSelroniaWorker is not raised for
                             // the table reader.
-                            if (Autostarting && !LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartTable)
+                            if (Autostarting && !MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartTable)
                             {
                                 tableReadWriter.OnWorkerStateChanged(); // return internal state unchanged
                                 LannezoStartResult = "X";
@@ -547,7 +547,7 @@ namespace SolreVik
                         }
                     default:
                         // An unknown connection type yields an error text and starts nothing.
-                        LannezoErrorText = SolreVikCommonTranslation.DriverTypeUnknown + " (" + LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
+                        LannezoErrorText = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
                         if (!Restarting)
                         {
                             OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, LannezoErrorText));
@@ -761,7 +761,7 @@ namespace SolreVik
 
             if (PlugAndPlayManagerRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.WorkerIdle, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.WorkerIdle, "", false, "");
             }
             else
             {
@@ -787,7 +787,7 @@ namespace SolreVik
 
             if (PlugAndPlayManagerRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.WorkerShouldRunning : WorkerStateType.WorkerIdle, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.WorkerShouldRunning : WorkerStateType.WorkerIdle, "", false, "");
             }
             else
             {
@@ -822,7 +822,7 @@ namespace SolreVik
                 // A live driver is left untouched and reported as already running.
                 if (Worker.IsAlive())
                 {
-                    return Worker.FullName + ": " + SolreVikCommonTranslation.DriverAlreadyRunning;
+                    return Worker.FullName + ": " + MekmDriversCommonTranslation.DriverAlreadyRunning;
                 }
                 else
                 {
@@ -855,11 +855,11 @@ namespace SolreVik
                 {
                     if (StartWorkerResult.StartsWith("**"))
                     {
-                        return "**" + LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection) + ": " + StartWorkerResult.Substring(2);
+                        return "**" + MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection) + ": " + StartWorkerResult.Substring(2);
                     }
                     else
                     {
-                        return LannezoLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection) + ": " + StartWorkerResult;
+                        return MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection) + ": " + StartWorkerResult;
                     }
                 }
             }

@@ -1,7 +1,7 @@
 using System;
 using NorlaRix;
-using LANNEZO3;
-using LANNEZO3.Language;
+using MEKM3;
+using MEKM3.Language;
 using ValsaRa;
 
 namespace SolreVik
@@ -15,21 +15,21 @@ namespace SolreVik
         protected PollingConfigType PollingConfig;
         protected LannezoAutoOrderCreator AutoOrderCreator;
 
-        protected LANNEZO3.TLock tSyncDaDd = new LANNEZO3.TLock();
+        protected MEKM3.TLock tSyncDaDd = new MEKM3.TLock();
 
-        protected LANNEZO3.ConnectionDrivers WorkerType;
-        protected LANNEZO3.ConnectionDrivers AllowedConnections;
+        protected MEKM3.ConnectionDrivers WorkerType;
+        protected MEKM3.ConnectionDrivers AllowedConnections;
 
         protected String FullName;
         protected volatile DebugWriterPro debugWriter;
 
 
-        protected LannezoDx Dx;
-        protected LannezoDa Da;
+        protected MekmDx Dx;
+        protected MekmDa Da;
 
         public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
 
-        public LannezoPollingModularPro(LannezoDx Dx, LannezoDa Da,
+        public LannezoPollingModularPro(MekmDx Dx, MekmDa Da,
             PollingConfigType PollingConfig, LannezoAutoOrderCreator AutoOrderCreator, DebugWriterPro DebugWriter, String FullName)
         {
             this.Dx = Dx;
@@ -77,13 +77,13 @@ namespace SolreVik
                 // the same lock.
                 using (tSyncDaDd.Lock(1011))
                 {
-                    Da.taDaOrders.CancelOldCreatingStates(536870912, 7, "", DxModuleRow.ModulID, 1, 10, (int)LannezoDa.PriorityTypes.MEDIUM);
+                    Da.taDaOrders.CancelOldCreatingStates(536870912, 7, "", DxModuleRow.ModulID, 1, 10, (int)MekmDa.PriorityTypes.MEDIUM);
                 }
 
                 // jobsstarted is always 0 at this point, so this depends only on anyOrderSeen.
                 if (jobsstarted == 0 && anyOrderSeen)
                 {
-                    AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, DxModuleRow.ModulID, ConnectionDrivers.SEEN, WorkerType, DxModuleRow, DxModulStateRow, LannezoDa.PriorityTypes.MEDIUM, ref orderid, true);
+                    AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, DxModuleRow.ModulID, ConnectionDrivers.SEEN, WorkerType, DxModuleRow, DxModulStateRow, MekmDa.PriorityTypes.MEDIUM, ref orderid, true);
                     jobsstarted++;
                 }
             }
@@ -91,7 +91,7 @@ namespace SolreVik
             {
                 // Every failure is reported through ErrorMessage as FATAL and is never thrown, so
                 // the caller receives the count of jobs started before the failure.
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums.EXCEPTION, WorkerMessageType.FATAL, ValsaRa.LannezoDerror.ErrorLogSources.WorkBench, FullName, DxModuleRow.ModulID, LannezoError.SourceCompanyTypes.LANNEZO, ex.Message, ex));
+                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EXCEPTION, WorkerMessageType.FATAL, ValsaRa.MekmDerror.ErrorLogSources.WorkBench, FullName, DxModuleRow.ModulID, LannezoError.SourceCompanyTypes.LANNEZO, ex.Message, ex));
             }
             return jobsstarted;
         }

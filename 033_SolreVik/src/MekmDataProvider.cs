@@ -1,6 +1,6 @@
 using NorlaRix;
 using ValsaRa;
-using ValsaRa.MekmDerror;
+using static ValsaRa.MekmDerror;
 using AlroLor;
 using MEKM3;
 using MEKM3.Remote.Client;

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using AlroLor;
 using MekmVersion;
 using EvroLin.Common;

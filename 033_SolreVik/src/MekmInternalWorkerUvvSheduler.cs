@@ -2,7 +2,7 @@ using MEKM3;
 using MEKM3.Remote.Client;
 using NorlaRix;
 using ValsaRa;
-using ValsaRa.MekmDerror;
+using static ValsaRa.MekmDerror;
 using AlroLor;
 using System;
 using System.Data.SqlClient;

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Threading;
 
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using AlroLor;
 using MekmVersion;
 using MekmFileProtocol;

@@ -20,13 +20,13 @@ using ValsaRa;
 using AlroLor;
 using MekmTranslator;
 using MekmData;
-using MekmTypes;
+using MEKM3;
 using System.Security.Principal;
 using MekmBackgroundGlobals;
 using System.Collections.Concurrent;
 using static LansaTra.ConversionHelper;
 using static MEKM3.CrcTools;
-using MekmGlobals;
+using MEKM3;
 using MekmSessionEvents;
 
 namespace SolreVik

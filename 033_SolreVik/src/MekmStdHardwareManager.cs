@@ -406,8 +406,8 @@ namespace SolreVik
 					"",
 					Guid.Empty,
 					AlroLor.SourceCompanyTypes.ELRAVIO,
-					SolreVikCommonTranslation.ReadSettingsError + " (Hardware.xml)",
-					SolreVikCommonTranslation.ReadSettingsError + " (Hardware.xml)\n" + e.Message,
+					MekmDriversCommonTranslation.ReadSettingsError + " (Hardware.xml)",
+					MekmDriversCommonTranslation.ReadSettingsError + " (Hardware.xml)\n" + e.Message,
 					e ) );
 				// An empty table lets callers treat a read failure as "no workers configured".
 				return new DataSetDriverConfig.DbStdHardwareManagerDataTable();
@@ -483,12 +483,12 @@ namespace SolreVik
 							MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ),
 							Guid.Empty,
 							AlroLor.SourceCompanyTypes.ELRAVIO,
-							SolreVikCommonTranslation.SwModulNotInstalledError + " (" + MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ) + ")",
+							MekmDriversCommonTranslation.SwModulNotInstalledError + " (" + MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ) + ")",
 							AlroLor.ExceptionHash.GetExceptionHash( "{657D6DC8-382D-46C9-B633-E3B06A3BB16E}" ),
 							MekmKnownErrors.NoLicenseDe,
 							MekmKnownErrors.NoLicenseEn ) );
 					}
-					return SolreVikCommonTranslation.SwModulNotInstalledError;
+					return MekmDriversCommonTranslation.SwModulNotInstalledError;
 				}
 
 				switch( (MEKM3.StdHardwareType) row.HardwareConnection )
@@ -508,9 +508,9 @@ namespace SolreVik
 									"",
 									Guid.Empty,
 									AlroLor.SourceCompanyTypes.ELRAVIO,
-									SolreVikCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum( MEKM3.StdHardwareType.TABLE_READER ) + ")" ) );
+									MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum( MEKM3.StdHardwareType.TABLE_READER ) + ")" ) );
 							}
-							return SolreVikCommonTranslation.DriverNotImplementedAsServiceError;
+							return MekmDriversCommonTranslation.DriverNotImplementedAsServiceError;
 						}
 						else
 						{
@@ -538,7 +538,7 @@ namespace SolreVik
 									MekmLanguages.TranslateEnum( (MEKM3.ConnectionDrivers) row.HardwareConnection ),
 									Guid.Empty,
 									AlroLor.SourceCompanyTypes.ELRAVIO,
-									noLicense + "\r\n\r\n" + SolreVikCommonTranslation.DriverEmailNeedsSoftwareModul + "\r\n" + SolreVikCommonTranslation.DriverGetSoftwareModul ) );
+									noLicense + "\r\n\r\n" + MekmDriversCommonTranslation.DriverEmailNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul ) );
 							}
 							return "*no*license*";
 						}
@@ -590,7 +590,7 @@ namespace SolreVik
 						break;
 
 					default:
-						string unknowType = SolreVikCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum( (MEKM3.ConnectionDrivers) row.HardwareConnection ) + ")";
+						string unknowType = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum( (MEKM3.ConnectionDrivers) row.HardwareConnection ) + ")";
 						if( !Restarting )
 						{
 							this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
@@ -869,7 +869,7 @@ namespace SolreVik
 			{
 				if( oldWorker.IsAlive() )
 				{
-					return oldWorker.FullName + ": " + SolreVikCommonTranslation.DriverAlreadyRunning;
+					return oldWorker.FullName + ": " + MekmDriversCommonTranslation.DriverAlreadyRunning;
 				}
 				oldWorker.Dispose();
 				lock( this.runningStdWorkers.SyncRoot )

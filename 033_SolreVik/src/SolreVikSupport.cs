@@ -1,4 +1,4 @@
-using LANNEZO3;
+using MEKM3;
 using ValsaRa;
 using LannezoDocuments;
 using System;
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using static ValsaRa.DataSetDd;
 using ValsaRa.Json;
 using ValsaRa.DataSetDdTableAdapters;
-using LANNEZO3.Remote.Client;
+using MEKM3.Remote.Client;
 using System.Data.SqlClient;
 using static ValsaRa.DataSetDsys;
 using static ValsaRa.DataSetDfinance;
@@ -17,12 +17,12 @@ using System.Security.Cryptography;
 using ComponentPro.Excel;
 using ValsaRa.Data;
 using ValsaRa.Data.Tables;
-using LANNEZO3.Attributes;
+using MEKM3.Attributes;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Net.Sockets;
 using Microsoft.Win32;
 using MEK_Service_Call.Code;
-using static LANNEZO3.Globals;
+using static MEKM3.Globals;
 namespace SolreVik
 {
     public class ModulUpdatedEventArgs : EventArgs
@@ -164,14 +164,14 @@ namespace SolreVik
     public abstract class DbDriverInterface
     {
         protected readonly Guid DriverInterfaceGuid;
-        protected readonly LannezoDu Du;
-        protected readonly LannezoDa Da;
-        protected readonly LannezoDx Dx;
-        protected readonly LannezoDxServiceCall DxServiceCall;
-        protected readonly LannezoDsysAccessPoints DsysAccessPoints;
-        protected readonly LannezoDerror Derror;
+        protected readonly MekmDu Du;
+        protected readonly MekmDa Da;
+        protected readonly MekmDx Dx;
+        protected readonly MekmDxServiceCall DxServiceCall;
+        protected readonly MekmDsysAccessPoints DsysAccessPoints;
+        protected readonly MekmDerror Derror;
         protected readonly Documents DDocuments;
-        protected readonly LannezoTcpNotifyClient LannezoNotifyClient;
+        protected readonly MekmTcpNotifyClient LannezoNotifyClient;
         protected Int32 OrderID;
         protected Guid ModulID;
         protected ModulTypes ModulType;
@@ -199,14 +199,14 @@ namespace SolreVik
         protected byte[] Raw0 = new byte[1];
 
         public DbDriverInterface(
-            LannezoDu Du,
-            LannezoDa Da,
-            LannezoDx Dx,
-            LannezoDxServiceCall DxServiceCall,
-            LannezoDsysAccessPoints DsysAccessPoints,
-            LannezoDerror Derror,
+            MekmDu Du,
+            MekmDa Da,
+            MekmDx Dx,
+            MekmDxServiceCall DxServiceCall,
+            MekmDsysAccessPoints DsysAccessPoints,
+            MekmDerror Derror,
             Documents DDocuments,
-            LannezoTcpNotifyClient LannezoNotifyClient)
+            MekmTcpNotifyClient LannezoNotifyClient)
         {
             DriverInterfaceGuid = new Guid("{C25B12B8-28E9-4de5-BFF0-486FC430DE02}");
             this.Du = Du;
@@ -220,7 +220,7 @@ namespace SolreVik
             OrderID = 0;
         }
 
-        public abstract bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<LannezoTableChangeFlags> TableChangeFlags);
+        public abstract bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<MekmTableChangeFlags> TableChangeFlags);
 
         /// <summary>
         /// Clears every calculated mirror setting of the module, plus the calculated cells of the

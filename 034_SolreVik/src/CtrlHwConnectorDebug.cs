@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using SolreVik;
-using LannezoDt;
+using static ValsaRa.MekmDt;
 
 namespace SolreVik {
-	public partial class ctrlHwConnectorDebug : LannezoTranslator.TransUserControl, DataRefreshable {
+	public partial class ctrlHwConnectorDebug : MekmTranslator.TransUserControl, DataRefreshable {
 		private bool Refreshing = false;
 		private frmDriverSettings FrmHardwareSettings;
 
@@ -195,7 +195,7 @@ namespace SolreVik {
                 saveFileDialog1.CheckPathExists = true;
                 saveFileDialog1.DefaultExt = "txt";
                 saveFileDialog1.Filter = this.Translate("Texftiles", "Textdateien") + " (*.txt)|*.txt|" +
-                    LannezoTranslator.CommonTranslations.AllFiles + "|*.*";
+                    MekmTranslator.CommonTranslations.AllFiles + "|*.*";
                 saveFileDialog1.FilterIndex = 0;
                 saveFileDialog1.OverwritePrompt = true;
                 saveFileDialog1.RestoreDirectory = true;

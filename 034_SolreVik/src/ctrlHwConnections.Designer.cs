@@ -18,17 +18,17 @@ namespace SolreVik
         private void InitializeComponent()
         {
             this.flowLayoutPanelConnections = new System.Windows.Forms.FlowLayoutPanel();
-            this.chkAuto = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkDirect = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkSerialPoll = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkBluetooth = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkWlan = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkGSM = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkSMS = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkFile = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkMail = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkActiveSync = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkEvroLin = new LANNEZO3.ctrlPictureCheckBox();
+            this.chkAuto = new MEKM3.ctrlPictureCheckBox();
+            this.chkDirect = new MEKM3.ctrlPictureCheckBox();
+            this.chkSerialPoll = new MEKM3.ctrlPictureCheckBox();
+            this.chkBluetooth = new MEKM3.ctrlPictureCheckBox();
+            this.chkWlan = new MEKM3.ctrlPictureCheckBox();
+            this.chkGSM = new MEKM3.ctrlPictureCheckBox();
+            this.chkSMS = new MEKM3.ctrlPictureCheckBox();
+            this.chkFile = new MEKM3.ctrlPictureCheckBox();
+            this.chkMail = new MEKM3.ctrlPictureCheckBox();
+            this.chkActiveSync = new MEKM3.ctrlPictureCheckBox();
+            this.chkEvroLin = new MEKM3.ctrlPictureCheckBox();
             this.flowLayoutPanelConnections.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -64,7 +64,7 @@ namespace SolreVik
             this.chkAuto.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkAuto.Checked = false;
             this.chkAuto.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkAuto.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkAuto.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkAuto.Image = null;
             this.chkAuto.Location = new System.Drawing.Point(8, 3);
             this.chkAuto.Name = "chkAuto";
@@ -81,7 +81,7 @@ namespace SolreVik
             this.chkDirect.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkDirect.Checked = false;
             this.chkDirect.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkDirect.Image = null;
             this.chkDirect.Location = new System.Drawing.Point(8, 63);
             this.chkDirect.Name = "chkDirect";
@@ -98,7 +98,7 @@ namespace SolreVik
             this.chkSerialPoll.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkSerialPoll.Checked = false;
             this.chkSerialPoll.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkSerialPoll.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkSerialPoll.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkSerialPoll.Image = null;
             this.chkSerialPoll.Location = new System.Drawing.Point(8, 123);
             this.chkSerialPoll.Name = "chkSerialPoll";
@@ -115,7 +115,7 @@ namespace SolreVik
             this.chkBluetooth.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkBluetooth.Checked = false;
             this.chkBluetooth.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkBluetooth.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkBluetooth.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkBluetooth.Image = null;
             this.chkBluetooth.Location = new System.Drawing.Point(8, 183);
             this.chkBluetooth.Name = "chkBluetooth";
@@ -132,7 +132,7 @@ namespace SolreVik
             this.chkWlan.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkWlan.Checked = false;
             this.chkWlan.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkWlan.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkWlan.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkWlan.Image = null;
             this.chkWlan.Location = new System.Drawing.Point(8, 243);
             this.chkWlan.Name = "chkWlan";
@@ -149,7 +149,7 @@ namespace SolreVik
             this.chkGSM.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkGSM.Checked = false;
             this.chkGSM.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkGSM.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkGSM.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkGSM.Image = null;
             this.chkGSM.Location = new System.Drawing.Point(8, 357);
             this.chkGSM.Name = "chkGSM";
@@ -166,7 +166,7 @@ namespace SolreVik
             this.chkSMS.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkSMS.Checked = false;
             this.chkSMS.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkSMS.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkSMS.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkSMS.Image = null;
             this.chkSMS.Location = new System.Drawing.Point(8, 417);
             this.chkSMS.Name = "chkSMS";
@@ -183,7 +183,7 @@ namespace SolreVik
             this.chkFile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkFile.Checked = false;
             this.chkFile.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkFile.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkFile.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkFile.Image = null;
             this.chkFile.Location = new System.Drawing.Point(8, 477);
             this.chkFile.Name = "chkFile";
@@ -200,7 +200,7 @@ namespace SolreVik
             this.chkMail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkMail.Checked = false;
             this.chkMail.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkMail.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkMail.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkMail.Image = null;
             this.chkMail.Location = new System.Drawing.Point(8, 537);
             this.chkMail.Name = "chkMail";
@@ -217,7 +217,7 @@ namespace SolreVik
             this.chkActiveSync.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkActiveSync.Checked = false;
             this.chkActiveSync.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkActiveSync.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkActiveSync.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkActiveSync.Image = null;
             this.chkActiveSync.Location = new System.Drawing.Point(8, 597);
             this.chkActiveSync.Name = "chkActiveSync";
@@ -234,7 +234,7 @@ namespace SolreVik
             this.chkEvroLin.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkEvroLin.Checked = false;
             this.chkEvroLin.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkEvroLin.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.chkEvroLin.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.chkEvroLin.Image = null;
             this.chkEvroLin.Location = new System.Drawing.Point(8, 303);
             this.chkEvroLin.Name = "chkEvroLin";
@@ -263,16 +263,16 @@ namespace SolreVik
         #endregion
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelConnections;
-        private LANNEZO3.ctrlPictureCheckBox chkDirect;
-        private LANNEZO3.ctrlPictureCheckBox chkSerialPoll;
-        private LANNEZO3.ctrlPictureCheckBox chkBluetooth;
-        private LANNEZO3.ctrlPictureCheckBox chkWlan;
-        private LANNEZO3.ctrlPictureCheckBox chkGSM;
-        private LANNEZO3.ctrlPictureCheckBox chkSMS;
-        private LANNEZO3.ctrlPictureCheckBox chkFile;
-        private LANNEZO3.ctrlPictureCheckBox chkMail;
-        private LANNEZO3.ctrlPictureCheckBox chkActiveSync;
-        private LANNEZO3.ctrlPictureCheckBox chkAuto;
-        private LANNEZO3.ctrlPictureCheckBox chkEvroLin;
+        private MEKM3.ctrlPictureCheckBox chkDirect;
+        private MEKM3.ctrlPictureCheckBox chkSerialPoll;
+        private MEKM3.ctrlPictureCheckBox chkBluetooth;
+        private MEKM3.ctrlPictureCheckBox chkWlan;
+        private MEKM3.ctrlPictureCheckBox chkGSM;
+        private MEKM3.ctrlPictureCheckBox chkSMS;
+        private MEKM3.ctrlPictureCheckBox chkFile;
+        private MEKM3.ctrlPictureCheckBox chkMail;
+        private MEKM3.ctrlPictureCheckBox chkActiveSync;
+        private MEKM3.ctrlPictureCheckBox chkAuto;
+        private MEKM3.ctrlPictureCheckBox chkEvroLin;
     }
 }

@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using RwExplorer;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace SolreVik
 {
     public partial class ctrlHwConnections : UserControl
     {
-        private LANNEZO3.LannezoAutoSums AutoSums;
-        private LANNEZO3.ctrlPictureCheckBox[] OrderConnectionCheckBox;
+        private MEKM3.LannezoAutoSums AutoSums;
+        private MEKM3.ctrlPictureCheckBox[] OrderConnectionCheckBox;
 
         public event EventHandler ValueChanged;
 
@@ -19,7 +19,7 @@ namespace SolreVik
 
             // Value reads and writes only these nine boxes. chkGSM and chkSMS are left out and
             // never affect it, although their CheckedChanged still raises ValueChanged.
-            this.OrderConnectionCheckBox = new LANNEZO3.ctrlPictureCheckBox[] {
+            this.OrderConnectionCheckBox = new MEKM3.ctrlPictureCheckBox[] {
                                                                                 this.chkDirect,
                                                                                 this.chkSerialPoll,
                                                                                 this.chkBluetooth,
@@ -33,47 +33,47 @@ namespace SolreVik
 
             // Each Tag is boxed as an int. Value unboxes it straight to ConnectionDrivers, which
             // works only while that enum's underlying type is int.
-            this.chkActiveSync.Tag = (int)LANNEZO3.ConnectionDrivers.ActiveSync;
-            this.chkSerialPoll.Tag = (int)LANNEZO3.ConnectionDrivers.SerialPoll;
-            this.chkBluetooth.Tag = (int)LANNEZO3.ConnectionDrivers.Bluetooth;
-            this.chkDirect.Tag = (int)LANNEZO3.ConnectionDrivers.Direct;
-            this.chkFile.Tag = (int)LANNEZO3.ConnectionDrivers.File;
+            this.chkActiveSync.Tag = (int)MEKM3.ConnectionDrivers.ActiveSync;
+            this.chkSerialPoll.Tag = (int)MEKM3.ConnectionDrivers.SerialPoll;
+            this.chkBluetooth.Tag = (int)MEKM3.ConnectionDrivers.Bluetooth;
+            this.chkDirect.Tag = (int)MEKM3.ConnectionDrivers.Direct;
+            this.chkFile.Tag = (int)MEKM3.ConnectionDrivers.File;
             // A zero tag adds no bit to Value and matches no bit when Value is set.
             this.chkGSM.Tag = (int)0;
-            this.chkMail.Tag = (int)LANNEZO3.ConnectionDrivers.Mail;
+            this.chkMail.Tag = (int)MEKM3.ConnectionDrivers.Mail;
             this.chkSMS.Tag = (int)0;
-            this.chkWlan.Tag = (int)LANNEZO3.ConnectionDrivers.Wlan;
-            this.chkEvroLin.Tag = (int)LANNEZO3.ConnectionDrivers.EvroLin;
-            this.chkAuto.Tag = (int)LANNEZO3.ConnectionDrivers.Auto;
+            this.chkWlan.Tag = (int)MEKM3.ConnectionDrivers.Wlan;
+            this.chkEvroLin.Tag = (int)MEKM3.ConnectionDrivers.EvroLin;
+            this.chkAuto.Tag = (int)MEKM3.ConnectionDrivers.Auto;
 
 
-            this.chkActiveSync.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.ActiveSync);
-            this.chkSerialPoll.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.SerialPoll);
-            this.chkBluetooth.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.Bluetooth);
-            this.chkDirect.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.Direct);
-            this.chkFile.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.File);
+            this.chkActiveSync.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ActiveSync);
+            this.chkSerialPoll.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.SerialPoll);
+            this.chkBluetooth.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Bluetooth);
+            this.chkDirect.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Direct);
+            this.chkFile.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.File);
             this.chkGSM.Text = "GSM";
-            this.chkMail.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.Mail);
+            this.chkMail.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Mail);
             this.chkSMS.Text = "SMS";
-            this.chkWlan.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.Wlan);
-            this.chkEvroLin.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.EvroLin);
-            this.chkAuto.Text = LannezoLanguages.TranslateEnum(LANNEZO3.ConnectionDrivers.Auto);
+            this.chkWlan.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Wlan);
+            this.chkEvroLin.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.EvroLin);
+            this.chkAuto.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Auto);
 
 
-            this.chkActiveSync.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnActiveSync.ToBitmap();
-            this.chkSerialPoll.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnSerialPoll.ToBitmap();
-            this.chkBluetooth.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnBluetooth.ToBitmap();
-            this.chkDirect.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnDirect.ToBitmap();
-            this.chkFile.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnFile.ToBitmap();
-            this.chkGSM.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnGsm.ToBitmap();
-            this.chkMail.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnMail.ToBitmap();
-            this.chkSMS.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnSms.ToBitmap();
-            this.chkWlan.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnWlan.ToBitmap();
-            this.chkEvroLin.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnEvroLin.ToBitmap();
-            this.chkAuto.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnAuto.ToBitmap();
+            this.chkActiveSync.Image = MEKM3.DbIcons.MekmManagerIcons.ConnActiveSync.ToBitmap();
+            this.chkSerialPoll.Image = MEKM3.DbIcons.MekmManagerIcons.ConnSerialPoll.ToBitmap();
+            this.chkBluetooth.Image = MEKM3.DbIcons.MekmManagerIcons.ConnBluetooth.ToBitmap();
+            this.chkDirect.Image = MEKM3.DbIcons.MekmManagerIcons.ConnDirect.ToBitmap();
+            this.chkFile.Image = MEKM3.DbIcons.MekmManagerIcons.ConnFile.ToBitmap();
+            this.chkGSM.Image = MEKM3.DbIcons.MekmManagerIcons.ConnGsm.ToBitmap();
+            this.chkMail.Image = MEKM3.DbIcons.MekmManagerIcons.ConnMail.ToBitmap();
+            this.chkSMS.Image = MEKM3.DbIcons.MekmManagerIcons.ConnSms.ToBitmap();
+            this.chkWlan.Image = MEKM3.DbIcons.MekmManagerIcons.ConnWlan.ToBitmap();
+            this.chkEvroLin.Image = MEKM3.DbIcons.MekmManagerIcons.ConnEvroLin.ToBitmap();
+            this.chkAuto.Image = MEKM3.DbIcons.MekmManagerIcons.ConnAuto.ToBitmap();
         }
 
-        public void SetAutoSums(LANNEZO3.LannezoAutoSums AutoSums)
+        public void SetAutoSums(MEKM3.LannezoAutoSums AutoSums)
         {
             this.AutoSums = AutoSums;
 
@@ -92,18 +92,18 @@ namespace SolreVik
         }
 
 
-        public LANNEZO3.ConnectionDrivers Value
+        public MEKM3.ConnectionDrivers Value
         {
             get
             {
                 // With no box checked, the result is 0.
-                LANNEZO3.ConnectionDrivers rt = 0;
+                MEKM3.ConnectionDrivers rt = 0;
 
-                foreach (LANNEZO3.ctrlPictureCheckBox cb in this.OrderConnectionCheckBox)
+                foreach (MEKM3.ctrlPictureCheckBox cb in this.OrderConnectionCheckBox)
                 {
                     if (cb.Checked)
                     {
-                        rt |= (LANNEZO3.ConnectionDrivers)cb.Tag;
+                        rt |= (MEKM3.ConnectionDrivers)cb.Tag;
                     }
                 }
 
@@ -112,7 +112,7 @@ namespace SolreVik
 
             set
             {
-                LANNEZO3.ConnectionDrivers MasterCommType = value;
+                MEKM3.ConnectionDrivers MasterCommType = value;
                 // Zero skips the mask, so setting Value to 0 clears every box and works even
                 // before SetAutoSums has been called.
                 if (MasterCommType != 0)
@@ -123,10 +123,10 @@ namespace SolreVik
                     MasterCommType &= AutoSums.ValidConnections;
                 }
 
-                foreach (LANNEZO3.ctrlPictureCheckBox cb in this.OrderConnectionCheckBox)
+                foreach (MEKM3.ctrlPictureCheckBox cb in this.OrderConnectionCheckBox)
                 {
                     // A box is checked when its tag shares any bit with the masked value.
-                    bool bVis = (MasterCommType & ((LANNEZO3.ConnectionDrivers)cb.Tag)) > 0;
+                    bool bVis = (MasterCommType & ((MEKM3.ConnectionDrivers)cb.Tag)) > 0;
                     // Only boxes whose state differs are written.
                     if (cb.Checked != bVis)
                     {
@@ -141,13 +141,13 @@ namespace SolreVik
         /// Disabled for every listed type except Default and LannezoAdapter, and the other boxes
         /// are enabled. chkAuto, chkGSM and chkSMS are never changed here.
         /// </summary>
-        public void SetEnabledStyles(LANNEZO3.HardwareConnectionTypes ForHardwareType)
+        public void SetEnabledStyles(MEKM3.HardwareConnectionTypes ForHardwareType)
         {
             switch (ForHardwareType)
             {
-                case LANNEZO3.HardwareConnectionTypes.Default:
-                case LANNEZO3.HardwareConnectionTypes.LannezoAdapter:
-                    this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
+                case MEKM3.HardwareConnectionTypes.Default:
+                case MEKM3.HardwareConnectionTypes.LannezoAdapter:
+                    this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkSerialPoll.Enabled = true;
                     this.chkBluetooth.Enabled = true;
                     this.chkWlan.Enabled = true;
@@ -157,9 +157,9 @@ namespace SolreVik
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                case LANNEZO3.HardwareConnectionTypes.RadioDevice:
-                    this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkSerialPoll.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
+                case MEKM3.HardwareConnectionTypes.RadioDevice:
+                    this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkSerialPoll.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkBluetooth.Enabled = true;
                     this.chkWlan.Enabled = true;
                     this.chkEvroLin.Enabled = true;
@@ -168,10 +168,10 @@ namespace SolreVik
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                case LANNEZO3.HardwareConnectionTypes.Bluetooth:
-                    this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                case MEKM3.HardwareConnectionTypes.Bluetooth:
+                    this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkSerialPoll.Enabled = true;
-                    this.chkBluetooth.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
+                    this.chkBluetooth.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkWlan.Enabled = true;
                     this.chkEvroLin.Enabled = true;
                     this.chkFile.Enabled = true;
@@ -179,40 +179,40 @@ namespace SolreVik
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                case LANNEZO3.HardwareConnectionTypes.Wlan:
+                case MEKM3.HardwareConnectionTypes.Wlan:
                 // Wlan and SynchModule lock the same box.
-                case LANNEZO3.HardwareConnectionTypes.SynchModule:
-                    this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                case MEKM3.HardwareConnectionTypes.SynchModule:
+                    this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkSerialPoll.Enabled = true;
                     this.chkBluetooth.Enabled = true;
-                    this.chkWlan.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
+                    this.chkWlan.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkEvroLin.Enabled = true;
                     this.chkFile.Enabled = true;
                     this.chkMail.Enabled = true;
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                case LANNEZO3.HardwareConnectionTypes.EvroLin:
-                    this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                case MEKM3.HardwareConnectionTypes.EvroLin:
+                    this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkSerialPoll.Enabled = true;
                     this.chkBluetooth.Enabled = true;
                     this.chkWlan.Enabled = true;
-                    this.chkEvroLin.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
+                    this.chkEvroLin.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkFile.Enabled = true;
                     this.chkMail.Enabled = true;
                     this.chkActiveSync.Enabled = true;
 
                     break;
                 // Import disables every box that this method handles.
-                case LANNEZO3.HardwareConnectionTypes.Import:
-                    this.chkDirect.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkSerialPoll.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkBluetooth.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkWlan.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkEvroLin.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkFile.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkMail.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
-                    this.chkActiveSync.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                case MEKM3.HardwareConnectionTypes.Import:
+                    this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkSerialPoll.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkBluetooth.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkWlan.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkEvroLin.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkFile.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkMail.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
+                    this.chkActiveSync.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
 
                     break;
                 // Any other type enables all boxes and locks none.

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using LannezoTranslator;
-using LANNEZO3;
+using MekmTranslator;
+using MEKM3;
 using DataSetDriverConfig = SolreVikDataSet.DataSetDriverConfig;
 
 namespace SolreVik
@@ -38,12 +38,12 @@ namespace SolreVik
 
             this.InitializeComponent();
             this.Translate();
-            lblPowerOn.Text = SolreVikCommonTranslation.DoOrderCondition_PowerOn;
-            lblCrashActive.Text = SolreVikCommonTranslation.DoOrderCondition_ActiveCrash;
-            lblCrashPassive.Text = SolreVikCommonTranslation.DoOrderCondition_PassiveCrash;
-            lblLogOffUser.Text = SolreVikCommonTranslation.DoOrderCondition_RelaisOff;
-            lblLogInNotSeat.Text = SolreVikCommonTranslation.DoOrderCondition_RelaisOnNoSeat;
-            lblLogInAndSeat.Text = SolreVikCommonTranslation.DoOrderCondition_RelaisOnAndSeat;
+            lblPowerOn.Text = MekmDriversCommonTranslation.DoOrderCondition_PowerOn;
+            lblCrashActive.Text = MekmDriversCommonTranslation.DoOrderCondition_ActiveCrash;
+            lblCrashPassive.Text = MekmDriversCommonTranslation.DoOrderCondition_PassiveCrash;
+            lblLogOffUser.Text = MekmDriversCommonTranslation.DoOrderCondition_RelaisOff;
+            lblLogInNotSeat.Text = MekmDriversCommonTranslation.DoOrderCondition_RelaisOnNoSeat;
+            lblLogInAndSeat.Text = MekmDriversCommonTranslation.DoOrderCondition_RelaisOnAndSeat;
 
             this.InitConditions();
 

@@ -1,4 +1,4 @@
-using GlobalsMekm;
+using MEKM3;
 using MekmTranslator;
 using System;
 using System.Windows.Forms;

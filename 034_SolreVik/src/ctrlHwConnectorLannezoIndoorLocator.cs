@@ -6,7 +6,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 
 using SolreVikDataSet;
-using LannezoTranslator;
+using MekmTranslator;
 using IxleRia.SolreLin;
 
 namespace SolreVik
@@ -100,8 +100,8 @@ namespace SolreVik
                 {
                     // The automatic host name entry must stay at index 0. The getter treats index
                     // 0 or less as "HOSTNAME", and the setter selects index 0 for it.
-                    cmbNetInterface.Items.Add(SolreVikCommonTranslation.AutoHostname);
-                    maxWidth = (int)graphics.MeasureString(SolreVikCommonTranslation.AutoHostname, cmbNetInterface.Font).Width;
+                    cmbNetInterface.Items.Add(MekmDriversCommonTranslation.AutoHostname);
+                    maxWidth = (int)graphics.MeasureString(MekmDriversCommonTranslation.AutoHostname, cmbNetInterface.Font).Width;
 
                     foreach (var adapter in adapters)
                     {

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using BaseGrid = IxleRia.RwDataGridView.RwDataGridView;
 using DataSetDriverConfig;
 using IxleRia.RwTools;
-using LANNEZO3;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using System.Runtime.Remoting.Messaging;
 using IxleRia.SolreLin;
 using IxleRia.RwDataGridView.FilterLogic;
-using LannezoTranslator;
-using LANNEZO3.DbIcons;
+using MekmTranslator;
+using MEKM3.DbIcons;
 
 namespace SolreVik
 {
@@ -43,7 +43,7 @@ namespace SolreVik
                 else
                 {
                     // Dynamic
-                    this.tbMenue.ImageScalingSize = LannezoUserSettings.UserSettings.IconSize;
+                    this.tbMenue.ImageScalingSize = MekmUserSettings.UserSettings.IconSize;
                 }
 
                 // Images einbinden
@@ -60,7 +60,7 @@ namespace SolreVik
                 else
                 {
                     // Dynamic
-                    dgvSummary.RowTemplate.Height = LannezoUserSettings.UserSettings.IconHeight + 4;
+                    dgvSummary.RowTemplate.Height = MekmUserSettings.UserSettings.IconHeight + 4;
                 }
                 // This overrides the designer's AllCells. With autosizing on, the grid sizes rows
                 // itself and ignores the template height set above.
@@ -336,21 +336,21 @@ namespace SolreVik
             else
             {
                 // Dynamic
-                HardwareImages.ImageSize = LannezoUserSettings.UserSettings.IconSize;
+                HardwareImages.ImageSize = MekmUserSettings.UserSettings.IconSize;
             }
             // Keys are the numeric enum value as text. colName looks its key up from the row's
             // HardwareConnection field, and the combo items below use the same format, so all
             // three must stay in step.
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.SerialPortDirect).ToString(), LannezoManagerIcons.ConnSerialPoll);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.GsmModem).ToString(), LannezoManagerIcons.ConnGsm);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.PhoneModem).ToString(), LannezoManagerIcons.ConnDirect);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Infrared).ToString(), LannezoManagerIcons.ConnInfrared);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Ethernet).ToString(), LannezoManagerIcons.ConnWlan);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Umts).ToString(), LannezoManagerIcons.Conn3G);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.BluetoothRfComm).ToString(), LannezoManagerIcons.ConnBluetooth);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.BluetoothSerialPort).ToString(), LannezoManagerIcons.ConnBluetooth2);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.EvroLinServer).ToString(), LannezoManagerIcons.ConnEvroLin);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.IndoorLocator).ToString(), LannezoManagerIcons.ConnIndoorLocator);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.SerialPortDirect).ToString(), MekmManagerIcons.ConnSerialPoll);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.GsmModem).ToString(), MekmManagerIcons.ConnGsm);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.PhoneModem).ToString(), MekmManagerIcons.ConnDirect);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Infrared).ToString(), MekmManagerIcons.ConnInfrared);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Ethernet).ToString(), MekmManagerIcons.ConnWlan);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Umts).ToString(), MekmManagerIcons.Conn3G);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.BluetoothRfComm).ToString(), MekmManagerIcons.ConnBluetooth);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.BluetoothSerialPort).ToString(), MekmManagerIcons.ConnBluetooth2);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.EvroLinServer).ToString(), MekmManagerIcons.ConnEvroLin);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.IndoorLocator).ToString(), MekmManagerIcons.ConnIndoorLocator);
 
             // Any columns already present are removed, so the grid holds only the columns built
             // here.
@@ -367,7 +367,7 @@ namespace SolreVik
             else
             {
                 // Dynamic
-                colName.MinImageSize = colName.MaxImageSize = LannezoUserSettings.UserSettings.IconSize;
+                colName.MinImageSize = colName.MaxImageSize = MekmUserSettings.UserSettings.IconSize;
             }
             colName.ReadOnly = true;
             colName.ImageList = HardwareImages;
@@ -409,8 +409,8 @@ namespace SolreVik
             else
             {
                 // Dynamic
-                colHardwareConnection.MinImageWidth = LannezoUserSettings.UserSettings.IconHeight;
-                colHardwareConnection.MaxImageWidth = LannezoUserSettings.UserSettings.IconHeight;
+                colHardwareConnection.MinImageWidth = MekmUserSettings.UserSettings.IconHeight;
+                colHardwareConnection.MaxImageWidth = MekmUserSettings.UserSettings.IconHeight;
             }
             colHardwareConnection.ShowComboButton = false;
             colHardwareConnection.ReadOnly = true;
@@ -420,7 +420,7 @@ namespace SolreVik
             {
                 // All is left out of the list of choices.
                 if (HDT != HardwareConnectionTypes.All)
-                    colHardwareConnection.RwImageCombo.Items.Add((int)HDT, LannezoTranslator.LannezoLanguages.TranslateEnum(HDT), ((int)HDT).ToString());
+                    colHardwareConnection.RwImageCombo.Items.Add((int)HDT, MekmTranslator.MekmLanguages.TranslateEnum(HDT), ((int)HDT).ToString());
             }
             colHardwareConnection.DataPropertyName = "HardwareConnection";
             dgvSummary.Columns.Add(colHardwareConnection);
@@ -447,18 +447,18 @@ namespace SolreVik
             else
             {
                 // Dynamic
-                StateImages.ImageSize = LannezoUserSettings.UserSettings.IconSize;
+                StateImages.ImageSize = MekmUserSettings.UserSettings.IconSize;
             }
 
-            StateImages.Images.Add("Closed", LannezoManagerIcons.ConnectionClosed);
-            StateImages.Images.Add("RestartWarning", LannezoManagerIcons.ConnectionRestartWarning);
+            StateImages.Images.Add("Closed", MekmManagerIcons.ConnectionClosed);
+            StateImages.Images.Add("RestartWarning", MekmManagerIcons.ConnectionRestartWarning);
             // State keys are the enum names, matching WorkerState.ToString() in
             // colState_GetCellIconAndText. A state added to the enum needs its image here.
-            StateImages.Images.Add(WorkerStateType.Inactive.ToString(), LannezoManagerIcons.ConnectionStopped);
-            StateImages.Images.Add(WorkerStateType.Running.ToString(), LannezoManagerIcons.ConnectionRunning);
-            StateImages.Images.Add(WorkerStateType.Stopping.ToString(), LannezoManagerIcons.ConnectionStopping);
-            StateImages.Images.Add(WorkerStateType.Starting.ToString(), LannezoManagerIcons.ConnectionStarting);
-            StateImages.Images.Add(WorkerStateType.ConnectionBroken.ToString(), LannezoManagerIcons.ConnectionBroken);
+            StateImages.Images.Add(WorkerStateType.Inactive.ToString(), MekmManagerIcons.ConnectionStopped);
+            StateImages.Images.Add(WorkerStateType.Running.ToString(), MekmManagerIcons.ConnectionRunning);
+            StateImages.Images.Add(WorkerStateType.Stopping.ToString(), MekmManagerIcons.ConnectionStopping);
+            StateImages.Images.Add(WorkerStateType.Starting.ToString(), MekmManagerIcons.ConnectionStarting);
+            StateImages.Images.Add(WorkerStateType.ConnectionBroken.ToString(), MekmManagerIcons.ConnectionBroken);
 
             colState = new RwDataGridViewImageTextListColumn<WorkerStateType>();
             colState.Name = "State";
@@ -490,28 +490,28 @@ namespace SolreVik
             else
             {
                 // Dynamic
-                ConnectionTestImages.ImageSize = LannezoUserSettings.UserSettings.IconSize;
+                ConnectionTestImages.ImageSize = MekmUserSettings.UserSettings.IconSize;
             }
             // These images are added without keys, so they can be reached only by index. The
             // order, including each repeated Unknown entry, fixes every later index.
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnDirect);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnSerialPoll);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnWlan);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnBluetooth);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnBluetooth2);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnFile);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnMail);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnActiveSync);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.Unknown);
-            ConnectionTestImages.Images.Add(LannezoManagerIcons.ConnAuto);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnDirect);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnSerialPoll);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnWlan);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnBluetooth);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnBluetooth2);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnFile);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnMail);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnActiveSync);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.Unknown);
+            ConnectionTestImages.Images.Add(MekmManagerIcons.ConnAuto);
 
             colOrderConnections = new RwDataGridViewImageFieldColumn();
             colOrderConnections.Name = "OrderConnections";
@@ -524,7 +524,7 @@ namespace SolreVik
             else
             {
                 // Dynamic
-                colOrderConnections.ImageSize = LannezoUserSettings.UserSettings.IconSize;
+                colOrderConnections.ImageSize = MekmUserSettings.UserSettings.IconSize;
             }
             colOrderConnections.ImageList = ConnectionTestImages;
             colOrderConnections.ReadOnly = true;
@@ -659,14 +659,14 @@ namespace SolreVik
                 if (drv == null)
                 {
                     // No worker for this ID means the connection is shown as closed.
-                    e.Text = SolreVikCommonTranslation.ConnectionClosed;
+                    e.Text = MekmDriversCommonTranslation.ConnectionClosed;
                     // Bild 0 für Closed
                     e.Icon = "Closed";
                 }
                 else
                 {
                     // Text
-                    e.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(drv != null ? drv.WorkerState : 0);
+                    e.Text = MekmTranslator.MekmLanguages.TranslateEnum(drv != null ? drv.WorkerState : 0);
                     // Bild
                     if (drv.WorkerState == WorkerStateType.Running && drv.WorkerRestartWarning)
                     {
@@ -683,7 +683,7 @@ namespace SolreVik
         private void dgvSummary_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Any DateTime equal to Globals.NullDate is shown as an empty cell.
-            if (e.Value != null && e.Value.GetType() == typeof(DateTime) && ((DateTime)e.Value) == LANNEZO3.Globals.NullDate)
+            if (e.Value != null && e.Value.GetType() == typeof(DateTime) && ((DateTime)e.Value) == MEKM3.Globals.NullDate)
             {
                 e.Value = ""; e.FormattingApplied = true;
             }
@@ -693,11 +693,11 @@ namespace SolreVik
             {
                 if (e.Value == null || (bool)e.Value != true)
                 {
-                    e.Value = SolreVikCommonTranslation.Manual;
+                    e.Value = MekmDriversCommonTranslation.Manual;
                 }
                 else
                 {
-                    e.Value = SolreVikCommonTranslation.Auto;
+                    e.Value = MekmDriversCommonTranslation.Auto;
                 }
                 // FormattingApplied tells the grid the replacement text needs no further
                 // formatting.
@@ -719,16 +719,16 @@ namespace SolreVik
                     case HardwareConnectionTypes.Umts:
                     case HardwareConnectionTypes.EvroLinServer:
                     case HardwareConnectionTypes.IndoorLocator:
-                        e.Value = SolreVikCommonTranslation.Auto;
+                        e.Value = MekmDriversCommonTranslation.Auto;
                         break;
                     default:
                         if (e.Value == null || (bool)e.Value != true)
                         {
-                            e.Value = SolreVikCommonTranslation.Auto;
+                            e.Value = MekmDriversCommonTranslation.Auto;
                         }
                         else
                         {
-                            e.Value = SolreVikCommonTranslation.Ask;
+                            e.Value = MekmDriversCommonTranslation.Ask;
                         }
                         break;
                 }
@@ -751,21 +751,21 @@ namespace SolreVik
                     case HardwareConnectionTypes.IndoorLocator:
                         if (e.Value == null || (bool)e.Value != true)
                         {
-                            e.Value = SolreVikCommonTranslation.Always;
+                            e.Value = MekmDriversCommonTranslation.Always;
                         }
                         else
                         {
-                            e.Value = SolreVikCommonTranslation.IfCondition;
+                            e.Value = MekmDriversCommonTranslation.IfCondition;
                         }
                         break;
                     default:
                         if (e.Value == null || (bool)e.Value != true)
                         {
-                            e.Value = SolreVikCommonTranslation.Auto;
+                            e.Value = MekmDriversCommonTranslation.Auto;
                         }
                         else
                         {
-                            e.Value = SolreVikCommonTranslation.Ask;
+                            e.Value = MekmDriversCommonTranslation.Ask;
                         }
                         break;
                 }
@@ -822,12 +822,12 @@ namespace SolreVik
                         case HardwareConnectionTypes.Umts:
                         case HardwareConnectionTypes.EvroLinServer:
                         case HardwareConnectionTypes.IndoorLocator:
-                            e.Value = SolreVikCommonTranslation.Invisible;
+                            e.Value = MekmDriversCommonTranslation.Invisible;
                             break;
                         // A direct serial port counts as invisible only when isService is set.
                         // Otherwise it falls to the stored value below.
                         case HardwareConnectionTypes.SerialPortDirect when isService:
-                            e.Value = SolreVikCommonTranslation.Invisible;
+                            e.Value = MekmDriversCommonTranslation.Invisible;
                             break;
                         default:
                             // The stored value maps 0 to invisible and 1 to visible; any other
@@ -835,13 +835,13 @@ namespace SolreVik
                             switch (Convert.ToByte(e.Value))
                             {
                                 case 0:
-                                    e.Value = SolreVikCommonTranslation.Invisible;
+                                    e.Value = MekmDriversCommonTranslation.Invisible;
                                     break;
                                 case 1:
-                                    e.Value = SolreVikCommonTranslation.Visible;
+                                    e.Value = MekmDriversCommonTranslation.Visible;
                                     break;
                                 default:
-                                    e.Value = SolreVikCommonTranslation.Minimized;
+                                    e.Value = MekmDriversCommonTranslation.Minimized;
                                     break;
                             }
                             break;
@@ -932,11 +932,11 @@ namespace SolreVik
                 {
                     if (worker != null)
                     {
-                        MessageBox.Show(worker.FullName + ": " + SolreVikCommonTranslation.DriverCannotStopp);
+                        MessageBox.Show(worker.FullName + ": " + MekmDriversCommonTranslation.DriverCannotStopp);
                     }
                     else
                     {
-                        MessageBox.Show(SolreVikCommonTranslation.DriverCannotStopp);
+                        MessageBox.Show(MekmDriversCommonTranslation.DriverCannotStopp);
                     }
                 }
                 else

@@ -1,4 +1,5 @@
 using System;
+using DbIcons = MEKM3.DbIcons;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
-using LannezoGlobals;
+using MEKM3;
 using System.Data;
 using System.Runtime.Remoting.Messaging;
 using System.Threading;
 using LannezoDriverGlobals;
-using LannezoTools;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 using System.ServiceProcess;
-using LANNEZO3;
-using LANNEZO3.DbIcons;
+using MEKM3;
+using MEKM3.DbIcons;
 
 namespace SolreVik
 {
@@ -52,12 +52,12 @@ namespace SolreVik
             //Dieser Aufruf ist für den Komponenten-Designer erforderlich.
             InitializeComponent();
             Translate();
-            this.toolTip1.ToolTipTitle = SolreVikCommonTranslation.Attention + "!";
+            this.toolTip1.ToolTipTitle = MekmDriversCommonTranslation.Attention + "!";
             this.toolTip1.Popup += new System.Windows.Forms.PopupEventHandler(this.toolTip1_Popup);
 
             //Texte übersetzen
-            this.btnStartConnector.Text = SolreVikCommonTranslation.Start;
-			this.btnStopConnector.Text = SolreVikCommonTranslation.Stop;
+            this.btnStartConnector.Text = MekmDriversCommonTranslation.Start;
+			this.btnStopConnector.Text = MekmDriversCommonTranslation.Stop;
 			this.btnStartConnector.Image = DriverIcons.ConnectionOn.ToBitmap();
 			this.btnStopConnector.Image = DriverIcons.ConnectionOff.ToBitmap();
 
@@ -86,7 +86,7 @@ namespace SolreVik
                 {
                     this.toolTipCorrectionY = (this.picState.Height / 2) - e.ToolTipSize.Height;
                     this.toolTip1.Hide(this.picState);
-                    this.toolTip1.Show(SolreVikCommonTranslation.DriverRestartWarning, this.picState, 0, toolTipCorrectionY, 15000);
+                    this.toolTip1.Show(MekmDriversCommonTranslation.DriverRestartWarning, this.picState, 0, toolTipCorrectionY, 15000);
                 }
                 catch
                 {
@@ -104,12 +104,12 @@ namespace SolreVik
             this.tmrToolTip.Start();
             try
             {
-                this.toolTip1.Show(SolreVikCommonTranslation.DriverRestartWarning, this.picState, 0, this.toolTipCorrectionY, 15000);
+                this.toolTip1.Show(MekmDriversCommonTranslation.DriverRestartWarning, this.picState, 0, this.toolTipCorrectionY, 15000);
             }
             catch
             {
             }
-            this.picState.Image = LANNEZO3.DbIcons.LannezoManagerIcons.ConnectionRestartWarning.ToBitmap();
+            this.picState.Image = MEKM3.DbIcons.MekmManagerIcons.ConnectionRestartWarning.ToBitmap();
         }
 
         private void tmrToolTip_Tick(object sender, EventArgs e)
@@ -202,7 +202,7 @@ namespace SolreVik
 		{
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.lblConnectorType.Text =  LannezoLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection);
+            this.lblConnectorType.Text =  MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection);
 
 			// A connection is licensed if any of its flag bits is in the valid mask. Example:
 			// connection 0x04 with mask 0x06 gives 0x04, which is licensed.
@@ -212,7 +212,7 @@ namespace SolreVik
 				AddLicenseText(DatabaseIsOpen);
 			}
 
-			this.picConnectorType.Image = LannezoManagerIcons.GetHardwareConnectionTypeIcon(row.HardwareConnection).ToBitmap();
+			this.picConnectorType.Image = MekmManagerIcons.GetHardwareConnectionTypeIcon(row.HardwareConnection).ToBitmap();
 			this.row =  row;
 			this.workerID = row.ManagerID;
 			this.Drivers = Drivers;
@@ -226,7 +226,7 @@ namespace SolreVik
 		{
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.lblConnectorType.Text = LannezoLanguages.TranslateEnum((ForwardConnectionTypes)row.HardwareConnection);
+            this.lblConnectorType.Text = MekmLanguages.TranslateEnum((ForwardConnectionTypes)row.HardwareConnection);
 
 			var valid = ((int)row["HardwareConnection"] & (int)AutoSums.ValidForwardConnections) != 0;
 			if (!valid)
@@ -234,7 +234,7 @@ namespace SolreVik
 				AddLicenseText(DatabaseIsOpen);
 			}
 
-			this.picConnectorType.Image = LannezoManagerIcons.GetForwarderTypeIcon(row.HardwareConnection).ToBitmap();
+			this.picConnectorType.Image = MekmManagerIcons.GetForwarderTypeIcon(row.HardwareConnection).ToBitmap();
 			this.row = row;
 			this.workerID = row.ForwarderID;
 			this.Drivers = Drivers;
@@ -247,7 +247,7 @@ namespace SolreVik
 		{
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.lblConnectorType.Text = LannezoLanguages.TranslateEnum((FileDriverTypes)row.HardwareConnection);
+            this.lblConnectorType.Text = MekmLanguages.TranslateEnum((FileDriverTypes)row.HardwareConnection);
 
 			// Only the four single file-driver types are checked against a licence. Any other
 			// value, including Finance together with DealerData, never shows the warning.
@@ -271,7 +271,7 @@ namespace SolreVik
 				case FileDriverTypes.x01_Finance | FileDriverTypes.x02_DealerData:
 					break;
 			}
-			this.picConnectorType.Image = LannezoManagerIcons.GetFileDriverTypeIcon(row.HardwareConnection).ToBitmap();
+			this.picConnectorType.Image = MekmManagerIcons.GetFileDriverTypeIcon(row.HardwareConnection).ToBitmap();
 			this.row = row;
 			this.workerID = row.FileDriverID;
 			this.Drivers = Drivers;
@@ -284,7 +284,7 @@ namespace SolreVik
         {
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.lblConnectorType.Text = LannezoLanguages.TranslateEnum((StdHardwareType)row.HardwareConnection);
+            this.lblConnectorType.Text = MekmLanguages.TranslateEnum((StdHardwareType)row.HardwareConnection);
 
             // The top four bits are masked off, so a match on those bits alone does not count.
             // Example: connection 0x10000002 with mask 0x10000001 gives 0, which is unlicensed.
@@ -293,7 +293,7 @@ namespace SolreVik
                 AddLicenseText(DatabaseIsOpen);
             }
 
-            this.picConnectorType.Image = LannezoManagerIcons.GetHwMiscTypeIcon(row.HardwareConnection).ToBitmap();
+            this.picConnectorType.Image = MekmManagerIcons.GetHwMiscTypeIcon(row.HardwareConnection).ToBitmap();
             this.row = row;
             this.workerID = row.HardwareID;
             this.Drivers = Drivers;
@@ -307,9 +307,9 @@ namespace SolreVik
 		/// </summary>
 		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbPlugAndPlayManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop)
 		{
-			this.lblConnectorType.Text = LannezoLanguages.TranslateEnum((PlugAndPlayTypes)row.HardwareConnection);
+			this.lblConnectorType.Text = MekmLanguages.TranslateEnum((PlugAndPlayTypes)row.HardwareConnection);
 
-			this.picConnectorType.Image = LannezoManagerIcons.GetPlugAndPlayTypeIcon((PlugAndPlayTypes)row.HardwareConnection).ToBitmap();
+			this.picConnectorType.Image = MekmManagerIcons.GetPlugAndPlayTypeIcon((PlugAndPlayTypes)row.HardwareConnection).ToBitmap();
 			this.row = row;
 			this.workerID = row.PlugID;
 			this.Drivers = Drivers;
@@ -366,8 +366,8 @@ namespace SolreVik
                 this.ActualWorker = Drivers != null ? Drivers.GetWorker(this.workerID) : null;
 				if (ActualWorker == null)
 				{
-					this.lblStateValue.Text = SolreVikCommonTranslation.ConnectionClosed;
-					this.picState.Image = LannezoManagerIcons.ConnectionClosed.ToBitmap();
+					this.lblStateValue.Text = MekmDriversCommonTranslation.ConnectionClosed;
+					this.picState.Image = MekmManagerIcons.ConnectionClosed.ToBitmap();
 					this.btnStartConnector.Enabled = false;
 					this.btnStopConnector.Enabled = false;
 				}
@@ -376,17 +376,17 @@ namespace SolreVik
 					if (Drivers != null)
 					{
 						WorkerStateType status = ActualWorker.WorkerState;
-						this.lblStateValue.Text = LannezoLanguages.TranslateEnum(status);
+						this.lblStateValue.Text = MekmLanguages.TranslateEnum(status);
 
 						switch (status)
 						{
 							case WorkerStateType.StateBroken:
-								this.picState.Image = LannezoManagerIcons.ConnectionBroken.ToBitmap();
+								this.picState.Image = MekmManagerIcons.ConnectionBroken.ToBitmap();
 								this.btnStartConnector.Enabled = mayStart && isWorkerValid;
 								this.btnStopConnector.Enabled = mayStop;
 								break;
 							case WorkerStateType.StateStopped:
-								this.picState.Image = LannezoManagerIcons.ConnectionStopped.ToBitmap();
+								this.picState.Image = MekmManagerIcons.ConnectionStopped.ToBitmap();
 								this.btnStartConnector.Enabled = mayStart && isWorkerValid;
 								this.btnStopConnector.Enabled = false;
 								break;
@@ -395,33 +395,33 @@ namespace SolreVik
 								// replaces the translated state text.
 								if (ActualWorker.WorkerMaintenance)
 								{
-									this.picState.Image = LannezoManagerIcons.ConnectionMaintenance.ToBitmap();
+									this.picState.Image = MekmManagerIcons.ConnectionMaintenance.ToBitmap();
 									this.lblStateValue.Text = CommonTranslations.PauseMaintenance;
 								}
 								else if (ActualWorker.WorkerRestartWarning)
 								{
 
-									this.picState.Image = LannezoManagerIcons.ConnectionRestartWarning.ToBitmap();
+									this.picState.Image = MekmManagerIcons.ConnectionRestartWarning.ToBitmap();
 								}
 								else
 								{
-									this.picState.Image = LannezoManagerIcons.ConnectionRunning.ToBitmap();
+									this.picState.Image = MekmManagerIcons.ConnectionRunning.ToBitmap();
 								}
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = mayStop;
 								break;
 							case WorkerStateType.StateStopping:
-								this.picState.Image = LannezoManagerIcons.ConnectionStopping.ToBitmap();
+								this.picState.Image = MekmManagerIcons.ConnectionStopping.ToBitmap();
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = false;
 								break;
 							case WorkerStateType.StateStarting:
-								this.picState.Image = LannezoManagerIcons.ConnectionStarting.ToBitmap();
+								this.picState.Image = MekmManagerIcons.ConnectionStarting.ToBitmap();
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = mayStop;
 								break;
 							default:
-								this.picState.Image = LannezoManagerIcons.Unknown.ToBitmap();
+								this.picState.Image = MekmManagerIcons.Unknown.ToBitmap();
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = false;
 								break;
@@ -503,11 +503,11 @@ namespace SolreVik
 				{
                     if (w != null)
                     {
-                        MessageBox.Show(w.FullName + ": " + SolreVikCommonTranslation.DriverCannotStopp);
+                        MessageBox.Show(w.FullName + ": " + MekmDriversCommonTranslation.DriverCannotStopp);
                     }
                     else
                     {
-                        MessageBox.Show(SolreVikCommonTranslation.DriverCannotStopp);
+                        MessageBox.Show(MekmDriversCommonTranslation.DriverCannotStopp);
                     }
                 }
                 else

@@ -5,7 +5,7 @@ using IxleRia.SolreLin;
 
 namespace SolreVik
 {
-	public partial class ctrlHwMiscMailerSend : LannezoTranslator.TransUserControl, DataRefreshable
+	public partial class ctrlHwMiscMailerSend : MekmTranslator.TransUserControl, DataRefreshable
 	{
 		bool Refreshing;
 		frmDriverSettings FrmHardwareSettings;
@@ -168,7 +168,7 @@ namespace SolreVik
 		{
 			if (!Refreshing)
 			{
-				row.SmtpPassword = ValsaRa.LannezoDg.ParamToBase64(txtSmtpPassword.Text, "PASSWORD_KEY_PLACEHOLDER", 0L);
+				row.SmtpPassword = ValsaRa.MekmDg.ParamToBase64(txtSmtpPassword.Text, "PASSWORD_KEY_PLACEHOLDER", 0L);
 				OnCriticalChanged();
 			}
 		}

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace SolreVik
 {
-	public class frmAddIpAddress : LannezoTranslator.TransForm
+	public class frmAddIpAddress : MekmTranslator.TransForm
 	{
 		public frmAddIpAddress()
 		{

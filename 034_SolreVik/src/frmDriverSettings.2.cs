@@ -1,4 +1,5 @@
 using System;
+using DbIcons = MEKM3.DbIcons;
 using System.Collections.Generic;
 using System.Collections;
 using System.Data;

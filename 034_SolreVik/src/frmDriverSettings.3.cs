@@ -6,7 +6,7 @@ using MekmGenericWorkers;
 using MekmGenericWorkers.Workers;
 using MekmTransTools;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using MekmUtils;
 using MWControlSuite;
 using MWTreeView;
@@ -34,8 +34,8 @@ using EvvaRex;
 using EvvaRex.BaseTypes;
 using ValsaRaLockManager;
 using MekmDriversSingleInstance;
-using MekmTools;
-using MekmGlobals;
+using MEKM3;
+using MEKM3;
 using MekmTrace;
 
 namespace SolreVik

@@ -11,11 +11,11 @@ using LannezoClient.LANNEZO31TableAdapters;
 using LannezoClient.LANNEZO3TableAdapters;
 using ValsaRa;
 using ValsaRa.DataSetDdTableAdapters;
-using LannezoTools;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 using SolreVikInterface;
-using LANNEZO3;
-using LANNEZO3.Background;
+using MEKM3;
+using MEKM3.Background;
 using LannezoSqlForms;
 using Lannezo3.Package;
 using Lannezo3.Utils;
@@ -97,9 +97,9 @@ namespace SolreVik
 			// otherwise at the top level of the tree.
 			if (connectorsRoot == null)
 				if (localRoot != null)
-					connectorsRoot = localRoot.Nodes.Add(connectorsID, SolreVikCommonTranslation.Connections, "connectors", "connectors");
+					connectorsRoot = localRoot.Nodes.Add(connectorsID, MekmDriversCommonTranslation.Connections, "connectors", "connectors");
 				else
-					connectorsRoot = tvConnections.Nodes.Add(connectorsID, SolreVikCommonTranslation.Connections, "connectors", "connectors");
+					connectorsRoot = tvConnections.Nodes.Add(connectorsID, MekmDriversCommonTranslation.Connections, "connectors", "connectors");
 			// The image key is the status prefix plus the driver type name, such as "E:" + type,
 			// so the tree's image list needs an entry for every prefix and type pair. A worker
 			// that is Working with neither maintenance nor restart warning, or in a state not
@@ -164,11 +164,11 @@ namespace SolreVik
 				}
 			if (forwardersRoot == null)
 				if (localRoot != null)
-					forwardersRoot = localRoot.Nodes.Add(forwardersID, SolreVikCommonTranslation.Forwarders, "forwarders", "forwarders");
+					forwardersRoot = localRoot.Nodes.Add(forwardersID, MekmDriversCommonTranslation.Forwarders, "forwarders", "forwarders");
 				else
-					forwardersRoot = tvConnections.Nodes.Add(forwardersID, SolreVikCommonTranslation.Forwarders, "forwarders", "forwarders");
+					forwardersRoot = tvConnections.Nodes.Add(forwardersID, MekmDriversCommonTranslation.Forwarders, "forwarders", "forwarders");
 
-			TreeNode node = forwardersRoot.Nodes.Add(row.ForwarderID.ToString(), LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
+			TreeNode node = forwardersRoot.Nodes.Add(row.ForwarderID.ToString(), MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
 
 			node.Tag = new ForwarderTagSetting(this, (ForwardConnectionTypes)row.HardwareConnection);
 			return (node);
@@ -244,11 +244,11 @@ namespace SolreVik
 				}
 			if (fileDriversRoot == null)
 				if (localRoot != null)
-					fileDriversRoot = localRoot.Nodes.Add(fileDriversID, SolreVikCommonTranslation.FileDrivers, "filedrivers", "filedrivers");
+					fileDriversRoot = localRoot.Nodes.Add(fileDriversID, MekmDriversCommonTranslation.FileDrivers, "filedrivers", "filedrivers");
 				else
-					fileDriversRoot = tvConnections.Nodes.Add(fileDriversID, SolreVikCommonTranslation.FileDrivers, "filedrivers", "filedrivers");
+					fileDriversRoot = tvConnections.Nodes.Add(fileDriversID, MekmDriversCommonTranslation.FileDrivers, "filedrivers", "filedrivers");
 
-			TreeNode node = fileDriversRoot.Nodes.Add(row.FileDriverID.ToString(), LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
+			TreeNode node = fileDriversRoot.Nodes.Add(row.FileDriverID.ToString(), MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
 
 			node.Tag = new FileDriverTagSetting(this, (FileDriverTypes)row.HardwareConnection);
 			return (node);
@@ -306,11 +306,11 @@ namespace SolreVik
 			}
 			if (stdhardwareRoot == null)
 				if (localRoot != null)
-					stdhardwareRoot = localRoot.Nodes.Add(stdHardwaresID, SolreVikCommonTranslation.StdHardware, "hardware", "hardware");
+					stdhardwareRoot = localRoot.Nodes.Add(stdHardwaresID, MekmDriversCommonTranslation.StdHardware, "hardware", "hardware");
 				else
-					stdhardwareRoot = tvConnections.Nodes.Add(stdHardwaresID, SolreVikCommonTranslation.StdHardware, "hardware", "hardware");
+					stdhardwareRoot = tvConnections.Nodes.Add(stdHardwaresID, MekmDriversCommonTranslation.StdHardware, "hardware", "hardware");
 
-			TreeNode node = stdhardwareRoot.Nodes.Add(row.HardwareID.ToString(), LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
+			TreeNode node = stdhardwareRoot.Nodes.Add(row.HardwareID.ToString(), MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
 
 			node.Tag = new StdHardwareTagSettings(this, (StdHardwareType)row.HardwareConnection);
 			return (node);
@@ -354,16 +354,16 @@ namespace SolreVik
 
 			if (plugandplayRoot == null)
 				if (localRoot != null)
-					plugandplayRoot = localRoot.Nodes.Add(plugandplayID, SolreVikCommonTranslation.PlugAndPlayHardware, "PnP", "PnP");
+					plugandplayRoot = localRoot.Nodes.Add(plugandplayID, MekmDriversCommonTranslation.PlugAndPlayHardware, "PnP", "PnP");
 				else
-					plugandplayRoot = tvConnections.Nodes.Add(plugandplayID, SolreVikCommonTranslation.PlugAndPlayHardware, "PnP", "PnP");
+					plugandplayRoot = tvConnections.Nodes.Add(plugandplayID, MekmDriversCommonTranslation.PlugAndPlayHardware, "PnP", "PnP");
 			string htxt = "";
 			// The last COM port is appended in brackets only when it is set and not empty, so "
 			// (COM3)" follows the driver name.
 			if (!row.IsLastComportNull() && row.LastComport.Length > 0)
 				htxt = " (" + row.LastComport + ")";
 
-			TreeNode node = plugandplayRoot.Nodes.Add(row.PlugID.ToString(), LannezoLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + htxt, Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
+			TreeNode node = plugandplayRoot.Nodes.Add(row.PlugID.ToString(), MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + htxt, Prefix + (ConnectionDrivers)row.HardwareConnection, Prefix + (ConnectionDrivers)row.HardwareConnection);
 
 			node.Tag = new PlugAndPlayTagSettings(this, row.HardwareConnection);
 			// The plug-and-play folder is expanded each time a device is added, so new devices
@@ -584,7 +584,7 @@ namespace SolreVik
 							ActualTabControl.Visible = true;
 						}
 						if (ID == DriverConfigXml.OrderImporterGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.OrderImporter);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.OrderImporter);
 							lblBacktTaskHint.Text = Translate("OrderImporterHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"die Daten vollständig ausgeführte Aufträge\n" +
@@ -597,7 +597,7 @@ namespace SolreVik
 								btnDelete.Enabled = true;
 							}
 						} else if (ID == DriverConfigXml.ShedulerGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.Sheduler);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.Sheduler);
 							lblBacktTaskHint.Text = Translate("ShedulerHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"Aufträge aus den 'Automatischen Aktionen' auszuführen") + "\n\n" +
@@ -606,7 +606,7 @@ namespace SolreVik
 								btnDelete.Enabled = true;
 							}
 						} else if (ID == DriverConfigXml.UvvShedulerGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.Uvv);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.Uvv);
 							lblBacktTaskHint.Text = Translate("UvvShedulerHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"die mit dem 'Wartungsmodul' eingerichteten\n" +
@@ -614,7 +614,7 @@ namespace SolreVik
 								"die entsprechenden Alarme auszulösen") + "\n\n" +
 								Translate("OughtRunning", "Dieser Treiber sollte ständig laufen.");
 						} else if (ID == DriverConfigXml.StatLogTaskGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.StatLogger);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.StatLogger);
 							lblBacktTaskHint.Text = Translate("StatLogHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"aus den Logbuchdaten statistische Daten zu berechnen\n" +
@@ -624,7 +624,7 @@ namespace SolreVik
 								btnDelete.Enabled = true;
 							}
 						} else if (ID == DriverConfigXml.CompressGpsTaskGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.CompressGps);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.CompressGps);
 							lblBacktTaskHint.Text = Translate("CompressGpsHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"ältere GPS-Daten zu komprimieren\n" +
@@ -634,7 +634,7 @@ namespace SolreVik
 								btnDelete.Enabled = true;
 							}
 						} else if (ID == DriverConfigXml.SelroniaWorkerGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.RemoteInterfaceCreator);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.RemoteInterfaceCreator);
 							lblBacktTaskHint.Text = Translate("SelroniaWorkerHint",
 								"Dieser Hintergrundtreiber stellt\n" +
 								"Hilfsfunktionen für die Kommunikation\n" +
@@ -643,7 +643,7 @@ namespace SolreVik
 								"Dieser Treiber sollte laufen, wenn\n" +
 								"wenigstens ein Verbindungstreiber läuft.");
 						} else if (ID == DriverConfigXml.FinanceCalcTaskGuid) {
-							tabBackgroundPage.Text = LannezoTranslator.LannezoLanguages.TranslateEnum(BackgroundServices.FinanceCalcWorker);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.FinanceCalcWorker);
 							lblBacktTaskHint.Text = Translate("FinanceCalcWorkerHint",
 								"Dieser Hintergrundtreiber berechnet\n" +
 								"den Finanzstatus aller Module") + "\n\n" +

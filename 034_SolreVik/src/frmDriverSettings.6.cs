@@ -1,13 +1,13 @@
 using ValsaRa;
-using LannezoGlobals;
-using LANNEZO3;
-using LANNEZO3.ChargingPoints;
-using LANNEZO3.Converter;
-using LANNEZO3.DbIcons;
-using LANNEZO3.Log;
-using LANNEZO3.LannezoTools2;
-using LANNEZO3.TranslationTables;
-using LannezoTranslator;
+using MEKM3;
+using MEKM3;
+using MEKM3.ChargingPoints;
+using MEKM3.Converter;
+using MEKM3.DbIcons;
+using MEKM3.Log;
+using MEKM3.LannezoTools2;
+using MEKM3.TranslationTables;
+using MekmTranslator;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -223,14 +223,14 @@ namespace SolreVik {
 						// For cable devices, the worker is stopped when cable autostart is off or
 						// the config tool is running. The stop runs asynchronously through
 						// BeginInvoke, and the method returns before any start is issued.
-						if(!LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartCable || MekConfigTool.MekConfigToolRunning) {
+						if(!MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartCable || MekConfigTool.MekConfigToolRunning) {
 							StoppWorkerDelegate stoppDriverDelegate = new StoppWorkerDelegate(Drivers.StoppWorker);
 							stoppDriverDelegate.BeginInvoke(plugID, StoppDelegateFinished, plugID);
 							return plugID;
 						}
 						break;
 					case PlugAndPlayTypes.Infrared:
-						if(!LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartInfrared) {
+						if(!MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartInfrared) {
 							StoppWorkerDelegate stoppDriverDelegate = new StoppWorkerDelegate(Drivers.StoppWorker);
 							stoppDriverDelegate.BeginInvoke(plugID, StoppDelegateFinished, plugID);
 							return plugID;
@@ -239,7 +239,7 @@ namespace SolreVik {
 					case PlugAndPlayTypes.AnswerSMS:
 						// With table autostart off, AnswerSMS entries return without a stop call.
 						// Only Cable and Infrared issue an explicit stop.
-						if(!LannezoGlobalSettings.GlobalSettings.PlugAndPlayAutostartTable) {
+						if(!MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartTable) {
 							return plugID;
 						}
 						break;
@@ -315,7 +315,7 @@ namespace SolreVik {
 			return true;
 		}
 		public string GetNewDriverName(HardwareConnectionTypes ConnectionType) {
-			string BaseDriverName = SystemInformation.ComputerName + "\\" + LannezoLanguages.TranslateEnum(ConnectionType);
+			string BaseDriverName = SystemInformation.ComputerName + "\\" + MekmLanguages.TranslateEnum(ConnectionType);
 			int Index = 0;
 			string Name = "";
 
@@ -649,25 +649,25 @@ namespace SolreVik {
 			// "stickactive" must be tested before "stick", because "stick" is also a prefix of it.
 			// An empty or whitespace configuration counts as an active stick.
 			if(string.IsNullOrWhiteSpace(row.HardwareConfig) || row.HardwareConfig.StartsWith("stickactive")) {
-				return SolreVikCommonTranslation.Active + " " + SolreVikCommonTranslation.Stick;
+				return MekmDriversCommonTranslation.Active + " " + MekmDriversCommonTranslation.Stick;
 			}
 			else if(row.HardwareConfig.StartsWith("stick")) {
-				return SolreVikCommonTranslation.Passive + " " + SolreVikCommonTranslation.Stick;
+				return MekmDriversCommonTranslation.Passive + " " + MekmDriversCommonTranslation.Stick;
 			}
 			else if(row.HardwareConfig.StartsWith("rz")) {
-				return SolreVikCommonTranslation.Active + "RZ";
+				return MekmDriversCommonTranslation.Active + "RZ";
 			}
 			else if(row.HardwareConfig.StartsWith("active") || row.HardwareConfig.StartsWith("ap3201active")) {
 				// An empty address is shown as "?.?.?.?" instead of a blank.
 				if(row.HardwareAddress.Length == 0) {
-					return SolreVikCommonTranslation.Active + " ?.?.?.?";
+					return MekmDriversCommonTranslation.Active + " ?.?.?.?";
 				}
-				return SolreVikCommonTranslation.Active + " " + row.HardwareAddress;
+				return MekmDriversCommonTranslation.Active + " " + row.HardwareAddress;
 			}
 			if(row.HardwareAddress.Length == 0) {
-				return SolreVikCommonTranslation.Passive + " ?.?.?.?";
+				return MekmDriversCommonTranslation.Passive + " ?.?.?.?";
 			}
-			return SolreVikCommonTranslation.Passive + " " + row.HardwareAddress;
+			return MekmDriversCommonTranslation.Passive + " " + row.HardwareAddress;
 		}
 		private void btnConnBluetoothNew_Click(object sender, EventArgs e) {
 			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.BluetoothWlAN);
@@ -691,12 +691,12 @@ namespace SolreVik {
 			// New Wlan rows are created with configuration "active", so they show as Active. Any
 			// configuration without a known prefix shows as Passive.
 			if(row.HardwareConfig.StartsWith("rz")) {
-				return SolreVikCommonTranslation.Active + "RZ";
+				return MekmDriversCommonTranslation.Active + "RZ";
 			}
 			else if(row.HardwareConfig.StartsWith("active")) {
-				return SolreVikCommonTranslation.Active;
+				return MekmDriversCommonTranslation.Active;
 			}
-			return SolreVikCommonTranslation.Passive;
+			return MekmDriversCommonTranslation.Passive;
 		}
 		private void btnConnWlanNew_Click(object sender, EventArgs e) {
 			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.Wlan);

@@ -351,7 +351,7 @@ namespace SolreVik
                if (row.HardwareConfig.StartsWith("active"))
                   return row.Name;
                else
-                  return row.Name + " (" + SolreVikCommonTranslation.Passive + ")";
+                  return row.Name + " (" + MekmDriversCommonTranslation.Passive + ")";
             default:
                if (row.HardwareAddress.Length == 0)
                   return row.Name;

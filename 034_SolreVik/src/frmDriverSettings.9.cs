@@ -7,7 +7,7 @@ using System.Xml;
 
 namespace SolreVik
 {
-    public partial class frmDriverSettings : LannezoTranslator.TransForm, SoftwareRightsAdjustable
+    public partial class frmDriverSettings : MekmTranslator.TransForm, SoftwareRightsAdjustable
     {
         #region identifiers
 
@@ -23,10 +23,10 @@ namespace SolreVik
         public class DriverAddEventArgs : EventArgs
         {
             public readonly Guid ID;
-            public readonly LANNEZO3.ConnectionDrivers ConnectionDriver;
+            public readonly MEKM3.ConnectionDrivers ConnectionDriver;
             public readonly string Name;
             public readonly string HardwareAddress;
-            public DriverAddEventArgs(Guid ID, LANNEZO3.ConnectionDrivers ConnectionDriver, string Name, string HardwareAddress)
+            public DriverAddEventArgs(Guid ID, MEKM3.ConnectionDrivers ConnectionDriver, string Name, string HardwareAddress)
             {
                 this.ID = ID;
                 this.ConnectionDriver = ConnectionDriver;
@@ -95,7 +95,7 @@ namespace SolreVik
             /// The connection type is fixed at construction. It decides which special and automatic
             /// job pages are built.
             /// </summary>
-            public readonly LANNEZO3.HardwareConnectionTypes hardwareConnectionType;
+            public readonly MEKM3.HardwareConnectionTypes hardwareConnectionType;
 
             private TabControl tabControl;
             private ctrlHwConnectorProperties properties;
@@ -116,7 +116,7 @@ namespace SolreVik
             /// Only the owner form and the connection type are stored here. No controls are created
             /// until ActivatePages is called.
             /// </summary>
-            internal ConnectorTagSetting(frmDriverSettings FrmHardwareSettings, LANNEZO3.HardwareConnectionTypes hardwareConnectionType)
+            internal ConnectorTagSetting(frmDriverSettings FrmHardwareSettings, MEKM3.HardwareConnectionTypes hardwareConnectionType)
             {
                 this.FrmHardwareSettings = FrmHardwareSettings;
                 this.hardwareConnectionType = hardwareConnectionType;
@@ -198,7 +198,7 @@ namespace SolreVik
                 // receives AutoSums.
                 properties = new ctrlHwConnectorProperties(FrmHardwareSettings, row, FrmHardwareSettings.AutoSums);
                 properties.Visible = false;
-                tabControl.TabPages.Add(CreateTab("tabConnectorPropertyPage", SolreVikCommonTranslation.Properties, properties));
+                tabControl.TabPages.Add(CreateTab("tabConnectorPropertyPage", MekmDriversCommonTranslation.Properties, properties));
                 properties.Dock = DockStyle.Fill;
                 properties.Location = new System.Drawing.Point(3, 3);
                 properties.Name = "ConnectorProperties";
@@ -210,11 +210,11 @@ namespace SolreVik
                 #region special page
                 // At most one type-specific page follows the properties page. GPRS and LAN get no
                 // special page here.
-                if (hardwareConnectionType == LANNEZO3.HardwareConnectionTypes.WLAN)
+                if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.WLAN)
                 {
                     wlanProperties = new ctrlHwConnectorWlanProperties(FrmHardwareSettings, row);
                     wlanProperties.Visible = false;
-                    tabControl.TabPages.Add(CreateTab("tabWlanProperties", SolreVikCommonTranslation.WLAN, wlanProperties));
+                    tabControl.TabPages.Add(CreateTab("tabWlanProperties", MekmDriversCommonTranslation.WLAN, wlanProperties));
                     wlanProperties.Dock = DockStyle.Fill;
                     wlanProperties.Location = new System.Drawing.Point(3, 3);
                     wlanProperties.Name = "ConnectorWlanProperties";
@@ -223,11 +223,11 @@ namespace SolreVik
                     wlanProperties.ConnectIpDevice += FrmHardwareSettings.wlanProperties_ConnectDevice;
                     wlanProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == LANNEZO3.HardwareConnectionTypes.G3)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.G3)
                 {
                     g3Properties = new ctrlHwConnector3GProperties(FrmHardwareSettings, row);
                     g3Properties.Visible = false;
-                    tabControl.TabPages.Add(CreateTab("tabWlanProperties", SolreVikCommonTranslation.G3, g3Properties));
+                    tabControl.TabPages.Add(CreateTab("tabWlanProperties", MekmDriversCommonTranslation.G3, g3Properties));
                     g3Properties.Dock = DockStyle.Fill;
                     g3Properties.Location = new System.Drawing.Point(3, 3);
                     g3Properties.Name = "ConnectorG3Properties";
@@ -235,11 +235,11 @@ namespace SolreVik
                     g3Properties.TabIndex = 0;
                     g3Properties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == LANNEZO3.HardwareConnectionTypes.BLUETOOTH)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.BLUETOOTH)
                 {
                     btProperties = new ctrlHwConnectorBtProperties(FrmHardwareSettings, row);
                     btProperties.Visible = false;
-                    tabControl.TabPages.Add(CreateTab("tabBtProperties", SolreVikCommonTranslation.Bluetooth, btProperties));
+                    tabControl.TabPages.Add(CreateTab("tabBtProperties", MekmDriversCommonTranslation.Bluetooth, btProperties));
                     btProperties.Dock = DockStyle.Fill;
                     btProperties.Location = new System.Drawing.Point(3, 3);
                     btProperties.Name = "ConnectorBtProperties";
@@ -247,11 +247,11 @@ namespace SolreVik
                     btProperties.TabIndex = 0;
                     btProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == LANNEZO3.HardwareConnectionTypes.BLUETOOTH_WRITER)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.BLUETOOTH_WRITER)
                 {
                     modularProProperties = new ctrlHwConnectorModularProProperties(FrmHardwareSettings, row);
                     modularProProperties.Visible = false;
-                    tabControl.TabPages.Add(CreateTab("tabBt2Properties", SolreVikCommonTranslation.ModularPro, modularProProperties));
+                    tabControl.TabPages.Add(CreateTab("tabBt2Properties", MekmDriversCommonTranslation.ModularPro, modularProProperties));
                     modularProProperties.Dock = DockStyle.Fill;
                     modularProProperties.Location = new System.Drawing.Point(3, 3);
                     modularProProperties.Name = "ConnectorBt2Properties";
@@ -259,11 +259,11 @@ namespace SolreVik
                     modularProProperties.TabIndex = 0;
                     modularProProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == LANNEZO3.HardwareConnectionTypes.EVROLIN)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.EVROLIN)
                 {
                     evroLinProperties = new ctrlHwConnectorEvroLinProperties(FrmHardwareSettings, row);
                     evroLinProperties.Visible = false;
-                    tabControl.TabPages.Add(CreateTab("tabEvroLinProperties", SolreVikCommonTranslation.EvroLin, evroLinProperties));
+                    tabControl.TabPages.Add(CreateTab("tabEvroLinProperties", MekmDriversCommonTranslation.EvroLin, evroLinProperties));
                     evroLinProperties.Dock = DockStyle.Fill;
                     evroLinProperties.Location = new System.Drawing.Point(3, 3);
                     evroLinProperties.Name = "ConnectorEvroLinProperties";
@@ -271,11 +271,11 @@ namespace SolreVik
                     evroLinProperties.TabIndex = 0;
                     evroLinProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == LANNEZO3.HardwareConnectionTypes.LANNEZO_INDOOR_LOCATOR)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.LANNEZO_INDOOR_LOCATOR)
                 {
                     lannezoIndoorLocatorProperties = new ctrlHwConnectorLannezoIndoorLocator(FrmHardwareSettings, row);
                     lannezoIndoorLocatorProperties.Visible = false;
-                    tabControl.TabPages.Add(CreateTab("tabLannezoIndoorLocatorProperties", SolreVikCommonTranslation.IndoorLocator, lannezoIndoorLocatorProperties));
+                    tabControl.TabPages.Add(CreateTab("tabLannezoIndoorLocatorProperties", MekmDriversCommonTranslation.IndoorLocator, lannezoIndoorLocatorProperties));
                     lannezoIndoorLocatorProperties.Dock = DockStyle.Fill;
                     lannezoIndoorLocatorProperties.Location = new System.Drawing.Point(3, 3);
                     lannezoIndoorLocatorProperties.Name = "ConnectorLannezoIndoorLocatorProperties";
@@ -290,17 +290,17 @@ namespace SolreVik
                 // their special page.
                 switch (hardwareConnectionType)
                 {
-                    case LANNEZO3.HardwareConnectionTypes.GPRS:
-                    case LANNEZO3.HardwareConnectionTypes.WLAN:
-                    case LANNEZO3.HardwareConnectionTypes.BLUETOOTH:
-                    case LANNEZO3.HardwareConnectionTypes.BLUETOOTH_WRITER:
-                    case LANNEZO3.HardwareConnectionTypes.LAN:
-                    case LANNEZO3.HardwareConnectionTypes.G3:
-                    case LANNEZO3.HardwareConnectionTypes.EVROLIN:
+                    case MEKM3.HardwareConnectionTypes.GPRS:
+                    case MEKM3.HardwareConnectionTypes.WLAN:
+                    case MEKM3.HardwareConnectionTypes.BLUETOOTH:
+                    case MEKM3.HardwareConnectionTypes.BLUETOOTH_WRITER:
+                    case MEKM3.HardwareConnectionTypes.LAN:
+                    case MEKM3.HardwareConnectionTypes.G3:
+                    case MEKM3.HardwareConnectionTypes.EVROLIN:
                         bool isreaddevice = false;
                         doOrderConditions = new ctrlHwConnectorDoOrderConditions(FrmHardwareSettings, row);
                         doOrderConditions.Visible = false;
-                        tabControl.TabPages.Add(CreateTab("tabConditions", SolreVikCommonTranslation.Conditions, doOrderConditions));
+                        tabControl.TabPages.Add(CreateTab("tabConditions", MekmDriversCommonTranslation.Conditions, doOrderConditions));
                         doOrderConditions.Dock = DockStyle.Fill;
                         doOrderConditions.Location = new System.Drawing.Point(3, 3);
                         doOrderConditions.Name = "ConnectorConditions";
@@ -320,21 +320,21 @@ namespace SolreVik
                             // update, crash reset, set clock.
                             autoCreateOrderLog = new ctrlHwConnectorAutoCreateOrder(FrmHardwareSettings, row, ctrlHwConnectorAutoCreateOrder.AutoCreateTypes.ReadLog, isreaddevice);
                             autoCreateOrderLog.Visible = false;
-                            tabControl.TabPages.Add(CreateTab("tabReadLog", SolreVikCommonTranslation.ReadLog, autoCreateOrderLog));
+                            tabControl.TabPages.Add(CreateTab("tabReadLog", MekmDriversCommonTranslation.ReadLog, autoCreateOrderLog));
                             autoCreateOrderBtr = new ctrlHwConnectorAutoCreateOrder(FrmHardwareSettings, row, ctrlHwConnectorAutoCreateOrder.AutoCreateTypes.ReadBtr, isreaddevice);
                             autoCreateOrderBtr.Visible = false;
-                            tabControl.TabPages.Add(CreateTab("tabReadBtr", SolreVikCommonTranslation.ReadBtr, autoCreateOrderBtr));
+                            tabControl.TabPages.Add(CreateTab("tabReadBtr", MekmDriversCommonTranslation.ReadBtr, autoCreateOrderBtr));
                             autoCreateOrderUpdate = new ctrlHwConnectorAutoCreateOrder(FrmHardwareSettings, row, ctrlHwConnectorAutoCreateOrder.AutoCreateTypes.CreateUpdate, isreaddevice);
                             autoCreateOrderUpdate.Visible = false;
-                            tabControl.TabPages.Add(CreateTab("tabCreateUpdate", SolreVikCommonTranslation.CreateUpdate, autoCreateOrderUpdate));
+                            tabControl.TabPages.Add(CreateTab("tabCreateUpdate", MekmDriversCommonTranslation.CreateUpdate, autoCreateOrderUpdate));
                             // The crash reset page receives a literal true instead of
                             // isreaddevice.
                             autoCreateOrderCrashReset = new ctrlHwConnectorAutoCreateOrder(FrmHardwareSettings, row, ctrlHwConnectorAutoCreateOrder.AutoCreateTypes.CrashReset, true);
                             autoCreateOrderCrashReset.Visible = false;
-                            tabControl.TabPages.Add(CreateTab("tabCrashReset", SolreVikCommonTranslation.ClearCrash, autoCreateOrderCrashReset));
+                            tabControl.TabPages.Add(CreateTab("tabCrashReset", MekmDriversCommonTranslation.ClearCrash, autoCreateOrderCrashReset));
                             autoCreateOrderTimeSync = new ctrlHwConnectorAutoCreateOrder(FrmHardwareSettings, row, ctrlHwConnectorAutoCreateOrder.AutoCreateTypes.SetClock, isreaddevice);
                             autoCreateOrderTimeSync.Visible = false;
-                            tabControl.TabPages.Add(CreateTab("tabSetClock", SolreVikCommonTranslation.SetClock, autoCreateOrderTimeSync));
+                            tabControl.TabPages.Add(CreateTab("tabSetClock", MekmDriversCommonTranslation.SetClock, autoCreateOrderTimeSync));
 
                             // Layout is applied after all five tabs are added. The values match
                             // the other pages: Fill-docked at 591 by 443.
@@ -454,14 +454,14 @@ namespace SolreVik
         {
             private frmDriverSettings FrmHardwareSettings;
 
-            public readonly LANNEZO3.ForwardConnectionTypes forwardConnectionType;
+            public readonly MEKM3.ForwardConnectionTypes forwardConnectionType;
 
             private TabControl tabControl;
             private ctrlHwForwarderFile forwarderFile;
             private ctrlHwForwarderMail forwarderMail;
             private ctrlHwForwarderActiveSync forwarderActiveSync;
 
-            internal ForwarderTagSetting(frmDriverSettings FrmHardwareSettings, LANNEZO3.ForwardConnectionTypes forwardConnectionType)
+            internal ForwarderTagSetting(frmDriverSettings FrmHardwareSettings, MEKM3.ForwardConnectionTypes forwardConnectionType)
             {
                 this.FrmHardwareSettings = FrmHardwareSettings;
                 this.forwardConnectionType = forwardConnectionType;
@@ -520,30 +520,30 @@ namespace SolreVik
                 // leaves an empty tab control.
                 switch (forwardConnectionType)
                 {
-                    case LANNEZO3.ForwardConnectionTypes.FILE:
+                    case MEKM3.ForwardConnectionTypes.FILE:
                         forwarderFile = new ctrlHwForwarderFile(FrmHardwareSettings, row);
                         forwarderFile.Visible = false;
-                        tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", SolreVikCommonTranslation.Properties, forwarderFile));
+                        tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", MekmDriversCommonTranslation.Properties, forwarderFile));
                         forwarderFile.Dock = DockStyle.Fill;
                         forwarderFile.Location = new System.Drawing.Point(3, 3);
                         forwarderFile.Name = "File";
                         forwarderFile.Size = new System.Drawing.Size(591, 443);
                         forwarderFile.TabIndex = 0;
                         break;
-                    case LANNEZO3.ForwardConnectionTypes.MAIL:
+                    case MEKM3.ForwardConnectionTypes.MAIL:
                         forwarderMail = new ctrlHwForwarderMail(FrmHardwareSettings, row);
                         forwarderMail.Visible = false;
-                        tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", SolreVikCommonTranslation.Properties, forwarderMail));
+                        tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", MekmDriversCommonTranslation.Properties, forwarderMail));
                         forwarderMail.Dock = DockStyle.Fill;
                         forwarderMail.Location = new System.Drawing.Point(3, 3);
                         forwarderMail.Name = "Mail";
                         forwarderMail.Size = new System.Drawing.Size(591, 443);
                         forwarderMail.TabIndex = 0;
                         break;
-                    case LANNEZO3.ForwardConnectionTypes.ACTIVESYNC:
+                    case MEKM3.ForwardConnectionTypes.ACTIVESYNC:
                         forwarderActiveSync = new ctrlHwForwarderActiveSync(FrmHardwareSettings, row);
                         forwarderActiveSync.Visible = false;
-                        tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", SolreVikCommonTranslation.Properties, forwarderActiveSync));
+                        tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", MekmDriversCommonTranslation.Properties, forwarderActiveSync));
                         forwarderActiveSync.Dock = DockStyle.Fill;
                         forwarderActiveSync.Location = new System.Drawing.Point(3, 3);
                         forwarderActiveSync.Name = "ActiveSync";
@@ -598,7 +598,7 @@ namespace SolreVik
         {
             private frmDriverSettings FrmHardwareSettings;
 
-            public readonly LANNEZO3.FileDriverTypes fileDriverType;
+            public readonly MEKM3.FileDriverTypes fileDriverType;
 
             private TabControl tabControl;
             private ctrlHwFileDriverFinanceImport fileDriverFinanceImport;
@@ -610,7 +610,7 @@ namespace SolreVik
             /// Only the owner form and the file driver type are stored. Page creation happens
             /// outside this part of the class.
             /// </summary>
-            internal FileDriverTagSetting(frmDriverSettings FrmHardwareSettings, LANNEZO3.FileDriverTypes fileDriverType)
+            internal FileDriverTagSetting(frmDriverSettings FrmHardwareSettings, MEKM3.FileDriverTypes fileDriverType)
             {
                 this.FrmHardwareSettings = FrmHardwareSettings;
                 this.fileDriverType = fileDriverType;

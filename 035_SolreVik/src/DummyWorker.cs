@@ -13,13 +13,13 @@ namespace SolreVik
         /// needs a new instance.
         /// </summary>
         private readonly Guid workerID;
-        private readonly LANNEZO3.ConnectionDrivers workerType;
+        private readonly MEKM3.ConnectionDrivers workerType;
         private readonly string name;
         private readonly string driverTypeName;
         private readonly string hardwareAddress;
         private readonly string nameHardwareExtention;
         private readonly string version;
-        private readonly LANNEZO3.WorkerStateType workerState;
+        private readonly MEKM3.WorkerStateType workerState;
         private readonly bool allowInitOrders;
 
         public Guid WorkerID
@@ -27,7 +27,7 @@ namespace SolreVik
             get { return workerID; }
         }
 
-        public LANNEZO3.ConnectionDrivers WorkerType
+        public MEKM3.ConnectionDrivers WorkerType
         {
             get { return workerType; }
         }
@@ -62,7 +62,7 @@ namespace SolreVik
             get { return allowInitOrders; }
         }
 
-        public LANNEZO3.WorkerStateType WorkerState
+        public MEKM3.WorkerStateType WorkerState
         {
             get { return workerState; }
         }
@@ -97,8 +97,8 @@ namespace SolreVik
         /// <summary>
         /// WorkerInfo is optional and defaults to an empty string.
         /// </summary>
-        public DummyWorker(Guid WorkerID, LANNEZO3.ConnectionDrivers WorkerType, string Name, string DriverTypeName,
-            string HardwareAddress, LANNEZO3.WorkerStateType WorkerState, string Version, bool AllowInitOrders, string WorkerInfo="")
+        public DummyWorker(Guid WorkerID, MEKM3.ConnectionDrivers WorkerType, string Name, string DriverTypeName,
+            string HardwareAddress, MEKM3.WorkerStateType WorkerState, string Version, bool AllowInitOrders, string WorkerInfo="")
         {
             this.workerID = WorkerID;
             this.workerType = WorkerType;
@@ -118,7 +118,7 @@ namespace SolreVik
         /// Copies the identity of a real worker but takes the state from the caller; WorkerInfo
         /// stays empty here.
         /// </summary>
-        public DummyWorker(IWorkersInterface worker, LANNEZO3.WorkerStateType WorkerState)
+        public DummyWorker(IWorkersInterface worker, MEKM3.WorkerStateType WorkerState)
         {
             this.workerID = worker.WorkerID;
             this.workerType = worker.WorkerType;

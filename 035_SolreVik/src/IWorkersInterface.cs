@@ -21,7 +21,7 @@ namespace SolreVik
         Guid WorkerID { get; }
 
         /// <returns>Enum WorkerType</returns>
-        LANNEZO3.ConnectionDrivers WorkerType { get; }
+        MEKM3.ConnectionDrivers WorkerType { get; }
 
         /// <returns>String Name</returns>
         string Name { get; }
@@ -45,7 +45,7 @@ namespace SolreVik
         bool AllowInitOrders { get; }
 
         /// <returns>Status des Workers</returns>
-        LANNEZO3.WorkerStateType WorkerState { get; }
+        MEKM3.WorkerStateType WorkerState { get; }
 
         /// <returns>Liefert Fehlerbeschreibung, wenn WorkerState=Fehler</returns>
         string WorkerInfo { get; }
@@ -91,7 +91,7 @@ namespace SolreVik
     public interface IWorkersUserInterface : IWorkersInterface
     {
         /// <returns>Enum WorkerType</returns>
-        LANNEZO3.ConnectionDrivers AllowedConnections { get; }
+        MEKM3.ConnectionDrivers AllowedConnections { get; }
 
         /// <returns>Möglichkeit zur Darstellung von Benutzeroberflächen</returns>
         DriverWorkerUserInterfaceVisibillityType InterfaceVisibillity { get; }

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using LANNEZO3;
+using MEKM3;
 
 namespace ValsaRa
 {
@@ -744,11 +744,11 @@ namespace ValsaRa
 								byte? DriveType = taModules.GetDriveType(ModulID);
 								if (DriveType == 3 || DriveType == 4)
 								{
-									dt = taDxLog.GetDataByLogEntryBeforeDateAndAction1Or2(ModulID, date, (short)LANNEZO3.LogActions.IntervallTimerResetApi, (short)LANNEZO3.LogActions.IntervallTimerStartApi);
+									dt = taDxLog.GetDataByLogEntryBeforeDateAndAction1Or2(ModulID, date, (short)MEKM3.LogActions.IntervallTimerResetApi, (short)MEKM3.LogActions.IntervallTimerStartApi);
 								}
 								else
 								{
-									dt = taDxLog.GetDataByLogEntryBeforeDateAndAction1Or2(ModulID, date, (short)LANNEZO3.LogActions.IntervallTimerResetSend, (short)LANNEZO3.LogActions.IntervallTimerStartSend);
+									dt = taDxLog.GetDataByLogEntryBeforeDateAndAction1Or2(ModulID, date, (short)MEKM3.LogActions.IntervallTimerResetSend, (short)MEKM3.LogActions.IntervallTimerStartSend);
 								}
 								if (dt.Count == 0) dt = taDxLog.GetDataByLogEntryBeforeDate(ModulID, date);
 								DataSetDstat.DxLogRow LogRow = dt.Count > 0 ? dt[0] : null;
@@ -862,20 +862,20 @@ namespace ValsaRa
 										if (!LogRow.IsUvvAlarmStateNull() && LogRow.UvvAlarmState >= 4) LastLog.LastOverdueUvvOn = LogRow.LogTime;
 										// Power-on state is only rebuilt for entries that are not
 										// Send interval-timer actions.
-										if (LogRow.LogAction != (int)LANNEZO3.LogActions.IntervallTimerResetSend && LogRow.LogAction != (int)LANNEZO3.LogActions.IntervallTimerStartSend)
+										if (LogRow.LogAction != (int)MEKM3.LogActions.IntervallTimerResetSend && LogRow.LogAction != (int)MEKM3.LogActions.IntervallTimerStartSend)
 										{
 											int? PowerOn = taStatLogPower.GetThisPowerOn(ModulNr, DateToInt(LogRow.LogTime));
 											LastLog.LastPowerOn = (PowerOn==null?LogRow.LogTime:Globals.NullDate.AddSeconds(PowerOn.Value));
-											using (DataSetDstat.DxLogDataTable LogTable = taDxLog.GetDataByPreviousAction8(ModulID, LogRow.LogNr, (int)LANNEZO3.LogActions.ElectrolytEngine, (int)LANNEZO3.LogActions.EffTest, (int)LANNEZO3.LogActions.EffPrepare, (int)LANNEZO3.LogActions.ElectrolytBlock, (int)LANNEZO3.LogActions.ElectrolytGarage, (int)LANNEZO3.LogActions.PowerOnNT, (int)LANNEZO3.LogActions.SetupNT, (int)LANNEZO3.LogActions.CrashReboot))
+											using (DataSetDstat.DxLogDataTable LogTable = taDxLog.GetDataByPreviousAction8(ModulID, LogRow.LogNr, (int)MEKM3.LogActions.ElectrolytEngine, (int)MEKM3.LogActions.EffTest, (int)MEKM3.LogActions.EffPrepare, (int)MEKM3.LogActions.ElectrolytBlock, (int)MEKM3.LogActions.ElectrolytGarage, (int)MEKM3.LogActions.PowerOnNT, (int)MEKM3.LogActions.SetupNT, (int)MEKM3.LogActions.CrashReboot))
 											{
 												if (LogTable.Count > 0)
 												{
 													switch (LogTable[0].LogAction)
 													{
-														case (int)LANNEZO3.LogActions.ElectrolytGarage:
+														case (int)MEKM3.LogActions.ElectrolytGarage:
 															LastLog.LastElektrolytLow = LogTable[0].LogTime;
 															break;
-														case (int)LANNEZO3.LogActions.ElectrolytEngine:
+														case (int)MEKM3.LogActions.ElectrolytEngine:
 															LastLog.LastElektrolytLow = LogTable[0].LogTime;
 															LastLog.LastElektrolytLowPower = LogTable[0].LogTime;
 															break;
@@ -891,20 +891,20 @@ namespace ValsaRa
 										else if (!LogRow.IsCrashModeNull() && LogRow.CrashMode == 1) LastLog.LastCrashFlash = LogRow.LogTime;
 										if (!LogRow.IsLogRelaisNull() && LogRow.LogRelais)
 										{
-											using (DataSetDstat.DxLogDataTable LogTable = taDxLog.GetDataByPreviousLogAction(ModulID, LogRow.LogNr, (int)LANNEZO3.LogActions.LogIO))
+											using (DataSetDstat.DxLogDataTable LogTable = taDxLog.GetDataByPreviousLogAction(ModulID, LogRow.LogNr, (int)MEKM3.LogActions.LogIO))
 											{
 												if (LogTable.Count > 0)
 												{
 													LastLog.LastLogin = LogTable[0].LogTime;
 													if (LogTable[0].LogTime < LogRow.LogTime)
 													{
-														using (DataSetDstat.DxLogDataTable LogTable1 = taDxLog.GetDataBetweenByLogAction2(ModulID, LogTable[0].LogNr, LogRow.LogNr, (int)LANNEZO3.LogActions.EvalSwitchOn, (int)LANNEZO3.LogActions.EvalSwitchOff))
+														using (DataSetDstat.DxLogDataTable LogTable1 = taDxLog.GetDataBetweenByLogAction2(ModulID, LogTable[0].LogNr, LogRow.LogNr, (int)MEKM3.LogActions.EvalSwitchOn, (int)MEKM3.LogActions.EvalSwitchOff))
 														{
-															if (LogTable1.Count > 0 && LogTable1[0].LogAction == (int)LANNEZO3.LogActions.EvalSwitchOn) LastLog.LastEvent1On = LogTable1[0].LogTime;
+															if (LogTable1.Count > 0 && LogTable1[0].LogAction == (int)MEKM3.LogActions.EvalSwitchOn) LastLog.LastEvent1On = LogTable1[0].LogTime;
 														}
-														using (DataSetDstat.DxLogDataTable LogTable2 = taDxLog.GetDataBetweenByLogAction2(ModulID, LogTable[0].LogNr, LogRow.LogNr, (int)LANNEZO3.LogActions.EvalConverterOn, (int)LANNEZO3.LogActions.EvalConverterOff))
+														using (DataSetDstat.DxLogDataTable LogTable2 = taDxLog.GetDataBetweenByLogAction2(ModulID, LogTable[0].LogNr, LogRow.LogNr, (int)MEKM3.LogActions.EvalConverterOn, (int)MEKM3.LogActions.EvalConverterOff))
 														{
-															if (LogTable2.Count > 0 && LogTable2[0].LogAction == (int)LANNEZO3.LogActions.EvalConverterOn) LastLog.LastEvent2On = LogTable2[0].LogTime;
+															if (LogTable2.Count > 0 && LogTable2[0].LogAction == (int)MEKM3.LogActions.EvalConverterOn) LastLog.LastEvent2On = LogTable2[0].LogTime;
 														}
 													}
 												}

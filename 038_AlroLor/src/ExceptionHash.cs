@@ -46,7 +46,7 @@ namespace AlroLor
                 {
                     // Reporting is wrapped in its own empty catch so that a failure to report
                     // cannot escape the hashing call.
-                    AlroLorApi.ReportError(gx, 1, ApiErrorTypes.ErrorHash, "ExceptionHash", SourceCompanyTypes.Lanlabex);
+                    MekmErrorApi.ReportError(gx, 1, ApiErrorTypes.ErrorInError, "ExceptionHash", SourceCompanyTypes.unknown);
                 }
                 catch { }
                 // The fallback is never the same twice (time ticks plus a random number), so a
@@ -83,7 +83,7 @@ namespace AlroLor
             {
                 try
                 {
-                    AlroLorApi.ReportError(exIn, 1, ApiErrorTypes.ErrorHash, "ExceptionHash", SourceCompanyTypes.Lanlabex);
+                    MekmErrorApi.ReportError(exIn, 1, ApiErrorTypes.ErrorInError, "ExceptionHash", SourceCompanyTypes.unknown);
                 }
                 catch { }
                 return "ExceptionHash:::" + DateTime.Now.Ticks.ToString("X16") + new Random().Next().ToString("X8");
@@ -104,7 +104,7 @@ namespace AlroLor
             {
                 try
                 {
-                    AlroLorApi.ReportError(exIn, 1, ApiErrorTypes.ErrorHash, "ExceptionHash", SourceCompanyTypes.Lanlabex);
+                    MekmErrorApi.ReportError(exIn, 1, ApiErrorTypes.ErrorInError, "ExceptionHash", SourceCompanyTypes.unknown);
                 }
                 catch { }
                 return "ExceptionHash:::" + DateTime.Now.Ticks.ToString("X16") + new Random().Next().ToString("X8");
@@ -122,7 +122,7 @@ namespace AlroLor
             {
                 try
                 {
-                    AlroLorApi.ReportError(exIn, 1, ApiErrorTypes.ErrorHash, "ExceptionHash", SourceCompanyTypes.Lanlabex);
+                    MekmErrorApi.ReportError(exIn, 1, ApiErrorTypes.ErrorInError, "ExceptionHash", SourceCompanyTypes.unknown);
                 }
                 catch { }
                 return "ExceptionHash:::" + DateTime.Now.Ticks.ToString("X16") + new Random().Next().ToString("X8");

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using IxleRia.SolreLin;
 using System.Data;
 using MWControlSuite;
-using MEKM3.MekmUserSettings;
+using static MEKM3.MekmUserSettings;
 using RenveTix.DataSetProfilesTableAdapters;
 using MEKM3.DbIcons;
 

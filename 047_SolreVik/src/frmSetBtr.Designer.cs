@@ -48,8 +48,8 @@ namespace SolreVik
             this.txtLastEffMinutes = new System.Windows.Forms.TextBox();
             this.numEffHours = new System.Windows.Forms.NumericUpDown();
             this.numEffMinutes = new System.Windows.Forms.NumericUpDown();
-            this.chkSetEff = new LANNEZO3.ctrlPictureCheckBox();
-            this.chkSetBtr = new LANNEZO3.ctrlPictureCheckBox();
+            this.chkSetEff = new MEKM3.ctrlPictureCheckBox();
+            this.chkSetBtr = new MEKM3.ctrlPictureCheckBox();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -312,7 +312,7 @@ namespace SolreVik
             this.chkSetEff.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkSetEff.Checked = true;
             this.chkSetEff.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkSetEff.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Checkbox;
+            this.chkSetEff.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Checkbox;
             this.chkSetEff.Image = null;
             this.chkSetEff.Location = new System.Drawing.Point(3, 159);
             this.chkSetEff.Name = "chkSetEff";
@@ -328,7 +328,7 @@ namespace SolreVik
             this.chkSetBtr.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.chkSetBtr.Checked = true;
             this.chkSetBtr.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkSetBtr.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Checkbox;
+            this.chkSetBtr.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Checkbox;
             this.chkSetBtr.Image = null;
             this.chkSetBtr.Location = new System.Drawing.Point(3, 105);
             this.chkSetBtr.Name = "chkSetBtr";
@@ -466,7 +466,7 @@ namespace SolreVik
         private System.Windows.Forms.TextBox txtLastEffMinutes;
         private System.Windows.Forms.NumericUpDown numEffHours;
         private System.Windows.Forms.NumericUpDown numEffMinutes;
-        private LANNEZO3.ctrlPictureCheckBox chkSetEff;
-        private LANNEZO3.ctrlPictureCheckBox chkSetBtr;
+        private MEKM3.ctrlPictureCheckBox chkSetEff;
+        private MEKM3.ctrlPictureCheckBox chkSetBtr;
     }
 }

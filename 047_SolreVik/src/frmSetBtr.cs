@@ -1,6 +1,6 @@
-using LANNEZO3;
-using LANNEZO3.DbIcons;
-using LannezoTranslator;
+using MEKM3;
+using MEKM3.DbIcons;
+using MekmTranslator;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -32,10 +32,10 @@ namespace SolreVik
             Translate();
 
             // Ablaufsteuerungsicons laden
-            chkSetBtr.Image = LannezoManagerIcons.OrderSetBtrGray.ToBitmap();
-            chkSetEff.Image = LannezoManagerIcons.OrderSetBtr.ToBitmap();
+            chkSetBtr.Image = MekmManagerIcons.OrderSetBtrGray.ToBitmap();
+            chkSetEff.Image = MekmManagerIcons.OrderSetBtr.ToBitmap();
 
-            if (LannezoUserSettings.UserSettings.IconHeight >= 32)
+            if (MekmUserSettings.UserSettings.IconHeight >= 32)
             {
                 chkSetBtr.Margin = chkSetEff.Margin = new Padding(3, 0, 3, 0);
             }
@@ -51,7 +51,7 @@ namespace SolreVik
             lblStd1.Text = lblStd2.Text = CommonTranslations.Hours;
             lblMin1.Text = lblMin2.Text = CommonTranslations.MinutesShort;
 
-            btnOK.Image = (Bitmap)LannezoManagerIcons.SetBtr.ToBitmap();
+            btnOK.Image = (Bitmap)MekmManagerIcons.SetBtr.ToBitmap();
         }
 
 

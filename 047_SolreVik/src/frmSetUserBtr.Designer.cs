@@ -19,11 +19,11 @@ namespace SolreVik
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( frmSetUserBtr ) );
             this.grpContent = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.pchkSetBtr1 = new LANNEZO3.ctrlPictureCheckBox();
-            this.pchkSetBtr2 = new LANNEZO3.ctrlPictureCheckBox();
-            this.pchkSetBtr3 = new LANNEZO3.ctrlPictureCheckBox();
-            this.pchkSetBtr4 = new LANNEZO3.ctrlPictureCheckBox();
-            this.pchkSetBtr5 = new LANNEZO3.ctrlPictureCheckBox();
+            this.pchkSetBtr1 = new MEKM3.ctrlPictureCheckBox();
+            this.pchkSetBtr2 = new MEKM3.ctrlPictureCheckBox();
+            this.pchkSetBtr3 = new MEKM3.ctrlPictureCheckBox();
+            this.pchkSetBtr4 = new MEKM3.ctrlPictureCheckBox();
+            this.pchkSetBtr5 = new MEKM3.ctrlPictureCheckBox();
             this.lblUserBtr = new System.Windows.Forms.Label();
             this.lblSetBtr = new System.Windows.Forms.Label();
             this.lblSetEff = new System.Windows.Forms.Label();
@@ -117,7 +117,7 @@ namespace SolreVik
             this.pchkSetBtr1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pchkSetBtr1.Checked = true;
             this.pchkSetBtr1.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.pchkSetBtr1.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.pchkSetBtr1.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.pchkSetBtr1.Image = null;
             this.pchkSetBtr1.Location = new System.Drawing.Point( 3, 29 );
             this.pchkSetBtr1.Name = "pchkSetBtr1";
@@ -132,7 +132,7 @@ namespace SolreVik
             this.pchkSetBtr2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pchkSetBtr2.Checked = true;
             this.pchkSetBtr2.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.pchkSetBtr2.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.pchkSetBtr2.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.pchkSetBtr2.Image = null;
             this.pchkSetBtr2.Location = new System.Drawing.Point( 3, 83 );
             this.pchkSetBtr2.Name = "pchkSetBtr2";
@@ -147,7 +147,7 @@ namespace SolreVik
             this.pchkSetBtr3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pchkSetBtr3.Checked = true;
             this.pchkSetBtr3.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.pchkSetBtr3.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.pchkSetBtr3.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.pchkSetBtr3.Image = null;
             this.pchkSetBtr3.Location = new System.Drawing.Point( 3, 137 );
             this.pchkSetBtr3.Name = "pchkSetBtr3";
@@ -162,7 +162,7 @@ namespace SolreVik
             this.pchkSetBtr4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pchkSetBtr4.Checked = true;
             this.pchkSetBtr4.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.pchkSetBtr4.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.pchkSetBtr4.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.pchkSetBtr4.Image = null;
             this.pchkSetBtr4.Location = new System.Drawing.Point( 3, 191 );
             this.pchkSetBtr4.Name = "pchkSetBtr4";
@@ -177,7 +177,7 @@ namespace SolreVik
             this.pchkSetBtr5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pchkSetBtr5.Checked = true;
             this.pchkSetBtr5.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.pchkSetBtr5.EnabledState = LANNEZO3.ctrlPictureCheckBox.EnabledStates.Enabled;
+            this.pchkSetBtr5.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Enabled;
             this.pchkSetBtr5.Image = null;
             this.pchkSetBtr5.Location = new System.Drawing.Point( 3, 245 );
             this.pchkSetBtr5.Name = "pchkSetBtr5";
@@ -449,11 +449,11 @@ namespace SolreVik
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.ToolTip toolTip1;
-        private LANNEZO3.ctrlPictureCheckBox pchkSetBtr1;
-        private LANNEZO3.ctrlPictureCheckBox pchkSetBtr2;
-        private LANNEZO3.ctrlPictureCheckBox pchkSetBtr3;
-        private LANNEZO3.ctrlPictureCheckBox pchkSetBtr4;
-        private LANNEZO3.ctrlPictureCheckBox pchkSetBtr5;
+        private MEKM3.ctrlPictureCheckBox pchkSetBtr1;
+        private MEKM3.ctrlPictureCheckBox pchkSetBtr2;
+        private MEKM3.ctrlPictureCheckBox pchkSetBtr3;
+        private MEKM3.ctrlPictureCheckBox pchkSetBtr4;
+        private MEKM3.ctrlPictureCheckBox pchkSetBtr5;
         private System.Windows.Forms.Label lblUserBtr;
         private System.Windows.Forms.Label lblSetBtr;
         private System.Windows.Forms.Label lblSetEff;

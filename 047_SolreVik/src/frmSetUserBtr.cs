@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SolreVik
     {
-    public partial class frmSetUserBtr : LannezoTranslator.TransForm
+    public partial class frmSetUserBtr : MekmTranslator.TransForm
         {
         ValsaRa.ConfigSetUserBtr configSetUserBtr = new ValsaRa.ConfigSetUserBtr();
         public frmSetUserBtr ()
@@ -11,11 +11,11 @@ namespace SolreVik
             InitializeComponent();
             Translate();
 
-            btnOK.Image = LANNEZO3.DbIcons.LannezoManagerIcons.SetUserBtr.ToBitmap();
+            btnOK.Image = MEKM3.DbIcons.MekmManagerIcons.SetUserBtr.ToBitmap();
 
             // Without database settings every row is hidden and unchecked, and the constructor
             // returns before any counter name or icon is read.
-            if ( ValsaRa.LannezoDatabaseSettings.DatabaseSettins == null )
+            if ( ValsaRa.MekmDatabaseSettings.DatabaseSettins == null )
                 {
                 // Unchecking matters as well as hiding. The Designer starts every box checked, and
                 // EnableOK and SetConfigSetUserBtr read Checked whether or not the row is visible.
@@ -48,13 +48,13 @@ namespace SolreVik
                 }
             else
                 {
-                pchkSetBtr1.Image = LANNEZO3.DbIcons.LannezoManagerIcons.OrderSetUserBtr.ToBitmap();
-                pchkSetBtr2.Image = LANNEZO3.DbIcons.LannezoManagerIcons.OrderSetUserBtr.ToBitmap();
-                pchkSetBtr3.Image = LANNEZO3.DbIcons.LannezoManagerIcons.OrderSetUserBtr.ToBitmap();
-                pchkSetBtr4.Image = LANNEZO3.DbIcons.LannezoManagerIcons.OrderSetUserBtr.ToBitmap();
-                pchkSetBtr5.Image = LANNEZO3.DbIcons.LannezoManagerIcons.OrderSetUserBtr.ToBitmap();
+                pchkSetBtr1.Image = MEKM3.DbIcons.MekmManagerIcons.OrderSetUserBtr.ToBitmap();
+                pchkSetBtr2.Image = MEKM3.DbIcons.MekmManagerIcons.OrderSetUserBtr.ToBitmap();
+                pchkSetBtr3.Image = MEKM3.DbIcons.MekmManagerIcons.OrderSetUserBtr.ToBitmap();
+                pchkSetBtr4.Image = MEKM3.DbIcons.MekmManagerIcons.OrderSetUserBtr.ToBitmap();
+                pchkSetBtr5.Image = MEKM3.DbIcons.MekmManagerIcons.OrderSetUserBtr.ToBitmap();
 
-                if ( LANNEZO3.LannezoUserSettings.UserSettings.IconHeight >= 32 )
+                if ( MEKM3.MekmUserSettings.UserSettings.IconHeight >= 32 )
                     {
                     pchkSetBtr1.Margin =
                         new System.Windows.Forms.Padding( 3, 0, 3, 0 );
@@ -69,15 +69,15 @@ namespace SolreVik
                     }
 
                 // Name must hold at least five entries, one per row, in row order.
-                pchkSetBtr1.Text = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[0];
-                pchkSetBtr2.Text = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[1];
-                pchkSetBtr3.Text = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[2];
-                pchkSetBtr4.Text = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[3];
-                pchkSetBtr5.Text = ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[4];
+                pchkSetBtr1.Text = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[0];
+                pchkSetBtr2.Text = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[1];
+                pchkSetBtr3.Text = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[2];
+                pchkSetBtr4.Text = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[3];
+                pchkSetBtr5.Text = ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[4];
 
                 // Only an exactly empty name hides the row. A null or blank-space name leaves it
                 // visible. The text is assigned above either way.
-                if ( ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[0] == "" )
+                if ( ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[0] == "" )
                     {
                     pchkSetBtr1.Visible = false;
                     pchkSetBtr1.Checked = false;
@@ -85,7 +85,7 @@ namespace SolreVik
                     numEff1.Visible = false;
                     }
 
-                if ( ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[1] == "" )
+                if ( ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[1] == "" )
                     {
                     pchkSetBtr2.Visible = false;
                     pchkSetBtr2.Checked = false;
@@ -93,7 +93,7 @@ namespace SolreVik
                     numEff2.Visible = false;
                     }
 
-                if ( ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[2] == "" )
+                if ( ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[2] == "" )
                     {
                     pchkSetBtr3.Visible = false;
                     pchkSetBtr3.Checked = false;
@@ -101,7 +101,7 @@ namespace SolreVik
                     numEff3.Visible = false;
                     }
 
-                if ( ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[3] == "" )
+                if ( ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[3] == "" )
                     {
                     pchkSetBtr4.Visible = false;
                     pchkSetBtr4.Checked = false;
@@ -109,7 +109,7 @@ namespace SolreVik
                     numEff4.Visible = false;
                     }
 
-                if ( ValsaRa.LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[4] == "" )
+                if ( ValsaRa.MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[4] == "" )
                     {
                     pchkSetBtr5.Visible = false;
                     pchkSetBtr5.Checked = false;

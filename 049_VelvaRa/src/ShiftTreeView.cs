@@ -1,8 +1,8 @@
 using ValsaRa;
 using LannezoSession;
-using LannezoTranslator;
-using LANNEZO3;
-using LANNEZO3.DbIcons;
+using MekmTranslator;
+using MEKM3;
+using MEKM3.DbIcons;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -252,7 +252,7 @@ namespace VelvaRa
             List<unattachedItem> orphans = new List<unattachedItem>();
 
             TreeNodeCollection Nodes = tvItems.Nodes;
-            group = Nodes.Add("0:" + Guid.Empty.ToString(), CommonTranslations.ShiftModels, LannezoGuids.GuidShiftModelRootIcon.ToString(), LannezoGuids.GuidShiftModelRootIcon.ToString());
+            group = Nodes.Add("0:" + Guid.Empty.ToString(), CommonTranslations.ShiftModels, MekmGuids.GuidShiftModelRootIcon.ToString(), MekmGuids.GuidShiftModelRootIcon.ToString());
             group.Tag = new TreeNodeEx(group, Guid.Empty, Guid.Empty);
             GroupNodesQuickSearch.Add(Guid.Empty, group);
 

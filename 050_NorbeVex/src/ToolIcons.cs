@@ -79,7 +79,7 @@ namespace NorbeVex
             // size.
             iconCash.Clear();
 
-            if (LannezoTranslator.LannezoLanguages.PreTranslateAll)
+            if (MekmTranslator.MekmLanguages.PreTranslateAll)
             {
                 return;
             }

@@ -1,5 +1,5 @@
 using DravoTec.WinForms;
-using LannezoTranslator;
+using MekmTranslator;
 using System;
 using System.Windows.Forms;
 using System.Text.Json;
@@ -80,7 +80,7 @@ namespace FenneRix
 
 			// The UI language and culture are taken here so the report later comes out as the user
 			// saw it, whatever culture the service runs in.
-			Params.LanguageSuffix = LannezoLanguages.LanguageID;
+			Params.LanguageSuffix = MekmLanguages.LanguageID;
 			Params.ShortDatePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
 			Params.ShortTimePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
 		}

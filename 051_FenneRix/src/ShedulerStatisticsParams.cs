@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace FenneRix
 {
@@ -58,39 +58,39 @@ namespace FenneRix
 			}
 
 			// LanguageNr is kept for the later Translate calls on this instance.
-			LanguageNr = LannezoLanguages.GetLanguageIdByPrefix(LanguageSuffix);
-			StatistikName = LannezoLanguages.TranslateEnum(ShedulerStatisticType, ShedulerStatisticType.ToString(), LanguageNr);
-			OverOneModule = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.OverOneModule", "über Modul '{0}'", LanguageNr);
-			OverXModules = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.OverXModules", "über {0} Module", LanguageNr);
-			OverXFromYModules = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.OverXFromYModules", "über {0} von {1} Modulen", LanguageNr);
-			FromGroup = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.FromGroup", "aus Gruppe '{0}'", LanguageNr);
-			DataInAttachmentHint = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.DataInAttachmentHint", "Weitere Daten befinden sich im Anhang", LanguageNr);
+			LanguageNr = MekmLanguages.GetLanguageIdByPrefix(LanguageSuffix);
+			StatistikName = MekmLanguages.TranslateEnum(ShedulerStatisticType, ShedulerStatisticType.ToString(), LanguageNr);
+			OverOneModule = MekmLanguages.Translate("MekmTranslator.CommonTranslations.OverOneModule", "über Modul '{0}'", LanguageNr);
+			OverXModules = MekmLanguages.Translate("MekmTranslator.CommonTranslations.OverXModules", "über {0} Module", LanguageNr);
+			OverXFromYModules = MekmLanguages.Translate("MekmTranslator.CommonTranslations.OverXFromYModules", "über {0} von {1} Modulen", LanguageNr);
+			FromGroup = MekmLanguages.Translate("MekmTranslator.CommonTranslations.FromGroup", "aus Gruppe '{0}'", LanguageNr);
+			DataInAttachmentHint = MekmLanguages.Translate("MekmTranslator.CommonTranslations.DataInAttachmentHint", "Weitere Daten befinden sich im Anhang", LanguageNr);
 
-			Mo = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_Mo", "Mo", LanguageNr);
-			Di = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_Tu", "Tu", LanguageNr);
-			Mi = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_We", "We", LanguageNr);
-			Do = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_Th", "Th", LanguageNr);
-			Fr = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_Fr", "Fr", LanguageNr);
-			Sa = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_Sa", "Sa", LanguageNr);
-			So = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Weekday_Su", "Su", LanguageNr);
+			Mo = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_Mo", "Mo", LanguageNr);
+			Di = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_Tu", "Tu", LanguageNr);
+			Mi = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_We", "We", LanguageNr);
+			Do = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_Th", "Th", LanguageNr);
+			Fr = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_Fr", "Fr", LanguageNr);
+			Sa = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_Sa", "Sa", LanguageNr);
+			So = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Weekday_Su", "Su", LanguageNr);
 
-			Jan = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_January", "January", LanguageNr);
-			Feb = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_February", "February", LanguageNr);
-			Mar = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_March", "March", LanguageNr);
-			Apr = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_April", "April", LanguageNr);
-			Mai = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_May_long", "May", LanguageNr);
-			Jun = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_June", "June", LanguageNr);
-			Jul = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_July", "July", LanguageNr);
-			Aug = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_August", "August", LanguageNr);
-			Sep = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_September", "September", LanguageNr);
-			Okt = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_October", "October", LanguageNr);
-			Nov = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_November", "November", LanguageNr);
-			Dez = LannezoLanguages.Translate("LannezoTranslator.CommonTranslations.Month_December", "December", LanguageNr);
+			Jan = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_January", "January", LanguageNr);
+			Feb = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_February", "February", LanguageNr);
+			Mar = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_March", "March", LanguageNr);
+			Apr = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_April", "April", LanguageNr);
+			Mai = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_May_long", "May", LanguageNr);
+			Jun = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_June", "June", LanguageNr);
+			Jul = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_July", "July", LanguageNr);
+			Aug = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_August", "August", LanguageNr);
+			Sep = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_September", "September", LanguageNr);
+			Okt = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_October", "October", LanguageNr);
+			Nov = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_November", "November", LanguageNr);
+			Dez = MekmLanguages.Translate("MekmTranslator.CommonTranslations.Month_December", "December", LanguageNr);
 		}
 
 		public string Translate(string key, string text)
 		{
-			return LannezoLanguages.Translate(key, text, LanguageNr);
+			return MekmLanguages.Translate(key, text, LanguageNr);
 		}
 
 		/// <summary>

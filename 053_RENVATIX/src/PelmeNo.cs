@@ -1,4 +1,4 @@
-namespace RENVATIX
+namespace MEKM3
 {
 	using System;
 	using System.Collections.Generic;

@@ -33,7 +33,7 @@ namespace IxleRia.RwTreeViews
         /// The drag mode for the current drag. A DragStart handler can replace it through
         /// e2.AllowDrag; otherwise it keeps its last value.
         /// </summary>
-        private MWControlSuite.DragDropMode LocalAllowDrag = MWControlSuite.DragDropMode.DragMove;
+        private MWControlSuite.DragDropMode LocalAllowDrag = MWControlSuite.DragDropMode.Move;
 
         private BitmapCursorEx dragBitmapCursor;
         /// <summary>
@@ -46,7 +46,7 @@ namespace IxleRia.RwTreeViews
             : base()
         {
             this.AllowDrop = true;
-            this.AllowDrag = MWControlSuite.DragDropMode.DragMove;
+            this.AllowDrag = MWControlSuite.DragDropMode.Move;
             this.DragAndDropAllowDropOnNode = true;
             this.DragAndDropAllowDropBetweenNodes = false;
             this.DragAndDropUseInternalDragAndDrop = true;
@@ -141,7 +141,7 @@ namespace IxleRia.RwTreeViews
             // The DragNone check follows the building of the node list, so DragStart is never
             // raised while dragging is off.
             e2.Cancel = false;
-            if (this.AllowDrag == MWControlSuite.DragDropMode.DragNone)
+            if (this.AllowDrag == MWControlSuite.DragDropMode.None)
             {
                 return;
             }
@@ -250,32 +250,32 @@ namespace IxleRia.RwTreeViews
             // copy only while Ctrl (KeyState bit 8) is held, and move otherwise.
             if (e.Effect == DragDropEffects.Move || e.Effect == DragDropEffects.Link || e.Effect == DragDropEffects.Copy)
             {
-                if (LocalAllowDrag == MWControlSuite.DragDropMode.DragLink)
+                if (LocalAllowDrag == MWControlSuite.DragDropMode.Link)
                 {
                     e.Effect = DragDropEffects.Link;
                     this.Cursor = this.dragBitmapCursor.LinkCursor;
                 }
-                else if (LocalAllowDrag == MWControlSuite.DragDropMode.DragCopy)
+                else if (LocalAllowDrag == MWControlSuite.DragDropMode.Copy)
                 {
                     e.Effect = DragDropEffects.Copy;
                     this.Cursor = this.dragBitmapCursor.CopyCursor;
                 }
-                else if (LocalAllowDrag == MWControlSuite.DragDropMode.DragMove)
+                else if (LocalAllowDrag == MWControlSuite.DragDropMode.Move)
                 {
                     e.Effect = DragDropEffects.Move;
                     this.Cursor = this.dragBitmapCursor.DefaultCursor;
                 }
-                else if ((e.KeyState & 8) > 0 && (LocalAllowDrag & MWControlSuite.DragDropMode.DragLink) == MWControlSuite.DragDropMode.DragLink)
+                else if ((e.KeyState & 8) > 0 && (LocalAllowDrag & MWControlSuite.DragDropMode.Link) == MWControlSuite.DragDropMode.Link)
                 {
                     e.Effect = DragDropEffects.Link;
                     this.Cursor = this.dragBitmapCursor.LinkCursor;
                 }
-                else if ((e.KeyState & 8) > 0 && (LocalAllowDrag & MWControlSuite.DragDropMode.DragCopy) == MWControlSuite.DragDropMode.DragCopy)
+                else if ((e.KeyState & 8) > 0 && (LocalAllowDrag & MWControlSuite.DragDropMode.Copy) == MWControlSuite.DragDropMode.Copy)
                 {
                     e.Effect = DragDropEffects.Copy;
                     this.Cursor = this.dragBitmapCursor.CopyCursor;
                 }
-                else if ((LocalAllowDrag & MWControlSuite.DragDropMode.DragMove) == MWControlSuite.DragDropMode.DragMove)
+                else if ((LocalAllowDrag & MWControlSuite.DragDropMode.Move) == MWControlSuite.DragDropMode.Move)
                 {
                     e.Effect = DragDropEffects.Move;
                     this.Cursor = this.dragBitmapCursor.DefaultCursor;

@@ -114,6 +114,34 @@ namespace SysaVo.WinForms.Internal
             return true;
         }
 
+        public bool Read(string propertyName, ref System.Globalization.CultureInfo value)
+        {
+            string cultureName = null;
+            this.Read(propertyName, ref cultureName);
+            if (cultureName == null)
+            {
+                value = null;
+                return true;
+            }
+
+            // The four number-format values follow the name, as PersistBinaryWrite writes them.
+            var culture = new System.Globalization.CultureInfo(cultureName);
+            string numberGroupSeparator = null;
+            int numberNegativePattern = 0;
+            string currencySymbol = null;
+            int currencyNegativePattern = 0;
+            this.Read(propertyName, ref numberGroupSeparator);
+            this.Read(propertyName, ref numberNegativePattern);
+            this.Read(propertyName, ref currencySymbol);
+            this.Read(propertyName, ref currencyNegativePattern);
+            culture.NumberFormat.NumberGroupSeparator = numberGroupSeparator;
+            culture.NumberFormat.NumberNegativePattern = numberNegativePattern;
+            culture.NumberFormat.CurrencySymbol = currencySymbol;
+            culture.NumberFormat.CurrencyNegativePattern = currencyNegativePattern;
+            value = culture;
+            return true;
+        }
+
         public bool Read(string propertyName, ref Type value)
         {
             value = this.ReadType();

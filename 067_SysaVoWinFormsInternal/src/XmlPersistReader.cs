@@ -95,8 +95,8 @@ namespace SysaVo.WinForms.Internal {
          return attribute.Value;
       }
 
-      protected override IEnumerable EnumerateChildren() {
-         return new ChildNodeEnumerator(this.gn);
+      protected override IEnumerable Childs {
+         get { return new ChildNodeEnumerator(this.gn); }
       }
 
       protected override void CloseValue(object value) {

@@ -13,9 +13,6 @@ namespace SysaVo.WinForms.Data {
     /// </summary>
     public abstract partial class DataField : IPersistable, IStringIndexed, IComparer, IStringAmbient, IDataFieldEx, IPropertyManagerContainer {
 
-        protected internal abstract SysaVo.WinForms.Data.Expressions.ILeafOperand CreateLeafOperand(object value);
-        protected internal abstract SysaVo.WinForms.Data.Expressions.ILeafOperand CreateLeafOperand();
-
         public virtual object GetValue(object item) {
             IColumnarDataGroup dataGroup = item as IColumnarDataGroup;
             PropertyDescriptor ti;

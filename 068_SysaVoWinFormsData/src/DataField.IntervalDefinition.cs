@@ -8,7 +8,7 @@ namespace SysaVo.WinForms.Data
 		/// Defines a numeric interval in which one or more items of a
 		/// specific data type will be grouped
 		/// </summary>
-		public class IntervalDefinition<T> : IPropertyManagerContainer, IPersistable
+		public partial class IntervalDefinition<T> : IPropertyManagerContainer, IPersistable
 		{
 			/// <summary>
 			/// Names of the persisted properties, indexed by FieldIndex; filled by the static

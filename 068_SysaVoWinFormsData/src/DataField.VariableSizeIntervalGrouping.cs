@@ -265,11 +265,6 @@ namespace SysaVo.WinForms.Data
 
 		public partial class IntervalDefinition<T> : IPropertyManagerContainer, IPersistable
 		{
-			private static readonly string[] FieldNames;
-			private string title;
-			private T size;
-			private GroupMembershipBase groupMembership;
-
 			#region Inherited members
 
 			#region IPropertyManagerContainer Members

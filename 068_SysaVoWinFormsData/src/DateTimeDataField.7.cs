@@ -35,21 +35,21 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
 
             public EqualTimeGroup(EqualKeyGrouping<double, DateTime> grouping,
                                   double? keyTicks,
-                                  Internal.FormatStringExpander formatStringExpander,
+                                  SysaVo.WinForms.Internal.FormatStringExpander formatStringExpander,
                                   DataFieldCollection dataFields,
                                   GroupMembershipBase groupMembership) : base(formatStringExpander, dataFields, groupMembership)
             {
                 this.keyTicks = keyTicks;
             }
 
-            protected override void ExpandMacro(ref Internal.FormatStringExpander.IRenderableItem item, Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
+            protected override void ExpandMacro(ref SysaVo.WinForms.Internal.FormatStringExpander.IRenderableItem item, SysaVo.WinForms.Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
             {
                 switch (token.Value)
                 {
                     case "Key":
                         if (item is null)
                         {
-                            item = new Internal.FormatStringExpander.TextItem();
+                            item = new SysaVo.WinForms.Internal.FormatStringExpander.TextItem();
                         }
 
                         // The key is stored as a double and cast back to long ticks, so
@@ -126,12 +126,12 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
             return value.Date;
         }
 
-        protected override GroupDefinition CreateGroupFromKey(DateTime? key, SortDirection sortDirection, Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields)
+        protected override GroupDefinition CreateGroupFromKey(DateTime? key, SortDirection sortDirection, SysaVo.WinForms.Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields)
         {
             // The template is parsed before cloning, so each group gets its own parsed copy.
             // Expanding one group's title therefore cannot change another's.
             formatStringExpander.ParseXmlIfNeeded();
-            formatStringExpander = (Internal.FormatStringExpander)((ICloneable)formatStringExpander).Clone();
+            formatStringExpander = (SysaVo.WinForms.Internal.FormatStringExpander)((ICloneable)formatStringExpander).Clone();
 
             return new DateGroupDefinition(key, formatStringExpander, dataFields, this);
         }
@@ -151,21 +151,21 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
             private DateTime? dateKey;
 
             public DateGroupDefinition(DateTime? dateKey,
-                         Internal.FormatStringExpander formatStringExpander,
+                         SysaVo.WinForms.Internal.FormatStringExpander formatStringExpander,
                          DataFieldCollection dataFields,
                          GroupMembershipBase groupMembership) : base(formatStringExpander, dataFields, groupMembership)
             {
                 this.dateKey = dateKey;
             }
 
-            protected override void ExpandMacro(ref Internal.FormatStringExpander.IRenderableItem item, Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
+            protected override void ExpandMacro(ref SysaVo.WinForms.Internal.FormatStringExpander.IRenderableItem item, SysaVo.WinForms.Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
             {
                 switch (token.Value)
                 {
                     case "Key":
                         if (item is null)
                         {
-                            item = new Internal.FormatStringExpander.TextItem();
+                            item = new SysaVo.WinForms.Internal.FormatStringExpander.TextItem();
                         }
 
                         // The title uses the short date format of the current culture.
@@ -244,7 +244,7 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
             };
         }
 
-        protected override GroupDefinition CreateGroupFromValue(object value, SortDirection sortDirection, Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields)
+        protected override GroupDefinition CreateGroupFromValue(object value, SortDirection sortDirection, SysaVo.WinForms.Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields)
         {
             // The base builds the interval bounds. They are re-wrapped so that membership and
             // titles use time of day rather than the full date.
@@ -282,11 +282,11 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
 
     private sealed class DateTimeGrouping : IntervalGrouping<DateTime>.IntervalGroup
     {
-        public DateTimeGrouping(DateTime start, DateTime end, ConversionFunction<DateTime?> conversionFunction, SortDirection sortDirection, Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields, EndPoint endPoint, DateTime minValue, DateTime maxValue, GroupMembershipBase groupMembership) : base(start, end, conversionFunction, sortDirection, formatStringExpander, dataFields, endPoint, minValue, maxValue, groupMembership)
+        public DateTimeGrouping(DateTime start, DateTime end, ConversionFunction<DateTime?> conversionFunction, SortDirection sortDirection, SysaVo.WinForms.Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields, EndPoint endPoint, DateTime minValue, DateTime maxValue, GroupMembershipBase groupMembership) : base(start, end, conversionFunction, sortDirection, formatStringExpander, dataFields, endPoint, minValue, maxValue, groupMembership)
         {
         }
 
-        public DateTimeGrouping(ConversionFunction<DateTime?> conversionFunction, Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields, EndPoint endPoint, GroupMembershipBase groupMembership) : base(conversionFunction, formatStringExpander, dataFields, endPoint, groupMembership)
+        public DateTimeGrouping(ConversionFunction<DateTime?> conversionFunction, SysaVo.WinForms.Internal.FormatStringExpander formatStringExpander, DataFieldCollection dataFields, EndPoint endPoint, GroupMembershipBase groupMembership) : base(conversionFunction, formatStringExpander, dataFields, endPoint, groupMembership)
         {
         }
 
@@ -303,7 +303,7 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
             return base.Belongs(dateTime);
         }
 
-        protected override void ExpandMacro(ref Internal.FormatStringExpander.IRenderableItem item, Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
+        protected override void ExpandMacro(ref SysaVo.WinForms.Internal.FormatStringExpander.IRenderableItem item, SysaVo.WinForms.Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
         {
             string str1 = null;
             switch (token.Value)
@@ -327,7 +327,7 @@ public sealed partial class DateTimeDataField : DataField, Internal.IPropertyMan
                 return;
 
             if (item is null)
-                item = new Internal.FormatStringExpander.TextItem();
+                item = new SysaVo.WinForms.Internal.FormatStringExpander.TextItem();
             item.Value = str1;
         }
     }

@@ -7,7 +7,7 @@ using System.IO;
 using SysaVo.WinForms.Internal;
 using SysaVo.WinForms.Data.Internal;
 using SysaVo.WinForms.Data.Expressions;
-using SysaVo.WinForms.Internal.FormatStringExpander;
+using static SysaVo.WinForms.Internal.FormatStringExpander;
 
 namespace SysaVo.WinForms.Data
 {

@@ -61,7 +61,6 @@ namespace SysaVo.WinForms.Data {
       private MonitoredCollection<IntervalDefinition<TSize>> groupIntervals;
       private bool reversedFlag = false;
 
-      internal abstract double GetIntervalSize(TSize size);
 
       private PropertyManager.ContainerCollection BuildContainers() {
         PropertyManager.ContainerCollection containers = new PropertyManager.ContainerCollection(1);

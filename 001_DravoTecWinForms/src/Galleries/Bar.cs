@@ -9,6 +9,7 @@ namespace DravoTec.WinForms.Galleries {
 	using SysaVo.WinForms.Internal;
 	using SysaVo.WinForms.Internal.Vector;
 	using DravoTec.WinForms.Internal;
+	using Binding = SysaVo.WinForms.Internal.Vector.Binding;
 
 	[DesignerSerializer("DravoTec.Designer.GalleryObjSerializer,DravoTec.Designer.8, Version=8.0.6359.22087, Culture=neutral, PublicKeyToken=a1878e2052c08dce", "System.ComponentModel.Design.Serialization.CodeDomSerializer, System.Design")]
 	public sealed class Bar : IPropertyManagerContainer, IGalleryType, IGallery, IExtension, IRequiresAmbient, IPersistable, IGalleryDefaults {

@@ -7,6 +7,7 @@ using SysaVo.WinForms.Internal;
 using SysaVo.WinForms.Internal.Vector;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Internal.Highlight;
+using Binding = SysaVo.WinForms.Internal.Vector.Binding;
 namespace DravoTec.WinForms.Galleries
 {
 	public sealed class Bubble : IPropertyManagerContainer, IGalleryType, IGallery, IExtension, IRequiresAmbient, IPersistable, ILegendItemCollection, ILegendBoxItemCollection, IGalleryDefaults

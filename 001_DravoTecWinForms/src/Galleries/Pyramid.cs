@@ -7,6 +7,7 @@ using System.Drawing;
 using DravoTec.WinForms.Internal;
 using SysaVo.WinForms.Internal;
 using SysaVo.WinForms.Internal.Vector;
+using Binding = SysaVo.WinForms.Internal.Vector.Binding;
 
 namespace DravoTec.WinForms.Galleries
 {

@@ -93,7 +93,7 @@ namespace DravoTec.WinForms.Internal
 			}
 			// When no local entry holds a value, the value is resolved from the chart's AllSeries
 			// settings for this series and point.
-			return ((PointAttributes)this.chart.AllSeries).a(attributeCode, this.seriesIndex, this.pointIndex, this);
+			return ((PointAttributes)this.chart.AllSeries).GetAttributeValue(attributeCode, this.seriesIndex, this.pointIndex, this);
 		}
 
 		private void SetAttribute(AttributeCode attributeCode, object value)
@@ -119,7 +119,7 @@ namespace DravoTec.WinForms.Internal
 			}
 			if (attributeCode == AttributeCode.Color)
 			{
-				if (!this.chart.AllSeries.@as())
+				if (!this.chart.AllSeries.MultipleColors)
 				{
 					this.chart.Series[this.seriesIndex].Color = (Color)value;
 				}
@@ -219,11 +219,11 @@ namespace DravoTec.WinForms.Internal
 					handled = false;
 					return;
 				case CommandId.MoveSeriesToNewAxis:
-					this.chart.Series[this.seriesIndex].a((AxisY)null);
+					this.chart.Series[this.seriesIndex].MoveToAxis(null);
 					this.chart.UpdateSizeNow();
 					return;
 				case CommandId.MoveSeriesToNewPane:
-					this.chart.Series[this.seriesIndex].a((Pane)null);
+					this.chart.Series[this.seriesIndex].MoveToPane(null);
 					this.chart.UpdateSizeNow();
 					return;
 				case CommandId.StackSeriesToggle:
@@ -553,7 +553,7 @@ namespace DravoTec.WinForms.Internal
 			ScaleInfoBase scaleInfo = this.ambient.ScaleInfo;
 			// Single-series galleries, too few series, or a hit on all series highlight every
 			// series at this point, immediately.
-			if ((scaleInfo.m_dwTypeProp & GalleryProp.OneSeries) != 0 || scaleInfo.m_seriesCount <= this.chart.AllSeries.ad() || series < 0)
+			if ((scaleInfo.m_dwTypeProp & GalleryProp.OneSeries) != 0 || scaleInfo.m_seriesCount <= this.chart.AllSeries.GetGroupSize() || series < 0)
 			{
 				args.Mode = HighlightModes.Immediate;
 				series = -1;

@@ -8,6 +8,11 @@ namespace DravoTec.WinForms.Adornments.Internal
         Border,
         InternalBorder,
         InternalRectBorder,
-        Background
+        Background,
+        InnerBorder,
+        Self,
+        Shadow,
+        Main,
+        Frame
     }
 }

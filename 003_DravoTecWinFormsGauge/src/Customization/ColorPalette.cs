@@ -50,20 +50,20 @@ namespace DravoTec.WinForms.Gauge.Customization
 		{
 			if (index < 0)
 			{
-				return PaletteKind.Primary;
+				return PaletteKind.Section1;
 			}
 			switch (index % 3)
 			{
 				case 0:
 				{
-					return PaletteKind.Primary;
+					return PaletteKind.Section1;
 				}
 				case 1:
 				{
-					return PaletteKind.Secondary;
+					return PaletteKind.Section2;
 				}
 			}
-			return PaletteKind.Tertiary;
+			return PaletteKind.Section3;
 		}
 
 		internal Color GetColor(PaletteKind key)

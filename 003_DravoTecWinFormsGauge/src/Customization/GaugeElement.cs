@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Collections;
 
 using DravoTec.WinForms.Gauge.Tree;
-using DravoTec.WinForms.Gauge.Serializing;
 using DravoTec.WinForms.Gauge.VectorialEngine;
 
 namespace DravoTec.WinForms.Gauge.Customization

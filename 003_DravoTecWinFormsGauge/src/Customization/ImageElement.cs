@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Xml.Serialization;
 
 using DravoTec.WinForms.Gauge.Tree;
-using DravoTec.WinForms.Gauge.Serializing;
 using DravoTec.WinForms.Gauge.VectorialEngine;
 
 namespace DravoTec.WinForms.Gauge.Customization

@@ -21,7 +21,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 
 		private float maxRatioBetweenThicknessAndLength = 0.6f;
 
-		[System.ComponentModel.TypeConverter(typeof(SizeFConverter))]
+		[System.ComponentModel.TypeConverter(typeof(DravoTec.WinForms.Gauge.Designer.SizeFConverter))]
 		public SizeF UserClippingEdge
 		{
 			get

@@ -24,9 +24,6 @@ using DravoTec.WinForms.Gauge.Designer.Proxies;
 using DravoTec.WinForms.Gauge.Designer;
 
 using SysaVo;
-using SysaVo.Composite;
-using SysaVo.Composite.Design;
-using SysaVo.Composite.Designer;
 
 #endregion
 

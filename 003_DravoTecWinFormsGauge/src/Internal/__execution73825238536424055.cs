@@ -113,7 +113,7 @@ namespace DravoTec.WinForms.Gauge.Internal
                 switch (reference.ReferenceType)
                 {
                     case DelayedReferenceType.Scale:
-                        foreach (Scale scale in gauge.i())
+                        foreach (Scale scale in gauge.GetScales())
                         {
                             // The first scale flagged Main wins; later ones are ignored.
                             if (scale.Main)
@@ -124,7 +124,7 @@ namespace DravoTec.WinForms.Gauge.Internal
                         }
                         break;
                     case DelayedReferenceType.Indicator:
-                        result = gauge.n();
+                        result = gauge.MainIndicator;
                         break;
                 }
             }
@@ -140,7 +140,7 @@ namespace DravoTec.WinForms.Gauge.Internal
             scale = null;
             // The scale stays null when ScaleIndex is out of range, which makes every scale-based
             // case below return null.
-            if (gauge != null && gauge.i().Count > reference.ScaleIndex && reference.ScaleIndex >= 0)
+            if (gauge != null && gauge.GetScales().Count > reference.ScaleIndex && reference.ScaleIndex >= 0)
                 scale = gauge.GetScale(reference.ScaleIndex);
             switch (reference.ReferenceType)
             {
@@ -157,7 +157,7 @@ namespace DravoTec.WinForms.Gauge.Internal
                         result = scale.Indicators[reference.Index];
                     break;
                 case DelayedReferenceType.Strip:
-                    if (scale != null && scale.g().Count > reference.Index && reference.Index >= 0)
+                    if (scale != null && scale.GetStrips().Count > reference.Index && reference.Index >= 0)
                         result = scale.a(reference.Index);
                     break;
                 case DelayedReferenceType.Section:

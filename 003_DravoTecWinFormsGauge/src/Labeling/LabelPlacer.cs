@@ -85,7 +85,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 					// came first.
 					AnchorSide lower = (firstType < secondType) ? firstType : secondType;
 					AnchorSide upper = (firstType > secondType) ? firstType : secondType;
-					if (lower == AnchorSide.a && upper == AnchorSide.a)
+					if (lower == AnchorSide.Major && upper == AnchorSide.Major)
 					{
 						this.flags |= LabelOptions.ShowValue;
 						LabelPair candidate = new LabelPair(first, second);
@@ -110,19 +110,19 @@ namespace DravoTec.WinForms.Gauge.Labeling
 						}
 						this.groups.Add(candidate);
 					}
-					else if (lower == AnchorSide.a && upper == AnchorSide.b)
+					else if (lower == AnchorSide.Major && upper == AnchorSide.Medium)
 					{
 						this.flags |= LabelOptions.ShowUnit;
 					}
-					else if (lower == AnchorSide.a && upper == AnchorSide.c)
+					else if (lower == AnchorSide.Major && upper == AnchorSide.Minor)
 					{
 						this.flags |= LabelOptions.ShowTitle;
 					}
-					else if (lower == AnchorSide.b && upper == AnchorSide.b)
+					else if (lower == AnchorSide.Medium && upper == AnchorSide.Medium)
 					{
 						this.flags |= LabelOptions.ShowPrefix;
 					}
-					else if (lower == AnchorSide.b && upper == AnchorSide.c)
+					else if (lower == AnchorSide.Medium && upper == AnchorSide.Minor)
 					{
 						this.flags |= LabelOptions.ShowSuffix;
 					}

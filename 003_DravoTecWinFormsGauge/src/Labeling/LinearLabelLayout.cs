@@ -21,7 +21,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
             Scale scale = host.Label2().RelatedBaseSection.RelatedScale;
             StringAlignment alignment = StringAlignment.Center;
             StringAlignment lineAlignment = StringAlignment.Center;
-            Customization.Orientation gaugeOrientation = element.RelatedGauge.RenderingSystem.f();
+            Customization.Orientation gaugeOrientation = element.RelatedGauge.RenderingSystem.GetOrientation();
 
             // On a vertical gauge a horizontal label runs across the scale, so horizontal and
             // other orientations are swapped to keep the text level.
@@ -51,7 +51,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
             }
 
             // Scaled like the label itself so the offset keeps pace with the text size.
-            offset *= element.RelatedGauge.RenderingSystem.i() * scale.FontSizeFactor;
+            offset *= element.RelatedGauge.RenderingSystem.GetFontScale() * scale.FontSizeFactor;
             float distance = 0f;
             switch (attributes.Position)
             {
@@ -90,7 +90,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
                     break;
             }
 
-            distance *= Context().Sink().a();
+            distance *= Context().Sink().GetScaleFactor();
             // Vertical gauges with orientation zero turn the text a half circle and align it far
             // so it still starts at the scale.
             if (gaugeOrientation == Customization.Orientation.Vertical && attributes.Orientation == 0)
@@ -101,11 +101,11 @@ namespace DravoTec.WinForms.Gauge.Labeling
 
             LabelStyle style = new LabelStyle(attributes, Context().Label(), textSize, alignment, lineAlignment);
             PlacedLabel label = new PlacedLabel(new LabelHitZoneTarget(host, Context().Label(), Context().Offset()), style);
-            ((GaugeItem) label).a(element.RelatedGauge.RenderingSystem.i());
-            ((GaugeItem) label).a(label.x() * scale.FontSizeFactor);
-            label.e(attributes.Font.Size == GaugeFontSize.Fixed);
-            ((GaugeItem) label).b(new PointF(offset, distance));
-            ((GaugeItem) label).b(new RadialPoint(0f, angle));
+            ((GaugeItem) label).SetScaleFactor(element.RelatedGauge.RenderingSystem.GetFontScale());
+            ((GaugeItem) label).SetScaleFactor(label.GetScaleFactor() * scale.FontSizeFactor);
+            label.SetFixedSize(attributes.Font.Size == GaugeFontSize.Fixed);
+            ((GaugeItem) label).Add(new PointF(offset, distance));
+            ((GaugeItem) label).Add(new RadialPoint(0f, angle));
             return label;
         }
     }

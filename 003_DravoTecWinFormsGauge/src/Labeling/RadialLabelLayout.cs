@@ -33,14 +33,14 @@ namespace DravoTec.WinForms.Gauge.Labeling
             switch (attributes.Orientation)
             {
                 case LabelOrientation.Horizontal:
-                    RadialPoint ownerPoint = Context().Owner().t();
+                    RadialPoint ownerPoint = Context().Owner().GetRadialPlacement();
                     // Cancels the label's angular position so the text stays level on screen.
                     angle = -ownerPoint.Angle;
                     break;
                 case LabelOrientation.Perpendicular:
                     // Labels on the left half would read upside down, so they are turned a half
                     // circle.
-                    if (Context().Owner().t().Angle > 90f && Context().Owner().t().Angle < 270f)
+                    if (Context().Owner().GetRadialPlacement().Angle > 90f && Context().Owner().GetRadialPlacement().Angle < 270f)
                     {
                         angle = 180f;
                     }
@@ -89,20 +89,20 @@ namespace DravoTec.WinForms.Gauge.Labeling
             }
 
             // Distance is in units of -1, 0 or 1, or a custom value, scaled here to drawing size.
-            distance *= Context().Sink().a();
+            distance *= Context().Sink().GetScaleFactor();
             LabelStyle style = new LabelStyle(attributes, Context().Label(), textSize, alignment, lineAlignment);
             PlacedLabel label = new PlacedLabel(new LabelHitZoneTarget(host, Context().Label(), Context().Offset()), style);
-            ((GaugeItem) label).b(new RadialPoint(0f, angle));
-            ((GaugeItem) label).b(new PointF(distance, 0f));
-            ((GaugeItem) label).a(label.x() * scale.FontSizeFactor);
-            label.e(attributes.Font.Size == GaugeFontSize.Fixed);
+            ((GaugeItem) label).Add(new RadialPoint(0f, angle));
+            ((GaugeItem) label).Add(new PointF(distance, 0f));
+            ((GaugeItem) label).SetScaleFactor(label.GetScaleFactor() * scale.FontSizeFactor);
+            label.SetFixedSize(attributes.Font.Size == GaugeFontSize.Fixed);
 
             // Only horizontal labels at the bottom or at position zero get the overlap shift.
             if (attributes.Orientation == 0 && (attributes.Position == Position.Bottom || attributes.Position == 0))
             {
-                RadialPoint labelPoint = label.t();
-                PointF shift = ComputeShift(host, label.x(), labelPoint.Angle, args);
-                label.a(shift);
+                RadialPoint labelPoint = label.GetRadialPlacement();
+                PointF shift = ComputeShift(host, label.GetScaleFactor(), labelPoint.Angle, args);
+                label.SetOffset(shift);
             }
 
             return label;

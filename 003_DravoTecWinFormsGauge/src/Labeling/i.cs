@@ -29,7 +29,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 			float center = 1f - thickness / 2f;
 			// With Size 0.5 and thickness 0.2 the radius is 0.05.
 			float radius = element.Size * thickness / 2f;
-			this.context.Owner.Children.a(this.context.Sink);
+			this.context.Owner.Children.Add(this.context.Sink);
 			this.context.Sink.Radius = radius;
 			float position = 1f;
 			float angle = 0f;
@@ -65,11 +65,11 @@ namespace DravoTec.WinForms.Gauge.Labeling
 				// Linear scales turn the label a quarter turn and shift the position so that 1
 				// maps to 0.
 				angle += 90f;
-				((GaugeItem)this.context.Owner).b(new System.Drawing.PointF(relatedScale.a(this.context.Offset), position - 1f));
+				((GaugeItem)this.context.Owner).Add(new System.Drawing.PointF(relatedScale.PositionFromValue(this.context.Offset), position - 1f));
 			}
 			else
 			{
-				((GaugeItem)this.context.Owner).b(new RadialPoint(position, relatedScale.a(this.context.Offset)));
+				((GaugeItem)this.context.Owner).Add(new RadialPoint(position, relatedScale.PositionFromValue(this.context.Offset)));
 			}
 			this.context.Sink.RadialPosition = new RadialPoint(0f, angle);
 			if (label.Visible && relatedScale.FontSizeFactor != 0f && !GaugeUtilities.IsBlank(this.context.Label))
@@ -85,7 +85,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 			// layout.
 			PlacementStrategy strategy = (host.Label2.RelatedGauge.GetType() == typeof(RadialGauge)) ? (PlacementStrategy)new RadialLabelLayout(this.context) : new LinearLabelLayout(this.context);
 			PlacedLabel placed = strategy.Place(host, args);
-			this.context.Owner.Children.a((IPositionable)placed);
+			this.context.Owner.Children.Add((IPositionable)placed);
 			return placed;
 		}
 	}

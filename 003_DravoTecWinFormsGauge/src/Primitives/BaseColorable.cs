@@ -142,7 +142,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
         public bool IsPaletteColor() {
             // A colour set through the link check (ColorableLink present and Color not set) takes
             // precedence over the palette, even when m_Color is empty.
-            return (m_Color == Color.Empty) && !IsLinkedColor() && (PaletteTarget != PaletteKind.None);
+            return (m_Color == Color.Empty) && !IsLinkedColor() && (PaletteTarget != PaletteKind.NotDefined);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -161,7 +161,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
 
         internal virtual PaletteKind PaletteTarget {
             get {
-                return PaletteKind.ContentColor;
+                return PaletteKind.Indicator;
             }
         }
 

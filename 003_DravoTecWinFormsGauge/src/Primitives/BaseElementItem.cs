@@ -62,13 +62,6 @@ namespace DravoTec.WinForms.Gauge.Primitives
 			this.collection = newElementItemCollection;
 		}
 
-		SysaVo.WinForms.Internal.PropertyManager.ContainerCollection DravoTec.WinForms.Gauge.Designer.Services.IGaugeServiceProviderContainer.Services
-		{
-			get
-			{
-				return null;
-			}
-		}
 
 		[System.CLSCompliant(false)]
 		protected override void ResolveNestedProperties(System.IO.BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)

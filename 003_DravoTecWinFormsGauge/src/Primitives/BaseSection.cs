@@ -73,9 +73,9 @@ public abstract class BaseSection : Range, IPropertyManagerContainer
 		// The bar container is registered in the tree before the tickmark root. The tickmark root
 		// is not created until the next step.
 		barNode.MarkDisposed();
-		RootNode.Children.a((IPositionable)barNode);
+		RootNode.Children.Add((IPositionable)barNode);
 		tickmarks = new TickmarkSet(this);
-		RootNode.Children.a((IPositionable)tickmarks.RootNode);
+		RootNode.Children.Add((IPositionable)tickmarks.RootNode);
 	}
 
 	/// <summary>
@@ -242,14 +242,14 @@ public abstract class BaseSection : Range, IPropertyManagerContainer
 		double origin;
 		if (fromMinToMax)
 		{
-			position = RelatedScale.a(interval.MinValue);
-			delta = RelatedScale.a(RelatedScale.MinValue) - RelatedScale.a(RelatedScale.MinValue + step);
+			position = RelatedScale.PositionFromValue(interval.MinValue);
+			delta = RelatedScale.PositionFromValue(RelatedScale.MinValue) - RelatedScale.PositionFromValue(RelatedScale.MinValue + step);
 			origin = interval.MinValue;
 		}
 		else
 		{
-			position = RelatedScale.a(interval.MaxValue);
-			delta = RelatedScale.a(RelatedScale.MaxValue) - RelatedScale.a(RelatedScale.MaxValue - step);
+			position = RelatedScale.PositionFromValue(interval.MaxValue);
+			delta = RelatedScale.PositionFromValue(RelatedScale.MaxValue) - RelatedScale.PositionFromValue(RelatedScale.MaxValue - step);
 			origin = interval.MaxValue;
 		}
 		double count = 1.0;
@@ -306,7 +306,7 @@ public abstract class BaseSection : Range, IPropertyManagerContainer
 		if (Visible && Support.Visible)
 		{
 			ScaleBarElement element = new ScaleBarElement((IHitTestTarget)Support, ((BaseSectionBar)(object)Support).Adapter, RelatedScale);
-			barNode.Children.a((IPositionable)element);
+			barNode.Children.Add((IPositionable)element);
 		}
 	}
 

@@ -27,9 +27,17 @@ namespace DravoTec.WinForms.Gauge.Primitives
 
 		#endregion
 
-		internal abstract BaseGauge RelatedGauge
+		internal virtual BaseGauge RelatedGauge
 		{
-			get;
+			get { return this.GetGauge(); }
+		}
+
+		/// <summary>
+		/// The gauge of the element; null while it belongs to none.
+		/// </summary>
+		internal virtual BaseGauge GetGauge()
+		{
+			return null;
 		}
 
 		internal event EventHandler VisibilityChanged;

@@ -14,5 +14,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
 		/// Gets the linked format.
 		/// </summary>
 		IHasFormat FormatLink { get; }
+
+		BaseSection RelatedBaseSection { get; }
 	}
 }

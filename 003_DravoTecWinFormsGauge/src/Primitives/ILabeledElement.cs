@@ -10,5 +10,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
 		/// Gets the formatter.
 		/// </summary>
 		IHasFormat Formatter { get; }
+
+		BaseSection RelatedBaseSection { get; }
 	}
 }

@@ -31,5 +31,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
 		/// Gets the support.
 		/// </summary>
 		IColorable Support { get; }
+
+		Scale RelatedScale { get; }
 	}
 }

@@ -41,6 +41,30 @@ namespace DravoTec.WinForms.Gauge.Primitives
 			Min = min;
 			Max = max;
 		}
+		/// <summary>
+		/// The scale the range belongs to (the scale itself for a scale).
+		/// </summary>
+		internal abstract Scale RelatedScale { get; }
+
+		/// <summary>
+		/// The object that gives the range its color.
+		/// </summary>
+		internal abstract IColorable Support { get; }
+
+		/// <summary>
+		/// Whether the min and max values belong to the range; open ends unless a subclass says
+		/// otherwise.
+		/// </summary>
+		internal virtual bool IsMinValueClose
+		{
+			get { return false; }
+		}
+
+		internal virtual bool IsMaxValueClose
+		{
+			get { return false; }
+		}
+
 		#region IRange Members
 
 		Scale IRange.RelatedScale

@@ -1,11 +1,5 @@
 using System.Windows.Forms;
 
-using DravoTec.WinForms.Security;
-using DravoTec.WinForms.Serialization;
-using DravoTec.WinForms.Gauge.Graphics;
-using DravoTec.WinForms.Gauge.Graphics.Brush;
-using DravoTec.WinForms.Gauge.Graphics.Pen;
-using DravoTec.WinForms.Gauge.Primitives.Elements;
 
 namespace DravoTec.WinForms.Gauge.Primitives
   {

@@ -11,6 +11,10 @@ namespace DravoTec.WinForms.Gauge.Tree {
 
 		StringAlignment Alignment { get; }
 
+		StringAlignment AlignmentHorz { get; }
+
+		SizeF Size { get; }
+
 		GaugeFont Font { get; }
 	}
 }

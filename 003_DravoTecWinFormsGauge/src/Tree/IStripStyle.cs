@@ -13,6 +13,8 @@ namespace DravoTec.WinForms.Gauge.Tree {
 
 		Color Color { get; }
 
+		BarBorder BorderElement { get; }
+
 		Color AlternateColor2 { get; }
 
 		HatchStyle Hatch { get; }

@@ -32,9 +32,9 @@ namespace DravoTec.WinForms.Gauge.Tree
                 }
 
 
-                bool IRenderableNode.IsEmpty()
+                bool IRenderableNode.IsEmpty
                 {
-                        return this.IsLocked;
+                        get { return this.IsLocked; }
                 }
 
 

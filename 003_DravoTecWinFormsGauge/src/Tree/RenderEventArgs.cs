@@ -33,7 +33,7 @@ namespace DravoTec.WinForms.Gauge.Tree
         /// </summary>
         public GaugeCache Context
         {
-            get { return this.controller.GdiCache; }
+            get { return this.controller.GdiCache(); }
         }
 
         public TreeNodeList Resolve(ElementContainer container)

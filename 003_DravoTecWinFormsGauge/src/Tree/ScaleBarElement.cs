@@ -182,14 +182,11 @@ namespace DravoTec.WinForms.Gauge.Tree
             }
         }
 
-        public override GraphicsPath[] GetPaths
+        public override GraphicsPath[] GetPaths()
         {
-            get
-            {
-                GraphicsPath[] retVal = new GraphicsPath[1];
-                retVal[0] = _path;
-                return retVal;
-            }
+            GraphicsPath[] retVal = new GraphicsPath[1];
+            retVal[0] = _path;
+            return retVal;
         }
 
         protected override void DrawContent(IGraphicsEx graphics)

@@ -40,11 +40,11 @@ namespace DravoTec.WinForms.Gauge.Tree
 		private GaugeTreeNode item;
 		private GaugeTreeNode2[] children;
 		public VectorGaugeNode(HitDetection.IHitTestTarget target, Primitives.IColorable colorable, GaugeTreeNode item, GaugeLayerBrush brush)
-			: this(target, colorable, item, brush, Customization.CustomizationProfile.a)
+			: this(target, colorable, item, brush, Customization.CustomizationProfile.None)
 		{
 		}
 		public VectorGaugeNode(HitDetection.IHitTestTarget target, Primitives.IColorable colorable, GaugeTreeNode item)
-			: this(target, colorable, item, GaugeLayerBrush.a)
+			: this(target, colorable, item, GaugeLayerBrush.Normal)
 		{
 		}
 		public VectorGaugeNode(HitDetection.IHitTestTarget target, Primitives.IColorable colorable, GaugeTreeNode item, GaugeLayerBrush brush, Customization.CustomizationProfile profile)
@@ -117,10 +117,10 @@ namespace DravoTec.WinForms.Gauge.Tree
 			}
 			return (GraphicsPath[])arraylist.ToArray(typeof(GraphicsPath));
 		}
-		public override System.Drawing.Drawing2D.GraphicsPath[] GetPaths
+		public override System.Drawing.Drawing2D.GraphicsPath[] GetPaths()
 		{
 			// Hit-test paths cover every mask but only active elements.
-			get { return this.CollectPaths(VE.MaskTypes.None, true, false); }
+			return this.CollectPaths(VE.MaskTypes.None, true, false);
 		}
 		public RepeaterLayout RootElement
 		{
@@ -194,10 +194,8 @@ namespace DravoTec.WinForms.Gauge.Tree
 			}
 			base.Dispose();
 		}
-		public override System.Drawing.Drawing2D.GraphicsPath GetOutline
+		public override System.Drawing.Drawing2D.GraphicsPath GetOutline()
 		{
-			get
-			{
 				VE.MaskTypes mask = VE.MaskTypes.Shadow;
 				// The outline follows the shadow shapes when any exist, otherwise the colored
 				// ones.
@@ -220,10 +218,9 @@ namespace DravoTec.WinForms.Gauge.Tree
 				gp.Transform(this.RootElement.d());
 				return gp;
 			}
-		}
-		public override GaugeTreeNode2[] GetChildren
+		public override GaugeTreeNode2[] GetChildren()
 		{
-			get { return this.children; }
+			return this.children;
 		}
 		public VE.MaskController Masks
 		{

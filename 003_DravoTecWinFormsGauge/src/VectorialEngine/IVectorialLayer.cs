@@ -18,6 +18,12 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine {
 
 		AdobeBlendingMode BlendingMode2 { get; }
 
-		bool IsEnabled { set; }
+		bool IsEnabled { get; set; }
+
+		Opacity Opacity { get; }
+
+		string BrushKey { get; }
+
+		string Name { get; }
 	}
 }

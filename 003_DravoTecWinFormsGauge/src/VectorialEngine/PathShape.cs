@@ -80,7 +80,12 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 
         public MaskTypes Mask
         {
-            get { return this.layer.Mask; }
+            get { return this.layer.Masks; }
+        }
+
+        MaskTypes IVectorialLayer.Masks
+        {
+            get { return this.Mask; }
         }
 
         public string Name

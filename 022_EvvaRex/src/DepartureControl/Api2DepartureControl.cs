@@ -31,9 +31,9 @@ namespace EvvaRex.DepartureControl
 			var list = new List<DepartureControlLanguage>();
 			// The position in the configured language names is the language number clients send
 			// back, so this order must match the text columns.
-			for (int i = 0; i < ValsaRa.LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNames.Length; i++)
+			for (int i = 0; i < ValsaRa.MekmDatabaseSettings.DatabaseSettins.Language.LanguageNames.Length; i++)
 			{
-				list.Add(new DepartureControlLanguage(i, ValsaRa.LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNames[i]));
+				list.Add(new DepartureControlLanguage(i, ValsaRa.MekmDatabaseSettings.DatabaseSettins.Language.LanguageNames[i]));
 			}
 			return list;
 		}

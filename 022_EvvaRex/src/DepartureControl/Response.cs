@@ -18,8 +18,8 @@ namespace EvvaRex.DepartureControl
 					this.questionText = row.Text1;
 					// Only the first language falls back to shared Yes/No translations for blank
 					// buttons; the others pass null through.
-					this.positiveButton = string.IsNullOrWhiteSpace(row.Positiv1) ? LannezoTranslator.CommonTranslations.DepartureControlYes : row.Positiv1;
-					this.negativeButton = string.IsNullOrWhiteSpace(row.Negativ1) ? LannezoTranslator.CommonTranslations.DepartureControlNo : row.Negativ1;
+					this.positiveButton = string.IsNullOrWhiteSpace(row.Positiv1) ? MekmTranslator.CommonTranslations.DepartureControlYes : row.Positiv1;
+					this.negativeButton = string.IsNullOrWhiteSpace(row.Negativ1) ? MekmTranslator.CommonTranslations.DepartureControlNo : row.Negativ1;
 					break;
 
 				case 1:

@@ -1,5 +1,6 @@
+using MEKM3;
 using ValsaRa;
-using LANNEZO3;
+using MEKM3;
 using Microsoft.CSharp.RuntimeBinder;
 using Nancy;
 using Nancy.Security;
@@ -139,8 +140,8 @@ namespace EvvaRex.Statistics {
 
                         // The module and graph tables are refreshed before the view is filtered,
                         // so the row filter and sort act on current rows.
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
 
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.Sort = "Name ASC";
@@ -150,7 +151,7 @@ namespace EvvaRex.Statistics {
                         // StatisticsStatLog15, which then picks out the rows for its own ModulNr.
                         using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByFromTo(filterFromDt, filterToDt)) {
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
-                                DataSetLannezo3.ModulesRow modul = (DataSetLannezo3.ModulesRow)rowView.Row;
+                                DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)rowView.Row;
 
                                 // In the list-all branch the rights are only recorded in each
                                 // element; every non-deleted module appears in the output, and the
@@ -167,8 +168,8 @@ namespace EvvaRex.Statistics {
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
 
                         // Group membership must be current before FindByGroupID below decides
                         // whether id is a group or a single module.
@@ -194,7 +195,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<Guid, StatisticsStatLog15> ret = new Dictionary<Guid, StatisticsStatLog15>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.ModulLinks.DefaultView) {
-                                DataSetLannezo3.ModulLinksRow link = (DataSetLannezo3.ModulLinksRow)rowView.Row;
+                                DataSetMekm3.ModulLinksRow link = (DataSetMekm3.ModulLinksRow)rowView.Row;
 
                                 // A module linked into several groups is reported once; the
                                 // dictionary key is ModulID.
@@ -214,7 +215,7 @@ namespace EvvaRex.Statistics {
                                     // whose parent is id. FindByGroupID returning null for a
                                     // missing parent would throw here and end the request through
                                     // the outer catch.
-                                    DataSetLannezo3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
+                                    DataSetMekm3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -242,7 +243,7 @@ namespace EvvaRex.Statistics {
                                     }
                                 }
 
-                                DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
+                                DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
                                 if (modul == null || modul.Deleted) {
                                     continue;
                                 }
@@ -267,7 +268,7 @@ namespace EvvaRex.Statistics {
                         } else {
                             // Not a group, so id is treated as a single module; a deleted module
                             // is reported the same as an unknown one.
-                            DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
+                            DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
                             if (modul == null || modul.Deleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();
@@ -367,8 +368,8 @@ namespace EvvaRex.Statistics {
                     if (id == Guid.Empty) {
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
 
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.Sort = "Name ASC";
@@ -378,7 +379,7 @@ namespace EvvaRex.Statistics {
                         // is up to the data adapter.
                         using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByFromTo((byte)shift, filterFromDt, filterToDt)) {
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
-                                DataSetLannezo3.ModulesRow modul = (DataSetLannezo3.ModulesRow)rowView.Row;
+                                DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)rowView.Row;
 
                                 Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
 
@@ -392,8 +393,8 @@ namespace EvvaRex.Statistics {
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
 
                         Api2.Data.UpdateModulGroups();
 
@@ -410,7 +411,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<Guid, StatisticsStatLog24> ret = new Dictionary<Guid, StatisticsStatLog24>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.ModulLinks.DefaultView) {
-                                DataSetLannezo3.ModulLinksRow link = (DataSetLannezo3.ModulLinksRow)rowView.Row;
+                                DataSetMekm3.ModulLinksRow link = (DataSetMekm3.ModulLinksRow)rowView.Row;
 
                                 if (link.Deleted || (ret.ContainsKey(link.ModulID))) {
                                     continue;
@@ -422,7 +423,7 @@ namespace EvvaRex.Statistics {
                                     continue;
 
                                 } else {
-                                    DataSetLannezo3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
+                                    DataSetMekm3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -443,7 +444,7 @@ namespace EvvaRex.Statistics {
                                     }
                                 }
 
-                                DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
+                                DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
                                 if (modul == null || modul.Deleted) {
                                     continue;
                                 }
@@ -462,7 +463,7 @@ namespace EvvaRex.Statistics {
                             return ret.Values;
 
                         } else {
-                            DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
+                            DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
                             if (modul == null || modul.Deleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();
@@ -548,10 +549,10 @@ namespace EvvaRex.Statistics {
                     DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
                     if (id == Guid.Empty) {
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
 
                         // forbidden mixes two kinds of keys in one dictionary: plain ModulNr or
                         // UserNr values for a module or user that is blocked, and combined
@@ -575,7 +576,7 @@ namespace EvvaRex.Statistics {
                                     if (forbidden.ContainsKey(lkey)) {
                                         continue;
                                     }
-                                    DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                    DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                     if (modulRow == null) {
                                         forbidden.Add(lkey, true);
                                         continue;
@@ -591,7 +592,7 @@ namespace EvvaRex.Statistics {
                                         continue;
                                     }
 
-                                    DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetLannezo3.UsersRow;
+                                    DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetMekm3.UsersRow;
                                     if (userRow == null) {
                                         forbidden.Add((ulong)statRow.UserNr, true);
                                         continue;
@@ -618,10 +619,10 @@ namespace EvvaRex.Statistics {
 
                         bool isGroup = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(id) != null;
                         if (isGroup) {
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
                             
                             // These row filters change the shared default views used by the
                             // following lookups and by later requests.
@@ -640,7 +641,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.ModulLinks.DefaultView) {
-                                DataSetLannezo3.ModulLinksRow link = (DataSetLannezo3.ModulLinksRow)rowView.Row;
+                                DataSetMekm3.ModulLinksRow link = (DataSetMekm3.ModulLinksRow)rowView.Row;
 
                                 if (link.Deleted || (forbiddenLink.ContainsKey(link.ModulID))) {
                                     continue;
@@ -652,7 +653,7 @@ namespace EvvaRex.Statistics {
                                     continue;
 
                                 } else {
-                                    DataSetLannezo3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
+                                    DataSetMekm3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -678,7 +679,7 @@ namespace EvvaRex.Statistics {
                                 // another link.
                                 forbiddenLink.Add(link.ModulID, true);
 
-                                DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
+                                DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
                                 if (modulRow == null || modulRow.Deleted) {
                                     continue;
                                 }
@@ -697,7 +698,7 @@ namespace EvvaRex.Statistics {
                                         UInt64 lkey = ((UInt64)statRow.ModulNr << 32) + ((UInt64)statRow.UserNr);
                                         StatisticsStatLogUser24Modul stat = null;
                                         if (!ret.TryGetValue(lkey, out stat)) {
-                                            DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetLannezo3.UsersRow;
+                                            DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetMekm3.UsersRow;
                                             if (userRow == null) {
                                                 forbidden.Add(statRow.UserNr, true);
                                                 continue;
@@ -719,16 +720,16 @@ namespace EvvaRex.Statistics {
                             return ret.Values.OrderBy(x => x.module?.name ?? "").ThenBy(x => x.user?.name ?? "").ToList();
 
                         } else {
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                            DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                            DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
                             if (modulRow == null || modulRow.Deleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();
                             }
 
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
                             
                             Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = "IsDeleted=0";
                             Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
@@ -752,7 +753,7 @@ namespace EvvaRex.Statistics {
                                     UInt64 lkey = ((UInt64)statRow.ModulNr << 32) + ((UInt64)statRow.UserNr);
                                     StatisticsStatLogUser24Modul stat = null;
                                     if (!ret.TryGetValue(lkey, out stat)) {
-                                        DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetLannezo3.UsersRow;
+                                        DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetMekm3.UsersRow;
                                         if (userRow == null) {
                                             forbidden.Add(statRow.UserNr, true);
                                             continue;
@@ -834,10 +835,10 @@ namespace EvvaRex.Statistics {
                     DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
                     if (id == Guid.Empty) {
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
 
                         Dictionary<UInt64, bool> forbidden = new Dictionary<ulong, bool>();
                         Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
@@ -855,7 +856,7 @@ namespace EvvaRex.Statistics {
                                         continue;
                                     }
 
-                                    DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetLannezo3.UsersRow;
+                                    DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetMekm3.UsersRow;
                                     if (userRow == null) {
                                         forbidden.Add((ulong)statRow.UserNr, true);
                                         continue;
@@ -867,7 +868,7 @@ namespace EvvaRex.Statistics {
                                         continue;
                                     }
 
-                                    DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                    DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                     if (modulRow == null) {
                                         forbidden.Add(lkey, true);
                                         continue;
@@ -894,10 +895,10 @@ namespace EvvaRex.Statistics {
 
                         bool isGroup = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(id) != null;
                         if (isGroup) {
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
                             
                             Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = "IsDeleted=0";
                             Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
@@ -912,7 +913,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView) {
-                                DataSetLannezo3.UserLinksRow link = (DataSetLannezo3.UserLinksRow)rowView.Row;
+                                DataSetMekm3.UserLinksRow link = (DataSetMekm3.UserLinksRow)rowView.Row;
 
                                 if (link.Deleted || (forbiddenLink.ContainsKey(link.UserID))) {
                                     continue;
@@ -924,7 +925,7 @@ namespace EvvaRex.Statistics {
                                     continue;
 
                                 } else {
-                                    DataSetLannezo3.UserGroupsRow groupRow = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
+                                    DataSetMekm3.UserGroupsRow groupRow = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -947,7 +948,7 @@ namespace EvvaRex.Statistics {
 
                                 forbiddenLink.Add(link.UserID, true);
 
-                                DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
+                                DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
                                 if (userRow == null || userRow.IsDeleted) {
                                     continue;
                                 }
@@ -971,7 +972,7 @@ namespace EvvaRex.Statistics {
                                         UInt64 lkey = ((UInt64)statRow.UserNr << 32) + ((UInt64)statRow.ModulNr);
                                         StatisticsStatLogUser24Modul stat = null;
                                         if (!ret.TryGetValue(lkey, out stat)) {
-                                            DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                            DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                             if (modulRow == null) {
                                                 forbidden.Add(statRow.ModulNr, true);
                                                 continue;
@@ -991,17 +992,17 @@ namespace EvvaRex.Statistics {
                             return ret.Values.OrderBy(x => x.user.name).ThenBy(x => x.module?.name ?? "").ToList();
 
                         } else {
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
 
-                            DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
+                            DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
                             if (userRow == null || userRow.IsDeleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();
                             }
 
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                            Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
                             
                             Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = "IsDeleted=0";
                             Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
@@ -1023,7 +1024,7 @@ namespace EvvaRex.Statistics {
                                     UInt64 lkey = ((UInt64)statRow.UserNr << 32) + ((UInt64)statRow.ModulNr);
                                     StatisticsStatLogUser24Modul stat = null;
                                     if (!ret.TryGetValue(lkey, out stat)) {
-                                        DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                        DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                         if (modulRow == null) {
                                             forbidden.Add(statRow.ModulNr, true);
                                             continue;
@@ -1106,10 +1107,10 @@ namespace EvvaRex.Statistics {
                     DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
                     if (id == Guid.Empty) {
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
 
                         Dictionary<UInt64, bool> forbidden = new Dictionary<ulong, bool>();
                         Dictionary<UInt64, StatisticsStatLogUser24ModulClass> ret = new Dictionary<ulong, StatisticsStatLogUser24ModulClass>();
@@ -1125,7 +1126,7 @@ namespace EvvaRex.Statistics {
                                 }
                                 DataSetDsys.ModulClassesRow modulClass;
                                 if (!modulClasses.TryGetValue(statRow.ModulNr, out modulClass)) {
-                                    DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                    DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                     // An unknown module falls back to Guid.Empty, and a missing
                                     // class becomes null, which maps to class number 0 in the key.
                                     modulClass = Api2.Data.DsysConfig.ModulClasses.FindByID(modulRow?.ModulClass ?? Guid.Empty);
@@ -1140,7 +1141,7 @@ namespace EvvaRex.Statistics {
                                     if (forbidden.ContainsKey(lkey)) {
                                         continue;
                                     }
-                                    DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetLannezo3.UsersRow;
+                                    DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetMekm3.UsersRow;
                                     if (userRow == null) {
                                         forbidden.Add((ulong)statRow.UserNr, true);
                                         continue;
@@ -1159,7 +1160,7 @@ namespace EvvaRex.Statistics {
                                 }
                                 Element element;
                                 if (!modules.TryGetValue(statRow.ModulNr, out element)) {
-                                    DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                    DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                     if (modulRow == null) {
                                         forbidden.Add(lkey, true);
                                         continue;
@@ -1177,10 +1178,10 @@ namespace EvvaRex.Statistics {
                         return ret.Values.OrderBy(x => x.user.name).ThenBy(x => x.modulclass.name).ToList();
 
                     } else {
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
 
                         // User groups are refreshed after the tables are filled, before the group
                         // lookup.
@@ -1203,7 +1204,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<int, Element> modules = new Dictionary<int, Element>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.UserLinks.DefaultView) {
-                                DataSetLannezo3.UserLinksRow link = (DataSetLannezo3.UserLinksRow)rowView.Row;
+                                DataSetMekm3.UserLinksRow link = (DataSetMekm3.UserLinksRow)rowView.Row;
 
                                 if (link.Deleted || (forbiddenLink.ContainsKey(link.UserID))) {
                                     continue;
@@ -1215,7 +1216,7 @@ namespace EvvaRex.Statistics {
                                     continue;
 
                                 } else {
-                                    DataSetLannezo3.UserGroupsRow groupRow = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
+                                    DataSetMekm3.UserGroupsRow groupRow = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -1238,7 +1239,7 @@ namespace EvvaRex.Statistics {
 
                                 forbiddenLink.Add(link.UserID, true);
 
-                                DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
+                                DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(link.UserID);
                                 if (userRow == null || userRow.IsDeleted) {
                                     continue;
                                 }
@@ -1256,7 +1257,7 @@ namespace EvvaRex.Statistics {
                                         }
                                         DataSetDsys.ModulClassesRow modulClass;
                                         if (!modulClasses.TryGetValue(statRow.ModulNr, out modulClass)) {
-                                            DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                            DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                             modulClass = Api2.Data.DsysConfig.ModulClasses.FindByID(modulRow?.ModulClass ?? Guid.Empty);
                                             modulClasses.Add(statRow.ModulNr, modulClass);
                                         }
@@ -1271,7 +1272,7 @@ namespace EvvaRex.Statistics {
                                         }
                                         Element element2;
                                         if (!modules.TryGetValue(statRow.ModulNr, out element2)) {
-                                            DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                            DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                             if (modulRow == null) {
                                                 forbidden.Add(statRow.ModulNr, true);
                                                 continue;
@@ -1286,7 +1287,7 @@ namespace EvvaRex.Statistics {
                             return ret.Values.OrderBy(x => x.user.name).ThenBy(x => x.modulclass.name).ToList();
 
                         } else {
-                            DataSetLannezo3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
+                            DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
                             if (userRow == null || userRow.IsDeleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();
@@ -1310,7 +1311,7 @@ namespace EvvaRex.Statistics {
                                     }
                                     DataSetDsys.ModulClassesRow modulClass;
                                     if (!modulClasses.TryGetValue(statRow.ModulNr, out modulClass)) {
-                                        DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                        DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                         modulClass = Api2.Data.DsysConfig.ModulClasses.FindByID(modulRow?.ModulClass ?? Guid.Empty);
                                         modulClasses.Add(statRow.ModulNr, modulClass);
                                     }
@@ -1323,7 +1324,7 @@ namespace EvvaRex.Statistics {
                                     }
                                     Element element2;
                                     if (!modules.TryGetValue(statRow.ModulNr, out element2)) {
-                                        DataSetLannezo3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetLannezo3.ModulesRow;
+                                        DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                         if (modulRow == null) {
                                             forbidden.Add(statRow.ModulNr, true);
                                             continue;
@@ -1403,11 +1404,11 @@ namespace EvvaRex.Statistics {
                     if (id == Guid.Empty) {
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Group, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Group, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
 
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.Sort = "Name ASC";
@@ -1416,7 +1417,7 @@ namespace EvvaRex.Statistics {
                         using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByFromTo(filterFromDt, filterToDt)) {
                             // The loop variable is a module row view despite its name.
                             foreach (DataRowView groupRow in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
-                                DataSetLannezo3.ModulesRow modul = (DataSetLannezo3.ModulesRow)groupRow.Row;
+                                DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)groupRow.Row;
 
                                 Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
 
@@ -1430,11 +1431,11 @@ namespace EvvaRex.Statistics {
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Group, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Group, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
 
                         Api2.Data.UpdateModulGroups();
 
@@ -1451,7 +1452,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<Guid, StatisticsStatLogPower> ret = new Dictionary<Guid, StatisticsStatLogPower>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.ModulLinks.DefaultView) {
-                                DataSetLannezo3.ModulLinksRow link = (DataSetLannezo3.ModulLinksRow)rowView.Row;
+                                DataSetMekm3.ModulLinksRow link = (DataSetMekm3.ModulLinksRow)rowView.Row;
 
                                 if (link.Deleted || (ret.ContainsKey(link.ModulID))) {
                                     continue;
@@ -1463,7 +1464,7 @@ namespace EvvaRex.Statistics {
                                     continue;
 
                                 } else {
-                                    DataSetLannezo3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
+                                    DataSetMekm3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -1484,7 +1485,7 @@ namespace EvvaRex.Statistics {
                                     }
                                 }
 
-                                DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
+                                DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
                                 if (modul == null || modul.Deleted) {
                                     continue;
                                 }
@@ -1503,7 +1504,7 @@ namespace EvvaRex.Statistics {
                             return ret.Values;
 
                         } else {
-                            DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
+                            DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
                             if (modul == null || modul.Deleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();
@@ -1585,11 +1586,11 @@ namespace EvvaRex.Statistics {
                     if (id == Guid.Empty) {
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Group, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Group, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
 
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.Sort = "Name ASC";
@@ -1597,7 +1598,7 @@ namespace EvvaRex.Statistics {
                         List<StatisticsStatLogGarage> ret = new List<StatisticsStatLogGarage>();
                         using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByFromTo(filterFromDt, filterToDt)) {
                             foreach (DataRowView groupRow in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
-                                DataSetLannezo3.ModulesRow modul = (DataSetLannezo3.ModulesRow)groupRow.Row;
+                                DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)groupRow.Row;
 
                                 Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
 
@@ -1611,11 +1612,11 @@ namespace EvvaRex.Statistics {
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Module, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Graph, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.User, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Group, Globals.NullDate);
-                        Api2.Data.Database.FillUITable(Lannezo3DataSet.UITables.Statistic, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Module, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Group, Globals.NullDate);
+                        Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Statistic, Globals.NullDate);
 
                         Api2.Data.UpdateModulGroups();
 
@@ -1632,7 +1633,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<Guid, StatisticsStatLogGarage> ret = new Dictionary<Guid, StatisticsStatLogGarage>();
 
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.ModulLinks.DefaultView) {
-                                DataSetLannezo3.ModulLinksRow link = (DataSetLannezo3.ModulLinksRow)rowView.Row;
+                                DataSetMekm3.ModulLinksRow link = (DataSetMekm3.ModulLinksRow)rowView.Row;
 
                                 if (link.Deleted || (ret.ContainsKey(link.ModulID))) {
                                     continue;
@@ -1644,7 +1645,7 @@ namespace EvvaRex.Statistics {
                                     continue;
 
                                 } else {
-                                    DataSetLannezo3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
+                                    DataSetMekm3.ModulGroupsRow groupRow = Api2.Data.Database.dsLannezo3.ModulGroups.FindByGroupID(link.ModulGroup);
                                     List<Guid> addAllowed = new List<Guid>();
                                     while (groupRow.Parent != Guid.Empty && groupRow.Parent != id) {
                                         addAllowed.Add(groupRow.GroupID);
@@ -1665,7 +1666,7 @@ namespace EvvaRex.Statistics {
                                     }
                                 }
 
-                                DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
+                                DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(link.ModulID);
                                 if (modul == null || modul.Deleted) {
                                     continue;
                                 }
@@ -1684,7 +1685,7 @@ namespace EvvaRex.Statistics {
                             return ret.Values;
 
                         } else {
-                            DataSetLannezo3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
+                            DataSetMekm3.ModulesRow modul = Api2.Data.Database.dsLannezo3.Modules.FindByModulID(id);
                             if (modul == null || modul.Deleted) {
                                 return new Api2Response(((RestUser)(Context.CurrentUser)).languageCode, Api2Response.ErrorCodes.not_found, "id nicht gefunden", "id not found")
                                     .ToJsonResponse();

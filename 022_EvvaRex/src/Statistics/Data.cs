@@ -1,4 +1,3 @@
-using LannezoBackgroundGlobals;
 using ValsaRa;
 using System;
 using System.Collections.Generic;

@@ -16,9 +16,9 @@ namespace NorlaRix {
   public class LannezoBackgroundServiceErrorEventArgs : System.EventArgs {
 
     public readonly DateTime ErrorTime;
-    public readonly LANNEZO3.ErrorNums ErrorNum;
-    public readonly LANNEZO3.WorkerMessageType MessageType;
-    public readonly ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource;
+    public readonly MEKM3.ErrorNums ErrorNum;
+    public readonly MEKM3.WorkerMessageType MessageType;
+    public readonly ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource;
     public readonly string SourceName;
     public readonly LannezoError.SourceCompanyTypes SourceCompany;
     public readonly Guid ModulID;
@@ -36,7 +36,7 @@ namespace NorlaRix {
 
     public bool ShowWarning;
 
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
       : base() {
       // Local time when the event arguments are created, not when the error is later logged.
       this.ErrorTime = DateTime.Now;
@@ -69,15 +69,15 @@ namespace NorlaRix {
       this.SollutionEn = SollutionEn;
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, DetailedMessage, Ex, null, null, null) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, string FixedHash, string SollutionDe, string SollutionEn)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, string FixedHash, string SollutionDe, string SollutionEn)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, DetailedMessage, null, FixedHash, SollutionDe, SollutionEn) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, DetailedMessage, null, null, null, null) {
     }
 
@@ -86,22 +86,22 @@ namespace NorlaRix {
     /// in Message. For example, "Import failed" plus "Timeout" gives "Import failed", a blank line,
     /// then "Timeout". A null Message throws.
     /// </summary>
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, (String.IsNullOrWhiteSpace(Ex?.Message) || Message.Contains(Ex.Message)) ? Message : Message + "\r\n\r\n" + Ex.Message, Ex, FixedHash, SollutionDe, SollutionEn) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, Exception Ex)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, Exception Ex)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, (String.IsNullOrWhiteSpace(Ex?.Message) || Message.Contains(Ex.Message)) ? Message : Message + "\r\n\r\n" + Ex.Message, Ex, null, null, null) {
     }
 
     /// <summary>
     /// Without separate details, Message also serves as DetailedMessage.
     /// </summary>
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string FixedHash, string SollutionDe, string SollutionEn)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string FixedHash, string SollutionDe, string SollutionEn)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, Message, null, FixedHash, SollutionDe, SollutionEn) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(LANNEZO3.ErrorNums ErrorNum, LANNEZO3.WorkerMessageType MessageType, ValsaRa.LannezoDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message)
+    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, Message, null, null, null, null) {
     }
 

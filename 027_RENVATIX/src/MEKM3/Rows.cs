@@ -7,10 +7,10 @@ using System.Windows.Forms;
 using ElviLix;
 using MekmClient;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
-using DataSetMekm3;
-using MekmDg;
+using static MEKM3.DataSetMekm3;
+using static ValsaRa.MekmDg;
 
 
 namespace MEKM3

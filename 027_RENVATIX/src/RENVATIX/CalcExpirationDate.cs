@@ -1,23 +1,23 @@
 using System;
-using LannezoGlobals;
-using LannezoTypes;
+using MEKM3;
+using MEKM3;
 
 namespace RENVATIX
 {
     public static class CalcExpirationDate
     {
-        public static bool Calc(DataSetRenvatix.UsersRow row, DataSetRenvatix.UI_AlarmProfilesDataTable UI_AlarmProfiles)
+        public static bool Calc(DataSetMekm3.UsersRow row, DataSetMekm3.UI_AlarmProfilesDataTable UI_AlarmProfiles)
         {
             Guid[] id = new Guid[5];
-            DataSetRenvatix.UI_AlarmProfilesRow[] apRow = new DataSetRenvatix.UI_AlarmProfilesRow[5];
+            DataSetMekm3.UI_AlarmProfilesRow[] apRow = new DataSetMekm3.UI_AlarmProfilesRow[5];
             DateTime apex;
             DateTime MaxExpirationDate = Globals.MaxExpirationDate;
-            ValsaRa.LormeRiabaseSettings.ExpirationDateData ed;
+            ValsaRa.MekmDatabaseSettings.ExpirationDateData ed;
 
             if (row.IsBattery)
-                ed = ValsaRa.LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate;
+                ed = ValsaRa.MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate;
             else
-                ed = ValsaRa.LormeRiabaseSettings.DatabaseSettins.ExpirationDate;
+                ed = ValsaRa.MekmDatabaseSettings.DatabaseSettins.ExpirationDate;
 
             for (int i = 0; i < 5; i++)
             {
@@ -121,7 +121,7 @@ namespace RENVATIX
         /// <summary>
         /// The parameter i is not used; only the null check is added.
         /// </summary>
-        public static bool Calc(DataSetRenvatix.UsersRow row, DataSetRenvatix.UI_AlarmProfilesDataTable UI_AlarmProfiles, int i)
+        public static bool Calc(DataSetMekm3.UsersRow row, DataSetMekm3.UI_AlarmProfilesDataTable UI_AlarmProfiles, int i)
         {
             if (row == null)
                 return false;

@@ -1,11 +1,11 @@
-namespace RENVATIX
+namespace MEKM3
 {
     using System;
 
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    public partial class DataSetRenvatix : global::System.Data.DataSet
+    public partial class DataSetMekm3 : global::System.Data.DataSet
     {
         public partial class ModulesRow : global::System.Data.DataRow
         {
@@ -262,7 +262,7 @@ namespace RENVATIX
             }
         }
         
-        public class ModulGroupsRow : global::System.Data.DataRow
+        public partial class ModulGroupsRow : global::System.Data.DataRow
         {
             private ModulGroupsDataTable tableModulGroups;
 
@@ -500,7 +500,7 @@ namespace RENVATIX
             }
         }
         
-        public class UserGroupsRow : global::System.Data.DataRow
+        public partial class UserGroupsRow : global::System.Data.DataRow
         {
             private UserGroupsDataTable tableUserGroups;
 

@@ -1,23 +1,21 @@
 using System;
 using System.Data;
-using RENVATIX.DataSetLannezo3TableAdapters;
+using MEKM3.DataSetMekm3TableAdapters;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using RENVATIX.Types;
-using RENVATIX.Remote.Client;
+using MEKM3.Remote.Client;
 using ValsaRa;
-using LannezoTranslator;
-using LannezoGlobals;
-using RENVATIX.Types.Frontend;
-using RENVATIX.TypesModulInterface;
+using MekmTranslator;
+using MEKM3;
+using RENVATIX;
 
-namespace RENVATIX
+namespace MEKM3
 {
 	/// <summary>
 	/// Zugriff auf das dataset
 	/// </summary>
-    public partial class Lannezo3DataSet : TransObject, IDisposable
+    public partial class Mekm3DataSet : TransObject, IDisposable
     {
         private abstract class TableTooken
         {
@@ -503,7 +501,7 @@ namespace RENVATIX
             /// Bereitet die einzelnen Verwaltungsklassen vor.
             /// </summary>
             /// <param name="Connection">Die Datenbank-Connection.</param>
-            /// <param name="UITable">UITable aus Lannezo3DataSet.UITables.</param>
+            /// <param name="UITable">UITable aus Mekm3DataSet.UITables.</param>
             /// <param name="dt">Der übergebene Table.</param>
             public TableTookenWithoutDeletedColumn(SqlConnection Connection, UITables UITable, DataTable dt)
                 : base(UITable)
@@ -601,7 +599,7 @@ namespace RENVATIX
 
         /// <summary>
         /// Alle Tabellennamen, die im Index stimmen müssen. <para>
-        /// Im der Var. <see cref="Lannezo3DataSet.dsRenvatix"/> sind auch die Tablenamen anzupassen.</para>
+        /// Im der Var. <see cref="Mekm3DataSet.dsRenvatix"/> sind auch die Tablenamen anzupassen.</para>
         /// </summary>
         public enum UITables
         {
@@ -640,11 +638,11 @@ namespace RENVATIX
         /// <summary>
         /// Baut die Verbindung zur Datenbank auf und stellt die Datenset-Implementierung zur Verfügung.
         /// </summary>
-        public Lannezo3DataSet(SqlConnection Connection, LannezoTcpNotifyClient LannezoNotifyClient)
+        public Mekm3DataSet(SqlConnection Connection, MekmTcpNotifyClient LannezoNotifyClient)
         {
             this.Connection = Connection;
             this.LannezoNotifyClient = LannezoNotifyClient;
-            this.LannezoNotifyClient.Notify += new EventHandler<LannezoTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
+            this.LannezoNotifyClient.Notify += new EventHandler<MekmTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
             Cursor oldCur = Cursor.Current;
             try
             {
@@ -670,7 +668,7 @@ namespace RENVATIX
                 this.taNmUserClassDeleted.UpdateBatchSize = 1001;
                 OnLoadStep();
 
-                this.dsRenvatix = new DataSetRenvatix();
+                this.dsRenvatix = new DataSetMekm3();
                 OnLoadStep();
 
                 this.taModulGroups = new ModulGroupsTableAdapter();
@@ -766,7 +764,7 @@ namespace RENVATIX
             {
                 // A new delegate built from the same target and method matches the one added in
                 // the constructor, so this removes the handler.
-                LannezoNotifyClient.Notify -= new EventHandler<LannezoTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
+                LannezoNotifyClient.Notify -= new EventHandler<MekmTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
             }
             catch
             {
@@ -812,15 +810,15 @@ namespace RENVATIX
         /// <summary>
         /// Der Notify-Client, der im Konstruktor gesetzt wird.
         /// </summary>
-        public readonly LannezoTcpNotifyClient LannezoNotifyClient;
-        public ValsaRa.LannezoDt Dt;
+        public readonly MekmTcpNotifyClient LannezoNotifyClient;
+        public ValsaRa.MekmDt Dt;
 
         public SqlConnection Connection;
 
         private Dictionary<UITables, TableTooken> tableTookens = new Dictionary<UITables, TableTooken>();
 
 
-        public DataSetRenvatix dsRenvatix;
+        public DataSetMekm3 dsRenvatix;
         protected ModulGroupsTableAdapter taModulGroups;
         public readonly ModulesTableAdapter taModules;
         public readonly ModulLinksTableAdapter taModulLinks;
@@ -854,7 +852,7 @@ namespace RENVATIX
 
         /// <summary>
         /// Befüllt die Tables im DataSet. Der Verbindungsaufbau geschieht und wird wieder zurückgebaut innerhalb der Funktion. <para>
-        /// Im der Enum 'Lannezo3DataSet.UITables' sind auch die Tablenamen anzupassen.</para>
+        /// Im der Enum 'Mekm3DataSet.UITables' sind auch die Tablenamen anzupassen.</para>
         /// </summary>
         public void InitLannezo3DataSet(bool fill)
         {
@@ -884,12 +882,12 @@ namespace RENVATIX
                 // Only attached while nmModulUser is being filled, so the progress handler fires
                 // during the possibly large initial load and not during normal edits.
                 dsRenvatix.nmModulUser.RowChanged += new System.Data.DataRowChangeEventHandler(this.nmModulUser_RowChanged);
-                tableTookens.Add(UITables.nmModulUser, new TableTookenWithDeletedTable(Connection, UITables.nmModulUser, dsRenvatix.nmModulUser, new DataSetRenvatix.nmModulUserDataTable(), "nmModulUser",
-                                                                                                          new DataSetRenvatix.nmModulUserDeletedDataTable(), "nmModulUserDeleted", "DelTime", false, new string[] { "ModulID", "UserID" }));
+                tableTookens.Add(UITables.nmModulUser, new TableTookenWithDeletedTable(Connection, UITables.nmModulUser, dsRenvatix.nmModulUser, new DataSetMekm3.nmModulUserDataTable(), "nmModulUser",
+                                                                                                          new DataSetMekm3.nmModulUserDeletedDataTable(), "nmModulUserDeleted", "DelTime", false, new string[] { "ModulID", "UserID" }));
                 dsRenvatix.nmModulUser.RowChanged -= new System.Data.DataRowChangeEventHandler(this.nmModulUser_RowChanged);
                 OnLoadStep();
-                tableTookens.Add(UITables.nmUserClass, new TableTookenWithDeletedTable(Connection, UITables.nmUserClass, dsRenvatix.nmUserClass, new DataSetRenvatix.nmUserClassDataTable(), "nmUserClass",
-                                                                                                            new DataSetRenvatix.nmUserClassDeletedDataTable(), "nmUserClassDeleted", "DelTime", true, new string[] { "UserID", "ModulClassID" }));
+                tableTookens.Add(UITables.nmUserClass, new TableTookenWithDeletedTable(Connection, UITables.nmUserClass, dsRenvatix.nmUserClass, new DataSetMekm3.nmUserClassDataTable(), "nmUserClass",
+                                                                                                            new DataSetMekm3.nmUserClassDeletedDataTable(), "nmUserClassDeleted", "DelTime", true, new string[] { "UserID", "ModulClassID" }));
                 OnLoadStep();
                 tableTookens.Add(UITables.nmModulgroupUsergroup, new TableTookenWithoutDeletedColumn(Connection, UITables.nmModulgroupUsergroup, dsRenvatix.nmModulgroupUsergroup));
                 OnLoadStep();
@@ -953,7 +951,7 @@ namespace RENVATIX
 
         /// <summary>
         /// Die Funktion ermittelt, ob ein Tabellensatz ggf. aktualisiert werden muß als auch aktualisiert und liefert wahr, wenn aktualisiert wurde. <para>
-        /// Im der Enum 'Lannezo3DataSet.UITables' sind auch die Tablenamen anzupassen.</para>
+        /// Im der Enum 'Mekm3DataSet.UITables' sind auch die Tablenamen anzupassen.</para>
         /// </summary>
         public virtual bool FillUITable(UITables UITable, DateTime? changedSince)
         {
@@ -978,7 +976,7 @@ namespace RENVATIX
         /// <param name="ForceForeignChange">Force notification for changes of dependent modules</param>
         public void Update(UITables UITable, bool ForceForeignChange = true)
         {
-            List<LannezoTableChangeFlags> changedTables = new List<LannezoTableChangeFlags>();
+            List<MekmTableChangeFlags> changedTables = new List<MekmTableChangeFlags>();
             try
             {
                 // Tracing is switched back on in finally even if the update throws; a thrown
@@ -987,84 +985,84 @@ namespace RENVATIX
                 switch (UITable)
                 {
                     case UITables.LogEntries:
-                        if (UpdateLogEntries()) changedTables.Add(LannezoTableChangeFlags.ChangedColE);
+                        if (UpdateLogEntries()) changedTables.Add(MekmTableChangeFlags.ChangedColE);
                         break;
                     case UITables.Modules:
-                        if (UpdateModules()) changedTables.Add(LannezoTableChangeFlags.ChangedModul);
+                        if (UpdateModules()) changedTables.Add(MekmTableChangeFlags.ChangedModul);
                         break;
                     case UITables.ModulGroups:
-                        if (UpdateModulGroups()) changedTables.Add(LannezoTableChangeFlags.ChangedModulGroup);
+                        if (UpdateModulGroups()) changedTables.Add(MekmTableChangeFlags.ChangedModulGroup);
                         break;
                     case UITables.ModulLinks:
-                        if (UpdateModulLinks()) changedTables.Add(LannezoTableChangeFlags.ChangedModulLink);
+                        if (UpdateModulLinks()) changedTables.Add(MekmTableChangeFlags.ChangedModulLink);
                         break;
                     case UITables.nmModulUser:
-                        if (UpdateNmModulUser()) changedTables.Add(LannezoTableChangeFlags.ChangedNmModulUser);
+                        if (UpdateNmModulUser()) changedTables.Add(MekmTableChangeFlags.ChangedNmModulUser);
                         break;
                     case UITables.nmModulgroupUsergroup:
                         // Several tables share one notification flag, so listeners cannot tell
                         // which of them changed.
-                        if (UpdateNmModulgroupUsergroup()) changedTables.Add(LannezoTableChangeFlags.ChangedNmModulUser);
+                        if (UpdateNmModulgroupUsergroup()) changedTables.Add(MekmTableChangeFlags.ChangedNmModulUser);
                         break;
                     case UITables.Profiles:
-                        if (UpdateProfiles()) changedTables.Add(LannezoTableChangeFlags.ChangedProfile);
+                        if (UpdateProfiles()) changedTables.Add(MekmTableChangeFlags.ChangedProfile);
                         break;
                     case UITables.KpiProfiles:
-                        if (UpdateKpiProfiles()) changedTables.Add(LannezoTableChangeFlags.ChangedProfile);
+                        if (UpdateKpiProfiles()) changedTables.Add(MekmTableChangeFlags.ChangedProfile);
                         break;
                     case UITables.FiProfile:
-                        if (UpdateFiProfile()) changedTables.Add(LannezoTableChangeFlags.ChangedFi);
+                        if (UpdateFiProfile()) changedTables.Add(MekmTableChangeFlags.ChangedFi);
                         break;
                     case UITables.Locations:
-                        if (UpdateLocations()) changedTables.Add(LannezoTableChangeFlags.ChangedLocation);
+                        if (UpdateLocations()) changedTables.Add(MekmTableChangeFlags.ChangedLocation);
                         break;
                     case UITables.LocationGroups:
-                        if (UpdateLocationGroups()) changedTables.Add(LannezoTableChangeFlags.ChangedLocation);
+                        if (UpdateLocationGroups()) changedTables.Add(MekmTableChangeFlags.ChangedLocation);
                         break;
                     case UITables.nmLocationMac:
-                        if (UpdateNmLocationMac()) changedTables.Add(LannezoTableChangeFlags.ChangedLocation);
+                        if (UpdateNmLocationMac()) changedTables.Add(MekmTableChangeFlags.ChangedLocation);
                         break;
                     case UITables.UI_AlarmProfiles:
-                        if (UpdateUI_AlarmProfiles()) changedTables.Add(LannezoTableChangeFlags.ChangedUIAlarmProfile);
+                        if (UpdateUI_AlarmProfiles()) changedTables.Add(MekmTableChangeFlags.ChangedUIAlarmProfile);
                         break;
                     case UITables.SmsActions:
-                        if (UpdateSmsActions()) changedTables.Add(LannezoTableChangeFlags.ChangedSmsAction);
+                        if (UpdateSmsActions()) changedTables.Add(MekmTableChangeFlags.ChangedSmsAction);
                         break;
                     case UITables.UserGroups:
-                        if (UpdateUserGroups()) changedTables.Add(LannezoTableChangeFlags.ChangedUserGroup);
+                        if (UpdateUserGroups()) changedTables.Add(MekmTableChangeFlags.ChangedUserGroup);
                         break;
                     case UITables.Users:
-                        if (UpdateUsers()) changedTables.Add(LannezoTableChangeFlags.ChangedUser);
+                        if (UpdateUsers()) changedTables.Add(MekmTableChangeFlags.ChangedUser);
                         break;
                     case UITables.UserLinks:
-                        if (UpdateUserLinks()) changedTables.Add(LannezoTableChangeFlags.ChangedUserLink);
+                        if (UpdateUserLinks()) changedTables.Add(MekmTableChangeFlags.ChangedUserLink);
                         break;
                     case UITables.ProfileGroups:
-                        if (UpdateProfileGroups()) changedTables.Add(LannezoTableChangeFlags.ChangedProfile);
+                        if (UpdateProfileGroups()) changedTables.Add(MekmTableChangeFlags.ChangedProfile);
                         break;
                     case UITables.FiProfileGroups:
-                        if (UpdateFiProfileGroups()) changedTables.Add(LannezoTableChangeFlags.ChangedFi);
+                        if (UpdateFiProfileGroups()) changedTables.Add(MekmTableChangeFlags.ChangedFi);
                         break;
                     case UITables.UI_AlarmProfileGroups:
-                        if (UpdateUI_AlarmProfileGroups()) changedTables.Add(LannezoTableChangeFlags.ChangedUIAlarmProfile);
+                        if (UpdateUI_AlarmProfileGroups()) changedTables.Add(MekmTableChangeFlags.ChangedUIAlarmProfile);
                         break;
                     case UITables.ShiftModels:
-                        if (UpdateShiftModels()) changedTables.Add(LannezoTableChangeFlags.ChangedShift);
+                        if (UpdateShiftModels()) changedTables.Add(MekmTableChangeFlags.ChangedShift);
                         break;
                     case UITables.Shift:
-                        if (UpdateShift()) changedTables.Add(LannezoTableChangeFlags.ChangedShift);
+                        if (UpdateShift()) changedTables.Add(MekmTableChangeFlags.ChangedShift);
                         break;
                     case UITables.HolidayList:
-                        if (UpdateHolidayList()) changedTables.Add(LannezoTableChangeFlags.ChangedHoliday);
+                        if (UpdateHolidayList()) changedTables.Add(MekmTableChangeFlags.ChangedHoliday);
                         break;
                     case UITables.Holidays:
-                        if (UpdateHolidays()) changedTables.Add(LannezoTableChangeFlags.ChangedHoliday);
+                        if (UpdateHolidays()) changedTables.Add(MekmTableChangeFlags.ChangedHoliday);
                         break;
                     case UITables.nmUserClass:
-                        if (UpdateNmUserClass()) changedTables.Add(LannezoTableChangeFlags.ChangedNmModulUser);
+                        if (UpdateNmUserClass()) changedTables.Add(MekmTableChangeFlags.ChangedNmModulUser);
                         break;
                     case UITables.TrainingEvents:
-                        if (UpdateTrainingEvents()) changedTables.Add(LannezoTableChangeFlags.ChangedTraining);
+                        if (UpdateTrainingEvents()) changedTables.Add(MekmTableChangeFlags.ChangedTraining);
                         break;
                     // ModulNrs, UserNrs and Scopes have no update path and end up here.
                     default: throw new NotImplementedException("Update " + UITable.ToString() + " not implemented");
@@ -1133,11 +1131,11 @@ namespace RENVATIX
             taModulGroups.Update(dsRenvatix.ModulGroups);
             if (dsRenvatix.ModulGroups.HasErrors)
             {
-                foreach (DataSetRenvatix.ModulGroupsRow row in dsRenvatix.ModulGroups.GetErrors())
+                foreach (DataSetMekm3.ModulGroupsRow row in dsRenvatix.ModulGroups.GetErrors())
                 {
                     // Each error row is re-read by key, merged, and written once more. A second
                     // conflict on that write is not retried.
-                    taModulGroups.Update((DataSetRenvatix.ModulGroupsDataTable)CollectChanges(taModulGroups.GetDataBy(row.GroupID), row));
+                    taModulGroups.Update((DataSetMekm3.ModulGroupsDataTable)CollectChanges(taModulGroups.GetDataBy(row.GroupID), row));
                 }
             }
             SetTableChanged("ModulGroups");
@@ -1151,9 +1149,9 @@ namespace RENVATIX
             taModules.Update(dsRenvatix.Modules);
             if (dsRenvatix.Modules.HasErrors)
             {
-                foreach (DataSetRenvatix.ModulesRow row in dsRenvatix.Modules.GetErrors())
+                foreach (DataSetMekm3.ModulesRow row in dsRenvatix.Modules.GetErrors())
                 {
-                    taModules.Update((DataSetRenvatix.ModulesDataTable)CollectChanges(taModules.GetDataBy(row.ModulID), row));
+                    taModules.Update((DataSetMekm3.ModulesDataTable)CollectChanges(taModules.GetDataBy(row.ModulID), row));
                 }
             }
             SetTableChanged("Modules");
@@ -1167,9 +1165,9 @@ namespace RENVATIX
             taModulLinks.Update(dsRenvatix.ModulLinks);
             if (dsRenvatix.ModulLinks.HasErrors)
             {
-                foreach (DataSetRenvatix.ModulLinksRow row in dsRenvatix.ModulLinks.GetErrors())
+                foreach (DataSetMekm3.ModulLinksRow row in dsRenvatix.ModulLinks.GetErrors())
                 {
-                    taModulLinks.Update((DataSetRenvatix.ModulLinksDataTable)CollectChanges(taModulLinks.GetDataBy11(row.ModulLinkID), row));
+                    taModulLinks.Update((DataSetMekm3.ModulLinksDataTable)CollectChanges(taModulLinks.GetDataBy11(row.ModulLinkID), row));
                 }
             }
             SetTableChanged("ModulLinks");
@@ -1183,9 +1181,9 @@ namespace RENVATIX
             taUserGroups.Update(dsRenvatix.UserGroups);
             if (dsRenvatix.UserGroups.HasErrors)
             {
-                foreach (DataSetRenvatix.UserGroupsRow row in dsRenvatix.UserGroups.GetErrors())
+                foreach (DataSetMekm3.UserGroupsRow row in dsRenvatix.UserGroups.GetErrors())
                 {
-                    taUserGroups.Update((DataSetRenvatix.UserGroupsDataTable)CollectChanges(taUserGroups.GetDataBy(row.GroupID), row));
+                    taUserGroups.Update((DataSetMekm3.UserGroupsDataTable)CollectChanges(taUserGroups.GetDataBy(row.GroupID), row));
                 }
             }
             SetTableChanged("UserGroups");
@@ -1199,9 +1197,9 @@ namespace RENVATIX
             taUsers.Update(dsRenvatix.Users);
             if (dsRenvatix.Users.HasErrors)
             {
-                foreach (DataSetRenvatix.UsersRow row in dsRenvatix.Users.GetErrors())
+                foreach (DataSetMekm3.UsersRow row in dsRenvatix.Users.GetErrors())
                 {
-                    taUsers.Update((DataSetRenvatix.UsersDataTable)CollectChanges(taUsers.GetDataBy11(row.UserID), row));
+                    taUsers.Update((DataSetMekm3.UsersDataTable)CollectChanges(taUsers.GetDataBy11(row.UserID), row));
                 }
             }
             SetTableChanged("Users");
@@ -1215,9 +1213,9 @@ namespace RENVATIX
             taUserLinks.Update(dsRenvatix.UserLinks);
             if (dsRenvatix.UserLinks.HasErrors)
             {
-                foreach (DataSetRenvatix.UserLinksRow row in dsRenvatix.UserLinks.GetErrors())
+                foreach (DataSetMekm3.UserLinksRow row in dsRenvatix.UserLinks.GetErrors())
                 {
-                    taUserLinks.Update((DataSetRenvatix.UserLinksDataTable)CollectChanges(taUserLinks.GetDataBy11(row.UserLinkID), row));
+                    taUserLinks.Update((DataSetMekm3.UserLinksDataTable)CollectChanges(taUserLinks.GetDataBy11(row.UserLinkID), row));
                 }
             }
             SetTableChanged("UserLinks");
@@ -1231,9 +1229,9 @@ namespace RENVATIX
             taProfiles.Update(dsRenvatix.Profiles);
             if (dsRenvatix.Profiles.HasErrors)
             {
-                foreach (DataSetRenvatix.ProfilesRow row in dsRenvatix.Profiles.GetErrors())
+                foreach (DataSetMekm3.ProfilesRow row in dsRenvatix.Profiles.GetErrors())
                 {
-                    taProfiles.Update((DataSetRenvatix.ProfilesDataTable)CollectChanges(taProfiles.GetDataBy(row.ProfileID), row));
+                    taProfiles.Update((DataSetMekm3.ProfilesDataTable)CollectChanges(taProfiles.GetDataBy(row.ProfileID), row));
                 }
             }
             SetTableChanged("Profiles");
@@ -1247,9 +1245,9 @@ namespace RENVATIX
             taKpiProfiles.Update(dsRenvatix.KpiProfiles);
             if (dsRenvatix.KpiProfiles.HasErrors)
             {
-                foreach (DataSetRenvatix.KpiProfilesRow row in dsRenvatix.KpiProfiles.GetErrors())
+                foreach (DataSetMekm3.KpiProfilesRow row in dsRenvatix.KpiProfiles.GetErrors())
                 {
-                    taKpiProfiles.Update((DataSetRenvatix.KpiProfilesDataTable)CollectChanges(taKpiProfiles.GetDataBy(row.ProfileID), row));
+                    taKpiProfiles.Update((DataSetMekm3.KpiProfilesDataTable)CollectChanges(taKpiProfiles.GetDataBy(row.ProfileID), row));
                 }
             }
             SetTableChanged("KpiProfiles");
@@ -1263,9 +1261,9 @@ namespace RENVATIX
             taProfileGroups.Update(dsRenvatix.ProfileGroups);
             if (dsRenvatix.ProfileGroups.HasErrors)
             {
-                foreach (DataSetRenvatix.ProfileGroupsRow row in dsRenvatix.ProfileGroups.GetErrors())
+                foreach (DataSetMekm3.ProfileGroupsRow row in dsRenvatix.ProfileGroups.GetErrors())
                 {
-                    taProfileGroups.Update((DataSetRenvatix.ProfileGroupsDataTable)CollectChanges(taProfileGroups.GetDataBy(row.GroupID), row));
+                    taProfileGroups.Update((DataSetMekm3.ProfileGroupsDataTable)CollectChanges(taProfileGroups.GetDataBy(row.GroupID), row));
                 }
             }
             SetTableChanged("ProfileGroups");
@@ -1324,9 +1322,9 @@ namespace RENVATIX
             taUI_AlarmProfiles.Update(dsRenvatix.UI_AlarmProfiles);
             if (dsRenvatix.UI_AlarmProfiles.HasErrors)
             {
-                foreach (DataSetRenvatix.UI_AlarmProfilesRow row in dsRenvatix.UI_AlarmProfiles.GetErrors())
+                foreach (DataSetMekm3.UI_AlarmProfilesRow row in dsRenvatix.UI_AlarmProfiles.GetErrors())
                 {
-                    taUI_AlarmProfiles.Update((DataSetRenvatix.UI_AlarmProfilesDataTable)CollectChanges(taUI_AlarmProfiles.GetDataBy(row.AlarmProfileID), row));
+                    taUI_AlarmProfiles.Update((DataSetMekm3.UI_AlarmProfilesDataTable)CollectChanges(taUI_AlarmProfiles.GetDataBy(row.AlarmProfileID), row));
                 }
             }
             SetTableChanged("UI_AlarmProfiles");
@@ -1340,9 +1338,9 @@ namespace RENVATIX
             taUI_AlarmProfileGroups.Update(dsRenvatix.UI_AlarmProfileGroups);
             if (dsRenvatix.UI_AlarmProfileGroups.HasErrors)
             {
-                foreach (DataSetRenvatix.UI_AlarmProfileGroupsRow row in dsRenvatix.UI_AlarmProfileGroups.GetErrors())
+                foreach (DataSetMekm3.UI_AlarmProfileGroupsRow row in dsRenvatix.UI_AlarmProfileGroups.GetErrors())
                 {
-                    taUI_AlarmProfileGroups.Update((DataSetRenvatix.UI_AlarmProfileGroupsDataTable)CollectChanges(taUI_AlarmProfileGroups.GetDataBy(row.GroupID), row));
+                    taUI_AlarmProfileGroups.Update((DataSetMekm3.UI_AlarmProfileGroupsDataTable)CollectChanges(taUI_AlarmProfileGroups.GetDataBy(row.GroupID), row));
                 }
             }
             SetTableChanged("UI_AlarmProfileGroups");
@@ -1356,9 +1354,9 @@ namespace RENVATIX
             taShiftModels.Update(dsRenvatix.ShiftModels);
             if (dsRenvatix.ShiftModels.HasErrors)
             {
-                foreach (DataSetRenvatix.ShiftModelsRow row in dsRenvatix.ShiftModels.GetErrors())
+                foreach (DataSetMekm3.ShiftModelsRow row in dsRenvatix.ShiftModels.GetErrors())
                 {
-                    taShiftModels.Update((DataSetRenvatix.ShiftModelsDataTable)CollectChanges(taShiftModels.GetDataBy(row.ID), row));
+                    taShiftModels.Update((DataSetMekm3.ShiftModelsDataTable)CollectChanges(taShiftModels.GetDataBy(row.ID), row));
                 }
             }
             SetTableChanged("ShiftModels");
@@ -1372,9 +1370,9 @@ namespace RENVATIX
             taShift.Update(dsRenvatix.Shift);
             if (dsRenvatix.Shift.HasErrors)
             {
-                foreach (DataSetRenvatix.ShiftRow row in dsRenvatix.Shift.GetErrors())
+                foreach (DataSetMekm3.ShiftRow row in dsRenvatix.Shift.GetErrors())
                 {
-                    taShift.Update((DataSetRenvatix.ShiftDataTable)CollectChanges(taShift.GetDataBy1(row.ShiftModelID, row.Nr), row));
+                    taShift.Update((DataSetMekm3.ShiftDataTable)CollectChanges(taShift.GetDataBy1(row.ShiftModelID, row.Nr), row));
                 }
             }
             SetTableChanged("Shift");
@@ -1388,9 +1386,9 @@ namespace RENVATIX
             taHolidayList.Update(dsRenvatix.HolidayList);
             if (dsRenvatix.HolidayList.HasErrors)
             {
-                foreach (DataSetRenvatix.HolidayListRow row in dsRenvatix.HolidayList.GetErrors())
+                foreach (DataSetMekm3.HolidayListRow row in dsRenvatix.HolidayList.GetErrors())
                 {
-                    taHolidayList.Update((DataSetRenvatix.HolidayListDataTable)CollectChanges(taHolidayList.GetDataBy(row.ID), row));
+                    taHolidayList.Update((DataSetMekm3.HolidayListDataTable)CollectChanges(taHolidayList.GetDataBy(row.ID), row));
                 }
             }
             SetTableChanged("HolidayList");
@@ -1404,9 +1402,9 @@ namespace RENVATIX
             taHolidays.Update(dsRenvatix.Holidays);
             if (dsRenvatix.Holidays.HasErrors)
             {
-                foreach (DataSetRenvatix.HolidaysRow row in dsRenvatix.Holidays.GetErrors())
+                foreach (DataSetMekm3.HolidaysRow row in dsRenvatix.Holidays.GetErrors())
                 {
-                    taHolidays.Update((DataSetRenvatix.HolidaysDataTable)CollectChanges(taHolidays.GetDataBy1(row.HolidayListID, row.Date), row));
+                    taHolidays.Update((DataSetMekm3.HolidaysDataTable)CollectChanges(taHolidays.GetDataBy1(row.HolidayListID, row.Date), row));
                 }
             }
             // The change is recorded under the HolidayList name for the Holidays table.
@@ -1421,9 +1419,9 @@ namespace RENVATIX
             taTrainingEvents.Update(dsRenvatix.TrainingEvents);
             if (dsRenvatix.TrainingEvents.HasErrors)
             {
-                foreach (DataSetRenvatix.TrainingEventsRow row in dsRenvatix.TrainingEvents.GetErrors())
+                foreach (DataSetMekm3.TrainingEventsRow row in dsRenvatix.TrainingEvents.GetErrors())
                 {
-                    taTrainingEvents.Update((DataSetRenvatix.TrainingEventsDataTable)CollectChanges(taTrainingEvents.GetDataBy(row.TrainingEventID), row));
+                    taTrainingEvents.Update((DataSetMekm3.TrainingEventsDataTable)CollectChanges(taTrainingEvents.GetDataBy(row.TrainingEventID), row));
                 }
             }
             SetTableChanged("TrainingEvents");
@@ -1437,9 +1435,9 @@ namespace RENVATIX
             taLogEntries.Update(dsRenvatix.LogEntries);
             if (dsRenvatix.LogEntries.HasErrors)
             {
-                foreach (DataSetRenvatix.LogEntriesRow row in dsRenvatix.LogEntries.GetErrors())
+                foreach (DataSetMekm3.LogEntriesRow row in dsRenvatix.LogEntries.GetErrors())
                 {
-                    taLogEntries.Update((DataSetRenvatix.LogEntriesDataTable)CollectChanges(taLogEntries.GetDataBy(row.LogEntryID), row));
+                    taLogEntries.Update((DataSetMekm3.LogEntriesDataTable)CollectChanges(taLogEntries.GetDataBy(row.LogEntryID), row));
                 }
             }
             SetTableChanged("LogEntries");
@@ -1455,7 +1453,7 @@ namespace RENVATIX
                 if (dsRenvatix.nmModulUser.HasErrors)
                 {
                     foreach (DataRow dr in dsRenvatix.nmModulUser.GetErrors())
-                        (dr as DataSetRenvatix.nmModulUserRow).ClearErrors();
+                        (dr as DataSetMekm3.nmModulUserRow).ClearErrors();
                 }
                 SetTableChanged("nmModulUser");
                 result = true;
@@ -1466,7 +1464,7 @@ namespace RENVATIX
                 if (dsRenvatix.nmModulUserDeleted.HasErrors)
                 {
                     foreach (DataRow dr in dsRenvatix.nmModulUserDeleted.GetErrors())
-                        (dr as DataSetRenvatix.nmModulUserDeletedRow).ClearErrors();
+                        (dr as DataSetMekm3.nmModulUserDeletedRow).ClearErrors();
                 }
                 // The pending delete records are discarded after writing, whatever the outcome per
                 // row.
@@ -1488,7 +1486,7 @@ namespace RENVATIX
                 if (dsRenvatix.nmUserClass.HasErrors)
                 {
                     foreach (DataRow dr in dsRenvatix.nmUserClass.GetErrors())
-                        (dr as DataSetRenvatix.nmUserClassRow).ClearErrors();
+                        (dr as DataSetMekm3.nmUserClassRow).ClearErrors();
                 }
                 SetTableChanged("nmUserClass");
                 result = true;
@@ -1499,7 +1497,7 @@ namespace RENVATIX
                 if (dsRenvatix.nmUserClassDeleted.HasErrors)
                 {
                     foreach (DataRow dr in dsRenvatix.nmUserClassDeleted.GetErrors())
-                        (dr as DataSetRenvatix.nmUserClassDeletedRow).ClearErrors();
+                        (dr as DataSetMekm3.nmUserClassDeletedRow).ClearErrors();
                 }
                 dsRenvatix.nmUserClassDeleted.Clear();
                 result = true;
@@ -1516,7 +1514,7 @@ namespace RENVATIX
             if (dsRenvatix.nmModulgroupUsergroup.HasErrors)
             {
                 foreach (DataRow dr in dsRenvatix.nmModulgroupUsergroup.GetErrors())
-                    (dr as DataSetRenvatix.nmModulgroupUsergroupRow).ClearErrors();
+                    (dr as DataSetMekm3.nmModulgroupUsergroupRow).ClearErrors();
             }
             SetTableChanged("nmModulgroupUsergroup");
             return true;
@@ -1529,9 +1527,9 @@ namespace RENVATIX
             taSmsActions.Update(dsRenvatix.SmsActions);
             if (dsRenvatix.SmsActions.HasErrors)
             {
-                foreach (DataSetRenvatix.SmsActionsRow row in dsRenvatix.SmsActions.GetErrors())
+                foreach (DataSetMekm3.SmsActionsRow row in dsRenvatix.SmsActions.GetErrors())
                 {
-                    taSmsActions.Update((DataSetRenvatix.SmsActionsDataTable)CollectChanges(taSmsActions.GetDataBy(row.ID), row));
+                    taSmsActions.Update((DataSetMekm3.SmsActionsDataTable)CollectChanges(taSmsActions.GetDataBy(row.ID), row));
                 }
             }
             SetTableChanged("SmsActions");
@@ -1540,7 +1538,7 @@ namespace RENVATIX
         #endregion
 
         #region Check-Funktionen
-        public bool IsModulProgrammable(DataSetRenvatix.ModulesRow row)
+        public bool IsModulProgrammable(DataSetMekm3.ModulesRow row)
         {
             if (row == null)
                 return false;
@@ -1557,13 +1555,13 @@ namespace RENVATIX
             return true;
         }
 
-        public bool IsModulValid(DataSetRenvatix.ModulesRow row, bool CheckSmartLockSnr = false)
+        public bool IsModulValid(DataSetMekm3.ModulesRow row, bool CheckSmartLockSnr = false)
         {
             if (row == null)
                 return false;
             if (row.Name.Length == 0)
                 return false;
-            foreach (var i in LormeRiabaseSettings.DatabaseSettins.ModulExtraFields.RequiredList)
+            foreach (var i in MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.RequiredList)
             {
                 if (string.IsNullOrWhiteSpace(row.M(i).ToString()))
                     return false;
@@ -1594,7 +1592,7 @@ namespace RENVATIX
                 // match, this row included, makes it invalid.
                 if (CheckSmartLockSnr || row.IsValid == false)
                 {
-                    DataSetRenvatix.ModulesRow[] Muls = dsRenvatix.Modules.Select("SmartLockV2Snr=" + row.SmartLockV2Snr.ToString() + " AND ModulType=" + ((int)row.ModulType).ToString() + " AND Deleted='false'") as DataSetRenvatix.ModulesRow[];
+                    DataSetMekm3.ModulesRow[] Muls = dsRenvatix.Modules.Select("SmartLockV2Snr=" + row.SmartLockV2Snr.ToString() + " AND ModulType=" + ((int)row.ModulType).ToString() + " AND Deleted='false'") as DataSetMekm3.ModulesRow[];
                     if (Muls.Length > 1)
                         return false;
                 }
@@ -1609,14 +1607,14 @@ namespace RENVATIX
                         {
                             // Devices whose type only may carry the serial are compared against
                             // the whole listed SmartLockV2 type family, not just their own type.
-                            DataSetRenvatix.ModulesRow[] Muls = dsRenvatix.Modules.Select($"SmartLockV2Snr={ row.SmartLockV2Snr.ToString() } AND Deleted='false' AND (ModulType={(int)LannezoModulType.SmartLockV2_Basic} OR ModulType={(int)LannezoModulType.SmartLockV2_BatterieV24} OR ModulType={(int)LannezoModulType.SmartLockV2_BatterieV37} OR ModulType={(int)LannezoModulType.SmartLockV2_AlarmV24V2} OR ModulType={(int)LannezoModulType.SmartLockV2_AlarmV37V2} OR ModulType={(int)LannezoModulType.SmartLockV2_Motor} OR ModulType={(int)LannezoModulType.SmartLockV2_MotorCrash})") as DataSetRenvatix.ModulesRow[];
+                            DataSetMekm3.ModulesRow[] Muls = dsRenvatix.Modules.Select($"SmartLockV2Snr={ row.SmartLockV2Snr.ToString() } AND Deleted='false' AND (ModulType={(int)LannezoModulType.SmartLockV2_Basic} OR ModulType={(int)LannezoModulType.SmartLockV2_BatterieV24} OR ModulType={(int)LannezoModulType.SmartLockV2_BatterieV37} OR ModulType={(int)LannezoModulType.SmartLockV2_AlarmV24V2} OR ModulType={(int)LannezoModulType.SmartLockV2_AlarmV37V2} OR ModulType={(int)LannezoModulType.SmartLockV2_Motor} OR ModulType={(int)LannezoModulType.SmartLockV2_MotorCrash})") as DataSetMekm3.ModulesRow[];
                             if (Muls.Length > 1)
                                 return false;
                         }
                     }
                 }
             }
-            DataSetRenvatix.ProfilesRow perow = dsRenvatix.Profiles.FindByProfileID(row.ProfileGuid);
+            DataSetMekm3.ProfilesRow perow = dsRenvatix.Profiles.FindByProfileID(row.ProfileGuid);
             if (perow == null)
                 return false;
             if (!perow.IsValid)
@@ -1625,7 +1623,7 @@ namespace RENVATIX
                 return true;
             if (row.CrashProfileGuid == Guid.Empty)
                 return false;
-            DataSetRenvatix.ProfilesRow crashperow = dsRenvatix.Profiles.FindByProfileID(row.CrashProfileGuid);
+            DataSetMekm3.ProfilesRow crashperow = dsRenvatix.Profiles.FindByProfileID(row.CrashProfileGuid);
             if (crashperow == null)
                 return false;
             if (!crashperow.IsValid)
@@ -1633,7 +1631,7 @@ namespace RENVATIX
             return true;
         }
 
-        public bool IsLocationValid(DataSetRenvatix.LocationsRow row, DataSetRenvatix.nmLocationMacDataTable nmLocationMac)
+        public bool IsLocationValid(DataSetMekm3.LocationsRow row, DataSetMekm3.nmLocationMacDataTable nmLocationMac)
         {
             if (row == null)
                 return false;
@@ -1641,13 +1639,13 @@ namespace RENVATIX
                 return false;
             // A location needs at least one assigned MAC that is not deleted; the sort order does
             // not change the result.
-            DataSetRenvatix.nmLocationMacRow[] Macs = (DataSetRenvatix.nmLocationMacRow[])nmLocationMac.Select("LocationID='" + row.LocationID.ToString() + "' AND (Deleted=0)", "Added DESC");
+            DataSetMekm3.nmLocationMacRow[] Macs = (DataSetMekm3.nmLocationMacRow[])nmLocationMac.Select("LocationID='" + row.LocationID.ToString() + "' AND (Deleted=0)", "Added DESC");
             if (Macs == null || Macs.Length == 0)
                 return false;
             return true;
         }
 
-        public bool IsUserValid(DataSetRenvatix.UsersRow row)
+        public bool IsUserValid(DataSetMekm3.UsersRow row)
         {
             if (row == null)
                 return false;
@@ -1671,7 +1669,7 @@ namespace RENVATIX
         /// <summary>
         /// Berechnet die Arbeitszeit einer Schicht und gibt ein Ergebnis in Sekunden zurück.
         /// </summary>
-        public Int64 CalcTotalShiftTime(DataSetRenvatix.ShiftRow shift, DateTime from, DateTime to)
+        public Int64 CalcTotalShiftTime(DataSetMekm3.ShiftRow shift, DateTime from, DateTime to)
         {
             Int64 sec = 0;
 
@@ -1721,13 +1719,13 @@ namespace RENVATIX
             if (shiftModel == Guid.Empty)
                 return (to.Ticks - from.Ticks) / TimeSpan.TicksPerSecond;
 
-            DataSetRenvatix.ShiftRow[] shifts = dsRenvatix.Shift.Select("ShiftModelID='" + shiftModel.ToString() + "'") as DataSetRenvatix.ShiftRow[];
+            DataSetMekm3.ShiftRow[] shifts = dsRenvatix.Shift.Select("ShiftModelID='" + shiftModel.ToString() + "'") as DataSetMekm3.ShiftRow[];
             if (shifts.Length == 0)
             {
                 return (to.Ticks - from.Ticks) / TimeSpan.TicksPerSecond;
             }
             Int64 sum = 0;
-            foreach (DataSetRenvatix.ShiftRow dr in shifts)
+            foreach (DataSetMekm3.ShiftRow dr in shifts)
             {
                 // Shifts of one model are added up, so overlapping shifts count twice.
                 sum += CalcTotalShiftTime(dr, from, to);

@@ -1,10 +1,11 @@
+using MEKM3;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using ValsaRa;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace RENVATIX
 {
@@ -85,68 +86,68 @@ namespace RENVATIX
             // Extra module fields use zero-based keys. For example, a name in slot 0 becomes
             // "Table\\Modules\\M0", while the alarm keys below are numbered from 1
             // ("AlarmProfileBtr1" for slot 0).
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
             {
                 // Empty or blank names are skipped, so a column without a user-defined name falls
                 // back to the translated caption.
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]))
                 {
-                    userDefinedColumns.Add("Table\\Modules\\M" + i, LormeRiabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]);
+                    userDefinedColumns.Add("Table\\Modules\\M" + i, MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]);
                 }
             }
 
             // Each named operating-hours alarm adds three captions: its profile column and its
             // value and state columns, all built from the same alarm name.
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
                 {
                     // Dictionary.Add throws on a repeated key. The prefixes used by the loops
                     // differ, so one slot adds each key only once.
-                    userDefinedColumns.Add("Table\\Modules\\AlarmProfileBtr" + (i + 1), string.Format(CommonTranslations.ProfileForBtrAlarm, LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
-                    userDefinedColumns.Add("Table\\DbBtrAlarmValue" + (i + 1), string.Format(CommonTranslations.BtrAlarmValueX, LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
-                    userDefinedColumns.Add("Table\\DbBtrAlarmState" + (i + 1), string.Format(CommonTranslations.BtrAlarmStateX, LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\Modules\\AlarmProfileBtr" + (i + 1), string.Format(CommonTranslations.ProfileForBtrAlarm, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\DbBtrAlarmValue" + (i + 1), string.Format(CommonTranslations.BtrAlarmValueX, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\DbBtrAlarmState" + (i + 1), string.Format(CommonTranslations.BtrAlarmStateX, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
                 }
             }
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]))
                 {
-                    userDefinedColumns.Add("Table\\Modules\\AlarmProfileUvv" + (i + 1), string.Format(CommonTranslations.ProfileForUvvAlarm, LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
-                    userDefinedColumns.Add("Table\\DbUvvAlarm_Uvv" + (i + 1) + "AlarmValue", string.Format(CommonTranslations.UvvAlarmValueX, LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
-                    userDefinedColumns.Add("Table\\DbUvvAlarm_Uvv" + (i + 1) + "AlarmState", string.Format(CommonTranslations.UvvAlarmStateX, LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\Modules\\AlarmProfileUvv" + (i + 1), string.Format(CommonTranslations.ProfileForUvvAlarm, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\DbUvvAlarm_Uvv" + (i + 1) + "AlarmValue", string.Format(CommonTranslations.UvvAlarmValueX, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\DbUvvAlarm_Uvv" + (i + 1) + "AlarmState", string.Format(CommonTranslations.UvvAlarmStateX, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]));
                 }
             }
             // User and battery extra fields also use zero-based "U" + index keys, under different
             // table prefixes.
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.UserExtraFields.FieldNames.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[i]))
                 {
-                    userDefinedColumns.Add("Table\\Users\\U" + i, LormeRiabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[i]);
+                    userDefinedColumns.Add("Table\\Users\\U" + i, MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[i]);
                 }
             }
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]))
                 {
-                    userDefinedColumns.Add("Table\\Users\\ExpirationDate" + (i + 1), string.Format(CommonTranslations.ExpirationDateX, LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]));
-                    userDefinedColumns.Add("Table\\Users\\AlarmProfileExpiration" + (i + 1), string.Format(CommonTranslations.ProfileForExpirationDate, LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\Users\\ExpirationDate" + (i + 1), string.Format(CommonTranslations.ExpirationDateX, MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\Users\\AlarmProfileExpiration" + (i + 1), string.Format(CommonTranslations.ProfileForExpirationDate, MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i]));
                 }
             }
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i]))
                 {
-                    userDefinedColumns.Add("Table\\Batteries\\U" + i, LormeRiabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i]);
+                    userDefinedColumns.Add("Table\\Batteries\\U" + i, MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[i]);
                 }
             }
-            for (int i = 0; i < LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
             {
-                if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
+                if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]))
                 {
-                    userDefinedColumns.Add("Table\\Batteries\\ExpirationDate" + (i + 1), string.Format(CommonTranslations.ExpirationDateX, LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]));
-                    userDefinedColumns.Add("Table\\Batteries\\AlarmProfileExpiration" + (i + 1), string.Format(CommonTranslations.ProfileForExpirationDate, LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\Batteries\\ExpirationDate" + (i + 1), string.Format(CommonTranslations.ExpirationDateX, MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]));
+                    userDefinedColumns.Add("Table\\Batteries\\AlarmProfileExpiration" + (i + 1), string.Format(CommonTranslations.ProfileForExpirationDate, MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i]));
                 }
             }
 
@@ -177,11 +178,11 @@ namespace RENVATIX
         /// name itself. The enum value cast to short becomes the table ID that TableIndex later
         /// maps from the name.
         /// </summary>
-        private void AddDiTable(DataSetLocal.DiTablesDataTable dtDiTables, LannezoDt.Tables diTable, Guid guidIcon)
+        private void AddDiTable(DataSetLocal.DiTablesDataTable dtDiTables, MekmDt.Tables diTable, Guid guidIcon)
         {
             dtDiTables.AddDiTablesRow(
             (short)diTable,
-            LannezoLanguages.Translate("Table\\" + diTable.ToString(), diTable.ToString()),
+            MekmLanguages.Translate("Table\\" + diTable.ToString(), diTable.ToString()),
             diTable.ToString(),
             guidIcon);
         }
@@ -190,7 +191,7 @@ namespace RENVATIX
         /// Builds one caption per column of the given table, keyed "Table.Column". A user-defined
         /// name wins over the translation. Untranslated columns get the fallback "#Table.Column".
         /// </summary>
-        private void AddDiColumns(DataSetLocal.DiColumnsDataTable dtDiColumns, LannezoDt.Tables diTable, DataTable dt)
+        private void AddDiColumns(DataSetLocal.DiColumnsDataTable dtDiColumns, MekmDt.Tables diTable, DataTable dt)
         {
             foreach (DataColumn column in dt.Columns)
             {
@@ -206,7 +207,7 @@ namespace RENVATIX
                 {
                     dtDiColumns.AddDiColumnsRow(
                     diTable.ToString() + "." + column.ColumnName,
-                    LannezoLanguages.Translate(key, "#" + diTable.ToString() + "." + column.ColumnName));
+                    MekmLanguages.Translate(key, "#" + diTable.ToString() + "." + column.ColumnName));
                 }
             }
             // The passed table exists only to list its columns. Callers pass a new instance, and
@@ -218,23 +219,23 @@ namespace RENVATIX
         /// This overload is for tables whose captions are listed by name. It does not consult the
         /// user-defined captions.
         /// </summary>
-        private void AddDiColumns(DataSetLocal.DiColumnsDataTable dtDiColumns, LannezoDt.Tables diTable, params string[] ColumnNames)
+        private void AddDiColumns(DataSetLocal.DiColumnsDataTable dtDiColumns, MekmDt.Tables diTable, params string[] ColumnNames)
         {
             foreach (string columnName in ColumnNames)
             {
                 dtDiColumns.AddDiColumnsRow(
                 diTable.ToString() + "." + columnName,
-                LannezoLanguages.Translate("Table\\" + diTable.ToString() + "\\" + columnName, "#" + diTable.ToString() + "." + columnName));
+                MekmLanguages.Translate("Table\\" + diTable.ToString() + "\\" + columnName, "#" + diTable.ToString() + "." + columnName));
             }
         }
 
         /// <summary>
-        /// Adds captions for the LannezoDt.Columns values, keyed by the bare enum name instead of
+        /// Adds captions for the MekmDt.Columns values, keyed by the bare enum name instead of
         /// "Table.Column". A user-defined caption takes precedence over the translation.
         /// </summary>
         private void AddDiColumnsManual(DataSetLocal.DiColumnsDataTable dtDiColumns)
         {
-            foreach (LannezoDt.Columns column in Enum.GetValues(typeof(LannezoDt.Columns)))
+            foreach (MekmDt.Columns column in Enum.GetValues(typeof(MekmDt.Columns)))
             {
                 string key = "Table\\" + column.ToString();
                 string userText;
@@ -244,18 +245,18 @@ namespace RENVATIX
                 }
                 else
                 {
-                    dtDiColumns.AddDiColumnsRow(column.ToString(), LannezoLanguages.Translate(key, column.ToString()));
+                    dtDiColumns.AddDiColumnsRow(column.ToString(), MekmLanguages.Translate(key, column.ToString()));
                 }
             }
         }
 
         /// <summary>
         /// This does the same as AddDiColumnsManual, but for the names in
-        /// LannezoDt.ManualStringTrace.
+        /// MekmDt.ManualStringTrace.
         /// </summary>
         private void AddDiColumnsManualStrings(DataSetLocal.DiColumnsDataTable dtDiColumns)
         {
-            foreach (string column in LannezoDt.ManualStringTrace)
+            foreach (string column in MekmDt.ManualStringTrace)
             {
                 string key = "Table\\" + column.ToString();
                 string userText;
@@ -265,7 +266,7 @@ namespace RENVATIX
                 }
                 else
                 {
-                    dtDiColumns.AddDiColumnsRow(column.ToString(), LannezoLanguages.Translate(key, column.ToString()));
+                    dtDiColumns.AddDiColumnsRow(column.ToString(), MekmLanguages.Translate(key, column.ToString()));
                 }
             }
         }
@@ -278,7 +279,7 @@ namespace RENVATIX
         {
             foreach (LannezoSoftwareModules column in Enum.GetValues(typeof(LannezoSoftwareModules)))
             {
-                dtDiColumns.AddDiColumnsRow(column.ToString(), LannezoTranslator.LannezoLanguages.Translate("Enum\\RENVATIX.LannezoSoftwareModules." + column.ToString(), column.ToString()));
+                dtDiColumns.AddDiColumnsRow(column.ToString(), MekmTranslator.MekmLanguages.Translate("Enum\\RENVATIX.LannezoSoftwareModules." + column.ToString(), column.ToString()));
             }
         }
 
@@ -304,554 +305,554 @@ namespace RENVATIX
             // This row lets an empty GUID reference resolve to an entry with an empty name.
             dsDi.DiAllElements.AddDiAllElementsRow(Guid.Empty, "", Guid.Empty, false);
 
-            foreach (LannezoDs.ActionTypes column in Enum.GetValues(typeof(LannezoDs.ActionTypes)))
+            foreach (MekmDs.ActionTypes column in Enum.GetValues(typeof(MekmDs.ActionTypes)))
             {
                 // Action types use the same GUID as ID and icon, with the translated enum name.
-                dsDi.DiAllElements.AddDiAllElementsRow(LannezoDs.GetActionTypeGuid(column), LannezoLanguages.TranslateEnum(column), LannezoDs.GetActionTypeGuid(column), false);
+                dsDi.DiAllElements.AddDiAllElementsRow(MekmDs.GetActionTypeGuid(column), MekmLanguages.TranslateEnum(column), MekmDs.GetActionTypeGuid(column), false);
             }
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidScope, CommonTranslations.Scopes, LannezoGuids.GuidScope, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeNoEasyKey, LannezoLanguages.TranslateEnum(ModulTypes.NoEasyKey), LannezoGuids.GuidModulTypeNoEasyKey, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeEasyKeyOffline, LannezoLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), LannezoGuids.GuidModulTypeEasyKeyOffline, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeSmartLock, LannezoLanguages.TranslateEnum(ModulTypes.SmartLock), LannezoGuids.GuidModulTypeSmartLock, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeSmartLockV2, LannezoLanguages.TranslateEnum(ModulTypes.SmartLockV2), LannezoGuids.GuidModulTypeSmartLockV2, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeSmartLockV3, LannezoLanguages.TranslateEnum(ModulTypes.SmartLockV3), LannezoGuids.GuidModulTypeSmartLockV3, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidScope, CommonTranslations.Scopes, MekmGuids.GuidScope, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeNoEasyKey, MekmLanguages.TranslateEnum(ModulTypes.NoEasyKey), MekmGuids.GuidModulTypeNoEasyKey, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeEasyKeyOffline, MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), MekmGuids.GuidModulTypeEasyKeyOffline, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeSmartLock, MekmLanguages.TranslateEnum(ModulTypes.SmartLock), MekmGuids.GuidModulTypeSmartLock, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeSmartLockV2, MekmLanguages.TranslateEnum(ModulTypes.SmartLockV2), MekmGuids.GuidModulTypeSmartLockV2, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeSmartLockV3, MekmLanguages.TranslateEnum(ModulTypes.SmartLockV3), MekmGuids.GuidModulTypeSmartLockV3, false);
             // These two entries use fixed text instead of a translation.
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeBasicSmart2, "basic smart 2", LannezoGuids.GuidModulTypeBasicSmart2, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeBasicSmart3, LannezoLanguages.TranslateEnum(ModulTypes.BasicSmart3), LannezoGuids.GuidModulTypeBasicSmart3, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeBasic, LannezoLanguages.TranslateEnum(ModulTypes.Basic), LannezoGuids.GuidModulTypeBasic, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeCrash, "crash+", LannezoGuids.GuidModulTypeCrash, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeCrash2R, LannezoLanguages.TranslateEnum(ModulTypes.Crash2R), LannezoGuids.GuidModulTypeCrash2R, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeCrash2RC3, LannezoLanguages.TranslateEnum(ModulTypes.Crash2RC3), LannezoGuids.GuidModulTypeCrash2RC3, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeModularPlusBasic, LannezoLanguages.TranslateEnum(ModulTypes.ModularPlusBasic), LannezoGuids.GuidModulTypeModularPlusBasic, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeModularPlusCrash, LannezoLanguages.TranslateEnum(ModulTypes.ModularPlusCrash), LannezoGuids.GuidModulTypeModularPlusCrash, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeModularX, LannezoLanguages.TranslateEnum(ModulTypes.ModularX), LannezoGuids.GuidModulTypeModularX, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeFleet, LannezoLanguages.TranslateEnum(ModulTypes.Fleet), LannezoGuids.GuidModulTypeFleet, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidModulTypeFleetCrash, LannezoLanguages.TranslateEnum(ModulTypes.FleetCrash), LannezoGuids.GuidModulTypeFleetCrash, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidDriveTypeBatLoad, LannezoLanguages.TranslateEnum(DriveTypes.Bat_Load), LannezoGuids.GuidDriveTypeBatLoad, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidDriveTypeBatChange, LannezoLanguages.TranslateEnum(DriveTypes.Bat_Exchange), LannezoGuids.GuidDriveTypeBatChange, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidDriveTypeFuel, LannezoLanguages.TranslateEnum(DriveTypes.Fuel), LannezoGuids.GuidDriveTypeFuel, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidDriveTypeHydrogen, LannezoLanguages.TranslateEnum(DriveTypes.Hydrogen), LannezoGuids.GuidDriveTypeHydrogen, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidDriveTypeOther, LannezoLanguages.TranslateEnum(DriveTypes.Unknown), LannezoGuids.GuidDriveTypeOther, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidOptionalConnectorNone, LannezoLanguages.TranslateEnum(OptionalConnectorTypes.none), LannezoGuids.GuidOptionalConnectorNone, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidOptionalConnectorBluetooth, LannezoLanguages.TranslateEnum(OptionalConnectorTypes.Bluetooth), LannezoGuids.GuidOptionalConnectorBluetooth, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidOptionalConnectorWLAN, LannezoLanguages.TranslateEnum(OptionalConnectorTypes.WLAN), LannezoGuids.GuidOptionalConnectorWLAN, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeBasicSmart2, "basic smart 2", MekmGuids.GuidModulTypeBasicSmart2, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeBasicSmart3, MekmLanguages.TranslateEnum(ModulTypes.BasicSmart3), MekmGuids.GuidModulTypeBasicSmart3, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeBasic, MekmLanguages.TranslateEnum(ModulTypes.Basic), MekmGuids.GuidModulTypeBasic, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeCrash, "crash+", MekmGuids.GuidModulTypeCrash, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeCrash2R, MekmLanguages.TranslateEnum(ModulTypes.Crash2R), MekmGuids.GuidModulTypeCrash2R, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeCrash2RC3, MekmLanguages.TranslateEnum(ModulTypes.Crash2RC3), MekmGuids.GuidModulTypeCrash2RC3, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeModularPlusBasic, MekmLanguages.TranslateEnum(ModulTypes.ModularPlusBasic), MekmGuids.GuidModulTypeModularPlusBasic, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeModularPlusCrash, MekmLanguages.TranslateEnum(ModulTypes.ModularPlusCrash), MekmGuids.GuidModulTypeModularPlusCrash, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeModularX, MekmLanguages.TranslateEnum(ModulTypes.ModularX), MekmGuids.GuidModulTypeModularX, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeFleet, MekmLanguages.TranslateEnum(ModulTypes.Fleet), MekmGuids.GuidModulTypeFleet, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeFleetCrash, MekmLanguages.TranslateEnum(ModulTypes.FleetCrash), MekmGuids.GuidModulTypeFleetCrash, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeBatLoad, MekmLanguages.TranslateEnum(DriveTypes.Bat_Load), MekmGuids.GuidDriveTypeBatLoad, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeBatChange, MekmLanguages.TranslateEnum(DriveTypes.Bat_Exchange), MekmGuids.GuidDriveTypeBatChange, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeFuel, MekmLanguages.TranslateEnum(DriveTypes.Fuel), MekmGuids.GuidDriveTypeFuel, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeHydrogen, MekmLanguages.TranslateEnum(DriveTypes.Hydrogen), MekmGuids.GuidDriveTypeHydrogen, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeOther, MekmLanguages.TranslateEnum(DriveTypes.Unknown), MekmGuids.GuidDriveTypeOther, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorNone, MekmLanguages.TranslateEnum(OptionalConnectorTypes.none), MekmGuids.GuidOptionalConnectorNone, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorBluetooth, MekmLanguages.TranslateEnum(OptionalConnectorTypes.Bluetooth), MekmGuids.GuidOptionalConnectorBluetooth, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorWLAN, MekmLanguages.TranslateEnum(OptionalConnectorTypes.WLAN), MekmGuids.GuidOptionalConnectorWLAN, false);
             // Shift entries are named from the shared shift caption plus the numbers 1 to 4.
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidShiftNr1, CommonTranslations.ShiftName + " 1", LannezoGuids.GuidShiftNr1, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidShiftNr2, CommonTranslations.ShiftName + " 2", LannezoGuids.GuidShiftNr2, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidShiftNr3, CommonTranslations.ShiftName + " 3", LannezoGuids.GuidShiftNr3, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(LannezoGuids.GuidShiftNr4, CommonTranslations.ShiftName + " 4", LannezoGuids.GuidShiftNr4, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidShiftNr1, CommonTranslations.ShiftName + " 1", MekmGuids.GuidShiftNr1, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidShiftNr2, CommonTranslations.ShiftName + " 2", MekmGuids.GuidShiftNr2, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidShiftNr3, CommonTranslations.ShiftName + " 3", MekmGuids.GuidShiftNr3, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidShiftNr4, CommonTranslations.ShiftName + " 4", MekmGuids.GuidShiftNr4, false);
 
             // The configured expiration alarms are added only with a database connection. Unnamed
             // slots are skipped, and each row takes the slot's own GUID and icon.
             if (connection != null)
             {
-                for (int index = 0; index < LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; index++)
+                for (int index = 0; index < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; index++)
                 {
-                    if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[index]))
-                        dsDi.DiAllElements.AddDiAllElementsRow(LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmGuid[index],
-                            LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[index],
-                            LormeRiabaseSettings.DatabaseSettins.ExpirationDate.IconID[index],
+                    if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[index]))
+                        dsDi.DiAllElements.AddDiAllElementsRow(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmGuid[index],
+                            MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[index],
+                            MekmDatabaseSettings.DatabaseSettins.ExpirationDate.IconID[index],
                             false);
                 }
-                for (int index = 0; index < LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; index++)
+                for (int index = 0; index < MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; index++)
                 {
-                    if (!string.IsNullOrWhiteSpace(LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[index]))
-                        dsDi.DiAllElements.AddDiAllElementsRow(LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmGuid[index],
-                            LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[index],
-                            LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.IconID[index],
+                    if (!string.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[index]))
+                        dsDi.DiAllElements.AddDiAllElementsRow(MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmGuid[index],
+                            MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[index],
+                            MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.IconID[index],
                             false);
                 }
             }
 
-            AddIconToDiAllElements(LannezoGuids.GuidDatabaseIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidMultipleSelections);
-            AddIconToDiAllElements(LannezoGuids.GuidModulIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModulGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidMasterIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidMasterGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidUserIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUserGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidBatteryIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidBatteryGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidSwUsersIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidSwUsersGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidTransponderIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAccessPointIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile0aGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile0a_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile0a_greenGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile0a_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile0b_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile0b_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile3GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile3_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile3_greenGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile3_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile2GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile2_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile2_grayGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile2_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile4GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile4_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile4_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile5GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile6GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile7GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile8GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile9GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfile1GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileEventGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileEvent2GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileCrashGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileCrashCountGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelCrashCountGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtrGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileEffGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelBtrGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelEffGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvvGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileHwClockAccuracyGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpirationGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpirationGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileClassGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileGarageGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatLoadGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatChangeGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileWorkloadGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileEventIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileEvent2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileCrashIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileCrashCountIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileCrashCount1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileCrashCount2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelCrashCountIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelCrashCount1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelCrashCount2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtrIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelBtrIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileEffIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileRelEffIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvvIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileHybridBatIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileHwClockAccuracyIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileGPSIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileStateIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileLongPowerIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileLongLoginIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileFinanceAlarmIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileDepartureControlIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileElektrolytIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration1GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration2GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration3GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration4GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration5GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration6GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration7GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration8GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration9GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration10GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration11GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration1GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration2GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration3GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration4GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration5GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration6GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration7GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration8GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration9GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration10GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration11GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv1GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv2GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv3GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv4GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv5GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv6GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv7GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv8GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv9GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv10GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv11GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv12GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv13GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv14GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv15GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv16GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv17GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration5Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration6Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration7Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration8Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration9Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration10Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileExpiration11Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration5Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration6Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration7Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration8Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration9Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration10Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatExpiration11Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv5Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv6Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv7Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv8Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv9Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv10Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv11Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv12Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv13Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv14Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv15Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv16Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileUvv17Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr5Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr6Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr7Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr8Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr9Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr10Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr11Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr12Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr13Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr14Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr15Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr16Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr17Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr18Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr19Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBtr20Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileClassIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileGarageIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileGarageOffIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatLoadIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileBatChangeIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileWorkloadIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileWorkloadPowerIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileWorkloadLoginIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileWorkloadEffIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileKpiIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileKpiPowerIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileKpiLoginIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileKpiUsedIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidAlarmProfileKpiBlsIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileSmartLockIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileSmartLockV2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileSmartLockV3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileBasicSmart2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileBasicSmart3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileBasicIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileCrashIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileCrash2RIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileCrash2RC3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileModularPlusBasicIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileModularPlusCrashIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileModularProIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileFleetCrashIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidProfileFleetIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiProfileIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidLogEntryOnIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidLogEntryOffIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashActiveIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashActiveI_Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashActiveII_Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashActiveIII_Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashPassiveIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashPassiveI_Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashPassiveII_Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashPassiveIII_Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidCrashResetIcon);
+            AddIconToDiAllElements(MekmGuids.GuidDatabaseIcon);
+            AddIconToDiAllElements(MekmGuids.GuidMultipleSelections);
+            AddIconToDiAllElements(MekmGuids.GuidModulIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModulGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidMasterIcon);
+            AddIconToDiAllElements(MekmGuids.GuidMasterGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidUserIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUserGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidBatteryIcon);
+            AddIconToDiAllElements(MekmGuids.GuidBatteryGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidSwUsersIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidSwUsersGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidTransponderIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAccessPointIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile0aGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile0a_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile0a_greenGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile0a_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile0b_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile0b_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile3GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile3_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile3_greenGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile3_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile2GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile2_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile2_grayGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile2_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile4GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile4_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile4_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile5GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile6GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile7GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile8GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile9GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfile1GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileEventGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileEvent2GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileCrashGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileCrashCountGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelCrashCountGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtrGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileEffGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelBtrGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelEffGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvvGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileHwClockAccuracyGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpirationGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpirationGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileClassGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileGarageGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatLoadGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatChangeGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileWorkloadGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileEventIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileEvent2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileCrashIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileCrashCountIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileCrashCount1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileCrashCount2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelCrashCountIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelCrashCount1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelCrashCount2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtrIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelBtrIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileEffIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileRelEffIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvvIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileHybridBatIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileHwClockAccuracyIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileGPSIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileStateIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileLongPowerIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileLongLoginIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileFinanceAlarmIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileDepartureControlIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileElektrolytIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration1GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration2GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration3GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration4GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration5GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration6GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration7GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration8GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration9GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration10GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration11GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration1GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration2GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration3GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration4GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration5GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration6GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration7GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration8GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration9GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration10GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration11GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv1GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv2GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv3GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv4GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv5GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv6GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv7GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv8GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv9GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv10GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv11GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv12GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv13GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv14GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv15GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv16GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv17GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration5Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration6Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration7Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration8Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration9Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration10Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileExpiration11Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration5Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration6Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration7Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration8Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration9Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration10Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatExpiration11Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv5Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv6Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv7Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv8Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv9Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv10Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv11Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv12Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv13Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv14Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv15Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv16Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileUvv17Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr5Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr6Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr7Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr8Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr9Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr10Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr11Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr12Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr13Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr14Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr15Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr16Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr17Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr18Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr19Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBtr20Icon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileClassIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileGarageIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileGarageOffIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatLoadIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileBatChangeIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileWorkloadIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileWorkloadPowerIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileWorkloadLoginIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileWorkloadEffIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileKpiIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileKpiPowerIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileKpiLoginIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileKpiUsedIcon);
+            AddIconToDiAllElements(MekmGuids.GuidAlarmProfileKpiBlsIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileSmartLockIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileSmartLockV2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileSmartLockV3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileBasicSmart2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileBasicSmart3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileBasicIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileCrashIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileCrash2RIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileCrash2RC3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileModularPlusBasicIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileModularPlusCrashIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileModularProIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileFleetCrashIcon);
+            AddIconToDiAllElements(MekmGuids.GuidProfileFleetIcon);
+            AddIconToDiAllElements(MekmGuids.GuidKpiProfileIcon);
+            AddIconToDiAllElements(MekmGuids.GuidLogEntryOnIcon);
+            AddIconToDiAllElements(MekmGuids.GuidLogEntryOffIcon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashActiveIcon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashActiveI_Icon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashActiveII_Icon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashActiveIII_Icon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashPassiveIcon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashPassiveI_Icon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashPassiveII_Icon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashPassiveIII_Icon);
+            AddIconToDiAllElements(MekmGuids.GuidCrashResetIcon);
             // This reads the first 6 entries of each SMS action icon array, so both arrays must
             // hold at least 6 entries.
             for (int i = 0; i < 6; i++)
             {
-                AddIconToDiAllElements(LannezoGuids.GuidSmsActionOnIcon[i]);
-                AddIconToDiAllElements(LannezoGuids.GuidSmsActionOffIcon[i]);
+                AddIconToDiAllElements(MekmGuids.GuidSmsActionOnIcon[i]);
+                AddIconToDiAllElements(MekmGuids.GuidSmsActionOffIcon[i]);
             }
 
-            foreach (Guid guidEventIcon in LannezoGuids.GuidEventIcon)
+            foreach (Guid guidEventIcon in MekmGuids.GuidEventIcon)
             {
                 AddIconToDiAllElements(guidEventIcon);
             }
-            AddIconToDiAllElements(LannezoGuids.GuidActionRisingEdgeIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionFallingEdgeIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionCombineSms6Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionLatchedIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionDelayIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionSendToBaseIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionCombineSms6DisabledIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionLatchedDisabledIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidActionDelayDisabledIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1Icon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1_blueIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1_greenIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1_redIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2Icon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2_blueIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2_greenIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2_redIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3Icon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3_blueIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3_greenIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3_redIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4Icon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4_blueIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4_greenIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4_redIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5Icon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5_blueIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5_greenIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5_redIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUserTeamMemberIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1GroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1_blueGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1_greenGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser1_redGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2GroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2_blueGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2_greenGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser2_redGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3GroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3_blueGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3_greenGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser3_redGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4GroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4_blueGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4_greenGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser4_redGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5GroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5_blueGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5_greenGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidUser5_redGroupIcon, true);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0a_blueIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0a_greenIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0a_redIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0b_blueIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0b_redIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3_blueIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3_greenIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3_redIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2_blueIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2_grayIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2_redIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul4_blueIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul4_redIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul5Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul6Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul7Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul8Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul9Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0a_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0a_greenGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0a_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0b_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul0b_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3_greenGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul3_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2_grayGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul2_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul4GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul4_blueGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul4_redGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul5GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul6GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul7GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul8GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul9GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidModul1GroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidSwRightsGlobal);
-            AddIconToDiAllElements(LannezoGuids.GuidSwRightsScopeAll);
-            AddIconToDiAllElements(LannezoGuids.GuidSwRightsScope);
-            AddIconToDiAllElements(LannezoGuids.GuidSwRightsUser);
-            AddIconToDiAllElements(LannezoGuids.GuidSwRightsNm);
-            AddIconToDiAllElements(LannezoGuids.GuidSwLogin);
-            AddIconToDiAllElements(LannezoGuids.GuidSwLogout);
-            AddIconToDiAllElements(LannezoGuids.GuidSwLoginFailure);
-            AddIconToDiAllElements(LannezoGuids.GuidSwOpenDb);
-            AddIconToDiAllElements(LannezoGuids.GuidSwCloseDb);
-            AddIconToDiAllElements(LannezoGuids.GuidSwViewConfidentialData);
-            AddIconToDiAllElements(LannezoGuids.GuidSwViewConfidentialDataLogout);
-            AddIconToDiAllElements(LannezoGuids.GuidSwConfidentialLog);
-            AddIconToDiAllElements(LannezoGuids.GuidSwConfidentialStatistic);
-            AddIconToDiAllElements(LannezoGuids.GuidSwConfidentialInfoCenter);
-            AddIconToDiAllElements(LannezoGuids.GuidSwConfidentialAlarm);
-            AddIconToDiAllElements(LannezoGuids.GuidDbConfig);
-            AddIconToDiAllElements(LannezoGuids.GuidSwModules);
+            AddIconToDiAllElements(MekmGuids.GuidActionRisingEdgeIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionFallingEdgeIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionCombineSms6Icon);
+            AddIconToDiAllElements(MekmGuids.GuidActionLatchedIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionDelayIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionSendToBaseIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionCombineSms6DisabledIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionLatchedDisabledIcon);
+            AddIconToDiAllElements(MekmGuids.GuidActionDelayDisabledIcon);
+            AddIconToDiAllElements(MekmGuids.GuidUser1Icon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser1_blueIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser1_greenIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser1_redIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2Icon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2_blueIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2_greenIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2_redIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3Icon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3_blueIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3_greenIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3_redIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4Icon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4_blueIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4_greenIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4_redIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5Icon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5_blueIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5_greenIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5_redIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUserTeamMemberIcon);
+            AddIconToDiAllElements(MekmGuids.GuidUser1GroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser1_blueGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser1_greenGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser1_redGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2GroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2_blueGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2_greenGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser2_redGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3GroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3_blueGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3_greenGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser3_redGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4GroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4_blueGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4_greenGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser4_redGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5GroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5_blueGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5_greenGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidUser5_redGroupIcon, true);
+            AddIconToDiAllElements(MekmGuids.GuidModul0a_blueIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0a_greenIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0a_redIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0b_blueIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0b_redIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3_blueIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3_greenIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3_redIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2_blueIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2_grayIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2_redIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul4_blueIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul4_redIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul5Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul6Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul7Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul8Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul9Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0a_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0a_greenGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0a_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0b_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul0b_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3_greenGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul3_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2_grayGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul2_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul4GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul4_blueGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul4_redGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul5GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul6GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul7GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul8GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul9GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidModul1GroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidSwRightsGlobal);
+            AddIconToDiAllElements(MekmGuids.GuidSwRightsScopeAll);
+            AddIconToDiAllElements(MekmGuids.GuidSwRightsScope);
+            AddIconToDiAllElements(MekmGuids.GuidSwRightsUser);
+            AddIconToDiAllElements(MekmGuids.GuidSwRightsNm);
+            AddIconToDiAllElements(MekmGuids.GuidSwLogin);
+            AddIconToDiAllElements(MekmGuids.GuidSwLogout);
+            AddIconToDiAllElements(MekmGuids.GuidSwLoginFailure);
+            AddIconToDiAllElements(MekmGuids.GuidSwOpenDb);
+            AddIconToDiAllElements(MekmGuids.GuidSwCloseDb);
+            AddIconToDiAllElements(MekmGuids.GuidSwViewConfidentialData);
+            AddIconToDiAllElements(MekmGuids.GuidSwViewConfidentialDataLogout);
+            AddIconToDiAllElements(MekmGuids.GuidSwConfidentialLog);
+            AddIconToDiAllElements(MekmGuids.GuidSwConfidentialStatistic);
+            AddIconToDiAllElements(MekmGuids.GuidSwConfidentialInfoCenter);
+            AddIconToDiAllElements(MekmGuids.GuidSwConfidentialAlarm);
+            AddIconToDiAllElements(MekmGuids.GuidDbConfig);
+            AddIconToDiAllElements(MekmGuids.GuidSwModules);
             // Software modules add one element each, with a GUID from GetSoftwareModulGuid used as
             // both ID and icon.
             foreach (LannezoSoftwareModules column in Enum.GetValues(typeof(LannezoSoftwareModules)))
             {
                 dsDi.DiAllElements.AddDiAllElementsRow(LannezoSoftwareModulesObject.GetSoftwareModulGuid(column), TransObject.TranslateEnum(column), LannezoSoftwareModulesObject.GetSoftwareModulGuid(column), false);
             }
-            AddIconToDiAllElements(LannezoGuids.GuidDbBtr);
-            AddIconToDiAllElements(LannezoGuids.GuidDbGps);
-            AddIconToDiAllElements(LannezoGuids.GuidDbError);
-            AddIconToDiAllElements(LannezoGuids.GuidDbBtrAlarm);
-            AddIconToDiAllElements(LannezoGuids.GuidDbUvvAlarm);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftModelIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftA);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftA1);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftA2);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftA3);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftA4);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftB);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftB1);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftB2);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftB3);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftB4);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftC);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftC1);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftC2);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftC3);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftC4);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftD);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftD1);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftD2);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftD3);
-            AddIconToDiAllElements(LannezoGuids.GuidShiftD4);
-            AddIconToDiAllElements(LannezoGuids.GuidHolidayListIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidHoliday1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidHoliday2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidHoliday3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidHoliday4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidDocumentsIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidInvoiceIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidFiProfileIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidFiProfileGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidFiImportFilterIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfileGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfileGroup1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfileGroup2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfileGroup3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfileGroup4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfileIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfile1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfile2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfile3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidFinanceProfile4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidLocationGroupIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidLocationIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidScopeIcon);
-            AddIconToDiAllElements(LannezoGuids.GuidScope1Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidScope2Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidScope3Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidScope4Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidScope5Icon);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass1);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass2);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass3);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass4);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass5);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass6);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass7);
-            AddIconToDiAllElements(LannezoGuids.GuidModulClass8);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoadTypes1);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoadTypes2);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoadTypes3);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoadTypes4);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoadTypes5);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoginTypes1);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoginTypes2);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoginTypes3);
-            AddIconToDiAllElements(LannezoGuids.GuidKpiLoginTypes4);
-            AddIconToDiAllElements(LannezoGuids.GuidTrainingEvent);
+            AddIconToDiAllElements(MekmGuids.GuidDbBtr);
+            AddIconToDiAllElements(MekmGuids.GuidDbGps);
+            AddIconToDiAllElements(MekmGuids.GuidDbError);
+            AddIconToDiAllElements(MekmGuids.GuidDbBtrAlarm);
+            AddIconToDiAllElements(MekmGuids.GuidDbUvvAlarm);
+            AddIconToDiAllElements(MekmGuids.GuidShiftModelIcon);
+            AddIconToDiAllElements(MekmGuids.GuidShiftA);
+            AddIconToDiAllElements(MekmGuids.GuidShiftA1);
+            AddIconToDiAllElements(MekmGuids.GuidShiftA2);
+            AddIconToDiAllElements(MekmGuids.GuidShiftA3);
+            AddIconToDiAllElements(MekmGuids.GuidShiftA4);
+            AddIconToDiAllElements(MekmGuids.GuidShiftB);
+            AddIconToDiAllElements(MekmGuids.GuidShiftB1);
+            AddIconToDiAllElements(MekmGuids.GuidShiftB2);
+            AddIconToDiAllElements(MekmGuids.GuidShiftB3);
+            AddIconToDiAllElements(MekmGuids.GuidShiftB4);
+            AddIconToDiAllElements(MekmGuids.GuidShiftC);
+            AddIconToDiAllElements(MekmGuids.GuidShiftC1);
+            AddIconToDiAllElements(MekmGuids.GuidShiftC2);
+            AddIconToDiAllElements(MekmGuids.GuidShiftC3);
+            AddIconToDiAllElements(MekmGuids.GuidShiftC4);
+            AddIconToDiAllElements(MekmGuids.GuidShiftD);
+            AddIconToDiAllElements(MekmGuids.GuidShiftD1);
+            AddIconToDiAllElements(MekmGuids.GuidShiftD2);
+            AddIconToDiAllElements(MekmGuids.GuidShiftD3);
+            AddIconToDiAllElements(MekmGuids.GuidShiftD4);
+            AddIconToDiAllElements(MekmGuids.GuidHolidayListIcon);
+            AddIconToDiAllElements(MekmGuids.GuidHoliday1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidHoliday2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidHoliday3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidHoliday4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidDocumentsIcon);
+            AddIconToDiAllElements(MekmGuids.GuidInvoiceIcon);
+            AddIconToDiAllElements(MekmGuids.GuidFiProfileIcon);
+            AddIconToDiAllElements(MekmGuids.GuidFiProfileGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidFiImportFilterIcon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfileGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfileGroup1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfileGroup2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfileGroup3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfileGroup4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfileIcon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfile1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfile2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfile3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidFinanceProfile4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidLocationGroupIcon);
+            AddIconToDiAllElements(MekmGuids.GuidLocationIcon);
+            AddIconToDiAllElements(MekmGuids.GuidScopeIcon);
+            AddIconToDiAllElements(MekmGuids.GuidScope1Icon);
+            AddIconToDiAllElements(MekmGuids.GuidScope2Icon);
+            AddIconToDiAllElements(MekmGuids.GuidScope3Icon);
+            AddIconToDiAllElements(MekmGuids.GuidScope4Icon);
+            AddIconToDiAllElements(MekmGuids.GuidScope5Icon);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass1);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass2);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass3);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass4);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass5);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass6);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass7);
+            AddIconToDiAllElements(MekmGuids.GuidModulClass8);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoadTypes1);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoadTypes2);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoadTypes3);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoadTypes4);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoadTypes5);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoginTypes1);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoginTypes2);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoginTypes3);
+            AddIconToDiAllElements(MekmGuids.GuidKpiLoginTypes4);
+            AddIconToDiAllElements(MekmGuids.GuidTrainingEvent);
 
             // The table list has to exist before TableIndex is built at the end of this method.
             dsDi.DiTables.Clear();
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.LogEntries, LannezoGuids.GuidLogEntryOnIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Modules, LannezoGuids.GuidModulIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ModulGroups, LannezoGuids.GuidModulGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ModulLinks, LannezoGuids.GuidModulLinkIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Locations, LannezoGuids.GuidLocationIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.LocationGroups, LannezoGuids.GuidLocationGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Profiles, LannezoGuids.GuidProfileIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.KpiProfiles, LannezoGuids.GuidKpiProfileIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ProfileGroups, LannezoGuids.GuidProfileGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ShiftModels, LannezoGuids.GuidShiftModelIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.HolidayList, LannezoGuids.GuidHolidayListIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.UI_AlarmProfiles, LannezoGuids.GuidAlarmProfileIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.UI_AlarmProfileGroups, LannezoGuids.GuidAlarmGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.UserGroups, LannezoGuids.GuidUserGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Users, LannezoGuids.GuidUserIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.UserLinks, LannezoGuids.GuidUserLinkIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.BatteryGroups, LannezoGuids.GuidBatteryGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Batteries, LannezoGuids.GuidBatteryIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.BatteryLinks, LannezoGuids.GuidBatteryLinkIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.SwUsersGroups, LannezoGuids.GuidSwUsersGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.SwUsers, LannezoGuids.GuidSwUsersIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.SwUsersLinks, LannezoGuids.GuidSwUsersLinkIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DifferentSettings, LannezoGuids.GuidDifferentSettings);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Transponders, LannezoGuids.GuidModulIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.TrainingEvent, LannezoGuids.GuidTrainingEvent);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.TrainingEventPdfForms, LannezoGuids.GuidTrainingEvent);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ShedulerTasks, LannezoGuids.GuidShedulerTasks);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ConfigurationErrors, LannezoGuids.GuidDatabaseIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.ConfigurationInformation, LannezoGuids.GuidDatabaseIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgRightsGlobal, LannezoGuids.GuidSwRightsGlobal);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgRightsScope, LannezoGuids.GuidSwRightsScope);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgSwAdmin, LannezoGuids.GuidSwAdmin);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgSwUsers, LannezoGuids.GuidSwUsers);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgSwConfidentialLog, LannezoGuids.GuidSwConfidentialLog);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgSwConfidentialStatistic, LannezoGuids.GuidSwConfidentialStatistic);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgSwConfidentialAlarm, LannezoGuids.GuidSwConfidentialAlarm);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgSwInfoCenter, LannezoGuids.GuidSwConfidentialInfoCenter);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.SystemAlarm, LannezoGuids.GuidSwConfidentialAlarm);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbolAnonymize, LannezoGuids.GuidDbConfig);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.System_ModulesActive, LannezoGuids.GuidSwModules);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbSystemAlarm, LannezoGuids.GuidDbError);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbolTemp, LannezoGuids.GuidSwConfidentialLog);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbBtr, LannezoGuids.GuidDbBtr);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbGps, LannezoGuids.GuidDbGps);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbError, LannezoGuids.GuidDbError);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbBtrAlarm, LannezoGuids.GuidDbBtrAlarm);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DbUvvAlarm, LannezoGuids.GuidDbUvvAlarm);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Scopes, LannezoGuids.GuidScopeIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.nmModulUser, LannezoGuids.GuidNmRightsIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.nmUserClass, LannezoGuids.GuidNmUserClass);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.nmModulgroupUsergroup, LannezoGuids.GuidNmRightsIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.nmModulgroupUsergroupScope, LannezoGuids.GuidNmRightsIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DgNmScope, LannezoGuids.GuidSwRightsNm);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.TrainingEventUser, LannezoGuids.GuidTrainingEvent);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.nmLocationMac, LannezoGuids.GuidLocationIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Shift, LannezoGuids.GuidShiftModelIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Holiday, LannezoGuids.GuidHolidayListIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DsysModulClass, LannezoGuids.GuidNmUserClass);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.DsysServicePartner, LannezoGuids.GuidServicePartner);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.Documents, LannezoGuids.GuidDocumentsIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.FiInvoice, LannezoGuids.GuidInvoiceIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.FiProfile, LannezoGuids.GuidFiProfileIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.FiProfileGroups, LannezoGuids.GuidFiProfileGroupIcon);
-            AddDiTable(dsDi.DiTables, LannezoDt.Tables.FiImportFilters, LannezoGuids.GuidFiImportFilterIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.LogEntries, MekmGuids.GuidLogEntryOnIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Modules, MekmGuids.GuidModulIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ModulGroups, MekmGuids.GuidModulGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ModulLinks, MekmGuids.GuidModulLinkIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Locations, MekmGuids.GuidLocationIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.LocationGroups, MekmGuids.GuidLocationGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Profiles, MekmGuids.GuidProfileIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.KpiProfiles, MekmGuids.GuidKpiProfileIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ProfileGroups, MekmGuids.GuidProfileGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ShiftModels, MekmGuids.GuidShiftModelIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.HolidayList, MekmGuids.GuidHolidayListIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.UI_AlarmProfiles, MekmGuids.GuidAlarmProfileIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.UI_AlarmProfileGroups, MekmGuids.GuidAlarmGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.UserGroups, MekmGuids.GuidUserGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Users, MekmGuids.GuidUserIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.UserLinks, MekmGuids.GuidUserLinkIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.BatteryGroups, MekmGuids.GuidBatteryGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Batteries, MekmGuids.GuidBatteryIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.BatteryLinks, MekmGuids.GuidBatteryLinkIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.SwUsersGroups, MekmGuids.GuidSwUsersGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.SwUsers, MekmGuids.GuidSwUsersIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.SwUsersLinks, MekmGuids.GuidSwUsersLinkIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DifferentSettings, MekmGuids.GuidDifferentSettings);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Transponders, MekmGuids.GuidModulIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.TrainingEvent, MekmGuids.GuidTrainingEvent);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.TrainingEventPdfForms, MekmGuids.GuidTrainingEvent);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ShedulerTasks, MekmGuids.GuidShedulerTasks);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ConfigurationErrors, MekmGuids.GuidDatabaseIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.ConfigurationInformation, MekmGuids.GuidDatabaseIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgRightsGlobal, MekmGuids.GuidSwRightsGlobal);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgRightsScope, MekmGuids.GuidSwRightsScope);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgSwAdmin, MekmGuids.GuidSwAdmin);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgSwUsers, MekmGuids.GuidSwUsers);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgSwConfidentialLog, MekmGuids.GuidSwConfidentialLog);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgSwConfidentialStatistic, MekmGuids.GuidSwConfidentialStatistic);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgSwConfidentialAlarm, MekmGuids.GuidSwConfidentialAlarm);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgSwInfoCenter, MekmGuids.GuidSwConfidentialInfoCenter);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.SystemAlarm, MekmGuids.GuidSwConfidentialAlarm);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbolAnonymize, MekmGuids.GuidDbConfig);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.System_ModulesActive, MekmGuids.GuidSwModules);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbSystemAlarm, MekmGuids.GuidDbError);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbolTemp, MekmGuids.GuidSwConfidentialLog);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbBtr, MekmGuids.GuidDbBtr);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbGps, MekmGuids.GuidDbGps);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbError, MekmGuids.GuidDbError);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbBtrAlarm, MekmGuids.GuidDbBtrAlarm);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DbUvvAlarm, MekmGuids.GuidDbUvvAlarm);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Scopes, MekmGuids.GuidScopeIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.nmModulUser, MekmGuids.GuidNmRightsIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.nmUserClass, MekmGuids.GuidNmUserClass);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.nmModulgroupUsergroup, MekmGuids.GuidNmRightsIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.nmModulgroupUsergroupScope, MekmGuids.GuidNmRightsIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DgNmScope, MekmGuids.GuidSwRightsNm);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.TrainingEventUser, MekmGuids.GuidTrainingEvent);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.nmLocationMac, MekmGuids.GuidLocationIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Shift, MekmGuids.GuidShiftModelIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Holiday, MekmGuids.GuidHolidayListIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DsysModulClass, MekmGuids.GuidNmUserClass);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.DsysServicePartner, MekmGuids.GuidServicePartner);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.Documents, MekmGuids.GuidDocumentsIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.FiInvoice, MekmGuids.GuidInvoiceIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.FiProfile, MekmGuids.GuidFiProfileIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.FiProfileGroups, MekmGuids.GuidFiProfileGroupIcon);
+            AddDiTable(dsDi.DiTables, MekmDt.Tables.FiImportFilters, MekmGuids.GuidFiImportFilterIcon);
 
             dsDi.DiColumns.Clear();
             // These rows give an empty column name and "ID" an empty caption.
@@ -859,61 +860,61 @@ namespace RENVATIX
             dsDi.DiColumns.AddDiColumnsRow("ID", "");
 
 
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.LogEntries, new DataSetRenvatix.LogEntriesDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Modules, new DataSetRenvatix.ModulesDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.ModulGroups, new DataSetRenvatix.ModulGroupsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Locations, new DataSetRenvatix.LocationsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.LocationGroups, new DataSetRenvatix.LocationGroupsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DifferentSettings, new ValsaRa.DataSetDx.DxModulRtcDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Scopes, new DataSetRenvatix.ScopesReadonlyDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.nmModulUser, new DataSetRenvatix.nmModulUserDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.nmUserClass, new DataSetRenvatix.nmUserClassDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.nmModulgroupUsergroup, new DataSetRenvatix.nmModulgroupUsergroupDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.LogEntries, new DataSetMekm3.LogEntriesDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Modules, new DataSetMekm3.ModulesDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.ModulGroups, new DataSetMekm3.ModulGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Locations, new DataSetMekm3.LocationsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.LocationGroups, new DataSetMekm3.LocationGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DifferentSettings, new ValsaRa.DataSetDx.DxModulRtcDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Scopes, new DataSetMekm3.ScopesReadonlyDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.nmModulUser, new DataSetMekm3.nmModulUserDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.nmUserClass, new DataSetMekm3.nmUserClassDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.nmModulgroupUsergroup, new DataSetMekm3.nmModulgroupUsergroupDataTable());
             // This reuses the modul-group/user-group table for the scope variant, under its own
             // key.
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.nmModulgroupUsergroupScope, new DataSetRenvatix.nmModulgroupUsergroupDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DgNmScope, new ValsaRa.DataSetDg.DgNmScopeDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Profiles, new DataSetRenvatix.ProfilesDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.KpiProfiles, new DataSetRenvatix.KpiProfilesDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.ProfileGroups, new DataSetRenvatix.ProfileGroupsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.UI_AlarmProfiles, new DataSetRenvatix.UI_AlarmProfilesDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.UI_AlarmProfileGroups, new DataSetRenvatix.UI_AlarmProfileGroupsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.UserGroups, new DataSetRenvatix.UserGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.nmModulgroupUsergroupScope, new DataSetMekm3.nmModulgroupUsergroupDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DgNmScope, new ValsaRa.DataSetDg.DgNmScopeDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Profiles, new DataSetMekm3.ProfilesDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.KpiProfiles, new DataSetMekm3.KpiProfilesDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.ProfileGroups, new DataSetMekm3.ProfileGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.UI_AlarmProfiles, new DataSetMekm3.UI_AlarmProfilesDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.UI_AlarmProfileGroups, new DataSetMekm3.UI_AlarmProfileGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.UserGroups, new DataSetMekm3.UserGroupsDataTable());
             // Battery groups and batteries read their columns from the user data tables. Their
             // captions still use the Batteries and BatteryGroups keys, so the battery entries in
             // the user-defined dictionary apply.
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.BatteryGroups, new DataSetRenvatix.UserGroupsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Users, new DataSetRenvatix.UsersDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Batteries, new DataSetRenvatix.UsersDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.BatteryGroups, new DataSetMekm3.UserGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Users, new DataSetMekm3.UsersDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Batteries, new DataSetMekm3.UsersDataTable());
             AddDiColumnsManual(dsDi.DiColumns);
             AddDiColumnsManualStrings(dsDi.DiColumns);
             AddDiColumnsSwModules(dsDi.DiColumns);
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DgRightsGlobal, new ValsaRa.DataSetDg.DgRightsGlobalDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DgRightsScope, new ValsaRa.DataSetDg.DgRightsScopeDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DgSwAdmin, new ValsaRa.DataSetDg.DgSwAdminDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.ModulLinks, new DataSetRenvatix.ModulLinksDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.UserLinks, new DataSetRenvatix.UserLinksDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.BatteryLinks, new DataSetRenvatix.UserLinksDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Documents, (new string[] { "Name", "Icon", "Type", "Description", "FileSize", "FileSizeCompressed" }));
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Shift, new DataSetRenvatix.ShiftDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.ShiftModels, new DataSetRenvatix.ShiftModelsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.Holiday, new DataSetRenvatix.HolidaysDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.HolidayList, new DataSetRenvatix.HolidayListDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DsysModulClass, new ValsaRa.DataSetDsys.ModulClassesDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DsysServicePartner, new ValsaRa.DataSetDsys.DsysServicePartnerDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.FiInvoice, new ValsaRa.DataSetDfinance.FiInvoiceDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.FiProfile, new DataSetRenvatix.FiProfileDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.FiProfileGroups, new DataSetRenvatix.FiProfileGroupsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.FiImportFilters, new ValsaRa.DataSetDsys.FiImportFiltersDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.TrainingEvent, new DataSetRenvatix.TrainingEventsDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.TrainingEventUser, (new string[] { "CheckIn", "CheckOut", "ExpirationDate", "FormularDocumentCreated" }));
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.nmLocationMac, new DataSetRenvatix.nmLocationMacDataTable());
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.SystemAlarm, (new string[] {
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DgRightsGlobal, new ValsaRa.DataSetDg.DgRightsGlobalDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DgRightsScope, new ValsaRa.DataSetDg.DgRightsScopeDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DgSwAdmin, new ValsaRa.DataSetDg.DgSwAdminDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.ModulLinks, new DataSetMekm3.ModulLinksDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.UserLinks, new DataSetMekm3.UserLinksDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.BatteryLinks, new DataSetMekm3.UserLinksDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Documents, (new string[] { "Name", "Icon", "Type", "Description", "FileSize", "FileSizeCompressed" }));
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Shift, new DataSetMekm3.ShiftDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.ShiftModels, new DataSetMekm3.ShiftModelsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.Holiday, new DataSetMekm3.HolidaysDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.HolidayList, new DataSetMekm3.HolidayListDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DsysModulClass, new ValsaRa.DataSetDsys.ModulClassesDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DsysServicePartner, new ValsaRa.DataSetDsys.DsysServicePartnerDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.FiInvoice, new ValsaRa.DataSetDfinance.FiInvoiceDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.FiProfile, new DataSetMekm3.FiProfileDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.FiProfileGroups, new DataSetMekm3.FiProfileGroupsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.FiImportFilters, new ValsaRa.DataSetDsys.FiImportFiltersDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.TrainingEvent, new DataSetMekm3.TrainingEventsDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.TrainingEventUser, (new string[] { "CheckIn", "CheckOut", "ExpirationDate", "FormularDocumentCreated" }));
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.nmLocationMac, new DataSetMekm3.nmLocationMacDataTable());
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.SystemAlarm, (new string[] {
                 "AnonymizeModulAlarmCauser",
                 "AnonymizeModulAlarmResetter",
                 "AnonymizeUserAlarmResetter",
             }));
-            AddDiColumns(dsDi.DiColumns, LannezoDt.Tables.DbolAnonymize, (new string[] {
+            AddDiColumns(dsDi.DiColumns, MekmDt.Tables.DbolAnonymize, (new string[] {
                 "DsysLogPasswordUser_Add",
                 "DsysLogPasswordUser_Del",
                 "DsysLogPasswordUser_Login",
@@ -941,39 +942,39 @@ namespace RENVATIX
             }));
 
             dsDi.DiModulTypes.Clear();
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.NoEasyKey, LannezoLanguages.TranslateEnum(ModulTypes.NoEasyKey), LannezoGuids.GuidModulTypeNoEasyKey);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.EasyKeyOffline, LannezoLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), LannezoGuids.GuidModulTypeEasyKeyOffline);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.BasicSmart3, LannezoLanguages.TranslateEnum(ModulTypes.BasicSmart3), LannezoGuids.GuidModulTypeBasicSmart3);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.SmartLock, LannezoLanguages.TranslateEnum(ModulTypes.SmartLock), LannezoGuids.GuidModulTypeSmartLock);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.SmartLockV2, LannezoLanguages.TranslateEnum(ModulTypes.SmartLockV2), LannezoGuids.GuidModulTypeSmartLockV2);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.SmartLockV3, LannezoLanguages.TranslateEnum(ModulTypes.SmartLockV3), LannezoGuids.GuidModulTypeSmartLockV3);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Basic, LannezoLanguages.TranslateEnum(ModulTypes.Basic), LannezoGuids.GuidModulTypeBasic);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Crash, LannezoLanguages.TranslateEnum(ModulTypes.Crash), LannezoGuids.GuidModulTypeCrash);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Crash2R, LannezoLanguages.TranslateEnum(ModulTypes.Crash2R), LannezoGuids.GuidModulTypeCrash2R);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Crash2RC3, LannezoLanguages.TranslateEnum(ModulTypes.Crash2RC3), LannezoGuids.GuidModulTypeCrash2RC3);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.ModularPlusBasic, LannezoLanguages.TranslateEnum(ModulTypes.ModularPlusBasic), LannezoGuids.GuidModulTypeModularPlusBasic);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.ModularPlusCrash, LannezoLanguages.TranslateEnum(ModulTypes.ModularPlusCrash), LannezoGuids.GuidModulTypeModularPlusCrash);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.ModularX, LannezoLanguages.TranslateEnum(ModulTypes.ModularX), LannezoGuids.GuidModulTypeModularX);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Fleet, LannezoLanguages.TranslateEnum(ModulTypes.Fleet), LannezoGuids.GuidModulTypeFleet);
-            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.FleetCrash, LannezoLanguages.TranslateEnum(ModulTypes.FleetCrash), LannezoGuids.GuidModulTypeFleetCrash);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.NoEasyKey, MekmLanguages.TranslateEnum(ModulTypes.NoEasyKey), MekmGuids.GuidModulTypeNoEasyKey);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.EasyKeyOffline, MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), MekmGuids.GuidModulTypeEasyKeyOffline);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.BasicSmart3, MekmLanguages.TranslateEnum(ModulTypes.BasicSmart3), MekmGuids.GuidModulTypeBasicSmart3);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.SmartLock, MekmLanguages.TranslateEnum(ModulTypes.SmartLock), MekmGuids.GuidModulTypeSmartLock);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.SmartLockV2, MekmLanguages.TranslateEnum(ModulTypes.SmartLockV2), MekmGuids.GuidModulTypeSmartLockV2);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.SmartLockV3, MekmLanguages.TranslateEnum(ModulTypes.SmartLockV3), MekmGuids.GuidModulTypeSmartLockV3);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Basic, MekmLanguages.TranslateEnum(ModulTypes.Basic), MekmGuids.GuidModulTypeBasic);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Crash, MekmLanguages.TranslateEnum(ModulTypes.Crash), MekmGuids.GuidModulTypeCrash);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Crash2R, MekmLanguages.TranslateEnum(ModulTypes.Crash2R), MekmGuids.GuidModulTypeCrash2R);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Crash2RC3, MekmLanguages.TranslateEnum(ModulTypes.Crash2RC3), MekmGuids.GuidModulTypeCrash2RC3);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.ModularPlusBasic, MekmLanguages.TranslateEnum(ModulTypes.ModularPlusBasic), MekmGuids.GuidModulTypeModularPlusBasic);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.ModularPlusCrash, MekmLanguages.TranslateEnum(ModulTypes.ModularPlusCrash), MekmGuids.GuidModulTypeModularPlusCrash);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.ModularX, MekmLanguages.TranslateEnum(ModulTypes.ModularX), MekmGuids.GuidModulTypeModularX);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.Fleet, MekmLanguages.TranslateEnum(ModulTypes.Fleet), MekmGuids.GuidModulTypeFleet);
+            dsDi.DiModulTypes.AddDiModulTypesRow((byte)ModulTypes.FleetCrash, MekmLanguages.TranslateEnum(ModulTypes.FleetCrash), MekmGuids.GuidModulTypeFleetCrash);
 
             // The trace-action IDs are the DbolAction values cast to byte.
             dsDi.DiTraceActions.Clear();
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Add, History_AddRow, LannezoGuids.GuidRowNewIcon);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Change, History_ChangeData, LannezoGuids.GuidRowChangeIcon);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Delete, History_DelRow, LannezoGuids.GuidRowDeleteIcon);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Login, History_Login, LannezoGuids.GuidSwLogin);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Logout, History_Logout, LannezoGuids.GuidSwLogout);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.OpenDB, History_OpenDB, LannezoGuids.GuidSwOpenDb);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.CloseDB, History_CloseDB, LannezoGuids.GuidSwCloseDb);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ViewConfidentialData, History_ViewConfidentialData, LannezoGuids.GuidSwViewConfidentialData);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Add, History_AddRow, MekmGuids.GuidRowNewIcon);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Change, History_ChangeData, MekmGuids.GuidRowChangeIcon);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Delete, History_DelRow, MekmGuids.GuidRowDeleteIcon);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Login, History_Login, MekmGuids.GuidSwLogin);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.Logout, History_Logout, MekmGuids.GuidSwLogout);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.OpenDB, History_OpenDB, MekmGuids.GuidSwOpenDb);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.CloseDB, History_CloseDB, MekmGuids.GuidSwCloseDb);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ViewConfidentialData, History_ViewConfidentialData, MekmGuids.GuidSwViewConfidentialData);
             // Both confidential-data actions share one label and differ only by icon.
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ViewConfidentialDataLogout, History_ViewConfidentialData, LannezoGuids.GuidSwViewConfidentialDataLogout);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.LoginFailure, History_LoginFailure, LannezoGuids.GuidSwLoginFailure);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.BackupDB, History_BackupDB, LannezoGuids.GuidShedulerTaskExportDB);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ExportLogBtr, History_ExportLog, LannezoGuids.GuidShedulerTaskExportLogBtr);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ExportBtr, History_ExportBtr, LannezoGuids.GuidShedulerTaskExportBtr);
-            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ExportGps, History_ExportGps, LannezoGuids.GuidShedulerTaskExportGps);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ViewConfidentialDataLogout, History_ViewConfidentialData, MekmGuids.GuidSwViewConfidentialDataLogout);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.LoginFailure, History_LoginFailure, MekmGuids.GuidSwLoginFailure);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.BackupDB, History_BackupDB, MekmGuids.GuidShedulerTaskExportDB);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ExportLogBtr, History_ExportLog, MekmGuids.GuidShedulerTaskExportLogBtr);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ExportBtr, History_ExportBtr, MekmGuids.GuidShedulerTaskExportBtr);
+            dsDi.DiTraceActions.AddDiTraceActionsRow((byte)DbolAction.ExportGps, History_ExportGps, MekmGuids.GuidShedulerTaskExportGps);
 
             // TableIndex maps each table name to its short ID. Hashtable.Add throws on a repeated
             // name, which cannot occur because every AddDiTable call above uses a different enum
@@ -1288,8 +1289,8 @@ namespace RENVATIX
                 dtAllElementsTemp.Clear();
                 // Icons come from two queries with the same category range and marker. Both fill
                 // the same temp table, so the returned count is the sum of both.
-                taDiAllElements.FillFromIcons(dtAllElementsTemp, (long?)LannezoDt.IconsCategories.Icons, (long?)LannezoDt.IconsCategories.Custom, BitConverter.GetBytes(maxTimestamp));
-                taDiAllElements.FillFromIconsX(dtAllElementsTemp, (long?)LannezoDt.IconsCategories.Icons, (long?)LannezoDt.IconsCategories.Custom, BitConverter.GetBytes(maxTimestamp));
+                taDiAllElements.FillFromIcons(dtAllElementsTemp, (long?)MekmDt.IconsCategories.Icons, (long?)MekmDt.IconsCategories.Custom, BitConverter.GetBytes(maxTimestamp));
+                taDiAllElements.FillFromIconsX(dtAllElementsTemp, (long?)MekmDt.IconsCategories.Icons, (long?)MekmDt.IconsCategories.Custom, BitConverter.GetBytes(maxTimestamp));
                 dsDi.DiAllElements.Merge(dtAllElementsTemp);
                 return dtAllElementsTemp.Count;
             }
@@ -1411,7 +1412,7 @@ namespace RENVATIX
             {
                 dtAllElementsTemp.Clear();
                 // This fill also takes the training-event GUID, unlike the other merges.
-                taDiAllElements.FillFromTrainingEvents(dtAllElementsTemp, LannezoGuids.GuidTrainingEvent, BitConverter.GetBytes(maxTimestamp));
+                taDiAllElements.FillFromTrainingEvents(dtAllElementsTemp, MekmGuids.GuidTrainingEvent, BitConverter.GetBytes(maxTimestamp));
                 dsDi.DiAllElements.Merge(dtAllElementsTemp);
                 return dtAllElementsTemp.Count;
             }

@@ -1,3 +1,4 @@
+using MEKM3;
 using System;
 
 namespace RENVATIX
@@ -9,7 +10,7 @@ namespace RENVATIX
     /// </summary>
     public class LannezoIndividualIcons : IDisposable
     {
-        ValsaRa.LannezoDsysConfig dsysConfig;
+        ValsaRa.MekmDsysConfig dsysConfig;
         bool allowModulProfilesIcons;
         bool allowCrashProfilesIcons;
         bool allowKpiProfilesIcons;
@@ -21,7 +22,7 @@ namespace RENVATIX
         /// Every flag defaults to false when its configuration parameter is absent, so icons stay
         /// off unless explicitly enabled.
         /// </summary>
-        public LannezoIndividualIcons(ValsaRa.LannezoDsysConfig lannezoDsysConfig)
+        public LannezoIndividualIcons(ValsaRa.MekmDsysConfig lannezoDsysConfig)
         {
             dsysConfig = lannezoDsysConfig;
             allowModulProfilesIcons = dsysConfig.GetParamValueBool("chkModulProfilesIndividualIcons", false);
@@ -95,7 +96,7 @@ namespace RENVATIX
 
         #region GetIndividualIcons
 
-        public bool AllowIndividualIcons(DataSetRenvatix.ProfilesRow row)
+        public bool AllowIndividualIcons(DataSetMekm3.ProfilesRow row)
         {
             //om varje enskilt objekts ikon ska hanteras
             if (allowAnyIcons)
@@ -150,17 +151,17 @@ namespace RENVATIX
         /// The row is not inspected; every KPI profile row gets the same answer from the stored
         /// flag.
         /// </summary>
-        public bool AllowIndividualIcons(DataSetRenvatix.KpiProfilesRow row)
+        public bool AllowIndividualIcons(DataSetMekm3.KpiProfilesRow row)
         {
             return allowKpiProfilesIcons;
         }
 
-        public bool AllowIndividualIcons(DataSetRenvatix.FiProfileRow row)
+        public bool AllowIndividualIcons(DataSetMekm3.FiProfileRow row)
         {
             return allowFinanceProfilesIcons;
         }
 
-        public bool AllowIndividualIcons(DataSetRenvatix.ShiftModelsRow row)
+        public bool AllowIndividualIcons(DataSetMekm3.ShiftModelsRow row)
         {
             return allowShiftmodelIcons;
         }
@@ -168,7 +169,7 @@ namespace RENVATIX
         /// <summary>
         /// Uses the shift-model flag, matching the holiday-list case in the ProfilesRow overload.
         /// </summary>
-        public bool AllowIndividualIcons(DataSetRenvatix.HolidayListRow row)
+        public bool AllowIndividualIcons(DataSetMekm3.HolidayListRow row)
         {
             return allowShiftmodelIcons;
         }
@@ -177,7 +178,7 @@ namespace RENVATIX
 
         #region GetDefaultIcon
 
-        public Guid GetDefaultIcon(DataSetRenvatix.ProfilesRow row)
+        public Guid GetDefaultIcon(DataSetMekm3.ProfilesRow row)
         {
             // Unlike AllowIndividualIcons, this switch does not depend on any configuration flag,
             // so a default icon is always resolved by type.
@@ -185,46 +186,46 @@ namespace RENVATIX
             {
                 case HybridProfileTypes.HYBRID_CRASH_PROFILE:
                     {
-                        return LannezoGuids.GuidProfileCrashIcon;
+                        return MekmGuids.GuidProfileCrashIcon;
                     }
                 case HybridProfileTypes.HYBRID_CRASH2_PROFILE:
                     {
-                        return LannezoGuids.GuidProfileCrash2RC3Icon;
+                        return MekmGuids.GuidProfileCrash2RC3Icon;
                     }
                 case HybridProfileTypes.HYBRID_CRASH2R_PROFILE:
                     {
-                        return LannezoGuids.GuidProfileCrash2RIcon;
+                        return MekmGuids.GuidProfileCrash2RIcon;
                     }
                 case HybridProfileTypes.HYBRID_SMART_LOCK_PROFILE:
                     {
-                        return LannezoGuids.GuidProfileSmartLockIcon;
+                        return MekmGuids.GuidProfileSmartLockIcon;
                     }
                 case HybridProfileTypes.HYBRID_BASIC_PROFILE:
                 // Counter-point profiles share the basic icon, while extended profiles have no
                 // case and get Guid.Empty.
                 case HybridProfileTypes.HYBRID_COUNTER_POINT_PROFILE:
                     {
-                        return LannezoGuids.GuidProfileBasicIcon;
+                        return MekmGuids.GuidProfileBasicIcon;
                     }
                 case HybridProfileTypes.HYBRID_OPERATOR_PROFILE:
                     {
-                        return LannezoGuids.GuidProfileModularProIcon;
+                        return MekmGuids.GuidProfileModularProIcon;
                     }
                 case HybridProfileTypes.HYBRID_KPI_PROFILE:
                     {
-                        return LannezoGuids.GuidKpiProfileIcon;
+                        return MekmGuids.GuidKpiProfileIcon;
                     }
                 case HybridProfileTypes.HYBRID_FI_PROFILE:
                     {
-                        return LannezoGuids.GuidFinanceProfileIcon;
+                        return MekmGuids.GuidFinanceProfileIcon;
                     }
                 case HybridProfileTypes.HYBRID_SHIFT_MODEL_PROFILE:
                     {
-                        return LannezoGuids.GuidShiftModelIcon;
+                        return MekmGuids.GuidShiftModelIcon;
                     }
                 case HybridProfileTypes.HYBRID_HOLIDAY_LIST_PROFILE:
                     {
-                        return LannezoGuids.GuidHolidayListIcon;
+                        return MekmGuids.GuidHolidayListIcon;
                     }
 
                 // Guid.Empty marks a type without a standard icon; callers must handle it instead
@@ -239,24 +240,24 @@ namespace RENVATIX
         /// <summary>
         /// The row is not inspected; the icon depends only on the overload chosen at compile time.
         /// </summary>
-        public Guid GetDefaultIcon(DataSetRenvatix.KpiProfilesRow row)
+        public Guid GetDefaultIcon(DataSetMekm3.KpiProfilesRow row)
         {
-            return LannezoGuids.GuidKpiProfileIcon;
+            return MekmGuids.GuidKpiProfileIcon;
         }
 
-        public Guid GetDefaultIcon(DataSetRenvatix.FiProfileRow row)
+        public Guid GetDefaultIcon(DataSetMekm3.FiProfileRow row)
         {
-            return LannezoGuids.GuidFinanceProfileIcon;
+            return MekmGuids.GuidFinanceProfileIcon;
         }
 
-        public Guid GetDefaultIcon(DataSetRenvatix.ShiftModelsRow row)
+        public Guid GetDefaultIcon(DataSetMekm3.ShiftModelsRow row)
         {
-            return LannezoGuids.GuidShiftModelIcon;
+            return MekmGuids.GuidShiftModelIcon;
         }
 
-        public Guid GetDefaultIcon(DataSetRenvatix.HolidayListRow row)
+        public Guid GetDefaultIcon(DataSetMekm3.HolidayListRow row)
         {
-            return LannezoGuids.GuidHolidayListIcon;
+            return MekmGuids.GuidHolidayListIcon;
         }
 
         #endregion

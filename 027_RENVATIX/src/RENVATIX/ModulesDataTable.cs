@@ -1,7 +1,7 @@
-namespace RENVATIX {
+namespace MEKM3 {
     
     
-    public partial class DataSetRenvatix {
+    public partial class DataSetMekm3 {
         public partial class ModulesDataTable : global::System.Data.TypedTableBase<ModulesRow> {
             /// <summary>
             /// DebuggerNonUserCode makes the debugger step over this method by default. Breakpoints

@@ -1,8 +1,9 @@
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ValsaRa;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace RENVATIX
 {
@@ -29,7 +30,7 @@ namespace RENVATIX
         /// <summary>
         /// Referncja do Bazy Danych
         /// </summary>
-        private Lannezo3Sql Database;
+        private Mekm3Sql Database;
 
         /// <summary>
         /// Cache of deleted classes only, held per instance. Entries are added and never removed.
@@ -40,7 +41,7 @@ namespace RENVATIX
         /// Konstruktor
         /// </summary>
         /// <param name="Database">Referncja do Bazy Danych</param>
-        public ValsaRaAlarmTypeName(Lannezo3Sql Database)
+        public ValsaRaAlarmTypeName(Mekm3Sql Database)
         {
             this.Database = Database;
         }
@@ -69,7 +70,7 @@ namespace RENVATIX
 
                     case DbAlarmLevel.Warning:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileEventIcon;
+                            icon = MekmGuids.GuidAlarmProfileEventIcon;
                             return CommonTranslations.Event + " 1 " + CommonTranslations.Warning;
                         }
 
@@ -80,13 +81,13 @@ namespace RENVATIX
 
                     case DbAlarmLevel.Critical:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileEventIcon;
+                            icon = MekmGuids.GuidAlarmProfileEventIcon;
                             return CommonTranslations.Event + " 1 " + CommonTranslations.Critical;
                         }
 
                     default:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileEventIcon;
+                            icon = MekmGuids.GuidAlarmProfileEventIcon;
                             return CommonTranslations.Event + " 1";
                         }
                 }
@@ -102,7 +103,7 @@ namespace RENVATIX
 
                     case DbAlarmLevel.Warning:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileEvent2Icon;
+                            icon = MekmGuids.GuidAlarmProfileEvent2Icon;
                             return CommonTranslations.Event + " 2 " + CommonTranslations.Warning;
                         }
 
@@ -113,13 +114,13 @@ namespace RENVATIX
 
                     case DbAlarmLevel.Critical:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileEvent2Icon;
+                            icon = MekmGuids.GuidAlarmProfileEvent2Icon;
                             return CommonTranslations.Event + " 2 " + CommonTranslations.Critical;
                         }
 
                     default:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileEvent2Icon;
+                            icon = MekmGuids.GuidAlarmProfileEvent2Icon;
                             return CommonTranslations.Event + " 2";
                         }
                 }
@@ -130,31 +131,31 @@ namespace RENVATIX
                 {
                     case DbAlarmLevel.NoAlarm:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileGarageOffIcon;
+                            icon = MekmGuids.GuidAlarmProfileGarageOffIcon;
                             return CommonTranslations.GarageMode + " " + CommonTranslations.Off;
                         }
 
                     case DbAlarmLevel.Warning:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileGarageIcon;
+                            icon = MekmGuids.GuidAlarmProfileGarageIcon;
                             return CommonTranslations.GarageMode + " " + CommonTranslations.Warning;
                         }
 
                     case DbAlarmLevel.Alarm:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileGarageIcon;
+                            icon = MekmGuids.GuidAlarmProfileGarageIcon;
                             return CommonTranslations.GarageMode + " " + CommonTranslations.On;
                         }
 
                     case DbAlarmLevel.Critical:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileGarageIcon;
+                            icon = MekmGuids.GuidAlarmProfileGarageIcon;
                             return CommonTranslations.GarageMode + " " + CommonTranslations.Critical;
                         }
 
                     default:
                         {
-                            icon = LannezoGuids.GuidAlarmProfileGarageIcon;
+                            icon = MekmGuids.GuidAlarmProfileGarageIcon;
                             return CommonTranslations.GarageMode;
                         }
                 }
@@ -167,25 +168,25 @@ namespace RENVATIX
                 {
                     case DbAlarmLevel.NoAlarm:
                         {
-                            icon = LannezoGuids.GuidCrashResetIcon;
+                            icon = MekmGuids.GuidCrashResetIcon;
                             return CommonTranslations.CrashReset;
                         }
 
                     case DbAlarmLevel.Warning:
                         {
-                            icon = LannezoGuids.GuidCrashPassiveIcon;
+                            icon = MekmGuids.GuidCrashPassiveIcon;
                             return CommonTranslations.CrashPassive;
                         }
 
                     case DbAlarmLevel.Alarm:
                         {
-                            icon = LannezoGuids.GuidCrashActiveIcon;
+                            icon = MekmGuids.GuidCrashActiveIcon;
                             return CommonTranslations.CrashActive;
                         }
 
                     default:
                         {
-                            icon = LannezoGuids.GuidCrashActiveIcon;
+                            icon = MekmGuids.GuidCrashActiveIcon;
                             return CommonTranslations.Crash;
                         }
                 }
@@ -196,31 +197,31 @@ namespace RENVATIX
                 {
                     case DbAlarmLevel.NoAlarm:
                         {
-                            icon = LannezoGuids.GuidCrashResetIcon;
+                            icon = MekmGuids.GuidCrashResetIcon;
                             return CommonTranslations.CrashReset;
                         }
 
                     case DbAlarmLevel.Warning:
                         {
-                            icon = LannezoGuids.GuidCrashActiveI_Icon;
+                            icon = MekmGuids.GuidCrashActiveI_Icon;
                             return CommonTranslations.CrashActive + @" I";
                         }
 
                     case DbAlarmLevel.Alarm:
                         {
-                            icon = LannezoGuids.GuidCrashActiveII_Icon;
+                            icon = MekmGuids.GuidCrashActiveII_Icon;
                             return CommonTranslations.CrashActive + @" II";
                         }
 
                     case DbAlarmLevel.Critical:
                         {
-                            icon = LannezoGuids.GuidCrashActiveIII_Icon;
+                            icon = MekmGuids.GuidCrashActiveIII_Icon;
                             return CommonTranslations.CrashActive + @" III";
                         }
 
                     default:
                         {
-                            icon = LannezoGuids.GuidCrashActiveIcon;
+                            icon = MekmGuids.GuidCrashActiveIcon;
                            return CommonTranslations.CrashActive;
                         }
                 }
@@ -231,31 +232,31 @@ namespace RENVATIX
                 {
                     case DbAlarmLevel.NoAlarm:
                         {
-                            icon = LannezoGuids.GuidCrashResetIcon;
+                            icon = MekmGuids.GuidCrashResetIcon;
                             return CommonTranslations.CrashReset;
                         }
 
                     case DbAlarmLevel.Warning:
                         {
-                            icon = LannezoGuids.GuidCrashPassiveI_Icon;
+                            icon = MekmGuids.GuidCrashPassiveI_Icon;
                             return CommonTranslations.CrashPassive + @" I";
                         }
 
                     case DbAlarmLevel.Alarm:
                         {
-                            icon = LannezoGuids.GuidCrashPassiveII_Icon;
+                            icon = MekmGuids.GuidCrashPassiveII_Icon;
                             return CommonTranslations.CrashPassive + @" II";
                         }
 
                     case DbAlarmLevel.Critical:
                         {
-                            icon = LannezoGuids.GuidCrashPassiveIII_Icon;
+                            icon = MekmGuids.GuidCrashPassiveIII_Icon;
                             return CommonTranslations.CrashPassive + @" III";
                         }
 
                     default:
                         {
-                            icon = LannezoGuids.GuidCrashPassiveIcon;
+                            icon = MekmGuids.GuidCrashPassiveIcon;
                             return CommonTranslations.CrashPassive;
                         }
                 }
@@ -265,180 +266,180 @@ namespace RENVATIX
                 // Count, KPI, battery, finance and similar groups share one pattern: a fixed
                 // translated name and icon, plus a suffix for the level from
                 // OkWarningAlarmCritical.
-                icon = LannezoGuids.GuidAlarmProfileCrashCount1Icon;
+                icon = MekmGuids.GuidAlarmProfileCrashCount1Icon;
                 return CommonTranslations.AlarmCrashCountI + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.CrashCountII)
             {
-                icon = LannezoGuids.GuidAlarmProfileCrashCount2Icon;
+                icon = MekmGuids.GuidAlarmProfileCrashCount2Icon;
                 return CommonTranslations.AlarmCrashCountII + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.CrashCountIII)
             {
-                icon = LannezoGuids.GuidAlarmProfileCrashCountIcon;
+                icon = MekmGuids.GuidAlarmProfileCrashCountIcon;
                 return CommonTranslations.AlarmCrashCountIII + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountI)
             {
-                icon = LannezoGuids.GuidAlarmProfileRelCrashCount1Icon;
+                icon = MekmGuids.GuidAlarmProfileRelCrashCount1Icon;
                 return CommonTranslations.AlarmRelCrashCountI + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountII)
             {
-                icon = LannezoGuids.GuidAlarmProfileRelCrashCount2Icon;
+                icon = MekmGuids.GuidAlarmProfileRelCrashCount2Icon;
                 return CommonTranslations.AlarmRelCrashCountII + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.RelCrashCountIII)
             {
-                icon = LannezoGuids.GuidAlarmProfileRelCrashCountIcon;
+                icon = MekmGuids.GuidAlarmProfileRelCrashCountIcon;
                 return CommonTranslations.AlarmRelCrashCountIII + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.KpiPower)
             {
-                icon = LannezoGuids.GuidAlarmProfileKpiPowerIcon;
+                icon = MekmGuids.GuidAlarmProfileKpiPowerIcon;
                 return CommonTranslations.AlarmKpiPower + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.KpiLogin)
             {
-                icon = LannezoGuids.GuidAlarmProfileKpiLoginIcon;
+                icon = MekmGuids.GuidAlarmProfileKpiLoginIcon;
                 return CommonTranslations.AlarmKpiLogin + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.KpiUsed)
             {
-                icon = LannezoGuids.GuidAlarmProfileKpiUsedIcon;
+                icon = MekmGuids.GuidAlarmProfileKpiUsedIcon;
                 return CommonTranslations.AlarmKpiUsed + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.KpiBls)
             {
-                icon = LannezoGuids.GuidAlarmProfileKpiBlsIcon;
+                icon = MekmGuids.GuidAlarmProfileKpiBlsIcon;
                 return CommonTranslations.AlarmKpiBls + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.KpiTotal)
             {
-                icon = LannezoGuids.GuidAlarmProfileKpiTotalIcon;
+                icon = MekmGuids.GuidAlarmProfileKpiTotalIcon;
                 return CommonTranslations.AlarmKpiTotal + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.RelBtr)
             {
-                icon = LannezoGuids.GuidAlarmProfileBtrIcon;
+                icon = MekmGuids.GuidAlarmProfileBtrIcon;
                 return CommonTranslations.AlarmRelativeBtr + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.RelEff)
             {
-                icon = LannezoGuids.GuidAlarmProfileEffIcon;
+                icon = MekmGuids.GuidAlarmProfileEffIcon;
                 return CommonTranslations.AlarmRelativeEff + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.BatLoad)
             {
-                icon = LannezoGuids.GuidAlarmProfileBatLoadIcon;
+                icon = MekmGuids.GuidAlarmProfileBatLoadIcon;
                 return CommonTranslations.AlarmBatLoad + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.BatChange)
             {
-                icon = LannezoGuids.GuidAlarmProfileBatChangeIcon;
+                icon = MekmGuids.GuidAlarmProfileBatChangeIcon;
                 return CommonTranslations.AlarmBatChange + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower)
             {
-                icon = LannezoGuids.GuidAlarmProfileWorkloadPowerIcon;
+                icon = MekmGuids.GuidAlarmProfileWorkloadPowerIcon;
                 return CommonTranslations.AlarmWorkloadPower + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin)
             {
-                icon = LannezoGuids.GuidAlarmProfileWorkloadLoginIcon;
+                icon = MekmGuids.GuidAlarmProfileWorkloadLoginIcon;
                 return CommonTranslations.AlarmWorkloadLogin + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff)
             {
-                icon = LannezoGuids.GuidAlarmProfileWorkloadEffIcon;
+                icon = MekmGuids.GuidAlarmProfileWorkloadEffIcon;
                 return CommonTranslations.AlarmWorkloadEff + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.HybridBat)
             {
-                icon = LannezoGuids.GuidAlarmProfileHybridBatIcon;
+                icon = MekmGuids.GuidAlarmProfileHybridBatIcon;
                 return CommonTranslations.HybridBat + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.HwClock)
             {
-                icon = LannezoGuids.GuidAlarmProfileHwClockAccuracyIcon;
+                icon = MekmGuids.GuidAlarmProfileHwClockAccuracyIcon;
                 return CommonTranslations.AlarmHwClock + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.GPS)
             {
-                icon = LannezoGuids.GuidAlarmProfileGPSIcon;
+                icon = MekmGuids.GuidAlarmProfileGPSIcon;
                 return CommonTranslations.AlarmGPS + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.State)
             {
-                icon = LannezoGuids.GuidAlarmProfileStateIcon;
+                icon = MekmGuids.GuidAlarmProfileStateIcon;
                 return CommonTranslations.AlarmNoState + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity)
             {
-                icon = LannezoGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon;
+                icon = MekmGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon;
                 return CommonTranslations.AlarmLoadSensorBatteryCapacity + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.LongPower)
             {
-                icon = LannezoGuids.GuidAlarmProfileLongPowerIcon;
+                icon = MekmGuids.GuidAlarmProfileLongPowerIcon;
                 return CommonTranslations.AlarmLongPower + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.LongLogin)
             {
-                icon = LannezoGuids.GuidAlarmProfileLongLoginIcon;
+                icon = MekmGuids.GuidAlarmProfileLongLoginIcon;
                 return CommonTranslations.AlarmLongLogin + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceMonthBtr)
             {
                 // All finance groups share one icon and differ only in their name.
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceMonthBtr + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceAvgBtr)
             {
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceAvgBtr + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceMonthEff)
             {
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceMonthEff + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceAvgEff)
             {
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceAvgEff + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceMonth)
             {
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceMonth + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceTotal)
             {
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceTotal + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.FinanceAvg)
             {
-                icon = LannezoGuids.GuidAlarmProfileFinanceAlarmIcon;
+                icon = MekmGuids.GuidAlarmProfileFinanceAlarmIcon;
                 return CommonTranslations.AlarmFinanceAvg + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.DepartureControl)
             {
-                icon = LannezoGuids.GuidAlarmProfileDepartureControlIcon;
+                icon = MekmGuids.GuidAlarmProfileDepartureControlIcon;
                 return CommonTranslations.AlarmDepartureControl + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.Elektrolyt)
             {
-                icon = LannezoGuids.GuidAlarmProfileElektrolytIcon;
+                icon = MekmGuids.GuidAlarmProfileElektrolytIcon;
                 return CommonTranslations.AlarmElektrolyt + this.OkWarningAlarmCritical(AlarmLevel);
             }
             else if (AlarmGroup == ValsaRaAlarm_T.DbAlarmGroup.BatElektrolyt)
             {
                 // BatElektrolyt gets the same name and icon as Elektrolyt, so the two cannot be
                 // told apart by their text.
-                icon = LannezoGuids.GuidAlarmProfileElektrolytIcon;
+                icon = MekmGuids.GuidAlarmProfileElektrolytIcon;
                 return CommonTranslations.AlarmElektrolyt + this.OkWarningAlarmCritical(AlarmLevel);
 
             }
@@ -486,7 +487,7 @@ namespace RENVATIX
             {
                 if (ModulID != null)
                 {
-                    DataSetRenvatix.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
+                    DataSetMekm3.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
 
                     if (profil != null)
                     {
@@ -497,7 +498,7 @@ namespace RENVATIX
             }
             catch { }
 
-            icon = LannezoGuids.GuidAlarmProfileEventIcon;
+            icon = MekmGuids.GuidAlarmProfileEventIcon;
             return CommonTranslations.Event + " 1 " + CommonTranslations.On;
         }
 
@@ -507,7 +508,7 @@ namespace RENVATIX
             {
                 if (ModulID != null)
                 {
-                    DataSetRenvatix.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
+                    DataSetMekm3.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
 
                     if (profil != null)
                     {
@@ -518,7 +519,7 @@ namespace RENVATIX
             }
             catch { }
 
-            icon = LannezoGuids.GuidAlarmProfileEventIcon;
+            icon = MekmGuids.GuidAlarmProfileEventIcon;
             return CommonTranslations.Event + " 1 " + CommonTranslations.Off;
         }
 
@@ -528,7 +529,7 @@ namespace RENVATIX
             {
                 if (ModulID != null)
                 {
-                    DataSetRenvatix.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
+                    DataSetMekm3.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
 
                     if (profil != null)
                     {
@@ -539,7 +540,7 @@ namespace RENVATIX
             }
             catch { }
 
-            icon = LannezoGuids.GuidAlarmProfileEvent2Icon;
+            icon = MekmGuids.GuidAlarmProfileEvent2Icon;
             return CommonTranslations.Event + " 2 " + CommonTranslations.On;
         }
 
@@ -549,7 +550,7 @@ namespace RENVATIX
             {
                 if (ModulID != null)
                 {
-                    DataSetRenvatix.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
+                    DataSetMekm3.ProfilesRow profil = Database.GetProfileByModulID((Guid)ModulID);
 
                     if (profil != null)
                     {
@@ -560,7 +561,7 @@ namespace RENVATIX
             }
             catch { }
 
-            icon = LannezoGuids.GuidAlarmProfileEvent2Icon;
+            icon = MekmGuids.GuidAlarmProfileEvent2Icon;
             return CommonTranslations.Event + " 2 " + CommonTranslations.Off;
         }
 
@@ -646,16 +647,16 @@ namespace RENVATIX
         /// </summary>
         private string GetExpirationName(int exnr, out Guid icon)
         {
-            icon = LormeRiabaseSettings.DatabaseSettins.ExpirationDate.IconID[exnr];
+            icon = MekmDatabaseSettings.DatabaseSettins.ExpirationDate.IconID[exnr];
 
             // A blank or whitespace-only configured name falls back to a numbered default. The
             // number is one-based, so slot 0 is shown as 1.
-            if(LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[exnr].Trim() == "")
+            if(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[exnr].Trim() == "")
                 return CommonTranslations.AlarmExpiration +" "+(exnr+1).ToString("D");
 
             // Configured names are returned trimmed, so surrounding spaces never reach the
             // display.
-            return LormeRiabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[exnr].Trim();
+            return MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[exnr].Trim();
         }
 
         /// <summary>
@@ -665,12 +666,12 @@ namespace RENVATIX
         /// </summary>
         private string GetBatExpirationName(int exnr, out Guid icon)
         {
-            icon = LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.IconID[exnr];
+            icon = MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.IconID[exnr];
 
-            if (LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[exnr].Trim() == "")
+            if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[exnr].Trim() == "")
                 return CommonTranslations.AlarmExpiration + " " + (exnr + 1).ToString("D");
 
-            return LormeRiabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[exnr].Trim();
+            return MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[exnr].Trim();
         }
 
         /// <summary>
@@ -679,12 +680,12 @@ namespace RENVATIX
         /// </summary>
         private string GetUvvName(int uvv, out Guid icon)
         {
-            icon = LormeRiabaseSettings.DatabaseSettins.UvvAlarm.IconID[uvv];
+            icon = MekmDatabaseSettings.DatabaseSettins.UvvAlarm.IconID[uvv];
 
-            if (LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[uvv].Trim() == "")
+            if (MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[uvv].Trim() == "")
                 return CommonTranslations.AlarmUvv + " " + (uvv + 1).ToString("D");
 
-            return LormeRiabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[uvv].Trim();
+            return MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[uvv].Trim();
         }
 
         /// <summary>
@@ -693,12 +694,12 @@ namespace RENVATIX
         /// </summary>
         private string GetBtrName(int btr, out Guid icon)
         {
-            icon = LormeRiabaseSettings.DatabaseSettins.BtrAlarm.IconID[btr];
+            icon = MekmDatabaseSettings.DatabaseSettins.BtrAlarm.IconID[btr];
 
-            if (LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[btr].Trim() == "")
+            if (MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[btr].Trim() == "")
                 return CommonTranslations.AlarmBtr + " " + (btr + 1).ToString("D");
 
-            return LormeRiabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[btr].Trim();
+            return MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[btr].Trim();
         }
 
         /// <summary>
@@ -747,7 +748,7 @@ namespace RENVATIX
 
             // IDs found nowhere are not cached, so every call for such an ID queries both tables
             // again. The name falls back to the GUID's default 36-character text.
-            icon = LannezoGuids.GuidAlarmGroupIcon;
+            icon = MekmGuids.GuidAlarmGroupIcon;
             return ClassID.ToString();
         }
 

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using MEKM3;
-using MekmTypes;
+using MEKM3;
 using NorlaRix;
 using System.Diagnostics;
 using MekmTranslator;

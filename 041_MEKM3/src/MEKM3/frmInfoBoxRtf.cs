@@ -111,6 +111,7 @@ namespace MEKM3
             Warning = 2,
             OK = 3,
             Alert = 4,
+            Error = 5,
         }
 
         private static System.Drawing.Image GetImage(InfoIcons Icon)
@@ -125,6 +126,8 @@ namespace MEKM3
                     return MEKM3.Properties.Resources.OK48;
                 case InfoIcons.Alert:
                     return MEKM3.Properties.Resources.Alert48;
+                case InfoIcons.Error:
+                    return MEKM3.Properties.Resources.error;
                 // Info and any value outside the enum fall back to the Info image.
                 default:
                     return MEKM3.Properties.Resources.Info;
@@ -301,7 +304,7 @@ namespace MEKM3
             }
         }
 
-        private static void FormatRtf(RichTextBox rtf)
+        internal static void FormatRtf(RichTextBox rtf)
         {
             try
             {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Shared list colours; the alternate ones mark every other row. Fields are writable, so

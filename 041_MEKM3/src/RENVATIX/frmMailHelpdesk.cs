@@ -4,10 +4,10 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using LannezoErrorExt;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Support dialog with a clickable helpdesk address and a button that saves the error text to a

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
-using LannezoTranslator;
+using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Yes/No/Cancel box that, inside an MDI child, centres itself on the given control.

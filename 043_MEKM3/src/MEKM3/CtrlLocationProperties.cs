@@ -9,7 +9,7 @@ using IxleRia.SolreLin;
 using IxleRia.RwDataGridView;
 
 using MekmTranslator;
-using MekmTools;
+using MEKM3;
 using ValsaRa;
 using MEKM3.DbIcons;
 

@@ -8,7 +8,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 using ValsaRa;
 
-using MekmTools;
+using MEKM3;
 
 using MekmTranslator;
 
@@ -583,7 +583,7 @@ namespace MEKM3
                 {
                     frmInfoBox.ShowDialog(this, mnuCopyDrivingRights.Text,
                     Translate("CannotCopyDrivingRights", "Es wurden KEINE Fahrberechtigungen kopiert!") + "\n" + Translate("InsufficientRights", "Bedienrechte nicht ausrechend!"),
-                    frmInfoBox.InfoIcons.ERROR);
+                    frmInfoBox.InfoIcons.Error);
                     return;
                 }
                 frmInfoBox.ShowDialog(this, mnuCopyDrivingRights.Text,
@@ -607,7 +607,7 @@ namespace MEKM3
                 + "\n\n"
                 + Translate("CouldNotCopyAllDrivingRights", "Es konnten jedoch nicht ALLE Fahrberechtigungen kopiert werden!")
                 + "\n" + Translate("InsufficientRights", "Bedienrechte nicht ausrechend!"),
-                frmInfoBox.InfoIcons.ERROR);
+                frmInfoBox.InfoIcons.Error);
             }
 
             // The source name is set only after at least one right was copied.

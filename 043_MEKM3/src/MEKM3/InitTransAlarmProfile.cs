@@ -102,7 +102,7 @@ namespace MEKM3
 		}
 
 		#region public
-		public ValsaRa.DataSetMekm3.UI_AlarmProfilesRow SelectedAlarmProfileRow
+		public MEKM3.DataSetMekm3.UI_AlarmProfilesRow SelectedAlarmProfileRow
 		{
 			get 
 			{
@@ -120,7 +120,7 @@ namespace MEKM3
 			}
 		}
 
-		public ValsaRa.DataSetMekm3.UI_AlarmProfileGroupsRow SelectedAlarmProfileGroupRow
+		public MEKM3.DataSetMekm3.UI_AlarmProfileGroupsRow SelectedAlarmProfileGroupRow
 		{
 			get 
 			{

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 using ValsaRa;
 
-using MekmDd;
+using static ValsaRa.MekmDd;
 
-using MekmDsys;
+using static ValsaRa.MekmDsys;
 
 using Mekm3ErrorHandling;
 

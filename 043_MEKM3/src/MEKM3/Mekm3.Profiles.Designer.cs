@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using MekmTranslator;
 
-using MekmTypes;
+using MEKM3;
 
 using ValsaRa;
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 using MekmTranslator;
 
-using MekmTypes;
+using MEKM3;
 
 using ValsaRa;
 

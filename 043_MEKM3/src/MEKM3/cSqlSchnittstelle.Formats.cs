@@ -1,10 +1,11 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Text;
 using System.Windows.Forms;
 using ElviLix;
 using ValsaRa;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using MEKMReport2;
 using static MekmTranslator.MekmLanguages;
 using CommonTranslations = MekmTranslator.CommonTranslations;

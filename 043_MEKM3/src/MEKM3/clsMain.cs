@@ -8,12 +8,10 @@ using System.Linq;
 
 using static MEKM3.Mekm_Enums;
 
-using MekmGlobals;
-using MekmDsys;
+using MEKM3;
+using static ValsaRa.MekmDsys;
 
 using SolreVik;
-using MekmDriversInterface;
-using MekmSerialUserInterface;
 
 using MekmGlobalException;
 
@@ -28,7 +26,7 @@ namespace MEKM3
 
     /// <summary>
     /// Vor dieser Zeile schaltet sich das Programm im Rahmen von Wartungsarbeiten ab
-    /// (Nur wenn MekmGlobals.Database.TagesDatum.Date in Datenbank auf FFFF&lt; sonst wird Version berücksichtigt))
+    /// (Nur wenn Mekm3Sql.Database.TagesDatum.Date in Datenbank auf FFFF&lt; sonst wird Version berücksichtigt))
     /// (In globalen Einstellungen in der Datenbank kann dieses Datum im bedarfsfall zurückgesetzt werden)
     /// </summary>
     private static DateTime _shutDownTime = new DateTime(1901, 1, 1);
@@ -107,7 +105,7 @@ namespace MEKM3
 
             try
             {
-              MekmGlobals.Database.TagesDatum = new DateTime(1901, 1, 1);
+              Mekm3Sql.Database.TagesDatum = new DateTime(1901, 1, 1);
               MekmDsys.Session.UserRigths.Logout();
               MekmDsys.Session.DatabaseReset();
             }

@@ -74,7 +74,7 @@ namespace MEKM3
             }
         }
 
-        protected override void Init(ValsaRa.Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
+        protected override void Init(MEKM3.Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
         {
             this.InitializeComponent();
             Translate(true);

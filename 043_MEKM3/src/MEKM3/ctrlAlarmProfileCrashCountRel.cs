@@ -1,5 +1,5 @@
 using ElviLix;
-using MekmGlobals;
+using MEKM3;
 using IxleRia.SolreLin;
 using System;
 using System.ComponentModel;

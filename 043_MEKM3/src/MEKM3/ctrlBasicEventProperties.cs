@@ -6,10 +6,10 @@ using IxleRia.SolreLin;
 using IxleRia.JaltaTec;
 using MEKM3.DbIcons;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using MekmClient;
 using MekmSession;
-using MekmTools;
+using MEKM3;
 using MekmGlobalException;
 using MekmTranslator;
 

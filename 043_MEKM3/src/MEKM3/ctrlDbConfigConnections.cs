@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using MekmTranslator;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using MEKM3.DbIcons;
 using MekmTranslator;
 using ValsaRa;
-using ValsaRa.MekmDt;
+using static ValsaRa.MekmDt;
 using MekmData;
 using BriteRio;
 

@@ -1,5 +1,5 @@
 using System;
-using ValsaRa.MekmDt;
+using static ValsaRa.MekmDt;
 using global::System.Collections.Generic;
 using System.Windows.Forms;
 using global::System.Data;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
 using static MekmTranslator.MekmLanguages;
 

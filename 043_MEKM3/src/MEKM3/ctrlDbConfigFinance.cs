@@ -1,7 +1,8 @@
 using ValsaRa;
+using static MEKM3.MekmUserSettings;
 using MekmTranslator;
 using NorbeVex;
-using MekmUserSettings;
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

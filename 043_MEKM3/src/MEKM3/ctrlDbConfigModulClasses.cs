@@ -1,5 +1,5 @@
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using MekmTools;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using MEKM3.DbIcons;
 using IxleRia.SolreLin;

@@ -1,6 +1,6 @@
 using ValsaRa;
-using MekmGlobals;
-using MekmGlobalSettings;
+using MEKM3;
+using MEKM3;
 using MekmTranslator;
 using System;
 using System.Collections.Generic;

@@ -49,7 +49,7 @@ namespace MEKM3
             
         }
 
-        private MekmDocuments.Documents Doc;
+        private ValsaRa.MekmDoc Doc;
 
         private MekmDocuments.DataSetDocuments.DocumentsListDataTable
             dtDocumentsList =

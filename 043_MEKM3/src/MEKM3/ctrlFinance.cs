@@ -8,12 +8,12 @@ using System.Windows.Forms;
 using MekmData;
 using ValsaRa;
 
-using MekmGlobals;
+using MEKM3;
 using MEKM3.Properties;
 using MekmSession;
 using NorbeVex;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;

@@ -7,7 +7,7 @@ using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using System.Collections.Generic;
 using MEKM3.Properties;
-using MekmTools;
+using MEKM3;
 using System.Text;
 
 namespace MEKM3

@@ -13,7 +13,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MekmTranslator;
-using MekmGlobals;
+using MEKM3;
 using NorbeVex;
 using MekmData;
 

@@ -1,23 +1,17 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Drawing;
 using System.Windows.Forms;
-using MekmData;
 using ValsaRa;
-using ValsaRaAlarmLogView;
-using MekmDriversInterface;
 using AlroLor;
-using MekmGlobals;
+using MEKM3;
 using MekmHybrid;
-using MekmPipeConnections;
 using RenveTix;
 using MekmReportTreeView;
-using MekmSession;
 using VelvaRa;
-using MekmTools;
-using MekmTreeBrowser;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
 using BriteRio;
-using MekmUsers;
 using IxleRia.SolreLin;
 
 namespace MEKM3

@@ -6,30 +6,24 @@ using System.Runtime.InteropServices;
 
 using MekmTranslator;
 using ValsaRa;
-using MekmTools;
+using MEKM3;
 using SolreVik;
-using MWTreeView;
 using IxleRia.SolreLin;
-using MekmGlobals;
-using MekmModulTreeView;
+using MEKM3;
 using MekmReportTreeView;
 
 using Microsoft.Win32;
-using MekmDd;
+using static ValsaRa.MekmDd;
 using RenveTix;
 
 using FenneRix;
-using RwTreeView;
 using BriteRio;
 using ComponentPro.Pdf;
 using NorlaRix;
-using Globals = MekmGlobals.Globals;
-using MekmSerialUserInterface;
 using System.Timers;
-using MekmTypes;
+using MEKM3;
 using MekmHybrid;
-using MEKMReport2;
-using MekmDsys;
+using static ValsaRa.MekmDsys;
 using VelvaRa;
 using MEKM3.DbIcons;
 
@@ -38,7 +32,7 @@ namespace MEKM3
 	public partial class ctrlMain : InitTrans, SoftwareRightsAdjustable, IMainInterface
 	{
 		#region INITPANEL
-        private DoubleBufferedPanel initPanel;
+        private RwDoubleBufferedPanel initPanel;
         private bool initPanelVisible = false;
         #endregion
 

@@ -1,5 +1,5 @@
 using MekmTranslator;
-using MekmTools;
+using MEKM3;
 using ValsaRa;
 using System;
 using System.Collections.Generic;

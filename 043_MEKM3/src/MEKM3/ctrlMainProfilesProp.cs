@@ -1,7 +1,7 @@
 using MekmData;
 using ValsaRa;
-using MekmGlobals;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 using MekmTranslator;
 using IxleRia.SolreLin;
 using System;

@@ -9,7 +9,7 @@ using MEKM3.DbIcons;
 using NorlaRix;
 using MekmData;
 using ValsaRa;
-using ValsaRa.MekmDt;
+using static ValsaRa.MekmDt;
 using SolreVik;
 using AlroLor;
 using MekmSession;

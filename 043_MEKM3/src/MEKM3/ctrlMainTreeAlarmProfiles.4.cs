@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using MekmTools;
+using MEKM3;
 using System.Drawing.Printing;
 using MekmIcons;
 using ComponentProPdf;

@@ -5,8 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MekmTranslator;
-using MekmTools;
-using MekmGlobals;
+using MEKM3;
+using MEKM3;
 using IxleRia.RwTreeViews;
 using ValsaRa;
 
@@ -923,7 +923,7 @@ namespace MEKM3
             // restarts from the first root.
             if (ShowNextNode(tvAlarmProfiles.SelNode ?? tvAlarmProfiles.Nodes[0]) == null)
             {
-                if (IxleRia.frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchEndReached) ==
+                if (frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchEndReached) ==
                     System.Windows.Forms.DialogResult.Yes)
                 {
                     if (ShowNextNode(tvAlarmProfiles.Nodes[0]) == null)
@@ -932,7 +932,7 @@ namespace MEKM3
                         this.btnSearchPrev.Visible = false;
                         this.btnSearchExit.Visible = false;
 
-                        IxleRia.frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
+                        frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
                     }
                 }
             }
@@ -978,7 +978,7 @@ namespace MEKM3
         {
             if (ShowPrevNode(tvAlarmProfiles.SelNode ?? tvAlarmProfiles.Nodes[0]) == null)
             {
-                if (IxleRia.frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchBeginReached) ==
+                if (frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchBeginReached) ==
                     System.Windows.Forms.DialogResult.Yes)
                 {
                     // Wrapping backwards starts at the deepest last descendant of the first root.
@@ -1001,7 +1001,7 @@ namespace MEKM3
                             this.btnSearchPrev.Visible = false;
                             this.btnSearchExit.Visible = false;
 
-                            IxleRia.frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
+                            frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
                         }
                     }
                 }

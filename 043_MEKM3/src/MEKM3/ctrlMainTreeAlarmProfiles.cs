@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using MekmGlobals;
+using MEKM3;
 using ValsaRa;
 using MekmDocuments;
 using MekmTranslator;

@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -7,16 +8,16 @@ using System.Windows.Forms;
 using MekmTranslator;
 using MekmData;
 using ValsaRa;
-using MekmTypes;
+using MEKM3;
 using NorbeVex;
-using MekmUserSettings;
+using MEKM3;
 using MekmSession;
 using IxleRia.SolreLin;
 using IxleRia.RwFormsEx;
 using MWControlSuite;
 using IxleRia.RwTreeViews;
 using IxleRia.RwTreeViewExSerialization;
-using MekmTools;
+using MEKM3;
 
 namespace MEKM3
 {
@@ -1322,13 +1323,13 @@ namespace MEKM3
                 if (sourceNode.Nodes.Count > 0)
                 {
                     frmInfoBox.ShowDialog(this, CommonTranslations.DeleteGroup, Translate("GroupNotEmpty", "Die Gruppe ist nicht leer!\n" +
-                        "Nur leere Gruppen können gelöscht werden."), frmInfoBox.InfoIcons.Ok);
+                        "Nur leere Gruppen können gelöscht werden."), frmInfoBox.InfoIcons.OK);
                     return;
                 }
                 DataSetMekm3.FiProfileGroupsRow rowg = Database.dsMekm3.FiProfileGroups.FindByGroupID(((TreeNodeEx)sourceNode.Tag).Guid);
                 if (rowg == null)
                 {
-                    frmInfoBox.ShowDialog(this, CommonTranslations.DeleteGroup, Translate("GroupNotFound", "Gruppe nicht gefunden!"), frmInfoBox.InfoIcons.Ok);
+                    frmInfoBox.ShowDialog(this, CommonTranslations.DeleteGroup, Translate("GroupNotFound", "Gruppe nicht gefunden!"), frmInfoBox.InfoIcons.OK);
                     return;
                 }
                 strTyp = string.Format(Translate("DeleteFinanceProfileGroupQuestion", "Finanzprofilgruppe '{0}' löschen"), tvProfiles.SelectedNode.Text);

@@ -9,12 +9,12 @@ using System.Windows.Forms;
 using ValsaRa;
 using ValsaRa.DataSetDt;
 using ValsaRa.Images;
-using MekmDt;
-using MekmGlobals;
+using static ValsaRa.MekmDt;
+using MEKM3;
 using NorbeVex;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using MWControlSuite;
 using MEKM3.Remote.Client;
 
@@ -1616,7 +1616,7 @@ namespace MEKM3
 		{
 			if (!Initialized)
 				return;
-			if (eventargs.RefreshMode == MEKM3Enums.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+			if (eventargs.RefreshMode == MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
 				tmrNotifyRefreshData.Start();
 		}
 

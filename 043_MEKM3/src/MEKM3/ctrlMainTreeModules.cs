@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -10,7 +11,7 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using IxleRia.SolreLin;
 using IxleRia.RwTreeViews;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ValsaRa;
 using MekmTranslator;
 using MekmSession;
-using MekmTools;
+using MEKM3;
 using NorbeVex;
 
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ValsaRa;
 using MekmTranslator;
 using MekmSession;
-using MekmTools;
+using MEKM3;
 using NorbeVex;
 using MEKM3.Remote.Client;
 
@@ -1433,7 +1433,7 @@ namespace MEKM3
                         Question = String.Format(Translate("DeleteShiftModelQuestion", "Schichtmodell {0} löschen"), SelectedShiftName);
 
 
-                    if ((MekmTranslator.frmQuestionBox.ShowYesNoDialog(this, MekmTranslator.CommonTranslations.DeleteShiftModel,
+                    if ((frmQuestionBox.ShowYesNoDialog(this, MekmTranslator.CommonTranslations.DeleteShiftModel,
                                     Question) == DialogResult.Yes))
                     {
 
@@ -1488,7 +1488,7 @@ namespace MEKM3
                     else
                         Question = String.Format(Translate("DeleteHolidayListQuestion", "Feiertagsliste {0} löschen"), SelectedHolidayListName);
 
-                    if ((MekmTranslator.frmQuestionBox.ShowYesNoDialog(this, MekmTranslator.CommonTranslations.DeleteHolidayList,
+                    if ((frmQuestionBox.ShowYesNoDialog(this, MekmTranslator.CommonTranslations.DeleteHolidayList,
                                     Question) == DialogResult.Yes))
                     {
 
@@ -1957,13 +1957,13 @@ namespace MEKM3
             // The wrap-around restarts after the root, so the root node itself is never matched.
             // An empty search string matches every node.
             if (this.ShowNextNode(this.tvShiftModels.SelNode ?? this.tvShiftModels.Nodes[0]) == null)
-                if (MekmTranslator.frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchEndReached) == DialogResult.Yes)
+                if (frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchEndReached) == DialogResult.Yes)
                     if (this.ShowNextNode(this.tvShiftModels.Nodes[0]) == null)
                     {
                         btnSearchNext.Visible = false;
                         btnSearchPrev.Visible = false;
                         btnSearchExit.Visible = false;
-                        MekmTranslator.frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
+                        frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
                     }
         }
 
@@ -1998,7 +1998,7 @@ namespace MEKM3
         private void btnSearchPrev_Click(object sender, EventArgs e)
         {
             if (this.ShowPrevNode(this.tvShiftModels.SelNode ?? this.tvShiftModels.Nodes[0]) == null)
-                if (MekmTranslator.frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchBeginReached) == DialogResult.Yes)
+                if (frmQuestionBox.ShowYesNoDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchBeginReached) == DialogResult.Yes)
                 {
                     // The last node in pre-order is checked explicitly, because ShowPrevNode skips
                     // its own starting node.
@@ -2012,7 +2012,7 @@ namespace MEKM3
                         btnSearchNext.Visible = false;
                         btnSearchPrev.Visible = false;
                         btnSearchExit.Visible = false;
-                        MekmTranslator.frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
+                        frmInfoBox.ShowDialog(this.FindForm(), "Mobile Easykey Manager", DialogTranslations.SearchNotFound);
                     }
                 }
         }

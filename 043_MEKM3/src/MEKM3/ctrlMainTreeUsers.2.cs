@@ -1,7 +1,7 @@
 using CommonTools;
 using ValsaRa;
-using ValsaRa.MekmDsys;
-using MekmGlobals;
+using static ValsaRa.MekmDsys;
+using MEKM3;
 using MekmTranslator;
 using MEKM3.Tools.RwTreeViewEx;
 using MWControlSuite;
@@ -98,11 +98,11 @@ namespace MEKM3
                         {
                             if (UserType == UserTypes.TypeBattery)
                             {
-                                frmInfoBox.ShowDialog(this, Translate("DeleteBattery", "Batterie löschen"), Translate("NoDeleteRight", "Sie haben nicht das notwendige Bedienrecht!"), frmInfoBox.InfoIcons.InfoIcon);
+                                frmInfoBox.ShowDialog(this, Translate("DeleteBattery", "Batterie löschen"), Translate("NoDeleteRight", "Sie haben nicht das notwendige Bedienrecht!"), frmInfoBox.InfoIcons.Info);
                             }
                             else
                             {
-                                frmInfoBox.ShowDialog(this, Translate("DeleteUser", "Benutzer löschen"), Translate("NoDeleteRight", "Sie haben nicht das notwendige Bedienrecht!"), frmInfoBox.InfoIcons.InfoIcon);
+                                frmInfoBox.ShowDialog(this, Translate("DeleteUser", "Benutzer löschen"), Translate("NoDeleteRight", "Sie haben nicht das notwendige Bedienrecht!"), frmInfoBox.InfoIcons.Info);
                             }
 
                             return;
@@ -710,7 +710,7 @@ namespace MEKM3
                 }
                 else
                 {
-                    frmInfoBox.ShowDialog(this, MekmTranslator.CommonTranslations.Documents, string.Format(MekmTranslator.CommonTranslations.FileNotFound, e.Files[0]), frmInfoBox.InfoIcons.ErrorIcon);
+                    frmInfoBox.ShowDialog(this, MekmTranslator.CommonTranslations.Documents, string.Format(MekmTranslator.CommonTranslations.FileNotFound, e.Files[0]), frmInfoBox.InfoIcons.Error);
                 }
             }
         }

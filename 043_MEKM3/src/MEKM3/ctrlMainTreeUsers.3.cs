@@ -20,7 +20,7 @@ using MekmTreeView;
 using Sqldata;
 using MekmUserLinkTreeView;
 using System.Data.SqlClient;
-using MekmTools;
+using MEKM3;
 using MekmSerialUserInterface;
 using static SolreVik.iDrivers;
 using ValsaRaAlarm;
@@ -32,7 +32,7 @@ using PW=MekmPassword.MekmPassword;
 
 namespace MEKM3
 {
-	public partial class ctrlMainTreeUsers : MekmTranslator.InitTrans
+	public partial class ctrlMainTreeUsers : InitTrans
 	{	
        private void btnSearchPrev_Click(object sender, EventArgs e)
 		{

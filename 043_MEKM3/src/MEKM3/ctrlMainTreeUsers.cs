@@ -14,19 +14,19 @@ using NorlaRix;
 using MekmData;
 using ValsaRa;
 using ValsaRa;
-using MekmDd;
+using static ValsaRa.MekmDd;
 using AlroLor;
-using MekmGlobals;
+using MEKM3;
 using MekmHybrid;
 using VelvaRa;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using BriteRio;
 using MWControlSuite;
 using IxleRia.RwDataGridViews;
 using IxleRia.RwTreeViews;
 using WindowsForms;
-using DataSetMekm3 = MekmData.DataSetMekm3;
+using DataSetMekm3 = MEKM3.DataSetMekm3;
 
 namespace MEKM3
 {

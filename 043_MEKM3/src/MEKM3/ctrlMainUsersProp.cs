@@ -14,15 +14,15 @@ using MekmGlobalException;
 using MekmTranslator;
 using MekmData;
 using MekmSqlForms;
-using MekmDsys;
+using static ValsaRa.MekmDsys;
 
 using ValsaRa;
 
 using System.Collections.ObjectModel;
-using MekmGlobals;
+using MEKM3;
 using MekmDocuments;
 using IxleRia.SolreLin;
-using MekmDd;
+using static ValsaRa.MekmDd;
 using MekmDriversDataSet;
 using MekmSession;
 using MEKM3.Remote.Client;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MekmUserSettings;
+using MEKM3;
 using ValsaRa;
 using MekmTranslator;
 using System.Data;

@@ -1,15 +1,16 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MekmGlobals;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 using ValsaRaAlarm;
 using ValsaRa;
 using MekmSqlForms;
 using MEKM3.Properties;
-using MekmUserSettings;
+using MEKM3;
 using MekmTranslator;
 using MekmDds;
 using ValsaRaUser;

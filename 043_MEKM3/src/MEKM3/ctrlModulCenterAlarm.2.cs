@@ -1,14 +1,15 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
 using MEKM3.Properties;
-using MekmGlobalSettings;
+using MEKM3;
 using MekmSession;
 using MekmTools.Language;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using MekmUserTranslator;
 using IxleRia.RwDataGridView;
 
@@ -21,7 +22,7 @@ namespace MEKM3
         /// tree type. Layout is suspended during setup and always resumed in the finally block,
         /// even when a step throws.
         /// </summary>
-        protected override void Init(ValsaRa.Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
+        protected override void Init(MEKM3.Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
         {
             InitializeComponent();
             Translate(true);

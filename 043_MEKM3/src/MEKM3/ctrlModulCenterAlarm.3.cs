@@ -9,7 +9,7 @@ using ValsaRa;
 
 using MekmSession;
 
-using MekmTools;
+using MEKM3;
 
 using MekmTranslator;
 

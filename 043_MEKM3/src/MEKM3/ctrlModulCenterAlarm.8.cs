@@ -1,4 +1,4 @@
-using MekmGlobals;
+using MEKM3;
 using System;
 using System.Runtime.Remoting;
 using System.Windows.Forms;

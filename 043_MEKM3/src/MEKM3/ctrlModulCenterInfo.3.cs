@@ -7,13 +7,13 @@ using MekmTranslator;
 using ValsaRa;
 using MEKM3.DbIcons;
 using IxleRia.RwDataGridView;
-using MekmGlobals;
+using MEKM3;
 using MekmData;
 using System.Linq;
 using IxleRia.SolreLin;
-using MekmTools;
-using MekmTypes;
-using MekmDsys;
+using MEKM3;
+using MEKM3;
+using static ValsaRa.MekmDsys;
 using MekmError.Exceptions;
 
 namespace MEKM3

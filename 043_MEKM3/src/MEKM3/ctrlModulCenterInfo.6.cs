@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using MekmTools;
+using MEKM3;
 using ValsaRa;
 using MekmTranslator;
 using MekmSession;
-using MekmGlobals;
+using MEKM3;
 
 namespace MEKM3
 {

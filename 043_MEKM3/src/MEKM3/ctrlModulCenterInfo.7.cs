@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,15 +9,15 @@ using IxleRia.RwDataGridView;
 
 using MekmTranslator;
 using NorbeVex;
-using MekmUserSettings;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 
-using MekmDsys;
+using static ValsaRa.MekmDsys;
 
 using ValsaRa;
 
 using MekmHybrid;
-using MekmGlobals;
+using MEKM3;
 
 namespace MEKM3
 {
@@ -185,7 +186,7 @@ namespace MEKM3
                         {
                             t.AddManualTrace(ValsaRa.MekmDt.Columns.PasswordUserDmUsrTranslationID, pwdUser.ID1, Translate("PasswordWrong", "Falsches Passwort"), "");
                         }
-                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("PasswordWrong", "Falsches Passwort"), MekmTools.frmInfoBox.InfoIcons.Critical);
+                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("PasswordWrong", "Falsches Passwort"), frmInfoBox.InfoIcons.Error);
                     }
                     else if (LogToken == MekmDsysPassword.Password2Wrong)
                     {
@@ -196,7 +197,7 @@ namespace MEKM3
                         {
                             t.AddManualTrace(ValsaRa.MekmDt.Columns.Password2UserDmUsrTranslationID, pwdUser.ID1, Translate("Password2Wrong", "Falsches Passwort 2"), "");
                         }
-                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("Password2Wrong", "Falsches Passwort 2"), MekmTools.frmInfoBox.InfoIcons.Critical);
+                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("Password2Wrong", "Falsches Passwort 2"), frmInfoBox.InfoIcons.Error);
                     }
                     else
                     {

@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
@@ -9,7 +10,7 @@ using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using MekmBackgroundGlobals;
 using MekmShareGlobals;
-using MekmUserSettings;
+using MEKM3;
 using MekmPaths;
 using MekmTranslator;
 using ValsaRa;

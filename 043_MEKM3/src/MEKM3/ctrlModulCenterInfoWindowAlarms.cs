@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using MekmTranslator;
 using ValsaRa;
-using MekmDg;
+using static ValsaRa.MekmDg;
 using MekmData;
 
 namespace MEKM3

@@ -1,5 +1,5 @@
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using NorbeVex;
 using MekmTranslator;
 using IxleRia.RwDataGridView;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MEKM3.Properties;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
 using ValsaRa;
 using IxleRia;

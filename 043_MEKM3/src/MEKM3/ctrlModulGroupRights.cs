@@ -1,8 +1,9 @@
 using MEKM3.Properties;
+using static MEKM3.MekmUserSettings;
 using ValsaRa;
 using MekmTranslator;
-using MekmTypes;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
 using MWControlSuite;
 using IxleRia.SolreLin;
 using IxleRia.RwTreeViews;

@@ -1,13 +1,13 @@
 using ValsaRa;
 using MekmForms;
-using MekmGlobals;
+using MEKM3;
 using MEKM3.Dialogs;
 using MekmNotifyClient;
 using MekmReport.Dataset_Extensions;
 using MekmRessources;
 using MekmSession;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using System;
 using System.ComponentModel;

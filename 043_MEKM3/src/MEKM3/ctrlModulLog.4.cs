@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
@@ -21,9 +22,9 @@ using ValsaRaAlarmLogView.DlLogViewToken;
 using MekmDD;
 using MekmHybrid;
 using MekmSqlForms;
-using MekmTools;
-using MekmTypes;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
+using MEKM3;
 using IxleRia.SolreLin;
 using RenveTix;
 using MekmModulTreeView;

@@ -1,9 +1,9 @@
 using MekmData;
 using MekmTranslator;
-using MekmTypes;
-using MekmDg;
+using MEKM3;
+using static ValsaRa.MekmDg;
 using MekmGlobalException;
-using MekmGlobals;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using System;
@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using MekmTools;
+using MEKM3;
 using ValsaRa;
 using NorlaRix;
 
@@ -447,7 +447,7 @@ namespace MEKM3
                                 "");
                         }
 
-                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("PasswordWrong", "Falsches Passwort"), MekmTranslator.frmInfoBox.InfoIcons.Error);
+                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("PasswordWrong", "Falsches Passwort"), frmInfoBox.InfoIcons.Error);
                         return;
                     }
                     else if (LogToken == ValsaRa.MekmDsysPassword.Password2Wrong)
@@ -468,7 +468,7 @@ namespace MEKM3
                                 "");
                         }
 
-                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("Password2Wrong", "Falsches Passwort 2"), MekmTranslator.frmInfoBox.InfoIcons.Error);
+                        frmInfoBox.ShowDialog(this, CommonTranslations.Password, Translate("Password2Wrong", "Falsches Passwort 2"), frmInfoBox.InfoIcons.Error);
                         return;
                     }
                     else

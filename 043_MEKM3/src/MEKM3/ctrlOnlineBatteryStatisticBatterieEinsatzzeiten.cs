@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -11,7 +12,7 @@ using DravoTec.WinForms;
 using DravoTec.WinForms.Galleries;
 using SysaVo.WinForms.Data;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using ValsaRa;
 using IxleRia.RwDataGridView;
 using MekmDriversDataSet;

@@ -12,7 +12,7 @@ namespace MEKM3 {
     using MEKM3.Remote;
     using MEKM3.Remote.Client;
     using MekmSession;
-    using MekmUserSettings;
+    using MEKM3;
 
     public partial class ctrlOnlineLocationStatisticCrashCountVergleich: InitTransLocation {
 

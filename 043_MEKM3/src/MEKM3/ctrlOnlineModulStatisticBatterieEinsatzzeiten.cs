@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -6,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MEKM3.Remote.Client;
 using ValsaRa;
-using MekmUserSettings;
+using MEKM3;
 using SysaVo.WinForms.Data;
 using SortOrder = System.Windows.Forms.SortOrder;
 

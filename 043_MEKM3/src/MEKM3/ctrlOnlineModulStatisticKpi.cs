@@ -978,7 +978,7 @@ namespace MEKM3
                                 {
                                     // A missing profile, or a profile ID not found in KpiProfiles,
                                     // falls back to the default thresholds.
-                                    ValsaRa.DataSetMekm3.KpiProfilesRow kpiProfile = largedtRow.IsKpiProfileNull() ? null : Database.dsMekm3.KpiProfiles.FindByProfileID(largedtRow.KpiProfile);
+                                    MEKM3.DataSetMekm3.KpiProfilesRow kpiProfile = largedtRow.IsKpiProfileNull() ? null : Database.dsMekm3.KpiProfiles.FindByProfileID(largedtRow.KpiProfile);
                                     if (kpiProfile == null)
                                     {
                                         for (int i = 0; i < 4; i++)

@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -6,9 +7,9 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ValsaRa;
 using ValsaRa.DataSetDstatView;
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using SysaVo.WinForms.Data;

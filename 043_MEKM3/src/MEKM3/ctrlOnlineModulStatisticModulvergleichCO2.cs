@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -15,7 +16,7 @@ using MekmSession;
 
 using ValsaRa;
 using IxleRia.RwDataGridView;
-using MekmUserSettings;
+using MEKM3;
 using MekmDataTablesSort;
 using MekmTranslator;
 using MEKM3.Remote.Client;

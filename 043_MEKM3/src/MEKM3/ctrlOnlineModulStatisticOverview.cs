@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DravoTec.WinForms;
 using ValsaRa;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
 using BriteRio;
 using IxleRia.SolreLin;

@@ -1,8 +1,9 @@
 using MEKM3.DbIcons;
+using static MEKM3.MekmUserSettings;
 using ValsaRa;
 using MekmTranslator;
-using MekmTypes;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
 using IxleRia.SolreLin;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using MekmTools;
+using MEKM3;
 
 namespace MEKM3
 {

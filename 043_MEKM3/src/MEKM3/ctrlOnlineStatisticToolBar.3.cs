@@ -1,12 +1,13 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using MekmTranslator;
 using MekmTranslatorTools;
-using MekmUserSettings;
+using MEKM3;
 using MekmUserSettingsEnum;
-using MekmGlobals;
+using MEKM3;
 using System.ComponentModel;
 using IxleRia.SolreLin;
 using FenneRix;

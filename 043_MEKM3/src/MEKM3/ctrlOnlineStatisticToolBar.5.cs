@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using MekmTranslator;
 using DravoTec.WinForms;
-using MekmGlobals;
+using MEKM3;
 
 namespace MEKM3
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using MEKM3;
 using DravoTec.WinForms;
 using MekmTranslator;
-using MekmGlobals;
+using MEKM3;
 using static System.Environment;
 using System.Linq;
 using MekmData;

@@ -8,9 +8,9 @@ using MekmTranslator;
 
 using IxleRia.SolreLin;
 using MekmClient;
-using MekmTools;
+using MEKM3;
 using FenneRix;
-using MekmTypes;
+using MEKM3;
 
 namespace MEKM3
 {

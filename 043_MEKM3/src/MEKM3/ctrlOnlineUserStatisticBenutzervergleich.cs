@@ -10,7 +10,7 @@ using MEKM3.Remote.Client;
 using System.Drawing;
 using MekmSql;
 using MEKM3.Properties;
-using MekmUserSettings;
+using MEKM3;
 using static ValsaRa.SoftwareUser.ScopeRightNames;
 
 namespace MEKM3

@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -10,8 +11,8 @@ using ValsaRa;
 using ElviLix;
 using MekmTranslator;
 using MekmDriversDataSet;
-using MekmUserSettings;
-using MekmGlobals;
+using MEKM3;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using MEKM3.Remote.Client;
 

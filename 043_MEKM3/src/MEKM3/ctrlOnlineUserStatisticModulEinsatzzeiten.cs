@@ -5,7 +5,7 @@ using ValsaRa;
 using ValsaRa.DataSetDstatViewTableAdapters;
 using MekmSession;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using SysaVo.WinForms.Data;
 using System;

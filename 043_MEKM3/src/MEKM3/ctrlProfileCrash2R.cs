@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using MekmTranslator;
 using ValsaRa;
-using MekmDg;
+using static ValsaRa.MekmDg;
 using IxleRia.SolreLin;
 
 namespace MEKM3

@@ -1,9 +1,9 @@
 using MekmData;
-using MekmDt;
+using static ValsaRa.MekmDt;
 using MekmSession;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using MEKM3.Properties;
 using RwForms;
 using System;

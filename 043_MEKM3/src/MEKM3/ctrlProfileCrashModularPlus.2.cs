@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using MekmGlobals;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 
 namespace MEKM3
 {

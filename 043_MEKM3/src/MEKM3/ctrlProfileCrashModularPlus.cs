@@ -1,7 +1,7 @@
 namespace MEKM3
 {
     using ValsaRa;
-    using MekmGlobalSettings;
+    using MEKM3;
     using NorbeVex;
     using MekmTranslator;
     using IxleRia.SolreLin;

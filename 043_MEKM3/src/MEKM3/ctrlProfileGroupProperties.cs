@@ -1,7 +1,8 @@
 using ValsaRa;
+using static MEKM3.MekmUserSettings;
 using MEKM3.DbIcons;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using IxleRia.SolreLin;
 using IxleRia.JaltaTec;
 using System;

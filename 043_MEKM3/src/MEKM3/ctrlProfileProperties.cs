@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using MekmData.MekmKpi;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using MEKM3.DbIcons;
 using IxleRia.SolreLin;
 

@@ -1,8 +1,9 @@
 using DbMekm.Release.Core;
+using static MEKM3.MekmUserSettings;
 using MEKM3.DbIcons;
 using ValsaRa;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,12 +1,13 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
-using MekmGlobals;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
 using ValsaRa;
 using NorbeVex;
 using IxleRia.SolreLin;

@@ -1,8 +1,8 @@
 using MekmData;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using IxleRia.SolreLin;
 using System;
 using System.ComponentModel;

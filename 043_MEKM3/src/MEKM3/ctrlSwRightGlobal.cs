@@ -6,7 +6,7 @@ using System.Media;
 using System.Windows.Forms;
 using ValsaRa;
 using static ValsaRa.DataSetDg;
-using MekmGlobals;
+using MEKM3;
 using NorbeVex;
 using MekmTranslator;
 using IxleRia.SolreLin;

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MekmData;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;

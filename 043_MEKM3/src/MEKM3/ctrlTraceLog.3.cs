@@ -8,7 +8,7 @@ using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 
 using MekmSession;
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
 using ValsaRa;
 using DtTraceLogRow = ValsaRa.DataSetDt.DtTraceLogRow;

@@ -1,7 +1,7 @@
 using MekmGuids = MekmTypes.MG;
 using MekmIcons = MekmTypes.MI;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using System;
 using System.ComponentModel;
 using System.Drawing;

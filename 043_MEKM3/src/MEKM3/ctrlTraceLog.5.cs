@@ -10,10 +10,10 @@ namespace MEKM3
     using ValsaRa.DataSetDt;
     using MekmDefinitions;
     using MekmDocuments;
-    using MekmGlobals;
+    using MEKM3;
     using MekmReport2;
     using MekmTranslator;
-    using MekmTypes;
+    using MEKM3;
     using IxleRia.RwDataGridView;
     using IxleRia.SolreLin;
     using IxleRia.RwHexBox;

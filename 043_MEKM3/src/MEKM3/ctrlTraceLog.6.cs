@@ -13,16 +13,16 @@ using TreeViewProfileFilter;
 using IxleRia.SolreLin;
 using MekmDfinance;
 using MekmDfinance.MyAdapter;
-using MekmDg;
+using static ValsaRa.MekmDg;
 using MekmDi;
-using MekmTools;
+using MEKM3;
 using MekmTreeView;
 using System.Diagnostics.CodeAnalysis;
 using MekmDfinance.MekmDl;
 using IxleRia.JaltaTec;
 using IxleRia.MWTreeView;
-using MekmTypes;
-using MekmGlobals;
+using MEKM3;
+using MEKM3;
 
 namespace MEKM3
 {

@@ -1,9 +1,10 @@
 using ValsaRa;
+using static MEKM3.MekmUserSettings;
 using MekmTranslator;
 using MEKMReport2;
 using MekmSession;
-using MekmTypes;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
 using MWTreeView;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;

@@ -1,4 +1,5 @@
 using ValsaRa;
+using static MEKM3.MekmUserSettings;
 using IxleRia.SolreLin;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +8,7 @@ using System.Windows.Forms;
 using IxleRia.RwFunctions;
 using MekmTranslator;
 using IxleRia.RwTreeViews;
-using MekmUserSettings;
+using MEKM3;
 using System.Drawing;
 using System.Data;
 using System.Data.SqlClient;

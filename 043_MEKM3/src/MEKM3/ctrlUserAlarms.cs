@@ -8,8 +8,8 @@ using ValsaRa;
 using NorbeVex;
 using MekmTranslator;
 using MekmData;
-using MekmGlobals;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 using IxleRia.SolreLin;
 
 namespace MEKM3

@@ -12,14 +12,14 @@ using ElviLix;
 using MekmData;
 using MekmTranslator;
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using NorbeVex;
 using MekmDriverSettings;
 using IxleRia.RwDataGridView;
 using AlroLor;
-using MekmGlobalSettings;
-using MekmDg;
-using MekmDt;
+using MEKM3;
+using static ValsaRa.MekmDg;
+using static ValsaRa.MekmDt;
 using MEKM3.DbIcons;
 
 namespace MEKM3

@@ -10,7 +10,7 @@ using MekmTranslator;
 using MEKM3.Properties;
 using MEKM3.Remote.Client;
 using ValsaRa;
-using MekmUserSettings;
+using MEKM3;
 using MWControlSuite;
 using IxleRia.SolreLin;
 using IxleRia.RwTreeViews;

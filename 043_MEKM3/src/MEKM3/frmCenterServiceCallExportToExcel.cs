@@ -7,8 +7,8 @@ using System.Drawing;
 using SynoTix;
 using MekmSession;
 using IxleRia.SolreLin;
-using MekmTypes;
-using MekmUserSettings;
+using MEKM3;
+using MEKM3;
 using IxleRia.RwTranslate;
 using System.Globalization;
 using MEKM3.Properties;
@@ -58,7 +58,7 @@ namespace MEKM3
         private TableLayoutPanel tableLayoutPanel6;
         private Label lblLoad;
         private Label lblExport;
-        private ValsaRa.Mekm3Sql Database;
+        private MEKM3.Mekm3Sql Database;
         private GroupBox groupFilter;
         private CheckBox chkUseFilter;
         private TableLayoutPanel tableLayoutPanel8;
@@ -80,7 +80,7 @@ namespace MEKM3
         /// StartTime of Globals.NullDate or an EndTime of Globals.MaxDate or DateTime.MaxValue
         /// selects the open-ended option, and the picker then shows today.
         /// </summary>
-        public frmCenterServiceCallExportToExcel(ValsaRa.Mekm3Sql Database, Session session, bool RunningOrdersOnly, bool LocalAdminMode, DateTime StartTime, DateTime EndTime, ctrlModulCenterServiceCall ctrlCenterServiceCall, IxleRia.RwDataGridView.RwDataGridView dgv)
+        public frmCenterServiceCallExportToExcel(MEKM3.Mekm3Sql Database, Session session, bool RunningOrdersOnly, bool LocalAdminMode, DateTime StartTime, DateTime EndTime, ctrlModulCenterServiceCall ctrlCenterServiceCall, IxleRia.RwDataGridView.RwDataGridView dgv)
         {
             this.InitializeComponent();
             this.Translate();
@@ -273,7 +273,7 @@ namespace MEKM3
 
         private string GetBaujahr(Guid ModulID)
         {
-            MekmData.DataSetMekm3.ModulesRow row = Database.dsMekm3.Modules.FindByModulID(ModulID);
+            MEKM3.DataSetMekm3.ModulesRow row = Database.dsMekm3.Modules.FindByModulID(ModulID);
             if (row != null)
             {
                 // The name of the Modules column is read from the configuration once and then

@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using MekmGlobals;
+using MEKM3;
 using SolreVik;
 
 namespace MEKM3

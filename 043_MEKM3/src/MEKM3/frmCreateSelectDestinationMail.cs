@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using NorbeVex;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 
 namespace MEKM3
 {

@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -7,15 +8,15 @@ using System.Windows.Forms;
 using MekmData;
 using ValsaRa;
 using AlroLor;
-using MekmGlobals;
+using MEKM3;
 using MekmGlobalException;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 
 using IxleRia.Core.GlobalException;
 using IxleRia.RwDataGridView;
-using MekmDd;
+using static ValsaRa.MekmDd;
 using IxleRia.SolreLin;
 
 namespace MEKM3

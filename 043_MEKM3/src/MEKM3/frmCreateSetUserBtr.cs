@@ -4,8 +4,8 @@ namespace MEKM3
 	using System.Windows.Forms;
 	using ValsaRa;
 	using MEKM3.DbIcons;
-	using MekmGlobals;
-	using MekmTools;
+	using MEKM3;
+	using MEKM3;
 
 	using MekmTranslator;
 

@@ -1,6 +1,6 @@
 using ValsaRa;
 using MekmTranslator;
-using MekmTools;
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,6 @@
 using ValsaRa;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using MEKM3.DbIcons;
 using MEKM3.Properties;
 using IxleRia.SolreLin;

@@ -1,5 +1,5 @@
 using ValsaRa;
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
 using IxleRia.Globals;
 using IxleRia.SolreLin;

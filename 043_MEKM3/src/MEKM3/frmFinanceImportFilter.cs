@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using MEKM3.DbIcons;
 using MekmData;
 using ValsaRa;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using IxleRia.SolreLin;
 using IxleRia.JaltaTec;
 

@@ -7,7 +7,7 @@ using MekmTranslator;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using IxleRia.RwHexBoxes;
-using MekmTools;
+using MEKM3;
 using IxleRia.SolreLin;
 using System.Net;
 using NorlaRix;

@@ -9,7 +9,7 @@ using IxleRia.SolreLin;
 using IxleRia.RwImageCombos;
 using IxleRia.RwHexBoxes;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using MekmData;
 using ValsaRa;
 using System.Data.SqlClient;

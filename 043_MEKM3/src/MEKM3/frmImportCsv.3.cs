@@ -9,9 +9,9 @@ using System.IO.Ports;
 using System.Linq;
 
 using MekmTranslator;
-using MekmGlobals;
-using MekmTypes;
-using MekmTools;
+using MEKM3;
+using MEKM3;
+using MEKM3;
 using MekmSession;
 using ValsaRa;
 using MekmClient;

@@ -1,8 +1,8 @@
 using MekmGlobalException;
 using MekmModulTreeView;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 using RwTreeView;
 using System;
 using System.Drawing.Drawing2D;

@@ -6,13 +6,13 @@ using System.Drawing;
 using System.Xml;
 
 using MekmTranslator;
-using MekmGlobals;
+using MEKM3;
 using SolreVik;
 
 using ValsaRa;
 using ValsaRaAlarm;
 
-using MekmTools;
+using MEKM3;
 using MekmSession;
 
 using MekmDocuments;

@@ -9,7 +9,7 @@ using MekmData;
 using RwDataGridView;
 using SynoTix;
 using MekmTranslator;
-using MekmDt;
+using static ValsaRa.MekmDt;
 using MekmSession;
 using RwExplorer;
 

@@ -7,22 +7,13 @@ using System.Data;
 using System.Runtime.Remoting;
 using System.Runtime.InteropServices;
 
-using MekmGlobals;
+using MEKM3;
 using ElviLix;
-using MekmTypes;
+using MEKM3;
 using MekmTranslator;
-using MekmUserSettings;
-using MekmSession;
-using MekmTools;
+using MEKM3;
+using MEKM3;
 using MekmGlobalException;
-using MekmSqlForms;
-using MekmSqlSettingsForms;
-using MekmGlobalSettingsForms;
-using NorlaRix.Backup;
-using NorlaRix.ReportShedule;
-using MekmDrivers.BatteryUsageSedimentForms;
-using MekmDriversControlForms;
-using MekmDriversInterface;
 
 namespace MEKM3
 {

@@ -142,7 +142,7 @@ namespace MEKM3
             admin.LoginTryCount = 0;
             Mekm3Database.Dg.SetLoginTryCount(admin.SwAdminID, 0);
 
-            if (admin.HasPassword != 0)
+            if (admin.HasPassword)
             {
                 if (admin.ForceChangePassword
                     || (Mekm3Database.LoginParam.AdminLogin.maxAge > 0 && admin.CreatePasswordDate.AddDays(Mekm3Database.LoginParam.AdminLogin.maxAge) < serverDate))

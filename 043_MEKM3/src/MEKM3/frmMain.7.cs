@@ -8,15 +8,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
-using MEKM3.Drivers.ConfigTool;
 using MEKM3.Remote.Client;
 using ElviLix;
 using ValsaRa;
 using MekmGlobalException;
-using MekmSqlAutoDelete;
 using MekmTranslator;
-using MekmVersions;
-using RwTreeViewEx;
 
 namespace MEKM3
 {
@@ -290,14 +286,14 @@ namespace MEKM3
 		/// </summary>
 		private void UpdateIndoorLocatorConfigRight(bool mayConfigIndoorLocator)
 		{
-			bool flag = this.lastMayConfigIndoorLocator == null || this.lastMayConfigIndoorLocator.Value != mayConfigIndoorLocator;
+			bool flag = lastMayConfigIndoorLocator == null || lastMayConfigIndoorLocator.Value != mayConfigIndoorLocator;
 			if (flag)
 			{
 				// "%Manager%" in the setting stands for the program folder. Paths are compared
 				// case-insensitively after full-path normalization.
 				string text = MekmGlobalSettings.GlobalSettings.IndoorLocatorExe.Replace("%Manager%", Application.StartupPath);
 				string b = Path.GetFullPath(text).ToLower();
-				this.lastMayConfigIndoorLocator = new bool?(mayConfigIndoorLocator);
+				lastMayConfigIndoorLocator = new bool?(mayConfigIndoorLocator);
 				foreach (Process process in Process.GetProcessesByName("IndoorLocator"))
 				{
 					// Reading MainModule of another process can throw if access is denied.

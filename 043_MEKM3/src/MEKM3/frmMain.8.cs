@@ -1,14 +1,10 @@
 using ICSharpCode.SharpZipLib.Zip;
 using NorlaRix;
-using MekmData;
 using ValsaRa;
-using MekmSqlSmo;
-using MekmTools;
+using MEKM3;
 using MekmTranslator;
 using BriteRio;
 using IxleRia.SolreLin;
-using IxleRia.RwTreeView;
-using IxleRia.RwTreeViewEx;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

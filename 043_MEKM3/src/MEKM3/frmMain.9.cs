@@ -7,15 +7,13 @@ using System.Threading;
 
 using static MEKM3.Mekm_Enums;
 
-using MekmGlobals;
+using MEKM3;
 
 using MEKM3.DbIcons;
 
 using IxleRia.SolreLin;
-using IxleRia.RwTreeView;
 using MekmTranslator;
 using System.ComponentModel;
-using MekmError = MekmGlobalException.clsMekmError;
 
 namespace MEKM3
 {

@@ -7,7 +7,7 @@ using NorlaRix;
 using MekmClient;
 using ValsaRa;
 using SolreVik;
-using MekmGlobals;
+using MEKM3;
 using MekmGlobals.PopupForm;
 using MekmHybrid;
 using MekmModulGlobal;
@@ -15,7 +15,7 @@ using MekmModulTreeView;
 using MekmReport;
 using FenneRix;
 using MekmTranslator;
-using MekmTypes;
+using MEKM3;
 
 using IxleRia.SolreLin;
 

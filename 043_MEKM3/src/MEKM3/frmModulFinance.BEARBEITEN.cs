@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using System.Drawing;
-using MekmTools;
-using MekmGlobals;
+using MEKM3;
+using MEKM3;
 using ValsaRa;
 using MekmTranslator;
 using System.Windows.Forms;

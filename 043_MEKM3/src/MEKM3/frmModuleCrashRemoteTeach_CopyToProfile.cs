@@ -1,4 +1,4 @@
-using MekmGlobals;
+using MEKM3;
 using MekmTranslator;
 using System;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using ValsaRa;
 using MekmTranslator;
-using MekmTools;
+using MEKM3;
 using IxleRia.RwImageCombos;
 
 

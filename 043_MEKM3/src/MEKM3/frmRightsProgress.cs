@@ -5,7 +5,7 @@ using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using ValsaRa.MekmDt;
+using static ValsaRa.MekmDt;
 using ValsaRa.PsMekm3;
 using MWControlSuite;
 using MWControlSuite.MWTreeListInternal;

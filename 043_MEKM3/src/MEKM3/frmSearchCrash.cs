@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,7 +17,7 @@ using MEKM3.DbPgs;
 using MEKM3.Types;
 using ValsaRa;
 using static ValsaRa.MekmDt;
-using MekmUserSettings;
+using MEKM3;
 
 namespace MEKM3
 {

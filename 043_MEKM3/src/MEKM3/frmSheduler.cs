@@ -1,4 +1,5 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ using ValsaRa;
 using static ValsaRa.MekmDt;
 using static ValsaRa.MekmDs;
 using static ValsaRa.DataSetDs;
-using MekmUserSettings;
+using MEKM3;
 using MEKMReport2;
 using static ValsaRa.ConfigReadLogBtr;
 

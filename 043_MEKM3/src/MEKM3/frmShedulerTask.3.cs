@@ -5,7 +5,7 @@ using ValsaRa.SoftwareUser;
 using MekmEventLog;
 using MekmExceptions;
 using MekmSerialUserInterface;
-using MekmTools;
+using MEKM3;
 using MekmTools.Documents;
 using MekmTranslator;
 using RegistryUtilities;

@@ -6,7 +6,7 @@ using MekmData.MekmObserver;
 using System.Xml.Serialization;
 using ValsaRaAlarm.Common;
 using static MekmDriversInterface.SerialUserInterface;
-using MekmTools;
+using MEKM3;
 
 namespace MEKM3
 {

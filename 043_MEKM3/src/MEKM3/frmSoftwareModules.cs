@@ -18,7 +18,7 @@ using MekmSession;
 using IxleRia.RwDataGridView;
 
 using MekmTranslator;
-using MekmTools;
+using MEKM3;
 
 namespace MEKM3
 {

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 using ValsaRa;
 using MekmClient;
 using MekmData;
-using MekmTypes;
+using MEKM3;
 using MekmDfinance;
 using MekmTool;
-using MekmDt;
-using MekmDsys;
+using static ValsaRa.MekmDt;
+using static ValsaRa.MekmDsys;
 using System.Reflection;
 using MekmTranslator;
-using MekmDd;
+using static ValsaRa.MekmDd;
 
 
 namespace MEKM3

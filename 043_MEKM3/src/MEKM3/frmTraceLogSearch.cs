@@ -1,10 +1,11 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using IxleRia.RwTreeViews;
 
 namespace MEKM3

@@ -1,8 +1,9 @@
 using ValsaRa;
+using static MEKM3.MekmUserSettings;
 using MEKM3.Diverse;
 using NorbeVex;
 using MekmTranslator;
-using MekmUserSettings;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using System;

@@ -1,4 +1,5 @@
-using MekmUserSettings;
+using MEKM3;
+using static MEKM3.MekmUserSettings;
 using IxleRia.RwDataGridView;
 using System;
 using System.Windows.Forms;

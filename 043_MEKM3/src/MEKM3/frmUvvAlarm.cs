@@ -1,5 +1,5 @@
 using ValsaRa;
-using MekmTools;
+using MEKM3;
 using NorbeVex;
 using MekmTranslator;
 using IxleRia.SolreLin;

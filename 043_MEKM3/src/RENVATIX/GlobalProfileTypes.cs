@@ -1,7 +1,8 @@
+using MEKM3;
 using ValsaRa;
 using System;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public static class GlobalProfileTypes
     {
@@ -12,7 +13,7 @@ namespace RENVATIX
         /// </summary>
         /// <param name="row">profile row</param>
         /// <returns></returns>
-        public static bool IsProfileValid(DataSetRenvatix.ProfilesRow row)
+        public static bool IsProfileValid(DataSetMekm3.ProfilesRow row)
         {
             // Only the car park profile types check sizes and relay settings; the extended car
             // park, controller and external types pass with no check.

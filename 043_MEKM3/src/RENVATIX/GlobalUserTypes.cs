@@ -1,7 +1,7 @@
-using RENVATIX.Properties;
+using MEKM3;
 using ValsaRa;
 
-namespace RENVATIX 
+namespace MEKM3
 {
     public static class GlobalUserTypes
     {
@@ -11,7 +11,7 @@ namespace RENVATIX
         /// <param name="row">user row</param>
         /// <param name="hasPassword">he user has a password</param>
         /// <returns></returns>
-        public static bool IsSwUserValid(DataSetRenvatix.UsersRow row, bool hasPassword)
+        public static bool IsSwUserValid(DataSetMekm3.UsersRow row, bool hasPassword)
         {
 
             // Calling this with a non-software user throws rather than returning false.
@@ -25,7 +25,7 @@ namespace RENVATIX
             // The directory login counts only if a hash rebuilt from the stored domain and logon
             // name matches SwWinCrypt and the logon name is not empty, so an edited name with a
             // stale hash fails.
-            string winCrypt = ValsaRa.LannezoDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, (byte)0, row.UserID);
+            string winCrypt = ValsaRa.MekmDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, (byte)0, row.UserID);
             if (winCrypt == row.SwWinCrypt)
                 isLDAPValid = (row.XSwWinLogonName_DecryptInServiceMode != "");
             else
@@ -33,7 +33,7 @@ namespace RENVATIX
 
             // When card and password are forced, a card number of 0 fails even if the password is
             // set; API users still cannot fall back on the directory login.
-            if (ValsaRa.LannezoDsys.ForceTransponderAndPassword)
+            if (ValsaRa.MekmDsys.ForceTransponderAndPassword)
             {
                 if (row.IsSwUserApi)
                     return (row.Transponder != 0 && hasPassword);
@@ -58,7 +58,7 @@ namespace RENVATIX
         /// </summary>
         /// <param name="row">user row</param>
         /// <returns></returns>
-        public static bool IsUserValid( DataSetRenvatix.UsersRow row)
+        public static bool IsUserValid( DataSetMekm3.UsersRow row)
         {
             if (row.UserType == 2) throw new System.Exception("IsUserValid cannot be used for SwUsers. Use IsSwUserValid instead.");
             // Card values 258 and 277 are dummy rows that are always valid, so they are checked
@@ -95,7 +95,7 @@ namespace RENVATIX
             {
                 // Required extra fields apply only to user type 0 (people) and type 1 (batteries),
                 // each with its own list; an empty or whitespace-only value fails.
-                foreach (int index in LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.RequiredList)
+                foreach (int index in MekmDatabaseSettings.DatabaseSettins.UserExtraFields.RequiredList)
                 {
                     
                     if (string.IsNullOrWhiteSpace(row.XU[index].ToString())) return false;
@@ -103,7 +103,7 @@ namespace RENVATIX
             }
             else if (row.UserType == 1)
             {
-                foreach (int index in LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.RequiredList)
+                foreach (int index in MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.RequiredList)
                 {
                     if (string.IsNullOrWhiteSpace(row.XU[index].ToString())) return false;
                 }

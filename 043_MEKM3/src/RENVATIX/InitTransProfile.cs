@@ -1,9 +1,9 @@
+using MEKM3;
 using ValsaRa;
-using LannezoSession;
 using System;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Panel base that follows the profile tree. The profile, KPI, Fi, shift-model and holiday-list
@@ -27,7 +27,7 @@ namespace RENVATIX
         /// The handler is attached before base.Init and then called once by hand, so the first
         /// reload reflects the current selection.
         /// </summary>
-        protected override void Init(Lannezo3Sql Database, SoftwareUser softwareUser)
+        protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
         {
             MainTreeProfiles.SelectionChanged += new EventHandler<MainTreeSelectionChangedEventArgs>(mainTreeProfiles_SelectionChanged);
             base.Init(Database, softwareUser);
@@ -102,7 +102,7 @@ namespace RENVATIX
         /// the id is shared, a row of a lower-priority kind returns null whenever a higher-priority
         /// row set the id.
         /// </summary>
-        public DataSetRenvatix.ProfilesRow SelectedProfileRow
+        public DataSetMekm3.ProfilesRow SelectedProfileRow
         {
             get
             {
@@ -113,7 +113,7 @@ namespace RENVATIX
             }
         }
 
-        public DataSetRenvatix.KpiProfilesRow SelectedKpiProfileRow
+        public DataSetMekm3.KpiProfilesRow SelectedKpiProfileRow
         {
             get
             {
@@ -124,7 +124,7 @@ namespace RENVATIX
             }
         }
 
-        public DataSetRenvatix.FiProfileRow SelectedFiProfileRow
+        public DataSetMekm3.FiProfileRow SelectedFiProfileRow
         {
             get
             {
@@ -135,7 +135,7 @@ namespace RENVATIX
             }
         }
 
-        public DataSetRenvatix.ShiftModelsRow SelectedShiftModelRow
+        public DataSetMekm3.ShiftModelsRow SelectedShiftModelRow
         {
             get
             {
@@ -146,7 +146,7 @@ namespace RENVATIX
             }
         }
 
-        public DataSetRenvatix.HolidayListRow SelectedHolidayListRow
+        public DataSetMekm3.HolidayListRow SelectedHolidayListRow
         {
             get
             {
@@ -161,7 +161,7 @@ namespace RENVATIX
         /// Group rows keep a separate stored id, so an entry and a group can both resolve at the
         /// same time.
         /// </summary>
-        public DataSetRenvatix.ProfileGroupsRow SelectedProfileGroupRow
+        public DataSetMekm3.ProfileGroupsRow SelectedProfileGroupRow
         {
             get
             {

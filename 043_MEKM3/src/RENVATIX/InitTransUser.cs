@@ -1,9 +1,9 @@
+using MEKM3;
 using ValsaRa;
-using LannezoSession;
 using System;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Panel base that follows the user, battery or software-rights tree chosen by UserType and
@@ -44,7 +44,7 @@ namespace RENVATIX
         /// The handler is attached before base.Init and then called once by hand, so the panel
         /// loads data for the node already selected when it opens.
         /// </summary>
-        protected override void Init(Lannezo3Sql Database, SoftwareUser softwareUser)
+        protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
         {
             MainTreeUsers.SelectionChanged += new EventHandler<MainTreeSelectionChangedEventArgs>(mainTreeUsers_SelectionChanged);
             base.Init(Database, softwareUser);
@@ -136,7 +136,7 @@ namespace RENVATIX
         /// Returns the tree's row only while it still matches the id stored at the last selection
         /// change; otherwise it returns null.
         /// </summary>
-        public DataSetRenvatix.UsersRow SelectedUserRow
+        public DataSetMekm3.UsersRow SelectedUserRow
         {
             get
             {
@@ -152,7 +152,7 @@ namespace RENVATIX
             get { return mainTreeUsers.SelectedUserRows; }
         }
 
-        public DataSetRenvatix.UserGroupsRow SelectedUserGroupRow
+        public DataSetMekm3.UserGroupsRow SelectedUserGroupRow
         {
             get
             {

@@ -1,9 +1,10 @@
+using MEKM3;
 using System;
 using ValsaRa;
-using LannezoDg;
+using static ValsaRa.MekmDg;
 using Microsoft.Win32;
 using Rw;
-using LannezoTranslator;
+using MekmTranslator;
 
 
 namespace RENVATIX
@@ -14,6 +15,6 @@ namespace RENVATIX
     public class IsModulValidChangedEventArgs : EventArgs
     {
         public bool IsValid;
-        public DataSetRenvatix.ModulesRow modulRow;
+        public DataSetMekm3.ModulesRow modulRow;
     }
 }

@@ -4,30 +4,29 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using LannezoDd;
-using LannezoDt;
-using LannezoError;
-using LannezoTools;
-using LannezoTypes;
-using DataSetRenvatix = LannezoData.Lannezo3DataSet;
+using static ValsaRa.MekmDd;
+using static ValsaRa.MekmDt;
+using MEKM3;
+using MEKM3;
+using DataSetMekm3 = MEKM3.Mekm3DataSet;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Holds the location rows picked in a scope/group tree, plus a copy of each row's values taken
     /// at load time, so edits since loading can be detected. Rows, location IDs and the mirror are
     /// keyed by the same location Guid.
     /// </summary>
-    public class LocationRowCollection : IDisposable, IEnumerable<DataSetRenvatix.LocationsRow>
+    public class LocationRowCollection : IDisposable, IEnumerable<DataSetMekm3.LocationsRow>
     {
         private bool rootSelected;
-        private readonly Lannezo3Sql Database;
+        private readonly Mekm3Sql Database;
         /// <summary>
         /// Snapshot of each row's ItemArray as loaded; RowsChanged compares against it and
         /// SetModulChanged refreshes it.
         /// </summary>
         private Dictionary<Guid, object[]> rowMirror = new Dictionary<Guid, object[]>();
-        public readonly Dictionary<Guid, DataSetRenvatix.LocationsRow> Rows = new Dictionary<Guid, DataSetRenvatix.LocationsRow>();
+        public readonly Dictionary<Guid, DataSetMekm3.LocationsRow> Rows = new Dictionary<Guid, DataSetMekm3.LocationsRow>();
         private readonly Dictionary<Guid, Guid> groupIDs = new Dictionary<Guid, Guid>();
         private readonly List<Guid> locationIDs = new List<Guid>();
         private readonly List<Guid> scopeIDs = new List<Guid>();
@@ -45,7 +44,7 @@ namespace RENVATIX
         /// Looks up the indexes of "Timestamp" and "LastChangeTime" in the Modules table, stopping
         /// once both are found.
         /// </summary>
-        public LocationRowCollection(Lannezo3Sql Database)
+        public LocationRowCollection(Mekm3Sql Database)
         {
             this.Database = Database;
             for (int i = 0; i < Database.dsRenvatix.Modules.Columns.Count; i++)
@@ -75,7 +74,7 @@ namespace RENVATIX
         /// loop stops at "Timestamp", so if that column comes before "LastChangeTime",
         /// lastChangeTimeColumn stays -1.
         /// </summary>
-        public LocationRowCollection(Lannezo3Sql Database, TreeNode node)
+        public LocationRowCollection(Mekm3Sql Database, TreeNode node)
         {
             this.Database = Database;
             AddNodeAndSubNodes(node);
@@ -133,7 +132,7 @@ namespace RENVATIX
             get => locationIDs;
         }
 
-        public IEnumerator<DataSetRenvatix.LocationsRow> GetEnumerator()
+        public IEnumerator<DataSetMekm3.LocationsRow> GetEnumerator()
         {
             return Rows.Values.GetEnumerator();
         }
@@ -161,7 +160,7 @@ namespace RENVATIX
         /// </summary>
         public bool RowsChanged()
         {
-            foreach (KeyValuePair<Guid, DataSetRenvatix.LocationsRow> kvp in this.Rows)
+            foreach (KeyValuePair<Guid, DataSetMekm3.LocationsRow> kvp in this.Rows)
             {
                 // Every key in Rows has a mirror entry because both are added together; a row
                 // added to Rows some other way would throw here.
@@ -258,7 +257,7 @@ namespace RENVATIX
                     TreeNodeEx tn = (TreeNodeEx)node.Tag;
                     if (!Rows.ContainsKey(tn.Guid))
                     {
-                        DataSetRenvatix.LocationsRow module = Lannezo3Sql.Database.dsRenvatix.Locations.FindByLocationID(tn.Guid);
+                        DataSetMekm3.LocationsRow module = Mekm3Sql.Database.dsRenvatix.Locations.FindByLocationID(tn.Guid);
                         if (module != null)
                         {
                             // The values are copied into a new array so the snapshot stays as
@@ -296,11 +295,11 @@ namespace RENVATIX
         /// <summary>
         /// Returns the first entry in dictionary order, or null when the collection is empty.
         /// </summary>
-        public DataSetRenvatix.LocationsRow FirstRow
+        public DataSetMekm3.LocationsRow FirstRow
         {
             get
             {
-                foreach (DataSetRenvatix.LocationsRow row in Rows.Values)
+                foreach (DataSetMekm3.LocationsRow row in Rows.Values)
                 {
                     return row;
                 }
@@ -317,7 +316,7 @@ namespace RENVATIX
             get
             {
                 DateTime tmp = this.FirstRow.CreationTime;
-                foreach (DataSetRenvatix.LocationsRow row in Rows.Values)
+                foreach (DataSetMekm3.LocationsRow row in Rows.Values)
                 {
                     if (row.CreationTime != tmp)
                     {
@@ -337,7 +336,7 @@ namespace RENVATIX
             get
             {
                 DateTime tmp = this.FirstRow.LastChangeTime;
-                foreach (DataSetRenvatix.LocationsRow row in Rows.Values)
+                foreach (DataSetMekm3.LocationsRow row in Rows.Values)
                 {
                     if (row.LastChangeTime != tmp)
                     {
@@ -348,7 +347,7 @@ namespace RENVATIX
             }
             set
             {
-                foreach (DataSetRenvatix.LocationsRow row in Rows.Values)
+                foreach (DataSetMekm3.LocationsRow row in Rows.Values)
                 {
                     row.LastChangeTime = value;
                 }
@@ -373,11 +372,11 @@ namespace RENVATIX
                     return Guid.Empty;
                 }
                 Guid tmp = FirstRow.ParentScope;
-                foreach (DataSetRenvatix.LocationsRow row in Rows.Values)
+                foreach (DataSetMekm3.LocationsRow row in Rows.Values)
                 {
                     if (row.ParentScope != tmp)
                     {
-                        return LannezoGuids.GuidDifferentSettings;
+                        return MekmGuids.GuidDifferentSettings;
                     }
                 }
                 return tmp;
@@ -387,7 +386,7 @@ namespace RENVATIX
         /// <summary>
         /// Set LastChangeTime to now in the database
         /// </summary>
-        internal void SetModulChanged(DataSetRenvatix.LocationsRow locationRow)
+        internal void SetModulChanged(DataSetMekm3.LocationsRow locationRow)
         {
             locationRow.LastChangeTime = DateTime.Now;
             Array.Copy(locationRow.ItemArray, this.rowMirror[locationRow.LocationID], locationRow.ItemArray.Length);

@@ -1,12 +1,11 @@
 using System;
 using ValsaRa;
-using LannezoDg;
+using static ValsaRa.MekmDg;
 using Microsoft.Win32;
-using Rw;
-using LannezoTranslator;
+using MekmTranslator;
 
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// A value type pairing a link with a module; the default instance holds two empty Guids.

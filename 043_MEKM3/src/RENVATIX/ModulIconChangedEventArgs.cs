@@ -1,9 +1,10 @@
+using MEKM3;
 using System;
 using ValsaRa;
-using LannezoDg;
+using static ValsaRa.MekmDg;
 using Microsoft.Win32;
 using Rw;
-using LannezoTranslator;
+using MekmTranslator;
 
 
 namespace RENVATIX
@@ -11,12 +12,12 @@ namespace RENVATIX
     public class ModulIconChangedEventArgs : EventArgs
     {
         public readonly string IconKey;
-        public readonly DataSetRenvatix.ModulesRow ModulRow;
+        public readonly DataSetMekm3.ModulesRow ModulRow;
 
         /// <summary>
         /// Takes the row first and the new icon key second.
         /// </summary>
-        public ModulIconChangedEventArgs(DataSetRenvatix.ModulesRow ModulRow, string IconKey)
+        public ModulIconChangedEventArgs(DataSetMekm3.ModulesRow ModulRow, string IconKey)
         {
             this.ModulRow = ModulRow;
             this.IconKey = IconKey;

@@ -1,9 +1,10 @@
+using MEKM3;
 using System;
 using ValsaRa;
-using LannezoDg;
+using static ValsaRa.MekmDg;
 using Microsoft.Win32;
 using Rw;
-using LannezoTranslator;
+using MekmTranslator;
 
 
 namespace RENVATIX
@@ -11,12 +12,12 @@ namespace RENVATIX
     public class ModulNameChangedEventArgs : EventArgs
     {
         public readonly string Name;
-        public readonly DataSetRenvatix.ModulesRow ModulRow;
+        public readonly DataSetMekm3.ModulesRow ModulRow;
 
         /// <summary>
         /// Takes the row first and the new name second.
         /// </summary>
-        public ModulNameChangedEventArgs(DataSetRenvatix.ModulesRow ModulRow, string Name)
+        public ModulNameChangedEventArgs(DataSetMekm3.ModulesRow ModulRow, string Name)
         {
             this.ModulRow = ModulRow;
             this.Name = Name;

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Collections;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Orders tree nodes by the first letter of Name: 'R' first, then 'G', then all other kinds,

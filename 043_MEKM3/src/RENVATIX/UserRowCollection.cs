@@ -1,21 +1,22 @@
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Enthält alle markierten User in eine Liste. Um auf diese zuzugreifen kann man verschiedene Attribute der 
     /// UserRowCollection-Klasse verwenden. Damit kann man Werte dieser Users verändern.
     /// </summary>
-    public class UserRowCollection : IDisposable, IEnumerable<DataSetRenvatix.UsersRow>
+    public class UserRowCollection : IDisposable, IEnumerable<DataSetMekm3.UsersRow>
     {
         private bool rootSelected = false;
         /// <summary>
         /// Die eigentlichen Rows
         /// </summary>
-        public readonly Dictionary<Guid, DataSetRenvatix.UsersRow> Rows = new Dictionary<Guid, DataSetRenvatix.UsersRow>();
-        public readonly Dictionary<Guid, DataSetRenvatix.UserLinksRow> Links = new Dictionary<Guid, DataSetRenvatix.UserLinksRow>();
+        public readonly Dictionary<Guid, DataSetMekm3.UsersRow> Rows = new Dictionary<Guid, DataSetMekm3.UsersRow>();
+        public readonly Dictionary<Guid, DataSetMekm3.UserLinksRow> Links = new Dictionary<Guid, DataSetMekm3.UserLinksRow>();
         /// <summary>
         /// Speloeren der GroupIDs um das spätere neuladen der gruppe zu etlasten
         /// </summary>
@@ -62,7 +63,7 @@ namespace RENVATIX
         /// Legt die Spalten fest, die bei der Änderungsprüfung nicht verglichen werden.
         /// </summary>
         /// <param name="Database">Database.</param>
-        public UserRowCollection(Lannezo3Sql Database, UserTypes userType)
+        public UserRowCollection(Mekm3Sql Database, UserTypes userType)
         {
             this.UserType = userType;
             extraField = new ExtraField(this.Rows, userType);
@@ -177,7 +178,7 @@ namespace RENVATIX
                 return this.userAndLinkIDs;
             }
         }
-        public IEnumerator<DataSetRenvatix.UsersRow> GetEnumerator()
+        public IEnumerator<DataSetMekm3.UsersRow> GetEnumerator()
         {
             return this.Rows.Values.GetEnumerator();
         }
@@ -334,7 +335,7 @@ namespace RENVATIX
                     // link pair and its parent group.
                     if (!this.Rows.ContainsKey(cell.Guid))
                     {
-                        var UserRow = Lannezo3Sql.Database.dsRenvatix.Users.FindByUserID(cell.Guid);
+                        var UserRow = Mekm3Sql.Database.dsRenvatix.Users.FindByUserID(cell.Guid);
                         // A tree node whose Guid is not in the Users table is ignored. It does not
                         // appear in Rows, userIDs or groupListByUserID.
                         if (UserRow != null)
@@ -367,7 +368,7 @@ namespace RENVATIX
                     // without notice.
                     if (!this.Links.ContainsKey(cell.LinkGuid))
                     {
-                        var rw = Lannezo3Sql.Database.dsRenvatix.UserLinks.FindByUserLinkID(cell.LinkGuid);
+                        var rw = Mekm3Sql.Database.dsRenvatix.UserLinks.FindByUserLinkID(cell.LinkGuid);
                         if (rw != null)
                         {
                             this.Links.Add(cell.LinkGuid, rw);
@@ -408,7 +409,7 @@ namespace RENVATIX
         /// is collected, and many getters below then throw NullReferenceException because they read
         /// FirstRow without a check.
         /// </summary>
-        public DataSetRenvatix.UsersRow FirstRow
+        public DataSetMekm3.UsersRow FirstRow
         {
             get
             {
@@ -419,7 +420,7 @@ namespace RENVATIX
                 return null;
             }
         }
-        public DataSetRenvatix.UserLinksRow FirstLink
+        public DataSetMekm3.UserLinksRow FirstLink
         {
             get
             {
@@ -868,7 +869,7 @@ namespace RENVATIX
                         {
                             if (r.ServicePartner != (Guid)c)
                             {
-                                return LannezoGuids.GuidDifferentSettings;
+                                return MekmGuids.GuidDifferentSettings;
                             }
                         }
                     }
@@ -933,7 +934,7 @@ namespace RENVATIX
                 {
                     if (r.Scope != c)
                     {
-                        return LannezoGuids.GuidDifferentSettings;
+                        return MekmGuids.GuidDifferentSettings;
                     }
                 }
                 return c;
@@ -1032,12 +1033,12 @@ namespace RENVATIX
                 }
             }
         }
-        string GetSwWinLogonName(DataSetRenvatix.UsersRow row)
+        string GetSwWinLogonName(DataSetMekm3.UsersRow row)
         {
             // The logon name is shown only if the hash stored in SwWinCrypt still matches the
             // decrypted domain and logon name. Otherwise the row yields an empty string, the same
             // as a blank name.
-            if (ValsaRa.LannezoDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, 0, row.UserID) == row.SwWinCrypt)
+            if (ValsaRa.MekmDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, 0, row.UserID) == row.SwWinCrypt)
             {
                 if (string.IsNullOrWhiteSpace(row.SwWinLogonName))
                 {
@@ -1061,9 +1062,9 @@ namespace RENVATIX
             {
                 // Without the crypt key, the translated "crypted" text is returned instead of
                 // comparing rows. A null return means the rows differ.
-                if (ElviLix.LannezoCrypt.K == null)
+                if (ElviLix.MekmCrypt.K == null)
                 {
-                    return LannezoTranslator.CommonTranslations.Crypted;
+                    return MekmTranslator.CommonTranslations.Crypted;
                 }
                 var c = this.GetSwWinLogonName(this.FirstRow);
                 foreach (var r in this.Rows.Values)
@@ -1083,14 +1084,14 @@ namespace RENVATIX
                     // SwWinCrypt is rebuilt from the new logon name and the stored domain, so
                     // GetSwWinLogonName validates again. Without this the name would read as empty
                     // after it is set.
-                    r.SwWinCrypt = ValsaRa.LannezoDg.SwWinToBase64Hash(r.XSwWinDomainName_DecryptInServiceMode, value, 0, r.UserID);
+                    r.SwWinCrypt = ValsaRa.MekmDg.SwWinToBase64Hash(r.XSwWinDomainName_DecryptInServiceMode, value, 0, r.UserID);
                     this.SetUserChangedX(r);
                 }
             }
         }
-        string GetSwWinDomainName(DataSetRenvatix.UsersRow row)
+        string GetSwWinDomainName(DataSetMekm3.UsersRow row)
         {
-            if (ValsaRa.LannezoDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, 0, row.UserID) == row.SwWinCrypt)
+            if (ValsaRa.MekmDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, 0, row.UserID) == row.SwWinCrypt)
             {
                 if (string.IsNullOrWhiteSpace(row.SwWinDomainName))
                 {
@@ -1111,9 +1112,9 @@ namespace RENVATIX
         {
             get
             {
-                if (ElviLix.LannezoCrypt.K == null)
+                if (ElviLix.MekmCrypt.K == null)
                 {
-                    return LannezoTranslator.CommonTranslations.Crypted;
+                    return MekmTranslator.CommonTranslations.Crypted;
                 }
                 var Name = this.GetSwWinDomainName(this.FirstRow);
                 foreach (var r in this.Rows.Values)
@@ -1132,7 +1133,7 @@ namespace RENVATIX
                     r.XSwWinDomainName = value;
                     // Same as for the logon name: the hash pairs the new domain with the stored
                     // logon name, so changing either field needs a fresh hash.
-                    r.SwWinCrypt = ValsaRa.LannezoDg.SwWinToBase64Hash(value, r.XSwWinLogonName_DecryptInServiceMode, 0, r.UserID);
+                    r.SwWinCrypt = ValsaRa.MekmDg.SwWinToBase64Hash(value, r.XSwWinLogonName_DecryptInServiceMode, 0, r.UserID);
                     this.SetUserChangedX(r);
                 }
             }
@@ -1147,7 +1148,7 @@ namespace RENVATIX
                 {
                     if (r.XDescription2 != c)
                     {
-                        return LannezoTranslator.CommonTranslations.DifferentSettings;
+                        return MekmTranslator.CommonTranslations.DifferentSettings;
                     }
                 }
                 return c;
@@ -1249,7 +1250,7 @@ namespace RENVATIX
                 {
                     if (r.XPhone != c)
                     {
-                        return LannezoTranslator.CommonTranslations.DifferentSettings;
+                        return MekmTranslator.CommonTranslations.DifferentSettings;
                     }
                 }
                 return c;
@@ -1273,7 +1274,7 @@ namespace RENVATIX
                 {
                     if (r.XMobilePhone != c)
                     {
-                        return LannezoTranslator.CommonTranslations.DifferentSettings;
+                        return MekmTranslator.CommonTranslations.DifferentSettings;
                     }
                 }
                 return c;
@@ -1303,7 +1304,7 @@ namespace RENVATIX
                 {
                     if (r.XEmail != c)
                     {
-                        return LannezoTranslator.CommonTranslations.DifferentSettings;
+                        return MekmTranslator.CommonTranslations.DifferentSettings;
                     }
                 }
                 return c;
@@ -1444,7 +1445,7 @@ namespace RENVATIX
                 // and logon name. An API user needs a password plus a transponder or a logon name.
                 // Example: a transponder plus a logon name is valid, while a password alone is
                 // invalid.
-                if (ValsaRa.LannezoDsys.ForceTransponderAndPassword)
+                if (ValsaRa.MekmDsys.ForceTransponderAndPassword)
                 {
                     foreach (var r in this.Rows.Values)
                     {
@@ -1613,7 +1614,7 @@ namespace RENVATIX
         /// <summary>
         /// Berechnet alle verschiednen Verfallsdatum neu, bezogen auf die vorhandenen Profile
         /// </summary>
-        public void ReCalcExpirationDate(DataSetRenvatix.UI_AlarmProfilesDataTable UI_Profiles)
+        public void ReCalcExpirationDate(DataSetMekm3.UI_AlarmProfilesDataTable UI_Profiles)
         {
             foreach (var r in this.Rows.Values)
             {
@@ -1629,7 +1630,7 @@ namespace RENVATIX
         /// Calculate one expiration date based on one alarmprofile
         /// <param name="i">Index of the expiration date</param>
         /// </summary>
-        public void ReCalcExpirationDate(DataSetRenvatix.UI_AlarmProfilesDataTable UI_Profiles, int i)
+        public void ReCalcExpirationDate(DataSetMekm3.UI_AlarmProfilesDataTable UI_Profiles, int i)
         {
             foreach (var r in this.Rows.Values)
             {
@@ -1653,7 +1654,7 @@ namespace RENVATIX
                     var p = r.IsAlarmProfileElektrolytNull() ? Guid.Empty : r.AlarmProfileElektrolyt;
                     if (p != c)
                     {
-                        return LannezoGuids.GuidDifferentSettings;
+                        return MekmGuids.GuidDifferentSettings;
                     }
                 }
                 return c;
@@ -1868,7 +1869,7 @@ namespace RENVATIX
         /// Every setter in this class calls this method. It leaves LastChangeTime and the snapshot
         /// as they are, so an edit made through a setter still shows up in RowsChanged.
         /// </summary>
-        public void SetUserChangedX(DataSetRenvatix.UsersRow userRow)
+        public void SetUserChangedX(DataSetMekm3.UsersRow userRow)
         {
 
         }
@@ -1876,7 +1877,7 @@ namespace RENVATIX
         /// Alle Rows setzten das die Benutzer verändert wurde.
         /// Das heist der LastChangeTime bekommt eine neues anderes Datum.
         /// </summary>
-        public void SetUserChanged(DataSetRenvatix.UsersRow userRow)
+        public void SetUserChanged(DataSetMekm3.UsersRow userRow)
         {
             userRow.LastChangeTime = DateTime.Now;
             // After a save, the snapshot is taken again, so RowsChanged reports false until the
@@ -1894,14 +1895,14 @@ namespace RENVATIX
             /// <summary>
             /// Holds the parent's Rows dictionary itself, so it sees every Fill and Clear.
             /// </summary>
-            private Dictionary<Guid, DataSetRenvatix.UsersRow> Rows;
+            private Dictionary<Guid, DataSetMekm3.UsersRow> Rows;
 
-            public ExtraField(Dictionary<Guid, DataSetRenvatix.UsersRow> Rows, UserTypes userType)
+            public ExtraField(Dictionary<Guid, DataSetMekm3.UsersRow> Rows, UserTypes userType)
             {
                 this.Rows = Rows;
             }
 
-            public DataSetRenvatix.UsersRow FirstRow
+            public DataSetMekm3.UsersRow FirstRow
             {
                 get
                 {
@@ -1923,7 +1924,7 @@ namespace RENVATIX
                     {
                         if (r.XU[index] != c)
                         {
-                            return LannezoTranslator.CommonTranslations.DifferentSettings;
+                            return MekmTranslator.CommonTranslations.DifferentSettings;
                         }
                     }
                     return c;
@@ -2130,7 +2131,7 @@ namespace RENVATIX
                         var rTemp = row.GetAlarmProfileExpiration(index);
                         if (rTemp != r)
                         {
-                            return LannezoGuids.GuidDifferentSettings;
+                            return MekmGuids.GuidDifferentSettings;
                         }
                     }
                     return r;

@@ -1,4 +1,4 @@
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace RENVATIX
 {

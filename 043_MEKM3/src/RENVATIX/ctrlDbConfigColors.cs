@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ValsaRa;
-using LannezoTranslator;
-using LannezoTools;
+using MekmTranslator;
+using MEKM3;
 using System.Drawing;
 using System.ComponentModel;
 
@@ -15,7 +15,7 @@ namespace RENVATIX
     /// </summary>
     public class ctrlDbConfigColors : TransUserControl
     {
-        private LannezoDsysConfig DsysConfig;
+        private MekmDsysConfig DsysConfig;
         private bool shown;
 
         // Liste der geänderten Werte
@@ -31,7 +31,7 @@ namespace RENVATIX
         {
             InitializeComponent();
 
-            if (LannezoLanguages.PreTranslateAll)
+            if (MekmLanguages.PreTranslateAll)
                 Translate();
         }
         protected override void PreTranslate()
@@ -48,25 +48,25 @@ namespace RENVATIX
                 // translated text.
                 this.lblColor2.Text = this.lblColor.Text;
 
-                this.AddRow(LannezoDt.Columns.AlarmColorHghF, LannezoDt.Columns.AlarmColorHghB);
-                this.AddRow(LannezoDt.Columns.AlarmColorLowF, LannezoDt.Columns.AlarmColorLowB);
-                this.AddRow(LannezoDt.Columns.AlarmColorWarn1F, LannezoDt.Columns.AlarmColorWarn1B);
+                this.AddRow(MekmDt.Columns.AlarmColorHghF, MekmDt.Columns.AlarmColorHghB);
+                this.AddRow(MekmDt.Columns.AlarmColorLowF, MekmDt.Columns.AlarmColorLowB);
+                this.AddRow(MekmDt.Columns.AlarmColorWarn1F, MekmDt.Columns.AlarmColorWarn1B);
 
                 // A single-colour row leaves columns 4 to 6 empty.
-                this.AddRow(LannezoDt.Columns.AlarmColorWarn2F);
+                this.AddRow(MekmDt.Columns.AlarmColorWarn2F);
 
-                this.AddRow(LannezoDt.Columns.StatColorRemark1F, LannezoDt.Columns.StatColorRemark1B);
-                this.AddRow(LannezoDt.Columns.StatColorRemark2F, LannezoDt.Columns.StatColorRemark2B);
-                this.AddRow(LannezoDt.Columns.StatColorRemark3F, LannezoDt.Columns.StatColorRemark3B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel1F, LannezoDt.Columns.StatColorLabel1B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel2F, LannezoDt.Columns.StatColorLabel2B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel3F, LannezoDt.Columns.StatColorLabel3B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel4F, LannezoDt.Columns.StatColorLabel4B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel5F, LannezoDt.Columns.StatColorLabel5B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel6F, LannezoDt.Columns.StatColorLabel6B);
-                this.AddRow(LannezoDt.Columns.StatColorLabel7F, LannezoDt.Columns.StatColorLabel7B);
+                this.AddRow(MekmDt.Columns.StatColorRemark1F, MekmDt.Columns.StatColorRemark1B);
+                this.AddRow(MekmDt.Columns.StatColorRemark2F, MekmDt.Columns.StatColorRemark2B);
+                this.AddRow(MekmDt.Columns.StatColorRemark3F, MekmDt.Columns.StatColorRemark3B);
+                this.AddRow(MekmDt.Columns.StatColorLabel1F, MekmDt.Columns.StatColorLabel1B);
+                this.AddRow(MekmDt.Columns.StatColorLabel2F, MekmDt.Columns.StatColorLabel2B);
+                this.AddRow(MekmDt.Columns.StatColorLabel3F, MekmDt.Columns.StatColorLabel3B);
+                this.AddRow(MekmDt.Columns.StatColorLabel4F, MekmDt.Columns.StatColorLabel4B);
+                this.AddRow(MekmDt.Columns.StatColorLabel5F, MekmDt.Columns.StatColorLabel5B);
+                this.AddRow(MekmDt.Columns.StatColorLabel6F, MekmDt.Columns.StatColorLabel6B);
+                this.AddRow(MekmDt.Columns.StatColorLabel7F, MekmDt.Columns.StatColorLabel7B);
 
-                this.AddRow(LannezoDt.Columns.StatColorPlot1);
+                this.AddRow(MekmDt.Columns.StatColorPlot1);
 
                 // Reset buttons start visible and are hidden only once every row exists. The list
                 // is then emptied and is not used again after Init.
@@ -81,7 +81,7 @@ namespace RENVATIX
                 ResumeAllLayout();
             }
         }
-        private void AddRow(LannezoDt.Columns lannezoColorName)
+        private void AddRow(MekmDt.Columns lannezoColorName)
         {
             AddRow(lannezoColorName, null);
         }
@@ -90,7 +90,7 @@ namespace RENVATIX
         /// second colour fills columns 4 to 6 of the same row. Both share the same control names
         /// and tab indices.
         /// </summary>
-        private void AddRow(LannezoDt.Columns lannezoColorName, LannezoDt.Columns? lannezoColorName2)
+        private void AddRow(MekmDt.Columns lannezoColorName, MekmDt.Columns? lannezoColorName2)
         {
             Color DefaultColor = LannezoColors.GetDefaultColor(lannezoColorName);
             Color LiveColor = this.DsysConfig.GetParamValueColorLive(lannezoColorName.ToString(), DefaultColor);
@@ -110,7 +110,7 @@ namespace RENVATIX
                 LocalIoVal.Name = "label" + Row.ToString();
                 LocalIoVal.Size = new System.Drawing.Size(25, 13);
                 LocalIoVal.TabIndex = Row * 100 + 1;
-                LocalIoVal.Text = LannezoLanguages.Translate(@"Table\" + lannezoColorName.ToString(), lannezoColorName.ToString()) + ":";
+                LocalIoVal.Text = MekmLanguages.Translate(@"Table\" + lannezoColorName.ToString(), lannezoColorName.ToString()) + ":";
 
                 Panel IoPanel = new Panel();
                 IoPanel.AutoSize = false;
@@ -167,7 +167,7 @@ namespace RENVATIX
                     LocalIoVal.Name = "label" + Row.ToString();
                     LocalIoVal.Size = new System.Drawing.Size(25, 13);
                     LocalIoVal.TabIndex = Row * 100 + 1;
-                    LocalIoVal.Text = LannezoLanguages.Translate(@"Table\" + lannezoColorName2.Value.ToString(), lannezoColorName2.Value.ToString()) + ":";
+                    LocalIoVal.Text = MekmLanguages.Translate(@"Table\" + lannezoColorName2.Value.ToString(), lannezoColorName2.Value.ToString()) + ":";
 
                     Panel IoPanel = new Panel();
                     IoPanel.AutoSize = false;
@@ -234,13 +234,13 @@ namespace RENVATIX
 
             Panel p = this.tableLayoutPanel3.GetControlFromPosition(col, row) as Panel;
 
-            Color DefaultColor = LannezoColors.GetDefaultColor((LannezoDt.Columns)p.Tag);
+            Color DefaultColor = LannezoColors.GetDefaultColor((MekmDt.Columns)p.Tag);
             // When no value is stored, the swatch colour stands in as the old value.
             Color LiveColor = this.DsysConfig.GetParamValueColorLive(p.Tag.ToString(), p.BackColor);
 
             p.BackColor = DefaultColor;
             b.Visible = false;
-            this.AddValue(p.Tag.ToString(), LiveColor, DefaultColor, (LannezoDt.Columns)p.Tag);
+            this.AddValue(p.Tag.ToString(), LiveColor, DefaultColor, (MekmDt.Columns)p.Tag);
         }
         private void button_Click(object sender, EventArgs e)
         {
@@ -294,12 +294,12 @@ namespace RENVATIX
             {
                 p.BackColor = this.colorDialog1.Color;
 
-                this.AddValue(p.Tag.ToString(), DefaultColor, this.colorDialog1.Color, (LannezoDt.Columns)p.Tag);
+                this.AddValue(p.Tag.ToString(), DefaultColor, this.colorDialog1.Color, (MekmDt.Columns)p.Tag);
                 b.Visible = true;
                 this.btnResetAllColors.Visible = true;
             }
         }
-        public void ShowData(LannezoDsysConfig DsysConfig)
+        public void ShowData(MekmDsysConfig DsysConfig)
         {
             // Only the first call builds the rows. Later calls ignore the DsysConfig argument, and
             // a second Init would append duplicate rows.
@@ -323,7 +323,7 @@ namespace RENVATIX
         /// number of changes written. Clearing afterwards means a repeated call writes nothing and
         /// returns 0.
         /// </summary>
-        public int WriteData(LannezoDt.ManualStep Step)
+        public int WriteData(MekmDt.ManualStep Step)
         {
             int Result = 0;
 
@@ -337,7 +337,7 @@ namespace RENVATIX
             this.NewValues.Clear();
             return Result;
         }
-        private void AddValue(string id, Color oldColor, Color newColor, LannezoDt.Columns iManualStepColumn)
+        private void AddValue(string id, Color oldColor, Color newColor, MekmDt.Columns iManualStepColumn)
         {
             // A repeated change keeps the first OldValue and only replaces NewValue. The audit
             // then records one step from the stored value to the final choice. The entry stays
@@ -355,9 +355,9 @@ namespace RENVATIX
         {
             public string OldValue;
             public string NewValue;
-            public LannezoDt.Columns ManualStepColumn;
+            public MekmDt.Columns ManualStepColumn;
 
-            public ChangedItem(string oldValue, string newValue, LannezoDt.Columns manualStepColumn)
+            public ChangedItem(string oldValue, string newValue, MekmDt.Columns manualStepColumn)
             {
                 OldValue = oldValue;
                 NewValue = newValue;

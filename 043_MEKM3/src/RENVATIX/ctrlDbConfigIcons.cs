@@ -7,15 +7,15 @@ using System.Windows.Forms;
 
 namespace RENVATIX
 {
-    public class ctrlDbConfigIcons : LannezoTranslator.TransUserControl
+    public class ctrlDbConfigIcons : MekmTranslator.TransUserControl
     {
         public ctrlDbConfigIcons()
         {
             InitializeComponent();
-            if (LannezoTranslator.LannezoLanguages.PreTranslateAll) Translate();
+            if (MekmTranslator.MekmLanguages.PreTranslateAll) Translate();
         }
 
-        private LannezoDsysConfig DsysConfig = null;
+        private MekmDsysConfig DsysConfig = null;
         private bool shown = false;
         private Dictionary<string, ChangedItem> NewValues = new Dictionary<string, ChangedItem>();
         private bool initializing = true;
@@ -48,7 +48,7 @@ namespace RENVATIX
             }
         }
 
-        public void ShowData(LannezoDsysConfig DsysConfig)
+        public void ShowData(MekmDsysConfig DsysConfig)
         {
             // Only the first call loads data; later calls keep the earlier DsysConfig.
             if (shown) return;
@@ -66,7 +66,7 @@ namespace RENVATIX
             }
         }
 
-        public int WriteData(LannezoDt.ManualStep Step)
+        public int WriteData(MekmDt.ManualStep Step)
         {
             int writeResult = 0;
             foreach (KeyValuePair<string, ChangedItem> kvp in NewValues)

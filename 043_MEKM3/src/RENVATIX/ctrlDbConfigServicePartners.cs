@@ -1,9 +1,10 @@
 using ElviLix;
+using static MEKM3.MekmUserSettings;
 using LannezoData;
 using ValsaRa;
 using NorbeVex;
-using LannezoTranslator;
-using LannezoUserSettings;
+using MekmTranslator;
+using MEKM3;
 using LannezoUserTreeView;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
@@ -19,7 +20,7 @@ namespace RENVATIX
 {
     public partial class ctrlDbConfigServicePartners : TransUserControl
     {
-        Lannezo3Sql Database;
+        Mekm3Sql Database;
         #region ColumnDeclarations
         private RwDataGridViewImageTextListColumn<Guid> colServicePartnerID;
         private DataGridViewTextBoxColumn colIcon;
@@ -88,7 +89,7 @@ namespace RENVATIX
         public ctrlDbConfigServicePartners()
         {
             InitializeComponent();
-            if (LannezoLanguages.PreTranslateAll)
+            if (MekmLanguages.PreTranslateAll)
             {
                 Translate();
             }
@@ -139,7 +140,7 @@ namespace RENVATIX
                 btnDelete.Image = ToolIcons.Delete.ToBitmap();
                 btnEdit.Image = ToolIcons.Edit.ToBitmap();
 
-                using (LannezoCrypt Mekmcrypt = new LannezoCrypt(false))
+                using (MekmCrypt Mekmcrypt = new MekmCrypt(false))
                 {
                     txtCompanyName.Text = Mekmcrypt.Decrypt(Database.DsysConfig.GetParamValueString("CompanyName"), false);
                     // Any failure in decrypting, Base64 decoding or image loading leaves the logo
@@ -201,7 +202,7 @@ namespace RENVATIX
             colServicePartnerID.DataTableExternal_PropertyName_Text = "XName";
             colServicePartnerID.DataTableExternal_PropertyName_Icon = "XIcon";
             colServicePartnerID.DataErrorText = "";
-            colServicePartnerID.DataErrorIcon = LannezoGuids.GuidUnknownIcon.ToString();
+            colServicePartnerID.DataErrorIcon = MekmGuids.GuidUnknownIcon.ToString();
             colServicePartnerID.DataPropertyName = "ID";
             // Sort modes are programmatic. Sorting happens in
             // dgvModulClasses_ColumnHeaderMouseClick.
@@ -278,7 +279,7 @@ namespace RENVATIX
             dgvServicePartners.Columns.Add(colDummy);
         }
 
-        public void ShowData(Lannezo3Sql Database)
+        public void ShowData(Mekm3Sql Database)
         {
             // Held for the whole rebuild so cmbBaujahr_SelectedIndexChanged does not overwrite
             // BaujahrActual while items are added and selected.
@@ -300,14 +301,14 @@ namespace RENVATIX
             {
                 cmbBaujahr.SelectedItem = EmptyDate;
             }
-            for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
+            for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
             {
-                if (!String.IsNullOrWhiteSpace(LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]))
+                if (!String.IsNullOrWhiteSpace(MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]))
                 {
                     // The name carries the slot index, not the list position. Blank slots are
                     // skipped but still counted, so slot 3 is always "M3".
                     var ColName = "M" + i.ToString();
-                    var Field = new ExtraFieldX(LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i], ColName);
+                    var Field = new ExtraFieldX(MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i], ColName);
                     cmbBaujahr.ItemsAdd(Field);
                     if (ColName == BaujahrActual)
                     {
@@ -346,7 +347,7 @@ namespace RENVATIX
         /// Writes pending setting changes, new icons, partner rows and their audit trail through
         /// Step and Database.Dt. Returns the number of changes written.
         /// </summary>
-        public int WriteData(LannezoDt.ManualStep Step)
+        public int WriteData(MekmDt.ManualStep Step)
         {
             // New icons are saved first, before the partner rows that may refer to them.
             if (Icons != null)
@@ -357,7 +358,7 @@ namespace RENVATIX
             int AktModCount = 0;
             if (CompanyNameChanged || CompanyLogoChanged)
             {
-                using (LannezoCrypt Mekmcrypt = new LannezoCrypt(false))
+                using (MekmCrypt Mekmcrypt = new MekmCrypt(false))
                 {
                     if (CompanyNameChanged)
                     {
@@ -366,7 +367,7 @@ namespace RENVATIX
                         // sides.
                         var Old = Database.DsysConfig.GetParamValueString("CompanyName");
                         var New = Mekmcrypt.Encrypt(txtCompanyName.Text, true);
-                        Step.AddManualTrace(LannezoDt.Columns.ManualCompanyName, Guid.Empty, Old, New);
+                        Step.AddManualTrace(MekmDt.Columns.ManualCompanyName, Guid.Empty, Old, New);
                         Database.DsysConfig.SetParamValue("CompanyName", New, false);
                         CompanyNameChanged = false;
                     }
@@ -378,12 +379,12 @@ namespace RENVATIX
                         if (CompanyLogo == null)
                         {
                             Database.DsysConfig.SetParamValue("CompanyLogo", "", false);
-                            Step.AddManualTrace(LannezoDt.Columns.ManualCompanyLogo, Guid.Empty, "Logo removed", "");
+                            Step.AddManualTrace(MekmDt.Columns.ManualCompanyLogo, Guid.Empty, "Logo removed", "");
                         }
                         else
                         {
                             Database.DsysConfig.SetParamValue("CompanyLogo", Mekmcrypt.Encrypt(Convert.ToBase64String(CompanyLogo), true), false);
-                            Step.AddManualTrace(LannezoDt.Columns.ManualCompanyLogo, Guid.Empty, "", "Logo changed");
+                            Step.AddManualTrace(MekmDt.Columns.ManualCompanyLogo, Guid.Empty, "", "Logo changed");
                         }
                         CompanyLogoChanged = false;
                     }
@@ -394,7 +395,7 @@ namespace RENVATIX
             {
                 AktModCount++;
                 Database.DsysConfig.SetParamValue("ModulFieldBaujahr", BaujahrActual);
-                Step.AddManualTrace(LannezoDt.Columns.ManualModulFieldBaujahr, Guid.Empty, BaujahrOriginal, BaujahrActual);
+                Step.AddManualTrace(MekmDt.Columns.ManualModulFieldBaujahr, Guid.Empty, BaujahrOriginal, BaujahrActual);
                 // Resetting the original keeps ChangeCount from counting this change again.
                 BaujahrOriginal = BaujahrActual;
             }
@@ -416,11 +417,11 @@ namespace RENVATIX
                 // dsRenvatix.
                 foreach (var row in Database.dsRenvatix.Modules.Select("ServicePartner='" + id.ToString() + "'"))
                 {
-                    ((DataSetRenvatix.ModulesRow)row).ServicePartner = Guid.Empty;
+                    ((DataSetMekm3.ModulesRow)row).ServicePartner = Guid.Empty;
                 }
                 foreach (var row in Database.dsRenvatix.Users.Select("ServicePartner='" + id.ToString() + "'"))
                 {
-                    ((DataSetRenvatix.UsersRow)row).ServicePartner = Guid.Empty;
+                    ((DataSetMekm3.UsersRow)row).ServicePartner = Guid.Empty;
                 }
             }
 
@@ -448,7 +449,7 @@ namespace RENVATIX
                     if (StepGuid == null)
                     {
                         StepGuid = Guid.NewGuid();
-                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, LannezoDt.ActualUser, 2, (short)ActionTables.ServicePartners);
+                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 2, (short)ActionTables.ServicePartners);
                     }
                     Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, ServPart.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "");
                 }
@@ -467,7 +468,7 @@ namespace RENVATIX
                     if (StepGuid == null)
                     {
                         StepGuid = Guid.NewGuid();
-                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, LannezoDt.ActualUser, 1, (short)ActionTables.ServicePartners);
+                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 1, (short)ActionTables.ServicePartners);
                     }
 
                     Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "");
@@ -510,7 +511,7 @@ namespace RENVATIX
                         if (StepGuid == null)
                         {
                             StepGuid = Guid.NewGuid();
-                            Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, LannezoDt.ActualUser, 3, (short)ActionTables.ServicePartners);
+                            Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 3, (short)ActionTables.ServicePartners);
                         }
 
                         // The column id puts the table code above the low 8 bits. With a
@@ -539,7 +540,7 @@ namespace RENVATIX
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            using (frmServicePartner f = new frmServicePartner(Database, Icons, LannezoGuids.GuidServicePartner, GetNewServicePartnerName(), "", "", "", ""))
+            using (frmServicePartner f = new frmServicePartner(Database, Icons, MekmGuids.GuidServicePartner, GetNewServicePartnerName(), "", "", "", ""))
             {
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
@@ -547,8 +548,8 @@ namespace RENVATIX
                     DsysServicePartnerRow NewRow = (DsysServicePartnerRow)dtServicePartners.NewRow();
                     DsysServicePartnerRow NewRowView = (DsysServicePartnerRow)dtServicePartnersView.NewRow();
                     NewRow.ID = NewRowView.ID = newId;
-                    NewRow.key1 = NewRowView.key1 = LannezoCrypt.CreateKey();
-                    NewRow.key2 = NewRowView.key2 = LannezoCrypt.CreateKey();
+                    NewRow.key1 = NewRowView.key1 = MekmCrypt.CreateKey();
+                    NewRow.key2 = NewRowView.key2 = MekmCrypt.CreateKey();
                     NewRow.Deleted = NewRowView.Deleted = false;
                     NewRow.XName = NewRowView.XName = f.ServicePartnerName;
                     NewRow.Icon = NewRowView.Icon = f.ServicePartnerIcon;

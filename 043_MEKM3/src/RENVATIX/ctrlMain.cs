@@ -1,21 +1,14 @@
 using ValsaRa;
-using RENVATIX.Globals;
-using RENVATIX.Panels;
-using LannezoUserTreeView;
-using RwForms.RWCtrls;
-using System.Runtime.CompilerServices;
-using System.Runtime.Remoting;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
-    public partial class ctrlMain : LannezoInterfaces.InitTrans, ValsaRa.SoftwareRightsAdjustable, LannezoInterfaces.IMainInterface
+    public partial class ctrlMain : InitTrans, ValsaRa.SoftwareRightsAdjustable, IMainInterface
     {
         /// <summary>
         /// Explicit implementation returns the inherited control Name.
         /// </summary>
-        string LannezoInterfaces.IMainInterface.Name => base.Name; // must declare that property to fit with LannezoIterface
+        string IMainInterface.Name => base.Name; // must declare that property to fit with IMainInterface
         /// <summary>
         /// None is 0, the enum default.
         /// </summary>

@@ -1,4 +1,5 @@
 using IxleRia.RwTreeViews;
+using static MEKM3.MekmUserSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,17 +7,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using LannezoGlobals;
-using LannezoTranslator;
-using LannezoTools;
+using MEKM3;
+using MekmTranslator;
+using MEKM3;
 using NorbeVex;
 using static NorbeVex.ToolIcons;
-using LannezoUserSettings;
-using RENVATIX.Remote.Client;
-using LannezoSessionClient;
-using LannezoGlobalException;
+using MEKM3;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Stellt eine Baumstruktur, inklusive Erstellen, Löschen, Verschieben und Reihenfolge ändern dar, welches die Benutzer und  Benutzergruppen anzeigt
@@ -115,8 +113,8 @@ namespace RENVATIX
                 {
                     case UserTypes.User:
                         Text = CommonTranslations.Users;
-                        guidElement = LannezoGuids.GuidUserIcon;
-                        guidGroup = LannezoGuids.GuidUserGroupIcon;
+                        guidElement = MekmGuids.GuidUserIcon;
+                        guidGroup = MekmGuids.GuidUserGroupIcon;
                         ScopeRighView = SoftwareUser.ScopeRightNames.UserView;
                         ScopeRighAdd = SoftwareUser.ScopeRightNames.UserAdd;
                         ScopeRighDelete = SoftwareUser.ScopeRightNames.UserDelete;
@@ -125,8 +123,8 @@ namespace RENVATIX
                         break;
                     case UserTypes.Battery:
                         Text = CommonTranslations.Batteries;
-                        guidElement = LannezoGuids.GuidBatteryIcon;
-                        guidGroup = LannezoGuids.GuidBatteryGroupIcon;
+                        guidElement = MekmGuids.GuidBatteryIcon;
+                        guidGroup = MekmGuids.GuidBatteryGroupIcon;
                         ScopeRighView = SoftwareUser.ScopeRightNames.BatteryView;
                         ScopeRighAdd = SoftwareUser.ScopeRightNames.BatteryAdd;
                         ScopeRighDelete = SoftwareUser.ScopeRightNames.BatteryDelete;
@@ -135,8 +133,8 @@ namespace RENVATIX
                         break;
                     case UserTypes.SwUser:
                         Text = CommonTranslations.Softwareusers;
-                        guidElement = LannezoGuids.GuidSwUsersIcon;
-                        guidGroup = LannezoGuids.GuidSwUsersGroupIcon;
+                        guidElement = MekmGuids.GuidSwUsersIcon;
+                        guidGroup = MekmGuids.GuidSwUsersGroupIcon;
                         // Software operators use the same scope rights as users; there are no
                         // separate SwUser right names.
                         ScopeRighView = SoftwareUser.ScopeRightNames.UserView;
@@ -158,7 +156,7 @@ namespace RENVATIX
         /// </summary>
         /// <param name="Database">Datenbankschnittstelle</param>
         /// <param name="softwareUser">Benutzer der Software</param>
-        protected override void Init(Lannezo3Sql Database, SoftwareUser softwareUser)
+        protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
         {
             // init is set first so that UserType can no longer be changed during or after
             // initialisation.
@@ -180,7 +178,7 @@ namespace RENVATIX
 
                 userRows = new UserRowCollection(Database, UserType);
                 iList = Database.Icons.iListIcons;
-                Size iconSize = LannezoUserSettings.UserSettings.IconSize;
+                Size iconSize = MekmUserSettings.UserSettings.IconSize;
 
                 InitSwRight(Database);
 
@@ -209,7 +207,7 @@ namespace RENVATIX
                         mnuPasteDriving.Text = Translate("PasteSwRights", "Bedienrechte einfügen");
                         goto case UserTypes.User;
                     case UserTypes.User:
-                        tvUsers.ItemHeight = LannezoUserSettings.UserSettings.IconHeight + 2;
+                        tvUsers.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
                         ValidNodeFont = new Font(tvUsers.Font, FontStyle.Regular);
                         InvalidNodeFont = new Font(tvUsers.Font, FontStyle.Italic);
 
@@ -231,7 +229,7 @@ namespace RENVATIX
                                 btnToggleFirstLastName.Image = RessourceIcons.ToggleFirstLastName.ToBitmap();
                                 // Duplicate-user search is offered only for people, and only in
                                 // admin mode.
-                                mnuDuplicateUsers.Visible = UserType == UserTypes.User && LannezoGlobalSettings.GlobalSettings.IsAdminMode();
+                                mnuDuplicateUsers.Visible = UserType == UserTypes.User && MekmGlobalSettings.GlobalSettings.IsAdminMode();
                                 mnuDuplicateUsers.Image = UserDouble.ToBitmap();
 
                                 mnuCopyDrivingRights.Image = DrivingRightsCopy.ToBitmap();
@@ -435,11 +433,11 @@ namespace RENVATIX
                 UserSettings.SaveRwTreeView(Database.DatabaseName, tvUsers);
         }
 
-        private void Database_UITableChanged(object sender, Lannezo3Sql.UITableChangedEventArgs e)
+        private void Database_UITableChanged(object sender, Mekm3Sql.UITableChangedEventArgs e)
         {
             // After the UserGroups table changes, the cached row is looked up again by guid,
             // because the old row object may be stale. It can become null if the group is gone.
-            if(e.UITable == Lannezo3DataSet.UITables.UserGroups)
+            if(e.UITable == Mekm3DataSet.UITables.UserGroups)
             {
                 if(selectedUserGroupRow != null)
                     selectedUserGroupRow = Database.dsRenvatix.UserGroups.FindByGroupID(selectedUserGroupGuid);
@@ -470,13 +468,13 @@ namespace RENVATIX
             // already corrected here.
             if (checkedUserGroupScopes)
                 return;
-            foreach(DataSetRenvatix.UserGroupsRow row in Database.dsRenvatix.UserGroups)
+            foreach(DataSetMekm3.UserGroupsRow row in Database.dsRenvatix.UserGroups)
             {
                 // For each non-scope group, the walk goes up through Parent until it reaches the
                 // nearest scope ancestor. With no such ancestor, ParentScope becomes Guid.Empty.
                 if (!row.IsScope)
                 {
-                    DataSetRenvatix.UserGroupsRow parentRow = Database.dsRenvatix.UserGroups.FindByGroupID(row.Parent);
+                    DataSetMekm3.UserGroupsRow parentRow = Database.dsRenvatix.UserGroups.FindByGroupID(row.Parent);
                     while (parentRow != null && !parentRow.IsScope)
                         parentRow = Database.dsRenvatix.UserGroups.FindByGroupID(parentRow.Parent);
                     Guid newParentScope = parentRow != null ? parentRow.GroupID : Guid.Empty;
@@ -528,7 +526,7 @@ namespace RENVATIX
         private void LoadUserGroups(bool ScopesOnly)
         {
             TreeNode tNode;
-            foreach (DataSetRenvatix.UserGroupsRow uRow in Database.dsRenvatix.UserGroups.Rows)
+            foreach (DataSetMekm3.UserGroupsRow uRow in Database.dsRenvatix.UserGroups.Rows)
             {
                 if ((uRow.IsBatteryGroup && UserType == UserTypes.Battery) ||
                     (uRow.IsUserGroup && UserType == UserTypes.User) ||
@@ -567,10 +565,10 @@ namespace RENVATIX
                             switch (userType)
                             {
                                 case UserTypes.User:
-                                    tNode = parentNode.Nodes.Add("G:" + uRow.GroupID.ToString(), uRow.Name, LannezoGuids.GuidUserGroupIcon.ToString(), LannezoGuids.GuidUserGroupIcon.ToString());
+                                    tNode = parentNode.Nodes.Add("G:" + uRow.GroupID.ToString(), uRow.Name, MekmGuids.GuidUserGroupIcon.ToString(), MekmGuids.GuidUserGroupIcon.ToString());
                                     break;
                                 case UserTypes.SwUser:
-                                    tNode = parentNode.Nodes.Add("G:" + uRow.GroupID.ToString(), uRow.Name, LannezoGuids.GuidSwUsersGroupIcon.ToString(), LannezoGuids.GuidSwUsersGroupIcon.ToString());
+                                    tNode = parentNode.Nodes.Add("G:" + uRow.GroupID.ToString(), uRow.Name, MekmGuids.GuidSwUsersGroupIcon.ToString(), MekmGuids.GuidSwUsersGroupIcon.ToString());
                                     break;
                                 default:
                                     tNode = parentNode.Nodes.Add("G:" + uRow.GroupID.ToString(), uRow.Name, uRow.Icon.ToString(), uRow.Icon.ToString());
@@ -595,7 +593,7 @@ namespace RENVATIX
                 TreeNode node = rootUsers.Nodes[n];
                 Guid nodeGroupGuid = ((TreeNodeEx)node.Tag).Guid;
 
-                DataSetRenvatix.UserGroupsRow ugRow = Database.dsRenvatix.UserGroups.FindByGroupID(nodeGroupGuid);
+                DataSetMekm3.UserGroupsRow ugRow = Database.dsRenvatix.UserGroups.FindByGroupID(nodeGroupGuid);
                 if (ugRow != null && ugRow.Parent != Guid.Empty)
                 {
                     if (GroupNodesQuickSearch.TryGetValue(ugRow.Parent, out tNode))
@@ -607,7 +605,7 @@ namespace RENVATIX
                             if (tn == node)
                             {
                                 // Error in Timeline -> Parent ist Kind
-                                Database.Derror.AddAutoActionLog(LannezoDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, LannezoDerror.ErrorLogSources.MainForm,
+                                Database.Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, MekmDerror.ErrorLogSources.MainForm,
                                     LannezoError.SourceCompanyTypes.System, "Benutzergruppen: Zirkuläre Referenz", $"Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) kann nicht in Gruppe '{tNode.Text}' ({((TreeNodeEx)tNode.Tag).Guid}) verschoben werden!", "{9D63D5CB-8383-4C69-A233-867D20F091E0}");
                                 // Parent is cleared in the data row itself, so the group stays at
                                 // the root. The check below then skips the move.
@@ -626,7 +624,7 @@ namespace RENVATIX
                     }
                     else if(actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighView))
                     {
-                        Database.Derror.AddAutoActionLog(LannezoDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, LannezoDerror.ErrorLogSources.MainForm,
+                        Database.Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, MekmDerror.ErrorLogSources.MainForm,
                             LannezoError.SourceCompanyTypes.System, "Benutzergruppe Parent nicht gefunden", $"Die Parent-Gruppe ({ugRow.Parent}) von Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) konnte nicht gefunden werden!", "{4BBD36EC-9D0F-4D14-A5DF-94178C748B29}");
                     }
                     else

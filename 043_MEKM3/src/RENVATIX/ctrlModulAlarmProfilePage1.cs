@@ -1,5 +1,5 @@
 using ValsaRa;
-using LannezoGlobals;
+using MEKM3;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -29,7 +29,7 @@ namespace RENVATIX
         {
         }
 
-        protected override void Init(Lannezo3Sql Database, SoftwareUser softwareUser)
+        protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
         {
             base.Init(Database, softwareUser);
         }
@@ -43,8 +43,8 @@ namespace RENVATIX
 
             // The Relation rows appear unless the counter view is Effective-only, and the
             // Effective rows unless it is Relation-only. A null Database makes both true.
-            var blnRel = Database?.DsysConfig.ViewCounterType != LannezoDsysConfig.ViewCounterTypes.Effective;
-            var blnEff = Database?.DsysConfig.ViewCounterType != LannezoDsysConfig.ViewCounterTypes.Relation;
+            var blnRel = Database?.DsysConfig.ViewCounterType != MekmDsysConfig.ViewCounterTypes.Effective;
+            var blnEff = Database?.DsysConfig.ViewCounterType != MekmDsysConfig.ViewCounterTypes.Relation;
             // Without a database, workload rows are shown. With one, they are shown only if some
             // alarm profile already has the Workload sort.
             var hasWorkload = Database != null ? Database.dsRenvatix.UI_AlarmProfiles.Select("AlarmSort = " + ((int)AlarmProfileSort.Workload).ToString())?.Length > 0 : true;
@@ -58,14 +58,14 @@ namespace RENVATIX
                 // profile key uses the 1-based index, e.g. slot 0 becomes "AlarmProfileUvv1".
                 for (int i = 0; i < 20; i++)
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i] != "")
+                    if (MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i] != "")
                     {
                         // Keys are the row numbers returned by AddLine and values are the 0-based
                         // slot in UvvAlarm. EnableProperties uses the keys to reach the row
                         // controls.
                         _uvv.Add(
                             AddLine(
-                                LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
+                                MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
                                 new AlarmProfileType(AlarmProfileSort.Uvv, "AlarmProfileUvv" + (i + 1).ToString())
                             ), i);
                     }
@@ -76,13 +76,13 @@ namespace RENVATIX
                 // There are 10 Btr slots, listed by their Active flag rather than by name.
                 for (int i = 0; i < 10; i++)
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.Active[i] == true)
+                    if (MekmDatabaseSettings.DatabaseSettins.BtrAlarm.Active[i] == true)
                     {
                         // Keys are row numbers and values are the 0-based slot in BtrAlarm, so
                         // BtrAlarm.AlarmType[value] can be checked later per row.
                         _btr.Add(
                             AddLine(
-                                LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
+                                MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
                                 new AlarmProfileType(AlarmProfileSort.Btr, "AlarmProfileBtr" + (i + 1).ToString())
                             ), i);
                     }
@@ -185,7 +185,7 @@ namespace RENVATIX
                         {
                             // Only Btr alarms of type 0 depend on HasBtr. Type 1 alarms are
                             // handled by the HasEffectiveBtr branch below.
-                            if (LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[item.Value] == 0)
+                            if (MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[item.Value] == 0)
                             {
                                 DisableLine(item.Key);
                             }
@@ -201,7 +201,7 @@ namespace RENVATIX
                     {
                         foreach (var item in _btr)
                         {
-                            if (LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[item.Value] == 1)
+                            if (MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[item.Value] == 1)
                             {
                                 DisableLine(item.Key);
                             }

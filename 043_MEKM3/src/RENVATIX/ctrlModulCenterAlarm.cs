@@ -8,20 +8,20 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using LannezoTools;
-using LannezoTranslator;
-using LannezoTypes;
-using LannezoDt;
+using MEKM3;
+using MekmTranslator;
+using MEKM3;
+using static ValsaRa.MekmDt;
 using LannezoData;
 using LannezoError;
-using LannezoGlobals;
+using MEKM3;
 using LannezoClient;
 using LANNEZOReport2;
 using ApplicationCheck;
-using LannezoDsys;
+using static ValsaRa.MekmDsys;
 using ValsaRaAlarm;
 using RENVATIX.DbIcons;
-using LannezoDfinance;
+using MekmDfinance;
 using RwTreeViewEx;
 using LannezoGlobalException;
 using LannezoUserTreeView;
@@ -45,7 +45,7 @@ namespace RENVATIX
             // The icon size comes from the user settings. It is applied to each toolbar
             // separately, here and for tbDataprotection and tbFilter, so that they all scale the
             // same way.
-            tbMenue.ImageScalingSize = LannezoUserSettings.UserSettings.IconSize;
+            tbMenue.ImageScalingSize = MekmUserSettings.UserSettings.IconSize;
 
             // Menue -> Listen
             btnColumn.Image = RessourceIcons.ShowColumns.ToBitmap();
@@ -68,11 +68,11 @@ namespace RENVATIX
             btnLoginSingle.Image = RessourceIcons.LoginNo.ToBitmap();
             // With icons of 16 px or smaller, the logout button gets a 21 px left margin. Larger
             // icon sizes keep the margin set by the designer.
-            if (LannezoUserSettings.UserSettings.IconHeight <= 16)
+            if (MekmUserSettings.UserSettings.IconHeight <= 16)
                 btnLogout.Margin = new Padding(21, 1, 0, 2);
 
             // Leiste mit dem Protokolluser
-            tbDataprotection.ImageScalingSize = LannezoUserSettings.UserSettings.IconSize;
+            tbDataprotection.ImageScalingSize = MekmUserSettings.UserSettings.IconSize;
             // The ":" is appended here rather than being part of the translated text.
             lblLogUser.Text = CommonTranslations.LogUser + ":";
             lblLogUserName.Image = RessourceIcons.LogUser.ToBitmap();
@@ -124,10 +124,10 @@ namespace RENVATIX
                 toolCmbHistTime.Padding.Horizontal +
                 SystemInformation.BorderSize.Width * 2 +
                 SystemInformation.VerticalScrollBarWidth,
-                LannezoUserSettings.UserSettings.IconHeight);
+                MekmUserSettings.UserSettings.IconHeight);
 
             // Menue -> Filter
-            tbFilter.ImageScalingSize = LannezoUserSettings.UserSettings.IconSize;
+            tbFilter.ImageScalingSize = MekmUserSettings.UserSettings.IconSize;
             // The filter bar uses a different renderer from the main menu bar.
             tbFilter.Renderer = new LogToolStripReender();
 
@@ -136,25 +136,25 @@ namespace RENVATIX
             tbFilter.Visible = false;
             btnFilterAllLevel.Image = NorbeVex.ToolIcons.DeleteAll.ToBitmap();
 
-            btnFilterWarning.Image = LannezoStdIcons.AlarmLevelWarning.ToBitmap();
+            btnFilterWarning.Image = MekmStdIcons.AlarmLevelWarning.ToBitmap();
             // Each level button groups several alarm kinds under one toggle. The tooltip lists
             // them joined with "/" and inserts the list into the ToggleView format text.
             btnFilterWarning.ToolTipText = String.Format(CommonTranslations.ToggleView,
                 CommonTranslations.Warning + "/" + CommonTranslations.CrashPassive + "/" + CommonTranslations.CrashTypeI);
 
-            btnFilterAlarm.Image = LannezoStdIcons.AlarmLevelAlarm.ToBitmap();
+            btnFilterAlarm.Image = MekmStdIcons.AlarmLevelAlarm.ToBitmap();
             btnFilterAlarm.ToolTipText = String.Format(CommonTranslations.ToggleView,
                 CommonTranslations.Alarm + "/" + CommonTranslations.Due + "/" + CommonTranslations.CrashActive + "/" + CommonTranslations.CrashTypeII);
 
-            btnFilterOverdue.Image = LannezoStdIcons.AlarmLevelOverdue.ToBitmap();
+            btnFilterOverdue.Image = MekmStdIcons.AlarmLevelOverdue.ToBitmap();
             btnFilterOverdue.ToolTipText = String.Format(CommonTranslations.ToggleView,
                 CommonTranslations.Overdue + "/" + CommonTranslations.CrashTypeIII);
 
-            btnFilterReset.Image = LannezoStdIcons.AlarmLevelOK.ToBitmap();
+            btnFilterReset.Image = MekmStdIcons.AlarmLevelOK.ToBitmap();
             btnFilterReset.ToolTipText = String.Format(CommonTranslations.ToggleView,
                 CommonTranslations.ResetNoAlarm);
 
-            btnFilterChangeLimit.Image = LannezoStdIcons.AlarmLevelGray.ToBitmap();
+            btnFilterChangeLimit.Image = MekmStdIcons.AlarmLevelGray.ToBitmap();
             btnFilterChangeLimit.ToolTipText = String.Format(CommonTranslations.ToggleView,
                 CommonTranslations.AlarmLimitChange);
 
@@ -164,31 +164,31 @@ namespace RENVATIX
             // filters. For every other tree type, the else branch hides all of these buttons.
             if (TreeType == TreeTypes.Balisett)
             {
-                btnFilterCrash.Image = LannezoStdIcons.AlarmCrashActive.ToBitmap();
+                btnFilterCrash.Image = MekmStdIcons.AlarmCrashActive.ToBitmap();
                 btnFilterCrash.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.Crash);
 
-                btnFilterCrashCountI.Image = LannezoStdIcons.AlarmCrashCount1.ToBitmap();
+                btnFilterCrashCountI.Image = MekmStdIcons.AlarmCrashCount1.ToBitmap();
                 btnFilterCrashCountI.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmCrashCountI);
 
-                btnFilterCrashCountII.Image = LannezoStdIcons.AlarmCrashCount2.ToBitmap();
+                btnFilterCrashCountII.Image = MekmStdIcons.AlarmCrashCount2.ToBitmap();
                 btnFilterCrashCountII.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmCrashCountII);
 
-                btnFilterCrashCountIII.Image = LannezoStdIcons.AlarmCrashCount3.ToBitmap();
+                btnFilterCrashCountIII.Image = MekmStdIcons.AlarmCrashCount3.ToBitmap();
                 btnFilterCrashCountIII.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmCrashCountIII);
 
-                btnFilterRelCrashCountI.Image = LannezoStdIcons.AlarmRelCrashCount1.ToBitmap();
+                btnFilterRelCrashCountI.Image = MekmStdIcons.AlarmRelCrashCount1.ToBitmap();
                 btnFilterRelCrashCountI.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmRelCrashCountI);
 
-                btnFilterRelCrashCountII.Image = LannezoStdIcons.AlarmRelCrashCount2.ToBitmap();
+                btnFilterRelCrashCountII.Image = MekmStdIcons.AlarmRelCrashCount2.ToBitmap();
                 btnFilterRelCrashCountII.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmRelCrashCountII);
 
-                btnFilterRelCrashCountIII.Image = LannezoStdIcons.AlarmRelCrashCount3.ToBitmap();
+                btnFilterRelCrashCountIII.Image = MekmStdIcons.AlarmRelCrashCount3.ToBitmap();
                 btnFilterRelCrashCountIII.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmRelCrashCountIII);
 
@@ -203,61 +203,61 @@ namespace RENVATIX
                 btnFilterElektrolyt.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmElektrolyt);
 
-                btnFilterHybridBat.Image = LannezoStdIcons.AlarmHybridBat.ToBitmap();
+                btnFilterHybridBat.Image = MekmStdIcons.AlarmHybridBat.ToBitmap();
                 btnFilterHybridBat.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.HybridBat);
 
-                btnFilterEvent1.Image = LannezoStdIcons.AlarmEvent1.ToBitmap();
+                btnFilterEvent1.Image = MekmStdIcons.AlarmEvent1.ToBitmap();
                 // The event buttons share one translated word, and only the trailing number tells
                 // them apart.
                 btnFilterEvent1.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.Event + " 1");
 
-                btnFilterEvent2.Image = LannezoStdIcons.AlarmEvent2.ToBitmap();
+                btnFilterEvent2.Image = MekmStdIcons.AlarmEvent2.ToBitmap();
                 btnFilterEvent2.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.Event + " 2");
 
-                btnFilterRelBtr.Image = LannezoStdIcons.AlarmRelBtr.ToBitmap();
+                btnFilterRelBtr.Image = MekmStdIcons.AlarmRelBtr.ToBitmap();
                 btnFilterRelBtr.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmRelativeBtr);
 
-                btnFilterRelEff.Image = LannezoStdIcons.AlarmRelEff.ToBitmap();
+                btnFilterRelEff.Image = MekmStdIcons.AlarmRelEff.ToBitmap();
                 btnFilterRelEff.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmRelativeEff);
 
-                btnFilterHwClock.Image = LannezoStdIcons.AlarmClock.ToBitmap();
+                btnFilterHwClock.Image = MekmStdIcons.AlarmClock.ToBitmap();
                 btnFilterHwClock.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmHwClock);
 
-                btnFilterFinancyAlarms.Image = LannezoStdIcons.AlarmFinance.ToBitmap();
+                btnFilterFinancyAlarms.Image = MekmStdIcons.AlarmFinance.ToBitmap();
                 btnFilterFinancyAlarms.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.FinanceAlarms);
 
-                btnFilterKpiPower.Image = LannezoStdIcons.AlarmKpiPower.ToBitmap();
+                btnFilterKpiPower.Image = MekmStdIcons.AlarmKpiPower.ToBitmap();
                 btnFilterKpiPower.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmKpiPower);
 
-                btnFilterKpiLogin.Image = LannezoStdIcons.AlarmKpiLogin.ToBitmap();
+                btnFilterKpiLogin.Image = MekmStdIcons.AlarmKpiLogin.ToBitmap();
                 btnFilterKpiLogin.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmKpiLogin);
 
-                btnFilterKpiUsed.Image = LannezoStdIcons.AlarmKpiUsed.ToBitmap();
+                btnFilterKpiUsed.Image = MekmStdIcons.AlarmKpiUsed.ToBitmap();
                 btnFilterKpiUsed.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmKpiUsed);
 
-                btnFilterKpiBls.Image = LannezoStdIcons.AlarmKpiBls.ToBitmap();
+                btnFilterKpiBls.Image = MekmStdIcons.AlarmKpiBls.ToBitmap();
                 btnFilterKpiBls.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmKpiBls);
 
-                btnFilterKpiTotal.Image = LannezoStdIcons.AlarmKpi.ToBitmap();
+                btnFilterKpiTotal.Image = MekmStdIcons.AlarmKpi.ToBitmap();
                 btnFilterKpiTotal.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmKpiTotal);
 
                 // The workload filter buttons are only set up when at least one UI_AlarmProfiles
                 // row has AlarmSort 10. With no such row, the three buttons are hidden instead of
-                // being given an icon and a tooltip. This line casts Database to Lannezo3DataSet,
+                // being given an icon and a tooltip. This line casts Database to Mekm3DataSet,
                 // and that cast throws if Database holds any other type.
-                if (((Lannezo3DataSet)Database).dsRenvatix.UI_AlarmProfiles
+                if (((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles
                     .Select("AlarmSort = " + 10.ToString()).Length == 0)
                 {
                     // The buttons are only hidden here, and they keep whatever image and tooltip
@@ -268,48 +268,48 @@ namespace RENVATIX
                 }
                 else
                 {
-                    btnFilterWorkloadPower.Image = LannezoStdIcons.AlarmWorkloadPower.ToBitmap();
+                    btnFilterWorkloadPower.Image = MekmStdIcons.AlarmWorkloadPower.ToBitmap();
                     btnFilterWorkloadPower.ToolTipText = String.Format(CommonTranslations.ToggleView,
                         CommonTranslations.AlarmWorkloadPower);
 
-                    btnFilterWorkloadLogin.Image = LannezoStdIcons.AlarmWorkloadLogin.ToBitmap();
+                    btnFilterWorkloadLogin.Image = MekmStdIcons.AlarmWorkloadLogin.ToBitmap();
                     btnFilterWorkloadLogin.ToolTipText = String.Format(CommonTranslations.ToggleView,
                         CommonTranslations.AlarmWorkloadLogin);
 
-                    btnFilterWorkloadEff.Image = LannezoStdIcons.AlarmWorkloadEff.ToBitmap();
+                    btnFilterWorkloadEff.Image = MekmStdIcons.AlarmWorkloadEff.ToBitmap();
                     btnFilterWorkloadEff.ToolTipText = String.Format(CommonTranslations.ToggleView,
                         CommonTranslations.AlarmWorkloadEff);
                 }
 
-                btnFilterBatLoad.Image = LannezoStdIcons.AlarmBatLoad.ToBitmap();
+                btnFilterBatLoad.Image = MekmStdIcons.AlarmBatLoad.ToBitmap();
                 btnFilterBatLoad.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmBatLoad);
 
-                btnFilterBatChange.Image = LannezoStdIcons.AlarmBatChange.ToBitmap();
+                btnFilterBatChange.Image = MekmStdIcons.AlarmBatChange.ToBitmap();
                 btnFilterBatChange.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmBatChange);
 
-                btnFilterGarage.Image = LannezoStdIcons.AlarmGarage.ToBitmap();
+                btnFilterGarage.Image = MekmStdIcons.AlarmGarage.ToBitmap();
                 btnFilterGarage.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmGarage);
 
-                btnFilterGPS.Image = LannezoStdIcons.AlarmGPS.ToBitmap();
+                btnFilterGPS.Image = MekmStdIcons.AlarmGPS.ToBitmap();
                 btnFilterGPS.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmGPS);
 
-                btnFilterState.Image = LannezoStdIcons.AlarmNoState.ToBitmap();
+                btnFilterState.Image = MekmStdIcons.AlarmNoState.ToBitmap();
                 btnFilterState.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmNoState);
 
-                btnFilterLongPower.Image = LannezoStdIcons.AlarmLongPower.ToBitmap();
+                btnFilterLongPower.Image = MekmStdIcons.AlarmLongPower.ToBitmap();
                 btnFilterLongPower.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmLongPower);
 
-                btnFilterLongLogin.Image = LannezoStdIcons.AlarmLongLogin.ToBitmap();
+                btnFilterLongLogin.Image = MekmStdIcons.AlarmLongLogin.ToBitmap();
                 btnFilterLongLogin.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmLongLogin);
 
-                btnFilterLoadSensorBatteryCapacity.Image = LannezoStdIcons.AlarmLoadSensorBatteryCapacity.ToBitmap();
+                btnFilterLoadSensorBatteryCapacity.Image = MekmStdIcons.AlarmLoadSensorBatteryCapacity.ToBitmap();
                 btnFilterLoadSensorBatteryCapacity.ToolTipText = String.Format(CommonTranslations.ToggleView,
                     CommonTranslations.AlarmLoadSensorBatteryCapacity);
             }

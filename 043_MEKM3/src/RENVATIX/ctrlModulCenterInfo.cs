@@ -18,9 +18,9 @@ using ValsaRa;
 
 using LannezoSession;
 
-using LannezoTranslator;
+using MekmTranslator;
 
-using LannezoGlobalSettings;
+using MEKM3;
 
 #endregion usings
 
@@ -511,14 +511,14 @@ namespace RENVATIX
 		/// </summary>
 		public ctrlModulCenterInfo(bool AdminMode)
 		{
-			if (LannezoLanguages.PreTranslateAll || IsDesignMode )
+			if (MekmLanguages.PreTranslateAll || IsDesignMode )
 			{
 				InitializeComponent();
 
 				// The designer path stops after InitializeComponent. Translate and AddColumns run
 				// only for the pre-translation pass, so every translatable text, including the
 				// dynamically added columns, gets registered once.
-				if (LannezoLanguages.PreTranslateAll)
+				if (MekmLanguages.PreTranslateAll)
 				{
 					Translate();
 					// localAdminMode is set before AddColumns(true) because column creation may

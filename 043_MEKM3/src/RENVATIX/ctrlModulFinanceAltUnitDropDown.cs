@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using ValsaRa;
-using LannezoTranslator;
+using MekmTranslator;
 using System.Drawing;
 
 namespace RENVATIX
@@ -16,15 +16,15 @@ namespace RENVATIX
             DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // At design time all four entries are listed regardless of the database settings.
             if (System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime) {
-                Items.Add(new AltUnit(LannezoDatabaseSettings.FinanceCurrencySign.Trim(), ctrlModulFinanceAltUnitDropDown.AltUnitTypes.Original_EUR));
+                Items.Add(new AltUnit(MekmDatabaseSettings.FinanceCurrencySign.Trim(), ctrlModulFinanceAltUnitDropDown.AltUnitTypes.Original_EUR));
                 Items.Add(new AltUnit(CommonTranslations.Diesel, ctrlModulFinanceAltUnitDropDown.AltUnitTypes.Liter_Diesel));
                 Items.Add(new AltUnit(CommonTranslations.Gas, ctrlModulFinanceAltUnitDropDown.AltUnitTypes.kg_Gas));
                 Items.Add(new AltUnit(CommonTranslations.Electric, ctrlModulFinanceAltUnitDropDown.AltUnitTypes.kWh_Strom));
             } else {
                 // The currency entry is always added first, so index 0 always exists for the
                 // selection below and for the fallback in SelectedUnit.
-                Items.Add(new AltUnit(LannezoDatabaseSettings.FinanceCurrencySign.Trim(), ctrlModulFinanceAltUnitDropDown.AltUnitTypes.Original_EUR));
-                LannezoDatabaseSettings.Data databaseSettins = LannezoDatabaseSettings.DatabaseSettins;
+                Items.Add(new AltUnit(MekmDatabaseSettings.FinanceCurrencySign.Trim(), ctrlModulFinanceAltUnitDropDown.AltUnitTypes.Original_EUR));
+                MekmDatabaseSettings.Data databaseSettins = MekmDatabaseSettings.DatabaseSettins;
                 // Without settings only the currency entry is offered.
                 if (databaseSettins != null) {
                     if (databaseSettins.Finance.UseDiesel) {
@@ -56,11 +56,11 @@ namespace RENVATIX
         public String SelectedUnitName {
             get {
                 switch (SelectedUnit) {
-                    case AltUnitTypes.Original_EUR: return LannezoDatabaseSettings.FinanceCurrencySign.Trim();
+                    case AltUnitTypes.Original_EUR: return MekmDatabaseSettings.FinanceCurrencySign.Trim();
                     case AltUnitTypes.Liter_Diesel: return CommonTranslations.Liter;
                     case AltUnitTypes.kg_Gas: return CommonTranslations.kg;
                     case AltUnitTypes.kWh_Strom: return CommonTranslations.kWh;
-                    default: return LannezoDatabaseSettings.FinanceCurrencySign.Trim();
+                    default: return MekmDatabaseSettings.FinanceCurrencySign.Trim();
                 }
             }
         }

@@ -1,5 +1,6 @@
-using LannezoTranslator;
-using LannezoUserSettings;
+using MekmTranslator;
+using static MEKM3.MekmUserSettings;
+using MEKM3;
 using System;
 using System.Windows.Forms;
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using MEKM3;
 
 namespace RENVATIX
 {
@@ -19,11 +20,11 @@ namespace RENVATIX
 		/// </summary>
 		public ctrlProfileCrash()
 		{
-			if (LannezoTranslator.LannezoLanguages.PreTranslateAll || this.IsDesignMode)
+			if (MekmTranslator.MekmLanguages.PreTranslateAll || this.IsDesignMode)
 			{
 				this.InitializeComponent();
 
-				if (LannezoTranslator.LannezoLanguages.PreTranslateAll)
+				if (MekmTranslator.MekmLanguages.PreTranslateAll)
 				{
 					Translate();
 				}
@@ -36,7 +37,7 @@ namespace RENVATIX
 			base.Translate("AutoResetCrashAfter", "Automatisch freischalten nach");
 		}
 
-		protected override void Init(ValsaRa.Lannezo3Sql Database, ValsaRa.SoftwareUser softwareUser)
+		protected override void Init(MEKM3.Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
 		{
 			InitializeComponent();
 			Translate(true);
@@ -44,9 +45,9 @@ namespace RENVATIX
 			try
 			{
 
-				lblFlashAfterCrashUnit.Text = LannezoTranslator.CommonTranslations.Seconds;
-				lblLockAfterFlashUnit.Text = LannezoTranslator.CommonTranslations.Seconds;
-				lblReactivateAfterMasterUnit.Text = LannezoTranslator.CommonTranslations.Seconds;
+				lblFlashAfterCrashUnit.Text = MekmTranslator.CommonTranslations.Seconds;
+				lblLockAfterFlashUnit.Text = MekmTranslator.CommonTranslations.Seconds;
+				lblReactivateAfterMasterUnit.Text = MekmTranslator.CommonTranslations.Seconds;
 
 				base.Init(Database, softwareUser);
 			}
@@ -75,7 +76,7 @@ namespace RENVATIX
 					chkPassiveCrash.Checked = SelectedProfileRow.PassiveCrash;
 					numFlashAfterCrash.SaveSetValueBetweenMinMax(SelectedProfileRow.DM_T1);
 					numLockAfterFlash.SaveSetValueBetweenMinMax(SelectedProfileRow.DM_T2);
-					if (LannezoGlobalSettings.GlobalSettings.ShowProfileReactivateAfterMaster)
+					if (MekmGlobalSettings.GlobalSettings.ShowProfileReactivateAfterMaster)
 					{
 						lblReactivateAfterMaster.Visible = true;
 						numReactivateAfterMaster.Visible = true;

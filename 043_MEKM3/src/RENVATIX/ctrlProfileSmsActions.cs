@@ -3,9 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using LannezoGlobals;
+using MEKM3;
 using LannezoSession;
-using LannezoTypes;
+using MEKM3;
 
 namespace RENVATIX
 {
@@ -49,13 +49,13 @@ namespace RENVATIX
         public ctrlProfileSmsActions()
         {
             // In jedem Fall den Designmodus unterstützen
-            if (LannezoTranslator.LannezoLanguages.PreTranslateAll || IsDesignMode)
+            if (MekmTranslator.MekmLanguages.PreTranslateAll || IsDesignMode)
             {
                 InitializeComponent();
 
                 // Columns are only added for pre-translation, so their header and tooltip texts
                 // are included in the translation run.
-                if (LannezoTranslator.LannezoLanguages.PreTranslateAll)
+                if (MekmTranslator.MekmLanguages.PreTranslateAll)
                 {
                     AddColumns();
                     Translate();
@@ -67,7 +67,7 @@ namespace RENVATIX
         /// Initialisieren der Datenbank
         /// </summary>
         /// <param name="Database">Datenbank</param>
-        protected override void Init(Lannezo3Sql Database, SoftwareUser softwareUser)
+        protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
         {
             // InitializeComponent and AddColumns must run before Translate, so that the columns
             // exist when their texts are translated.
@@ -112,16 +112,16 @@ namespace RENVATIX
             tb.Columns[0].Unique = true;
 
             // Fest vorgegebene Ereignisse
-            AddPossibleSmsAction(SmsActionTypes.CrashActive, "Aktiver Crash", LannezoGuids.GuidCrashActiveIcon);
-            AddPossibleSmsAction(SmsActionTypes.CrashPassive, "Passiver Crash", LannezoGuids.GuidCrashPassiveIcon);
-            AddPossibleSmsAction(SmsActionTypes.CrashResettet, "Crash gelöscht", LannezoGuids.GuidCrashResetIcon);
+            AddPossibleSmsAction(SmsActionTypes.CrashActive, "Aktiver Crash", MekmGuids.GuidCrashActiveIcon);
+            AddPossibleSmsAction(SmsActionTypes.CrashPassive, "Passiver Crash", MekmGuids.GuidCrashPassiveIcon);
+            AddPossibleSmsAction(SmsActionTypes.CrashResettet, "Crash gelöscht", MekmGuids.GuidCrashResetIcon);
 
-            AddPossibleSmsAction(SmsActionTypes.SmsChannel1, "SMS Kanal 1", LannezoGuids.GuidSmsActionOffIcon[0]);
-            AddPossibleSmsAction(SmsActionTypes.SmsChannel2, "SMS Kanal 2", LannezoGuids.GuidSmsActionOffIcon[1]);
-            AddPossibleSmsAction(SmsActionTypes.SmsChannel3, "SMS Kanal 3", LannezoGuids.GuidSmsActionOffIcon[2]);
-            AddPossibleSmsAction(SmsActionTypes.SmsChannel4, "SMS Kanal 4", LannezoGuids.GuidSmsActionOffIcon[3]);
-            AddPossibleSmsAction(SmsActionTypes.SmsChannel5, "SMS Kanal 5", LannezoGuids.GuidSmsActionOffIcon[4]);
-            AddPossibleSmsAction(SmsActionTypes.SmsChannel6, "SMS Kanal 6", LannezoGuids.GuidSmsActionOffIcon[5]);
+            AddPossibleSmsAction(SmsActionTypes.SmsChannel1, "SMS Kanal 1", MekmGuids.GuidSmsActionOffIcon[0]);
+            AddPossibleSmsAction(SmsActionTypes.SmsChannel2, "SMS Kanal 2", MekmGuids.GuidSmsActionOffIcon[1]);
+            AddPossibleSmsAction(SmsActionTypes.SmsChannel3, "SMS Kanal 3", MekmGuids.GuidSmsActionOffIcon[2]);
+            AddPossibleSmsAction(SmsActionTypes.SmsChannel4, "SMS Kanal 4", MekmGuids.GuidSmsActionOffIcon[3]);
+            AddPossibleSmsAction(SmsActionTypes.SmsChannel5, "SMS Kanal 5", MekmGuids.GuidSmsActionOffIcon[4]);
+            AddPossibleSmsAction(SmsActionTypes.SmsChannel6, "SMS Kanal 6", MekmGuids.GuidSmsActionOffIcon[5]);
 
             // AutoGenerateColumn will einfach ALLES
             this.dgvSmsActions.AutoGenerateColumns = false;
@@ -129,7 +129,7 @@ namespace RENVATIX
             // Rows are given a fixed height of the icon height plus 4 pixels, for example 20
             // pixels for 16-pixel icons. Auto-sizing is switched off, overriding the designer
             // setting of AllCells.
-            this.dgvSmsActions.RowTemplate.Height = LannezoUserSettings.UserSettings.IconHeight + 4;
+            this.dgvSmsActions.RowTemplate.Height = MekmUserSettings.UserSettings.IconHeight + 4;
             this.dgvSmsActions.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
 
             // ID
@@ -144,8 +144,8 @@ namespace RENVATIX
             this.colActionName = new IxleRia.RwDataGridView.RwDataGridViewComboBoxColumn(this);
             this.colActionName.Name = "Event";
             this.colActionName.HeaderText = "Ereignis";
-            this.colActionName.MaxImageWidth = LannezoUserSettings.UserSettings.IconHeight;
-            this.colActionName.MinImageWidth = LannezoUserSettings.UserSettings.IconHeight;
+            this.colActionName.MaxImageWidth = MekmUserSettings.UserSettings.IconHeight;
+            this.colActionName.MinImageWidth = MekmUserSettings.UserSettings.IconHeight;
             this.colActionName.ShowComboButton = false;
             this.colActionName.ReadOnly = true;
             this.colActionName.RwImageCombo.AutoFitImages = false;
@@ -171,15 +171,15 @@ namespace RENVATIX
             this.colFallingEdge = new IxleRia.RwDataGridView.RwDataGridViewComboBoxColumn(this);
             this.colFallingEdge.Name = "FallingEdge";
             this.colFallingEdge.HeaderText = "";
-            this.colFallingEdge.MaxImageWidth = LannezoUserSettings.UserSettings.IconHeight;
-            this.colFallingEdge.MinImageWidth = LannezoUserSettings.UserSettings.IconHeight;
+            this.colFallingEdge.MaxImageWidth = MekmUserSettings.UserSettings.IconHeight;
+            this.colFallingEdge.MinImageWidth = MekmUserSettings.UserSettings.IconHeight;
             this.colFallingEdge.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCellsExceptHeader;
             this.colFallingEdge.ShowComboButton = false;
             this.colFallingEdge.ReadOnly = true;
             // The two items map the bool values false and true of FallingEdge to the rising and
             // falling edge icons.
-            this.colFallingEdge.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(false, "", LannezoGuids.GuidActionRisingEdgeIcon));
-            this.colFallingEdge.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", LannezoGuids.GuidActionFallingEdgeIcon));
+            this.colFallingEdge.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(false, "", MekmGuids.GuidActionRisingEdgeIcon));
+            this.colFallingEdge.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", MekmGuids.GuidActionFallingEdgeIcon));
             this.colFallingEdge.ToolTipText = "Das Ereignis wird ausgelöst, sobald das Signal ansteht (steigende Flanke)\noder wenn das Signal nicht mehr ansteht (fallende Flanke).";
             this.colFallingEdge.RwImageCombo.AutoFitImages = false;
             this.colFallingEdge.DataPropertyName = "FallingEdge";
@@ -189,13 +189,13 @@ namespace RENVATIX
             this.colCombineSms6 = new IxleRia.RwDataGridView.RwDataGridViewComboBoxColumn(this);
             this.colCombineSms6.Name = "CombineSms6";
             this.colCombineSms6.HeaderText = "";
-            this.colCombineSms6.MaxImageWidth = LannezoUserSettings.UserSettings.IconHeight;
-            this.colCombineSms6.MinImageWidth = LannezoUserSettings.UserSettings.IconHeight;
+            this.colCombineSms6.MaxImageWidth = MekmUserSettings.UserSettings.IconHeight;
+            this.colCombineSms6.MinImageWidth = MekmUserSettings.UserSettings.IconHeight;
             this.colCombineSms6.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCellsExceptHeader;
             this.colCombineSms6.ShowComboButton = false;
             this.colCombineSms6.ReadOnly = true;
             this.colCombineSms6.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(false, "", Guid.Empty));
-            this.colCombineSms6.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", LannezoGuids.GuidActionCombineSms6Icon));
+            this.colCombineSms6.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", MekmGuids.GuidActionCombineSms6Icon));
             this.colCombineSms6.ToolTipText = "Freigabe durch SMS-Kanal 6 erforderlich.";
             this.colCombineSms6.RwImageCombo.AutoFitImages = false;
             this.colCombineSms6.DataPropertyName = "CombinedWithSms6";
@@ -205,13 +205,13 @@ namespace RENVATIX
             this.colLatched = new IxleRia.RwDataGridView.RwDataGridViewComboBoxColumn(this);
             this.colLatched.Name = "CombineSms6";
             this.colLatched.HeaderText = "";
-            this.colLatched.MaxImageWidth = LannezoUserSettings.UserSettings.IconHeight;
-            this.colLatched.MinImageWidth = LannezoUserSettings.UserSettings.IconHeight;
+            this.colLatched.MaxImageWidth = MekmUserSettings.UserSettings.IconHeight;
+            this.colLatched.MinImageWidth = MekmUserSettings.UserSettings.IconHeight;
             this.colLatched.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCellsExceptHeader;
             this.colLatched.ShowComboButton = false;
             this.colLatched.ReadOnly = true;
             this.colLatched.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(false, "", Guid.Empty));
-            this.colLatched.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", LannezoGuids.GuidActionLatchedIcon));
+            this.colLatched.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", MekmGuids.GuidActionLatchedIcon));
             this.colLatched.ToolTipText = "Gespeichert. Wird zurückgesetzt, wenn SMS-Kanal 6 aus ist.";
             this.colLatched.RwImageCombo.AutoFitImages = false;
             this.colLatched.DataPropertyName = "Latched";
@@ -221,13 +221,13 @@ namespace RENVATIX
             this.colSendToBase = new IxleRia.RwDataGridView.RwDataGridViewComboBoxColumn(this);
             this.colSendToBase.Name = "SendTobase";
             this.colSendToBase.HeaderText = "";
-            this.colSendToBase.MaxImageWidth = LannezoUserSettings.UserSettings.IconHeight;
-            this.colSendToBase.MinImageWidth = LannezoUserSettings.UserSettings.IconHeight;
+            this.colSendToBase.MaxImageWidth = MekmUserSettings.UserSettings.IconHeight;
+            this.colSendToBase.MinImageWidth = MekmUserSettings.UserSettings.IconHeight;
             this.colSendToBase.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCellsExceptHeader;
             this.colSendToBase.ShowComboButton = false;
             this.colSendToBase.ReadOnly = true;
             this.colSendToBase.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(false, "", Guid.Empty));
-            this.colSendToBase.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", LannezoGuids.GuidActionSendToBaseIcon));
+            this.colSendToBase.RwImageCombo.Items.Add(new IxleRia.RwImageCombos.RwImageComboItem(true, "", MekmGuids.GuidActionSendToBaseIcon));
             this.colSendToBase.ToolTipText = "Gibt an, ob die Aktion an die Basis gesendet wird.";
             this.colSendToBase.RwImageCombo.AutoFitImages = false;
             this.colSendToBase.DataPropertyName = "SendToBase";
@@ -302,27 +302,27 @@ namespace RENVATIX
                 switch (smsActionType) {
                     case SmsActionTypes.SmsChannel1:
                         DataRow[1] = "SMS Kanal 1";
-                        DataRow[2] = LannezoGuids.GuidSmsActionOnIcon[0];
+                        DataRow[2] = MekmGuids.GuidSmsActionOnIcon[0];
                         break;
                     case SmsActionTypes.SmsChannel2:
                         DataRow[1] = "SMS Kanal 2";
-                        DataRow[2] = LannezoGuids.GuidSmsActionOnIcon[1];
+                        DataRow[2] = MekmGuids.GuidSmsActionOnIcon[1];
                         break;
                     case SmsActionTypes.SmsChannel3:
                         DataRow[1] = "SMS Kanal 3";
-                        DataRow[2] = LannezoGuids.GuidSmsActionOnIcon[2];
+                        DataRow[2] = MekmGuids.GuidSmsActionOnIcon[2];
                         break;
                     case SmsActionTypes.SmsChannel4:
                         DataRow[1] = "SMS Kanal 4";
-                        DataRow[2] = LannezoGuids.GuidSmsActionOnIcon[3];
+                        DataRow[2] = MekmGuids.GuidSmsActionOnIcon[3];
                         break;
                     case SmsActionTypes.SmsChannel5:
                         DataRow[1] = "SMS Kanal 5";
-                        DataRow[2] = LannezoGuids.GuidSmsActionOnIcon[4];
+                        DataRow[2] = MekmGuids.GuidSmsActionOnIcon[4];
                         break;
                     case SmsActionTypes.SmsChannel6:
                         DataRow[1] = "SMS Kanal 6";
-                        DataRow[2] = LannezoGuids.GuidSmsActionOnIcon[5];
+                        DataRow[2] = MekmGuids.GuidSmsActionOnIcon[5];
                         break;
                     
                     // Delete marks the row as deleted, or removes it directly if it was added and
@@ -353,7 +353,7 @@ namespace RENVATIX
                 {
                     // The grid is bound to an array of SmsActions rows for this profile. The
                     // ProfileID is embedded as a quoted literal in the filter expression.
-                    dgvSmsActions.DataSource = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
+                    dgvSmsActions.DataSource = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
                 }
             }
             finally
@@ -374,7 +374,7 @@ namespace RENVATIX
         private void btnAdd_Click(object sender, EventArgs e)
         {
             int rowIndex = -1;
-            DataSetRenvatix.SmsActionsRow newSmsAction = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.NewSmsActionsRow();
+            DataSetMekm3.SmsActionsRow newSmsAction = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.NewSmsActionsRow();
             newSmsAction.ID = Guid.NewGuid();
             newSmsAction.Profile = this.SelectedProfileRow.ProfileID;
             newSmsAction.Description = "";
@@ -398,11 +398,11 @@ namespace RENVATIX
             // the new row is discarded.
             if (EditRow(newSmsAction))
             {
-                ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.AddSmsActionsRow(newSmsAction);
+                ((Mekm3DataSet)Database).dsRenvatix.SmsActions.AddSmsActionsRow(newSmsAction);
                 SetChanged(true);
                 // The row index is searched in the filtered array because the grid is rebound to
                 // exactly this array, so array positions equal grid rows.
-                DataSetRenvatix.SmsActionsRow[] rows = (DataSetRenvatix.SmsActionsRow[])((Lannezo3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
+                DataSetMekm3.SmsActionsRow[] rows = (DataSetMekm3.SmsActionsRow[])((Mekm3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
                 for (int i = 0; i < rows.Length; i++)
                 {
                     if (rows[i].ID == newSmsAction.ID)
@@ -432,7 +432,7 @@ namespace RENVATIX
             {
                 Guid ID = (Guid)dgvSmsActions.SelectedRows[0].Cells["ID"].Value;
 
-                if (EditRow(((Lannezo3DataSet)Database).dsRenvatix.SmsActions.FindByID(ID)))
+                if (EditRow(((Mekm3DataSet)Database).dsRenvatix.SmsActions.FindByID(ID)))
                 {
                     // The current row and scroll position are taken before rebinding, because
                     // setting DataSource rebuilds the grid rows. Both are then restored on the
@@ -441,7 +441,7 @@ namespace RENVATIX
                     int ScrollIndex = dgvSmsActions.FirstDisplayedScrollingRowIndex;
                     // Select returns a new array, so the grid must be given it again to show the
                     // edited values.
-                    dgvSmsActions.DataSource = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
+                    dgvSmsActions.DataSource = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
                     dgvSmsActions.Rows[RowIndex].Selected = true;
                     dgvSmsActions.FirstDisplayedScrollingRowIndex = ScrollIndex;
                     SetChanged(true);
@@ -458,13 +458,13 @@ namespace RENVATIX
             {
                 DataGridViewTextBoxCell cell = (DataGridViewTextBoxCell)dgvSmsActions.Rows[e.RowIndex].Cells["ID"];
 
-                if (EditRow(((Lannezo3DataSet)Database).dsRenvatix.SmsActions.FindByID((Guid)cell.Value)))
+                if (EditRow(((Mekm3DataSet)Database).dsRenvatix.SmsActions.FindByID((Guid)cell.Value)))
                 {
                     // The selection is restored from the current row, not from e.RowIndex. On a
                     // double click both normally point to the same row.
                     int RowIndex = dgvSmsActions.CurrentRow.Index;
                     int ScrollIndex = dgvSmsActions.FirstDisplayedScrollingRowIndex;
-                    dgvSmsActions.DataSource = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
+                    dgvSmsActions.DataSource = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'");
                     dgvSmsActions.Rows[RowIndex].Selected = true;
                     dgvSmsActions.FirstDisplayedScrollingRowIndex = ScrollIndex;
                     SetChanged(true);
@@ -494,7 +494,7 @@ namespace RENVATIX
             {
                 Guid ID = (Guid)dgvSmsActions.SelectedRows[0].Cells["ID"].Value;
 
-                DataSetRenvatix.SmsActionsRow row = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.FindByID(ID);
+                DataSetMekm3.SmsActionsRow row = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.FindByID(ID);
                 if (row != null)
                 {
                     if (MessageBox.Show(this, "Wollen Sie das ausgewählte Ereignis wirklich löschen?", "Ereignis löschen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -508,7 +508,7 @@ namespace RENVATIX
                         row.Delete();
                         // Rebinding with CurrentRows lists only rows that are not deleted, so the
                         // removed action drops out of the grid at once.
-                        dgvSmsActions.DataSource = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'", "", DataViewRowState.CurrentRows);
+                        dgvSmsActions.DataSource = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.Select("Profile = '" + SelectedProfileRow.ProfileID.ToString() + "'", "", DataViewRowState.CurrentRows);
 
                         // If the last row was deleted, the selection moves to the new last row.
                         // With an empty list RowIndex becomes -1.
@@ -533,7 +533,7 @@ namespace RENVATIX
             }
         }
 
-        private bool EditRow(DataSetRenvatix.SmsActionsRow row)
+        private bool EditRow(DataSetMekm3.SmsActionsRow row)
         {
             // FindByID returns null for an unknown ID. In that case no dialog is shown and the
             // result is false.
@@ -661,7 +661,7 @@ namespace RENVATIX
                     // The bound value is the row ID. The row must still exist in SmsActions,
                     // because row is dereferenced without a null check.
                     Guid ID = (Guid)e.Value;
-                    DataSetRenvatix.SmsActionsRow row = ((Lannezo3DataSet)Database).dsRenvatix.SmsActions.FindByID(ID);
+                    DataSetMekm3.SmsActionsRow row = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.FindByID(ID);
                     // Equal start and end times mean no time window and show an empty cell. For
                     // example, 08:00 and 17:30 show as "08:00 - 17:30", formatted in the current
                     // culture's short time format.

@@ -4,28 +4,28 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using static ValsaRa.LannezoDt;
+using static ValsaRa.MekmDt;
 using LannezoServices;
 using ElviLix;
-using static ValsaRa.LannezoDg;
-using LannezoGlobals;
-using LannezoTools;
+using static ValsaRa.MekmDg;
+using MEKM3;
+using MEKM3;
 using LannezoToolB;
 using NorbeVex;
 using IxleRia.SolreLin;
-using LannezoTypes;
+using MEKM3;
 using LannezoMsgs;
 using LannezoError;
 using LannezoGlobalException;
 using LannezoSession;
 using LannezoToolPassword;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace RENVATIX
 {
-	public partial class ctrlSwAdmin : LannezoTranslator.TransUserControl
+	public partial class ctrlSwAdmin : MekmTranslator.TransUserControl
 	{
-		private Lannezo3Sql database;
+		private Mekm3Sql database;
 		private DataSetDg.DgSwAdminRow actualRow;
 		private TreeNode selectedNode;
 		private ManualStep Step = null;
@@ -70,7 +70,7 @@ namespace RENVATIX
 				}
 			}
 		}
-		public Lannezo3Sql Database
+		public Mekm3Sql Database
 		{
 			get
 			{
@@ -220,7 +220,7 @@ namespace RENVATIX
 		{
 			// With no key or in service mode the text fields are disabled. The fill buttons below
 			// depend on the key only.
-			if (ServiceMode.Active || LannezoCrypt.K == null)
+			if (ServiceMode.Active || MekmCrypt.K == null)
 			{
 				txtName.Enabled = false;
 				txtEmail.Enabled = false;
@@ -238,9 +238,9 @@ namespace RENVATIX
 				btnUseActualUsername.Text = Environment.UserName;
 				btnUseThisComputer.Text = Environment.MachineName;
 			}
-			btnUseActualUsername.Enabled = LannezoCrypt.K != null;
-			btnUseThisComputer.Enabled = LannezoCrypt.K != null;
-			btnUseThisDomain.Enabled = LannezoCrypt.K != null;
+			btnUseActualUsername.Enabled = MekmCrypt.K != null;
+			btnUseThisComputer.Enabled = MekmCrypt.K != null;
+			btnUseThisDomain.Enabled = MekmCrypt.K != null;
 		}
 
 
@@ -280,10 +280,10 @@ namespace RENVATIX
 			initializing = true;
 			try
 			{
-				groupAdminName.Enabled = actualRow.SwAdminID != LannezoGuids.GuidServiceAdmin;
-				groupRightValues.Visible = actualRow.SwAdminID != LannezoGuids.GuidServiceAdmin;
-				tableHints.Visible = actualRow.SwAdminID != LannezoGuids.GuidServiceAdmin;
-				lblHintServiceAdmin.Visible = actualRow.SwAdminID == LannezoGuids.GuidServiceAdmin;
+				groupAdminName.Enabled = actualRow.SwAdminID != MekmGuids.GuidServiceAdmin;
+				groupRightValues.Visible = actualRow.SwAdminID != MekmGuids.GuidServiceAdmin;
+				tableHints.Visible = actualRow.SwAdminID != MekmGuids.GuidServiceAdmin;
+				lblHintServiceAdmin.Visible = actualRow.SwAdminID == MekmGuids.GuidServiceAdmin;
 
 				txtName.Text = actualRow.XName;
 				txtName.Tag = actualRow.Table.TableName + ".Name";
@@ -324,7 +324,7 @@ namespace RENVATIX
 				// The stored logon is shown only when its hash over decrypted domain, decrypted
 				// logon name, SwType and SwAdminID equals SwWinCrypt. Otherwise both boxes stay
 				// empty. SwType is read here, before the lines below may rewrite it.
-				if (LannezoDg.SwWinToBase64Hash(actualRow.XSwWinDomainName_DecryptInServiceMode, actualRow.XSwWinLogonName_DecryptInServiceMode, actualRow.SwType, actualRow.SwAdminID) == actualRow.SwWinCrypt)
+				if (MekmDg.SwWinToBase64Hash(actualRow.XSwWinDomainName_DecryptInServiceMode, actualRow.XSwWinLogonName_DecryptInServiceMode, actualRow.SwType, actualRow.SwAdminID) == actualRow.SwWinCrypt)
 				{
 					txtWinName.Text = actualRow.XSwWinLogonName;
 					txtWinDomain.Text = actualRow.XSwWinDomainName;
@@ -379,12 +379,12 @@ namespace RENVATIX
 			{
 				// The signed-in admin cannot change their own force-change flag or lock. They may
 				// set their own password only while none exists.
-				lblForceChangePassword.Enabled = (SwAdminID != LannezoDt.ActualUser);
-				chkForceChangePassword.Enabled = (SwAdminID != LannezoDt.ActualUser);
-				btnChangePassword.Enabled = (SwAdminID != LannezoDt.ActualUser) || txtPassword.Text == "";
-				lblLockedUntil.Enabled = (SwAdminID != LannezoDt.ActualUser);
-				lblLockedUntilValue.Enabled = (SwAdminID != LannezoDt.ActualUser);
-				lblNotLocked.Enabled = (SwAdminID != LannezoDt.ActualUser);
+				lblForceChangePassword.Enabled = (SwAdminID != MekmDt.ActualUser);
+				chkForceChangePassword.Enabled = (SwAdminID != MekmDt.ActualUser);
+				btnChangePassword.Enabled = (SwAdminID != MekmDt.ActualUser) || txtPassword.Text == "";
+				lblLockedUntil.Enabled = (SwAdminID != MekmDt.ActualUser);
+				lblLockedUntilValue.Enabled = (SwAdminID != MekmDt.ActualUser);
+				lblNotLocked.Enabled = (SwAdminID != MekmDt.ActualUser);
 				// Height 0 sets no vertical minimum. A horizontal scrollbar appears once the
 				// control is narrower than the inner table.
 				AutoScrollMinSize = new Size(tableLayoutPanel2.GetPreferredSize(Size.Empty).Width + groupRightValues.Padding.Horizontal + groupRightValues.Margin.Horizontal, 0);
@@ -431,7 +431,7 @@ namespace RENVATIX
 			{
 				// Without a key nothing is checked. In service mode the text box is disabled, so
 				// the stored validity flag is used instead.
-				if (LannezoCrypt.K == null) return true;
+				if (MekmCrypt.K == null) return true;
 				if (ServiceMode.Active)
 				{
 					return actualRow.XEmailValid;
@@ -447,7 +447,7 @@ namespace RENVATIX
 		{
 			get
 			{
-				if (LannezoCrypt.K == null) return true;
+				if (MekmCrypt.K == null) return true;
 				if (ServiceMode.Active)
 				{
 					return actualRow.IsEmailNull() ||
@@ -640,7 +640,7 @@ namespace RENVATIX
 			Database.Du.SetTransponderHist(actualRow.SwAdminID, UserTypes.Admin, actualRow.IsTransponderNull() ? null : actualRow.Transponder.ToString("X10"), Transponder.ToString("X10"));
 
 			Database.Dg.SetAdminTransponder(actualRow.SwAdminID, Transponder);
-			if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+			if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 			// As in SetNewTransponder, the trace must run before actualRow.Transponder is
 			// overwritten. Tag holds the number stored by TransponderChanged or
 			// MayDuplicateTransponder.
@@ -734,7 +734,7 @@ namespace RENVATIX
 				Database.Du.SetTransponderHist(actualRow.SwAdminID, UserTypes.Admin, actualRow.IsTransponderNull() ? null : actualRow.Transponder.ToString("X10"), NewTransponder.ToString("X10"));
 
 				Database.Dg.SetAdminTransponder(actualRow.SwAdminID, NewTransponder);
-				if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 				// The trace reads actualRow.Transponder before the next line overwrites it, so it
 				// logs the old value; keep this order. The history call above passes null as the
 				// old value when none was set, and "0000000000" for a removal.
@@ -764,7 +764,7 @@ namespace RENVATIX
 			// messages show hex. A true result means a non-deleted user already holds it. The
 			// caller then must not assign it, and the shown button lets the operator use it
 			// anyway.
-			var users = (DataSetRenvatix.UsersRow[])Database.dsRenvatix.Users.Select("IsDeleted = false AND Transponder = '" + NewTransponder.ToString() + "'");
+			var users = (DataSetMekm3.UsersRow[])Database.dsRenvatix.Users.Select("IsDeleted = false AND Transponder = '" + NewTransponder.ToString() + "'");
 			if (users.Length > 0)
 			{
 				string message = string.Format(Translate("TransponderDuplicateUsed", "Der Transponder {0} ist bereits in Verwendung!"), NewTransponder.ToString("X").PadLeft(10, '0')) + "\n\n" + Translate("ActualUsedAs", "Derzeit in Verwendung als");
@@ -833,7 +833,7 @@ namespace RENVATIX
 
 		private void btnSetPassword_Click(object sender, EventArgs e)
 		{
-			using (var f = new frmSwUserForceChangePassword(database, actualRow, LannezoDt.ActualUser))
+			using (var f = new frmSwUserForceChangePassword(database, actualRow, MekmDt.ActualUser))
 				if (f.ShowDialog(this) == DialogResult.OK)
 				{
 					OnActualPasswordChanged();
@@ -848,7 +848,7 @@ namespace RENVATIX
 			if (!initializing)
 			{
                 database.Dg.SetForceChangePassword(actualRow.SwAdminID, chkForceChangePassword.Checked);
-				if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 				// The old value comes from the row before the next line updates it.
 				Step.AddManualTrace(Columns.SwAdmin_ForceChangePassword.ToString(), actualRow.SwAdminID, actualRow.ForceChangePassword, chkForceChangePassword.Checked);
                 actualRow.ForceChangePassword = chkForceChangePassword.Checked;
@@ -858,7 +858,7 @@ namespace RENVATIX
 		private void btnLockedUntil_Click(object sender, EventArgs e)
 		{
             database.Dg.SetLockedUntil(actualRow.SwAdminID, Globals.NullDate);
-			if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+			if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 			// The trace again runs before the row is reset, so it logs the old date.
 			Step.AddManualTrace((string)lblLockedUntilValue.Tag, actualRow.SwAdminID, actualRow.LockedUntil, Globals.NullDate);
 			actualRow.LockedUntil = Globals.NullDate;
@@ -880,7 +880,7 @@ namespace RENVATIX
 				// Both boxes are uppercased because SetWinLogon writes name and domain together.
 				txtWinName.Text = txtWinName.Text.ToUpper();
 				txtWinDomain.Text = txtWinDomain.Text.ToUpper();
-				if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 				// Was is read before the assignment so the trace gets the prior value.
 				string Was = actualRow.SwWinLogonName;
 				actualRow.XSwWinLogonName = txtWinName.Text;
@@ -904,7 +904,7 @@ namespace RENVATIX
 			{
 				txtWinName.Text = txtWinName.Text.ToUpper();
 				txtWinDomain.Text = txtWinDomain.Text.ToUpper();
-				if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 				string Was = actualRow.SwWinDomainName;
 				actualRow.XSwWinDomainName = txtWinDomain.Text;
 				Step.AddManualTrace((string)txtWinDomain.Tag, actualRow.SwAdminID, Was, actualRow.SwWinDomainName);
@@ -922,7 +922,7 @@ namespace RENVATIX
 			{
 				txtWinName.Text = txtWinName.Text.ToUpper();
 				txtWinDomain.Text = txtWinDomain.Text.ToUpper();
-				if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 				// Both buttons carry the same Tag, so either one gives the column name.
 				Step.AddManualTrace((string)optInsteadOffPassword.Tag, actualRow.SwAdminID, actualRow.SwType, (byte)ActualSwType);
 				actualRow.SwType = (byte)ActualSwType;
@@ -933,7 +933,7 @@ namespace RENVATIX
 
 		private void btnUseThisDomain_Click(object sender, EventArgs e)
 		{
-			if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+			if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 			string Was = actualRow.SwWinDomainName;
 			actualRow.XSwWinDomainName = Environment.UserDomainName.ToUpper();
 			Step.AddManualTrace((string)txtWinDomain.Tag, actualRow.SwAdminID, Was, actualRow.SwWinDomainName);
@@ -945,7 +945,7 @@ namespace RENVATIX
 
 		private void btnUseThisComputer_Click(object sender, EventArgs e)
 		{
-			if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+			if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 			string Was = actualRow.SwWinDomainName;
 			actualRow.XSwWinDomainName = Environment.MachineName.ToUpper();
 			Step.AddManualTrace((string)txtWinDomain.Tag, actualRow.SwAdminID, Was, actualRow.SwWinDomainName);
@@ -956,7 +956,7 @@ namespace RENVATIX
 
 		private void btnUseActualUsername_Click(object sender, EventArgs e)
 		{
-			if (Step == null) Step = Database.Dt.AddManualStep(LannezoDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+			if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
 			string Was = actualRow.SwWinLogonName;
 			actualRow.XSwWinLogonName = Environment.UserName.ToUpper();
 			Step.AddManualTrace((string)txtWinName.Tag, actualRow.SwAdminID, Was, actualRow.SwWinLogonName);

@@ -5,20 +5,20 @@ using System.Data.OleDb;
 using System.Media;
 using System.Text;
 
-using LannezoTypes;
+using MEKM3;
 using LannezoUserTreeView;
 using LannezoData;
-using LannezoTools;
+using MEKM3;
 using LannezoError;
-using LannezoGlobals;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 using LannezoClient;
 using LannezoDrivers;
-using LannezoDsys;
+using static ValsaRa.MekmDsys;
 using LannezoSerialUserInterface;
 using LannezoSqlSmo;
 using LannezoDocuments;
-using LannezoDg;
+using static ValsaRa.MekmDg;
 using LannezoReport2;
 using RenveTix;
 using ElviLix;
@@ -65,7 +65,7 @@ namespace RENVATIX
 								{
 									e.Value = CommonTranslations.KeyDeleted;
 								}
-								else if (LannezoCrypt.K == null)
+								else if (MekmCrypt.K == null)
 								{
 									e.Value = CommonTranslations.Crypted;
 								}
@@ -75,7 +75,7 @@ namespace RENVATIX
 								}
 								else
 								{
-									using (LannezoCrypt crypt = new LannezoCrypt(logUserRow.key2))
+									using (MekmCrypt crypt = new MekmCrypt(logUserRow.key2))
 									{
 										e.Value = crypt.Decrypt(e.Value.ToString(), false);
 									}

@@ -1,8 +1,8 @@
 using ElviLix;
 using ValsaRa;
-using LannezoDsys;
-using LannezoTools;
-using LannezoTranslator;
+using static ValsaRa.MekmDsys;
+using MEKM3;
+using MekmTranslator;
 using LANNEZOReport2;
 using System;
 using System.Collections.Generic;
@@ -98,7 +98,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(3 + 11), out nr))
                             {
                                 //Moduldata List nn (ff) insert field value, e.g. Moduldata Liste 3 Hersteller hinzufügen
-                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
+                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -111,7 +111,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(4 + 11), out nr))
                             {
                                 //Moduldata List nn (ff) insert field value, e.g. Moduldata Liste 3 Hersteller hinzufügen
-                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
+                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -121,7 +121,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(3 + 11), out nr))
                             {
                                 //User List nn (ff) insert field value, e.g. User Liste 3 Hersteller hinzufügen
-                                e.Value = CommonTranslations.Userdata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
+                                e.Value = CommonTranslations.Userdata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -131,7 +131,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(3 + 11), out nr))
                             {
                                 //Battery List nn (ff) insert field value, e.g. Batteriedaten Liste 3 Hersteller hinzufügen
-                                e.Value = CommonTranslations.Batterydata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
+                                e.Value = CommonTranslations.Batterydata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueList;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -176,7 +176,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(4 + 11), out nr))
                             {
                                 //Moduldata Type of Data (field name = Spaltenbezeichnung), e.g. 'Moduldata 5 (Waschgang) Datentyp'
-                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueType;
+                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueType;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -188,7 +188,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(19), out nr))
                             {
                                 //Moduldata Pflichtwert (field name = Spaltenbeschreibung) e.g. 'Moduldata 5 (Waschgang) Pflichtfeld'
-                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldRequired;
+                                e.Value = CommonTranslations.Moduldata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldRequired;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -198,7 +198,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(19), out nr))
                             {
                                 //Userdaten Pflichtwert e.g. 'Userdaten 5 (Kundennummer) Pflichtfeld'
-                                e.Value = CommonTranslations.Userdata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldRequired;
+                                e.Value = CommonTranslations.Userdata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldRequired;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -208,7 +208,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(19), out nr))
                             {
                                 //Batteriedaten Pflichtwert e.g. 'Batteriedaten 5 (Hersteller) Pflichtfeld'
-                                e.Value = CommonTranslations.Batterydata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldRequired;
+                                e.Value = CommonTranslations.Batterydata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldRequired;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -218,7 +218,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(4 + 11), out nr))
                             {
                                 //Userdaten Datentyp e.g. 'Userdaten 5 (Kundennummer) Datentyp'
-                                e.Value = CommonTranslations.Userdata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueType;
+                                e.Value = CommonTranslations.Userdata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueType;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -228,7 +228,7 @@ namespace RENVATIX
                             if (int.TryParse(column.Substring(4 + 11), out nr))
                             {
                                 //Batteriedaten Datentyp e.g. 'Batteriedaten 5 (Hersteller) Datentyp'
-                                e.Value = CommonTranslations.Batterydata + " " + nr.ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueType;
+                                e.Value = CommonTranslations.Batterydata + " " + nr.ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr - 1] + ") " + CommonTranslations.ExtraFieldValueType;
                                 e.FormattingApplied = true;
                             }
                         }
@@ -330,7 +330,7 @@ namespace RENVATIX
                                     if (int.TryParse(streamObjectName.Substring(1, streamObjectName.Length - 4), out nr))
                                     {
                                         //Moduldata XYZ Position in Ansicht, e.g. 'Moduldata 3 (Waschgang) Position in Ansicht'
-                                        e.Value = CommonTranslations.Moduldata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewPosition;
+                                        e.Value = CommonTranslations.Moduldata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewPosition;
                                         e.FormattingApplied = true;
                                     }
                                 }
@@ -340,7 +340,7 @@ namespace RENVATIX
                                     if (int.TryParse(streamObjectName.Substring(1, streamObjectName.Length - 4), out nr))
                                     {
                                         //Userdaten XYZ Position in Ansicht, e.g. 'Userdaten 3 (Kundennummer) Position in Ansicht'
-                                        e.Value = CommonTranslations.Userdata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewPosition;
+                                        e.Value = CommonTranslations.Userdata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewPosition;
                                         e.FormattingApplied = true;
                                     }
                                 }
@@ -350,7 +350,7 @@ namespace RENVATIX
                                     if (int.TryParse(streamObjectName.Substring(1, streamObjectName.Length - 4), out nr))
                                     {
                                         //Batteriedaten XYZ Position in Ansicht, e.g. 'Batteriedaten 3 (Zykluszahl) Position in Ansicht'
-                                        e.Value = CommonTranslations.Batterydata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewPosition;
+                                        e.Value = CommonTranslations.Batterydata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewPosition;
                                         e.FormattingApplied = true;
                                     }
                                 }
@@ -363,7 +363,7 @@ namespace RENVATIX
                                 if (int.TryParse(streamObjectName.Substring(15), out nr))
                                 {
                                     //Userdaten XYZ Anzeige auf Hauptseite, e.g. 'Userdaten 3 (Kundennummer) Anzeige auf Hauptseite'
-                                    e.Value = CommonTranslations.Userdata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewOnMainPage;
+                                    e.Value = CommonTranslations.Userdata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewOnMainPage;
                                     e.FormattingApplied = true;
                                 }
                             }
@@ -373,7 +373,7 @@ namespace RENVATIX
                                 if (int.TryParse(streamObjectName.Substring(15), out nr))
                                 {
                                     //Batterydata XYZ Show on page, e.g. Batteriedaten 3 (Zykluszahl) Anzeige auf Hauptseite
-                                    e.Value = CommonTranslations.Batterydata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewOnMainPage;
+                                    e.Value = CommonTranslations.Batterydata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewOnMainPage;
                                     e.FormattingApplied = true;
                                 }
                             }
@@ -383,14 +383,14 @@ namespace RENVATIX
                                 if (int.TryParse(streamObjectName.Substring(15), out nr))
                                 {
                                     //Moduldata XYZ Anzeige auf Hauptseite, e.g. 'Moduldata 3 (Waschgang) Anzeige auf Hauptseite'
-                                    e.Value = CommonTranslations.Moduldata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewOnMainPage;
+                                    e.Value = CommonTranslations.Moduldata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr] + ") " + CommonTranslations.ViewOnMainPage;
                                     e.FormattingApplied = true;
                                 }
                             }
                             else
                             {
                                 //Single fields
-                                e.Value = LannezoTranslator.LannezoLanguages.Translate("Table\\" + column, column);
+                                e.Value = MekmTranslator.MekmLanguages.Translate("Table\\" + column, column);
                             }
                         }
                         else if (column.StartsWith("DbUvvAlarm_Uvv") && column.EndsWith("AlarmState"))
@@ -402,7 +402,7 @@ namespace RENVATIX
                             // 1-based, so the name comes from AlarmName[1].
                             if (int.TryParse(column.Substring(14, column.Length - 14 - 10), out nr))
                             {
-                                e.Value = string.Format(CommonTranslations.AlarmUvvStateChanged, nr, LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[nr - 1]);
+                                e.Value = string.Format(CommonTranslations.AlarmUvvStateChanged, nr, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[nr - 1]);
                                 e.FormattingApplied = true;
                             }
                         }
@@ -411,7 +411,7 @@ namespace RENVATIX
                             int nr;
                             if (int.TryParse(column.Substring(14, column.Length - 14 - 10), out nr))
                             {
-                                e.Value = string.Format(CommonTranslations.AlarmUvvValueChanged, nr, LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[nr - 1]);
+                                e.Value = string.Format(CommonTranslations.AlarmUvvValueChanged, nr, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[nr - 1]);
                                 e.FormattingApplied = true;
                             }
                         }
@@ -453,7 +453,7 @@ namespace RENVATIX
                             // number is 1-based, so it indexes AlarmName[nr - 1].
                             if (int.TryParse(column.Substring(15), out nr))
                             {
-                                e.Value = string.Format(CommonTranslations.AlarmBtrStateChanged, nr, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[nr - 1]);
+                                e.Value = string.Format(CommonTranslations.AlarmBtrStateChanged, nr, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[nr - 1]);
                                 e.FormattingApplied = true;
                             }
                         }
@@ -462,7 +462,7 @@ namespace RENVATIX
                             int nr;
                             if (int.TryParse(column.Substring(15), out nr))
                             {
-                                e.Value = string.Format(CommonTranslations.AlarmBtrValueChanged, nr, LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[nr - 1]);
+                                e.Value = string.Format(CommonTranslations.AlarmBtrValueChanged, nr, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[nr - 1]);
                                 e.FormattingApplied = true;
                             }
                         }
@@ -485,7 +485,7 @@ namespace RENVATIX
                                 int nr;
                                 if (int.TryParse(colName.Substring(1), out nr))
                                 {
-                                    e.Value = CommonTranslations.Moduldata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr] + ")";
+                                    e.Value = CommonTranslations.Moduldata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[nr] + ")";
                                 }
                             }
                             break;
@@ -501,7 +501,7 @@ namespace RENVATIX
                                     int nr;
                                     if (int.TryParse(colName.Substring(1), out nr))
                                     {
-                                        e.Value = CommonTranslations.Userdata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr] + ")";
+                                        e.Value = CommonTranslations.Userdata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[nr] + ")";
                                     }
                                 }
                             }
@@ -512,7 +512,7 @@ namespace RENVATIX
                                     int nr;
                                     if (int.TryParse(colName.Substring(1), out nr))
                                     {
-                                        e.Value = CommonTranslations.Batterydata + " " + (nr + 1).ToString() + " (" + LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr] + ")";
+                                        e.Value = CommonTranslations.Batterydata + " " + (nr + 1).ToString() + " (" + MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[nr] + ")";
                                     }
                                 }
                             }
@@ -545,9 +545,9 @@ namespace RENVATIX
                     string column = (string)dgvTraceLog.Rows[e.RowIndex].Cells[colLogColumn.Index].Value;
                     // How a value is shown depends on the table this log is showing, held in
                     // iTable, and then on the last part of the column key.
-                    switch ((ValsaRa.LannezoDt.Tables)iTable)
+                    switch ((ValsaRa.MekmDt.Tables)iTable)
                     {
-                        case LannezoDt.Tables.DbDrivesDc:
+                        case MekmDt.Tables.DbDrivesDc:
                             string[] tDriveColumn = column.Split('.');
                             switch (tDriveColumn[tDriveColumn.Length - 1])
                             {
@@ -567,7 +567,7 @@ namespace RENVATIX
                                     break;
                             }
                             break;
-                        case LannezoDt.Tables.DgSwAdmin:
+                        case MekmDt.Tables.DgSwAdmin:
                             if (column.EndsWith(".Transponder"))
                             {
                                 FormatTransponder(e);
@@ -589,13 +589,13 @@ namespace RENVATIX
                                         {
                                             e.Value = CommonTranslations.KeyDeleted;
                                         }
-                                        else if (LannezoCrypt.K == null)
+                                        else if (MekmCrypt.K == null)
                                         {
                                             e.Value = CommonTranslations.Crypted;
                                         }
                                         else
                                         {
-                                            using (LannezoCrypt mecCrypt = new LannezoCrypt(row.key1))
+                                            using (MekmCrypt mecCrypt = new MekmCrypt(row.key1))
                                             {
                                                 string tContent = mecCrypt.Decrypt(e.Value.ToString(), false);
                                                 // Decryption runs before the service-mode test, so
@@ -621,13 +621,13 @@ namespace RENVATIX
                                         {
                                             e.Value = CommonTranslations.KeyDeleted;
                                         }
-                                        else if (LannezoCrypt.K == null)
+                                        else if (MekmCrypt.K == null)
                                         {
                                             e.Value = CommonTranslations.Crypted;
                                         }
                                         else
                                         {
-                                            using (LannezoCrypt mecCrypt = new LannezoCrypt(row.key2))
+                                            using (MekmCrypt mecCrypt = new MekmCrypt(row.key2))
                                             {
                                                 string tContent = mecCrypt.Decrypt(e.Value.ToString(), false);
                                                 if (ServiceMode.Active && !String.IsNullOrEmpty(tContent))
@@ -645,7 +645,7 @@ namespace RENVATIX
                                 }
                             }
                             break;
-                        case LannezoDt.Tables.DsysServicePartner:
+                        case MekmDt.Tables.DsysServicePartner:
                             if (colLogID1 != null)
                             {
                                 DataSetDsys.DsysServicePartnerRow row = null;
@@ -660,13 +660,13 @@ namespace RENVATIX
                                         {
                                             e.Value = CommonTranslations.KeyDeleted;
                                         }
-                                        else if (LannezoCrypt.K == null)
+                                        else if (MekmCrypt.K == null)
                                         {
                                             e.Value = CommonTranslations.Crypted;
                                         }
                                         else
                                         {
-                                            using (LannezoCrypt mecCrypt = new LannezoCrypt(row.key1))
+                                            using (MekmCrypt mecCrypt = new MekmCrypt(row.key1))
                                             {
                                                 string tContent = mecCrypt.Decrypt(e.Value.ToString(), false);
                                                 if (ServiceMode.Active && !String.IsNullOrEmpty(tContent))
@@ -690,13 +690,13 @@ namespace RENVATIX
                                         {
                                             e.Value = CommonTranslations.KeyDeleted;
                                         }
-                                        else if (LannezoCrypt.K == null)
+                                        else if (MekmCrypt.K == null)
                                         {
                                             e.Value = CommonTranslations.Crypted;
                                         }
                                         else
                                         {
-                                            using (LannezoCrypt mecCrypt = new LannezoCrypt(row.key2))
+                                            using (MekmCrypt mecCrypt = new MekmCrypt(row.key2))
                                             {
                                                 string tContent = mecCrypt.Decrypt(e.Value.ToString(), false);
                                                 if (ServiceMode.Active && !String.IsNullOrEmpty(tContent))
@@ -714,27 +714,27 @@ namespace RENVATIX
                                 }
                             }
                             break;
-                        case LannezoDt.Tables.DsysHardware:
+                        case MekmDt.Tables.DsysHardware:
                             FormatDsys(column, e);
                             break;
-                        case LannezoDt.Tables.DbConfig:
-                        case LannezoDt.Tables.DbConfigBtr:
+                        case MekmDt.Tables.DbConfig:
+                        case MekmDt.Tables.DbConfigBtr:
                             FormatDbConfig(column, e);
                             break;
-                        case LannezoDt.Tables.DgSwDatabase:
+                        case MekmDt.Tables.DgSwDatabase:
                             FormatSwDatabase(column, e);
                             break;
-                        case LannezoDt.Tables.DbLog:
+                        case MekmDt.Tables.DbLog:
                             FormatDbLog(column, e);
                             break;
-                        case LannezoDt.Tables.DbModuls:
+                        case MekmDt.Tables.DbModuls:
                             FormatSwModules(column, e);
                             break;
-                        case LannezoDt.Tables.UiLocalSettings:
-                        case LannezoDt.Tables.UiProfiles:
+                        case MekmDt.Tables.UiLocalSettings:
+                        case MekmDt.Tables.UiProfiles:
                             FormatProfiles(column, e);
                             break;
-                        case LannezoDt.Tables.UI_AlarmProfiles:
+                        case MekmDt.Tables.UI_AlarmProfiles:
                             string[] tColumn = column.Split('.');
                             switch (tColumn[tColumn.Length - 1])
                             {
@@ -759,7 +759,7 @@ namespace RENVATIX
                                         // This uses the shared key (constructor argument false),
                                         // not a per-row key, and one instance serves all the
                                         // entries in the list.
-                                        using (LannezoCrypt mMpTmp = new LannezoCrypt(false))
+                                        using (MekmCrypt mMpTmp = new MekmCrypt(false))
                                             foreach (string s in e.Value.ToString().Split(new char[] { (','), (';') }))
                                             {
                                                 if (firstStr)
@@ -771,7 +771,7 @@ namespace RENVATIX
                                                 // gets a placeholder. The number of separators
                                                 // therefore still matches the number of stored
                                                 // addresses.
-                                                if (LannezoCrypt.K == null)
+                                                if (MekmCrypt.K == null)
                                                     sb.Append(CommonTranslations.Crypted);
                                                 else if (ServiceMode.Active)
                                                     sb.Append(CommonTranslations.ServiceMode);
@@ -793,7 +793,7 @@ namespace RENVATIX
                                         // If the alarm profile row is not found, the sort becomes
                                         // 0. The value is then labeled only if 0 matches one of
                                         // the cases below.
-                                        switch ((AlarmProfileSort)(((Lannezo3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort ?? 0))
+                                        switch ((AlarmProfileSort)(((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort ?? 0))
                                         {
                                             case AlarmProfileSort.CrashAlarm:
                                                 {
@@ -831,7 +831,7 @@ namespace RENVATIX
                                         // Param2 is labeled only for count-alarm profiles. For
                                         // every other sort, the value keeps its default
                                         // formatting.
-                                        if (((Lannezo3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort == (int)LannezoTools.AlarmProfileSort.CountAlarm)
+                                        if (((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort == (int)LannezoTools.AlarmProfileSort.CountAlarm)
                                         {
                                             // Bit 0 = 0 means the threshold is automatic.
                                             // Otherwise the remaining bits hold a threshold in
@@ -852,21 +852,21 @@ namespace RENVATIX
                                     break;
                             }
                             break;
-                        case LannezoDt.Tables.DbUsers:  //Wert = User ID, Spalte kann unter anderem sein: Statistik, Versteckt...
-                        case LannezoDt.Tables.DbUsersAdmin:
+                        case MekmDt.Tables.DbUsers:  //Wert = User ID, Spalte kann unter anderem sein: Statistik, Versteckt...
+                        case MekmDt.Tables.DbUsersAdmin:
                             if (column.EndsWith(".Transponder"))
                             {
                                 FormatTransponder(e);
                             }
                             else if (colLogID1 != null)
                             {
-                                DataSetRenvatix.UsersRow row = null;
+                                DataSetMekm3.UsersRow row = null;
                                 string[] tColName = column.Split('.');
                                 switch (tColName[tColName.Length - 1])
                                 {
                                     case "Lastname":
                                     case "Firstname":
-                                        row = ((Lannezo3DataSet)Database).dsRenvatix.Users.FindByUserID((Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value);
+                                        row = ((Mekm3DataSet)Database).dsRenvatix.Users.FindByUserID((Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value);
                                         // Only configuration and logon users have encrypted name
                                         // fields. For other user types, the value is shown as
                                         // stored.
@@ -879,13 +879,13 @@ namespace RENVATIX
                                             {
                                                 e.Value = CommonTranslations.KeyDeleted;
                                             }
-                                            else if (LannezoCrypt.K == null)
+                                            else if (MekmCrypt.K == null)
                                             {
                                                 e.Value = CommonTranslations.Crypted;
                                             }
                                             else
                                             {
-                                                using (LannezoCrypt mecCrypt = new LannezoCrypt(row.key1))
+                                                using (MekmCrypt mecCrypt = new MekmCrypt(row.key1))
                                                 {
                                                     string tContent = mecCrypt.Decrypt(e.Value.ToString(), false);
                                                     if (ServiceMode.Active && !String.IsNullOrEmpty(tContent))
@@ -945,20 +945,20 @@ namespace RENVATIX
                                     case "U27":
                                     case "U28":
                                     case "U29":
-                                        row = ((Lannezo3DataSet)Database).dsRenvatix.Users.FindByUserID((Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value);
+                                        row = ((Mekm3DataSet)Database).dsRenvatix.Users.FindByUserID((Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value);
                                         if (row?.UserType == (int)LannezoTools.UserTypes.UserTypeConfiguration || row?.UserType == (int)LannezoTools.UserTypes.UserTypeLannezoLogon)
                                         {
                                             if (row == null || row.Iskey2Null())
                                             {
                                                 e.Value = CommonTranslations.KeyDeleted;
                                             }
-                                            else if (LannezoCrypt.K == null)
+                                            else if (MekmCrypt.K == null)
                                             {
                                                 e.Value = CommonTranslations.Crypted;
                                             }
                                             else
                                             {
-                                                using (LannezoCrypt mecCrypt = new LannezoCrypt(row.key2))
+                                                using (MekmCrypt mecCrypt = new MekmCrypt(row.key2))
                                                 {
                                                     string tContent = mecCrypt.Decrypt(e.Value.ToString(), false);
                                                     if (ServiceMode.Active && !String.IsNullOrEmpty(tContent))
@@ -984,13 +984,13 @@ namespace RENVATIX
                                 }
                             }
                             break;
-                        case LannezoDt.Tables.TrainingHistAdmin:
+                        case MekmDt.Tables.TrainingHistAdmin:
                             if (column.EndsWith(".Transponder"))
                             {
                                 FormatTransponder(e);
                             }
                             break;
-                        case LannezoDt.Tables.DbTrainingHist:
+                        case MekmDt.Tables.DbTrainingHist:
                             string[] tCat = column.Split('.');
                             switch (tCat[tCat.Length - 1])
                             {
@@ -1003,7 +1003,7 @@ namespace RENVATIX
                                     // formatting.
                                     if (!String.IsNullOrWhiteSpace(e.Value.ToString()))
                                     {
-                                        if (LannezoCrypt.K == null)
+                                        if (MekmCrypt.K == null)
                                             e.Value = CommonTranslations.Crypted;
                                         else if (ServiceMode.Active)
                                             e.Value = CommonTranslations.ServiceMode;
@@ -1011,7 +1011,7 @@ namespace RENVATIX
                                         {
                                             // Trainer fields use the shared key, not a per-row
                                             // key.
-                                            using (LannezoCrypt mMpTmp = new LannezoCrypt(false))
+                                            using (MekmCrypt mMpTmp = new MekmCrypt(false))
                                                 e.Value = mMpTmp.Decrypt(e.Value.ToString(), false);
                                         }
                                         e.FormattingApplied = true;
@@ -1019,7 +1019,7 @@ namespace RENVATIX
                                     break;
                             }
                             break;
-                        case LannezoDt.Tables.TrainingEventPdfFormFields:
+                        case MekmDt.Tables.TrainingEventPdfFormFields:
                             if (column.StartsWith("TrainingEventPdfForms.Field") && !String.IsNullOrWhiteSpace(e.Value.ToString()))
                             {
                                 StringBuilder sbTbs = new StringBuilder();
@@ -1041,7 +1041,7 @@ namespace RENVATIX
                                 e.FormattingApplied = true;
                             }
                             break;
-                        case LannezoDt.Tables.ModulClassConfig:
+                        case MekmDt.Tables.ModulClassConfig:
                             if (column.StartsWith("ModulClasses.DefaultDate"))
                             {
                                 try
@@ -1072,21 +1072,21 @@ namespace RENVATIX
                                 catch { }
                             }
                             break;
-                        case LannezoDt.Tables.DbModulStateHist:
-                        case LannezoDt.Tables.DbModulState:
-                        case LannezoDt.Tables.DbBtrState:
+                        case MekmDt.Tables.DbModulStateHist:
+                        case MekmDt.Tables.DbModulState:
+                        case MekmDt.Tables.DbBtrState:
                             FormatModulState(column, e);
                             break;
-                        case LannezoDt.Tables.DgSwDbTasks:
+                        case MekmDt.Tables.DgSwDbTasks:
                             FormatDsTasks(column, e);
                             break;
-                        case LannezoDt.Tables.DbInvoviceAddress:
+                        case MekmDt.Tables.DbInvoviceAddress:
                             FormatInvoice(column, e);
                             break;
-                        case LannezoDt.Tables.DbInvoceItems:
+                        case MekmDt.Tables.DbInvoceItems:
                             FormatInvoice(column, e);
                             break;
-                        case LannezoDt.Tables.DbShift:
+                        case MekmDt.Tables.DbShift:
                             FormatShift(column, e);
                             break;
                     }
@@ -1103,13 +1103,13 @@ namespace RENVATIX
                         {
                             if (String.IsNullOrEmpty(e.Value?.ToString()))
                                 e.Value = "";
-                            else if (LannezoCrypt.K == null)
+                            else if (MekmCrypt.K == null)
                                 e.Value = CommonTranslations.Crypted;
                             else if (ServiceMode.Active)
                                 e.Value = CommonTranslations.ServiceMode;
                             else
                             {
-                                using (LannezoCrypt mMpTmp = new LannezoCrypt(false))
+                                using (MekmCrypt mMpTmp = new MekmCrypt(false))
                                     e.Value = mMpTmp.Decrypt(e.Value.ToString(), false);
                             }
 

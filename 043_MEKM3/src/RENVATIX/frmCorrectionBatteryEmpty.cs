@@ -1,4 +1,4 @@
-using LannezoTranslator;
+using MekmTranslator;
 using IxleRia.RwDataGridView;
 using System;
 using System.ComponentModel;

@@ -1,15 +1,16 @@
+using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ValsaRa;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace RENVATIX
 {
 	public class frmExportModules : TransForm
 	{
-		private readonly Lannezo3Sql database;
+		private readonly Mekm3Sql database;
 		private readonly SoftwareUser softwareUser;
 		private readonly List<Guid> scopeIDs;
 		private readonly LannezoSession.Session session;
@@ -42,11 +43,11 @@ namespace RENVATIX
 			Translate("NoXml",	"und der Export nach Xml ist nicht möglich");
 		}
 
-		public frmExportModules(Lannezo3Sql Database, SoftwareUser SoftwareUser)
+		public frmExportModules(Mekm3Sql Database, SoftwareUser SoftwareUser)
 			: this(Database, SoftwareUser, null, null)
 		{ }
 
-		public frmExportModules(Lannezo3Sql Database, SoftwareUser SoftwareUser,
+		public frmExportModules(Mekm3Sql Database, SoftwareUser SoftwareUser,
 			ModulRowCollection SelectedModules, LannezoSession.Session session)
 		{
 			InitializeComponent();
@@ -276,28 +277,28 @@ namespace RENVATIX
 					ColumnNames.Add("Type");
 					foreach (string name in ColumnNames)
 					{
-						writer.WriteElement(LannezoLanguages.Translate("Table\\Modules\\" + name, "Modules." + name));
+						writer.WriteElement(MekmLanguages.Translate("Table\\Modules\\" + name, "Modules." + name));
 					}
-					for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
+					for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; i++)
 					{
 						AddAlarmProfileColumn("M" + (i).ToString(),
-							LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]);
+							MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[i]);
 					}
-					for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
+					for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length; i++)
 					{
 						AddAlarmProfileColumn("AlarmProfileUvv" + (i + 1).ToString(),
-							LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i].Trim() == ""
+							MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i].Trim() == ""
 								? ""
 								: CommonTranslations.AlarmProfile + " " +
-									LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]);
+									MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i]);
 					}
-					for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
+					for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length; i++)
 					{
 						AddAlarmProfileColumn("AlarmProfileBtr" + (i + 1).ToString(),
-							LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i].Trim() == ""
+							MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i].Trim() == ""
 								? ""
 								: CommonTranslations.AlarmProfile + " " +
-									LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]);
+									MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]);
 					}
 
 					AddAlarmProfileColumn("AlarmProfileRelBtr", CommonTranslations.AlarmProfile + " " + CommonTranslations.AlarmRelativeBtr);
@@ -324,8 +325,8 @@ namespace RENVATIX
 					AddAlarmProfileColumn("AlarmProfileHwClock", CommonTranslations.AlarmProfile + " " + CommonTranslations.AlarmHwClock);
 
 					writer.WriteLine();
-					foreach (DataSetRenvatix.ModulesRow modulesRow in
-						selectedModules != null ? selectedModules.Rows.Values : (IEnumerable<DataSetRenvatix.ModulesRow>)database.dsRenvatix.Modules)
+					foreach (DataSetMekm3.ModulesRow modulesRow in
+						selectedModules != null ? selectedModules.Rows.Values : (IEnumerable<DataSetMekm3.ModulesRow>)database.dsRenvatix.Modules)
 					{
 						if (!modulesRow.Deleted)
 						{
@@ -351,7 +352,7 @@ namespace RENVATIX
 										case "CrashProfile":
 											if (modulesRow[columnName] != null && modulesRow[columnName].GetType() == typeof(Guid))
 											{
-												DataSetRenvatix.ProfilesRow profile = database.dsRenvatix.Profiles.FindByProfileID((Guid)modulesRow[columnName]);
+												DataSetMekm3.ProfilesRow profile = database.dsRenvatix.Profiles.FindByProfileID((Guid)modulesRow[columnName]);
 												if (profile != null)
 													writer.WriteElement(profile.Name);
 												else
@@ -364,7 +365,7 @@ namespace RENVATIX
 										case "FinanceProfile":
 											if (modulesRow[columnName] != null && modulesRow[columnName].GetType() == typeof(Guid))
 											{
-												DataSetRenvatix.FiProfileRow finProfile = database.dsRenvatix.FiProfile.FindByID((Guid)modulesRow[columnName]);
+												DataSetMekm3.FiProfileRow finProfile = database.dsRenvatix.FiProfile.FindByID((Guid)modulesRow[columnName]);
 												if (finProfile != null)
 													writer.WriteElement(finProfile.Name);
 												else
@@ -377,7 +378,7 @@ namespace RENVATIX
 										case "ShiftModel":
 											if (modulesRow[columnName] != null && modulesRow[columnName].GetType() == typeof(Guid))
 											{
-												DataSetRenvatix.ShiftModelsRow shiftModel = database.dsRenvatix.ShiftModels.FindByID((Guid)modulesRow[columnName]);
+												DataSetMekm3.ShiftModelsRow shiftModel = database.dsRenvatix.ShiftModels.FindByID((Guid)modulesRow[columnName]);
 												if (shiftModel != null)
 													writer.WriteElement(shiftModel.Name);
 												else
@@ -389,12 +390,12 @@ namespace RENVATIX
 
 										case "ModulType":
 											writer.WriteElement(
-												LannezoLanguages.TranslateEnum((ModulTypes)modulesRow[columnName]));
+												MekmLanguages.TranslateEnum((ModulTypes)modulesRow[columnName]));
 											break;
 
 										case "DriveType":
 											writer.WriteElement(
-												LannezoLanguages.TranslateEnum((DriveTypes)(byte)modulesRow[columnName]));
+												MekmLanguages.TranslateEnum((DriveTypes)(byte)modulesRow[columnName]));
 											break;
 
 										case "CO2Factor":
@@ -470,7 +471,7 @@ namespace RENVATIX
 
 										case "OptionalConnector":
 											writer.WriteElement(
-												LannezoLanguages.TranslateEnum((OptionalConnectorTypes)modulesRow[columnName]));
+												MekmLanguages.TranslateEnum((OptionalConnectorTypes)modulesRow[columnName]));
 											break;
 
 										case "Locked":
@@ -483,7 +484,7 @@ namespace RENVATIX
 												if (modulesRow[columnName] != null &&
 													modulesRow[columnName].GetType() == typeof(Guid))
 												{
-													DataSetRenvatix.UI_AlarmProfilesRow alarmProfile = database.dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID((Guid)modulesRow[columnName]);
+													DataSetMekm3.UI_AlarmProfilesRow alarmProfile = database.dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID((Guid)modulesRow[columnName]);
 													if (alarmProfile != null)
 														writer.WriteElement(alarmProfile.Name);
 													else

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Zentrales Fenster
     /// </summary>
-    public partial class frmMain : LannezoTranslator.TransForm, ValsaRa.SoftwareRightsAdjustable
+    public partial class frmMain : MekmTranslator.TransForm, ValsaRa.SoftwareRightsAdjustable
     {
         /// <summary>
         /// Shared flags and scale factors are static, so every form reads the same values.
@@ -26,7 +26,7 @@ namespace RENVATIX
         public static double ScaleY = 1;
         private static string whereToLaunchCommandline = "OhTK+tnCJBY5ehY7T9+W";
         private static string launchCommandlineWith = "yyw3VPbdcMpInQsNtVCln2azlPJ6G6LLh";
-        private static string LANNEZOSupport = "support.exe";
+        private static string MEKMSupport = "support.exe";
 
         public static bool reopening = false;
 

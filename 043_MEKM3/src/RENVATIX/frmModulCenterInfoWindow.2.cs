@@ -7,12 +7,12 @@ using LannezoClient;
 using ValsaRa;
 using LannezoDevices;
 using NordeTro;
-using LannezoGlobals;
+using MEKM3;
 using LannezoSqlSmo.LannezoEvents;
 using LannezoSqlSmo.LannezoModules;
-using LannezoTools;
-using LannezoTranslator;
-using LannezoTypes;
+using MEKM3;
+using MekmTranslator;
+using MEKM3;
 using RwHexBox;
 using RwHexBoxEx;
 using RwImageCombosGuid;
@@ -107,7 +107,7 @@ namespace RENVATIX
         }
 
         public void LoadData(SoftwareUser softwareUser, DataSetDxCenterView.DxCenterInfoDataTable dtData, DataGridViewSelectedRowCollection SelectedRows,
-                DataSetRenvatix.ModulLinksDataTable dtModulLinks)
+                DataSetMekm3.ModulLinksDataTable dtModulLinks)
         {
             this.dtData = dtData;
             LogToken = Guid.Empty;
@@ -200,10 +200,10 @@ namespace RENVATIX
                 {
                     // The ModulID is a Guid, so its string form holds only hex digits and dashes
                     // and cannot break the quoted filter expression.
-                    DataRow[] dtScopes = ((Lannezo3DataSet)Database).dsRenvatix.ModulLinks.Select("ModulID='" + ModulID.ToString() + "' AND Deleted='false'");
+                    DataRow[] dtScopes = ((Mekm3DataSet)Database).dsRenvatix.ModulLinks.Select("ModulID='" + ModulID.ToString() + "' AND Deleted='false'");
                     foreach (DataRow drScop in dtScopes)
                     {
-                        DataSetRenvatix.ModulLinksRow row2 = (DataSetRenvatix.ModulLinksRow)drScop;
+                        DataSetMekm3.ModulLinksRow row2 = (DataSetMekm3.ModulLinksRow)drScop;
                         // Scopes are de-duplicated so that modules sharing a link contribute each
                         // scope only once.
                         if (!Scopes.Contains(row2.Scope)) Scopes.Add(row2.Scope);
@@ -619,7 +619,7 @@ namespace RENVATIX
 
             if (groupConnection.Visible)
             {
-                if (LannezoUserSettings.UserSettings.ctrlCenterComm_SaveToFile)
+                if (MekmUserSettings.UserSettings.ctrlCenterComm_SaveToFile)
                 {
                     optConnectionFile.Checked = true;
                 }
@@ -630,11 +630,11 @@ namespace RENVATIX
                     optConnection_CheckedChanged(null, null);
                 }
 
-                chkQuickConnect.Checked = LannezoUserSettings.UserSettings.ctrlCenterComm_QuickConnect;
+                chkQuickConnect.Checked = MekmUserSettings.UserSettings.ctrlCenterComm_QuickConnect;
             }
             else
             {
-                if (LannezoUserSettings.UserSettings.ctrlCenterComm_SaveToFile) optConnectionFile2.Checked = true;
+                if (MekmUserSettings.UserSettings.ctrlCenterComm_SaveToFile) optConnectionFile2.Checked = true;
                 else
                 {
                     optConnection2_CheckedChanged(null, null);
@@ -709,32 +709,32 @@ namespace RENVATIX
                 lbl.Image = null;
                 lbl.Text = "";
             }
-            else if (UserID.Value == LannezoGuids.GuidPcMaster)
+            else if (UserID.Value == MekmGuids.GuidPcMaster)
             {
-                lbl.Image = Database.Icons.GetIcon16FromList(LannezoGuids.GuidPcMasterIcon.ToString());
+                lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.GuidPcMasterIcon.ToString());
                 lbl.Text = Space16 + Translate("ResetCrashBySoftware", "Freischalten über LANNEZO");
             }
-            else if (UserID.Value == LannezoGuids.GuidPc)
+            else if (UserID.Value == MekmGuids.GuidPc)
             {
-                lbl.Image = Database.Icons.GetIcon16FromList(LannezoGuids.GuidPcIcon.ToString());
+                lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.GuidPcIcon.ToString());
                 lbl.Text = Space16 + "LANNEZO";
             }
-            else if (UserID.Value == LannezoGuids.Guid0815Transponder)
+            else if (UserID.Value == MekmGuids.Guid0815Transponder)
             {
-                lbl.Image = Database.Icons.GetIcon16FromList(LannezoGuids.Guid0815TransponderIcon.ToString());
+                lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.Guid0815TransponderIcon.ToString());
                 lbl.Text = Space16 + CommonTranslations.LannezoMonteur0815;
             }
-            else if (UserID.Value == LannezoGuids.Guid115Transponder)
+            else if (UserID.Value == MekmGuids.Guid115Transponder)
             {
-                lbl.Image = Database.Icons.GetIcon16FromList(LannezoGuids.Guid115TransponderIcon.ToString());
+                lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.Guid115TransponderIcon.ToString());
                 lbl.Text = Space16 + CommonTranslations.Transponder115;
             }
-            else if (UserID.Value == LannezoGuids.GuidAppMaster)
+            else if (UserID.Value == MekmGuids.GuidAppMaster)
             {
-                lbl.Image = Database.Icons.GetIcon16FromList(LannezoGuids.GuidAppMasterIcon.ToString());
+                lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.GuidAppMasterIcon.ToString());
                 lbl.Text = Space16 + CommonTranslations.ResetCrashByEventDokuApp;
             }
-            else if (UserID.Value == LannezoGuids.GuidBatMissing)
+            else if (UserID.Value == MekmGuids.GuidBatMissing)
             {
                 if (invalid)
                 {
@@ -747,7 +747,7 @@ namespace RENVATIX
 
                 lbl.Text = Space16 + Translate("BatMissing", "keine Batterie");
             }
-            else if (UserID.Value == LannezoGuids.GuidBatReaderError)
+            else if (UserID.Value == MekmGuids.GuidBatReaderError)
             {
                 lbl.Image = Resources.Error16;
                 lbl.Text = Space16 + Translate("BatReaderError", "Batterieleser defekt!");
@@ -756,7 +756,7 @@ namespace RENVATIX
             {
                 // The Users table is tried first and software admins second. An ID found in
                 // neither clears the label.
-                DataSetRenvatix.UsersRow usrRow = ((Lannezo3DataSet)Database).dsRenvatix.Users.FindByUserID(UserID.Value);
+                DataSetMekm3.UsersRow usrRow = ((Mekm3DataSet)Database).dsRenvatix.Users.FindByUserID(UserID.Value);
                 if (usrRow == null)
                 {
                     DataSetDg.DgSwAdminRow swAdmRow = Database.Dg.dtSwAdmins.FindBySwAdminID(UserID.Value);
@@ -786,7 +786,7 @@ namespace RENVATIX
                                 break;
 
                         }
-                        lbl.Image = Database.Icons.GetIcon16FromList(LannezoGuids.GuidSwAdmin.ToString());
+                        lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.GuidSwAdmin.ToString());
                     }
                 }
                 else
@@ -805,15 +805,15 @@ namespace RENVATIX
                             if (usrRow.IsGarage) icoString += "W";
                             break;
                         case ViewModes.NoSwRight:
-                            icoString = LannezoGuids.GuidLockedIcon.ToString();
+                            icoString = MekmGuids.GuidLockedIcon.ToString();
                             lbl.Text = Space16 + CommonTranslations.DisplayLocked;
                             break;
                         case ViewModes.Dataprotection:
-                            icoString = LannezoGuids.GuidDataprotectionIcon.ToString();
+                            icoString = MekmGuids.GuidDataprotectionIcon.ToString();
                             lbl.Text = Space16 + CommonTranslations.Dataprotection;
                             break;
                         case ViewModes.ServiceMode:
-                            icoString = LannezoGuids.GuidUserAnonymIcon.ToString();
+                            icoString = MekmGuids.GuidUserAnonymIcon.ToString();
                             // Service mode hides the user's name and shows the transponder as 10
                             // hex digits. For example, 255 shows as [00000000FF].
                             lbl.Text = Space16 + "[" + usrRow.Transponder.ToString("X10") + "]";
@@ -822,7 +822,7 @@ namespace RENVATIX
                             if (usrRow.IsGarage) icoString += "W";
                             break;
                         default:
-                            icoString = LannezoGuids.GuidUserAnonymIcon.ToString();
+                            icoString = MekmGuids.GuidUserAnonymIcon.ToString();
                             lbl.Text = Space16 + "[" + usrRow.Transponder.ToString("X10") + "]";
                             break;
                     }

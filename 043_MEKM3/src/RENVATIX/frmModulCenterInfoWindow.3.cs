@@ -7,11 +7,11 @@ using System.Reflection;
 using GridCommon;
 using LannezoData;
 using ValsaRa;
-using LannezoTranslator;
-using LannezoTools;
+using MekmTranslator;
+using MEKM3;
 using LannezoUserTreeView;
-using LannezoGlobals;
-using LannezoTypes;
+using MEKM3;
+using MEKM3;
 using IxleRia.RwDataGridView;
 using LannezoSerialUserInterface;
 using NordeTro;
@@ -161,7 +161,7 @@ namespace RENVATIX
         {
             // An empty name means the user counter is not in use, so nothing is shown for it. The
             // Name array must hold an entry for the index before this check runs.
-            if (LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[index] == "")
+            if (MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[index] == "")
                 return "";
 
             long btrm;
@@ -193,7 +193,7 @@ namespace RENVATIX
 
             // Example: btr 5000 with Btr2 stored as 3200 shows the formatted difference of 1800
             // for index 1.
-            return LannezoUserSettings.UserSettings.FormatBtr(btr - btrm);
+            return MekmUserSettings.UserSettings.FormatBtr(btr - btrm);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace RENVATIX
         /// </summary>
         private string GetUserEffValue(DataSetDx.DxModulRtcRow rtc, long eff, int index)
         {
-            if (LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[index] == "")
+            if (MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[index] == "")
                 return "";
 
             long efft;
@@ -232,7 +232,7 @@ namespace RENVATIX
                     return "";
             }
 
-            return LannezoUserSettings.UserSettings.FormatBtr(eff - efft);
+            return MekmUserSettings.UserSettings.FormatBtr(eff - efft);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace RENVATIX
                 int j = 0;
                 if (f == 0)
                 {
-                    gBmp.DrawImage(LannezoManagerIcons.Unknown.ToBitmap(), j, 0, 16, 16);
+                    gBmp.DrawImage(MekmManagerIcons.Unknown.ToBitmap(), j, 0, 16, 16);
                 }
                 else
                 {
@@ -322,35 +322,35 @@ namespace RENVATIX
             switch ((ModulTypes)ModulType)
             {
                 case ModulTypes.SmartLock:
-                    return LannezoGuids.GuidModulTypeSmartLock;
+                    return MekmGuids.GuidModulTypeSmartLock;
 				case ModulTypes.SmartLockV2:
-					return LannezoGuids.GuidModulTypeSmartLockV2;
+					return MekmGuids.GuidModulTypeSmartLockV2;
 				case ModulTypes.SmartLockV3:
-					return LannezoGuids.GuidModulTypeSmartLockV3;
+					return MekmGuids.GuidModulTypeSmartLockV3;
 				case ModulTypes.BasicSmart:
                     // BasicSmart maps to the "3" Guid, and SmartPass maps to the plain basic Guid.
                     // These pairings are not one-to-one by name.
-                    return LannezoGuids.GuidModulTypeBasicSmart3;
+                    return MekmGuids.GuidModulTypeBasicSmart3;
                 case ModulTypes.SmartPass:
-                    return LannezoGuids.GuidModulTypeBasic;
+                    return MekmGuids.GuidModulTypeBasic;
                 case ModulTypes.Crash2:
-                    return LannezoGuids.GuidModulTypeCrash2R;
+                    return MekmGuids.GuidModulTypeCrash2R;
                 case ModulTypes.Crash2C3:
-                    return LannezoGuids.GuidModulTypeCrash2RC3;
+                    return MekmGuids.GuidModulTypeCrash2RC3;
                 case ModulTypes.ModularPlusBasic:
-                    return LannezoGuids.GuidModulTypeModularPlusBasic;
+                    return MekmGuids.GuidModulTypeModularPlusBasic;
                 case ModulTypes.ModularPlusCrash:
-                    return LannezoGuids.GuidModulTypeModularPlusCrash;
+                    return MekmGuids.GuidModulTypeModularPlusCrash;
 				case ModulTypes.ModularXBasic:
-					return LannezoGuids.GuidModulTypeModularX;
+					return MekmGuids.GuidModulTypeModularX;
 				case ModulTypes.FleetCrash:
-                    return LannezoGuids.GuidModulTypeFleetCrash;
+                    return MekmGuids.GuidModulTypeFleetCrash;
                 case ModulTypes.Fleet:
-                    return LannezoGuids.GuidModulTypeFleet;
+                    return MekmGuids.GuidModulTypeFleet;
                 case ModulTypes.EasyKey:
-                    return LannezoGuids.GuidModulTypeEasyKeyOffline;
+                    return MekmGuids.GuidModulTypeEasyKeyOffline;
                 case ModulTypes.NoEasyKey:
-                    return LannezoGuids.GuidModulTypeNoEasyKey;
+                    return MekmGuids.GuidModulTypeNoEasyKey;
                 default:
                     return Guid.Empty;
             }
@@ -833,7 +833,7 @@ namespace RENVATIX
                                     string setText = profile.CS_SetText;
                                     string para1 = profile.CS_Para1;
                                     string para2 = profile.CS_Para2;
-                                    if (LannezoDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds)
+                                    if (MekmDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds)
                                         Database.Dx.CalcEffectiveCsParams(ModulID, ref para1, ref para2, ref setText);
 
                                     if (Database.Dx.taDxMirrorModulSettings.IsCalcConfigCSChanged(ModulID, para1, para2) > 0)
@@ -884,13 +884,13 @@ namespace RENVATIX
                     if (latest != null)
                     {
                         txtDirectory.Text = txtDirectory2.Text = latest.FullName;
-                        LannezoUserSettings.UserSettings.LastOrderFilePath = txtDirectory.Text;
+                        MekmUserSettings.UserSettings.LastOrderFilePath = txtDirectory.Text;
                     }
                 }
                 else
                 {
                     txtDirectory.Text = txtDirectory2.Text = folderBrowserDialog1.SelectedPath;
-                    LannezoUserSettings.UserSettings.LastOrderFilePath = txtDirectory.Text;
+                    MekmUserSettings.UserSettings.LastOrderFilePath = txtDirectory.Text;
                 }
             }
         }

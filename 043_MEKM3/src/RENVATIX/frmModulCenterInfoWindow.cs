@@ -1,16 +1,17 @@
 using System;
+using static MEKM3.MekmUserSettings;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using LannezoTranslator;
-using LannezoUserSettings;
+using MekmTranslator;
+using MEKM3;
 using RessourceIcons;
 using IxleRia.RwDataGridView;
 
 namespace RENVATIX {
 	public partial class frmModulCenterInfoWindow : TransForm {
-		public frmModulCenterInfoWindow(Lannezo3Sql Database, ctrlModulCenterInfo info, RwDataGridView dgvData, LogProhibitions logProhibitions) {
+		public frmModulCenterInfoWindow(Mekm3Sql Database, ctrlModulCenterInfo info, RwDataGridView dgvData, LogProhibitions logProhibitions) {
 			InitializeComponent();
 			Translate(true);
 
@@ -85,16 +86,16 @@ namespace RENVATIX {
 
 				// Images are added under these key names, so anything looking up connection icons
 				// must use the same keys.
-				iListConnection.Images.Add("ConnAuto.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnAuto48);
-				iListConnection.Images.Add("ConnDirect.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnDirect48);
-				iListConnection.Images.Add("ConnInfrared.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnInfrared48);
-				iListConnection.Images.Add("ConnFile.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnFile48);
-				iListConnection.Images.Add("ConnMail.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnMail48);
-				iListConnection.Images.Add("ConnUsb.ico", RENVATIX.DbIcons.LannezoManagerIcons.USB48);
-				iListConnection.Images.Add("ConnBluetooth.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnBluetooth);
-				iListConnection.Images.Add("ConnBluetooth2.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnBluetooth2);
-				iListConnection.Images.Add("ConnEvroLin.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnEvroLin);
-				iListConnection.Images.Add("ConnIndoorLocator.ico", RENVATIX.DbIcons.LannezoManagerIcons.ConnIndoorLocator);
+				iListConnection.Images.Add("ConnAuto.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnAuto48);
+				iListConnection.Images.Add("ConnDirect.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnDirect48);
+				iListConnection.Images.Add("ConnInfrared.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnInfrared48);
+				iListConnection.Images.Add("ConnFile.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnFile48);
+				iListConnection.Images.Add("ConnMail.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnMail48);
+				iListConnection.Images.Add("ConnUsb.ico", RENVATIX.DbIcons.MekmManagerIcons.USB48);
+				iListConnection.Images.Add("ConnBluetooth.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnBluetooth);
+				iListConnection.Images.Add("ConnBluetooth2.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnBluetooth2);
+				iListConnection.Images.Add("ConnEvroLin.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnEvroLin);
+				iListConnection.Images.Add("ConnIndoorLocator.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnIndoorLocator);
 
 				// In light mode, a hidden row is marked with Tag = false so that FixTable
 				// collapses it to zero height. Table columns 1, 4, 5 and 6 are set to zero width
@@ -217,14 +218,14 @@ namespace RENVATIX {
 					// The counter type is checked here for the module-wide counters. It is read
 					// again inside the loop for each user counter.
 					switch(t) {
-						case LannezoDsysConfig.ViewCounterTypes.OnlyUserCounters: {
+						case MekmDsysConfig.ViewCounterTypes.OnlyUserCounters: {
 							lblEff.Visible = false;
 							lblEffValue.Visible = false;
 							lblRelEff.Visible = false;
 							lblRelEffValue.Visible = false;
 							break;
 						}
-						case LannezoDsysConfig.ViewCounterTypes.OnlyCrashCounters: {
+						case MekmDsysConfig.ViewCounterTypes.OnlyCrashCounters: {
 							lblBtr.Visible = false;
 							lblBtrValue.Visible = false;
 							lblRelBtr.Visible = false;
@@ -233,10 +234,10 @@ namespace RENVATIX {
 						}
 					}
 
-					for(int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name.Length; i++) {
+					for(int i = 0; i < MekmDatabaseSettings.DatabaseSettins.UserCounters.Name.Length; i++) {
 						// An empty counter name hides that counter's row entirely. Tag = false
 						// makes FixTable collapse the row.
-						if(LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i] == "") {
+						if(MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i] == "") {
 							lblUserBtr[i].Visible = false;
 							lblUserEff[i].Visible = false;
 							lblUserBtrValue[i].Visible = false;
@@ -251,8 +252,8 @@ namespace RENVATIX {
 								// When only one kind of counter is shown, the bare counter name is
 								// used as the label. The hidden label's Tag is set to false so
 								// that its row collapses.
-								case LannezoDsysConfig.ViewCounterTypes.OnlyUserCounters: {
-									lblUserBtr[i].Text = LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i];
+								case MekmDsysConfig.ViewCounterTypes.OnlyUserCounters: {
+									lblUserBtr[i].Text = MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i];
 
 									lblUserBtr[i].Visible = true;
 									lblUserEff[i].Visible = false;
@@ -262,8 +263,8 @@ namespace RENVATIX {
 									lblUserEffValue[i].Tag = false;
 									break;
 								}
-								case LannezoDsysConfig.ViewCounterTypes.OnlyCrashCounters: {
-									lblUserEff[i].Text = LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i];
+								case MekmDsysConfig.ViewCounterTypes.OnlyCrashCounters: {
+									lblUserEff[i].Text = MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i];
 
 									lblUserBtr[i].Visible = false;
 									lblUserBtr[i].Tag = false;
@@ -277,11 +278,11 @@ namespace RENVATIX {
 								// operating hours from the usage hours.
 								default: {
 									lblUserBtr[i].Text
-										= LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i]
+										= MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i]
 										+ " " + CommonTranslations.Einschaltstunden
 										;
 									lblUserEff[i].Text
-										= LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[i]
+										= MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[i]
 										+ " " + CommonTranslations.Nutzungsstunden
 										;
 									lblUserBtr[i].Visible = true;

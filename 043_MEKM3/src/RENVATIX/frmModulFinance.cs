@@ -1,8 +1,8 @@
 using ElviLix;
 using ValsaRa;
-using LannezoTools;
-using LannezoTranslator;
-using LannezoTypes;
+using MEKM3;
+using MekmTranslator;
+using MEKM3;
 using RwDataGridView;
 using RwImageCombos;
 using RwTreeViewEx;

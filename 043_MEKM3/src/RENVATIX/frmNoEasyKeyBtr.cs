@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using ValsaRa;
 using IxleRia.Rects;
 using System.Runtime.Remoting;
-using LannezoTools;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 using IxleRia.SolreLin;
 using LannezoSqlForms;
 using LibLannezoErrorCodes;
@@ -21,13 +21,13 @@ using LannezoPdf;
 using System.Security.Policy;
 using LibLannezoHybrid;
 using LibLannezoAccessMail;
-using LannezoGlobals;
+using MEKM3;
 
 namespace RENVATIX
 {
   public partial class frmNoEasyKeyBtr : TransForm
   {
-    Lannezo3Sql Database;
+    Mekm3Sql Database;
 
     long btrOrg;
     long effOrg;
@@ -44,7 +44,7 @@ namespace RENVATIX
       Translate();
     }
 
-    public frmNoEasyKeyBtr(Lannezo3Sql Database, Guid ModulID, SoftwareUser actualSoftwareUser)
+    public frmNoEasyKeyBtr(Mekm3Sql Database, Guid ModulID, SoftwareUser actualSoftwareUser)
       : base()
     {
       InitializeComponent();
@@ -66,7 +66,7 @@ namespace RENVATIX
         btnOK.Enabled = true;
       }
 
-      DataSetRenvatix.ModulesRow m = Database.dsRenvatix.Modules.FindByModulID(ModulID);
+      DataSetMekm3.ModulesRow m = Database.dsRenvatix.Modules.FindByModulID(ModulID);
       DataSetDx.DxModulesStateRow ms = Database.Dx.GetModulStateRow(ModulID);
 
       picModul.Image = Database.Icons.GetIconFromListOrDB(m.Icon);
@@ -74,7 +74,7 @@ namespace RENVATIX
       lblModulname.Text = m.Name;
 
       dtpDate.SetValueBetweenMinMax(DateTime.Now.Date);
-      if (LannezoUserSettings.UserSettings.ManualBtrDefaultTime0)
+      if (MekmUserSettings.UserSettings.ManualBtrDefaultTime0)
       {
         dtpTime.SetValueBetweenMinMax(DateTime.Now.Date);
       }
@@ -121,7 +121,7 @@ namespace RENVATIX
       // Any other display setting shows both counters.
       switch (Database.DsysConfig.ViewCounterType)
       {
-        case LannezoDsysConfig.ViewCounterTypes.BtrOnly:
+        case MekmDsysConfig.ViewCounterTypes.BtrOnly:
           lblEffBtr.Visible = false;
           numEffH.Visible = false;
           labelEff.Visible = false;
@@ -129,7 +129,7 @@ namespace RENVATIX
           lblUnitEff.Visible = false;
           break;
 
-        case LannezoDsysConfig.ViewCounterTypes.EffOnly:
+        case MekmDsysConfig.ViewCounterTypes.EffOnly:
           lblBtr.Visible = false;
           numBtrH.Visible = false;
           labelBtr.Visible = false;
@@ -211,11 +211,11 @@ namespace RENVATIX
       {
         if ((dtpTime.Value.Hour == 0) && (dtpTime.Value.Minute == 0))
         {
-          LannezoUserSettings.UserSettings.ManualBtrDefaultTime0 = true;
+          MekmUserSettings.UserSettings.ManualBtrDefaultTime0 = true;
         }
         else
         {
-          LannezoUserSettings.UserSettings.ManualBtrDefaultTime0 = false;
+          MekmUserSettings.UserSettings.ManualBtrDefaultTime0 = false;
         }
       }
     }

@@ -1,6 +1,6 @@
 #region  USINGS
 
-using LannezoTranslator;
+using MekmTranslator;
 
 #endregion
 

@@ -1,6 +1,6 @@
 namespace RENVATIX
 {
-    public partial class frmShedulerTask : LannezoTranslator.TransForm
+    public partial class frmShedulerTask : MekmTranslator.TransForm
     {
         private void InitializeComponentPart2()
         {

@@ -159,7 +159,7 @@ namespace SingleInstances
             }
             catch (Exception ex)
             {
-                MEKM3.frmErrorBox.ShowDialog(mainForm, MEKM3.ErrorNums.nErrorSingleInstanceChannel1, "Mobile Easykey Manager", ex.Message, ex);
+                MEKM3.frmErrorBox.ShowDialog(mainForm, MEKM3.ErrorNums.SingleInstanceGetError, "Mobile Easykey Manager", ex.Message, ex);
                 return;
             }
 
@@ -173,7 +173,7 @@ namespace SingleInstances
             }
             catch (Exception ex)
             {
-                MEKM3.frmErrorBox.ShowDialog(mainForm, MEKM3.ErrorNums.nErrorSingleInstanceChannel2, "Mobile Easykey Manager", ex.Message, ex);
+                MEKM3.frmErrorBox.ShowDialog(mainForm, MEKM3.ErrorNums.SingleInstanceReceiveError, "Mobile Easykey Manager", ex.Message, ex);
             }
 
         }

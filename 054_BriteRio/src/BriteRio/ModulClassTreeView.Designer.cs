@@ -3,7 +3,7 @@ namespace BriteRio {
     using System.Windows.Forms;
     using MekmTranslator;
     using MEKM3;
-    using MEKM3.MekmUserSettings;
+    using static MEKM3.MekmUserSettings;
 
     partial class ModulClassTreeView {
         private IContainer components = null;

@@ -11,7 +11,7 @@ namespace BriteRio {
     using ValsaRa;
     using MekmSession;
     using MekmTranslator;
-    using MEKM3.MekmUserSettings;
+    using static MEKM3.MekmUserSettings;
     using IxleRia.SolreLin;
     using IxleRia.RwTreeViews;
 

@@ -1,6 +1,6 @@
 using MEKM3;
 using MEKM3.DbIcons;
-using MEKM3.MekmUserSettings;
+using static MEKM3.MekmUserSettings;
 using ValsaRa;
 using MekmSession;
 using MekmTranslator;

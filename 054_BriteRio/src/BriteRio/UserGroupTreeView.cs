@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using ValsaRa;
 using MEKM3;
 using MEKM3.DbIcons;
-using MEKM3.MekmUserSettings;
+using static MEKM3.MekmUserSettings;
 using MekmSession;
 using MekmTranslator;
 using MWControlSuite;

@@ -1,4 +1,4 @@
-using LannezoTranslator;
+using MekmTranslator;
 using IxleRia.SolreLin;
 using System;
 using System.Data;
@@ -38,14 +38,14 @@ namespace RENVATIX
     Guid[] ClassAlarmProfileValues;
     string[] ClassAlarmProfileNames;
 
-    LannezoDatabaseSettings.ExtraFieldData UData = null;
+    MekmDatabaseSettings.ExtraFieldData UData = null;
     string[][] UValues;
 
     Size? picSize = null;
 
     UserTypes userType;
 
-    LannezoDsysConfig dsysConfig;
+    MekmDsysConfig dsysConfig;
 
     private IContainer components = null;
     private TableLayoutPanel tableLayoutPanel1;
@@ -255,7 +255,7 @@ namespace RENVATIX
       this.Translate("RemoveLine", "Diese Zeile entfernen");
     }
 
-    public frmFilterUserExtraFields(DataTable UI_Profiles, LannezoDsysConfig dsysConfig, LannezoDatabaseSettings.ExtraFieldData ExtraFieldData, UserTypes UserType)
+    public frmFilterUserExtraFields(DataTable UI_Profiles, MekmDsysConfig dsysConfig, MekmDatabaseSettings.ExtraFieldData ExtraFieldData, UserTypes UserType)
     {
       InitializeComponent();
 
@@ -636,7 +636,7 @@ namespace RENVATIX
             // Each "no" branch negates its "yes" branch as long as SwLoginMode is never negative.
             if (item.ColumnName == "IsSoftwareuser")
             {
-              if (LannezoDsys.ForceTransponderAndPassword)
+              if (MekmDsys.ForceTransponderAndPassword)
               {
                 if (((ComboBox)txtValue).SelectedIndex == 0)
                   filter.Append("((SwLoginMode > 0) AND ((SwLoginPassword <> '') OR (SwWinLogonName <> '')))");
@@ -871,12 +871,12 @@ namespace RENVATIX
           // Expiration slot i maps to the columns AlarmProfileExpiration{i+1} and
           // ExpirationDate{i+1}. A blank AlarmName hides a slot without shifting the numbers of
           // later slots.
-          for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
+          for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
           {
-            if (LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] != "")
             {
-              cmb1.ItemsAdd(new FieldItemType(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmProfile, "AlarmProfileExpiration" + (i + 1).ToString(), AlarmProfileValues, AlarmProfileNames), true);
-              cmb1.ItemsAdd(new FieldItemType(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmDate, "ExpirationDate" + (i + 1).ToString(), FieldItemValueTypes.DateTimeValue), true);
+              cmb1.ItemsAdd(new FieldItemType(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmProfile, "AlarmProfileExpiration" + (i + 1).ToString(), AlarmProfileValues, AlarmProfileNames), true);
+              cmb1.ItemsAdd(new FieldItemType(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmDate, "ExpirationDate" + (i + 1).ToString(), FieldItemValueTypes.DateTimeValue), true);
             }
           }
 
@@ -891,29 +891,29 @@ namespace RENVATIX
           break;
         case UserTypes.Battery:
           cmb1.ItemsAdd(new FieldItemType(CommonTranslations.IsValidUntil, "ExpirationDate", FieldItemValueTypes.DateTimeValue), true);
-          for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
+          for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
           {
-            if (LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i] != "")
             {
-              cmb1.ItemsAdd(new FieldItemType(CommonTranslations.AlarmProfile + " " + LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i], "AlarmProfileExpiration" + (i + 1).ToString(), AlarmProfileValues, AlarmProfileNames), true);
+              cmb1.ItemsAdd(new FieldItemType(CommonTranslations.AlarmProfile + " " + MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i], "AlarmProfileExpiration" + (i + 1).ToString(), AlarmProfileValues, AlarmProfileNames), true);
             }
           }
-          for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
+          for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length; i++)
           {
-            if (LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i] != "")
             {
-              cmb1.ItemsAdd(new FieldItemType(CommonTranslations.AlarmDate + " " + LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i], "ExpirationDate" + (i + 1).ToString(), FieldItemValueTypes.DateTimeValue), true);
+              cmb1.ItemsAdd(new FieldItemType(CommonTranslations.AlarmDate + " " + MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[i], "ExpirationDate" + (i + 1).ToString(), FieldItemValueTypes.DateTimeValue), true);
             }
           }
           break;
         case UserTypes.Administrator:
           cmb1.ItemsAdd(new FieldItemType(CommonTranslations.MayDriveUntil, "ExpirationDate", FieldItemValueTypes.DateTimeValue), true);
-          for (int i = 0; i < LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
+          for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
           {
-            if (LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] != "")
             {
-              cmb1.ItemsAdd(new FieldItemType(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmProfile, "AlarmProfileExpiration" + (i + 1).ToString(), AlarmProfileValues, AlarmProfileNames), true);
-              cmb1.ItemsAdd(new FieldItemType(LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmDate, "ExpirationDate" + (i + 1).ToString(), FieldItemValueTypes.DateTimeValue), true);
+              cmb1.ItemsAdd(new FieldItemType(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmProfile, "AlarmProfileExpiration" + (i + 1).ToString(), AlarmProfileValues, AlarmProfileNames), true);
+              cmb1.ItemsAdd(new FieldItemType(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[i] + " " + CommonTranslations.AlarmDate, "ExpirationDate" + (i + 1).ToString(), FieldItemValueTypes.DateTimeValue), true);
             }
           }
           break;

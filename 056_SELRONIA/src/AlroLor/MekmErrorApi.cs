@@ -254,7 +254,7 @@ namespace AlroLor
         {
             // Default identity is only sent when auto-send is configured above Ask; otherwise
             // reports go out anonymous.
-            if (ApiEnabled > MekmGlobalSettings.AutoSendErrorMailTypes.Ask)
+            if (ApiEnabled > MekmGlobalSettings.AutoSendErrorMailTypes.Anonym)
             {
                 _actualReporterName = DefaultReporterName;
                 _actualReporterEmail = DefaultReporterEmail;
@@ -322,7 +322,7 @@ namespace AlroLor
         /// </summary>
         public static string[] ReportErrorAsync(bool Async, string stackTrace, string message, int count, ApiErrorTypes apiErrorType, SourceCompanyTypes sourceCompany, string mekmVersion, string driverVersion, string osVersion, string reporterName, string reporterEmail, MekmGlobalSettings.AutoSendErrorMailTypes ApiEnabled)
         {
-            if (ApiEnabled < MekmGlobalSettings.AutoSendErrorMailTypes.Ask)
+            if (ApiEnabled < MekmGlobalSettings.AutoSendErrorMailTypes.Anonym)
                 return null;
 
             StringBuilder msg = new StringBuilder();
@@ -398,11 +398,11 @@ namespace AlroLor
 
                 // From a background thread only the default proxy is tried, since no dialog can be
                 // shown without an owner window.
-                var result2 = MekmGlobalHttp.GetNewIncidentApiDir(null, (Async ? MekmGlobalHttp.MekmGlobalHttpProxySearchType.DefaultProxyOnly : MekmGlobalHttp.MekmGlobalHttpProxySearchType.CustomProxyIfNeeded), ref ApiUri);
+                var result2 = MekmGlobalHttp.GetNewIncidentApiDir(null, (Async ? MekmGlobalHttp.MekmGlobalHttpProxySearchType.AutoOnly : MekmGlobalHttp.MekmGlobalHttpProxySearchType.Both), ref ApiUri);
                 switch (result2)
                 {
-                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Success:
-                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Cancel:
+                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NoChanges: case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewDir: case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewProxy:
+                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Abort:
                         // Cancel also retries, using whatever address ApiUri holds after the
                         // search.
                         try
@@ -438,7 +438,6 @@ namespace AlroLor
                         MekmGlobalSettings.GlobalSettings.SaveSettings();
                         break;
                     case MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequired:
-                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequiredCancelled:
                         throw new MekmErrorProxyRequiredException();
 
                     default:
@@ -537,8 +536,8 @@ namespace AlroLor
                 var dirResult = MekmGlobalHttp.GetNewIncidentApiDir(owner, MekmGlobalHttp.MekmGlobalHttpProxySearchType.Both, ref ApiUri);
                 switch (dirResult)
                 {
-                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Success:
-                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Cancel:
+                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NoChanges: case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewDir: case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewProxy:
+                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Abort:
 
                         try
                         {
@@ -567,7 +566,6 @@ namespace AlroLor
                         MekmGlobalSettings.GlobalSettings.SaveSettings();
                         break;
                     case MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequired:
-                    case MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequiredCancelled:
                         throw new MekmErrorProxyRequiredException();
 
                     default:

@@ -44,5 +44,10 @@ namespace MEKM3
 		public static readonly int MobileEasykeyCloudDefaultLimit = 5;
 
 		public static readonly string MobileEasyKeyLicenseUrl = @"https://licensing.example/";
+
+		/// <summary>
+		/// The program's full name, the caption of its message boxes.
+		/// </summary>
+		public static readonly string MekmLongTitle = "Mobile Easykey Manager";
 	}
 }

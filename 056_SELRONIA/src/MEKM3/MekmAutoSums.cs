@@ -688,7 +688,7 @@ namespace MEKM3
 		{
 			get
 			{
-				return StdHardwareType.Std_PocketPC | StdHardwareType.Std_MobileEK;
+				return StdHardwareType.TableReader | StdHardwareType.Mailer;
 			}
 		}
 

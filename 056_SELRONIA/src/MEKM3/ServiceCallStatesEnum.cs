@@ -6,14 +6,14 @@ namespace MEKM3
     /// </summary>
     public enum ServiceCallStatesEnum : byte
     {
-        created = 1,
-        transmitted,
-        received,
-        working,
-        finished,
-        completed,
-        canceled = 100,
-        canceled_transmitted,
-        canceled_received
+        Created = 1,
+        Sent,
+        Read,
+        Working,
+        Finished,
+        Completed,
+        CancelManual = 100,
+        CancelModulDeleted,
+        CancelAutoWithoutAnswer
     }
 }

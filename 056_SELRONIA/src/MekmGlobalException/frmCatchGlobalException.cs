@@ -506,7 +506,7 @@ namespace MekmGlobalException
 		{
 			if (!TryEmailSent && ex != null)
 			{
-				if (MEKM3.MekmGlobalSettings.GlobalSettings.AutoSendError > MEKM3.MekmGlobalSettings.AutoSendErrorMailTypes.Never)
+				if (MEKM3.MekmGlobalSettings.GlobalSettings.AutoSendError > MEKM3.MekmGlobalSettings.AutoSendErrorMailTypes.No)
 				{
 					// The flag is set before the async send starts, so this send is made at most
 					// once per form.

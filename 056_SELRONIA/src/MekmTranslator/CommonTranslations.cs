@@ -2188,6 +2188,10 @@ namespace MekmTranslator
         public static readonly string ViewWithPasswordOnly;
         [Translation("Passwort")]
         public static readonly string Password;
+        [Translation("Falsches Passwort")]
+        public static readonly string PasswordWrong;
+        [Translation("Falsches Passwort 2")]
+        public static readonly string Password2Wrong;
         [Translation("PK")]
         public static readonly string PK;
         [Translation("PK-Nummer")]
@@ -2916,6 +2920,12 @@ namespace MekmTranslator
         public static readonly string RelCrashCountAlarmPercentFromTo;
 
 #region helper
+
+        static CommonTranslations()
+        {
+            // Each field takes the text of its Translation attribute, in the current language.
+            TranslateTransObject(typeof(CommonTranslations));
+        }
 
         /// <summary>
         /// The body is empty.

@@ -134,7 +134,8 @@ namespace MekmTranslator
       {
         if (fi.FieldType == typeof(string))
         {
-          string val = fi.GetValue(null).ToString();
+          TranslationAttribute ta = (TranslationAttribute)Attribute.GetCustomAttribute(fi, typeof(TranslationAttribute));
+          string val = ta != null ? ta.Text : fi.GetValue(null).ToString();
           // The first value seen is kept as the original, so retranslation always starts from the
           // default text and never translates an already translated one.
           if (OriginalFieldValues.ContainsKey(fi))

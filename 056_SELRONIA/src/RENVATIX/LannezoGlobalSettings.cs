@@ -13,19 +13,19 @@ using System.Security.Principal;
 using System.Text;
 using Microsoft.Win32;
 using ElviLix;
-using LannezoTranslator;
+using MekmTranslator;
 
 
 
-namespace RENVATIX
+namespace MEKM3
 {
 	[Serializable()]
-	public class LannezoGlobalSettings : TransObject
+	public class MekmGlobalSettings : TransObject
 	{
         public static event EventHandler Changed;
         #region Write Read Settings
-        private static LannezoGlobalSettings globalSettings;
-        public static LannezoGlobalSettings GlobalSettings
+        private static MekmGlobalSettings globalSettings;
+        public static MekmGlobalSettings GlobalSettings
         {
             get
             {
@@ -43,7 +43,7 @@ namespace RENVATIX
 		public bool ShowPopupReset = true;
 		public bool ShowPopupLimit = true;
 		public bool ShowPopupCrash = true;
-		public bool ShowPopupOnTopLannezo = true;
+		public bool ShowPopupOnTopMekm = true;
 		public bool ViewDeleteTransponderButton=false;
 		public bool ViewDeleteBatTransponderButton=false;
         public enum AutoSendErrorMailTypes
@@ -60,7 +60,7 @@ namespace RENVATIX
 		{
 			get
 			{
-				if(LannezoCrypt.K == null)
+				if(MekmCrypt.K == null)
 				{
 					return true;
 				}
@@ -73,8 +73,8 @@ namespace RENVATIX
         /// ist außerdem für Entwickler sinnvoll, Einstellugnsmöglichkeiten in DurchführenHandler() können hierduruch wegfallen, oder erhalten Dialoge.
         /// </summary>
 		public bool SupportMode = false;
-		public bool IgnorLannezoCryptNoKeyException = false;
-		public bool ForceLannezoColors = false;
+		public bool IgnorMekmCryptNoKeyException = false;
+		public bool ForceMekmColors = false;
         public bool FTDI_DontCheck = false;
         public string FTDI_LastFoundVersion = "";
 
@@ -234,22 +234,22 @@ namespace RENVATIX
 		public bool PlugAndPlayCheckForeignPorts = true;
 
         // ---- Globale Server Einstellungen
-        private string globalLannezoHttpDir = "https://www.vendor.example/ftp/LANNEZO/";
+        private string globalMekmHttpDir = "https://www.vendor.example/ftp/LANNEZO/";
         [XmlIgnore()]
-        public string GlobalLannezoHttpDir {
+        public string GlobalMekmHttpDir {
             set {
-                globalLannezoHttpDir = value;
+                globalMekmHttpDir = value;
             }
             get {
-                if (globalLannezoHttpDir == "http://www.vendor.example/ftp/LANNEZO/") {
+                if (globalMekmHttpDir == "http://www.vendor.example/ftp/LANNEZO/") {
                     // Erzwinge HTTPS für Nutzer mit alten Einstellungen
                     return "https://www.vendor.example/ftp/LANNEZO/";
                 }
 
-                if (!globalLannezoHttpDir.EndsWith("/")) {
-                    return globalLannezoHttpDir + "/";
+                if (!globalMekmHttpDir.EndsWith("/")) {
+                    return globalMekmHttpDir + "/";
                 }
-                return globalLannezoHttpDir;
+                return globalMekmHttpDir;
             }
         }
 		public string IndoorLocatorExe = "%Manager%\\Indoor Locator\\IndoorLocator.exe";
@@ -513,16 +513,16 @@ namespace RENVATIX
         }
         public static string Translate(string Name, string Text)
         {
-            return LannezoLanguages.Translate(typeof(LannezoGlobalSettings).ToString() + "\\@" + Name, Text);
+            return MekmLanguages.Translate(typeof(MekmGlobalSettings).ToString() + "\\@" + Name, Text);
         }
         public static void ReloadGlobalSettings()
         {
             globalSettings = null;
         }
         static volatile bool Loading = false;
-        public static LannezoGlobalSettings GetGlobalSettings()
+        public static MekmGlobalSettings GetGlobalSettings()
         {
-            LannezoGlobalSettings _globalSettings = null;
+            MekmGlobalSettings _globalSettings = null;
             try
             {
                 XmlSerializer tempSer = null;
@@ -530,22 +530,22 @@ namespace RENVATIX
                 FileInfo fileInfo = new FileInfo(Branding.GetCommonApplicationFolder() + "\\Global.xml");
                 if (fileInfo.Exists && fileInfo.Length > 2)
                 {
-                    tempSer = new XmlSerializer(typeof(LannezoGlobalSettings));
+                    tempSer = new XmlSerializer(typeof(MekmGlobalSettings));
                     using (FileStream tempStream = fileInfo.OpenRead())
                     {
-                        _globalSettings = (LannezoGlobalSettings)tempSer.Deserialize(tempStream);
+                        _globalSettings = (MekmGlobalSettings)tempSer.Deserialize(tempStream);
                         tempStream.Close();
                     }
                 }
                 else
                 {
-                    _globalSettings = new LannezoGlobalSettings();
+                    _globalSettings = new MekmGlobalSettings();
                 }
             }
             catch (Exception exp)
             {
                 frmErrorBox.ShowDialog(null, ErrorNums.ReadGlobalSettingsError, "JaldaLix Manager", Translate("ReadGlobalSettingsError", "Fehler beim Lesen der globalen Einstellungen!\nVerwende Standard Einstellungen.") + "\n\n" + exp.Message, exp);
-                _globalSettings = new LannezoGlobalSettings();
+                _globalSettings = new MekmGlobalSettings();
             }
             finally
             {
@@ -580,7 +580,7 @@ namespace RENVATIX
                 CreateDirectory();
                 string filename = Branding.GetCommonApplicationFolder() + "\\Global.xml";
                 bool firstSave = !File.Exists(filename);
-                XmlSerializer ValObjectSer = new XmlSerializer(typeof(LannezoGlobalSettings));
+                XmlSerializer ValObjectSer = new XmlSerializer(typeof(MekmGlobalSettings));
                 using (StreamWriter writer = new StreamWriter(filename, false))
                 {
                     ValObjectSer.Serialize(writer, this);
@@ -613,7 +613,7 @@ namespace RENVATIX
         #endregion
     }
 
-    public static class LannezoScreen
+    public static class MekmScreen
     {
 
         public static Point MooveToScreen(Rectangle rec)
@@ -649,22 +649,22 @@ namespace RENVATIX
         }
 
     }
-    public class LannezoSoftwareModulesObject : TransObject
+    public class MekmSoftwareModulesObject : TransObject
     {
-        static LannezoSoftwareModulesObject()
+        static MekmSoftwareModulesObject()
         {
-            Console.WriteLine(@"LannezoSoftwareModulesObject static Constructor");
-            TranslateTransObject(typeof(LannezoSoftwareModulesObject));
+            Console.WriteLine(@"MekmSoftwareModulesObject static Constructor");
+            TranslateTransObject(typeof(MekmSoftwareModulesObject));
         }
 
         public static void PreTranslate()
         {
-            TranslateTransObject(typeof(LannezoSoftwareModulesObject));
-            PreTranslateEnum(typeof(LannezoSoftwareModules));
+            TranslateTransObject(typeof(MekmSoftwareModulesObject));
+            PreTranslateEnum(typeof(MekmSoftwareModules));
         }
         private static byte[] SoftwareModulMasterGuid = new Guid("{41FA88BA-E0BF-45D1-92AF-9CAACADFD11C}").ToByteArray();
 
-        public static Guid GetSoftwareModulGuid(LannezoSoftwareModules SoftwareModul)
+        public static Guid GetSoftwareModulGuid(MekmSoftwareModules SoftwareModul)
         {
             Int16 i = (Int16)SoftwareModul;
             SoftwareModulMasterGuid[0] = (byte)(i & 0xFF);

@@ -3,14 +3,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace IxleRia.EvbeZo
+namespace IxleRia.RwDataGridView
 {
 
 /// <summary>
 /// Grid column whose cells show a status light; every setting below is kept on the cell template,
 /// so the grid copies it into each new cell.
 /// </summary>
-public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
+public class RwDataGridViewImageSignalLightColumn : DataGridViewTextBoxColumn
     {
         public enum DisplayStyleTypes
         {
@@ -21,9 +21,9 @@ public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
         }
 
         #region Constructor
-        public EvbeZoImageSignalLightColumn()
+        public RwDataGridViewImageSignalLightColumn()
         {
-            CellTemplate = new EvbeZoImageSignalLightCell();
+            CellTemplate = new RwDataGridViewImageSignalLightCell();
         }
         #endregion
 
@@ -42,9 +42,9 @@ public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
             set
             {
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(EvbeZoImageSignalLightCell)))
+                    !value.GetType().IsAssignableFrom(typeof(RwDataGridViewImageSignalLightCell)))
                 {
-                    throw new InvalidCastException("Must be a EvbeZoImageSignalLightCell");
+                    throw new InvalidCastException("Must be a RwDataGridViewImageSignalLightCell");
                 }
                 base.CellTemplate = value;
             }
@@ -60,15 +60,15 @@ public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
             {
                 if (CellTemplate != null)
                 {
-                    if (((EvbeZoImageSignalLightCell)CellTemplate).ImageList != null)
+                    if (((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList != null)
                     {
-                        ((EvbeZoImageSignalLightCell)CellTemplate).ImageList.Dispose();
-                        ((EvbeZoImageSignalLightCell)CellTemplate).ImageList = null;
+                        ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList.Dispose();
+                        ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList = null;
                     }
-                    if (((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover != null)
+                    if (((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover != null)
                     {
-                        ((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover.Dispose();
-                        ((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover = null;
+                        ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover.Dispose();
+                        ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover = null;
                     }
                 }
             }
@@ -80,18 +80,18 @@ public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
         /// since the override only forwards.
         /// </summary>
         public Padding ImageMargin
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).ImageMargin; }
-          set { ((EvbeZoImageSignalLightCell)base.CellTemplate).ImageMargin = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageMargin; }
+          set { ((RwDataGridViewImageSignalLightCell)base.CellTemplate).ImageMargin = value; } }
 
         public DisplayStyleTypes DisplayStyle
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).DisplayStyle; }
-            set { ((EvbeZoImageSignalLightCell)base.CellTemplate).DisplayStyle = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).DisplayStyle; }
+            set { ((RwDataGridViewImageSignalLightCell)base.CellTemplate).DisplayStyle = value; }
         }
 
         public object DataSource
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).DataSource; }
-          set { ((EvbeZoImageSignalLightCell)CellTemplate).DataSource = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).DataSource; }
+          set { ((RwDataGridViewImageSignalLightCell)CellTemplate).DataSource = value; } }
 
         /// <summary>
         /// The getter returns the wrapped ImageList rather than the cache; the setter disposes the
@@ -101,22 +101,22 @@ public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
         {
             get
             {
-                if (((EvbeZoImageSignalLightCell)CellTemplate).ImageList == null) return null;
-                return ((EvbeZoImageSignalLightCell)CellTemplate).ImageList.ImageList;
+                if (((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList == null) return null;
+                return ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList.ImageList;
             }
             set
             {
-                if (((EvbeZoImageSignalLightCell)CellTemplate).ImageList != null)
+                if (((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList != null)
                 {
-                    ((EvbeZoImageSignalLightCell)CellTemplate).ImageList.Dispose();
+                    ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList.Dispose();
                 }
                 // Null clears the cache without wrapping anything.
                 if (value == null)
                 {
-                    ((EvbeZoImageSignalLightCell)CellTemplate).ImageList = null;
+                    ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList = null;
                     return;
                 }
-                ((EvbeZoImageSignalLightCell)CellTemplate).ImageList =
+                ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageList =
                     new CachedImageList(value);
             }
         }
@@ -128,99 +128,99 @@ public class EvbeZoImageSignalLightColumn : DataGridViewTextBoxColumn
         {
             get
             {
-                if (((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover == null) return null;
-                return ((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover.ImageList;
+                if (((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover == null) return null;
+                return ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover.ImageList;
             }
             set
             {
-                if (((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover != null)
+                if (((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover != null)
                 {
-                    ((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover.Dispose();
+                    ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover.Dispose();
                 }
                 if (value == null)
                 {
-                    ((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover = null;
+                    ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover = null;
                     return;
                 }
-                ((EvbeZoImageSignalLightCell)CellTemplate).ImageListHoover = new CachedImageList(value);
+                ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageListHoover = new CachedImageList(value);
             }
         }
 
         public bool AlarmIfLower
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).AlarmIfLower; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).AlarmIfLower = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).AlarmIfLower; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).AlarmIfLower = value; }
         }
 
         public Size ImageSize
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).ImageSize; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).ImageSize = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageSize; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).ImageSize = value; }
         }
 
         public string ValuePropertyName
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).ValuePropertyName; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).ValuePropertyName = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).ValuePropertyName; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).ValuePropertyName = value; }
         }
 
         public string WarningPropertyName
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).WarningPropertyName; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).WarningPropertyName = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).WarningPropertyName; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).WarningPropertyName = value; }
         }
 
         public string AlarmPropertyName
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).AlarmPropertyName; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).AlarmPropertyName = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).AlarmPropertyName; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).AlarmPropertyName = value; }
         }
 
         public string OverduePropertyName
         {
-            get { return ((EvbeZoImageSignalLightCell)CellTemplate).OverduePropertyName; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).OverduePropertyName = value; }
+            get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).OverduePropertyName; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).OverduePropertyName = value; }
         }
 
         public Color BackColorOK
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorOK; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorOK = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorOK; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorOK = value; } }
 
         public Color BackColorWarning
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorWarning; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorWarning = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorWarning; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorWarning = value; } }
 
         public Color BackColorAlarm
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorAlarm; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorAlarm = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorAlarm; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorAlarm = value; } }
 
         public Color BackColorOverdue
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorOverdue; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorOverdue = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorOverdue; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorOverdue = value; } }
         
         public Color BackColorOverdueBlink
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorOverdueBlink; }
-            set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorOverdueBlink = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorOverdueBlink; }
+            set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorOverdueBlink = value; } }
 
         public Color BackColorSelectedOK
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedOK; }
-          set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedOK = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedOK; }
+          set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedOK = value; } }
 
         public Color BackColorSelectedWarning
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedWarning; }
-          set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedWarning = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedWarning; }
+          set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedWarning = value; } }
 
         public Color BackColorSelectedAlarm
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedAlarm; }
-          set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedAlarm = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedAlarm; }
+          set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedAlarm = value; } }
 
         public Color BackColorSelectedOverdue
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedOverdue; }
-          set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedOverdue = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedOverdue; }
+          set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedOverdue = value; } }
 
         public Color BackColorSelectedOverdueBlink
-        { get { return ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedOverdueBlink; }
-          set { ((EvbeZoImageSignalLightCell)CellTemplate).BackColorSelectedOverdueBlink = value; } }
+        { get { return ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedOverdueBlink; }
+          set { ((RwDataGridViewImageSignalLightCell)CellTemplate).BackColorSelectedOverdueBlink = value; } }
 
         /// <summary>
         /// Lock image and value live on the column, not on the template, so changing them repaints

@@ -3,15 +3,15 @@ using System.Globalization;
 using System.Windows.Forms;
 using MEKM3;
 
-namespace IxleRia.EvbeZo
+namespace IxleRia.RwDataGridView
 {
     /// <summary>
     /// Cell that stores an int version number and shows and edits it in its text form.
     /// </summary>
-    public class EvbeZoModulVersionCell : DataGridViewTextBoxCell
+    public class RwDataGridViewModulVersionCell : DataGridViewTextBoxCell
     {
         #region Constructor
-        public EvbeZoModulVersionCell()
+        public RwDataGridViewModulVersionCell()
         {
         }
         #endregion
@@ -20,7 +20,7 @@ namespace IxleRia.EvbeZo
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-            EvbeZoModulVersionEdit c = DataGridView.EditingControl as EvbeZoModulVersionEdit;
+            RwDataGridViewModulVersionEdit c = DataGridView.EditingControl as RwDataGridViewModulVersionEdit;
             Object v = null;
             try
             {
@@ -89,7 +89,7 @@ namespace IxleRia.EvbeZo
         {
             get
             {
-                return typeof(EvbeZoModulVersionEdit);
+                return typeof(RwDataGridViewModulVersionEdit);
             }
         }
 

@@ -1,14 +1,14 @@
 using System.Windows.Forms;
 
-namespace IxleRia.EvbeZo
+namespace IxleRia.RwDataGridView
 {
     /// <summary>
     /// Text box used as the grid editor for the version cell.
     /// </summary>
-    internal class EvbeZoModulVersionEdit: TextBox, IDataGridViewEditingControl
+    internal class RwDataGridViewModulVersionEdit: TextBox, IDataGridViewEditingControl
     {
         #region Constructor
-        public EvbeZoModulVersionEdit()
+        public RwDataGridViewModulVersionEdit()
         {
             // Six characters is the longest text the editor accepts.
             MaxLength = 6;

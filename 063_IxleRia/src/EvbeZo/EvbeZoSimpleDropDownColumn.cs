@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace IxleRia.EvbeZo
+namespace IxleRia.RwDataGridView
 {
     /// <summary>
     /// Column for cells with a free-text drop-down; the item list and the combo settings are kept
     /// on the column.
     /// </summary>
-    public class EvbeZoSimpleDropDownColumn : DataGridViewColumn
+    public class RwDataGridViewSimpleDropDownColumn : DataGridViewColumn
     {
         private FlatStyle flatStyle;
         internal bool comboBoxInitialized = false;
@@ -31,9 +31,9 @@ namespace IxleRia.EvbeZo
 
         public List<string> Items = new List<string>() ;
 
-        public EvbeZoSimpleDropDownColumn()
+        public RwDataGridViewSimpleDropDownColumn()
         {
-            CellTemplate = new EvbeZoSimpleDropDownCell();
+            CellTemplate = new RwDataGridViewSimpleDropDownCell();
         }
 
         #endregion
@@ -88,7 +88,7 @@ namespace IxleRia.EvbeZo
             }
         }
         /// <summary>
-        /// The button size and margin setters also cast the template to EvbeZoComboBoxCell; that
+        /// The button size and margin setters also cast the template to RwDataGridViewComboBoxCell; that
         /// cast needs the template to be of that type as well.
         /// </summary>
         public Size MaxButtonSize
@@ -97,7 +97,7 @@ namespace IxleRia.EvbeZo
             set
             {
                 maxButtonSize = value;
-                ((EvbeZoComboBoxCell)CellTemplate).MaxButtonSize = value;
+                ((RwDataGridViewComboBoxCell)CellTemplate).MaxButtonSize = value;
             }
         }
         public Size MinButtonSize
@@ -106,7 +106,7 @@ namespace IxleRia.EvbeZo
             set
             {
                 minButtonSize = value;
-                ((EvbeZoComboBoxCell)CellTemplate).MinButtonSize = value;
+                ((RwDataGridViewComboBoxCell)CellTemplate).MinButtonSize = value;
             }
         }
         public Padding TextMargin
@@ -115,7 +115,7 @@ namespace IxleRia.EvbeZo
             set
             {
                 textMargin = value;
-                ((EvbeZoComboBoxCell)CellTemplate).TextMargin = value;
+                ((RwDataGridViewComboBoxCell)CellTemplate).TextMargin = value;
             }
         }
         public Padding ButtonMargin
@@ -124,7 +124,7 @@ namespace IxleRia.EvbeZo
             set
             {
                 buttonMargin = value;
-                ((EvbeZoComboBoxCell)CellTemplate).ButtonMargin = value;
+                ((RwDataGridViewComboBoxCell)CellTemplate).ButtonMargin = value;
             }
         }
 
@@ -137,9 +137,9 @@ namespace IxleRia.EvbeZo
             set
             {
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(EvbeZoSimpleDropDownCell)))
+                    !value.GetType().IsAssignableFrom(typeof(RwDataGridViewSimpleDropDownCell)))
                 {
-                    throw new InvalidCastException("Must be a EvbeZoSimpleDropDownCell");
+                    throw new InvalidCastException("Must be a RwDataGridViewSimpleDropDownCell");
                 }
                 base.CellTemplate = value;
             }

@@ -7,15 +7,15 @@ using ElviLix;
 using System.ComponentModel;
 using System.Data;
 
-namespace IxleRia.EvbeZo
+namespace IxleRia.RwDataGridView
 {
     /// <summary>
     /// Cell that shows the decrypted form of its stored text, using the key2 of its own row.
     /// </summary>
-    public class EvbeZoXTextBoxCell : DataGridViewTextBoxCell
+    public class RwDataGridViewXTextBoxCell : DataGridViewTextBoxCell
     {
         #region Constructor
-        public EvbeZoXTextBoxCell()
+        public RwDataGridViewXTextBoxCell()
         {
         }
         #endregion
@@ -130,8 +130,8 @@ namespace IxleRia.EvbeZo
         /// </summary>
         public override object Clone()
         {
-            EvbeZoXTextBoxCell c =
-                (EvbeZoXTextBoxCell)base.Clone();
+            RwDataGridViewXTextBoxCell c =
+                (RwDataGridViewXTextBoxCell)base.Clone();
             c.DataSource = dataSource;
             return c;
         }

@@ -3,18 +3,18 @@ using System.Drawing;
 using System.Windows.Forms;
 using MEKM3;
 
-namespace IxleRia.EvbeZo
+namespace IxleRia.RwDataGridView
 {
     /// <summary>
     /// Text column whose cells decrypt their values; it repaints itself whenever the service mode
     /// changes.
     /// </summary>
-    public class EvbeZoXTextBoxColumn : DataGridViewTextBoxColumn
+    public class RwDataGridViewXTextBoxColumn : DataGridViewTextBoxColumn
     {
         #region Constructor
-        public EvbeZoXTextBoxColumn()
+        public RwDataGridViewXTextBoxColumn()
         {
-            CellTemplate = new EvbeZoXTextBoxCell();
+            CellTemplate = new RwDataGridViewXTextBoxCell();
             // Static event subscription: the column stays reachable until Dispose removes the
             // handler.
             ServiceMode.ActiveChanged += ServiceMode_ActiveChanged;
@@ -72,17 +72,17 @@ namespace IxleRia.EvbeZo
             }
             set
             {
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(EvbeZoXTextBoxCell)))
+                if (value != null && !value.GetType().IsAssignableFrom(typeof(RwDataGridViewXTextBoxCell)))
                 {
-                    throw new InvalidCastException("Must be a EvbeZoCryptKey2TextCell");
+                    throw new InvalidCastException("Must be a RwDataGridViewCryptKey2TextCell");
                 }
                 base.CellTemplate = value;
             }
         }
         public Object DataSource
         {
-            get { return ((EvbeZoXTextBoxCell)CellTemplate).DataSource; }
-            set { ((EvbeZoXTextBoxCell)CellTemplate).DataSource = value; }
+            get { return ((RwDataGridViewXTextBoxCell)CellTemplate).DataSource; }
+            set { ((RwDataGridViewXTextBoxCell)CellTemplate).DataSource = value; }
         }
         #endregion
     }

@@ -74,7 +74,8 @@ namespace IxleRia.RwDataGridView {
             gr.SmoothingMode = SmoothingMode.HighQuality;
             gr.InterpolationMode = InterpolationMode.HighQualityBicubic;
             gr.PixelOffsetMode = PixelOffsetMode.HighQuality;
-            gr.DrawImage(fileIcon.ToBitmap(), new Rectangle(0, 0, size.Width, size.Height));
+            if (fileIcon != null)
+               gr.DrawImage(fileIcon.ToBitmap(), new Rectangle(0, 0, size.Width, size.Height));
          }
          // Cached bitmaps are shared across all callers and live for the process lifetime, so
          // callers must not dispose them.
@@ -97,7 +98,12 @@ namespace IxleRia.RwDataGridView {
          // SHGFI_USEFILEATTRIBUTES makes the shell treat ext as a name with FILE_ATTRIBUTE_NORMAL,
          // so no file has to exist on disk.
          uint flags = SHGFI_ICON | SHGFI_USEFILEATTRIBUTES;
-         SHGetFileInfo(ext, FILE_ATTRIBUTE_NORMAL, ref shfi, (uint)Marshal.SizeOf(shfi), flags);
+         try {
+            SHGetFileInfo(ext, FILE_ATTRIBUTE_NORMAL, ref shfi, (uint)Marshal.SizeOf(shfi), flags);
+         } catch (DllNotFoundException) {
+            // No shell32 (Mono): files get no icon.
+            return null;
+         }
 
          // The icon is cloned so it stays valid after DestroyIcon frees the shell-owned handle on
          // the next line.

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 namespace SysaVo.WinForms.Data.Internal
 {
-	[ToolboxItem(false)]
-	[EditorBrowsable(EditorBrowsableState.Never)]
 	public partial class DateTimeWeekOfMonthEditor : ConditionEditorBase, ICheckBoxHolder
 	{
 		private CheckBox[] checks;

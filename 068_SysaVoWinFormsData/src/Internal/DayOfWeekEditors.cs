@@ -37,7 +37,6 @@ namespace SysaVo.WinForms.Data.Internal {
     }
   }
 
-  [EditorBrowsable(EditorBrowsableState.Never)]
   partial class DayOfWeekConditionEditor : ConditionEditorBase, ICheckBoxProvider
   {
     private CheckBox[] checkBoxArray;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SysaVo.WinForms.Data.Expressions;
 using SysaVo.WinForms.Data.Internal;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Internal.FormatStringExpander;
+using static SysaVo.WinForms.Internal.FormatStringExpander;
 
 
 namespace SysaVo.WinForms.Data.Internal

@@ -3,7 +3,6 @@ using SysaVo.WinForms.Data.Expressions.Internal;
 
 namespace SysaVo.WinForms.Data.Internal
 {
-	[System.ComponentModel.ToolboxItem(false)]
 	public partial class ConditionEditorBase : System.Windows.Forms.UserControl, IFilteringConditionEditorFactory
 	{
 		/// <summary>

@@ -14,7 +14,7 @@ namespace MeldeDor {
         Dictionary<string,string> OriginalText;
 
         public static void PreTranslateAllTransForms( System.Type exceptThis ) {
-			if ( !LannezoLanguages.PreTranslateAll )
+			if ( !MekmLanguages.PreTranslateAll )
 				return;
 
 			scannedAssemblies = new Dictionary<string,string>();
@@ -239,25 +239,25 @@ namespace MeldeDor {
 		protected void Translate() {
 			pretranslated = true;
 
-			LannezoLanguages.TranslateTransForm( this );
+			MekmLanguages.TranslateTransForm( this );
 		}
 
 		protected void TranslateColumns( System.Windows.Forms.DataGridViewColumnCollection Columns, int startColumnIndex ) {
-			LannezoLanguages.TranslateColumns( this.GetType().ToString(), Columns, startColumnIndex, false );
+			MekmLanguages.TranslateColumns( this.GetType().ToString(), Columns, startColumnIndex, false );
 		}
 
 		protected void TranslateColumns( System.Windows.Forms.DataGridViewColumnCollection Columns ) {
-			LannezoLanguages.TranslateColumns( this.GetType().ToString(), Columns, false );
+			MekmLanguages.TranslateColumns( this.GetType().ToString(), Columns, false );
 		}
 
 		protected string Translate( string Name, string Text ) {
 			// The "@" marks texts set from code, keeping them apart from control names in the same
 			// window.
-			return LannezoLanguages.Translate( this.GetType().ToString() + "\\@" + Name, Text );
+			return MekmLanguages.Translate( this.GetType().ToString() + "\\@" + Name, Text );
 		}
 
 		protected string TranslateEnum( System.Enum e ) {
-			return LannezoLanguages.TranslateEnum( e );
+			return MekmLanguages.TranslateEnum( e );
 		}
 
 		private void suspendAllLayout(Control ctrl)

@@ -177,7 +177,7 @@ namespace _LANNEZOFernwartungsabrechnung
             }
             catch (Exception e)
             {
-                LANNEZO3.frmErrorBox.ShowDialog(parent, parent.Text, "Fehler beim Schreiben der globalen Einstellungen!\n\n" + e.Message);
+                MEKM3.frmErrorBox.ShowDialog(parent, parent.Text, "Fehler beim Schreiben der globalen Einstellungen!\n\n" + e.Message);
                 return false;
             }
             // Clearing the cache makes the next Settings access read back what was just written.

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Resources = DravoTec.WinForms.Properties.Resources;
 
 
 namespace DravoTec.WinForms.Internal.UI

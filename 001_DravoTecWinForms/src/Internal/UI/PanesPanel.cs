@@ -160,8 +160,8 @@ namespace DravoTec.WinForms.Internal.UI
 		{
 			Pane pane = series.Pane;
 			// Pane is assigned before the axis so the axis index is looked up in the new pane.
-			series.a(chart.PaneCollection[paneIndex]);
-			series.a(series.Pane.Axes[axisIndex]);
+			series.MoveToPane(chart.PaneCollection[paneIndex]);
+			series.MoveToAxis(series.Pane.Axes[axisIndex]);
 			foreach (SeriesAttributes seriesAttributes in chart.Series)
 			{
 				if (seriesAttributes.Pane == pane)

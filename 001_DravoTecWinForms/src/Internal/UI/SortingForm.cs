@@ -97,7 +97,7 @@ namespace DravoTec.WinForms.Internal.UI
 			m_field.SortDirection = SortDirection.Ascending;   
  m_ascendingButton.Checked = true;
 			m_descendingButton.Checked = false;
-			Chart.a(RepaintFlags.DataBind);
+			Chart.RepaintChart(RepaintFlags.DataBind);
 		}
 
 		void OnDescendingClick(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace DravoTec.WinForms.Internal.UI
 
 			m_descendingButton.Checked = true;
 			m_ascendingButton.Checked = false;
-			Chart.a(RepaintFlags.DataBind);
+			Chart.RepaintChart(RepaintFlags.DataBind);
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace DravoTec.WinForms.Internal.UI
 			UpdateMoveButtons();
 
 			ItemContainer.ContextMenu.RecalcItemLocation();
-			Chart.a(RepaintFlags.DataBind);
+			Chart.RepaintChart(RepaintFlags.DataBind);
 		}
 
 		void OnMoveUpClick(object sender, EventArgs e)
@@ -148,7 +148,7 @@ namespace DravoTec.WinForms.Internal.UI
 				ItemContainer.ContextMenu.RecalcItemLocation();
 				 ItemContainer.ContextMenu.Invalidate();
 
-				Chart.a(RepaintFlags.DataBind);    
+				Chart.RepaintChart(RepaintFlags.DataBind);    
 				return;
 			}
 			 MoveBy(-1);

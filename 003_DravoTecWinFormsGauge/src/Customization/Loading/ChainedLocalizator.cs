@@ -8,7 +8,7 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 	/// Chains several resource loaders. Each request is served by the first loader in the chain
 	/// that holds the requested resource.
 	/// </summary>
-	internal class ChainedLocalizator : g
+	internal class ChainedLocalizator : IResourceLocator
 	{
 		public static readonly ChainedLocalizator Primary = new ChainedLocalizator () { };
 		public static readonly ChainedLocalizator Secondary = new ChainedLocalizator () { };
@@ -37,12 +37,12 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 			this.loaders = new ArrayList ();
 		}
 
-		private void AddLoader (g loader)
+		private void AddLoader (IResourceLocator loader)
 		{
 			this.AddLoader (loader, false);
 		}
 
-		private void AddLoader (g loader, bool first)
+		private void AddLoader (IResourceLocator loader, bool first)
 		{
 			if (first)
 			{
@@ -64,13 +64,13 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 		{
 			// Order matters: only the first loader that has the url opens it, even if later
 			// loaders have it too.
-			foreach (g loader in this.loaders)
+			foreach (IResourceLocator loader in this.loaders)
 			{
 				// Availability is checked before opening, so a loader that lacks the resource is
 				// skipped rather than asked to open it.
-				if (loader.a (url))
+				if (loader.Contains (url))
 				{
-					Stream stream = loader.a (url, encoding);
+					Stream stream = loader.Open (url, encoding);
 					return stream;
 				}
 			}
@@ -88,9 +88,9 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 		public bool Contains (string url)
 		{
 			// loop until the end of the available loaders
-			foreach (g loader in this.loaders)
+			foreach (IResourceLocator loader in this.loaders)
 			{
-				if (loader.a (url))
+				if (loader.Contains (url))
 				{
 					return true;
 				}
@@ -109,9 +109,9 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 				// append the name of each child loader
 				StringBuilder stringBuilder = new StringBuilder ((this.loaders.Count + 1) * 20);
 				stringBuilder.Append ("Chained Localizator (");
-				foreach (g loader in this.loaders)
+				foreach (IResourceLocator loader in this.loaders)
 				{
-					stringBuilder.Append (loader.a);
+					stringBuilder.Append (loader.Description);
 					stringBuilder.Append (", ");
 				}
 				// Removes the trailing separator; with no loaders this would drop characters from

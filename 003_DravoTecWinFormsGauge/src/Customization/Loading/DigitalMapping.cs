@@ -29,7 +29,7 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 		#region MappingLoaderBase
 		public override object LoadMapping(IResourceSource parameters, bool throwErrorIfInvalidType)
 		{
-			if (parameters.Category != ResourceCategory.DigitalMapping)
+			if (parameters.GetCategory() != ResourceCategory.DigitalMapping)
 				throw new ArgumentException("The type of the resource cannot be loaded.", "resource");
 
 			Hashtable map = new Hashtable();

@@ -29,7 +29,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
                 // The property is resolved by name on every read, so a rename on the target only
                 // fails at run time. Passing an empty index array reads it as a plain non-indexed
                 // property.
-                return this.FindProperty("DefaultFontSize").GetValue(this.Target, new object[] { });
+                return this.FindProperty("DefaultFontSize").GetValue(this.Target(), new object[] { });
             }
         }
 
@@ -39,7 +39,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             {
                 // The unboxing cast needs the target's property to return FontStyle itself. Any
                 // other type throws InvalidCastException.
-                return (FontStyle)this.FindProperty("DefaultFontStyle").GetValue(this.Target, new object[] { });
+                return (FontStyle)this.FindProperty("DefaultFontStyle").GetValue(this.Target(), new object[] { });
             }
         }
 
@@ -47,7 +47,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
         {
             get
             {
-                return this.FindProperty("DefaultFixedFontSize").GetValue(this.Target, new object[] { });
+                return this.FindProperty("DefaultFixedFontSize").GetValue(this.Target(), new object[] { });
             }
         }
 
@@ -55,7 +55,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
         {
             get
             {
-                return (FontFamily)this.FindProperty("DefaultFontFamily").GetValue(this.Target, new object[] { });
+                return (FontFamily)this.FindProperty("DefaultFontFamily").GetValue(this.Target(), new object[] { });
             }
         }
 
@@ -68,7 +68,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             // GetMethod looks the method up by name only, so it throws AmbiguousMatchException if
             // the target type has overloads of CreateFont. A missing method raises the "Binding"
             // exception instead of a null dereference.
-            var method = this.TargetType.GetMethod("CreateFont");
+            var method = this.TargetType().GetMethod("CreateFont");
             if (method == null)
                 throw new Exception("Binding");
 
@@ -77,7 +77,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             // throws.
             var parameters = new object[] { familyName, height, width, style };
 
-            return method.Invoke(this.Target, parameters);
+            return method.Invoke(this.Target(), parameters);
         }
 
         object IGaugeFontService.CreateFixedSizeFont(
@@ -85,7 +85,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             float height, 
             System.Drawing.FontStyle style)
         {
-            var method = this.TargetType.GetMethod("CreateFixedSizeFont");
+            var method = this.TargetType().GetMethod("CreateFixedSizeFont");
             if (method == null)
                 throw new Exception("Binding");
 
@@ -93,41 +93,41 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             // object, so the target's overload must accept float.
             var parameters = new object[] { familyName, height, style };
 
-            return method.Invoke(this.Target, parameters);
+            return method.Invoke(this.Target(), parameters);
         }
 
         System.Drawing.FontFamily IGaugeFontService.GetFamily(object font)
         {
-            var method = this.TargetType.GetMethod("GetFamily");
+            var method = this.TargetType().GetMethod("GetFamily");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { font };
 
             // A null return from the target passes through as a null FontFamily.
-            return (FontFamily)method.Invoke(this.Target, parameters);
+            return (FontFamily)method.Invoke(this.Target(), parameters);
         }
 
         object IGaugeFontService.GetSize(object font)
         {
-            var method = this.TargetType.GetMethod("GetSize");
+            var method = this.TargetType().GetMethod("GetSize");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { font };
 
-            return method.Invoke(this.Target, parameters);
+            return method.Invoke(this.Target(), parameters);
         }
 
         System.Drawing.FontStyle IGaugeFontService.GetStyle(object font)
         {
-            var method = this.TargetType.GetMethod("GetStyle");
+            var method = this.TargetType().GetMethod("GetStyle");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { font };
 
-            return (FontStyle)method.Invoke(this.Target, parameters);
+            return (FontStyle)method.Invoke(this.Target(), parameters);
         }
     }
 
@@ -143,7 +143,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
 
         bool IGaugeValueFormatService.IsCustomValueFormat(object format)
         {
-            var method = this.TargetType.GetMethod("IsCustomValueFormat");
+            var method = this.TargetType().GetMethod("IsCustomValueFormat");
             if (method == null)
                 throw new Exception("Binding");
 
@@ -151,7 +151,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
 
             // The result is unboxed to Boolean, so a null or non-bool return from the target
             // throws instead of reading as false.
-            return (Boolean)method.Invoke(this.Target, parameters);
+            return (Boolean)method.Invoke(this.Target(), parameters);
         }
     }
 
@@ -167,24 +167,24 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
 
         bool IGaugeFillerService.IsFiller(object element)
         {
-            var method = this.TargetType.GetMethod("IsFiller");
+            var method = this.TargetType().GetMethod("IsFiller");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { element };
 
-            return (Boolean)method.Invoke(this.Target, parameters);
+            return (Boolean)method.Invoke(this.Target(), parameters);
         }
 
         bool IGaugeFillerService.IsCustomOriginFiller(object element)
         {
-            var method = this.TargetType.GetMethod("IsCustomOriginFiller");
+            var method = this.TargetType().GetMethod("IsCustomOriginFiller");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { element };
 
-            return (Boolean)method.Invoke(this.Target, parameters);
+            return (Boolean)method.Invoke(this.Target(), parameters);
         }
     }
 
@@ -204,7 +204,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             {
                 // Returned boxed and unconverted, so callers get whatever type the target's Value
                 // property exposes.
-                return this.FindProperty("Value").GetValue(this.Target, new object[] {});
+                return this.FindProperty("Value").GetValue(this.Target(), new object[] {});
             }
         }
 
@@ -214,7 +214,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
             {
                 // A reference cast, so a null FormattedValue comes back as null rather than
                 // failing.
-                return (string)this.FindProperty("FormattedValue").GetValue(this.Target, new object[] {});
+                return (string)this.FindProperty("FormattedValue").GetValue(this.Target(), new object[] {});
             }
         }
     }
@@ -235,35 +235,35 @@ namespace DravoTec.WinForms.Gauge.Designer.Proxies
         /// </summary>
         bool IGaugeTypeService.IsIndicator(object instance)
         {
-            var method = this.TargetType.GetMethod("IsIndicator");
+            var method = this.TargetType().GetMethod("IsIndicator");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { instance };
 
-            return (Boolean)method.Invoke(this.Target, parameters);
+            return (Boolean)method.Invoke(this.Target(), parameters);
         }
 
         bool IGaugeTypeService.IsTitle(object instance)
         {
-            var method = this.TargetType.GetMethod("IsTitle");
+            var method = this.TargetType().GetMethod("IsTitle");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { instance };
 
-            return (Boolean)method.Invoke(this.Target, parameters);
+            return (Boolean)method.Invoke(this.Target(), parameters);
         }
 
         bool IGaugeTypeService.IsRelatedToDigitalPanel(object instance)
         {
-            var method = this.TargetType.GetMethod("IsRelatedToDigitalPanel");
+            var method = this.TargetType().GetMethod("IsRelatedToDigitalPanel");
             if (method == null)
                 throw new Exception("Binding");
 
             var parameters = new object[] { instance };
 
-            return (Boolean)method.Invoke(this.Target, parameters);
+            return (Boolean)method.Invoke(this.Target(), parameters);
         }
     }
 }

@@ -211,12 +211,12 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
 
       int IGaugeCoreService.GetScaleCount()
       {
-        return gauge.i().Count;
+        return gauge.GetScales().Count;
       }
 
       int IGaugeCoreService.GetScaleIndex(object scale)
       {
-        return gauge.i().IndexOfElement((IElementItem)scale);
+        return gauge.GetScales().IndexOfElement((IElementItem)scale);
       }
       
       void IGaugeCoreService.AllowMainObjectRemoval(bool allow, object scale)
@@ -255,7 +255,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         scaleIndex = 0;
         indicatorIndex = 0;
 
-        foreach (Scale scale in gauge.i())
+        foreach (Scale scale in gauge.GetScales())
         {
           foreach(Indicator i in scale.Indicators)
           {
@@ -670,7 +670,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         get
         {
-          return (MetaDataRadialBorder)gauge.GetBorder().b();
+          return (MetaDataRadialBorder)gauge.GetBorder().GetMetaData();
         }
       }
       
@@ -815,7 +815,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         get
         {
-          IMetaDataBorder mb = gauge.GetBorder().b();
+          IMetaDataBorder mb = gauge.GetBorder().GetMetaData();
           return mb.DefaultDesignTimeAnnotationLocation;
         }
       }
@@ -844,7 +844,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         get
         {
-          return gauge.RenderingSystem.h().c();
+          return gauge.RenderingSystem.GetSize();
         }
       }
 
@@ -1083,13 +1083,13 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         scaleIndex = -1;
         stripIndex = -1;
         
-        foreach (Scale s in gauge.i())
+        foreach (Scale s in gauge.GetScales())
         {
           foreach(Strip st in s.GetStrips())
           {
             if (strip == (object)st)
             {
-              scaleIndex = gauge.i().IndexOfElement(s);
+              scaleIndex = gauge.GetScales().IndexOfElement(s);
               stripIndex = s.GetStrips().IndexOfElement(st);
               return;
             }
@@ -1188,13 +1188,13 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         scaleIndex = -1;
         sectionIndex = -1;
         
-        foreach (Scale s in gauge.i())
+        foreach (Scale s in gauge.GetScales())
         {
           foreach(Section st in s.Sections)
           {
             if (section == (object)st)
             {
-              scaleIndex = gauge.i().IndexOfElement(s);
+              scaleIndex = gauge.GetScales().IndexOfElement(s);
               sectionIndex = s.Sections.IndexOf(st);
               return;
             }
@@ -1226,7 +1226,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       
       PointF IGaugeTitleService.GetDefaultTitleLocation()
       {
-        IMetaDataBorder mb = gauge.GetBorder().b();
+        IMetaDataBorder mb = gauge.GetBorder().GetMetaData();
         return mb.DefaultDesignTimeAnnotationLocation;
       }
       
@@ -1606,7 +1606,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       
       public RenderingSystemService(BaseGauge gauge, ChartSizing p)
       {
-        element = gauge.RenderingSystem.a(p);
+        element = gauge.RenderingSystem.CreateElement(p);
       }
       
       internal void SetRenderingSystem(IGaugeElement rs)
@@ -1616,14 +1616,14 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
 
       Matrix IRenderingSystemService.CreateInitialTransform()
       {
-        return element.f();
+        return element.GetFinalTransformation();
       }
       
       Size IRenderingSystemService.ContextSize
       {
         get
         {
-          return element.b();
+          return element.ContentSize;
         }
       }
       
@@ -1631,7 +1631,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         get
         {
-          return element.g();
+          return element.GetOffset();
         }
       }
 
@@ -1639,39 +1639,39 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         get
         {
-          return element.e();
+          return element.ComputeBounds();
         }
       }
 
       PointF IRenderingSystemService.ToSystemPoint(PointF p)
       {
-        return element.a(p);
+        return element.TransformPoint(p);
       }
       
       PointF IRenderingSystemService.ToUserPoint(PointF p)
       {
-        return element.b(p);
+        return element.TransformInversePoint(p);
       }
       
       float IRenderingSystemService.ToSystemWidth(float w)
       {
-        return element.b(w);
+        return element.ComputeHorizontalDistance(w);
       }
       float IRenderingSystemService.ToSystemHeight(float h)
       {
-        return element.c(h);
+        return element.ComputeVerticalDistance(h);
       }
 
       SizeF IRenderingSystemService.ToUserSize(SizeF size)
       {
-        return element.b(size);
+        return element.ToInverseLocalSize(size);
       }
 
       bool IRenderingSystemService.IsVerticalRenderingSystem
       {
         get
         {
-          return element.h() == DravoTec.WinForms.Gauge.Customization.Orientation.Vertical;
+          return element.Orientation == DravoTec.WinForms.Gauge.Customization.Orientation.Vertical;
         }
       }
 
@@ -1679,13 +1679,13 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         get
         {
-          return (element.a().b() as MetaDataRadialBorder) != null;
+          return (element.Host.GetBorder() as MetaDataRadialBorder) != null;
         }
       }
       
       /// <summary>
       /// Returns true when the border metadata ignores the allowable angles. Otherwise it returns
-      /// the negation of element.a().a(). A non-radial border throws.
+      /// the negation of element.Host.HasBorder(). A non-radial border throws.
       /// </summary>
       bool IRenderingSystemService.IgnoreAllowableStartAndSweepAngle
       {
@@ -1693,12 +1693,12 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         {
           MetaDataRadialBorder mrb;
           
-          mrb = element.a().b() as MetaDataRadialBorder;
+          mrb = element.Host.GetBorder() as MetaDataRadialBorder;
           if (mrb == null)
             throw new InvalidOperationException();
           
           if (!mrb.IgnoreAllowableStartAndSweepAngle)
-            return !element.a().a();
+            return !element.Host.HasBorder();
           
           return true;
         }
@@ -1710,7 +1710,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         {
           MetaDataRadialBorder mrb;
           
-          mrb = element.a().b() as MetaDataRadialBorder;
+          mrb = element.Host.GetBorder() as MetaDataRadialBorder;
           
           if (mrb == null)
             throw new InvalidOperationException();
@@ -1725,7 +1725,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         {
           MetaDataRadialBorder mrb;
           
-          mrb = element.a().b() as MetaDataRadialBorder;
+          mrb = element.Host.GetBorder() as MetaDataRadialBorder;
           
           if (mrb == null)
             throw new InvalidOperationException();
@@ -1772,34 +1772,39 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
           this.cache = cache;
         }
         
-        bool IGaugeHost.a()
+        bool IGaugeHost.HasBorder()
         {
           return true;
         }
         
-        IMetaDataBorder IGaugeHost.b()
+        IMetaDataBorder IGaugeHost.GetBorder()
         {
           return border;
         }
         
-        GaugeCache IGaugeHost.c()
+        GaugeCache IGaugeHost.GetTree()
         {
           return cache;
         }
         
-        IGaugeHost IGaugeHost.d()
+        IGaugeHost IGaugeHost.GetParent()
         {
           return null;
         }
         
-        SizeF IGaugeHost.e()
+        SizeF IGaugeHost.GetPreferredSize()
         {
           throw new NotImplementedException();
         }
         
-        DravoTec.WinForms.Gauge.Customization.Orientation IGaugeHost.f()
+        DravoTec.WinForms.Gauge.Customization.Orientation IGaugeHost.GetOrientation()
         {
           return DravoTec.WinForms.Gauge.Customization.Orientation.Horizontal;
+        }
+
+        bool IGaugeHost.UseDefaultMargin()
+        {
+          return false;
         }
 	    }
     }

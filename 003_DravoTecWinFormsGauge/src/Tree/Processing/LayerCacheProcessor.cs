@@ -1,9 +1,4 @@
-using DravoTec.WinForms.Gauge.Data.Elements;
-using DravoTec.WinForms.Gauge.Elements;
-using DravoTec.WinForms.Gauge.Layers;
 using DravoTec.WinForms.Gauge.Primitives;
-using DravoTec.WinForms.Gauge.Tree.Layers;
-using DravoTec.WinForms.Gauge.Tree.Serializer;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

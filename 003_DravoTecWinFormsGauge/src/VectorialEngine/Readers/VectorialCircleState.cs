@@ -73,7 +73,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 		/// </summary>
 		PropertyManager Properties = new PropertyManager( PropertyNames, new int[0] );
 
-		PropertyManager.ContainerCollection IPropertyManagerContainer.PropertyManagerContainers
+		private PropertyManager.ContainerCollection PropertyManagerContainers
 		{
 			get
 			{

@@ -18,7 +18,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 
 		VectorialPathState state;
 
-		protected override VectorialShapeState GetShapeState()
+		protected override VectorialShapeState GetState()
 		{
 			return state;
 		}

@@ -45,8 +45,10 @@ m_exclude = value;
 /// <summary>
 /// A shape is reported as clipped exactly when it is excluded.
 /// </summary>
-bool IVectorialPath.IsClipped() {
+bool IVectorialPath.IsClipped {
+get {
 return Exclude;
+}
 }
 
 public bool Visible {
@@ -58,15 +60,16 @@ m_visible = value;
 }
 }
 
-bool IVectorialLayer.Visible() {
-return Visible;
-}
-
 /// <summary>
 /// Enabling or disabling the layer only toggles Visible.
 /// </summary>
-void IVectorialLayer.IsEnabled(bool value) {
+bool IVectorialLayer.IsEnabled {
+get {
+return Visible;
+}
+set {
 Visible = value;
+}
 }
 
 public VectorialOptions Flags {
@@ -75,8 +78,10 @@ return m_flags;
 }
 }
 
-VectorialOptions IVectorialLayer.Options() {
+VectorialOptions IVectorialLayer.Options {
+get {
 return Flags;
+}
 }
 
 public void AddFlags(VectorialOptions flags)
@@ -92,8 +97,10 @@ return m_pen;
 }
 }
 
-OutlineStyle IVectorialLayer.Serializer() {
+OutlineStyle IVectorialLayer.Serializer {
+get {
 return Pen;
+}
 }
 
 public void SetPen(OutlineStyle pen)
@@ -107,8 +114,10 @@ return m_opacity;
 }
 }
 
-Opacity IVectorialLayer.Opacity() {
+Opacity IVectorialLayer.Opacity {
+get {
 return Opacity;
+}
 }
 
 public void SetOpacity(Opacity opacity)
@@ -122,8 +131,10 @@ return m_color;
 }
 }
 
-Color IVectorialLayer.Color2() {
+Color IVectorialLayer.Color2 {
+get {
 return Color;
+}
 }
 
 public void SetColor(Color color)
@@ -137,8 +148,10 @@ return m_brushName;
 }
 }
 
-string IVectorialLayer.BrushName() {
+string IVectorialLayer.BrushKey {
+get {
 return BrushName;
+}
 }
 
 public void SetBrushName(string brushName)
@@ -154,8 +167,10 @@ return m_masks;
 }
 }
 
-MaskTypes IVectorialLayer.Masks() {
+MaskTypes IVectorialLayer.Masks {
+get {
 return Masks;
+}
 }
 
 public void AddMasks(MaskTypes masks)
@@ -172,8 +187,10 @@ return m_id;
 }
 }
 
-string IVectorialLayer.Id() {
+string IVectorialLayer.Name {
+get {
 return Id;
+}
 }
 
 public void SetId(string id)
@@ -187,8 +204,10 @@ return m_blendingMode;
 }
 }
 
-AdobeBlendingMode IVectorialLayer.BlendingMode2() {
+AdobeBlendingMode IVectorialLayer.BlendingMode2 {
+get {
 return BlendingMode;
+}
 }
 
 public void SetBlendingMode(AdobeBlendingMode blendingMode)

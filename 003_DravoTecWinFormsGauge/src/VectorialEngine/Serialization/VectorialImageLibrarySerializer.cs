@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using DravoTec.WinForms.Gauge.VectorialEngine.SvgModel;
 
 namespace DravoTec.WinForms.Gauge.VectorialEngine.Serialization
 {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace RENVATIX.DataSetLannezo3TableAdapters {
+namespace MEKM3.DataSetMekm3TableAdapters {
     
     
     /// <summary>

@@ -3,11 +3,11 @@ using System.Windows.Forms;
 
 namespace IxleRia.SolreLin
 {
-    public class DoubleBufferedPanel : Panel
+    public class RwDoubleBufferedPanel : Panel
     {
         private const int WS_EX_TRANSPARENT = 0x20;
 
-        public DoubleBufferedPanel()
+        public RwDoubleBufferedPanel()
         {
             this.DoubleBuffered = true; // Direkt DoubleBuffering aktivieren
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace IxleRia.GaldaVias
+namespace IxleRia.RwImageCombos
 {
 //==============
 // CachedImageList

@@ -1,8 +1,8 @@
 using System;
 
-namespace IxleRia.GaldaVias
+namespace IxleRia.RwImageCombos
 {
-	public class GaldaViaItem:ICloneable, IComparable
+	public class RwImageComboItem:ICloneable, IComparable
 	{ 
     
 		private System.Drawing.Font font;			//font of the item: defaults to the font of the combobox
@@ -26,50 +26,50 @@ namespace IxleRia.GaldaVias
         private string prefix = "";
         private string suffix = "";
 	
-		public GaldaViaItem()
+		public RwImageComboItem()
 		{   
 		}
-		public GaldaViaItem(string Text)
+		public RwImageComboItem(string Text)
 		{
 			text = Text;
 		}
-		public GaldaViaItem(object Value, string Text)
+		public RwImageComboItem(object Value, string Text)
 		{
 			keyvalue = Value;
 			text = Text;
 		}
-		public GaldaViaItem(string Text, object ImageIndex)
+		public RwImageComboItem(string Text, object ImageIndex)
 		{
 			text = Text;
 			imageindex = ImageIndex;
 		}
-		public GaldaViaItem(object Value, string Text, object ImageIndex)
+		public RwImageComboItem(object Value, string Text, object ImageIndex)
 		{
 			keyvalue = Value;
 			text = Text;
 			imageindex = ImageIndex;
 		}
-		public GaldaViaItem(string Text, object ImageIndex, System.Drawing.Color ForeColor)
+		public RwImageComboItem(string Text, object ImageIndex, System.Drawing.Color ForeColor)
 		{
 			text = Text;
 			imageindex = ImageIndex;
 			forecolor = ForeColor;
 		}
-		public GaldaViaItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor)
+		public RwImageComboItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor)
 		{
 			keyvalue = Value;
 			text = Text;
 			imageindex = ImageIndex;
 			forecolor = ForeColor;
 		}
-		public GaldaViaItem(string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font)
+		public RwImageComboItem(string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font)
 		{
 			text = Text;
 			imageindex = ImageIndex;
 			forecolor = ForeColor; 
 			font = Font;
 		}
-		public GaldaViaItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font)
+		public RwImageComboItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font)
 		{
 			keyvalue = Value;
 			text = Text;
@@ -77,7 +77,7 @@ namespace IxleRia.GaldaVias
 			forecolor = ForeColor; 
 			font = Font;
 		}
-		public GaldaViaItem(string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font, object Tag)
+		public RwImageComboItem(string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font, object Tag)
 		{
 			text = Text;
 			imageindex = ImageIndex;
@@ -85,7 +85,7 @@ namespace IxleRia.GaldaVias
 			font = Font;
 			tag = Tag;
 		}
-		public GaldaViaItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font, object Tag)
+		public RwImageComboItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font, object Tag)
 		{
 			keyvalue = Value;
 			text = Text;
@@ -94,7 +94,7 @@ namespace IxleRia.GaldaVias
 			font = Font;
 			tag = Tag;
 		}
-        public GaldaViaItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font, object Tag, string Prefix, string Suffix)
+        public RwImageComboItem(object Value, string Text, object ImageIndex, System.Drawing.Color ForeColor, System.Drawing.Font Font, object Tag, string Prefix, string Suffix)
         {
             keyvalue = Value;
             text = Text;
@@ -158,7 +158,7 @@ namespace IxleRia.GaldaVias
 		/// </summary>
 		public Object Clone()
 		{
-            return new GaldaViaItem(keyvalue, text, imageindex, forecolor, font, tag, prefix, suffix);
+            return new RwImageComboItem(keyvalue, text, imageindex, forecolor, font, tag, prefix, suffix);
 		}
 
 		/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace IxleRia.GaldaViasGuid
+namespace IxleRia.JaltaTec
 {
     /// <summary>
     /// Entries sort by Text through CompareTo, so Text must be non-null whenever a list of them is

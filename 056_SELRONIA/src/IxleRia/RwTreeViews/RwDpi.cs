@@ -72,19 +72,32 @@ namespace IxleRia.RwTreeViews
 
 
         /// <summary>
-        /// A zero window handle gives a Graphics for the whole screen. The DC and Graphics are not
-        /// released.
+        /// A zero window handle gives a Graphics for the whole screen.
         /// </summary>
         public static void CalcDpi()
         {
             IntPtr desktopWnd = IntPtr.Zero;
-            IntPtr dc = Graphics.FromHwnd(desktopWnd).GetHdc();
+            Graphics g = Graphics.FromHwnd(desktopWnd);
+            IntPtr dc = g.GetHdc();
 
-            int DesktopHorzRes = GetDeviceCaps(dc, (int)DeviceCap.DESKTOPHORZRES);
+            int DesktopHorzRes, HorzRes, DesktopVertRes, VertRes;
+            try
+            {
+                DesktopHorzRes = GetDeviceCaps(dc, (int)DeviceCap.DESKTOPHORZRES);
 
-            int HorzRes = GetDeviceCaps(dc, (int)DeviceCap.HORZRES);
-            int DesktopVertRes = GetDeviceCaps(dc, (int)DeviceCap.DESKTOPVERTRES);
-            int VertRes = GetDeviceCaps(dc, (int)DeviceCap.VERTRES);
+                HorzRes = GetDeviceCaps(dc, (int)DeviceCap.HORZRES);
+                DesktopVertRes = GetDeviceCaps(dc, (int)DeviceCap.DESKTOPVERTRES);
+                VertRes = GetDeviceCaps(dc, (int)DeviceCap.VERTRES);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // No gdi32 (Mono): the screen counts as not scaled.
+                DesktopHorzRes = HorzRes = DesktopVertRes = VertRes = 1;
+            }
+            // The DC is given back before the Graphics goes; a Graphics finalized with its DC out
+            // throws (ObjectBusy) under Mono.
+            g.ReleaseHdc(dc);
+            g.Dispose();
 
             // Scaling applies when either axis differs. Example: 2880 physical over 1440 logical
             // gives ScaleX 2.0.

@@ -28,8 +28,8 @@ namespace IxleRia.RwTreeViews
     [Serializable]
     public class RwTreeViewExSaveData
     {
-        public RwTreeViewExSerializableDictionary<string, bool> SaveExpandedStates = null;
-        public RwTreeViewExSerializableList<string> SaveSelectedNodes = null;
+        public RwTools.SerializableDictionary<string, bool> SaveExpandedStates = null;
+        public RwTools.SerializableList<string> SaveSelectedNodes = null;
         public string SaveFirstVisibleNode = "";
         public  string SaveSelNode = "";
     }
@@ -42,8 +42,8 @@ namespace IxleRia.RwTreeViews
     [System.Drawing.ToolboxBitmap(typeof(RwTreeViewEx), "RwTreeView.bmp")]
     public class RwTreeViewExSave : MWControlSuite.MWTreeView
     {
-        private RwTreeViewExSerializableDictionary<string, bool> saveExpandedStates = null;
-        private RwTreeViewExSerializableList<string> saveSelectedNodes = null;
+        private RwTools.SerializableDictionary<string, bool> saveExpandedStates = null;
+        private RwTools.SerializableList<string> saveSelectedNodes = null;
         private string saveFirstVisibleNode = "";
         private string saveSelNode = "";
 
@@ -294,7 +294,7 @@ namespace IxleRia.RwTreeViews
                 saveSelectedNodes = null;
             else
             {
-                saveSelectedNodes = new RwTreeViewExSerializableList<string>();
+                saveSelectedNodes = new RwTools.SerializableList<string>();
                 foreach (MWTreeNodeWrapper node in this.SelNodes.Values)
                     saveSelectedNodes.Add(node.Node.Name);
             }
@@ -304,13 +304,13 @@ namespace IxleRia.RwTreeViews
             else
                 saveSelNode = this.SelNode.Name;
 
-            saveExpandedStates = new RwTreeViewExSerializableDictionary<string, bool>();
+            saveExpandedStates = new RwTools.SerializableDictionary<string, bool>();
             AddToDictionary(this.Nodes);
         }
 
 
 
-        public RwTreeViewExSerializableDictionary<string, bool> SaveExpandedStates
+        public RwTools.SerializableDictionary<string, bool> SaveExpandedStates
         {
             get { return saveExpandedStates; }
         }

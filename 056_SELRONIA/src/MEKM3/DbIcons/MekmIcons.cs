@@ -9,7 +9,7 @@ using System.IO.Compression;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using ErrorNums = MEKM3.DbIcons.Properties.ErrorNums;
+using ErrorNums = MEKM3.ErrorNums;
 
 namespace MEKM3.DbIcons
 {
@@ -1864,7 +1864,7 @@ namespace MEKM3.DbIcons
                 LoadIcon(MekmGuids.GuidShedulerTaskAnonymizeModulAlarms, IconTypes.None, "TaskAnonymizeModulAlarms.ico");
                 LoadIcon(MekmGuids.GuidShedulerTaskAnonymizeUserAlarms, IconTypes.None, "TaskAnonymizeUserAlarms.ico");
                 LoadIcon(MekmGuids.GuidShedulerTaskReport, IconTypes.None, "TaskReport.ico");
-                LoadIcon(MekmGuids.GuidShedulerTaskTesma, IconTypes.None, "TaskTesma.ico");
+                LoadIcon(MekmGuids.GuidShedulerTaskVellara, IconTypes.None, "TaskTesma.ico");
                 LoadIcon(MekmGuids.GuidShedulerTaskStatisticModules, IconTypes.None, "TaskStatistic.ico");
                 LoadIcon(MekmGuids.GuidShedulerTaskStatisticUsers, IconTypes.None, "TaskStatistic.ico");
                 LoadIcon(MekmGuids.GuidShedulerTaskStatisticBatteries, IconTypes.None, "TaskStatistic.ico");

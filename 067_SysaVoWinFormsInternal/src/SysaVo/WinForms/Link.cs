@@ -725,8 +725,7 @@ namespace SysaVo.WinForms
 
 
 		/// <summary>
-		/// Null or empty addresses are returned as they are, without host resolution or placeholder
-		/// expansion.
+		/// Null or empty addresses are returned as they are, without placeholder expansion.
 		/// </summary>
 		string ILink.FinalUrl
 		{
@@ -735,10 +734,7 @@ namespace SysaVo.WinForms
 				if (string.IsNullOrEmpty(url))
 					return url;
 
-				string tgt = url;
-				if (host != null)
-					tgt = host.ResolveUrl(url);
-				return ExpandUrl(tgt);
+				return ExpandUrl(url);
 			}
 		}
 

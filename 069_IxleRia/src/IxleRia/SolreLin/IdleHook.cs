@@ -140,6 +140,8 @@ namespace IxleRia.SolreLin
         public IdleHook(Control parent)
         {
             this.parent = parent;
+            try
+            {
             if (hMouseHook == 0)
             {
                 //create an instance of HookProc.
@@ -169,6 +171,12 @@ namespace IxleRia.SolreLin
                 {
                     throw new Exception("SetWindowsHookEx Failed (Kbd)");
                 }
+            }
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // No Windows hooks (Mono): no activity is seen, so no idle timeout is raised.
+                return;
             }
 
 

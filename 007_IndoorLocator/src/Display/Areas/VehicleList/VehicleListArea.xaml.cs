@@ -9,7 +9,7 @@ namespace IndoorLocator.Display.Areas.VehicleList
     using System.Windows.Controls;
     using System.Windows.Threading;
 
-    using SELRONIA.Obdario.IndoorLocator.Events;
+    using SELRONIA.Easykey.IndoorLocator.Events;
     using SELRONIA.Obdario.IndoorLocator.Model;
     using SELRONIA.Obdario.IndoorLocator.Model.Areas;
     using SELRONIA.Obdario.IndoorLocator.Model.Config;

@@ -125,7 +125,7 @@ namespace IndoorLocator.Display.Areas.VehicleList
         {
             get
             {
-                return this.AreaModel.VehicleSummary.StatusCounts[SummaryStatusTypeEnum.Collision];
+                return this.AreaModel.VehicleSummary.StatusCounts[SummaryStatusTypeEnum.Crashed];
             }
         }
 

@@ -1,5 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using SELRONIA.Obdario.IndoorLocator.Events;
+using SELRONIA.Easykey.IndoorLocator.Events;
 
 namespace IndoorLocator.Display.Areas.VehicleList
 {

@@ -4,7 +4,7 @@ using System.Security.Permissions;
 using System.Security;
 using System.Security.Principal;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
     /// <summary>
     /// Holds no state; the lookup is the static GetDataSourcesInternal, and Instance only shares

@@ -9,14 +9,14 @@ using System.IO;
 using System.Text;
 using System.Threading;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
    /// <summary>
    /// Sends small UDP requests to SendPort and collects the replies on one listener bound to
    /// CallbackPort. Replies and registry results are merged into the instance list and raised
    /// through SqlInstance.
    /// </summary>
-   public class LannezoSqlBrowserClient : IDisposable
+   public class MekmSqlBrowserClient : IDisposable
     {
 	    Control Parent;
 	    UdpClient udpListen = null;
@@ -24,7 +24,7 @@ namespace RENVATIX.Remote.Client
 	    int CallbackPort;
 	    AsyncCallback SqlInstanceCallback = null;
 
-	    public event EventHandler<LannezoSqlBrowserClientEventArgs> SqlInstance;
+	    public event EventHandler<MekmSqlBrowserClientEventArgs> SqlInstance;
 	    public event ThreadExceptionEventHandler ThreadException;
 
 	    // Liste von SQL-Instance-Namen
@@ -48,11 +48,11 @@ namespace RENVATIX.Remote.Client
 
 
 	    // Construction
-	    public LannezoSqlBrowserClient(Control Parent)
+	    public MekmSqlBrowserClient(Control Parent)
 	    {
 		    this.Parent = Parent;
-		    SendPort = LannezoSqlClientHelperGlobal.GetLannezoPortNumber(LannezoSqlClientHelperGlobal.LannezoPorts.LannezoUdpSqlBrowserPort);
-		    CallbackPort = LannezoSqlClientHelperGlobal.GetLannezoPortNumber(LannezoSqlClientHelperGlobal.LannezoPorts.LannezoUdpSqlBrowserResponsePort);
+		    SendPort = MekmSqlClientHelperGlobal.GetMekmPortNumber(MekmSqlClientHelperGlobal.MekmPorts.MekmUdpSqlBrowserPort);
+		    CallbackPort = MekmSqlClientHelperGlobal.GetMekmPortNumber(MekmSqlClientHelperGlobal.MekmPorts.MekmUdpSqlBrowserResponsePort);
 	    }
 
 
@@ -260,13 +260,13 @@ namespace RENVATIX.Remote.Client
 		    // (Hilfsfunktion zur Testausgabe auf fehlerhafte Netzwerkkonfigurationen)
 		    if ((Control.ModifierKeys & (Keys.Shift | Keys.Control)) == (Keys.Shift | Keys.Control))
 		    {
-			    OnSqlInstance(new LannezoSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
+			    OnSqlInstance(new MekmSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
 		    }
 
 		    // Wenn es keine Netzwerkkarte gibt, dann nur Trotzdem in der Registry suchen
 		    if (netInterfaces.Length == 0)
 		    {
-			    OnSqlInstance(new LannezoSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
+			    OnSqlInstance(new MekmSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
 			    return;
 		    }
 
@@ -292,7 +292,7 @@ namespace RENVATIX.Remote.Client
 		    catch
 		    {
 			    // Bei einem Fehler (wegen fehlendem SQL-Browser funktioniert es immer noch aufgrund der Registry-Suche)
-			    OnSqlInstance(new LannezoSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
+			    OnSqlInstance(new MekmSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
 			    // Registry results are raised first; the bind error is still rethrown to the
 			    // caller.
 			    throw;
@@ -443,7 +443,7 @@ namespace RENVATIX.Remote.Client
 		    // Wenn nichts gefunden wurde, nur in der Registry nachschauen
 		    if (Counter == 0)
 		    {
-			    OnSqlInstance(new LannezoSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
+			    OnSqlInstance(new MekmSqlBrowserClientEventArgs(EnumInstances.GetDataSourcesInternal()));
 		    }
 	    }
 
@@ -581,7 +581,7 @@ namespace RENVATIX.Remote.Client
 		    }
 		    if (SqlInstancesNames != "")
 		    {
-			    OnSqlInstance(new LannezoSqlBrowserClientEventArgs(SqlInstancesNames));
+			    OnSqlInstance(new MekmSqlBrowserClientEventArgs(SqlInstancesNames));
 		    }
 	    }
 
@@ -600,7 +600,7 @@ namespace RENVATIX.Remote.Client
 	    }
 
 
-	    void OnSqlInstance(LannezoSqlBrowserClientEventArgs e)
+	    void OnSqlInstance(MekmSqlBrowserClientEventArgs e)
 	    {
 		    // Only new rows are added to the list, but handlers receive e with all its rows,
 		    // including ones already known.

@@ -1,19 +1,19 @@
 using System;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
     [Serializable]
-    public class LannezoSqlBrowserClientEventArgs : EventArgs
+    public class MekmSqlBrowserClientEventArgs : EventArgs
     {
         public string[] Instances;
 
-        public LannezoSqlBrowserClientEventArgs(string Instances)
+        public MekmSqlBrowserClientEventArgs(string Instances)
         {
             // Empty segments are kept, so "A;;B" yields three entries, one of them empty.
             this.Instances = Instances.Split(new char[] { ';' });
         }
 
-        public LannezoSqlBrowserClientEventArgs(string[] Instances)
+        public MekmSqlBrowserClientEventArgs(string[] Instances)
         {
             this.Instances = Instances;
         }

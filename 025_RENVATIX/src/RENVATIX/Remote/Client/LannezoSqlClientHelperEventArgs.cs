@@ -1,16 +1,16 @@
 using System;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
     #region Event arguments
 
-    public class LannezoSqlClientHelperEventArgs : EventArgs
+    public class MekmSqlClientHelperEventArgs : EventArgs
     {
 	    private long totalSize;
 	    private long copiedSize;
 	    public bool Abort;
 
-	    public LannezoSqlClientHelperEventArgs(long TotalSize, long CopiedSize)
+	    public MekmSqlClientHelperEventArgs(long TotalSize, long CopiedSize)
 	    {
 		    this.totalSize = TotalSize;
 		    this.copiedSize = CopiedSize;

@@ -1,12 +1,12 @@
 using System;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
 		/// <summary>
 		/// Carries both version pairs so a handler can show them through BackupVersion and
 		/// SqlServerVersion.
 		/// </summary>
-		public class LannezoSqlClientHelperSqlVersionMismatchException : LannezoSqlClientHelperException
+		public class MekmSqlClientHelperSqlVersionMismatchException : MekmSqlClientHelperException
         {
             public readonly int BackupVersionMajor;
             public readonly int BackupVersionMinor;
@@ -51,7 +51,7 @@ namespace RENVATIX.Remote.Client
             /// All three constructors set the same four fields and differ only in what is passed to
             /// the base class. A field added here must be set in each of them.
             /// </summary>
-            public LannezoSqlClientHelperSqlVersionMismatchException(int BackupVersionMajor, int BackupVersionMinor, int SqlServerVersionMajor, int SqlServerVersionMinor)
+            public MekmSqlClientHelperSqlVersionMismatchException(int BackupVersionMajor, int BackupVersionMinor, int SqlServerVersionMajor, int SqlServerVersionMinor)
                 : base()
             {
                 this.BackupVersionMajor = BackupVersionMajor;
@@ -59,7 +59,7 @@ namespace RENVATIX.Remote.Client
                 this.SqlServerVersionMajor = SqlServerVersionMajor;
                 this.SqlServerVersionMinor = SqlServerVersionMinor;
             }
-            public LannezoSqlClientHelperSqlVersionMismatchException(string message, int BackupVersionMajor, int BackupVersionMinor, int SqlServerVersionMajor, int SqlServerVersionMinor)
+            public MekmSqlClientHelperSqlVersionMismatchException(string message, int BackupVersionMajor, int BackupVersionMinor, int SqlServerVersionMajor, int SqlServerVersionMinor)
                 : base(message)
             {
                 this.BackupVersionMajor = BackupVersionMajor;
@@ -67,7 +67,7 @@ namespace RENVATIX.Remote.Client
                 this.SqlServerVersionMajor = SqlServerVersionMajor;
                 this.SqlServerVersionMinor = SqlServerVersionMinor;
             }
-            public LannezoSqlClientHelperSqlVersionMismatchException(string message, Exception inner, int BackupVersionMajor, int BackupVersionMinor, int SqlServerVersionMajor, int SqlServerVersionMinor)
+            public MekmSqlClientHelperSqlVersionMismatchException(string message, Exception inner, int BackupVersionMajor, int BackupVersionMinor, int SqlServerVersionMajor, int SqlServerVersionMinor)
                 : base(message, inner)
             {
                 this.BackupVersionMajor = BackupVersionMajor;

@@ -1,8 +1,8 @@
 using System;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
-    public class LannezoSqlClientHelperSqlVersionWarningEventArgs : EventArgs
+    public class MekmSqlClientHelperSqlVersionWarningEventArgs : EventArgs
     {
         public readonly int BackupVersionMajor;
         public readonly int BackupVersionMinor;
@@ -44,7 +44,7 @@ namespace RENVATIX.Remote.Client
         }
 
 
-        public LannezoSqlClientHelperSqlVersionWarningEventArgs(int BackupVersionMajor, int BackupVersionMinor, int SqlVersionMajor, int SqlVersionMinor)
+        public MekmSqlClientHelperSqlVersionWarningEventArgs(int BackupVersionMajor, int BackupVersionMinor, int SqlVersionMajor, int SqlVersionMinor)
         {
             this.BackupVersionMajor = BackupVersionMajor;
             this.BackupVersionMinor = BackupVersionMinor;

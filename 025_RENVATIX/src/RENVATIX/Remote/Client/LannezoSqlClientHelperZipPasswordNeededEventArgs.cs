@@ -1,8 +1,8 @@
 using System;
 
-namespace RENVATIX.Remote.Client
+namespace MEKM3.Remote.Client
 {
-    public class LannezoSqlClientHelperZipPasswordNeededEventArgs : EventArgs
+    public class MekmSqlClientHelperZipPasswordNeededEventArgs : EventArgs
     {
         /// <summary>
         /// Starts as an empty string, not null, so an unhandled request yields "".
@@ -10,7 +10,7 @@ namespace RENVATIX.Remote.Client
         public string Password = "";
         public readonly bool IsRetry;
 
-        public LannezoSqlClientHelperZipPasswordNeededEventArgs(bool isRetry)
+        public MekmSqlClientHelperZipPasswordNeededEventArgs(bool isRetry)
         {
             this.IsRetry = isRetry;
         }

@@ -8,9 +8,9 @@ namespace EvroLin.EasyReport.Api.Modules
     using Api.Services;
     using Api.Utils;
     using log4net;
-    using EvroLin.Common;
-    using EvroLin.Common.Security;
-    using EvroLin.EasyReport.Api.Models;
+    using global::EvroLin.Common;
+    using global::EvroLin.Common.Security;
+    using global::EvroLin.EasyReport.Api.Models;
     using Nancy;
     using Nancy.Extensions;
     using Nancy.ModelBinding;

@@ -1,7 +1,7 @@
 using System;
 using EvroLin.Common.Models;
 using ServiceStack.DataAnnotations;
-using EvroLin.EasyReport.Api.Models.Crash;
+using static EvroLin.EasyReport.Api.Models.Crash;
 
 namespace EvroLin.EasyReport.Impl.Model
 {

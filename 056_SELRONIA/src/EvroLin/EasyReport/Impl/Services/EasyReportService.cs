@@ -184,7 +184,7 @@ namespace EvroLin.EasyReport.Impl.Services
                 HostnameOrIp = hostnameOrIp,
                 LocationName = null,
                 DriverName = driverName,
-                CrashType = isActiveCrash ? Api.Models.Crash.CrashTypeEnum.ActiveCrash : Api.Models.Crash.CrashTypeEnum.PassiveCrash,
+                CrashType = isActiveCrash ? Api.Models.Crash.CrashTypeEnum.ACTIVECRASH : Api.Models.Crash.CrashTypeEnum.PASSIVECRASH,
                 Status = Api.Models.Crash.StatusEnum.NEW,
                 Processor = null,
                 CrashLogTime = crashLogTime,

@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// AxisPosition values used by the chart.
+    /// </summary>
+    public enum AxisPosition
+    {
+        Near,
+        Far,
+    }
+}

@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// AxisSectionCalculation values used by the chart.
+    /// </summary>
+    [System.Flags]
+    public enum AxisSectionCalculation
+    {
+        None = 0,
+    }
+}

@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// AxisSectionCondition values used by the chart.
+    /// </summary>
+    public enum AxisSectionCondition
+    {
+        Inside,
+        Outside,
+    }
+}

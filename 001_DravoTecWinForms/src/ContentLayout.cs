@@ -1,0 +1,13 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// ContentLayout values used by the chart.
+    /// </summary>
+    public enum ContentLayout
+    {
+        Near,
+        Center,
+        Far,
+        Spread,
+    }
+}

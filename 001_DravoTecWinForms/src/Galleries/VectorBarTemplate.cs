@@ -1,0 +1,13 @@
+namespace DravoTec.WinForms.Galleries
+{
+    /// <summary>
+    /// VectorBarTemplate values used by the chart.
+    /// </summary>
+    public enum VectorBarTemplate
+    {
+        BarDefault,
+        None,
+        Rect,
+        GanttDefault,
+    }
+}

@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms.Internal
+{
+    /// <summary>
+    /// ClippingMember values used by the chart.
+    /// </summary>
+    public enum ClippingMember
+    {
+        YValues,
+        YFromValues,
+    }
+}

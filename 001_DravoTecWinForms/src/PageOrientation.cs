@@ -1,0 +1,12 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// PageOrientation values used by the chart.
+    /// </summary>
+    public enum PageOrientation
+    {
+        Default,
+        Portrait,
+        Landscape,
+    }
+}

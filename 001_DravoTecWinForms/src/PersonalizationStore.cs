@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// PersonalizationStore values used by the chart.
+    /// </summary>
+    public enum PersonalizationStore
+    {
+        None,
+        IsolatedStorage,
+    }
+}

@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// RealTimeAction values used by the chart.
+    /// </summary>
+    public enum RealTimeAction
+    {
+        Append,
+        Insert,
+    }
+}

@@ -1,0 +1,11 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// Shadow values used by the chart.
+    /// </summary>
+    public enum Shadow
+    {
+        None,
+        Fixed,
+    }
+}

@@ -1,0 +1,12 @@
+namespace DravoTec.WinForms
+{
+    /// <summary>
+    /// Stacked values used by the chart.
+    /// </summary>
+    public enum Stacked
+    {
+        No,
+        Normal,
+        Stacked100,
+    }
+}

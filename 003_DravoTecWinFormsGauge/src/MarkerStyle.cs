@@ -1,0 +1,195 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using SysaVo.WinForms.Internal;
+using DravoTec.WinForms.Gauge.Primitives;
+using DravoTec.WinForms.Gauge.Customization;
+
+namespace DravoTec.WinForms.Gauge
+{
+	/// <summary>
+	/// Defines the look of a marker, the indicator that points at the value on a scale.
+	/// </summary>
+	/// <remarks>
+	/// A built-in style is named by one of the static properties; any other name must be a
+	/// style of the style library.
+	/// </remarks>
+	[Label("Marker")]
+	[Categories("Marker")]
+	[TypeConverter(typeof(MarkerStyleConverter))]
+	public struct MarkerStyle : IComparable, IStyle, IPersistable
+	{
+		internal enum NativeStyle
+		{
+			Marker012,
+			Marker102,
+		}
+
+		private string name;
+		private Enum nativeStyle;
+		private static Hashtable nativeStyles;
+		private static readonly object lockObject = new object();
+
+		private static void Init()
+		{
+			Hashtable table = new Hashtable();
+			table["marker01"] = NativeStyle.Marker012;
+			table["marker10"] = NativeStyle.Marker102;
+			nativeStyles = table;
+		}
+
+		private static void EnsureTable()
+		{
+			if (nativeStyles == null)
+				lock (lockObject)
+					if (nativeStyles == null)
+						Init();
+		}
+
+		/// <summary>
+		/// A default instance has no name; it stands for the first built-in style.
+		/// </summary>
+		private void GotoValidState()
+		{
+			if (this.name == null)
+			{
+				this.name = "Marker01";
+				this.nativeStyle = NativeStyle.Marker012;
+			}
+		}
+
+		public string Name
+		{
+			get
+			{
+				this.GotoValidState();
+				return this.name;
+			}
+		}
+
+		Enum IStyle.NativeStyleValue
+		{
+			get
+			{
+				this.GotoValidState();
+				return this.nativeStyle;
+			}
+		}
+
+		private MarkerStyle(string name, NativeStyle nativeStyle)
+		{
+			this.name = name;
+			this.nativeStyle = nativeStyle;
+		}
+
+		public MarkerStyle(string styleName)
+		{
+			if (styleName == null)
+				throw new ArgumentNullException("styleName");
+			if (styleName.Trim() == String.Empty)
+				throw new ArgumentException("The style name should not be an empty string.", "styleName");
+			this.name = styleName;
+			EnsureTable();
+			// Built-in names match whatever their case and surrounding spaces; any other name is
+			// a custom style, which the style library must know.
+			this.nativeStyle = (Enum)nativeStyles[styleName.Trim().ToLower()];
+			if (this.nativeStyle == null)
+				try
+				{
+					ResourceLibrary.Current.LoadStyle(this);
+				}
+				catch (Exception ex)
+				{
+					throw new ArgumentException("The name of the style is not valid.", "styleName", ex);
+				}
+		}
+
+		public static MarkerStyle[] GetBuiltInStyles()
+		{
+			ArrayList list = StyleUtils.CollectStyleValues(typeof(MarkerStyle));
+			return (MarkerStyle[])list.ToArray(typeof(MarkerStyle));
+		}
+
+		[Index(0)]
+		public static MarkerStyle Marker01 { get { return new MarkerStyle("Marker01", NativeStyle.Marker012); } }
+		public static MarkerStyle Marker10 { get { return new MarkerStyle("Marker10", NativeStyle.Marker102); } }
+
+		public bool BuiltIn
+		{
+			get
+			{
+				this.GotoValidState();
+				return this.nativeStyle != null;
+			}
+		}
+
+		public static bool operator ==(MarkerStyle lhs, MarkerStyle rhs)
+		{
+			return lhs.Name == rhs.Name;
+		}
+
+		public static bool operator !=(MarkerStyle lhs, MarkerStyle rhs)
+		{
+			return !(lhs == rhs);
+		}
+
+		void IPersistable.Load(IPersistReader reader)
+		{
+			bool found;
+			ulong native = reader.ReadEnum("NativeStyle", typeof(NativeStyle), out found);
+			string storedName = null;
+			reader.Read("Name", ref storedName);
+			this.name = storedName;
+			this.nativeStyle = found && Enum.IsDefined(typeof(NativeStyle), (int)native) ? (Enum)(NativeStyle)(int)native : null;
+			if (this.name != null && this.nativeStyle == null)
+			{
+				EnsureTable();
+				this.nativeStyle = (Enum)nativeStyles[this.name.Trim().ToLower()];
+			}
+		}
+
+		void IPersistable.Save(IPersistWriter writer)
+		{
+			this.GotoValidState();
+			if (this.nativeStyle != null)
+				writer.WriteEnum("NativeStyle", (ulong)(NativeStyle)this.nativeStyle, typeof(NativeStyle));
+			writer.Write("Name", this.name);
+		}
+
+		int IComparable.CompareTo(object obj)
+		{
+			if (obj is MarkerStyle)
+				return this.Name.CompareTo(((MarkerStyle)obj).Name);
+			return this.Name.CompareTo(obj);
+		}
+
+		public override int GetHashCode()
+		{
+			return this.Name.GetHashCode();
+		}
+
+		public override bool Equals(object obj)
+		{
+			if (obj is MarkerStyle)
+				return this.Name == ((MarkerStyle)obj).Name;
+			if (obj is string)
+				return this.Name == (string)obj;
+			return false;
+		}
+
+		public override string ToString()
+		{
+			return this.Name;
+		}
+
+		public static explicit operator string(MarkerStyle style)
+		{
+			return style.Name;
+		}
+
+		public static implicit operator MarkerStyle(string styleName)
+		{
+			return new MarkerStyle(styleName);
+		}
+	}
+}

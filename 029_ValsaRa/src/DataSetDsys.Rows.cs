@@ -1,0 +1,27 @@
+namespace ValsaRa
+{
+    public partial class DataSetDsys
+    {
+        public partial class DsysServicePartnerRow
+        {
+            private byte[] Key1 { get { return Iskey1Null() ? null : key1; } }
+            private byte[] Key2 { get { return Iskey2Null() ? null : key2; } }
+
+            /// <summary>The name is stored encrypted with key1, the other details with key2.</summary>
+            public string XName { get { return IsNameNull() ? "" : MekmRowCrypt.Decrypt(Key1, Name); } set { Name = MekmRowCrypt.Encrypt(Key1, value); } }
+            public string XEmail { get { return IsEmailNull() ? "" : MekmRowCrypt.Decrypt(Key2, Email); } set { Email = MekmRowCrypt.Encrypt(Key2, value); } }
+            public string XAddress { get { return IsAddressNull() ? "" : MekmRowCrypt.Decrypt(Key2, Address); } set { Address = MekmRowCrypt.Encrypt(Key2, value); } }
+            public string XPhone { get { return IsPhoneNull() ? "" : MekmRowCrypt.Decrypt(Key2, Phone); } set { Phone = MekmRowCrypt.Encrypt(Key2, value); } }
+            public string XDescription { get { return IsDescriptionNull() ? "" : MekmRowCrypt.Decrypt(Key2, Description); } set { Description = MekmRowCrypt.Encrypt(Key2, value); } }
+
+            /// <summary>The icon, Guid.Empty when the service partner's data was deleted.</summary>
+            public System.Guid XIcon { get { return Key1 == null ? System.Guid.Empty : Icon; } }
+        }
+
+        public partial class DsysLogPasswordUserRow
+        {
+            /// <summary>The name of the logged user (stored encrypted with key1).</summary>
+            public string XName { get { return IsNameNull() ? "" : MekmRowCrypt.Decrypt(Iskey1Null() ? null : key1, Name); } }
+        }
+    }
+}

@@ -1,0 +1,5767 @@
+namespace ValsaRa.DataSetDxTableAdapters
+{
+    /// <summary>Reads and writes the table DxModulesState of DataSetDx.</summary>
+    public partial class DxModulesStateTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulesStateTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulesState";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("TimeStamp", "TimeStamp");
+            tableMapping.ColumnMappings.Add("State", "State");
+            tableMapping.ColumnMappings.Add("HybridID", "HybridID");
+            tableMapping.ColumnMappings.Add("HybridType", "HybridType");
+            tableMapping.ColumnMappings.Add("HybridVersion", "HybridVersion");
+            tableMapping.ColumnMappings.Add("HybridMemSize", "HybridMemSize");
+            tableMapping.ColumnMappings.Add("DeviceType", "DeviceType");
+            tableMapping.ColumnMappings.Add("DeviceVersion", "DeviceVersion");
+            tableMapping.ColumnMappings.Add("LastLogTime", "LastLogTime");
+            tableMapping.ColumnMappings.Add("LastLogEntryTime", "LastLogEntryTime");
+            tableMapping.ColumnMappings.Add("LastLogEntryValue", "LastLogEntryValue");
+            tableMapping.ColumnMappings.Add("LastLogEntryPosition", "LastLogEntryPosition");
+            tableMapping.ColumnMappings.Add("LastBtrTime", "LastBtrTime");
+            tableMapping.ColumnMappings.Add("LastStatusTime", "LastStatusTime");
+            tableMapping.ColumnMappings.Add("LastPositionTime", "LastPositionTime");
+            tableMapping.ColumnMappings.Add("LastDockTime", "LastDockTime");
+            tableMapping.ColumnMappings.Add("LastBtrCounter", "LastBtrCounter");
+            tableMapping.ColumnMappings.Add("LastEffCounter", "LastEffCounter");
+            tableMapping.ColumnMappings.Add("LastPosition", "LastPosition");
+            tableMapping.ColumnMappings.Add("LastDock", "LastDock");
+            tableMapping.ColumnMappings.Add("Docked", "Docked");
+            tableMapping.ColumnMappings.Add("LastRunningUpdate", "LastRunningUpdate");
+            tableMapping.ColumnMappings.Add("LastFinishedUpdate", "LastFinishedUpdate");
+            tableMapping.ColumnMappings.Add("HybridTimeDiff", "HybridTimeDiff");
+            tableMapping.ColumnMappings.Add("LastBtrLogEntryTime", "LastBtrLogEntryTime");
+            tableMapping.ColumnMappings.Add("LastBtrLogEntryValue", "LastBtrLogEntryValue");
+            tableMapping.ColumnMappings.Add("LastBtrLogEntryPosition", "LastBtrLogEntryPosition");
+            tableMapping.ColumnMappings.Add("LastStateLogEntryTime", "LastStateLogEntryTime");
+            tableMapping.ColumnMappings.Add("LastStateLogEntryValue", "LastStateLogEntryValue");
+            tableMapping.ColumnMappings.Add("LastStateLogEntryPosition", "LastStateLogEntryPosition");
+            tableMapping.ColumnMappings.Add("ActualDbID", "ActualDbID");
+            tableMapping.ColumnMappings.Add("OldActualDbID", "OldActualDbID");
+            tableMapping.ColumnMappings.Add("RelBtrAlarmTime", "RelBtrAlarmTime");
+            tableMapping.ColumnMappings.Add("RelEffAlarmTime", "RelEffAlarmTime");
+            tableMapping.ColumnMappings.Add("RelBtrAlarmState", "RelBtrAlarmState");
+            tableMapping.ColumnMappings.Add("RelEffAlarmState", "RelEffAlarmState");
+            tableMapping.ColumnMappings.Add("HybridEEPromReadError", "HybridEEPromReadError");
+            tableMapping.ColumnMappings.Add("HybridWatchDogError", "HybridWatchDogError");
+            tableMapping.ColumnMappings.Add("HybridReadErrorWithRelais", "HybridReadErrorWithRelais");
+            tableMapping.ColumnMappings.Add("HybridReadErrorWithoutRelais", "HybridReadErrorWithoutRelais");
+            tableMapping.ColumnMappings.Add("Event1AlarmTime", "Event1AlarmTime");
+            tableMapping.ColumnMappings.Add("Event2AlarmTime", "Event2AlarmTime");
+            tableMapping.ColumnMappings.Add("Event1AlarmState", "Event1AlarmState");
+            tableMapping.ColumnMappings.Add("Event2AlarmState", "Event2AlarmState");
+            tableMapping.ColumnMappings.Add("HwClockAlarmTime", "HwClockAlarmTime");
+            tableMapping.ColumnMappings.Add("HwClockAlarmState", "HwClockAlarmState");
+            tableMapping.ColumnMappings.Add("CrashAlarmTime", "CrashAlarmTime");
+            tableMapping.ColumnMappings.Add("CrashAlarmState", "CrashAlarmState");
+            tableMapping.ColumnMappings.Add("LastRelBtr", "LastRelBtr");
+            tableMapping.ColumnMappings.Add("LastRelEff", "LastRelEff");
+            tableMapping.ColumnMappings.Add("RelBtrLimit", "RelBtrLimit");
+            tableMapping.ColumnMappings.Add("RelEffLimit", "RelEffLimit");
+            tableMapping.ColumnMappings.Add("HwClockLimit", "HwClockLimit");
+            tableMapping.ColumnMappings.Add("LastFullLogEntryTime", "LastFullLogEntryTime");
+            tableMapping.ColumnMappings.Add("LastFullLogEntryValue", "LastFullLogEntryValue");
+            tableMapping.ColumnMappings.Add("LastFullLogEntryPosition", "LastFullLogEntryPosition");
+            tableMapping.ColumnMappings.Add("LastFullLogCsEntryTime", "LastFullLogCsEntryTime");
+            tableMapping.ColumnMappings.Add("CS_TeachRunning", "CS_TeachRunning");
+            tableMapping.ColumnMappings.Add("CS_TeachStartTime", "CS_TeachStartTime");
+            tableMapping.ColumnMappings.Add("CS_LastTeachDate", "CS_LastTeachDate");
+            tableMapping.ColumnMappings.Add("CS_LastTeachProfile", "CS_LastTeachProfile");
+            tableMapping.ColumnMappings.Add("CS_LastMessageDate", "CS_LastMessageDate");
+            tableMapping.ColumnMappings.Add("CS_LastMessage", "CS_LastMessage");
+            tableMapping.ColumnMappings.Add("DeviceVersionLong", "DeviceVersionLong");
+            tableMapping.ColumnMappings.Add("HW_RepairMode", "HW_RepairMode");
+            tableMapping.ColumnMappings.Add("HW_BatteryState", "HW_BatteryState");
+            tableMapping.ColumnMappings.Add("HW_UvvState", "HW_UvvState");
+            tableMapping.ColumnMappings.Add("HW_BtrAlarmState", "HW_BtrAlarmState");
+            tableMapping.ColumnMappings.Add("HW_EffAlarmState", "HW_EffAlarmState");
+            tableMapping.ColumnMappings.Add("HW_State", "HW_State");
+            tableMapping.ColumnMappings.Add("HW_StateD2", "HW_StateD2");
+            tableMapping.ColumnMappings.Add("HW_StateD6", "HW_StateD6");
+            tableMapping.ColumnMappings.Add("HW_StateD7", "HW_StateD7");
+            tableMapping.ColumnMappings.Add("LastDriver", "LastDriver");
+            tableMapping.ColumnMappings.Add("LastDriverPosition", "LastDriverPosition");
+            tableMapping.ColumnMappings.Add("LastDriverValidDate", "LastDriverValidDate");
+            tableMapping.ColumnMappings.Add("LastDriverValid", "LastDriverValid");
+            tableMapping.ColumnMappings.Add("LastPositionX", "LastPositionX");
+            tableMapping.ColumnMappings.Add("LastIPAddress", "LastIPAddress");
+            tableMapping.ColumnMappings.Add("RunningProgCount", "RunningProgCount");
+            tableMapping.ColumnMappings.Add("RunningInfoCount", "RunningInfoCount");
+            tableMapping.ColumnMappings.Add("LastProgOrderTime", "LastProgOrderTime");
+            tableMapping.ColumnMappings.Add("LastInfoOrderTime", "LastInfoOrderTime");
+            tableMapping.ColumnMappings.Add("LastPowerOn", "LastPowerOn");
+            tableMapping.ColumnMappings.Add("LastBattery", "LastBattery");
+            tableMapping.ColumnMappings.Add("LastPowerOffDuration", "LastPowerOffDuration");
+            tableMapping.ColumnMappings.Add("LastUser", "LastUser");
+            tableMapping.ColumnMappings.Add("LastUserLogin", "LastUserLogin");
+            tableMapping.ColumnMappings.Add("LastUserLogoff", "LastUserLogoff");
+            tableMapping.ColumnMappings.Add("LastCrash", "LastCrash");
+            tableMapping.ColumnMappings.Add("LastCrashCauser", "LastCrashCauser");
+            tableMapping.ColumnMappings.Add("LastCrashPosition", "LastCrashPosition");
+            tableMapping.ColumnMappings.Add("LastCrashLevel", "LastCrashLevel");
+            tableMapping.ColumnMappings.Add("LastCrashStrength", "LastCrashStrength");
+            tableMapping.ColumnMappings.Add("LastCrashDuration", "LastCrashDuration");
+            tableMapping.ColumnMappings.Add("LastCrashMicLevel", "LastCrashMicLevel");
+            tableMapping.ColumnMappings.Add("LastCrashMicStrength", "LastCrashMicStrength");
+            tableMapping.ColumnMappings.Add("LastCrashAction", "LastCrashAction");
+            tableMapping.ColumnMappings.Add("LastCrashReset", "LastCrashReset");
+            tableMapping.ColumnMappings.Add("LastCrashResetCauser", "LastCrashResetCauser");
+            tableMapping.ColumnMappings.Add("LastGarageOn", "LastGarageOn");
+            tableMapping.ColumnMappings.Add("LastGarageOnCauser", "LastGarageOnCauser");
+            tableMapping.ColumnMappings.Add("LastGarageOff", "LastGarageOff");
+            tableMapping.ColumnMappings.Add("LastGarageOffCauser", "LastGarageOffCauser");
+            tableMapping.ColumnMappings.Add("LastBatteryInvalid", "LastBatteryInvalid");
+            tableMapping.ColumnMappings.Add("GarageAlarmTime", "GarageAlarmTime");
+            tableMapping.ColumnMappings.Add("GarageAlarmState", "GarageAlarmState");
+            tableMapping.ColumnMappings.Add("BatLoadAlarmTime", "BatLoadAlarmTime");
+            tableMapping.ColumnMappings.Add("BatLoadAlarmState", "BatLoadAlarmState");
+            tableMapping.ColumnMappings.Add("BatChangeAlarmTime", "BatChangeAlarmTime");
+            tableMapping.ColumnMappings.Add("BatChangeAlarmState", "BatChangeAlarmState");
+            tableMapping.ColumnMappings.Add("WorkloadPowerAlarmTime", "WorkloadPowerAlarmTime");
+            tableMapping.ColumnMappings.Add("WorkloadPowerAlarmState", "WorkloadPowerAlarmState");
+            tableMapping.ColumnMappings.Add("WorkloadLoginAlarmTime", "WorkloadLoginAlarmTime");
+            tableMapping.ColumnMappings.Add("WorkloadLoginAlarmState", "WorkloadLoginAlarmState");
+            tableMapping.ColumnMappings.Add("WorkloadEffAlarmTime", "WorkloadEffAlarmTime");
+            tableMapping.ColumnMappings.Add("WorkloadEffAlarmState", "WorkloadEffAlarmState");
+            tableMapping.ColumnMappings.Add("LastBatteryOffDuration", "LastBatteryOffDuration");
+            tableMapping.ColumnMappings.Add("LastWorkloadPower", "LastWorkloadPower");
+            tableMapping.ColumnMappings.Add("LastWorkloadLogin", "LastWorkloadLogin");
+            tableMapping.ColumnMappings.Add("LastWorkloadEff", "LastWorkloadEff");
+            tableMapping.ColumnMappings.Add("LastSignalStrength", "LastSignalStrength");
+            tableMapping.ColumnMappings.Add("Date2010Count", "Date2010Count");
+            tableMapping.ColumnMappings.Add("LastDate2012Count", "LastDate2012Count");
+            tableMapping.ColumnMappings.Add("FutureDateCount", "FutureDateCount");
+            tableMapping.ColumnMappings.Add("LastFutureDateCount", "LastFutureDateCount");
+            tableMapping.ColumnMappings.Add("PastDateCount", "PastDateCount");
+            tableMapping.ColumnMappings.Add("LastPastDateCount", "LastPastDateCount");
+            tableMapping.ColumnMappings.Add("GPSAlarmTime", "GPSAlarmTime");
+            tableMapping.ColumnMappings.Add("GPSAlarmState", "GPSAlarmState");
+            tableMapping.ColumnMappings.Add("StateAlarmTime", "StateAlarmTime");
+            tableMapping.ColumnMappings.Add("StateAlarmState", "StateAlarmState");
+            tableMapping.ColumnMappings.Add("LongPowerAlarmTime", "LongPowerAlarmTime");
+            tableMapping.ColumnMappings.Add("LongPowerAlarmState", "LongPowerAlarmState");
+            tableMapping.ColumnMappings.Add("SelroniaDeviceType", "SelroniaDeviceType");
+            tableMapping.ColumnMappings.Add("LastFriendlyName", "LastFriendlyName");
+            tableMapping.ColumnMappings.Add("ElektrolytAlarmTime", "ElektrolytAlarmTime");
+            tableMapping.ColumnMappings.Add("ElektrolytAlarmState", "ElektrolytAlarmState");
+            tableMapping.ColumnMappings.Add("DepartureControlAlarmTime", "DepartureControlAlarmTime");
+            tableMapping.ColumnMappings.Add("DepartureControlAlarmState", "DepartureControlAlarmState");
+            tableMapping.ColumnMappings.Add("LastMacAddress", "LastMacAddress");
+            tableMapping.ColumnMappings.Add("HW_ActivePassive", "HW_ActivePassive");
+            tableMapping.ColumnMappings.Add("HW_VDI", "HW_VDI");
+            tableMapping.ColumnMappings.Add("LastCrashPositionX", "LastCrashPositionX");
+            tableMapping.ColumnMappings.Add("LastDiagnosisTime", "LastDiagnosisTime");
+            tableMapping.ColumnMappings.Add("LastDiagnosisState", "LastDiagnosisState");
+            tableMapping.ColumnMappings.Add("LastAccessPointMac", "LastAccessPointMac");
+            tableMapping.ColumnMappings.Add("LoadSensorBatteryCapacity", "LoadSensorBatteryCapacity");
+            tableMapping.ColumnMappings.Add("LoadSensorBytteryCapacityAlarmTime", "LoadSensorBytteryCapacityAlarmTime");
+            tableMapping.ColumnMappings.Add("LoadSensorBytteryCapacityAlarmState", "LoadSensorBytteryCapacityAlarmState");
+            tableMapping.ColumnMappings.Add("PreInitDbID", "PreInitDbID");
+            tableMapping.ColumnMappings.Add("PreInitBtr", "PreInitBtr");
+            tableMapping.ColumnMappings.Add("PreInitEff", "PreInitEff");
+            tableMapping.ColumnMappings.Add("PreInitFirstLogTime", "PreInitFirstLogTime");
+            tableMapping.ColumnMappings.Add("PreInitFirstLogValue", "PreInitFirstLogValue");
+            tableMapping.ColumnMappings.Add("PreInitFirstLogPos", "PreInitFirstLogPos");
+            tableMapping.ColumnMappings.Add("PreInitOldHybridID", "PreInitOldHybridID");
+            tableMapping.ColumnMappings.Add("PreInitOldDbID", "PreInitOldDbID");
+            tableMapping.ColumnMappings.Add("PreInitOldLastLogTime", "PreInitOldLastLogTime");
+            tableMapping.ColumnMappings.Add("PreInitOldLastLogValue", "PreInitOldLastLogValue");
+            tableMapping.ColumnMappings.Add("PreInitOldLastLogPos", "PreInitOldLastLogPos");
+            tableMapping.ColumnMappings.Add("PreInitFirstPowerOn", "PreInitFirstPowerOn");
+            tableMapping.ColumnMappings.Add("PreInitFirstPowerOnPos", "PreInitFirstPowerOnPos");
+            tableMapping.ColumnMappings.Add("PreInitSetBtr", "PreInitSetBtr");
+            tableMapping.ColumnMappings.Add("PreInitSetEff", "PreInitSetEff");
+            tableMapping.ColumnMappings.Add("HybridBatUtcDate", "HybridBatUtcDate");
+            tableMapping.ColumnMappings.Add("HybridBatType", "HybridBatType");
+            tableMapping.ColumnMappings.Add("HybridBatAlarmTime", "HybridBatAlarmTime");
+            tableMapping.ColumnMappings.Add("HybridBatAlarmState", "HybridBatAlarmState");
+            tableMapping.ColumnMappings.Add("CrashSensorError", "CrashSensorError");
+            tableMapping.ColumnMappings.Add("RelBtrLimit2", "RelBtrLimit2");
+            tableMapping.ColumnMappings.Add("RelEffLimit2", "RelEffLimit2");
+            tableMapping.ColumnMappings.Add("LongLoginAlarmTime", "LongLoginAlarmTime");
+            tableMapping.ColumnMappings.Add("LongLoginAlarmState", "LongLoginAlarmState");
+            tableMapping.ColumnMappings.Add("ElsBlsChanged", "ElsBlsChanged");
+            tableMapping.ColumnMappings.Add("DepartureControlChanged", "DepartureControlChanged");
+            tableMapping.ColumnMappings.Add("LastHybridTime", "LastHybridTime");
+            tableMapping.ColumnMappings.Add("LastLogin", "LastLogin");
+            tableMapping.ColumnMappings.Add("LastMonthUsedQuality", "LastMonthUsedQuality");
+            tableMapping.ColumnMappings.Add("LastMonthUsedEx", "LastMonthUsedEx");
+            tableMapping.ColumnMappings.Add("MonthBeforeLastUsedQuality", "MonthBeforeLastUsedQuality");
+            tableMapping.ColumnMappings.Add("MonthBeforeLastUsedEx", "MonthBeforeLastUsedEx");
+            tableMapping.ColumnMappings.Add("ManagerId", "ManagerId");
+            tableMapping.ColumnMappings.Add("ModularProPassword", "ModularProPassword");
+            tableMapping.ColumnMappings.Add("HybridSubVersion", "HybridSubVersion");
+            tableMapping.ColumnMappings.Add("HwSerialNumber", "HwSerialNumber");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[27];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState WHERE (CS_TeachRunning = 1) ;";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT COUNT(*) FROM DxModulesState WHERE (ModulID = @ModulID)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "INSERT INTO DxModulesState (ModulID, DeviceVersion, State) VALUES (@ModulID, @DeviceVersion, @State)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeviceVersion", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeviceVersion", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "UPDATE DxModulesState SET LastLogEntryTime = NULL, LastLogEntryValue = 0, LastLogEntryPosition = 0 WHERE (ModulID = @ModulID)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE DxModulesState SET LastRunningUpdate = 0 WHERE (ModulID = @ModulID)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[7].Connection = this.Connection;
+            this._commandCollection[7].CommandText = "UPDATE DxModulesState SET HybridEEPromReadError = 0, HybridWatchDogError = 0, HybridReadErrorWithRelais = 0, HybridReadErrorWithoutRelais = 0 WHERE (ModulID = @ModulID)";
+            this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[8].Connection = this.Connection;
+            this._commandCollection[8].CommandText = "UPDATE DxModulesState SET HybridReadErrorWithRelais = HybridReadErrorWithRelais + 1 WHERE (ModulID = @ModulID)";
+            this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[9].Connection = this.Connection;
+            this._commandCollection[9].CommandText = "UPDATE DxModulesState SET HybridReadErrorWithoutRelais = HybridReadErrorWithoutRelais + 1 WHERE (ModulID = @ModulID)";
+            this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[10].Connection = this.Connection;
+            this._commandCollection[10].CommandText = "UPDATE DxModulesState SET LastFinishedUpdate = @LastFinishedUpdate WHERE (ModulID = @ModulID)";
+            this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastFinishedUpdate", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastFinishedUpdate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[11].Connection = this.Connection;
+            this._commandCollection[11].CommandText = "UPDATE DxModulesState SET ActualDbID = @ActualDbID WHERE (ModulID = @ModulID)";
+            this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[12].Connection = this.Connection;
+            this._commandCollection[12].CommandText = "UPDATE DxModulesState SET LastPositionX = @LastPositionX, LastPositionTime = GETUTCDATE() WHERE (ModulID = @ModulID)";
+            this._commandCollection[12].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionX", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionX", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[13].Connection = this.Connection;
+            this._commandCollection[13].CommandText = "UPDATE DxModulesState SET LastFriendlyName = @LastFriendlyName WHERE (ModulID = @ModulID)";
+            this._commandCollection[13].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastFriendlyName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastFriendlyName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[14].Connection = this.Connection;
+            this._commandCollection[14].CommandText = "UPDATE DxModulesState SET LastMacAddress = @LastMacAddress WHERE (ModulID = @ModulID)";
+            this._commandCollection[14].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastMacAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastMacAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[15].Connection = this.Connection;
+            this._commandCollection[15].CommandText = "UPDATE DxModulesState SET LastAccessPointMac = @LastAccessPointMac WHERE (ModulID = @ModulID)";
+            this._commandCollection[15].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastAccessPointMac", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastAccessPointMac", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[16].Connection = this.Connection;
+            this._commandCollection[16].CommandText = "UPDATE DxModulesState SET LastUser = @LastUser, LastUserLogin = @LastUserLogin WHERE (ModulID = @ModulID)";
+            this._commandCollection[16].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUser", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUserLogin", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUserLogin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[17].Connection = this.Connection;
+            this._commandCollection[17].CommandText = "UPDATE DxModulesState SET LastUserLogoff = @LastUserLogoff WHERE (ModulID = @ModulID)";
+            this._commandCollection[17].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUserLogoff", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUserLogoff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[18].Connection = this.Connection;
+            this._commandCollection[18].CommandText = "UPDATE DxModulesState SET LastGarageOn = @LastGarageOn, LastGarageOnCauser = @Causer WHERE (ModulID = @ModulID)";
+            this._commandCollection[18].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOn", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[19].Connection = this.Connection;
+            this._commandCollection[19].CommandText = "UPDATE DxModulesState SET LastGarageOff = @LastGarageOff, LastGarageOffCauser = @Causer WHERE (ModulID = @ModulID)";
+            this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOff", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[20].Connection = this.Connection;
+            this._commandCollection[20].CommandText = "UPDATE DxModulesState SET LastCrashReset = @LastCrashReset, LastCrashResetCauser = @Causer WHERE (ModulID = @ModulID)";
+            this._commandCollection[20].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashReset", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[21].Connection = this.Connection;
+            this._commandCollection[21].CommandText = "UPDATE DxModulesState SET LastBatteryInvalid = @LastBatteryInvalid WHERE (ModulID = @ModulID) AND (LastPowerOn <= @RowDate OR LastPowerOn IS NULL)";
+            this._commandCollection[21].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBatteryInvalid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBatteryInvalid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RowDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RowDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[22].Connection = this.Connection;
+            this._commandCollection[22].CommandText = "UPDATE DxModulesState SET LastBattery = @LastBattery WHERE (ModulID = @ModulID) AND (LastPowerOn <= @RowDate OR LastPowerOn IS NULL)";
+            this._commandCollection[22].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBattery", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBattery", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RowDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RowDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[23].Connection = this.Connection;
+            this._commandCollection[23].CommandText = "UPDATE DxModulesState SET HybridBatUtcDate = @HybridBatUtcDate, HybridBatType = @HybridBatType WHERE (ModulID = @ModulID)";
+            this._commandCollection[23].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridBatUtcDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridBatUtcDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridBatType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridBatType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[24].Connection = this.Connection;
+            this._commandCollection[24].CommandText = "UPDATE DxModulesState SET DepartureControlChanged = @Changed WHERE (ModulID = @ModulID)";
+            this._commandCollection[24].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Changed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Changed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[25].Connection = this.Connection;
+            this._commandCollection[25].CommandText = "UPDATE DxModulesState SET ElsBlsChanged = @Changed WHERE (ModulID = @ModulID)";
+            this._commandCollection[25].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Changed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Changed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[26] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[26].Connection = this.Connection;
+            this._commandCollection[26].CommandText = "SELECT ModularProPassword FROM DxModulesState WHERE (ModulID = @ModulID)";
+            this._commandCollection[26].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxModulesStateDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateDataTable dataTable = new DataSetDx.DxModulesStateDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.DxModulesStateDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.DxModulesStateDataTable dataTable = new DataSetDx.DxModulesStateDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByTeachValues(DataSetDx.DxModulesStateDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateDataTable GetDataByTeachValues()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateDataTable dataTable = new DataSetDx.DxModulesStateDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int? CountByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int InsertNewModulState(global::System.Guid ModulID, string DeviceVersion, int State)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = DeviceVersion != null ? (object)DeviceVersion : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = State;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ClearLastLogEntry(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ClearRunningUpdate(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ClearHybridErrorCounters(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int IncHybridReadErrorWithRelais(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int IncHybridReadErrorWithoutRelais(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastFinishedUpdateNr(int LastFinishedUpdate, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
+            cmd.Parameters[0].Value = LastFinishedUpdate;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetActualDbID(int ActualDbID, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
+            cmd.Parameters[0].Value = ActualDbID;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastPositionX(string LastPositionX, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
+            cmd.Parameters[0].Value = LastPositionX != null ? (object)LastPositionX : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastFriendlyName(string LastFriendlyName, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
+            cmd.Parameters[0].Value = LastFriendlyName != null ? (object)LastFriendlyName : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastMacAddress(string LastMacAddress, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
+            cmd.Parameters[0].Value = LastMacAddress != null ? (object)LastMacAddress : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastAccessPointMac(long LastAccessPointMac, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
+            cmd.Parameters[0].Value = LastAccessPointMac;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastUserLogin(global::System.Guid LastUser, global::System.DateTime LastUserLogin, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
+            cmd.Parameters[0].Value = LastUser;
+            cmd.Parameters[1].Value = LastUserLogin;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastUserLogoff(global::System.DateTime LastUserLogoff, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
+            cmd.Parameters[0].Value = LastUserLogoff;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastGarageOn(global::System.DateTime LastGarageOn, global::System.Guid Causer, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
+            cmd.Parameters[0].Value = LastGarageOn;
+            cmd.Parameters[1].Value = Causer;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastGarageOff(global::System.DateTime LastGarageOff, global::System.Guid Causer, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
+            cmd.Parameters[0].Value = LastGarageOff;
+            cmd.Parameters[1].Value = Causer;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastCrashReset(global::System.DateTime LastCrashReset, global::System.Guid Causer, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[20];
+            cmd.Parameters[0].Value = LastCrashReset;
+            cmd.Parameters[1].Value = Causer;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastBatteryInvalid(bool LastBatteryInvalid, global::System.Guid ModulID, global::System.DateTime RowDate)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[21];
+            cmd.Parameters[0].Value = LastBatteryInvalid;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = RowDate;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastBattery(global::System.Guid LastBattery, global::System.Guid ModulID, global::System.DateTime RowDate)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[22];
+            cmd.Parameters[0].Value = LastBattery;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = RowDate;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetHybridBatUtcDate(global::System.DateTime HybridBatUtcDate, byte HybridBatType, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[23];
+            cmd.Parameters[0].Value = HybridBatUtcDate;
+            cmd.Parameters[1].Value = HybridBatType;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetDepartureControlChanged(bool Changed, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[24];
+            cmd.Parameters[0].Value = Changed;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetElsBlsChanged(bool Changed, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[25];
+            cmd.Parameters[0].Value = Changed;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual string GetModularProPassword(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[26];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(string) : (string)returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table Modules of DataSetDx.</summary>
+    public partial class ModulesTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public ModulesTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "Modules";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("Deleted", "Deleted");
+            tableMapping.ColumnMappings.Add("IsValid", "IsValid");
+            tableMapping.ColumnMappings.Add("CreationTime", "CreationTime");
+            tableMapping.ColumnMappings.Add("LastChangeTime", "LastChangeTime");
+            tableMapping.ColumnMappings.Add("Icon", "Icon");
+            tableMapping.ColumnMappings.Add("Name", "Name");
+            tableMapping.ColumnMappings.Add("Address", "Address");
+            tableMapping.ColumnMappings.Add("Type", "Type");
+            tableMapping.ColumnMappings.Add("Description", "Description");
+            tableMapping.ColumnMappings.Add("ModulGroup", "ModulGroup");
+            tableMapping.ColumnMappings.Add("ModulType", "ModulType");
+            tableMapping.ColumnMappings.Add("OptionalConnector", "OptionalConnector");
+            tableMapping.ColumnMappings.Add("Profile", "Profile");
+            tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
+            tableMapping.ColumnMappings.Add("Notes", "Notes");
+            tableMapping.ColumnMappings.Add("M0", "M0");
+            tableMapping.ColumnMappings.Add("M1", "M1");
+            tableMapping.ColumnMappings.Add("M2", "M2");
+            tableMapping.ColumnMappings.Add("M3", "M3");
+            tableMapping.ColumnMappings.Add("M4", "M4");
+            tableMapping.ColumnMappings.Add("M5", "M5");
+            tableMapping.ColumnMappings.Add("M6", "M6");
+            tableMapping.ColumnMappings.Add("M7", "M7");
+            tableMapping.ColumnMappings.Add("M8", "M8");
+            tableMapping.ColumnMappings.Add("M9", "M9");
+            tableMapping.ColumnMappings.Add("M10", "M10");
+            tableMapping.ColumnMappings.Add("M11", "M11");
+            tableMapping.ColumnMappings.Add("M12", "M12");
+            tableMapping.ColumnMappings.Add("M13", "M13");
+            tableMapping.ColumnMappings.Add("M14", "M14");
+            tableMapping.ColumnMappings.Add("AlarmProfileCrash", "AlarmProfileCrash");
+            tableMapping.ColumnMappings.Add("AlarmProfileEvent1", "AlarmProfileEvent1");
+            tableMapping.ColumnMappings.Add("AlarmProfileEvent2", "AlarmProfileEvent2");
+            tableMapping.ColumnMappings.Add("AlarmProfileRelBtr", "AlarmProfileRelBtr");
+            tableMapping.ColumnMappings.Add("AlarmProfileRelEff", "AlarmProfileRelEff");
+            tableMapping.ColumnMappings.Add("AlarmProfileHwClock", "AlarmProfileHwClock");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv1", "AlarmProfileUvv1");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv2", "AlarmProfileUvv2");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv3", "AlarmProfileUvv3");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv4", "AlarmProfileUvv4");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv5", "AlarmProfileUvv5");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv6", "AlarmProfileUvv6");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv7", "AlarmProfileUvv7");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv8", "AlarmProfileUvv8");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv9", "AlarmProfileUvv9");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv10", "AlarmProfileUvv10");
+            tableMapping.ColumnMappings.Add("Locked", "Locked");
+            tableMapping.ColumnMappings.Add("M15", "M15");
+            tableMapping.ColumnMappings.Add("M16", "M16");
+            tableMapping.ColumnMappings.Add("M17", "M17");
+            tableMapping.ColumnMappings.Add("M18", "M18");
+            tableMapping.ColumnMappings.Add("M19", "M19");
+            tableMapping.ColumnMappings.Add("M20", "M20");
+            tableMapping.ColumnMappings.Add("M21", "M21");
+            tableMapping.ColumnMappings.Add("M22", "M22");
+            tableMapping.ColumnMappings.Add("M23", "M23");
+            tableMapping.ColumnMappings.Add("M24", "M24");
+            tableMapping.ColumnMappings.Add("M25", "M25");
+            tableMapping.ColumnMappings.Add("M26", "M26");
+            tableMapping.ColumnMappings.Add("M27", "M27");
+            tableMapping.ColumnMappings.Add("M28", "M28");
+            tableMapping.ColumnMappings.Add("M29", "M29");
+            tableMapping.ColumnMappings.Add("Manufacturer", "Manufacturer");
+            tableMapping.ColumnMappings.Add("Model", "Model");
+            tableMapping.ColumnMappings.Add("InternalNumber", "InternalNumber");
+            tableMapping.ColumnMappings.Add("SerialNumber", "SerialNumber");
+            tableMapping.ColumnMappings.Add("LiftPole", "LiftPole");
+            tableMapping.ColumnMappings.Add("ForkRake", "ForkRake");
+            tableMapping.ColumnMappings.Add("AccessoryEquipment", "AccessoryEquipment");
+            tableMapping.ColumnMappings.Add("TireFront", "TireFront");
+            tableMapping.ColumnMappings.Add("TireRear", "TireRear");
+            tableMapping.ColumnMappings.Add("DriveType", "DriveType");
+            tableMapping.ColumnMappings.Add("ShiftModel", "ShiftModel");
+            tableMapping.ColumnMappings.Add("ModulClass", "ModulClass");
+            tableMapping.ColumnMappings.Add("AlarmProfileGarage", "AlarmProfileGarage");
+            tableMapping.ColumnMappings.Add("AlarmProfileBatLoad", "AlarmProfileBatLoad");
+            tableMapping.ColumnMappings.Add("AlarmProfileBatChange", "AlarmProfileBatChange");
+            tableMapping.ColumnMappings.Add("AlarmProfileWorkloadPower", "AlarmProfileWorkloadPower");
+            tableMapping.ColumnMappings.Add("AlarmProfileWorkloadLogin", "AlarmProfileWorkloadLogin");
+            tableMapping.ColumnMappings.Add("AlarmProfileWorkloadEff", "AlarmProfileWorkloadEff");
+            tableMapping.ColumnMappings.Add("ModulNr", "ModulNr");
+            tableMapping.ColumnMappings.Add("SmartLockV2Snr", "SmartLockV2Snr");
+            tableMapping.ColumnMappings.Add("FinanceProfile", "FinanceProfile");
+            tableMapping.ColumnMappings.Add("ParentScope", "ParentScope");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr1", "AlarmProfileBtr1");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr2", "AlarmProfileBtr2");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr3", "AlarmProfileBtr3");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr4", "AlarmProfileBtr4");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr5", "AlarmProfileBtr5");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr6", "AlarmProfileBtr6");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr7", "AlarmProfileBtr7");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr8", "AlarmProfileBtr8");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr9", "AlarmProfileBtr9");
+            tableMapping.ColumnMappings.Add("AlarmProfileBtr10", "AlarmProfileBtr10");
+            tableMapping.ColumnMappings.Add("AlarmProfileGPS", "AlarmProfileGPS");
+            tableMapping.ColumnMappings.Add("AlarmProfileState", "AlarmProfileState");
+            tableMapping.ColumnMappings.Add("AlarmProfileLongPower", "AlarmProfileLongPower");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceMonthBtr", "AlarmProfileFinanceMonthBtr");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceMonthEff", "AlarmProfileFinanceMonthEff");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceAvgBtr", "AlarmProfileFinanceAvgBtr");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceAvgEff", "AlarmProfileFinanceAvgEff");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceMonth", "AlarmProfileFinanceMonth");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceTotal", "AlarmProfileFinanceTotal");
+            tableMapping.ColumnMappings.Add("AlarmProfileFinanceAvg", "AlarmProfileFinanceAvg");
+            tableMapping.ColumnMappings.Add("DepartureControlList", "DepartureControlList");
+            tableMapping.ColumnMappings.Add("AlarmProfileElektrolyt", "AlarmProfileElektrolyt");
+            tableMapping.ColumnMappings.Add("AlarmProfileDepartureControl", "AlarmProfileDepartureControl");
+            tableMapping.ColumnMappings.Add("CrashProfile", "CrashProfile");
+            tableMapping.ColumnMappings.Add("CrashValue1", "CrashValue1");
+            tableMapping.ColumnMappings.Add("CrashValue2", "CrashValue2");
+            tableMapping.ColumnMappings.Add("CrashValue3", "CrashValue3");
+            tableMapping.ColumnMappings.Add("CrashMicValue1", "CrashMicValue1");
+            tableMapping.ColumnMappings.Add("CrashMicValue2", "CrashMicValue2");
+            tableMapping.ColumnMappings.Add("CrashMicValue3", "CrashMicValue3");
+            tableMapping.ColumnMappings.Add("VDIMode", "VDIMode");
+            tableMapping.ColumnMappings.Add("Battery1", "Battery1");
+            tableMapping.ColumnMappings.Add("Battery2", "Battery2");
+            tableMapping.ColumnMappings.Add("Battery3", "Battery3");
+            tableMapping.ColumnMappings.Add("LoadSensor", "LoadSensor");
+            tableMapping.ColumnMappings.Add("LoadSensorThreshold", "LoadSensorThreshold");
+            tableMapping.ColumnMappings.Add("AlarmProfileLoadSensorBattery", "AlarmProfileLoadSensorBattery");
+            tableMapping.ColumnMappings.Add("AlarmProfileHybridBat", "AlarmProfileHybridBat");
+            tableMapping.ColumnMappings.Add("Disconnected", "Disconnected");
+            tableMapping.ColumnMappings.Add("ServicePartner", "ServicePartner");
+            tableMapping.ColumnMappings.Add("M30", "M30");
+            tableMapping.ColumnMappings.Add("M31", "M31");
+            tableMapping.ColumnMappings.Add("M32", "M32");
+            tableMapping.ColumnMappings.Add("M33", "M33");
+            tableMapping.ColumnMappings.Add("M34", "M34");
+            tableMapping.ColumnMappings.Add("M35", "M35");
+            tableMapping.ColumnMappings.Add("M36", "M36");
+            tableMapping.ColumnMappings.Add("M37", "M37");
+            tableMapping.ColumnMappings.Add("M38", "M38");
+            tableMapping.ColumnMappings.Add("M39", "M39");
+            tableMapping.ColumnMappings.Add("M40", "M40");
+            tableMapping.ColumnMappings.Add("M41", "M41");
+            tableMapping.ColumnMappings.Add("M42", "M42");
+            tableMapping.ColumnMappings.Add("M43", "M43");
+            tableMapping.ColumnMappings.Add("M44", "M44");
+            tableMapping.ColumnMappings.Add("M45", "M45");
+            tableMapping.ColumnMappings.Add("M46", "M46");
+            tableMapping.ColumnMappings.Add("M47", "M47");
+            tableMapping.ColumnMappings.Add("M48", "M48");
+            tableMapping.ColumnMappings.Add("M49", "M49");
+            tableMapping.ColumnMappings.Add("M50", "M50");
+            tableMapping.ColumnMappings.Add("M51", "M51");
+            tableMapping.ColumnMappings.Add("M52", "M52");
+            tableMapping.ColumnMappings.Add("M53", "M53");
+            tableMapping.ColumnMappings.Add("M54", "M54");
+            tableMapping.ColumnMappings.Add("M55", "M55");
+            tableMapping.ColumnMappings.Add("M56", "M56");
+            tableMapping.ColumnMappings.Add("M57", "M57");
+            tableMapping.ColumnMappings.Add("M58", "M58");
+            tableMapping.ColumnMappings.Add("M59", "M59");
+            tableMapping.ColumnMappings.Add("KpiProfile", "KpiProfile");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv11", "AlarmProfileUvv11");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv12", "AlarmProfileUvv12");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv13", "AlarmProfileUvv13");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv14", "AlarmProfileUvv14");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv15", "AlarmProfileUvv15");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv16", "AlarmProfileUvv16");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv17", "AlarmProfileUvv17");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv18", "AlarmProfileUvv18");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv19", "AlarmProfileUvv19");
+            tableMapping.ColumnMappings.Add("AlarmProfileUvv20", "AlarmProfileUvv20");
+            tableMapping.ColumnMappings.Add("KpiLoadType", "KpiLoadType");
+            tableMapping.ColumnMappings.Add("KpiLoginType", "KpiLoginType");
+            tableMapping.ColumnMappings.Add("AlarmProfileKpiPower", "AlarmProfileKpiPower");
+            tableMapping.ColumnMappings.Add("AlarmProfileKpiLogin", "AlarmProfileKpiLogin");
+            tableMapping.ColumnMappings.Add("AlarmProfileKpiUsed", "AlarmProfileKpiUsed");
+            tableMapping.ColumnMappings.Add("AlarmProfileKpiBls", "AlarmProfileKpiBls");
+            tableMapping.ColumnMappings.Add("AlarmProfileKpiTotal", "AlarmProfileKpiTotal");
+            tableMapping.ColumnMappings.Add("AlarmProfileLongLogin", "AlarmProfileLongLogin");
+            tableMapping.ColumnMappings.Add("CO2Factor", "CO2Factor");
+            tableMapping.ColumnMappings.Add("NewUnconfigured", "NewUnconfigured");
+            tableMapping.ColumnMappings.Add("BuiltYear", "BuiltYear");
+            tableMapping.ColumnMappings.Add("AlarmProfileCrashCountI", "AlarmProfileCrashCountI");
+            tableMapping.ColumnMappings.Add("AlarmProfileCrashCountII", "AlarmProfileCrashCountII");
+            tableMapping.ColumnMappings.Add("AlarmProfileCrashCountIII", "AlarmProfileCrashCountIII");
+            tableMapping.ColumnMappings.Add("AlarmProfileRelCrashCountI", "AlarmProfileRelCrashCountI");
+            tableMapping.ColumnMappings.Add("AlarmProfileRelCrashCountII", "AlarmProfileRelCrashCountII");
+            tableMapping.ColumnMappings.Add("AlarmProfileRelCrashCountIII", "AlarmProfileRelCrashCountIII");
+            tableMapping.ColumnMappings.Add("LastProfile", "LastProfile");
+            tableMapping.ColumnMappings.Add("LastCrashProfile", "LastCrashProfile");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, ModulNr, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII, LastProfile, LastCrashProfile FROM Modules";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, ModulNr, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII, LastProfile, LastCrashProfile FROM Modules WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, ModulNr, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII, LastProfile, LastCrashProfile FROM Modules WHERE (Deleted = 0) AND (@AlarmProfile IN (AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileLongLogin, AlarmProfileElektrolyt, AlarmProfileDepartureControl, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10))";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfile", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfile", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, ModulNr, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII, LastProfile, LastCrashProfile FROM Modules WHERE (SmartLockV2Snr = @SmartLockV2Snr) AND (ModulType = @ModulType) AND (Deleted = 0)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockV2Snr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockV2Snr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE Modules SET SmartLockV2Snr = @SmartLockV2Snr WHERE (ModulID = @ModulID)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockV2Snr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockV2Snr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.ModulesDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ModulesDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.ModulesDataTable dataTable = new DataSetDx.ModulesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.ModulesDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ModulesDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.ModulesDataTable dataTable = new DataSetDx.ModulesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByAlarmProfile(DataSetDx.ModulesDataTable dataTable, global::System.Guid AlarmProfile)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = AlarmProfile;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ModulesDataTable GetDataByAlarmProfile(global::System.Guid AlarmProfile)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = AlarmProfile;
+            DataSetDx.ModulesDataTable dataTable = new DataSetDx.ModulesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillBySmartLockV2Snr(DataSetDx.ModulesDataTable dataTable, int SmartLockV2Snr, int ModulType)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = SmartLockV2Snr;
+            cmd.Parameters[1].Value = ModulType;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ModulesDataTable GetDataBySmartLockV2Snr(int SmartLockV2Snr, int ModulType)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = SmartLockV2Snr;
+            cmd.Parameters[1].Value = ModulType;
+            DataSetDx.ModulesDataTable dataTable = new DataSetDx.ModulesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int SetSmartLockV2Snr(int SmartLockV2Snr, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = SmartLockV2Snr;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table Profiles of DataSetDx.</summary>
+    public partial class ProfilesTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public ProfilesTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "Profiles";
+            tableMapping.ColumnMappings.Add("ProfileID", "ProfileID");
+            tableMapping.ColumnMappings.Add("Name", "Name");
+            tableMapping.ColumnMappings.Add("ModulType", "ModulType");
+            tableMapping.ColumnMappings.Add("UserCount", "UserCount");
+            tableMapping.ColumnMappings.Add("LogCount", "LogCount");
+            tableMapping.ColumnMappings.Add("LockWithCrash", "LockWithCrash");
+            tableMapping.ColumnMappings.Add("CS_SetText", "CS_SetText");
+            tableMapping.ColumnMappings.Add("CS_Para1", "CS_Para1");
+            tableMapping.ColumnMappings.Add("CS_Para2", "CS_Para2");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ProfileID, Name, ModulType, UserCount, LogCount, LockWithCrash, CS_SetText, CS_Para1, CS_Para2 FROM Profiles";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT p.ProfileID, p.Name, p.ModulType, p.UserCount, p.LogCount, p.LockWithCrash, p.CS_SetText, p.CS_Para1, p.CS_Para2 FROM Profiles p INNER JOIN Modules m ON m.Profile = p.ProfileID WHERE (m.ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.ProfilesDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ProfilesDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.ProfilesDataTable dataTable = new DataSetDx.ProfilesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.ProfilesDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ProfilesDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.ProfilesDataTable dataTable = new DataSetDx.ProfilesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxModulesStateUvv of DataSetDx.</summary>
+    public partial class DxModulesStateUvvTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulesStateUvvTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulesStateUvv";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("NextUvv1Alarm", "NextUvv1Alarm");
+            tableMapping.ColumnMappings.Add("Uvv1AlarmState", "Uvv1AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv1AlarmTime", "Uvv1AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv2Alarm", "NextUvv2Alarm");
+            tableMapping.ColumnMappings.Add("Uvv2AlarmState", "Uvv2AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv2AlarmTime", "Uvv2AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv3Alarm", "NextUvv3Alarm");
+            tableMapping.ColumnMappings.Add("Uvv3AlarmState", "Uvv3AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv3AlarmTime", "Uvv3AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv4Alarm", "NextUvv4Alarm");
+            tableMapping.ColumnMappings.Add("Uvv4AlarmState", "Uvv4AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv4AlarmTime", "Uvv4AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv5Alarm", "NextUvv5Alarm");
+            tableMapping.ColumnMappings.Add("Uvv5AlarmState", "Uvv5AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv5AlarmTime", "Uvv5AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv6Alarm", "NextUvv6Alarm");
+            tableMapping.ColumnMappings.Add("Uvv6AlarmState", "Uvv6AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv6AlarmTime", "Uvv6AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv7Alarm", "NextUvv7Alarm");
+            tableMapping.ColumnMappings.Add("Uvv7AlarmState", "Uvv7AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv7AlarmTime", "Uvv7AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv8Alarm", "NextUvv8Alarm");
+            tableMapping.ColumnMappings.Add("Uvv8AlarmState", "Uvv8AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv8AlarmTime", "Uvv8AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv9Alarm", "NextUvv9Alarm");
+            tableMapping.ColumnMappings.Add("Uvv9AlarmState", "Uvv9AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv9AlarmTime", "Uvv9AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv10Alarm", "NextUvv10Alarm");
+            tableMapping.ColumnMappings.Add("Uvv10AlarmState", "Uvv10AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv10AlarmTime", "Uvv10AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv11Alarm", "NextUvv11Alarm");
+            tableMapping.ColumnMappings.Add("Uvv11AlarmState", "Uvv11AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv11AlarmTime", "Uvv11AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv12Alarm", "NextUvv12Alarm");
+            tableMapping.ColumnMappings.Add("Uvv12AlarmState", "Uvv12AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv12AlarmTime", "Uvv12AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv13Alarm", "NextUvv13Alarm");
+            tableMapping.ColumnMappings.Add("Uvv13AlarmState", "Uvv13AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv13AlarmTime", "Uvv13AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv14Alarm", "NextUvv14Alarm");
+            tableMapping.ColumnMappings.Add("Uvv14AlarmState", "Uvv14AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv14AlarmTime", "Uvv14AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv15Alarm", "NextUvv15Alarm");
+            tableMapping.ColumnMappings.Add("Uvv15AlarmState", "Uvv15AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv15AlarmTime", "Uvv15AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv16Alarm", "NextUvv16Alarm");
+            tableMapping.ColumnMappings.Add("Uvv16AlarmState", "Uvv16AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv16AlarmTime", "Uvv16AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv17Alarm", "NextUvv17Alarm");
+            tableMapping.ColumnMappings.Add("Uvv17AlarmState", "Uvv17AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv17AlarmTime", "Uvv17AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv18Alarm", "NextUvv18Alarm");
+            tableMapping.ColumnMappings.Add("Uvv18AlarmState", "Uvv18AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv18AlarmTime", "Uvv18AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv19Alarm", "NextUvv19Alarm");
+            tableMapping.ColumnMappings.Add("Uvv19AlarmState", "Uvv19AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv19AlarmTime", "Uvv19AlarmTime");
+            tableMapping.ColumnMappings.Add("NextUvv20Alarm", "NextUvv20Alarm");
+            tableMapping.ColumnMappings.Add("Uvv20AlarmState", "Uvv20AlarmState");
+            tableMapping.ColumnMappings.Add("Uvv20AlarmTime", "Uvv20AlarmTime");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, NextUvv1Alarm, Uvv1AlarmState, Uvv1AlarmTime, NextUvv2Alarm, Uvv2AlarmState, Uvv2AlarmTime, NextUvv3Alarm, Uvv3AlarmState, Uvv3AlarmTime, NextUvv4Alarm, Uvv4AlarmState, Uvv4AlarmTime, NextUvv5Alarm, Uvv5AlarmState, Uvv5AlarmTime, NextUvv6Alarm, Uvv6AlarmState, Uvv6AlarmTime, NextUvv7Alarm, Uvv7AlarmState, Uvv7AlarmTime, NextUvv8Alarm, Uvv8AlarmState, Uvv8AlarmTime, NextUvv9Alarm, Uvv9AlarmState, Uvv9AlarmTime, NextUvv10Alarm, Uvv10AlarmState, Uvv10AlarmTime, NextUvv11Alarm, Uvv11AlarmState, Uvv11AlarmTime, NextUvv12Alarm, Uvv12AlarmState, Uvv12AlarmTime, NextUvv13Alarm, Uvv13AlarmState, Uvv13AlarmTime, NextUvv14Alarm, Uvv14AlarmState, Uvv14AlarmTime, NextUvv15Alarm, Uvv15AlarmState, Uvv15AlarmTime, NextUvv16Alarm, Uvv16AlarmState, Uvv16AlarmTime, NextUvv17Alarm, Uvv17AlarmState, Uvv17AlarmTime, NextUvv18Alarm, Uvv18AlarmState, Uvv18AlarmTime, NextUvv19Alarm, Uvv19AlarmState, Uvv19AlarmTime, NextUvv20Alarm, Uvv20AlarmState, Uvv20AlarmTime FROM DxModulesStateUvv";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, NextUvv1Alarm, Uvv1AlarmState, Uvv1AlarmTime, NextUvv2Alarm, Uvv2AlarmState, Uvv2AlarmTime, NextUvv3Alarm, Uvv3AlarmState, Uvv3AlarmTime, NextUvv4Alarm, Uvv4AlarmState, Uvv4AlarmTime, NextUvv5Alarm, Uvv5AlarmState, Uvv5AlarmTime, NextUvv6Alarm, Uvv6AlarmState, Uvv6AlarmTime, NextUvv7Alarm, Uvv7AlarmState, Uvv7AlarmTime, NextUvv8Alarm, Uvv8AlarmState, Uvv8AlarmTime, NextUvv9Alarm, Uvv9AlarmState, Uvv9AlarmTime, NextUvv10Alarm, Uvv10AlarmState, Uvv10AlarmTime, NextUvv11Alarm, Uvv11AlarmState, Uvv11AlarmTime, NextUvv12Alarm, Uvv12AlarmState, Uvv12AlarmTime, NextUvv13Alarm, Uvv13AlarmState, Uvv13AlarmTime, NextUvv14Alarm, Uvv14AlarmState, Uvv14AlarmTime, NextUvv15Alarm, Uvv15AlarmState, Uvv15AlarmTime, NextUvv16Alarm, Uvv16AlarmState, Uvv16AlarmTime, NextUvv17Alarm, Uvv17AlarmState, Uvv17AlarmTime, NextUvv18Alarm, Uvv18AlarmState, Uvv18AlarmTime, NextUvv19Alarm, Uvv19AlarmState, Uvv19AlarmTime, NextUvv20Alarm, Uvv20AlarmState, Uvv20AlarmTime FROM DxModulesStateUvv WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxModulesStateUvvDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateUvvDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateUvvDataTable dataTable = new DataSetDx.DxModulesStateUvvDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.DxModulesStateUvvDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateUvvDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.DxModulesStateUvvDataTable dataTable = new DataSetDx.DxModulesStateUvvDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxModulesStateBtr of DataSetDx.</summary>
+    public partial class DxModulesStateBtrTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulesStateBtrTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulesStateBtr";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("NextBtr1Alarm", "NextBtr1Alarm");
+            tableMapping.ColumnMappings.Add("Btr1AlarmState", "Btr1AlarmState");
+            tableMapping.ColumnMappings.Add("Btr1AlarmTime", "Btr1AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr2Alarm", "NextBtr2Alarm");
+            tableMapping.ColumnMappings.Add("Btr2AlarmState", "Btr2AlarmState");
+            tableMapping.ColumnMappings.Add("Btr2AlarmTime", "Btr2AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr3Alarm", "NextBtr3Alarm");
+            tableMapping.ColumnMappings.Add("Btr3AlarmState", "Btr3AlarmState");
+            tableMapping.ColumnMappings.Add("Btr3AlarmTime", "Btr3AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr4Alarm", "NextBtr4Alarm");
+            tableMapping.ColumnMappings.Add("Btr4AlarmState", "Btr4AlarmState");
+            tableMapping.ColumnMappings.Add("Btr4AlarmTime", "Btr4AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr5Alarm", "NextBtr5Alarm");
+            tableMapping.ColumnMappings.Add("Btr5AlarmState", "Btr5AlarmState");
+            tableMapping.ColumnMappings.Add("Btr5AlarmTime", "Btr5AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr6Alarm", "NextBtr6Alarm");
+            tableMapping.ColumnMappings.Add("Btr6AlarmState", "Btr6AlarmState");
+            tableMapping.ColumnMappings.Add("Btr6AlarmTime", "Btr6AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr7Alarm", "NextBtr7Alarm");
+            tableMapping.ColumnMappings.Add("Btr7AlarmState", "Btr7AlarmState");
+            tableMapping.ColumnMappings.Add("Btr7AlarmTime", "Btr7AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr8Alarm", "NextBtr8Alarm");
+            tableMapping.ColumnMappings.Add("Btr8AlarmState", "Btr8AlarmState");
+            tableMapping.ColumnMappings.Add("Btr8AlarmTime", "Btr8AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr9Alarm", "NextBtr9Alarm");
+            tableMapping.ColumnMappings.Add("Btr9AlarmState", "Btr9AlarmState");
+            tableMapping.ColumnMappings.Add("Btr9AlarmTime", "Btr9AlarmTime");
+            tableMapping.ColumnMappings.Add("NextBtr10Alarm", "NextBtr10Alarm");
+            tableMapping.ColumnMappings.Add("Btr10AlarmState", "Btr10AlarmState");
+            tableMapping.ColumnMappings.Add("Btr10AlarmTime", "Btr10AlarmTime");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, NextBtr1Alarm, Btr1AlarmState, Btr1AlarmTime, NextBtr2Alarm, Btr2AlarmState, Btr2AlarmTime, NextBtr3Alarm, Btr3AlarmState, Btr3AlarmTime, NextBtr4Alarm, Btr4AlarmState, Btr4AlarmTime, NextBtr5Alarm, Btr5AlarmState, Btr5AlarmTime, NextBtr6Alarm, Btr6AlarmState, Btr6AlarmTime, NextBtr7Alarm, Btr7AlarmState, Btr7AlarmTime, NextBtr8Alarm, Btr8AlarmState, Btr8AlarmTime, NextBtr9Alarm, Btr9AlarmState, Btr9AlarmTime, NextBtr10Alarm, Btr10AlarmState, Btr10AlarmTime FROM DxModulesStateBtr";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, NextBtr1Alarm, Btr1AlarmState, Btr1AlarmTime, NextBtr2Alarm, Btr2AlarmState, Btr2AlarmTime, NextBtr3Alarm, Btr3AlarmState, Btr3AlarmTime, NextBtr4Alarm, Btr4AlarmState, Btr4AlarmTime, NextBtr5Alarm, Btr5AlarmState, Btr5AlarmTime, NextBtr6Alarm, Btr6AlarmState, Btr6AlarmTime, NextBtr7Alarm, Btr7AlarmState, Btr7AlarmTime, NextBtr8Alarm, Btr8AlarmState, Btr8AlarmTime, NextBtr9Alarm, Btr9AlarmState, Btr9AlarmTime, NextBtr10Alarm, Btr10AlarmState, Btr10AlarmTime FROM DxModulesStateBtr WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxModulesStateBtrDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateBtrDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateBtrDataTable dataTable = new DataSetDx.DxModulesStateBtrDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.DxModulesStateBtrDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateBtrDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.DxModulesStateBtrDataTable dataTable = new DataSetDx.DxModulesStateBtrDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxModulesStateUvvCalc of DataSetDx.</summary>
+    public partial class DxModulesStateUvvCalcTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulesStateUvvCalcTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulesStateUvvCalc";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("Channel", "Channel");
+            tableMapping.ColumnMappings.Add("AlarmDate", "AlarmDate");
+            tableMapping.ColumnMappings.Add("WarningDate", "WarningDate");
+            tableMapping.ColumnMappings.Add("OverdueDate", "OverdueDate");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DxModulesStateUvvCalc WHERE (ModulID = @Original_ModulID) AND (Channel = @Original_Channel)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxModulesStateUvvCalc (ModulID, Channel, AlarmDate, WarningDate, OverdueDate) VALUES (@ModulID, @Channel, @AlarmDate, @WarningDate, @OverdueDate); SELECT ModulID, Channel, AlarmDate, WarningDate, OverdueDate FROM DxModulesStateUvvCalc WHERE (ModulID = @ModulID) AND (Channel = @Channel)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxModulesStateUvvCalc SET ModulID = @ModulID, Channel = @Channel, AlarmDate = @AlarmDate, WarningDate = @WarningDate, OverdueDate = @OverdueDate WHERE (ModulID = @Original_ModulID) AND (Channel = @Original_Channel); SELECT ModulID, Channel, AlarmDate, WarningDate, OverdueDate FROM DxModulesStateUvvCalc WHERE (ModulID = @ModulID) AND (Channel = @Channel)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, Channel, AlarmDate, WarningDate, OverdueDate FROM DxModulesStateUvvCalc";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "DELETE FROM DxModulesStateUvvCalc WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM DxModulesStateUvvCalc WHERE (Channel = @Channel)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxModulesStateUvvCalcDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateUvvCalcDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateUvvCalcDataTable dataTable = new DataSetDx.DxModulesStateUvvCalcDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int DeleteByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteByChannel(int Channel)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = Channel;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int Update(DataSetDx.DxModulesStateUvvCalcDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        public virtual int Update(DataSetDx dataSet)
+        {
+            return this.Adapter.Update(dataSet, "DxModulesStateUvvCalc");
+        }
+
+        public virtual int Update(global::System.Data.DataRow dataRow)
+        {
+            return this.Adapter.Update(new global::System.Data.DataRow[] { dataRow });
+        }
+
+        public virtual int Update(global::System.Data.DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxModulesStateBtrCalc of DataSetDx.</summary>
+    public partial class DxModulesStateBtrCalcTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulesStateBtrCalcTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulesStateBtrCalc";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("Btr", "Btr");
+            tableMapping.ColumnMappings.Add("AlarmType", "AlarmType");
+            tableMapping.ColumnMappings.Add("WarningValue", "WarningValue");
+            tableMapping.ColumnMappings.Add("AlarmValue", "AlarmValue");
+            tableMapping.ColumnMappings.Add("OverdueValue", "OverdueValue");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DxModulesStateBtrCalc WHERE (ModulID = @Original_ModulID) AND (Btr = @Original_Btr)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxModulesStateBtrCalc (ModulID, Btr, AlarmType, WarningValue, AlarmValue, OverdueValue) VALUES (@ModulID, @Btr, @AlarmType, @WarningValue, @AlarmValue, @OverdueValue); SELECT ModulID, Btr, AlarmType, WarningValue, AlarmValue, OverdueValue FROM DxModulesStateBtrCalc WHERE (ModulID = @ModulID) AND (Btr = @Btr)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxModulesStateBtrCalc SET ModulID = @ModulID, Btr = @Btr, AlarmType = @AlarmType, WarningValue = @WarningValue, AlarmValue = @AlarmValue, OverdueValue = @OverdueValue WHERE (ModulID = @Original_ModulID) AND (Btr = @Original_Btr); SELECT ModulID, Btr, AlarmType, WarningValue, AlarmValue, OverdueValue FROM DxModulesStateBtrCalc WHERE (ModulID = @ModulID) AND (Btr = @Btr)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, Btr, AlarmType, WarningValue, AlarmValue, OverdueValue FROM DxModulesStateBtrCalc";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "INSERT INTO DxModulesStateBtrCalc (ModulID, Btr, AlarmType, WarningValue, AlarmValue, OverdueValue) VALUES (@ModulID, @Btr, @AlarmType, @WarningValue, @AlarmValue, @OverdueValue)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "UPDATE DxModulesStateBtrCalc SET AlarmType = @AlarmType, WarningValue = @WarningValue, AlarmValue = @AlarmValue, OverdueValue = @OverdueValue WHERE (ModulID = @ModulID) AND (Btr = @Btr)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DELETE FROM DxModulesStateBtrCalc WHERE (ModulID = @ModulID) AND (Btr = @Btr)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxModulesStateBtrCalcDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateBtrCalcDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateBtrCalcDataTable dataTable = new DataSetDx.DxModulesStateBtrCalcDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int Insert(global::System.Guid ModulID, int Btr, byte AlarmType, long WarningValue, long AlarmValue, long OverdueValue)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = Btr;
+            cmd.Parameters[2].Value = AlarmType;
+            cmd.Parameters[3].Value = WarningValue;
+            cmd.Parameters[4].Value = AlarmValue;
+            cmd.Parameters[5].Value = OverdueValue;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetData(byte AlarmType, long WarningValue, long AlarmValue, long OverdueValue, global::System.Guid ModulID, int Btr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = AlarmType;
+            cmd.Parameters[1].Value = WarningValue;
+            cmd.Parameters[2].Value = AlarmValue;
+            cmd.Parameters[3].Value = OverdueValue;
+            cmd.Parameters[4].Value = ModulID;
+            cmd.Parameters[5].Value = Btr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteByModulAndBtr(global::System.Guid ModulID, int Btr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = Btr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int Update(DataSetDx.DxModulesStateBtrCalcDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        public virtual int Update(DataSetDx dataSet)
+        {
+            return this.Adapter.Update(dataSet, "DxModulesStateBtrCalc");
+        }
+
+        public virtual int Update(global::System.Data.DataRow dataRow)
+        {
+            return this.Adapter.Update(new global::System.Data.DataRow[] { dataRow });
+        }
+
+        public virtual int Update(global::System.Data.DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxSessions of DataSetDx.</summary>
+    public partial class DxSessionsTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxSessionsTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxSessions";
+            tableMapping.ColumnMappings.Add("SessionID", "SessionID");
+            tableMapping.ColumnMappings.Add("Computer", "Computer");
+            tableMapping.ColumnMappings.Add("Created", "Created");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DxSessions WHERE (SessionID = @Original_SessionID)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxSessions (SessionID, Computer, Created) VALUES (@SessionID, @Computer, @Created); SELECT SessionID, Computer, Created FROM DxSessions WHERE (SessionID = @SessionID)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Computer", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Computer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Created", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Created", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxSessions SET SessionID = @SessionID, Computer = @Computer, Created = @Created WHERE (SessionID = @Original_SessionID); SELECT SessionID, Computer, Created FROM DxSessions WHERE (SessionID = @SessionID)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Computer", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Computer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Created", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Created", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT SessionID, Computer, Created FROM DxSessions";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "INSERT INTO DxSessions (SessionID, Computer, Created) VALUES (@SessionID, @Computer, GETUTCDATE())";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Computer", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Computer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM DxNmSessionInt WHERE (SessionID = @SessionID); DELETE FROM DxSessions WHERE (SessionID = @SessionID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxSessionsDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxSessionsDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxSessionsDataTable dataTable = new DataSetDx.DxSessionsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int Insert(global::System.Guid SessionID, string Computer)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = SessionID;
+            cmd.Parameters[1].Value = Computer != null ? (object)Computer : global::System.DBNull.Value;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteSession(global::System.Guid SessionID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = SessionID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int Update(DataSetDx.DxSessionsDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        public virtual int Update(DataSetDx dataSet)
+        {
+            return this.Adapter.Update(dataSet, "DxSessions");
+        }
+
+        public virtual int Update(global::System.Data.DataRow dataRow)
+        {
+            return this.Adapter.Update(new global::System.Data.DataRow[] { dataRow });
+        }
+
+        public virtual int Update(global::System.Data.DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxNmSessionInt of DataSetDx.</summary>
+    public partial class DxNmSessionIntTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxNmSessionIntTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxNmSessionInt";
+            tableMapping.ColumnMappings.Add("SessionID", "SessionID");
+            tableMapping.ColumnMappings.Add("Nr", "Nr");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DxNmSessionInt WHERE (SessionID = @Original_SessionID) AND (Nr = @Original_Nr)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Nr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxNmSessionInt (SessionID, Nr) VALUES (@SessionID, @Nr); SELECT SessionID, Nr FROM DxNmSessionInt WHERE (SessionID = @SessionID) AND (Nr = @Nr)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Nr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxNmSessionInt SET SessionID = @SessionID, Nr = @Nr WHERE (SessionID = @Original_SessionID) AND (Nr = @Original_Nr); SELECT SessionID, Nr FROM DxNmSessionInt WHERE (SessionID = @SessionID) AND (Nr = @Nr)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Nr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Nr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT SessionID, Nr FROM DxNmSessionInt";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "IF NOT EXISTS (SELECT * FROM DxNmSessionInt WHERE (SessionID = @SessionID) AND (Nr = @Nr)) INSERT INTO DxNmSessionInt (SessionID, Nr) VALUES (@SessionID, @Nr)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Nr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM DxNmSessionInt WHERE (SessionID = @SessionID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxNmSessionIntDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxNmSessionIntDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxNmSessionIntDataTable dataTable = new DataSetDx.DxNmSessionIntDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int Insert(global::System.Guid SessionID, int Nr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = SessionID;
+            cmd.Parameters[1].Value = Nr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ClearSession(global::System.Guid SessionID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = SessionID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int Update(DataSetDx.DxNmSessionIntDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        public virtual int Update(DataSetDx dataSet)
+        {
+            return this.Adapter.Update(dataSet, "DxNmSessionInt");
+        }
+
+        public virtual int Update(global::System.Data.DataRow dataRow)
+        {
+            return this.Adapter.Update(new global::System.Data.DataRow[] { dataRow });
+        }
+
+        public virtual int Update(global::System.Data.DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxLog of DataSetDx.</summary>
+    public partial class DxLogTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxLogTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxLog";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("MemPos", "MemPos");
+            tableMapping.ColumnMappings.Add("LogTime", "LogTime");
+            tableMapping.ColumnMappings.Add("LogNr", "LogNr");
+            tableMapping.ColumnMappings.Add("OrderID", "OrderID");
+            tableMapping.ColumnMappings.Add("LogAction", "LogAction");
+            tableMapping.ColumnMappings.Add("LogSubAction", "LogSubAction");
+            tableMapping.ColumnMappings.Add("LogValue", "LogValue");
+            tableMapping.ColumnMappings.Add("Consistent", "Consistent");
+            tableMapping.ColumnMappings.Add("LastConsistent", "LastConsistent");
+            tableMapping.ColumnMappings.Add("CorrectionMode", "CorrectionMode");
+            tableMapping.ColumnMappings.Add("Duration", "Duration");
+            tableMapping.ColumnMappings.Add("DurationEff", "DurationEff");
+            tableMapping.ColumnMappings.Add("EndTime", "EndTime");
+            tableMapping.ColumnMappings.Add("UserID", "UserID");
+            tableMapping.ColumnMappings.Add("RawData", "RawData");
+            tableMapping.ColumnMappings.Add("Comment", "Comment");
+            tableMapping.ColumnMappings.Add("Comment2", "Comment2");
+            tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[15];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT COUNT_BIG(*) FROM DxLog WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE TOP (1000) FROM DxLog WHERE (ModulID = @ModulID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "UPDATE DxLog SET Comment2 = @Comment2 WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[7].Connection = this.Connection;
+            this._commandCollection[7].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[8].Connection = this.Connection;
+            this._commandCollection[8].CommandText = "SELECT COUNT(*) FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
+            this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[9].Connection = this.Connection;
+            this._commandCollection[9].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[10].Connection = this.Connection;
+            this._commandCollection[10].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[11].Connection = this.Connection;
+            this._commandCollection[11].CommandText = "UPDATE l SET Comment = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
+            this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[12].Connection = this.Connection;
+            this._commandCollection[12].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[12].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[13].Connection = this.Connection;
+            this._commandCollection[13].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[13].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[14].Connection = this.Connection;
+            this._commandCollection[14].CommandText = "UPDATE l SET Comment2 = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
+            this._commandCollection[14].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxLogDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxLogDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxLogDataTable dataTable = new DataSetDx.DxLogDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual long? CountByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(long?) : (long?)returnValue;
+        }
+
+        public virtual int DeleteTop1000ByModulIDUnsorted(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual long? GetMaxLogNr(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(long?) : (long?)returnValue;
+        }
+
+        public virtual int SetComment(string Comment, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetComment2(string Comment2, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = Comment2 != null ? (object)Comment2 : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? CountUserEntriesBetween_ByAllModules(byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = LogAction;
+            cmd.Parameters[1].Value = UserID;
+            cmd.Parameters[2].Value = StartTime;
+            cmd.Parameters[3].Value = EndTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? CountUserEntriesBetween_ByModulID(global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogAction;
+            cmd.Parameters[2].Value = UserID;
+            cmd.Parameters[3].Value = StartTime;
+            cmd.Parameters[4].Value = EndTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? CountUserEntriesBetween_BySession(byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
+            cmd.Parameters[0].Value = LogAction;
+            cmd.Parameters[1].Value = UserID;
+            cmd.Parameters[2].Value = StartTime;
+            cmd.Parameters[3].Value = EndTime;
+            cmd.Parameters[4].Value = SessionID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int SetMultipleComment1_ByAllModules(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = LogAction;
+            cmd.Parameters[2].Value = UserID;
+            cmd.Parameters[3].Value = StartTime;
+            cmd.Parameters[4].Value = EndTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetMultipleComment1_ByModulID(string Comment, global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = LogAction;
+            cmd.Parameters[3].Value = UserID;
+            cmd.Parameters[4].Value = StartTime;
+            cmd.Parameters[5].Value = EndTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetMultipleComment1_BySessionID(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = LogAction;
+            cmd.Parameters[2].Value = UserID;
+            cmd.Parameters[3].Value = StartTime;
+            cmd.Parameters[4].Value = EndTime;
+            cmd.Parameters[5].Value = SessionID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetMultipleComment2_ByAllModules(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = LogAction;
+            cmd.Parameters[2].Value = UserID;
+            cmd.Parameters[3].Value = StartTime;
+            cmd.Parameters[4].Value = EndTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetMultipleComment2_ByModulID(string Comment, global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = LogAction;
+            cmd.Parameters[3].Value = UserID;
+            cmd.Parameters[4].Value = StartTime;
+            cmd.Parameters[5].Value = EndTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetMultipleComment2_BySessionID(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
+            cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = LogAction;
+            cmd.Parameters[2].Value = UserID;
+            cmd.Parameters[3].Value = StartTime;
+            cmd.Parameters[4].Value = EndTime;
+            cmd.Parameters[5].Value = SessionID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxLog of DataSetDx.</summary>
+    public partial class DxLogLiteTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxLogLiteTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxLogLite";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("LogTime", "LogTime");
+            tableMapping.ColumnMappings.Add("LogAction", "LogAction");
+            tableMapping.ColumnMappings.Add("LastConsistent", "LastConsistent");
+            tableMapping.ColumnMappings.Add("GarageMode", "GarageMode");
+            tableMapping.ColumnMappings.Add("BtrAlarmState", "BtrAlarmState");
+            tableMapping.ColumnMappings.Add("EffAlarmState", "EffAlarmState");
+            tableMapping.ColumnMappings.Add("UvvAlarmState", "UvvAlarmState");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, LogTime, LogAction, LastConsistent, GarageMode, BtrAlarmState, EffAlarmState, UvvAlarmState FROM DxLog";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, LogTime, LogAction, LastConsistent, GarageMode, BtrAlarmState, EffAlarmState, UvvAlarmState FROM DxLog WHERE (ModulID = @ModulID) AND (LogTime >= @From) AND (LogAction = @LogAction) AND (LogTime < @To) ORDER BY LogTime";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@From", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "From", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@To", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "To", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxLogLiteDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxLogLiteDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxLogLiteDataTable dataTable = new DataSetDx.DxLogLiteDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillBetween(DataSetDx.DxLogLiteDataTable dataTable, global::System.Guid ModulID, global::System.DateTime From, byte LogAction, global::System.DateTime To)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = From;
+            cmd.Parameters[2].Value = LogAction;
+            cmd.Parameters[3].Value = To;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxLogLiteDataTable GetData(global::System.Guid ModulID, global::System.DateTime From, byte LogAction, global::System.DateTime To)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = From;
+            cmd.Parameters[2].Value = LogAction;
+            cmd.Parameters[3].Value = To;
+            DataSetDx.DxLogLiteDataTable dataTable = new DataSetDx.DxLogLiteDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxLogImages of DataSetDx.</summary>
+    public partial class DxLogImagesTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxLogImagesTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxLogImages";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("MemPos", "MemPos");
+            tableMapping.ColumnMappings.Add("LogTime", "LogTime");
+            tableMapping.ColumnMappings.Add("ImageCount", "ImageCount");
+            tableMapping.ColumnMappings.Add("Image1", "Image1");
+            tableMapping.ColumnMappings.Add("Caption1", "Caption1");
+            tableMapping.ColumnMappings.Add("Image2", "Image2");
+            tableMapping.ColumnMappings.Add("Caption2", "Caption2");
+            tableMapping.ColumnMappings.Add("Image3", "Image3");
+            tableMapping.ColumnMappings.Add("Caption3", "Caption3");
+            tableMapping.ColumnMappings.Add("Image4", "Image4");
+            tableMapping.ColumnMappings.Add("Caption4", "Caption4");
+            tableMapping.ColumnMappings.Add("Image5", "Image5");
+            tableMapping.ColumnMappings.Add("Caption5", "Caption5");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, ImageCount, Image1, Caption1, Image2, Caption2, Image3, Caption3, Image4, Caption4, Image5, Caption5 FROM DxLogImages";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDx.DxLogImagesDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxLogImagesDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxLogImagesDataTable dataTable = new DataSetDx.DxLogImagesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxBtr of DataSetDx.</summary>
+    public partial class DxBtrTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxBtrTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxBtr";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("BtrTime", "BtrTime");
+            tableMapping.ColumnMappings.Add("Type", "Type");
+            tableMapping.ColumnMappings.Add("RuntimeCounter", "RuntimeCounter");
+            tableMapping.ColumnMappings.Add("EffectiveCounter", "EffectiveCounter");
+            tableMapping.ColumnMappings.Add("OrderID", "OrderID");
+            tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, BtrTime, Type, RuntimeCounter, EffectiveCounter, OrderID, Timestamp FROM DxBtr";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT COUNT_BIG(*) FROM DxBtr WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE TOP (1000) FROM DxBtr WHERE (ModulID = @ModulID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT MAX(Timestamp) FROM DxBtr ;";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDx.DxBtrDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxBtrDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxBtrDataTable dataTable = new DataSetDx.DxBtrDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual long? CountByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(long?) : (long?)returnValue;
+        }
+
+        public virtual int DeleteTop1000ByModulIDUnsorted(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual byte[] GetMaxTimestamp()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(byte[]) : (byte[])returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxModulRtc of DataSetDx.</summary>
+    public partial class DxModulRtcTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulRtcTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulRtc";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("Btr1", "Btr1");
+            tableMapping.ColumnMappings.Add("Eff1", "Eff1");
+            tableMapping.ColumnMappings.Add("Time1", "Time1");
+            tableMapping.ColumnMappings.Add("Btr2", "Btr2");
+            tableMapping.ColumnMappings.Add("Eff2", "Eff2");
+            tableMapping.ColumnMappings.Add("Time2", "Time2");
+            tableMapping.ColumnMappings.Add("Btr3", "Btr3");
+            tableMapping.ColumnMappings.Add("Eff3", "Eff3");
+            tableMapping.ColumnMappings.Add("Time3", "Time3");
+            tableMapping.ColumnMappings.Add("Btr4", "Btr4");
+            tableMapping.ColumnMappings.Add("Eff4", "Eff4");
+            tableMapping.ColumnMappings.Add("Time4", "Time4");
+            tableMapping.ColumnMappings.Add("Btr5", "Btr5");
+            tableMapping.ColumnMappings.Add("Eff5", "Eff5");
+            tableMapping.ColumnMappings.Add("Time5", "Time5");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, Btr1, Eff1, Time1, Btr2, Eff2, Time2, Btr3, Eff3, Time3, Btr4, Eff4, Time4, Btr5, Eff5, Time5 FROM DxModulRtc";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, Btr1, Eff1, Time1, Btr2, Eff2, Time2, Btr3, Eff3, Time3, Btr4, Eff4, Time4, Btr5, Eff5, Time5 FROM DxModulRtc WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT COUNT(*) FROM DxModulRtc WHERE (ModulID = @ModulID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "INSERT INTO DxModulRtc (ModulID) VALUES (@ModulID)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxModulRtcDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulRtcDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulRtcDataTable dataTable = new DataSetDx.DxModulRtcDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.DxModulRtcDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulRtcDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.DxModulRtcDataTable dataTable = new DataSetDx.DxModulRtcDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int? CountByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int InsertNew(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxUsersState of DataSetDx.</summary>
+    public partial class DxUsersStateTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxUsersStateTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxUsersState";
+            tableMapping.ColumnMappings.Add("UserID", "UserID");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT UserID FROM DxUsersState";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDx.DxUsersStateDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxUsersStateDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxUsersStateDataTable dataTable = new DataSetDx.DxUsersStateDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table nmModulUserRedundant of DataSetDx.</summary>
+    public partial class nmModulUserRedundantTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public nmModulUserRedundantTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "nmModulUserRedundant";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("UserID", "UserID");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, UserID FROM nmModulUserRedundant";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "DELETE FROM nmModulUserRedundant ;";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDx.nmModulUserRedundantDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.nmModulUserRedundantDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.nmModulUserRedundantDataTable dataTable = new DataSetDx.nmModulUserRedundantDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int DeleteAllNmGroup()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table UserLinkDrivingRights of DataSetDx.</summary>
+    public partial class UserLinkDrivingRightsTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public UserLinkDrivingRightsTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "UserLinkDrivingRights";
+            tableMapping.ColumnMappings.Add("UserID", "UserID");
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT UserID, ModulID FROM UserLinkDrivingRights";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT UserID, ModulID FROM UserLinkDrivingRights WHERE (UserID = @UserID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.UserLinkDrivingRightsDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.UserLinkDrivingRightsDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.UserLinkDrivingRightsDataTable dataTable = new DataSetDx.UserLinkDrivingRightsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByUserID(DataSetDx.UserLinkDrivingRightsDataTable dataTable, global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = UserID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.UserLinkDrivingRightsDataTable GetData(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = UserID;
+            DataSetDx.UserLinkDrivingRightsDataTable dataTable = new DataSetDx.UserLinkDrivingRightsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table ModulLinkDrivingRights of DataSetDx.</summary>
+    public partial class ModulLinkDrivingRightsTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public ModulLinkDrivingRightsTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "ModulLinkDrivingRights";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("UserID", "UserID");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, UserID FROM ModulLinkDrivingRights";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, UserID FROM ModulLinkDrivingRights WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.ModulLinkDrivingRightsDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ModulLinkDrivingRightsDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.ModulLinkDrivingRightsDataTable dataTable = new DataSetDx.ModulLinkDrivingRightsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.ModulLinkDrivingRightsDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.ModulLinkDrivingRightsDataTable GetData(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.ModulLinkDrivingRightsDataTable dataTable = new DataSetDx.ModulLinkDrivingRightsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table nmApiModulUserView of DataSetDx.</summary>
+    public partial class nmApiModulUserViewTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public nmApiModulUserViewTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "nmApiModulUserView";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("UserID", "UserID");
+            tableMapping.ColumnMappings.Add("Locked", "Locked");
+            tableMapping.ColumnMappings.Add("ExpirationDate", "ExpirationDate");
+            tableMapping.ColumnMappings.Add("ModulClass", "ModulClass");
+            tableMapping.ColumnMappings.Add("ClassValidUntil", "ClassValidUntil");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, UserID, Locked, ExpirationDate, ModulClass, ClassValidUntil FROM nmApiModulUserView";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, UserID, Locked, ExpirationDate, ModulClass, ClassValidUntil FROM nmApiModulUserView WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT ModulID, UserID, Locked, ExpirationDate, ModulClass, ClassValidUntil FROM nmApiModulUserView WHERE (UserID = @UserID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.nmApiModulUserViewDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.nmApiModulUserViewDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.nmApiModulUserViewDataTable dataTable = new DataSetDx.nmApiModulUserViewDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByModulID(DataSetDx.nmApiModulUserViewDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.nmApiModulUserViewDataTable GetDataByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            DataSetDx.nmApiModulUserViewDataTable dataTable = new DataSetDx.nmApiModulUserViewDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByUserID(DataSetDx.nmApiModulUserViewDataTable dataTable, global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = UserID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.nmApiModulUserViewDataTable GetDataByUserID(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = UserID;
+            DataSetDx.nmApiModulUserViewDataTable dataTable = new DataSetDx.nmApiModulUserViewDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxPushCrash of DataSetDx.</summary>
+    public partial class DxPushCrashTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxPushCrashTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxPushCrash";
+            tableMapping.ColumnMappings.Add("MessageId", "MessageId");
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("MessageTimeUTC", "MessageTimeUTC");
+            tableMapping.ColumnMappings.Add("CrashTimeUTC", "CrashTimeUTC");
+            tableMapping.ColumnMappings.Add("LogPosition", "LogPosition");
+            tableMapping.ColumnMappings.Add("CrashPosition", "CrashPosition");
+            tableMapping.ColumnMappings.Add("ActiveCrash", "ActiveCrash");
+            tableMapping.ColumnMappings.Add("CrashLevel", "CrashLevel");
+            tableMapping.ColumnMappings.Add("CS3ValueQVLevel", "CS3ValueQVLevel");
+            tableMapping.ColumnMappings.Add("CS3ValueQV", "CS3ValueQV");
+            tableMapping.ColumnMappings.Add("CS3ValueLevel", "CS3ValueLevel");
+            tableMapping.ColumnMappings.Add("CS3Value", "CS3Value");
+            tableMapping.ColumnMappings.Add("CS3Duration", "CS3Duration");
+            tableMapping.ColumnMappings.Add("Resetted", "Resetted");
+            tableMapping.ColumnMappings.Add("Taken", "Taken");
+            tableMapping.ColumnMappings.Add("TakenTimeUTC", "TakenTimeUTC");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DxPushCrash WHERE (MessageId = @Original_MessageId)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxPushCrash (MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC) VALUES (@MessageId, @ModulID, @MessageTimeUTC, @CrashTimeUTC, @LogPosition, @CrashPosition, @ActiveCrash, @CrashLevel, @CS3ValueQVLevel, @CS3ValueQV, @CS3ValueLevel, @CS3Value, @CS3Duration, @Resetted, @Taken, @TakenTimeUTC); SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC FROM DxPushCrash WHERE (MessageId = @MessageId)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogPosition", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActiveCrash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActiveCrash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQVLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQVLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQV", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQV", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Value", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Resetted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Resetted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Taken", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Taken", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TakenTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TakenTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxPushCrash SET MessageId = @MessageId, ModulID = @ModulID, MessageTimeUTC = @MessageTimeUTC, CrashTimeUTC = @CrashTimeUTC, LogPosition = @LogPosition, CrashPosition = @CrashPosition, ActiveCrash = @ActiveCrash, CrashLevel = @CrashLevel, CS3ValueQVLevel = @CS3ValueQVLevel, CS3ValueQV = @CS3ValueQV, CS3ValueLevel = @CS3ValueLevel, CS3Value = @CS3Value, CS3Duration = @CS3Duration, Resetted = @Resetted, Taken = @Taken, TakenTimeUTC = @TakenTimeUTC WHERE (MessageId = @Original_MessageId); SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC FROM DxPushCrash WHERE (MessageId = @MessageId)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogPosition", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActiveCrash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActiveCrash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQVLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQVLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQV", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQV", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Value", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Resetted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Resetted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Taken", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Taken", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TakenTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TakenTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC FROM DxPushCrash";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDx.DxPushCrashDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxPushCrashDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxPushCrashDataTable dataTable = new DataSetDx.DxPushCrashDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int Update(DataSetDx.DxPushCrashDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        public virtual int Update(DataSetDx dataSet)
+        {
+            return this.Adapter.Update(dataSet, "DxPushCrash");
+        }
+
+        public virtual int Update(global::System.Data.DataRow dataRow)
+        {
+            return this.Adapter.Update(new global::System.Data.DataRow[] { dataRow });
+        }
+
+        public virtual int Update(global::System.Data.DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxMirrorLock of DataSetDx.</summary>
+    public partial class DxMirrorLockTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxMirrorLockTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxMirrorLock";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("LockedBy", "LockedBy");
+            tableMapping.ColumnMappings.Add("LockTime", "LockTime");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DxMirrorLock WHERE (ModulID = @Original_ModulID)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxMirrorLock (ModulID, LockedBy, LockTime) VALUES (@ModulID, @LockedBy, @LockTime); SELECT ModulID, LockedBy, LockTime FROM DxMirrorLock WHERE (ModulID = @ModulID)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxMirrorLock SET ModulID = @ModulID, LockedBy = @LockedBy, LockTime = @LockTime WHERE (ModulID = @Original_ModulID); SELECT ModulID, LockedBy, LockTime FROM DxMirrorLock WHERE (ModulID = @ModulID)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, LockedBy, LockTime FROM DxMirrorLock";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "UPDATE DxMirrorLock SET LockedBy = @LockedBy, LockTime = GETUTCDATE() WHERE (ModulID = @ModulID) AND ((LockedBy = @LockedBy) OR (LockTime < DATEADD(minute, -@TimeoutMinutes, GETUTCDATE()))); IF @@ROWCOUNT = 0 AND NOT EXISTS (SELECT * FROM DxMirrorLock WHERE (ModulID = @ModulID)) INSERT INTO DxMirrorLock (ModulID, LockedBy, LockTime) VALUES (@ModulID, @LockedBy, GETUTCDATE()); SELECT COUNT(*) FROM DxMirrorLock WHERE (ModulID = @ModulID) AND (LockedBy = @LockedBy)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TimeoutMinutes", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TimeoutMinutes", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "UPDATE DxMirrorLock SET LockTime = GETUTCDATE() WHERE (ModulID = @ModulID) AND (LockedBy = @LockedBy)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DELETE FROM DxMirrorLock WHERE (ModulID = @ModulID) AND (LockedBy = @LockedBy)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxMirrorLockDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxMirrorLockDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxMirrorLockDataTable dataTable = new DataSetDx.DxMirrorLockDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int? LockMirror(global::System.Guid ModulID, global::System.Guid LockedBy, int TimeoutMinutes)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LockedBy;
+            cmd.Parameters[2].Value = TimeoutMinutes;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int RefreshLock(global::System.Guid ModulID, global::System.Guid LockedBy)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LockedBy;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UnlockMirror(global::System.Guid ModulID, global::System.Guid LockedBy)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LockedBy;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int Update(DataSetDx.DxMirrorLockDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        public virtual int Update(DataSetDx dataSet)
+        {
+            return this.Adapter.Update(dataSet, "DxMirrorLock");
+        }
+
+        public virtual int Update(global::System.Data.DataRow dataRow)
+        {
+            return this.Adapter.Update(new global::System.Data.DataRow[] { dataRow });
+        }
+
+        public virtual int Update(global::System.Data.DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text.RegularExpressions;
+using ValsaRa.DataSetDsysTableAdapters;
+
+namespace ValsaRa
+{
+    /// <summary>
+    /// The constant parameters of a database (table DsysConstParam: its identity, version and
+    /// licensed number of masters) and the server's clock.
+    /// </summary>
+    public class MekmDsys : IDisposable
+    {
+        /// <summary>Flags of the orders (DaOrders.Flags).</summary>
+        public enum OrderFlags
+        {
+            SearchRunningOrdersManuell = 1,
+        }
+
+        /// <summary>Software users log on with transponder and password both (set when the configuration of the opened database is read).</summary>
+        public static bool ForceTransponderAndPassword;
+
+        private readonly SqlConnection Connection;
+        private readonly DsysConstParamTableAdapter taDsysConstParam = new DsysConstParamTableAdapter();
+        private readonly DataSetDsys.DsysConstParamDataTable constParam = new DataSetDsys.DsysConstParamDataTable();
+
+        public MekmDsys(SqlConnection Connection) : this(Connection, true)
+        {
+        }
+
+        /// <param name="ReadParams">Read the constant parameters now (else on <see cref="UpdateDatabase"/>).</param>
+        public MekmDsys(SqlConnection Connection, bool ReadParams)
+        {
+            this.Connection = Connection;
+            taDsysConstParam.Connection = Connection;
+            if (ReadParams)
+                taDsysConstParam.Fill(constParam);
+        }
+
+        public long DBID { get { return constParam.Count > 0 ? constParam[0].DBID : 0; } }
+
+        public int DbVersion { get { return constParam.Count > 0 ? constParam[0].DbVersion : 0; } }
+
+        public int MaxMasterCount { get { return constParam.Count > 0 ? constParam[0].MaxMasterCount : 0; } }
+
+        /// <summary>The server's local time.</summary>
+        public DateTime GetServerDate()
+        {
+            ConnectionState old = Connection.State;
+            if (old == ConnectionState.Closed)
+                Connection.Open();
+            try
+            {
+                return taDsysConstParam.GetServerDate();
+            }
+            finally
+            {
+                if (old == ConnectionState.Closed)
+                    Connection.Close();
+            }
+        }
+
+        /// <summary>
+        /// A database without the tables of the program (a new one) gets them from the schema
+        /// script; true when it was created now. A database being restored is left as it is.
+        /// </summary>
+        public bool UpdateDatabase(bool Restoring)
+        {
+            if (Restoring)
+                return false;
+            ConnectionState old = Connection.State;
+            if (old == ConnectionState.Closed)
+                Connection.Open();
+            try
+            {
+                using (SqlCommand cmd = new SqlCommand("SELECT OBJECT_ID(N'dbo.DsysConstParam')", Connection))
+                {
+                    if (!(cmd.ExecuteScalar() is DBNull))
+                        return false;
+                }
+                foreach (string batch in MekmSchema.Batches())
+                {
+                    if (string.IsNullOrWhiteSpace(batch))
+                        continue;
+                    using (SqlCommand cmd = new SqlCommand(batch, Connection))
+                        cmd.ExecuteNonQuery();
+                }
+                taDsysConstParam.Fill(constParam);
+                return true;
+            }
+            finally
+            {
+                if (old == ConnectionState.Closed)
+                    Connection.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            taDsysConstParam.Dispose();
+            constParam.Dispose();
+        }
+    }
+
+    /// <summary>The T-SQL that creates the tables, views and functions of a new database (Schema/MekmSchema.sql, embedded).</summary>
+    public static class MekmSchema
+    {
+        public const string ResourceName = "ValsaRa.Schema.MekmSchema.sql";
+
+        public static string Script()
+        {
+            using (Stream s = typeof(MekmSchema).Assembly.GetManifestResourceStream(ResourceName))
+            {
+                if (s == null)
+                    throw new FileNotFoundException("The schema of the database is missing.", ResourceName);
+                using (StreamReader r = new StreamReader(s))
+                    return r.ReadToEnd();
+            }
+        }
+
+        /// <summary>The batches of the script (separated by GO lines).</summary>
+        public static string[] Batches()
+        {
+            return Regex.Split(Script(), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using MEKM3;
+using ValsaRa.DataSetDuTableAdapters;
+
+namespace ValsaRa
+{
+    /// <summary>The history of the transponders: which user (or battery) held a transponder when.</summary>
+    public class MekmDu : IDisposable
+    {
+        private readonly SqlConnection Connection;
+        public readonly DuTransponderHistTableAdapter taDuTransponderHist = new DuTransponderHistTableAdapter();
+        public readonly DuTransponderHistUserTableAdapter taDuTransponderHistUser = new DuTransponderHistUserTableAdapter();
+        public readonly UsersTableAdapter taUsers = new UsersTableAdapter();
+
+        public MekmDu(SqlConnection Connection)
+        {
+            this.Connection = Connection;
+            taDuTransponderHist.Connection = Connection;
+            taDuTransponderHistUser.Connection = Connection;
+            taUsers.Connection = Connection;
+        }
+
+        public void SetTransponderHist(Guid UserID, UserTypes UserType, string OldTransponder, string NewTransponder)
+        {
+            SetTransponderHist(UserID, (byte)UserType, OldTransponder, NewTransponder);
+        }
+
+        /// <summary>
+        /// Records that the user changed from the old transponder to the new one (either may be
+        /// null): the old one is closed now, the new one starts now.
+        /// </summary>
+        public void SetTransponderHist(Guid UserID, byte UserType, string OldTransponder, string NewTransponder)
+        {
+            if (string.Equals(OldTransponder, NewTransponder, StringComparison.OrdinalIgnoreCase))
+                return;
+            DateTime now = DateTime.UtcNow;
+            ConnectionState old = Connection.State;
+            if (old == ConnectionState.Closed)
+                Connection.Open();
+            try
+            {
+                if (!string.IsNullOrEmpty(OldTransponder))
+                    taDuTransponderHist.CloseTransponder(now, UserID, OldTransponder);
+                if (!string.IsNullOrEmpty(NewTransponder))
+                    taDuTransponderHist.Insert(NewTransponder, UserType, now, null, UserID);
+            }
+            finally
+            {
+                if (old == ConnectionState.Closed)
+                    Connection.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            taDuTransponderHist.Dispose();
+            taDuTransponderHistUser.Dispose();
+            taUsers.Dispose();
+        }
+    }
+}

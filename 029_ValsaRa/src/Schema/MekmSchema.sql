@@ -1,0 +1,2126 @@
+-- Tables, views and functions of a database of the program (T-SQL for SQL Server).
+-- Run on a new, empty database; MekmDsys.UpdateDatabase runs it when the tables are missing.
+
+CREATE TABLE [dbo].[Modules] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [Deleted] bit NOT NULL,
+    [IsValid] bit NOT NULL,
+    [CreationTime] datetime NOT NULL,
+    [LastChangeTime] datetime NULL,
+    [Icon] uniqueidentifier NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Address] nvarchar(500) NOT NULL,
+    [Type] nvarchar(500) NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [ModulGroup] uniqueidentifier NOT NULL,
+    [ModulType] int NOT NULL,
+    [OptionalConnector] int NOT NULL,
+    [Profile] uniqueidentifier NULL,
+    [Timestamp] rowversion,
+    [Notes] nvarchar(max) NOT NULL,
+    [M0] nvarchar(500) NOT NULL,
+    [M1] nvarchar(500) NOT NULL,
+    [M2] nvarchar(500) NOT NULL,
+    [M3] nvarchar(500) NOT NULL,
+    [M4] nvarchar(500) NOT NULL,
+    [M5] nvarchar(500) NOT NULL,
+    [M6] nvarchar(500) NOT NULL,
+    [M7] nvarchar(500) NOT NULL,
+    [M8] nvarchar(500) NOT NULL,
+    [M9] nvarchar(500) NOT NULL,
+    [M10] nvarchar(500) NOT NULL,
+    [M11] nvarchar(500) NOT NULL,
+    [M12] nvarchar(500) NOT NULL,
+    [M13] nvarchar(500) NOT NULL,
+    [M14] nvarchar(500) NOT NULL,
+    [AlarmProfileCrash] uniqueidentifier NULL,
+    [AlarmProfileEvent1] uniqueidentifier NULL,
+    [AlarmProfileEvent2] uniqueidentifier NULL,
+    [AlarmProfileRelBtr] uniqueidentifier NULL,
+    [AlarmProfileRelEff] uniqueidentifier NULL,
+    [AlarmProfileHwClock] uniqueidentifier NULL,
+    [AlarmProfileUvv1] uniqueidentifier NULL,
+    [AlarmProfileUvv2] uniqueidentifier NULL,
+    [AlarmProfileUvv3] uniqueidentifier NULL,
+    [AlarmProfileUvv4] uniqueidentifier NULL,
+    [AlarmProfileUvv5] uniqueidentifier NULL,
+    [AlarmProfileUvv6] uniqueidentifier NULL,
+    [AlarmProfileUvv7] uniqueidentifier NULL,
+    [AlarmProfileUvv8] uniqueidentifier NULL,
+    [AlarmProfileUvv9] uniqueidentifier NULL,
+    [AlarmProfileUvv10] uniqueidentifier NULL,
+    [Locked] bit NOT NULL,
+    [M15] nvarchar(500) NOT NULL,
+    [M16] nvarchar(500) NOT NULL,
+    [M17] nvarchar(500) NOT NULL,
+    [M18] nvarchar(500) NOT NULL,
+    [M19] nvarchar(500) NOT NULL,
+    [M20] nvarchar(500) NOT NULL,
+    [M21] nvarchar(500) NOT NULL,
+    [M22] nvarchar(500) NOT NULL,
+    [M23] nvarchar(500) NOT NULL,
+    [M24] nvarchar(500) NOT NULL,
+    [M25] nvarchar(500) NOT NULL,
+    [M26] nvarchar(500) NOT NULL,
+    [M27] nvarchar(500) NOT NULL,
+    [M28] nvarchar(500) NOT NULL,
+    [M29] nvarchar(500) NOT NULL,
+    [Manufacturer] nvarchar(500) NOT NULL,
+    [Model] nvarchar(500) NOT NULL,
+    [InternalNumber] nvarchar(500) NOT NULL,
+    [SerialNumber] nvarchar(500) NOT NULL,
+    [LiftPole] nvarchar(500) NOT NULL,
+    [ForkRake] nvarchar(500) NOT NULL,
+    [AccessoryEquipment] nvarchar(500) NOT NULL,
+    [TireFront] nvarchar(500) NOT NULL,
+    [TireRear] nvarchar(500) NOT NULL,
+    [DriveType] tinyint NOT NULL,
+    [ShiftModel] uniqueidentifier NOT NULL,
+    [ModulClass] uniqueidentifier NOT NULL,
+    [AlarmProfileGarage] uniqueidentifier NULL,
+    [AlarmProfileBatLoad] uniqueidentifier NULL,
+    [AlarmProfileBatChange] uniqueidentifier NULL,
+    [AlarmProfileWorkloadPower] uniqueidentifier NULL,
+    [AlarmProfileWorkloadLogin] uniqueidentifier NULL,
+    [AlarmProfileWorkloadEff] uniqueidentifier NULL,
+    [ModulNr] int IDENTITY(1, 1) NOT NULL,
+    [SmartLockV2Snr] int NULL,
+    [FinanceProfile] uniqueidentifier NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [AlarmProfileBtr1] uniqueidentifier NULL,
+    [AlarmProfileBtr2] uniqueidentifier NULL,
+    [AlarmProfileBtr3] uniqueidentifier NULL,
+    [AlarmProfileBtr4] uniqueidentifier NULL,
+    [AlarmProfileBtr5] uniqueidentifier NULL,
+    [AlarmProfileBtr6] uniqueidentifier NULL,
+    [AlarmProfileBtr7] uniqueidentifier NULL,
+    [AlarmProfileBtr8] uniqueidentifier NULL,
+    [AlarmProfileBtr9] uniqueidentifier NULL,
+    [AlarmProfileBtr10] uniqueidentifier NULL,
+    [AlarmProfileGPS] uniqueidentifier NULL,
+    [AlarmProfileState] uniqueidentifier NULL,
+    [AlarmProfileLongPower] uniqueidentifier NULL,
+    [AlarmProfileFinanceMonthBtr] uniqueidentifier NULL,
+    [AlarmProfileFinanceMonthEff] uniqueidentifier NULL,
+    [AlarmProfileFinanceAvgBtr] uniqueidentifier NULL,
+    [AlarmProfileFinanceAvgEff] uniqueidentifier NULL,
+    [AlarmProfileFinanceMonth] uniqueidentifier NULL,
+    [AlarmProfileFinanceTotal] uniqueidentifier NULL,
+    [AlarmProfileFinanceAvg] uniqueidentifier NULL,
+    [DepartureControlList] uniqueidentifier NOT NULL,
+    [AlarmProfileElektrolyt] uniqueidentifier NULL,
+    [AlarmProfileDepartureControl] uniqueidentifier NULL,
+    [CrashProfile] uniqueidentifier NOT NULL,
+    [CrashValue1] int NOT NULL,
+    [CrashValue2] int NOT NULL,
+    [CrashValue3] int NOT NULL,
+    [CrashMicValue1] int NOT NULL,
+    [CrashMicValue2] int NOT NULL,
+    [CrashMicValue3] int NOT NULL,
+    [VDIMode] bit NOT NULL,
+    [Battery1] uniqueidentifier NOT NULL,
+    [Battery2] uniqueidentifier NOT NULL,
+    [Battery3] uniqueidentifier NOT NULL,
+    [LoadSensor] bigint NOT NULL,
+    [LoadSensorThreshold] smallint NOT NULL,
+    [AlarmProfileLoadSensorBattery] uniqueidentifier NULL,
+    [AlarmProfileHybridBat] uniqueidentifier NULL,
+    [Disconnected] bit NOT NULL,
+    [ServicePartner] uniqueidentifier NOT NULL,
+    [M30] nvarchar(500) NOT NULL,
+    [M31] nvarchar(500) NOT NULL,
+    [M32] nvarchar(500) NOT NULL,
+    [M33] nvarchar(500) NOT NULL,
+    [M34] nvarchar(500) NOT NULL,
+    [M35] nvarchar(500) NOT NULL,
+    [M36] nvarchar(500) NOT NULL,
+    [M37] nvarchar(500) NOT NULL,
+    [M38] nvarchar(500) NOT NULL,
+    [M39] nvarchar(500) NOT NULL,
+    [M40] nvarchar(500) NOT NULL,
+    [M41] nvarchar(500) NOT NULL,
+    [M42] nvarchar(500) NOT NULL,
+    [M43] nvarchar(500) NOT NULL,
+    [M44] nvarchar(500) NOT NULL,
+    [M45] nvarchar(500) NOT NULL,
+    [M46] nvarchar(500) NOT NULL,
+    [M47] nvarchar(500) NOT NULL,
+    [M48] nvarchar(500) NOT NULL,
+    [M49] nvarchar(500) NOT NULL,
+    [M50] nvarchar(500) NOT NULL,
+    [M51] nvarchar(500) NOT NULL,
+    [M52] nvarchar(500) NOT NULL,
+    [M53] nvarchar(500) NOT NULL,
+    [M54] nvarchar(500) NOT NULL,
+    [M55] nvarchar(500) NOT NULL,
+    [M56] nvarchar(500) NOT NULL,
+    [M57] nvarchar(500) NOT NULL,
+    [M58] nvarchar(500) NOT NULL,
+    [M59] nvarchar(500) NOT NULL,
+    [KpiProfile] uniqueidentifier NULL,
+    [AlarmProfileUvv11] uniqueidentifier NULL,
+    [AlarmProfileUvv12] uniqueidentifier NULL,
+    [AlarmProfileUvv13] uniqueidentifier NULL,
+    [AlarmProfileUvv14] uniqueidentifier NULL,
+    [AlarmProfileUvv15] uniqueidentifier NULL,
+    [AlarmProfileUvv16] uniqueidentifier NULL,
+    [AlarmProfileUvv17] uniqueidentifier NULL,
+    [AlarmProfileUvv18] uniqueidentifier NULL,
+    [AlarmProfileUvv19] uniqueidentifier NULL,
+    [AlarmProfileUvv20] uniqueidentifier NULL,
+    [KpiLoadType] uniqueidentifier NULL,
+    [KpiLoginType] uniqueidentifier NULL,
+    [AlarmProfileKpiPower] uniqueidentifier NULL,
+    [AlarmProfileKpiLogin] uniqueidentifier NULL,
+    [AlarmProfileKpiUsed] uniqueidentifier NULL,
+    [AlarmProfileKpiBls] uniqueidentifier NULL,
+    [AlarmProfileKpiTotal] uniqueidentifier NULL,
+    [AlarmProfileLongLogin] uniqueidentifier NULL,
+    [CO2Factor] int NULL,
+    [NewUnconfigured] bit NOT NULL,
+    [BuiltYear] datetime NULL,
+    [AlarmProfileCrashCountI] uniqueidentifier NULL,
+    [AlarmProfileCrashCountII] uniqueidentifier NULL,
+    [AlarmProfileCrashCountIII] uniqueidentifier NULL,
+    [AlarmProfileRelCrashCountI] uniqueidentifier NULL,
+    [AlarmProfileRelCrashCountII] uniqueidentifier NULL,
+    [AlarmProfileRelCrashCountIII] uniqueidentifier NULL,
+    [LastProfile] uniqueidentifier NULL,
+    [LastCrashProfile] uniqueidentifier NULL,
+    CONSTRAINT [PK_Modules] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[ModulGroups] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Name] nvarchar(500) NULL,
+    [Description] nvarchar(max) NULL,
+    [Parent] uniqueidentifier NULL,
+    [Timestamp] rowversion,
+    [IsScope] bit NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_ModulGroups] PRIMARY KEY ([GroupID])
+)
+GO
+
+CREATE TABLE [dbo].[UserGroups] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Name] nvarchar(500) NULL,
+    [Description] nvarchar(max) NULL,
+    [Parent] uniqueidentifier NULL,
+    [Timestamp] rowversion,
+    [IsScope] bit NOT NULL,
+    [IsBatteryGroup] bit NOT NULL,
+    [IsUserGroup] bit NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [IsSwUserGroup] bit NOT NULL,
+    CONSTRAINT [PK_UserGroups] PRIMARY KEY ([GroupID])
+)
+GO
+
+CREATE TABLE [dbo].[UI_AlarmProfileGroups] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [Icon] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [IsScope] bit NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_UI_AlarmProfileGroups] PRIMARY KEY ([GroupID])
+)
+GO
+
+CREATE TABLE [dbo].[UI_AlarmProfiles] (
+    [AlarmProfileID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [AlarmSort] tinyint NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [Intervall1Use] bit NOT NULL,
+    [Intervall2Use] bit NOT NULL,
+    [Intervall3Use] bit NOT NULL,
+    [Intervall4Use] bit NOT NULL,
+    [Intervall1Name] nvarchar(500) NOT NULL,
+    [Intervall2Name] nvarchar(500) NOT NULL,
+    [Intervall3Name] nvarchar(500) NOT NULL,
+    [Intervall4Name] nvarchar(500) NOT NULL,
+    [IntervallAllowIndividual] bit NOT NULL,
+    [IntervallAllowDisable] bit NOT NULL,
+    [Intervall1] int NOT NULL,
+    [Intervall2] int NOT NULL,
+    [Intervall3] int NOT NULL,
+    [Intervall4] int NOT NULL,
+    [Intervall1Unit] tinyint NOT NULL,
+    [Intervall2Unit] tinyint NOT NULL,
+    [Intervall3Unit] tinyint NOT NULL,
+    [Intervall4Unit] tinyint NOT NULL,
+    [AlarmUsePopup] bit NOT NULL,
+    [AlarmUseEmail] tinyint NOT NULL,
+    [AlarmText] nvarchar(max) NOT NULL,
+    [AlarmEmail] nvarchar(max) NOT NULL,
+    [AlarmParam1] int NOT NULL,
+    [AlarmParam2] int NOT NULL,
+    [ResetUsePopup] bit NOT NULL,
+    [ResetUseEmail] tinyint NOT NULL,
+    [ResetText] nvarchar(max) NOT NULL,
+    [ResetEmail] nvarchar(max) NOT NULL,
+    [ResetParam1] int NOT NULL,
+    [ResetParam2] int NOT NULL,
+    [ChangeLimitUsePopup] bit NOT NULL,
+    [ChangeLimitUseEmail] tinyint NOT NULL,
+    [ChangeLimitText] nvarchar(max) NOT NULL,
+    [ChangeLimitEmail] nvarchar(max) NOT NULL,
+    [ChangeLimitParam1] int NOT NULL,
+    [ChangeLimitParam2] int NOT NULL,
+    [WarningUse] bit NOT NULL,
+    [WarningUsePopup] bit NOT NULL,
+    [WarningUseEmail] tinyint NOT NULL,
+    [WarningText] nvarchar(max) NOT NULL,
+    [WarningEmail] nvarchar(max) NOT NULL,
+    [WarningParam1] int NOT NULL,
+    [WarningParam2] int NOT NULL,
+    [OverdueUse] bit NOT NULL,
+    [OverdueUsePopup] bit NOT NULL,
+    [OverdueUseEmail] tinyint NOT NULL,
+    [OverdueText] nvarchar(max) NOT NULL,
+    [OverdueEmail] nvarchar(max) NOT NULL,
+    [OverdueParam1] int NOT NULL,
+    [OverdueParam2] int NOT NULL,
+    [PassiveCrash1Use] bit NULL,
+    [PassiveCrash1UsePopup] bit NULL,
+    [PassiveCrash1UseEmail] tinyint NULL,
+    [PassiveCrash1Text] nvarchar(max) NULL,
+    [PassiveCrash1Email] nvarchar(max) NULL,
+    [PassiveCrash2Use] bit NULL,
+    [PassiveCrash2UsePopup] bit NULL,
+    [PassiveCrash2UseEmail] tinyint NULL,
+    [PassiveCrash2Text] nvarchar(max) NULL,
+    [PassiveCrash2Email] nvarchar(max) NULL,
+    [PassiveCrash3Use] bit NULL,
+    [PassiveCrash3UsePopup] bit NULL,
+    [PassiveCrash3UseEmail] tinyint NULL,
+    [PassiveCrash3Text] nvarchar(max) NULL,
+    [PassiveCrash3Email] nvarchar(max) NULL,
+    [ActiveCrash1Use] bit NULL,
+    [ActiveCrash1UsePopup] bit NULL,
+    [ActiveCrash1UseEmail] tinyint NULL,
+    [ActiveCrash1Text] nvarchar(max) NULL,
+    [ActiveCrash1Email] nvarchar(max) NULL,
+    [ActiveCrash2Use] bit NULL,
+    [ActiveCrash2UsePopup] bit NULL,
+    [ActiveCrash2UseEmail] tinyint NULL,
+    [ActiveCrash2Text] nvarchar(max) NULL,
+    [ActiveCrash2Email] nvarchar(max) NULL,
+    [ActiveCrash3Use] bit NULL,
+    [ActiveCrash3UsePopup] bit NULL,
+    [ActiveCrash3UseEmail] tinyint NULL,
+    [ActiveCrash3Text] nvarchar(max) NULL,
+    [ActiveCrash3Email] nvarchar(max) NULL,
+    [WarningUseInHW] bit NOT NULL,
+    [AlarmUseInHW] bit NOT NULL,
+    [OverdueUseInHW] bit NOT NULL,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Param1] int NULL,
+    [Param2] int NULL,
+    [AlarmUse] bit NOT NULL,
+    CONSTRAINT [PK_UI_AlarmProfiles] PRIMARY KEY ([AlarmProfileID])
+)
+GO
+
+CREATE TABLE [dbo].[LogEntries] (
+    [LogEntryID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [OffIcon] uniqueidentifier NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [LogNr] int NOT NULL,
+    CONSTRAINT [PK_LogEntries] PRIMARY KEY ([LogEntryID])
+)
+GO
+
+CREATE TABLE [dbo].[ModulLinks] (
+    [ModulLinkID] uniqueidentifier NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    [ModulGroup] uniqueidentifier NOT NULL,
+    [Deleted] bit NOT NULL,
+    [DelTime] datetime NULL,
+    [Timestamp] rowversion,
+    [ParentScope] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_ModulLinks] PRIMARY KEY ([ModulLinkID])
+)
+GO
+
+CREATE TABLE [dbo].[nmModulUser] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_nmModulUser] PRIMARY KEY ([ModulID], [UserID])
+)
+GO
+
+CREATE TABLE [dbo].[nmModulUserDeleted] (
+    [ID] bigint IDENTITY(1, 1) NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    [DelTime] datetime NOT NULL,
+    CONSTRAINT [PK_nmModulUserDeleted] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[nmModulgroupUsergroup] (
+    [ModulGroupID] uniqueidentifier NOT NULL,
+    [UserGroupID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [ForUsers] bit NOT NULL,
+    [ForBatteries] bit NOT NULL,
+    CONSTRAINT [PK_nmModulgroupUsergroup] PRIMARY KEY ([ModulGroupID], [UserGroupID])
+)
+GO
+
+CREATE TABLE [dbo].[Profiles] (
+    [ProfileID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [IsValid] bit NOT NULL,
+    [Timestamp] rowversion,
+    [ProfileType] tinyint NOT NULL,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [ModulType] int NOT NULL,
+    [DriveType] tinyint NOT NULL,
+    [UserCount] int NOT NULL,
+    [LogCount] int NOT NULL,
+    [PassiveCrash] bit NOT NULL,
+    [UseClock] bit NOT NULL,
+    [LockWithCrash] bit NOT NULL,
+    [LoginWithoutSeat] bit NOT NULL,
+    [RelaisMode] tinyint NOT NULL,
+    [RelaisTime] int NOT NULL,
+    [CS_Para1] int NOT NULL,
+    [CS_Para2] int NOT NULL,
+    [CS_Para2Teach] bit NOT NULL,
+    [CS_Para2TeachDate] datetime NULL,
+    [CS_Description] nvarchar(500) NULL,
+    [CS_SetTextDescription] nvarchar(500) NULL,
+    [Ev1Name] nvarchar(500) NOT NULL,
+    [Ev1TextOn] nvarchar(500) NOT NULL,
+    [Ev1TextOff] nvarchar(500) NOT NULL,
+    [Ev1IconOn] uniqueidentifier NULL,
+    [Ev1IconOff] uniqueidentifier NULL,
+    [Ev2Name] nvarchar(500) NOT NULL,
+    [Ev2TextOn] nvarchar(500) NOT NULL,
+    [Ev2TextOff] nvarchar(500) NOT NULL,
+    [Ev2IconOn] uniqueidentifier NULL,
+    [Ev2IconOff] uniqueidentifier NULL,
+    [SmsChannel1] nvarchar(500) NULL,
+    [SmsChannel2] nvarchar(500) NULL,
+    [SmsChannel3] nvarchar(500) NULL,
+    [SmsChannel4] nvarchar(500) NULL,
+    [SmsChannel5] nvarchar(500) NULL,
+    [SmsChannel6] nvarchar(500) NULL,
+    [LastChangeTime] datetime NULL,
+    [Ev1LogEntry] uniqueidentifier NULL,
+    [Ev2LogEntry] uniqueidentifier NULL,
+    [CS_SetText] nvarchar(500) NULL,
+    CONSTRAINT [PK_Profiles] PRIMARY KEY ([ProfileID])
+)
+GO
+
+CREATE TABLE [dbo].[KpiProfiles] (
+    [ProfileID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [IsValid] bit NOT NULL,
+    [ProfileType] tinyint NOT NULL,
+    [Power] nvarchar(500) NOT NULL,
+    [Login] nvarchar(500) NOT NULL,
+    [Used] nvarchar(500) NOT NULL,
+    [Bls] nvarchar(500) NOT NULL,
+    [Total] nvarchar(500) NOT NULL,
+    CONSTRAINT [PK_KpiProfiles] PRIMARY KEY ([ProfileID])
+)
+GO
+
+CREATE TABLE [dbo].[FiProfile] (
+    [ProfileID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [IsValid] bit NOT NULL,
+    [ProfileType] tinyint NOT NULL,
+    [UseCostPerLoginHour] bit NOT NULL,
+    [UseCostPerUsedHour] bit NOT NULL,
+    [UseProfitPerLoginHour] bit NOT NULL,
+    [UseProfitPerUsedHour] bit NOT NULL,
+    [CostPerLoginHour] decimal(18, 4) NOT NULL,
+    [CostPerUsedHour] decimal(18, 4) NOT NULL,
+    [ProfitPerLoginHour] decimal(18, 4) NOT NULL,
+    [ProfitPerUsedHour] decimal(18, 4) NOT NULL,
+    [CostTypeLoginHour] tinyint NOT NULL,
+    [CostTypeUsedHour] tinyint NOT NULL,
+    [ProfitTypeLoginHour] tinyint NOT NULL,
+    [ProfitTypeUsedHour] tinyint NOT NULL,
+    CONSTRAINT [PK_FiProfile] PRIMARY KEY ([ProfileID])
+)
+GO
+
+CREATE TABLE [dbo].[SmsActions] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [Profile] uniqueidentifier NULL,
+    [EventNumber] tinyint NOT NULL,
+    [Delay] int NOT NULL,
+    [Latched] bit NOT NULL,
+    [CombinedWithSms6] bit NOT NULL,
+    [FallingEdge] bit NOT NULL,
+    [StartTime] smallint NOT NULL,
+    [EndTime] smallint NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [SmsText] nvarchar(max) NOT NULL,
+    [PhoneNumbers] nvarchar(max) NOT NULL,
+    [SendToBase] bit NOT NULL,
+    [TextNumber] tinyint NOT NULL,
+    CONSTRAINT [PK_SmsActions] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[Users] (
+    [UserID] uniqueidentifier NOT NULL,
+    [Lastname] nvarchar(500) NOT NULL,
+    [Firstname] nvarchar(500) NOT NULL,
+    [Locked] bit NOT NULL,
+    [IsUser] bit NOT NULL,
+    [IsGarage] bit NOT NULL,
+    [IsBattery] bit NOT NULL,
+    [ExpirationDate] datetime NOT NULL,
+    [Timestamp] rowversion,
+    [UserNr] int IDENTITY(1, 1) NOT NULL,
+    [IsDeleted] bit NOT NULL,
+    [UserType] tinyint NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [UserGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Transponder1] nvarchar(500) NULL,
+    [Transponder2] nvarchar(500) NULL,
+    [IsMaster] bit NOT NULL,
+    [IsSwUserApi] bit NOT NULL,
+    [IsSwUserSoftware] bit NOT NULL,
+    [IsValid] bit NOT NULL,
+    [DeletionTime] datetime NULL,
+    [Language] nvarchar(500) NULL,
+    [CreationTime] datetime NOT NULL,
+    [LastChangeTime] datetime NULL,
+    [IsLowSpeed] bit NOT NULL,
+    [SwWinLogonName] nvarchar(500) NULL,
+    [SwWinDomainName] nvarchar(500) NULL,
+    [SwWinCrypt] varbinary(max) NULL,
+    [SwLoginLockedUntil] datetime NULL,
+    [SwForceChangePassword] bit NOT NULL,
+    [SwLoginCreatePasswordDate] datetime NULL,
+    [SwHideBackupWarning] bit NOT NULL,
+    [SwDisableAutoLogout] bit NOT NULL,
+    [NewUnconfigured] bit NOT NULL,
+    [ServicePartner] uniqueidentifier NOT NULL,
+    [ExpirationDate1] datetime NOT NULL,
+    [AlarmProfileExpiration1] uniqueidentifier NULL,
+    [ExpirationParam2_1] tinyint NOT NULL,
+    [ExpirationDate2] datetime NOT NULL,
+    [AlarmProfileExpiration2] uniqueidentifier NULL,
+    [ExpirationParam2_2] tinyint NOT NULL,
+    [ExpirationDate3] datetime NOT NULL,
+    [AlarmProfileExpiration3] uniqueidentifier NULL,
+    [ExpirationParam2_3] tinyint NOT NULL,
+    [ExpirationDate4] datetime NOT NULL,
+    [AlarmProfileExpiration4] uniqueidentifier NULL,
+    [ExpirationParam2_4] tinyint NOT NULL,
+    [ExpirationDate5] datetime NOT NULL,
+    [AlarmProfileExpiration5] uniqueidentifier NULL,
+    [ExpirationParam2_5] tinyint NOT NULL,
+    [Transponder] bigint NOT NULL,
+    [key1] varbinary(max) NULL,
+    [key2] varbinary(max) NULL,
+    [PkNumber] nvarchar(500) NULL,
+    [Department] nvarchar(500) NULL,
+    [Company] nvarchar(500) NULL,
+    [Description] nvarchar(max) NULL,
+    [Description2] nvarchar(max) NULL,
+    [Email] nvarchar(max) NULL,
+    [Phone] nvarchar(500) NULL,
+    [MobilePhone] nvarchar(500) NULL,
+    [U0] nvarchar(500) NULL,
+    [U1] nvarchar(500) NULL,
+    [U2] nvarchar(500) NULL,
+    [U3] nvarchar(500) NULL,
+    [U4] nvarchar(500) NULL,
+    [U5] nvarchar(500) NULL,
+    [U6] nvarchar(500) NULL,
+    [U7] nvarchar(500) NULL,
+    [U8] nvarchar(500) NULL,
+    [U9] nvarchar(500) NULL,
+    [U10] nvarchar(500) NULL,
+    [U11] nvarchar(500) NULL,
+    [U12] nvarchar(500) NULL,
+    [U13] nvarchar(500) NULL,
+    [U14] nvarchar(500) NULL,
+    [U15] nvarchar(500) NULL,
+    [U16] nvarchar(500) NULL,
+    [U17] nvarchar(500) NULL,
+    [U18] nvarchar(500) NULL,
+    [U19] nvarchar(500) NULL,
+    [U20] nvarchar(500) NULL,
+    [U21] nvarchar(500) NULL,
+    [U22] nvarchar(500) NULL,
+    [U23] nvarchar(500) NULL,
+    [U24] nvarchar(500) NULL,
+    [U25] nvarchar(500) NULL,
+    [U26] nvarchar(500) NULL,
+    [U27] nvarchar(500) NULL,
+    [U28] nvarchar(500) NULL,
+    [U29] nvarchar(500) NULL,
+    [HasPassword] bit NOT NULL,
+    [SwLoginTryCount] int NOT NULL,
+    CONSTRAINT [PK_Users] PRIMARY KEY ([UserID])
+)
+GO
+
+CREATE TABLE [dbo].[UserLinks] (
+    [UserLinkID] uniqueidentifier NOT NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    [UserGroup] uniqueidentifier NOT NULL,
+    [Deleted] bit NOT NULL,
+    [DelTime] datetime NULL,
+    [Timestamp] rowversion,
+    [ParentScope] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_UserLinks] PRIMARY KEY ([UserLinkID])
+)
+GO
+
+CREATE TABLE [dbo].[ProfileGroups] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [Parent] uniqueidentifier NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [IsScope] bit NOT NULL,
+    [Description] nvarchar(max) NULL,
+    [ProfileType] tinyint NOT NULL,
+    CONSTRAINT [PK_ProfileGroups] PRIMARY KEY ([GroupID])
+)
+GO
+
+CREATE TABLE [dbo].[FiProfileGroups] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [Parent] uniqueidentifier NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [IsScope] bit NOT NULL,
+    [Description] nvarchar(max) NULL,
+    CONSTRAINT [PK_FiProfileGroups] PRIMARY KEY ([GroupID])
+)
+GO
+
+CREATE TABLE [dbo].[ShiftModels] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [IsValid] bit NOT NULL,
+    CONSTRAINT [PK_ShiftModels] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[Shift] (
+    [ShiftModelID] uniqueidentifier NOT NULL,
+    [Nr] tinyint NOT NULL,
+    [StartTimeQ] smallint NOT NULL,
+    [EndTimeQ] smallint NOT NULL,
+    [Monday] bit NOT NULL,
+    [Tuesday] bit NOT NULL,
+    [Wednesday] bit NOT NULL,
+    [Thursday] bit NOT NULL,
+    [Friday] bit NOT NULL,
+    [Saturday] bit NOT NULL,
+    [Sunday] bit NOT NULL,
+    [HolidayList] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [PauseTime] smallint NOT NULL,
+    CONSTRAINT [PK_Shift] PRIMARY KEY ([ShiftModelID], [Nr])
+)
+GO
+
+CREATE TABLE [dbo].[HolidayList] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [IsValid] bit NOT NULL,
+    CONSTRAINT [PK_HolidayList] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[Holidays] (
+    [HolidayListID] uniqueidentifier NOT NULL,
+    [Date] datetime NOT NULL,
+    [Timestamp] rowversion,
+    [Name] nvarchar(500) NOT NULL,
+    CONSTRAINT [PK_Holidays] PRIMARY KEY ([HolidayListID], [Date])
+)
+GO
+
+CREATE TABLE [dbo].[Scopes] (
+    [ScopeID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    [Icon] uniqueidentifier NULL,
+    [Parent] uniqueidentifier NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Description] nvarchar(max) NULL,
+    [IsScope] bit NOT NULL,
+    [IsModulScope] bit NOT NULL,
+    [IsUserScope] bit NOT NULL,
+    [IsBatteryScope] bit NOT NULL,
+    [IsProfileScope] bit NOT NULL,
+    [IsAlarmProfileScope] bit NOT NULL,
+    [IsShiftScope] bit NOT NULL,
+    CONSTRAINT [PK_Scopes] PRIMARY KEY ([ScopeID])
+)
+GO
+
+CREATE TABLE [dbo].[nmUserClass] (
+    [UserID] uniqueidentifier NOT NULL,
+    [ModulClassID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [AlarmProfile] uniqueidentifier NULL,
+    [ValidUntil] datetime NULL,
+    [AlarmState] tinyint NOT NULL,
+    CONSTRAINT [PK_nmUserClass] PRIMARY KEY ([UserID], [ModulClassID])
+)
+GO
+
+CREATE TABLE [dbo].[nmUserClassDeleted] (
+    [ID] bigint IDENTITY(1, 1) NOT NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    [ModulClassID] uniqueidentifier NOT NULL,
+    [DelTime] datetime NOT NULL,
+    CONSTRAINT [PK_nmUserClassDeleted] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[TrainingEvents] (
+    [TrainingEventID] uniqueidentifier NOT NULL,
+    [Deleted] bit NOT NULL,
+    [Timestamp] rowversion,
+    [UserID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [TrainingEventDate] datetime NOT NULL,
+    [ExpirationType] tinyint NOT NULL,
+    [ExpirationDate] datetime NULL,
+    [TrainerLastChange] datetime NULL,
+    [Icon] uniqueidentifier NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_TrainingEvents] PRIMARY KEY ([TrainingEventID])
+)
+GO
+
+CREATE TABLE [dbo].[Locations] (
+    [LocationID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Deleted] bit NOT NULL,
+    [Timestamp] rowversion,
+    [ParentGroup] uniqueidentifier NOT NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [IsValid] bit NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [CreationTime] datetime NOT NULL,
+    [LastChangeTime] datetime NULL,
+    [DelTime] datetime NULL,
+    CONSTRAINT [PK_Locations] PRIMARY KEY ([LocationID])
+)
+GO
+
+CREATE TABLE [dbo].[LocationGroups] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Deleted] bit NOT NULL,
+    [DelTime] datetime NULL,
+    [Timestamp] rowversion,
+    [Parent] uniqueidentifier NULL,
+    [ParentScope] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NULL,
+    [IsScope] bit NOT NULL,
+    [IsValid] bit NOT NULL,
+    CONSTRAINT [PK_LocationGroups] PRIMARY KEY ([GroupID])
+)
+GO
+
+CREATE TABLE [dbo].[nmLocationMac] (
+    [ID] uniqueidentifier NOT NULL,
+    [LocationID] uniqueidentifier NOT NULL,
+    [Added] datetime NOT NULL,
+    [Deleted] bit NOT NULL,
+    [DelTime] datetime NULL,
+    [Timestamp] rowversion,
+    [MacNr] int NOT NULL,
+    [FromDate] datetime NOT NULL,
+    [Day] datetime NULL,
+    CONSTRAINT [PK_nmLocationMac] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DgSwAdmin] (
+    [SwAdminID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [AdminNr] int IDENTITY(1, 1) NOT NULL,
+    [Transponder] bigint NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Email] nvarchar(max) NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [key1] varbinary(max) NULL,
+    [key2] varbinary(max) NULL,
+    [Service] bit NOT NULL,
+    [Deleted] bit NOT NULL,
+    [HasPassword] bit NOT NULL,
+    [Password] varbinary(max) NULL,
+    [CreatePasswordDate] datetime NOT NULL,
+    [ForceChangePassword] bit NOT NULL,
+    [LoginTryCount] int NOT NULL,
+    [LockedUntil] datetime NULL,
+    [HideBackupWarning] bit NOT NULL,
+    [SwType] tinyint NOT NULL,
+    [SwWinLogonName] nvarchar(500) NULL,
+    [SwWinDomainName] nvarchar(500) NULL,
+    CONSTRAINT [PK_DgSwAdmin] PRIMARY KEY ([SwAdminID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesState] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [TimeStamp] varbinary(max) NULL,
+    [State] int NOT NULL,
+    [HybridID] int NULL,
+    [HybridType] int NULL,
+    [HybridVersion] int NULL,
+    [HybridMemSize] int NULL,
+    [DeviceType] int NULL,
+    [DeviceVersion] nvarchar(500) NULL,
+    [LastLogTime] datetime NULL,
+    [LastLogEntryTime] datetime NULL,
+    [LastLogEntryValue] bigint NULL,
+    [LastLogEntryPosition] int NULL,
+    [LastBtrTime] datetime NULL,
+    [LastStatusTime] datetime NULL,
+    [LastPositionTime] datetime NULL,
+    [LastDockTime] datetime NULL,
+    [LastBtrCounter] bigint NULL,
+    [LastEffCounter] bigint NULL,
+    [LastPosition] nvarchar(500) NULL,
+    [LastDock] int NULL,
+    [Docked] int NULL,
+    [LastRunningUpdate] int NULL,
+    [LastFinishedUpdate] int NULL,
+    [HybridTimeDiff] bigint NULL,
+    [LastBtrLogEntryTime] datetime NOT NULL,
+    [LastBtrLogEntryValue] bigint NOT NULL,
+    [LastBtrLogEntryPosition] int NOT NULL,
+    [LastStateLogEntryTime] datetime NOT NULL,
+    [LastStateLogEntryValue] bigint NOT NULL,
+    [LastStateLogEntryPosition] int NOT NULL,
+    [ActualDbID] int NOT NULL,
+    [OldActualDbID] int NOT NULL,
+    [RelBtrAlarmTime] datetime NOT NULL,
+    [RelEffAlarmTime] datetime NOT NULL,
+    [RelBtrAlarmState] tinyint NOT NULL,
+    [RelEffAlarmState] tinyint NOT NULL,
+    [HybridEEPromReadError] int NOT NULL,
+    [HybridWatchDogError] int NOT NULL,
+    [HybridReadErrorWithRelais] int NOT NULL,
+    [HybridReadErrorWithoutRelais] int NOT NULL,
+    [Event1AlarmTime] datetime NOT NULL,
+    [Event2AlarmTime] datetime NOT NULL,
+    [Event1AlarmState] tinyint NOT NULL,
+    [Event2AlarmState] tinyint NOT NULL,
+    [HwClockAlarmTime] datetime NOT NULL,
+    [HwClockAlarmState] tinyint NOT NULL,
+    [CrashAlarmTime] datetime NOT NULL,
+    [CrashAlarmState] tinyint NOT NULL,
+    [LastRelBtr] bigint NOT NULL,
+    [LastRelEff] bigint NOT NULL,
+    [RelBtrLimit] bigint NULL,
+    [RelEffLimit] bigint NULL,
+    [HwClockLimit] int NULL,
+    [LastFullLogEntryTime] datetime NOT NULL,
+    [LastFullLogEntryValue] bigint NOT NULL,
+    [LastFullLogEntryPosition] int NOT NULL,
+    [LastFullLogCsEntryTime] datetime NOT NULL,
+    [CS_TeachRunning] bit NULL,
+    [CS_TeachStartTime] datetime NULL,
+    [CS_LastTeachDate] datetime NULL,
+    [CS_LastTeachProfile] nvarchar(500) NULL,
+    [CS_LastMessageDate] datetime NULL,
+    [CS_LastMessage] nvarchar(500) NULL,
+    [DeviceVersionLong] nvarchar(500) NULL,
+    [HW_RepairMode] bit NULL,
+    [HW_BatteryState] tinyint NULL,
+    [HW_UvvState] tinyint NULL,
+    [HW_BtrAlarmState] tinyint NULL,
+    [HW_EffAlarmState] tinyint NULL,
+    [HW_State] tinyint NULL,
+    [HW_StateD2] tinyint NULL,
+    [HW_StateD6] tinyint NULL,
+    [HW_StateD7] tinyint NULL,
+    [LastDriver] uniqueidentifier NOT NULL,
+    [LastDriverPosition] nvarchar(500) NULL,
+    [LastDriverValidDate] datetime NOT NULL,
+    [LastDriverValid] bit NOT NULL,
+    [LastPositionX] nvarchar(500) NULL,
+    [LastIPAddress] nvarchar(500) NULL,
+    [RunningProgCount] int NULL,
+    [RunningInfoCount] int NULL,
+    [LastProgOrderTime] datetime NULL,
+    [LastInfoOrderTime] datetime NULL,
+    [LastPowerOn] datetime NULL,
+    [LastBattery] uniqueidentifier NULL,
+    [LastPowerOffDuration] int NULL,
+    [LastUser] uniqueidentifier NULL,
+    [LastUserLogin] datetime NULL,
+    [LastUserLogoff] datetime NULL,
+    [LastCrash] datetime NULL,
+    [LastCrashCauser] uniqueidentifier NULL,
+    [LastCrashPosition] nvarchar(500) NULL,
+    [LastCrashLevel] tinyint NULL,
+    [LastCrashStrength] int NULL,
+    [LastCrashDuration] int NULL,
+    [LastCrashMicLevel] tinyint NULL,
+    [LastCrashMicStrength] int NULL,
+    [LastCrashAction] tinyint NULL,
+    [LastCrashReset] datetime NULL,
+    [LastCrashResetCauser] uniqueidentifier NULL,
+    [LastGarageOn] datetime NULL,
+    [LastGarageOnCauser] uniqueidentifier NULL,
+    [LastGarageOff] datetime NULL,
+    [LastGarageOffCauser] uniqueidentifier NULL,
+    [LastBatteryInvalid] bit NULL,
+    [GarageAlarmTime] datetime NOT NULL,
+    [GarageAlarmState] tinyint NOT NULL,
+    [BatLoadAlarmTime] datetime NOT NULL,
+    [BatLoadAlarmState] tinyint NOT NULL,
+    [BatChangeAlarmTime] datetime NOT NULL,
+    [BatChangeAlarmState] tinyint NOT NULL,
+    [WorkloadPowerAlarmTime] datetime NOT NULL,
+    [WorkloadPowerAlarmState] tinyint NOT NULL,
+    [WorkloadLoginAlarmTime] datetime NOT NULL,
+    [WorkloadLoginAlarmState] tinyint NOT NULL,
+    [WorkloadEffAlarmTime] datetime NOT NULL,
+    [WorkloadEffAlarmState] tinyint NOT NULL,
+    [LastBatteryOffDuration] int NULL,
+    [LastWorkloadPower] bigint NULL,
+    [LastWorkloadLogin] bigint NULL,
+    [LastWorkloadEff] bigint NULL,
+    [LastSignalStrength] int NULL,
+    [Date2010Count] int NULL,
+    [LastDate2012Count] datetime NULL,
+    [FutureDateCount] int NULL,
+    [LastFutureDateCount] datetime NULL,
+    [PastDateCount] int NULL,
+    [LastPastDateCount] datetime NULL,
+    [GPSAlarmTime] datetime NOT NULL,
+    [GPSAlarmState] tinyint NOT NULL,
+    [StateAlarmTime] datetime NOT NULL,
+    [StateAlarmState] tinyint NOT NULL,
+    [LongPowerAlarmTime] datetime NOT NULL,
+    [LongPowerAlarmState] tinyint NOT NULL,
+    [SelroniaDeviceType] nvarchar(500) NOT NULL,
+    [LastFriendlyName] nvarchar(500) NULL,
+    [ElektrolytAlarmTime] datetime NOT NULL,
+    [ElektrolytAlarmState] tinyint NOT NULL,
+    [DepartureControlAlarmTime] datetime NOT NULL,
+    [DepartureControlAlarmState] tinyint NOT NULL,
+    [LastMacAddress] nvarchar(500) NULL,
+    [HW_ActivePassive] tinyint NULL,
+    [HW_VDI] tinyint NULL,
+    [LastCrashPositionX] varbinary(max) NULL,
+    [LastDiagnosisTime] datetime NULL,
+    [LastDiagnosisState] int NULL,
+    [LastAccessPointMac] bigint NULL,
+    [LoadSensorBatteryCapacity] tinyint NULL,
+    [LoadSensorBytteryCapacityAlarmTime] datetime NOT NULL,
+    [LoadSensorBytteryCapacityAlarmState] tinyint NOT NULL,
+    [PreInitDbID] int NULL,
+    [PreInitBtr] bigint NULL,
+    [PreInitEff] bigint NULL,
+    [PreInitFirstLogTime] datetime NULL,
+    [PreInitFirstLogValue] bigint NULL,
+    [PreInitFirstLogPos] int NULL,
+    [PreInitOldHybridID] int NULL,
+    [PreInitOldDbID] int NULL,
+    [PreInitOldLastLogTime] datetime NULL,
+    [PreInitOldLastLogValue] bigint NULL,
+    [PreInitOldLastLogPos] int NULL,
+    [PreInitFirstPowerOn] datetime NULL,
+    [PreInitFirstPowerOnPos] int NULL,
+    [PreInitSetBtr] bigint NULL,
+    [PreInitSetEff] bigint NULL,
+    [HybridBatUtcDate] datetime NOT NULL,
+    [HybridBatType] tinyint NOT NULL,
+    [HybridBatAlarmTime] datetime NOT NULL,
+    [HybridBatAlarmState] tinyint NOT NULL,
+    [CrashSensorError] bit NOT NULL,
+    [RelBtrLimit2] bigint NULL,
+    [RelEffLimit2] bigint NULL,
+    [LongLoginAlarmTime] datetime NULL,
+    [LongLoginAlarmState] tinyint NULL,
+    [ElsBlsChanged] bit NULL,
+    [DepartureControlChanged] bit NULL,
+    [LastHybridTime] datetime NULL,
+    [LastLogin] datetime NULL,
+    [LastMonthUsedQuality] int NULL,
+    [LastMonthUsedEx] bigint NULL,
+    [MonthBeforeLastUsedQuality] int NULL,
+    [MonthBeforeLastUsedEx] bigint NULL,
+    [ManagerId] uniqueidentifier NULL,
+    [ModularProPassword] nvarchar(500) NULL,
+    [HybridSubVersion] int NULL,
+    [HwSerialNumber] int NULL,
+    CONSTRAINT [PK_DxModulesState] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateFinance] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [ModulNr] int NOT NULL,
+    [Timestamp] rowversion,
+    [StartMonth] smallint NOT NULL,
+    [DataTill] datetime NULL,
+    [TillMonth] smallint NULL,
+    [LastFiStatLogTimestamp] varbinary(max) NULL,
+    [TotalAmount] int NOT NULL,
+    [TotalDoNotInvoiceAmount] int NOT NULL,
+    [TotalBtr] bigint NOT NULL,
+    [TotalEffBtr] bigint NOT NULL,
+    [TotalAmount1] int NOT NULL,
+    [TotalDoNotInvoiceAmount1] int NOT NULL,
+    [TotalBtr1] bigint NOT NULL,
+    [TotalEffBtr1] bigint NOT NULL,
+    [TotalAmount2] int NOT NULL,
+    [TotalDoNotInvoiceAmound2] int NOT NULL,
+    [TotalBtr2] bigint NOT NULL,
+    [TotalEffBtr2] bigint NOT NULL,
+    [LastAmount] int NOT NULL,
+    [LastDoNotInvoiceAmount] int NOT NULL,
+    [LastBtr] bigint NOT NULL,
+    [LastEffBtr] bigint NOT NULL,
+    [LastAmount1] int NOT NULL,
+    [LastDoNotInvoiceAmount1] int NOT NULL,
+    [LastBtr1] bigint NOT NULL,
+    [LastEffBtr1] bigint NOT NULL,
+    [TotalAmountBtr] float NULL,
+    [TotalAmountEffBtr] float NULL,
+    [TotalAmountBtr1] float NULL,
+    [TotalAmountEffBtr1] float NULL,
+    [TotalAmountBtr2] float NULL,
+    [TotalAmountEffBtr2] float NULL,
+    [LastAmountBtr] float NULL,
+    [LastAmountEffBtr] float NULL,
+    [LastAmountBtr1] float NULL,
+    [LastAmountEffBtr1] float NULL,
+    [FinanceMonthBtrAlarmTime] datetime NOT NULL,
+    [FinanceMonthBtrAlarmState] tinyint NOT NULL,
+    [FinanceMonthEffAlarmTime] datetime NOT NULL,
+    [FinanceMonthEffAlarmState] tinyint NOT NULL,
+    [FinanceAvgBtrAlarmTime] datetime NOT NULL,
+    [FinanceAvgBtrAlarmState] tinyint NOT NULL,
+    [FinanceAvgEffAlarmTime] datetime NOT NULL,
+    [FinanceAvgEffAlarmState] tinyint NOT NULL,
+    [AmountPerMonth] int NULL,
+    [FinanceMonthAlarmTime] datetime NOT NULL,
+    [FinanceMonthAlarmState] tinyint NOT NULL,
+    [FinanceTotalAlarmTime] datetime NOT NULL,
+    [FinanceTotalAlarmState] tinyint NOT NULL,
+    [FinanceAvgAlarmTime] datetime NOT NULL,
+    [FinanceAvgAlarmState] tinyint NOT NULL,
+    CONSTRAINT [PK_DxModulesStateFinance] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateBtr] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [NextBtr1Alarm] bigint NOT NULL,
+    [Btr1AlarmState] tinyint NOT NULL,
+    [Btr1AlarmTime] datetime NULL,
+    [NextBtr2Alarm] bigint NOT NULL,
+    [Btr2AlarmState] tinyint NOT NULL,
+    [Btr2AlarmTime] datetime NULL,
+    [NextBtr3Alarm] bigint NOT NULL,
+    [Btr3AlarmState] tinyint NOT NULL,
+    [Btr3AlarmTime] datetime NULL,
+    [NextBtr4Alarm] bigint NOT NULL,
+    [Btr4AlarmState] tinyint NOT NULL,
+    [Btr4AlarmTime] datetime NULL,
+    [NextBtr5Alarm] bigint NOT NULL,
+    [Btr5AlarmState] tinyint NOT NULL,
+    [Btr5AlarmTime] datetime NULL,
+    [NextBtr6Alarm] bigint NOT NULL,
+    [Btr6AlarmState] tinyint NOT NULL,
+    [Btr6AlarmTime] datetime NULL,
+    [NextBtr7Alarm] bigint NOT NULL,
+    [Btr7AlarmState] tinyint NOT NULL,
+    [Btr7AlarmTime] datetime NULL,
+    [NextBtr8Alarm] bigint NOT NULL,
+    [Btr8AlarmState] tinyint NOT NULL,
+    [Btr8AlarmTime] datetime NULL,
+    [NextBtr9Alarm] bigint NOT NULL,
+    [Btr9AlarmState] tinyint NOT NULL,
+    [Btr9AlarmTime] datetime NULL,
+    [NextBtr10Alarm] bigint NOT NULL,
+    [Btr10AlarmState] tinyint NOT NULL,
+    [Btr10AlarmTime] datetime NULL,
+    CONSTRAINT [PK_DxModulesStateBtr] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateUvv] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [NextUvv1Alarm] datetime NOT NULL,
+    [Uvv1AlarmState] tinyint NOT NULL,
+    [Uvv1AlarmTime] datetime NULL,
+    [NextUvv2Alarm] datetime NOT NULL,
+    [Uvv2AlarmState] tinyint NOT NULL,
+    [Uvv2AlarmTime] datetime NULL,
+    [NextUvv3Alarm] datetime NOT NULL,
+    [Uvv3AlarmState] tinyint NOT NULL,
+    [Uvv3AlarmTime] datetime NULL,
+    [NextUvv4Alarm] datetime NOT NULL,
+    [Uvv4AlarmState] tinyint NOT NULL,
+    [Uvv4AlarmTime] datetime NULL,
+    [NextUvv5Alarm] datetime NOT NULL,
+    [Uvv5AlarmState] tinyint NOT NULL,
+    [Uvv5AlarmTime] datetime NULL,
+    [NextUvv6Alarm] datetime NOT NULL,
+    [Uvv6AlarmState] tinyint NOT NULL,
+    [Uvv6AlarmTime] datetime NULL,
+    [NextUvv7Alarm] datetime NOT NULL,
+    [Uvv7AlarmState] tinyint NOT NULL,
+    [Uvv7AlarmTime] datetime NULL,
+    [NextUvv8Alarm] datetime NOT NULL,
+    [Uvv8AlarmState] tinyint NOT NULL,
+    [Uvv8AlarmTime] datetime NULL,
+    [NextUvv9Alarm] datetime NOT NULL,
+    [Uvv9AlarmState] tinyint NOT NULL,
+    [Uvv9AlarmTime] datetime NULL,
+    [NextUvv10Alarm] datetime NOT NULL,
+    [Uvv10AlarmState] tinyint NOT NULL,
+    [Uvv10AlarmTime] datetime NULL,
+    [NextUvv11Alarm] datetime NOT NULL,
+    [Uvv11AlarmState] tinyint NOT NULL,
+    [Uvv11AlarmTime] datetime NULL,
+    [NextUvv12Alarm] datetime NOT NULL,
+    [Uvv12AlarmState] tinyint NOT NULL,
+    [Uvv12AlarmTime] datetime NULL,
+    [NextUvv13Alarm] datetime NOT NULL,
+    [Uvv13AlarmState] tinyint NOT NULL,
+    [Uvv13AlarmTime] datetime NULL,
+    [NextUvv14Alarm] datetime NOT NULL,
+    [Uvv14AlarmState] tinyint NOT NULL,
+    [Uvv14AlarmTime] datetime NULL,
+    [NextUvv15Alarm] datetime NOT NULL,
+    [Uvv15AlarmState] tinyint NOT NULL,
+    [Uvv15AlarmTime] datetime NULL,
+    [NextUvv16Alarm] datetime NOT NULL,
+    [Uvv16AlarmState] tinyint NOT NULL,
+    [Uvv16AlarmTime] datetime NULL,
+    [NextUvv17Alarm] datetime NOT NULL,
+    [Uvv17AlarmState] tinyint NOT NULL,
+    [Uvv17AlarmTime] datetime NULL,
+    [NextUvv18Alarm] datetime NOT NULL,
+    [Uvv18AlarmState] tinyint NOT NULL,
+    [Uvv18AlarmTime] datetime NULL,
+    [NextUvv19Alarm] datetime NOT NULL,
+    [Uvv19AlarmState] tinyint NOT NULL,
+    [Uvv19AlarmTime] datetime NULL,
+    [NextUvv20Alarm] datetime NOT NULL,
+    [Uvv20AlarmState] tinyint NOT NULL,
+    [Uvv20AlarmTime] datetime NULL,
+    CONSTRAINT [PK_DxModulesStateUvv] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateKpi] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [PowerKpiAlarmState] tinyint NOT NULL,
+    [PowerKpiAlarmTime] datetime NOT NULL,
+    [LoginKpiAlarmState] tinyint NOT NULL,
+    [LoginKpiAlarmTime] datetime NOT NULL,
+    [UsedKpiAlarmState] tinyint NOT NULL,
+    [UsedKpiAlarmTime] datetime NOT NULL,
+    [BlsKpiAlarmState] tinyint NOT NULL,
+    [BlsKpiAlarmTime] datetime NOT NULL,
+    [TotalKpiAlarmState] tinyint NOT NULL,
+    [TotalKpiAlarmTime] datetime NOT NULL,
+    [ThresholdPower] nvarchar(500) NOT NULL,
+    [ThresholdLogin] nvarchar(500) NOT NULL,
+    [ThresholdUsed] nvarchar(500) NOT NULL,
+    [ThresholdBls] nvarchar(500) NOT NULL,
+    [ThresholdTotal] nvarchar(500) NOT NULL,
+    CONSTRAINT [PK_DxModulesStateKpi] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateCrashCount] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [LastFullDay] smallint NOT NULL,
+    [CrashCount1Days] smallint NOT NULL,
+    [CrashCount1Value] int NOT NULL,
+    [CrashCount2Days] smallint NOT NULL,
+    [CrashCount2Value] int NOT NULL,
+    [CrashCount3Days] smallint NOT NULL,
+    [CrashCount3Value] int NOT NULL,
+    [RelCrashCount1Days] smallint NOT NULL,
+    [RelCrashCount1DaysBefore] int NOT NULL,
+    [RelCrashCount1Value] float NOT NULL,
+    [RelCrashCount1ValueBefore] float NOT NULL,
+    [RelCrashCount2Days] smallint NOT NULL,
+    [RelCrashCount2DaysBefore] int NOT NULL,
+    [RelCrashCount2Value] float NOT NULL,
+    [RelCrashCount2ValueBefore] float NOT NULL,
+    [RelCrashCount3Days] smallint NOT NULL,
+    [RelCrashCount3DaysBefore] int NOT NULL,
+    [RelCrashCount3Value] float NOT NULL,
+    [RelCrashCount3ValueBefore] float NOT NULL,
+    CONSTRAINT [PK_DxModulesStateCrashCount] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogCurrentKpi] (
+    [ModulNr] int NOT NULL,
+    [Date] datetime NOT NULL,
+    [KpiPower] float NOT NULL,
+    [KpiLogin] float NOT NULL,
+    [KpiUsed] float NOT NULL,
+    [KpiBls] float NOT NULL,
+    [KpiTotal] float NOT NULL,
+    [BlsSeen] bit NOT NULL,
+    CONSTRAINT [PK_StatLogCurrentKpi] PRIMARY KEY ([ModulNr])
+)
+GO
+
+CREATE TABLE [dbo].[DbAlarmLog] (
+    [AlarmID] int IDENTITY(1, 1) NOT NULL,
+    [OwnerID] uniqueidentifier NOT NULL,
+    [AlarmGroup] uniqueidentifier NOT NULL,
+    [AlarmLevel] tinyint NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [AlarmBeginTime] datetime NOT NULL,
+    [AlarmTime] datetime NOT NULL,
+    [AlarmResetTime] datetime NULL,
+    [AlarmCount] int NOT NULL,
+    [AlarmTrigger] bigint NULL,
+    [AlarmLimit] bigint NULL,
+    [Causer] uniqueidentifier NULL,
+    [AlarmProfileID] uniqueidentifier NULL,
+    [AlarmText] nvarchar(max) NULL,
+    [EventState] int NOT NULL,
+    [Popup] bit NOT NULL,
+    CONSTRAINT [PK_DbAlarmLog] PRIMARY KEY ([AlarmID])
+)
+GO
+
+CREATE TABLE [dbo].[DbAlarmLastPopupID] (
+    [SwUserAdminID] uniqueidentifier NOT NULL,
+    [LastModulPopupID] int NOT NULL,
+    [LastUserPopupID] int NOT NULL,
+    [LastBatteryPopupID] int NOT NULL,
+    CONSTRAINT [PK_DbAlarmLastPopupID] PRIMARY KEY ([SwUserAdminID])
+)
+GO
+
+CREATE TABLE [dbo].[DbAlarmEmail] (
+    [EmailID] int IDENTITY(1, 1) NOT NULL,
+    [AlarmID] int NOT NULL,
+    [Email] nvarchar(max) NOT NULL,
+    [EmailAddress] nvarchar(500) NOT NULL,
+    [DoReturnReceipt] bit NOT NULL,
+    [EventState] int NOT NULL,
+    [Retries] int NOT NULL,
+    [Causer] bit NOT NULL,
+    [Created] datetime NOT NULL,
+    CONSTRAINT [PK_DbAlarmEmail] PRIMARY KEY ([EmailID])
+)
+GO
+
+CREATE TABLE [dbo].[DxUsersState] (
+    [UserID] uniqueidentifier NOT NULL,
+    [Expiration1AlarmState] tinyint NOT NULL,
+    [Expiration1AlarmTime] datetime NULL,
+    [Expiration2AlarmState] tinyint NOT NULL,
+    [Expiration2AlarmTime] datetime NULL,
+    [Expiration3AlarmState] tinyint NOT NULL,
+    [Expiration3AlarmTime] datetime NULL,
+    [Expiration4AlarmState] tinyint NOT NULL,
+    [Expiration4AlarmTime] datetime NULL,
+    [Expiration5AlarmState] tinyint NOT NULL,
+    [Expiration5AlarmTime] datetime NULL,
+    CONSTRAINT [PK_DxUsersState] PRIMARY KEY ([UserID])
+)
+GO
+
+CREATE TABLE [dbo].[DxBtr] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [BtrTime] datetime NOT NULL,
+    [RuntimeCounter] bigint NOT NULL,
+    [EffectiveCounter] bigint NOT NULL,
+    [State] tinyint NOT NULL,
+    [RelRuntime] bigint NOT NULL,
+    [RelEffective] bigint NOT NULL,
+    [Type] tinyint NOT NULL,
+    [OrderID] int NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DxBtr] PRIMARY KEY ([ModulID], [BtrTime])
+)
+GO
+
+CREATE TABLE [dbo].[ModulClasses] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [Nr] int NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [DefaultDate] datetime NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_ModulClasses] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[StatLog24] (
+    [ModulNr] int NOT NULL,
+    [ShiftNr] tinyint NOT NULL,
+    [Date] smallint NOT NULL,
+    [PowerOn] int NOT NULL,
+    [PowerTime] int NOT NULL,
+    [LoginTime] int NOT NULL,
+    [UsedTime] int NOT NULL,
+    [CrashActive1] int NOT NULL,
+    [CrashActive2] int NOT NULL,
+    [CrashActive3] int NOT NULL,
+    [CrashPassive1] int NOT NULL,
+    [CrashPassive2] int NOT NULL,
+    [CrashPassive3] int NOT NULL,
+    CONSTRAINT [PK_StatLog24] PRIMARY KEY ([ModulNr], [ShiftNr], [Date], [PowerOn])
+)
+GO
+
+CREATE TABLE [dbo].[DerrorErrorLog] (
+    [ID] int IDENTITY(1, 1) NOT NULL,
+    [ErrorType] tinyint NOT NULL,
+    [SourceID] uniqueidentifier NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    [Source] int NOT NULL,
+    [Company] tinyint NOT NULL,
+    [Message] nvarchar(max) NOT NULL,
+    [Details] nvarchar(max) NULL,
+    [Hash] nvarchar(500) NULL,
+    [Solution] nvarchar(max) NULL,
+    [Created] datetime NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DerrorErrorLog] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DgRightsScope] (
+    [RightID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [IsDefaultRight] bit NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [ModulesView] tinyint NOT NULL,
+    [ModulesAdd] tinyint NOT NULL,
+    [ModulesDelete] tinyint NOT NULL,
+    [ModulesMove] tinyint NOT NULL,
+    [ModulesEdit] tinyint NOT NULL,
+    [ModulesEditDrivingRights] tinyint NOT NULL,
+    [ModulesEditBatteryRights] tinyint NOT NULL,
+    [ModulesDisconnected] tinyint NOT NULL,
+    [ModulesLock] tinyint NOT NULL,
+    [ModulesEditNotes] tinyint NOT NULL,
+    [ModulesDocumentsView] tinyint NOT NULL,
+    [ModulesDocumentsOpen] tinyint NOT NULL,
+    [ModulesDocumentsAddEdit] tinyint NOT NULL,
+    [ModulesDocumentsDelete] tinyint NOT NULL,
+    [ModulesViewCrashRemoteTeach] tinyint NOT NULL,
+    [ModulesExport] tinyint NOT NULL,
+    [ShiftModelsView] tinyint NOT NULL,
+    [ShiftModelsAdd] tinyint NOT NULL,
+    [ShiftModelsDelete] tinyint NOT NULL,
+    [ShiftModelsEdit] tinyint NOT NULL,
+    [ProfilesView] tinyint NOT NULL,
+    [ProfilesAdd] tinyint NOT NULL,
+    [ProfilesDelete] tinyint NOT NULL,
+    [ProfilesEdit] tinyint NOT NULL,
+    [UsersView] tinyint NOT NULL,
+    [UsersAdd] tinyint NOT NULL,
+    [UsersDelete] tinyint NOT NULL,
+    [UsersMove] tinyint NOT NULL,
+    [UsersEdit] tinyint NOT NULL,
+    [UsersEditMaster] tinyint NOT NULL,
+    [UsersEditGarage] tinyint NOT NULL,
+    [UsersEditTransponder] tinyint NOT NULL,
+    [UsersEditNotes] tinyint NOT NULL,
+    [UsersEditDrivingRights] tinyint NOT NULL,
+    [UsersLock] tinyint NOT NULL,
+    [UsersEditExpiration1] tinyint NOT NULL,
+    [UsersEditExpiration2] tinyint NOT NULL,
+    [UsersEditExpiration3] tinyint NOT NULL,
+    [UsersEditExpiration4] tinyint NOT NULL,
+    [UsersEditExpiration5] tinyint NOT NULL,
+    [UsersEditModulClassExpiration] tinyint NOT NULL,
+    [UsersDocumentsView] tinyint NOT NULL,
+    [UsersDocumentsOpen] tinyint NOT NULL,
+    [UsersDocumentsAddEdit] tinyint NOT NULL,
+    [UsersDocumentsDelete] tinyint NOT NULL,
+    [UsersExport] tinyint NOT NULL,
+    [TrainingEventsView] tinyint NOT NULL,
+    [TrainingEventsAddEdit] tinyint NOT NULL,
+    [TrainingEventsDelete] tinyint NOT NULL,
+    [TrainingEventsAddRemoveParticipants] tinyint NOT NULL,
+    [TrainingEventsEditNotes] tinyint NOT NULL,
+    [TrainingEventsCheckInOut] tinyint NOT NULL,
+    [BatteryView] tinyint NOT NULL,
+    [BatteryAdd] tinyint NOT NULL,
+    [BatteryDelete] tinyint NOT NULL,
+    [BatteryMove] tinyint NOT NULL,
+    [BatteryEdit] tinyint NOT NULL,
+    [BatteryEditNotes] tinyint NOT NULL,
+    [BatteryEditDrivingRights] tinyint NOT NULL,
+    [BatteryEditExpiration1] tinyint NOT NULL,
+    [BatteryEditExpiration2] tinyint NOT NULL,
+    [BatteryEditExpiration3] tinyint NOT NULL,
+    [BatteryEditExpiration4] tinyint NOT NULL,
+    [BatteryEditExpiration5] tinyint NOT NULL,
+    [BatteryDocumentsView] tinyint NOT NULL,
+    [BatteryDocumentsOpen] tinyint NOT NULL,
+    [BatteryDocumentsAddEdit] tinyint NOT NULL,
+    [BatteryDocumentsDelete] tinyint NOT NULL,
+    [BatteryExport] tinyint NOT NULL,
+    [AlarmProfilesView] tinyint NOT NULL,
+    [AlarmProfilesAdd] tinyint NOT NULL,
+    [AlarmProfilesDelete] tinyint NOT NULL,
+    [AlarmProfilesEdit] tinyint NOT NULL,
+    [InvoiceProfilesView] tinyint NOT NULL,
+    [InvoiceProfilesAdd] tinyint NOT NULL,
+    [InvoiceProfilesDelete] tinyint NOT NULL,
+    [InvoiceProfilesEdit] tinyint NOT NULL,
+    [InvoiceView] tinyint NOT NULL,
+    [InvoiceAddEdit] tinyint NOT NULL,
+    [InvoiceDelete] tinyint NOT NULL,
+    [InvoiceSplit] tinyint NOT NULL,
+    [InvoiceSplitDelete] tinyint NOT NULL,
+    [InvoiceCreditAddEdit] tinyint NOT NULL,
+    [InvoiceCreditDelete] tinyint NOT NULL,
+    [InvoiceDocumentsView] tinyint NOT NULL,
+    [InvoiceDocumentsOpen] tinyint NOT NULL,
+    [InvoiceDocumentsAddEdit] tinyint NOT NULL,
+    [InvoiceDocumentsDelete] tinyint NOT NULL,
+    [InfocenterView] tinyint NOT NULL,
+    [InfocenterLastUserView] tinyint NOT NULL,
+    [InfocenterLastCrashCauserView] tinyint NOT NULL,
+    [InfocenterLastResetterView] tinyint NOT NULL,
+    [InfocenterCreateProgramOrder] tinyint NOT NULL,
+    [InfocenterModulChange] tinyint NOT NULL,
+    [InfocenterCreateInfoOrder] tinyint NOT NULL,
+    [InfocenterCreateStateOrder] tinyint NOT NULL,
+    [InfocenterClearCrash] tinyint NOT NULL,
+    [InfocenterSetBtr] tinyint NOT NULL,
+    [InfocenterGarage] tinyint NOT NULL,
+    [InfocenterSetHybridBatAge] tinyint NOT NULL,
+    [InfocenterSetBtr1Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr2Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr3Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr4Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr5Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr6Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr7Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr8Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr9Alarm] tinyint NOT NULL,
+    [InfocenterSetBtr10Alarm] tinyint NOT NULL,
+    [InfocenterSetUvv1] tinyint NOT NULL,
+    [InfocenterSetUvv2] tinyint NOT NULL,
+    [InfocenterSetUvv3] tinyint NOT NULL,
+    [InfocenterSetUvv4] tinyint NOT NULL,
+    [InfocenterSetUvv5] tinyint NOT NULL,
+    [InfocenterSetUvv6] tinyint NOT NULL,
+    [InfocenterSetUvv7] tinyint NOT NULL,
+    [InfocenterSetUvv8] tinyint NOT NULL,
+    [InfocenterSetUvv9] tinyint NOT NULL,
+    [InfocenterSetUvv10] tinyint NOT NULL,
+    [InfocenterSetUvv11] tinyint NOT NULL,
+    [InfocenterSetUvv12] tinyint NOT NULL,
+    [InfocenterSetUvv13] tinyint NOT NULL,
+    [InfocenterSetUvv14] tinyint NOT NULL,
+    [InfocenterSetUvv15] tinyint NOT NULL,
+    [InfocenterSetUvv16] tinyint NOT NULL,
+    [InfocenterSetUvv17] tinyint NOT NULL,
+    [InfocenterSetUvv18] tinyint NOT NULL,
+    [InfocenterSetUvv19] tinyint NOT NULL,
+    [InfocenterSetUvv20] tinyint NOT NULL,
+    [CommcenterView] tinyint NOT NULL,
+    [CommcenterEdit] tinyint NOT NULL,
+    [AlarmCenterView] tinyint NOT NULL,
+    [AlarmCenterViewAlarmCauser] tinyint NOT NULL,
+    [AlarmCenterViewResetCauser] tinyint NOT NULL,
+    [AlarmCenterPopupView] tinyint NOT NULL,
+    [AlarmCenterPopupWarning] tinyint NOT NULL,
+    [AlarmCenterPopupAlarm] tinyint NOT NULL,
+    [AlarmCenterPopupOverdue] tinyint NOT NULL,
+    [AlarmCenterPopupCrashes] tinyint NOT NULL,
+    [AlarmCenterPopupReset] tinyint NOT NULL,
+    [AlarmCenterPopupChangeLimit] tinyint NOT NULL,
+    [BtrView] tinyint NOT NULL,
+    [BtrDelete] tinyint NOT NULL,
+    [BtrExport] tinyint NOT NULL,
+    [BtrManualAdd] tinyint NOT NULL,
+    [LogView] tinyint NOT NULL,
+    [LogTimeView] tinyint NOT NULL,
+    [LogActionView] tinyint NOT NULL,
+    [LogDurationView] tinyint NOT NULL,
+    [LogBatteryView] tinyint NOT NULL,
+    [LogUserView] tinyint NOT NULL,
+    [LogPKView] tinyint NOT NULL,
+    [LogPositionView] tinyint NOT NULL,
+    [LogEventDokuView] tinyint NOT NULL,
+    [LogCommentView] tinyint NOT NULL,
+    [LogCommentEdit] tinyint NOT NULL,
+    [LogDelete] tinyint NOT NULL,
+    [LogExport] tinyint NOT NULL,
+    [GpsHistView] tinyint NOT NULL,
+    [GpsHistDelete] tinyint NOT NULL,
+    [GpsHistExport] tinyint NOT NULL,
+    [ShedulerView] tinyint NOT NULL,
+    [ReportsView] tinyint NOT NULL,
+    [ReportsForModules] tinyint NOT NULL,
+    [ReportsForBatteries] tinyint NOT NULL,
+    [ReportsForUsers] tinyint NOT NULL,
+    [ReportsForProfiles] tinyint NOT NULL,
+    [ReportsForFiProfiles] tinyint NOT NULL,
+    [ReportsForShifts] tinyint NOT NULL,
+    [ReportsForInvoices] tinyint NOT NULL,
+    [ReportsForTrainingEvents] tinyint NOT NULL,
+    [StatisticView] tinyint NOT NULL,
+    [StatisticRecalc] tinyint NOT NULL,
+    [StatisticForModules] tinyint NOT NULL,
+    [StatisticForUsers] tinyint NOT NULL,
+    [StatisticForLocations] tinyint NOT NULL,
+    [StatisticForBatteries] tinyint NOT NULL,
+    [StatisticForInvoices] tinyint NOT NULL,
+    [SoftwareUsersView] tinyint NOT NULL,
+    [SoftwareUsersEdit] tinyint NOT NULL,
+    [LocationsView] tinyint NOT NULL,
+    [LocationsAdd] tinyint NOT NULL,
+    [LocationsDelete] tinyint NOT NULL,
+    [LocationsMove] tinyint NOT NULL,
+    [LocationsEdit] tinyint NOT NULL,
+    [LocationsEditNotes] tinyint NOT NULL,
+    [LocationsAccesspoints] tinyint NOT NULL,
+    [ServiceCallCenterView] tinyint NOT NULL,
+    [ServiceCallCenterAdd] tinyint NOT NULL,
+    [ServiceCallCenterStorno] tinyint NOT NULL,
+    [ServiceCallCenterComplete] tinyint NOT NULL,
+    [ServiceCallCenterCompleteAll] tinyint NOT NULL,
+    [ServiceCallCenterCreateUserView] tinyint NOT NULL,
+    [ServiceCallCenterWorkStartUserView] tinyint NOT NULL,
+    [ServiceCallCenterWorkEndUserView] tinyint NOT NULL,
+    [ServiceCallCenterCompleteUserView] tinyint NOT NULL,
+    [ServiceCallCenterStornoUserView] tinyint NOT NULL,
+    CONSTRAINT [PK_DgRightsScope] PRIMARY KEY ([RightID])
+)
+GO
+
+CREATE TABLE [dbo].[DgRightsGlobal] (
+    [RightID] uniqueidentifier NOT NULL,
+    [Timestamp] rowversion,
+    [IsDefaultRight] bit NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [ImportElements] tinyint NOT NULL,
+    [CreateBackup] tinyint NOT NULL,
+    [SupportFtpBackup] tinyint NOT NULL,
+    [SupportFtpUpload] tinyint NOT NULL,
+    [CloseDatabase] tinyint NOT NULL,
+    [ExitProgram] tinyint NOT NULL,
+    [HardwaresettingsView] tinyint NOT NULL,
+    [HardwaresettingsEdit] tinyint NOT NULL,
+    [HardwaresettingsStart] tinyint NOT NULL,
+    [HardwaresettingsStop] tinyint NOT NULL,
+    [GlobalsettingsView] tinyint NOT NULL,
+    [GlobalsettingsEdit] tinyint NOT NULL,
+    [SoftwaremodulesView] tinyint NOT NULL,
+    [DbConfigView] tinyint NOT NULL,
+    [DbConfigEdit] tinyint NOT NULL,
+    [HistoryWindowView] tinyint NOT NULL,
+    [ServiceWindowView] tinyint NOT NULL,
+    [ReportsEdit] tinyint NOT NULL,
+    [IndoorLocatorView] tinyint NOT NULL,
+    [IndoorLocatorConfig] tinyint NOT NULL,
+    [ActiveCallView] tinyint NOT NULL,
+    [ShedulerView] tinyint NOT NULL,
+    [ExcelStatisticView] tinyint NOT NULL,
+    [StatisticConfig] tinyint NOT NULL,
+    [Crashwertfindung] tinyint NOT NULL,
+    [ConfigTool] tinyint NOT NULL,
+    [TrainingEventPdfFormsView] tinyint NOT NULL,
+    [TrainingEventPdfFormsEdit] tinyint NOT NULL,
+    [AppView] tinyint NOT NULL,
+    [AppSmart] tinyint NOT NULL,
+    [AppELS] tinyint NOT NULL,
+    [AppGo] tinyint NOT NULL,
+    [AppCrash] tinyint NOT NULL,
+    [AppCallAFork] tinyint NOT NULL,
+    [AppServiceCall] tinyint NOT NULL,
+    [AppForkLocator] tinyint NOT NULL,
+    CONSTRAINT [PK_DgRightsGlobal] PRIMARY KEY ([RightID])
+)
+GO
+
+CREATE TABLE [dbo].[DgNmGlobal] (
+    [UserID] uniqueidentifier NOT NULL,
+    [RightID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_DgNmGlobal] PRIMARY KEY ([UserID], [RightID])
+)
+GO
+
+CREATE TABLE [dbo].[DgNmScope] (
+    [UserID] uniqueidentifier NOT NULL,
+    [RightID] uniqueidentifier NOT NULL,
+    [ScopeID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_DgNmScope] PRIMARY KEY ([UserID], [RightID], [ScopeID])
+)
+GO
+
+CREATE TABLE [dbo].[Documents] (
+    [DocumentID] uniqueidentifier NOT NULL,
+    [ParentID] uniqueidentifier NOT NULL,
+    [ParentType] tinyint NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Type] nvarchar(500) NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [Data] varbinary(max) NULL,
+    [FileSize] bigint NOT NULL,
+    [FileSizeCompressed] bigint NOT NULL,
+    [Created] datetime NOT NULL,
+    [CreatedBy] uniqueidentifier NOT NULL,
+    [Deleted] bit NOT NULL,
+    [DelTime] datetime NULL,
+    [DelUser] uniqueidentifier NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_Documents] PRIMARY KEY ([DocumentID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysConfig] (
+    [Param] nvarchar(500) NOT NULL,
+    [Value] nvarchar(max) NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysConfig] PRIMARY KEY ([Param])
+)
+GO
+
+CREATE TABLE [dbo].[DsysLicense] (
+    [ID] int IDENTITY(1, 1) NOT NULL,
+    [LicenseText] nvarchar(500) NOT NULL,
+    [LicenseCode] nvarchar(500) NOT NULL,
+    [ActivationCode] nvarchar(500) NOT NULL,
+    [TillDate] datetime NULL,
+    [Added] datetime NOT NULL,
+    CONSTRAINT [PK_DsysLicense] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysConstParam] (
+    [DBID] int NOT NULL,
+    [DbVersion] int NOT NULL,
+    [MaxMasterCount] int NOT NULL,
+    CONSTRAINT [PK_DsysConstParam] PRIMARY KEY ([DBID])
+)
+GO
+
+CREATE TABLE [dbo].[FiImportFilters] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [IsValid] bit NOT NULL,
+    [AllowManualRange] bit NOT NULL,
+    [AllowManualRangesAll] bit NOT NULL,
+    [AllowManualImport] bit NOT NULL,
+    [AllowAutoImport] bit NOT NULL,
+    [ActualRead] datetime NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_FiImportFilters] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[FiCostTypes] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Type] tinyint NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_FiCostTypes] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysServicePartner] (
+    [ID] uniqueidentifier NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NULL,
+    [Email] nvarchar(max) NULL,
+    [Address] nvarchar(500) NULL,
+    [Phone] nvarchar(500) NULL,
+    [Description] nvarchar(max) NULL,
+    [key1] varbinary(max) NULL,
+    [key2] varbinary(max) NULL,
+    [Deleted] bit NOT NULL,
+    [DeletedDate] datetime NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysServicePartner] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysDepartureControlText] (
+    [TextNr] int IDENTITY(1, 1) NOT NULL,
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Deleted] bit NOT NULL,
+    [Vital] bit NOT NULL,
+    [Text1] nvarchar(max) NOT NULL,
+    [Text2] nvarchar(max) NULL,
+    [Text3] nvarchar(max) NULL,
+    [Text4] nvarchar(max) NULL,
+    [Positiv1] nvarchar(500) NOT NULL,
+    [Positiv2] nvarchar(500) NULL,
+    [Positiv3] nvarchar(500) NULL,
+    [Positiv4] nvarchar(500) NULL,
+    [Negativ1] nvarchar(500) NOT NULL,
+    [Negativ2] nvarchar(500) NULL,
+    [Negativ3] nvarchar(500) NULL,
+    [Negativ4] nvarchar(500) NULL,
+    [FormattedText1] nvarchar(max) NULL,
+    [FormattedText2] nvarchar(max) NULL,
+    [FormattedText3] nvarchar(max) NULL,
+    [FormattedText4] nvarchar(max) NULL,
+    [FormattedPositiv1] nvarchar(max) NULL,
+    [FormattedPositiv2] nvarchar(max) NULL,
+    [FormattedPositiv3] nvarchar(max) NULL,
+    [FormattedPositiv4] nvarchar(max) NULL,
+    [FormattedNegativ1] nvarchar(max) NULL,
+    [FormattedNegativ2] nvarchar(max) NULL,
+    [FormattedNegativ3] nvarchar(max) NULL,
+    [FormattedNegativ4] nvarchar(max) NULL,
+    [ButtonOrder] tinyint NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysDepartureControlText] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysDepartureControlTextSettings] (
+    [ID] uniqueidentifier NOT NULL,
+    [Login] bit NOT NULL,
+    [LoginTime] int NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysDepartureControlTextSettings] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysDepartureControlList] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [QuestionsPerDepartureControl] tinyint NOT NULL,
+    [TextList] nvarchar(500) NOT NULL,
+    [DM_T10] int NOT NULL,
+    [MEK_KonfigByte1] tinyint NOT NULL,
+    [DesiredQuestionsPerDepartureControl] tinyint NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysDepartureControlList] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysDepartureControlNm] (
+    [ListID] uniqueidentifier NOT NULL,
+    [TextID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_DsysDepartureControlNm] PRIMARY KEY ([ListID], [TextID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysLogPasswordUsers] (
+    [ID] uniqueidentifier NOT NULL,
+    [ID1] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NULL,
+    [key1] varbinary(max) NULL,
+    [key2] varbinary(max) NULL,
+    [Deleted] bit NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysLogPasswordUsers] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsysAccessPoints] (
+    [MacNr] int IDENTITY(1, 1) NOT NULL,
+    [Mac] bigint NOT NULL,
+    [Name] nvarchar(500) NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysAccessPoints] PRIMARY KEY ([MacNr])
+)
+GO
+
+CREATE TABLE [dbo].[DsysLogin] (
+    [ID] uniqueidentifier NOT NULL,
+    [StartTime] datetime NOT NULL,
+    [LastContact] datetime NOT NULL,
+    [ProgramName] nvarchar(500) NOT NULL,
+    [HostName] nvarchar(500) NOT NULL,
+    [UserName] nvarchar(500) NOT NULL,
+    [Locked] bit NOT NULL,
+    CONSTRAINT [PK_DsysLogin] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DtTraceSteps] (
+    [StepID] uniqueidentifier NOT NULL,
+    [StepTime] datetime NOT NULL,
+    [StepNr] int NOT NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    [Action] smallint NOT NULL,
+    [TableNr] smallint NOT NULL,
+    [Computer] nvarchar(500) NULL,
+    CONSTRAINT [PK_DtTraceSteps] PRIMARY KEY ([StepID])
+)
+GO
+
+CREATE TABLE [dbo].[DtTraceLog] (
+    [StepID] uniqueidentifier NOT NULL,
+    [TraceID] int NOT NULL,
+    [ElementID] uniqueidentifier NOT NULL,
+    [Element2] uniqueidentifier NOT NULL,
+    [Element3] uniqueidentifier NOT NULL,
+    [ColumnNr] int NOT NULL,
+    [ColumnName] nvarchar(500) NOT NULL,
+    [OldValue] sql_variant NULL,
+    [NewValue] sql_variant NULL,
+    [Hidden] bit NOT NULL,
+    [Confidential] bit NOT NULL,
+    CONSTRAINT [PK_DtTraceLog] PRIMARY KEY ([StepID], [TraceID])
+)
+GO
+
+CREATE TABLE [dbo].[DtDeletedElements] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    [TableNr] smallint NOT NULL,
+    [Scope] uniqueidentifier NOT NULL,
+    [DelTime] datetime NULL,
+    CONSTRAINT [PK_DtDeletedElements] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DuTransponderHist] (
+    [ID] int IDENTITY(1, 1) NOT NULL,
+    [Transponder] nvarchar(500) NOT NULL,
+    [UserType] tinyint NOT NULL,
+    [ValidFrom] datetime NOT NULL,
+    [ValidTill] datetime NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_DuTransponderHist] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DuTransponderHistUser] (
+    [ID] int NOT NULL,
+    [Transponder] nvarchar(500) NOT NULL,
+    [UserType] tinyint NOT NULL,
+    [ValidFrom] datetime NOT NULL,
+    [ValidTill] datetime NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    [IsBattery] bit NULL,
+    [IsDeleted] bit NULL,
+    [Unattached] bit NULL,
+    CONSTRAINT [PK_DuTransponderHistUser] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateUvvCalc] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [Channel] int NOT NULL,
+    [AlarmDate] datetime NULL,
+    [WarningDate] datetime NULL,
+    [OverdueDate] datetime NULL,
+    CONSTRAINT [PK_DxModulesStateUvvCalc] PRIMARY KEY ([ModulID], [Channel])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulesStateBtrCalc] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [Btr] int NOT NULL,
+    [AlarmType] tinyint NOT NULL,
+    [WarningValue] bigint NOT NULL,
+    [AlarmValue] bigint NOT NULL,
+    [OverdueValue] bigint NOT NULL,
+    CONSTRAINT [PK_DxModulesStateBtrCalc] PRIMARY KEY ([ModulID], [Btr])
+)
+GO
+
+CREATE TABLE [dbo].[DxSessions] (
+    [SessionID] uniqueidentifier NOT NULL,
+    [Computer] nvarchar(500) NOT NULL,
+    [Created] datetime NOT NULL,
+    CONSTRAINT [PK_DxSessions] PRIMARY KEY ([SessionID])
+)
+GO
+
+CREATE TABLE [dbo].[DxNmSessionInt] (
+    [SessionID] uniqueidentifier NOT NULL,
+    [Nr] int NOT NULL,
+    CONSTRAINT [PK_DxNmSessionInt] PRIMARY KEY ([SessionID], [Nr])
+)
+GO
+
+CREATE TABLE [dbo].[DxLog] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [MemPos] int NOT NULL,
+    [LogTime] datetime NOT NULL,
+    [LogNr] bigint NOT NULL,
+    [OrderID] int NULL,
+    [LogAction] tinyint NOT NULL,
+    [LogSubAction] tinyint NULL,
+    [LogValue] bigint NOT NULL,
+    [Consistent] bit NOT NULL,
+    [LastConsistent] bit NOT NULL,
+    [CorrectionMode] tinyint NOT NULL,
+    [Duration] int NULL,
+    [DurationEff] int NULL,
+    [EndTime] datetime NULL,
+    [UserID] uniqueidentifier NULL,
+    [RawData] varbinary(max) NULL,
+    [Comment] nvarchar(max) NULL,
+    [Comment2] nvarchar(max) NULL,
+    [Timestamp] rowversion,
+    [GarageMode] tinyint NULL,
+    [BtrAlarmState] tinyint NULL,
+    [EffAlarmState] tinyint NULL,
+    [UvvAlarmState] tinyint NULL,
+    CONSTRAINT [PK_DxLog] PRIMARY KEY ([ModulID], [MemPos], [LogTime])
+)
+GO
+
+CREATE TABLE [dbo].[DxLogImages] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [MemPos] int NOT NULL,
+    [LogTime] datetime NOT NULL,
+    [ImageCount] int NOT NULL,
+    [Image1] varbinary(max) NULL,
+    [Caption1] nvarchar(500) NULL,
+    [Image2] varbinary(max) NULL,
+    [Caption2] nvarchar(500) NULL,
+    [Image3] varbinary(max) NULL,
+    [Caption3] nvarchar(500) NULL,
+    [Image4] varbinary(max) NULL,
+    [Caption4] nvarchar(500) NULL,
+    [Image5] varbinary(max) NULL,
+    [Caption5] nvarchar(500) NULL,
+    CONSTRAINT [PK_DxLogImages] PRIMARY KEY ([ModulID], [MemPos], [LogTime])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulRtc] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [Btr1] bigint NULL,
+    [Eff1] bigint NULL,
+    [Time1] datetime NULL,
+    [Btr2] bigint NULL,
+    [Eff2] bigint NULL,
+    [Time2] datetime NULL,
+    [Btr3] bigint NULL,
+    [Eff3] bigint NULL,
+    [Time3] datetime NULL,
+    [Btr4] bigint NULL,
+    [Eff4] bigint NULL,
+    [Time4] datetime NULL,
+    [Btr5] bigint NULL,
+    [Eff5] bigint NULL,
+    [Time5] datetime NULL,
+    CONSTRAINT [PK_DxModulRtc] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[nmModulUserRedundant] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [UserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_nmModulUserRedundant] PRIMARY KEY ([ModulID], [UserID])
+)
+GO
+
+CREATE TABLE [dbo].[DxPushCrash] (
+    [MessageId] uniqueidentifier NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    [MessageTimeUTC] datetime NOT NULL,
+    [CrashTimeUTC] datetime NOT NULL,
+    [LogPosition] int NOT NULL,
+    [CrashPosition] nvarchar(500) NOT NULL,
+    [ActiveCrash] bit NOT NULL,
+    [CrashLevel] tinyint NOT NULL,
+    [CS3ValueQVLevel] tinyint NULL,
+    [CS3ValueQV] int NULL,
+    [CS3ValueLevel] tinyint NULL,
+    [CS3Value] int NULL,
+    [CS3Duration] int NULL,
+    [Resetted] bit NOT NULL,
+    [Taken] bit NOT NULL,
+    [TakenTimeUTC] datetime NULL,
+    CONSTRAINT [PK_DxPushCrash] PRIMARY KEY ([MessageId])
+)
+GO
+
+CREATE TABLE [dbo].[DxMirrorLock] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [LockedBy] uniqueidentifier NOT NULL,
+    [LockTime] datetime NOT NULL,
+    CONSTRAINT [PK_DxMirrorLock] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxServiceCall] (
+    [ID] uniqueidentifier NOT NULL,
+    [Pdf] varbinary(max) NULL,
+    [Nr] int IDENTITY(1, 1) NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    [ServiceCallType] tinyint NOT NULL,
+    [ServiceCallState] tinyint NOT NULL,
+    [Priority] tinyint NOT NULL,
+    [Description] nvarchar(max) NOT NULL,
+    [DateCreated] datetime NOT NULL,
+    [DateCompleted] datetime NULL,
+    [DateCanceled] datetime NULL,
+    [CompletedBy] uniqueidentifier NULL,
+    [CanceledBy] uniqueidentifier NULL,
+    [WorkStartBy] uniqueidentifier NULL,
+    [WorkEndBy] uniqueidentifier NULL,
+    [SwUserID] uniqueidentifier NOT NULL,
+    [ServicePartnerID] uniqueidentifier NULL,
+    [HasPdf] bit NOT NULL,
+    [EffBtr] bigint NULL,
+    [EffBtrDate] datetime NULL,
+    [Location] nvarchar(500) NULL,
+    [LocationDate] datetime NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DxServiceCall] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[UnknownBatteries] (
+    [BatteryID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    CONSTRAINT [PK_UnknownBatteries] PRIMARY KEY ([BatteryID])
+)
+GO
+
+CREATE TABLE [dbo].[DxNmSession] (
+    [SessionID] uniqueidentifier NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_DxNmSession] PRIMARY KEY ([SessionID], [ModulID])
+)
+GO
+
+CREATE VIEW [dbo].[DtTraceStepsLog] AS
+SELECT s.StepID, s.StepTime, s.StepNr, s.UserID, s.Action, s.TableNr, l.TraceID, l.ElementID, l.ColumnNr, l.ColumnName, l.OldValue, l.NewValue
+FROM dbo.DtTraceSteps s INNER JOIN dbo.DtTraceLog l ON l.StepID = s.StepID
+GO
+
+CREATE VIEW [dbo].[DsysDepartureControlNmTextnumbers] AS
+SELECT n.ListID, n.TextID, t.TextNr
+FROM dbo.DsysDepartureControlNm n INNER JOIN dbo.DsysDepartureControlText t ON t.ID = n.TextID
+GO
+
+CREATE VIEW [dbo].[DxServiceCallView] AS
+SELECT c.*, m.Name AS ModulName, m.Manufacturer, m.SerialNumber
+FROM dbo.DxServiceCall c INNER JOIN dbo.Modules m ON m.ModulID = c.ModulID
+GO
+
+CREATE VIEW [dbo].[UvvView] AS
+SELECT m.ModulID, m.Name,
+       m.AlarmProfileUvv1, m.AlarmProfileUvv2, m.AlarmProfileUvv3, m.AlarmProfileUvv4, m.AlarmProfileUvv5, m.AlarmProfileUvv6, m.AlarmProfileUvv7, m.AlarmProfileUvv8, m.AlarmProfileUvv9, m.AlarmProfileUvv10,
+       m.AlarmProfileUvv11, m.AlarmProfileUvv12, m.AlarmProfileUvv13, m.AlarmProfileUvv14, m.AlarmProfileUvv15, m.AlarmProfileUvv16, m.AlarmProfileUvv17, m.AlarmProfileUvv18, m.AlarmProfileUvv19, m.AlarmProfileUvv20,
+       u.NextUvv1Alarm, u.Uvv1AlarmState, u.NextUvv2Alarm, u.Uvv2AlarmState, u.NextUvv3Alarm, u.Uvv3AlarmState, u.NextUvv4Alarm, u.Uvv4AlarmState, u.NextUvv5Alarm, u.Uvv5AlarmState,
+       u.NextUvv6Alarm, u.Uvv6AlarmState, u.NextUvv7Alarm, u.Uvv7AlarmState, u.NextUvv8Alarm, u.Uvv8AlarmState, u.NextUvv9Alarm, u.Uvv9AlarmState, u.NextUvv10Alarm, u.Uvv10AlarmState,
+       u.NextUvv11Alarm, u.Uvv11AlarmState, u.NextUvv12Alarm, u.Uvv12AlarmState, u.NextUvv13Alarm, u.Uvv13AlarmState, u.NextUvv14Alarm, u.Uvv14AlarmState, u.NextUvv15Alarm, u.Uvv15AlarmState,
+       u.NextUvv16Alarm, u.Uvv16AlarmState, u.NextUvv17Alarm, u.Uvv17AlarmState, u.NextUvv18Alarm, u.Uvv18AlarmState, u.NextUvv19Alarm, u.Uvv19AlarmState, u.NextUvv20Alarm, u.Uvv20AlarmState
+FROM dbo.Modules m INNER JOIN dbo.DxModulesStateUvv u ON u.ModulID = m.ModulID
+WHERE (m.Deleted = 0)
+GO
+
+CREATE VIEW [dbo].[UserExpirationView] AS
+SELECT u.UserID, u.IsBattery, u.IsUser, u.IsMaster, u.Lastname, u.Firstname, u.key1,
+       u.ExpirationDate1, u.AlarmProfileExpiration1, u.ExpirationParam2_1, s.Expiration1AlarmState,
+       u.ExpirationDate2, u.AlarmProfileExpiration2, u.ExpirationParam2_2, s.Expiration2AlarmState,
+       u.ExpirationDate3, u.AlarmProfileExpiration3, u.ExpirationParam2_3, s.Expiration3AlarmState,
+       u.ExpirationDate4, u.AlarmProfileExpiration4, u.ExpirationParam2_4, s.Expiration4AlarmState,
+       u.ExpirationDate5, u.AlarmProfileExpiration5, u.ExpirationParam2_5, s.Expiration5AlarmState
+FROM dbo.Users u INNER JOIN dbo.DxUsersState s ON s.UserID = u.UserID
+WHERE (u.IsDeleted = 0)
+GO
+
+CREATE VIEW [dbo].[UserClassExpirationView] AS
+SELECT n.UserID, n.ModulClassID, n.AlarmProfile, n.ValidUntil, n.AlarmState, c.Name AS ClassName, c.Icon AS ClassIcon, u.Lastname, u.Firstname, u.key1
+FROM dbo.nmUserClass n INNER JOIN dbo.ModulClasses c ON c.ID = n.ModulClassID INNER JOIN dbo.Users u ON u.UserID = n.UserID
+WHERE (u.IsDeleted = 0)
+GO
+
+CREATE VIEW [dbo].[nmApiModulUserView] AS
+SELECT n.ModulID, n.UserID, u.Locked, u.ExpirationDate, m.ModulClass, c.ValidUntil AS ClassValidUntil
+FROM dbo.nmModulUser n INNER JOIN dbo.Users u ON u.UserID = n.UserID INNER JOIN dbo.Modules m ON m.ModulID = n.ModulID
+     LEFT OUTER JOIN dbo.nmUserClass c ON c.UserID = n.UserID AND c.ModulClassID = m.ModulClass
+GO
+
+CREATE VIEW [dbo].[UserLinkDrivingRights] AS
+SELECT DISTINCT ul.UserID, ml.ModulID
+FROM dbo.UserLinks ul INNER JOIN dbo.nmModulgroupUsergroup g ON g.UserGroupID = ul.UserGroup INNER JOIN dbo.ModulLinks ml ON ml.ModulGroup = g.ModulGroupID
+WHERE (ul.Deleted = 0) AND (ml.Deleted = 0)
+GO
+
+CREATE VIEW [dbo].[ModulLinkDrivingRights] AS
+SELECT DISTINCT ml.ModulID, ul.UserID
+FROM dbo.ModulLinks ml INNER JOIN dbo.nmModulgroupUsergroup g ON g.ModulGroupID = ml.ModulGroup INNER JOIN dbo.UserLinks ul ON ul.UserGroup = g.UserGroupID
+WHERE (ul.Deleted = 0) AND (ml.Deleted = 0)
+GO
+
+CREATE VIEW [dbo].[DxErrorStat] AS
+SELECT Source, ErrorType, COUNT(*) AS ErrorCount, MAX(Created) AS LastError, MAX(Timestamp) AS Timestamp
+FROM dbo.DerrorErrorLog GROUP BY Source, ErrorType
+GO
+
+CREATE VIEW [dbo].[DxErrorStat2] AS
+SELECT ModulID, ErrorType, COUNT(*) AS ErrorCount, MAX(Created) AS LastError, MAX(Timestamp) AS Timestamp
+FROM dbo.DerrorErrorLog GROUP BY ModulID, ErrorType
+GO

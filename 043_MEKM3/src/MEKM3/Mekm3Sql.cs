@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using MEKM3.Remote.Client;
+using RENVATIX;
+using ValsaRa;
+using MEKM3.DbIcons;
+
+namespace MEKM3
+{
+    /// <summary>
+    /// An opened database of the program: the data set of the tree tables (<see cref="Mekm3DataSet"/>)
+    /// and every sub-database (configuration, trace, statistics, alarms, documents ...) on one
+    /// connection string, kept in step with the other programs by the notify client.
+    /// </summary>
+    public class Mekm3Sql : Mekm3DataSet
+    {
+        #region LoadStep
+        public class LoadStepEventArgs : EventArgs
+        {
+            /// <summary>The number of load steps that opening a database takes.</summary>
+            public readonly int total;
+
+            public LoadStepEventArgs(int total)
+            {
+                this.total = total;
+            }
+        }
+
+        /// <summary>Raised once for each step while a database opens (progress of the main window).</summary>
+        public static event EventHandler<LoadStepEventArgs> LoadStep;
+
+        // The steps of the base (its constructor and InitLannezo3DataSet) and those of this class.
+        private const int LoadStepsTotal = 36;
+
+        protected override void OnLoadStep()
+        {
+            LoadStep?.Invoke(this, new LoadStepEventArgs(LoadStepsTotal));
+        }
+        #endregion
+
+        /// <summary>The database opened last by the program.</summary>
+        public static Mekm3Sql Database { get; private set; }
+
+        /// <summary>Raised when the trace history was written and its views should reload.</summary>
+        public event EventHandler RefreshTraceHist;
+
+        public readonly Form Owner;
+        public readonly string SqlConnectionString;
+        public readonly string NotifyHost;
+        public readonly string ServerInstance;
+        public readonly string DatabaseName;
+
+        /// <summary>The database was updated to this program's version while it was opened.</summary>
+        public bool DatabaseWasUpdated { get; private set; }
+
+        public DataSetMekm3 dsMekm3 { get { return dsRenvatix; } }
+        public DataSetMekm3 dsLannezo3 { get { return dsRenvatix; } }
+        public MekmTcpNotifyClient MekmNotifyClient { get { return LannezoNotifyClient; } }
+
+        public MekmDsysConfig DsysConfig;
+        public MekmDsys Dsys;
+        public MekmDsysPassword DsysPassword;
+        public MekmDsysAccessPoints DsysAccessPoints;
+        public MekmLoginParam LoginParam;
+        public MekmDg Dg;
+        public MekmDx Dx;
+        public MekmDxCenterView DxCenterView;
+        public MekmDxServiceCall DxServiceCall;
+        public MekmDl Dl;
+        public MekmDlLogView DlLogView;
+        public MekmDerror Derror;
+        public LannezoDi Di;
+        public MekmDa Da;
+        public MekmDd Dd;
+        public MekmDs Ds;
+        public MekmDu Du;
+        public MekmDoc Doc;
+        public MekmZipDocuments ZipDocuments;
+        public MekmDfinance Dfinance;
+        public MekmDstat Dstat;
+        public MekmDstatView DstatView;
+        public ValsaRaAlarm_T DbAlarm;
+        public MekmDGps DGps;
+        public MekmDtrainingEvents DtrainingEvents;
+        public MekmIcons Icons;
+        public LannezoIndividualIcons IndividualIcons;
+        public MekmAutoSums AutoSums;
+        private ValsaRaAlarmTypeName alarmTypeName;
+
+        /// <summary>
+        /// Opens the database "DatabaseName" on the SQL server instance "ServerName".
+        /// </summary>
+        /// <param name="Owner">The main window: parent of the dialogs shown while opening.</param>
+        /// <param name="NotifyClient">The connected client of the notify service of this database.</param>
+        /// <param name="Host">The computer of the notify service.</param>
+        /// <param name="ServerName">The SQL server instance.</param>
+        /// <param name="DatabaseName">The SQL name of the database ("mekm..." ).</param>
+        /// <param name="Restoring">The database is opened to restore a backup into it: the tables are not loaded.</param>
+        /// <param name="CheckLicense">The licence date is read from the database into <see cref="GlobalVersion.LicenseValidDate"/>.</param>
+        public Mekm3Sql(Form Owner, MekmTcpNotifyClient NotifyClient, string Host, string ServerName, string DatabaseName, bool Restoring, bool CheckLicense)
+            : this(Owner, NotifyClient, MekmSqlSettings.GetSqlConnectionString(ServerName, DatabaseName), Host, ServerName, DatabaseName, Restoring, CheckLicense)
+        {
+        }
+
+        /// <summary>
+        /// A second instance on the database of an opened one, for a process that works on its own
+        /// connection (no notify service: its changes are announced by the opened instance).
+        /// </summary>
+        public Mekm3Sql(Form Owner, string SqlConnectionString)
+            : this(Owner, new MekmTcpNotifyClient(new SqlConnection(SqlConnectionString)), SqlConnectionString, "", "", new SqlConnectionStringBuilder(SqlConnectionString).InitialCatalog, false, false)
+        {
+        }
+
+        private Mekm3Sql(Form Owner, MekmTcpNotifyClient NotifyClient, string SqlConnectionString, string Host, string ServerName, string DatabaseName, bool Restoring, bool CheckLicense)
+            : base(SqlEx.NewSqlConnection(OpenUnlocked(Owner, SqlConnectionString)), NotifyClient)
+        {
+            this.Owner = Owner;
+            this.SqlConnectionString = SqlConnectionString;
+            this.NotifyHost = Host;
+            this.ServerInstance = ServerName;
+            this.DatabaseName = DatabaseName;
+
+            this.Dt = new MekmDt(Connection);
+            OnLoadStep();
+            this.Dsys = new MekmDsys(Connection);
+            this.DatabaseWasUpdated = Dsys.UpdateDatabase(Restoring);
+            OnLoadStep();
+            this.DsysConfig = new MekmDsysConfig(Connection);
+            if (CheckLicense)
+                GlobalVersion.LicenseValidDate = DsysConfig.LicenseTillDate;
+            OnLoadStep();
+            this.AutoSums = new MekmAutoSums(DsysConfig.GetParamValueString("SoftwareModulCodes", ""), true);
+            this.LoginParam = new MekmLoginParam(DsysConfig);
+            this.DsysPassword = new MekmDsysPassword(Connection);
+            this.DsysAccessPoints = new MekmDsysAccessPoints(Connection);
+            this.IndividualIcons = new LannezoIndividualIcons(DsysConfig);
+            OnLoadStep();
+            this.Dg = new MekmDg(Connection);
+            this.Dx = new MekmDx(Connection);
+            this.DxCenterView = new MekmDxCenterView(Connection);
+            this.DxServiceCall = new MekmDxServiceCall(Connection);
+            OnLoadStep();
+            this.Dl = new MekmDl(Connection);
+            this.DlLogView = new MekmDlLogView(Connection);
+            this.Derror = new MekmDerror(Connection);
+            this.Di = new LannezoDi(Connection);
+            this.Da = new MekmDa(Connection);
+            this.Dd = new MekmDd(Connection);
+            this.Ds = new MekmDs(Connection);
+            this.Du = new MekmDu(Connection);
+            OnLoadStep();
+            this.Doc = new MekmDoc(Connection);
+            this.ZipDocuments = new MekmZipDocuments(Connection);
+            this.Dfinance = new MekmDfinance(Connection);
+            this.Dstat = new MekmDstat(Connection);
+            this.DstatView = new MekmDstatView(Connection);
+            this.DbAlarm = new ValsaRaAlarm_T(Connection);
+            this.DGps = new MekmDGps(Connection);
+            this.DtrainingEvents = new MekmDtrainingEvents(Connection);
+            OnLoadStep();
+            this.Icons = new MekmIcons(Owner, MekmUserSettings.UserSettings.IconHeight, Connection, MekmIcons.IconTypes.All);
+            OnLoadStep();
+
+            InitLannezo3DataSet(!Restoring);
+            this.alarmTypeName = new ValsaRaAlarmTypeName(this);
+            Dt.TraceStepWritten += (s, e) => RefreshTraceHist?.Invoke(this, EventArgs.Empty);
+
+            Database = this;
+        }
+
+        /// <summary>
+        /// Waits while the database is locked for maintenance (the dialog retries until it opens
+        /// or the user aborts) and gives back the connection string to open.
+        /// </summary>
+        private static string OpenUnlocked(Form Owner, string SqlConnectionString)
+        {
+            try
+            {
+                using (new MekmDsysLogin(SqlConnectionString, "Mobile Easykey Manager"))
+                {
+                }
+            }
+            catch (DatabaseLockedException)
+            {
+                MekmDsysLogin login = frmLockedDatabase.GetDsysLogin(Owner, SqlConnectionString);
+                if (login == null)
+                    throw new DatabaseLockedAbortException();
+                login.Dispose();
+            }
+            return SqlConnectionString;
+        }
+
+        /// <summary>A SQL backup can be written: the server runs on the computer of the notify service.</summary>
+        public bool BackupPossible
+        {
+            get
+            {
+                string server = ServerInstance.Split('\\')[0];
+                return server == "." || string.Equals(server, "localhost", StringComparison.OrdinalIgnoreCase) || string.Equals(server, "(local)", StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(server, NotifyHost, StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
+        /// <summary>Loads the icons again in the new height.</summary>
+        public void ChangeIconSize(int IconHeight)
+        {
+            MekmIcons old = Icons;
+            Icons = new MekmIcons(Owner, IconHeight, Connection, MekmIcons.IconTypes.All);
+            old?.Dispose();
+        }
+
+        #region Look-ups in the data set
+        /// <summary>The shifts of a shift model, in their order.</summary>
+        public DataSetMekm3.ShiftRow[] GetShiftModel(Guid ShiftModelID)
+        {
+            return (DataSetMekm3.ShiftRow[])dsMekm3.Shift.Select("ShiftModelID='" + ShiftModelID.ToString() + "'", "Nr");
+        }
+
+        /// <summary>The holidays of a holiday list by local date.</summary>
+        public Dictionary<DateTime, byte> GetHolidays(Guid HolidayListID)
+        {
+            Dictionary<DateTime, byte> result = new Dictionary<DateTime, byte>();
+            foreach (DataSetMekm3.HolidaysRow row in dsMekm3.Holidays.Select("HolidayListID='" + HolidayListID.ToString() + "'"))
+                result[row.Date.Date] = 1;
+            return result;
+        }
+
+        public DataSetMekm3.ProfilesRow GetProfileByModulID(Guid ModulID)
+        {
+            DataSetMekm3.ModulesRow row = dsMekm3.Modules.FindByModulID(ModulID);
+            return row == null ? null : dsMekm3.Profiles.FindByProfileID(row.ProfileGuid);
+        }
+
+        public DataSetMekm3.UI_AlarmProfilesRow GetAlarmProfile(Guid AlarmProfileID, bool ValidOnly = false)
+        {
+            DataSetMekm3.UI_AlarmProfilesRow row = dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(AlarmProfileID);
+            if (row == null || row.RowState == DataRowState.Deleted)
+                return null;
+            return row;
+        }
+
+        public DataSetMekm3.ModulesRow GetModuleByGuid(Guid ModulID, bool UndeletedOnly = false)
+        {
+            DataSetMekm3.ModulesRow row = dsMekm3.Modules.FindByModulID(ModulID);
+            if (row == null || (UndeletedOnly && row.Deleted))
+                return null;
+            return row;
+        }
+
+        /// <summary>The number of the module, -1 when it is unknown.</summary>
+        public int GetModulNr(Guid ModulID)
+        {
+            DataSetMekm3.ModulNrsRow row = dsMekm3.ModulNrs.FindByModulID(ModulID);
+            return row == null ? -1 : row.ModulNr;
+        }
+
+        /// <summary>The number of the user, -1 when it is unknown.</summary>
+        public int GetUserNr(Guid UserID)
+        {
+            DataSetMekm3.UserNrsRow row = dsMekm3.UserNrs.FindByUserID(UserID);
+            return row == null ? -1 : row.UserNr;
+        }
+
+        /// <summary>The user's name as the database stores it (for the alarm and trace texts).</summary>
+        public string GetCryptedUserName(Guid UserID)
+        {
+            DataSetMekm3.UsersRow row = dsMekm3.Users.FindByUserID(UserID);
+            return row == null ? "" : (row.Lastname + " " + row.Firstname).Trim();
+        }
+
+        public bool IsModulClass(Guid AlarmGroup)
+        {
+            return alarmTypeName.IsModulClass(AlarmGroup);
+        }
+
+        public string GetDbAlarmTypeName(DbAlarmLevel AlarmLevel, Guid AlarmGroup, Guid? OwnerID, out Guid icon)
+        {
+            return alarmTypeName.GetAlarmTypeDefaultName(AlarmLevel, AlarmGroup, OwnerID, out icon);
+        }
+        #endregion
+
+        protected override void Dispose(bool disposed)
+        {
+            if (Database == this)
+                Database = null;
+            base.Dispose(disposed);
+            Icons?.Dispose();
+            IndividualIcons?.Dispose();
+            DsysConfig?.Dispose();
+            Dt?.Dispose();
+            Connection?.Dispose();
+        }
+    }
+}

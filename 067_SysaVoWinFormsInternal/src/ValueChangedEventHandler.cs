@@ -1,0 +1,4 @@
+namespace SysaVo.WinForms.Internal
+{
+	public delegate void ValueChangedEventHandler<T>(object sender, ValueChangedEventArgs<T> e);
+}
