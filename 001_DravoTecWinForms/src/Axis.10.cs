@@ -18,10 +18,10 @@ namespace DravoTec.WinForms
         internal void PaintSections(SeriesPainter painter)
         {
             // In a measuring pass nothing is drawn, so sections are skipped entirely.
-            if (uc == null || painter.m_measureOnly)
+            if (sections == null || painter.m_measureOnly)
                 return;
 
-            foreach (AxisSection section in uc)
+            foreach (AxisSection section in sections)
             {
                 HighlightState lineState;
                 HighlightState textState;
@@ -30,6 +30,10 @@ namespace DravoTec.WinForms
                 section.a(painter, out lineState, out textState);
                 section.a(painter, this, lineState);
             }
+
+            // Custom grid lines are drawn over the sections.
+            if (Layout2 != null)
+                Layout2.Paint(painter);
         }
 
         #endregion Methods
@@ -81,7 +85,7 @@ namespace DravoTec.WinForms
             // The label shows the raw value shifted by anchorY and offset, while the position
             // above uses the value plus scaleFactor.
             double labelValue = value + state.anchorY + state.offset;
-            string text = tk.FormatValue(labelValue, GetActiveFormat());
+            string text = Layout.FormatValue(labelValue, GetActiveFormat());
             SizeF textSize = state.graphics.MeasureString(text, Font, 0, false);
             Size size = textSize.ToSize();
             Point location = Point.Empty;
@@ -140,39 +144,39 @@ namespace DravoTec.WinForms
                 int height = Math.Min(state.order - gap, area.Height);
                 if (state.isVertical)
                 {
-                    ue = new Rectangle(area.Left, area.Bottom - height - gap, area.Width, height);
+                    Bounds2 = new Rectangle(area.Left, area.Bottom - height - gap, area.Width, height);
                 }
                 else
                 {
-                    ue = new Rectangle(area.Left, area.Top + gap, area.Width, height);
+                    Bounds2 = new Rectangle(area.Left, area.Top + gap, area.Width, height);
                     // Only this branch moves the slot's top edge, because the band was taken from
                     // the top; the other branch takes it from the bottom and only shrinks the
                     // height.
                     area.Y += height + gap;
                 }
                 area.Height -= height + gap;
-                // The band is then trimmed at its ends by tg and th so it stays between the
+                // The band is then trimmed at its ends by LeadingMargin and TrailingMargin so it stays between the
                 // neighbouring margins.
-                ue.X += tg;
-                ue.Width -= tg + th;
+                Bounds2.X += LeadingMargin;
+                Bounds2.Width -= LeadingMargin + TrailingMargin;
             }
             else
             {
                 int width = Math.Min(state.order - gap, area.Width);
                 if (state.isVertical)
                 {
-                    ue = new Rectangle(area.Left + gap, area.Top, width, area.Height);
+                    Bounds2 = new Rectangle(area.Left + gap, area.Top, width, area.Height);
                     // Here the band comes from the left edge, so the remaining slot starts after
                     // it; the other branch takes the band from the right edge.
                     area.X += width + gap;
                 }
                 else
                 {
-                    ue = new Rectangle(area.Right - width - gap, area.Top, width, area.Height);
+                    Bounds2 = new Rectangle(area.Right - width - gap, area.Top, width, area.Height);
                 }
                 area.Width -= width + gap;
-                ue.Y += th;
-                ue.Height -= tg + th;
+                Bounds2.Y += TrailingMargin;
+                Bounds2.Height -= LeadingMargin + TrailingMargin;
             }
 
             // Written back by index because Rectangle is a value type; changing area alone would
@@ -218,21 +222,21 @@ namespace DravoTec.WinForms
             // The ExtraClass tag applies only to the axis line and is cleared afterwards so later
             // drawing is not tagged with it.
             state.graphics.ExtraClass = "AxisLine";
-            using (Pen pen = ta.CreatePen(Color.Empty))
+            using (Pen pen = axisLine.CreatePen(Color.Empty))
             {
                 if (state.hasKeyLabels)
                 {
-                    // The line runs along the margin slot between its tg and th trims, at the
+                    // The line runs along the margin slot between its LeadingMargin and TrailingMargin trims, at the
                     // label depth in 3D space.
                     painter.m_engine3D.DrawLine(painter.m_gx, pen,
-                        margins[state.offsetX].Left + tg, state.labelWidth - state.precision, state.labelHeight,
-                        margins[state.offsetX].Right - th - 1, state.labelWidth - state.precision, state.labelHeight);
+                        margins[state.offsetX].Left + LeadingMargin, state.labelWidth - state.precision, state.labelHeight,
+                        margins[state.offsetX].Right - TrailingMargin - 1, state.labelWidth - state.precision, state.labelHeight);
                 }
                 else
                 {
                     painter.m_engine3D.DrawLine(painter.m_gx, pen,
-                        state.labelWidth + state.precision, margins[state.offsetX].Top + th + 1, state.labelHeight,
-                        state.labelWidth + state.precision, margins[state.offsetX].Bottom - tg, state.labelHeight);
+                        state.labelWidth + state.precision, margins[state.offsetX].Top + TrailingMargin + 1, state.labelHeight,
+                        state.labelWidth + state.precision, margins[state.offsetX].Bottom - LeadingMargin, state.labelHeight);
                 }
             }
             state.graphics.ExtraClass = string.Empty;
@@ -241,19 +245,19 @@ namespace DravoTec.WinForms
         private void PaintScrollBar(SeriesPainter painter, DockFlags flags, AxisLayoutState state)
         {
             // The scroll bar is not painted during hit testing, nor when there is none.
-            if (painter.m_hitTesting || ud == null)
+            if (painter.m_hitTesting || scrollBar == null)
                 return;
 
             if ((flags & DockFlags.Center) == 0)
                 return;
 
-            ud.b(painter, this, (flags & DockFlags.Floating) != 0);
+            scrollBar.b(painter, this, (flags & DockFlags.Floating) != 0);
             state.labelGroup |= DockFlags.Center | DockFlags.Hidden;
         }
 
         private void PaintTitle(SeriesPainter painter, Rectangle bounds, AxisLayoutState state, HighlightState highlight)
         {
-            if (tz == null)
+            if (AxisTitle == null)
                 return;
 
             Rectangle titleBounds = GetTitleBounds(painter, bounds, state);
@@ -261,7 +265,7 @@ namespace DravoTec.WinForms
             // test can tell whether the point falls on the title.
             if (!painter.m_hitTesting)
             {
-                tz.a(painter, null, ref titleBounds, false, highlight);
+                AxisTitle.a(painter, null, ref titleBounds, false, highlight);
                 return;
             }
 
@@ -270,7 +274,7 @@ namespace DravoTec.WinForms
                 return;
 
             state.labelGroup |= DockFlags.Pinned;
-            if ((tf & AxisStyles.DetectArea) != 0)
+            if ((styles & AxisStyles.DetectArea) != 0)
                 state.labelGroup &= ~(DockFlags)8192;
         }
 
@@ -330,17 +334,17 @@ namespace DravoTec.WinForms
 
         private void DockTitle(DravoTec.WinForms.Internal.ScaleInfoBase scaleInfo)
         {
-            if (tz == null)
+            if (AxisTitle == null)
                 return;
 
             // Flag 8 is cleared and Enabled set on every call, so redocking an existing title
             // leaves it enabled.
-            tz.Flags &= ~(ChartPartFlags)8;
+            AxisTitle.Flags &= ~(ChartPartFlags)8;
             if (!IsOnFarSide(scaleInfo))
-                tz.Dock = IsInvertedAxis(scaleInfo) ? DockArea.Bottom : DockArea.Left;
+                AxisTitle.Dock = IsInvertedAxis(scaleInfo) ? DockArea.Bottom : DockArea.Left;
             else
-                tz.Dock = IsInvertedAxis(scaleInfo) ? DockArea.Top : DockArea.Right;
-            tz.Flags |= ChartPartFlags.Enabled;
+                AxisTitle.Dock = IsInvertedAxis(scaleInfo) ? DockArea.Top : DockArea.Right;
+            AxisTitle.Flags |= ChartPartFlags.Enabled;
         }
 
         #endregion Paint axis

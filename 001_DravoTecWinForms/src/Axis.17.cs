@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel.Design;
 using SysaVo.WinForms;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Internal.Writer;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Internal.Highlight;
 using DravoTec.WinForms.Internal.Graphics;

@@ -156,12 +156,12 @@ namespace DravoTec.WinForms {
 				long index = (long)Math.Ceiling(startIndex + halfUnit);
 				if ((index & 1L) == 0) {
 					if (sections != null)
-						sections.SetReverse(false);
+						sections.ResetState(false);
 					AxisPaintTarget labelTarget = target.Clone();
 					PaintLabelBrush(layout, painter, isMajor, delta + layout.scaleFactor, value, false, ref labelTarget);
 				}
 				if (sections != null)
-					sections.SetReverse(false);
+					sections.ResetState(false);
 				value += delta;
 				int position = 0;
 				int startPosition = centered ? ComputeScaledOffset(painter.m_scaleInfo, scale, min) : 0;
@@ -194,8 +194,8 @@ namespace DravoTec.WinForms {
 							direction = -1;
 							index = 1;
 							if (sections != null) {
-								sections.Restore(target);
-								sections.SetReverse(true);
+								sections.TakePaintState(target);
+								sections.ResetState(true);
 							}
 							continue;
 						}
@@ -236,7 +236,7 @@ namespace DravoTec.WinForms {
 						text = converter.FormatValue(labelValue, labelsFormatValue);
 					gx.CurrentObject = null;
 					if (sections != null)
-						layout.section = sections.Apply(painter, this, isMajor, tickValue, ref target);
+						layout.section = sections.ResolveSection(painter, this, isMajor, tickValue, ref target);
 					// Interactive alternate bands are painted only on major ticks whose index
 					// parity differs from the parity of the real-time offset. This keeps the
 					// banding fixed while data scrolls.
@@ -283,7 +283,7 @@ namespace DravoTec.WinForms {
 				#endregion
 
 				if (sections != null)
-					sections.Restore(target);
+					sections.TakePaintState(target);
 				// The pen made for this pass is disposed before the next pass initializes the
 				// target again.
 				if (target.pen != null)

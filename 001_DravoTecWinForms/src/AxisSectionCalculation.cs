@@ -7,5 +7,8 @@ namespace DravoTec.WinForms
     public enum AxisSectionCalculation
     {
         None = 0,
+        Minimum = 1,
+        Maximum = 2,
+        Average = 3,
     }
 }

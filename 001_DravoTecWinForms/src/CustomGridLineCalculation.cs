@@ -5,6 +5,9 @@ namespace DravoTec.WinForms
     /// </summary>
     public enum CustomGridLineCalculation
     {
-        None,
+        None = 0,
+        Minimum = 1,
+        Maximum = 2,
+        Average = 3,
     }
 }

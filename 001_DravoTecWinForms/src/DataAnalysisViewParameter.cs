@@ -3,7 +3,6 @@ using System.IO;
 
 using SysaVo.WinForms;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Design;
 using SysaVo.WinForms.Data;
 using System.Windows.Forms;
 

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using SysaVo.WinForms;
 using SysaVo.WinForms.Data;
-using SysaVo.WinForms.Design;
-using SysaVo.WinForms.Styles;
 using SysaVo.WinForms.Internal;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Internal.Highlight;

@@ -55,7 +55,7 @@ namespace DravoTec.WinForms
 			return new GraphicsEx(Graphics.FromHwnd(IntPtr.Zero));
 		}
 													 
-		private void RequestRepaint()
+		internal void RequestRepaint()
 		{
 			if (frameAmbient != null)
 				((IDisplayAmbient)frameAmbient).Repaint(clientRect);

@@ -142,7 +142,7 @@ namespace DravoTec.WinForms
 			// The raw value at the point is mapped through the selection before use; a null result
 			// means there is nothing to drill into, so no event is raised.
 			object value = this.GetDataSourceValueAt(series, point);
-			value = this.Selection.a(value, this.DataSourceSettings.DataProvider, this.extensions);
+			value = this.Selection.GetSelectedItem(value, this.DataSourceSettings.DataProvider, this.extensions);
 			if (value == null)
 			{
 				return;

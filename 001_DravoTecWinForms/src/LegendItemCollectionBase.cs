@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Collections;
 
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Internal.Geometry;

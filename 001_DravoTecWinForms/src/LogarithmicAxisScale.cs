@@ -161,7 +161,7 @@ namespace DravoTec.WinForms
             return "Logarithmic scale";
         }
 
-        PropertyManager.ContainerCollection IPropertyManagerContainer.PropertyManagerCollection {
+        private PropertyManager.ContainerCollection PropertyManagerCollection {
             get { return null; }
         }
 

@@ -2,7 +2,6 @@ namespace DravoTec.WinForms {
 	#region Using directives
 
 	using SysaVo.WinForms;
-	using SysaVo.WinForms.Drawing;
 	using SysaVo.WinForms.Data;
 	using SysaVo.WinForms.Internal;
 

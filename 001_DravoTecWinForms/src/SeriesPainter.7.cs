@@ -94,7 +94,7 @@ namespace DravoTec.WinForms
 				DimOrHighlight(attribs, attributes.seriesIndex, attributesPartIndex, highlight);
 			}
 
-			if (PointLabelHost.Selection.a(attributes.seriesIndex, point))
+			if (PointLabelHost.Selection.IsSelected(attributes.seriesIndex, point))
 			{
 				if (attribs == attributes)
 					attribs = attributes.Clone();

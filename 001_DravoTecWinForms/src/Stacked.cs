@@ -8,5 +8,6 @@ namespace DravoTec.WinForms
         No,
         Normal,
         Stacked100,
+        None = No,
     }
 }

@@ -186,6 +186,16 @@ namespace DravoTec.WinForms
             set { alignment = propertyManager.Set(value, PropertyIndices.AlignmentSlot); Repaint(RepaintFlags.Invalidate); }
         }
 
+        private StringAlignment lineAlignment = StringAlignment.Center;
+
+        /// <summary>Gets or sets how the text is aligned across its strip (used by section and grid line titles).</summary>
+        [DefaultValue(StringAlignment.Center), NotifyParentProperty(true)]
+        public StringAlignment LineAlignment
+        {
+            get { return lineAlignment; }
+            set { lineAlignment = value; Repaint(RepaintFlags.Invalidate); }
+        }
+
         /// <summary>Gets or sets the factor the chart font is grown by for this title.</summary>
         internal float AdditionalFontSize
         {

@@ -19,6 +19,11 @@ namespace DravoTec.WinForms.Adornments
         BorderColor = 0x800,
         InternalRect = 0x1000000,
         InternalRectExtra = 0x2000000,
-        AdvancedDib = 0x4000000
+        AdvancedDib = 0x4000000,
+        None = 0,
+        Rectangles = 0x1000,
+        RoundLine = 0x2000,
+        CustomColor = 0x4000,
+        CustomBack = 0x8000,
     }
 }

@@ -165,6 +165,28 @@ namespace DravoTec.WinForms.Gauge
 		}
 
 		/// <summary>
+		/// Fits the source's angles into the arc the gauge's border allows; without a radial
+		/// border the source's angles are taken as they are.
+		/// </summary>
+		private void Calculate()
+		{
+			BaseGauge gauge = this.source.Scale() != null ? this.source.Scale().RelatedGauge : null;
+			MetaDataRadialBorder border = (gauge != null && gauge.GetBorder() != null) ? gauge.GetBorder().GetMetaData() as MetaDataRadialBorder : null;
+			if (border == null)
+			{
+				this.result = AllowableAngleResults.StartAndSweepAnglesInRange;
+				this.startAngle = this.source.StartAngle();
+				this.sweepAngle = this.source.SweepAngle();
+			}
+			else
+			{
+				this.DetermineResult(border);
+				this.ApplyResult(border);
+			}
+			this.calculated = true;
+		}
+
+		/// <summary>
 		/// Cases are tried in order and the first match wins; when nothing fits, the result stays
 		/// at out of range.
 		/// </summary>

@@ -13,6 +13,15 @@ namespace DravoTec.WinForms.Gauge {
 
     [TypeConverter(typeof(GaugeExpandableConverter))]
     public sealed partial class BarBorder : BaseColorable, IViewable, IPersistable, IHasTickness, IPropertyManagerContainer {
+        private PropertyManager m_thicknessPropMgr;
+        private IRange m_owner;
+        private PaletteKind m_Palette;
+        private float m_thickness;
+
+        internal float AppliedThickness {
+            get { return m_thickness; }
+        }
+
         internal BarBorder(IRange parent, PaletteKind target) {
             // One tracked property, index 0 in s_Properties, which is "Thickness".
             m_thicknessPropMgr = new PropertyManager(s_Properties, new int[0]);

@@ -272,7 +272,7 @@ namespace DravoTec.WinForms.Gauge
 			if(this.treeNode == null)
 				{
 				this.treeNode = new ElementContainer();
-				this.treeNode.AddAttributeChangedHandler(new LayerAttributeChangedHandler(this.OnTreeNodeChanged));
+				this.treeNode.AddAttributeChangedHandler(new LayerAttributeChangedHandler(this.OnLayerChanged));
 
 				this.BuildNodeTree();
 				}

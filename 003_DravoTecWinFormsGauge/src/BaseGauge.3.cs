@@ -126,7 +126,7 @@ namespace DravoTec.WinForms.Gauge
 
 		internal Color ResolveColor(PaletteKind A_0)
 		{
-			return ResourceLibrary.Current.a(Palette).a(A_0);
+			return ResourceLibrary.Current.GetPalette(Palette).GetColor(A_0);
 		}
 
 		private void OnTreeNodeChanged(object A_0, NodeEventArgs A_1)
@@ -156,9 +156,9 @@ namespace DravoTec.WinForms.Gauge
 		{
 			if (OuterGauge != null)
 			{
-				if (A_0 == null && RootNode.z() != null)
+				if (A_0 == null && RootNode.Parent != null)
 				{
-					((IRotatable2) RootNode.z()).Rotation().h();
+					((IRotatable2) RootNode.Parent).Rotation.OnChanged();
 					OuterGauge.UpdateTree(RootNode);
 					return;
 				}
@@ -236,7 +236,7 @@ namespace DravoTec.WinForms.Gauge
 			// active. painter.Paint still runs in both cases.
 			if (painter.GetActivePainter() == 0)
 			{
-				var args = new CustomPaintEventArgs(ixGraphicsEx.Graphics, RenderingSystem.GetSize());
+				var args = new CustomPaintEventArgs(ixGraphicsEx.Graphics, new Rectangle(Point.Empty, RenderingSystem.GetSize()));
 				if (customPaint != null)
 					customPaint(this, args);
 				if (!RenderingSystem.o())

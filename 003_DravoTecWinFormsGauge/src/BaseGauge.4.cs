@@ -37,7 +37,7 @@ namespace DravoTec.WinForms.Gauge
             if (fileDialog.ShowDialog(this) == DialogResult.OK)
             {
                 // The filter index picks between the XML and binary import formats.
-                Import((fileDialog.FilterIndex == 0) ? FileFormat.XML : FileFormat.Binary, fileDialog.FileName);
+                Import((fileDialog.FilterIndex == 0) ? FileFormat.Xml : FileFormat.Binary, fileDialog.FileName);
             }
         }
         #endregion
@@ -74,6 +74,14 @@ namespace DravoTec.WinForms.Gauge
         {
             // The layout engine is activated or deactivated to follow ToolTipEnabled.
             layoutEngine.SetActive(ToolTipEnabled);
+        }
+
+        /// <summary>
+        /// The hit test targets under a point of the control, the top-most first.
+        /// </summary>
+        internal HitTestTargetStack HitTest(Point point)
+        {
+            return this.Tree.HitTest(point);
         }
 
         internal void RaiseGetTip(GetTipEventArgs e)

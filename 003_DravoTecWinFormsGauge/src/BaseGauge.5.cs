@@ -391,7 +391,7 @@ namespace DravoTec.WinForms.Gauge
             // Resetting clears the explicit-set mark and restores null, then invalidates so the
             // gauge redraws with the default culture.
             this.cultureOverride = this.propertyManager.Reset<CultureInfo>(PropertyIndices.CultureIndex, null);
-            this.InvalidateBecauseOfPropertyChange();
+            this.InvalidateTree();
         }
 
         /// <summary>
@@ -417,7 +417,21 @@ namespace DravoTec.WinForms.Gauge
             // The default is AntialiasingModes.All. Calling this from Load also triggers an
             // invalidate for each reset property.
             this.antialiasing = this.propertyManager.Reset(6, AntialiasingModes.All);
-            this.InvalidateBecauseOfPropertyChange();
+            this.InvalidateTree();
+        }
+
+        /// <summary>
+        /// Gets or sets whether the gauge shows tool tips.
+        /// </summary>
+        [DefaultValue(true)]
+        public bool ToolTipEnabled
+        {
+            get { return this.toolTipEnabledState; }
+            set
+            {
+                this.toolTipEnabledState = this.propertyManager.Set<bool>(value, 8);
+                this.RefreshToolTipState();
+            }
         }
 
         /// <summary>
@@ -437,7 +451,7 @@ namespace DravoTec.WinForms.Gauge
         {
             // The default is true, so a full load without ToolTipEnabled turns tooltips back on.
             this.toolTipEnabledState = this.propertyManager.Reset(8, true);
-            this.InvalidateBecauseOfPropertyChange();
+            this.InvalidateTree();
         }
     }
 }

@@ -11,6 +11,7 @@ using DravoTec.WinForms.Gauge.Primitives;
 using SysaVo.WinForms.Internal;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using Binding = System.Windows.Forms.Binding;
 
 namespace DravoTec.WinForms.Gauge
 {
@@ -43,7 +44,7 @@ namespace DravoTec.WinForms.Gauge
 		public void ResetToolTip()
 		{
 			toolTipText = propertyManager.Reset(9, "");
-			NotifyPropertyChanged();
+			InvalidateTree();
 		}
 		/// <summary>
 		/// Specifies whether the control has its own back color.
@@ -68,7 +69,7 @@ namespace DravoTec.WinForms.Gauge
 			// The value returned by Reset is written to the base control's BackColor, with
 			// Color.Empty as the default for slot 11.
 			base.BackColor = propertyManager.Reset(11, Color.Empty);
-			NotifyPropertyChanged();
+			InvalidateTree();
 		}
 		/// <summary>
 		/// Specifies whether the use of callbacks for events needs to be serialized.
@@ -91,7 +92,7 @@ namespace DravoTec.WinForms.Gauge
 		public void ResetUseCallbacksForEvents()
 		{
 			useCallbacksForEvents = propertyManager.Reset(12, false);
-			NotifyPropertyChanged();
+			InvalidateTree();
 		}
 		/// <summary>
 		/// Specifies whether the refresh interval needs to be serialized.
@@ -115,7 +116,7 @@ namespace DravoTec.WinForms.Gauge
 		{
 			// The default TimeSpan passed to Reset is zero, i.e. TimeSpan.Zero.
 			refreshInterval = propertyManager.Reset(13, default(System.TimeSpan));
-			NotifyPropertyChanged();
+			InvalidateTree();
 		}
 
 		static BaseGauge()

@@ -10,6 +10,7 @@ using DravoTec.WinForms.Gauge.Internal;
 using DravoTec.WinForms.Gauge.Primitives;
 using DravoTec.WinForms.Gauge.Tree;
 using SysaVo.WinForms.Internal;
+using Binding = System.Windows.Forms.Binding;
 
 namespace DravoTec.WinForms.Gauge
 {

@@ -37,6 +37,23 @@ namespace DravoTec.WinForms.Gauge {
 			return (PropertyDescriptor[])propertyDescriptors.ToArray(typeof(PropertyDescriptor));
 		}
 
+        /// <summary>
+        /// One reference for each bindable property of each section, strip and indicator of the
+        /// scale.
+        /// </summary>
+        private static ArrayList ExctractElements(Scale scale) {
+            ArrayList result=new ArrayList();
+            ArrayList elements=new ArrayList();
+            elements.AddRange(scale.Sections);
+            elements.AddRange(scale.GetStrips());
+            elements.AddRange(scale.Indicators);
+            foreach(Primitives.IElement element in elements) {
+                foreach(PropertyDescriptor property in GetPropertyDescriptors(element.GetType()))
+                    result.Add(new Internal.DirectDelayedReference(property, element));
+            }
+            return result;
+        }
+
         private static ArrayList ExctractElements(BaseGauge gauge) {
             ArrayList result=new ArrayList();
             // Gauge-level references are made only for a gauge nested in another one, tagged with

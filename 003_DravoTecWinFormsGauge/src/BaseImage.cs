@@ -15,8 +15,14 @@ namespace DravoTec.WinForms.Gauge
 	/// asks for.
 	/// </summary>
 	[TypeConverter(typeof(ImagePropertyFilter))]
-	public abstract class BaseImage : Annotation
+	public abstract class BaseImage : Annotation, DravoTec.WinForms.Gauge.HitDetection.IHitTestTarget
 	{
+		private string toolTip = "";
+
+		string DravoTec.WinForms.Gauge.HitDetection.IHitTestTarget.ToolTip { get { return toolTip; } set { if (value == null) throw new ArgumentNullException(); toolTip = value; } }
+
+		string DravoTec.WinForms.Gauge.HitDetection.IHitTestTarget.DisplayedToolTip { get { return toolTip; } }
+
 		private static readonly string[] propertyNames = new string[] { "SizeMode", "Size" };
 
 		private static readonly SizeF DefaultSize = new SizeF(0.3f, 0.3f);
@@ -87,7 +93,7 @@ namespace DravoTec.WinForms.Gauge
 		[Browsable(false)]
 		public virtual Size PhysicalSize
 		{
-			get { return Size.Empty; }
+			get { return System.Drawing.Size.Empty; }
 		}
 
 		/// <summary>

@@ -268,7 +268,7 @@ namespace DravoTec.WinForms.Gauge
 		public byte OffDigitTransparency
 		{
 			get { return offDigitTransparencyValue; }
-			set { offDigitTransparencyValue = propertyManager.Set(value, 0); ax(); }
+			set { offDigitTransparencyValue = propertyManager.Set(value, 0); UpdateGauge(); }
 		}
 
 		/// <summary>
@@ -285,17 +285,17 @@ namespace DravoTec.WinForms.Gauge
 		{
 			get { return distanceValue; }
 			// Zero is accepted despite the message; only negative distances are rejected.
-			set { if (value < 0) throw new ArgumentException("The distance should be greater than zero."); distanceValue = propertyManager.Set(value, 1); ax(); }
+			set { if (value < 0) throw new ArgumentException("The distance should be greater than zero."); distanceValue = propertyManager.Set(value, 1); UpdateGauge(); }
 		}
 		
 		private void OnAppearanceChanged()
 		{
-			ax();
+			UpdateGauge();
 		}
 
 		internal MetaDataDigitalCharacter GetMetaDataCharacter()
 		{
-			return ResourceLibrary.Current.a(DigitalCharacterStyle);
+			return ResourceLibrary.Current.GetMetaData(DigitalCharacterStyle);
 		}
 
 		/// <summary>
@@ -308,7 +308,7 @@ namespace DravoTec.WinForms.Gauge
 		public DigitalCharacterStyle DigitalCharacterStyle
 		{
 			get { return characterStyleValue; }
-			set { characterStyleValue = propertyManager.Set(value, 2); ax(); }
+			set { characterStyleValue = propertyManager.Set(value, 2); UpdateGauge(); }
 		}
 		
 		private DigitalCharacterAdapter DigitalAdapter
@@ -361,7 +361,7 @@ namespace DravoTec.WinForms.Gauge
 
 		internal DigitalMapping Mapping
 		{
-			get { return ResourceLibrary.Current.a(GetMetaDataCharacter().Mapping); }
+			get { return ResourceLibrary.Current.GetMapping(GetMetaDataCharacter().Mapping); }
 		}
 
 		internal override BaseGauge GetGauge()
@@ -396,7 +396,7 @@ namespace DravoTec.WinForms.Gauge
 			#region Getter/Setter
 			get { return sizeValue; }
 			// Unlike the distance, zero is rejected here, so Size must be strictly positive.
-			set { if (value <= 0) throw new ArgumentException("The length should be greater than zero."); sizeValue = propertyManager.Set(value, 4); ax(); }
+			set { if (value <= 0) throw new ArgumentException("The length should be greater than zero."); sizeValue = propertyManager.Set(value, 4); UpdateGauge(); }
 			#endregion
 		}
 

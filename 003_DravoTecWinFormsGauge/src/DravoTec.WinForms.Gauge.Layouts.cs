@@ -13,11 +13,13 @@ namespace DravoTec.WinForms.Gauge
 
 		private CreateIntervalHandler createIntervalHandler;
 
+		private Scale c;
+
 		public RangeSplitter(Scale scale, IRange [] ranges) : this(new RangeInterval(scale.MinValue, scale.MaxValue, scale), ranges)
 		{
 		}
 
-		public RangeSplitter(RangeInterval interval, IRange [] ranges) : this(interval, ranges, (Scale)interval.d(), null)
+		public RangeSplitter(RangeInterval interval, IRange [] ranges) : this(interval, ranges, (Scale)interval.SourceRange, null)
 		{
 		}
 
@@ -124,7 +126,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				IRange prototype = ranges[i];
 
-				if (IntervalHelper.a((IInterval)prototype, interval))
+				if (IntervalHelper.IsSameRange((IInterval)prototype, interval))
 				{
 					result = prototype;
 					break;

@@ -35,7 +35,7 @@ namespace DravoTec.WinForms.Gauge
 			GaugePainter.ContentPainter painter = this.CreatePainter(out state);
 			if (painter != null)
 			{
-				size = this.gauge.RenderingSystem.h().c();
+				size = this.gauge.RenderingSystem.GetSize();
 				// Nothing is drawn when the chart size is empty. Save and Restore keep the
 				// painter's transform and smoothing changes from leaking into the caller's
 				// graphics.
@@ -85,35 +85,34 @@ namespace DravoTec.WinForms.Gauge
 			public NagLogoPainter(BaseGauge gauge) : base(gauge)
 			{
 				this.root = new ElementContainer();
-				this.root.b(new LayerAttributeChangedHandler(this.OnRootChanged));
-				ai factory = new ai(new GaugeElementFactory(), gauge.RenderingSystem.h());
-				this.controller = new GaugeTreeController(factory, this.root);
+				this.root.AddAttributeChangedHandler(new LayerAttributeChangedHandler(this.OnRootChanged));
+				this.controller = new GaugeTreeController(new GaugeElementFactory(), gauge.RenderingSystem.Surface, this.root);
 				GaugeLayerNode layer = new GaugeLayerNode(GaugeLayerType.Background);
-				layer.c(this.root);
-				this.controller.Layout().b(layer);
+				layer.AddChild(this.root);
+				this.controller.Layers.AddNode(layer);
 			}
 
 			private void OnRootChanged(object sender, RenderEventArgs e)
 			{
-				SizeF size = (SizeF)this.gauge.RenderingSystem.d();
+				SizeF size = (SizeF)this.gauge.RenderingSystem.GetSize();
 				VectorGaugeNode logo = new VectorGaugeNode(this.gauge, new FixedColor(Color.Red), this.logoNode);
-				// Compares the logo's aspect ratio (b over c) with the client area's
+				// Compares the logo's aspect ratio (height over width) with the client area's
 				// height-to-width ratio. When the logo is relatively taller, its size is scaled
 				// down so it fits the height rather than the width.
-				if (logo.RootElement().b() / logo.RootElement().c() > size.Height / size.Width)
+				if (logo.RootElement.Height / logo.RootElement.Width > size.Height / size.Width)
 				{
-					((GaugeItem)logo).a(0.5f * (size.Height / size.Width) * (logo.RootElement().c() / logo.RootElement().b()));
+					((GaugeItem)logo).SetScaleFactor(0.5f * (size.Height / size.Width) * (logo.RootElement.Width / logo.RootElement.Height));
 				}
 				else
 				{
-					((GaugeItem)logo).a(0.5f);
+					((GaugeItem)logo).SetScaleFactor(0.5f);
 				}
 				// The logo is wrapped in its own container so that the container can be placed
 				// without changing the scale already set on the logo.
 				ElementContainer container = new ElementContainer();
 				container.Children.Add(logo);
 				this.root.Children.Add(container);
-				((GaugeItem)container).b(new PointF(0.5f, -(size.Height / size.Width) / 2f));
+				((GaugeItem)container).Add(new PointF(0.5f, -(size.Height / size.Width) / 2f));
 			}
 
 			public override void Paint(IGraphicsEx graphics)
@@ -130,7 +129,7 @@ namespace DravoTec.WinForms.Gauge
 				}
 				// The logo node has to be assigned before the controller paints, because
 				// OnRootChanged reads logoNode when it builds the VectorGaugeNode.
-				node = this.gauge.Cache.a(logoName);
+				node = this.gauge.Cache.FindNode(new Customization.ImageElement(logoName));
 				this.logoNode = node;
 				try
 				{
@@ -161,7 +160,7 @@ namespace DravoTec.WinForms.Gauge
 				SolidBrush brush = new SolidBrush(Color.FromArgb(100, this.gauge.BackColor));
 				try
 				{
-					graphics.PaintRectangle(brush, null, 0, 0, ((ChartSizing)this.gauge.RenderingSystem.h()).a().Width, ((ChartSizing)this.gauge.RenderingSystem.h()).a().Height);
+					graphics.PaintRectangle(brush, null, 0, 0, this.gauge.RenderingSystem.GetSize().Width, this.gauge.RenderingSystem.GetSize().Height);
 				}
 				finally
 				{
@@ -181,7 +180,7 @@ namespace DravoTec.WinForms.Gauge
 
 			public override void Paint(IGraphicsEx graphics)
 			{
-				string message = ResourceText.a().a("LicError", new object[]
+				string message = ResourceText.GetInstance().GetString("LicError", new object[]
 				{
 					AssemblyMetadata.GetInstance().GetProduct(),
 					(int)this.gauge.License.k(),
@@ -198,7 +197,7 @@ namespace DravoTec.WinForms.Gauge
 						SolidBrush brush = new SolidBrush(this.GetBackgroundColor());
 						try
 						{
-							graphics.DrawString(message, font, brush, new Rectangle(Point.Empty, this.gauge.RenderingSystem.d()), format);
+							graphics.DrawString(message, font, brush, new Rectangle(Point.Empty, this.gauge.RenderingSystem.GetSize()), format);
 						}
 						finally
 						{
@@ -238,8 +237,8 @@ namespace DravoTec.WinForms.Gauge
 
 			private int GetAvailableHeight()
 			{
-				Size totalSize = ((ChartSizing)this.gauge.RenderingSystem.h()).b();
-				Size chartSize = this.gauge.RenderingSystem.h().c();
+				Size totalSize = this.gauge.RenderingSystem.Surface.GetSize();
+				Size chartSize = this.gauge.RenderingSystem.GetSize();
 				// The width of the total size is compared with the chart height here, so the limit
 				// is the smaller of these two values.
 				return Math.Min(totalSize.Width, chartSize.Height);
@@ -254,7 +253,7 @@ namespace DravoTec.WinForms.Gauge
 					SizeF textSize = graphics.MeasureString(this.gauge.License.p(), font, 0, false);
 					// The scale is capped at 1, so text is never enlarged. A value of 1 means the
 					// text fits at this font size.
-					result = Math.Min(1f, Math.Min((float)this.GetAvailableHeight() / textSize.Height, (float)this.gauge.RenderingSystem.h().c().Width / textSize.Width));
+					result = Math.Min(1f, Math.Min((float)this.GetAvailableHeight() / textSize.Height, (float)this.gauge.RenderingSystem.GetSize().Width / textSize.Width));
 				}
 				finally
 				{
@@ -293,7 +292,7 @@ namespace DravoTec.WinForms.Gauge
 				}
 				// The text area starts at the bottom of the client area. Its height is the total
 				// height minus the chart height, which is the strip beneath the chart.
-				RectangleF bounds = new RectangleF(new PointF(0f, (float)this.gauge.RenderingSystem.d().Height), new SizeF((float)this.gauge.RenderingSystem.d().Width, (float)(((ChartSizing)this.gauge.RenderingSystem.h()).b().Height - ((ChartSizing)this.gauge.RenderingSystem.h()).a().Height)));
+				RectangleF bounds = new RectangleF(new PointF(0f, (float)this.gauge.RenderingSystem.GetSize().Height), new SizeF((float)this.gauge.RenderingSystem.GetSize().Width, (float)(this.gauge.RenderingSystem.Surface.GetSize().Height - this.gauge.RenderingSystem.GetSize().Height)));
 				Font font = ShareUtils.CreateCaptionFont(fontSize);
 				try
 				{
@@ -352,7 +351,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				// A lightness of 153 or more gets black text, and anything darker gets white text,
 				// so the text contrasts with BackColor.
-				if (ColorUtil.a(this.gauge.BackColor).b() >= 153f)
+				if (this.gauge.BackColor.GetBrightness() * 255f >= 153f)
 				{
 					return Color.Black;
 				}

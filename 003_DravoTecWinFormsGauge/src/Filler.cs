@@ -57,7 +57,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
       // The manager records the property as set and returns the value that is stored.
       // onRenderChanged then marks the gauge for a redraw.
       fillerStyle_ = _oPropertyManager.Set<FillerStyle>((FillerStyle)value, PF_FILLERSTYLE);
-      onRenderChanged();
+      UpdateGauge();
     }
   }
   /// <summary>
@@ -92,7 +92,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
     set
     {
       useFillerAsBar_ = _oPropertyManager.Set<bool>((bool)value, PF_USEFILLERASBAR);
-      onRenderChanged();
+      UpdateGauge();
     }
   }
   /// <summary>
@@ -114,7 +114,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
       // Validation runs before storing, so an undefined value never reaches the manager.
       EnumLabels.ValidateFillerOrigin(value);
       origin_ = _oPropertyManager.Set<FillerOrigin>((FillerOrigin)value, PF_ORIGIN);
-      onRenderChanged();
+      UpdateGauge();
     }
   }
   /// <summary>
@@ -133,7 +133,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
     set
     {
       originCustom_ = _oPropertyManager.Set<double>((double)value, PF_ORIGINCUSTOM);
-      onRenderChanged();
+      UpdateGauge();
     }
   }
   #endregion Public Properties 
@@ -251,7 +251,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
   /// </summary>
   private void s_ModifiedProperty()
   {
-    onRenderChanged();
+    UpdateGauge();
   }
   /// <summary>
   /// Determines whether the obsolete Style property should be serialized.
@@ -398,6 +398,21 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
     isAnyPropertySet |= _oPropertyManager.IsAnySet;
     isAnyPropertyDirty |= _oPropertyManager.IsAnyDirty;
   }
+
+  /// <summary>
+  /// The stretches of the scale the filler is coloured by: with range colours, the scale split
+  /// at the bounds of its sections, each stretch with the section it lies in (the scale where it
+  /// lies in none); otherwise none, and the filler takes its own colour.
+  /// </summary>
+  internal IntervalCollection GetIntervals(bool useRangeColor)
+  {
+    if (!useRangeColor || RelatedScale == null)
+      return null;
+    IRange[] ranges = new IRange[RelatedScale.Sections.Count];
+    for (int i = 0; i < ranges.Length; i++)
+      ranges[i] = (IRange)RelatedScale.Sections[i];
+    return new RangeSplitter(RelatedScale, ranges).BuildIntervals();
+  }
   #endregion Private Methods 
 
   #region Private Types 
@@ -433,7 +448,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
         // The custom origin and the value are both converted to scale coordinates before they are
         // compared.
         start_ = ((Scale)GetScale()).PositionFromValue(filler.OriginCustom);
-        end_ = ((Scale)GetScale()).PositionFromValue(filler.ValueDisplayed);
+        end_ = ((Scale)GetScale()).PositionFromValue(filler.DisplayedNumericalValue);
         if (start_ >= end_)
         {
           ShareUtils.Swap(ref start_, ref end_);
@@ -445,14 +460,14 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
       // value to the minimum and the filler is marked as descending.
       if (GetScale().Inverted)
       {
-        startValue = filler.ValueDisplayed;
+        startValue = filler.DisplayedNumericalValue;
         endValue = GetScale().Min;
         ascending_ = false;
       }
       else
       {
         startValue = GetScale().Min;
-        endValue = filler.ValueDisplayed;
+        endValue = filler.DisplayedNumericalValue;
       }
       start_ = ((Scale)GetScale()).PositionFromValue(startValue);
       end_ = ((Scale)GetScale()).PositionFromValue(endValue);
@@ -832,10 +847,10 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
           IColorable intervalSupport;
           // Intervals coming from the scale itself use the filler's colour; all others use the
           // colour of their own source.
-          if ((object)interval.GetSource() == (object)GetOwner().GetScale())
+          if ((object)interval.SourceRange == (object)GetOwner().GetScale())
             intervalSupport = support;
           else
-            intervalSupport = interval.GetSource().Support;
+            intervalSupport = interval.SourceRange.Support;
           result.Children.Add((IPositionable)CreateIntervalItem(intervalSupport, hitTestTarget, (Interval)interval));
         }
         return result;
@@ -846,6 +861,15 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
     /// </summary>
     private sealed partial class RepeaterRenderStrategy : RenderStrategy
     {
+      /// <summary>
+      /// The shape that is repeated: the image of the filler style, made ready in the gauge's
+      /// cache.
+      /// </summary>
+      private GaugeTreeNode GetRepeaterShape()
+      {
+        return GetOwner().GetScale().RelatedGauge.Cache.FindNode(((MetaDataRepeater)GetOwner().GetMetaData()).Image);
+      }
+
       private readonly RepeaterLayout layout_;
       private readonly float itemWidth_;
       private readonly float scaleFactor_;
@@ -898,7 +922,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
             {
               // Intervals whose source is the scale itself are skipped, so the shape keeps the
               // filler's own colour unless another range covers it.
-              if ((object)interval.GetSource() == (object)scale)
+              if ((object)interval.SourceRange == (object)scale)
                 continue;
               float coordStart = ((Scale)scale).PositionFromValue(interval.MinValue);
               float coordEnd = ((Scale)scale).PositionFromValue(interval.MaxValue);
@@ -911,7 +935,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
               // its trailing edge.
               if (range.Contains(position) || range.Contains(position + scaleFactor_ * layout_.Width * direction))
               {
-                segmentSupport = interval.GetSource().Support;
+                segmentSupport = interval.SourceRange.Support;
                 break;
               }
             }

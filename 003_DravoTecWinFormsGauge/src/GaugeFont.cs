@@ -10,7 +10,7 @@ namespace DravoTec.WinForms.Gauge
 	/// scales with its own size, or a fixed size in points.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public sealed class GaugeFont : IPersistable, ICloneable, IDisposable
+	public sealed class GaugeFont : IPersistable, ICloneable, IDisposable, IPropertyManagerContainer
 	{
 		private const string DefaultFamilyName = "Arial";
 
@@ -130,6 +130,26 @@ namespace DravoTec.WinForms.Gauge
 				}
 				return this.gdiFont;
 			}
+		}
+
+		// A font is replaced as a whole and tracks no properties of its own, so as a nested
+		// container it reports nothing set and nothing dirty.
+		void IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
+		{
+			isAnyPropertySet = false;
+			isAnyPropertyDirty = false;
+		}
+
+		void IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
+		{
+		}
+
+		void IPropertyManagerContainer.ResetDirty()
+		{
+		}
+
+		void IPropertyManagerContainer.MakeSetDirty()
+		{
 		}
 
 		public object Clone()

@@ -163,7 +163,7 @@ namespace DravoTec.WinForms.Gauge
 		public PropertyDescriptorCollection GetGaugeProperties(PropertyScope A_0)
 		{
 			ArrayList arrayList = new ArrayList();
-			arrayList.AddRange((ICollection)this.GetBindingKey().a());
+			arrayList.AddRange((ICollection)this.GetBindingKey().GetDescriptors());
 			if (A_0 == PropertyScope.All)
 			{
 				PropertyDescriptor[] array = PropertyDescriptorProvider.GetPropertyDescriptors(this.gauge.GetType());

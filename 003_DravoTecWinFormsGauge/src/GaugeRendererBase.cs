@@ -55,7 +55,7 @@ namespace DravoTec.WinForms.Gauge
                 _bounds = _path.GetBounds();
                 // Size of one device pixel in world units under the current transform.
                 _solidSizeInWorld = ShareUtils.ComputePixelSize(1, graphics.Transform);
-                _solid = renderingTree.IsHittable();
+                _solid = renderingTree.IsHittable;
                 _treeToWorldMatrix = graphics.Transform;
             }
 
@@ -221,12 +221,12 @@ namespace DravoTec.WinForms.Gauge
 
         private RenderedShape GetShape(HitTargetNode renderingTree)
         {
-            return (RenderedShape)_shapes[renderingTree.GetUniqueId()];
+            return (RenderedShape)_shapes[renderingTree.Id];
         }
 
         private void SetShape(HitTargetNode renderingTree, RenderedShape shape)
         {
-            _shapes[renderingTree.GetUniqueId()] = shape;
+            _shapes[renderingTree.Id] = shape;
         }
 
         protected virtual RenderedShape CreateElement(HitTargetNode renderingTree, IGraphicsEx graphics)

@@ -100,7 +100,7 @@ namespace DravoTec.WinForms.Gauge
 
 		public static void PaintRectangleFrame(IGraphicsEx gdi, RectangleF bounds, float penWidth)
 		{
-			GraphicsState gs = gdi.Save();
+			object gs = gdi.Save();
 
 			// Forces antialiasing on for the frame while keeping only the caller's UsePrimitives
 			// bit. The state saved above is restored at the end, so the caller's settings return
@@ -419,7 +419,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				MacroEvaluator k = new MacroEvaluator(hitTestTarget.ToolTip, hitTestTarget);
 
-				result = k.c();
+				result = k.Evaluate();
 			}
 
 			return result;

@@ -270,7 +270,7 @@ namespace DravoTec.WinForms.Gauge
                     ap2 = m_anchor;
                 }
                 var p1 = new TextPointCalculator(this.HorizontalAlignment, this.VerticalAlignment, size);
-                textPos = new PointF(ap2.X + p1.HorizontalOffset, ap2.Y + p1.VerticalOffset);
+                textPos = new PointF(ap2.X + p1.HorizontalOffset(), ap2.Y + p1.VerticalOffset());
             }
 
             var renderingSystem = this.m_layout.RelatedGauge.RenderingSystem;

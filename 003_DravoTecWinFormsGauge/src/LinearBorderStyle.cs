@@ -85,7 +85,7 @@ namespace DravoTec.WinForms.Gauge {
             // library. Any failure there is rethrown as an ArgumentException on styleName with the
             // original as the inner exception.
             if (!this.BuiltIn) {
-                try { ResourceLibrary.Current._ValidateName(this); }
+                try { ResourceLibrary.Current.LoadStyle(this); }
                 catch (Exception e) { throw new ArgumentException("The name of the style is not valid.", "styleName", e); }
             }
         }

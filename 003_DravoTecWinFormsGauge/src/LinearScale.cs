@@ -88,7 +88,7 @@ namespace DravoTec.WinForms.Gauge
 			RectangleF scaleBounds = TranslatedBounds;
 			LabelLayout scaleLayout = new LabelLayout(this, scaleBounds.Size, PointF.Empty);
 
-			((GaugeItem)RootNode).b(scaleLayout.ComputeAnchorPosition());
+			((GaugeItem)RootNode).Add(scaleLayout.ComputeAnchorPosition());
 		}
 
 		private RectangleF GetScaleRectangle(Scale.LayoutContext parameters)
@@ -210,7 +210,7 @@ namespace DravoTec.WinForms.Gauge
 					break;
 			}
 
-			((GaugeItem)RootNode).b(scaleLayout.ComputeAnchorPosition());
+			((GaugeItem)RootNode).Add(scaleLayout.ComputeAnchorPosition());
 		}
 
 		private void LayoutTicks(LayoutContext parameters)
@@ -524,10 +524,10 @@ namespace DravoTec.WinForms.Gauge
 			if (Min == Max)
 				return 0;
 
-			value = b(value);
+			value = AdjustToOverlaps(value);
 			// Maps value to position linearly over AppliedSize. Example: Min 0, Max 100,
 			// AppliedSize 0.8, value 25 gives 0.2; when Inverted it gives 0.8 - 0.2 = 0.6.
-			// b(value) is applied before the mapping.
+			// The value is brought into the scale's range before the mapping.
 			double position = AppliedSize / (Max - Min) * (value - Min);
 
 			if (Inverted)

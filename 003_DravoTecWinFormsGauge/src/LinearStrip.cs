@@ -64,7 +64,7 @@ namespace DravoTec.WinForms.Gauge
 				// Unlike Radius there is no range check; any value, including negative, is stored,
 				// and the designer offers -0.5 to 0.5.
 				offset = propertyManager.Set<float>(value, propertyIndex_Offset);
-				OnCustomInternalChanged();
+				UpdateGauge();
 			}
 		}
 

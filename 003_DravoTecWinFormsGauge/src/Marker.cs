@@ -226,7 +226,7 @@ namespace DravoTec.WinForms.Gauge
         {
             // A new formatter is built on every read, so the result always reflects the current
             // Text and value.
-            get { return new DisplayedTextFormatter( this ).GetDisplayedText( ); }
+            get { return new MacroEvaluator( this.Text, this ).Evaluate( ); }
         }
 
         /// <summary>Gets or sets the style to draw the <see cref="Marker"/>.</summary>

@@ -169,7 +169,7 @@ namespace DravoTec.WinForms.Gauge
         // that check is rethrown as ArgumentException with the original as the inner exception, so
         // callers see a single exception type for a bad name.
         if (!BuiltIn)
-          try { ResourceLibrary.Current.b(this); }
+          try { ResourceLibrary.Current.LoadStyle(this); }
           catch (Exception e) { throw new ArgumentException("The name of the style is not valid.", "styleName", e); }
       }
     }

@@ -7,6 +7,7 @@ namespace DravoTec.WinForms.Gauge
 	using System.Drawing.Drawing2D;
 	using System.Windows.Forms;
 	using SysaVo.WinForms.Internal;
+	using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
 	using Designer;
 	using Customization;
 	using Tree;
@@ -127,9 +128,9 @@ namespace DravoTec.WinForms.Gauge
 			// Prefers the inside color path, then the alternate inside color path, but each only
 			// when the node has that mask and also has BorderClipping; otherwise the
 			// BorderClipping paths are used.
-			if (node.Masks().IsNotSet(VectorialEngine.MaskTypes.InsideColor) == 1 && node.Masks().IsNotSet(VectorialEngine.MaskTypes.BorderClipping) == 0)
+			if (node.Masks.IsNotSet(VectorialEngine.MaskTypes.InsideColor) == 1 && node.Masks.IsNotSet(VectorialEngine.MaskTypes.BorderClipping) == 0)
 				gp = node.GetPathsForMask(VectorialEngine.MaskTypes.InsideColor);
-			else if (node.Masks().IsNotSet(VectorialEngine.MaskTypes.AlternateInsideColor) == 1 && node.Masks().IsNotSet(VectorialEngine.MaskTypes.BorderClipping) == 0)
+			else if (node.Masks.IsNotSet(VectorialEngine.MaskTypes.AlternateInsideColor) == 1 && node.Masks.IsNotSet(VectorialEngine.MaskTypes.BorderClipping) == 0)
 				gp = node.GetPathsForMask(VectorialEngine.MaskTypes.AlternateInsideColor);
 			else
 				gp = node.GetPathsForMask(VectorialEngine.MaskTypes.BorderClipping);

@@ -146,7 +146,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				try
 				{
-					ResourceLibrary.Current.DefineStyle(this);
+					ResourceLibrary.Current.LoadStyle(this);
 				}
 				catch (Exception err)
 				{

@@ -51,7 +51,7 @@ namespace DravoTec.WinForms.Gauge
 			Needle needle = null;
 			// The look's metadata decides whether the cap turns with a needle; when it does not,
 			// no needle is looked up.
-			MetaDataRadialCap metaDataRadialCap = ResourceLibrary.Current.a(RadialCapStyle);
+			MetaDataRadialCap metaDataRadialCap = ResourceLibrary.Current.GetMetaData(RadialCapStyle);
 			if (!metaDataRadialCap.RotateWithNeedle)
 			{
 				return needle;
@@ -80,7 +80,7 @@ namespace DravoTec.WinForms.Gauge
 			set
 			{
 				radialCapStyle = propertyManager.Set(value, 0);
-				ax();
+				UpdateGauge();
 			}
 		}
 		[Obsolete("Property Style is obsolete. Use RadialCapStyle instead."), Browsable(false)]
@@ -116,7 +116,7 @@ namespace DravoTec.WinForms.Gauge
 				if (!(value <= 0f))
 				{
 					sizeRatio = propertyManager.Set(value, 1);
-					ax();
+					UpdateGauge();
 					return;
 				}
 				throw new ArgumentException("The size ratio should be greater than zero.");
@@ -124,7 +124,7 @@ namespace DravoTec.WinForms.Gauge
 		}
 		private void OnChanged()
 		{
-			ax();
+			UpdateGauge();
 		}
 		private PropertyManager.ContainerCollection GetPropertyManagers()
 		{

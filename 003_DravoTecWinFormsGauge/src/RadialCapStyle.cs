@@ -107,7 +107,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				try
 				{
-					ResourceLibrary.Current.b(this);
+					ResourceLibrary.Current.LoadStyle(this);
 				}
 				catch(Exception ex)
 				{

@@ -309,7 +309,7 @@ namespace DravoTec.WinForms.Gauge
 		[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 		public float AppliedStartAngle 
 		{
-			get { return angleCalculator.StartAngle; }
+			get { return angleCalculator.StartAngle(); }
 		}
 
 		/// <summary>
@@ -346,7 +346,7 @@ namespace DravoTec.WinForms.Gauge
 		[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 		public float AppliedSweepAngle 
 		{
-			get { return angleCalculator.SweepAngle; }
+			get { return angleCalculator.SweepAngle(); }
 		}
 
 		/// <summary>
@@ -379,8 +379,8 @@ namespace DravoTec.WinForms.Gauge
 		{
 			float startAngleCandidate, sweepAngleCandidate;
 
-			startAngleCandidate = angleCalculator.StartAngle;
-			sweepAngleCandidate = angleCalculator.SweepAngle;
+			startAngleCandidate = angleCalculator.StartAngle();
+			sweepAngleCandidate = angleCalculator.SweepAngle();
 
 			// Both early returns avoid dividing by zero here and in the inverse mapping. A zero
 			// span or a zero sweep places every value at the start angle.
@@ -450,8 +450,8 @@ namespace DravoTec.WinForms.Gauge
 		{
 			float startAngleCandidate, sweepAngleCandidate;
 
-			startAngleCandidate = angleCalculator.StartAngle;
-			sweepAngleCandidate = angleCalculator.SweepAngle;
+			startAngleCandidate = angleCalculator.StartAngle();
+			sweepAngleCandidate = angleCalculator.SweepAngle();
 
 			// The reduced angle is moved by a full turn onto the side the sweep runs toward. With
 			// start 225 and sweep -270, an angle of 300 lies above the start, so it becomes -60.

@@ -80,7 +80,7 @@ namespace DravoTec.WinForms.Gauge
 				// makes ShouldSerializeRadius and Save include it.
 				radius = propertyManager.Set<float>(value, propertyIndex_Radius);
 				// Raised after the field is stored, so listeners read the new radius.
-				OnCustomInternalChanged();
+				UpdateGauge();
 			}
 		}
 

@@ -134,6 +134,32 @@ namespace DravoTec.WinForms.Gauge
 			}
 		}
 
+		/// <summary>
+		/// The bounds of the gauge in its own units; empty while it has no surface.
+		/// </summary>
+		public RectangleF GetBounds()
+		{
+			IGaugeElement current = this.GetElement();
+			return current != null ? current.ComputeBounds() : RectangleF.Empty;
+		}
+
+		/// <summary>
+		/// A point of the gauge's units on the surface.
+		/// </summary>
+		public PointF TransformPoint(PointF point)
+		{
+			IGaugeElement current = this.GetElement();
+			return current != null ? current.TransformPoint(point) : point;
+		}
+
+		/// <summary>
+		/// Stops following the size of the surface.
+		/// </summary>
+		public void Dispose()
+		{
+			this.SetSizeNotifier(null);
+		}
+
 		public Orientation GetOrientation()
 		{
 			return this.Orientation;

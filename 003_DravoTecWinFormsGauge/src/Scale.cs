@@ -311,6 +311,24 @@ namespace DravoTec.WinForms.Gauge
 		}
 
 		/// <summary>
+		/// Gives a range about to be added to the scale its bounds: from the end of the highest
+		/// existing range to the scale's maximum, or the whole scale when nothing is left above.
+		/// </summary>
+		internal void AdjustNewRange(Range range, IEnumerable existing)
+		{
+			double min = this.MinValue;
+			foreach (Range other in existing)
+			{
+				if (other.MaxValue > min)
+					min = other.MaxValue;
+			}
+			if (min >= this.MaxValue)
+				min = this.MinValue;
+			range.Min = min;
+			range.Max = this.MaxValue;
+		}
+
+		/// <summary>
 		/// Draws the gauge again.
 		/// </summary>
 		internal void Invalidate()

@@ -10,6 +10,8 @@ namespace DravoTec.WinForms.Gauge
 
 		private readonly float sweepAngle;
 
+		private readonly RadialScale scale;
+
 		public ScaleBoundsValues(float startAngle, float sweepAngle, RadialScale scale)
 		{
 			this.startAngle = startAngle;

@@ -25,6 +25,8 @@ namespace DravoTec.WinForms.Gauge
 		/// </summary>
 		private Scale parentScale;
 
+		private PropertyManager propertyManager;
+
 		#region Constructors and Destructors
 		/// <summary>
 		/// Creates default instance of the class.

@@ -25,7 +25,7 @@ namespace DravoTec.WinForms.Gauge
 
 		private bool useFullRangeForGradient;
 
-		private readonly BarBorder border;
+		private BarBorder border;
 
 		/// <summary>
 		/// Set by the strip collection of the scale the strip is added to.

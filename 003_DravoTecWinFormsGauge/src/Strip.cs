@@ -149,6 +149,7 @@ namespace DravoTec.WinForms.Gauge
 		[NotifyParentProperty(true), EldevexDescription("Strip.AlternateColor"), CategoryType(EldevexCategoryType.Appearance), TypeConverter(typeof(ColorPropertyConverter))]
 		public Color AlternateColor
 		{
+			get { return this.alternateColor; }
 			set
 			{
 				this.alternateColor = 
@@ -206,13 +207,12 @@ namespace DravoTec.WinForms.Gauge
 		/// Border is the only nested container; its slot 1 must match the index used in the
 		/// constructor and in Load.
 		/// </summary>
-		private PropertyManager.ContainerCollection GetContainers() =>
-			new PropertyManager.ContainerCollection(1) { 
-				{ 
-					this.border,
-					1
-				}
-			};
+		private PropertyManager.ContainerCollection GetContainers()
+		{
+			PropertyManager.ContainerCollection containers = new PropertyManager.ContainerCollection(1);
+			containers.Add(this.border, 1);
+			return containers;
+		}
 
 		[CLSCompliant(false)]
 		protected override void ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)

@@ -14,8 +14,19 @@ namespace DravoTec.WinForms.Gauge
     [TypeConverter(typeof(GaugeExpandableConverter))]
     public sealed partial class TickmarkSet : BaseElement, IHasFormat, IElement, IGaugeServiceProviderContainer, IPropertyManagerContainer
     {
+        private static string[] _propertyNames;
+        private PropertyManager _propertyManager;
+        private BaseSection _section;
+        private ValueFormat _format;
+        private Tickmark[] _tickmarks;
+        private StepCalculator _calculator;
+        private TextDirection _majorAutoStepComputation;
+        private bool _majorAutoStepComputationModeChanged;
+
         internal partial class TickmarkValueStore
         {
+            private object[] _values;
+
             public TickmarkValueStore()
             {
                 // One slot per tick mark type, indexed by the AnchorSide value; the constructor

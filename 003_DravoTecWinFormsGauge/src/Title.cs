@@ -17,6 +17,13 @@ namespace DravoTec.WinForms.Gauge
 	[DefaultProperty("Text")]
 	public sealed partial class Title : Annotation, IHasGaugeFont, IColorable, IViewable, IHitTestTarget, IElement, IGaugeServiceProviderContainer, IPropertyManagerContainer
 	{
+		private static string[] propertyNames;
+		private PropertyManager propertyManager;
+		private string text;
+		private GaugeFont font;
+		private Color color;
+		private string toolTip;
+
 		static Title()
 		{
 			// Slot order fixes each property's index in the manager: 0 is Text, 1 is Font, 2 is
@@ -213,6 +220,9 @@ namespace DravoTec.WinForms.Gauge
 
 		private partial class TitleNode : ILabelStyle
 		{
+			private Title owner;
+			private SizeF size;
+
 			public TitleNode(Title owner, SizeF size)
 			{
 				this.owner = owner;

@@ -171,7 +171,7 @@ namespace DravoTec.WinForms.Gauge
 					// Clears any half-built state before rethrowing. The earlier content is
 					// already gone, so a failed set leaves the image empty.
 					this.Dispose();
-					throw new InvalidOperationException(ResourceText.GetInstance().GetText("SvgLoadingError", new object[] { AssemblyMetadata.GetInstance().GetCompany() }), exception);
+					throw new InvalidOperationException(ResourceText.GetInstance().GetString("SvgLoadingError", new object[] { AssemblyMetadata.GetInstance().GetCompany() }), exception);
 				}
 			}
 		}

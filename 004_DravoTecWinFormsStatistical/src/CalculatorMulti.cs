@@ -8,7 +8,7 @@ namespace DravoTec.WinForms.Statistical
 	/// <summary>
 	/// Represents a multiple sample statistical calculator object.
 	/// </summary>
-	public class CalculatorMulti : IPersistable, IPropertyManagerContainer
+	public partial class CalculatorMulti : IPersistable, IPropertyManagerContainer
 	{
 		private Calculator[] calc;
       private double[] results;
@@ -343,7 +343,7 @@ namespace DravoTec.WinForms.Statistical
 		private double[] Results {get {return results;}}
 		private Calculator[] Calc {get {return calc;}}
 
-		PropertyManager.ContainerCollection IPropertyManagerContainer.PropertyManagers{get{return null;}}
+		private PropertyManager.ContainerCollection PropertyManagers{get{return null;}}
 
 		[CLSCompliant(false)]
 		protected virtual void ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)

@@ -1,5 +1,4 @@
 using System;
-using DravoTec.WinForms.Statistical.Calculations;
 using Gallery=DravoTec.WinForms.Gallery;
 using DravoTec.WinForms.Internal;
 

@@ -8,7 +8,7 @@ namespace DravoTec.WinForms.Statistical
     /// Defines current gallery that can be used for plotting, galeries collection.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class Galleries : IPropertyManagerContainer, IPersistable
+    public partial class Galleries : IPropertyManagerContainer, IPersistable
     {
         /// <summary>
         /// Defines available galeries.
@@ -140,7 +140,7 @@ namespace DravoTec.WinForms.Statistical
         /// </summary>
         internal void Attach(Statistics statistics)
         {
-            regression.a(statistics);
+            regression.Attach(statistics);
             histogram.Attach(statistics);
             frequencyPolygon.Attach(statistics);
             ogive.Attach(statistics);

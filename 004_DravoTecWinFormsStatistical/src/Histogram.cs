@@ -1,6 +1,4 @@
 using System;
-using DravoTec.WinForms.Calculations;
-using DravoTec.WinForms.Statistical.Calculations;
 
 namespace DravoTec.WinForms.Statistical {
 	/// <summary>

@@ -10,7 +10,7 @@ namespace DravoTec.WinForms.Statistical
 {
   /// <include file='doc.xml' path='doc/class1[@name="LegendBox" and @exclude="1"]/*'/>
   [TypeConverter(typeof(ExpandableObjectConverter))]
-  public sealed class LegendBox : DockableBar, IPropertyManagerContainer, IDisposable, IPersistable, IHitTestElement, IHotSpot, ICommandContext, IScrollBarContainer, IDockableBarMouse
+  public sealed partial class LegendBox : DockableBar, IPropertyManagerContainer, IDisposable, IPersistable, IHitTestElement, IHotSpot, ICommandContext, IScrollBarContainer, IDockableBarMouse
   {
     static LegendBox()
     {
@@ -112,7 +112,7 @@ namespace DravoTec.WinForms.Statistical
         // and otherwise the result is the whole part of log10, so a maximum of 2500 gives 3 and a
         // maximum of 50 gives 1.
         int decimalDigits = axisMax < 1d ? 3 : (int)Math.Log10(axisMax);
-        string val = showValues ? study.GetValue(selectedSeries) : null;
+        string val = showValues ? ((IStudy)study).GetValue(selectedSeries) : null;
         if (val == null && boxWidth == 0)
         {
           plainWidth = Math.Max(plainWidth, textSize.Width + indent);
@@ -177,8 +177,7 @@ namespace DravoTec.WinForms.Statistical
         visibleRows,
         sbarThumbRatio,
         sbarThumbRatio / 10.0,	// step size
-        EmbeddedScrollBar.Flags.Horizontal |
-        EmbeddedScrollBar.Flags.Vertical
+        EmbeddedScrollBar.Flags.None
         );
       // This width is added to the best width and must match the 8 pixels reserved in PaintClient
       // and PaintScrollBar.
@@ -312,7 +311,7 @@ namespace DravoTec.WinForms.Statistical
         dtLeft.DrawString(gx, fontSave, study.Text, new Point(x, y));
         if (showValues)
         {
-          string val = study.GetValue(selectedSeries);
+          string val = ((IStudy)study).GetValue(selectedSeries);
           // Right-aligned values move left by the scroll bar width whenever a scroll bar exists.
           int pos = sbarEmbedded != null ? 8 : 0;
           dtRight.DrawString(

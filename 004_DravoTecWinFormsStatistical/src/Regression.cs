@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DravoTec.WinForms.Statistical.Calculations;
 using GalAttrFlag=DravoTec.WinForms.Internal.GalleryAttrFlag;
 using DravoTec.WinForms.Internal;
 

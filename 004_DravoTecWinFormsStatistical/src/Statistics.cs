@@ -17,7 +17,7 @@ namespace DravoTec.WinForms.Statistical
 	[Designer("DravoTec.Designer.LinkedExtensionDesigner+WinForms,DravoTec.Designer.8, Version=8.0.6359.22087, Culture=neutral, PublicKeyToken=a1878e2052c08dce")]
 	[ToolboxItem(false)]
 	[DefaultProperty("Chart")]
-	public class Statistics : Component, IPropertyManagerContainer, IExtensionX, IExtension, IDataX, IPaintX, IPersistable, IRequiresAmbient, IDisposable, ILinkedExtension, IMouseX
+	public partial class Statistics : Component, IPropertyManagerContainer, IExtensionX, IExtension, IDataX, IPaintX, IPersistable, IRequiresAmbient, IDisposable, ILinkedExtension, IMouseX
 	{
 		private const int LastPropertyIndex = 10;
 		internal const string GalleriesAssemblyName = 
@@ -1132,7 +1132,7 @@ namespace DravoTec.WinForms.Statistical
 			if (!_AutoSelectSeries)
 				return;
 
-			if ((e.Mode & HighlightMode.Highlighted) == 0)
+			if ((e.Mode & HighlightModes.On) == 0)
 			{
 				SelectedSeries = -1;
 				return;

@@ -31,7 +31,7 @@ namespace DravoTec.WinForms.Statistical
 
    /// </example>
 
-   public sealed class StudiesCollection : Collection<Study>
+   public sealed partial class StudiesCollection : Collection<Study>
 
    {
 

@@ -9,7 +9,7 @@ namespace DravoTec.WinForms.Statistical {
     /// Represents the base class for all study elements.
     /// </summary>
     [TypeConverter(typeof(StudyInstanceDescriptorConverter))]
-    public class Study : SysaVo.WinForms.Internal.IPropertyManagerContainer, IStudy, SysaVo.WinForms.Internal.IPersistable {
+    public partial class Study : SysaVo.WinForms.Internal.IPropertyManagerContainer, IStudy, SysaVo.WinForms.Internal.IPersistable {
 
         #region static constructor
 

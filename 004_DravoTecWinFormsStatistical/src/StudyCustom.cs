@@ -14,7 +14,7 @@ namespace DravoTec.WinForms.Statistical {
 	public sealed class StudyCustom : StudyInteractive, IPropertyManagerContainer, IStudy {
 		#region Interfaces
 
-		PropertyManager.ContainerCollection IPropertyManagerContainer.GetNestedPropertyManagerContainers() { return null; }
+		private PropertyManager.ContainerCollection GetNestedPropertyManagerContainers() { return null; }
 
 		#endregion
 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Drawing;
 using System.ComponentModel;
 using SysaVo.WinForms;
-using SysaVo.WinForms.Design;
 using SysaVo.WinForms.Internal;
 
 namespace DravoTec.WinForms.Statistical

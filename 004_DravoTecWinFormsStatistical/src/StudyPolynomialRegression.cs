@@ -12,7 +12,7 @@ namespace DravoTec.WinForms.Statistical {
 	[TypeConverter (typeof (StudyInstanceDescriptorConverter))]
 	public sealed class StudyPolynomialRegression : StudyFormula, IPropertyManagerContainer, IStudy {
 
-		SysaVo.WinForms.Internal.PropertyManager.ContainerCollection IPropertyManagerContainer.GetContainers () {
+		private SysaVo.WinForms.Internal.PropertyManager.ContainerCollection GetContainers () {
 			return null;
 		}
 

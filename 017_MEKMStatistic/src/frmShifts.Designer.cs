@@ -1,8 +1,6 @@
 namespace MEKMStatistic
 {
-	using MekmCharts = global::MEKMStatistic.MekmChartControls.MekmCharts;
 	using IxleRia.SolreLin;
-	using IxleRia.RwGridViews;
     using IxleRia.RwTreeViews;
 	using System;
 	using System.Collections;

@@ -1,6 +1,4 @@
 namespace MEKMStatistic {
-	using Mekm.Server.Dam;
-	using Mekm.Types;
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;

@@ -6,16 +6,9 @@ using MekmTranslator;
 using MEKM3;
 using MEKM3;
 using ValsaRa;
-using MEKM3.ServiceTools;
 using MEKM3.DbIcons;
-using MEKM3.ServicePort;
-using MEKM3.SplashScreen;
-using static MEKM3.PreLoad;
-using static MEKM3.ColorEx;
 using System.Threading;
 using BriteRio;
-using RwTreeViewEx.ModulGroupTreeView;
-using MEKM3.Migration;
 using ElviLix;
 using MEKM3;
 

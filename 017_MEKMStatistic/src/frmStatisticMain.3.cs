@@ -6,21 +6,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using IxleRia.SolreLin;
-using IxleRia.RwGlobals;
-using IxleRia.RwTypes;
 using IxleRia.RwTools;
 using IxleRia.RwDataGridView;
-using IxleRia.RwTreeViewEx;
-using MEKM3DbIcons;
-using MekmTreeView;
 using BriteRio;
 using MekmGlobalException;
+using MekmStatisticUserSettings;
 using MekmTranslator;
 using MEKM3;
 using SynoTix;
 using ValsaRa;
 using MEKMStatistic.DsStatTableAdapters;
-using MekmStatisticUserSettings;
 
 namespace MEKMStatistic
 {

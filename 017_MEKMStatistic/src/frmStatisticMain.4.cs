@@ -4,38 +4,17 @@ using System.Deployment.Application;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using RelationalArrays;
-using IxleRia.MWTreeView;
-using RwForms;
-using RwTreeViewEx;
 using ValsaRa;
-using MEKM3.Forms;
-using MEKM3.Modules;
-using ValsaRa.Excel;
-using MEKM3.Helper;
-using MekmServiceMode.Excel;
-using MekmServiceMode.Excel.Speedtest;
 using System.ComponentModel.Design;
 using System.ServiceProcess;
 using System.Data.SqlClient;
 using System.Data;
-using MekmTranslator.Database;
 using SynoTix;
 using MekmSession;
-using ElviLix.MekmMessageDigest;
-using MekmServiceMode.Translator;
 using MEKM3;
 using Microsoft.Win32;
 using static ValsaRa.MekmDg;
-using RwDataGridView;
-using MekmTypes.Statistic;
-using MekmTypes.Forms;
-using static MekmTypes.Forms.Users;
 using MekmGlobalException;
-using static MekmTypes.Forms.MekmWinForms;
-using MekmGlobalException.Exceptions;
-using MEKM3.TypesOfMethods;
-using MEKM3.QueryBuilder;
 
 namespace MEKMStatistic
 {

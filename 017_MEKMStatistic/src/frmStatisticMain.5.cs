@@ -2,9 +2,6 @@ using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using MEKM3;
-using MEKMProject;
-using MekmTools.Project;
-using MEKMViewSystem;
 
 namespace MEKMStatistic
 {

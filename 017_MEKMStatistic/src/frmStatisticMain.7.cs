@@ -1,22 +1,15 @@
-using MekmTools.Dg;
 using ElviLix;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
+using Excel = Interop.Excel9;
 using static ValsaRa.MekmDg;
 using MEKM3;
 using MekmSession;
-using MekmTools.Dg3;
-using MekmGlobals.MHtmlHelp;
-using MekmGlobals.GlobalCommands;
-using MekmGlobals.GlobalCommands.CmdContinueCurrentThreadAsync;
-using MekmGlobals.GlobalCommands.CmdWaitforContinueCurrentThreadSignal;
 using MekmGlobalException;
 using BriteRio;
 using MEKM3;
 using static ValsaRa.MekmDsys;
-using MekmStatistic;
 using MEKM3.DbIcons;
 
 namespace MEKMStatistic

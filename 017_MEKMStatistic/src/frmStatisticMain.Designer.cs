@@ -7,11 +7,9 @@ using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 
 using MWControlSuite;
-using MekmModulTreeView;
 using BriteRio;
+using MekmModulTreeView;
 using MekmTranslator;
-using MekmVersion;
-using MekmServiceMode;
 using MEKM3;
 
 namespace MEKMStatistic

@@ -5,24 +5,18 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DsStat.DstatDataConsistentDataTableAdapters;
-using MekmColor;
 using MEKM3;
 using MEKM3.DbIcons;
 using MEKMStatistic.DsStatTableAdapters;
 using MekmGlobalException;
-using MekmModulTreeView;
 using MekmSession;
-using MekmTableAdapters;
-using MekmTableAdapters.FilterUserForSoftwareUserTableAdapters;
-using MekmTableAdapters.MemberTableAdapters;
 using MEKM3;
+using MekmModulTreeView;
 using MekmTranslator;
 using MEKM3;
 using BriteRio;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using ctrlDateTimePicker = MEKM3.ctrlDateTimePicker;
 
 namespace MEKMStatistic
 {
@@ -78,6 +72,7 @@ namespace MEKMStatistic
 
         private enum TRanges
         {
+            None,
             From,
             To,
             Diff

@@ -15504,6 +15504,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnAlarmText;
             private global::System.Data.DataColumn columnEventState;
             private global::System.Data.DataColumn columnPopup;
+            private global::System.Data.DataColumn columnAlarmEmailText;
 
             public DbAlarmLogDataTable()
             {
@@ -15545,6 +15546,8 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn PopupColumn => this.columnPopup;
 
+            public global::System.Data.DataColumn AlarmEmailTextColumn => this.columnAlarmEmailText;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -15563,10 +15566,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DbAlarmLogRow AddDbAlarmLogRow(global::System.Guid OwnerID, global::System.Guid AlarmGroup, byte AlarmLevel, global::System.Guid Icon, global::System.DateTime AlarmBeginTime, global::System.DateTime AlarmTime, global::System.DateTime AlarmResetTime, int AlarmCount, long AlarmTrigger, long AlarmLimit, global::System.Guid Causer, global::System.Guid AlarmProfileID, string AlarmText, int EventState, bool Popup)
+            public DbAlarmLogRow AddDbAlarmLogRow(global::System.Guid OwnerID, global::System.Guid AlarmGroup, byte AlarmLevel, global::System.Guid Icon, global::System.DateTime AlarmBeginTime, global::System.DateTime AlarmTime, global::System.DateTime AlarmResetTime, int AlarmCount, long AlarmTrigger, long AlarmLimit, global::System.Guid Causer, global::System.Guid AlarmProfileID, string AlarmText, long EventState, bool Popup, string AlarmEmailText)
             {
                 DbAlarmLogRow row = (DbAlarmLogRow)this.NewRow();
-                row.ItemArray = new object[] { null, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup };
+                row.ItemArray = new object[] { null, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup, AlarmEmailText };
                 this.Rows.Add(row);
                 return row;
             }
@@ -15606,6 +15609,7 @@ namespace ValsaRa
                 this.columnAlarmText = base.Columns["AlarmText"];
                 this.columnEventState = base.Columns["EventState"];
                 this.columnPopup = base.Columns["Popup"];
+                this.columnAlarmEmailText = base.Columns["AlarmEmailText"];
             }
 
             private void InitClass()
@@ -15638,10 +15642,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnAlarmProfileID);
                 this.columnAlarmText = new global::System.Data.DataColumn("AlarmText", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAlarmText);
-                this.columnEventState = new global::System.Data.DataColumn("EventState", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnEventState = new global::System.Data.DataColumn("EventState", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEventState);
                 this.columnPopup = new global::System.Data.DataColumn("Popup", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPopup);
+                this.columnAlarmEmailText = new global::System.Data.DataColumn("AlarmEmailText", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlarmEmailText);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnAlarmID }, true));
                 this.columnAlarmID.AllowDBNull = false;
                 this.columnAlarmID.AutoIncrement = true;
@@ -15872,9 +15878,9 @@ namespace ValsaRa
                 set { this[this.tableDbAlarmLog.AlarmTextColumn] = value; }
             }
 
-            public int EventState
+            public long EventState
             {
-                get { return (int)this[this.tableDbAlarmLog.EventStateColumn]; }
+                get { return (long)this[this.tableDbAlarmLog.EventStateColumn]; }
                 set { this[this.tableDbAlarmLog.EventStateColumn] = value; }
             }
 
@@ -15882,6 +15888,22 @@ namespace ValsaRa
             {
                 get { return (bool)this[this.tableDbAlarmLog.PopupColumn]; }
                 set { this[this.tableDbAlarmLog.PopupColumn] = value; }
+            }
+
+            public string AlarmEmailText
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDbAlarmLog.AlarmEmailTextColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'AlarmEmailText' in table 'DbAlarmLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDbAlarmLog.AlarmEmailTextColumn] = value; }
             }
 
             public bool IsAlarmResetTimeNull()
@@ -15942,6 +15964,16 @@ namespace ValsaRa
             public void SetAlarmTextNull()
             {
                 this[this.tableDbAlarmLog.AlarmTextColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsAlarmEmailTextNull()
+            {
+                return this.IsNull(this.tableDbAlarmLog.AlarmEmailTextColumn);
+            }
+
+            public void SetAlarmEmailTextNull()
+            {
+                this[this.tableDbAlarmLog.AlarmEmailTextColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -16350,13 +16382,17 @@ namespace ValsaRa
         {
             private global::System.Data.DataColumn columnEmailID;
             private global::System.Data.DataColumn columnAlarmID;
-            private global::System.Data.DataColumn columnEmail;
             private global::System.Data.DataColumn columnEmailAddress;
             private global::System.Data.DataColumn columnDoReturnReceipt;
-            private global::System.Data.DataColumn columnEventState;
+            private global::System.Data.DataColumn columnState;
+            private global::System.Data.DataColumn columnEventStateCreateBit;
+            private global::System.Data.DataColumn columnEventStateSentBit;
+            private global::System.Data.DataColumn columnEventStateReadBit;
+            private global::System.Data.DataColumn columnEventStateErrorBit;
             private global::System.Data.DataColumn columnRetries;
             private global::System.Data.DataColumn columnCauser;
             private global::System.Data.DataColumn columnCreated;
+            private global::System.Data.DataColumn columnTimestamp;
 
             public DbAlarmEmailDataTable()
             {
@@ -16370,19 +16406,27 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn AlarmIDColumn => this.columnAlarmID;
 
-            public global::System.Data.DataColumn EmailColumn => this.columnEmail;
-
             public global::System.Data.DataColumn EmailAddressColumn => this.columnEmailAddress;
 
             public global::System.Data.DataColumn DoReturnReceiptColumn => this.columnDoReturnReceipt;
 
-            public global::System.Data.DataColumn EventStateColumn => this.columnEventState;
+            public global::System.Data.DataColumn StateColumn => this.columnState;
+
+            public global::System.Data.DataColumn EventStateCreateBitColumn => this.columnEventStateCreateBit;
+
+            public global::System.Data.DataColumn EventStateSentBitColumn => this.columnEventStateSentBit;
+
+            public global::System.Data.DataColumn EventStateReadBitColumn => this.columnEventStateReadBit;
+
+            public global::System.Data.DataColumn EventStateErrorBitColumn => this.columnEventStateErrorBit;
 
             public global::System.Data.DataColumn RetriesColumn => this.columnRetries;
 
             public global::System.Data.DataColumn CauserColumn => this.columnCauser;
 
             public global::System.Data.DataColumn CreatedColumn => this.columnCreated;
+
+            public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -16402,15 +16446,15 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DbAlarmEmailRow AddDbAlarmEmailRow(int AlarmID, string Email, string EmailAddress, bool DoReturnReceipt, int EventState, int Retries, bool Causer, global::System.DateTime Created)
+            public DbAlarmEmailRow AddDbAlarmEmailRow(global::System.Guid EmailID, int AlarmID, string EmailAddress, bool DoReturnReceipt, byte State, long EventStateCreateBit, long EventStateSentBit, long EventStateReadBit, long EventStateErrorBit, int Retries, global::System.Guid Causer, global::System.DateTime Created, byte[] Timestamp)
             {
                 DbAlarmEmailRow row = (DbAlarmEmailRow)this.NewRow();
-                row.ItemArray = new object[] { null, AlarmID, Email, EmailAddress, DoReturnReceipt, EventState, Retries, Causer, Created };
+                row.ItemArray = new object[] { EmailID, AlarmID, EmailAddress, DoReturnReceipt, State, EventStateCreateBit, EventStateSentBit, EventStateReadBit, EventStateErrorBit, Retries, Causer, Created, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public DbAlarmEmailRow FindByEmailID(int EmailID)
+            public DbAlarmEmailRow FindByEmailID(global::System.Guid EmailID)
             {
                 return (DbAlarmEmailRow)this.Rows.Find(new object[] { EmailID });
             }
@@ -16431,45 +16475,57 @@ namespace ValsaRa
             {
                 this.columnEmailID = base.Columns["EmailID"];
                 this.columnAlarmID = base.Columns["AlarmID"];
-                this.columnEmail = base.Columns["Email"];
                 this.columnEmailAddress = base.Columns["EmailAddress"];
                 this.columnDoReturnReceipt = base.Columns["DoReturnReceipt"];
-                this.columnEventState = base.Columns["EventState"];
+                this.columnState = base.Columns["State"];
+                this.columnEventStateCreateBit = base.Columns["EventStateCreateBit"];
+                this.columnEventStateSentBit = base.Columns["EventStateSentBit"];
+                this.columnEventStateReadBit = base.Columns["EventStateReadBit"];
+                this.columnEventStateErrorBit = base.Columns["EventStateErrorBit"];
                 this.columnRetries = base.Columns["Retries"];
                 this.columnCauser = base.Columns["Causer"];
                 this.columnCreated = base.Columns["Created"];
+                this.columnTimestamp = base.Columns["Timestamp"];
             }
 
             private void InitClass()
             {
-                this.columnEmailID = new global::System.Data.DataColumn("EmailID", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnEmailID = new global::System.Data.DataColumn("EmailID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmailID);
                 this.columnAlarmID = new global::System.Data.DataColumn("AlarmID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAlarmID);
-                this.columnEmail = new global::System.Data.DataColumn("Email", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnEmail);
                 this.columnEmailAddress = new global::System.Data.DataColumn("EmailAddress", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmailAddress);
                 this.columnDoReturnReceipt = new global::System.Data.DataColumn("DoReturnReceipt", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDoReturnReceipt);
-                this.columnEventState = new global::System.Data.DataColumn("EventState", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnEventState);
+                this.columnState = new global::System.Data.DataColumn("State", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnState);
+                this.columnEventStateCreateBit = new global::System.Data.DataColumn("EventStateCreateBit", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEventStateCreateBit);
+                this.columnEventStateSentBit = new global::System.Data.DataColumn("EventStateSentBit", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEventStateSentBit);
+                this.columnEventStateReadBit = new global::System.Data.DataColumn("EventStateReadBit", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEventStateReadBit);
+                this.columnEventStateErrorBit = new global::System.Data.DataColumn("EventStateErrorBit", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEventStateErrorBit);
                 this.columnRetries = new global::System.Data.DataColumn("Retries", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRetries);
-                this.columnCauser = new global::System.Data.DataColumn("Causer", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCauser = new global::System.Data.DataColumn("Causer", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCauser);
                 this.columnCreated = new global::System.Data.DataColumn("Created", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCreated);
+                this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnEmailID }, true));
                 this.columnEmailID.AllowDBNull = false;
-                this.columnEmailID.AutoIncrement = true;
-                this.columnEmailID.AutoIncrementSeed = -1;
-                this.columnEmailID.AutoIncrementStep = -1;
                 this.columnAlarmID.AllowDBNull = false;
-                this.columnEmail.AllowDBNull = false;
                 this.columnEmailAddress.AllowDBNull = false;
                 this.columnDoReturnReceipt.AllowDBNull = false;
-                this.columnEventState.AllowDBNull = false;
+                this.columnState.AllowDBNull = false;
+                this.columnEventStateCreateBit.AllowDBNull = false;
+                this.columnEventStateSentBit.AllowDBNull = false;
+                this.columnEventStateReadBit.AllowDBNull = false;
+                this.columnEventStateErrorBit.AllowDBNull = false;
                 this.columnRetries.AllowDBNull = false;
                 this.columnCauser.AllowDBNull = false;
                 this.columnCreated.AllowDBNull = false;
@@ -16545,9 +16601,9 @@ namespace ValsaRa
                 this.tableDbAlarmEmail = (DbAlarmEmailDataTable)this.Table;
             }
 
-            public int EmailID
+            public global::System.Guid EmailID
             {
-                get { return (int)this[this.tableDbAlarmEmail.EmailIDColumn]; }
+                get { return (global::System.Guid)this[this.tableDbAlarmEmail.EmailIDColumn]; }
                 set { this[this.tableDbAlarmEmail.EmailIDColumn] = value; }
             }
 
@@ -16555,12 +16611,6 @@ namespace ValsaRa
             {
                 get { return (int)this[this.tableDbAlarmEmail.AlarmIDColumn]; }
                 set { this[this.tableDbAlarmEmail.AlarmIDColumn] = value; }
-            }
-
-            public string Email
-            {
-                get { return (string)this[this.tableDbAlarmEmail.EmailColumn]; }
-                set { this[this.tableDbAlarmEmail.EmailColumn] = value; }
             }
 
             public string EmailAddress
@@ -16575,10 +16625,34 @@ namespace ValsaRa
                 set { this[this.tableDbAlarmEmail.DoReturnReceiptColumn] = value; }
             }
 
-            public int EventState
+            public byte State
             {
-                get { return (int)this[this.tableDbAlarmEmail.EventStateColumn]; }
-                set { this[this.tableDbAlarmEmail.EventStateColumn] = value; }
+                get { return (byte)this[this.tableDbAlarmEmail.StateColumn]; }
+                set { this[this.tableDbAlarmEmail.StateColumn] = value; }
+            }
+
+            public long EventStateCreateBit
+            {
+                get { return (long)this[this.tableDbAlarmEmail.EventStateCreateBitColumn]; }
+                set { this[this.tableDbAlarmEmail.EventStateCreateBitColumn] = value; }
+            }
+
+            public long EventStateSentBit
+            {
+                get { return (long)this[this.tableDbAlarmEmail.EventStateSentBitColumn]; }
+                set { this[this.tableDbAlarmEmail.EventStateSentBitColumn] = value; }
+            }
+
+            public long EventStateReadBit
+            {
+                get { return (long)this[this.tableDbAlarmEmail.EventStateReadBitColumn]; }
+                set { this[this.tableDbAlarmEmail.EventStateReadBitColumn] = value; }
+            }
+
+            public long EventStateErrorBit
+            {
+                get { return (long)this[this.tableDbAlarmEmail.EventStateErrorBitColumn]; }
+                set { this[this.tableDbAlarmEmail.EventStateErrorBitColumn] = value; }
             }
 
             public int Retries
@@ -16587,9 +16661,9 @@ namespace ValsaRa
                 set { this[this.tableDbAlarmEmail.RetriesColumn] = value; }
             }
 
-            public bool Causer
+            public global::System.Guid Causer
             {
-                get { return (bool)this[this.tableDbAlarmEmail.CauserColumn]; }
+                get { return (global::System.Guid)this[this.tableDbAlarmEmail.CauserColumn]; }
                 set { this[this.tableDbAlarmEmail.CauserColumn] = value; }
             }
 
@@ -16597,6 +16671,32 @@ namespace ValsaRa
             {
                 get { return (global::System.DateTime)this[this.tableDbAlarmEmail.CreatedColumn]; }
                 set { this[this.tableDbAlarmEmail.CreatedColumn] = value; }
+            }
+
+            public byte[] Timestamp
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDbAlarmEmail.TimestampColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Timestamp' in table 'DbAlarmEmail' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDbAlarmEmail.TimestampColumn] = value; }
+            }
+
+            public bool IsTimestampNull()
+            {
+                return this.IsNull(this.tableDbAlarmEmail.TimestampColumn);
+            }
+
+            public void SetTimestampNull()
+            {
+                this[this.tableDbAlarmEmail.TimestampColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -20706,15 +20806,69 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnShiftNr;
             private global::System.Data.DataColumn columnDate;
             private global::System.Data.DataColumn columnPowerOn;
+            private global::System.Data.DataColumn columnTimestamp;
+            private global::System.Data.DataColumn columnValid;
+            private global::System.Data.DataColumn columnDateWeek;
+            private global::System.Data.DataColumn columnDateMonth;
+            private global::System.Data.DataColumn columnShiftStart;
+            private global::System.Data.DataColumn columnShiftEnd;
+            private global::System.Data.DataColumn columnShiftTime;
+            private global::System.Data.DataColumn columnDataTime;
+            private global::System.Data.DataColumn columnOverflow;
+            private global::System.Data.DataColumn columnTimeCorrection;
+            private global::System.Data.DataColumn columnTimeError;
+            private global::System.Data.DataColumn columnGarageTime;
+            private global::System.Data.DataColumn columnOverdueTime;
             private global::System.Data.DataColumn columnPowerTime;
+            private global::System.Data.DataColumn columnCrashRelaisTime;
+            private global::System.Data.DataColumn columnCrashFlashTime;
+            private global::System.Data.DataColumn columnCrashPowerOffTime;
+            private global::System.Data.DataColumn columnUsablePowerTime;
             private global::System.Data.DataColumn columnLoginTime;
             private global::System.Data.DataColumn columnUsedTime;
-            private global::System.Data.DataColumn columnCrashActive1;
-            private global::System.Data.DataColumn columnCrashActive2;
-            private global::System.Data.DataColumn columnCrashActive3;
-            private global::System.Data.DataColumn columnCrashPassive1;
-            private global::System.Data.DataColumn columnCrashPassive2;
-            private global::System.Data.DataColumn columnCrashPassive3;
+            private global::System.Data.DataColumn columnEvent1Time;
+            private global::System.Data.DataColumn columnEvent1UsedTime;
+            private global::System.Data.DataColumn columnEvent2Time;
+            private global::System.Data.DataColumn columnEvent2UsedTime;
+            private global::System.Data.DataColumn columnEvent1And2Time;
+            private global::System.Data.DataColumn columnEvent1And2UsedTime;
+            private global::System.Data.DataColumn columnTimeCorrectionCount;
+            private global::System.Data.DataColumn columnTimeErrorCount;
+            private global::System.Data.DataColumn columnGarageCount;
+            private global::System.Data.DataColumn columnOverdueCount;
+            private global::System.Data.DataColumn columnPowerCount;
+            private global::System.Data.DataColumn columnPowerFluctuationCount;
+            private global::System.Data.DataColumn columnPowerErrorCount;
+            private global::System.Data.DataColumn columnLoginCount;
+            private global::System.Data.DataColumn columnCrashActiveCount;
+            private global::System.Data.DataColumn columnCrashPassiveCount;
+            private global::System.Data.DataColumn columnCrashActive1Count;
+            private global::System.Data.DataColumn columnCrashActive2Count;
+            private global::System.Data.DataColumn columnCrashActive3Count;
+            private global::System.Data.DataColumn columnCrashPassive1Count;
+            private global::System.Data.DataColumn columnCrashPassive2Count;
+            private global::System.Data.DataColumn columnCrashPassive3Count;
+            private global::System.Data.DataColumn columnCrashFlashCount;
+            private global::System.Data.DataColumn columnCrashRelaisCount;
+            private global::System.Data.DataColumn columnEvent1Count;
+            private global::System.Data.DataColumn columnEvent2Count;
+            private global::System.Data.DataColumn columnEvent1And2Count;
+            private global::System.Data.DataColumn columnEEPromErrorCount;
+            private global::System.Data.DataColumn columnElektrolytLowPowerCount;
+            private global::System.Data.DataColumn columnElektrolytLowCount;
+            private global::System.Data.DataColumn columnShiftPause;
+            private global::System.Data.DataColumn columnBlsCount;
+            private global::System.Data.DataColumn columnElektrolytLowTime;
+            private global::System.Data.DataColumn columnElektrolytLowUsedTime;
+            private global::System.Data.DataColumn columnElektrolytLowPowerTime;
+            private global::System.Data.DataColumn columnElektrolytLowPowerUsedTime;
+            private global::System.Data.DataColumn columnBlsTime;
+            private global::System.Data.DataColumn columnBlsLoginTime;
+            private global::System.Data.DataColumn columnBlsUsedTime;
+            private global::System.Data.DataColumn columnBatteryNr;
+            private global::System.Data.DataColumn columnBatteryChangedCount;
+            private global::System.Data.DataColumn columnIsHoliday;
+            private global::System.Data.DataColumn columnHasShiftModel;
 
             public StatLog24DataTable()
             {
@@ -20732,23 +20886,131 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn PowerOnColumn => this.columnPowerOn;
 
+            public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
+
+            public global::System.Data.DataColumn ValidColumn => this.columnValid;
+
+            public global::System.Data.DataColumn DateWeekColumn => this.columnDateWeek;
+
+            public global::System.Data.DataColumn DateMonthColumn => this.columnDateMonth;
+
+            public global::System.Data.DataColumn ShiftStartColumn => this.columnShiftStart;
+
+            public global::System.Data.DataColumn ShiftEndColumn => this.columnShiftEnd;
+
+            public global::System.Data.DataColumn ShiftTimeColumn => this.columnShiftTime;
+
+            public global::System.Data.DataColumn DataTimeColumn => this.columnDataTime;
+
+            public global::System.Data.DataColumn OverflowColumn => this.columnOverflow;
+
+            public global::System.Data.DataColumn TimeCorrectionColumn => this.columnTimeCorrection;
+
+            public global::System.Data.DataColumn TimeErrorColumn => this.columnTimeError;
+
+            public global::System.Data.DataColumn GarageTimeColumn => this.columnGarageTime;
+
+            public global::System.Data.DataColumn OverdueTimeColumn => this.columnOverdueTime;
+
             public global::System.Data.DataColumn PowerTimeColumn => this.columnPowerTime;
+
+            public global::System.Data.DataColumn CrashRelaisTimeColumn => this.columnCrashRelaisTime;
+
+            public global::System.Data.DataColumn CrashFlashTimeColumn => this.columnCrashFlashTime;
+
+            public global::System.Data.DataColumn CrashPowerOffTimeColumn => this.columnCrashPowerOffTime;
+
+            public global::System.Data.DataColumn UsablePowerTimeColumn => this.columnUsablePowerTime;
 
             public global::System.Data.DataColumn LoginTimeColumn => this.columnLoginTime;
 
             public global::System.Data.DataColumn UsedTimeColumn => this.columnUsedTime;
 
-            public global::System.Data.DataColumn CrashActive1Column => this.columnCrashActive1;
+            public global::System.Data.DataColumn Event1TimeColumn => this.columnEvent1Time;
 
-            public global::System.Data.DataColumn CrashActive2Column => this.columnCrashActive2;
+            public global::System.Data.DataColumn Event1UsedTimeColumn => this.columnEvent1UsedTime;
 
-            public global::System.Data.DataColumn CrashActive3Column => this.columnCrashActive3;
+            public global::System.Data.DataColumn Event2TimeColumn => this.columnEvent2Time;
 
-            public global::System.Data.DataColumn CrashPassive1Column => this.columnCrashPassive1;
+            public global::System.Data.DataColumn Event2UsedTimeColumn => this.columnEvent2UsedTime;
 
-            public global::System.Data.DataColumn CrashPassive2Column => this.columnCrashPassive2;
+            public global::System.Data.DataColumn Event1And2TimeColumn => this.columnEvent1And2Time;
 
-            public global::System.Data.DataColumn CrashPassive3Column => this.columnCrashPassive3;
+            public global::System.Data.DataColumn Event1And2UsedTimeColumn => this.columnEvent1And2UsedTime;
+
+            public global::System.Data.DataColumn TimeCorrectionCountColumn => this.columnTimeCorrectionCount;
+
+            public global::System.Data.DataColumn TimeErrorCountColumn => this.columnTimeErrorCount;
+
+            public global::System.Data.DataColumn GarageCountColumn => this.columnGarageCount;
+
+            public global::System.Data.DataColumn OverdueCountColumn => this.columnOverdueCount;
+
+            public global::System.Data.DataColumn PowerCountColumn => this.columnPowerCount;
+
+            public global::System.Data.DataColumn PowerFluctuationCountColumn => this.columnPowerFluctuationCount;
+
+            public global::System.Data.DataColumn PowerErrorCountColumn => this.columnPowerErrorCount;
+
+            public global::System.Data.DataColumn LoginCountColumn => this.columnLoginCount;
+
+            public global::System.Data.DataColumn CrashActiveCountColumn => this.columnCrashActiveCount;
+
+            public global::System.Data.DataColumn CrashPassiveCountColumn => this.columnCrashPassiveCount;
+
+            public global::System.Data.DataColumn CrashActive1CountColumn => this.columnCrashActive1Count;
+
+            public global::System.Data.DataColumn CrashActive2CountColumn => this.columnCrashActive2Count;
+
+            public global::System.Data.DataColumn CrashActive3CountColumn => this.columnCrashActive3Count;
+
+            public global::System.Data.DataColumn CrashPassive1CountColumn => this.columnCrashPassive1Count;
+
+            public global::System.Data.DataColumn CrashPassive2CountColumn => this.columnCrashPassive2Count;
+
+            public global::System.Data.DataColumn CrashPassive3CountColumn => this.columnCrashPassive3Count;
+
+            public global::System.Data.DataColumn CrashFlashCountColumn => this.columnCrashFlashCount;
+
+            public global::System.Data.DataColumn CrashRelaisCountColumn => this.columnCrashRelaisCount;
+
+            public global::System.Data.DataColumn Event1CountColumn => this.columnEvent1Count;
+
+            public global::System.Data.DataColumn Event2CountColumn => this.columnEvent2Count;
+
+            public global::System.Data.DataColumn Event1And2CountColumn => this.columnEvent1And2Count;
+
+            public global::System.Data.DataColumn EEPromErrorCountColumn => this.columnEEPromErrorCount;
+
+            public global::System.Data.DataColumn ElektrolytLowPowerCountColumn => this.columnElektrolytLowPowerCount;
+
+            public global::System.Data.DataColumn ElektrolytLowCountColumn => this.columnElektrolytLowCount;
+
+            public global::System.Data.DataColumn ShiftPauseColumn => this.columnShiftPause;
+
+            public global::System.Data.DataColumn BlsCountColumn => this.columnBlsCount;
+
+            public global::System.Data.DataColumn ElektrolytLowTimeColumn => this.columnElektrolytLowTime;
+
+            public global::System.Data.DataColumn ElektrolytLowUsedTimeColumn => this.columnElektrolytLowUsedTime;
+
+            public global::System.Data.DataColumn ElektrolytLowPowerTimeColumn => this.columnElektrolytLowPowerTime;
+
+            public global::System.Data.DataColumn ElektrolytLowPowerUsedTimeColumn => this.columnElektrolytLowPowerUsedTime;
+
+            public global::System.Data.DataColumn BlsTimeColumn => this.columnBlsTime;
+
+            public global::System.Data.DataColumn BlsLoginTimeColumn => this.columnBlsLoginTime;
+
+            public global::System.Data.DataColumn BlsUsedTimeColumn => this.columnBlsUsedTime;
+
+            public global::System.Data.DataColumn BatteryNrColumn => this.columnBatteryNr;
+
+            public global::System.Data.DataColumn BatteryChangedCountColumn => this.columnBatteryChangedCount;
+
+            public global::System.Data.DataColumn IsHolidayColumn => this.columnIsHoliday;
+
+            public global::System.Data.DataColumn HasShiftModelColumn => this.columnHasShiftModel;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -20768,10 +21030,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public StatLog24Row AddStatLog24Row(int ModulNr, byte ShiftNr, short Date, int PowerOn, int PowerTime, int LoginTime, int UsedTime, int CrashActive1, int CrashActive2, int CrashActive3, int CrashPassive1, int CrashPassive2, int CrashPassive3)
+            public StatLog24Row AddStatLog24Row(int ModulNr, byte ShiftNr, short Date, int PowerOn, byte[] Timestamp, byte Valid, short DateWeek, short DateMonth, byte ShiftStart, byte ShiftEnd, int ShiftTime, int DataTime, byte Overflow, int TimeCorrection, int TimeError, int GarageTime, int OverdueTime, int PowerTime, int CrashRelaisTime, int CrashFlashTime, int CrashPowerOffTime, int UsablePowerTime, int LoginTime, int UsedTime, int Event1Time, int Event1UsedTime, int Event2Time, int Event2UsedTime, int Event1And2Time, int Event1And2UsedTime, int TimeCorrectionCount, int TimeErrorCount, int GarageCount, int OverdueCount, int PowerCount, int PowerFluctuationCount, int PowerErrorCount, int LoginCount, int CrashActiveCount, int CrashPassiveCount, int CrashActive1Count, int CrashActive2Count, int CrashActive3Count, int CrashPassive1Count, int CrashPassive2Count, int CrashPassive3Count, int CrashFlashCount, int CrashRelaisCount, int Event1Count, int Event2Count, int Event1And2Count, int EEPromErrorCount, int ElektrolytLowPowerCount, int ElektrolytLowCount, int ShiftPause, int BlsCount, int ElektrolytLowTime, int ElektrolytLowUsedTime, int ElektrolytLowPowerTime, int ElektrolytLowPowerUsedTime, int BlsTime, int BlsLoginTime, int BlsUsedTime, int BatteryNr, int BatteryChangedCount, byte IsHoliday, byte HasShiftModel)
             {
                 StatLog24Row row = (StatLog24Row)this.NewRow();
-                row.ItemArray = new object[] { ModulNr, ShiftNr, Date, PowerOn, PowerTime, LoginTime, UsedTime, CrashActive1, CrashActive2, CrashActive3, CrashPassive1, CrashPassive2, CrashPassive3 };
+                row.ItemArray = new object[] { ModulNr, ShiftNr, Date, PowerOn, Timestamp, Valid, DateWeek, DateMonth, ShiftStart, ShiftEnd, ShiftTime, DataTime, Overflow, TimeCorrection, TimeError, GarageTime, OverdueTime, PowerTime, CrashRelaisTime, CrashFlashTime, CrashPowerOffTime, UsablePowerTime, LoginTime, UsedTime, Event1Time, Event1UsedTime, Event2Time, Event2UsedTime, Event1And2Time, Event1And2UsedTime, TimeCorrectionCount, TimeErrorCount, GarageCount, OverdueCount, PowerCount, PowerFluctuationCount, PowerErrorCount, LoginCount, CrashActiveCount, CrashPassiveCount, CrashActive1Count, CrashActive2Count, CrashActive3Count, CrashPassive1Count, CrashPassive2Count, CrashPassive3Count, CrashFlashCount, CrashRelaisCount, Event1Count, Event2Count, Event1And2Count, EEPromErrorCount, ElektrolytLowPowerCount, ElektrolytLowCount, ShiftPause, BlsCount, ElektrolytLowTime, ElektrolytLowUsedTime, ElektrolytLowPowerTime, ElektrolytLowPowerUsedTime, BlsTime, BlsLoginTime, BlsUsedTime, BatteryNr, BatteryChangedCount, IsHoliday, HasShiftModel };
                 this.Rows.Add(row);
                 return row;
             }
@@ -20799,15 +21061,69 @@ namespace ValsaRa
                 this.columnShiftNr = base.Columns["ShiftNr"];
                 this.columnDate = base.Columns["Date"];
                 this.columnPowerOn = base.Columns["PowerOn"];
+                this.columnTimestamp = base.Columns["Timestamp"];
+                this.columnValid = base.Columns["Valid"];
+                this.columnDateWeek = base.Columns["DateWeek"];
+                this.columnDateMonth = base.Columns["DateMonth"];
+                this.columnShiftStart = base.Columns["ShiftStart"];
+                this.columnShiftEnd = base.Columns["ShiftEnd"];
+                this.columnShiftTime = base.Columns["ShiftTime"];
+                this.columnDataTime = base.Columns["DataTime"];
+                this.columnOverflow = base.Columns["Overflow"];
+                this.columnTimeCorrection = base.Columns["TimeCorrection"];
+                this.columnTimeError = base.Columns["TimeError"];
+                this.columnGarageTime = base.Columns["GarageTime"];
+                this.columnOverdueTime = base.Columns["OverdueTime"];
                 this.columnPowerTime = base.Columns["PowerTime"];
+                this.columnCrashRelaisTime = base.Columns["CrashRelaisTime"];
+                this.columnCrashFlashTime = base.Columns["CrashFlashTime"];
+                this.columnCrashPowerOffTime = base.Columns["CrashPowerOffTime"];
+                this.columnUsablePowerTime = base.Columns["UsablePowerTime"];
                 this.columnLoginTime = base.Columns["LoginTime"];
                 this.columnUsedTime = base.Columns["UsedTime"];
-                this.columnCrashActive1 = base.Columns["CrashActive1"];
-                this.columnCrashActive2 = base.Columns["CrashActive2"];
-                this.columnCrashActive3 = base.Columns["CrashActive3"];
-                this.columnCrashPassive1 = base.Columns["CrashPassive1"];
-                this.columnCrashPassive2 = base.Columns["CrashPassive2"];
-                this.columnCrashPassive3 = base.Columns["CrashPassive3"];
+                this.columnEvent1Time = base.Columns["Event1Time"];
+                this.columnEvent1UsedTime = base.Columns["Event1UsedTime"];
+                this.columnEvent2Time = base.Columns["Event2Time"];
+                this.columnEvent2UsedTime = base.Columns["Event2UsedTime"];
+                this.columnEvent1And2Time = base.Columns["Event1And2Time"];
+                this.columnEvent1And2UsedTime = base.Columns["Event1And2UsedTime"];
+                this.columnTimeCorrectionCount = base.Columns["TimeCorrectionCount"];
+                this.columnTimeErrorCount = base.Columns["TimeErrorCount"];
+                this.columnGarageCount = base.Columns["GarageCount"];
+                this.columnOverdueCount = base.Columns["OverdueCount"];
+                this.columnPowerCount = base.Columns["PowerCount"];
+                this.columnPowerFluctuationCount = base.Columns["PowerFluctuationCount"];
+                this.columnPowerErrorCount = base.Columns["PowerErrorCount"];
+                this.columnLoginCount = base.Columns["LoginCount"];
+                this.columnCrashActiveCount = base.Columns["CrashActiveCount"];
+                this.columnCrashPassiveCount = base.Columns["CrashPassiveCount"];
+                this.columnCrashActive1Count = base.Columns["CrashActive1Count"];
+                this.columnCrashActive2Count = base.Columns["CrashActive2Count"];
+                this.columnCrashActive3Count = base.Columns["CrashActive3Count"];
+                this.columnCrashPassive1Count = base.Columns["CrashPassive1Count"];
+                this.columnCrashPassive2Count = base.Columns["CrashPassive2Count"];
+                this.columnCrashPassive3Count = base.Columns["CrashPassive3Count"];
+                this.columnCrashFlashCount = base.Columns["CrashFlashCount"];
+                this.columnCrashRelaisCount = base.Columns["CrashRelaisCount"];
+                this.columnEvent1Count = base.Columns["Event1Count"];
+                this.columnEvent2Count = base.Columns["Event2Count"];
+                this.columnEvent1And2Count = base.Columns["Event1And2Count"];
+                this.columnEEPromErrorCount = base.Columns["EEPromErrorCount"];
+                this.columnElektrolytLowPowerCount = base.Columns["ElektrolytLowPowerCount"];
+                this.columnElektrolytLowCount = base.Columns["ElektrolytLowCount"];
+                this.columnShiftPause = base.Columns["ShiftPause"];
+                this.columnBlsCount = base.Columns["BlsCount"];
+                this.columnElektrolytLowTime = base.Columns["ElektrolytLowTime"];
+                this.columnElektrolytLowUsedTime = base.Columns["ElektrolytLowUsedTime"];
+                this.columnElektrolytLowPowerTime = base.Columns["ElektrolytLowPowerTime"];
+                this.columnElektrolytLowPowerUsedTime = base.Columns["ElektrolytLowPowerUsedTime"];
+                this.columnBlsTime = base.Columns["BlsTime"];
+                this.columnBlsLoginTime = base.Columns["BlsLoginTime"];
+                this.columnBlsUsedTime = base.Columns["BlsUsedTime"];
+                this.columnBatteryNr = base.Columns["BatteryNr"];
+                this.columnBatteryChangedCount = base.Columns["BatteryChangedCount"];
+                this.columnIsHoliday = base.Columns["IsHoliday"];
+                this.columnHasShiftModel = base.Columns["HasShiftModel"];
             }
 
             private void InitClass()
@@ -20820,38 +21136,198 @@ namespace ValsaRa
                 base.Columns.Add(this.columnDate);
                 this.columnPowerOn = new global::System.Data.DataColumn("PowerOn", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPowerOn);
+                this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimestamp);
+                this.columnValid = new global::System.Data.DataColumn("Valid", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnValid);
+                this.columnDateWeek = new global::System.Data.DataColumn("DateWeek", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDateWeek);
+                this.columnDateMonth = new global::System.Data.DataColumn("DateMonth", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDateMonth);
+                this.columnShiftStart = new global::System.Data.DataColumn("ShiftStart", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnShiftStart);
+                this.columnShiftEnd = new global::System.Data.DataColumn("ShiftEnd", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnShiftEnd);
+                this.columnShiftTime = new global::System.Data.DataColumn("ShiftTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnShiftTime);
+                this.columnDataTime = new global::System.Data.DataColumn("DataTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDataTime);
+                this.columnOverflow = new global::System.Data.DataColumn("Overflow", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOverflow);
+                this.columnTimeCorrection = new global::System.Data.DataColumn("TimeCorrection", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimeCorrection);
+                this.columnTimeError = new global::System.Data.DataColumn("TimeError", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimeError);
+                this.columnGarageTime = new global::System.Data.DataColumn("GarageTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGarageTime);
+                this.columnOverdueTime = new global::System.Data.DataColumn("OverdueTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOverdueTime);
                 this.columnPowerTime = new global::System.Data.DataColumn("PowerTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPowerTime);
+                this.columnCrashRelaisTime = new global::System.Data.DataColumn("CrashRelaisTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashRelaisTime);
+                this.columnCrashFlashTime = new global::System.Data.DataColumn("CrashFlashTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashFlashTime);
+                this.columnCrashPowerOffTime = new global::System.Data.DataColumn("CrashPowerOffTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashPowerOffTime);
+                this.columnUsablePowerTime = new global::System.Data.DataColumn("UsablePowerTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUsablePowerTime);
                 this.columnLoginTime = new global::System.Data.DataColumn("LoginTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLoginTime);
                 this.columnUsedTime = new global::System.Data.DataColumn("UsedTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUsedTime);
-                this.columnCrashActive1 = new global::System.Data.DataColumn("CrashActive1", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCrashActive1);
-                this.columnCrashActive2 = new global::System.Data.DataColumn("CrashActive2", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCrashActive2);
-                this.columnCrashActive3 = new global::System.Data.DataColumn("CrashActive3", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCrashActive3);
-                this.columnCrashPassive1 = new global::System.Data.DataColumn("CrashPassive1", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCrashPassive1);
-                this.columnCrashPassive2 = new global::System.Data.DataColumn("CrashPassive2", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCrashPassive2);
-                this.columnCrashPassive3 = new global::System.Data.DataColumn("CrashPassive3", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCrashPassive3);
+                this.columnEvent1Time = new global::System.Data.DataColumn("Event1Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent1Time);
+                this.columnEvent1UsedTime = new global::System.Data.DataColumn("Event1UsedTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent1UsedTime);
+                this.columnEvent2Time = new global::System.Data.DataColumn("Event2Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent2Time);
+                this.columnEvent2UsedTime = new global::System.Data.DataColumn("Event2UsedTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent2UsedTime);
+                this.columnEvent1And2Time = new global::System.Data.DataColumn("Event1And2Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent1And2Time);
+                this.columnEvent1And2UsedTime = new global::System.Data.DataColumn("Event1And2UsedTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent1And2UsedTime);
+                this.columnTimeCorrectionCount = new global::System.Data.DataColumn("TimeCorrectionCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimeCorrectionCount);
+                this.columnTimeErrorCount = new global::System.Data.DataColumn("TimeErrorCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimeErrorCount);
+                this.columnGarageCount = new global::System.Data.DataColumn("GarageCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGarageCount);
+                this.columnOverdueCount = new global::System.Data.DataColumn("OverdueCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOverdueCount);
+                this.columnPowerCount = new global::System.Data.DataColumn("PowerCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPowerCount);
+                this.columnPowerFluctuationCount = new global::System.Data.DataColumn("PowerFluctuationCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPowerFluctuationCount);
+                this.columnPowerErrorCount = new global::System.Data.DataColumn("PowerErrorCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPowerErrorCount);
+                this.columnLoginCount = new global::System.Data.DataColumn("LoginCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLoginCount);
+                this.columnCrashActiveCount = new global::System.Data.DataColumn("CrashActiveCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashActiveCount);
+                this.columnCrashPassiveCount = new global::System.Data.DataColumn("CrashPassiveCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashPassiveCount);
+                this.columnCrashActive1Count = new global::System.Data.DataColumn("CrashActive1Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashActive1Count);
+                this.columnCrashActive2Count = new global::System.Data.DataColumn("CrashActive2Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashActive2Count);
+                this.columnCrashActive3Count = new global::System.Data.DataColumn("CrashActive3Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashActive3Count);
+                this.columnCrashPassive1Count = new global::System.Data.DataColumn("CrashPassive1Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashPassive1Count);
+                this.columnCrashPassive2Count = new global::System.Data.DataColumn("CrashPassive2Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashPassive2Count);
+                this.columnCrashPassive3Count = new global::System.Data.DataColumn("CrashPassive3Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashPassive3Count);
+                this.columnCrashFlashCount = new global::System.Data.DataColumn("CrashFlashCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashFlashCount);
+                this.columnCrashRelaisCount = new global::System.Data.DataColumn("CrashRelaisCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashRelaisCount);
+                this.columnEvent1Count = new global::System.Data.DataColumn("Event1Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent1Count);
+                this.columnEvent2Count = new global::System.Data.DataColumn("Event2Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent2Count);
+                this.columnEvent1And2Count = new global::System.Data.DataColumn("Event1And2Count", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvent1And2Count);
+                this.columnEEPromErrorCount = new global::System.Data.DataColumn("EEPromErrorCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEEPromErrorCount);
+                this.columnElektrolytLowPowerCount = new global::System.Data.DataColumn("ElektrolytLowPowerCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnElektrolytLowPowerCount);
+                this.columnElektrolytLowCount = new global::System.Data.DataColumn("ElektrolytLowCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnElektrolytLowCount);
+                this.columnShiftPause = new global::System.Data.DataColumn("ShiftPause", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnShiftPause);
+                this.columnBlsCount = new global::System.Data.DataColumn("BlsCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBlsCount);
+                this.columnElektrolytLowTime = new global::System.Data.DataColumn("ElektrolytLowTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnElektrolytLowTime);
+                this.columnElektrolytLowUsedTime = new global::System.Data.DataColumn("ElektrolytLowUsedTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnElektrolytLowUsedTime);
+                this.columnElektrolytLowPowerTime = new global::System.Data.DataColumn("ElektrolytLowPowerTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnElektrolytLowPowerTime);
+                this.columnElektrolytLowPowerUsedTime = new global::System.Data.DataColumn("ElektrolytLowPowerUsedTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnElektrolytLowPowerUsedTime);
+                this.columnBlsTime = new global::System.Data.DataColumn("BlsTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBlsTime);
+                this.columnBlsLoginTime = new global::System.Data.DataColumn("BlsLoginTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBlsLoginTime);
+                this.columnBlsUsedTime = new global::System.Data.DataColumn("BlsUsedTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBlsUsedTime);
+                this.columnBatteryNr = new global::System.Data.DataColumn("BatteryNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBatteryNr);
+                this.columnBatteryChangedCount = new global::System.Data.DataColumn("BatteryChangedCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBatteryChangedCount);
+                this.columnIsHoliday = new global::System.Data.DataColumn("IsHoliday", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsHoliday);
+                this.columnHasShiftModel = new global::System.Data.DataColumn("HasShiftModel", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHasShiftModel);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulNr, this.columnShiftNr, this.columnDate, this.columnPowerOn }, true));
                 this.columnModulNr.AllowDBNull = false;
                 this.columnShiftNr.AllowDBNull = false;
                 this.columnDate.AllowDBNull = false;
                 this.columnPowerOn.AllowDBNull = false;
+                this.columnValid.AllowDBNull = false;
+                this.columnDateWeek.AllowDBNull = false;
+                this.columnDateMonth.AllowDBNull = false;
+                this.columnShiftStart.AllowDBNull = false;
+                this.columnShiftEnd.AllowDBNull = false;
+                this.columnDataTime.AllowDBNull = false;
+                this.columnOverflow.AllowDBNull = false;
+                this.columnTimeCorrection.AllowDBNull = false;
+                this.columnTimeError.AllowDBNull = false;
+                this.columnGarageTime.AllowDBNull = false;
+                this.columnOverdueTime.AllowDBNull = false;
                 this.columnPowerTime.AllowDBNull = false;
+                this.columnCrashRelaisTime.AllowDBNull = false;
+                this.columnCrashFlashTime.AllowDBNull = false;
+                this.columnCrashPowerOffTime.AllowDBNull = false;
+                this.columnUsablePowerTime.AllowDBNull = false;
                 this.columnLoginTime.AllowDBNull = false;
                 this.columnUsedTime.AllowDBNull = false;
-                this.columnCrashActive1.AllowDBNull = false;
-                this.columnCrashActive2.AllowDBNull = false;
-                this.columnCrashActive3.AllowDBNull = false;
-                this.columnCrashPassive1.AllowDBNull = false;
-                this.columnCrashPassive2.AllowDBNull = false;
-                this.columnCrashPassive3.AllowDBNull = false;
+                this.columnEvent1Time.AllowDBNull = false;
+                this.columnEvent1UsedTime.AllowDBNull = false;
+                this.columnEvent2Time.AllowDBNull = false;
+                this.columnEvent2UsedTime.AllowDBNull = false;
+                this.columnEvent1And2Time.AllowDBNull = false;
+                this.columnEvent1And2UsedTime.AllowDBNull = false;
+                this.columnTimeCorrectionCount.AllowDBNull = false;
+                this.columnTimeErrorCount.AllowDBNull = false;
+                this.columnGarageCount.AllowDBNull = false;
+                this.columnOverdueCount.AllowDBNull = false;
+                this.columnPowerCount.AllowDBNull = false;
+                this.columnPowerFluctuationCount.AllowDBNull = false;
+                this.columnPowerErrorCount.AllowDBNull = false;
+                this.columnLoginCount.AllowDBNull = false;
+                this.columnCrashActiveCount.AllowDBNull = false;
+                this.columnCrashPassiveCount.AllowDBNull = false;
+                this.columnCrashActive1Count.AllowDBNull = false;
+                this.columnCrashActive2Count.AllowDBNull = false;
+                this.columnCrashActive3Count.AllowDBNull = false;
+                this.columnCrashPassive1Count.AllowDBNull = false;
+                this.columnCrashPassive2Count.AllowDBNull = false;
+                this.columnCrashPassive3Count.AllowDBNull = false;
+                this.columnCrashFlashCount.AllowDBNull = false;
+                this.columnCrashRelaisCount.AllowDBNull = false;
+                this.columnEvent1Count.AllowDBNull = false;
+                this.columnEvent2Count.AllowDBNull = false;
+                this.columnEvent1And2Count.AllowDBNull = false;
+                this.columnEEPromErrorCount.AllowDBNull = false;
+                this.columnElektrolytLowPowerCount.AllowDBNull = false;
+                this.columnElektrolytLowCount.AllowDBNull = false;
+                this.columnShiftPause.AllowDBNull = false;
+                this.columnBlsCount.AllowDBNull = false;
+                this.columnElektrolytLowTime.AllowDBNull = false;
+                this.columnElektrolytLowUsedTime.AllowDBNull = false;
+                this.columnElektrolytLowPowerTime.AllowDBNull = false;
+                this.columnElektrolytLowPowerUsedTime.AllowDBNull = false;
+                this.columnBlsTime.AllowDBNull = false;
+                this.columnBlsLoginTime.AllowDBNull = false;
+                this.columnBlsUsedTime.AllowDBNull = false;
+                this.columnBatteryNr.AllowDBNull = false;
+                this.columnBatteryChangedCount.AllowDBNull = false;
+                this.columnIsHoliday.AllowDBNull = false;
+                this.columnHasShiftModel.AllowDBNull = false;
             }
 
             public StatLog24Row NewStatLog24Row()
@@ -20948,10 +21424,132 @@ namespace ValsaRa
                 set { this[this.tableStatLog24.PowerOnColumn] = value; }
             }
 
+            public byte[] Timestamp
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableStatLog24.TimestampColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Timestamp' in table 'StatLog24' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableStatLog24.TimestampColumn] = value; }
+            }
+
+            public byte Valid
+            {
+                get { return (byte)this[this.tableStatLog24.ValidColumn]; }
+                set { this[this.tableStatLog24.ValidColumn] = value; }
+            }
+
+            public short DateWeek
+            {
+                get { return (short)this[this.tableStatLog24.DateWeekColumn]; }
+                set { this[this.tableStatLog24.DateWeekColumn] = value; }
+            }
+
+            public short DateMonth
+            {
+                get { return (short)this[this.tableStatLog24.DateMonthColumn]; }
+                set { this[this.tableStatLog24.DateMonthColumn] = value; }
+            }
+
+            public byte ShiftStart
+            {
+                get { return (byte)this[this.tableStatLog24.ShiftStartColumn]; }
+                set { this[this.tableStatLog24.ShiftStartColumn] = value; }
+            }
+
+            public byte ShiftEnd
+            {
+                get { return (byte)this[this.tableStatLog24.ShiftEndColumn]; }
+                set { this[this.tableStatLog24.ShiftEndColumn] = value; }
+            }
+
+            public int ShiftTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableStatLog24.ShiftTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'ShiftTime' in table 'StatLog24' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableStatLog24.ShiftTimeColumn] = value; }
+            }
+
+            public int DataTime
+            {
+                get { return (int)this[this.tableStatLog24.DataTimeColumn]; }
+                set { this[this.tableStatLog24.DataTimeColumn] = value; }
+            }
+
+            public byte Overflow
+            {
+                get { return (byte)this[this.tableStatLog24.OverflowColumn]; }
+                set { this[this.tableStatLog24.OverflowColumn] = value; }
+            }
+
+            public int TimeCorrection
+            {
+                get { return (int)this[this.tableStatLog24.TimeCorrectionColumn]; }
+                set { this[this.tableStatLog24.TimeCorrectionColumn] = value; }
+            }
+
+            public int TimeError
+            {
+                get { return (int)this[this.tableStatLog24.TimeErrorColumn]; }
+                set { this[this.tableStatLog24.TimeErrorColumn] = value; }
+            }
+
+            public int GarageTime
+            {
+                get { return (int)this[this.tableStatLog24.GarageTimeColumn]; }
+                set { this[this.tableStatLog24.GarageTimeColumn] = value; }
+            }
+
+            public int OverdueTime
+            {
+                get { return (int)this[this.tableStatLog24.OverdueTimeColumn]; }
+                set { this[this.tableStatLog24.OverdueTimeColumn] = value; }
+            }
+
             public int PowerTime
             {
                 get { return (int)this[this.tableStatLog24.PowerTimeColumn]; }
                 set { this[this.tableStatLog24.PowerTimeColumn] = value; }
+            }
+
+            public int CrashRelaisTime
+            {
+                get { return (int)this[this.tableStatLog24.CrashRelaisTimeColumn]; }
+                set { this[this.tableStatLog24.CrashRelaisTimeColumn] = value; }
+            }
+
+            public int CrashFlashTime
+            {
+                get { return (int)this[this.tableStatLog24.CrashFlashTimeColumn]; }
+                set { this[this.tableStatLog24.CrashFlashTimeColumn] = value; }
+            }
+
+            public int CrashPowerOffTime
+            {
+                get { return (int)this[this.tableStatLog24.CrashPowerOffTimeColumn]; }
+                set { this[this.tableStatLog24.CrashPowerOffTimeColumn] = value; }
+            }
+
+            public int UsablePowerTime
+            {
+                get { return (int)this[this.tableStatLog24.UsablePowerTimeColumn]; }
+                set { this[this.tableStatLog24.UsablePowerTimeColumn] = value; }
             }
 
             public int LoginTime
@@ -20966,40 +21564,282 @@ namespace ValsaRa
                 set { this[this.tableStatLog24.UsedTimeColumn] = value; }
             }
 
-            public int CrashActive1
+            public int Event1Time
             {
-                get { return (int)this[this.tableStatLog24.CrashActive1Column]; }
-                set { this[this.tableStatLog24.CrashActive1Column] = value; }
+                get { return (int)this[this.tableStatLog24.Event1TimeColumn]; }
+                set { this[this.tableStatLog24.Event1TimeColumn] = value; }
             }
 
-            public int CrashActive2
+            public int Event1UsedTime
             {
-                get { return (int)this[this.tableStatLog24.CrashActive2Column]; }
-                set { this[this.tableStatLog24.CrashActive2Column] = value; }
+                get { return (int)this[this.tableStatLog24.Event1UsedTimeColumn]; }
+                set { this[this.tableStatLog24.Event1UsedTimeColumn] = value; }
             }
 
-            public int CrashActive3
+            public int Event2Time
             {
-                get { return (int)this[this.tableStatLog24.CrashActive3Column]; }
-                set { this[this.tableStatLog24.CrashActive3Column] = value; }
+                get { return (int)this[this.tableStatLog24.Event2TimeColumn]; }
+                set { this[this.tableStatLog24.Event2TimeColumn] = value; }
             }
 
-            public int CrashPassive1
+            public int Event2UsedTime
             {
-                get { return (int)this[this.tableStatLog24.CrashPassive1Column]; }
-                set { this[this.tableStatLog24.CrashPassive1Column] = value; }
+                get { return (int)this[this.tableStatLog24.Event2UsedTimeColumn]; }
+                set { this[this.tableStatLog24.Event2UsedTimeColumn] = value; }
             }
 
-            public int CrashPassive2
+            public int Event1And2Time
             {
-                get { return (int)this[this.tableStatLog24.CrashPassive2Column]; }
-                set { this[this.tableStatLog24.CrashPassive2Column] = value; }
+                get { return (int)this[this.tableStatLog24.Event1And2TimeColumn]; }
+                set { this[this.tableStatLog24.Event1And2TimeColumn] = value; }
             }
 
-            public int CrashPassive3
+            public int Event1And2UsedTime
             {
-                get { return (int)this[this.tableStatLog24.CrashPassive3Column]; }
-                set { this[this.tableStatLog24.CrashPassive3Column] = value; }
+                get { return (int)this[this.tableStatLog24.Event1And2UsedTimeColumn]; }
+                set { this[this.tableStatLog24.Event1And2UsedTimeColumn] = value; }
+            }
+
+            public int TimeCorrectionCount
+            {
+                get { return (int)this[this.tableStatLog24.TimeCorrectionCountColumn]; }
+                set { this[this.tableStatLog24.TimeCorrectionCountColumn] = value; }
+            }
+
+            public int TimeErrorCount
+            {
+                get { return (int)this[this.tableStatLog24.TimeErrorCountColumn]; }
+                set { this[this.tableStatLog24.TimeErrorCountColumn] = value; }
+            }
+
+            public int GarageCount
+            {
+                get { return (int)this[this.tableStatLog24.GarageCountColumn]; }
+                set { this[this.tableStatLog24.GarageCountColumn] = value; }
+            }
+
+            public int OverdueCount
+            {
+                get { return (int)this[this.tableStatLog24.OverdueCountColumn]; }
+                set { this[this.tableStatLog24.OverdueCountColumn] = value; }
+            }
+
+            public int PowerCount
+            {
+                get { return (int)this[this.tableStatLog24.PowerCountColumn]; }
+                set { this[this.tableStatLog24.PowerCountColumn] = value; }
+            }
+
+            public int PowerFluctuationCount
+            {
+                get { return (int)this[this.tableStatLog24.PowerFluctuationCountColumn]; }
+                set { this[this.tableStatLog24.PowerFluctuationCountColumn] = value; }
+            }
+
+            public int PowerErrorCount
+            {
+                get { return (int)this[this.tableStatLog24.PowerErrorCountColumn]; }
+                set { this[this.tableStatLog24.PowerErrorCountColumn] = value; }
+            }
+
+            public int LoginCount
+            {
+                get { return (int)this[this.tableStatLog24.LoginCountColumn]; }
+                set { this[this.tableStatLog24.LoginCountColumn] = value; }
+            }
+
+            public int CrashActiveCount
+            {
+                get { return (int)this[this.tableStatLog24.CrashActiveCountColumn]; }
+                set { this[this.tableStatLog24.CrashActiveCountColumn] = value; }
+            }
+
+            public int CrashPassiveCount
+            {
+                get { return (int)this[this.tableStatLog24.CrashPassiveCountColumn]; }
+                set { this[this.tableStatLog24.CrashPassiveCountColumn] = value; }
+            }
+
+            public int CrashActive1Count
+            {
+                get { return (int)this[this.tableStatLog24.CrashActive1CountColumn]; }
+                set { this[this.tableStatLog24.CrashActive1CountColumn] = value; }
+            }
+
+            public int CrashActive2Count
+            {
+                get { return (int)this[this.tableStatLog24.CrashActive2CountColumn]; }
+                set { this[this.tableStatLog24.CrashActive2CountColumn] = value; }
+            }
+
+            public int CrashActive3Count
+            {
+                get { return (int)this[this.tableStatLog24.CrashActive3CountColumn]; }
+                set { this[this.tableStatLog24.CrashActive3CountColumn] = value; }
+            }
+
+            public int CrashPassive1Count
+            {
+                get { return (int)this[this.tableStatLog24.CrashPassive1CountColumn]; }
+                set { this[this.tableStatLog24.CrashPassive1CountColumn] = value; }
+            }
+
+            public int CrashPassive2Count
+            {
+                get { return (int)this[this.tableStatLog24.CrashPassive2CountColumn]; }
+                set { this[this.tableStatLog24.CrashPassive2CountColumn] = value; }
+            }
+
+            public int CrashPassive3Count
+            {
+                get { return (int)this[this.tableStatLog24.CrashPassive3CountColumn]; }
+                set { this[this.tableStatLog24.CrashPassive3CountColumn] = value; }
+            }
+
+            public int CrashFlashCount
+            {
+                get { return (int)this[this.tableStatLog24.CrashFlashCountColumn]; }
+                set { this[this.tableStatLog24.CrashFlashCountColumn] = value; }
+            }
+
+            public int CrashRelaisCount
+            {
+                get { return (int)this[this.tableStatLog24.CrashRelaisCountColumn]; }
+                set { this[this.tableStatLog24.CrashRelaisCountColumn] = value; }
+            }
+
+            public int Event1Count
+            {
+                get { return (int)this[this.tableStatLog24.Event1CountColumn]; }
+                set { this[this.tableStatLog24.Event1CountColumn] = value; }
+            }
+
+            public int Event2Count
+            {
+                get { return (int)this[this.tableStatLog24.Event2CountColumn]; }
+                set { this[this.tableStatLog24.Event2CountColumn] = value; }
+            }
+
+            public int Event1And2Count
+            {
+                get { return (int)this[this.tableStatLog24.Event1And2CountColumn]; }
+                set { this[this.tableStatLog24.Event1And2CountColumn] = value; }
+            }
+
+            public int EEPromErrorCount
+            {
+                get { return (int)this[this.tableStatLog24.EEPromErrorCountColumn]; }
+                set { this[this.tableStatLog24.EEPromErrorCountColumn] = value; }
+            }
+
+            public int ElektrolytLowPowerCount
+            {
+                get { return (int)this[this.tableStatLog24.ElektrolytLowPowerCountColumn]; }
+                set { this[this.tableStatLog24.ElektrolytLowPowerCountColumn] = value; }
+            }
+
+            public int ElektrolytLowCount
+            {
+                get { return (int)this[this.tableStatLog24.ElektrolytLowCountColumn]; }
+                set { this[this.tableStatLog24.ElektrolytLowCountColumn] = value; }
+            }
+
+            public int ShiftPause
+            {
+                get { return (int)this[this.tableStatLog24.ShiftPauseColumn]; }
+                set { this[this.tableStatLog24.ShiftPauseColumn] = value; }
+            }
+
+            public int BlsCount
+            {
+                get { return (int)this[this.tableStatLog24.BlsCountColumn]; }
+                set { this[this.tableStatLog24.BlsCountColumn] = value; }
+            }
+
+            public int ElektrolytLowTime
+            {
+                get { return (int)this[this.tableStatLog24.ElektrolytLowTimeColumn]; }
+                set { this[this.tableStatLog24.ElektrolytLowTimeColumn] = value; }
+            }
+
+            public int ElektrolytLowUsedTime
+            {
+                get { return (int)this[this.tableStatLog24.ElektrolytLowUsedTimeColumn]; }
+                set { this[this.tableStatLog24.ElektrolytLowUsedTimeColumn] = value; }
+            }
+
+            public int ElektrolytLowPowerTime
+            {
+                get { return (int)this[this.tableStatLog24.ElektrolytLowPowerTimeColumn]; }
+                set { this[this.tableStatLog24.ElektrolytLowPowerTimeColumn] = value; }
+            }
+
+            public int ElektrolytLowPowerUsedTime
+            {
+                get { return (int)this[this.tableStatLog24.ElektrolytLowPowerUsedTimeColumn]; }
+                set { this[this.tableStatLog24.ElektrolytLowPowerUsedTimeColumn] = value; }
+            }
+
+            public int BlsTime
+            {
+                get { return (int)this[this.tableStatLog24.BlsTimeColumn]; }
+                set { this[this.tableStatLog24.BlsTimeColumn] = value; }
+            }
+
+            public int BlsLoginTime
+            {
+                get { return (int)this[this.tableStatLog24.BlsLoginTimeColumn]; }
+                set { this[this.tableStatLog24.BlsLoginTimeColumn] = value; }
+            }
+
+            public int BlsUsedTime
+            {
+                get { return (int)this[this.tableStatLog24.BlsUsedTimeColumn]; }
+                set { this[this.tableStatLog24.BlsUsedTimeColumn] = value; }
+            }
+
+            public int BatteryNr
+            {
+                get { return (int)this[this.tableStatLog24.BatteryNrColumn]; }
+                set { this[this.tableStatLog24.BatteryNrColumn] = value; }
+            }
+
+            public int BatteryChangedCount
+            {
+                get { return (int)this[this.tableStatLog24.BatteryChangedCountColumn]; }
+                set { this[this.tableStatLog24.BatteryChangedCountColumn] = value; }
+            }
+
+            public byte IsHoliday
+            {
+                get { return (byte)this[this.tableStatLog24.IsHolidayColumn]; }
+                set { this[this.tableStatLog24.IsHolidayColumn] = value; }
+            }
+
+            public byte HasShiftModel
+            {
+                get { return (byte)this[this.tableStatLog24.HasShiftModelColumn]; }
+                set { this[this.tableStatLog24.HasShiftModelColumn] = value; }
+            }
+
+            public bool IsTimestampNull()
+            {
+                return this.IsNull(this.tableStatLog24.TimestampColumn);
+            }
+
+            public void SetTimestampNull()
+            {
+                this[this.tableStatLog24.TimestampColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsShiftTimeNull()
+            {
+                return this.IsNull(this.tableStatLog24.ShiftTimeColumn);
+            }
+
+            public void SetShiftTimeNull()
+            {
+                this[this.tableStatLog24.ShiftTimeColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -4304,6 +4304,7 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             tableMapping.ColumnMappings.Add("AlarmText", "AlarmText");
             tableMapping.ColumnMappings.Add("EventState", "EventState");
             tableMapping.ColumnMappings.Add("Popup", "Popup");
+            tableMapping.ColumnMappings.Add("AlarmEmailText", "AlarmEmailText");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -4311,7 +4312,7 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DbAlarmLog (OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup) VALUES (@OwnerID, @AlarmGroup, @AlarmLevel, @Icon, @AlarmBeginTime, @AlarmTime, @AlarmResetTime, @AlarmCount, @AlarmTrigger, @AlarmLimit, @Causer, @AlarmProfileID, @AlarmText, @EventState, @Popup); SELECT AlarmID, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup FROM DbAlarmLog WHERE (AlarmID = SCOPE_IDENTITY())";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DbAlarmLog (OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup, AlarmEmailText) VALUES (@OwnerID, @AlarmGroup, @AlarmLevel, @Icon, @AlarmBeginTime, @AlarmTime, @AlarmResetTime, @AlarmCount, @AlarmTrigger, @AlarmLimit, @Causer, @AlarmProfileID, @AlarmText, @EventState, @Popup, @AlarmEmailText); SELECT AlarmID, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup, AlarmEmailText FROM DbAlarmLog WHERE (AlarmID = SCOPE_IDENTITY())";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4325,11 +4326,12 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Popup", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Popup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmEmailText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmEmailText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DbAlarmLog SET OwnerID = @OwnerID, AlarmGroup = @AlarmGroup, AlarmLevel = @AlarmLevel, Icon = @Icon, AlarmBeginTime = @AlarmBeginTime, AlarmTime = @AlarmTime, AlarmResetTime = @AlarmResetTime, AlarmCount = @AlarmCount, AlarmTrigger = @AlarmTrigger, AlarmLimit = @AlarmLimit, Causer = @Causer, AlarmProfileID = @AlarmProfileID, AlarmText = @AlarmText, EventState = @EventState, Popup = @Popup WHERE (AlarmID = @Original_AlarmID); SELECT AlarmID, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup FROM DbAlarmLog WHERE (AlarmID = @Original_AlarmID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE DbAlarmLog SET OwnerID = @OwnerID, AlarmGroup = @AlarmGroup, AlarmLevel = @AlarmLevel, Icon = @Icon, AlarmBeginTime = @AlarmBeginTime, AlarmTime = @AlarmTime, AlarmResetTime = @AlarmResetTime, AlarmCount = @AlarmCount, AlarmTrigger = @AlarmTrigger, AlarmLimit = @AlarmLimit, Causer = @Causer, AlarmProfileID = @AlarmProfileID, AlarmText = @AlarmText, EventState = @EventState, Popup = @Popup, AlarmEmailText = @AlarmEmailText WHERE (AlarmID = @Original_AlarmID); SELECT AlarmID, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup, AlarmEmailText FROM DbAlarmLog WHERE (AlarmID = @Original_AlarmID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4343,8 +4345,9 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Popup", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Popup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmEmailText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmEmailText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
 
@@ -4356,10 +4359,10 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[13];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT AlarmID, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup FROM DbAlarmLog";
+            this._commandCollection[0].CommandText = "SELECT AlarmID, OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, AlarmText, EventState, Popup, AlarmEmailText FROM DbAlarmLog";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -4392,8 +4395,63 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection[5].Connection = this.Connection;
             this._commandCollection[5].CommandText = "UPDATE DbAlarmLog SET EventState = @EventState WHERE (AlarmID = @AlarmID)";
             this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "SELECT TOP (1) AlarmID FROM DbAlarmLog WHERE (OwnerID = @OwnerID) AND (AlarmGroup = @AlarmGroup) AND (AlarmResetTime IS NULL) ORDER BY AlarmID DESC";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[7].Connection = this.Connection;
+            this._commandCollection[7].CommandText = "SELECT TOP (1) AlarmLevel FROM DbAlarmLog WHERE (OwnerID = @OwnerID) AND (AlarmGroup = @AlarmGroup) AND (AlarmResetTime IS NULL) ORDER BY AlarmID DESC";
+            this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[8].Connection = this.Connection;
+            this._commandCollection[8].CommandText = "SELECT TOP (1) AlarmBeginTime FROM DbAlarmLog WHERE (OwnerID = @OwnerID) AND (AlarmGroup = @AlarmGroup) AND (AlarmResetTime IS NULL) ORDER BY AlarmID DESC";
+            this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[9].Connection = this.Connection;
+            this._commandCollection[9].CommandText = "INSERT INTO DbAlarmLog (OwnerID, AlarmGroup, AlarmLevel, Icon, AlarmBeginTime, AlarmTime, AlarmResetTime, AlarmCount, AlarmTrigger, AlarmLimit, Causer, AlarmProfileID, EventState, Popup) VALUES (@OwnerID, @AlarmGroup, @AlarmLevel, @Icon, @AlarmBeginTime, @AlarmTime, @AlarmResetTime, 1, @AlarmTrigger, @AlarmLimit, @Causer, @AlarmProfileID, 0, @Popup); SELECT CAST(SCOPE_IDENTITY() AS int)";
+            this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmBeginTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmBeginTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmResetTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmResetTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmTrigger", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmTrigger", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmLimit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmLimit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Popup", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Popup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[10].Connection = this.Connection;
+            this._commandCollection[10].CommandText = "UPDATE DbAlarmLog SET AlarmResetTime = @AlarmResetTime WHERE (OwnerID = @OwnerID) AND (AlarmGroup = @AlarmGroup) AND (AlarmResetTime IS NULL)";
+            this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmResetTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmResetTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OwnerID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OwnerID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[11].Connection = this.Connection;
+            this._commandCollection[11].CommandText = "UPDATE DbAlarmLog SET AlarmCount = AlarmCount + 1, AlarmTime = @AlarmTime, AlarmTrigger = ISNULL(@AlarmTrigger, AlarmTrigger) WHERE (AlarmID = @AlarmID)";
+            this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmTrigger", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmTrigger", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[12].Connection = this.Connection;
+            this._commandCollection[12].CommandText = "UPDATE DbAlarmLog SET AlarmText = @AlarmText, AlarmEmailText = @AlarmEmailText WHERE (AlarmID = @AlarmID)";
+            this._commandCollection[12].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmEmailText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmEmailText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDbAlarm.DbAlarmLogDataTable dataTable)
@@ -4501,11 +4559,171 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             return returnValue;
         }
 
-        public virtual int SetEventState(int EventState, int AlarmID)
+        public virtual int SetEventState(long EventState, int AlarmID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
             cmd.Parameters[0].Value = EventState;
             cmd.Parameters[1].Value = AlarmID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? GetActiveAlarmID(global::System.Guid OwnerID, global::System.Guid AlarmGroup)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = OwnerID;
+            cmd.Parameters[1].Value = AlarmGroup;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual byte? GetActiveLevel(global::System.Guid OwnerID, global::System.Guid AlarmGroup)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            cmd.Parameters[0].Value = OwnerID;
+            cmd.Parameters[1].Value = AlarmGroup;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(byte?) : (byte?)returnValue;
+        }
+
+        public virtual global::System.DateTime? GetActiveBeginTime(global::System.Guid OwnerID, global::System.Guid AlarmGroup)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
+            cmd.Parameters[0].Value = OwnerID;
+            cmd.Parameters[1].Value = AlarmGroup;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(global::System.DateTime?) : (global::System.DateTime?)returnValue;
+        }
+
+        public virtual int? InsertAlarm(global::System.Guid OwnerID, global::System.Guid AlarmGroup, byte AlarmLevel, global::System.Guid Icon, global::System.DateTime AlarmBeginTime, global::System.DateTime AlarmTime, global::System.Nullable<global::System.DateTime> AlarmResetTime, global::System.Nullable<long> AlarmTrigger, global::System.Nullable<long> AlarmLimit, global::System.Nullable<global::System.Guid> Causer, global::System.Nullable<global::System.Guid> AlarmProfileID, bool Popup)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
+            cmd.Parameters[0].Value = OwnerID;
+            cmd.Parameters[1].Value = AlarmGroup;
+            cmd.Parameters[2].Value = AlarmLevel;
+            cmd.Parameters[3].Value = Icon;
+            cmd.Parameters[4].Value = AlarmBeginTime;
+            cmd.Parameters[5].Value = AlarmTime;
+            cmd.Parameters[6].Value = AlarmResetTime.HasValue ? (object)AlarmResetTime.Value : global::System.DBNull.Value;
+            cmd.Parameters[7].Value = AlarmTrigger.HasValue ? (object)AlarmTrigger.Value : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = AlarmLimit.HasValue ? (object)AlarmLimit.Value : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = Causer.HasValue ? (object)Causer.Value : global::System.DBNull.Value;
+            cmd.Parameters[10].Value = AlarmProfileID.HasValue ? (object)AlarmProfileID.Value : global::System.DBNull.Value;
+            cmd.Parameters[11].Value = Popup;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int ResetActive(global::System.DateTime AlarmResetTime, global::System.Guid OwnerID, global::System.Guid AlarmGroup)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
+            cmd.Parameters[0].Value = AlarmResetTime;
+            cmd.Parameters[1].Value = OwnerID;
+            cmd.Parameters[2].Value = AlarmGroup;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int IncAlarmCount(global::System.DateTime AlarmTime, global::System.Nullable<long> AlarmTrigger, int AlarmID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
+            cmd.Parameters[0].Value = AlarmTime;
+            cmd.Parameters[1].Value = AlarmTrigger.HasValue ? (object)AlarmTrigger.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = AlarmID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetAlarmTexts(string AlarmText, string AlarmEmailText, int AlarmID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
+            cmd.Parameters[0].Value = AlarmText != null ? (object)AlarmText : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = AlarmEmailText != null ? (object)AlarmEmailText : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = AlarmID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -5235,41 +5453,55 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             tableMapping.DataSetTable = "DbAlarmEmail";
             tableMapping.ColumnMappings.Add("EmailID", "EmailID");
             tableMapping.ColumnMappings.Add("AlarmID", "AlarmID");
-            tableMapping.ColumnMappings.Add("Email", "Email");
             tableMapping.ColumnMappings.Add("EmailAddress", "EmailAddress");
             tableMapping.ColumnMappings.Add("DoReturnReceipt", "DoReturnReceipt");
-            tableMapping.ColumnMappings.Add("EventState", "EventState");
+            tableMapping.ColumnMappings.Add("State", "State");
+            tableMapping.ColumnMappings.Add("EventStateCreateBit", "EventStateCreateBit");
+            tableMapping.ColumnMappings.Add("EventStateSentBit", "EventStateSentBit");
+            tableMapping.ColumnMappings.Add("EventStateReadBit", "EventStateReadBit");
+            tableMapping.ColumnMappings.Add("EventStateErrorBit", "EventStateErrorBit");
             tableMapping.ColumnMappings.Add("Retries", "Retries");
             tableMapping.ColumnMappings.Add("Causer", "Causer");
             tableMapping.ColumnMappings.Add("Created", "Created");
+            tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM DbAlarmEmail WHERE (EmailID = @Original_EmailID)";
-            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_EmailID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DbAlarmEmail WHERE (EmailID = @Original_EmailID) AND (Timestamp = @Original_Timestamp)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_EmailID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DbAlarmEmail (AlarmID, Email, EmailAddress, DoReturnReceipt, EventState, Retries, Causer, Created) VALUES (@AlarmID, @Email, @EmailAddress, @DoReturnReceipt, @EventState, @Retries, @Causer, @Created); SELECT EmailID, AlarmID, Email, EmailAddress, DoReturnReceipt, EventState, Retries, Causer, Created FROM DbAlarmEmail WHERE (EmailID = SCOPE_IDENTITY())";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DbAlarmEmail (EmailID, AlarmID, EmailAddress, DoReturnReceipt, State, EventStateCreateBit, EventStateSentBit, EventStateReadBit, EventStateErrorBit, Retries, Causer, Created) VALUES (@EmailID, @AlarmID, @EmailAddress, @DoReturnReceipt, @State, @EventStateCreateBit, @EventStateSentBit, @EventStateReadBit, @EventStateErrorBit, @Retries, @Causer, @Created); SELECT EmailID, AlarmID, EmailAddress, DoReturnReceipt, State, EventStateCreateBit, EventStateSentBit, EventStateReadBit, EventStateErrorBit, Retries, Causer, Created, Timestamp FROM DbAlarmEmail WHERE (EmailID = @EmailID)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Email", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Email", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DoReturnReceipt", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DoReturnReceipt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateCreateBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateCreateBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateSentBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateSentBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateReadBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateReadBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateErrorBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateErrorBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Retries", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Retries", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Created", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Created", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DbAlarmEmail SET AlarmID = @AlarmID, Email = @Email, EmailAddress = @EmailAddress, DoReturnReceipt = @DoReturnReceipt, EventState = @EventState, Retries = @Retries, Causer = @Causer, Created = @Created WHERE (EmailID = @Original_EmailID); SELECT EmailID, AlarmID, Email, EmailAddress, DoReturnReceipt, EventState, Retries, Causer, Created FROM DbAlarmEmail WHERE (EmailID = @Original_EmailID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE DbAlarmEmail SET EmailID = @EmailID, AlarmID = @AlarmID, EmailAddress = @EmailAddress, DoReturnReceipt = @DoReturnReceipt, State = @State, EventStateCreateBit = @EventStateCreateBit, EventStateSentBit = @EventStateSentBit, EventStateReadBit = @EventStateReadBit, EventStateErrorBit = @EventStateErrorBit, Retries = @Retries, Causer = @Causer, Created = @Created WHERE (EmailID = @Original_EmailID) AND (Timestamp = @Original_Timestamp); SELECT EmailID, AlarmID, EmailAddress, DoReturnReceipt, State, EventStateCreateBit, EventStateSentBit, EventStateReadBit, EventStateErrorBit, Retries, Causer, Created, Timestamp FROM DbAlarmEmail WHERE (EmailID = @EmailID)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Email", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Email", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DoReturnReceipt", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DoReturnReceipt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateCreateBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateCreateBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateSentBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateSentBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateReadBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateReadBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateErrorBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateErrorBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Retries", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Retries", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Created", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Created", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_EmailID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_EmailID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
 
         private void InitConnection()
@@ -5283,22 +5515,22 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT EmailID, AlarmID, Email, EmailAddress, DoReturnReceipt, EventState, Retries, Causer, Created FROM DbAlarmEmail";
+            this._commandCollection[0].CommandText = "SELECT EmailID, AlarmID, EmailAddress, DoReturnReceipt, State, EventStateCreateBit, EventStateSentBit, EventStateReadBit, EventStateErrorBit, Retries, Causer, Created, Timestamp FROM DbAlarmEmail";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "INSERT INTO DbAlarmEmail (Email, AlarmID, EmailAddress, DoReturnReceipt, EventState, Retries, Causer, Created) VALUES (@Email, @AlarmID, @EmailAddress, @DoReturnReceipt, @CreateBit | @SentBit * 0 | @ReadBit * 0 | @ErrorBit * 0, @Retries, @Causer, GETUTCDATE())";
+            this._commandCollection[1].CommandText = "INSERT INTO DbAlarmEmail (EmailID, AlarmID, EmailAddress, DoReturnReceipt, State, EventStateCreateBit, EventStateSentBit, EventStateReadBit, EventStateErrorBit, Retries, Causer, Created) VALUES (@EmailID, @AlarmID, @EmailAddress, @DoReturnReceipt, 0, @EventStateCreateBit, @EventStateSentBit, @EventStateReadBit, @EventStateErrorBit, @Retries, @Causer, GETUTCDATE())";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Email", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Email", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DoReturnReceipt", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DoReturnReceipt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CreateBit", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CreateBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SentBit", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SentBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ReadBit", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ReadBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ErrorBit", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ErrorBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateCreateBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateCreateBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateSentBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateSentBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateReadBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateReadBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventStateErrorBit", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventStateErrorBit", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Retries", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Retries", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDbAlarm.DbAlarmEmailDataTable dataTable)
@@ -5319,17 +5551,17 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             return dataTable;
         }
 
-        public virtual int AddEmail(string Email, int AlarmID, string EmailAddress, bool DoReturnReceipt, int CreateBit, int SentBit, int ReadBit, int ErrorBit, int Retries, bool Causer)
+        public virtual int AddEmail(global::System.Guid EmailID, int AlarmID, string EmailAddress, bool DoReturnReceipt, long EventStateCreateBit, long EventStateSentBit, long EventStateReadBit, long EventStateErrorBit, int Retries, global::System.Guid Causer)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
-            cmd.Parameters[0].Value = Email != null ? (object)Email : global::System.DBNull.Value;
+            cmd.Parameters[0].Value = EmailID;
             cmd.Parameters[1].Value = AlarmID;
             cmd.Parameters[2].Value = EmailAddress != null ? (object)EmailAddress : global::System.DBNull.Value;
             cmd.Parameters[3].Value = DoReturnReceipt;
-            cmd.Parameters[4].Value = CreateBit;
-            cmd.Parameters[5].Value = SentBit;
-            cmd.Parameters[6].Value = ReadBit;
-            cmd.Parameters[7].Value = ErrorBit;
+            cmd.Parameters[4].Value = EventStateCreateBit;
+            cmd.Parameters[5].Value = EventStateSentBit;
+            cmd.Parameters[6].Value = EventStateReadBit;
+            cmd.Parameters[7].Value = EventStateErrorBit;
             cmd.Parameters[8].Value = Retries;
             cmd.Parameters[9].Value = Causer;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -7717,15 +7949,69 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             tableMapping.ColumnMappings.Add("ShiftNr", "ShiftNr");
             tableMapping.ColumnMappings.Add("Date", "Date");
             tableMapping.ColumnMappings.Add("PowerOn", "PowerOn");
+            tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
+            tableMapping.ColumnMappings.Add("Valid", "Valid");
+            tableMapping.ColumnMappings.Add("DateWeek", "DateWeek");
+            tableMapping.ColumnMappings.Add("DateMonth", "DateMonth");
+            tableMapping.ColumnMappings.Add("ShiftStart", "ShiftStart");
+            tableMapping.ColumnMappings.Add("ShiftEnd", "ShiftEnd");
+            tableMapping.ColumnMappings.Add("ShiftTime", "ShiftTime");
+            tableMapping.ColumnMappings.Add("DataTime", "DataTime");
+            tableMapping.ColumnMappings.Add("Overflow", "Overflow");
+            tableMapping.ColumnMappings.Add("TimeCorrection", "TimeCorrection");
+            tableMapping.ColumnMappings.Add("TimeError", "TimeError");
+            tableMapping.ColumnMappings.Add("GarageTime", "GarageTime");
+            tableMapping.ColumnMappings.Add("OverdueTime", "OverdueTime");
             tableMapping.ColumnMappings.Add("PowerTime", "PowerTime");
+            tableMapping.ColumnMappings.Add("CrashRelaisTime", "CrashRelaisTime");
+            tableMapping.ColumnMappings.Add("CrashFlashTime", "CrashFlashTime");
+            tableMapping.ColumnMappings.Add("CrashPowerOffTime", "CrashPowerOffTime");
+            tableMapping.ColumnMappings.Add("UsablePowerTime", "UsablePowerTime");
             tableMapping.ColumnMappings.Add("LoginTime", "LoginTime");
             tableMapping.ColumnMappings.Add("UsedTime", "UsedTime");
-            tableMapping.ColumnMappings.Add("CrashActive1", "CrashActive1");
-            tableMapping.ColumnMappings.Add("CrashActive2", "CrashActive2");
-            tableMapping.ColumnMappings.Add("CrashActive3", "CrashActive3");
-            tableMapping.ColumnMappings.Add("CrashPassive1", "CrashPassive1");
-            tableMapping.ColumnMappings.Add("CrashPassive2", "CrashPassive2");
-            tableMapping.ColumnMappings.Add("CrashPassive3", "CrashPassive3");
+            tableMapping.ColumnMappings.Add("Event1Time", "Event1Time");
+            tableMapping.ColumnMappings.Add("Event1UsedTime", "Event1UsedTime");
+            tableMapping.ColumnMappings.Add("Event2Time", "Event2Time");
+            tableMapping.ColumnMappings.Add("Event2UsedTime", "Event2UsedTime");
+            tableMapping.ColumnMappings.Add("Event1And2Time", "Event1And2Time");
+            tableMapping.ColumnMappings.Add("Event1And2UsedTime", "Event1And2UsedTime");
+            tableMapping.ColumnMappings.Add("TimeCorrectionCount", "TimeCorrectionCount");
+            tableMapping.ColumnMappings.Add("TimeErrorCount", "TimeErrorCount");
+            tableMapping.ColumnMappings.Add("GarageCount", "GarageCount");
+            tableMapping.ColumnMappings.Add("OverdueCount", "OverdueCount");
+            tableMapping.ColumnMappings.Add("PowerCount", "PowerCount");
+            tableMapping.ColumnMappings.Add("PowerFluctuationCount", "PowerFluctuationCount");
+            tableMapping.ColumnMappings.Add("PowerErrorCount", "PowerErrorCount");
+            tableMapping.ColumnMappings.Add("LoginCount", "LoginCount");
+            tableMapping.ColumnMappings.Add("CrashActiveCount", "CrashActiveCount");
+            tableMapping.ColumnMappings.Add("CrashPassiveCount", "CrashPassiveCount");
+            tableMapping.ColumnMappings.Add("CrashActive1Count", "CrashActive1Count");
+            tableMapping.ColumnMappings.Add("CrashActive2Count", "CrashActive2Count");
+            tableMapping.ColumnMappings.Add("CrashActive3Count", "CrashActive3Count");
+            tableMapping.ColumnMappings.Add("CrashPassive1Count", "CrashPassive1Count");
+            tableMapping.ColumnMappings.Add("CrashPassive2Count", "CrashPassive2Count");
+            tableMapping.ColumnMappings.Add("CrashPassive3Count", "CrashPassive3Count");
+            tableMapping.ColumnMappings.Add("CrashFlashCount", "CrashFlashCount");
+            tableMapping.ColumnMappings.Add("CrashRelaisCount", "CrashRelaisCount");
+            tableMapping.ColumnMappings.Add("Event1Count", "Event1Count");
+            tableMapping.ColumnMappings.Add("Event2Count", "Event2Count");
+            tableMapping.ColumnMappings.Add("Event1And2Count", "Event1And2Count");
+            tableMapping.ColumnMappings.Add("EEPromErrorCount", "EEPromErrorCount");
+            tableMapping.ColumnMappings.Add("ElektrolytLowPowerCount", "ElektrolytLowPowerCount");
+            tableMapping.ColumnMappings.Add("ElektrolytLowCount", "ElektrolytLowCount");
+            tableMapping.ColumnMappings.Add("ShiftPause", "ShiftPause");
+            tableMapping.ColumnMappings.Add("BlsCount", "BlsCount");
+            tableMapping.ColumnMappings.Add("ElektrolytLowTime", "ElektrolytLowTime");
+            tableMapping.ColumnMappings.Add("ElektrolytLowUsedTime", "ElektrolytLowUsedTime");
+            tableMapping.ColumnMappings.Add("ElektrolytLowPowerTime", "ElektrolytLowPowerTime");
+            tableMapping.ColumnMappings.Add("ElektrolytLowPowerUsedTime", "ElektrolytLowPowerUsedTime");
+            tableMapping.ColumnMappings.Add("BlsTime", "BlsTime");
+            tableMapping.ColumnMappings.Add("BlsLoginTime", "BlsLoginTime");
+            tableMapping.ColumnMappings.Add("BlsUsedTime", "BlsUsedTime");
+            tableMapping.ColumnMappings.Add("BatteryNr", "BatteryNr");
+            tableMapping.ColumnMappings.Add("BatteryChangedCount", "BatteryChangedCount");
+            tableMapping.ColumnMappings.Add("IsHoliday", "IsHoliday");
+            tableMapping.ColumnMappings.Add("HasShiftModel", "HasShiftModel");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -7740,7 +8026,7 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[12];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ModulNr, ShiftNr, Date, PowerOn, PowerTime, LoginTime, UsedTime, CrashActive1, CrashActive2, CrashActive3, CrashPassive1, CrashPassive2, CrashPassive3 FROM StatLog24";
+            this._commandCollection[0].CommandText = "SELECT ModulNr, ShiftNr, Date, PowerOn, Timestamp, Valid, DateWeek, DateMonth, ShiftStart, ShiftEnd, ShiftTime, DataTime, Overflow, TimeCorrection, TimeError, GarageTime, OverdueTime, PowerTime, CrashRelaisTime, CrashFlashTime, CrashPowerOffTime, UsablePowerTime, LoginTime, UsedTime, Event1Time, Event1UsedTime, Event2Time, Event2UsedTime, Event1And2Time, Event1And2UsedTime, TimeCorrectionCount, TimeErrorCount, GarageCount, OverdueCount, PowerCount, PowerFluctuationCount, PowerErrorCount, LoginCount, CrashActiveCount, CrashPassiveCount, CrashActive1Count, CrashActive2Count, CrashActive3Count, CrashPassive1Count, CrashPassive2Count, CrashPassive3Count, CrashFlashCount, CrashRelaisCount, Event1Count, Event2Count, Event1And2Count, EEPromErrorCount, ElektrolytLowPowerCount, ElektrolytLowCount, ShiftPause, BlsCount, ElektrolytLowTime, ElektrolytLowUsedTime, ElektrolytLowPowerTime, ElektrolytLowPowerUsedTime, BlsTime, BlsLoginTime, BlsUsedTime, BatteryNr, BatteryChangedCount, IsHoliday, HasShiftModel FROM StatLog24";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -7775,42 +8061,42 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[6].Connection = this.Connection;
-            this._commandCollection[6].CommandText = "SELECT SUM(CrashActive1) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
+            this._commandCollection[6].CommandText = "SELECT SUM(CrashActive1Count) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
             this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[7].Connection = this.Connection;
-            this._commandCollection[7].CommandText = "SELECT SUM(CrashActive1 + CrashPassive1) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
+            this._commandCollection[7].CommandText = "SELECT SUM(CrashActive1Count + CrashPassive1Count) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
             this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[8].Connection = this.Connection;
-            this._commandCollection[8].CommandText = "SELECT SUM(CrashActive2) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
+            this._commandCollection[8].CommandText = "SELECT SUM(CrashActive2Count) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
             this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[9].Connection = this.Connection;
-            this._commandCollection[9].CommandText = "SELECT SUM(CrashActive2 + CrashPassive2) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
+            this._commandCollection[9].CommandText = "SELECT SUM(CrashActive2Count + CrashPassive2Count) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
             this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[10].Connection = this.Connection;
-            this._commandCollection[10].CommandText = "SELECT SUM(CrashActive3) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
+            this._commandCollection[10].CommandText = "SELECT SUM(CrashActive3Count) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
             this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[11].Connection = this.Connection;
-            this._commandCollection[11].CommandText = "SELECT SUM(CrashActive3 + CrashPassive3) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
+            this._commandCollection[11].CommandText = "SELECT SUM(CrashActive3Count + CrashPassive3Count) FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (Date >= @FirstDay) AND (Date <= @LastDay)";
             this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstDay", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstDay", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

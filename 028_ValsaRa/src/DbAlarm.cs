@@ -23,6 +23,9 @@ namespace ValsaRa
     /// <summary>
     /// Unknown is 8, leaving levels 6 and 7 unused.
     /// </summary>
-    Unknown       = 8  // Undefiniert
+    Unknown       = 8, // Undefiniert
+    Ok            = 9,  // Wert wieder im grünen Bereich
+    TestOk        = 10, // Prüfung ohne Befund
+    Inactive      = 11  // Überwachung beendet
   }
 }

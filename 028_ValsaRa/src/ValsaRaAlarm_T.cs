@@ -1697,7 +1697,7 @@ namespace ValsaRa
                 return DbAlarm.GPS.TestAlarm(Cached_ModulRow, Cached_ModulStateRow, Cached_GPSProfile, gps);
             }
 
-            public bool TestGPSAlarm(System.Collections.Generic.IEnumerable<SELRONIA.Easykey.NetManager.Driver.GprmcData> Positions)
+            public bool TestGPSAlarm(System.Collections.Generic.IEnumerable<SELRONIA.Easykey.CrashRemote.GprmcData> Positions)
             {
                 if (Cached_ModulStateRow == null)
                     return false;

@@ -5,6 +5,7 @@ using MEKM3;
 using MekmTranslator;
 using static ValsaRa.MekmDsys;
 using SELRONIA.Easykey.NetManager.Driver;
+using SELRONIA.Easykey.CrashRemote;
 using System.Collections.Generic;
 
 namespace ValsaRa

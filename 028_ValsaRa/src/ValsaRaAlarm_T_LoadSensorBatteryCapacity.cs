@@ -53,19 +53,19 @@ namespace ValsaRa
                 {
                     // The duplicate check runs under the lock but before the transaction starts,
                     // so it only sees what is committed or already in the caller's transaction.
-                    int? result = DbAlarm.taDbAlarmLog.CountExisting(ModulRow.ModulID, UtcAlarmBeginTime, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, ValsaRaAlarm_T.DbAlarmLevel.Overdue);
+                    int? result = DbAlarm.taDbAlarmLog.CountExisting(ModulRow.ModulID, UtcAlarmBeginTime, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, DbAlarmLevel.Overdue);
                     if (result != null && result > 0)
                         return; // Alarm exestiert bereits
 
-                    DataSetDbAlarm.UI_AlarmProfilesPartRow AlarmProfilePartRow = DbAlarm.Profile.GetAlarmProfilePartRow(AlarmProfileRow, ValsaRaAlarm_T.DbAlarmLevel.Overdue);
+                    DataSetDbAlarm.UI_AlarmProfilesPartRow AlarmProfilePartRow = DbAlarm.Profile.GetAlarmProfilePartRow(AlarmProfileRow, DbAlarmLevel.Overdue);
 
                     using (MEKM3.PelmeNo transaction = DbAlarm.Transaction == null ? DbAlarm.PelmeNoStart() : null)
                     {
-                        int newAlarmID = DbAlarm.Alarm.AddAlarm(ModulRow.ModulID, MEKM3.MekmGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, ValsaRaAlarm_T.DbAlarmLevel.Overdue, UtcAlarmBeginTime, UtcAlarmBeginTime, null, null, null, AlarmProfilePartRow);
+                        int newAlarmID = DbAlarm.Alarm.AddAlarm(ModulRow.ModulID, MEKM3.MekmGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, DbAlarmLevel.Overdue, UtcAlarmBeginTime, UtcAlarmBeginTime, null, null, null, AlarmProfilePartRow);
                         if (newAlarmID != 0)
                         {
                             // Alarmmeldung erzeugen
-                            string Text = FormatLoadSensorBatteryCapacityAlarmText(AlarmProfilePartRow.AlarmText, ModulRow, UtcAlarmBeginTime, ValsaRaAlarm_T.DbAlarmLevel.Overdue,0,0);
+                            string Text = FormatLoadSensorBatteryCapacityAlarmText(AlarmProfilePartRow.AlarmText, ModulRow, UtcAlarmBeginTime, DbAlarmLevel.Overdue,0,0);
 
                             #region "E-Mail Nachricht formatieren"
                             String Body = "";
@@ -74,7 +74,7 @@ namespace ValsaRa
                                 Body = Text;
                             #endregion
 
-                            DbAlarm.Alarm.FinishAddAlarm(newAlarmID, ValsaRaAlarm_T.DbAlarmLevel.Overdue, Text, Body, null, File);
+                            DbAlarm.Alarm.FinishAddAlarm(newAlarmID, DbAlarmLevel.Overdue, Text, Body, null, File);
                         }
 
                         if (transaction != null)
@@ -103,9 +103,9 @@ namespace ValsaRa
             // Hysteresis: once the alarm is set, the limit is raised by 5. With threshold 20, the
             // alarm starts below 20 and resets only at 25 or more.
             if (batteryCapacity < MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold + (AlarmState > 0 ? 5 : 0))
-                return AddAlarmLoadSensorBatteryCapacity(ModulRow, ValsaRaAlarm_T.DbAlarmLevel.Alarm, UtcAlarmBeginTime, batteryCapacity, MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold, AlarmProfileRow);
+                return AddAlarmLoadSensorBatteryCapacity(ModulRow, DbAlarmLevel.Alarm, UtcAlarmBeginTime, batteryCapacity, MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold, AlarmProfileRow);
             else
-                return AddAlarmLoadSensorBatteryCapacity(ModulRow, ValsaRaAlarm_T.DbAlarmLevel.Reset_NoAlarm, UtcAlarmBeginTime, batteryCapacity, MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold, AlarmProfileRow);
+                return AddAlarmLoadSensorBatteryCapacity(ModulRow, DbAlarmLevel.Reset_NoAlarm, UtcAlarmBeginTime, batteryCapacity, MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold, AlarmProfileRow);
         }
 
         /// <summary>
@@ -162,10 +162,10 @@ namespace ValsaRa
             lock (DbAlarm.syncObject)
             {
                 // The current tick count is passed where the finance clear passes 0 as the value.
-                int newAlarmID = DbAlarm.Alarm.IncAlarm(ModulID, GuidAlarmIcon, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, ValsaRaAlarm_T.DbAlarmLevel.Inactive, null, DateTime.UtcNow, DateTime.UtcNow.Ticks, 0, null, null);
+                int newAlarmID = DbAlarm.Alarm.IncAlarm(ModulID, GuidAlarmIcon, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, DbAlarmLevel.Inactive, null, DateTime.UtcNow, DateTime.UtcNow.Ticks, 0, null, null);
                 if (newAlarmID != 0)
                 {
-                    DbAlarm.Alarm.FinishAddAlarm(newAlarmID, ValsaRaAlarm_T.DbAlarmLevel.Inactive, "", "", null, null);                    
+                    DbAlarm.Alarm.FinishAddAlarm(newAlarmID, DbAlarmLevel.Inactive, "", "", null, null);                    
                 }
             }
         }

@@ -17,6 +17,8 @@ namespace ValsaRa
         private DsysDepartureControlNmTextnumbersDataTable tableDsysDepartureControlNmTextnumbers;
         private DsysLogPasswordUserDataTable tableDsysLogPasswordUser;
         private DsysAccessPointsDataTable tableDsysAccessPoints;
+        private KpiLoadTypesDataTable tableKpiLoadTypes;
+        private KpiLoginTypesDataTable tableKpiLoginTypes;
 
         public DataSetDsys()
         {
@@ -67,6 +69,12 @@ namespace ValsaRa
         [global::System.ComponentModel.Browsable(false)]
         public DsysAccessPointsDataTable DsysAccessPoints => this.tableDsysAccessPoints;
 
+        [global::System.ComponentModel.Browsable(false)]
+        public KpiLoadTypesDataTable KpiLoadTypes => this.tableKpiLoadTypes;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public KpiLoginTypesDataTable KpiLoginTypes => this.tableKpiLoginTypes;
+
         public override global::System.Data.DataSet Clone()
         {
             DataSetDsys cln = (DataSetDsys)base.Clone();
@@ -104,6 +112,10 @@ namespace ValsaRa
             if (this.tableDsysLogPasswordUser != null) this.tableDsysLogPasswordUser.InitVars();
             this.tableDsysAccessPoints = (DsysAccessPointsDataTable)base.Tables["DsysAccessPoints"];
             if (this.tableDsysAccessPoints != null) this.tableDsysAccessPoints.InitVars();
+            this.tableKpiLoadTypes = (KpiLoadTypesDataTable)base.Tables["KpiLoadTypes"];
+            if (this.tableKpiLoadTypes != null) this.tableKpiLoadTypes.InitVars();
+            this.tableKpiLoginTypes = (KpiLoginTypesDataTable)base.Tables["KpiLoginTypes"];
+            if (this.tableKpiLoginTypes != null) this.tableKpiLoginTypes.InitVars();
         }
 
         private void InitClass()
@@ -138,13 +150,17 @@ namespace ValsaRa
             base.Tables.Add(this.tableDsysLogPasswordUser);
             this.tableDsysAccessPoints = new DsysAccessPointsDataTable();
             base.Tables.Add(this.tableDsysAccessPoints);
+            this.tableKpiLoadTypes = new KpiLoadTypesDataTable();
+            base.Tables.Add(this.tableKpiLoadTypes);
+            this.tableKpiLoginTypes = new KpiLoginTypesDataTable();
+            base.Tables.Add(this.tableKpiLoginTypes);
         }
 
         /// <summary>The table DsysConfig.</summary>
         public partial class DsysConfigDataTable : global::System.Data.TypedTableBase<DsysConfigRow>
         {
-            private global::System.Data.DataColumn columnParam;
-            private global::System.Data.DataColumn columnValue;
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnParamValue;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DsysConfigDataTable()
@@ -155,9 +171,9 @@ namespace ValsaRa
                 this.EndInit();
             }
 
-            public global::System.Data.DataColumn ParamColumn => this.columnParam;
+            public global::System.Data.DataColumn IDColumn => this.columnID;
 
-            public global::System.Data.DataColumn ValueColumn => this.columnValue;
+            public global::System.Data.DataColumn ParamValueColumn => this.columnParamValue;
 
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
@@ -179,17 +195,17 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DsysConfigRow AddDsysConfigRow(string Param, string Value, byte[] Timestamp)
+            public DsysConfigRow AddDsysConfigRow(string ID, string ParamValue, byte[] Timestamp)
             {
                 DsysConfigRow row = (DsysConfigRow)this.NewRow();
-                row.ItemArray = new object[] { Param, Value, Timestamp };
+                row.ItemArray = new object[] { ID, ParamValue, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public DsysConfigRow FindByParam(string Param)
+            public DsysConfigRow FindByID(string ID)
             {
-                return (DsysConfigRow)this.Rows.Find(new object[] { Param });
+                return (DsysConfigRow)this.Rows.Find(new object[] { ID });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -206,22 +222,22 @@ namespace ValsaRa
 
             internal void InitVars()
             {
-                this.columnParam = base.Columns["Param"];
-                this.columnValue = base.Columns["Value"];
+                this.columnID = base.Columns["ID"];
+                this.columnParamValue = base.Columns["ParamValue"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
             private void InitClass()
             {
-                this.columnParam = new global::System.Data.DataColumn("Param", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnParam);
-                this.columnValue = new global::System.Data.DataColumn("Value", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnValue);
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnParamValue = new global::System.Data.DataColumn("ParamValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParamValue);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnParam }, true));
-                this.columnParam.AllowDBNull = false;
-                this.columnValue.AllowDBNull = false;
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnParamValue.AllowDBNull = false;
             }
 
             public DsysConfigRow NewDsysConfigRow()
@@ -294,16 +310,16 @@ namespace ValsaRa
                 this.tableDsysConfig = (DsysConfigDataTable)this.Table;
             }
 
-            public string Param
+            public string ID
             {
-                get { return (string)this[this.tableDsysConfig.ParamColumn]; }
-                set { this[this.tableDsysConfig.ParamColumn] = value; }
+                get { return (string)this[this.tableDsysConfig.IDColumn]; }
+                set { this[this.tableDsysConfig.IDColumn] = value; }
             }
 
-            public string Value
+            public string ParamValue
             {
-                get { return (string)this[this.tableDsysConfig.ValueColumn]; }
-                set { this[this.tableDsysConfig.ValueColumn] = value; }
+                get { return (string)this[this.tableDsysConfig.ParamValueColumn]; }
+                set { this[this.tableDsysConfig.ParamValueColumn] = value; }
             }
 
             public byte[] Timestamp
@@ -4301,6 +4317,354 @@ namespace ValsaRa
             public void SetTimestampNull()
             {
                 this[this.tableDsysAccessPoints.TimestampColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>The table KpiLoadTypes.</summary>
+        public partial class KpiLoadTypesDataTable : global::System.Data.TypedTableBase<KpiLoadTypesRow>
+        {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnIcon;
+
+            public KpiLoadTypesDataTable()
+            {
+                this.TableName = "KpiLoadTypes";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn IDColumn => this.columnID;
+
+            public global::System.Data.DataColumn NameColumn => this.columnName;
+
+            public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public KpiLoadTypesRow this[int index] => (KpiLoadTypesRow)this.Rows[index];
+
+            public event KpiLoadTypesRowChangeEventHandler KpiLoadTypesRowChanging;
+
+            public event KpiLoadTypesRowChangeEventHandler KpiLoadTypesRowChanged;
+
+            public event KpiLoadTypesRowChangeEventHandler KpiLoadTypesRowDeleting;
+
+            public event KpiLoadTypesRowChangeEventHandler KpiLoadTypesRowDeleted;
+
+            public void AddKpiLoadTypesRow(KpiLoadTypesRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public KpiLoadTypesRow AddKpiLoadTypesRow(global::System.Guid ID, string Name, global::System.Guid Icon)
+            {
+                KpiLoadTypesRow row = (KpiLoadTypesRow)this.NewRow();
+                row.ItemArray = new object[] { ID, Name, Icon };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public KpiLoadTypesRow FindByID(global::System.Guid ID)
+            {
+                return (KpiLoadTypesRow)this.Rows.Find(new object[] { ID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                KpiLoadTypesDataTable cln = (KpiLoadTypesDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new KpiLoadTypesDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
+                this.columnIcon = base.Columns["Icon"];
+            }
+
+            private void InitClass()
+            {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIcon);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
+                this.columnIcon.AllowDBNull = false;
+            }
+
+            public KpiLoadTypesRow NewKpiLoadTypesRow()
+            {
+                return (KpiLoadTypesRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new KpiLoadTypesRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(KpiLoadTypesRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.KpiLoadTypesRowChanged?.Invoke(this, new KpiLoadTypesRowChangeEvent((KpiLoadTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.KpiLoadTypesRowChanging?.Invoke(this, new KpiLoadTypesRowChangeEvent((KpiLoadTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.KpiLoadTypesRowDeleted?.Invoke(this, new KpiLoadTypesRowChangeEvent((KpiLoadTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.KpiLoadTypesRowDeleting?.Invoke(this, new KpiLoadTypesRowChangeEvent((KpiLoadTypesRow)e.Row, e.Action));
+            }
+
+            public void RemoveKpiLoadTypesRow(KpiLoadTypesRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void KpiLoadTypesRowChangeEventHandler(object sender, KpiLoadTypesRowChangeEvent e);
+
+        public class KpiLoadTypesRowChangeEvent : global::System.EventArgs
+        {
+            public KpiLoadTypesRowChangeEvent(KpiLoadTypesRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public KpiLoadTypesRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of KpiLoadTypes.</summary>
+        public partial class KpiLoadTypesRow : global::System.Data.DataRow
+        {
+            private KpiLoadTypesDataTable tableKpiLoadTypes;
+
+            internal KpiLoadTypesRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableKpiLoadTypes = (KpiLoadTypesDataTable)this.Table;
+            }
+
+            public global::System.Guid ID
+            {
+                get { return (global::System.Guid)this[this.tableKpiLoadTypes.IDColumn]; }
+                set { this[this.tableKpiLoadTypes.IDColumn] = value; }
+            }
+
+            public string Name
+            {
+                get { return (string)this[this.tableKpiLoadTypes.NameColumn]; }
+                set { this[this.tableKpiLoadTypes.NameColumn] = value; }
+            }
+
+            public global::System.Guid Icon
+            {
+                get { return (global::System.Guid)this[this.tableKpiLoadTypes.IconColumn]; }
+                set { this[this.tableKpiLoadTypes.IconColumn] = value; }
+            }
+        }
+
+        /// <summary>The table KpiLoginTypes.</summary>
+        public partial class KpiLoginTypesDataTable : global::System.Data.TypedTableBase<KpiLoginTypesRow>
+        {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnIcon;
+
+            public KpiLoginTypesDataTable()
+            {
+                this.TableName = "KpiLoginTypes";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn IDColumn => this.columnID;
+
+            public global::System.Data.DataColumn NameColumn => this.columnName;
+
+            public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public KpiLoginTypesRow this[int index] => (KpiLoginTypesRow)this.Rows[index];
+
+            public event KpiLoginTypesRowChangeEventHandler KpiLoginTypesRowChanging;
+
+            public event KpiLoginTypesRowChangeEventHandler KpiLoginTypesRowChanged;
+
+            public event KpiLoginTypesRowChangeEventHandler KpiLoginTypesRowDeleting;
+
+            public event KpiLoginTypesRowChangeEventHandler KpiLoginTypesRowDeleted;
+
+            public void AddKpiLoginTypesRow(KpiLoginTypesRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public KpiLoginTypesRow AddKpiLoginTypesRow(global::System.Guid ID, string Name, global::System.Guid Icon)
+            {
+                KpiLoginTypesRow row = (KpiLoginTypesRow)this.NewRow();
+                row.ItemArray = new object[] { ID, Name, Icon };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public KpiLoginTypesRow FindByID(global::System.Guid ID)
+            {
+                return (KpiLoginTypesRow)this.Rows.Find(new object[] { ID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                KpiLoginTypesDataTable cln = (KpiLoginTypesDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new KpiLoginTypesDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
+                this.columnIcon = base.Columns["Icon"];
+            }
+
+            private void InitClass()
+            {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIcon);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
+                this.columnIcon.AllowDBNull = false;
+            }
+
+            public KpiLoginTypesRow NewKpiLoginTypesRow()
+            {
+                return (KpiLoginTypesRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new KpiLoginTypesRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(KpiLoginTypesRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.KpiLoginTypesRowChanged?.Invoke(this, new KpiLoginTypesRowChangeEvent((KpiLoginTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.KpiLoginTypesRowChanging?.Invoke(this, new KpiLoginTypesRowChangeEvent((KpiLoginTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.KpiLoginTypesRowDeleted?.Invoke(this, new KpiLoginTypesRowChangeEvent((KpiLoginTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.KpiLoginTypesRowDeleting?.Invoke(this, new KpiLoginTypesRowChangeEvent((KpiLoginTypesRow)e.Row, e.Action));
+            }
+
+            public void RemoveKpiLoginTypesRow(KpiLoginTypesRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void KpiLoginTypesRowChangeEventHandler(object sender, KpiLoginTypesRowChangeEvent e);
+
+        public class KpiLoginTypesRowChangeEvent : global::System.EventArgs
+        {
+            public KpiLoginTypesRowChangeEvent(KpiLoginTypesRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public KpiLoginTypesRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of KpiLoginTypes.</summary>
+        public partial class KpiLoginTypesRow : global::System.Data.DataRow
+        {
+            private KpiLoginTypesDataTable tableKpiLoginTypes;
+
+            internal KpiLoginTypesRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableKpiLoginTypes = (KpiLoginTypesDataTable)this.Table;
+            }
+
+            public global::System.Guid ID
+            {
+                get { return (global::System.Guid)this[this.tableKpiLoginTypes.IDColumn]; }
+                set { this[this.tableKpiLoginTypes.IDColumn] = value; }
+            }
+
+            public string Name
+            {
+                get { return (string)this[this.tableKpiLoginTypes.NameColumn]; }
+                set { this[this.tableKpiLoginTypes.NameColumn] = value; }
+            }
+
+            public global::System.Guid Icon
+            {
+                get { return (global::System.Guid)this[this.tableKpiLoginTypes.IconColumn]; }
+                set { this[this.tableKpiLoginTypes.IconColumn] = value; }
             }
         }
 

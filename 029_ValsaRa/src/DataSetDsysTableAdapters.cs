@@ -103,26 +103,26 @@ namespace ValsaRa.DataSetDsysTableAdapters
             global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "DsysConfig";
-            tableMapping.ColumnMappings.Add("Param", "Param");
-            tableMapping.ColumnMappings.Add("Value", "Value");
+            tableMapping.ColumnMappings.Add("ID", "ID");
+            tableMapping.ColumnMappings.Add("ParamValue", "ParamValue");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM DsysConfig WHERE (Param = @Original_Param) AND (Timestamp = @Original_Timestamp)";
-            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DsysConfig WHERE (ID = @Original_ID) AND (Timestamp = @Original_Timestamp)";
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DsysConfig (Param, Value) VALUES (@Param, @Value); SELECT Param, Value, Timestamp FROM DsysConfig WHERE (Param = @Param)";
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DsysConfig (ID, ParamValue) VALUES (@ID, @ParamValue); SELECT ID, ParamValue, Timestamp FROM DsysConfig WHERE (ID = @ID)";
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParamValue", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParamValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DsysConfig SET Param = @Param, Value = @Value WHERE (Param = @Original_Param) AND (Timestamp = @Original_Timestamp); SELECT Param, Value, Timestamp FROM DsysConfig WHERE (Param = @Param)";
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.CommandText = "UPDATE DsysConfig SET ID = @ID, ParamValue = @ParamValue WHERE (ID = @Original_ID) AND (Timestamp = @Original_Timestamp); SELECT ID, ParamValue, Timestamp FROM DsysConfig WHERE (ID = @ID)";
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParamValue", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParamValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
 
@@ -137,24 +137,24 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT Param, Value, Timestamp FROM DsysConfig";
+            this._commandCollection[0].CommandText = "SELECT ID, ParamValue, Timestamp FROM DsysConfig";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT Param, Value, Timestamp FROM DsysConfig WHERE (Param = @Param)";
+            this._commandCollection[1].CommandText = "SELECT ID, ParamValue, Timestamp FROM DsysConfig WHERE (ID = @ID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT Value FROM DsysConfig WHERE (Param = @Param)";
+            this._commandCollection[2].CommandText = "SELECT ParamValue FROM DsysConfig WHERE (ID = @ID)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "UPDATE DsysConfig SET Value = @Value WHERE (Param = @Param); IF @@ROWCOUNT = 0 INSERT INTO DsysConfig (Param, Value) VALUES (@Param, @Value)";
+            this._commandCollection[3].CommandText = "UPDATE DsysConfig SET ParamValue = @ParamValue WHERE (ID = @ID); IF @@ROWCOUNT = 0 INSERT INTO DsysConfig (ID, ParamValue) VALUES (@ID, @ParamValue)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParamValue", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParamValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDsys.DsysConfigDataTable dataTable)
@@ -175,30 +175,30 @@ namespace ValsaRa.DataSetDsysTableAdapters
             return dataTable;
         }
 
-        public virtual int FillByParam(DataSetDsys.DsysConfigDataTable dataTable, string Param)
+        public virtual int FillByID(DataSetDsys.DsysConfigDataTable dataTable, string ID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
-            cmd.Parameters[0].Value = Param != null ? (object)Param : global::System.DBNull.Value;
+            cmd.Parameters[0].Value = ID != null ? (object)ID : global::System.DBNull.Value;
             if (this.ClearBeforeFill)
                 dataTable.Clear();
             return this.Adapter.Fill(dataTable);
         }
 
-        public virtual DataSetDsys.DsysConfigDataTable GetDataByParam(string Param)
+        public virtual DataSetDsys.DsysConfigDataTable GetDataByID(string ID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
-            cmd.Parameters[0].Value = Param != null ? (object)Param : global::System.DBNull.Value;
+            cmd.Parameters[0].Value = ID != null ? (object)ID : global::System.DBNull.Value;
             DataSetDsys.DsysConfigDataTable dataTable = new DataSetDsys.DsysConfigDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
         }
 
-        public virtual string GetValue(string Param)
+        public virtual string GetValue(string ID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
-            cmd.Parameters[0].Value = Param != null ? (object)Param : global::System.DBNull.Value;
+            cmd.Parameters[0].Value = ID != null ? (object)ID : global::System.DBNull.Value;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -215,11 +215,11 @@ namespace ValsaRa.DataSetDsysTableAdapters
             return (returnValue == null || returnValue is global::System.DBNull) ? default(string) : (string)returnValue;
         }
 
-        public virtual int SetValue(string Value, string Param)
+        public virtual int SetValue(string ParamValue, string ID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
-            cmd.Parameters[0].Value = Value != null ? (object)Value : global::System.DBNull.Value;
-            cmd.Parameters[1].Value = Param != null ? (object)Param : global::System.DBNull.Value;
+            cmd.Parameters[0].Value = ParamValue != null ? (object)ParamValue : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ID != null ? (object)ID : global::System.DBNull.Value;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -3440,6 +3440,294 @@ namespace ValsaRa.DataSetDsysTableAdapters
         public virtual int Update(global::System.Data.DataRow[] dataRows)
         {
             return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table KpiLoadTypes of DataSetDsys.</summary>
+    public partial class KpiLoadTypesTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public KpiLoadTypesTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "KpiLoadTypes";
+            tableMapping.ColumnMappings.Add("ID", "ID");
+            tableMapping.ColumnMappings.Add("Name", "Name");
+            tableMapping.ColumnMappings.Add("Icon", "Icon");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon FROM KpiLoadTypes";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDsys.KpiLoadTypesDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDsys.KpiLoadTypesDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDsys.KpiLoadTypesDataTable dataTable = new DataSetDsys.KpiLoadTypesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table KpiLoginTypes of DataSetDsys.</summary>
+    public partial class KpiLoginTypesTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public KpiLoginTypesTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "KpiLoginTypes";
+            tableMapping.ColumnMappings.Add("ID", "ID");
+            tableMapping.ColumnMappings.Add("Name", "Name");
+            tableMapping.ColumnMappings.Add("Icon", "Icon");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon FROM KpiLoginTypes";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDsys.KpiLoginTypesDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDsys.KpiLoginTypesDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDsys.KpiLoginTypesDataTable dataTable = new DataSetDsys.KpiLoginTypesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
         }
 
     }

@@ -959,6 +959,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnTableNr;
             private global::System.Data.DataColumn columnScope;
             private global::System.Data.DataColumn columnDelTime;
+            private global::System.Data.DataColumn columnTimestamp;
 
             public DtDeletedElementsDataTable()
             {
@@ -980,6 +981,8 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn DelTimeColumn => this.columnDelTime;
 
+            public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -998,10 +1001,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DtDeletedElementsRow AddDtDeletedElementsRow(global::System.Guid ID, string Name, global::System.Guid Icon, short TableNr, global::System.Guid Scope, global::System.DateTime DelTime)
+            public DtDeletedElementsRow AddDtDeletedElementsRow(global::System.Guid ID, string Name, global::System.Guid Icon, short TableNr, global::System.Guid Scope, global::System.DateTime DelTime, byte[] Timestamp)
             {
                 DtDeletedElementsRow row = (DtDeletedElementsRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, Icon, TableNr, Scope, DelTime };
+                row.ItemArray = new object[] { ID, Name, Icon, TableNr, Scope, DelTime, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -1031,6 +1034,7 @@ namespace ValsaRa
                 this.columnTableNr = base.Columns["TableNr"];
                 this.columnScope = base.Columns["Scope"];
                 this.columnDelTime = base.Columns["DelTime"];
+                this.columnTimestamp = base.Columns["Timestamp"];
             }
 
             private void InitClass()
@@ -1047,6 +1051,8 @@ namespace ValsaRa
                 base.Columns.Add(this.columnScope);
                 this.columnDelTime = new global::System.Data.DataColumn("DelTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDelTime);
+                this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -1171,6 +1177,22 @@ namespace ValsaRa
                 set { this[this.tableDtDeletedElements.DelTimeColumn] = value; }
             }
 
+            public byte[] Timestamp
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDtDeletedElements.TimestampColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Timestamp' in table 'DtDeletedElements' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDtDeletedElements.TimestampColumn] = value; }
+            }
+
             public bool IsDelTimeNull()
             {
                 return this.IsNull(this.tableDtDeletedElements.DelTimeColumn);
@@ -1179,6 +1201,16 @@ namespace ValsaRa
             public void SetDelTimeNull()
             {
                 this[this.tableDtDeletedElements.DelTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTimestampNull()
+            {
+                return this.IsNull(this.tableDtDeletedElements.TimestampColumn);
+            }
+
+            public void SetTimestampNull()
+            {
+                this[this.tableDtDeletedElements.TimestampColumn] = global::System.Convert.DBNull;
             }
         }
 

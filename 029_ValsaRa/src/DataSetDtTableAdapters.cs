@@ -792,14 +792,16 @@ namespace ValsaRa.DataSetDtTableAdapters
             tableMapping.ColumnMappings.Add("TableNr", "TableNr");
             tableMapping.ColumnMappings.Add("Scope", "Scope");
             tableMapping.ColumnMappings.Add("DelTime", "DelTime");
+            tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM DtDeletedElements WHERE (ID = @Original_ID)";
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DtDeletedElements WHERE (ID = @Original_ID) AND (Timestamp = @Original_Timestamp)";
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DtDeletedElements (ID, Name, Icon, TableNr, Scope, DelTime) VALUES (@ID, @Name, @Icon, @TableNr, @Scope, @DelTime); SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements WHERE (ID = @ID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DtDeletedElements (ID, Name, Icon, TableNr, Scope, DelTime) VALUES (@ID, @Name, @Icon, @TableNr, @Scope, @DelTime); SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements WHERE (ID = @ID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -808,7 +810,7 @@ namespace ValsaRa.DataSetDtTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DelTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DelTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DtDeletedElements SET ID = @ID, Name = @Name, Icon = @Icon, TableNr = @TableNr, Scope = @Scope, DelTime = @DelTime WHERE (ID = @Original_ID); SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements WHERE (ID = @ID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE DtDeletedElements SET ID = @ID, Name = @Name, Icon = @Icon, TableNr = @TableNr, Scope = @Scope, DelTime = @DelTime WHERE (ID = @Original_ID) AND (Timestamp = @Original_Timestamp); SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements WHERE (ID = @ID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -816,6 +818,7 @@ namespace ValsaRa.DataSetDtTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Scope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Scope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DelTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DelTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
 
         private void InitConnection()
@@ -829,29 +832,29 @@ namespace ValsaRa.DataSetDtTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements";
+            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements WHERE (ID = @ID)";
+            this._commandCollection[1].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements WHERE (ID = @ID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements WHERE (TableNr = @TableNr) AND (Scope = @Scope OR @Scope = '00000000-0000-0000-0000-000000000000')";
+            this._commandCollection[2].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements WHERE (TableNr = @TableNr) AND (Scope = @Scope OR @Scope = '00000000-0000-0000-0000-000000000000')";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableNr", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Scope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Scope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements WHERE (TableNr IN (@TableNr1, @TableNr2)) AND (Scope = @Scope OR @Scope = '00000000-0000-0000-0000-000000000000')";
+            this._commandCollection[3].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements WHERE (TableNr IN (@TableNr1, @TableNr2)) AND (Scope = @Scope OR @Scope = '00000000-0000-0000-0000-000000000000')";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableNr1", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableNr1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableNr2", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableNr2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Scope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Scope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime FROM DtDeletedElements WHERE (TableNr IN (@TableNr1, @TableNr2, @TableNr3, @TableNr4, @TableNr5, @TableNr6)) AND (Scope = @Scope OR @Scope = '00000000-0000-0000-0000-000000000000')";
+            this._commandCollection[4].CommandText = "SELECT ID, Name, Icon, TableNr, Scope, DelTime, Timestamp FROM DtDeletedElements WHERE (TableNr IN (@TableNr1, @TableNr2, @TableNr3, @TableNr4, @TableNr5, @TableNr6)) AND (Scope = @Scope OR @Scope = '00000000-0000-0000-0000-000000000000')";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableNr1", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableNr1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableNr2", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableNr2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

@@ -79,6 +79,8 @@ namespace ValsaRa
         private readonly DsysLicenseTableAdapter taDsysLicense = new DsysLicenseTableAdapter();
         private readonly DsysConstParamTableAdapter taDsysConstParam = new DsysConstParamTableAdapter();
         private SqlTransaction transaction;
+        private readonly KpiLoadTypesTableAdapter taKpiLoadTypes = new KpiLoadTypesTableAdapter();
+        private readonly KpiLoginTypesTableAdapter taKpiLoginTypes = new KpiLoginTypesTableAdapter();
 
         public readonly ModulClassesTableAdapter ModulClassesTableAdapter = new ModulClassesTableAdapter();
         public readonly FiImportFiltersTableAdapter FinanceImportFiltersTableAdapter = new FiImportFiltersTableAdapter();
@@ -104,6 +106,8 @@ namespace ValsaRa
             taDsysConfig.Connection = Connection;
             taDsysLicense.Connection = Connection;
             taDsysConstParam.Connection = Connection;
+            taKpiLoadTypes.Connection = Connection;
+            taKpiLoginTypes.Connection = Connection;
             ModulClassesTableAdapter.Connection = Connection;
             FinanceImportFiltersTableAdapter.Connection = Connection;
             FinanceCostTypeTableAdapter.Connection = Connection;
@@ -125,7 +129,7 @@ namespace ValsaRa
             taDsysConfig.Fill(ds.DsysConfig);
             fixedParams.Clear();
             foreach (DataSetDsys.DsysConfigRow row in ds.DsysConfig)
-                fixedParams[row.Param] = row.Value;
+                fixedParams[row.ID] = row.ParamValue;
             taDsysLicense.Fill(ds.DsysLicense);
             taDsysConstParam.Fill(ds.DsysConstParam);
             ModulClassesTableAdapter.Fill(ds.ModulClasses);
@@ -134,6 +138,8 @@ namespace ValsaRa
             DepartureControlListTableAdapter.Fill(ds.DsysDepartureControlList);
             DepartureControlTextTableAdapter.Fill(ds.DsysDepartureControlText);
             DepartureControlTextSettingsTableAdapter.Fill(ds.DsysDepartureControlTextSettings);
+            taKpiLoadTypes.Fill(ds.KpiLoadTypes);
+            taKpiLoginTypes.Fill(ds.KpiLoginTypes);
             servicePartners = null;
             MekmDsys.ForceTransponderAndPassword = ForceTransponderAndPassword;
 
@@ -159,8 +165,8 @@ namespace ValsaRa
         /// <summary>The value of a parameter as it is in the data set (null when the parameter is not set).</summary>
         private string GetParamValue(string Name)
         {
-            DataSetDsys.DsysConfigRow row = ds.DsysConfig.FindByParam(Name);
-            return row == null ? null : row.Value;
+            DataSetDsys.DsysConfigRow row = ds.DsysConfig.FindByID(Name);
+            return row == null ? null : row.ParamValue;
         }
 
         public string GetParamValueString(string Name, string Default)
@@ -234,11 +240,11 @@ namespace ValsaRa
         public void SetParamValue(string Name, string Value, bool Refresh)
         {
             taDsysConfig.SetValue(Value ?? "", Name);
-            DataSetDsys.DsysConfigRow row = ds.DsysConfig.FindByParam(Name);
+            DataSetDsys.DsysConfigRow row = ds.DsysConfig.FindByID(Name);
             if (row == null)
                 ds.DsysConfig.AddDsysConfigRow(Name, Value ?? "", null);
             else
-                row.Value = Value ?? "";
+                row.ParamValue = Value ?? "";
             ds.DsysConfig.AcceptChanges();
             if (Refresh)
                 this.Refresh();
@@ -349,6 +355,8 @@ namespace ValsaRa
         public DataSetDsys.ModulClassesDataTable ModulClasses { get { return ds.ModulClasses; } }
         public DataSetDsys.FiCostTypesDataTable FinanceCostTypes { get { return ds.FiCostTypes; } }
         public DataSetDsys.DsysDepartureControlListDataTable DepartureControlLists { get { return ds.DsysDepartureControlList; } }
+        public DataSetDsys.KpiLoadTypesDataTable KpiLoadTypes { get { return ds.KpiLoadTypes; } }
+        public DataSetDsys.KpiLoginTypesDataTable KpiLoginTypes { get { return ds.KpiLoginTypes; } }
 
         /// <summary>The service partners with the deleted ones (for the names in old entries).</summary>
         public DataSetDsys.DsysServicePartnerDataTable ServicePartners_WithDeleted { get { return ds.DsysServicePartner; } }
@@ -395,6 +403,8 @@ namespace ValsaRa
             taDsysConfig.Dispose();
             taDsysLicense.Dispose();
             taDsysConstParam.Dispose();
+            taKpiLoadTypes.Dispose();
+            taKpiLoginTypes.Dispose();
             ModulClassesTableAdapter.Dispose();
             FinanceImportFiltersTableAdapter.Dispose();
             FinanceCostTypeTableAdapter.Dispose();

@@ -5,31 +5,66 @@ using ValsaRa.DataSetDsysTableAdapters;
 
 namespace ValsaRa
 {
+    /// <summary>How far the log views hide a kind of personal data (the names differ from screen to screen).</summary>
+    public enum LogProhibitionTypes : short
+    {
+        /// <summary>Shown.</summary>
+        Visible = 0,
+        NoProhibition = 0,
+        Allowed = 0,
+        NeverHide = 0,
+        neverhide = 0,
+        None = 0,
+        Normal = 0,
+        no = 0,
+        disable = 0,
+        /// <summary>Shown to the log users with their password, else only as number.</summary>
+        PasswordProtected = 1,
+        Partly = 1,
+        PartlyVisible = 1,
+        HideVia0815Transponder = 1,
+        TransponderNumber = 1,
+        number = 1,
+        ProhibitWithIds = 1,
+        Anonymized = 1,
+        readOnly = 1,
+        always0000 = 1,
+        /// <summary>Never shown.</summary>
+        Prohibited = 2,
+        FullProhibited = 2,
+        AllProhibited = 2,
+        Hidden = 2,
+        NotVisible = 2,
+        Dataprotection = 2,
+        NoLogShowNothing = 2,
+        full = 2,
+    }
+
     /// <summary>
     /// Which personal data of drivers the log views hide (data protection), set in the
-    /// configuration of the database (parameters "Hide...", "1" = hidden).
+    /// configuration of the database (parameters "Hide...": 0 shown, 1 password protected, 2 hidden).
     /// </summary>
     public class LogProhibitions
     {
-        public bool HideUserID;
-        public bool HideApiUserID;
-        public bool HidePkNumber;
-        public bool HideComment;
-        public bool HideDuration;
-        public bool HideLogAction;
-        public bool HideLogTime;
-        public bool HideAlarmCauser;
-        public bool HideInfoLastUser;
-        public bool HideInfoLastCrash;
-        public bool HideInfoLastCrashReset;
-        public bool HideInfoLastGarage;
-        public bool HideModulStatistikUser;
-        public bool HideUserStatistik;
+        public LogProhibitionTypes HideUserID;
+        public LogProhibitionTypes HideApiUserID;
+        public LogProhibitionTypes HidePkNumber;
+        public LogProhibitionTypes HideComment;
+        public LogProhibitionTypes HideDuration;
+        public LogProhibitionTypes HideLogAction;
+        public LogProhibitionTypes HideLogTime;
+        public LogProhibitionTypes HideAlarmCauser;
+        public LogProhibitionTypes HideInfoLastUser;
+        public LogProhibitionTypes HideInfoLastCrash;
+        public LogProhibitionTypes HideInfoLastCrashReset;
+        public LogProhibitionTypes HideInfoLastGarage;
+        public LogProhibitionTypes HideModulStatistikUser;
+        public LogProhibitionTypes HideUserStatistik;
 
-        internal LogProhibitions(Func<string, bool> IsHidden)
+        internal LogProhibitions(Func<string, short> Level)
         {
             foreach (System.Reflection.FieldInfo f in typeof(LogProhibitions).GetFields())
-                f.SetValue(this, IsHidden(f.Name));
+                f.SetValue(this, (LogProhibitionTypes)Level(f.Name));
         }
     }
 
@@ -77,8 +112,9 @@ namespace ValsaRa
             DataSetDsys.DsysConfigDataTable config = taDsysConfig.GetData();
             return new LogProhibitions(name =>
             {
-                DataSetDsys.DsysConfigRow row = config.FindByParam(name);
-                return row != null && (row.Value.Trim() == "1" || string.Equals(row.Value.Trim(), "true", StringComparison.OrdinalIgnoreCase));
+                DataSetDsys.DsysConfigRow row = config.FindByID(name);
+                short level;
+                return row != null && short.TryParse(row.ParamValue.Trim(), out level) ? level : (short)0;
             });
         }
 

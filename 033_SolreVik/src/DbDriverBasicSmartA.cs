@@ -16,11 +16,8 @@ using ValsaRa.DataSetDxTableAdapters;
 using static ValsaRa.DataSetDx;
 using static ValsaRa.MekmDx;
 using static ValsaRa.MekmDerror;
-using LannezoDocuments;
-using LannezoError;
+using AlroLor;
 using MEKM3;
-using LannezoHybrid;
-using LannezoProtocol;
 
 namespace SolreVik
 {
@@ -296,7 +293,7 @@ namespace SolreVik
         /// oldest first, until none is left. Returns true if at least one order was picked up, even
         /// if it then ended in error.
         /// </summary>
-        public override bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<MekmTableChangeFlags> TableChangeFlags)
+        public override bool ImportExecutedOrders(MekmInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<MekmTableChangeFlags> TableChangeFlags)
         {
             bool IsOrderWorked = false;
 

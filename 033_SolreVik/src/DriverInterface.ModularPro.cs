@@ -6,7 +6,6 @@ using static ValsaRa.DataSetDa;
 using static ValsaRa.DataSetDx;
 using ValsaRa;
 using System.Collections.Generic;
-using LannezoExceptionHash;
 
 namespace SolreVik
 {
@@ -49,7 +48,7 @@ namespace SolreVik
             }
         }
 
-        public override bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, MEKM3.ModulTypes ModulType, List<MEKM3.Remote.Client.MekmTableChangeFlags> TableChangeFlags)
+        public override bool ImportExecutedOrders(MekmInternalWorkerImport orderImporter, Guid ModulID, MEKM3.ModulTypes ModulType, List<MEKM3.Remote.Client.MekmTableChangeFlags> TableChangeFlags)
         {
             bool allOrdersDone = false;
 

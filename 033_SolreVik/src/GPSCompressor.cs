@@ -1,5 +1,5 @@
 using MEKM3;
-using SELRONIA.Easykey.NetManager.Driver;
+using SELRONIA.Easykey.CrashRemote;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,20 +9,20 @@ using MEKM3;
 using ValsaRa;
 using LannezoDError=ValsaRa.MekmDerror;
 using MEKM3.Remote.Client;
-using LannezoError;
+using AlroLor;
 
 namespace SolreVik
 {
 	/// <summary>
     /// Own base class for file worker
 	/// </summary>
-	public abstract class LannezoFileWorker : LannezoWorker
+	public abstract class MekmFileWorker : MekmWorker
 	{
         /// <summary>
         /// The base constructor gets an empty description and the translated worker type as the
         /// display text.
         /// </summary>
-        public LannezoFileWorker(Guid WorkerID, 
+        public MekmFileWorker(Guid WorkerID, 
 			ConnectionDrivers WorkerType,
 			string Name,
             string HardwareAddress ) 
@@ -57,7 +57,7 @@ namespace SolreVik
         /// <summary>
         /// aktuell genutztes Software-Paket und Zeitlimit
         /// </summary>
-        protected readonly LannezoAutoSums AutoSums;
+        protected readonly MekmAutoSums AutoSums;
 
         /// <summary>
         /// Keyed by worker ID, each value is the worker running under that ID. It is always
@@ -68,7 +68,7 @@ namespace SolreVik
         #endregion
 
         #region constructor
-        public LannezoFileManager(string DatabaseName, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService)
+        public LannezoFileManager(string DatabaseName, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, MekmAutoSums AutoSums, bool IsService)
         {
             this.AutoSums = AutoSums;
             this.sqlConnectionString = SqlConnectionString;
@@ -81,7 +81,7 @@ namespace SolreVik
         #region standard-eventhandling
         public event EventHandler WorkerStateChanged;
         public event EventHandler WorkerInfoChanged;
-        public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        public event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
         #endregion
 
         #region ueberwachung
@@ -176,17 +176,17 @@ namespace SolreVik
             // it. A worker's state change can raise Worker_WorkerStateChanged, which takes the
             // same lock to remove the worker, so calling workers while holding the lock could
             // block on that.
-            LannezoWorker[] allWorkers;
+            MekmWorker[] allWorkers;
             lock (runningFileWorkers.SyncRoot)
             {
                 if (runningFileWorkers.Count <= 0)
                 {
                     return; // nix zu stoppen
                 }
-                allWorkers = new LannezoWorker[runningFileWorkers.Count];
+                allWorkers = new MekmWorker[runningFileWorkers.Count];
                 runningFileWorkers.Values.CopyTo(allWorkers, 0);
             }
-            foreach (LannezoWorker aw in allWorkers)
+            foreach (MekmWorker aw in allWorkers)
             {
                 try
                 {
@@ -199,24 +199,24 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_workerDriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_workerDriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
                 }
             }
         }
 
         public void SuspendAll()
         {
-            LannezoWorker[] allWorkers;
+            MekmWorker[] allWorkers;
             lock (runningFileWorkers.SyncRoot)
             {
                 if (runningFileWorkers.Count <= 0)
                 {
                     return; // nix zu stoppen
                 }
-                allWorkers = new LannezoWorker[runningFileWorkers.Count];
+                allWorkers = new MekmWorker[runningFileWorkers.Count];
                 runningFileWorkers.Values.CopyTo(allWorkers, 0);
             }
-            foreach (LannezoWorker aw in allWorkers)
+            foreach (MekmWorker aw in allWorkers)
             {
                 try
                 {
@@ -226,24 +226,24 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_workerDriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_workerDriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
                 }
             }
         }
 
         public void ResumeAll()
         {
-            LannezoWorker[] allWorkers;
+            MekmWorker[] allWorkers;
             lock (runningFileWorkers.SyncRoot)
             {
                 if (runningFileWorkers.Count <= 0)
                 {
                     return; // nix zu stoppen
                 }
-                allWorkers = new LannezoWorker[runningFileWorkers.Count];
+                allWorkers = new MekmWorker[runningFileWorkers.Count];
                 runningFileWorkers.Values.CopyTo(allWorkers, 0);
             }
-            foreach (LannezoWorker aw in allWorkers)
+            foreach (MekmWorker aw in allWorkers)
             {
                 try
                 {
@@ -255,7 +255,7 @@ namespace SolreVik
                 {
                     // ResumeAll reports its failures under error_driverTimeOut, unlike the suspend
                     // and maintenance loops.
-                    this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_driverTimeOut, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_driverTimeOut, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
                 }
             }
         }
@@ -265,17 +265,17 @@ namespace SolreVik
         /// </summary>
         public void StoppAll()
         {
-            LannezoWorker[] allWorkers;
+            MekmWorker[] allWorkers;
             lock (runningFileWorkers.SyncRoot)
             {
                 if (runningFileWorkers.Count <= 0)
                 {
                     return; // nix zu stoppen
                 }
-                allWorkers = new LannezoWorker[runningFileWorkers.Count];
+                allWorkers = new MekmWorker[runningFileWorkers.Count];
                 runningFileWorkers.Values.CopyTo(allWorkers, 0);
             }
-            foreach (LannezoWorker aw in allWorkers)
+            foreach (MekmWorker aw in allWorkers)
             {
                 try
                 {
@@ -285,7 +285,7 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_closeConnection, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_closeConnection, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
                 }
             }
         }
@@ -295,17 +295,17 @@ namespace SolreVik
         /// </summary>
         public void KillAll()
         {
-            LannezoWorker[] allWorkers;
+            MekmWorker[] allWorkers;
             lock (runningFileWorkers.SyncRoot)
             {
                 if (runningFileWorkers.Count <= 0)
                 {
                     return; // nix zu killen
                 }
-                allWorkers = new LannezoWorker[runningFileWorkers.Count];
+                allWorkers = new MekmWorker[runningFileWorkers.Count];
                 runningFileWorkers.Values.CopyTo(allWorkers, 0);
             }
-            foreach (LannezoWorker aw in allWorkers)
+            foreach (MekmWorker aw in allWorkers)
             {
                 // The name is read inside the try so that a worker already disposed is skipped by
                 // the ObjectDisposedException catch; if reading the name throws something else,
@@ -320,7 +320,7 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.stopError, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, workerName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.stopError, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, workerName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
                 }
             }
             // The table is cleared after every worker has been killed, whether or not its kill
@@ -350,7 +350,7 @@ namespace SolreVik
 			}
 			catch (Exception ex)
 			{
-                this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_writeSettings, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)" + "\n\n" + ex.Message, ex));
+                this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_writeSettings, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)" + "\n\n" + ex.Message, ex));
                 return new DataSetDriverConfig.DbFileManagerDataTable();
             }
 
@@ -362,7 +362,7 @@ namespace SolreVik
 		/// <param name="Restarting">flag, ob die Fehlermeldung an den Event verteilt werden soll</param>
 		private string StartFileDriver(DataSetDriverConfig.DbFileManagerRow row, bool Restarting, bool Autostarting)
 		{
-            LannezoFileWorker driver = null;
+            MekmFileWorker driver = null;
 			try
 			{
 				Guid workerID = row.FileDriverID;
@@ -378,46 +378,46 @@ namespace SolreVik
 						if (!this.AutoSums.Finance.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverFinanceImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A0160C90-4160-4A74-BF38-AC893B7E326A}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							// The "*no*license*" sentinel is checked by AutoStart, so its text
 							// must stay unchanged here and in the other licence branches.
 							return "*no*license*";
 						}
-						driver = new LannezoFileWorkerFinanceImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2);
+						driver = new MekmFileWorkerFinanceImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2);
 						break;
 
 				    case (int)FileDriverTypes.UserImport: // User Import
 						if (!AutoSums.UserImportDriver.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverUserImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{E85ECFB5-267B-4C5E-A39D-C8A5DDC0AB77}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
-						driver = new LannezoFileWorkerUserImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
+						driver = new MekmFileWorkerUserImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
 						break;
 
 					case (int)FileDriverTypes.StatImport: // Statistik Import
 						if (!AutoSums.StatImportDriver.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverStatImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A163CB32-9D94-4D39-BC60-E0DF1A92E64E}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
-						driver = new LannezoFileWorkerStatImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
+						driver = new MekmFileWorkerStatImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
 						break;
 
 				    case (int)FileDriverTypes.BtrImport: // Btrieve Import
 						if (!AutoSums.BtrImportDriver.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverBtrImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{{32552AF5-9C08-4522-8498-020064EE3EF5}}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
-						driver = new LannezoFileWorkerBtrImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
+						driver = new MekmFileWorkerBtrImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
 						break;
 
 					default:
@@ -425,12 +425,12 @@ namespace SolreVik
 						// service, AutoStart therefore still keeps this ID.
 						err = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
 						// muß hier noch nicht verschwinden
-						if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.error_worker, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err));
+						if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_worker, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err));
 						return err;
 				}
 				if (driver != null)
 				{
-					driver.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(Worker_ErrorMessage);
+					driver.ErrorMessage += new EventHandler<MekmBackgroundServiceErrorEventArgs>(Worker_ErrorMessage);
 					driver.WorkerInfoChanged += new EventHandler(Worker_WorkerInfoChanged);
 					driver.WorkerStateChanged += new EventHandler(Worker_WorkerStateChanged);
 					this.runningFileWorkers.Add(workerID,driver);
@@ -445,7 +445,7 @@ namespace SolreVik
 			catch (Exception ex)
 			{
 				// muß hier noch nicht verschwinden
-				if (!Restarting) this.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.websocket_closingByException, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+				if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.websocket_closingByException, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
 				// When the constructor or the event wiring throws, the exception message becomes
 				// the result. The driver is only added to the table if Add itself succeeded.
 				return ex.Message;
@@ -463,7 +463,7 @@ namespace SolreVik
 			// When a worker reaches Stopped, it is removed from the table and disposed. Listeners
 			// then get a DummyWorker snapshot with the stopped state instead of the disposed
 			// object, so only the values copied into the snapshot stay available.
-			LannezoWorker Driver = (LannezoWorker)sender;
+			MekmWorker Driver = (MekmWorker)sender;
 
             // wenn nicht mehr aktiv, aus der Liste entfernen
             if (Driver.WorkerState == WorkerStateType.Stopped)
@@ -505,7 +505,7 @@ namespace SolreVik
             }
         }
 
-        private void Worker_ErrorMessage(object sender, LannezoBackgroundServiceErrorEventArgs e)
+        private void Worker_ErrorMessage(object sender, MekmBackgroundServiceErrorEventArgs e)
         {
             if (this.ErrorMessage != null)
             {
@@ -513,7 +513,7 @@ namespace SolreVik
             }
         }
 
-        protected virtual void OnErrorMessage(LannezoBackgroundServiceErrorEventArgs e)
+        protected virtual void OnErrorMessage(MekmBackgroundServiceErrorEventArgs e)
         {
             if (this.ErrorMessage != null)
             {
@@ -586,15 +586,15 @@ namespace SolreVik
 		/// <returns>Fehlermeldung oder "" wenn normal</returns>
 		public string StartWorker(Guid WorkerID, bool Restarting)
         {
-            LannezoForwardWorker driver = null;
+            MekmForwardWorker driver = null;
 
             lock (this.runningFileWorkers.SyncRoot)
             {
                 if (this.runningFileWorkers.ContainsKey(WorkerID))
                 {
-                    // The cast expects the stored object to be a LannezoForwardWorker; stored
-                    // entries are LannezoFileWorker instances.
-                    driver = (LannezoForwardWorker)this.runningFileWorkers[WorkerID];
+                    // The cast expects the stored object to be a MekmForwardWorker; stored
+                    // entries are MekmFileWorker instances.
+                    driver = (MekmForwardWorker)this.runningFileWorkers[WorkerID];
                 }
             }
             if (driver != null)

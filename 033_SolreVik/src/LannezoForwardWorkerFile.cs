@@ -1,24 +1,21 @@
 namespace SolreVik
 {
-	using MEK_Driver;
 	using MEKM3;
 	using NorlaRix;
 	using ValsaRa;
-	using IxdaVik;
-    using LannezoSession;
     using MekmTranslator;
     using System;
 
     /// <summary>
     /// Fájl kapcsolathoz tartozó továbbító háttérfeladat.
     /// </summary>
-    public class LannezoForwardWorkerFile : LannezoForwardWorker
+    public class MekmForwardWorkerFile : MekmForwardWorker
     {
         /// <summary>
         /// Konstruktor.
         /// </summary>
         /// <param name="WorkerID"></param>
-        public LannezoForwardWorkerFile(Guid WorkerID) : base(WorkerID, ConnectionDrivers.FileConnection, MekmLanguages.TranslateEnum(ConnectionDrivers.FileConnection))
+        public MekmForwardWorkerFile(Guid WorkerID) : base(WorkerID, ConnectionDrivers.FileConnection, MekmLanguages.TranslateEnum(ConnectionDrivers.FileConnection))
         {
         }
 
@@ -75,7 +72,7 @@ namespace SolreVik
             {
                 // An exception while setting the state is not rethrown. It is reported through the
                 // error event, so a caller of Kill, Stopp or Dispose sees no exception.
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.VisitDeviceUpdateError, WorkerMessageType.ErrorMessage, ValsaRa.MekmDerror.ErrorLogSources.Driver, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.LanneZoKft, exc.Message, exc));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.VisitDeviceUpdateError, WorkerMessageType.ErrorMessage, ValsaRa.MekmDerror.ErrorLogSources.Driver, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.LanneZoKft, exc.Message, exc));
             }
         }
         #endregion

@@ -9,9 +9,9 @@ namespace SolreVik
 	/// <summary>
 	/// Forwarding worker for the Mail connection type. Disposing it kills it.
 	/// </summary>
-	public class LannezoForwardWorkerMail : LannezoForwardWorker
+	public class MekmForwardWorkerMail : MekmForwardWorker
 	{	
-        public LannezoForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.Mail, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.Mail))
+        public MekmForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.Mail, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.Mail))
 		{
         }
 
@@ -51,7 +51,7 @@ namespace SolreVik
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumFwException, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoForwardWorker, FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Tools, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumFwException, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoForwardWorker, FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Tools, ex.Message, ex));
             }
         }
     }

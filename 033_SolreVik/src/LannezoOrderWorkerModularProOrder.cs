@@ -10,12 +10,11 @@ using System.Text.Json.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 using ElviLix;
 using NorlaRix;
-using LannezoClient;
 using ValsaRa;
 using ValsaRa.DataSetDa;
 using ValsaRa.DataSetDx;
 using MEKM3;
-using LannezoError;
+using AlroLor;
 using MekmTranslator;
 using SolreVik.SolreVikCommon.Language;
 
@@ -23,7 +22,7 @@ namespace SolreVik;
 
 public class LannezoOrderWorkerModularProOrder : IDisposable
 {
-    private LannezoOrderWorkerModularProConnection c;
+    private MekmOrderWorkerModularProConnection c;
 
     private DxModulesStateRow DxModulStateRow;
     private DaOrdersRow orderRow;
@@ -37,12 +36,12 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
     private SuperDebug? superDebug;
     struct ResultsMessage
     {
-        public readonly LannezoOrderWorkerModularProProtocol.Results result;
+        public readonly MekmOrderWorkerModularProProtocol.Results result;
         public readonly string? error;
         public bool IsError { get { return !string.IsNullOrWhiteSpace(error); } }
 
         public string? error499 { get { if ((error?.Length ?? 0) < 499) return error; return error.Substring(0, 499); } }
-        public ResultsMessage(LannezoOrderWorkerModularProProtocol.Results error, string? message)
+        public ResultsMessage(MekmOrderWorkerModularProProtocol.Results error, string? message)
         {
             result = error;
             this.error = message;
@@ -51,10 +50,10 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         }
     }
 
-    private static readonly ResultsMessage ResultsMessageOK = new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.ACK, null);
+    private static readonly ResultsMessage ResultsMessageOK = new ResultsMessage(MekmOrderWorkerModularProProtocol.Results.ACK, null);
     private int totalSteps, step;
 
-    public LannezoOrderWorkerModularProOrder(LannezoOrderWorkerModularProConnection connection, DxModulesStateRow DxModulStateRow, DaOrdersRow orderRow, ModularProDriverConfig driverConfig, DebugWriterPro? connectionDebugWriter)
+    public LannezoOrderWorkerModularProOrder(MekmOrderWorkerModularProConnection connection, DxModulesStateRow DxModulStateRow, DaOrdersRow orderRow, ModularProDriverConfig driverConfig, DebugWriterPro? connectionDebugWriter)
     {
         c = connection;
         this.DxModulStateRow = DxModulStateRow;
@@ -86,7 +85,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
     private void OnProgress(int percent)
     {
         var order_percent = (step * 100 + percent) / totalSteps;
-        c.OnProgress(new LannezoOrderWorkerProgressEventArgs(c.worker, orderRow.ModulID, orderRow.OrderID, order_percent, order_percent));
+        c.OnProgress(new MekmOrderWorkerProgressEventArgs(c.worker, orderRow.ModulID, orderRow.OrderID, order_percent, order_percent));
     }
 
     private ResultsMessage executeOrder(ref FileProtocolJson.Ident ident, ref byte[] cryptedIdent)
@@ -103,7 +102,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     return res;
 
                 if (!c.GetIdent(ref ident, ref cryptedIdent))
-                    return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAK, MekmDriversCommonTranslation.ModularPro_IdentError);
+                    return new ResultsMessage(MekmOrderWorkerModularProProtocol.Results.NAK, MekmDriversCommonTranslation.ModularPro_IdentError);
             }
             c.Da.taDaFiles.InsertFile(orderRow.OrderID, "ident", true, true, cryptedIdent, 0);
         }
@@ -133,7 +132,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                             return res;
 
                         if (!c.GetIdent(ref ident, ref cryptedIdent))
-                            return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAK, MekmDriversCommonTranslation.ModularPro_IdentError);
+                            return new ResultsMessage(MekmOrderWorkerModularProProtocol.Results.NAK, MekmDriversCommonTranslation.ModularPro_IdentError);
 
                         c.Da.taDaFiles.InsertFile(orderRow.OrderID, "ident", true, true, cryptedIdent, 0);
 
@@ -153,7 +152,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     res = SendFile(file);
                     if (res.IsError)
                     {
-                        c.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
+                        c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.eUnknownModulError,
                             WorkerMessageType.WorkerMessageTypeError,
                             (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
@@ -236,11 +235,11 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
 
         switch (res)
         {
-            case LannezoOrderWorkerModularProProtocol.Results.ACK:
-            case LannezoOrderWorkerModularProProtocol.Results.NAKCLOSED:
-            case LannezoOrderWorkerModularProProtocol.Results.NAKCONFIG:
+            case MekmOrderWorkerModularProProtocol.Results.ACK:
+            case MekmOrderWorkerModularProProtocol.Results.NAKCLOSED:
+            case MekmOrderWorkerModularProProtocol.Results.NAKCONFIG:
             // Init Special; danach wird direkt weitergearbeitet
-            case LannezoOrderWorkerModularProProtocol.Results.DELAYED when Path.GetFileNameWithoutExtension(file.Filename).ToLower() != "init":
+            case MekmOrderWorkerModularProProtocol.Results.DELAYED when Path.GetFileNameWithoutExtension(file.Filename).ToLower() != "init":
                 c.Da.taDaFiles.SetDone(true, file.OrderID, file.Filenum);
                 connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, res)));
 
@@ -260,14 +259,14 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
     {
         connectionDebugWriter?.WriteLine("Modul-Zeit lesen");
 
-        LannezoOrderWorkerModularProProtocol.Results result = 0;
+        MekmOrderWorkerModularProProtocol.Results result = 0;
         long ModuleTime = 0, UTCOffsetMinutes = 0;
-        LannezoOrderWorkerModularProProtocol.Results lastError = LannezoOrderWorkerModularProProtocol.Results.ACK;
+        MekmOrderWorkerModularProProtocol.Results lastError = MekmOrderWorkerModularProProtocol.Results.ACK;
         List<KeyValuePair<long, long>> ResultCollection = new List<KeyValuePair<long, long>>();
         for (int i = 0; i < 10; i++)
         {
             result = c.GetTime(out ModuleTime, out UTCOffsetMinutes);
-            if (result == LannezoOrderWorkerModularProProtocol.Results.ACK)
+            if (result == MekmOrderWorkerModularProProtocol.Results.ACK)
             {
                 ResultCollection.Add(new KeyValuePair<long, long>(ModuleTime, UTCOffsetMinutes));
                 continue;
@@ -319,24 +318,24 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         var res = c.SendFile("SetTime", zipStream.Length, zipStream);
         switch (res)
         {
-            case LannezoOrderWorkerModularProProtocol.Results.ACK:
-            case LannezoOrderWorkerModularProProtocol.Results.NAKCLOSED:
-            case LannezoOrderWorkerModularProProtocol.Results.NAKCONFIG:
+            case MekmOrderWorkerModularProProtocol.Results.ACK:
+            case MekmOrderWorkerModularProProtocol.Results.NAKCLOSED:
+            case MekmOrderWorkerModularProProtocol.Results.NAKCONFIG:
                 connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, res)));
 
                 DecOrderType("SetTime");
                 OnProgress(100);
                 step++;
                 return ResultsMessageOK;
-            case LannezoOrderWorkerModularProProtocol.Results.DELAYED:
+            case MekmOrderWorkerModularProProtocol.Results.DELAYED:
                 if (isInit)
                 {
-                    connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, LannezoOrderWorkerModularProProtocol.Results.NAKLOGIN)));
-                    return new ResultsMessage(LannezoOrderWorkerModularProProtocol.Results.NAKLOGIN, MekmDriversCommonTranslation.ModularPro_InitWhileLoggedIn);
+                    connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, MekmOrderWorkerModularProProtocol.Results.NAKLOGIN)));
+                    return new ResultsMessage(MekmOrderWorkerModularProProtocol.Results.NAKLOGIN, MekmDriversCommonTranslation.ModularPro_InitWhileLoggedIn);
                 }
                 else
                 {
-                    c.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
+                    c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.eModulDelayedWithCommand,
                         WorkerMessageType.WorkerMessageTypeWarning,
                         (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
@@ -368,9 +367,9 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             var res = c.GetFile("state", memStream);
             switch (res)
             {
-                case LannezoOrderWorkerModularProProtocol.Results.ACK:
-                case LannezoOrderWorkerModularProProtocol.Results.NAKCLOSED:
-                case LannezoOrderWorkerModularProProtocol.Results.NAKCONFIG:
+                case MekmOrderWorkerModularProProtocol.Results.ACK:
+                case MekmOrderWorkerModularProProtocol.Results.NAKCLOSED:
+                case MekmOrderWorkerModularProProtocol.Results.NAKCONFIG:
                     connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.Write("state", memStream.ToArray())));
                     cryptedState = memStream.ToArray();
                     DecOrderType("state");
@@ -411,9 +410,9 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             var res = c.GetFile(filename, memStream);
             switch (res)
             {
-                case LannezoOrderWorkerModularProProtocol.Results.ACK:
-                case LannezoOrderWorkerModularProProtocol.Results.NAKCLOSED:
-                case LannezoOrderWorkerModularProProtocol.Results.NAKCONFIG:
+                case MekmOrderWorkerModularProProtocol.Results.ACK:
+                case MekmOrderWorkerModularProProtocol.Results.NAKCLOSED:
+                case MekmOrderWorkerModularProProtocol.Results.NAKCONFIG:
                     connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.Write(filename, memStream.ToArray())));
                     DecOrderType(filename);
                     c.Da.taDaFiles.InsertFile(orderRow.OrderID, filename, true, true, memStream.ToArray(), 0);
@@ -475,10 +474,10 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
     class SuperDebug
     {
         JsonSerializerOptions options = new JsonSerializerOptions { WriteIndented = true };
-        LannezoOrderWorkerModularProConnection c;
+        MekmOrderWorkerModularProConnection c;
         DaOrdersRow orderRow;
         DebugWriterPro debugWriterPro;
-        public SuperDebug(LannezoOrderWorkerModularProConnection connection, DaOrdersRow orderRow, DebugWriterPro debugWriterPro)
+        public SuperDebug(MekmOrderWorkerModularProConnection connection, DaOrdersRow orderRow, DebugWriterPro debugWriterPro)
         {
             c = connection;
             this.orderRow = orderRow;
@@ -570,7 +569,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             }
             catch (System.UnauthorizedAccessException ex)
             {
-                this.c.OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
+                this.c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.eDiskAccessError,
                         WorkerMessageType.WorkerMessageTypeWarning,
                         (int)ValsaRa.MekmDerror.ErrorLogSources.elsCryptingError,
@@ -583,7 +582,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             return null;
         }
 
-        public string? WriteResult(string? debugname, LannezoOrderWorkerModularProProtocol.Results res)
+        public string? WriteResult(string? debugname, MekmOrderWorkerModularProProtocol.Results res)
         {
             if (debugname == null) return null;
             var path = debugname.Substring(0, debugname.Length - ".json".Length) + "_" + res.ToString();

@@ -11,7 +11,7 @@ namespace SolreVik
     /// command byte, command fields and data. Every 0xAA inside the data is doubled, so a lone 0xAA
     /// always marks a frame start.
     /// </summary>
-    public class LannezoOrderWorkerModularProProtocol: IDisposable
+    public class MekmOrderWorkerModularProProtocol: IDisposable
     {
         public volatile bool Debug = false; //Alle HIN und HOUT protokollieren
         public volatile bool ShortDebug = true; //Wenn Debug and ShortDebug sind aktiv, dann nur die ersten 64 Bytes bei der Dateiübertragung protokollieren
@@ -32,7 +32,7 @@ namespace SolreVik
         /// for sending queries
         /// </summary>
         /// <param name="socket">The client socket</param>
-        public LannezoOrderWorkerModularProProtocol(Socket socket)
+        public MekmOrderWorkerModularProProtocol(Socket socket)
         {
             this.socket = socket;
         }

@@ -10,7 +10,7 @@ using SELRONIA.Easykey.NetManager.Driver;
 
 namespace SolreVik
 {
-    public abstract class LannezoOrderWorkerSelronia : LannezoOrderWorkerInterface
+    public abstract class MekmOrderWorkerSelronia : MekmOrderWorkerInterface
     {
         protected ValsaRa.MekmDd Dd;
 
@@ -30,7 +30,7 @@ namespace SolreVik
 
         object syncKillWorker = new object();
 
-        public LannezoOrderWorkerSelronia(System.Guid WorkerID, MEKM3.ConnectionDrivers WorkerType, System.Guid WorkerTypeGuid, string Name, string SqlConnectionString, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient, PollingConfigType PollingConfig, MEKM3.ConnectionDrivers AllowedConnections, 
+        public MekmOrderWorkerSelronia(System.Guid WorkerID, MEKM3.ConnectionDrivers WorkerType, System.Guid WorkerTypeGuid, string Name, string SqlConnectionString, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient, PollingConfigType PollingConfig, MEKM3.ConnectionDrivers AllowedConnections, 
                                   string HardwareAddress, string HardwareConfig, string NameHardwareExtention, string DatabaseName, string ComputerName, ValsaRa.MekmDerror.ErrorLogSources ErrorSource, bool AllowInitOrders, DriverWorkerUserInterfaceVisibillityType InterfaceVisibillity)
             : base(WorkerID, WorkerType, Name, SqlConnectionString, LannezoNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, NameHardwareExtention, AllowInitOrders, InterfaceVisibillity)
         {
@@ -119,7 +119,7 @@ namespace SolreVik
                        }
                        catch (Exception ex)
                        {
-                           this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 1", ex));
+                           this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 1", ex));
                            System.Threading.Thread.Sleep(1000);
                            try
                            {
@@ -127,7 +127,7 @@ namespace SolreVik
                            }
                            catch
                            {
-                               this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 2", ex));
+                               this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 2", ex));
                                System.Threading.Thread.Sleep(2000);
                                SelroniaDriver.Start();
                            }               
@@ -176,7 +176,7 @@ namespace SolreVik
                // During a restart the start failure is only returned as text, not raised as an
                // error message.
                if (!Restarting)
-                   this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                   this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver, ex));
                
                this.WorkerState = MEKM3.WorkerStateType.Stopped;
                return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
@@ -237,14 +237,14 @@ namespace SolreVik
                 // Net manager si jiz sám vrací alarm
                 // Spolecnost "?" prosadil, aby se alarm z driveru zobrazoval, aby se 
                 // rychle mohl ostatnim uzivatelum nahlasit problem PnP driveru.
-                this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + Nfo, e.Exception));
+                this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + Nfo, e.Exception));
                 // driver bude znovu startovat v drive "Restart"
                 StartKillWorker();                               
 
             }
             else if (e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.UnsupportedSubVersion)
             {
-                var aaa = new NorlaRix.LannezoBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Unknown, Nfo, e.Exception);
+                var aaa = new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Unknown, Nfo, e.Exception);
                 // An unsupported sub version is always a warning with an unknown source company,
                 // and ShowWarning is set on it.
                 aaa.ShowWarning = true;     // do databáze se taky uloží i když je konfigurativa nahozena negativn, jen se na ni nečeká
@@ -252,7 +252,7 @@ namespace SolreVik
             }
             else
             {
-                this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, Nfo, e.Exception));
+                this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, Nfo, e.Exception));
             }
         }
 
@@ -304,8 +304,8 @@ namespace SolreVik
                     }
                 }
 
-                ProxyDb.ErrorMessage += new EventHandler<NorlaRix.LannezoBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
-                ProxyDb.Progress += new EventHandler<LannezoOrderWorkerProgressEventArgs>(ProxyDb_Progress);          
+                ProxyDb.ErrorMessage += new EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
+                ProxyDb.Progress += new EventHandler<MekmOrderWorkerProgressEventArgs>(ProxyDb_Progress);          
 
                 ProxyDb.ReadSubVersionAndSnr(e.Connection);
                 // A stop or kill may arrive while the sub version and serial number are being
@@ -328,14 +328,14 @@ namespace SolreVik
                         {
                             runningProxies.Remove(ProxyDb);
 
-                            ProxyDb.ErrorMessage -= new EventHandler<NorlaRix.LannezoBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
-                            ProxyDb.Progress -= new EventHandler<LannezoOrderWorkerProgressEventArgs>(ProxyDb_Progress);
+                            ProxyDb.ErrorMessage -= new EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
+                            ProxyDb.Progress -= new EventHandler<MekmOrderWorkerProgressEventArgs>(ProxyDb_Progress);
                             ProxyDb.Dispose();
 
                             ProxyDb = new SelroniaProxyWithDb(this, LannezoNotifyClient, debugWriter, DatabaseName, ConnectionString, ErrorSource, this.FullName, this.WorkerID, WorkerType, WorkerTypeGuid, AllowedConnections, PollingConfig, DisplayName, e, true);
                             runningProxies.Add(ProxyDb);
-                            ProxyDb.ErrorMessage += new EventHandler<NorlaRix.LannezoBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
-                            ProxyDb.Progress += new EventHandler<LannezoOrderWorkerProgressEventArgs>(ProxyDb_Progress);                            
+                            ProxyDb.ErrorMessage += new EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
+                            ProxyDb.Progress += new EventHandler<MekmOrderWorkerProgressEventArgs>(ProxyDb_Progress);                            
                             ProxyDb.ReadSubVersionAndSnr(e.Connection);
 
                             if (killDriver || waitForOrdersAndStop)
@@ -358,7 +358,7 @@ namespace SolreVik
                 try
                 {
                 if (!killDriver && !waitForOrdersAndStop)
-                    this.OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerInlineUnexpectedError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, ProxyGuid, LannezoError.SourceCompanyTypes.Unknown, ex.Message, ex));
+                    this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerInlineUnexpectedError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, ProxyGuid, LannezoError.SourceCompanyTypes.Unknown, ex.Message, ex));
                 }
                 catch
                 { }
@@ -392,12 +392,12 @@ namespace SolreVik
 
         #region SelroniaProxyWithDb
 
-        void ProxyDb_Progress(object sender, LannezoOrderWorkerProgressEventArgs e)
+        void ProxyDb_Progress(object sender, MekmOrderWorkerProgressEventArgs e)
         {
             this.OnInterfaceProgress(e);
         }
 
-        void ProxyDb_ErrorMessage(object sender, NorlaRix.LannezoBackgroundServiceErrorEventArgs e)
+        void ProxyDb_ErrorMessage(object sender, NorlaRix.MekmBackgroundServiceErrorEventArgs e)
         {
             this.OnErrorMessage(e);
             // A fatal error from any proxy takes the whole worker down.

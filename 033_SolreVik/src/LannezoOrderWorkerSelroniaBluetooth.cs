@@ -8,15 +8,14 @@ using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Exceptions;
 using MEKM3;
 using MEKM3.Remote.Client;
-using LannezoError;
+using AlroLor;
 using NorlaRix;
 using ValsaRa;
 using InTheHand.Net.Bluetooth;
-using LannezoServiceCall;
 
 namespace SolreVik
 {
-    public partial class LannezoOrderWorkerSelroniaBluetooth : LannezoOrderWorkerSelronia
+    public partial class LannezoOrderWorkerSelroniaBluetooth : MekmOrderWorkerSelronia
     {
         List<long> UnknownModules = new List<long>();
 
@@ -156,7 +155,7 @@ namespace SolreVik
                             {
                                 if (!Restarting)
                                 {
-                                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, sBtMessage));
+                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, sBtMessage));
                                 }
 
                                 WorkerState = WorkerStateType.Stopped;
@@ -262,7 +261,7 @@ namespace SolreVik
 
                         if (!Restarting)
                         {
-                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
                                 ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
                                 MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.InvalidResponseAddress + " (" + sParams[0] + ")"));
                         }
@@ -280,7 +279,7 @@ namespace SolreVik
 
                         if (!Restarting)
                         {
-                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
                                 ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
                                 MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.NoResponsePort));
                         }
@@ -297,7 +296,7 @@ namespace SolreVik
 
                         if (!Restarting)
                         {
-                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
                                 ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
                                 MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.InvalidResponsePort + " (" + sParams[1] + ")"));
                         }
@@ -441,7 +440,7 @@ namespace SolreVik
             {
                 if (!Restarting)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
                         ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
 
@@ -494,7 +493,7 @@ namespace SolreVik
             {
                 if (!Restarting)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
                         ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
 
@@ -522,7 +521,7 @@ namespace SolreVik
                     ap3201Driver = null;
                 }
 
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
                     ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress), e.Exception));
 
                 try
@@ -534,7 +533,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
                         ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, MekmDriversCommonTranslation.CannotStartDriver, ex));
 
                     WorkerState = WorkerStateType.Stopped;
@@ -547,7 +546,7 @@ namespace SolreVik
                 if (!restarting && this.WorkerState != WorkerStateType.Stopped && this.WorkerState != WorkerStateType.PreStopping)
                 //wenn man restart ausfuehrt nicht loggen
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Error,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Error,
                             ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout + " "
                             + MekmDriversCommonTranslation.TryingRestartDriver, HardwareAddress), e.Exception));
                 }
@@ -564,7 +563,7 @@ namespace SolreVik
             {
                 try
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
                             ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress)));
                 }
                 catch
@@ -611,7 +610,7 @@ namespace SolreVik
                     //evt. Connect State falsch restarten !
                     try
                     {
-                        OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.BluetoothConnectionLost, WorkerMessageType.Information, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, sStartResult));
                     }
                     catch
@@ -669,7 +668,7 @@ namespace SolreVik
             {
                 if (!killDriver && !waitForOrdersAndStop)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotReadModuleData, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.Customer, ex1.Message, ex1));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotReadModuleData, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.Customer, ex1.Message, ex1));
                 }
                 // If the lookup fails, the shorter orders interval is used, so a module that may
                 // have orders is not left waiting the full ConnectTime.
@@ -689,7 +688,7 @@ namespace SolreVik
             {
                 if (!killDriver && !waitForOrdersAndStop)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.CannotUpdateModuleStatus, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.Customer, ex2.Message, ex2));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotUpdateModuleStatus, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.Customer, ex2.Message, ex2));
                 }
             }
 
@@ -927,7 +926,7 @@ namespace SolreVik
                 {
                     if (!killDriver && !waitForOrdersAndStop)
                     {
-                        OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.BluetoothDriverInfoEvent, WorkerMessageType.Warning, ErrorSource, FullName,
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothDriverInfoEvent, WorkerMessageType.Warning, ErrorSource, FullName,
                             ProxyDb.ModulID, SourceCompanyTypes.LANNEZO, ex.Message, ex));
                     }
                 }

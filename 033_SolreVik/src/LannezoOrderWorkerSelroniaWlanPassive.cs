@@ -6,12 +6,11 @@ using System.Net.NetworkInformation;
 using SELRONIA.Easykey.NetManager.Driver;
 using ValsaRa;
 
-using LannezoDriverGlobals;
 using MEKM3.Classes;
 
 namespace SolreVik
 {
-    public partial class LannezoOrderWorkerSelroniaWlanPassive : LannezoOrderWorkerSelronia
+    public partial class LannezoOrderWorkerSelroniaWlanPassive : MekmOrderWorkerSelronia
     {
         private string SocketPassword;
         private PollingIpDriver SelroniaPassiveWlan { get => (PollingIpDriver)SelroniaDriver; set => SelroniaDriver = value; }
@@ -120,7 +119,7 @@ namespace SolreVik
                         // is not reported again.
                         if (!Restarting)
                         {
-                            OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartErrorReadSettings, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty,
+                            OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartErrorReadSettings, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty,
                             LannezoError.SourceCompanyTypes.LANNEZO_System, MekmDriversCommonTranslation.ReadSettingsError, e));
                         }
                     }
@@ -161,7 +160,7 @@ namespace SolreVik
                 catch { }
 
                 if (!Restarting)
-                    OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartError, MEKM3.WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty,
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartError, MEKM3.WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty,
                           default(LannezoError.SourceCompanyTypes), MekmDriversCommonTranslation.CannotStartDriver, e));
                 WorkerState = MEKM3.WorkerStateType.Stopped;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + e.Message;
@@ -215,7 +214,7 @@ namespace SolreVik
                 // are not reported.
                 if ((!killDriver) && (!waitForOrdersAndStop))
                 {
-                    OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverUnableToCreateConnectionFromInfoEvent, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverUnableToCreateConnectionFromInfoEvent, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
                     LannezoError.SourceCompanyTypes.LANNEZO_System, e.Message, e));
                 }
                 // On failure the shorter order interval is used, so a module with pending work is
@@ -234,7 +233,7 @@ namespace SolreVik
                 {
                     if ((!killDriver) && (!waitForOrdersAndStop))
                     {
-                        OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDbUpdateErrorRuntime, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
+                        OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDbUpdateErrorRuntime, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
                         LannezoError.SourceCompanyTypes.LANNEZO_System, e.Message, e));
                     }
                 }
@@ -316,7 +315,7 @@ namespace SolreVik
                 {
                     if ((!killDriver) && (!waitForOrdersAndStop))
                     {
-                        OnErrorMessage(new NorlaRix.LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDriverSub1, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ProxyDb.ModulID,
+                        OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDriverSub1, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ProxyDb.ModulID,
                               default(LannezoError.SourceCompanyTypes), e.Message, e));
                     }
                 }

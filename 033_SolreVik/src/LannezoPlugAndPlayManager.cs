@@ -5,7 +5,7 @@ using System.Text;
 using MEKM3;
 using MEKM3.Remote.Client;
 using static ValsaRa.MekmDerror;
-using LannezoError;
+using AlroLor;
 using MekmTranslator;
 using NorlaRix;
 
@@ -20,20 +20,20 @@ namespace SolreVik
     {
         public event EventHandler WorkerStateChanged;
         public event EventHandler WorkerInfoChanged;
-        public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        public event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
         public event EventHandler StartInternalSelroniaWorker;
-        public event EventHandler<LannezoTransponderEventArgs> TransponderChanged;
-        public event EventHandler<LannezoOrderWorkerModulStateChangedEventArgs> InterfaceModulStateChanged;
-        public event EventHandler<LannezoOrderWorkerConnectNewModulEventArgs> InterfaceNewModul;
-        public event EventHandler<LannezoOrderWorkerFormatLogEventArgs> InterfaceFormatRunning;
-        public event EventHandler<LannezoOrderWorkerConnectModulEventArgs> InterfaceConnected;
-        public event EventHandler<LannezoOrderWorkerConnectModulEventArgs> InterfacePreModulXchangeConnected;
-        public event EventHandler<LannezoOrderWorkerDoOrderEventArgs> InterfaceStartOrder;
-        public event EventHandler<LannezoOrderWorkerAbortedOrderEventArgs> InterfaceOrderAborted;
-        public event EventHandler<LannezoOrderWorkerProgressEventArgs> InterfaceProgress;
-        public event EventHandler<LannezoOrderWorkerOrderDoneEventArgs> InterfaceOrderDone;
-        public event EventHandler<LannezoOrderWorkerModulDoneEventArgs> InterfaceModulDone;
-        public event EventHandler<LannezoOrderWorkerDisconnectedEventArgs> InterfaceDisconnected;
+        public event EventHandler<MekmTransponderEventArgs> TransponderChanged;
+        public event EventHandler<MekmOrderWorkerModulStateChangedEventArgs> InterfaceModulStateChanged;
+        public event EventHandler<MekmOrderWorkerConnectNewModulEventArgs> InterfaceNewModul;
+        public event EventHandler<MekmOrderWorkerFormatLogEventArgs> InterfaceFormatRunning;
+        public event EventHandler<MekmOrderWorkerConnectModulEventArgs> InterfaceConnected;
+        public event EventHandler<MekmOrderWorkerConnectModulEventArgs> InterfacePreModulXchangeConnected;
+        public event EventHandler<MekmOrderWorkerDoOrderEventArgs> InterfaceStartOrder;
+        public event EventHandler<MekmOrderWorkerAbortedOrderEventArgs> InterfaceOrderAborted;
+        public event EventHandler<MekmOrderWorkerProgressEventArgs> InterfaceProgress;
+        public event EventHandler<MekmOrderWorkerOrderDoneEventArgs> InterfaceOrderDone;
+        public event EventHandler<MekmOrderWorkerModulDoneEventArgs> InterfaceModulDone;
+        public event EventHandler<MekmOrderWorkerDisconnectedEventArgs> InterfaceDisconnected;
 
         private const int TableReaderHardwareType = 0x10000001;
 
@@ -42,13 +42,13 @@ namespace SolreVik
         protected readonly string databaseName;
         protected readonly bool isService;
         protected readonly string computerName;
-        protected readonly LannezoAutoSums AutoSums;
+        protected readonly MekmAutoSums AutoSums;
 
         /// <summary>
         /// Only stores its arguments. No driver is started until AutoStart or StartWorker is
         /// called.
         /// </summary>
-        public LannezoPlugAndPlayManager(string DatabaseName, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, LannezoAutoSums AutoSums, bool IsService, string ComputerName)
+        public LannezoPlugAndPlayManager(string DatabaseName, string SqlConnectionString, MekmTcpNotifyClient LannezoNotifyClient, MekmAutoSums AutoSums, bool IsService, string ComputerName)
         {
             this.AutoSums = AutoSums;
             this.sqlConnectionString = SqlConnectionString;
@@ -168,14 +168,14 @@ namespace SolreVik
             // The drivers are copied under the lock and called outside it. A driver call can raise
             // WorkerStateChanged, which removes entries under the same lock. Enumerating the live
             // table instead would throw on modification.
-            LannezoWorker[] Drivers;
+            MekmWorker[] Drivers;
             lock (runningPnPWorkers.SyncRoot)
             {
-                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                Drivers = new MekmWorker[runningPnPWorkers.Count];
                 runningPnPWorkers.Values.CopyTo(Drivers, 0);
             }
 
-            foreach (LannezoWorker Driver in Drivers)
+            foreach (MekmWorker Driver in Drivers)
             {
                 try
                 {
@@ -189,7 +189,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
                 }
             }
         }
@@ -205,15 +205,15 @@ namespace SolreVik
                 return;
             }
 
-            LannezoWorker[] Drivers;
+            MekmWorker[] Drivers;
 
             lock (runningPnPWorkers.SyncRoot)
             {
-                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                Drivers = new MekmWorker[runningPnPWorkers.Count];
                 runningPnPWorkers.Values.CopyTo(Drivers, 0);
             }
 
-            foreach (LannezoWorker Driver in Drivers)
+            foreach (MekmWorker Driver in Drivers)
             {
                 try
                 {
@@ -225,7 +225,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
                 }
             }
         }
@@ -241,14 +241,14 @@ namespace SolreVik
                 return;
             }
 
-            LannezoWorker[] Drivers;
+            MekmWorker[] Drivers;
             lock (runningPnPWorkers.SyncRoot)
             {
-                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                Drivers = new MekmWorker[runningPnPWorkers.Count];
                 runningPnPWorkers.Values.CopyTo(Drivers, 0);
             }
 
-            foreach (LannezoWorker Driver in Drivers)
+            foreach (MekmWorker Driver in Drivers)
             {
                 try
                 {
@@ -260,7 +260,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorResume, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorResume, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
                 }
             }
         }
@@ -276,14 +276,14 @@ namespace SolreVik
                 return;
             }
 
-            LannezoWorker[] Drivers;
+            MekmWorker[] Drivers;
             lock (runningPnPWorkers.SyncRoot)
             {
-                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                Drivers = new MekmWorker[runningPnPWorkers.Count];
                 runningPnPWorkers.Values.CopyTo(Drivers, 0);
             }
 
-            foreach (LannezoWorker Driver in Drivers)
+            foreach (MekmWorker Driver in Drivers)
             {
                 try
                 {
@@ -300,7 +300,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorStopp, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorStopp, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace SolreVik
         /// </summary>
         public void KillAll()
         {
-            LannezoWorker[] Drivers;
+            MekmWorker[] Drivers;
             lock (runningPnPWorkers.SyncRoot)
             {
                 // The emptiness check is inside the lock here, so the count and the copy agree.
@@ -320,11 +320,11 @@ namespace SolreVik
                     return;
                 }
 
-                Drivers = new LannezoWorker[runningPnPWorkers.Count];
+                Drivers = new MekmWorker[runningPnPWorkers.Count];
                 runningPnPWorkers.Values.CopyTo(Drivers, 0);
             }
 
-            foreach (LannezoWorker Driver in Drivers)
+            foreach (MekmWorker Driver in Drivers)
             {
                 // The name is read before KillWorker. If FullName itself throws, the error is
                 // reported with an empty name.
@@ -340,7 +340,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorKill, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, Name, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorKill, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, Name, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
                 }
             }
 
@@ -359,7 +359,7 @@ namespace SolreVik
 
             // Disposes every driver in the snapshot, including drivers that the idle handler may
             // already have disposed.
-            foreach (LannezoWorker Driver in Drivers)
+            foreach (MekmWorker Driver in Drivers)
             {
                 Driver.Dispose();
             }
@@ -384,12 +384,12 @@ namespace SolreVik
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorLoad, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorLoad, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
                 return new DataSetDriverConfig.DbPlugAndPlayManagerDataTable();
             }
         }
 
-        protected virtual void OnTransponderChanged(object sender, LannezoTransponderEventArgs e)
+        protected virtual void OnTransponderChanged(object sender, MekmTransponderEventArgs e)
         {
             if (TransponderChanged != null)
             {
@@ -421,21 +421,21 @@ namespace SolreVik
                         {
                             // The polling flags use 0xff for on and 0 for off, taken from the
                             // global cable settings. Infrared uses the same settings.
-                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Cable, MekmGuids.GuidCable, MekmDriversCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
+                            MekmOrderWorkerSelroniaSerial SelroniaWorker = new MekmOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Cable, MekmGuids.GuidCable, MekmDriversCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
                             // Handlers are attached before any start, so that the state change
                             // raised on the suppressed path also reaches the application.
-                            SelroniaWorker.InterfaceModulStateChanged += new EventHandler<LannezoOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
-                            SelroniaWorker.InterfaceNewModul += new EventHandler<LannezoOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
-                            SelroniaWorker.InterfaceFormatRunning += new EventHandler<LannezoOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
-                            SelroniaWorker.InterfaceConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfaceConnected);
-                            SelroniaWorker.InterfacePreModulXchangeConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfacePreModulXchangeConnected);
-                            SelroniaWorker.InterfaceDisconnected += new EventHandler<LannezoOrderWorkerDisconnectedEventArgs>(this.SerialPollWorker_InterfaceDisconnected);
-                            SelroniaWorker.InterfaceModulDone += new EventHandler<LannezoOrderWorkerModulDoneEventArgs>(this.SerialPollWorker_InterfaceModulDone);
-                            SelroniaWorker.InterfaceOrderAborted += new EventHandler<LannezoOrderWorkerAbortedOrderEventArgs>(this.SerialPollWorker_InterfaceOrderAborted);
-                            SelroniaWorker.InterfaceOrderDone += new EventHandler<LannezoOrderWorkerOrderDoneEventArgs>(this.SerialPollWorker_InterfaceOrderDone);
-                            SelroniaWorker.InterfaceProgress += new EventHandler<LannezoOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
-                            SelroniaWorker.InterfaceStartOrder += new EventHandler<LannezoOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
-                            SelroniaWorker.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
+                            SelroniaWorker.InterfaceModulStateChanged += new EventHandler<MekmOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
+                            SelroniaWorker.InterfaceNewModul += new EventHandler<MekmOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
+                            SelroniaWorker.InterfaceFormatRunning += new EventHandler<MekmOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
+                            SelroniaWorker.InterfaceConnected += new EventHandler<MekmOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfaceConnected);
+                            SelroniaWorker.InterfacePreModulXchangeConnected += new EventHandler<MekmOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfacePreModulXchangeConnected);
+                            SelroniaWorker.InterfaceDisconnected += new EventHandler<MekmOrderWorkerDisconnectedEventArgs>(this.SerialPollWorker_InterfaceDisconnected);
+                            SelroniaWorker.InterfaceModulDone += new EventHandler<MekmOrderWorkerModulDoneEventArgs>(this.SerialPollWorker_InterfaceModulDone);
+                            SelroniaWorker.InterfaceOrderAborted += new EventHandler<MekmOrderWorkerAbortedOrderEventArgs>(this.SerialPollWorker_InterfaceOrderAborted);
+                            SelroniaWorker.InterfaceOrderDone += new EventHandler<MekmOrderWorkerOrderDoneEventArgs>(this.SerialPollWorker_InterfaceOrderDone);
+                            SelroniaWorker.InterfaceProgress += new EventHandler<MekmOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
+                            SelroniaWorker.InterfaceStartOrder += new EventHandler<MekmOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
+                            SelroniaWorker.ErrorMessage += new EventHandler<MekmBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
                             SelroniaWorker.WorkerInfoChanged += new EventHandler(this.Worker_WorkerInfoChanged);
                             SelroniaWorker.WorkerStateChanged += new EventHandler(this.Worker_WorkerStateChanged);
 
@@ -468,19 +468,19 @@ namespace SolreVik
                         }
                     case ConnectionDrivers.Infrared:
                         {
-                            LannezoOrderWorkerSelroniaSerial SelroniaWorker = new LannezoOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Infrared, MekmGuids.GuidInfrared, MekmDriversCommonTranslation.InfraredCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, true, true, row.AutoDetect);
-                            SelroniaWorker.InterfaceModulStateChanged += new EventHandler<LannezoOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
-                            SelroniaWorker.InterfaceNewModul += new EventHandler<LannezoOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
-                            SelroniaWorker.InterfaceFormatRunning += new EventHandler<LannezoOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
-                            SelroniaWorker.InterfaceConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfaceConnected);
-                            SelroniaWorker.InterfacePreModulXchangeConnected += new EventHandler<LannezoOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfacePreModulXchangeConnected);
-                            SelroniaWorker.InterfaceDisconnected += new EventHandler<LannezoOrderWorkerDisconnectedEventArgs>(this.SerialPollWorker_InterfaceDisconnected);
-                            SelroniaWorker.InterfaceModulDone += new EventHandler<LannezoOrderWorkerModulDoneEventArgs>(this.SerialPollWorker_InterfaceModulDone);
-                            SelroniaWorker.InterfaceOrderAborted += new EventHandler<LannezoOrderWorkerAbortedOrderEventArgs>(this.SerialPollWorker_InterfaceOrderAborted);
-                            SelroniaWorker.InterfaceOrderDone += new EventHandler<LannezoOrderWorkerOrderDoneEventArgs>(this.SerialPollWorker_InterfaceOrderDone);
-                            SelroniaWorker.InterfaceProgress += new EventHandler<LannezoOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
-                            SelroniaWorker.InterfaceStartOrder += new EventHandler<LannezoOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
-                            SelroniaWorker.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
+                            MekmOrderWorkerSelroniaSerial SelroniaWorker = new MekmOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Infrared, MekmGuids.GuidInfrared, MekmDriversCommonTranslation.InfraredCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, true, true, row.AutoDetect);
+                            SelroniaWorker.InterfaceModulStateChanged += new EventHandler<MekmOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
+                            SelroniaWorker.InterfaceNewModul += new EventHandler<MekmOrderWorkerConnectNewModulEventArgs>(this.SerialPollWorker_InterfaceNewModul);
+                            SelroniaWorker.InterfaceFormatRunning += new EventHandler<MekmOrderWorkerFormatLogEventArgs>(this.SerialPollWorker_InterfaceFormatRunning);
+                            SelroniaWorker.InterfaceConnected += new EventHandler<MekmOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfaceConnected);
+                            SelroniaWorker.InterfacePreModulXchangeConnected += new EventHandler<MekmOrderWorkerConnectModulEventArgs>(this.SerialPollWorker_InterfacePreModulXchangeConnected);
+                            SelroniaWorker.InterfaceDisconnected += new EventHandler<MekmOrderWorkerDisconnectedEventArgs>(this.SerialPollWorker_InterfaceDisconnected);
+                            SelroniaWorker.InterfaceModulDone += new EventHandler<MekmOrderWorkerModulDoneEventArgs>(this.SerialPollWorker_InterfaceModulDone);
+                            SelroniaWorker.InterfaceOrderAborted += new EventHandler<MekmOrderWorkerAbortedOrderEventArgs>(this.SerialPollWorker_InterfaceOrderAborted);
+                            SelroniaWorker.InterfaceOrderDone += new EventHandler<MekmOrderWorkerOrderDoneEventArgs>(this.SerialPollWorker_InterfaceOrderDone);
+                            SelroniaWorker.InterfaceProgress += new EventHandler<MekmOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
+                            SelroniaWorker.InterfaceStartOrder += new EventHandler<MekmOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
+                            SelroniaWorker.ErrorMessage += new EventHandler<MekmBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
                             SelroniaWorker.WorkerInfoChanged += new EventHandler(this.Worker_WorkerInfoChanged);
                             SelroniaWorker.WorkerStateChanged += new EventHandler(this.Worker_WorkerStateChanged);
 
@@ -511,7 +511,7 @@ namespace SolreVik
                         {
                             if (!Restarting)
                             {
-                                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
+                                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
                             }
                             LannezoStartResult = MekmDriversCommonTranslation.DriverNotImplementedAsServiceError;
                             break;
@@ -520,10 +520,10 @@ namespace SolreVik
                         {
                             // Table reader events go through TransponderChanged. The order-worker
                             // Interface events are not wired for this driver.
-                            LannezoWorkerTableReader tableReadWriter = new LannezoWorkerTableReader(guid, row.HardwareAddress, true, row.AutoDetect);
-                            tableReadWriter.TransponderChanged += new EventHandler<LannezoTransponderEventArgs>(this.workerTableReader_TransponderChanged);
+                            MekmWorkerTableReader tableReadWriter = new MekmWorkerTableReader(guid, row.HardwareAddress, true, row.AutoDetect);
+                            tableReadWriter.TransponderChanged += new EventHandler<MekmTransponderEventArgs>(this.workerTableReader_TransponderChanged);
 
-                            tableReadWriter.ErrorMessage += new EventHandler<LannezoBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
+                            tableReadWriter.ErrorMessage += new EventHandler<MekmBackgroundServiceErrorEventArgs>(this.Worker_ErrorMessage);
                             tableReadWriter.WorkerInfoChanged += new EventHandler(this.Worker_WorkerInfoChanged);
                             tableReadWriter.WorkerStateChanged += new EventHandler(this.Worker_WorkerStateChanged);
 
@@ -550,7 +550,7 @@ namespace SolreVik
                         LannezoErrorText = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
                         if (!Restarting)
                         {
-                            OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, LannezoErrorText));
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, LannezoErrorText));
                         }
                         LannezoStartResult = LannezoErrorText;
                         break;
@@ -562,7 +562,7 @@ namespace SolreVik
                 // not raise new popups.
                 if (!Restarting)
                 {
-                    OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwException, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwException, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
                 }
                 LannezoStartResult = ex.Message;
             }
@@ -577,7 +577,7 @@ namespace SolreVik
         /// </summary>
         private void Worker_WorkerStateChanged(object sender, EventArgs e)
         {
-            LannezoWorker Worker = (LannezoWorker)sender;
+            MekmWorker Worker = (MekmWorker)sender;
 
             // This handler may run on a driver thread while one of the *All methods is using a
             // snapshot. That is why those methods tolerate ObjectDisposedException.
@@ -617,7 +617,7 @@ namespace SolreVik
             }
         }
 
-        private void Worker_ErrorMessage(object sender, LannezoBackgroundServiceErrorEventArgs e)
+        private void Worker_ErrorMessage(object sender, MekmBackgroundServiceErrorEventArgs e)
         {
             if (this.ErrorMessage != null)
             {
@@ -625,7 +625,7 @@ namespace SolreVik
             }
         }
 
-        private void workerTableReader_TransponderChanged(object sender, LannezoTransponderEventArgs e)
+        private void workerTableReader_TransponderChanged(object sender, MekmTransponderEventArgs e)
         {
             OnTransponderChanged(sender, e);
         }
@@ -634,7 +634,7 @@ namespace SolreVik
         /// All Interface events are suppressed in service mode, where no interactive subscriber is
         /// expected.
         /// </summary>
-        private void SerialPollWorker_InterfaceModulStateChanged(object sender, LannezoOrderWorkerModulStateChangedEventArgs e)
+        private void SerialPollWorker_InterfaceModulStateChanged(object sender, MekmOrderWorkerModulStateChangedEventArgs e)
         {
             if (!isService && this.InterfaceModulStateChanged != null)
             {
@@ -642,7 +642,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceNewModul(object sender, LannezoOrderWorkerConnectNewModulEventArgs e)
+        private void SerialPollWorker_InterfaceNewModul(object sender, MekmOrderWorkerConnectNewModulEventArgs e)
         {
             if (!isService && this.InterfaceNewModul != null)
             {
@@ -650,7 +650,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceStartOrder(object sender, LannezoOrderWorkerDoOrderEventArgs e)
+        private void SerialPollWorker_InterfaceStartOrder(object sender, MekmOrderWorkerDoOrderEventArgs e)
         {
             if (!isService && this.InterfaceStartOrder != null)
             {
@@ -658,7 +658,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceProgress(object sender, LannezoOrderWorkerProgressEventArgs e)
+        private void SerialPollWorker_InterfaceProgress(object sender, MekmOrderWorkerProgressEventArgs e)
         {
             if (!isService && this.InterfaceProgress != null)
             {
@@ -666,7 +666,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceOrderDone(object sender, LannezoOrderWorkerOrderDoneEventArgs e)
+        private void SerialPollWorker_InterfaceOrderDone(object sender, MekmOrderWorkerOrderDoneEventArgs e)
         {
             if (!isService && this.InterfaceOrderDone != null)
             {
@@ -674,7 +674,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceOrderAborted(object sender, LannezoOrderWorkerAbortedOrderEventArgs e)
+        private void SerialPollWorker_InterfaceOrderAborted(object sender, MekmOrderWorkerAbortedOrderEventArgs e)
         {
             if (!isService && this.InterfaceOrderAborted != null)
             {
@@ -682,7 +682,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceModulDone(object sender, LannezoOrderWorkerModulDoneEventArgs e)
+        private void SerialPollWorker_InterfaceModulDone(object sender, MekmOrderWorkerModulDoneEventArgs e)
         {
             if (!isService && this.InterfaceModulDone != null)
             {
@@ -690,7 +690,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceDisconnected(object sender, LannezoOrderWorkerDisconnectedEventArgs e)
+        private void SerialPollWorker_InterfaceDisconnected(object sender, MekmOrderWorkerDisconnectedEventArgs e)
         {
             if (!isService && this.InterfaceDisconnected != null)
             {
@@ -698,7 +698,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfacePreModulXchangeConnected(object sender, LannezoOrderWorkerConnectModulEventArgs e)
+        private void SerialPollWorker_InterfacePreModulXchangeConnected(object sender, MekmOrderWorkerConnectModulEventArgs e)
         {
             if (!isService && this.InterfacePreModulXchangeConnected != null)
             {
@@ -706,7 +706,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceConnected(object sender, LannezoOrderWorkerConnectModulEventArgs e)
+        private void SerialPollWorker_InterfaceConnected(object sender, MekmOrderWorkerConnectModulEventArgs e)
         {
             if (!isService && this.InterfaceConnected != null)
             {
@@ -714,7 +714,7 @@ namespace SolreVik
             }
         }
 
-        private void SerialPollWorker_InterfaceFormatRunning(object sender, LannezoOrderWorkerFormatLogEventArgs e)
+        private void SerialPollWorker_InterfaceFormatRunning(object sender, MekmOrderWorkerFormatLogEventArgs e)
         {
             if (!isService && this.InterfaceFormatRunning != null)
             {
@@ -727,7 +727,7 @@ namespace SolreVik
         /// Worker_ErrorMessage. A subscriber that throws ObjectDisposedException, for example a
         /// closed window, is ignored.
         /// </summary>
-        protected virtual void OnErrorMessage(LannezoBackgroundServiceErrorEventArgs e)
+        protected virtual void OnErrorMessage(MekmBackgroundServiceErrorEventArgs e)
         {
             if (this.ErrorMessage != null)
             {
@@ -807,13 +807,13 @@ namespace SolreVik
         /// </summary>
         public string StartWorker(Guid WorkerID, bool Restarting)
         {
-            LannezoWorker Worker = null;
+            MekmWorker Worker = null;
 
             lock (runningPnPWorkers.SyncRoot)
             {
                 if (runningPnPWorkers.ContainsKey(WorkerID))
                 {
-                    Worker = (LannezoWorker)this.runningPnPWorkers[WorkerID];
+                    Worker = (MekmWorker)this.runningPnPWorkers[WorkerID];
                 }
             }
 

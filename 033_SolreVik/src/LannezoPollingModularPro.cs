@@ -10,10 +10,10 @@ namespace SolreVik
     /// Per-module polling step: it cancels stale orders and creates automatic orders through
     /// AutoOrderCreator.
     /// </summary>
-    public class LannezoPollingModularPro : IDisposable
+    public class MekmPollingModularPro : IDisposable
     {
         protected PollingConfigType PollingConfig;
-        protected LannezoAutoOrderCreator AutoOrderCreator;
+        protected MekmAutoOrderCreator AutoOrderCreator;
 
         protected MEKM3.TLock tSyncDaDd = new MEKM3.TLock();
 
@@ -27,10 +27,10 @@ namespace SolreVik
         protected MekmDx Dx;
         protected MekmDa Da;
 
-        public event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        public event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
 
-        public LannezoPollingModularPro(MekmDx Dx, MekmDa Da,
-            PollingConfigType PollingConfig, LannezoAutoOrderCreator AutoOrderCreator, DebugWriterPro DebugWriter, String FullName)
+        public MekmPollingModularPro(MekmDx Dx, MekmDa Da,
+            PollingConfigType PollingConfig, MekmAutoOrderCreator AutoOrderCreator, DebugWriterPro DebugWriter, String FullName)
         {
             this.Dx = Dx;
             this.Da = Da;
@@ -45,7 +45,7 @@ namespace SolreVik
         }
 
         bool alreadyForcedFullUpdate;
-        protected virtual void OnErrorMessage(LannezoBackgroundServiceErrorEventArgs e)
+        protected virtual void OnErrorMessage(MekmBackgroundServiceErrorEventArgs e)
         {
             if (ErrorMessage != null)
                 try
@@ -91,7 +91,7 @@ namespace SolreVik
             {
                 // Every failure is reported through ErrorMessage as FATAL and is never thrown, so
                 // the caller receives the count of jobs started before the failure.
-                OnErrorMessage(new LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EXCEPTION, WorkerMessageType.FATAL, ValsaRa.MekmDerror.ErrorLogSources.WorkBench, FullName, DxModuleRow.ModulID, LannezoError.SourceCompanyTypes.LANNEZO, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EXCEPTION, WorkerMessageType.FATAL, ValsaRa.MekmDerror.ErrorLogSources.WorkBench, FullName, DxModuleRow.ModulID, LannezoError.SourceCompanyTypes.LANNEZO, ex.Message, ex));
             }
             return jobsstarted;
         }

@@ -476,6 +476,14 @@ namespace SolreVik
 			}, StringSplitOptions.RemoveEmptyEntries);
 		}
 
+		/// <summary>
+		/// A module that called in is wanted while it is a module of this database.
+		/// </summary>
+		bool INetManagerDataProvider.IsModuleCurrentlyNeeded(uint moduleAddress, string gpsPosition, bool supportsGpsLog)
+		{
+			return GetModulID(moduleAddress) != null;
+		}
+
 		string INetManagerDataProvider.GetModuleName(uint moduleAddress, int dbId)
 		{
 			try

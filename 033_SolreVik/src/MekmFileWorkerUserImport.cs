@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using MEKM3.Remote.Client;
-using MeKm;
 using System.Threading;
 using MEKM3;
 using static MEKM3.Globals;

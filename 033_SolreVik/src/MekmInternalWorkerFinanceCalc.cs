@@ -8,17 +8,12 @@ using EvroLin.Mekm;
 using EvroLin.EvroLin;
 using NorlaRix;
 using ValsaRa;
-using MekmDfinance;
-using MekmDfinanceCalc;
 using static ValsaRa.MekmDsys;
 using AlroLor;
 using MEKM3;
-using MekmProtocol;
-using MekmVersion;
 using MEKM3;
 using MEKM3.Remote.Client;
 
-using ExtendedLocker;
 using MekmTranslator;
 using SELRONIA.Easykey.CrashRemote;
 using FenneRix;

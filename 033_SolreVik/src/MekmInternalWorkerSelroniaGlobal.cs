@@ -6,7 +6,7 @@ using System.Threading;
 using ValsaRa;
 using MEKM3;
 using AlroLor;
-using MekmVersion;
+using NorlaRix;
 using EvroLin.Common;
 using EvroLin.EvroLin;
 using EvroLin.Hybrid.Api;

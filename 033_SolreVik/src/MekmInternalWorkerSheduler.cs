@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading;
 using ValsaRa;
-using MekmReport2;
 using FenneRix;
 using MekmSession;
 using MEKM3;
 using MEKM3.Remote.Client;
-using MekmBackground;
 using MekmTranslator;
 using NorlaRix;
 

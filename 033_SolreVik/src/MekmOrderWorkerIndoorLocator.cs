@@ -6,8 +6,6 @@ using System.Threading;
 using ValsaRa;
 using MEKM3;
 using AlroLor;
-using MekmVersion;
-using MekmFileProtocol;
 using NorlaRix;
 using EvroLin.Common;
 using SELRONIA.Easykey.NET;

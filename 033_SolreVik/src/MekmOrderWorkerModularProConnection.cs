@@ -1,10 +1,8 @@
 using ICSharpCode.SharpZipLib.Zip;
 using ValsaRa.DataSetDa;
-using MekmFileProtocolJson;
 using MEKM3.Eventlog;
 using MEKM3.Remote.Client;
 using MEKM3.Remote.Server;
-using Pop3;
 using LansaTra.Helper;
 using LansaTra.Steuerung;
 using System;
@@ -19,15 +17,12 @@ using NorlaRix;
 using ValsaRa;
 using AlroLor;
 using MekmTranslator;
-using MekmData;
 using MEKM3;
 using System.Security.Principal;
-using MekmBackgroundGlobals;
 using System.Collections.Concurrent;
 using static LansaTra.ConversionHelper;
 using static MEKM3.CrcTools;
 using MEKM3;
-using MekmSessionEvents;
 
 namespace SolreVik
 {

@@ -1,8 +1,8 @@
 using EvroLin.Server.Utility;
 using ValsaRa.DataSetEvDTableAdapters;
-using MekmServiceCall;
 using MekmTranslator;
 using SELRONIA.Easykey.NetManager.Driver;
+using SELRONIA.Easykey.CrashRemote;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

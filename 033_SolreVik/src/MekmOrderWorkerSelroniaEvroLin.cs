@@ -4,7 +4,6 @@ namespace SolreVik {
 	using System.Linq;
 	using MEKM3.ORM.Local;
 	using ValsaRa;
-	using MekmTranslation;
 	using System.Net;
 	using MEKM3;
 	using SELRONIA.Easykey.NetManager.Driver;

@@ -1,6 +1,5 @@
 using MEKM3;
 using NorlaRix;
-using MekmDriverGlobals;
 using AlroLor;
 using MekmTranslator;
 using SELRONIA.Easykey.Hybrid;

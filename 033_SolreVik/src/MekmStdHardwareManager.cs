@@ -3,8 +3,6 @@ using System.Collections;
 using System.Text;
 
 using ValsaRa;
-using MekmDriverGlobals;
-using MekmProtocol;
 using MekmTranslator;
 using NorlaRix;
 

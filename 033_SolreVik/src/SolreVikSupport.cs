@@ -1,6 +1,5 @@
 using MEKM3;
 using ValsaRa;
-using LannezoDocuments;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +20,6 @@ using MEKM3.Attributes;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Net.Sockets;
 using Microsoft.Win32;
-using MEK_Service_Call.Code;
 using static MEKM3.Globals;
 namespace SolreVik
 {
@@ -220,7 +218,7 @@ namespace SolreVik
             OrderID = 0;
         }
 
-        public abstract bool ImportExecutedOrders(LannezoInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<MekmTableChangeFlags> TableChangeFlags);
+        public abstract bool ImportExecutedOrders(MekmInternalWorkerImport orderImporter, Guid ModulID, ModulTypes ModulType, List<MekmTableChangeFlags> TableChangeFlags);
 
         /// <summary>
         /// Clears every calculated mirror setting of the module, plus the calculated cells of the

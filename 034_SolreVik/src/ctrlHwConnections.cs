@@ -8,7 +8,7 @@ namespace SolreVik
 {
     public partial class ctrlHwConnections : UserControl
     {
-        private MEKM3.LannezoAutoSums AutoSums;
+        private MEKM3.MekmAutoSums AutoSums;
         private MEKM3.ctrlPictureCheckBox[] OrderConnectionCheckBox;
 
         public event EventHandler ValueChanged;
@@ -73,7 +73,7 @@ namespace SolreVik
             this.chkAuto.Image = MEKM3.DbIcons.MekmManagerIcons.ConnAuto.ToBitmap();
         }
 
-        public void SetAutoSums(MEKM3.LannezoAutoSums AutoSums)
+        public void SetAutoSums(MEKM3.MekmAutoSums AutoSums)
         {
             this.AutoSums = AutoSums;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MekmClient;
 using MekmTranslator;
 using MEKM3;
 using MEKM3.DbIcons;

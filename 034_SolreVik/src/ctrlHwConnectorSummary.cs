@@ -100,7 +100,7 @@ namespace SolreVik
         /// <summary>
         /// AutoSums and dtOrderManagers stay null until Init, and IsConnectionValid needs both.
         /// </summary>
-        LannezoAutoSums AutoSums;
+        MekmAutoSums AutoSums;
         DataSetDriverConfig.DbOrderManagerDataTable dtOrderManagers;
         protected IDriversInterface drivers;
         protected bool isService;
@@ -142,7 +142,7 @@ namespace SolreVik
         frmDriverSettings FrmDriverSettings;
         bool readonlymode;
         #region Methoden
-        public void Init(frmDriverSettings FrmDriverSettings, bool IsService, LannezoAutoSums AutoSums)
+        public void Init(frmDriverSettings FrmDriverSettings, bool IsService, MekmAutoSums AutoSums)
         {
             this.AutoSums = AutoSums;
             this.FrmDriverSettings = FrmDriverSettings;

@@ -4,7 +4,6 @@ using MEKM3;
 using System.Data;
 using System.Runtime.Remoting.Messaging;
 using System.Threading;
-using LannezoDriverGlobals;
 using MEKM3;
 using MekmTranslator;
 using System.ServiceProcess;
@@ -150,7 +149,7 @@ namespace SolreVik
 		/// bound. Each check's result type decides whether the string or the bool overload runs.
 		/// Plug-and-play rows always count as valid.
 		/// </summary>
-		public void RefreshData(IDriversInterface Drivers, bool mayStart, bool mayStop, LannezoAutoSums AutoSum)
+		public void RefreshData(IDriversInterface Drivers, bool mayStart, bool mayStop, MekmAutoSums AutoSum)
 		{
 			this.Drivers = Drivers;
 
@@ -198,7 +197,7 @@ namespace SolreVik
 		/// licence. The row, worker ID and Drivers must be stored before the final call, because
 		/// the shared overload reads them from the fields.
 		/// </summary>
-		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbOrderManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, LannezoAutoSums AutoSums)
+		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbOrderManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, MekmAutoSums AutoSums)
 		{
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
@@ -222,7 +221,7 @@ namespace SolreVik
 		}
 
 
-		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbForwardManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, LannezoAutoSums AutoSums)
+		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbForwardManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, MekmAutoSums AutoSums)
 		{
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
@@ -243,7 +242,7 @@ namespace SolreVik
 			this.RefreshData(Drivers, mayStart, mayStop, DriverConfigXml.IsForwardConnectionValid(row, AutoSums.ValidForwardConnections));
 		}
 
-		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbFileManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, LannezoAutoSums AutoSums)
+		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbFileManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, MekmAutoSums AutoSums)
 		{
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
@@ -280,7 +279,7 @@ namespace SolreVik
 			this.RefreshData(Drivers, mayStart, mayStop, DriverConfigXml.IsFileDriverValid(row, AutoSums, Drivers != null && Drivers.FullDatabaseName != ""));
 		}
 
-        public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbStdHardwareManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, LannezoAutoSums AutoSums)
+        public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbStdHardwareManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop, MekmAutoSums AutoSums)
         {
             this.panelNoLicense.Visible = false;
             this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;

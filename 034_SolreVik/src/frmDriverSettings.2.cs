@@ -17,7 +17,6 @@ using System.Runtime.Remoting.Lifetime;
 
 using MekmTranslator;
 using ValsaRa;
-using MekmDriversSingleInstance;
 using MEKM3;
 
 

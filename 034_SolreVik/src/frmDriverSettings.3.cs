@@ -1,18 +1,9 @@
 using ValsaRa;
 using SolreVik.Properties;
 using MekmDriversDataSet;
-using MekmDriversInterface;
-using MekmGenericWorkers;
-using MekmGenericWorkers.Workers;
-using MekmTransTools;
 using MekmTranslator;
 using MEKM3;
-using MekmUtils;
 using MWControlSuite;
-using MWTreeView;
-using RwTreeViewEx;
-using RwTreeViewEx.Imagekeys;
-using QRcodeRes.Properties;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -28,15 +19,11 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Management;
 using MEKM3;
-using MekmBackgroundGlobals;
 using MEKM3.DbIcons;
 using EvvaRex;
 using EvvaRex.BaseTypes;
-using ValsaRaLockManager;
-using MekmDriversSingleInstance;
 using MEKM3;
 using MEKM3;
-using MekmTrace;
 
 namespace SolreVik
 {

@@ -7,24 +7,19 @@ using System.Security.Cryptography;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using EvvaRex;
-using MekmClient;
 using ValsaRa;
 using static ValsaRa.MekmDg;
-using MekmDriverGlobals;
 using static ValsaRa.MekmDsys;
 using static ValsaRa.MekmDt;
-using MekmForms.HwConnections;
 using MEKM3;
 using MEKM3;
 using MEKM3;
-using MekmTools2;
 using MekmTranslator;
 using MEKM3;
 using MEKM3.DbIcons;
 using MEKM3;
-using MekmVersion;
 using MWControlSuite;
-using IxleRia.ObveNor;
+using ObveNor;
 using IxleRia.SolreLin;
 using IxleRia.RwHexBox;
 using IxleRia.RwImageCombos;
@@ -37,7 +32,6 @@ using System.Xml.Serialization;
 using QRCoder;
 using PrintRecord = EvvaRex.PrintDocumentApi.PrintRecord;
 using static System.Net.Mime.MediaTypeNames;
-using MekmDt.Api;
 
 namespace SolreVik
 {

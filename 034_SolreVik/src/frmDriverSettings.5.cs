@@ -3,26 +3,13 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.Remoting.Channels;
 using System.ServiceProcess;
-using LannezoClient;
-using LannezoClient.LocalForms;
-using LannezoClient.DataSetMwTr;
-using LannezoClient.DataSetDriversTableAdapters;
-using LannezoClient.LANNEZO31TableAdapters;
-using LannezoClient.LANNEZO3TableAdapters;
 using ValsaRa;
 using ValsaRa.DataSetDdTableAdapters;
 using MEKM3;
 using MekmTranslator;
-using SolreVikInterface;
 using MEKM3;
 using MEKM3.Background;
-using LannezoSqlForms;
-using Lannezo3.Package;
-using Lannezo3.Utils;
-using Lannezo3.DataSetTableAdapters;
 using SolreVik.Mek;
-using Lannezo3.Api2;
-using RwDataGridView;
 
 namespace SolreVik
 {

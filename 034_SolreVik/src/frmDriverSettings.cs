@@ -8,22 +8,15 @@ using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
 using MEKM3;
-using MekmBackgroundGlobals;
-using MekmClient;
 using ValsaRa;
-using MekmDriversSingleInstance;
 using MEKM3;
-using MekmDriverGlobals;
-using MekmDriversInterface;
 using MEKM3;
 using MekmTranslator;
-using MWTreeView;
 using QRCoder;
 using IxleRia.SolreLin;
 using IxleRia.RwTools;
 using IxleRia.RwTreeViews;
 using RwForms = IxleRia.SolreLin;
-using MekmVersion;
 
 namespace SolreVik
 {

@@ -18,7 +18,7 @@ namespace SolreVik
         /// <summary>
         /// Carries service errors to the screen as events rather than as return values.
         /// </summary>
-        event EventHandler<LannezoBackgroundServiceErrorEventArgs> ErrorMessage;
+        event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
 
         /// <returns>Dienstversion</returns>
         string GetVersion();

@@ -1,10 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using static elravio.LabelsTranslator.TranslatorForLabels;
-using static elravio.MESSAGES.CallMESSAGES;
-using static elravio.valsaRa.LannezoDSys;
-using static elravio.lannezoTypes.TYPES;
 
 /// <summary>Database ExportDef Status Namespace</summary>
 namespace ValsaRa

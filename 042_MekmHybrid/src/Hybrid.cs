@@ -1,5 +1,4 @@
 using System;
-using static MEKM3.BinaryExtensions;
 
 namespace MekmHybrid
 {

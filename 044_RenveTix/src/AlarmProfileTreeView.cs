@@ -311,6 +311,12 @@ namespace RenveTix
             return Ids;
         }
 
+        public Guid SelectedMainGroup
+        {
+            // Always throws; alarm profiles have no main group.
+            get { throw new NotSupportedException(); }
+        }
+
         public void SelectNodes(IEnumerable<string> SelectedNodeNames)
         {
             if (tvItems.Nodes.Count > 0)

@@ -39,21 +39,21 @@ namespace RenveTix
             // 
             // tvItems
             // 
-            this.tvItems.AllowDrag = MWControlSuite.DragDropMode.DragSourceOnly;
+            this.tvItems.AllowDrag = MWControlSuite.DragDropMode.Move;
             this.tvItems.AllowKeyASelectAll = false;
             this.tvItems.AllowKeyEscapeDeselectAll = false;
             this.tvItems.AllowKeyF2LabelEditing = false;
             this.tvItems.CheckedNodes = ((System.Collections.Hashtable)(resources.GetObject("tvItems.CheckedNodes")));
             this.tvItems.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tvItems.DragAndDropScrollMode = MWControlSuite.ScrollMode.AsStandard;
+            this.tvItems.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvItems.ExtendedTemporaryMarkingImage = false;
             this.tvItems.HideSelection = false;
             this.tvItems.Location = new System.Drawing.Point(1, 26);
             this.tvItems.Margin = new System.Windows.Forms.Padding(2);
-            this.tvItems.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Clear;
-            this.tvItems.MultiSelect = MWControlSuite.TreeViewMultiSelect.ctrlDown;
+            this.tvItems.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+            this.tvItems.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             this.tvItems.Name = "tvItems";
-            this.tvItems.RubberbandScrollMode = MWControlSuite.ScrollMode.AsStandard;
+            this.tvItems.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvItems.Size = new System.Drawing.Size(416, 486);
             this.tvItems.TabIndex = 1;
             this.tvItems.AfterSelNodeChanged += new MWControlSuite.MWTreeView.MWPropertyEventHandler(this.tvModules_AfterSelNodeChanged);

@@ -97,7 +97,7 @@ namespace RenveTix
                 dtProfiles = new DataSetProfiles.ProfilesDataTable();
                 foreach (HybridProfileTypes iHybridProfileType in ProfileTypes)
                 {
-                    if (iHybridProfileType == HybridProfileTypes.KPI)
+                    if (iHybridProfileType == HybridProfileTypes.kpi)
                         daProfiles.FillByKpi(dtProfiles);
                     else
                         daProfiles.FillByProfileType(dtProfiles, (int)iHybridProfileType);
@@ -281,6 +281,12 @@ namespace RenveTix
             foreach (TreeNode tn in tvItems.SelNodes.Keys)
                 lRet.Add(tn.Name);
             return lRet;
+        }
+
+        public Guid SelectedMainGroup
+        {
+            // Always throws; profiles have no main group.
+            get { throw new NotSupportedException(); }
         }
 
         public void SelectNodes(IEnumerable<string> SelectedNodeNames)

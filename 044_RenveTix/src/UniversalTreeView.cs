@@ -72,7 +72,12 @@ namespace RenveTix
             Shift = 3,
             SwAdmin = 4,
             SwGlobalRight = 5,
-            SwScopeRight = 6
+            SwScopeRight = 6,
+            // Names under which callers set the same kinds.
+            FinanceProfile = FiProfile,
+            FInanceValues = FiProfile,
+            GlobalRight = SwGlobalRight,
+            ScopeRight = SwScopeRight
         }
 
         /// <summary>
@@ -164,7 +169,7 @@ namespace RenveTix
         public void LoadTreeView(
             string TreeName,
             SqlConnection Connection,
-            DbIcons.MekmIcons Icons,
+            MEKM3.DbIcons.MekmIcons Icons,
             DataTable dtGroups,
             DataTable dtElements,
             SoftwareUser softwareUser)
@@ -213,7 +218,7 @@ namespace RenveTix
         /// ScopeRight. The software types get an empty group table, so all their elements sit under
         /// the root. hasIsValid is set here without checking the column.
         /// </summary>
-        public void LoadTreeView(string TreeName, SqlConnection Connection, DbIcons.MekmIcons Icons, SoftwareUser softwareUser, SoftwareUser.ScopeRightNames? Right = null)
+        public void LoadTreeView(string TreeName, SqlConnection Connection, MEKM3.DbIcons.MekmIcons Icons, SoftwareUser softwareUser, SoftwareUser.ScopeRightNames? Right = null)
         {
             right = Right;
             DataTable dtGroups;

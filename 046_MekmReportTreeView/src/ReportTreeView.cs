@@ -93,7 +93,7 @@ namespace MekmReportTreeView
         {
             InitializeComponent();
             // Overrides the Classic multi-select mode set by the designer.
-            tvItems.MultiSelect = TreeViewMultiSelect.Simple;
+            tvItems.MultiSelect = TreeViewMultiSelect.NoMulti;
             // The sorter is set before any nodes are added, so nodes from LoadItems are placed by
             // ItemsNodeSorter.
             tvItems.TreeViewNodeSorter = new ItemsNodeSorter(); ;

@@ -5,18 +5,15 @@ using NordeTro;
 using MEKM3;
 using MEKM3;
 using MEKM3;
-using MekmVersion;
 using SolreVik;
 using MEKM3;
 using static MEKM3.MekmUserSettings;
-using MekmClient;
 using MekmTranslator;
 using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using static ValsaRa.MekmOrderCreatorInteractive;
-using static MekmGlobals.EnumValues;
 
 namespace SolreVik
 {

@@ -12,11 +12,6 @@ using ValsaRa;
 using ValsaRa.DataSetDaTableAdapters;
 using ValsaRa.DataSetDbIconsTableAdapters;
 using NordeTro;
-using MekmModulTreeView;
-using MekmTools.Cls;
-using MekmTools.WinForms;
-using MekmTypes.Data;
-using MekmTypes.Data.Cls;
 using MWControlSuite;
 using IxleRia.RwDataGridView;
 

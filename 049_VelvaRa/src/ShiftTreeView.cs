@@ -1,5 +1,5 @@
 using ValsaRa;
-using LannezoSession;
+using MekmSession;
 using MekmTranslator;
 using MEKM3;
 using MEKM3.DbIcons;
@@ -49,7 +49,7 @@ namespace VelvaRa
 
         public event EventHandler SelectionChanged;
 
-        public void LoadTreeView(string TreeName, SqlConnection Connection, LannezoIcons Icons, ScopeRightNames Right, SoftwareUser softwareUser)
+        public void LoadTreeView(string TreeName, SqlConnection Connection, MekmIcons Icons, ScopeRightNames Right, SoftwareUser softwareUser)
         {
             tvItems.Name = TreeName;
             tvItems.ImageList = Icons.iListIcons;
@@ -72,7 +72,7 @@ namespace VelvaRa
             loaded = true;
         }
 
-        public void LoadTreeViewShiftModeslOnly(string TreeName, SqlConnection Connection, LannezoIcons Icons, ScopeRightNames Right, SoftwareUser softwareUser)
+        public void LoadTreeViewShiftModeslOnly(string TreeName, SqlConnection Connection, MekmIcons Icons, ScopeRightNames Right, SoftwareUser softwareUser)
         {
             tvItems.Name = TreeName;
             tvItems.ImageList = Icons.iListIcons;
@@ -92,7 +92,7 @@ namespace VelvaRa
             loaded = true;
         }
 
-        public void LoadTreeViewHolidayListsOnly(string TreeName, SqlConnection Connection, LannezoIcons Icons, ScopeRightNames Right, SoftwareUser softwareUser)
+        public void LoadTreeViewHolidayListsOnly(string TreeName, SqlConnection Connection, MekmIcons Icons, ScopeRightNames Right, SoftwareUser softwareUser)
         {
             tvItems.Name = TreeName;
             tvItems.ImageList = Icons.iListIcons;
@@ -219,6 +219,12 @@ namespace VelvaRa
                 names.Add(node.Name);
             }
             return names;
+        }
+
+        public Guid SelectedMainGroup
+        {
+            // Always throws; shift models and holiday lists have no main group.
+            get { throw new NotSupportedException(); }
         }
 
         public void SelectNodes(IEnumerable<string> SelectedNodeNames)
@@ -595,7 +601,7 @@ namespace VelvaRa
             this.tvItems.AllowKeyF2LabelEditing = false;
             this.tvItems.CheckedNodes = (Hashtable)resources.GetObject("tvItems.CheckedNodes");
             this.tvItems.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tvItems.DragAndDropScrollMode = MWControlSuite.ScrollMode.Vertical;
+            this.tvItems.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvItems.ExtendedTemporaryMarkingImage = false;
             this.tvItems.HideSelection = false;
             this.tvItems.Location = new System.Drawing.Point(0, 0);
@@ -603,7 +609,7 @@ namespace VelvaRa
             this.tvItems.MouseClearSelNodes = ((MWControlSuite.MouseClearSelNodes)(7));
             this.tvItems.MultiSelect = ((MWControlSuite.TreeViewMultiSelect)(5));
             this.tvItems.Name = "tvItems";
-            this.tvItems.RubberbandScrollMode = MWControlSuite.ScrollMode.Vertical;
+            this.tvItems.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvItems.Size = new System.Drawing.Size(388, 508);
             this.tvItems.TabIndex = 1;
             this.tvItems.AfterSelNodeChanged += new MWControlSuite.MWTreeView.MWPropertyEventHandler(this.tvItems_AfterSelNodeChanged);

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using SELRONIA.Easykey.Hybrid;
 using SELRONIA.Easykey.Hybrid.CommandSets;
-using SELRONIA.Easykey.Packets;
 
 namespace SELRONIA.Easykey.CrashRemote
 {

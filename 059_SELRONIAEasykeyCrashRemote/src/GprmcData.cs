@@ -63,6 +63,23 @@ namespace SELRONIA.Easykey.CrashRemote
 
 
 		/// <summary>
+		/// The position as this class, from any position of the crash remote (e.g. a GPS log entry).
+		/// </summary>
+		public static GprmcData FromMekmCommon(IGprmcData data)
+		{
+			return data as GprmcData ?? new GprmcData
+			{
+				Time = data.Time,
+				Latitude = data.Latitude,
+				Longitude = data.Longitude,
+				SpeedInKnots = data.SpeedInKnots,
+				Bearing = data.Bearing,
+				IsValid = data.IsValid,
+				RawGprmcString = data.RawGprmcString
+			};
+		}
+
+		/// <summary>
 		/// Parse GPMRC raw data and convert it as <see cref="GprmcData"/> structure.
 		/// </summary>
 		/// <param name="data">raw gprmc string.</param>

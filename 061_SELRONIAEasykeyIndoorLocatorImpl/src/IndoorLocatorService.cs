@@ -13,7 +13,7 @@ using SELRONIA.Easykey.IndoorLocator.Events;
 using SELRONIA.Easykey.IndoorLocator.Events.Json;
 using SELRONIA.Easykey.IndoorLocator.Impl.Model;
 using SELRONIA.Easykey.IndoorLocator.Impl.Repository;
-using SELRONIA.Easykey.IndoorLocator.Model;
+using SELRONIA.Obdario.IndoorLocator.Model;
 using Sharpility.Extensions;
 using Sharpility.Util;
 

@@ -1,5 +1,3 @@
-using LansaTra.Config;
-using LansaTra.Connection;
 using System;
 
 namespace LansaTra

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace SysaVo.WinForms.Internal
@@ -12,8 +13,8 @@ namespace SysaVo.WinForms.Internal
 	public class ContextMenu : Form
 	{
 		const int TitleGap = 4;
-		const int CheckWidth = 20;
-		const int TextGap = 4;
+		const int CheckWidth = PaintXP.CheckWidth;
+		const int TextGap = PaintXP.TextGap;
 
 		/// <summary>
 		/// The height of an item whose height is not set.
@@ -28,6 +29,7 @@ namespace SysaVo.WinForms.Internal
 		private int fixedSize;
 		private IContextMenuItem selectedItem;
 		private int titleHeight;
+		private PaintXP painter = new PaintXP();
 
 		public ContextMenu()
 		{
@@ -40,6 +42,7 @@ namespace SysaVo.WinForms.Internal
 			Font = SystemFonts.MenuFont;
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
 			m_iCommandHeight = Math.Max(Font.Height + 6, 22);
+			painter.ImageLookup = GetCommandImage;
 		}
 
 		/// <summary>
@@ -173,11 +176,7 @@ namespace SysaVo.WinForms.Internal
 		/// </summary>
 		public bool InsideRightIcon(IContextMenuItem item, Point point)
 		{
-			if (item == null || item.RightImageMode == MenuItemRightImageMode.None)
-				return false;
-			Size size = item.RightImageSize;
-			Rectangle icon = new Rectangle(item.Location.X + item.Width - size.Width - TextGap, item.Location.Y + (item.Height - size.Height) / 2, size.Width, size.Height);
-			return icon.Contains(point);
+			return painter.InsideRightIcon(item, point);
 		}
 
 		#endregion
@@ -321,53 +320,20 @@ namespace SysaVo.WinForms.Internal
 		}
 
 		/// <summary>
-		/// Draws <paramref name="item"/> into <paramref name="e"/>.Bounds: highlight, check mark, image, text and right image.
+		/// Draws <paramref name="item"/> into <paramref name="e"/>.Bounds: highlight, check mark or image (from the
+		/// command images), text and right image.
 		/// </summary>
 		public void OnDrawItem(DrawItemCmdEventArgs e, CommandPaintFlags flags, HiliteFlags hilite, IContextMenuItem item)
 		{
-			Graphics g = e.Graphics;
-			Rectangle bounds = e.Bounds;
-			bool highlighted = hilite == HiliteFlags.On || item.Selected || (e.State & (DrawItemCmdState.Selected | DrawItemCmdState.MouseOver)) != 0;
-			Font font = e.Font ?? Font;
-
-			if (highlighted && (flags & CommandPaintFlags.NoSelector) == 0)
-				g.FillRectangle(SystemBrushes.Highlight, bounds);
-
-			Color textColor = highlighted && (flags & CommandPaintFlags.NoSelector) == 0 ? SystemColors.HighlightText : SystemColors.MenuText;
-			Rectangle check = new Rectangle(bounds.X, bounds.Y, CheckWidth, bounds.Height);
-
-			Image image = null;
-			CommandCollectionImages(item.ImageIndex, ref image);
-			if (image != null && (flags & CommandPaintFlags.NoImage) == 0)
-				g.DrawImage(image, check.X + (check.Width - image.Width) / 2, check.Y + (check.Height - image.Height) / 2, image.Width, image.Height);
-			else if (item.Checked && (flags & CommandPaintFlags.NoCheck) == 0)
-				ControlPaint.DrawMenuGlyph(g, new Rectangle(check.X + 3, check.Y + (check.Height - 14) / 2, 14, 14), MenuGlyph.Checkmark, textColor, Color.Transparent);
-
-			int right = bounds.Right - TextGap;
-			if (item.RightImageMode != MenuItemRightImageMode.None && item.RightImageStrip != null)
-			{
-				Size size = item.RightImageSize;
-				Rectangle icon = new Rectangle(right - size.Width, bounds.Y + (bounds.Height - size.Height) / 2, size.Width, size.Height);
-				g.DrawImage(item.RightImageStrip, icon, new Rectangle(0, 0, Math.Min(size.Width, item.RightImageStrip.Width), Math.Min(size.Height, item.RightImageStrip.Height)), GraphicsUnit.Pixel);
-				if (item.RightImageMode == MenuItemRightImageMode.Rectangle || item.RightImageMode == MenuItemRightImageMode.Button)
-					ControlPaint.DrawBorder(g, icon, SystemColors.ControlDark, ButtonBorderStyle.Solid);
-				right = icon.Left - TextGap;
-			}
-
-			if (!string.IsNullOrEmpty(item.Text))
-			{
-				Rectangle text = new Rectangle(check.Right + TextGap, bounds.Y, Math.Max(0, right - check.Right - TextGap), bounds.Height);
-				TextRenderer.DrawText(g, item.Text, font, text, textColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
-			}
+			painter.OnDrawItem(e, flags, hilite, item);
 		}
 
-		private void CommandCollectionImages(int index, ref Image image)
+		private Image GetCommandImage(int index)
 		{
 			if (index < 0 || command == null)
-				return;
+				return null;
 			SysaVo.WinForms.CommandCollection commands = command.Commands as SysaVo.WinForms.CommandCollection;
-			if (commands != null)
-				image = commands.GetImage(index);
+			return commands != null ? commands.GetImage(index) : null;
 		}
 
 		#endregion

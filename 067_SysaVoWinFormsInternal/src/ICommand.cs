@@ -7,6 +7,9 @@ namespace SysaVo.WinForms.Internal
 	/// </summary>
 	public interface ICommand
 	{
+		int ID { get; }
+		CommandStyles Style { get; set; }
+		bool Checked { get; set; }
 		CommandStates State { get; set; }
 		ISubCommandList SubCommands { get; }
 		ICommandCollection Commands { get; }

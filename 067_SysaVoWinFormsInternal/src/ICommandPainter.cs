@@ -18,6 +18,7 @@ namespace SysaVo.WinForms.Internal
 	public enum HiliteFlags
 	{
 		Off = 0,
+		None = Off,
 		On = 1,
 	}
 }

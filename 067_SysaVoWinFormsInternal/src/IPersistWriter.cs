@@ -30,8 +30,8 @@ namespace SysaVo.WinForms.Internal
 		void Write(string propertyName, DateTime value);
 
 		void WriteEnum(string propertyName, ulong n, Type enumType);
-		void WriteObject(string propertyName, object obj, Type type);
-		void WriteCollection(string propertyName, ICollection collection, Type collectionType, Type itemType);
+		void WriteObject(string propertyName, object obj, Type type = null);
+		void WriteCollection(string propertyName, ICollection collection, Type collectionType, Type itemType = null);
 		void WriteArray(string propertyName, Array array, Type arrayType, Type itemType);
 	}
 }

@@ -18,12 +18,17 @@ namespace SysaVo.WinForms.Internal
 			this.typedList = typedList;
 		}
 
-		public static IIndexableEnumerable<T> FromList(IList<T> list)
+		public static IndexableEnumerable<T> FromList(IList<T> list)
 		{
 			return new IndexableEnumerable<T>(null, list ?? new T[0]);
 		}
 
-		public static IIndexableEnumerable<T> FromList(IList list)
+		public static IndexableEnumerable<T> FromList(List<T> list)
+		{
+			return new IndexableEnumerable<T>(null, list ?? new List<T>());
+		}
+
+		public static IndexableEnumerable<T> FromList(IList list)
 		{
 			IList<T> typed = list as IList<T>;
 			if (typed != null)
@@ -31,7 +36,7 @@ namespace SysaVo.WinForms.Internal
 			return new IndexableEnumerable<T>(list ?? new T[0], null);
 		}
 
-		public static IIndexableEnumerable<T> FromArray(T[] array)
+		public static IndexableEnumerable<T> FromArray(T[] array)
 		{
 			return new IndexableEnumerable<T>(null, array ?? new T[0]);
 		}

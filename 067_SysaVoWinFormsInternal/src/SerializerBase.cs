@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Reflection;
 using System.Runtime.Serialization;
 
@@ -88,8 +89,9 @@ namespace SysaVo.WinForms.Internal
 		/// </summary>
 		protected void Start(object mainObject)
 		{
+			// Without a main object (e.g. reading settings) the main assembly is the library's own.
 			if (mainObject == null)
-				throw new ArgumentNullException("mainObject");
+				mainObject = this;
 
 			Type type = mainObject.GetType();
 			mainAssembly = type.Assembly;
@@ -179,6 +181,34 @@ namespace SysaVo.WinForms.Internal
 		public static string ResolveNamespace(string namespaceName)
 		{
 			return namespaceName;
+		}
+
+		/// <summary>
+		/// The font name a text writer leaves out (the default font of the controls).
+		/// </summary>
+		protected const string DefaultFontName = "Microsoft Sans Serif";
+
+		/// <summary>
+		/// Reads a colour as a text writer writes it: a colour name, or "#" and the ARGB value in hex (e.g. "#ffff0000").
+		/// </summary>
+		protected static Color StringToColor(string text)
+		{
+			if (string.IsNullOrEmpty(text))
+				return Color.Empty;
+			text = text.Trim();
+			if (text[0] == '#')
+			{
+				uint argb;
+				if (uint.TryParse(text.Substring(1), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out argb))
+				{
+					// Six digits are an opaque RGB value.
+					if (text.Length <= 7)
+						argb |= 0xFF000000;
+					return Color.FromArgb(unchecked((int)argb));
+				}
+				return Color.Empty;
+			}
+			return Color.FromName(text);
 		}
 
 		/// <summary>

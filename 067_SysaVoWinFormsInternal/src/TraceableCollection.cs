@@ -21,10 +21,9 @@ namespace SysaVo.WinForms.Internal
 	}
 
 	/// <summary>
-	/// A monitored collection that records its changes (see <see cref="ITraceableCollection"/>) and holds the property
-	/// managers of its items.
+	/// A monitored collection that records its changes (see <see cref="ITraceableCollection"/>).
 	/// </summary>
-	public class TraceableCollection<T> : MonitoredCollection<T>, ITraceableCollection, IPropertyManagerContainer, IPersistable
+	public class TraceableCollection<T> : MonitoredCollection<T>, ITraceableCollection, IPersistable
 	{
 		private enum OperationKind
 		{
@@ -115,80 +114,6 @@ namespace SysaVo.WinForms.Internal
 		{
 			operations.Clear();
 		}
-
-		#region IPropertyManagerContainer
-
-		private static bool ItemsAreContainers
-		{
-			get { return typeof(IPropertyManagerContainer).IsAssignableFrom(typeof(T)); }
-		}
-
-		/// <summary>
-		/// Saves the property managers of the items (when they have any) one level deeper.
-		/// </summary>
-		[CLSCompliant(false)]
-		protected virtual void ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
-		{
-			if (ItemsAreContainers)
-			{
-				new PropertyManager.CollectionContainer<T>(this).ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
-				return;
-			}
-			isAnyPropertySet = isAnyPropertyDirty = false;
-		}
-
-		[CLSCompliant(false)]
-		protected virtual void RestorePropertyManagers(BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
-		{
-			if (ItemsAreContainers)
-				new PropertyManager.CollectionContainer<T>(this).RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
-		}
-
-		protected virtual void ResetDirty()
-		{
-			if (ItemsAreContainers)
-			{
-				foreach (T item in this)
-				{
-					if (item != null)
-						((IPropertyManagerContainer)item).ResetDirty();
-				}
-			}
-		}
-
-		protected virtual void MakeSetDirty()
-		{
-			if (ItemsAreContainers)
-			{
-				foreach (T item in this)
-				{
-					if (item != null)
-						((IPropertyManagerContainer)item).MakeSetDirty();
-				}
-			}
-		}
-
-		void IPropertyManagerContainer.ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
-		{
-			ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
-		}
-
-		void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
-		{
-			RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
-		}
-
-		void IPropertyManagerContainer.ResetDirty()
-		{
-			ResetDirty();
-		}
-
-		void IPropertyManagerContainer.MakeSetDirty()
-		{
-			MakeSetDirty();
-		}
-
-		#endregion
 
 		#region IPersistable
 

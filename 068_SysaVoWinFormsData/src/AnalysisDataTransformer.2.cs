@@ -78,6 +78,7 @@ namespace SysaVo.WinForms.Data
          PropertyDescriptorCollection           descriptors    = allFields.GetPropertyDescriptors();
 
          groupBuilder = new GroupBuilder(fields.Count, descriptors, groupingApplied);
+         thresholdGroup = null;
 
          // Two of the builder's levels are not fed by a field, so depth counts only the field
          // levels; it sizes both definition arrays.

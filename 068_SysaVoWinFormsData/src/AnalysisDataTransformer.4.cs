@@ -71,7 +71,7 @@ namespace SysaVo.WinForms.Data
 			// The property manager loads first, because every ShouldSerialize check below depends
 			// on its state.
 			this.propertyManager.Load(reader);
-			bool isDesignMode = (reader.Style & ComponentStyle.DesignMode) != 0;
+			bool isDesignMode = (reader.Style & PersistableStyle.KeepOldValues) != 0;
 
 			// Slot indexes 0 to 10 follow the order of persistedPropertyNames, so "Pivoting" is 0
 			// and "EnableUI" is 10. Reordering that array means renumbering every call.
@@ -241,7 +241,7 @@ namespace SysaVo.WinForms.Data
 						}
 
 						if (result != 0) {
-							if (field.SortDirection != ListSortDirection.Ascending)
+							if (field.SortDirection != SortDirection.Ascending)
 								result = -result;
 							break;
 						}

@@ -826,7 +826,7 @@ namespace SysaVo.WinForms.Data
 
          // Unless the persist style defaults to the parent, a collection that was not read back is
          // reset to its default.
-         resetDefaults = ((reader.Style & PersistStyle.DefaultsToParent) == 0);
+         resetDefaults = ((reader.Style & PersistableStyle.KeepOldValues) == 0);
          saveSets = false;
 
 			if (this.pm.ShouldSerialize(reader, StateCodes.Disabled))

@@ -310,7 +310,7 @@ namespace SysaVo.WinForms.Data
 				// Unless the reader is in SEI-members-only mode, a missing "StringExpander" entry
 				// clears the current expander, so a load fully replaces earlier state instead of
 				// merging with it.
-				bool resetIfMissing = (reader.Style & PersistStyle.SEIMembersOnly) == 0;
+				bool resetIfMissing = (reader.Style & PersistableStyle.KeepOldValues) == 0;
 				bool found = false;
 
 				// The expander is read only when the property manager reports slot 0 as

@@ -40,7 +40,7 @@ namespace SysaVo.WinForms.Data
                         // With the high end open, a value equal to the start belongs to this
                         // interval and a value equal to the end belongs to the next, so adjacent
                         // intervals never share a boundary value.
-                        if (this.OpenEndPoint == SysaVo.WinForms.Data.EndPoint.High)
+                        if (this.OpenEndPoint == SysaVo.WinForms.Data.EndPoint.Right)
                         {
                             return new SysaVo.WinForms.Data.Expressions.And(
                                 this.CreateConditionOperand("greaterThanEqual", left, temp1),
@@ -61,7 +61,7 @@ namespace SysaVo.WinForms.Data
                     default:
                         // Here temp1 is the upper bound, so "lessThan" against the start excludes
                         // the high value when the high end is open.
-                        if (this.OpenEndPoint == SysaVo.WinForms.Data.EndPoint.High)
+                        if (this.OpenEndPoint == SysaVo.WinForms.Data.EndPoint.Right)
                         {
                             return new SysaVo.WinForms.Data.Expressions.And(
                                 this.CreateConditionOperand("lessThan", left, temp1),
@@ -93,7 +93,7 @@ namespace SysaVo.WinForms.Data
                         // The index passed to the property manager matches this property's
                         // position in PropertyNames (Origin is 0).
                         originValue = propertyManager.Set<T>(value, 0);
-                        OnPropertyChanged();
+                        InvalidateData();
                     }
                 }
             }
@@ -112,7 +112,7 @@ namespace SysaVo.WinForms.Data
                     {
                         // Index 1 matches OriginMode's position in PropertyNames.
                         originModeValue = propertyManager.Set<IntervalOriginMode>(value, 1);
-                        OnPropertyChanged();
+                        InvalidateData();
                     }
                 }
             }
@@ -131,7 +131,7 @@ namespace SysaVo.WinForms.Data
                     {
                         // Index 2 matches OpenEndPoint's position in PropertyNames.
                         openEndPointValue = propertyManager.Set<EndPoint>(value, 2);
-                        OnPropertyChanged();
+                        InvalidateData();
                     }
                 }
             }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Globalization;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Application;
-using SysaVo.WinForms.Data.Comparision;
 using SysaVo.WinForms.Data.Expressions;
 using SysaVo.WinForms.Data.Internal;
 
@@ -225,7 +223,7 @@ namespace SysaVo.WinForms.Data
                     if (!sizeValue.Equals(value))
                     {
                         sizeValue = propertyManager.Set(value, 0);
-                        RaiseChanged();
+                        InvalidateData();
                     }
                 }
             }

@@ -3,7 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Windows.Forms;
 using SysaVo.WinForms.Data.Expressions;
+using SysaVo.WinForms.Data.Expressions.Internal;
+using SysaVo.WinForms.Data.Internal;
 using SysaVo.WinForms.Internal;
 
 namespace SysaVo.WinForms.Data
@@ -14,7 +17,7 @@ namespace SysaVo.WinForms.Data
 		/// The base of the groupings of a data field: it holds the title (a format string with macros such as "{Key}"),
 		/// the field, and makes the groups the values fall in.
 		/// </summary>
-		public abstract class GroupMembershipBase : IGroupMembership, IPropertyManagerContainer, IPersistable
+		public abstract class GroupMembershipBase : IGroupMembership, IGroupMembershipEx, IPropertyManagerContainer, IPersistable
 		{
 			private static readonly string[] propertyNames = { "Title" };
 
@@ -103,9 +106,68 @@ namespace SysaVo.WinForms.Data
 			/// <summary>
 			/// The macros the title may hold besides the field names.
 			/// </summary>
-			public virtual ICollection<string> GetAvailableMacros()
+			public ICollection<string> GetAvailableMacros()
 			{
-				return new string[] { "Key" };
+				return GetMacros();
+			}
+
+			protected virtual ICollection<string> GetMacros()
+			{
+				return new List<string> { "Key" };
+			}
+
+			/// <summary>
+			/// The controls that edit the settings of the grouping (null: it has none).
+			/// </summary>
+			public Control GetInputControls()
+			{
+				return GetInputControlsInternal();
+			}
+
+			protected virtual Control GetInputControlsInternal()
+			{
+				return null;
+			}
+
+			/// <summary>
+			/// Returns the condition that holds for the items of the group of the value of <paramref name="right"/>;
+			/// <paramref name="left"/> reads the field.
+			/// </summary>
+			public IOperand<bool> CreateFilterCondition(ILeafOperand left, ILeafOperand right)
+			{
+				return CreateFilterConditionInternal(left, right);
+			}
+
+			/// <summary>
+			/// By default the items of a group are the ones with the same value.
+			/// </summary>
+			protected virtual IOperand<bool> CreateFilterConditionInternal(ILeafOperand left, ILeafOperand right)
+			{
+				return CreateConditionOperand(OperationBase.Equal, left, right);
+			}
+
+			/// <summary>
+			/// Builds the operation <paramref name="operationKey"/> (e.g. "equal", "lessThan") of the type the operands read,
+			/// with <paramref name="left"/> and <paramref name="right"/> as its operands.
+			/// </summary>
+			protected IOperand<bool> CreateConditionOperand(string operationKey, IOperand left, IOperand right)
+			{
+				IOperand operation = OperationBuilder.BuildOperation(operationKey, GetOperandType(left) ?? GetOperandType(right));
+				operation.AddChild(left);
+				operation.AddChild(right);
+				return (IOperand<bool>)operation;
+			}
+
+			private static Type GetOperandType(IOperand operand)
+			{
+				if (operand == null)
+					return null;
+				foreach (Type type in operand.GetType().GetInterfaces())
+				{
+					if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IOperand<>))
+						return type.GetGenericArguments()[0];
+				}
+				return null;
 			}
 
 			IComparer IGroupMembership.GetComparer()
@@ -230,12 +292,19 @@ namespace SysaVo.WinForms.Data
 			/// <summary>
 			/// Returns <paramref name="value"/> converted to <typeparamref name="T"/>.
 			/// </summary>
-			protected T Convert(object value)
+			protected T ConvertValue(object value)
 			{
 				if (conversionFunction != null)
 					return conversionFunction(value);
 				return (T)value;
 			}
+		}
+
+		/// <summary>
+		/// Marks a grouping that puts every item in one group.
+		/// </summary>
+		public interface IConstantGrouping
+		{
 		}
 
 		/// <summary>

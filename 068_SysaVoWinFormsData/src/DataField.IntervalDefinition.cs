@@ -76,7 +76,7 @@ namespace SysaVo.WinForms.Data
 					size = propertyManager.Set(value, 0);
 					if (groupMembership != null)
 					{
-						groupMembership.f();
+						groupMembership.InvalidateData();
 					}
 				}
 			}
@@ -95,7 +95,7 @@ namespace SysaVo.WinForms.Data
 					title = propertyManager.Set(value, 1);
 					if (groupMembership != null)
 					{
-						groupMembership.f();
+						groupMembership.InvalidateData();
 					}
 				}
 			}

@@ -341,7 +341,7 @@ namespace SysaVo.WinForms.Data
 				{
 					result = PropertyDescriptors[ 0 ];
 					if( ( result is FieldPropertyDescriptor ) || ( PropertyDescriptors.Length > 1 ) )
-						return ( ( IDescriptorProvider )result ).GetItemDescriptor();
+						return ( ( IDescriptorProvider )result ).Descriptor;
 					return result;
 				}
 				return null;

@@ -49,9 +49,9 @@ namespace SysaVo.WinForms.Data
                 if (_container == null)
                     return;
 
-                foreach (DataField field in this)
-                    if (field.Container == null)
-                        field.Container = Container;
+                foreach (DataField dataField in this)
+                    if (dataField.Container == null)
+                        dataField.Container = Container;
             }
         }
 
@@ -137,7 +137,7 @@ namespace SysaVo.WinForms.Data
                 if (idbpd != null)
                 {
                     newField.IsKey = idbpd.IsPrimaryKey;
-                    newField.NullUsage = idbpd.AllowNull ? NullUsage.Allow : NullUsage.Forbid;
+                    newField.NullUsage = idbpd.AllowNull ? NullUsage.Ignore : NullUsage.AssumeValue;
                 }
 
                 Add(newField);

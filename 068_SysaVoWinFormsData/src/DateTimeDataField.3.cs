@@ -111,7 +111,7 @@ namespace SysaVo.WinForms.Data {
 				propertyManager.Load(reader);
 				// When loading for an inherited complex property, missing entries keep their
 				// current value instead of being reset.
-				bool resetMissing = (reader.Style & PersistenceStyle.ForInheritedComplexProperty) == 0;
+				bool resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == 0;
 				bool isRead = false;
 				bool mergeMonths = false;
 				if(propertyManager.ShouldSerialize(reader, 0)) {

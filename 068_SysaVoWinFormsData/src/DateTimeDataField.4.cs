@@ -7,7 +7,6 @@ using System.Security.Permissions;
 
 using SysaVo.WinForms.Data.Expressions;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Internal.Exceptions;
 
 namespace SysaVo.WinForms.Data {
 public sealed partial class DateTimeDataField: DataField, IPropertyManagerContainer {

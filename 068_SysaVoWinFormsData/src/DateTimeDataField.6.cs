@@ -72,7 +72,7 @@ namespace SysaVo.WinForms.Data {
                             item = new FormatStringExpander.TextItem();
                         }
                         // See GetKeyFromValue() and notice that key is 0 on sunday and 6 on saturday
-                        item.Value = (this.d())!=null ? this.GroupDate.Value.ToString("dddd", culture) : Resources.NullGroupTitle;
+                        item.Value = (this.GroupDate)!=null ? this.GroupDate.Value.ToString("dddd", culture) : Resources.NullGroupTitle;
                     } else {
                         base.ExpandMacro(ref item, token, culture);
                     }

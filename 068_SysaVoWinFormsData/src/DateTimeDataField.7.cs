@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace SysaVo.WinForms.Data;
 
-public sealed partial class DateTimeDataField : DataField, Internal.IPropertyManagerContainer
+public sealed partial class DateTimeDataField : DataField, SysaVo.WinForms.Internal.IPropertyManagerContainer
 {
     public sealed partial class EqualTimeGrouping : EqualKeyGrouping<double, DateTime>
     {

@@ -229,9 +229,9 @@ namespace SysaVo.WinForms.Data {
 		private PropertyManager.ContainerCollection GetContainers() {
 			// The group membership is registered as nested container 1. If it does not implement
 			// IPropertyManagerContainer, the entry is null.
-			return new PropertyManager.ContainerCollection(1){
-				{groupMembership as IPropertyManagerContainer, 1}
-			};
+			PropertyManager.ContainerCollection containers = new PropertyManager.ContainerCollection(1);
+			containers.Add(groupMembership as IPropertyManagerContainer, 1);
+			return containers;
 		}
 
 		/// <summary>

@@ -151,21 +151,21 @@ namespace SysaVo.WinForms.Data
 				variableSizeIntervalGrouping.LowerGroupTitle = m_textBoxGroupTitle.Text;
 				return;
 			}
-			if (m_intervalEditUserControl.SelectedInterval() == null)
+			if (m_intervalEditUserControl.SelectedInterval == null)
 			{
 				return;
 			}
-			m_intervalEditUserControl.SelectedInterval().Title = m_textBoxGroupTitle.Text;
+			m_intervalEditUserControl.SelectedInterval.Title = m_textBoxGroupTitle.Text;
 			m_intervalEditUserControl.ResetRectangles();
 		}
 
 		private void m_timeSpanEditUserControl_ValueChanged(object sender, EventArgs e)
 		{
-			if (m_intervalEditUserControl.SelectedInterval() == null)
+			if (m_intervalEditUserControl.SelectedInterval == null)
 			{
 				return;
 			}
-			m_intervalEditUserControl.SelectedInterval().Size = m_timeSpanEditUserControlSize.Value;
+			m_intervalEditUserControl.SelectedInterval.Size = m_timeSpanEditUserControlSize.Value;
 			m_intervalEditUserControl.ResetRectangles();
 			m_labelIntervalRange.Text = GetIntervalsMinMaxValue();
 		}
@@ -174,7 +174,7 @@ namespace SysaVo.WinForms.Data
 		{
 			m_isEditingIntervalLowerTitle = false;
 			m_isEditingIntervalUpperTitle = false;
-			bool flag = m_intervalEditUserControl.SelectedInterval() != null;
+			bool flag = m_intervalEditUserControl.SelectedInterval != null;
 			m_timeSpanEditUserControlSize.Enabled = flag;
 			m_textBoxGroupTitle.Enabled = flag;
 			m_buttonDelete.Enabled = flag;
@@ -193,8 +193,8 @@ namespace SysaVo.WinForms.Data
 			}
 			else
 			{
-				m_timeSpanEditUserControlSize.Value = m_intervalEditUserControl.SelectedInterval().Size;
-				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedInterval().Title;
+				m_timeSpanEditUserControlSize.Value = m_intervalEditUserControl.SelectedInterval.Size;
+				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedInterval.Title;
 				m_labelIntervalRange.Text = GetIntervalsMinMaxValue();
 			}
 			m_timeSpanEditUserControlSize.ValueChanged += m_timeSpanEditUserControl_ValueChanged;
@@ -209,11 +209,11 @@ namespace SysaVo.WinForms.Data
 		/// </summary>
 		private string GetIntervalsMinMaxValue()
 		{
-			DateTime time = m_intervalEditUserControl.DataGrouping().Origin;
+			DateTime time = m_intervalEditUserControl.DataGrouping.Origin;
 			DateTime time2 = default(DateTime);
-			foreach (DataField.IntervalDefinition<TimeSpan> intervalDefinition in m_intervalEditUserControl.DataGrouping().Intervals)
+			foreach (DataField.IntervalDefinition<TimeSpan> intervalDefinition in m_intervalEditUserControl.DataGrouping.Intervals)
 			{
-				if (intervalDefinition != m_intervalEditUserControl.SelectedInterval())
+				if (intervalDefinition != m_intervalEditUserControl.SelectedInterval)
 				{
 					time += intervalDefinition.Size;
 					continue;
@@ -221,7 +221,7 @@ namespace SysaVo.WinForms.Data
 				time2 = time + intervalDefinition.Size;
 				break;
 			}
-			return string.Format("{0} - {1}", m_intervalEditUserControl.DataGrouping().DataField.FormatValue(time), m_intervalEditUserControl.DataGrouping().DataField.FormatValue(time2));
+			return string.Format("{0} - {1}", m_intervalEditUserControl.DataGrouping.DataField.FormatValue(time), m_intervalEditUserControl.DataGrouping.DataField.FormatValue(time2));
 		}
 
 		private void m_buttonDelete_Click(object sender, EventArgs e)

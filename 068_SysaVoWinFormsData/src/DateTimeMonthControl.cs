@@ -1,4 +1,3 @@
-using SysaVo.WinForms.Data.Properties;
 using System;
 using System.Windows.Forms;
 

@@ -147,9 +147,9 @@ namespace SysaVo.WinForms.Data
             }
 
 			// modify the current interval's group title
-            if (m_intervalEditUserControl.SelectedInterval() != null)
+            if (m_intervalEditUserControl.SelectedInterval != null)
             {
-                m_intervalEditUserControl.SelectedInterval().Title = m_textBoxGroupTitle.Text;
+                m_intervalEditUserControl.SelectedInterval.Title = m_textBoxGroupTitle.Text;
                 // Titles are drawn inside the interval strip, so its rectangles are rebuilt after
                 // a title change.
                 m_intervalEditUserControl.ResetRectangles();
@@ -160,10 +160,10 @@ namespace SysaVo.WinForms.Data
         private void m_timeSpanEditUserControlSize_ValueChanged(object sender, EventArgs e)
         {
             // change the group interval's size
-            if (m_intervalEditUserControl.SelectedInterval() != null)
+            if (m_intervalEditUserControl.SelectedInterval != null)
             {
                 // The editor allows sizes from zero up to just under one day.
-                m_intervalEditUserControl.SelectedInterval().Size = m_timeSpanEditUserControlSize.Value;
+                m_intervalEditUserControl.SelectedInterval.Size = m_timeSpanEditUserControlSize.Value;
                 m_intervalEditUserControl.ResetRectangles();
 
                 // update the interval range from this grouping
@@ -179,7 +179,7 @@ namespace SysaVo.WinForms.Data
             m_isEditingUpper = false;
 
             // something was selected, so enable the fields
-            Boolean selectedValue = (m_intervalEditUserControl.SelectedInterval() != null);
+            Boolean selectedValue = (m_intervalEditUserControl.SelectedInterval != null);
             
             m_timeSpanEditUserControlSize.Enabled = selectedValue;
             m_textBoxGroupTitle.Enabled = selectedValue;
@@ -200,10 +200,10 @@ namespace SysaVo.WinForms.Data
             else
             {
                 // set interval size
-                m_timeSpanEditUserControlSize.Value = m_intervalEditUserControl.SelectedInterval().Size;
+                m_timeSpanEditUserControlSize.Value = m_intervalEditUserControl.SelectedInterval.Size;
 
                 // set group title
-                m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedInterval().Title;
+                m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedInterval.Title;
                 
                 // update the interval range from this grouping
                 m_labelIntervalRange.Text = GetIntervalRange();
@@ -223,16 +223,16 @@ namespace SysaVo.WinForms.Data
         private String GetIntervalRange()
         {
             // get the min date for building date ranges
-            DateTime minDate = m_intervalEditUserControl.DataGrouping().Origin;
+            DateTime minDate = m_intervalEditUserControl.DataGrouping.Origin;
             TimeSpan start = minDate.TimeOfDay;
 			TimeSpan end = new TimeSpan();
             
             // Intervals are compared by reference. If the selection is not in the list, start
             // becomes the sum of all sizes and end stays 00:00:00.
-            foreach (DataField.IntervalDefinition<TimeSpan> enumIntervalDef in m_intervalEditUserControl.DataGrouping().Intervals)
+            foreach (DataField.IntervalDefinition<TimeSpan> enumIntervalDef in m_intervalEditUserControl.DataGrouping.Intervals)
             {
                 // the selected interval ends after its own size
-                if ((Object)enumIntervalDef == (Object)m_intervalEditUserControl.SelectedInterval())
+                if ((Object)enumIntervalDef == (Object)m_intervalEditUserControl.SelectedInterval)
                 {
                     end = start + enumIntervalDef.Size;
                     break;

@@ -147,9 +147,9 @@ namespace SysaVo.WinForms.Data
 			}
 
 			// Change interval title for actual interval when interval title is changed.
-			if( m_userControlIntervalEdit.SelectedInterval() != null )
+			if( m_userControlIntervalEdit.SelectedInterval != null )
 			{
-				m_userControlIntervalEdit.SelectedInterval().Title =
+				m_userControlIntervalEdit.SelectedInterval.Title =
 					m_textBoxGroupTitle.Text;
 
 				// Rectangles are reset so the edit control redraws after the title change.
@@ -160,11 +160,11 @@ namespace SysaVo.WinForms.Data
 		void m_numericUpDownSize_ValueChanged( object sender, EventArgs e )
 		{
 			// change size of associated interval when size box is changed
-			if( m_userControlIntervalEdit.SelectedInterval() != null )
+			if( m_userControlIntervalEdit.SelectedInterval != null )
 			{
 				// Changing the size moves the following boundaries, so the rectangles and the
 				// range text are refreshed together.
-				m_userControlIntervalEdit.SelectedInterval().Size = (Double)m_numericUpDownSize.Value;
+				m_userControlIntervalEdit.SelectedInterval.Size = (Double)m_numericUpDownSize.Value;
 				m_userControlIntervalEdit.ResetRectangles();
 				m_labelIntervalRange.Text = RangeText();
 			}
@@ -177,7 +177,7 @@ namespace SysaVo.WinForms.Data
 		/// </summary>
 		void m_userControlIntervalEdit_OnIntervalsChanged( object sender, EventArgs e )
 		{
-			if( m_userControlIntervalEdit.SelectedInterval() == null )
+			if( m_userControlIntervalEdit.SelectedInterval == null )
 			{
 				// Programatic update of centralized UI objects
 				m_numericUpDownSize.ValueChanged -= new EventHandler( m_numericUpDownSize_ValueChanged );
@@ -205,8 +205,8 @@ namespace SysaVo.WinForms.Data
 				m_useLowerLabel = false;
 				m_useUpperLabel = false;
 
-				m_numericUpDownSize.Value = (decimal)m_userControlIntervalEdit.SelectedInterval().Size;
-				m_textBoxGroupTitle.Text = m_userControlIntervalEdit.SelectedInterval().Title;
+				m_numericUpDownSize.Value = (decimal)m_userControlIntervalEdit.SelectedInterval.Size;
+				m_textBoxGroupTitle.Text = m_userControlIntervalEdit.SelectedInterval.Title;
 				m_labelIntervalRange.Text = RangeText();
 
 				m_numericUpDownSize.Enabled = true;
@@ -227,14 +227,14 @@ namespace SysaVo.WinForms.Data
 		/// </summary>
 		String RangeText()
 		{
-			Double currentLowerBoundary = m_userControlIntervalEdit.DataGrouping().Origin;
+			Double currentLowerBoundary = m_userControlIntervalEdit.DataGrouping.Origin;
 			// If the selected interval is not found in the list, the upper boundary stays 0.0 and
 			// the lower boundary ends as the origin plus all sizes.
 			Double currentUpperBoundary = 0.0;
 			foreach(
-				var interval in m_userControlIntervalEdit.DataGrouping().Intervals )
+				var interval in m_userControlIntervalEdit.DataGrouping.Intervals )
 			{
-				if( interval == m_userControlIntervalEdit.SelectedInterval() )
+				if( interval == m_userControlIntervalEdit.SelectedInterval )
 				{
 					currentUpperBoundary = currentLowerBoundary + interval.Size;
 					break;
@@ -245,8 +245,8 @@ namespace SysaVo.WinForms.Data
 
 			return String.Format(
 				"{0} - {1}",
-				m_userControlIntervalEdit.DataGrouping().DataField.FormatValue( currentLowerBoundary ),
-				m_userControlIntervalEdit.DataGrouping().DataField.FormatValue( currentUpperBoundary ) );
+				m_userControlIntervalEdit.DataGrouping.DataField.FormatValue( currentLowerBoundary ),
+				m_userControlIntervalEdit.DataGrouping.DataField.FormatValue( currentUpperBoundary ) );
 		}
 
 		private void m_buttonDelete_Click( object sender, EventArgs e )

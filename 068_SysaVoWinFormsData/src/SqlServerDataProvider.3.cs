@@ -168,11 +168,11 @@ public sealed partial class SqlServerDataProvider :
             // on keeps its earlier position.
             if ( HasGrouping && !ConstantGrouping )
             {
-                foreach ( DataField field in GroupingFields )
+                foreach ( DataField groupingField in GroupingFields )
                 {
-                    string reference = this.GetGroupingReference( field );
+                    string reference = this.GetGroupingReference( groupingField );
 
-                    if ( field.SortDirection == SortDirection.Descending )
+                    if ( groupingField.SortDirection == SortDirection.Descending )
                     {
                         reference =
                             $"{reference} DESC";

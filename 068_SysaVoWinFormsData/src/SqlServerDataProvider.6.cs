@@ -53,7 +53,7 @@ namespace SysaVo.WinForms.Data
 
         private string BuildSubquery(DataFieldHolder holder)
         {
-            DataField dataField = holder.Field();
+            DataField dataField = holder.Field;
             string column = string.Format("[{0}]", (object)dataField.DataPath);
             string orderBy = JoinValues<DataField>(this.allFieldList, new DataFieldList<DataField>(this.GetFieldExpression));
             string filter = this.ItemFilteringString;

@@ -39,7 +39,7 @@ namespace SysaVo.WinForms.Data
         GroupItem item = component as GroupItem;
 
         if (item != null)
-          return item.GetValue(GetOrdinal());
+          return item[GetOrdinal()];
 
         ParameterizedRow row;
 

@@ -119,7 +119,7 @@ namespace SysaVo.WinForms.Data
       {
         flag1 = true;
       }
-      else if (this.ContainsAllFields(unsortedFields, sortedFields))
+      else if (ContainsAllFields(unsortedFields, sortedFields))
       {
         flag1 = true;
         foreach (DataField dataField0 in unsortedFields)
@@ -198,7 +198,7 @@ namespace SysaVo.WinForms.Data
 
       // Results are built in local collections and copied to the provider only if every field
       // passes, so a rejected grouping leaves all grouping state empty.
-      if (this.ContainsAllFields(ungroupedFields, sortedFields))
+      if (ContainsAllFields(ungroupedFields, sortedFields))
       {
         List<DataField> groupingFieldsWithoutExpression = new List<DataField>();
         List<DataField> groupingFieldsWithExpression = new List<DataField>();

@@ -458,7 +458,7 @@ namespace SysaVo.WinForms.Data
                 // Call base implementation
                 base.Load(reader);
                 m_propertyManager.Load(reader);
-                nonBrowse = ((reader.Style & PersistStyle.Document) == 0);
+                nonBrowse = ((reader.Style & PersistableStyle.KeepOldValues) == 0);
                 wasSet = false;
                 if (m_propertyManager.ShouldSerialize(reader, ListOfValuesGroupingPropertyIndexes.ItemsIndex)) {
                     MonitoredCollection<ListOfValuesItem> tmpList = (MonitoredCollection<ListOfValuesItem>)reader.ReadCollection("List", m_list, typeof(MonitoredCollection<ListOfValuesItem>), typeof(ListOfValuesItem), out wasSet);
@@ -821,7 +821,7 @@ namespace SysaVo.WinForms.Data
                 bool nonBrowse, wasSet;
 
                 m_propertyManager.Load(reader);
-                nonBrowse = ((reader.Style & PersistStyle.Document) == 0);
+                nonBrowse = ((reader.Style & PersistableStyle.KeepOldValues) == 0);
                 wasSet = false;
                 if (m_propertyManager.ShouldSerialize(reader, ListOfValuesItemPropertyIndexes.TitleIndex)) {
                     string tmpTitle = null;
@@ -961,7 +961,7 @@ namespace SysaVo.WinForms.Data
                 // Call base implementation
                 base.Load(reader);
                 m_propertyManager.Load(reader);
-                nonBrowse = ((reader.Style & PersistStyle.Document) == 0);
+                nonBrowse = ((reader.Style & PersistableStyle.KeepOldValues) == 0);
                 wasSet = false;
                 if (m_propertyManager.ShouldSerialize(reader, IntervalGroupingPropertyIndexes.IgnoreCaseIndex)) {
                     bool tmpIgnoreCase = false;
@@ -1409,7 +1409,7 @@ namespace SysaVo.WinForms.Data
                 string tmpValue;
 
                 m_propertyManager.Load(reader);
-                nonBrowse = ((reader.Style & PersistStyle.Document) == 0);
+                nonBrowse = ((reader.Style & PersistableStyle.KeepOldValues) == 0);
 
                 wasSet = false;
                 if (m_propertyManager.ShouldSerialize(reader, IntervalDefinitionPropertyIndexes.FromIndex)) {
@@ -1669,7 +1669,7 @@ namespace SysaVo.WinForms.Data
             // Call base implementation
             base.Load(reader);
             m_propertyManager.Load(reader);
-            nonBrowse = ((reader.Style & PersistStyle.Document) == 0);
+            nonBrowse = ((reader.Style & PersistableStyle.KeepOldValues) == 0);
 
             wasSet = false;
             if (m_propertyManager.ShouldSerialize(reader, StringDataFieldPropertyIndexes.AggregationMethodIndex)) {

@@ -13,9 +13,61 @@ namespace SysaVo.WinForms.Data
   /// </summary>
   public sealed class TimeSpanDataField : DataField, IPropertyManagerContainer
   {
-    private static readonly string[] pl = { "AggregationMethod", "GroupMembership" };
+    private static readonly string[] pl = { "AggregationMethod", "GroupMembership", "Precision" };
     private IAggregationMethod<TimeSpan?> aggregationMethod;
     private IGroupMembership<TimeSpan?> groupMembership;
+    private TimeSpanPrecision precision = TimeSpanPrecision.Second;
+
+    /// <summary>
+    /// The smallest unit a value is shown with.
+    /// </summary>
+    public enum TimeSpanPrecision
+    {
+      Day,
+      Hour,
+      Minute,
+      Second,
+      Millisecond,
+    }
+
+    /// <summary>
+    /// Gets or sets the smallest unit a value is shown with; it gives the default format.
+    /// </summary>
+    [DefaultValue(TimeSpanPrecision.Second)]
+    public TimeSpanPrecision Precision
+    {
+      get { return precision; }
+      set { precision = pm.Set<TimeSpanPrecision>(value, 2); }
+    }
+
+    private bool ShouldSerializePrecision()
+    {
+      return pm.IsSet(2);
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public void ResetPrecision()
+    {
+      precision = pm.Reset<TimeSpanPrecision>(2, TimeSpanPrecision.Second);
+    }
+
+    /// <summary>
+    /// Days, then hours, minutes, seconds and milliseconds down to the precision, e.g. "1.02:30" for minutes.
+    /// </summary>
+    public override string DefaultFormat
+    {
+      get
+      {
+        switch (precision)
+        {
+          case TimeSpanPrecision.Day: return @"%d";
+          case TimeSpanPrecision.Hour: return @"d\.hh";
+          case TimeSpanPrecision.Minute: return @"d\.hh\:mm";
+          case TimeSpanPrecision.Millisecond: return @"d\.hh\:mm\:ss\.fff";
+          default: return @"d\.hh\:mm\:ss";
+        }
+      }
+    }
     private SysaVo.WinForms.Internal.PropertyManager pm = new SysaVo.WinForms.Internal.PropertyManager(pl, new int[0]);
 
     public TimeSpanDataField()
@@ -162,6 +214,9 @@ namespace SysaVo.WinForms.Data
 
       if (pm.ShouldSerialize(writer, 1))
         writer.WriteObject("GroupMembership", this.groupMembership, null);
+
+      if (pm.ShouldSerialize(writer, 2))
+        writer.WriteEnum("Precision", (ulong)precision, typeof(TimeSpanPrecision));
     }
 
     [CLSCompliant(false)]
@@ -197,6 +252,16 @@ namespace SysaVo.WinForms.Data
 
       if (resetMissing && !found)
         ResetGroupMembership();
+
+      found = false;
+      if (pm.ShouldSerialize(reader, 2))
+      {
+        TimeSpanPrecision value = (TimeSpanPrecision)(int)reader.ReadEnum("Precision", typeof(TimeSpanPrecision), out found);
+        if (found)
+          precision = pm.Set(value, 2);
+      }
+      if (resetMissing && !found)
+        ResetPrecision();
 
       InitializeGroupMembership();
     }

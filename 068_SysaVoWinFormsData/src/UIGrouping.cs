@@ -61,7 +61,7 @@ namespace SysaVo.WinForms.Data
         {
 			// The edit boxes and the Delete button are usable only while an interval is selected.
 			// With no selection they are cleared and disabled.
-			bool enabled = m_intervalEditUserControl.SelectedStringInterval() != null;
+			bool enabled = m_intervalEditUserControl.SelectedStringInterval != null;
 			m_textBoxFrom.Enabled = enabled;
 			m_textBoxTo.Enabled = enabled;
 			m_textBoxGroupTitle.Enabled = enabled;
@@ -72,9 +72,9 @@ namespace SysaVo.WinForms.Data
 			DisableTextBoxEvents();
 			if (enabled)
 			{
-				m_textBoxFrom.Text = m_intervalEditUserControl.SelectedStringInterval().From;
-				m_textBoxTo.Text = m_intervalEditUserControl.SelectedStringInterval().To;
-				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedStringInterval().Title;
+				m_textBoxFrom.Text = m_intervalEditUserControl.SelectedStringInterval.From;
+				m_textBoxTo.Text = m_intervalEditUserControl.SelectedStringInterval.To;
+				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedStringInterval.Title;
 			}
 			else
 			{
@@ -102,9 +102,9 @@ namespace SysaVo.WinForms.Data
 		void m_textBoxGroupTitle_TextChanged(object sender, EventArgs e)
 		{
 			StringDataField.IntervalGrouping intervalGrouping = (StringDataField.IntervalGrouping)m_groupMembership;
-            if (m_intervalEditUserControl.SelectedStringInterval() != null)
+            if (m_intervalEditUserControl.SelectedStringInterval != null)
             {
-				m_intervalEditUserControl.SelectedStringInterval().Title = m_textBoxGroupTitle.Text;
+				m_intervalEditUserControl.SelectedStringInterval.Title = m_textBoxGroupTitle.Text;
 				// The strip is redrawn so the changed title shows at once.
 				m_intervalEditUserControl.ResetRectangles();
             }
@@ -113,14 +113,14 @@ namespace SysaVo.WinForms.Data
 		void m_textBoxFrom_TextChanged(object sender, EventArgs e)
 		{
 			StringDataField.IntervalGrouping intervalGrouping = (StringDataField.IntervalGrouping)m_groupMembership;
-			if (m_intervalEditUserControl.SelectedStringInterval() != null)
+			if (m_intervalEditUserControl.SelectedStringInterval != null)
 			{
-				m_intervalEditUserControl.SelectedStringInterval().From = m_textBoxFrom.Text;
+				m_intervalEditUserControl.SelectedStringInterval.From = m_textBoxFrom.Text;
 				m_intervalEditUserControl.ResetRectangles();
 				// Changing a bound can change the interval's Title. The title box is refreshed
 				// with its handler detached, so the new title is not written back as a user edit.
 				DisableTextBoxEvents();
-				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedStringInterval().Title;
+				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedStringInterval.Title;
 				EnableTextBoxEvents();
 			}
 		}
@@ -128,12 +128,12 @@ namespace SysaVo.WinForms.Data
 		void m_textBoxTo_TextChanged(object sender, EventArgs e)
 		{
 			StringDataField.IntervalGrouping intervalGrouping = (StringDataField.IntervalGrouping)m_groupMembership;
-			if (m_intervalEditUserControl.SelectedStringInterval() != null)
+			if (m_intervalEditUserControl.SelectedStringInterval != null)
 			{
-				m_intervalEditUserControl.SelectedStringInterval().To = m_textBoxTo.Text;
+				m_intervalEditUserControl.SelectedStringInterval.To = m_textBoxTo.Text;
 				m_intervalEditUserControl.ResetRectangles();
 				DisableTextBoxEvents();
-				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedStringInterval().Title;
+				m_textBoxGroupTitle.Text = m_intervalEditUserControl.SelectedStringInterval.Title;
 				EnableTextBoxEvents();
 			}
 		}

@@ -110,9 +110,9 @@ namespace SysaVo.WinForms.Data
       {
         gr.LowerGroupTitle = this.m_textBoxGroupTitle.Text;
       }
-      else if ( this.m_intervalEditUserControl.SelectedInterval() != null )
+      else if ( this.m_intervalEditUserControl.SelectedInterval != null )
       {
-        this.m_intervalEditUserControl.SelectedInterval().Title = this.m_textBoxGroupTitle.Text;
+        this.m_intervalEditUserControl.SelectedInterval.Title = this.m_textBoxGroupTitle.Text;
         // Redraws the interval strip so the new title is shown.
         this.m_intervalEditUserControl.ResetRectangles();
       }
@@ -120,9 +120,9 @@ namespace SysaVo.WinForms.Data
 
     private void onTimeSpanEditUserControlSizeChanged( object sender, EventArgs e )
     {
-      if ( this.m_intervalEditUserControl.SelectedInterval() != null )
+      if ( this.m_intervalEditUserControl.SelectedInterval != null )
       {
-        this.m_intervalEditUserControl.SelectedInterval().Size = this.m_timeSpanEditUserControlSize.Value;
+        this.m_intervalEditUserControl.SelectedInterval.Size = this.m_timeSpanEditUserControlSize.Value;
         this.m_intervalEditUserControl.ResetRectangles();
         this.m_labelIntervalRange.Text = this.getIntervalRange();
       }
@@ -133,7 +133,7 @@ namespace SysaVo.WinForms.Data
       Boolean enabled;
       // A change in the interval strip always ends any upper or lower group selection.
       this.m_selectedLowerBoundarySelected = this.m_selectedUpperBoundarySelected = false;
-      enabled = this.m_intervalEditUserControl.SelectedInterval() != null;
+      enabled = this.m_intervalEditUserControl.SelectedInterval != null;
       this.m_timeSpanEditUserControlSize.Enabled = enabled;
       this.m_textBoxGroupTitle.Enabled = enabled;
       this.m_buttonDelete.Enabled = enabled;
@@ -141,7 +141,7 @@ namespace SysaVo.WinForms.Data
       // values does not write them back into the interval.
       this.m_timeSpanEditUserControlSize.ValueChanged -= this.onTimeSpanEditUserControlSizeChanged;
       this.m_textBoxGroupTitle.TextChanged -= this.onTextBoxGroupTitleTextChanged;
-      if ( this.m_intervalEditUserControl.SelectedInterval() == null )
+      if ( this.m_intervalEditUserControl.SelectedInterval == null )
       {
         // With no selection the size shows zero and the title and range are blank.
         this.m_timeSpanEditUserControlSize.Value = default( TimeSpan );
@@ -150,8 +150,8 @@ namespace SysaVo.WinForms.Data
       }
       else
       {
-        this.m_timeSpanEditUserControlSize.Value = this.m_intervalEditUserControl.SelectedInterval().Size;
-        this.m_textBoxGroupTitle.Text = this.m_intervalEditUserControl.SelectedInterval().Title;
+        this.m_timeSpanEditUserControlSize.Value = this.m_intervalEditUserControl.SelectedInterval.Size;
+        this.m_textBoxGroupTitle.Text = this.m_intervalEditUserControl.SelectedInterval.Title;
         this.m_labelIntervalRange.Text = this.getIntervalRange();
       }
       this.m_timeSpanEditUserControlSize.ValueChanged += this.onTimeSpanEditUserControlSizeChanged;
@@ -165,12 +165,12 @@ namespace SysaVo.WinForms.Data
     /// </summary>
     private String getIntervalRange()
     {
-      TimeSpan tvs = m_intervalEditUserControl.DataGrouping().Origin;
+      TimeSpan tvs = m_intervalEditUserControl.DataGrouping.Origin;
       TimeSpan la = default( TimeSpan );
-      foreach ( var current in m_intervalEditUserControl.DataGrouping().Intervals )
+      foreach ( var current in m_intervalEditUserControl.DataGrouping.Intervals )
       {
         // Matches by reference, so an equal but different interval object does not count.
-        if ( (Object)current == (Object)m_intervalEditUserControl.SelectedInterval() )
+        if ( (Object)current == (Object)m_intervalEditUserControl.SelectedInterval )
         {
           // If no interval is selected the loop ends without this, and the end stays zero while
           // the start is the total of all sizes.
@@ -179,7 +179,7 @@ namespace SysaVo.WinForms.Data
         }
         tvs += current.Size;
       }
-      return String.Format( "{0} - {1}", this.m_intervalEditUserControl.DataGrouping().DataField.FormatValue( tvs ), this.m_intervalEditUserControl.DataGrouping().DataField.FormatValue( la ) );
+      return String.Format( "{0} - {1}", this.m_intervalEditUserControl.DataGrouping.DataField.FormatValue( tvs ), this.m_intervalEditUserControl.DataGrouping.DataField.FormatValue( la ) );
     }
 
     private void onDeleteButtonClick( object sender, EventArgs e )

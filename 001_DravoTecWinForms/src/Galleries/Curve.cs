@@ -707,7 +707,7 @@ namespace DravoTec.WinForms.Galleries {
 			if (li[start].ForceBreak)
 				this._curveStepStart++;
 			if (this._polyPoints == null) {
-				Area.a(pmb, attr, li, start, end, li[start].xValuePixel, li[end].xValuePixel);
+				Area.PaintBaselineFace(pmb, attr, li, start, end, li[start].xValuePixel, li[end].xValuePixel);
 				return;
 			}
 			Brush topBrush, lateralBrush;

@@ -70,6 +70,7 @@ namespace DravoTec.WinForms.Galleries
             for (int i = 0; i < count; i++)
                 points[i] = GetPoint(pms, ref items[fromIndex + i]);
             pms.m_gx.DrawPolyLine(pms.GetBorderPen(attributes), points);
+            pms.HitTestPointSegment(attributes.seriesIndex, items[toIndex].pointIndex, true);
         }
 
         private static void DrawStepSegment(PaintMarkBase pms, AttributesBase attributes, LogicalItem[] items, int fromIndex, int toIndex)
@@ -91,18 +92,46 @@ namespace DravoTec.WinForms.Galleries
                 previous = current;
             }
             pms.m_gx.DrawPolyLine(pms.GetBorderPen(attributes), points);
+            pms.HitTestPointSegment(attributes.seriesIndex, items[toIndex].pointIndex, true);
         }
 
         private static void PaintMarker(PaintMarkBase pms, AttributesBase attributes, ref LogicalItem item)
         {
             Point location = GetPoint(pms, ref item);
-            if (pms.m_hitTesting)
-            {
-                if (pms.HitTestPoint(attributes.seriesIndex, item.pointIndex))
-                    pms.SetHitPoint(attributes.seriesIndex, item.pointIndex, true, attributes.typeProp);
-                return;
-            }
             pms.PaintPointMarkerAtLocation(attributes, location);
+            // While hit testing the marker was painted on the probe; a hit selects the point.
+            pms.HitTestPoint(attributes.seriesIndex, item.pointIndex);
+        }
+
+        /// <summary>
+        /// Tests whether a line breaks between two points of a segment: where the attributes of
+        /// the points differ in their line style.
+        /// </summary>
+        internal static bool a(PaintMarkBase pms, AttributesBase attributes, AttributesBase previousAttributes, LogicalItem[] items, int fromIndex, int toIndex, ClippingMember member)
+        {
+            return SeriesPainter.HasAttributeMismatch(pms, previousAttributes, attributes, items, fromIndex, toIndex);
+        }
+
+        /// <summary>
+        /// Draws the line through the values (or the from-values) of the points of a segment, and
+        /// closes it back to the first point when asked.
+        /// </summary>
+        internal static void a(PaintMarkBase pms, AttributesBase attributes, LogicalItem[] items, int fromIndex, int toIndex, ClippingMember member, bool closed)
+        {
+            int count = toIndex - fromIndex + 1;
+            if (count < 2)
+                return;
+            bool horizontal = pms.IsFlag(AttributesFlags.Horizontal);
+            Point[] points = new Point[closed ? count + 1 : count];
+            for (int i = 0; i < count; i++)
+            {
+                LogicalItem item = items[fromIndex + i];
+                int y = member == ClippingMember.YFromValues ? item.yFromValuePixel : item.yValuePixel;
+                points[i] = horizontal ? new Point(y, item.xValuePixel) : new Point(item.xValuePixel, y);
+            }
+            if (closed)
+                points[count] = points[0];
+            pms.m_gx.DrawPolyLine(pms.GetBorderPen(attributes), points);
         }
 
         public override string ToString()

@@ -38,13 +38,9 @@ namespace DravoTec.WinForms.Galleries
 
         private static void PaintMarker(PaintMarkBase pms, AttributesBase attributes, ref LogicalItem item)
         {
-            if (pms.m_hitTesting)
-            {
-                if (pms.HitTestPoint(attributes.seriesIndex, item.pointIndex))
-                    pms.SetHitPoint(attributes.seriesIndex, item.pointIndex, true, attributes.typeProp);
-                return;
-            }
             pms.PaintPointMarkerAtLocation(attributes, item.GetMarkerLocation(pms.IsFlag(AttributesFlags.Horizontal)));
+            // While hit testing the marker was painted on the probe; a hit selects the point.
+            pms.HitTestPoint(attributes.seriesIndex, item.pointIndex);
         }
 
         public override string ToString()

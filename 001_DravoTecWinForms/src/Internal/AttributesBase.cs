@@ -5,6 +5,7 @@ namespace DravoTec.WinForms.Internal
 	using System.Drawing;
 	using System.Drawing.Design;
 	using System.Drawing.Drawing2D;
+	using FillMode = DravoTec.WinForms.FillMode;
 
 	/// <include file='include/AttributesBase.uex' path='docs/doc[@for="AttributesBase"]/*' />
 	public sealed class AttributesBase

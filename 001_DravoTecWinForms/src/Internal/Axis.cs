@@ -64,6 +64,15 @@ namespace DravoTec.WinForms.Internal {
         /// </summary>
         ForceClippingRegion = 0x100000000,
         HideMarkersOnChart = 0x200000000,
+        None = 0,
+        Radial = 0x400000000,
+        HasText = 0x800000000,
+        HasPoints = 0x1000000000,
+        CanSwap = 0x2000000000,
+        SingleSeries = 0x4000000000,
+        MultiX = 0x8000000000,
+        FixedLayout = 0x10000000000,
+        AllowFunnel = 0x20000000000,
     }
 
     /// <summary>
@@ -1079,6 +1088,8 @@ namespace DravoTec.WinForms.Internal {
         Layout,
         PreLayoutPaint,
         LayoutPaint,
+        QuickLayout = 4,
+        PostLayout = 5,
     }
 
     /// <summary>
@@ -1131,6 +1142,16 @@ namespace DravoTec.WinForms.Internal {
         ClippedYItemsInSegment = 0x0040,
         ClippedYFromItemsInSegment = 0x0080,
         ItemsEndMarker = 0x0100,
+        EndSegment = 0x200,
+        EndMarker = ItemsEndMarker,
+        EndLine = 0x400,
+        PaintEndSegment = 0x800,
+        PaintEndLine = 0x1000,
+        YValueClipped = ClippedY,
+        YFromValueClipped = ClippedYFrom,
+        XValueClipped = ClippedX,
+        PaintEnd = 0x2000,
+        NoDataPoint = 0x4000,
     }
     /// <summary>
     /// A delegate to a method that will paint an attribute in a specific position defined by a <see cref="DravoTec.WinForms.Internal.LogicalItem">LogicalItem</see>.
@@ -1195,6 +1216,7 @@ namespace DravoTec.WinForms.Internal {
         MarkerStyle = 0x8000000000,
 
         MarkerTemplate = 0x10000000000,
+        ConnectionEffect = 0x1,
     }
 
     /// <summary>
@@ -1206,6 +1228,7 @@ namespace DravoTec.WinForms.Internal {
         HighlightSeries = 0x20,
         HighlightPoint = 0x40,
         HighlightMarker = 0x80,
+        None = 0,
     }
 
     /// <summary>
@@ -1315,6 +1338,13 @@ namespace DravoTec.WinForms.Internal {
         /// InvalidateAll is 0x100020, which is Invalidate plus ApplyToAll.
         /// </summary>
         InvalidateAll = Invalidate | ApplyToAll,
+        Layout = 0x4000000,
+        FullUpdate = 0x20000000,
+        AdornmentBounds = 0x40000000,
+        Top = TopMargin,
+        Right = RightMargin,
+        Left = LeftMargin,
+        Bottom = BottomMargin,
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ namespace DravoTec.WinForms.Adornments.Internal
         Background,
         AlternateBackground,
         Border,
-        AlternateBorder
+        AlternateBorder,
+        BorderLight = 4,
     }
 }

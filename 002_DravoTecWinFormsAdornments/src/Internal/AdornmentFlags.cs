@@ -13,6 +13,12 @@ namespace DravoTec.WinForms.Adornments.Internal
         InternalLine = 0x8,
         DoubleBuffer = 0x10,
         Printable = 0x20,
-        DrawBack = 0x40
+        DrawBack = 0x40,
+        RecalcWhenInvalidate = 0x80,
+        Painted = 0x100,
+        None = 0,
+        InnerBackground = 0x200,
+        Inner = 0x400,
+        DrawsBackground = 0x800,
     }
 }

@@ -170,7 +170,7 @@ namespace DravoTec.WinForms.Gauge.CalculatedValues
 				if (targetValue.RelatedGauge.InnerGauges.Count <= this.innerGaugeIndex)
 					throw new InvalidOperationException("The inner gauge is not valid.");
 
-				ICalculatedGauge innerGauge = targetValue.RelatedGauge.InnerGauges[this.innerGaugeIndex].GetInnerGauge();
+				BaseGauge innerGauge = targetValue.RelatedGauge.InnerGauges[this.innerGaugeIndex].GetInnerGauge();
 
 				// The "as" cast yields null when the inner gauge is not an IIndicator, which then
 				// fails in Attach.

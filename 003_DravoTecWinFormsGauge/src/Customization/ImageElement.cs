@@ -20,6 +20,12 @@ namespace DravoTec.WinForms.Gauge.Customization
 		/// </summary>
 		private readonly string imageName;
 
+		/// <summary>
+		/// The zones of the image that answer a hit test with a part of the element (the halves
+		/// of a needle).
+		/// </summary>
+		private readonly System.Collections.ArrayList hitZones = new System.Collections.ArrayList();
+
 		#endregion
 
 		#region Constructors
@@ -73,6 +79,25 @@ namespace DravoTec.WinForms.Gauge.Customization
 		public string GetImageName()
 		{
 			return this.imageName;
+		}
+
+		#endregion
+
+		#region Hit zones
+
+		internal void ClearHitZones()
+		{
+			this.hitZones.Clear();
+		}
+
+		internal void AddHitZone(ImageHitZone zone)
+		{
+			this.hitZones.Add(zone);
+		}
+
+		internal ImageHitZone[] GetHitZones()
+		{
+			return (ImageHitZone[])this.hitZones.ToArray(typeof(ImageHitZone));
 		}
 
 		#endregion

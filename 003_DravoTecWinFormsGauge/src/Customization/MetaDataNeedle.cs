@@ -26,7 +26,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 		/// </summary>
 		public void AddDefaultHitZones()
 		{
-			Image.h();
+			Image.ClearHitZones();
 			GraphicsPath graphicsPath = new GraphicsPath();
 			graphicsPath.AddRectangle(new System.Drawing.RectangleF(new System.Drawing.PointF(0f, -1f), new System.Drawing.SizeF(2f, 2f)));
 			this.AddHitZone(IndicatorSubHitTests.IndicatorDraggableTop, graphicsPath);
@@ -40,7 +40,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 		/// </summary>
 		public void AddHitZone(IndicatorSubHitTests type, GraphicsPath path)
 		{
-			Image.a(new aw(type, path));
+			Image.AddHitZone(new ImageHitZone(type, path));
 		}
 	}
 }

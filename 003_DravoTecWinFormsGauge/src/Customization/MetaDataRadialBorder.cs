@@ -41,7 +41,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 		{
 			get
 			{
-				return Image.c();
+				return Image.GetImageName();
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 
 		internal void CenterVertically()
 		{
-			SizeF size = Image.b();
+			SizeF size = Image.MeasureSize();
 			base.YCenter = size.Width / 2f;
 		}
 	}

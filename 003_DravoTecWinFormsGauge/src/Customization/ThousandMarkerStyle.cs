@@ -41,7 +41,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 				{
 					// A name that is not built in must be accepted by the resource library,
 					// otherwise construction fails with ArgumentException.
-					ResourceLibrary.Current.b(this);
+					ResourceLibrary.Current.LoadStyle(this);
 				}
 				catch (Exception exc)
 				{

@@ -101,14 +101,14 @@ namespace DravoTec.WinForms.Gauge.Internal
 
 			// The scale position is taken from the element before the element-specific index, so
 			// it is set even when the element is none of the three kinds below.
-			scaleIndex = a(element);
+			scaleIndex = GetScaleIndex(element);
 
 			// Order matters: the first matching type decides which collection the index is taken
 			// from, and an element matching none leaves index at its prior value.
 			if (element is Strip)
 			{
 				Strip strip = (Strip)(element);
-				this.index = strip.RelatedScale.g().a(strip);
+				this.index = strip.RelatedScale.GetStrips().IndexOfStrip(strip);
 				return;
 			}
 
@@ -125,6 +125,22 @@ namespace DravoTec.WinForms.Gauge.Internal
 				this.index = indicator.RelatedScale.Indicators.IndexOf(indicator);
 				return;
 			}
+		}
+
+		/// <summary>
+		/// The position in its gauge of the scale the element is on (the scale itself for a
+		/// scale); NullIndex when it is on none.
+		/// </summary>
+		private static int GetScaleIndex(IElement element)
+		{
+			Scale scale = element as Scale;
+			if (element is Strip)
+				scale = ((Strip)element).RelatedScale;
+			else if (element is Section)
+				scale = ((Section)element).RelatedScale;
+			else if (element is Indicator)
+				scale = ((Indicator)element).RelatedScale;
+			return (scale != null && scale.RelatedGauge is Gauge) ? ((Gauge)scale.RelatedGauge).GetScales().IndexOf(scale) : NullIndex;
 		}
 
 		public override bool Equals(object obj)

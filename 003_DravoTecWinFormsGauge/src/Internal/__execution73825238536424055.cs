@@ -158,7 +158,7 @@ namespace DravoTec.WinForms.Gauge.Internal
                     break;
                 case DelayedReferenceType.Strip:
                     if (scale != null && scale.GetStrips().Count > reference.Index && reference.Index >= 0)
-                        result = scale.a(reference.Index);
+                        result = scale.GetStrips().GetStripAt(reference.Index);
                     break;
                 case DelayedReferenceType.Section:
                     if (scale != null && scale.Sections.Count > reference.Index && reference.Index >= 0)

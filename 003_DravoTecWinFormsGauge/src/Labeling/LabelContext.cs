@@ -12,22 +12,29 @@ namespace DravoTec.WinForms.Gauge.Labeling
 
 		private readonly double offset;
 
+		private readonly float position;
+
 		/// <summary>
-		/// A null sink is replaced by a new RadialPointer, so Sink is never null.
+		/// The label is placed through a pointer of its own (the sink), which turns it.
 		/// </summary>
-		public LabelContext(ElementContainer owner, string label, GaugeItem sink, double offset)
+		public LabelContext(ElementContainer owner, string label, float position, double offset)
 		{
-			if (sink == null)
-			{
-				this.sink = new RadialPointer();
-			}
-			else
-			{
-				this.sink = sink;
-			}
+			this.sink = new RadialPointer();
 			this.owner = owner;
 			this.label = label;
+			this.position = position;
 			this.offset = offset;
+		}
+
+		/// <summary>
+		/// The position of the label along the scale.
+		/// </summary>
+		public float Position
+		{
+			get
+			{
+				return this.position;
+			}
 		}
 
 		public double Offset

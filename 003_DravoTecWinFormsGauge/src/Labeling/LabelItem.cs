@@ -4,7 +4,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 	/// A label to place on a section: the tickmark it labels, the value it shows and its position
 	/// along the scale.
 	/// </summary>
-	internal sealed class LabelItem
+	internal sealed class LabelItem : ILabelHost
 	{
 		private readonly Tickmark tickmark;
 
@@ -40,6 +40,19 @@ namespace DravoTec.WinForms.Gauge.Labeling
 		public float GetOffset()
 		{
 			return this.offset;
+		}
+
+		/// <summary>
+		/// The labelled element is the tickmark.
+		/// </summary>
+		Primitives.ILabeledElement ILabelHost.Label2
+		{
+			get { return this.tickmark; }
+		}
+
+		float ILabelHost.Offset
+		{
+			get { return this.offset; }
 		}
 	}
 }

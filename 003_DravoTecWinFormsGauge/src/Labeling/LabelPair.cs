@@ -37,7 +37,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 
 		private static BaseSection GetSection(StripSegment segment)
 		{
-			Tickmark labeledObject = ((Tickmark)((LabelHitZoneTarget)segment.c()).LabeledObject);
+			Tickmark labeledObject = ((Tickmark)((LabelHitZoneTarget)segment.GetTarget()).LabeledObject);
 			return labeledObject.RelatedBaseSection;
 		}
 

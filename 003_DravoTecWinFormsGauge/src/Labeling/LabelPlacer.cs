@@ -38,7 +38,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 		/// </summary>
 		public static AnchorSide GetTickmarkType(StripSegment segment)
 		{
-			LabelHitZoneTarget target = (LabelHitZoneTarget)segment.c();
+			LabelHitZoneTarget target = (LabelHitZoneTarget)segment.GetTarget();
 			Tickmark labeledObject = ((Tickmark)target.LabeledObject);
 			return labeledObject.Type;
 		}
@@ -65,17 +65,17 @@ namespace DravoTec.WinForms.Gauge.Labeling
 			this.segments.Sort(new LabelPlacer.ZoneComparer());
 			for (int index = 0; index < this.segments.Count; index++)
 			{
-				StripSegment first = this.segments.a(index);
+				StripSegment first = this.segments[index];
 				// Segments failing d() are skipped as both first and second member of a pair, so
 				// each overlapping pair is examined once.
-				if (!first.d())
+				if (!first.IsValid())
 				{
 					continue;
 				}
 				for (int other = index + 1; other < this.segments.Count; other++)
 				{
-					StripSegment second = this.segments.a(other);
-					if (!second.d() || !first.b(StripSegment.a(second)))
+					StripSegment second = this.segments[other];
+					if (!second.IsValid() || !first.Overlaps(second.GetBounds()))
 					{
 						continue;
 					}
@@ -101,9 +101,9 @@ namespace DravoTec.WinForms.Gauge.Labeling
 								// Whichever end must stay visible is kept; the other end is hidden
 								// by f() and the pair is not added to the groups.
 								StripSegment target = this.scale.MaxAlwaysDisplayed ? low : high;
-								if (high.b(low.a()))
+								if (high.Overlaps(low.GetBounds()))
 								{
-									target.f();
+									target.Hide();
 									continue;
 								}
 							}
@@ -137,8 +137,8 @@ namespace DravoTec.WinForms.Gauge.Labeling
 
 		private bool IsFullRange(LabelPair candidate, out StripSegment low, out StripSegment high)
 		{
-			LabelHitZoneTarget labelHitZoneTarget = ((LabelHitZoneTarget)candidate.First.c());
-			LabelHitZoneTarget labelHitZoneTarget2 = ((LabelHitZoneTarget)candidate.Second.c());
+			LabelHitZoneTarget labelHitZoneTarget = ((LabelHitZoneTarget)candidate.First.GetTarget());
+			LabelHitZoneTarget labelHitZoneTarget2 = ((LabelHitZoneTarget)candidate.Second.GetTarget());
 			double minimum = Math.Min(labelHitZoneTarget.Value, labelHitZoneTarget2.Value);
 			double maximum = Math.Max(labelHitZoneTarget.Value, labelHitZoneTarget2.Value);
 			low = candidate.First;
@@ -182,8 +182,8 @@ namespace DravoTec.WinForms.Gauge.Labeling
 		{
 			public int Compare(object x, object y)
 			{
-				LabelHitZoneTarget first = ((StripSegment)x).c() as LabelHitZoneTarget;
-				LabelHitZoneTarget second = ((StripSegment)y).c() as LabelHitZoneTarget;
+				LabelHitZoneTarget first = ((StripSegment)x).GetTarget() as LabelHitZoneTarget;
+				LabelHitZoneTarget second = ((StripSegment)y).GetTarget() as LabelHitZoneTarget;
 				double value = first.Value;
 				return value.CompareTo(second.Value);
 			}

@@ -16,9 +16,9 @@ namespace DravoTec.WinForms.Gauge.Labeling
 
         public override PlacedLabel Place(ILabelHost host, RenderEventArgs args)
         {
-            ILabeledElement element = host.Label2();
+            ILabeledElement element = host.Label2;
             LabelAttributes attributes = element.Label;
-            Scale scale = host.Label2().RelatedBaseSection.RelatedScale;
+            Scale scale = host.Label2.RelatedBaseSection.RelatedScale;
             StringAlignment alignment = StringAlignment.Center;
             StringAlignment lineAlignment = StringAlignment.Center;
             Customization.Orientation gaugeOrientation = element.RelatedGauge.RenderingSystem.GetOrientation();
@@ -40,14 +40,14 @@ namespace DravoTec.WinForms.Gauge.Labeling
             }
 
             float angle = orientation == LabelOrientation.Perpendicular ? 90f : 0f;
-            SizeF textSize = args.MeasureText(Context().Label(), attributes.Font);
+            SizeF textSize = args.MeasureText(Context.Label, attributes.Font);
             float offset = 0f;
             // The offset is given in label sizes: height when the text runs perpendicular, width
             // otherwise. Half an offset with width 40 gives 20 before scaling.
-            if (host.Offset() != 0f)
+            if (host.Offset != 0f)
             {
                 offset = orientation == LabelOrientation.Perpendicular ? textSize.Height : textSize.Width;
-                offset *= host.Offset();
+                offset *= host.Offset;
             }
 
             // Scaled like the label itself so the offset keeps pace with the text size.
@@ -90,7 +90,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
                     break;
             }
 
-            distance *= Context().Sink().GetScaleFactor();
+            distance *= Context.Sink.GetScaleFactor();
             // Vertical gauges with orientation zero turn the text a half circle and align it far
             // so it still starts at the scale.
             if (gaugeOrientation == Customization.Orientation.Vertical && attributes.Orientation == 0)
@@ -99,8 +99,8 @@ namespace DravoTec.WinForms.Gauge.Labeling
                 alignment = StringAlignment.Far;
             }
 
-            LabelStyle style = new LabelStyle(attributes, Context().Label(), textSize, alignment, lineAlignment);
-            PlacedLabel label = new PlacedLabel(new LabelHitZoneTarget(host, Context().Label(), Context().Offset()), style);
+            LabelStyle style = new LabelStyle(attributes, Context.Label, textSize, alignment, lineAlignment);
+            PlacedLabel label = new PlacedLabel(new LabelHitZoneTarget(host, Context.Label, Context.Offset), style);
             ((GaugeItem) label).SetScaleFactor(element.RelatedGauge.RenderingSystem.GetFontScale());
             ((GaugeItem) label).SetScaleFactor(label.GetScaleFactor() * scale.FontSizeFactor);
             label.SetFixedSize(attributes.Font.Size == GaugeFontSize.Fixed);

@@ -23,9 +23,9 @@ namespace DravoTec.WinForms.Gauge.Labeling
 
         public override PlacedLabel Place(ILabelHost host, RenderEventArgs args)
         {
-            LabelAttributes attributes = host.Label2().Label;
-            Scale scale = host.Label2().RelatedBaseSection.RelatedScale;
-            textSize = args.MeasureText(Context().Label(), attributes.Font);
+            LabelAttributes attributes = host.Label2.Label;
+            Scale scale = host.Label2.RelatedBaseSection.RelatedScale;
+            textSize = args.MeasureText(Context.Label, attributes.Font);
             StringAlignment alignment = StringAlignment.Center;
             StringAlignment lineAlignment = StringAlignment.Center;
             float angle = 0f;
@@ -33,14 +33,14 @@ namespace DravoTec.WinForms.Gauge.Labeling
             switch (attributes.Orientation)
             {
                 case LabelOrientation.Horizontal:
-                    RadialPoint ownerPoint = Context().Owner().GetRadialPlacement();
+                    RadialPoint ownerPoint = Context.Owner.GetRadialPlacement();
                     // Cancels the label's angular position so the text stays level on screen.
                     angle = -ownerPoint.Angle;
                     break;
                 case LabelOrientation.Perpendicular:
                     // Labels on the left half would read upside down, so they are turned a half
                     // circle.
-                    if (Context().Owner().GetRadialPlacement().Angle > 90f && Context().Owner().GetRadialPlacement().Angle < 270f)
+                    if (Context.Owner.GetRadialPlacement().Angle > 90f && Context.Owner.GetRadialPlacement().Angle < 270f)
                     {
                         angle = 180f;
                     }
@@ -89,9 +89,9 @@ namespace DravoTec.WinForms.Gauge.Labeling
             }
 
             // Distance is in units of -1, 0 or 1, or a custom value, scaled here to drawing size.
-            distance *= Context().Sink().GetScaleFactor();
-            LabelStyle style = new LabelStyle(attributes, Context().Label(), textSize, alignment, lineAlignment);
-            PlacedLabel label = new PlacedLabel(new LabelHitZoneTarget(host, Context().Label(), Context().Offset()), style);
+            distance *= Context.Sink.GetScaleFactor();
+            LabelStyle style = new LabelStyle(attributes, Context.Label, textSize, alignment, lineAlignment);
+            PlacedLabel label = new PlacedLabel(new LabelHitZoneTarget(host, Context.Label, Context.Offset), style);
             ((GaugeItem) label).Add(new RadialPoint(0f, angle));
             ((GaugeItem) label).Add(new PointF(distance, 0f));
             ((GaugeItem) label).SetScaleFactor(label.GetScaleFactor() * scale.FontSizeFactor);
@@ -118,7 +118,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
             float angle,
             RenderEventArgs args)
         {
-            LabelAttributes attributes = host.Label2().Label;
+            LabelAttributes attributes = host.Label2.Label;
             float absoluteAngle = System.Math.Abs(angle);
             float reducedAngle;
             // Folds the angle into 0 to 90 degrees; the quadrant's signs are applied afterwards.

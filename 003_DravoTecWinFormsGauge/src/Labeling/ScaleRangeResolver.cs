@@ -5,6 +5,8 @@ namespace DravoTec.WinForms.Gauge.Labeling
 {
 	internal sealed partial class ScaleRangeResolver
 	{
+		private Scale _scale;
+
 		private Interval _interval;
 
 		public ScaleRangeResolver(Scale scale)

@@ -17,7 +17,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 	/// Serves as a base class for gauge component annotations.
 	/// </summary>
 	[TypeConverter (typeof (DravoTec.WinForms.Gauge.Designer.InstanceDescriptorConverter))]
-	public abstract class Annotation : BaseViewable, IElementItem, ITreeElement, IBaseGaugeElement
+	public abstract class Annotation : BaseViewable, IElementItem, ITreeElement, IBaseGaugeElement, IHasLayout
 	{
 		#region Fields
 
@@ -95,7 +95,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 			// radial point second, and then the node is marked to be drawn.
 			LabelLayout layout = CreateNode (args);
 			( (GaugeItem)RootNode ).Add (layout.ComputeAnchorPosition ());
-			( (GaugeItem)RootNode ).Add (new RadialPoint (0f, AppliedAngle));
+			( (GaugeItem)RootNode ).Add (new RadialPoint (0f, Angle));
 			RootNode.SetSkipMe (false);
 		}
 

@@ -12,7 +12,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 		internal BaseElementItem(System.Drawing.Color color)
 			: base(color)
 		{
-			this.propertyManager = new SysaVo.WinForms.Internal.PropertyManager(propertyIDs);
+			this.propertyManager = new SysaVo.WinForms.Internal.PropertyManager(propertyIDs, new int[0]);
 			this.index = -1;
 		}
 

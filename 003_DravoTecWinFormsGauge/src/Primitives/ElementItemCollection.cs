@@ -76,7 +76,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
                 ((IMainObject)value).UpdateMainStatus();
             base.OnInsertComplete(index, value);
             if (RelatedGauge != null)
-                RelatedGauge.Layers.Register(value, GetType());
+                RelatedGauge.Layers.AddElement(value, GetType());
             InvalidateGauge();
         }
 
@@ -115,7 +115,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
             // Detaches the item with index -1.
             elementItem.SetCollection(null, -1);
             if (RelatedGauge != null)
-                RelatedGauge.Layers.Unregister(value, GetType());
+                RelatedGauge.Layers.RemoveElement(value, GetType());
             InvalidateGauge();
             base.OnRemoveComplete(index, value);
         }

@@ -12,5 +12,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
 		IHasFormat Formatter { get; }
 
 		BaseSection RelatedBaseSection { get; }
+
+		LabelAttributes Label { get; }
 	}
 }

@@ -135,7 +135,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 					MinChanged(this, EventArgs.Empty);
 				}
 
-				OnPropertyChanged();
+				UpdateGauge();
 			}
 		}
 
@@ -176,7 +176,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 					MaxChanged(this, EventArgs.Empty);
 				}
 
-				OnPropertyChanged();
+				UpdateGauge();
 			}
 		}
 
@@ -199,7 +199,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 
         private void OnRangeChanged()
         {
-            OnPropertyChanged();
+            UpdateGauge();
         }
 
         public event EventHandler MaxChanged;

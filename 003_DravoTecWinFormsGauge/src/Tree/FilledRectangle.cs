@@ -22,7 +22,7 @@ namespace DravoTec.WinForms.Gauge.Tree
         }
 
         public FilledRectangle(RectangleF bounds, Color color)
-            : this(bounds, EmptyHitTarget.aid, new FixedColor(color))
+            : this(bounds, EmptyHitTarget.Default, new FixedColor(color))
         {
         }
 

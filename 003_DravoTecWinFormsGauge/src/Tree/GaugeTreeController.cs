@@ -45,6 +45,15 @@ namespace DravoTec.WinForms.Gauge.Tree
 			this.factory = factory;
 			this.sizing = sizing;
 			this.root = root;
+			this.layers = new LayerTree();
+		}
+
+		/// <summary>
+		/// The layers the nodes of the tree are drawn in.
+		/// </summary>
+		public LayerTree Layers
+		{
+			get { return this.layers; }
 		}
 
 		/// <summary>
@@ -73,6 +82,17 @@ namespace DravoTec.WinForms.Gauge.Tree
 			this.cache.Clear();
 			if (this.nodeChanged != null)
 				this.nodeChanged(this, new NodeEventArgs(this.root));
+		}
+
+		/// <summary>
+		/// A node of the tree (null: the whole tree) changed: the surface is drawn again, and the
+		/// nodes rebuild their geometry in that pass.
+		/// </summary>
+		public void RenderTree(ElementContainer node)
+		{
+			ChartSizing surface = this.engine != null ? this.engine.Surface : this.sizing;
+			if (surface != null)
+				surface.Refresh();
 		}
 
 		/// <summary>
@@ -160,6 +180,55 @@ namespace DravoTec.WinForms.Gauge.Tree
 				{
 					for (int i = 0; i < container.Children.Count; i++)
 						this.Draw(container.Children[i], matrix, graphics, layerTypes);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The hit test targets of the nodes drawn under the point (in the surface's pixels), the
+		/// last drawn on top.
+		/// </summary>
+		public HitDetection.HitTestTargetStack HitTest(PointF point)
+		{
+			HitDetection.HitTestTargetStack stack = new HitDetection.HitTestTargetStack();
+			using (Matrix matrix = this.CreateBaseMatrix())
+			{
+				this.HitTest(this.root, matrix, point, stack);
+			}
+			return stack;
+		}
+
+		private void HitTest(GaugeItem node, Matrix parent, PointF point, HitDetection.HitTestTargetStack stack)
+		{
+			if (!node.IsVisible())
+				return;
+			using (Matrix matrix = parent.Clone())
+			{
+				using (Matrix local = node.Transform)
+					matrix.Multiply(local, MatrixOrder.Prepend);
+				HitTargetNode target = node as HitTargetNode;
+				if (target != null && target.IsHittable)
+				{
+					foreach (GraphicsPath path in target.GetPaths())
+					{
+						if (path == null)
+							continue;
+						using (GraphicsPath copy = (GraphicsPath)path.Clone())
+						{
+							copy.Transform(matrix);
+							if (copy.IsVisible(point))
+							{
+								stack.Push(((HitDetection.IHitTestTargetBoundable)target).Target);
+								break;
+							}
+						}
+					}
+				}
+				ElementContainer container = node as ElementContainer;
+				if (container != null)
+				{
+					for (int i = 0; i < container.Children.Count; i++)
+						this.HitTest(container.Children[i], matrix, point, stack);
 				}
 			}
 		}

@@ -64,6 +64,11 @@ namespace DravoTec.WinForms.Gauge.Tree
 			this.GetContext().Render(graphics, mask);
 		}
 
+		public void Render(IGraphicsEx graphics, MaskController mask, LayerCache layer)
+		{
+			this.GetContext().RenderItems(graphics, new ElementCache(), layer, mask);
+		}
+
 		public void Dispose()
 		{
 			if (this.context != null)

@@ -10,5 +10,7 @@ namespace DravoTec.WinForms.Gauge.Tree {
 		RadialPoint RadialPosition { get; set; }
 
 		PointF CartesianPosition { get; set; }
+
+		float GetScaleFactor();
 	}
 }

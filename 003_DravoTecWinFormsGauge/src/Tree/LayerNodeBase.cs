@@ -46,7 +46,7 @@ namespace DravoTec.WinForms.Gauge.Tree
         internal void Attach(IRotatable2 child, object value)
         {
             this.AddChild(child);
-            base.b(value);
+            base.Tag = value;
         }
 
         internal void AddChild(IRotatable2 child)

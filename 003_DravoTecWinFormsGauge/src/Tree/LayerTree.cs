@@ -456,7 +456,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 			// Inner gauge layers pull in the layers of the contained gauge, so nested gauges are
 			// built recursively.
 			if (layerNode != null && layerNode.LayerType == GaugeLayerType.InnerGauge)
-				LoadFrom(((InnerBaseGauge)node.Owner).GetInnerGauge().Layers);
+				LoadFrom(((InnerBaseGauge)node.Tag).GetInnerGauge().Layers);
 
 			// Suspending marks the node as built until something resumes it.
 			node.Suspend();

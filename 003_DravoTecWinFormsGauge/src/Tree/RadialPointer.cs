@@ -26,6 +26,14 @@ namespace DravoTec.WinForms.Gauge.Tree
             set { this.cartesianPosition = value; }
         }
 
+        /// <summary>
+        /// A pointer is not scaled.
+        /// </summary>
+        public float GetScaleFactor()
+        {
+            return 1f;
+        }
+
         private float radius;
         private RadialPoint radialPosition;
         private PointF cartesianPosition;

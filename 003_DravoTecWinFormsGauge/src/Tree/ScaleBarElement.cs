@@ -21,6 +21,7 @@ namespace DravoTec.WinForms.Gauge.Tree
         private const float PixelDistance = 5f;
 
         private readonly IStripStyle _pointer;
+        private readonly Scale _scale;
         private GraphicsPath _path;
 
         public ScaleBarElement(IHitTestTarget parent, IStripStyle pointer, Scale scale)

@@ -53,13 +53,13 @@ namespace DravoTec.WinForms.Gauge.Tree
 		{
 			this.colorable = colorable;
 			this.item = item;
-			this.masks = item.k();
+			this.masks = item.GetContext().CreateSession();
 			this.rootElement = new RepeaterLayout(item, brush, profile);
 			ArrayList arraylist = new ArrayList();
 			bool subitemsSelection = this.item.j();
-			for (int i = 0; i < this.item.a().Count; ++i)
+			for (int i = 0; i < this.item.GetShapes().Count; ++i)
 			{
-				VE.PathShape entry = this.item.a().a(i);
+				VE.PathShape entry = this.item.GetShapes().GetShape(i);
 				// When the selection flag is set, special-effect shapes and shapes with no mask
 				// bits are left out, so they never reach hit-testing.
 				if (subitemsSelection)
@@ -72,7 +72,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 				// Each shape path is cloned before transforming, so the shared shape keeps its
 				// untransformed geometry and this entry owns a path it may dispose.
 				GraphicsPath gp = (GraphicsPath)entry.Path.Clone();
-				gp.Transform(this.RootElement.d());
+				gp.Transform(this.RootElement.GetTransform());
 				arraylist.Add(new PathEntry(gp, entry));
 			}
 			this.paths = (PathEntry[])arraylist.ToArray(typeof(PathEntry));
@@ -80,15 +80,15 @@ namespace DravoTec.WinForms.Gauge.Tree
 		}
 		public void EnableMask(VE.MaskTypes mask, bool value)
 		{
-			this.masks.a(mask, value);
+			this.masks.EnableMask(mask, value);
 		}
 		public void Disable(VE.MaskTypes mask, bool value)
 		{
-			this.masks.b(mask, value);
+			this.masks.Disable(mask, value);
 		}
 		private void InitializeChildren()
 		{
-			this.children = this.item.f();
+			this.children = this.item.GetChildren();
 			foreach (GaugeTreeNode2 entry in this.children)
 				entry.a(this.n());
 		}
@@ -100,7 +100,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 		{
 			// With no masks reported by the controller, every stored path is returned regardless
 			// of the requested mask or active state.
-			if (this.Masks.b() == 0)
+			if (this.Masks.CountShapes(VE.MaskTypes.None) == 0)
 			{
 				anyMask = true;
 				includeInactive = true;
@@ -108,8 +108,8 @@ namespace DravoTec.WinForms.Gauge.Tree
 			ArrayList arraylist = new ArrayList();
 			foreach (PathEntry entry in this.paths)
 			{
-				VE.StyledElement element = this.Masks.a(entry.Element);
-				if (!includeInactive && !element.b())
+				VE.StyledElement element = this.Masks.GetElement(entry.Element);
+				if (!includeInactive && !element.Enabled)
 					continue;
 				if (!anyMask && (entry.Element.Mask & mask) == 0)
 					continue;
@@ -130,11 +130,11 @@ namespace DravoTec.WinForms.Gauge.Tree
 		{
 			foreach (VE.StyledElement entry in elements)
 			{
-				entry.a(color);
+				entry.Color = color;
 				// The colorable's transparency is applied only to elements for which this check is
 				// false.
-				if (!entry.e())
-					entry.a(this.colorable.AlphaTransparency);
+				if (!entry.HasAlpha)
+					entry.Alpha = this.colorable.AlphaTransparency;
 			}
 		}
 		public VE.LayerCache Layer
@@ -155,7 +155,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 			// The root layout matrix is prepended so shapes drawn in their own coordinates land
 			// where the cached hit-test paths were placed.
 			Matrix mtx = graphics.Transform;
-			mtx.Multiply(this.RootElement.d(), MatrixOrder.Prepend);
+			mtx.Multiply(this.RootElement.GetTransform(), MatrixOrder.Prepend);
 			graphics.Transform = mtx;
 			// Maskable colorables give one color per mask layer, matched by index with MaskLayers;
 			// others color only the Color mask.
@@ -164,16 +164,16 @@ namespace DravoTec.WinForms.Gauge.Tree
 				Primitives.IColorMaskable colors = (Primitives.IColorMaskable)this.colorable;
 				for (int i = 0; i < colors.MaskLayers.Length; ++i)
 				{
-					VE.StyledElement[] history = this.Masks.a(colors.MaskLayers[i]);
-					this.ApplyColor(history, colors.a()[i]);
+					VE.StyledElement[] history = this.Masks.GetElements(colors.MaskLayers[i]);
+					this.ApplyColor(history, colors.MaskColors[i]);
 				}
 			}
 			else
-				this.ApplyColor(this.Masks.a(VE.MaskTypes.Color), this.colorable.AppliedColor);
+				this.ApplyColor(this.Masks.GetElements(VE.MaskTypes.Color), this.colorable.AppliedColor);
 			if (this.layer == null)
-				this.item.a(graphics, this.Masks);
+				this.item.Render(graphics, this.Masks);
 			else
-				this.item.a(graphics, this.Masks, this.layer);
+				this.item.Render(graphics, this.Masks, this.layer);
 			// Restoring the saved state undoes the transform change for whatever draws next.
 			graphics.Restore(save);
 		}
@@ -199,23 +199,23 @@ namespace DravoTec.WinForms.Gauge.Tree
 				VE.MaskTypes mask = VE.MaskTypes.Shadow;
 				// The outline follows the shadow shapes when any exist, otherwise the colored
 				// ones.
-				if (this.Masks.b(VE.MaskTypes.Shadow) == 0)
+				if (this.Masks.CountShapes(VE.MaskTypes.Shadow) == 0)
 					mask = VE.MaskTypes.Color;
 				GraphicsPath gp = new GraphicsPath();
-				foreach (VE.PathShape item in this.item.a())
+				foreach (VE.PathShape item in this.item.GetShapes())
 				{
-					VE.StyledElement element = this.Masks.a(item);
+					VE.StyledElement element = this.Masks.GetElement(item);
 					if (element == null)
 						continue;
-					if ((element.d() & mask) == 0)
+					if ((element.Masks & mask) == 0)
 						continue;
-					if (!element.b())
+					if (!element.Enabled)
 						continue;
 					// Shapes are gathered untransformed and the root matrix is applied once to the
 					// combined path.
 					gp.AddPath(item.Path, false);
 				}
-				gp.Transform(this.RootElement.d());
+				gp.Transform(this.RootElement.GetTransform());
 				return gp;
 			}
 		public override GaugeTreeNode2[] GetChildren()

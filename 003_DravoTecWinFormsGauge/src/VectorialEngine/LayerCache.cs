@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Platform;
 namespace DravoTec.WinForms.Gauge.VectorialEngine
 {
   /// <summary>

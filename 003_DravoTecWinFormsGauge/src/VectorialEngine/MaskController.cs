@@ -32,6 +32,22 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 		/// <summary>
 		/// The number of shapes that belong to the mask kind; with MaskTypes.None, all shapes.
 		/// </summary>
+		public StyledElement GetElement(int index)
+		{
+			return this.GetElement(this.context.Shapes().GetShape(index));
+		}
+
+		public StyledElement[] GetElements(MaskTypes mask)
+		{
+			List<StyledElement> result = new List<StyledElement>();
+			foreach (StyledElement element in this.elements.Values)
+			{
+				if ((element.Masks & mask) != 0)
+					result.Add(element);
+			}
+			return result.ToArray();
+		}
+
 		public int CountShapes(MaskTypes mask)
 		{
 			if (mask == MaskTypes.None)

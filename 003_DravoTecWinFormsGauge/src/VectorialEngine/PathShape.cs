@@ -128,10 +128,10 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
                 }
                 else
                 {
-                    element = maskController.GetElement(context.Shapes.IndexOf(this));
+                    element = maskController.GetElement(context.Shapes().IndexOf(this));
                 }
 
-                if (element != null && !element.IsVisible)
+                if (element != null && !element.Enabled)
                 {
                     return;
                 }

@@ -59,8 +59,8 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
     {
       foreach (PathShape current in this.shapes)
       {
-        // Shapes for which BrushKey returns false are skipped and never painted.
-        if (current.BrushKey())
+        // Shapes that are not enabled are skipped and never painted.
+        if (current.IsEnabled)
         {
           // Passing this context lets shapes find named brushes and the drawing size.
           current.Paint(graphics, elements, layers, mask, this);

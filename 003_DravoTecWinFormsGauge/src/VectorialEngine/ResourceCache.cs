@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using SysaVo.WinForms;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Platform;
 namespace DravoTec.WinForms.Gauge.VectorialEngine
 {
   /// <summary>

@@ -98,16 +98,16 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
         }
 
         public System.Drawing.Color AdjustColor(PathShape shape) {
-            AdobeBlendingMode blendingMode = shape.BlendingMode2();
+            AdobeBlendingMode blendingMode = shape.BlendingMode2;
             switch (blendingMode) {
                 case AdobeBlendingMode.Screen:
-                    Opacity shapeOpacity2 = shape.Opacity();
+                    Opacity shapeOpacity2 = shape.Opacity;
                     // Screen mode ignores the stop's own opacity and RGB: it draws white, with
                     // alpha from the shape opacity times the stop's blue channel. With shape
                     // opacity 0.5 and blue 200, alpha is 100.
                     return System.Drawing.Color.FromArgb((byte)(shapeOpacity2.Value() * m_color.B), System.Drawing.Color.White);
                 case AdobeBlendingMode.Multiply:
-                    Opacity shapeOpacity = shape.Opacity();
+                    Opacity shapeOpacity = shape.Opacity;
                     // Multiply mode draws black, with alpha from the shape opacity times the
                     // inverse of the blue channel. With shape opacity 1 and blue 55, alpha is 200.
                     return System.Drawing.Color.FromArgb((byte)(shapeOpacity.Value() * (255f - m_color.B)), System.Drawing.Color.Black);
@@ -117,7 +117,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
                     break;
             }
             float opacity = m_opacity.Value();
-            Opacity shapeOpacity1 = shape.Opacity();
+            Opacity shapeOpacity1 = shape.Opacity;
             // Normal and unknown modes keep the stop's RGB and combine both opacities into alpha.
             // With 0.5 and 0.8, alpha is 0.4 * 255 = 102. Casting to byte first keeps the result
             // within the Color.FromArgb range only while the product stays within 0..1.

@@ -14,6 +14,10 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 
 		private Color color = Color.Empty;
 
+		private byte alpha;
+
+		private bool hasAlpha;
+
 		public StyledElement(PathShape shape)
 		{
 			this.shape = shape;
@@ -43,6 +47,34 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 		{
 			get { return this.color; }
 			set { this.color = value; }
+		}
+
+		/// <summary>
+		/// The colours that replace the stop colours of a gradient, in the order the stops first
+		/// use them: the element's own colour, or none when it has none.
+		/// </summary>
+		public Color[] Colors
+		{
+			get { return this.color.IsEmpty ? new Color[0] : new Color[] { this.color }; }
+		}
+
+		/// <summary>
+		/// An element with no colour of its own takes the shape's colour.
+		/// </summary>
+		public bool IsInherited
+		{
+			get { return this.color.IsEmpty; }
+		}
+
+		public bool HasAlpha
+		{
+			get { return this.hasAlpha; }
+		}
+
+		public byte Alpha
+		{
+			get { return this.alpha; }
+			set { this.alpha = value; this.hasAlpha = true; }
 		}
 	}
 }

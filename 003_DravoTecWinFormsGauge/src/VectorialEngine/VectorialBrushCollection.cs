@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Platform;
 namespace DravoTec.WinForms.Gauge.VectorialEngine
 {
   /// <summary>

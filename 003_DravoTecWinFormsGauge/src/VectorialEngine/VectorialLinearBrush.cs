@@ -64,7 +64,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
             ptStart = Start;
             ptEnd = End;
 
-            RectangleF bounds = shape.Options();
+            RectangleF bounds = shape.Options;
             bool containsStartPoint = bounds.Contains(Start);
             bool containsEndPoint = bounds.Contains(End);
 

@@ -107,7 +107,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 
         public float GetNewRadius(PathShape shape)
         {
-            return VectorUtils.MaxDistanceToRect(m_center, shape.Options());
+            return VectorUtils.MaxDistanceToRect(m_center, shape.Options);
         }
 
         /// <summary>

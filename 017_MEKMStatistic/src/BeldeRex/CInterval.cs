@@ -1,6 +1,6 @@
 using System;
 
-namespace BeldeRex
+namespace MEKMStatistic
 {
 	internal class CInterval
 	{

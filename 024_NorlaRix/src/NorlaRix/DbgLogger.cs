@@ -89,7 +89,7 @@ namespace NorlaRix {
     /// <summary>
     /// Passing a null e throws here, outside the try block of the writer.
     /// </summary>
-    public void WriteLn(EventLogEntryType LogType, string str, LannezoBackgroundServiceErrorEventArgs e) {
+    public void WriteLn(EventLogEntryType LogType, string str, MekmBackgroundServiceErrorEventArgs e) {
       WriteLn(LogType, str, e.Ex);
     }
 
@@ -167,7 +167,7 @@ namespace NorlaRix {
     /// <summary>
     /// ErrorNum is ignored, and the output is the same as the overload without it.
     /// </summary>
-    public void WriteLn(EventLogEntryType LogType, string str, LannezoBackgroundServiceErrorEventArgs e, int ErrorNum) {
+    public void WriteLn(EventLogEntryType LogType, string str, MekmBackgroundServiceErrorEventArgs e, int ErrorNum) {
       WriteLn(LogType, str, e);
     }
 

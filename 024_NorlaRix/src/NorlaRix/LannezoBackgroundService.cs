@@ -13,14 +13,14 @@ namespace NorlaRix {
   /// once in the main constructor, and all other constructors forward to it.
   /// </summary>
   [Serializable]
-  public class LannezoBackgroundServiceErrorEventArgs : System.EventArgs {
+  public class MekmBackgroundServiceErrorEventArgs : System.EventArgs {
 
     public readonly DateTime ErrorTime;
     public readonly MEKM3.ErrorNums ErrorNum;
     public readonly MEKM3.WorkerMessageType MessageType;
     public readonly ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource;
     public readonly string SourceName;
-    public readonly LannezoError.SourceCompanyTypes SourceCompany;
+    public readonly AlroLor.SourceCompanyTypes SourceCompany;
     public readonly Guid ModulID;
     public readonly string Message;
 
@@ -36,7 +36,7 @@ namespace NorlaRix {
 
     public bool ShowWarning;
 
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
       : base() {
       // Local time when the event arguments are created, not when the error is later logged.
       this.ErrorTime = DateTime.Now;
@@ -55,7 +55,7 @@ namespace NorlaRix {
       if (Ex == null) {
         for (int i = 1; i < 4; i++) {
           this.Trace = new StackTrace(i, true).ToString();
-          if (!this.Trace.Contains("NorlaRix.LannezoBackgroundServiceErrorEventArgs")) {
+          if (!this.Trace.Contains("NorlaRix.MekmBackgroundServiceErrorEventArgs")) {
             break;
           }
         }
@@ -69,15 +69,15 @@ namespace NorlaRix {
       this.SollutionEn = SollutionEn;
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, Exception Ex)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, DetailedMessage, Ex, null, null, null) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, string FixedHash, string SollutionDe, string SollutionEn)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage, string FixedHash, string SollutionDe, string SollutionEn)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, DetailedMessage, null, FixedHash, SollutionDe, SollutionEn) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, string DetailedMessage)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, DetailedMessage, null, null, null, null) {
     }
 
@@ -86,22 +86,22 @@ namespace NorlaRix {
     /// in Message. For example, "Import failed" plus "Timeout" gives "Import failed", a blank line,
     /// then "Timeout". A null Message throws.
     /// </summary>
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, Exception Ex, string FixedHash, string SollutionDe, string SollutionEn)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, (String.IsNullOrWhiteSpace(Ex?.Message) || Message.Contains(Ex.Message)) ? Message : Message + "\r\n\r\n" + Ex.Message, Ex, FixedHash, SollutionDe, SollutionEn) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, Exception Ex)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, Exception Ex)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, (String.IsNullOrWhiteSpace(Ex?.Message) || Message.Contains(Ex.Message)) ? Message : Message + "\r\n\r\n" + Ex.Message, Ex, null, null, null) {
     }
 
     /// <summary>
     /// Without separate details, Message also serves as DetailedMessage.
     /// </summary>
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message, string FixedHash, string SollutionDe, string SollutionEn)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message, string FixedHash, string SollutionDe, string SollutionEn)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, Message, null, FixedHash, SollutionDe, SollutionEn) {
     }
 
-    public LannezoBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, LannezoError.SourceCompanyTypes SourceCompany, string Message)
+    public MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums ErrorNum, MEKM3.WorkerMessageType MessageType, ValsaRa.MekmDerror.ErrorLogSources ErrorLogSource, string SourceName, Guid ModulID, AlroLor.SourceCompanyTypes SourceCompany, string Message)
       : this(ErrorNum, MessageType, ErrorLogSource, SourceName, ModulID, SourceCompany, Message, Message, null, null, null, null) {
     }
 
@@ -114,12 +114,12 @@ namespace NorlaRix {
     void WriteLn(string str);
     void WriteLn(EventLogEntryType LogType, string str);
     void WriteLn(EventLogEntryType LogType, string str, Exception ex);
-    void WriteLn(EventLogEntryType LogType, string str, LannezoBackgroundServiceErrorEventArgs e);
+    void WriteLn(EventLogEntryType LogType, string str, MekmBackgroundServiceErrorEventArgs e);
     /// <summary>
     /// Implementations get the error number separately from the event arguments. DbgLogger ignores
     /// it.
     /// </summary>
-    void WriteLn(EventLogEntryType LogType, string str, LannezoBackgroundServiceErrorEventArgs e, int ErrorNum);
+    void WriteLn(EventLogEntryType LogType, string str, MekmBackgroundServiceErrorEventArgs e, int ErrorNum);
     void WriteEx(Exception ex);
   }
 

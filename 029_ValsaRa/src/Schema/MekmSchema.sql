@@ -1225,6 +1225,10 @@ CREATE TABLE [dbo].[StatLogCurrentKpi] (
     [KpiBls] float NOT NULL,
     [KpiTotal] float NOT NULL,
     [BlsSeen] bit NOT NULL,
+    [Days] int NOT NULL,
+    [KpiDataTime] bigint NOT NULL,
+    [AvailableData] float NOT NULL,
+    [Timestamp] rowversion,
     CONSTRAINT [PK_StatLogCurrentKpi] PRIMARY KEY ([ModulNr])
 )
 GO
@@ -1244,8 +1248,9 @@ CREATE TABLE [dbo].[DbAlarmLog] (
     [Causer] uniqueidentifier NULL,
     [AlarmProfileID] uniqueidentifier NULL,
     [AlarmText] nvarchar(max) NULL,
-    [EventState] int NOT NULL,
+    [EventState] bigint NOT NULL,
     [Popup] bit NOT NULL,
+    [AlarmEmailText] nvarchar(500) NULL,
     CONSTRAINT [PK_DbAlarmLog] PRIMARY KEY ([AlarmID])
 )
 GO
@@ -1260,15 +1265,19 @@ CREATE TABLE [dbo].[DbAlarmLastPopupID] (
 GO
 
 CREATE TABLE [dbo].[DbAlarmEmail] (
-    [EmailID] int IDENTITY(1, 1) NOT NULL,
+    [EmailID] uniqueidentifier NOT NULL,
     [AlarmID] int NOT NULL,
-    [Email] nvarchar(max) NOT NULL,
     [EmailAddress] nvarchar(500) NOT NULL,
     [DoReturnReceipt] bit NOT NULL,
-    [EventState] int NOT NULL,
+    [State] tinyint NOT NULL,
+    [EventStateCreateBit] bigint NOT NULL,
+    [EventStateSentBit] bigint NOT NULL,
+    [EventStateReadBit] bigint NOT NULL,
+    [EventStateErrorBit] bigint NOT NULL,
     [Retries] int NOT NULL,
-    [Causer] bit NOT NULL,
+    [Causer] uniqueidentifier NOT NULL,
     [Created] datetime NOT NULL,
+    [Timestamp] rowversion,
     CONSTRAINT [PK_DbAlarmEmail] PRIMARY KEY ([EmailID])
 )
 GO
@@ -1321,16 +1330,107 @@ CREATE TABLE [dbo].[StatLog24] (
     [ShiftNr] tinyint NOT NULL,
     [Date] smallint NOT NULL,
     [PowerOn] int NOT NULL,
+    [Timestamp] rowversion,
+    [Valid] tinyint NOT NULL,
+    [DateWeek] smallint NOT NULL,
+    [DateMonth] smallint NOT NULL,
+    [ShiftStart] tinyint NOT NULL,
+    [ShiftEnd] tinyint NOT NULL,
+    [ShiftTime] int NULL,
+    [DataTime] int NOT NULL,
+    [Overflow] tinyint NOT NULL,
+    [TimeCorrection] int NOT NULL,
+    [TimeError] int NOT NULL,
+    [GarageTime] int NOT NULL,
+    [OverdueTime] int NOT NULL,
     [PowerTime] int NOT NULL,
+    [CrashRelaisTime] int NOT NULL,
+    [CrashFlashTime] int NOT NULL,
+    [CrashPowerOffTime] int NOT NULL,
+    [UsablePowerTime] int NOT NULL,
     [LoginTime] int NOT NULL,
     [UsedTime] int NOT NULL,
-    [CrashActive1] int NOT NULL,
-    [CrashActive2] int NOT NULL,
-    [CrashActive3] int NOT NULL,
-    [CrashPassive1] int NOT NULL,
-    [CrashPassive2] int NOT NULL,
-    [CrashPassive3] int NOT NULL,
+    [Event1Time] int NOT NULL,
+    [Event1UsedTime] int NOT NULL,
+    [Event2Time] int NOT NULL,
+    [Event2UsedTime] int NOT NULL,
+    [Event1And2Time] int NOT NULL,
+    [Event1And2UsedTime] int NOT NULL,
+    [TimeCorrectionCount] int NOT NULL,
+    [TimeErrorCount] int NOT NULL,
+    [GarageCount] int NOT NULL,
+    [OverdueCount] int NOT NULL,
+    [PowerCount] int NOT NULL,
+    [PowerFluctuationCount] int NOT NULL,
+    [PowerErrorCount] int NOT NULL,
+    [LoginCount] int NOT NULL,
+    [CrashActiveCount] int NOT NULL,
+    [CrashPassiveCount] int NOT NULL,
+    [CrashActive1Count] int NOT NULL,
+    [CrashActive2Count] int NOT NULL,
+    [CrashActive3Count] int NOT NULL,
+    [CrashPassive1Count] int NOT NULL,
+    [CrashPassive2Count] int NOT NULL,
+    [CrashPassive3Count] int NOT NULL,
+    [CrashFlashCount] int NOT NULL,
+    [CrashRelaisCount] int NOT NULL,
+    [Event1Count] int NOT NULL,
+    [Event2Count] int NOT NULL,
+    [Event1And2Count] int NOT NULL,
+    [EEPromErrorCount] int NOT NULL,
+    [ElektrolytLowPowerCount] int NOT NULL,
+    [ElektrolytLowCount] int NOT NULL,
+    [ShiftPause] int NOT NULL,
+    [BlsCount] int NOT NULL,
+    [ElektrolytLowTime] int NOT NULL,
+    [ElektrolytLowUsedTime] int NOT NULL,
+    [ElektrolytLowPowerTime] int NOT NULL,
+    [ElektrolytLowPowerUsedTime] int NOT NULL,
+    [BlsTime] int NOT NULL,
+    [BlsLoginTime] int NOT NULL,
+    [BlsUsedTime] int NOT NULL,
+    [BatteryNr] int NOT NULL,
+    [BatteryChangedCount] int NOT NULL,
+    [IsHoliday] tinyint NOT NULL,
+    [HasShiftModel] tinyint NOT NULL,
     CONSTRAINT [PK_StatLog24] PRIMARY KEY ([ModulNr], [ShiftNr], [Date], [PowerOn])
+)
+GO
+
+CREATE TABLE [dbo].[DdDrivers] (
+    [DriverID] uniqueidentifier NOT NULL,
+    [DriverName] nvarchar(500) NOT NULL,
+    [DriverType] nvarchar(500) NOT NULL,
+    [Computername] nvarchar(500) NOT NULL,
+    [LastActionTime] datetime NULL,
+    CONSTRAINT [PK_DdDrivers] PRIMARY KEY ([DriverID])
+)
+GO
+
+CREATE TABLE [dbo].[DdQuick] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [Address1] nvarchar(500) NULL,
+    [Address2] nvarchar(500) NULL,
+    [Address3] nvarchar(500) NULL,
+    [Bluetooth] bit NOT NULL,
+    [TryCount] int NOT NULL,
+    [NextTry] datetime NOT NULL,
+    [RunningTil] datetime NOT NULL,
+    CONSTRAINT [PK_DdQuick] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DdDriverConfig] (
+    [DriverID] uniqueidentifier NOT NULL,
+    [DriverName] nvarchar(500) NOT NULL,
+    [DriverType] int NOT NULL,
+    [ComputerName] nvarchar(500) NOT NULL,
+    [IsService] bit NOT NULL,
+    [DriverConfigXml] nvarchar(500) NULL,
+    [Running] bit NOT NULL,
+    [StartTime] datetime NULL,
+    [LastRunningConfirmation] datetime NOT NULL,
+    CONSTRAINT [PK_DdDriverConfig] PRIMARY KEY ([DriverID])
 )
 GO
 
@@ -1638,11 +1738,348 @@ CREATE TABLE [dbo].[Documents] (
 )
 GO
 
-CREATE TABLE [dbo].[DsysConfig] (
-    [Param] nvarchar(500) NOT NULL,
-    [Value] nvarchar(max) NOT NULL,
+CREATE TABLE [dbo].[PWLocked] (
+    [ID] uniqueidentifier NOT NULL,
+    [key2] varbinary(max) NULL,
+    [EmailResetPasswordRnd] nvarchar(500) NULL,
+    [EmailResetPasswordTime] datetime NULL,
+    [LockedTill] datetime NULL,
+    [PWLockedTillSeconds] int NULL,
+    [LockedCrypt] nvarchar(500) NULL,
     [Timestamp] rowversion,
-    CONSTRAINT [PK_DsysConfig] PRIMARY KEY ([Param])
+    CONSTRAINT [PK_PWLocked] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DsTasks] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NULL,
+    [ActionType] int NOT NULL,
+    [ActionParam] nvarchar(500) NULL,
+    [ModulOrGroupID] uniqueidentifier NULL,
+    [FirstTrigger] datetime NOT NULL,
+    [LastTrigger] datetime NULL,
+    [NextTrigger] datetime NULL,
+    [TriggerType] smallint NOT NULL,
+    [TriggerValue] bigint NOT NULL,
+    [ComputerName] nvarchar(500) NULL,
+    [LastUpdate] datetime NULL,
+    [PercentDone] int NULL,
+    [TryCount] int NOT NULL,
+    [Message] nvarchar(max) NULL,
+    [EmailState] tinyint NULL,
+    [Key1] nvarchar(500) NULL,
+    [EmailAddresses] nvarchar(500) NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsTasks] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[GroupID] (
+    [ID] uniqueidentifier NOT NULL,
+    [Nr] int NOT NULL,
+    CONSTRAINT [PK_GroupID] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[StatLog15] (
+    [ModulNr] int NOT NULL,
+    [Date] smallint NOT NULL,
+    [Time15] tinyint NOT NULL,
+    [PowerOn] int NOT NULL,
+    [Timestamp] rowversion,
+    [Time60] tinyint NOT NULL,
+    [Valid] tinyint NOT NULL,
+    [DataTime] smallint NOT NULL,
+    [Overflow] tinyint NOT NULL,
+    [TimeCorrection] smallint NOT NULL,
+    [TimeError] smallint NOT NULL,
+    [GarageTime] smallint NOT NULL,
+    [OverdueTime] smallint NOT NULL,
+    [PowerTime] smallint NOT NULL,
+    [CrashRelaisTime] smallint NOT NULL,
+    [CrashFlashTime] smallint NOT NULL,
+    [CrashPowerOffTime] smallint NOT NULL,
+    [UsablePowerTime] smallint NOT NULL,
+    [LoginTime] smallint NOT NULL,
+    [UsedTime] smallint NOT NULL,
+    [Event1Time] smallint NOT NULL,
+    [Event1UsedTime] smallint NOT NULL,
+    [Event2Time] smallint NOT NULL,
+    [Event2UsedTime] smallint NOT NULL,
+    [Event1And2Time] smallint NOT NULL,
+    [Event1And2UsedTime] smallint NOT NULL,
+    [TimeCorrectionCount] smallint NOT NULL,
+    [TimeErrorCount] smallint NOT NULL,
+    [GarageCount] smallint NOT NULL,
+    [OverdueCount] smallint NOT NULL,
+    [PowerCount] smallint NOT NULL,
+    [PowerFluctuationCount] smallint NOT NULL,
+    [PowerErrorCount] smallint NOT NULL,
+    [LoginCount] smallint NOT NULL,
+    [CrashActiveCount] smallint NOT NULL,
+    [CrashPassiveCount] smallint NOT NULL,
+    [CrashActive1Count] smallint NOT NULL,
+    [CrashActive2Count] smallint NOT NULL,
+    [CrashActive3Count] smallint NOT NULL,
+    [CrashPassive1Count] smallint NOT NULL,
+    [CrashPassive2Count] smallint NOT NULL,
+    [CrashPassive3Count] smallint NOT NULL,
+    [CrashFlashCount] smallint NOT NULL,
+    [CrashRelaisCount] smallint NOT NULL,
+    [Event1Count] smallint NOT NULL,
+    [Event2Count] smallint NOT NULL,
+    [Event1And2Count] smallint NOT NULL,
+    [EEPromErrorCount] smallint NOT NULL,
+    [ElektrolytLowPowerCount] smallint NOT NULL,
+    [ElektrolytLowCount] smallint NOT NULL,
+    [BlsCount] smallint NOT NULL,
+    [ElektrolytLowTime] smallint NOT NULL,
+    [ElektrolytLowPowerTime] smallint NOT NULL,
+    [BlsTime] smallint NOT NULL,
+    [BlsLoginTime] smallint NOT NULL,
+    [BlsUsedTime] smallint NOT NULL,
+    [BatteryNr] int NOT NULL,
+    CONSTRAINT [PK_StatLog15] PRIMARY KEY ([ModulNr], [Date], [Time15], [PowerOn])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogUser24] (
+    [ModulNr] int NOT NULL,
+    [UserNr] int NOT NULL,
+    [Date] smallint NOT NULL,
+    [ShiftNr] tinyint NOT NULL,
+    [ShiftStart] tinyint NOT NULL,
+    [Valid] tinyint NOT NULL,
+    [TimeCorrection] int NOT NULL,
+    [GarageTime] int NOT NULL,
+    [CrashRelaisTime] int NOT NULL,
+    [CrashFlashTime] int NOT NULL,
+    [LoginTime] int NOT NULL,
+    [UsedTime] int NOT NULL,
+    [Event1Time] int NOT NULL,
+    [Event1UsedTime] int NOT NULL,
+    [Event2Time] int NOT NULL,
+    [Event2UsedTime] int NOT NULL,
+    [Event1And2Time] int NOT NULL,
+    [Event1And2UsedTime] int NOT NULL,
+    [ElektrolytLowPowerTime] int NOT NULL,
+    [BlsLoginTime] int NOT NULL,
+    [BlsUsedTime] int NOT NULL,
+    [TimeCorrectionCount] int NOT NULL,
+    [LoginCount] int NOT NULL,
+    [CrashCount] int NOT NULL,
+    [Crash1Count] int NOT NULL,
+    [Crash2Count] int NOT NULL,
+    [Crash3Count] int NOT NULL,
+    [CrashFlashCount] int NOT NULL,
+    [CrashRelaisCount] int NOT NULL,
+    [CrashResetCount] int NOT NULL,
+    [GarageOnCount] int NOT NULL,
+    [GarageOffCount] int NOT NULL,
+    [Event1Count] int NOT NULL,
+    [Event2Count] int NOT NULL,
+    [Event1And2Count] int NOT NULL,
+    [ElektrolytLowPowerCount] int NOT NULL,
+    [BlsCount] int NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_StatLogUser24] PRIMARY KEY ([ModulNr], [UserNr], [Date], [ShiftNr])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogPower] (
+    [ModulNr] int NOT NULL,
+    [PowerOn] int NOT NULL,
+    [BatteryNr] int NULL,
+    [BatteryChanged] bit NULL,
+    [ModulPowerOffTimeBefore] int NULL,
+    [BatteryPowerOffTimeBefore] int NULL,
+    [PowerOnInGarage] bit NOT NULL,
+    [PowerOnTime] int NOT NULL,
+    [PowerOff] int NULL,
+    [PowerOffInGarage] bit NULL,
+    [Valid] tinyint NOT NULL,
+    [TimeCorrection] int NOT NULL,
+    [GarageTime] int NOT NULL,
+    [OverdueTime] int NOT NULL,
+    [LoginTime] int NOT NULL,
+    [UsedTime] int NOT NULL,
+    [Event1Time] int NOT NULL,
+    [Event1UsedTime] int NOT NULL,
+    [Event2Time] int NOT NULL,
+    [Event2UsedTime] int NOT NULL,
+    [Event1And2Time] int NOT NULL,
+    [Event1And2UsedTime] int NOT NULL,
+    [ElektrolytLowTime] int NOT NULL,
+    [ElektrolytLowUsedTime] int NOT NULL,
+    [ElektrolytLowPowerTime] int NOT NULL,
+    [ElektrolytLowPowerUsedTime] int NOT NULL,
+    [BlsTime] int NOT NULL,
+    [BlsLoginTime] int NOT NULL,
+    [BlsUsedTime] int NOT NULL,
+    [TimeCorrectionCount] int NOT NULL,
+    [TimeErrorCount] int NOT NULL,
+    [LoginCount] int NOT NULL,
+    [Event1Count] int NOT NULL,
+    [Event2Count] int NOT NULL,
+    [Event1And2Count] int NOT NULL,
+    [ElektrolytLowPowerCount] int NOT NULL,
+    [ElektrolytLowCount] int NOT NULL,
+    [BlsCount] int NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_StatLogPower] PRIMARY KEY ([ModulNr], [PowerOn])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogGarage] (
+    [ModulNr] int NOT NULL,
+    [GarageOn] int NOT NULL,
+    [GarageOnUser] int NULL,
+    [GarageOff] int NULL,
+    [GarageOffUser] int NULL,
+    [GarageTime] int NULL,
+    [Valid] tinyint NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_StatLogGarage] PRIMARY KEY ([ModulNr], [GarageOn])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogLogoff] (
+    [ModulNr] int NOT NULL,
+    [Logoff] int NOT NULL,
+    [UserNr] int NULL,
+    [Valid] tinyint NOT NULL,
+    CONSTRAINT [PK_StatLogLogoff] PRIMARY KEY ([ModulNr], [Logoff])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogAccessPoint] (
+    [ModulNr] int NOT NULL,
+    [Connected] int NOT NULL,
+    [MacNr] int NOT NULL,
+    [Disconnected] int NULL,
+    [Valid] tinyint NOT NULL,
+    CONSTRAINT [PK_StatLogAccessPoint] PRIMARY KEY ([ModulNr], [Connected])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogAccessPoint24] (
+    [ModulNr] int NOT NULL,
+    [MacNr] int NOT NULL,
+    [Date] smallint NOT NULL,
+    [Time15] tinyint NOT NULL,
+    [ConnectedTime] int NOT NULL,
+    [Valid] tinyint NOT NULL,
+    CONSTRAINT [PK_StatLogAccessPoint24] PRIMARY KEY ([ModulNr], [MacNr], [Date], [Time15])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogLast] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [Changed] datetime NOT NULL,
+    [MemPos] int NOT NULL,
+    [LogTime] datetime NOT NULL,
+    [LogNr] bigint NOT NULL,
+    [HasEffValue] bit NOT NULL,
+    [LockBlocksBefore] int NOT NULL,
+    [LastSetTime] datetime NULL,
+    [LastGarageOn] datetime NULL,
+    [LastOverdueBtrOn] datetime NULL,
+    [LastOverdueEffOn] datetime NULL,
+    [LastOverdueUvvOn] datetime NULL,
+    [LastPowerOff] datetime NULL,
+    [LastPowerOn] datetime NULL,
+    [LastPowerOnBlock] int NULL,
+    [LastCrashRelais] datetime NULL,
+    [LastCrashFlash] datetime NULL,
+    [LastLogin] datetime NULL,
+    [LastLoginUser] int NULL,
+    [LastEvent1On] datetime NULL,
+    [LastEvent2On] datetime NULL,
+    [LastEffTime] datetime NULL,
+    [LastEffValue] int NULL,
+    [IgnoredLogNr] bigint NULL,
+    [LastElektrolytLow] datetime NULL,
+    [LastElektrolytLowPower] datetime NULL,
+    [LastBls] datetime NULL,
+    [PrevBattery] int NOT NULL,
+    [LastAccessPointConnected] int NULL,
+    [LastAccessPointMacNr] int NULL,
+    [LastGarageOnBlock] int NULL,
+    CONSTRAINT [PK_StatLogLast] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogLocks] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [LockID] nvarchar(500) NOT NULL,
+    [LockTime] datetime NOT NULL,
+    CONSTRAINT [PK_StatLogLocks] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogEstimate] (
+    [TableName] nvarchar(500) NOT NULL,
+    [TotalRows] bigint NOT NULL,
+    [TotalBytes] bigint NOT NULL,
+    [BytesForRows] bigint NOT NULL,
+    CONSTRAINT [PK_StatLogEstimate] PRIMARY KEY ([TableName])
+)
+GO
+
+CREATE TABLE [dbo].[StatLogCalcKpi] (
+    [Date] smallint NULL,
+    [DataTime] bigint NULL,
+    [PowerTime] bigint NULL,
+    [LoginTime] bigint NULL,
+    [UsedTime] bigint NULL,
+    [BlsTime] bigint NULL,
+    [BlsLoginTime] bigint NULL,
+    [BlsUsedTime] bigint NULL,
+    [TotalTime] bigint NULL,
+    [TimeCorrection] bigint NULL,
+    [TimeError] bigint NULL
+)
+GO
+
+CREATE TABLE [dbo].[DxLog] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [MemPos] int NOT NULL,
+    [LogTime] datetime NOT NULL,
+    [LogNr] bigint NOT NULL,
+    [LogAction] tinyint NOT NULL,
+    [LogValue] bigint NOT NULL,
+    [Consistent] bit NOT NULL,
+    [LastConsistent] bit NOT NULL,
+    [CorrectionMode] tinyint NOT NULL,
+    [Duration] int NULL,
+    [DurationEff] int NULL,
+    [UserID] uniqueidentifier NULL,
+    [OrderID] int NULL,
+    [RawData] varbinary(max) NULL,
+    [Comment] nvarchar(max) NULL,
+    [Comment2] nvarchar(max) NULL,
+    [Position] nvarchar(500) NULL,
+    [CS3Sensor] tinyint NULL,
+    [CS3Mikro] tinyint NULL,
+    [CS3Value] int NOT NULL,
+    [CS3ValueQV] int NOT NULL,
+    [Timestamp] rowversion,
+    [LogSubAction] tinyint NULL,
+    [EndTime] datetime NULL,
+    [GarageMode] tinyint NULL,
+    [BtrAlarmState] tinyint NULL,
+    [EffAlarmState] tinyint NULL,
+    [UvvAlarmState] tinyint NULL,
+    CONSTRAINT [PK_DxLog] PRIMARY KEY ([ModulID], [MemPos], [LogTime])
+)
+GO
+
+CREATE TABLE [dbo].[DsysConfig] (
+    [ID] nvarchar(500) NOT NULL,
+    [ParamValue] nvarchar(500) NOT NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DsysConfig] PRIMARY KEY ([ID])
 )
 GO
 
@@ -1795,6 +2232,22 @@ CREATE TABLE [dbo].[DsysAccessPoints] (
 )
 GO
 
+CREATE TABLE [dbo].[KpiLoadTypes] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_KpiLoadTypes] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[KpiLoginTypes] (
+    [ID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [Icon] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_KpiLoginTypes] PRIMARY KEY ([ID])
+)
+GO
+
 CREATE TABLE [dbo].[DsysLogin] (
     [ID] uniqueidentifier NOT NULL,
     [StartTime] datetime NOT NULL,
@@ -1842,6 +2295,7 @@ CREATE TABLE [dbo].[DtDeletedElements] (
     [TableNr] smallint NOT NULL,
     [Scope] uniqueidentifier NOT NULL,
     [DelTime] datetime NULL,
+    [Timestamp] rowversion,
     CONSTRAINT [PK_DtDeletedElements] PRIMARY KEY ([ID])
 )
 GO
@@ -1904,34 +2358,6 @@ CREATE TABLE [dbo].[DxNmSessionInt] (
     [SessionID] uniqueidentifier NOT NULL,
     [Nr] int NOT NULL,
     CONSTRAINT [PK_DxNmSessionInt] PRIMARY KEY ([SessionID], [Nr])
-)
-GO
-
-CREATE TABLE [dbo].[DxLog] (
-    [ModulID] uniqueidentifier NOT NULL,
-    [MemPos] int NOT NULL,
-    [LogTime] datetime NOT NULL,
-    [LogNr] bigint NOT NULL,
-    [OrderID] int NULL,
-    [LogAction] tinyint NOT NULL,
-    [LogSubAction] tinyint NULL,
-    [LogValue] bigint NOT NULL,
-    [Consistent] bit NOT NULL,
-    [LastConsistent] bit NOT NULL,
-    [CorrectionMode] tinyint NOT NULL,
-    [Duration] int NULL,
-    [DurationEff] int NULL,
-    [EndTime] datetime NULL,
-    [UserID] uniqueidentifier NULL,
-    [RawData] varbinary(max) NULL,
-    [Comment] nvarchar(max) NULL,
-    [Comment2] nvarchar(max) NULL,
-    [Timestamp] rowversion,
-    [GarageMode] tinyint NULL,
-    [BtrAlarmState] tinyint NULL,
-    [EffAlarmState] tinyint NULL,
-    [UvvAlarmState] tinyint NULL,
-    CONSTRAINT [PK_DxLog] PRIMARY KEY ([ModulID], [MemPos], [LogTime])
 )
 GO
 
@@ -2039,6 +2465,17 @@ CREATE TABLE [dbo].[DxServiceCall] (
 )
 GO
 
+CREATE TABLE [dbo].[XGPS_State] (
+    [ModulNr] int NOT NULL,
+    [LastWriteUtcTime] datetime NULL,
+    [WriteLockedTillUtc] datetime NULL,
+    [NextCompressUtcTime] datetime NULL,
+    [LastCompressedUtcTime] datetime NULL,
+    [CompressLockedTillUtc] datetime NULL,
+    CONSTRAINT [PK_XGPS_State] PRIMARY KEY ([ModulNr])
+)
+GO
+
 CREATE TABLE [dbo].[UnknownBatteries] (
     [BatteryID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
@@ -2050,6 +2487,33 @@ CREATE TABLE [dbo].[DxNmSession] (
     [SessionID] uniqueidentifier NOT NULL,
     [ModulID] uniqueidentifier NOT NULL,
     CONSTRAINT [PK_DxNmSession] PRIMARY KEY ([SessionID], [ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DdConnections] (
+    [DriverID] uniqueidentifier NOT NULL,
+    [IP] nvarchar(100) NOT NULL,
+    [ModulID] uniqueidentifier NULL,
+    [Connectable] tinyint NOT NULL,
+    [Action] tinyint NOT NULL,
+    [Connected] bit NOT NULL,
+    [LastConnectTry] datetime NULL,
+    [NextConnectTry] datetime NULL,
+    [LastConnect] datetime NULL,
+    [LastDataAccess] datetime NULL,
+    [ModulSignalState] int NULL,
+    [SerialNumber] nvarchar(100) NULL,
+    [ModulAddress] nvarchar(100) NULL,
+    [ModulVersion] nvarchar(100) NULL,
+    [MAC] nvarchar(50) NULL,
+    [HostName] nvarchar(255) NULL,
+    [AccessPointName] nvarchar(255) NULL,
+    [GpsLatitude] float NULL,
+    [GpsLongitude] float NULL,
+    [LastError] nvarchar(max) NULL,
+    [LastException] nvarchar(max) NULL,
+    [Timestamp] rowversion NOT NULL,
+    CONSTRAINT [PK_DdConnections] PRIMARY KEY ([DriverID], [IP])
 )
 GO
 

@@ -11,6 +11,7 @@ using NorlaRix;
 using System.Diagnostics;
 using MekmTranslator;
 using LansaTra;
+using BootloaderType = SELRONIA.Easykey.Hybrid.BootloaderType;
 using System.Threading;
 
 namespace RzDrivers

@@ -129,7 +129,7 @@ namespace MEKM3
             // Every node name carries a type prefix in its first character, so Substring(0, 1)
             // needs names with at least one character. Creating and importing are blocked while a
             // filter is active, matching what the filter handlers switch off.
-            if (UserType != UserTypes.Logs)
+            if (UserType != UserTypes.SwUser)
             {
                 btnNewElement.Enabled = mayAdd
                     && Filter == "";
@@ -278,7 +278,7 @@ namespace MEKM3
                     case UserTypes.Battery:
                         FilterUserExtraFields = new frmFilterUserExtraFields(Database.dsMekm3.UI_AlarmProfiles, Database.DsysConfig, MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields, UserType);
                         break;
-                    case UserTypes.Logs:
+                    case UserTypes.SwUser:
                         FilterUserExtraFields = new frmFilterUserExtraFields(Database.dsMekm3.UI_AlarmProfiles, Database.DsysConfig, MekmDatabaseSettings.DatabaseSettins.UserExtraFields, UserType);
                         break;
                     default:
@@ -486,7 +486,7 @@ namespace MEKM3
                 case UserTypes.Battery:
                     Main.ImportBatteryParts(scope);
                     break;
-                case UserTypes.Logs:
+                case UserTypes.SwUser:
                     Main.ImportSwUserParts(scope);
                     break;
                 default:
@@ -521,7 +521,7 @@ namespace MEKM3
                         return;
                     }
 
-                    if (UserType == UserTypes.Logs)
+                    if (UserType == UserTypes.SwUser)
                     {
                         // For software operators, the global and scope operating rights go to the
                         // clipboard, and the tooltip shows their combined count.
@@ -701,11 +701,11 @@ namespace MEKM3
                         userrow.XLastname = CommonTranslations.User + " " + userrow.UserNr.ToString();
                         userrow.XFirstname = "";
                         break;
-                    case UserTypes.Logs:
+                    case UserTypes.SwUser:
                         userrow.XLastname = CommonTranslations.Softwareuser + " " + userrow.UserNr.ToString();
                         userrow.XFirstname = "";
                         break;
-                    case UserTypes.Administrator:
+                    case UserTypes.SwAdmin:
                         userrow.XLastname = CommonTranslations.Administrator + " " + userrow.UserNr.ToString();
                         userrow.XFirstname = "";
                         break;

@@ -4,27 +4,18 @@ using MEKM3;
 using System.Data.SqlClient;
 using DravoTec.WinForms;
 using MEKM3;
-using MekmData;
 using BriteRio;
-using MekmReport2;
-using static SolreVik.DeviceInterface;
 using ComponentPro.Pdf;
 using MekmTranslator;
-using MekmDfinance;
-using RwForms;
-using MekmServer;
 using System.Runtime.Remoting.Messaging;
-using MekmServerDefinitions;
 using System.Runtime.Remoting;
-using RwTreeViewEx;
+using IxleRia.RwTreeViews;
 using static ValsaRa.MekmDt;
-using MekmModulTreeView;
 using RenveTix;
 using QRCoder;
 using System.Drawing.Imaging;
 using MekmGlobalException;
 using ElviLix;
-using static MEKM3.ReportCreator;
 using System.Net.Cache;
 
 namespace MEKM3

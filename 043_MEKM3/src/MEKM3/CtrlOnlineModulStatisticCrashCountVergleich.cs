@@ -8,7 +8,6 @@ using ValsaRa;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using IxleRia.RwSoftwareDesignStyle;
 using SysaVo.WinForms.Data;
 
 namespace MEKM3

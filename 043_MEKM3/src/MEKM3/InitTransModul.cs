@@ -11,13 +11,12 @@ using static ValsaRa.MekmDd;
 
 using static ValsaRa.MekmDsys;
 
-using Mekm3ErrorHandling;
 
 using MekmSession;
 
 using MekmTranslator;
 
-using RwTreeViewEx;
+using IxleRia.RwTreeViews;
 
 namespace MEKM3 {
 	/// <summary>

@@ -8,9 +8,7 @@ using System.Drawing;
 using MekmSession;
 
 using ValsaRa;
-using ValsaRa.Data;
 
-using MekmData;
 
 namespace MEKM3
 {

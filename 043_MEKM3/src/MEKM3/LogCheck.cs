@@ -6,7 +6,6 @@ using MEKM3.Remote.Client;
 using System.Data.SqlClient;
 using ValsaRa;
 using MekmTranslator;
-using MekmData;
 using MekmHybrid;
 
 namespace MEKM3

@@ -4,36 +4,22 @@ using ElviLix;
 using static ValsaRa.MekmDsys;
 using static ValsaRa.MekmDg;
 using MekmHybrid;
-using ValsaRaAlarm;
 using MEKM3;
-using MekmSqlSmo;
-using RwDataGridView;
-using MekmData;
-using SysaVo.Data;
+using IxleRia.RwDataGridView;
 using SynoTix;
-using MekmModulTreeView;
 using MEKM3;
 using BriteRio;
 using NorlaRix;
-using RwTreeView;
-using RwTreeViewEx;
 
 using System.Runtime.InteropServices;
-using MWTreeView;
-using RwForms;
+using IxleRia.SolreLin;
 using MEKM3;
 using RenveTix;
 using MekmDocuments;
 using ICSharpCode.SharpZipLib.Zip;
-using ValsaRaAlarmLogView;
 using MekmReportTreeView;
 using VelvaRa;
-using MekmSerialUserInterface;
-using MekmBackgroundGlobals;
 using SolreVik;
-using MekmDriversDataSet;
-using MekmDriverSettings;
-using MekmDriversInterface;
 
 namespace MEKM3
 {
@@ -51,60 +37,55 @@ namespace MEKM3
             // any check on them happens in the creator methods.
             switch (alarmProfileSort)
             {
-                case AlarmProfileSort.CrashAlarm:
+                case AlarmProfileSort.Crashalarm:
                     return NewCrashAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.EventAlarm:
+                case AlarmProfileSort.Event:
                     return NewEventAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.RelBtrAlarm:
+                case AlarmProfileSort.RelBtr:
                     return NewRelBtrAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.BtrAlarm:
+                case AlarmProfileSort.Btr:
                     return NewBtrAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.UvvAlarm:
+                case AlarmProfileSort.Uvv:
                     return NewUvvAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.HwClockAccuracyAlarm:
+                case AlarmProfileSort.HwClockAccuracy:
                     return NewHwClockAccuracyAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.GarageAlarm:
+                case AlarmProfileSort.Garage:
                     return NewGarageAlarm(activeGroupID, activeScopeID);
-                // The creator names here do not always match the enum member names (BatLoadAlarm
-                // goes to NewBatLoad, AlarmProfileBatChange to NewBatChange). Search by the case
-                // label, not the method name, when tracing a kind.
-                case AlarmProfileSort.BatLoadAlarm:
+                case AlarmProfileSort.BatLoad:
                     return NewBatLoad(activeGroupID, activeScopeID);
-                case AlarmProfileSort.AlarmProfileBatChange:
+                case AlarmProfileSort.BatChange:
                     return NewBatChange(activeGroupID, activeScopeID);
-                case AlarmProfileSort.WorkloadAlarm:
+                case AlarmProfileSort.Workload:
                     return NewWorkloadAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.GPSAlarm:
+                case AlarmProfileSort.GPS:
                     return NewGPSAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.StateAlarm:
+                case AlarmProfileSort.State:
                     return NewStateAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.LongPowerAlarm:
+                case AlarmProfileSort.LongPower:
                     return NewLongPowerAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.FinanceAlarm:
+                case AlarmProfileSort.Finance:
                     return NewFinanceAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.DepartureControlAlarm:
+                case AlarmProfileSort.DepartureControl:
                     return NewDepartureControlAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.LoadSensorBatteryCapacityAlarm:
+                case AlarmProfileSort.LoadSensorBatteryCapacity:
                     return NewLoadSensorBatteryCapacityAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.HybridBatAlarm:
+                case AlarmProfileSort.HybridBat:
                     return NewHybridBatAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.AlarmProfileKpi:
+                case AlarmProfileSort.Kpi:
                     return NewKpiAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.LongLoginAlarm:
+                case AlarmProfileSort.LongLogin:
                     return NewLongLoginAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.CrashCountAlarm:
+                case AlarmProfileSort.CrashCount:
                     return NewCrashCountAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.RelCrashCountAlarm:
+                case AlarmProfileSort.RelCrashCount:
                     return NewRelCrashCountAlarm(activeGroupID, activeScopeID);
-                // AlarmProfileElectrolyt is handled by NewElektrolytAlarm; the two spellings
-                // differ, so keep both names as they are.
-                case AlarmProfileSort.AlarmProfileElectrolyt:
+                case AlarmProfileSort.Elektrolyt:
                     return NewElektrolytAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.ExpirationAlarm:
+                case AlarmProfileSort.Expiration:
                     return NewExpirationAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.BatExpirationAlarm:
+                case AlarmProfileSort.BatExpiration:
                     return NewBatExpirationAlarm(activeGroupID, activeScopeID);
-                case AlarmProfileSort.ClassExpirationAlarm:
+                case AlarmProfileSort.ClassExpiration:
                     return NewClassExpirationAlarm(activeGroupID, activeScopeID);
                 // Any value without a case, including an integer cast to AlarmProfileSort that
                 // matches no member, throws here instead of returning an empty Guid. Callers get

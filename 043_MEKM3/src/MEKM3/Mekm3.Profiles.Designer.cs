@@ -298,7 +298,7 @@ namespace MEKM3
             // 
             // tvProfiles
             // 
-            this.tvProfiles.AllowDrag = MWControlSuite.DragDropMode.DragMove;
+            this.tvProfiles.AllowDrag = MWControlSuite.DragDropMode.Move;
             this.tvProfiles.AllowDrop = true;
             this.tvProfiles.AllowDropFiles = false;
             this.tvProfiles.AllowKeyASelectAll = false;
@@ -315,17 +315,17 @@ namespace MEKM3
             this.tvProfiles.DragAndDropGuideBleedMiddleRightToEdge = false;
             this.tvProfiles.DragAndDropGuideBleedNoneRightToEdge = false;
             this.tvProfiles.DragAndDropGuideBleedTopRightToEdge = false;
-            this.tvProfiles.DragAndDropScrollMode = MWControlSuite.ScrollMode.AllDirections;
+            this.tvProfiles.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvProfiles.DropInFreeSpace = true;
             this.tvProfiles.ExtendedTemporaryMarkingImage = false;
             this.tvProfiles.FullRowSelect = true;
             this.tvProfiles.HideSelection = false;
             this.tvProfiles.Location = new System.Drawing.Point(0, 27);
-            this.tvProfiles.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.OnMouseDownAfterSelNodeChanged;
-            this.tvProfiles.MultiSelect = MWControlSuite.TreeViewMultiSelect.ShiftClickAndCtrlZeroOrMoreEqLevelSibsSel;
+            this.tvProfiles.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.None;
+            this.tvProfiles.MultiSelect = MWControlSuite.TreeViewMultiSelect.MultiSameLevel;
             this.tvProfiles.Name = "tvProfiles";
             this.tvProfiles.ReadOnly = false;
-            this.tvProfiles.RubberbandScrollMode = MWControlSuite.ScrollMode.AllDirections;
+            this.tvProfiles.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvProfiles.Size = new System.Drawing.Size(284, 497);
             this.tvProfiles.TabIndex = 3;
             this.tvProfiles.DragStart += new IxleRia.RwTreeViews.DragStartExEventHandler(this.tvProfiles_DragStart);

@@ -12,7 +12,6 @@ using ValsaRa;
 
 using MEKM3.Remote.Client;
 
-using MEKM3.VersionFX;
 
 namespace MEKM3
 {
@@ -212,7 +211,7 @@ namespace MEKM3
                 tvProfiles.ItemHeight = MekmTools.MekmUserSettings.UserSettings.IconHeight + 2;
                 // Overrides the designer's move-only setting. tvProfiles_DragStart narrows each
                 // drag again.
-                tvProfiles.AllowDrag = MWControlSuite.DragDropMode.DragCopyOrMove;
+                tvProfiles.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
                 ValidNodeFont = new System.Drawing.Font(tvProfiles.Font, System.Drawing.FontStyle.Regular);
                 InvalidNodeFont = new System.Drawing.Font(tvProfiles.Font, System.Drawing.FontStyle.Italic);
                 toolStripProfiles.ImageScalingSize = iconSize;
@@ -732,14 +731,14 @@ namespace MEKM3
             get
             {
                 if (tvProfiles.SelNode == null)
-                    return HybridProfileTypes.None;
+                    return HybridProfileTypes.none;
                 try
                 {
                     if (tvProfiles.SelNode.Name.StartsWith("X:"))
                         return (HybridProfileTypes)((TreeNodeEx)tvProfiles.SelNode.Tag).Type;
                 }
                 catch { }
-                return HybridProfileTypes.None;
+                return HybridProfileTypes.none;
             }
         }
 
@@ -1027,18 +1026,18 @@ namespace MEKM3
             // Holiday lists use the shift model right.
             switch ((HybridProfileTypes)((TreeNodeEx)source.Tag).Type)
             {
-                case HybridProfileTypes.InvoiceProfiles:
+                case HybridProfileTypes.finance:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, FindScope(dest)))
                         return false;
                     break;
-                case HybridProfileTypes.KpiProfiles:
-                case HybridProfileTypes.Profile:
+                case HybridProfileTypes.kpi:
+                case HybridProfileTypes.hybrid:
                 default:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, FindScope(dest)))
                         return false;
                     break;
-                case HybridProfileTypes.ShiftModels:
-                case HybridProfileTypes.HolidayList:
+                case HybridProfileTypes.shiftmodel:
+                case HybridProfileTypes.holidaylist:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, FindScope(dest)))
                         return false;
                     break;
@@ -1064,18 +1063,18 @@ namespace MEKM3
             }
             switch ((HybridProfileTypes)((TreeNodeEx)source.Tag).Type)
             {
-                case HybridProfileTypes.InvoiceProfiles:
+                case HybridProfileTypes.finance:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, FindScope(dest)))
                         return false;
                     break;
-                case HybridProfileTypes.KpiProfiles:
-                case HybridProfileTypes.Profile:
+                case HybridProfileTypes.kpi:
+                case HybridProfileTypes.hybrid:
                 default:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, FindScope(dest)))
                         return false;
                     break;
-                case HybridProfileTypes.ShiftModels:
-                case HybridProfileTypes.HolidayList:
+                case HybridProfileTypes.shiftmodel:
+                case HybridProfileTypes.holidaylist:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, FindScope(dest)))
                         return false;
                     break;
@@ -1130,13 +1129,13 @@ namespace MEKM3
                 // is ignored.
                 switch ((HybridProfileTypes)((TreeNodeEx)selNode.Tag).Type)
                 {
-                    case HybridProfileTypes.Crash:
-                    case HybridProfileTypes.Profile:
-                    case HybridProfileTypes.SmartLockProfile:
-                    case HybridProfileTypes.BasicProfile:
-                    case HybridProfileTypes.ModulaProProfile:
-                    case HybridProfileTypes.CrashDuo:
-                    case HybridProfileTypes.CrashRemote:
+                    case HybridProfileTypes.CrashPlus:
+                    case HybridProfileTypes.hybrid:
+                    case HybridProfileTypes.smartlock:
+                    case HybridProfileTypes.basicsmart:
+                    case HybridProfileTypes.modularPro:
+                    case HybridProfileTypes.crashduo:
+                    case HybridProfileTypes.crashremote:
                         {
                             DataSetMekm3.ProfilesRow prow = Database.dsMekm3.Profiles.FindByProfileID(((TreeNodeEx)selNode.Tag).Guid);
                             if (prow != null)
@@ -1151,7 +1150,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.KpiProfiles:
+                    case HybridProfileTypes.kpi:
                         {
                             DataSetMekm3.KpiProfilesRow prow = Database.dsMekm3.KpiProfiles.FindByProfileID(((TreeNodeEx)selNode.Tag).Guid);
                             if (prow != null)
@@ -1166,7 +1165,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.InvoiceProfiles:
+                    case HybridProfileTypes.finance:
                         {
                             DataSetMekm3.FiProfileRow prow = Database.dsMekm3.FiProfile.FindByID(((TreeNodeEx)selNode.Tag).Guid);
                             if (prow != null)
@@ -1181,7 +1180,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.ShiftModels:
+                    case HybridProfileTypes.shiftmodel:
                         {
                             DataSetMekm3.ShiftModelsRow prow = Database.dsMekm3.ShiftModels.FindByID(((TreeNodeEx)selNode.Tag).Guid);
                             if (prow != null)
@@ -1196,7 +1195,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.HolidayList:
+                    case HybridProfileTypes.holidaylist:
                         {
                             DataSetMekm3.HolidayListRow prow = Database.dsMekm3.HolidayList.FindByID(((TreeNodeEx)selNode.Tag).Guid);
                             if (prow != null)
@@ -1535,7 +1534,7 @@ namespace MEKM3
                                              row.Icon.ToString());
             if (checkScope && row.ParentScope != scope)
                 row.ParentScope = scope;
-            newNode.Tag = new TreeNodeEx(row.ParentScope, newNode, row.ID, HybridProfileTypes.InvoiceProfiles);
+            newNode.Tag = new TreeNodeEx(row.ParentScope, newNode, row.ID, HybridProfileTypes.finance);
             return newNode;
         }
 
@@ -1559,7 +1558,7 @@ namespace MEKM3
                                              row.Icon.ToString());
             if (checkScope && row.ParentScope != scope)
                 row.ParentScope = scope;
-            newNode.Tag = new TreeNodeEx(row.ParentScope, newNode, row.ID, HybridProfileTypes.ShiftModels);
+            newNode.Tag = new TreeNodeEx(row.ParentScope, newNode, row.ID, HybridProfileTypes.shiftmodel);
             return newNode;
         }
 
@@ -1582,7 +1581,7 @@ namespace MEKM3
                                              row.Icon.ToString());
             if (checkScope && row.ParentScope != scope)
                 row.ParentScope = scope;
-            newNode.Tag = new TreeNodeEx(row.ParentScope, newNode, row.ID, HybridProfileTypes.HolidayList);
+            newNode.Tag = new TreeNodeEx(row.ParentScope, newNode, row.ID, HybridProfileTypes.holidaylist);
             return newNode;
         }
 
@@ -1780,25 +1779,25 @@ namespace MEKM3
                             SelectedProfileGuid = guid;
                             switch ((HybridProfileTypes)((TreeNodeEx)selNode.Tag).Type)
                             {
-                                case HybridProfileTypes.Profile:
-                                case HybridProfileTypes.SmartLockProfile:
-                                case HybridProfileTypes.BasicProfile:
-                                case HybridProfileTypes.ModulaProProfile:
-                                case HybridProfileTypes.Crash:
-                                case HybridProfileTypes.CrashDuo:
-                                case HybridProfileTypes.CrashRemote:
+                                case HybridProfileTypes.hybrid:
+                                case HybridProfileTypes.smartlock:
+                                case HybridProfileTypes.basicsmart:
+                                case HybridProfileTypes.modularPro:
+                                case HybridProfileTypes.CrashPlus:
+                                case HybridProfileTypes.crashduo:
+                                case HybridProfileTypes.crashremote:
                                     selectedProfileRow = Database.dsMekm3.Profiles.FindByProfileID(guid);
                                     break;
-                                case HybridProfileTypes.KpiProfiles:
+                                case HybridProfileTypes.kpi:
                                     selectedKpiProfileRow = Database.dsMekm3.KpiProfiles.FindByProfileID(guid);
                                     break;
-                                case HybridProfileTypes.InvoiceProfiles:
+                                case HybridProfileTypes.finance:
                                     selectedFiProfileRow = Database.dsMekm3.FiProfile.FindByID(guid);
                                     break;
-                                case HybridProfileTypes.ShiftModels:
+                                case HybridProfileTypes.shiftmodel:
                                     selectedShiftModelRow = Database.dsMekm3.ShiftModels.FindByID(guid);
                                     break;
-                                case HybridProfileTypes.HolidayList:
+                                case HybridProfileTypes.holidaylist:
                                     selectedHolidayListRow = Database.dsMekm3.HolidayList.FindByID(guid);
                                     break;
                             }
@@ -1839,7 +1838,7 @@ namespace MEKM3
                 // Kinds not listed, including the device profile kinds, use the profile rights.
                 switch ((HybridProfileTypes)((TreeNodeEx)tvProfiles.SelNode.Tag).Type)
                 {
-                    case HybridProfileTypes.InvoiceProfiles:
+                    case HybridProfileTypes.finance:
                         // Delete needs exactly one selected node that is neither the root nor a
                         // scope.
                         btnDelete.Enabled =
@@ -1853,8 +1852,8 @@ namespace MEKM3
                         // only entries and groups can move.
                         mnuMove.Enabled = mayDeleteInvoiceProfiles && tvProfiles.SelNode.Parent != null && (tvProfiles.SelNode.Name[0] == 'X' || tvProfiles.SelNode.Name[0] == 'G');
                         break;
-                    case HybridProfileTypes.KpiProfiles:
-                    case HybridProfileTypes.Profile:
+                    case HybridProfileTypes.kpi:
+                    case HybridProfileTypes.hybrid:
                     default:
                         btnDelete.Enabled =
                         mnuDelete.Enabled = mayDeleteProfiles && tvProfiles.SelNode.Parent != null && tvProfiles.SelNode.Name[0] != 'R' && tvProfiles.SelNodes.Count == 1;
@@ -1862,8 +1861,8 @@ namespace MEKM3
                         mnuCopySettings.Enabled = mayViewProfiles && tvProfiles.SelNode.Parent != null && tvProfiles.SelNode.Name[0] == 'X';
                         mnuMove.Enabled = mayDeleteProfiles && tvProfiles.SelNode.Parent != null && (tvProfiles.SelNode.Name[0] == 'X' || tvProfiles.SelNode.Name[0] == 'G');
                         break;
-                    case HybridProfileTypes.ShiftModels:
-                    case HybridProfileTypes.HolidayList:
+                    case HybridProfileTypes.shiftmodel:
+                    case HybridProfileTypes.holidaylist:
                         btnDelete.Enabled =
                         mnuDelete.Enabled = mayDeleteShiftModels && tvProfiles.SelNode.Parent != null && tvProfiles.SelNode.Name[0] != 'R' && tvProfiles.SelNodes.Count == 1;
                         btnCopySettings.Enabled = mayAddShiftModels && tvProfiles.SelNode.Parent != null && tvProfiles.SelNode.Name[0] == 'X';
@@ -2042,7 +2041,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.SmartLockProfile));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.smartlock));
             // Arguments are positional in column order; the comment next to each value names its
             // column. IsValid starts false. AddProfileToTreeView computes the real value and
             // writes it back when it differs.
@@ -2053,7 +2052,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.SmartLockProfile, // ProfileType 
+                                          (int)HybridProfileTypes.smartlock, // ProfileType 
                                           MekmGuids.GuidProfileSmartLockIcon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -2154,7 +2153,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.ModulaProProfile));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.modularPro));
             // The line marked DM_T4 carries two values, DM_T3 and DM_T4. The same holds in the
             // handlers below, and in the crash duo and crash remote handlers the line marked DM_T2
             // also carries DM_T1.
@@ -2165,7 +2164,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.ModulaProProfile, // ProfileType 
+                                          (int)HybridProfileTypes.modularPro, // ProfileType 
                                           MekmGuids.GuidProfileModularProIcon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -2263,7 +2262,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.BasicProfile));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.basicsmart));
             // Unlike the smart lock and modular pro presets, this one logs both events with mode 3
             // and sets SmartLockV2Cfg to 0.
             DataSetMekm3.ProfilesRow row = Database.dsMekm3.Profiles.AddProfilesRow
@@ -2273,7 +2272,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.BasicProfile, // ProfileType 
+                                          (int)HybridProfileTypes.basicsmart, // ProfileType 
                                           MekmGuids.GuidProfileBasicIcon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -2371,7 +2370,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.ModulaProProfile));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.modularPro));
             DataSetMekm3.ProfilesRow row = Database.dsMekm3.Profiles.AddProfilesRow
                                         (
                                           guid, // ProfileID 
@@ -2379,7 +2378,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.ModulaProProfile, // ProfileType 
+                                          (int)HybridProfileTypes.modularPro, // ProfileType 
                                           MekmGuids.GuidProfileModularProIcon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -2480,7 +2479,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.KpiProfiles, TranslateEnum(HybridProfileTypes.KpiProfiles));
+            string newName = GetNewProfileName(Database.dsMekm3.KpiProfiles, TranslateEnum(HybridProfileTypes.kpi));
             DataSetMekm3.KpiProfilesRow row = Database.dsMekm3.KpiProfiles.AddKpiProfilesRow
                                                   (
                                                     guid, // ProfileID 
@@ -2488,7 +2487,7 @@ namespace MEKM3
                                                     true, // IsValid
                                                     DateTime.Now, // XmlModified 
                                                     Globals.NullDate, // XmlRead
-                                                    (int)HybridProfileTypes.KpiProfiles, // ProfileType 
+                                                    (int)HybridProfileTypes.kpi, // ProfileType 
                                                     MekmGuids.GuidKpiProfileIcon, // Icon 
                                                     newName, // Name 
                                                     "", // Description 
@@ -2512,7 +2511,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.FiProfile, TranslateEnum(HybridProfileTypes.InvoiceProfiles));
+            string newName = GetNewProfileName(Database.dsMekm3.FiProfile, TranslateEnum(HybridProfileTypes.finance));
             // Finance profiles have no IsValid column. All cost and profit flags start off, with
             // amount 0 and type 1.
             DataSetMekm3.FiProfileRow row = Database.dsMekm3.FiProfile.AddFiProfileRow
@@ -2552,7 +2551,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.ShiftModels, TranslateEnum(HybridProfileTypes.ShiftModels));
+            string newName = GetNewProfileName(Database.dsMekm3.ShiftModels, TranslateEnum(HybridProfileTypes.shiftmodel));
             // For shift models and holiday lists, ParentScope comes before ParentGroup in the
             // argument list, the reverse of the profile tables. Swapping them would file the row
             // in the wrong place.
@@ -2583,7 +2582,7 @@ namespace MEKM3
         public void AddDefaultHollidayList(Guid selectedScope, Guid NewGuid)
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
-            string newName = GetNewProfileName(Database.dsMekm3.HolidayList, TranslateEnum(HybridProfileTypes.HolidayList));
+            string newName = GetNewProfileName(Database.dsMekm3.HolidayList, TranslateEnum(HybridProfileTypes.holidaylist));
             DataSetMekm3.HolidayListRow row = Database.dsMekm3.HolidayList.AddHolidayListRow
                                                   (
                                                     NewGuid, // ID 
@@ -2617,7 +2616,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.Crash));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.CrashPlus));
             DataSetMekm3.ProfilesRow row = Database.dsMekm3.Profiles.AddProfilesRow
                                         (
                                           guid, // ProfileID 
@@ -2625,7 +2624,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.Crash, // ProfileType 
+                                          (int)HybridProfileTypes.CrashPlus, // ProfileType 
                                           MekmGuids.GuidProfileCrashIcon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -2727,7 +2726,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.CrashDuo));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.crashduo));
             DataSetMekm3.ProfilesRow row = Database.dsMekm3.Profiles.AddProfilesRow
                                         (
                                           guid, // ProfileID 
@@ -2735,7 +2734,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.CrashDuo, // ProfileType 
+                                          (int)HybridProfileTypes.crashduo, // ProfileType 
                                           MekmGuids.GuidProfileCrash2RIcon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -2836,7 +2835,7 @@ namespace MEKM3
         {
             Main.Goto(ctrlMain.MainTrees.Profiles, ctrlMain.SubTabs.Properties);
             Guid guid = Guid.NewGuid();
-            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.CrashRemote));
+            string newName = GetNewProfileName(Database.dsMekm3.Profiles, TranslateEnum(HybridProfileTypes.crashremote));
             DataSetMekm3.ProfilesRow row = Database.dsMekm3.Profiles.AddProfilesRow
                                         (
                                           guid, // ProfileID 
@@ -2844,7 +2843,7 @@ namespace MEKM3
                                           false, // IsValid
                                           DateTime.Now, // XmlModified 
                                           Globals.NullDate, // XmlRead 
-                                          (int)HybridProfileTypes.CrashRemote, // ProfileType 
+                                          (int)HybridProfileTypes.crashremote, // ProfileType 
                                           MekmGuids.GuidProfileCrash2RC3Icon, // Icon 
                                           newName, // Name 
                                           "", // Description 
@@ -3686,17 +3685,17 @@ namespace MEKM3
             SoftwareUser.ScopeRightNames right, moveRight;
             switch ((HybridProfileTypes)((TreeNodeEx)e.Node.Tag).Type)
             {
-                case HybridProfileTypes.InvoiceProfiles:
+                case HybridProfileTypes.finance:
                     right = SoftwareUser.ScopeRightNames.ReadInvoiceProfiles;
                     moveRight = SoftwareUser.ScopeRightNames.DeleteInvoiceProfiles;
                     break;
-                case HybridProfileTypes.KpiProfiles:
-                case HybridProfileTypes.Profile:
+                case HybridProfileTypes.kpi:
+                case HybridProfileTypes.hybrid:
                     right = SoftwareUser.ScopeRightNames.ReadProfiles;
                     moveRight = SoftwareUser.ScopeRightNames.DeleteProfiles;
                     break;
-                case HybridProfileTypes.ShiftModels:
-                case HybridProfileTypes.HolidayList:
+                case HybridProfileTypes.shiftmodel:
+                case HybridProfileTypes.holidaylist:
                     right = SoftwareUser.ScopeRightNames.ReadShiftsModels;
                     moveRight = SoftwareUser.ScopeRightNames.DeleteShiftsModels;
                     break;
@@ -3735,7 +3734,7 @@ namespace MEKM3
                     e.Cancel = true;
                     return;
                 }
-                e.AllowDrag = MWControlSuite.DragDropMode.DragMove;
+                e.AllowDrag = MWControlSuite.DragDropMode.Move;
 
                 return;
 
@@ -3743,7 +3742,7 @@ namespace MEKM3
             else if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(moveRight, FindScope(e.Node)))
             {
                 // Without the delete right, an entry can still be copied but not moved.
-                e.AllowDrag = MWControlSuite.DragDropMode.DragCopy;
+                e.AllowDrag = MWControlSuite.DragDropMode.Copy;
             }
             EnableSoftwareRights();
             // Lets a drag that leaves the tree trigger one refresh.
@@ -3788,15 +3787,15 @@ namespace MEKM3
             }
             switch ((HybridProfileTypes)((TreeNodeEx)e.Node.Tag).Type)
             {
-                case HybridProfileTypes.InvoiceProfiles:
+                case HybridProfileTypes.finance:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, FindScope(e.Node)))
                     {
                         e.MayDrop = false;
                         return;
                     }
                     break;
-                case HybridProfileTypes.KpiProfiles:
-                case HybridProfileTypes.Profile:
+                case HybridProfileTypes.kpi:
+                case HybridProfileTypes.hybrid:
                 default:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, FindScope(e.Node)))
                     {
@@ -3804,8 +3803,8 @@ namespace MEKM3
                         return;
                     }
                     break;
-                case HybridProfileTypes.ShiftModels:
-                case HybridProfileTypes.HolidayList:
+                case HybridProfileTypes.shiftmodel:
+                case HybridProfileTypes.holidaylist:
                     if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, FindScope(e.Node)))
                     {
                         e.MayDrop = false;
@@ -3900,13 +3899,13 @@ namespace MEKM3
             {
                 switch ((HybridProfileTypes)((TreeNodeEx)e.SourceNode.Tag).Type)
                 {
-                    case HybridProfileTypes.Crash:
-                    case HybridProfileTypes.Profile:
-                    case HybridProfileTypes.SmartLockProfile:
-                    case HybridProfileTypes.BasicProfile:
-                    case HybridProfileTypes.ModulaProProfile:
-                    case HybridProfileTypes.CrashDuo:
-                    case HybridProfileTypes.CrashRemote:
+                    case HybridProfileTypes.CrashPlus:
+                    case HybridProfileTypes.hybrid:
+                    case HybridProfileTypes.smartlock:
+                    case HybridProfileTypes.basicsmart:
+                    case HybridProfileTypes.modularPro:
+                    case HybridProfileTypes.crashduo:
+                    case HybridProfileTypes.crashremote:
                         {
                             DataSetMekm3.ProfilesRow srow = Database.dsMekm3.Profiles.FindByProfileID(
                                                                             ((TreeNodeEx)e.SourceNode.Tag).Guid);
@@ -3924,7 +3923,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.KpiProfiles:
+                    case HybridProfileTypes.kpi:
                         {
                             DataSetMekm3.KpiProfilesRow srow = Database.dsMekm3.KpiProfiles.FindByProfileID(
                                                                             ((TreeNodeEx)e.SourceNode.Tag).Guid);
@@ -3940,7 +3939,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.InvoiceProfiles:
+                    case HybridProfileTypes.finance:
                         {
                             DataSetMekm3.FiProfileRow srow = Database.dsMekm3.FiProfile.FindByID(
                                                                             ((TreeNodeEx)e.SourceNode.Tag).Guid);
@@ -3956,7 +3955,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.ShiftModels:
+                    case HybridProfileTypes.shiftmodel:
                         {
                             DataSetMekm3.ShiftModelsRow srow = Database.dsMekm3.ShiftModels.FindByID(
                                                                             ((TreeNodeEx)e.SourceNode.Tag).Guid);
@@ -3973,7 +3972,7 @@ namespace MEKM3
                             }
                         }
                         break;
-                    case HybridProfileTypes.HolidayList:
+                    case HybridProfileTypes.holidaylist:
                         {
                             DataSetMekm3.HolidayListRow srow = Database.dsMekm3.HolidayList.FindByID(
                                                                             ((TreeNodeEx)e.SourceNode.Tag).Guid);

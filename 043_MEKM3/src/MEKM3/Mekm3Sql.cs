@@ -7,6 +7,7 @@ using MEKM3.Remote.Client;
 using RENVATIX;
 using ValsaRa;
 using MEKM3.DbIcons;
+using MekmDocuments;
 
 namespace MEKM3
 {
@@ -80,7 +81,7 @@ namespace MEKM3
         public MekmDoc Doc;
         public MekmZipDocuments ZipDocuments;
         public MekmDfinance Dfinance;
-        public MekmDstat Dstat;
+        public TaldaTia Dstat;
         public MekmDstatView DstatView;
         public ValsaRaAlarm_T DbAlarm;
         public MekmDGps DGps;
@@ -155,7 +156,7 @@ namespace MEKM3
             this.Doc = new MekmDoc(Connection);
             this.ZipDocuments = new MekmZipDocuments(Connection);
             this.Dfinance = new MekmDfinance(Connection);
-            this.Dstat = new MekmDstat(Connection);
+            this.Dstat = new TaldaTia(Connection);
             this.DstatView = new MekmDstatView(Connection);
             this.DbAlarm = new ValsaRaAlarm_T(Connection);
             this.DGps = new MekmDGps(Connection);

@@ -1,5 +1,3 @@
-using MEKM3.ActionQueue;
-using MEKM3.ValsaRa;
 using System;
 using System.Reflection;
 

@@ -1,4 +1,3 @@
-using MEKM3.ActionQueue;
 using System;
 using System.Collections.Generic;
 

@@ -6,7 +6,6 @@ using ElviLix;
 using ValsaRa;
 using MekmTranslator;
 using MEKM3;
-using MEKMReport2;
 using static MekmTranslator.MekmLanguages;
 using CommonTranslations = MekmTranslator.CommonTranslations;
 

@@ -177,7 +177,7 @@ namespace MEKM3
             // unit4
             // 
             this.unit4.AutoSizeing = true;
-            this.unit4.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.unit4.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit4.FormattingEnabled = true;
             this.unit4.Location = new System.Drawing.Point(314, 107);
@@ -370,7 +370,7 @@ namespace MEKM3
             // unit1
             // 
             this.unit1.AutoSizeing = true;
-            this.unit1.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.unit1.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit1.FormattingEnabled = true;
             this.unit1.Location = new System.Drawing.Point(314, 26);
@@ -383,7 +383,7 @@ namespace MEKM3
             // unit2
             // 
             this.unit2.AutoSizeing = true;
-            this.unit2.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.unit2.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit2.FormattingEnabled = true;
             this.unit2.Location = new System.Drawing.Point(314, 53);
@@ -396,7 +396,7 @@ namespace MEKM3
             // unit3
             // 
             this.unit3.AutoSizeing = true;
-            this.unit3.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.unit3.CheckState = MEKM3.ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit3.FormattingEnabled = true;
             this.unit3.Location = new System.Drawing.Point(314, 80);

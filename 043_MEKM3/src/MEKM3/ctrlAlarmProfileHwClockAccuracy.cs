@@ -1,11 +1,7 @@
-using MekmData;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using static MekmGlobals.MekmGlobals;
-using static MekmGlobalsLib.REST;
-using static MekmGlobalsLib.Windows;
 using static System.Reflection.MethodBase;
 using static System.String;
 using SysaVo.WinForms.Data;

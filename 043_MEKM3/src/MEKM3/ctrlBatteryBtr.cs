@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
-using MEKM3.Remote.Server;
 using IxleRia.SolreLin;
 using IxleRia.RwDataGridView;
 using ValsaRa;

@@ -167,7 +167,7 @@ namespace MEKM3
             catch
             {
                 numDeleteServiceCall.SaveSetValueBetweenMinMax( 5);
-                cmbDeleteServiceCall.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Years;
+                cmbDeleteServiceCall.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Year;
             }
             Values = DsysConfig.GetParamValueString(numDataprotectionDeleteFinally.Name, "2;3").Split(';');
             try
@@ -178,7 +178,7 @@ namespace MEKM3
             catch
             {
                 numDataprotectionDeleteFinally.SaveSetValueBetweenMinMax(2);
-                cmbDataprotectionDeleteFinallyUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Years;
+                cmbDataprotectionDeleteFinallyUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Year;
             }
 
 
@@ -570,7 +570,7 @@ namespace MEKM3
             // cmbDeleteServiceCall
             // 
             this.cmbDeleteServiceCall.AutoSizeing = true;
-            this.cmbDeleteServiceCall.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.cmbDeleteServiceCall.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.cmbDeleteServiceCall.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDeleteServiceCall.FormattingEnabled = true;
             this.cmbDeleteServiceCall.Location = new System.Drawing.Point(292, 149);
@@ -977,7 +977,7 @@ namespace MEKM3
             // cmbDataprotectionDeleteFinallyUnit
             // 
             this.cmbDataprotectionDeleteFinallyUnit.AutoSizeing = true;
-            this.cmbDataprotectionDeleteFinallyUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.cmbDataprotectionDeleteFinallyUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.cmbDataprotectionDeleteFinallyUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDataprotectionDeleteFinallyUnit.FormattingEnabled = true;
             this.cmbDataprotectionDeleteFinallyUnit.Location = new System.Drawing.Point(294, 3);

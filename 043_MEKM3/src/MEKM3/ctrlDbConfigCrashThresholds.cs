@@ -6,7 +6,6 @@ using MEKM3.DbIcons;
 using MekmTranslator;
 using ValsaRa;
 using static ValsaRa.MekmDt;
-using MekmData;
 using BriteRio;
 
 namespace MEKM3

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using MEKM3;
 using ValsaRa;
 using MekmTranslator;
-using MEKMReport2;
 using IxleRia.SolreLin;
 
 namespace MEKM3

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ValsaRa;
-using ValsaRa.DataSetDsys;
+using static ValsaRa.DataSetDsys;
 using ValsaRa.DataSetDsysTableAdapters;
 using MEKM3.DbIcons;
 using IxleRia.RwDataGridView;

@@ -24,7 +24,7 @@ namespace MEKM3
 
         public void ShowData(MekmDsysConfig DsysConfig)
         {
-            groupBoxLoadSensorBatteryCapacityThreshold.Visible = GlobalSettings.IsAdminMode();
+            groupBoxLoadSensorBatteryCapacityThreshold.Visible = MekmGlobalSettings.GlobalSettings.IsAdminMode();
             // Loading and translation run only once. The admin check above sits before this return
             // so it is redone on every call.
             if (shown) return;

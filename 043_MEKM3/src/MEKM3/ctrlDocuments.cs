@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.IO;
-using MEKMReport2;
 using ValsaRa;
 using IxleRia.RwDataGridView;
 

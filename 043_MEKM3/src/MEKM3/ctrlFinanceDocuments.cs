@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using MekmDfinance;
 using ComponentPro.Pdf;
 using System.Data;
 using MEKM3.Remote.Client;

@@ -69,7 +69,7 @@ namespace MEKM3
                 this.colMapping.RwImageCombo.ImageList = null;
                 this.colMapping.RwImageCombo.AutoFitImages = false;
                 this.colMapping.DefaultValue = "<< ? >>";
-                this.colMapping.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.DefaultValue;
+                this.colMapping.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowDefaultValue;
                 this.colMapping.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 this.dgvData.Columns.Add(this.colMapping);
 

@@ -10,7 +10,6 @@ using MekmTranslator;
 
 using Microsoft.Win32;
 
-using MEKM3.MekmRegistry;
 
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;

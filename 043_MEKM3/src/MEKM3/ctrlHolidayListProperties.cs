@@ -2,26 +2,16 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MEKM.ComputerInfo;
-using MekmClient.DgAlarmLogViewBackgroundService;
 using ValsaRa;
 using MEKM3.DbIcons;
-using MEKM3.MS_SqlServerHandling;
-using MEKM3.MS_WindowsServiceHandling;
-using MekmBackgroundGlobals;
 using static ValsaRa.MekmDg;
 using SolreVik;
-using MekmDriverSettings;
 using MEKM3;
 using MekmGlobalException;
 using MEKM3;
-using MekmTools.MTaT;
 using MekmTranslator;
 using BriteRio;
 using IxleRia.SolreLin;
-using static ValsaRa.CognexScanner;
-using static ValsaRa.MekmTreeProfile;
-using static ValsaRa.MekmTreeProfiles;
 using static MEKM3.DbIcons.MekmIcons;
 
 namespace MEKM3

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using MekmTranslator;
 using MEKM3;
 using NorbeVex;
-using MekmData;
 
 namespace MEKM3
 {
@@ -25,7 +24,7 @@ namespace MEKM3
         
 
         Mekm3Sql Database;
-        Documents Doc;
+        MekmDoc Doc;
         /// <summary>
         /// Guards against filling the list a second time from SetRights after Show.
         /// </summary>
@@ -113,7 +112,7 @@ namespace MEKM3
 
             this.ElementID = ElementID;
             this.Database = Database;
-            Doc = new Documents(Database.Connection, Database.Dt);
+            Doc = new MekmDoc(Database.Connection);
             Disposed += ctrlInvoiceDocuments_Disposed;
             this.SwAdmins = SwAdmins;
             this.Text = CommonTranslations.Documents;
@@ -323,7 +322,7 @@ namespace MEKM3
         /// control's own Doc; until this runs, added, edited and deleted documents exist only in
         /// dtDocumentsList and UnsavedDocuments.
         /// </summary>
-        public void Save(Documents Doc)
+        public void Save(MekmDoc Doc)
         {
             foreach (DataSetDocuments.DocumentsListRow row in dtDocumentsList.Rows)
             {

@@ -301,14 +301,10 @@ namespace MEKM3
                         // keep the state set by EnableDelete.
                         switch ((AlarmProfileSort)profileRow.AlarmSort)
                         {
-                            case AlarmProfileSort.Maintenance_interval:
-                            case AlarmProfileSort.Maintenance_interval_group:
-                            case AlarmProfileSort.Maintenance_interval_auto:
-                            case AlarmProfileSort.maintenance_service_dataset:
+                            case AlarmProfileSort.Uvv:
                                 btnCopySettings.Enabled = mnuCopySettings.Enabled = MaintenanceValid;
                                 break;
-                            case AlarmProfileSort.finance_contract:
-                            case AlarmProfileSort.maintenance_intervall_change:
+                            case AlarmProfileSort.Finance:
                                 btnCopySettings.Enabled = mnuCopySettings.Enabled = FinanceValid;
                                 break;
                         }
@@ -643,7 +639,7 @@ namespace MEKM3
             // This call goes straight to the typed table's generated AddUI_AlarmProfilesRow, not
             // the local helper, because it also fills the six five-value blocks after the overdue
             // block; each block is passed as use flag, popup flag, email mode, text and email.
-            DataSetMekm3.UI_AlarmProfilesRow newRow = Database.dsMekm3.UI_AlarmProfiles.AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.Crash, MekmGuids.GuidAlarmProfileCrashIcon,
+            DataSetMekm3.UI_AlarmProfilesRow newRow = Database.dsMekm3.UI_AlarmProfiles.AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.Crashalarm, MekmGuids.GuidAlarmProfileCrashIcon,
                                                                             newName, "", false, false, false, false, "", "", "", "", false, false,              //5
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                         //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                         //22
@@ -698,7 +694,7 @@ namespace MEKM3
             string newName = GetNewAlarmProfileName(Translate("AlarmProfileCrashCount", "Crash-Anzahl-Alarm Profil"));
             // The crash count defaults put the warning at 50 and the alarm at 100, both for the
             // same FaultClass_1 value, so the warning fires first.
-            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.counter_alarm, MekmGuids.GuidAlarmProfileCrashCountIcon,
+            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.CrashCount, MekmGuids.GuidAlarmProfileCrashCountIcon,
                                                                             newName, "", false, false, false, false, "", "", "", "", false, false,             //5
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                        //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                        //22
@@ -747,7 +743,7 @@ namespace MEKM3
             string newName = GetNewAlarmProfileName(Translate("AlarmProfileRelCrashCount", "Relativer Crash-Anzahl-Alarm Profil"));
             // The relative variant pairs warning 20 with alarm 10, and also sets the change limit
             // parameters to 84 and 400 and Param1 and Param2 to 168 and 800.
-            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.counter_alarm_rel, MekmGuids.GuidAlarmProfileRelCrashCountIcon,
+            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.RelCrashCount, MekmGuids.GuidAlarmProfileRelCrashCountIcon,
                                                                             newName, "", false, false, false, false, "", "", "", "", false, false,             //5
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                        //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                        //22
@@ -846,7 +842,7 @@ namespace MEKM3
             string newName = GetNewAlarmProfileName(Translate("AlarmProfileBatLoad", "Elektro-Lade-Alarm Profil"));
             // Battery charging profiles set 300 for the alarm, 480 for the warning and 120 for
             // overdue in the first parameter; no reset text is given.
-            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.BatteryLoad, MekmGuids.GuidAlarmProfileBatLoadIcon,
+            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.BatLoad, MekmGuids.GuidAlarmProfileBatLoadIcon,
                                                                             newName, "", false, false, false, false, "", "", "", "", false, false,           //5
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                     //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                     //22
@@ -896,7 +892,7 @@ namespace MEKM3
             string newName = GetNewAlarmProfileName(Translate("AlarmProfileBatChange", "Elektro-Wechsel-Alarm Profil"));
             // Battery change profiles set 60 for the alarm, 30 for the warning and 120 for overdue
             // in the first parameter.
-            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.BatteryChange, MekmGuids.GuidAlarmProfileBatChangeIcon,
+            DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.BatChange, MekmGuids.GuidAlarmProfileBatChangeIcon,
                                                                             newName, "", false, false, false, false, "", "", "", "", false, false,           //5
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                     //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                     //22

@@ -116,7 +116,7 @@ namespace MEKM3
             // 
             // tvAlarmProfiles
             // 
-            this.tvAlarmProfiles.AllowDrag = MWControlSuite.DragDropMode.MultiMultiOneMarkFolders;
+            this.tvAlarmProfiles.AllowDrag = MWControlSuite.DragDropMode.Move;
             this.tvAlarmProfiles.AllowDrop = true;
             this.tvAlarmProfiles.AllowDropFiles = false;
             this.tvAlarmProfiles.AllowKeyASelectAll = false;
@@ -139,8 +139,8 @@ namespace MEKM3
             this.tvAlarmProfiles.FullRowSelect = true;
             this.tvAlarmProfiles.HideSelection = false;
             this.tvAlarmProfiles.Location = new System.Drawing.Point(0, 27);
-            this.tvAlarmProfiles.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.MultiSelect;
-            this.tvAlarmProfiles.MultiSelect = MWControlSuite.TreeViewMultiSelect.Simple;
+            this.tvAlarmProfiles.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.None;
+            this.tvAlarmProfiles.MultiSelect = MWControlSuite.TreeViewMultiSelect.NoMulti;
             this.tvAlarmProfiles.Name = "tvAlarmProfiles";
             this.tvAlarmProfiles.ReadOnly = false;
             this.tvAlarmProfiles.RubberbandScrollMode = MWControlSuite.ScrollMode.None;

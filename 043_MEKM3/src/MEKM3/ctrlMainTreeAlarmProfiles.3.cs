@@ -45,7 +45,7 @@ namespace MEKM3
             // AddUI_AlarmProfilesRow exactly. A shifted value would land in a neighbouring column
             // with no compile error wherever the types agree. The parent argument is null, and the
             // group and scope passed in near the end tie the row to the caller's current context.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.Kpi, MekmGuids.GuidAlarmProfileKpiIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.Kpi, MekmGuids.GuidAlarmProfileKpiIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_KpiAlarmDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_KpiResetDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_KpiChangeLimitDefaultText, "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_KpiWarningDefaultText, "", 0, 0, false, false, 0, "", "", 0, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -107,7 +107,7 @@ namespace MEKM3
             // In the alarm and warning blocks, the first limit is the same (30) and the second
             // differs (360 for the alarm, 200 for the warning). The change-limit text is left
             // empty for this kind.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.RelBtr, MekmGuids.GuidAlarmProfileRelBtrIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.RelBtr, MekmGuids.GuidAlarmProfileRelBtrIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_RelBtrAlarmDefaultText, "", 30, 360, false, 0, MekmTranslator.CommonTranslations.Alarm_RelBtrResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_RelBtrWarningDefaultText, "", 30, 200, false, false, 0, "", "", 0, 0, false, true, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -157,7 +157,7 @@ namespace MEKM3
             // Unlike most kinds, this profile turns on the early flags and the row of values 6,
             // 12, 18, 2, 2, 2, 2, 3. It also fills all five text blocks: alarm, reset, change
             // limit, warning and overdue.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.Uvv, MekmGuids.GuidAlarmProfileUvvIcon, actName, "", true, true, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.Uvv, MekmGuids.GuidAlarmProfileUvvIcon, actName, "", true, true, false, false, "", "", "", "",
             true, true, 6, 12, 18, 2, 2, 2, 2, 3,
             true, 0, MekmTranslator.CommonTranslations.Alarm_UvvAlarmDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_UvvResetDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_UvvChangeLimitDefaultText, "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_UvvWarningDefaultText, "", 30, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_UvvOverdueDefaultText, "", 30, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -217,7 +217,7 @@ namespace MEKM3
             // The same five default texts as in the other expiration profiles are used. Each text
             // passes through both Replace calls, %B first and then %K. The two replacements never
             // touch each other's placeholder, so their order does not change the result.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.Expiration, MekmGuids.GuidAlarmProfileExpiration1Icon, actName, "", true, true, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.Expiration, MekmGuids.GuidAlarmProfileExpiration1Icon, actName, "", true, true, false, false, "", "", "", "",
             true, false, 6, 12, 18, 2, 2, 2, 2, 3,
             true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationAlarmDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 0, 7, false, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationResetDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationChangeLimitDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationWarningDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 30, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationOverdueDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 30, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -271,7 +271,7 @@ namespace MEKM3
             // These are the shared expiration texts with only %K replaced. This profile differs
             // from the user expiration profile in its icon, its alarm class and the second limit
             // of the alarm block (1 instead of 7).
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.BatExpiration, MekmGuids.GuidAlarmProfileBatExpiration1Icon, actName, "", true, true, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.BatExpiration, MekmGuids.GuidAlarmProfileBatExpiration1Icon, actName, "", true, true, false, false, "", "", "", "",
             true, false, 6, 12, 18, 2, 2, 2, 2, 3,
             true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationAlarmDefaultText.Replace("%K", successChannel), "", 0, 1, false, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationResetDefaultText.Replace("%K", successChannel), "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationChangeLimitDefaultText.Replace("%K", successChannel), "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationWarningDefaultText.Replace("%K", successChannel), "", 30, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationOverdueDefaultText.Replace("%K", successChannel), "", 30, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -327,7 +327,7 @@ namespace MEKM3
             // The texts are the user expiration texts, with %K standing for the class placeholder
             // chosen above. Only the icon, the alarm class and the second limit of the alarm block
             // (3) differ from NewExpirationAlarm.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.ClassExpiration, MekmGuids.GuidAlarmProfileClassIcon, actName, "", true, true, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.ClassExpiration, MekmGuids.GuidAlarmProfileClassIcon, actName, "", true, true, false, false, "", "", "", "",
             true, false, 6, 12, 18, 2, 2, 2, 2, 3,
             true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationAlarmDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 0, 3, false, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationResetDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationChangeLimitDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationWarningDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 30, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_ExpirationOverdueDefaultText.Replace("%B", successUser).Replace("%K", successChannel), "", 30, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -376,7 +376,7 @@ namespace MEKM3
 
             // The reset slot holds an "OK" text instead of a reset text. The warning block is the
             // only one with a non-zero limit (40).
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.HybridBat, MekmGuids.GuidAlarmProfileHybridBatIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.HybridBat, MekmGuids.GuidAlarmProfileHybridBatIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_HybridBatAlarmDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_HybridBatOkDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_HybridBatWarningDefaultText, "", 40, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_HybridBatOverdueDefaultText, "", 0, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -425,7 +425,7 @@ namespace MEKM3
 
             // Only the alarm block has a limit (300). Warning and overdue are left empty and
             // switched off, so this kind starts with just an alarm and its reset.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.HwClockAccuracy, MekmGuids.GuidAlarmProfileHwClockAccuracyIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.HwClockAccuracy, MekmGuids.GuidAlarmProfileHwClockAccuracyIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_HwClockAccuracyAlarmDefaultText, "", 300, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_HwClockAccuracyAlarmResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, false, false, 0, "", "", 0, 0, false, false, 0, "", "", 0, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -474,7 +474,7 @@ namespace MEKM3
 
             // The three limit pairs are ordered warning 3000, alarm 4000 and overdue 5000, each
             // paired with 200. Keep them in that order when changing defaults.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.Gps, MekmGuids.GuidAlarmProfileGPSIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.GPS, MekmGuids.GuidAlarmProfileGPSIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_GPSAlarmDefaultText, "", 4000, 200, false, 0, MekmTranslator.CommonTranslations.Alarm_GPSAlarmResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_GPSWarningDefaultText, "", 3000, 200, false, false, 0, "", "", 5000, 200, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -523,7 +523,7 @@ namespace MEKM3
 
             // The same state text is used for the alarm, warning and overdue blocks. The limits
             // rise from warning to alarm to overdue: 18000 < 36000 < 86400.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.State, MekmGuids.GuidAlarmProfileStateIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.State, MekmGuids.GuidAlarmProfileStateIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_StateDefaultText, "", 36000, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_StateAlarmResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_StateDefaultText, "", 18000, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_StateDefaultText, "", 86400, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -572,7 +572,7 @@ namespace MEKM3
 
             // Text slots hold "on" and "off" texts instead of alarm and reset texts. The warning
             // block is empty and switched off, while the overdue block is switched on.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.LoadSensorBatteryCapacity, MekmGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.LoadSensorBatteryCapacity, MekmGuids.GuidAlarmProfileLoadSensorBatteryCapacityIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_LoadSensorBatteryCapacityAlarmOnDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_LoadSensorBatteryCapacityAlarmOffDefaultText, "", 0, 0, false, 0, "", "", 0, 0, false, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_LoadSensorBatteryCapacityOverdueDefaultText, "", 0, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -621,7 +621,7 @@ namespace MEKM3
 
             // One text is used for alarm, warning and overdue. The limits rise in the same order:
             // warning 43200 < alarm 86400 < overdue 172800.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.LongPower, MekmGuids.GuidAlarmProfileLongPowerIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.LongPower, MekmGuids.GuidAlarmProfileLongPowerIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_LongPowerDefaultText, "", 86400, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_LongPowerAlarmResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_LongPowerDefaultText, "", 43200, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_LongPowerDefaultText, "", 172800, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -670,7 +670,7 @@ namespace MEKM3
 
             // The limits are ordered warning 21600 < alarm 28800 < overdue 36000. The alarm text
             // is used again for warning and overdue.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.LongLogin, MekmGuids.GuidAlarmProfileLongLoginIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.LongLogin, MekmGuids.GuidAlarmProfileLongLoginIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_LongLoginDefaultText, "", 28800, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_LongLoginAlarmResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_LongLoginDefaultText, "", 21600, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_LongLoginDefaultText, "", 36000, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -719,7 +719,7 @@ namespace MEKM3
 
             // The limits are ordered warning 500 < alarm 1000 < overdue 2000, all with the same
             // finance text.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.Finance, MekmGuids.GuidAlarmProfileFinanceAlarmIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.Finance, MekmGuids.GuidAlarmProfileFinanceAlarmIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_FinanceDefaultText, "", 1000, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_FinanceAlarmResetDefaultText, "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_FinanceDefaultText, "", 500, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_FinanceDefaultText, "", 2000, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -768,7 +768,7 @@ namespace MEKM3
 
             // Only alarm and warning texts are given. There is no reset text, and every limit is
             // 0.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.DepartureControl, MekmGuids.GuidAlarmProfileDepartureControlIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.DepartureControl, MekmGuids.GuidAlarmProfileDepartureControlIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_DepartureControlAlarmDefaultText, "", 0, 0, false, 0, "", "", 0, 0, false, 0, "", "", 0, 0, true, true, 0, MekmTranslator.CommonTranslations.Alarm_DepartureControlWarningDefaultText, "", 0, 0, false, false, 0, "", "", 0, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 
@@ -818,7 +818,7 @@ namespace MEKM3
             // The reset slot holds an "OK" text. The warning block is switched off while its text
             // is still filled in, and the overdue block has its first flag on and its second flag
             // off.
-            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)MekmGlobals.AladbAlarmClassNames.Elektrolyt, MekmGuids.GuidAlarmProfileElektrolytIcon, actName, "", false, false, false, false, "", "", "", "",
+            DataSetMekm3.UI_AlarmProfilesRow newProfileRow = AddUI_AlarmProfilesRow(newID, null, (int)AlarmProfileSort.Elektrolyt, MekmGuids.GuidAlarmProfileElektrolytIcon, actName, "", false, false, false, false, "", "", "", "",
             false, false, 0, 0, 0, 0, 0, 0, 0, 0,
             true, 0, MekmTranslator.CommonTranslations.Alarm_ElektrolytAlarmDefaultText, "", 0, 0, false, 0, MekmTranslator.CommonTranslations.Alarm_ElektrolytOkDefaultText, "", 0, 0, false, 0, "", "", 0, 0, false, false, 0, MekmTranslator.CommonTranslations.Alarm_ElektrolytWarningDefaultText, "", 0, 0, true, false, 0, MekmTranslator.CommonTranslations.Alarm_ElektrolytOverdueDefaultText, "", 0, 0, false, false, false, activeGroupID, activeScopeID, 0, 0, true);
 

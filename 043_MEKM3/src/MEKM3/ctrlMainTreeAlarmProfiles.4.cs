@@ -5,16 +5,11 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using MEKM3;
 using System.Drawing.Printing;
-using MekmIcons;
 using ComponentProPdf;
 using System.Drawing.Imaging;
 using AlroLor;
 using ValsaRa;
 using MekmTranslator;
-using MekmBg;
-using ValsaRaAlarm;
-using MekmServerProtocol;
-using MekmStatistic;
 
 namespace MEKM3
 {
@@ -131,7 +126,7 @@ namespace MEKM3
                         string Question = null;
                         switch (ProfileType)
                         {
-                            case AlarmProfileSort.User:
+                            case AlarmProfileSort.Expiration:
                                 // Only expiration slots with a non-empty alarm name are counted.
                                 // The reset further down loops over all five slots regardless of
                                 // their names.
@@ -155,7 +150,7 @@ namespace MEKM3
                             // UserBattery profiles use the same five AlarmProfileExpiration
                             // columns of Users as User profiles. Only the settings that decide
                             // which slots are counted differ.
-                            case AlarmProfileSort.UserBattery:
+                            case AlarmProfileSort.BatExpiration:
                                 if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[0] != "")
                                     TotalCount += Database.dsMekm3.Users.Select("AlarmProfileExpiration1 = '" + ID.ToString() + "'").Length;
                                 if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[1] != "")
@@ -176,7 +171,7 @@ namespace MEKM3
                             // Battery profiles are referenced by both modules and users through
                             // AlarmProfileElektrolyt. The two counts are kept separate so the
                             // message can name modules, batteries or both.
-                            case AlarmProfileSort.Battery:
+                            case AlarmProfileSort.Elektrolyt:
                                 // Only modules that reference this profile through
                                 // AlarmProfileElektrolyt are counted in this first number.
                                 int TotalCount1 = Database.dsMekm3.Modules.Select("AlarmProfileElektrolyt = '" + ID.ToString() + "'").Length;
@@ -202,7 +197,7 @@ namespace MEKM3
                             // Alarm profiles are referenced by user class entries in nmUserClass,
                             // not by modules or users, so the message gives only a plain number of
                             // uses.
-                            case AlarmProfileSort.Alarm:
+                            case AlarmProfileSort.ClassExpiration:
                                 TotalCount += Database.dsMekm3.nmUserClass.Select("AlarmProfile = '" + ID.ToString() + "'").Length;
                                 // Any use by a user class triggers the stronger warning. With no
                                 // use the plain delete question is shown instead.
@@ -215,13 +210,13 @@ namespace MEKM3
 
                             // From here on, every case only adds to TotalCount. The question for
                             // these sorts is built once after the switch.
-                            case AlarmProfileSort.Crash:
+                            case AlarmProfileSort.Crashalarm:
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileCrash = '" + ID.ToString() + "'").Length;
                                 break;
 
                             // Crash count profiles can be attached at three levels, and every
                             // level adds to the same total.
-                            case AlarmProfileSort.CrashI:
+                            case AlarmProfileSort.CrashCount:
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileCrashCountI = '" + ID.ToString() + "'").Length;
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileCrashCountII = '" + ID.ToString() + "'").Length;
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileCrashCountIII = '" + ID.ToString() + "'").Length;
@@ -229,7 +224,7 @@ namespace MEKM3
 
                             // Relative crash count profiles are likewise counted over all three of
                             // their levels.
-                            case AlarmProfileSort.CrashRel:
+                            case AlarmProfileSort.RelCrashCount:
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileRelCrashCountI = '" + ID.ToString() + "'").Length;
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileRelCrashCountII = '" + ID.ToString() + "'").Length;
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileRelCrashCountIII = '" + ID.ToString() + "'").Length;
@@ -319,7 +314,7 @@ namespace MEKM3
                                     TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileUvv20 = '" + ID.ToString() + "'").Length;
                                 break;
 
-                            case AlarmProfileSort.HwClock:
+                            case AlarmProfileSort.HwClockAccuracy:
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileHwClock = '" + ID.ToString() + "'").Length;
                                 break;
 
@@ -360,7 +355,7 @@ namespace MEKM3
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileState = '" + ID.ToString() + "'").Length;
                                 break;
 
-                            case AlarmProfileSort.LoadSensorBattery:
+                            case AlarmProfileSort.LoadSensorBatteryCapacity:
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileLoadSensorBattery = '" + ID.ToString() + "'").Length;
                                 break;
 
@@ -381,7 +376,7 @@ namespace MEKM3
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileFinanceAvgEff = '" + ID.ToString() + "'").Length;
                                 break;
 
-                            case AlarmProfileSort.Hybrid:
+                            case AlarmProfileSort.HybridBat:
                                 TotalCount += Database.dsMekm3.Modules.Select("AlarmProfileHybridBat = '" + ID.ToString() + "'").Length;
                                 break;
                             
@@ -438,7 +433,7 @@ namespace MEKM3
                                 // module row keeps pointing at a profile row that no longer
                                 // exists. Module references are always set to null here, never to
                                 // a default profile.
-                                case AlarmProfileSort.Crash:
+                                case AlarmProfileSort.Crashalarm:
                                     // DataTable.Select returns a new array of rows. Changing a
                                     // column inside the loop therefore does not disturb the
                                     // iteration, even though the changed rows no longer match the
@@ -447,7 +442,7 @@ namespace MEKM3
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileCrashNull();
                                     break;
 
-                                case AlarmProfileSort.CrashI:
+                                case AlarmProfileSort.CrashCount:
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileCrashCountI = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileCrashCountINull();
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileCrashCountII = '" + ID.ToString() + "'"))
@@ -456,7 +451,7 @@ namespace MEKM3
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileCrashCountIIINull();
                                     break;
 
-                                case AlarmProfileSort.CrashRel:
+                                case AlarmProfileSort.RelCrashCount:
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileRelCrashCountI = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileRelCrashCountINull();
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileRelCrashCountII = '" + ID.ToString() + "'"))
@@ -550,7 +545,7 @@ namespace MEKM3
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileUvv20Null();
                                     break;
 
-                                case AlarmProfileSort.HwClock:
+                                case AlarmProfileSort.HwClockAccuracy:
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileHwClock = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileHwClockNull();
                                     break;
@@ -602,7 +597,7 @@ namespace MEKM3
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileStateNull();
                                     break;
 
-                                case AlarmProfileSort.LoadSensorBattery:
+                                case AlarmProfileSort.LoadSensorBatteryCapacity:
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileLoadSensorBattery = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileLoadSensorBatteryNull();
                                     break;
@@ -630,14 +625,14 @@ namespace MEKM3
 
                                 // Battery references are cleared in both tables, matching the two
                                 // counts that were shown in the question.
-                                case AlarmProfileSort.Battery:
+                                case AlarmProfileSort.Elektrolyt:
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileElektrolyt = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileElektrolytNull();
                                     foreach (DataRow r in Database.dsMekm3.Users.Select("AlarmProfileElektrolyt = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.UsersRow)r).SetAlarmProfileElektrolytNull();
                                     break;
 
-                                case AlarmProfileSort.Hybrid:
+                                case AlarmProfileSort.HybridBat:
                                     foreach (DataRow r in Database.dsMekm3.Modules.Select("AlarmProfileHybridBat = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.ModulesRow)r).SetAlarmProfileHybridBatNull();
                                     break;
@@ -649,12 +644,12 @@ namespace MEKM3
 
                                 // User class entries get Guid.Empty rather than null, so this
                                 // column must be read as "no profile" when it holds an empty Guid.
-                                case AlarmProfileSort.Alarm:
+                                case AlarmProfileSort.ClassExpiration:
                                     foreach (DataRow r in Database.dsMekm3.nmUserClass.Select("AlarmProfile = '" + ID.ToString() + "'"))
                                         ((DataSetMekm3.nmUserClassRow)r).AlarmProfile = Guid.Empty;
                                     break;
 
-                                case AlarmProfileSort.User:
+                                case AlarmProfileSort.Expiration:
                                     // Slot index i from 0 to 4 maps to the column
                                     // AlarmProfileExpiration(i+1). For example, i = 2 maps to
                                     // AlarmProfileExpiration3, and that slot's default profile is
@@ -682,7 +677,7 @@ namespace MEKM3
                                     }
                                     break;
 
-                                case AlarmProfileSort.UserBattery:
+                                case AlarmProfileSort.BatExpiration:
                                     // UserBattery uses the same slot-to-column mapping as User.
                                     // The default profile and the NoProfileMayDrive flag come from
                                     // the battery expiration settings instead.
@@ -699,12 +694,6 @@ namespace MEKM3
                                                 ((DataSetMekm3.UsersRow)r).IsValid = false;
                                         }
                                     }
-                                    break;
-
-                                // Disabled and Expiration profiles have no references to clear, so
-                                // only the profile row itself is deleted.
-                                case AlarmProfileSort.Disabled:
-                                case AlarmProfileSort.Expiration:
                                     break;
                             }
 

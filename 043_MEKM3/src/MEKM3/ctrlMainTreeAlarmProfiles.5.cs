@@ -506,44 +506,40 @@ namespace MEKM3
 
             switch (AlarmProfileType)
             {
-                case AlarmProfileSort.CrashAlarmProfile:
+                case AlarmProfileSort.Crashalarm:
                     btnNewCrashAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.PeakAlarmProfile:
+                case AlarmProfileSort.CrashCount:
                     btnNewCrashCountAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.RelPeakAlarmProfile:
+                case AlarmProfileSort.RelCrashCount:
                     btnNewRelCrashCountAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.EventAlarmProfile:
+                case AlarmProfileSort.Event:
                     btnNewEventAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.RelBtrAlarmProfile:
+                case AlarmProfileSort.RelBtr:
                     btnNewRelBtrAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.BtrAlarmProfile:
+                case AlarmProfileSort.Btr:
                     btnNewBtrAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.UvvAlarmProfile:
+                case AlarmProfileSort.Uvv:
                     btnNewUvvAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.HybridBattAlarmProfile:
+                case AlarmProfileSort.HybridBat:
                     btnNewHybridBatAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.HwClockAccuracyAlarmProfile:
+                case AlarmProfileSort.HwClockAccuracy:
                     btnNewHwClockAccuracyAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.ExpirationAlarmProfile:
+                case AlarmProfileSort.Expiration:
                     btnNewExpirationAlarm_Click(null, null);
                     break;
-                case AlarmProfileSort.BatExpirationAlarmProfile:
+                case AlarmProfileSort.BatExpiration:
                     btnNewBatExpirationAlarm_Click(null, null);
                     break;
-                // Collector and modem expiration sorts, and any sort without a case, create
-                // nothing.
-                case AlarmProfileSort.CollectorExpirationAlarmProfile:
-                case AlarmProfileSort.ModemExpirationAlarmProfile:
-                    break;
+                // Any sort without a case creates nothing.
             }
         }
 
@@ -607,7 +603,7 @@ namespace MEKM3
                         return;
                     }
                 }
-                e.AllowDrag = MWControlSuite.DragDropMode.ShiftAndControl;
+                e.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
                 return;
             }
             else
@@ -620,7 +616,7 @@ namespace MEKM3
                         ValsaRa.SoftwareUser.ScopeRightNames.DeleteAlarmProfile
                         , this.FindScope(e.Node)))
                     {
-                        e.AllowDrag = MWControlSuite.DragDropMode.ShiftOnly;
+                        e.AllowDrag = MWControlSuite.DragDropMode.Copy;
                     }
                 }
             }

@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
-using DbAlarmProfileDB;
 using MekmGlobalException;
-using MEKMG;
-using MWTreeView;
 using MEKM3;
 using static ValsaRa.MekmDg;
-using ValsaRaMgr;
-using ValsaRaAlarmGroupsAttachedTo;
-using ValsaRaAlarmDefinedLists;
 
 namespace MEKM3
 {

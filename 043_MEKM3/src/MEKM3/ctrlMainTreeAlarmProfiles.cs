@@ -325,10 +325,10 @@ namespace MEKM3
             {
                 if (tvAlarmProfiles.SelNode == null)
                 {
-                    return AlarmProfileSort.None;
+                    return AlarmProfileSort.Unknown;
                 }
                 // Only "X:" nodes carry a profile sort. Any exception here, for example a Tag that
-                // is not a TreeNodeEx, yields None instead of propagating.
+                // is not a TreeNodeEx, yields Unknown instead of propagating.
                 try
                 {
                     if (tvAlarmProfiles.SelNode.Name.StartsWith("X:"))
@@ -339,7 +339,7 @@ namespace MEKM3
                     }
                 }
                 catch { }
-                return AlarmProfileSort.None;
+                return AlarmProfileSort.Unknown;
             }
         }
 
@@ -353,21 +353,17 @@ namespace MEKM3
             {
                 switch (this.SelectedAlarmProfileSort)
                 {
-                    case AlarmProfileSort.None:
+                    case AlarmProfileSort.Unknown:
                         return MekmIcons.IconTypes.None0;
-                    case AlarmProfileSort.ModulElektrolyt:
-                        return MekmIcons.IconTypes.M_Profile_ModulElectrolyte_Alarm;
                     case AlarmProfileSort.HwClockAccuracy:
                         return MekmIcons.IconTypes.NoCrossing2;
-                    case AlarmProfileSort.BatElektrolyt:
-                        return MekmIcons.IconTypes.Battery512;
                     case AlarmProfileSort.Uvv:
                         return MekmIcons.IconTypes.Clock096_;
                     case AlarmProfileSort.Btr:
                         return MekmIcons.IconTypes.ClockHourglass;
                     case AlarmProfileSort.RelBtr:
                         return MekmIcons.IconTypes.Calendar00;
-                    case AlarmProfileSort.Crash:
+                    case AlarmProfileSort.Crashalarm:
                         return MekmIcons.IconTypes.ProfileCrashAlarm;
                     case AlarmProfileSort.CrashCount:
                         return MekmIcons.IconTypes.ProfileCrashCountAlarm;

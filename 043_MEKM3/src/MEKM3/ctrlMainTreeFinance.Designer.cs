@@ -127,7 +127,7 @@ namespace MEKM3
             // 
             // tvProfiles
             // 
-            this.tvProfiles.AllowDrag = MWControlSuite.DragDropMode.DragAndMove;
+            this.tvProfiles.AllowDrag = MWControlSuite.DragDropMode.Move;
             this.tvProfiles.AllowDrop = true;
             this.tvProfiles.AllowDropFiles = false;
             this.tvProfiles.AllowKeyASelectAll = false;
@@ -144,17 +144,17 @@ namespace MEKM3
             this.tvProfiles.DragAndDropGuideBleedMiddleRightToEdge = false;
             this.tvProfiles.DragAndDropGuideBleedNoneRightToEdge = false;
             this.tvProfiles.DragAndDropGuideBleedTopRightToEdge = false;
-            this.tvProfiles.DragAndDropScrollMode = MWControlSuite.ScrollMode.Vertical;
+            this.tvProfiles.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvProfiles.DropInFreeSpace = true;
             this.tvProfiles.ExtendedTemporaryMarkingImage = false;
             this.tvProfiles.FullRowSelect = true;
             this.tvProfiles.HideSelection = false;
             this.tvProfiles.Location = new System.Drawing.Point(0, 27);
-            this.tvProfiles.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.All;
+            this.tvProfiles.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
             this.tvProfiles.MultiSelect = MWControlSuite.TreeViewMultiSelect.Classic;
             this.tvProfiles.Name = "tvProfiles";
             this.tvProfiles.ReadOnly = false;
-            this.tvProfiles.RubberbandScrollMode = MWControlSuite.ScrollMode.Vertical;
+            this.tvProfiles.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvProfiles.Size = new System.Drawing.Size(284, 497);
             this.tvProfiles.TabIndex = 3;
             this.tvProfiles.DragStart += new IxleRia.RwTreeViews.DragStartExEventHandler(this.tvProfiles_DragStart);

@@ -6,17 +6,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
-using MekmData;
 using ValsaRa;
 using MEKM3;
 using NorbeVex;
 using MEKM3;
 using MekmSession;
 using IxleRia.SolreLin;
-using IxleRia.RwFormsEx;
 using MWControlSuite;
 using IxleRia.RwTreeViews;
-using IxleRia.RwTreeViewExSerialization;
 using MEKM3;
 
 namespace MEKM3
@@ -364,7 +361,7 @@ namespace MEKM3
 
                 System.Windows.Forms.ImageList images = Database.Icons.iListIcons;
                 tvProfiles.ItemHeight = UserSettings.IconHeight + 2;
-                tvProfiles.AllowDrag = DragDropMode.DragAndMoveOrCopy;
+                tvProfiles.AllowDrag = DragDropMode.Copy | DragDropMode.Move;
                 toolStripProfiles.ImageScalingSize = IconSize;
                 btnNewFiProfile.Image = NorbeVex.ToolIcons.FinanceProfileNew.ToBitmap();
                 btnAddFolder.Image = NorbeVex.ToolIcons.FinanceProfileFolderNew.ToBitmap();
@@ -1563,7 +1560,7 @@ namespace MEKM3
                     }
                 }
                 // do not copy groups
-                e.AllowDrag = DragDropMode.DragAndMove;
+                e.AllowDrag = DragDropMode.Move;
                 return;
             }
             else
@@ -1572,7 +1569,7 @@ namespace MEKM3
                 {
                     // Without the delete right a profile can still be copied, but not moved.
                     if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.D_FiProfile, FindScope(e.Node)))
-                        e.AllowDrag = DragDropMode.DragAndCopy;
+                        e.AllowDrag = DragDropMode.Copy;
                 }
             }
             EnableSoftwareRights();

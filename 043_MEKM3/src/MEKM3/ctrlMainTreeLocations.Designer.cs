@@ -171,7 +171,7 @@ namespace MEKM3
 			// 
 			// tvLocations
 			// 
-			this.tvLocations.AllowDrag = MWControlSuite.DragDropMode.NodeAndFreeSpace;
+			this.tvLocations.AllowDrag = MWControlSuite.DragDropMode.Move;
 			this.tvLocations.AllowDrop = true;
 			this.tvLocations.AllowDropFiles = false;
 			this.tvLocations.AllowKeyASelectAll = false;
@@ -195,8 +195,8 @@ namespace MEKM3
 			this.tvLocations.HideSelection = false;
 			this.tvLocations.Location = new System.Drawing.Point(0, 60);
 			this.tvLocations.Margin = new System.Windows.Forms.Padding(0);
-			this.tvLocations.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.DeSelectOnDownNoSelect;
-			this.tvLocations.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multiple;
+			this.tvLocations.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.None;
+			this.tvLocations.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
 			this.tvLocations.Name = "tvLocations";
 			this.tvLocations.ReadOnly = false;
 			this.tvLocations.RubberbandScrollMode = MWControlSuite.ScrollMode.None;

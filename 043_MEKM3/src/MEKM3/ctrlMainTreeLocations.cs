@@ -7,8 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ValsaRa;
-using ValsaRa.DataSetDt;
-using ValsaRa.Images;
+using static ValsaRa.DataSetDt;
 using static ValsaRa.MekmDt;
 using MEKM3;
 using NorbeVex;
@@ -2007,7 +2006,7 @@ namespace MEKM3
 			if (Refreshing)
 				e.Cancel = true;
 			if (e.Node.Name[0] == 'G')
-				e.AllowDrag = MWControlSuite.DragDropMode.NodeAndFreeSpace;
+				e.AllowDrag = MWControlSuite.DragDropMode.Move;
 			var pNode = e.Node.Parent;
 			if (pNode == null)
 				e.Cancel = true;

@@ -2645,7 +2645,7 @@ namespace MEKM3
                     {
                         if (dlg.ShowDialog(this) == DialogResult.OK)
                         {
-                            Database.Doc.AddDocument(TreeTypes.Modul, parent, dlg.DocumentName, dlg.DocumentType,
+                            Database.Doc.AddDocument(TreeTypes.ModulesTree, parent, dlg.DocumentName, dlg.DocumentType,
                                 dlg.Description, dlg.CompressedDocument, dlg.FileSize, dlg.FileSizeCompressed,
                                 ValsaRa.MekmDt.ActualUser);
                         }
@@ -4447,7 +4447,7 @@ namespace MEKM3
             // 
             // tvModules
             // 
-            tvModules.AllowDrag = MWControlSuite.DragDropMode.Both;
+            tvModules.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
             tvModules.AllowDrop = true;
             tvModules.AllowDropFiles = true;
             tvModules.AllowKeyASelectAll = false;
@@ -4464,18 +4464,18 @@ namespace MEKM3
             tvModules.DragAndDropGuideBleedMiddleRightToEdge = false;
             tvModules.DragAndDropGuideBleedNoneRightToEdge = false;
             tvModules.DragAndDropGuideBleedTopRightToEdge = false;
-            tvModules.DragAndDropScrollMode = MWControlSuite.ScrollMode.Both;
+            tvModules.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             tvModules.DropInFreeSpace = false;
             tvModules.ExtendedTemporaryMarkingImage = false;
             tvModules.FullRowSelect = true;
             tvModules.HideSelection = false;
             tvModules.Location = new System.Drawing.Point(0, 60);
             tvModules.Margin = new System.Windows.Forms.Padding(0);
-            tvModules.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.AfterMouseUpNoSelNodeChange;
-            tvModules.MultiSelect = MWControlSuite.TreeViewMultiSelect.Free;
+            tvModules.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.None;
+            tvModules.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             tvModules.Name = "tvModules";
             tvModules.ReadOnly = false;
-            tvModules.RubberbandScrollMode = MWControlSuite.ScrollMode.Both;
+            tvModules.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             tvModules.Size = new System.Drawing.Size(364, 563);
             tvModules.TabIndex = 3;
             tvModules.DragComplete += tvModules_DragComplete;

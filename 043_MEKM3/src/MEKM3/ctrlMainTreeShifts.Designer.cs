@@ -153,7 +153,7 @@ namespace MEKM3
             // 
             // tvShiftModels
             // 
-            tvShiftModels.AllowDrag = MWControlSuite.DragDropMode.SingleNode;
+            tvShiftModels.AllowDrag = MWControlSuite.DragDropMode.Move;
             tvShiftModels.AllowDrop = true;
             tvShiftModels.AllowDropFiles = false;
             tvShiftModels.AllowKeyASelectAll = false;
@@ -170,17 +170,17 @@ namespace MEKM3
             tvShiftModels.DragAndDropGuideBleedMiddleRightToEdge = false;
             tvShiftModels.DragAndDropGuideBleedNoneRightToEdge = false;
             tvShiftModels.DragAndDropGuideBleedTopRightToEdge = false;
-            tvShiftModels.DragAndDropScrollMode = MWControlSuite.ScrollMode.AllEdges;
+            tvShiftModels.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             tvShiftModels.DropInFreeSpace = true;
             tvShiftModels.ExtendedTemporaryMarkingImage = false;
             tvShiftModels.FullRowSelect = true;
             tvShiftModels.HideSelection = false;
             tvShiftModels.Location = new System.Drawing.Point(0, 27);
-            tvShiftModels.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Both;
-            tvShiftModels.MultiSelect = MWControlSuite.TreeViewMultiSelect.NodesOnlySameParent;
+            tvShiftModels.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+            tvShiftModels.MultiSelect = MWControlSuite.TreeViewMultiSelect.MultiSameBranchAndLevel;
             tvShiftModels.Name = "tvShiftModels";
             tvShiftModels.ReadOnly = false;
-            tvShiftModels.RubberbandScrollMode = MWControlSuite.ScrollMode.AllEdges;
+            tvShiftModels.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             tvShiftModels.Size = new System.Drawing.Size(284, 497);
             tvShiftModels.TabIndex = 3;
             tvShiftModels.BeforeSelNodeChanged += new MWControlSuite.MWTreeView.MWCancelEventHandler(this.tvShiftModels_BeforeSelNodeChanged);

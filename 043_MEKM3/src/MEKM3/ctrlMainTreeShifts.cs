@@ -417,7 +417,7 @@ namespace MEKM3
                 ImageList iListIcons = Database.Icons.iListIcons;
                 tvShiftModels.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
                 // This replaces the designer's single-node drag mode.
-                tvShiftModels.AllowDrag = MWControlSuite.DragDropMode.MultiNode;
+                tvShiftModels.AllowDrag = MWControlSuite.DragDropMode.Move;
                 ValidNodeFont = new Font(tvShiftModels.Font, FontStyle.Regular);
                 InvalidNodeFont = new Font(tvShiftModels.Font, FontStyle.Italic);
 

@@ -1,11 +1,8 @@
-using CommonTools;
 using ValsaRa;
 using static ValsaRa.MekmDsys;
 using MEKM3;
 using MekmTranslator;
-using MEKM3.Tools.RwTreeViewEx;
 using MWControlSuite;
-using our_drawings;
 using IxleRia.RwTreeViews;
 using System;
 using System.Collections.Generic;
@@ -65,13 +62,13 @@ namespace MEKM3
             {
                 switch (UserType)
                 {
-                    case UserTypes.TypeUser:
+                    case UserTypes.User:
                         frmInfoBox.ShowDialog(this, Translate("DeleteUser", "Benutzer löschen"), Translate("NoUsersSelected", "Es sind keine Benutzer ausgewählt!"));
                         break;
-                    case UserTypes.TypeBattery:
+                    case UserTypes.Battery:
                         frmInfoBox.ShowDialog(this, Translate("DeleteBattery", "Batterie löschen"), Translate("NoBatteriesSelected", "Es sind keine Batterien ausgewählt!"));
                         break;
-                    case UserTypes.TypeSwUser:
+                    case UserTypes.SwUser:
                         frmInfoBox.ShowDialog(this, MekmTranslator.CommonTranslations.Delete, Translate("NoElementsSelected", "Es sind keine Elemente ausgewählt!"));
                         break;
                     default:
@@ -96,7 +93,7 @@ namespace MEKM3
                     {
                         if (!EnableDelete())
                         {
-                            if (UserType == UserTypes.TypeBattery)
+                            if (UserType == UserTypes.Battery)
                             {
                                 frmInfoBox.ShowDialog(this, Translate("DeleteBattery", "Batterie löschen"), Translate("NoDeleteRight", "Sie haben nicht das notwendige Bedienrecht!"), frmInfoBox.InfoIcons.Info);
                             }
@@ -192,7 +189,7 @@ namespace MEKM3
                     // flag is false. The length of this array is the link count shown in the
                     // question.
                     DataSetMekm3.UserLinksRow[] rows = (DataSetMekm3.UserLinksRow[])tab.Select("UserID = '" + UserRow.UserID.ToString() + "' AND Deleted='false'");
-                    int DocCount = Database.Doc.CountDocuments(UserRow.UserID, TreeTypes.TreeUsers);
+                    int DocCount = Database.Doc.CountDocuments(UserRow.UserID, TreeTypes.UsersTree);
 
                     bool DontShowAgain = false;
 
@@ -201,7 +198,7 @@ namespace MEKM3
 
                     switch (UserType)
                     {
-                        case UserTypes.TypeUser:
+                        case UserTypes.User:
 
                             Caption = string.Format(Translate("DeleteUserTitle", "Benutzer '{0}' löschen"), tvUsers.SelNode.Text);
                             if (DocCount > 0)
@@ -214,7 +211,7 @@ namespace MEKM3
                             }
                             break;
 
-                        case UserTypes.TypeBattery:
+                        case UserTypes.Battery:
 
                             Caption = string.Format(Translate("DeleteBatteryTitle", "Batterie '{0}' löschen"), tvUsers.SelNode.Text);
                             if (DocCount > 0)
@@ -228,7 +225,7 @@ namespace MEKM3
 
                             break;
 
-                        case UserTypes.TypeSwUser:
+                        case UserTypes.SwUser:
 
                             Caption = string.Format(Translate("DeleteSwUserTitle", "Softwarebediener '{0}' löschen"), tvUsers.SelNode.Text);
                             if (DocCount > 0)
@@ -495,12 +492,12 @@ namespace MEKM3
 
                 if (node.Node.Name[0] == 'S')
                 {
-                    e.AllowDrag = DragDropMode.MoveOrCopy;
+                    e.AllowDrag = DragDropMode.Copy | DragDropMode.Move;
                     dragType = 'S';
                 }
                 else if (node.Node.Name[0] == 'G')
                 {
-                    e.AllowDrag = DragDropMode.MoveOrCopy;
+                    e.AllowDrag = DragDropMode.Copy | DragDropMode.Move;
                     dragType = 'G';
                 }
                 else if (node.Node.Name[0] == 'L')
@@ -684,18 +681,18 @@ namespace MEKM3
                     {
                         if (frm.ShowDialog(this) == DialogResult.OK)
                         {
-                            TreeTypes Type = TreeTypes.TreeNone;
+                            TreeTypes Type = TreeTypes.None;
 
                             switch (UserType)
                             {
-                                case UserTypes.TypeUser:
-                                    Type = TreeTypes.TreeUserDocuments;
+                                case UserTypes.User:
+                                    Type = TreeTypes.UsersTree;
                                     break;
-                                case UserTypes.TypeBattery:
-                                    Type = TreeTypes.TreeBatteryDocuments;
+                                case UserTypes.Battery:
+                                    Type = TreeTypes.BatteryTree;
                                     break;
-                                case UserTypes.TypeSwUser:
-                                    Type = TreeTypes.TreeSoftwareUserDocuments;
+                                case UserTypes.SwUser:
+                                    Type = TreeTypes.SwUsersTree;
                                     break;
                                 default:
                                     // Throws even in design mode, unlike the other UserType
@@ -917,15 +914,15 @@ namespace MEKM3
             frmGetSearchValue.SearchOrigins Origin = frmGetSearchValue.SearchOrigins.SearchNone;
             switch (UserType)
             {
-                case UserTypes.TypeUser:
+                case UserTypes.User:
                     Title = MekmTranslator.DialogTranslations.SearchUser;
                     Origin = frmGetSearchValue.SearchOrigins.SearchUser;
                     break;
-                case UserTypes.TypeBattery:
+                case UserTypes.Battery:
                     Title = MekmTranslator.DialogTranslations.SearchBattery;
                     Origin = frmGetSearchValue.SearchOrigins.SearchBattery;
                     break;
-                case UserTypes.TypeSwUser:
+                case UserTypes.SwUser:
                     Title = MekmTranslator.DialogTranslations.SearchSwUser;
                     Origin = frmGetSearchValue.SearchOrigins.SearchSwUser;
                     break;

@@ -13,22 +13,13 @@ using Settings = MEKM3.Properties.Settings;
 using ValsaRa;
 using BriteRio;
 using NorbeVex;
-using ValbeVanS2Lib;
 using IxleRia.RwTreeViews;
 using IxleRia;
-using MekmTreeView;
-using Sqldata;
-using MekmUserLinkTreeView;
 using System.Data.SqlClient;
 using MEKM3;
-using MekmSerialUserInterface;
-using static SolreVik.iDrivers;
-using ValsaRaAlarm;
 using AlroLor;
-using MekmUserTools;
 using VelvaRa;
 using MekmTranslator;
-using PW=MekmPassword.MekmPassword;
 
 namespace MEKM3
 {
@@ -399,7 +390,7 @@ namespace MEKM3
                                     mnuDelete.Text = Translate("DeleteBattery", "Batterie löschen");
                                     break;
 
-                                case UserTypes.SoftwareUser:
+                                case UserTypes.SwUser:
                                     mnuDelete.Text = Translate("DeleteSwUser", "Softwarebediener löschen");
                                     break;
 
@@ -460,7 +451,7 @@ namespace MEKM3
                                         mnuDelete.Text = Translate("DeleteBatteryGroup", "Batteriegruppe löschen");
                                         break;
 
-                                    case UserTypes.SoftwareUser:
+                                    case UserTypes.SwUser:
                                         mnuDelete.Text = Translate("DeleteSwUserGroup", "Softwarebediener-Gruppe löschen");
                                         break;
 
@@ -529,7 +520,7 @@ namespace MEKM3
                     mnuDuplicateUsers.Enabled = mayAdd;
                     mnuDeleteWholeUser.Enabled = mayDelete;
 
-                    if (UserType != UserTypes.SoftwareUser)
+                    if (UserType != UserTypes.SwUser)
                     {
                         mnuNewElement.Enabled = mayAdd;
                         mnuNewFolder.Enabled = mayAdd;
@@ -551,7 +542,7 @@ namespace MEKM3
                                 userRows.Scopes);
                             break;
 
-                        case UserTypes.SoftwareUser:
+                        case UserTypes.SwUser:
                             mnuExport.Enabled = actualSoftwareUser is null || actualSoftwareUser.HasScopeRightForOneScope(
                                 SoftwareUser.ScopeRightNames.ExportUser,
                                 userRows.Scopes);
@@ -591,7 +582,7 @@ namespace MEKM3
 					case UserTypes.Battery:
 						return CommonTranslations.Batteries;
 
-					case UserTypes.SoftwareUser:
+					case UserTypes.SwUser:
 						return CommonTranslations.Softwareusers;
 
 					default:
@@ -838,7 +829,7 @@ namespace MEKM3
 
             Guid scope = FindScope(groupID);
             ((Mekm3DataSet)Database).dsMekm3.UserLinks.AddUserLinksRow(userID, key, null, groupID, false, scope,
-                UserType == UserTypes.Battery, UserType == UserTypes.User, UserType == UserTypes.SoftwareUser);
+                UserType == UserTypes.Battery, UserType == UserTypes.User, UserType == UserTypes.SwUser);
             SetChanged();
 
             TreeNode destNode;
@@ -860,7 +851,7 @@ namespace MEKM3
                             Translate("BatteryDoesNotExist", "Die Batterie existiert nicht mehr!"));
                         break;
 
-                    case UserTypes.SoftwareUser:
+                    case UserTypes.SwUser:
                         frmErrorBox.ShowDialog(this, ErrorNums.StoredProcedureError, CommonTranslations.Error,
                             Translate("SwUserDoesNotExist", "Der Softwarebediener existiert nicht mehr!"));
                         break;

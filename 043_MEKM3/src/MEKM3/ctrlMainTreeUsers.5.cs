@@ -6,26 +6,19 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MEKM3.DbIcons;
-using MekmBackgroundGlobals;
 using NorlaRix;
-using MekmClient;
-using MekmData;
 using ValsaRa;
-using MekmDfinance;
 using MekmDocuments;
-using MekmDriverSettings;
 using MEKM3;
-using MekmGlobalTreeView;
 using MekmReportTreeView;
 using VelvaRa;
-using MekmSqlSmo;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using BriteRio;
-using RwForms;
-using RwHexBox;
-using RwImageCombos;
+using IxleRia.SolreLin;
+using IxleRia.RwHexBoxes;
+using IxleRia.RwImageCombos;
 
 namespace MEKM3
 {

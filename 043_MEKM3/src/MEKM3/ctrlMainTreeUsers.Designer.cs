@@ -284,7 +284,7 @@ namespace MEKM3
             // 
             // tvUsers
             // 
-            this.tvUsers.AllowDrag = MWControlSuite.DragDropMode.CtrlOrAltOrShiftOrRightButton;
+            this.tvUsers.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move | MWControlSuite.DragDropMode.Link;
             this.tvUsers.AllowDrop = true;
             this.tvUsers.AllowDropFiles = true;
             this.tvUsers.AllowKeyASelectAll = false;
@@ -301,17 +301,17 @@ namespace MEKM3
             this.tvUsers.DragAndDropGuideBleedMiddleRightToEdge = false;
             this.tvUsers.DragAndDropGuideBleedNoneRightToEdge = false;
             this.tvUsers.DragAndDropGuideBleedTopRightToEdge = false;
-            this.tvUsers.DragAndDropScrollMode = MWControlSuite.ScrollMode.CentralAreasOnly;
+            this.tvUsers.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvUsers.DropInFreeSpace = false;
             this.tvUsers.ExtendedTemporaryMarkingImage = false;
             this.tvUsers.FullRowSelect = true;
             this.tvUsers.HideSelection = false;
             this.tvUsers.Location = new global::System.Drawing.Point(0, 92);
-            this.tvUsers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.CancelAndOnDeselNode;
-            this.tvUsers.MultiSelect = MWControlSuite.TreeViewMultiSelect.Standard;
+            this.tvUsers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.None;
+            this.tvUsers.MultiSelect = MWControlSuite.TreeViewMultiSelect.Classic;
             this.tvUsers.Name = "tvUsers";
             this.tvUsers.ReadOnly = false;
-            this.tvUsers.RubberbandScrollMode = MWControlSuite.ScrollMode.CentralAreasOnly;
+            this.tvUsers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvUsers.ScrollToSelNode = false;
             this.tvUsers.Size = new global::System.Drawing.Size(392, 573);
             this.tvUsers.TabIndex = 3;

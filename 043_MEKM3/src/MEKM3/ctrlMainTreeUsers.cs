@@ -11,7 +11,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using MEKM3.Properties;
 using ElviLix;
 using NorlaRix;
-using MekmData;
 using ValsaRa;
 using ValsaRa;
 using static ValsaRa.MekmDd;
@@ -23,9 +22,8 @@ using MekmTranslator;
 using MEKM3;
 using BriteRio;
 using MWControlSuite;
-using IxleRia.RwDataGridViews;
+using IxleRia.RwDataGridView;
 using IxleRia.RwTreeViews;
-using WindowsForms;
 using DataSetMekm3 = MEKM3.DataSetMekm3;
 
 namespace MEKM3
@@ -209,7 +207,7 @@ namespace MEKM3
                         case UserTypes.Battery:
                             if (!userLink.IsBattery) continue;
                             break;
-                        case UserTypes.Software:
+                        case UserTypes.SwUser:
                             if (!userLink.IsSwUser) continue;
                             break;
                     }
@@ -238,7 +236,7 @@ namespace MEKM3
                                 {
                                     case UserTypes.User:
                                     case UserTypes.Battery:
-                                    case UserTypes.Software:
+                                    case UserTypes.SwUser:
                                         break;
                                     default:
                                         // The exception is skipped in design mode so the designer
@@ -262,7 +260,7 @@ namespace MEKM3
                         if ((!user.IsDeleted) && (user.UserType == (byte)this.UserType))
                         {
                             bool userIsValid;
-                            if (userType == UserTypes.Software)
+                            if (userType == UserTypes.SwUser)
                             {
                                 userIsValid = GlobalUserTypes.IsSwUserValid(user, user.HasSwUserPassword);
                             }
@@ -355,7 +353,7 @@ namespace MEKM3
                                     case UserTypes.User:
                                         iconKey = iconPrefix + MekmGuids.GuidUserIcon.ToString() + iconSuffix;
                                         break;
-                                    case UserTypes.Software:
+                                    case UserTypes.SwUser:
                                         iconKey = iconPrefix + MekmGuids.GuidSwUsersIcon.ToString() + iconSuffix;
                                         break;
                                     default:
@@ -604,7 +602,7 @@ namespace MEKM3
         private void tmrRefreshNeededBlink_Tick(object sender, EventArgs e)
         {
             refresnNeededBlink = !refresnNeededBlink;
-            if (UserType == UserTypes.Software)
+            if (UserType == UserTypes.SwUser)
             {
                 btnRefresh2.Image = refresnNeededBlink ? RefreshNeededImage : RefreshImage;
             }
@@ -682,7 +680,7 @@ namespace MEKM3
                     NewStuff |= Database.FillUITable(Mekm3DataSet.UITables.UserGroups, LastUpdate);
                     deletedUserLinks = Database.FillUITable(Mekm3DataSet.UITables.UserLinks, LastUpdate);
                     // The software panel always reloads, because its tree also shows rights.
-                    if (NewStuff || deletedUserLinks || forceRepaint || UserType == UserTypes.Software)
+                    if (NewStuff || deletedUserLinks || forceRepaint || UserType == UserTypes.SwUser)
                     {
                         NewStuff |= LoadUsers();
                     }
@@ -694,7 +692,7 @@ namespace MEKM3
                     btnRefresh2.Image = RefreshImage;
                     // `|` binds tighter than `||`, so this reads (NewStuff | forceRepaint) ||
                     // software panel.
-                    Changed = NewStuff | forceRepaint || UserType == UserTypes.Software;
+                    Changed = NewStuff | forceRepaint || UserType == UserTypes.SwUser;
                     if (Changed)
                     {
                         // Expanded and selected states are saved before the clear and restored
@@ -703,13 +701,13 @@ namespace MEKM3
                         this.tvUsers.BeginUpdate();
                         this.tvUsers.clearSelNodes();
                         this.tvUsers.Sorted = false;
-                        if (UserType == UserTypes.Software)
+                        if (UserType == UserTypes.SwUser)
                         {
                             RefreshSwRight();
                         }
                         if (NewStuff || forceRepaint)
                         {
-                            if ((UserType != UserTypes.Software) || (!GlobalVersion.LightMode))
+                            if ((UserType != UserTypes.SwUser) || (!GlobalVersion.LightMode))
                             {
                                 // LastUpdate advances only when the tree is actually rebuilt, so
                                 // changes not yet shown are fetched again on the next call.
@@ -728,7 +726,7 @@ namespace MEKM3
                                     case UserTypes.Battery:
                                         this.Text =  CommonTranslations.Batteries + " (" + actualUserCount.ToString() + ")";
                                         break;
-                                    case UserTypes.Software:
+                                    case UserTypes.SwUser:
                                         this.Text = CommonTranslations.Softwareusers + " (" + actualUserCount.ToString() + ")";
                                         break;
                                     default:
@@ -822,7 +820,7 @@ namespace MEKM3
         /// </summary>
         private bool EnableDelete()
         {
-            if (UserType == UserTypes.Software)
+            if (UserType == UserTypes.SwUser)
             {
                 if ((tvUsers.SelNodes.Count == 1) && (tvUsers?.SelNode?.Tag != null))
                 {
@@ -1015,7 +1013,7 @@ namespace MEKM3
                     case UserTypes.Battery:
                         name = CommonTranslations.BatteryGroup + " " + counter.ToString();
                         break;
-                    case UserTypes.Software:
+                    case UserTypes.SwUser:
                         name = CommonTranslations.SwUserGroup + " " + counter.ToString();
                         break;
                     default:
@@ -1050,7 +1048,7 @@ namespace MEKM3
                         otherwise.Lastname = (test2 = test);
                         return test2;
                     }
-                case (byte)UserTypes.Software:
+                case (byte)UserTypes.SwUser:
                     {
                         string test = CommonTranslations.Softwareusers + " " + otherwise.UserNr.ToString();
                         string test2;
@@ -1112,7 +1110,7 @@ namespace MEKM3
             newParent = ((TreeNodeEx)parent.Tag).Guid;
             string name = GetNewUserGroupName();
             Guid scope = FindScope(newParent);
-            Database.dsMekm3.UserGroups.AddUserGroupsRow(groupID, guidGroup, name, "", newParent, null, false, (UserType == UserTypes.Battery), (UserType == UserTypes.User), scope, (UserType == UserTypes.Software));
+            Database.dsMekm3.UserGroups.AddUserGroupsRow(groupID, guidGroup, name, "", newParent, null, false, (UserType == UserTypes.Battery), (UserType == UserTypes.User), scope, (UserType == UserTypes.SwUser));
             System.Windows.Forms.TreeNode newNode = parent.Nodes.Add("G:" + groupID.ToString(), name, guidGroup.ToString(), guidGroup.ToString());
             newNode.Tag = new TreeNodeEx(scope, newNode, groupID);
             parent.Expand();

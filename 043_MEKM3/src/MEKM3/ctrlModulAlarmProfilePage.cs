@@ -98,12 +98,8 @@ namespace MEKM3
 			Label l = new Label();
 			l.Name = "label" + alarmProfileType.fieldName;
 			l.Anchor = AnchorStyles.Left;
-			// Pressure and ABEKM outlet names are shown as given. Every other sort is translated
-			// under "Label" plus the field name.
-			if (alarmProfileType.alarmProfileSort == AlarmProfileSort.PRESSURE || alarmProfileType.alarmProfileSort == AlarmProfileSort.OUTLET_ABEKM)
-				l.Text = name;
-			else
-				l.Text = Translate("Label" + alarmProfileType.fieldName, name);
+			// Every sort is translated under "Label" plus the field name.
+			l.Text = Translate("Label" + alarmProfileType.fieldName, name);
 			l.AutoSize = true;
 			l.TabIndex = tabIndex++;
 			this.tableLayoutPanel1.Controls.Add(l, 0, row);
@@ -197,7 +193,7 @@ namespace MEKM3
 			DataRow[] r = null;
 
 			DataTable dtAlarmGroups = Database.dsMekm3.UI_AlarmProfileGroups;
-			AlarmProfileSort alarmProfileSortActualy = AlarmProfileSort.FLOW;
+			AlarmProfileSort alarmProfileSortActualy = AlarmProfileSort.Unknown;
 			foreach (KeyValuePair<int, ctrlModulAlarmProfilePage.AlarmProfileType> entry in lines)
 			{
 				if (entry.Value.alarmProfileSort != alarmProfileSortActualy)

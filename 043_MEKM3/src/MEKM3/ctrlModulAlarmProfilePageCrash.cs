@@ -27,13 +27,13 @@ namespace MEKM3
             SuspendLayout();
 
             AddSeparator();
-            AddLine("Crash", new AlarmProfileType(AlarmProfileSort.AlarmProfileCrash, "AlarmProfileCrash"));
-            AddLine("Crash-Anzahl Stufe I", new AlarmProfileType(AlarmProfileSort.AlarmProfileCrashCount, "AlarmProfileCrashCountI"));
-            AddLine("Crash-Anzahl Stufe II", new AlarmProfileType(AlarmProfileSort.AlarmProfileCrashCount, "AlarmProfileCrashCountII"));
-            AddLine("Crash-Anzahl Stufe III", new AlarmProfileType(AlarmProfileSort.AlarmProfileCrashCount, "AlarmProfileCrashCountIII"));
-            AddLine("Relative Crash-Anzahl Stufe I", new AlarmProfileType(AlarmProfileSort.AlarmProfileRelCrashCount, "AlarmProfileRelCrashCountI"));
-            AddLine("Relative Crash-Anzahl Stufe II", new AlarmProfileType(AlarmProfileSort.AlarmProfileRelCrashCount, "AlarmProfileRelCrashCountII"));
-            AddLine("Relative Crash-Anzahl Stufe III", new AlarmProfileType(AlarmProfileSort.AlarmProfileRelCrashCount, "AlarmProfileRelCrashCountIII"));
+            AddLine("Crash", new AlarmProfileType(AlarmProfileSort.Crashalarm, "AlarmProfileCrash"));
+            AddLine("Crash-Anzahl Stufe I", new AlarmProfileType(AlarmProfileSort.CrashCount, "AlarmProfileCrashCountI"));
+            AddLine("Crash-Anzahl Stufe II", new AlarmProfileType(AlarmProfileSort.CrashCount, "AlarmProfileCrashCountII"));
+            AddLine("Crash-Anzahl Stufe III", new AlarmProfileType(AlarmProfileSort.CrashCount, "AlarmProfileCrashCountIII"));
+            AddLine("Relative Crash-Anzahl Stufe I", new AlarmProfileType(AlarmProfileSort.RelCrashCount, "AlarmProfileRelCrashCountI"));
+            AddLine("Relative Crash-Anzahl Stufe II", new AlarmProfileType(AlarmProfileSort.RelCrashCount, "AlarmProfileRelCrashCountII"));
+            AddLine("Relative Crash-Anzahl Stufe III", new AlarmProfileType(AlarmProfileSort.RelCrashCount, "AlarmProfileRelCrashCountIII"));
 
             tableLayoutPanel1.ResumeLayout(false);
             tableLayoutPanel1.PerformLayout();

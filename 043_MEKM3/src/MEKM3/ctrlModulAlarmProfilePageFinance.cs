@@ -40,15 +40,15 @@ namespace MEKM3
             SuspendLayout();
 
             AddSeparator();
-            AddLine("Finanz-Alarm ({0} letzter Monat)", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceMonth"));
-            AddLine("Finanz-Alarm ({0} gesamt)", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceTotal"));
+            AddLine("Finanz-Alarm ({0} letzter Monat)", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceMonth"));
+            AddLine("Finanz-Alarm ({0} gesamt)", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceTotal"));
             // This label has no {0}, so string.Format leaves it unchanged apart from the currency
             // step being a no-op.
-            AddLine("Finanz-Alarm (Ø pro Monat))", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceAvg"));
-            _loginMonth = AddLine("Finanz-Alarm {0}/Einschalt (letzter Monat)", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceMonthBtr"));
-            _loginTotal = AddLine("Finanz-Alarm {0}/Einschalt (gesamt)", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceAvgBtr"));
-            _usedMonth = AddLine("Finanz-Alarm {0}/Nutzung (letzter Monat)", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceMonthEff"));
-            _usedTotal = AddLine("Finanz-Alarm {0}/Nutzung (gesamt)", new AlarmProfileType(AlarmProfileSort.AlarmProfileFinance, "AlarmProfileFinanceAvgEff"));
+            AddLine("Finanz-Alarm (Ø pro Monat))", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceAvg"));
+            _loginMonth = AddLine("Finanz-Alarm {0}/Einschalt (letzter Monat)", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceMonthBtr"));
+            _loginTotal = AddLine("Finanz-Alarm {0}/Einschalt (gesamt)", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceAvgBtr"));
+            _usedMonth = AddLine("Finanz-Alarm {0}/Nutzung (letzter Monat)", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceMonthEff"));
+            _usedTotal = AddLine("Finanz-Alarm {0}/Nutzung (gesamt)", new AlarmProfileType(AlarmProfileSort.Finance, "AlarmProfileFinanceAvgEff"));
 
             // Without a database the labels keep their raw {0} placeholders.
             if (Database != null)

@@ -24,11 +24,11 @@ namespace MEKM3
             SuspendLayout();
 
             AddSeparator();
-            AddLine("KPI Bestromt", new AlarmProfileType(AlarmProfileSort.AlarmProfileKpi, "AlarmProfileKpiPower"));
-            AddLine("KPI Eingeloggt", new AlarmProfileType(AlarmProfileSort.AlarmProfileKpi, "AlarmProfileKpiLogin"));
-            AddLine("KPI Nutzung", new AlarmProfileType(AlarmProfileSort.AlarmProfileKpi, "AlarmProfileKpiUsed"));
-            AddLine("KPI Last", new AlarmProfileType(AlarmProfileSort.AlarmProfileKpi, "AlarmProfileKpiBls"));
-            AddLine("KPI Gesamt", new AlarmProfileType(AlarmProfileSort.AlarmProfileKpi, "AlarmProfileKpiTotal"));
+            AddLine("KPI Bestromt", new AlarmProfileType(AlarmProfileSort.Kpi, "AlarmProfileKpiPower"));
+            AddLine("KPI Eingeloggt", new AlarmProfileType(AlarmProfileSort.Kpi, "AlarmProfileKpiLogin"));
+            AddLine("KPI Nutzung", new AlarmProfileType(AlarmProfileSort.Kpi, "AlarmProfileKpiUsed"));
+            AddLine("KPI Last", new AlarmProfileType(AlarmProfileSort.Kpi, "AlarmProfileKpiBls"));
+            AddLine("KPI Gesamt", new AlarmProfileType(AlarmProfileSort.Kpi, "AlarmProfileKpiTotal"));
 
             tableLayoutPanel1.ResumeLayout(false);
             tableLayoutPanel1.PerformLayout();

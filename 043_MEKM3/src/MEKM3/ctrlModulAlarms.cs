@@ -6,14 +6,10 @@ using System.Windows.Forms;
 
 using MEKM3;
 using MEKM3;
-using ValsaRaAlarm;
 using ValsaRa;
-using MekmSqlForms;
 using MEKM3.Properties;
 using MEKM3;
 using MekmTranslator;
-using MekmDds;
-using ValsaRaUser;
 using MekmSession;
 
 namespace MEKM3

@@ -7,10 +7,8 @@ using ValsaRa;
 using MEKM3.Properties;
 using MEKM3;
 using MekmSession;
-using MekmTools.Language;
 using MekmTranslator;
 using MEKM3;
-using MekmUserTranslator;
 using IxleRia.RwDataGridView;
 
 namespace MEKM3

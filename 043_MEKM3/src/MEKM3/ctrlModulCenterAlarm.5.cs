@@ -1,13 +1,6 @@
-using MEKM3.Translator;
 using ValsaRa;
-using ValsaRa.Data;
-using MekmDfinance = MekmDfinance.MekmFinance;
-using MekmReportTools;
-using MekmSoftwareTranslations;
 using MekmTranslator;
-using MekmTreeViewHelper;
 using BriteRio;
-using RwForms;
 using System;
 using System.Drawing;
 using System.Runtime.Remoting;

@@ -8,16 +8,12 @@ using System.Globalization;
 using MEKM3;
 using MEKM3;
 using ValsaRa;
-using ValsaRaAlarm;
 using MEKM3.DbIcons;
 using MekmTranslator;
-using MekmData;
 using MEKM3.Properties;
 using AlroLor;
 using static ValsaRa.MekmDsys;
 using static ValsaRa.MekmDg;
-using MekmClient;
-using MekmSerialUserInterface;
 using IxleRia.RwDataGridView;
 
 namespace MEKM3

@@ -3,22 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
-using RwImageCombosGuid;
-using IxleRia.Globals;
 using IxleRia.RwDataGridView;
-using IxleRia.RwRemoting;
 using ValsaRa;
-using ValsaRa.MekmSoftwareDatabase;
-using ValsaRa.MekmSoftwareDatabase.Tables;
 using DravoTec.WinForms;
-using MEKM3.Tools;
-using MekmSqlForms;
-using MEKM3.Vis3;
-using MekmGlobals.Datensysteme;
-using MekmDg.DataDefines;
-using MekmDtUserControls;
 using System.Linq;
-using static ValsaRa.MekmDatabaseSettings.DatabaseSettins;
 
 namespace MEKM3
 {

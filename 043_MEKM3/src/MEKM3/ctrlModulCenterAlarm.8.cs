@@ -2,26 +2,16 @@ using MEKM3;
 using System;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
-using System.Windows.Forms.Data;
-using RwTreeView;
 using MEKM3.DbIcons;
-using RwTreeViewEx;
-using RwMsg;
-using RwForms;
+using IxleRia.RwTreeViews;
 using MekmTranslator;
-using static MekmGlobals.GlobalException;
-using static MekmGlobals.GlobalString;
-using static MekmForms.Msg2;
-using MekmForms2;
 using ValsaRa;
-using ValsaRaAlarm;
 using static ValsaRa.ValsaRaAlarm_T;
-using static ValsaRa.ValsaRa_T;
 using DravoTec.WinForms;
 
 namespace MEKM3
 {
-    public partial class ctrlModulCenterAlarm : InitTransMulti, IHelp
+    public partial class ctrlModulCenterAlarm : InitTransMulti
     {
         /// <summary>
         /// Toggles every visible group button of the current view at once and then reloads the data

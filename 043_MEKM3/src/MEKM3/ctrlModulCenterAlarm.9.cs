@@ -3,8 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using Mekm3;
-using Mekm3.tools;
 
 using ValsaRa;
 using IxleRia.RwDataGridView;
@@ -13,7 +11,7 @@ using static ValsaRa.MekmDt;
 using MekmTranslator;
 
 namespace MEKM3 {
-    public partial class ctrlModulCenterAlarm : MekmTranslator.InitTransMulti {
+    public partial class ctrlModulCenterAlarm : InitTransMulti {
 
         private void btnLogin_Click(object sender, EventArgs e) {
             // The clicked item's Tag must hold the password-user row, and the cast fails for any

@@ -8,25 +8,15 @@ using System.Threading;
 using System.Windows.Forms;
 using MEKM3.DbIcons;
 using ValsaRa;
-using ValsaRa.MekmEvent;
-using ValsaRa.MekmFilter;
-using ValsaRa.MekmModel;
-using ValsaRa.Validation;
 using static ValsaRa.MekmDt;
 using SynoTix;
 using MEKM3;
-using MekmProperty;
-using MekmReport;
-using MekmSerialUserInterface;
-using MekmStandardGui;
 using MEKM3;
-using MekmTools.Extentions;
 using MEKM3;
 using MEKM3;
 using BriteRio;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using RwForms;
 
 namespace MEKM3
 {

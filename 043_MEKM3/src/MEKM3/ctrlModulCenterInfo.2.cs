@@ -6,7 +6,6 @@ using MEKM3;
 using MEKM3;
 using MEKM3;
 using MekmGlobalException;
-using MEKMReport2;
 using MekmTranslator;
 
 namespace MEKM3

@@ -2,19 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Pelsavia;
 using MekmTranslator;
 using ValsaRa;
 using MEKM3.DbIcons;
 using IxleRia.RwDataGridView;
 using MEKM3;
-using MekmData;
 using System.Linq;
 using IxleRia.SolreLin;
 using MEKM3;
 using MEKM3;
 using static ValsaRa.MekmDsys;
-using MekmError.Exceptions;
 
 namespace MEKM3
 {

@@ -6,25 +6,16 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MEKM3.DbIcons;
-using MekmClient;
-using MekmClient.PacketInterface;
 using ValsaRa;
-using ValsaRaReport;
 using static ValsaRa.MekmDsys;
 using MEKM3;
-using MekmGlobalVarsGroups;
 using MekmSession;
-using MekmTendenz;
 using NorbeVex;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
-using MekmUserGroups;
 using MEKM3;
 using IxleRia.RwDataGridView;
-using RwLogger;
-using DriveTypes = MekmTypes.DriveTypes;
-using UpdateStates = MekmTypes.UpdateStates;
 
 namespace MEKM3
 {

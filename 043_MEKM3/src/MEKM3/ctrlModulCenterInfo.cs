@@ -8,17 +8,10 @@ using System.ComponentModel;
 
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using MekmBackgroundGlobals;
-using MekmShareGlobals;
 using MEKM3;
-using MekmPaths;
 using MekmTranslator;
 using ValsaRa;
 using SolreVik;
-using MekmDrivers.Strings;
-using MekmDrivers.DeviceInterfaces;
-using MekmBitflags;
-using MekmDrivers.Dataloggers;
 using MEKM3.Remote.Client;
 
 namespace MEKM3

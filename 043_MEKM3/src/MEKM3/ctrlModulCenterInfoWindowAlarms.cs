@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MekmTranslator;
 using ValsaRa;
 using static ValsaRa.MekmDg;
-using MekmData;
 
 namespace MEKM3
 {

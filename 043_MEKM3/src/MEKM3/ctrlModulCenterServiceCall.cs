@@ -4,7 +4,6 @@ using NorbeVex;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using RwImageCombos;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,8 +12,8 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using static MekmGlobals.Globals;
-using static MekmGlobals.MekmGlobalSettings;
+using static MEKM3.Globals;
+using static MEKM3.MekmGlobalSettings;
 
 namespace MEKM3
 {

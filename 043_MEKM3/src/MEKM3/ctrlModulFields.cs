@@ -72,7 +72,7 @@ namespace MEKM3
         /// page position. It is shown in bold italic when the selected modules differ, or when the
         /// stored value is not one of the fixed list entries.
         /// </summary>
-        private RwImageCombos.RwImageComboItem[] extraItems;
+        private IxleRia.RwImageCombos.RwImageComboItem[] extraItems;
 
         /// <summary>
         /// The UI is built here only for pre-translation or the designer. At runtime
@@ -279,10 +279,10 @@ namespace MEKM3
             Values = new Control[MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.PageFieldCount[Page]];
             IdWarningPics = new RwPictureBoxBlink[MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.PageFieldCount[Page]];
 
-            extraItems = new RwImageCombos.RwImageComboItem[MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length];
+            extraItems = new IxleRia.RwImageCombos.RwImageComboItem[MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length];
             for (int nameCounter = 0; nameCounter < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length; nameCounter++)
             {
-                extraItems[nameCounter] = new RwImageCombos.RwImageComboItem();
+                extraItems[nameCounter] = new IxleRia.RwImageCombos.RwImageComboItem();
                 extraItems[nameCounter].Font = FontBoldItalic;
             }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Globals = MekmGlobals.Globals;
+using Globals = MEKM3.Globals;
 
 namespace MEKM3
 {

@@ -6,24 +6,10 @@ using System.Xml.Serialization;
 
 using ValsaRa;
 using ValsaRa;
-using MekmData;
-using MekmHybridExtension;
-using Rw;
-using Rw.Excel;
-using MekmGlobalsExtension;
-using MekmClientExtension;
-using BatteryDataFromModulesHybridExtension;
-using ModuleHybridExtension;
-using BatteryUserInterfaceHybridExtension;
-using ModuleTreeView;
-using BatteryDataFromModulesStatics;
 
-using DataSetModules = ValsaRa.DataSetModules;
 using DataSetLogView = ValsaRa.DataSetDlLogView;
-using DataSetXCenter = ValsaRa.DataSetDxCenterView;
 using IxleRia.RwDataGridView;
 
-using IconsPngs = MekmReports.Images.Icons;
 
 namespace MEKM3
 {

@@ -1,28 +1,16 @@
-using MekmTypes.Session.Log;
 using MEKM3;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Translator;
-using MekmTypes.Data.Log;
-using MekmTypes.Drag;
-using MekmData.DataViews;
-using MekmTypes.GlobalException;
 using AlroLor;
 using System.Security.Principal;
 using static ValsaRa.MekmDg;
 using System.Management;
 using MEKM3;
-using MekmTypes.Error;
-using Rainbow.Forms;
-using MekmTypes.Export;
 using ComponentPro.IO;
 using static ValsaRa.MekmDt;
 using MekmDocuments;
 using MEKM3;
-using MekmSound;
-using MekmDt.Dialogs;
-using MekmDt.LogView;
 
 namespace MEKM3
 {

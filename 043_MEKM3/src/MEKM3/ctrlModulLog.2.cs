@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Diagnostics.CodeAnalysis;
 
 using ValsaRa;
-using ValsaRa.dsDlLogDataTableAdapters;
 using IxleRia.RwDataGridView;
 using NorlaRix;
 

@@ -1,10 +1,5 @@
 using ValsaRa;
-using MekmForms;
 using MEKM3;
-using MEKM3.Dialogs;
-using MekmNotifyClient;
-using MekmReport.Dataset_Extensions;
-using MekmRessources;
 using MekmSession;
 using MekmTranslator;
 using MEKM3;

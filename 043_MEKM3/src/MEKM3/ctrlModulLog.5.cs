@@ -14,13 +14,8 @@ namespace MEKM3
   using System.Drawing.Drawing2D;
 
   using MEKM3.Connect;
-  using MEKM3.Modules;
-  using MEKM3.UI.Exception;
-  using RwThreading;
 
   using DravoTec.WinForms;
-  using DravoTec.WinForms.Adapters;
-  using DravoTec.WinForms.DataProviders;
   using ValsaRa;
   using MekmTranslator;
 

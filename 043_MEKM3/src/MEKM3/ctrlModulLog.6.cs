@@ -8,12 +8,6 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using IxleRia.RwDataGridView;
 
-using Fenvifen.Globals;
-using Fenvifen.DB;
-using Fenvifen.DB.Client;
-using Fenvifen.Session;
-using Fenvifen.ErrorExc;
-using Fenvifen.DG;
 using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace MEKM3

@@ -1,16 +1,8 @@
 using MEKM3.Properties;
 using static MEKM3.MekmUserSettings;
-using MekmDataDefinition;
 using MEKM3;
-using MekmGlobals.Classes;
-using MekmHelpers.Format;
-using MekmReport.Classes;
-using MekmReport.Reports;
-using MekmStrings;
 using MEKM3;
-using MekmTools.Misc;
 using MekmTranslator;
-using MekmTypes.Classes;
 using MEKM3;
 using System.Collections.Concurrent;
 using System.Management;

@@ -6,21 +6,15 @@ using System.Drawing;
 using System.Runtime.ConstrainedExecution;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using MekmData.Tools;
 using ValsaRa;
-using ValsaRa.DataSetDlLogView;
-using ValsaRa.DataSetSignals;
-using ValsaRa.DataSetVariant;
-using ValsaRa.SoftwareUser;
+using static ValsaRa.DataSetDlLogView;
+using static ValsaRa.DataSetSignals;
+using static ValsaRa.DataSetVariant;
 using MEKM3;
 using MekmSession;
 using MEKM3;
-using MekmTypes.AddNetworkDevice;
-using MEKMReport2;
 using IxleRia.RwDataGridView;
-using IxleRia.RwImageComboBox;
 using IxleRia.RwImageCombos;
-using IxleRia.RwTreeView;
 
 namespace MEKM3 {
    public partial class ctrlModulLog : InitTransModul {

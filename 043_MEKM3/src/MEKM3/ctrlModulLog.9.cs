@@ -1,4 +1,3 @@
-using MekmData;
 using MekmTranslator;
 using MEKM3;
 using static ValsaRa.MekmDg;

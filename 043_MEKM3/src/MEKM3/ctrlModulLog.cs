@@ -9,22 +9,13 @@ using System.Security.AccessControl;
 using System.Windows.Forms;
 using MEKM3.DbIcons;
 using ValsaRa;
-using MekmDBdd;
-using ValsaRaGlobals;
-using ValsaRaInterfaces;
-using ValsaRaProfile;
-using ValsaRaSettings;
-using MekmDfGlobals;
 using SynoTix;
 using MEKM3;
 using MEKM3;
-using MekmTools.Behaviors;
 using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using IxleRia.RwImageCombos;
-using IxleRia.RwTranslator;
-using IxleRia.RwTreeView;
 
 namespace MEKM3
 {

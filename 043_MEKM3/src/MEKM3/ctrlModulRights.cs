@@ -10,7 +10,6 @@ using ValsaRa;
 using IxleRia.RwDataGridView;
 using MEKM3.Remote.Client;
 using System.Drawing;
-using IxleRia.MekmSerialUserInterface;
 
 namespace MEKM3
 {

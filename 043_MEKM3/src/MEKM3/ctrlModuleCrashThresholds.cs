@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MekmTranslator;
-using IxleRia.RwExceptionForms;
 using MekmGlobalException;
 using ValsaRa;
 using System.Globalization;

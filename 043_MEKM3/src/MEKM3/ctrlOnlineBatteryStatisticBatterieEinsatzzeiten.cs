@@ -15,7 +15,6 @@ using MekmTranslator;
 using MEKM3;
 using ValsaRa;
 using IxleRia.RwDataGridView;
-using MekmDriversDataSet;
 
 namespace MEKM3
 {

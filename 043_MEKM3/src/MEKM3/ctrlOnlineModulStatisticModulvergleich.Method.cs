@@ -2,14 +2,13 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using ValsaRa;
-using ValsaRa.DataSetDstatView;
+using static ValsaRa.DataSetDstatView;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using IxleRia.SolreLin;
 using SysaVo.WinForms.Data;
-using static ValsaRa.MekmColors;
-using static MekmUserSettings.UserSettings;
+using static MEKM3.MekmColors;
 
 namespace MEKM3
 {

@@ -6,15 +6,14 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ValsaRa;
-using ValsaRa.DataSetDstatView;
+using static ValsaRa.DataSetDstatView;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using SysaVo.WinForms.Data;
-using static ValsaRa.MekmColors;
-using static MekmUserSettings.UserSettings;
+using static MEKM3.MekmColors;
 
 namespace MEKM3
 {

@@ -10,14 +10,12 @@ using System.Threading;
 
 using SysaVo.WinForms.Data;
 using DravoTec.WinForms;
-using DravoTec.WinForms.Labeling;
 
 using MekmSession;
 
 using ValsaRa;
 using IxleRia.RwDataGridView;
 using MEKM3;
-using MekmDataTablesSort;
 using MekmTranslator;
 using MEKM3.Remote.Client;
 

@@ -2,7 +2,6 @@ using DravoTec.WinForms;
 using ValsaRa;
 using MekmSession;
 using NorbeVex;
-using NorbeVexLib;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;

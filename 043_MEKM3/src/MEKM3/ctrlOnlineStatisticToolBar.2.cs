@@ -9,12 +9,6 @@ namespace MEKM3
 {
 	public partial class ctrlOnlineStatisticToolBar : TransUserControl
 	{
-#region Variables
-
-		private bool toolItemSelectSeriesEnabled;
-
-#endregion // Variables
-
 		#region Methods
 
 		private void btnSelectShift_Click( object sender, EventArgs e )

@@ -7,14 +7,11 @@ using MekmTranslator;
 using MEKM3;
 using static System.Environment;
 using System.Linq;
-using MekmData;
 using IxleRia.RwImageCombos;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using System.Reflection;
-using ValsaRa.MekmDataSetSql;
 using ValsaRa;
-using static ValsaRa.ModelFunctions;
 using ICSharpCode.SharpZipLib.Zip;
 namespace MEKM3
 {

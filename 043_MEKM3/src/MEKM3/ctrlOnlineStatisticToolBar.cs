@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MekmTranslator;
 
 using IxleRia.SolreLin;
-using MekmClient;
 using MEKM3;
 using FenneRix;
 using MEKM3;

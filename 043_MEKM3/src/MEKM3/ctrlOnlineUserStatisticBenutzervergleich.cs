@@ -8,7 +8,6 @@ using MekmTranslator;
 using ElviLix;
 using MEKM3.Remote.Client;
 using System.Drawing;
-using MekmSql;
 using MEKM3.Properties;
 using MEKM3;
 using static ValsaRa.SoftwareUser.ScopeRightNames;

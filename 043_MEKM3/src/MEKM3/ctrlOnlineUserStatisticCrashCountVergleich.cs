@@ -10,7 +10,6 @@ using SysaVo.WinForms.Data;
 using ValsaRa;
 using ElviLix;
 using MekmTranslator;
-using MekmDriversDataSet;
 using MEKM3;
 using MEKM3;
 using IxleRia.RwDataGridView;

@@ -16,7 +16,13 @@ namespace MEKM3
         {
             Enabled,
             Disabled,
-            ToggledOnToOff
+            ToggledOnToOff,
+            // Names under which the designers set the same states: a plain check box (with or
+            // without picture), and one that can only be switched off again.
+            Checkbox = Enabled,
+            Enum = Enabled,
+            Picture = Enabled,
+            EnableChecked = ToggledOnToOff
         }
 
         private EnabledStates enabledState = EnabledStates.Enabled;

@@ -1,11 +1,10 @@
-using MekmData;
 using static ValsaRa.MekmDt;
 using MekmSession;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using MEKM3.Properties;
-using RwForms;
+using IxleRia.SolreLin;
 using System;
 
 namespace MEKM3

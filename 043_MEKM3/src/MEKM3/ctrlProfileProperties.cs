@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using MekmData.MekmKpi;
 using ValsaRa;
 using MEKM3;
 using MEKM3.DbIcons;

@@ -1,6 +1,5 @@
 using ValsaRa;
 using MekmGlobalException;
-using MekmSqlForms;
 using IxleRia.SolreLin;
 using System;
 

@@ -1,4 +1,3 @@
-using DbMekm.Release.Core;
 using static MEKM3.MekmUserSettings;
 using MEKM3.DbIcons;
 using ValsaRa;

@@ -1,4 +1,3 @@
-using MekmData;
 using ValsaRa;
 using MEKM3;
 using MekmTranslator;

@@ -5,13 +5,8 @@ using System.Windows.Forms;
 using IxleRia.SolreLin;
 using MekmTranslator;
 using ValsaRa;
-using MekmDD.Data;
-using MEKM3.MekmReports;
 using System.Xml.Serialization;
-using MEKM3.Data;
-using MEKM3.MekmDocuments;
 using SynoTix;
-using MekmDfinance;
 
 #nullable disable
 

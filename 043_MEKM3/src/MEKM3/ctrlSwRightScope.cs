@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using MekmTranslator;
 using ValsaRa;
-using ValsaRa.DataSetDg;
+using static ValsaRa.DataSetDg;
 using System.Data.SqlTypes;
 using System.ComponentModel;
 using NorbeVex;

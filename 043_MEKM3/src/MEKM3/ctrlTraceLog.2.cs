@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using MekmData;
 using ValsaRa;
 using MEKM3;
 using MekmTranslator;

@@ -1,5 +1,3 @@
-using MekmGuids = MekmTypes.MG;
-using MekmIcons = MekmTypes.MI;
 using MekmTranslator;
 using MEKM3;
 using System;

@@ -7,16 +7,13 @@ namespace MEKM3
     using System.Drawing.Printing;
     using System.Windows.Forms;
     using ValsaRa;
-    using ValsaRa.DataSetDt;
-    using MekmDefinitions;
+    using static ValsaRa.DataSetDt;
     using MekmDocuments;
     using MEKM3;
-    using MekmReport2;
     using MekmTranslator;
     using MEKM3;
     using IxleRia.RwDataGridView;
     using IxleRia.SolreLin;
-    using IxleRia.RwHexBox;
 
     public partial class ctrlTraceLog : InitTransMulti
     {

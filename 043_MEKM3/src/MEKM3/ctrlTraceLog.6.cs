@@ -2,25 +2,16 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using TreeView;
 
 using IxleRia.RwDataGridView;
 
 using MekmTranslator;
 using MEKM3.DbIcons;
-using TreeViewUserFilter;
-using TreeViewProfileFilter;
 using IxleRia.SolreLin;
-using MekmDfinance;
-using MekmDfinance.MyAdapter;
 using static ValsaRa.MekmDg;
-using MekmDi;
 using MEKM3;
-using MekmTreeView;
 using System.Diagnostics.CodeAnalysis;
-using MekmDfinance.MekmDl;
 using IxleRia.JaltaTec;
-using IxleRia.MWTreeView;
 using MEKM3;
 using MEKM3;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ValsaRa;
 using IxleRia.RwDataGridView;
-using ValsaRaAlarm;
 using MEKM3;
 using MEKM3;
 using DGuid = System.Guid;

@@ -1,11 +1,10 @@
 using ValsaRa;
 using static MEKM3.MekmUserSettings;
 using MekmTranslator;
-using MEKMReport2;
 using MekmSession;
 using MEKM3;
 using MEKM3;
-using MWTreeView;
+using MWControlSuite;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using System;

@@ -7,7 +7,6 @@ using MEKM3.Properties;
 using ValsaRa;
 using NorbeVex;
 using MekmTranslator;
-using MekmData;
 using MEKM3;
 using MEKM3;
 using IxleRia.SolreLin;

@@ -11,7 +11,7 @@ using MEKM3.Properties;
 
 namespace MEKM3
 {
-	public partial class ctrlUserFields : MekmTranslator.InitTransUser
+	public partial class ctrlUserFields : InitTransUser
 	{
 		/// <summary>
 		/// Set while code changes controls, so that their change handlers ignore those changes.

@@ -2,7 +2,6 @@ namespace MEKM3
 {
     using ValsaRa;
     using static ValsaRa.MekmDt;
-    using MekmTools.CsCs;
     using MekmTranslator;
     using MEKM3.Properties;
     using MWControlSuite;

@@ -6,14 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MEKM3.DataSets;
 
-using MekmGuids = MekmTranslator.MekmGuids;
-using MekmSettings = MekmTranslator.MekmSettings;
-using MekmBasics = MekmTranslator.MekmBasics;
-using MekmTrace = MekmTranslator.MekmTrace;
-using Mekm3SettingsValue = MekmTranslator.Mekm3SettingsValue;
-using ValsaRa.MekmTable;
 using MWControlSuite;
 using IxleRia.RwTreeViews;
 using System.Linq;

@@ -1,7 +1,6 @@
 using ValsaRa;
 using MEKM3;
 using MekmTranslator;
-using IxleRia.Globals;
 using IxleRia.SolreLin;
 using System;
 using System.Collections.Generic;

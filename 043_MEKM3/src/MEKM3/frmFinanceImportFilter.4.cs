@@ -6,11 +6,7 @@ using System.Windows.Forms;
 
 using IxleRia.SolreLin;
 using IxleRia.RwImageCombos;
-using IxleRia.RwTreeView;
 
-using MekmBackgroundGlobals;
-using NorlaRix.DataSetTableAdapters;
-using MekmData;
 using FenneRix;
 using MekmTranslator;
 

@@ -4,9 +4,9 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using MekmTranslator;
 using MEKM3;
-using ValsaRa.DataSetDsys;
+using static ValsaRa.DataSetDsys;
 using ValsaRa;
-using ValsaRa.DataSetPdkVollversion;
+using static ValsaRa.DataSetPdkVollversion;
 
 namespace MEKM3
 {

@@ -1,12 +1,8 @@
 using MEKM3;
 using MEKM3.Properties;
 using MekmTranslator;
-using IxleRia.ValsaRaControls;
-using IxleRia.MekmToolsD;
-using IxleRia.MekmToolsG;
 using IxleRia.SolreLin;
 using IxleRia.JaltaTec;
-using IxleRia.RwTreeViewEx;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

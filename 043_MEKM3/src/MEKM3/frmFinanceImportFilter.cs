@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MEKM3.DbIcons;
-using MekmData;
 using ValsaRa;
 using MEKM3;
 using MekmTranslator;

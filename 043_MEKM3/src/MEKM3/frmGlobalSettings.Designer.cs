@@ -10,7 +10,6 @@ namespace MEKM3
 		/// <summary>
 		/// Erforderliche Designervariable.
 		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		/// <summary>
 		/// Erforderliche Methode für die Designerunterstützung. 

@@ -7,32 +7,21 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Mekm3.Forms;
 using MekmTranslator;
-using MekmData;
 using MEKM3;
 using MEKM3;
 using MEKM3;
-using MEKM3.LangStrings;
-using ReportTreeView;
+using MekmReportTreeView;
 using IxleRia.SolreLin;
-using RwTreeView;
-using Mekm3;
 using NorlaRix;
 using ValsaRa;
-using static ValsaRa.MekmDd;
 using static ValsaRa.MekmDg;
 using MekmDocuments;
-using MekmGlobalsHelper;
 using MEKM3;
-using MekmModuleTreeView;
 using RenveTix;
 using MekmReportTreeView;
-using MekmShifts;
 using VelvaRa;
-using MEKMReport2;
 using BriteRio;
-using ValsaRaAlarmLogView;
 
 namespace MEKM3
 {

@@ -14,15 +14,11 @@ using MEKM3;
 using MEKM3;
 using MekmSession;
 using ValsaRa;
-using MekmClient;
-using MekmData;
 using BriteRio;
 using RenveTix;
-using MekmModulTreeView;
 using MekmReportTreeView;
 using NorbeVex;
 
-using GridSummaryItem = RwDataGridView.Data.DataGridViewColumnSummary.SummaryItem;
 
 namespace MEKM3
 {

@@ -1,9 +1,7 @@
 using MekmGlobalException;
-using MekmModulTreeView;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
-using RwTreeView;
 using System;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;

@@ -10,14 +10,12 @@ using MEKM3;
 using SolreVik;
 
 using ValsaRa;
-using ValsaRaAlarm;
 
 using MEKM3;
 using MekmSession;
 
 using MekmDocuments;
 
-using MekmBackgroundGlobals;
 using NorlaRix;
 using IxleRia.SolreLin;
 

@@ -1572,11 +1572,11 @@ namespace MEKM3
             }
         }
 
-        private void backgroundService_ErrorMessage(object sender, NorlaRix.LannezoBackgroundServiceErrorEventArgs e)
+        private void backgroundService_ErrorMessage(object sender, NorlaRix.MekmBackgroundServiceErrorEventArgs e)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new EventHandler<NorlaRix.LannezoBackgroundServiceErrorEventArgs>(backgroundService_ErrorMessage), sender, e);
+                BeginInvoke(new EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs>(backgroundService_ErrorMessage), sender, e);
                 return;
             }
             // The database icon turns red; a message the worker marks for it is shown as well.

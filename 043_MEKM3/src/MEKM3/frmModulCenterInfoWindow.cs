@@ -4,15 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using NorlaRix;
-using MekmClient;
 using ValsaRa;
 using SolreVik;
 using MEKM3;
-using MekmGlobals.PopupForm;
 using MekmHybrid;
-using MekmModulGlobal;
-using MekmModulTreeView;
-using MekmReport;
 using FenneRix;
 using MekmTranslator;
 using MEKM3;
@@ -76,8 +71,8 @@ namespace MEKM3
         /// each map. Calling Add twice for the same ID throws.
         /// </summary>
         private List<Guid> ModulIDs = new List<Guid>();
-        private Dictionary<Guid, MekmClient.OrderTypes> ModulesToUpdate = new Dictionary<Guid, MekmClient.OrderTypes>();
-        private Dictionary<Guid, MekmClient.OrderTypes> ModulesToInit = new Dictionary<Guid, MekmClient.OrderTypes>();
+        private Dictionary<Guid, OrderTypes> ModulesToUpdate = new Dictionary<Guid, OrderTypes>();
+        private Dictionary<Guid, OrderTypes> ModulesToInit = new Dictionary<Guid, OrderTypes>();
         private List<Guid> ModulesInvalid = new List<Guid>();
         /// <summary>
         /// Counts the selected modules left out of a firmware update. It feeds the "SkippedModules"

@@ -7,11 +7,8 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Windows.Forms;
 using ElviLix;
-using MekmBackgroundGlobals;
 using NorlaRix;
-using MekmData;
 using ValsaRa;
-using static ValsaRa.MekmDd;
 using static ValsaRa.MekmDg;
 using MekmDocuments;
 using static ValsaRa.MekmDsys;
@@ -19,15 +16,11 @@ using AlroLor;
 using SynoTix;
 using MekmGlobalException;
 using MEKM3;
-using MekmNetVersion;
-using MekmSvg;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using MEKM3;
-using MekmXml;
 using IxleRia.SolreLin;
-using IxleRia.SolreLin.ExConverter;
 
 namespace MEKM3
 {

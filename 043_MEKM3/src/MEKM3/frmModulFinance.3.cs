@@ -5,24 +5,14 @@ using System.Windows.Forms;
 using System.Text;
 
 using IxleRia.SolreLin;
-using IxleRia.RwElements;
-using IxleRia.RwUnitedData;
 using ValsaRa;
 using static ValsaRa.DataSetDfinance;
-using MekmDfinance;
-using MekmForms;
 using MEKM3;
-using MekmReport2;
 using MekmTranslator;
 using BriteRio;
-using MekmModulTreeView;
-using MekmMwf;
-using MekmSqlForms;
 using MEKM3;
 using MEKM3;
 using MEKM3;
-using MekmUserTreeViewHelpers;
-using MekmData;
 using System.Collections.Generic;
 using System.Diagnostics;
 

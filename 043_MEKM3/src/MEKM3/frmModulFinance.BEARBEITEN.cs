@@ -7,8 +7,6 @@ using ValsaRa;
 using MekmTranslator;
 using System.Windows.Forms;
 using System.ComponentModel;
-using IxleRia.MWTreeView;
-using IxleRia.MWTreeView.NodeDrawHandler;
 
 namespace MEKM3
 {

@@ -9,20 +9,11 @@ using MekmTranslator;
 using MEKM3;
 using MEKM3.DbIcons;
 using ValsaRa;
-using ValsaRa.Builder;
-using MekmDData;
 using static ValsaRa.MekmDsys;
 using System.Linq;
-using ValsaRa.SqlSmo;
-using MekmErrorHandling;
-using MekmErrorHandling.ErrorObjects;
-using MekmDfinance.Class;
 using System.Data;
 using ElviLix;
-using MekmDdocuments;
 using static ValsaRa.DataSetDoc;
-using MekmDdocuments.Class;
-using MekmDdocuments.Class.DirectAccess;
 
 namespace MEKM3
 {

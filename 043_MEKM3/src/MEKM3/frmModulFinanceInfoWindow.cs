@@ -7,7 +7,7 @@ using System.IO;
 using MekmTranslator;
 
 using ValsaRa;
-using ValsaRa.DataSetDfinance;
+using static ValsaRa.DataSetDfinance;
 
 using IxleRia.RwDataGridView;
 

@@ -8,12 +8,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ValsaRa;
 using static ValsaRa.MekmDs;
-using MekmData;
-using MekmDriverSettings;
-using MekmDrivers.TMI;
 using AlroLor;
 using MEKM3;
-using MekmModulTreeView;
 using RenveTix;
 using MekmReportTreeView;
 using MekmSession;
@@ -21,14 +17,11 @@ using VelvaRa;
 using NorbeVex;
 using MEKM3;
 using MekmTranslator;
-using MekmTranslator.Properties;
 using MEKMReport2;
-using MekmTreeViewTables;
 using BriteRio;
 using IxleRia.SolreLin;
-using IxleRia.RwTextBoxAutoSuggestion;
-using IxleRia.RwTreeView;
-using RwDataGridView;
+using IxleRia.RwTreeViews;
+using IxleRia.RwDataGridView;
 
 namespace MEKM3
 {
@@ -609,9 +602,9 @@ namespace MEKM3
         {
             switch (DropDownDayWeekMonth)
             {
-                case ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days: return ConfigExportLogBtr.IntervalTypes.Days;
-                case ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months: return ConfigExportLogBtr.IntervalTypes.Months;
-                case ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Weeks: return ConfigExportLogBtr.IntervalTypes.Weeks;
+                case ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day: return ConfigExportLogBtr.IntervalTypes.Days;
+                case ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month: return ConfigExportLogBtr.IntervalTypes.Months;
+                case ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week: return ConfigExportLogBtr.IntervalTypes.Weeks;
 
                 default: return ConfigExportLogBtr.IntervalTypes.Days;
             }
@@ -620,11 +613,11 @@ namespace MEKM3
         {
             switch (IntervalType)
             {
-                case ConfigExportLogBtr.IntervalTypes.Days: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
-                case ConfigExportLogBtr.IntervalTypes.Weeks: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Weeks;
-                case ConfigExportLogBtr.IntervalTypes.Months: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months;
+                case ConfigExportLogBtr.IntervalTypes.Days: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
+                case ConfigExportLogBtr.IntervalTypes.Weeks: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week;
+                case ConfigExportLogBtr.IntervalTypes.Months: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
 
-                default: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+                default: return ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             }
         }
     }

@@ -1,15 +1,7 @@
 using ValsaRa;
-using ValsaRa.DatabaseTableEnums;
-using ValsaRa.PathGlobals;
-using ValsaRa.SoftwareUser;
-using MekmEventLog;
-using MekmExceptions;
-using MekmSerialUserInterface;
+using static ValsaRa.SoftwareUser;
 using MEKM3;
-using MekmTools.Documents;
 using MekmTranslator;
-using RegistryUtilities;
-using RWControlsSuite;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -598,8 +590,8 @@ namespace MEKM3
 
 				tvCrashProfiles.LoadTreeView("tvReportProfilesCrash", Database.Connection, Database.Icons, ScopeRightNames.TaskReportProfile, actualSoftwareUser, new HybridProfileTypes[]
 				{
-					HybridProfileTypes.CrashBasicParameter,
-					HybridProfileTypes.CrashBasicParameterComm
+					HybridProfileTypes.CrashPlus,
+					HybridProfileTypes.crashremote
 				});
 
 				// The profile and group pages fall back to selecting the root node when no preset
@@ -634,7 +626,7 @@ namespace MEKM3
 
 				tvKpiProfiles.LoadTreeView("tvReportProfiles", Database.Connection, Database.Icons, ScopeRightNames.TaskReportProfile, actualSoftwareUser, new HybridProfileTypes[]
 				{
-					HybridProfileTypes.Kpi
+					HybridProfileTypes.kpi
 				});
 
 				if (presetNodes?.Count > 0)

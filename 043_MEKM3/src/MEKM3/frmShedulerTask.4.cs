@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MekmGlobals.MekmSoftware;
-using MekmData.MekmObserver;
 using System.Xml.Serialization;
-using ValsaRaAlarm.Common;
-using static MekmDriversInterface.SerialUserInterface;
 using MEKM3;
 
 namespace MEKM3

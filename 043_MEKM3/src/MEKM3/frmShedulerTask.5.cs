@@ -246,7 +246,6 @@ namespace MEKM3
         /// Sizing AutoScrollMinSize from the table before docking it preserves its designed size as
         /// the scroll area.
         /// </summary>
-        private bool initPage2D = false;
         private void InitPage2D()
         {
             if (initPage2D)
@@ -433,7 +432,6 @@ namespace MEKM3
 
 
 
-        bool initPage2E = false;
 
         private void InitPage2E()
         {
@@ -531,7 +529,6 @@ namespace MEKM3
 
 
 
-        private bool initPage2F = false;
 
         /// <summary>
         /// Runs once only, so the combo items are not added twice. Parameters parsed from

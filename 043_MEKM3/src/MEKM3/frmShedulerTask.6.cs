@@ -14,12 +14,7 @@ using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using QRCoder;
-using Tools;
-using Tools.GdiForms;
-using Tools.Language;
-using static Tools.GdiForms.GdiBitmapOperations;
 using IxleRia.SolreLin;
-using static MekmGlobals.GlobalsCollection;
 
 namespace MEKM3
 {

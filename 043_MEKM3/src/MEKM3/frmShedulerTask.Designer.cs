@@ -804,7 +804,7 @@ namespace MEKM3
             ModulTreeView.CheckedNodes = (System.Collections.Hashtable)resources.GetObject("ModulTreeView.CheckedNodes");
             ModulTreeView.Database = null;
             ModulTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
-            ModulTreeView.DragAndDropScrollMode = MWControlSuite.ScrollMode.UltraFastScrolling;
+            ModulTreeView.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             ModulTreeView.DropInFreeSpace = true;
             ModulTreeView.ExtendedTemporaryMarkingImage = false;
             ModulTreeView.Filter = "";
@@ -813,13 +813,13 @@ namespace MEKM3
             ModulTreeView.ItemHeight = 26;
             ModulTreeView.Location = new System.Drawing.Point(6, 60);
             ModulTreeView.ModulRight = ValsaRa.SoftwareUser.ScopeRightNames.none;
-            ModulTreeView.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.All;
-            ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.CtrlShift;
+            ModulTreeView.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+            ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             ModulTreeView.Name = "ModulTreeView";
             ModulTreeView.NoRightsColor = System.Drawing.SystemColors.GrayText;
             ModulTreeView.NoRightsColorForParent = false;
             ModulTreeView.ReadOnly = false;
-            ModulTreeView.RubberbandScrollMode = MWControlSuite.ScrollMode.UltraFastScrolling;
+            ModulTreeView.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             ModulTreeView.SelectedID = new System.Guid("00000000-0000-0000-0000-000000000000");
             ModulTreeView.Size = new System.Drawing.Size(715, 526);
             ModulTreeView.Sorted = true;
@@ -918,7 +918,7 @@ namespace MEKM3
             UserTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
             UserTreeView.LastnameFirstname = false;
             UserTreeView.Location = new System.Drawing.Point(6, 35);
-            UserTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.CtrlShift;
+            UserTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             UserTreeView.Name = "UserTreeView";
             UserTreeView.NoRightsColor = System.Drawing.SystemColors.GrayText;
             UserTreeView.NoRightsColorForParent = false;

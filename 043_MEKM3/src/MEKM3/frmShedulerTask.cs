@@ -1,42 +1,29 @@
 using ElviLix;
 using NorlaRix;
 using ValsaRa;
-using ValsaRaAlarmLogView;
-using ValsaRaAlarmLogView.Control;
 using static ValsaRa.MekmDd;
-using MekmDfinance;
 using MekmDocuments;
 using SolreVik;
-using MekmDriversDataSet;
-using MekmDriversInterface;
 using static ValsaRa.MekmDt;
 using static ValsaRa.MekmDsys;
 using AlroLor;
 using SynoTix;
-using MekmForms;
-using MekmForms.Reports;
-using MekmForms.Sheduler;
-using MekmForms.Version;
 using MEKM3;
 using MekmGlobalException;
 using MekmHybrid;
-using MekmModulTreeView;
 using RenveTix;
 using MekmReportTreeView;
-using MekmSerialUserInterface;
 using MekmSession;
 using VelvaRa;
-using MekmSqlForms;
-using MekmSqlSmo;
 using MEKM3;
 using FenneRix;
 using MekmTranslator;
+using MekmModulTreeView;
 using MEKM3;
 using BriteRio;
-using MWTreeView;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
-using IxleRia.RwTreeView;
+using IxleRia.RwTreeViews;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -507,7 +494,7 @@ namespace MEKM3
         /// statistics actions, to build the default file name, mail subject and task name.
         /// SelectedNodeNames, when given, are queued as preset tree selections.
         /// </summary>
-        public frmShedulerTask(SoftwareUser softwareUser, Mekm3Sql Database, MekmDs.ActionTypes ActionType, String ParamsJson = null, FenneRix.ShedulerStatisticTypes shedulerStatisticTypes = FenneRix.ShedulerStatisticTypes.ShedulerStatistic_BtrPerModulOrUser, List<String> SelectedNodeNames = null) :
+        public frmShedulerTask(SoftwareUser softwareUser, Mekm3Sql Database, MekmDs.ActionTypes ActionType, String ParamsJson = null, FenneRix.ShedulerStatisticTypes shedulerStatisticTypes = FenneRix.ShedulerStatisticTypes.Fuhrparkauslastung, List<String> SelectedNodeNames = null) :
             this(softwareUser, Database)
         {
             // When no names are passed, presetNodes stays null. Any code that reads it has to

@@ -696,16 +696,16 @@ namespace MEKM3
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery)
             {
-                ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Select_All;
-                UserTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Select_All;
+                ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
+                UserTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
                 // The battery tree is only set for multi-select; single-select types leave it
                 // unchanged.
-                batteryTreeView1.MultiSelect = MWControlSuite.TreeViewMultiSelect.Select_All;
+                batteryTreeView1.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             }
             else
             {
-                ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Single_Select;
-                UserTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Single_Select;
+                ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Classic;
+                UserTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Classic;
 
                 // A default name is only filled in when the field is empty, so a name the user
                 // typed is never replaced.

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public class AlarmToolStripReender : ToolStripProfessionalRenderer
     {

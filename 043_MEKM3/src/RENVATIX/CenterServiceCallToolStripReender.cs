@@ -2,7 +2,7 @@ using NorbeVex;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public class CenterServiceCallToolStripReender : ToolStripProfessionalRenderer
     {

@@ -1,5 +1,6 @@
 using MEKM3;
 using ValsaRa;
+using MekmSession;
 using System;
 using System.Windows.Forms;
 

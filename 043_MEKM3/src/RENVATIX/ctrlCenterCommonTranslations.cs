@@ -1,6 +1,6 @@
 using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public class ctrlCenterCommonTranslations : TransObject
     {

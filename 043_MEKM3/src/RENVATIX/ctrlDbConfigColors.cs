@@ -7,7 +7,7 @@ using MEKM3;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Shows one clickable swatch per colour setting. Changes are held in NewValues until WriteData
@@ -92,7 +92,7 @@ namespace RENVATIX
         /// </summary>
         private void AddRow(MekmDt.Columns lannezoColorName, MekmDt.Columns? lannezoColorName2)
         {
-            Color DefaultColor = LannezoColors.GetDefaultColor(lannezoColorName);
+            Color DefaultColor = MekmColors.GetDefaultColor(lannezoColorName);
             Color LiveColor = this.DsysConfig.GetParamValueColorLive(lannezoColorName.ToString(), DefaultColor);
 
             // New rows are appended after the four designer rows: hint, headings, separator line
@@ -156,7 +156,7 @@ namespace RENVATIX
 
             if (lannezoColorName2 != null)
             {
-                Color DefaultColor2 = LannezoColors.GetDefaultColor(lannezoColorName2.Value);
+                Color DefaultColor2 = MekmColors.GetDefaultColor(lannezoColorName2.Value);
                 Color LiveColor2 = this.DsysConfig.GetParamValueColorLive(lannezoColorName2.Value.ToString(), DefaultColor2);
 
                 {
@@ -234,7 +234,7 @@ namespace RENVATIX
 
             Panel p = this.tableLayoutPanel3.GetControlFromPosition(col, row) as Panel;
 
-            Color DefaultColor = LannezoColors.GetDefaultColor((MekmDt.Columns)p.Tag);
+            Color DefaultColor = MekmColors.GetDefaultColor((MekmDt.Columns)p.Tag);
             // When no value is stored, the swatch colour stands in as the old value.
             Color LiveColor = this.DsysConfig.GetParamValueColorLive(p.Tag.ToString(), p.BackColor);
 

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public class ctrlDbConfigIcons : MekmTranslator.TransUserControl
     {
@@ -73,7 +73,7 @@ namespace RENVATIX
             {
                 // Each change gets a trace entry before its value is written.
                 Step.AddManualTrace(kvp.Key, Guid.Empty, kvp.Value.OldValue, kvp.Value.NewValue);
-                DsysConfig.SetParamValue(kvp.Key, kvp.Value.NewValue, false);
+                DsysConfig.SetParamValue(kvp.Key, kvp.Value.NewValue ? "1" : "0", false);
                 writeResult++;
             }
             // Cleared so a second call writes nothing and returns 0.

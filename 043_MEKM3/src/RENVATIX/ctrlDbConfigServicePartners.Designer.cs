@@ -1,4 +1,4 @@
-namespace RENVATIX
+namespace MEKM3
 {
     partial class ctrlDbConfigServicePartners
     {

@@ -1,11 +1,9 @@
 using ElviLix;
 using static MEKM3.MekmUserSettings;
-using LannezoData;
 using ValsaRa;
 using NorbeVex;
 using MekmTranslator;
 using MEKM3;
-using LannezoUserTreeView;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using System;
@@ -16,7 +14,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using static ValsaRa.DataSetDsys;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class ctrlDbConfigServicePartners : TransUserControl
     {
@@ -50,7 +48,7 @@ namespace RENVATIX
         /// True while values are set by code, so change handlers ignore those updates.
         /// </summary>
         bool initializing = true;
-        private DbIcons.LannezoIcons Icons;
+        private DbIcons.MekmIcons Icons;
         /// <summary>
         /// IDs soft-deleted since loading. WriteData clears references to them and writes the
         /// deletion trace.
@@ -119,7 +117,7 @@ namespace RENVATIX
             try
             {
                 // Icons must exist before AddColumns, which hands its image list to the ID column.
-                Icons = new DbIcons.LannezoIcons(this, UserSettings.IconHeight, Database.Connection, DbIcons.LannezoIcons.IconTypes.ServicePartner);
+                Icons = new DbIcons.MekmIcons(this, UserSettings.IconHeight, Database.Connection, DbIcons.MekmIcons.IconTypes.ServicePartners);
                 dgvServicePartners.RowTemplate.Height = UserSettings.IconHeight;
 
                 DeletedServicePartners = new List<Guid>();

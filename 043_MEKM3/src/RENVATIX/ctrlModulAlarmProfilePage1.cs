@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 #nullable enable
 
-namespace RENVATIX
+namespace MEKM3
 {
     public class ctrlModulAlarmProfilePage1 : ctrlModulAlarmProfilePage
     {
@@ -91,12 +91,12 @@ namespace RENVATIX
 
             if (blnRel)
             {
-                _relBtr = AddLine("Einschaltstunden pro Zeit (Leasing)", new AlarmProfileType(AlarmProfileSort.Relation, "AlarmProfileRelBtr"));
+                _relBtr = AddLine("Einschaltstunden pro Zeit (Leasing)", new AlarmProfileType(AlarmProfileSort.RelBtr, "AlarmProfileRelBtr"));
             }
 
             if (blnEff)
             {
-                _relEff = AddLine("Nutzungsstunden pro Zeit (Leasing)", new AlarmProfileType(AlarmProfileSort.Relation, "AlarmProfileRelEff"));
+                _relEff = AddLine("Nutzungsstunden pro Zeit (Leasing)", new AlarmProfileType(AlarmProfileSort.RelBtr, "AlarmProfileRelEff"));
             }
 
             if (hasWorkload)
@@ -118,7 +118,7 @@ namespace RENVATIX
 
             AddSeparator();
             AddLine("Statusalarm", new AlarmProfileType(AlarmProfileSort.State, "AlarmProfileState"));
-            AddLine("Beladungssensor Batteriekapazität", new AlarmProfileType(AlarmProfileSort.LoadSensorBattery, "AlarmProfileLoadSensorBattery"));
+            AddLine("Beladungssensor Batteriekapazität", new AlarmProfileType(AlarmProfileSort.LoadSensorBatteryCapacity, "AlarmProfileLoadSensorBattery"));
             _elektrolyt = AddLine("Elektrolyt-Alarm", new AlarmProfileType(AlarmProfileSort.Elektrolyt, "AlarmProfileElektrolyt"));
             AddLine("Hybrid-Batterie", new AlarmProfileType(AlarmProfileSort.HybridBat, "AlarmProfileHybridBat"));
             _event1 = AddLine("Ereingis 1", new AlarmProfileType(AlarmProfileSort.Event, "AlarmProfileEvent1"));
@@ -130,7 +130,7 @@ namespace RENVATIX
             _longPower = AddLine("Dauerbestromt", new AlarmProfileType(AlarmProfileSort.LongPower, "AlarmProfileLongPower"));
             AddLine("Dauer-Eingeloggt", new AlarmProfileType(AlarmProfileSort.LongLogin, "AlarmProfileLongLogin"));
             _departure = AddLine("Abfahrtskontrolle", new AlarmProfileType(AlarmProfileSort.DepartureControl, "AlarmProfileDepartureControl"));
-            _hwClock = AddLine("Ungenauigkeit der Uhr", new AlarmProfileType(AlarmProfileSort.HwClock, "AlarmProfileHwClock"));
+            _hwClock = AddLine("Ungenauigkeit der Uhr", new AlarmProfileType(AlarmProfileSort.HwClockAccuracy, "AlarmProfileHwClock"));
 
             tableLayoutPanel1.ResumeLayout(false);
             tableLayoutPanel1.PerformLayout();
@@ -237,17 +237,17 @@ namespace RENVATIX
 
                 // Charging alarms apply only to DT_Charge, battery-change alarms only to
                 // DT_Battery, and long-power alarms to either of the two.
-                if (driveType != DriveTypes.DT_Charge)
+                if (driveType != DriveTypes.charge)
                 {
                     DisableLine(_batLoad);
                 }
 
-                if (driveType != DriveTypes.DT_Battery)
+                if (driveType != DriveTypes.exchange)
                 {
                     DisableLine(_batChange);
                 }
 
-                if (driveType != DriveTypes.DT_Battery && driveType != DriveTypes.DT_Charge)
+                if (driveType != DriveTypes.exchange && driveType != DriveTypes.charge)
                 {
                     DisableLine(_longPower);
                 }

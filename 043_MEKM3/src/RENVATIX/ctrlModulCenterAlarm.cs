@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using RwForms;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -12,27 +11,13 @@ using MEKM3;
 using MekmTranslator;
 using MEKM3;
 using static ValsaRa.MekmDt;
-using LannezoData;
-using LannezoError;
 using MEKM3;
-using LannezoClient;
-using LANNEZOReport2;
-using ApplicationCheck;
 using static ValsaRa.MekmDsys;
-using ValsaRaAlarm;
-using RENVATIX.DbIcons;
-using MekmDfinance;
-using RwTreeViewEx;
-using LannezoGlobalException;
-using LannezoUserTreeView;
+using IxleRia.RwTreeViews;
 using RenveTix;
-using LannezoModulTreeView;
 using System.IO.Compression;
-using LannezoBackgroundGlobals;
-using RENVATIX.ProfileEditor;
-using RENVATIX.Visualization;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class ctrlModulCenterAlarm : InitTransMulti
     {

@@ -16,15 +16,15 @@ using IxleRia.RwDataGridView;
 
 using ValsaRa;
 
-using LannezoSession;
 
 using MekmTranslator;
 
 using MEKM3;
+using MekmSession;
 
 #endregion usings
 
-namespace RENVATIX
+namespace MEKM3
 {
 	public partial class ctrlModulCenterInfo : InitTransMulti
     {

@@ -6,7 +6,7 @@ using ValsaRa;
 using MekmTranslator;
 using System.Drawing;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public class ctrlModulFinanceAltUnitDropDown : System.Windows.Forms.ComboBox
     {

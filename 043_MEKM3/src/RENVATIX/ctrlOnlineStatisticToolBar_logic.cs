@@ -4,7 +4,7 @@ using MEKM3;
 using System;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class ctrlOnlineStatisticToolBar : TransUserControl
     {

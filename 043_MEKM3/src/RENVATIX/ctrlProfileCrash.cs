@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MEKM3;
 
-namespace RENVATIX
+namespace MEKM3
 {
 	public class ctrlProfileCrash : InitTransProfile
 	{

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     partial class ctrlProfileCrashModularPlus
     {

@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
 using MEKM3;
-using LannezoSession;
+using MekmSession;
 using MEKM3;
 
-namespace RENVATIX
+namespace MEKM3
 {
 
     /// \ingroup mngr_main_grp_profile

@@ -5,23 +5,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
 using static ValsaRa.MekmDt;
-using LannezoServices;
 using ElviLix;
 using static ValsaRa.MekmDg;
 using MEKM3;
 using MEKM3;
-using LannezoToolB;
 using NorbeVex;
 using IxleRia.SolreLin;
 using MEKM3;
-using LannezoMsgs;
-using LannezoError;
-using LannezoGlobalException;
-using LannezoSession;
-using LannezoToolPassword;
 using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
 	public partial class ctrlSwAdmin : MekmTranslator.TransUserControl
 	{
@@ -700,7 +693,7 @@ namespace RENVATIX
 			{
 				// Keeping the dialog in EnterTransponder makes TransponderChanged send readings
 				// into it. The finally block clears it so later readings reach this control again.
-				using (EnterTransponder = new RENVATIX.frmEnterTransponder())
+				using (EnterTransponder = new frmEnterTransponder())
 				{
 					EnterTransponder.txtTranspondernumber.Text = txtTransponder.Text;
 					if (EnterTransponder.ShowDialog(this) == DialogResult.OK)

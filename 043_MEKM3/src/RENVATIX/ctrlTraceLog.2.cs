@@ -1,39 +1,20 @@
 using ElviLix;
-using LannezoBackgroundGlobals;
-using LannezoClient;
-using LannezoData;
 using ValsaRa;
-using static ValsaRa.MekmDd;
-using MekmDfinance;
-using LannezoDriversDataSet;
-using LannezoDriversDataSet.Client.Receipts;
-using LannezoDriversInterface;
 using static ValsaRa.MekmDt;
 using SynoTix;
-using LannezoGlobalException;
 using MEKM3;
-using LannezoHybrid;
 using RenveTix;
-using LannezoReportTreeView;
-using LannezoSerialUserInterface;
-using LannezoSession;
 using VelvaRa;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
-using RwDataGridViewLib;
-using RwForms;
-using RwImageComboLib.Entities.Rights2;
-using RwTreeViewLib;
-using RwTreeViewLib.TreeView.Rights2;
 using System;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Management;
 using System.Windows.Forms;
-using static LannezoDriverSettings.AsyncFailedPacketDetail;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class ctrlTraceLog : InitTransMulti
     {

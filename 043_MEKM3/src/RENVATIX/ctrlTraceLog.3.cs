@@ -6,27 +6,16 @@ using System.Media;
 using System.Text;
 
 using MEKM3;
-using LannezoUserTreeView;
-using LannezoData;
 using MEKM3;
-using LannezoError;
 using MEKM3;
 using MekmTranslator;
-using LannezoClient;
-using LannezoDrivers;
 using static ValsaRa.MekmDsys;
-using LannezoSerialUserInterface;
-using LannezoSqlSmo;
-using LannezoDocuments;
 using static ValsaRa.MekmDg;
-using LannezoReport2;
 using RenveTix;
 using ElviLix;
 
-using ValsaRaAlarm;
-using ValsaRaAlarmLogView;
 
-namespace RENVATIX
+namespace MEKM3
 {
 	public partial class ctrlTraceLog : InitTransMulti
 	{

@@ -3,7 +3,6 @@ using ValsaRa;
 using static ValsaRa.MekmDsys;
 using MEKM3;
 using MekmTranslator;
-using LANNEZOReport2;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,12 +10,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Die Klasse zur Anzeige der Änderungshistorie (Audit Trail) wichtiger Datenbankinhalte.
     /// </summary>
-    public partial class ctrlTraceLog : LANNEZOReport2.InitTransMulti
+    public partial class ctrlTraceLog : InitTransMulti
     {
         /// <summary>
         /// Formats audit log cells for display. The branch is chosen by which column the cell is

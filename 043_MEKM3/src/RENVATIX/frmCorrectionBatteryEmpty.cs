@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     /// <summary>
     /// Dialog that shifts a block of logbook entries by one common offset. The earliest shifted
@@ -1229,7 +1229,7 @@ namespace RENVATIX
             // picAttention
             // 
             this.picAttention.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.picAttention.Image = global::RENVATIX.Properties.Resources.Alert48;
+            this.picAttention.Image = global::MEKM3.Properties.Resources.Alert48;
             this.picAttention.Location = new System.Drawing.Point(3, 81);
             this.picAttention.Name = "picAttention";
             this.picAttention.Size = new System.Drawing.Size(48, 48);

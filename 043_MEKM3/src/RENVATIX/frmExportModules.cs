@@ -6,14 +6,14 @@ using System.Windows.Forms;
 using ValsaRa;
 using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
 	public class frmExportModules : TransForm
 	{
 		private readonly Mekm3Sql database;
 		private readonly SoftwareUser softwareUser;
 		private readonly List<Guid> scopeIDs;
-		private readonly LannezoSession.Session session;
+		private readonly MekmSession.Session session;
 		private readonly ModulRowCollection selectedModules;
 		private List<string> ColumnNames;
 		private System.ComponentModel.IContainer components;
@@ -48,7 +48,7 @@ namespace RENVATIX
 		{ }
 
 		public frmExportModules(Mekm3Sql Database, SoftwareUser SoftwareUser,
-			ModulRowCollection SelectedModules, LannezoSession.Session session)
+			ModulRowCollection SelectedModules, MekmSession.Session session)
 		{
 			InitializeComponent();
 			Translate();
@@ -167,13 +167,13 @@ namespace RENVATIX
 
 		private string WriteXml()
 		{
-			using (RENVATIX.DataSetExportLannezo3ModulesTableAdapters.ModulesTableAdapter modulesTableAdapter =
-				new RENVATIX.DataSetExportLannezo3ModulesTableAdapters.ModulesTableAdapter())
-		  using (RENVATIX.DataSetExportLannezo3ModulesTableAdapters.DxModulesStateTableAdapter dxModulesStateTableAdapter =
-				new RENVATIX.DataSetExportLannezo3ModulesTableAdapters.DxModulesStateTableAdapter())
-		  using (RENVATIX.DataSetExportLannezo3ModulesTableAdapters.DsysConfigTableAdapter dsysConfigTableAdapter =
-				new RENVATIX.DataSetExportLannezo3ModulesTableAdapters.DsysConfigTableAdapter())
-		  using (DataSetExportLannezo3Modules dataSetExportLannezo3Modules = new DataSetExportLannezo3Modules())
+			using (MEKM3.DataSetExportMekm3ModulesTableAdapters.ModulesTableAdapter modulesTableAdapter =
+				new MEKM3.DataSetExportMekm3ModulesTableAdapters.ModulesTableAdapter())
+		  using (MEKM3.DataSetExportMekm3ModulesTableAdapters.DxModulesStateTableAdapter dxModulesStateTableAdapter =
+				new MEKM3.DataSetExportMekm3ModulesTableAdapters.DxModulesStateTableAdapter())
+		  using (MEKM3.DataSetExportMekm3ModulesTableAdapters.DsysConfigTableAdapter dsysConfigTableAdapter =
+				new MEKM3.DataSetExportMekm3ModulesTableAdapters.DsysConfigTableAdapter())
+		  using (DataSetExportMekm3Modules dataSetExportLannezo3Modules = new DataSetExportMekm3Modules())
 			  {
 				  modulesTableAdapter.Connection = database.Connection;
 				  dxModulesStateTableAdapter.Connection = database.Connection;

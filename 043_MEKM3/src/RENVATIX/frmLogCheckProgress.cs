@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
 	/// <summary>
 	/// Zusammenfassende Beschreibung für frmLogCheckProgress.

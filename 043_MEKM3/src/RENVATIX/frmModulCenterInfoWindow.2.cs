@@ -2,24 +2,15 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using RENVATIX.Properties;
-using LannezoClient;
 using ValsaRa;
-using LannezoDevices;
 using NordeTro;
 using MEKM3;
-using LannezoSqlSmo.LannezoEvents;
-using LannezoSqlSmo.LannezoModules;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
-using RwHexBox;
-using RwHexBoxEx;
-using RwImageCombosGuid;
-using RwTreeView;
-using RwForms;
+using IxleRia.RwHexBoxes;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class frmModulCenterInfoWindow : TransForm
     {

@@ -4,46 +4,28 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
-using GridCommon;
-using LannezoData;
 using ValsaRa;
 using MekmTranslator;
 using MEKM3;
-using LannezoUserTreeView;
 using MEKM3;
 using MEKM3;
 using IxleRia.RwDataGridView;
-using LannezoSerialUserInterface;
 using NordeTro;
-using RwTreeView;
 using System.Drawing.Imaging;
-using RENVATIX.DbIcons;
 using System.IO;
-using LannezoSqlForms;
 using FenneRix;
 using DravoTec.WinForms;
 using System.Data.SqlClient;
 using ComponentPro.Ftp;
-using static ValsaRa.Dx;
-using RwForms;
-using RwDataGridView;
+using IxleRia.RwDataGridView;
 using System.Runtime.InteropServices.ComTypes;
 using System.Runtime.InteropServices;
-using LannezoModulBase;
-using LannezoDrivers;
-using static RENVATIX.frmProfileCreateUpdate;
 using System.Linq.Expressions;
-using static ElviLix.AesCrypt;
-using RENVATIX.Properties;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class frmModulCenterInfoWindow : TransForm
     {
-        #region variablen
-        public List<Guid> ModulIDs;
-        #endregion
-
         #region subs
 
         #region SetValue
@@ -81,11 +63,11 @@ namespace RENVATIX
                 // flashes in step with the ones already blinking.
                 if (BlinkState)
                 {
-                    lbl.BackColor = LannezoColors.AlarmOverdueBlink;
+                    lbl.BackColor = MekmColors.AlarmOverdueBlink;
                 }
                 else
                 {
-                    lbl.BackColor = LannezoColors.AlarmOverdue;
+                    lbl.BackColor = MekmColors.AlarmOverdue;
                 }
                 // The label is added on every call with no check for duplicates. If the same label
                 // is set again while blinking, it appears in the list more than once.

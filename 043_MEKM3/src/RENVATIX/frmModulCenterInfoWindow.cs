@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using ValsaRa;
 using MekmTranslator;
 using MEKM3;
-using RessourceIcons;
+using static MEKM3.RessourceIcons;
 using IxleRia.RwDataGridView;
 
-namespace RENVATIX {
+namespace MEKM3 {
 	public partial class frmModulCenterInfoWindow : TransForm {
 		public frmModulCenterInfoWindow(Mekm3Sql Database, ctrlModulCenterInfo info, RwDataGridView dgvData, LogProhibitions logProhibitions) {
 			InitializeComponent();

@@ -3,12 +3,11 @@ using ValsaRa;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
-using RwDataGridView;
-using RwImageCombos;
-using RwTreeViewEx;
+using IxleRia.RwDataGridView;
+using IxleRia.RwTreeViews;
 using System.Windows.Forms;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class frmModulFinance : TransForm
     {

@@ -1,6 +1,6 @@
 using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class frmShedulerTask
         : TransForm

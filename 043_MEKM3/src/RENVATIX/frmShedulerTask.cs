@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MekmTranslator;
 
-namespace RENVATIX
+namespace MEKM3
 {
     public partial class frmShedulerTask : TransForm
     {
@@ -13,7 +13,7 @@ namespace RENVATIX
         /// </summary>
         private void InitializeComponentPart6()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RENVATIX.frmShedulerTask));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmShedulerTask));
             this.lblRepeatDays.Location = new System.Drawing.Point(126, 81);
             this.lblRepeatDays.Name = "lblRepeatDays";
             this.lblRepeatDays.Size = new System.Drawing.Size(39, 13);

@@ -30,22 +30,22 @@ namespace BriteRio {
             // 
             // tvModulClasses
             // 
-            this.tvModulClasses.AllowDrag = MWControlSuite.DragDropMode.NotAllowed;
+            this.tvModulClasses.AllowDrag = MWControlSuite.DragDropMode.None;
             this.tvModulClasses.AllowKeyASelectAll = false;
             this.tvModulClasses.AllowKeyEscapeDeselectAll = false;
             this.tvModulClasses.AllowKeyF2LabelEditing = false;
             this.tvModulClasses.CheckedNodes = ((System.Collections.Hashtable) (resources.GetObject ("tvModulClasses.CheckedNodes")));
             this.tvModulClasses.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tvModulClasses.DragAndDropScrollMode = MWControlSuite.ScrollMode.Scrollbars;
+            this.tvModulClasses.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvModulClasses.DropInFreeSpace = true;
             this.tvModulClasses.ExtendedTemporaryMarkingImage = false;
             this.tvModulClasses.HideSelection = false;
             this.tvModulClasses.Location = new System.Drawing.Point (1, 24);
             this.tvModulClasses.Margin = new System.Windows.Forms.Padding (2);
-            this.tvModulClasses.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.OutOfTreeview;
-            this.tvModulClasses.MultiSelect = MWControlSuite.TreeViewMultiSelect.MouseCheckAndDragMoveUpDown;
+            this.tvModulClasses.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+            this.tvModulClasses.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             this.tvModulClasses.Name = "tvModulClasses";
-            this.tvModulClasses.RubberbandScrollMode = MWControlSuite.ScrollMode.Scrollbars;
+            this.tvModulClasses.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvModulClasses.Size = new System.Drawing.Size (298, 490);
             this.tvModulClasses.TabIndex = 2;
             this.tvModulClasses.AfterSelNodeChanged += new MWControlSuite.MWTreeView.MWPropertyEventHandler (this.tvUsers_AfterSelNodeChanged);

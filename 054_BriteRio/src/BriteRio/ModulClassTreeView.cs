@@ -316,7 +316,7 @@ namespace BriteRio {
         private void tvUsers_AfterSelect(object sender, TreeViewEventArgs e) {
             // Only in this mode is the set rebuilt here. In every other mode AfterSelNodeChanged
             // does it.
-            if (this.MultiSelect == TreeViewMultiSelect.NotAllowed) {
+            if (this.MultiSelect == TreeViewMultiSelect.Classic) {
                 this.SelectedModulClasses.Clear();
                 foreach (TreeNode node in this.tvModulClasses.SelNodes.Keys) {
                     this.AddNodeAndSubNodes(node);

@@ -4,7 +4,6 @@ using static MEKM3.MekmUserSettings;
 using ValsaRa;
 using MekmSession;
 using MekmTranslator;
-using MekmUserTreeView.DataSetUsersTableAdapters;
 using MWControlSuite;
 using IxleRia.SolreLin;
 using IxleRia.RwImageCombos;
@@ -424,6 +423,12 @@ namespace BriteRio
                 ret.Add(node.Name);
             }
             return ret;
+        }
+
+        public Guid SelectedMainGroup
+        {
+            // Always throws; training events have no main group.
+            get { throw new NotSupportedException(); }
         }
 
         public void SelectNodes(IEnumerable<string> SelectedNodeNames)
@@ -1040,15 +1045,15 @@ namespace BriteRio
             this.tvTrainingEvents.AllowKeyF2LabelEditing = false;
             this.tvTrainingEvents.CheckedNodes = ((System.Collections.Hashtable)(resources.GetObject("tvTrainingEvents.CheckedNodes")));
             this.tvTrainingEvents.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tvTrainingEvents.DragAndDropScrollMode = MWControlSuite.ScrollMode.Full;
+            this.tvTrainingEvents.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvTrainingEvents.ExtendedTemporaryMarkingImage = false;
             this.tvTrainingEvents.HideSelection = false;
             this.tvTrainingEvents.Location = new System.Drawing.Point(1, 69);
             this.tvTrainingEvents.Margin = new System.Windows.Forms.Padding(2);
-            this.tvTrainingEvents.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right | MWControlSuite.MouseClearSelNodes.Middle;
+            this.tvTrainingEvents.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right | MWControlSuite.MouseClearSelNodes.None;
             this.tvTrainingEvents.MultiSelect = MWControlSuite.TreeViewMultiSelect.MultiPathToParents;
             this.tvTrainingEvents.Name = "tvTrainingEvents";
-            this.tvTrainingEvents.RubberbandScrollMode = MWControlSuite.ScrollMode.Full;
+            this.tvTrainingEvents.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvTrainingEvents.Size = new System.Drawing.Size(298, 445);
             this.tvTrainingEvents.TabIndex = 2;
             this.tvTrainingEvents.AfterSelNodeChanged += new MWControlSuite.MWTreeView.MWPropertyEventHandler(this.tvUsers_AfterSelNodeChanged);

@@ -15,7 +15,6 @@ using MekmSession;
 using MekmTranslator;
 using MWControlSuite;
 using IxleRia.RwTreeViews;
-using IxleRia.RwTreeViews.Nodes;
 
 namespace BriteRio
 {
@@ -283,6 +282,12 @@ namespace BriteRio
             }
 
             return NodeNames;
+        }
+
+        public Guid SelectedMainGroup
+        {
+            // Always throws; user groups have no main group.
+            get { throw new NotSupportedException(); }
         }
 
         public void SelectNodes(IEnumerable<string> SelectedGroupNodeNames)

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using ValsaRa;
 using System.Text;
 
-namespace RENVATIX
+namespace MEKM3
 {
   /// <summary>
   /// Filter dialog over master data. Row 0 of tableFields is the header. Each further row holds a
@@ -288,7 +288,7 @@ namespace RENVATIX
           ViewEmail = false;
           ViewDescription2 = dsysConfig.GetParamValueBool("chkViewBatDescription2", true);
           break;
-        case UserTypes.Administrator:
+        case UserTypes.SwAdmin:
           ViewPkNumber = dsysConfig.GetParamValueBool("chkViewUserPkNumber", true);
           ViewDescription = dsysConfig.GetParamValueBool("chkViewUserDescription", true);
           ViewCompany = dsysConfig.GetParamValueBool("chkViewUserCompany", true);
@@ -323,16 +323,16 @@ namespace RENVATIX
         {
           case UserTypes.User:
             // The (byte) casts require AlarmSort to be stored as a byte; any other type throws.
-            // For users, AdminEntranceLock profiles feed the class profile list. For batteries and
+            // For users, class expiration profiles feed the class profile list. For batteries and
             // administrators that list keeps only the blank entry.
-            if ((byte)dr["AlarmSort"] == (byte)SpecialSortTypes.Standard) aList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
-            if ((byte)dr["AlarmSort"] == (byte)SpecialSortTypes.AdminEntranceLock) cList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
+            if ((byte)dr["AlarmSort"] == (byte)AlarmProfileSort.Expiration) aList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
+            if ((byte)dr["AlarmSort"] == (byte)AlarmProfileSort.ClassExpiration) cList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
             break;
           case UserTypes.Battery:
-            if ((byte)dr["AlarmSort"] == (byte)SpecialSortTypes.Administrator) aList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
+            if ((byte)dr["AlarmSort"] == (byte)AlarmProfileSort.BatExpiration) aList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
             break;
-          case UserTypes.Administrator:
-            if ((byte)dr["AlarmSort"] == (byte)SpecialSortTypes.Administrator) aList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
+          case UserTypes.SwAdmin:
+            if ((byte)dr["AlarmSort"] == (byte)AlarmProfileSort.Expiration) aList.Add((Guid)dr["AlarmProfileID"], dr["Name"].ToString());
             break;
         }
       }
@@ -480,7 +480,7 @@ namespace RENVATIX
           // Value combo index 0 means Yes.
           if (item.ColumnName == "IsSoftwareuser")
           {
-            fit.Condition = ConditionTypes.Equal;
+            fit.Condition = ConditionTypes.equals;
             fit.Value = ((ComboBox)txtValue).SelectedIndex == 0;
           }
           else
@@ -496,11 +496,11 @@ namespace RENVATIX
                 string x = cmbC.SelectedIndex == -1 ? "" : item.Values[cmbC.SelectedIndex];
                 if (x == "true")
                 {
-                  fit.Condition = ConditionTypes.Equal;
+                  fit.Condition = ConditionTypes.equals;
                 }
                 else
                 {
-                  fit.Condition = ConditionTypes.NotEqual;
+                  fit.Condition = ConditionTypes.unequals;
                 }
                 fit.Value = null;
                 break;
@@ -508,13 +508,13 @@ namespace RENVATIX
               case FieldItemValueTypes.ListValue:
                 ComboBox cmb = txtValue as ComboBox;
                 fit.Value = cmb.SelectedIndex == -1 ? "" : item.Values[cmb.SelectedIndex];
-                fit.Condition = ConditionTypes.Equal;
+                fit.Condition = ConditionTypes.equals;
                 break;
 
               case FieldItemValueTypes.GuidListValue:
                 ComboBox cmbG = txtValue as ComboBox;
                 fit.Value = cmbG.SelectedIndex == -1 ? Guid.Empty : item.GuidValues[cmbG.SelectedIndex];
-                fit.Condition = ConditionTypes.Equal;
+                fit.Condition = ConditionTypes.equals;
                 break;
 
               case FieldItemValueTypes.StringValue:
@@ -524,16 +524,16 @@ namespace RENVATIX
                 switch (cmbCondition.SelectedIndex)
                 {
                   case 1:
-                    fit.Condition = ConditionTypes.BeginWith;  //Starts with
+                    fit.Condition = ConditionTypes.beginsWith;  //Starts with
                     break;
                   case 2:
-                    fit.Condition = ConditionTypes.EndWith;  //Ends with
+                    fit.Condition = ConditionTypes.endwith;  //Ends with
                     break;
                   case 3:
-                    fit.Condition = ConditionTypes.BeginAndEndWith;  //Contains
+                    fit.Condition = ConditionTypes.contains;  //Contains
                     break;
                   default:
-                    fit.Condition = ConditionTypes.Equal;  //Equals 
+                    fit.Condition = ConditionTypes.equals;  //Equals 
                     break;
                 }
                 break;
@@ -545,13 +545,13 @@ namespace RENVATIX
                 switch (cmbCondition.SelectedIndex)
                 {
                   case 1:
-                    fit.Condition = ConditionTypes.Less;  // <
+                    fit.Condition = ConditionTypes.smaller;  // <
                     break;
                   case 2:
-                    fit.Condition = ConditionTypes.Greater;  // >
+                    fit.Condition = ConditionTypes.greater;  // >
                     break;
                   default:
-                    fit.Condition = ConditionTypes.Equal;  // =
+                    fit.Condition = ConditionTypes.equals;  // =
                     break;
                 }
                 break;
@@ -827,7 +827,7 @@ namespace RENVATIX
           cmb1.ItemsAdd(new FieldItemType(CommonTranslations.Name, "Lastname", false), true);
           if (ViewPkNumber) cmb1.ItemsAdd(new FieldItemType(CommonTranslations.IDNumber, "PkNumber", false), true);
           break;
-        case UserTypes.Administrator:
+        case UserTypes.SwAdmin:
           cmb1.ItemsAdd(new FieldItemType(CommonTranslations.FirstName, "Firstname", true), true);
           cmb1.ItemsAdd(new FieldItemType(CommonTranslations.LastName, "Lastname", true), true);
           if (ViewPkNumber) cmb1.ItemsAdd(new FieldItemType(CommonTranslations.PkNumber, "PkNumber", true), true);
@@ -906,7 +906,7 @@ namespace RENVATIX
             }
           }
           break;
-        case UserTypes.Administrator:
+        case UserTypes.SwAdmin:
           cmb1.ItemsAdd(new FieldItemType(CommonTranslations.MayDriveUntil, "ExpirationDate", FieldItemValueTypes.DateTimeValue), true);
           for (int i = 0; i < MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length; i++)
           {

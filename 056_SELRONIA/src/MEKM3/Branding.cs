@@ -171,13 +171,20 @@ namespace MEKM3 {
 						if (!Directory.Exists(sPath))
                         {
 							Directory.CreateDirectory(sPath);
-							DirectoryInfo info = new DirectoryInfo(sPath);
-							DirectorySecurity security = info.GetAccessControl();
-							// Lets all local users change files and subfolders created later in
-							// this machine-wide folder, not only the user who made it. InheritOnly
-							// applies the rule to children, not to the folder itself.
-							security.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly, AccessControlType.Allow));
-							info.SetAccessControl(security);
+							try
+							{
+								DirectoryInfo info = new DirectoryInfo(sPath);
+								DirectorySecurity security = info.GetAccessControl();
+								// Lets all local users change files and subfolders created later in
+								// this machine-wide folder, not only the user who made it. InheritOnly
+								// applies the rule to children, not to the folder itself.
+								security.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly, AccessControlType.Allow));
+								info.SetAccessControl(security);
+							}
+							catch (PlatformNotSupportedException)
+							{
+								// No Windows access rules here (Mono): the folder keeps the default rights.
+							}
 						}
 						string sPathOld = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + ProgramName.Replace(MEKM_Text, "MEKM3");
 						if (Directory.Exists(sPathOld))

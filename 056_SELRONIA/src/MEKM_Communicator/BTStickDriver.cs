@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SELRONIA.Easykey.NetManager.Driver;
 
 using SELRONIA.Easykey;
-using SELRONIA.Easykey.Crashmodem;
 using System.Threading;
 using MekmTranslator;
 using System.Management;

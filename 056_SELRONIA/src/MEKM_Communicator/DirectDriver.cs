@@ -5,14 +5,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MobileKeyManager;
-using MobileKeyManager.DAO;
-using MobileKeyManager.DAO.Util;
 
-using MobileKeyManager.DAO.Orders;
-using MobileKeyManager.DAO.Reports;
-using MobileKeyManager.DAO.Access;
-using MobileKeyManager.DAO.Configs;
 
 using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Orders;

@@ -1,6 +1,5 @@
 using System;
 using SELRONIA.Easykey.NetManager.Driver;
-using MobileKeyManager.DAO.Master;
 using SELRONIA.Easykey.CrashRemote;
 using SELRONIA.Easykey.Hybrid;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MekmTranslator;
 using MEKM3;
-using MEKM3.PortsFTDI;
+using static MEKM3.PortsFTDI;
 
 namespace MEKM_Communicator
 {
@@ -30,8 +30,8 @@ namespace MEKM_Communicator
             {
                 rwportDirectPort.SelectedIndex = -1;
             }
-            optCable.Image = DbIcons.MekmManagerIcons.ConnDirect.ToBitmap();
-            optInfrared.Image = DbIcons.MekmManagerIcons.ConnInfrared.ToBitmap();
+            optCable.Image = MEKM3.DbIcons.MekmManagerIcons.ConnDirect.ToBitmap();
+            optInfrared.Image = MEKM3.DbIcons.MekmManagerIcons.ConnInfrared.ToBitmap();
             optCable.Checked = !settings.InfraredMode;
             optInfrared.Checked = settings.InfraredMode;
             chkAskForCableOrders.Checked = !settings.AutoOrder;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SELRONIA.Redlion.DM.Duino;
 using MekmTranslator;
 using static MekmTranslator.CommonTranslations;
 using static SELRONIA.Easykey.NetManager.Driver.ConnectionProxy;

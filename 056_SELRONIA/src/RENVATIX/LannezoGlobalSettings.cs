@@ -562,10 +562,17 @@ namespace MEKM3
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
-                DirectoryInfo dirInfo = new DirectoryInfo(dir);
-                DirectorySecurity dirAcl = dirInfo.GetAccessControl();
-                dirAcl.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly, AccessControlType.Allow));
-                dirInfo.SetAccessControl(dirAcl);
+                try
+                {
+                    DirectoryInfo dirInfo = new DirectoryInfo(dir);
+                    DirectorySecurity dirAcl = dirInfo.GetAccessControl();
+                    dirAcl.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly, AccessControlType.Allow));
+                    dirInfo.SetAccessControl(dirAcl);
+                }
+                catch (PlatformNotSupportedException)
+                {
+                    // No Windows access rules here (Mono): the folder keeps the default rights.
+                }
             }
             return dir;
         }

@@ -79,7 +79,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 			propertyManager.Load(reader);
 			// If the Omit style is not set, a property missing from the stream is reset to null.
 			// If Omit is set, the current value is kept.
-			resetMissing = (reader.Style & PersistStyle.Omit) == 0;
+			resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == 0;
 
 			read = false;
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.TestConditionIndex)) {

@@ -106,7 +106,7 @@ namespace SysaVo.WinForms.Data.Expressions
 
 			// In non-descriptive styles, a property absent from the stream is reset. The
 			// Descriptive style keeps the current value instead.
-			bool resetMissing = !reader.Style.HasFlag((Enum)PersistStyle.Descriptive);
+			bool resetMissing = !reader.Style.HasFlag((Enum)PersistableStyle.KeepOldValues);
 			bool valueSet = false;
 
 			// Indices passed to ShouldSerialize follow the order of propertyNames: 0 is Value, 1
@@ -329,7 +329,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			{
 				pm.Load(reader);
 
-				bool resetMissing = !reader.Style.HasFlag((Enum)PersistStyle.Descriptive);
+				bool resetMissing = !reader.Style.HasFlag((Enum)PersistableStyle.KeepOldValues);
 				bool valueSet = false;
 
 				if (pm.ShouldSerialize(reader, 0))

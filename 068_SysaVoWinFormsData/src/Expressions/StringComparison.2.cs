@@ -1,7 +1,5 @@
 using System;
 using SysaVo.WinForms.Data;
-using SysaVo.WinForms.Base.Xml;
-using SysaVo.WinForms.Base.Serialization;
 
 namespace SysaVo.WinForms.Data.Expressions
 {

@@ -78,11 +78,6 @@ namespace SysaVo.WinForms.Data.Expressions
 
 		#region IPropertyManagerContainer Members
 
-		PropertyManager.ContainerCollection IPropertyManagerContainer.Properties
-		{
-			get { return null; }
-		}
-
 		[System.CLSCompliant(false)]
 		override protected void ResolveNestedProperties(System.IO.BinaryWriter savedPropertyManagers,
 			int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
@@ -145,7 +140,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			propertyManager.Load(reader);
 			// Only a full (non-branch) load treats a missing IgnoreCase entry as a reset to the
 			// default; a branch-style load keeps the current value when the entry is absent.
-			bool processProperty = (((reader as IPersistBase).Style & PersistStyle.Branch) == 0);
+			bool processProperty = (((reader as IPersistBase).Style & PersistableStyle.KeepOldValues) == 0);
 
 			if (propertyManager.ShouldSerialize(reader, Indexes.IgnoreCase2))
 			{

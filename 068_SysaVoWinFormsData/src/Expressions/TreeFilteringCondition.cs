@@ -103,7 +103,7 @@ namespace SysaVo.WinForms.Data.Expressions
             // Unless the reader style includes DeferReadyAll, a tree missing from the stored state
             // clears the current one, so a load replaces the settings instead of merging into
             // them.
-            bool resetMissing = (reader.Style & PersistStyle.DeferReadyAll) == PersistStyle.None;
+            bool resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == PersistableStyle.None;
             bool found = false;
             // The tree is read only when the property manager reports property zero as stored;
             // otherwise found stays false.

@@ -96,7 +96,7 @@ namespace SysaVo.WinForms.Data.Expressions
             reader.Style.GetType();
             // Unless the reader style includes DeferReadyAll, a tree missing from the stored state
             // resets Tree to null, so a load fully replaces the expression.
-            bool resetMissing = (reader.Style & PersistStyle.DeferReadyAll) == PersistStyle.None;
+            bool resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == PersistableStyle.None;
             bool found = false;
             // The tree is read only when the property manager reports property zero as stored;
             // otherwise found stays false.

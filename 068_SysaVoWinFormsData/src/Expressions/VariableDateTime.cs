@@ -36,7 +36,7 @@ namespace SysaVo.WinForms.Data.Expressions {
             bool found;
             // A reader that does not use the Full style resets each missing value to its default.
             // A Full reader leaves the current value unchanged when a key is absent.
-            bool applyDefaults = (iPersistReader.Style & PersistenceStyles.Full) == 0;
+            bool applyDefaults = (iPersistReader.Style & PersistableStyle.KeepOldValues) == 0;
 
             DateTime fixedDate = default(DateTime);
             found = iPersistReader.Read("FixedDate", ref fixedDate);

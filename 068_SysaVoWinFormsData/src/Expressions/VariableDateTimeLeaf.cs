@@ -262,7 +262,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			
 			// A partial load keeps the current value of any property missing from the stream. A
 			// full load resets a missing property to its default.
-			bool bIsPartial = (reader.Style & WinFormsPersistStyle.Partial) == WinFormsPersistStyle.Partial;
+			bool bIsPartial = (reader.Style & PersistableStyle.KeepOldValues) == PersistableStyle.KeepOldValues;
 			bool bFound = false;
 			
 			if (_vsArea.ShouldSerialize(reader, PropertyIndex.Direction2))

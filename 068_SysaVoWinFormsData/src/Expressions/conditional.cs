@@ -23,17 +23,6 @@ namespace SysaVo.WinForms.Data.Expressions
 		/// </summary>
 		readonly static string[] operandsProperties = new string[] { "Operand" };
 
-		#region IPropertyManagerContainer Members (explicit)
-
-		[CLSCompliant(false)]
-		PropertyManager.ContainerCollection IPropertyManagerContainer.Containers
-		{
-			// No nested container collection is exposed. The single operand's state goes through
-			// propertyManager instead.
-			get { return null; }
-		}
-
-		#endregion
 		#region IPropertyManagerContainer overrides
 
 		[CLSCompliant(false)]
@@ -95,7 +84,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			// The load treats the stream as carrying explicit property values only when the
 			// Default style bit is clear. In that case an operand absent from the stream is meant
 			// to be cleared, not kept.
-			bool serializeProperties = (persist.Style & PersistStyle.Default) == 0;
+			bool serializeProperties = (persist.Style & PersistableStyle.Default) == 0;
 			bool didSerializeProperty = false;
 			IOperand<TInput> localOperand = default(IOperand<TInput>);
 

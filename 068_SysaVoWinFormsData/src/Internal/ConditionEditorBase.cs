@@ -13,7 +13,7 @@ namespace SysaVo.WinForms.Data.Internal
 	/// Represents base class for filtering condition editors.
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ConditionEditorBase : UserControl, IFilteringConditionEditorFactory
+	public partial class ConditionEditorBase : UserControl, IFilteringConditionEditorFactory
 	{
 		#region Nested types
 
@@ -41,19 +41,16 @@ namespace SysaVo.WinForms.Data.Internal
 
 			#endregion
 
-			#region TreeProtected
+			#region CreateOperation
 
 			/// <summary>
 			/// Gets expression tree.
 			/// </summary>
-			protected override IOperand<bool> TreeProtected
+			protected override IOperand<bool> CreateOperation()
 			{
-				get
-				{
-					// The operation is looked up by name and value type on every read. The cast
-					// assumes the builder returns a boolean operand for "equal".
-					return (IOperand<bool>)OperationBuilder.BuildOperation("equal", typeof(T));
-				}
+				// The operation is looked up by name and value type on every call. The cast
+				// assumes the builder returns a boolean operand for "equal".
+				return (IOperand<bool>)OperationBuilder.BuildOperation("equal", typeof(T));
 			}
 
 			#endregion
@@ -308,8 +305,16 @@ namespace SysaVo.WinForms.Data.Internal
 		{
 			get
 			{
-				return null;
+				return GetDisplayName();
 			}
+		}
+
+		/// <summary>
+		/// Gets the name of the condition shown in the editor list.
+		/// </summary>
+		public virtual string GetDisplayName()
+		{
+			return null;
 		}
 
 		#endregion

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using SysaVo.WinForms.Base;
 using SysaVo.WinForms.Internal.UI;
 
 using ControlStyleUtils = SysaVo.WinForms.Internal.UI.ControlStyleUtils;

@@ -3,10 +3,7 @@ using System.Data.SqlTypes;
 using System.IO;
 using System.Reflection;
 
-using SysaVo.WinForms.Converters;
 using SysaVo.WinForms.Data.Expressions;
-using SysaVo.WinForms.Data.Internal.Fields;
-using SysaVo.WinForms.FieldControl;
 using SysaVo.WinForms.Internal;
 
 
@@ -57,7 +54,7 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
       }
 
     //---------------------------------------------------------------
-    protected override IOperand< bool > BuildNotExpression()
+    protected override IOperand<bool> CreateOperation()
       {
       // The filter matches the complement of the picked days: the day-of-week tree wrapped in Not.
       return new Not( GetOrCreateInnerCondition().Tree );
@@ -65,12 +62,12 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
 
 
     //---------------------------------------------------------------
-    protected override bool IsLeafCondition()
-      {
+    protected override bool ShowAddChildLeaves
+			{ get {
       // Not a leaf because it wraps another condition, yet it adds no child leaves; its expression
       // comes only from BuildNotExpression.
       return false;
-      }
+      } }
 
 
     //---------------------------------------------------------------
@@ -107,13 +104,13 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
       return l_Ret;
       }
     //---------------------------------------------------------------------
-    protected override void ResolveNestedProperties2( BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5 )
+    protected override void ResolveNestedProperties( BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5 )
       {
       m_PropertyManager.SaveState( A_0, A_1, A_2 );
       // The base condition is written one level deeper at slot 0, and the inner condition at slot
       // 1, so restore must use the same depth and slot order.
       base.ResolveNestedProperties( A_0, A_1 + 1, 0, A_3, out A_4, out A_5 );
-      BuildContainerCollection().ResolveNestedProperties< int >( ref m_PropertyManager, A_0, A_1 + 1, 1, A_3, ref A_4, ref A_5 );
+      BuildContainerCollection().ResolveNestedProperties( ref m_PropertyManager, A_0, A_1 + 1, 1, A_3, ref A_4, ref A_5 );
       }
     //---------------------------------------------------------------------
     protected override void RestorePropertyManagers( BinaryReader A_0, int A_1, int A_2, bool A_3 )
@@ -122,7 +119,7 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
       // Must mirror the save order exactly: own state first, then the base at slot 0, then the
       // inner condition at slot 1.
       base.RestorePropertyManagers( A_0, A_1 + 1, 0, A_3 );
-      BuildContainerCollection().RestorePropertyManagers< int >( ref m_PropertyManager, A_0, A_1 + 1, 1, A_3 );
+      BuildContainerCollection().RestorePropertyManagers( ref m_PropertyManager, A_0, A_1 + 1, 1, A_3 );
       }
     //---------------------------------------------------------------------
     void IPropertyManagerContainer.RestorePropertyManagers( BinaryReader A_0, int A_1, int A_2, bool A_3 )
@@ -134,7 +131,7 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
     protected override void ResetDirty()
       {
       base.ResetDirty();
-      BuildContainerCollection().ResetDirty< int >( ref m_PropertyManager );
+      BuildContainerCollection().ResetDirty( ref m_PropertyManager );
       }
     //---------------------------------------------------------------------
     void IPropertyManagerContainer.ResetDirty()
@@ -145,7 +142,7 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
     protected override void MakeSetDirty()
       {
       base.MakeSetDirty();
-      BuildContainerCollection().MakeSetDirty< int >( ref m_PropertyManager );
+      BuildContainerCollection().MakeSetDirty( ref m_PropertyManager );
       }
     //---------------------------------------------------------------------
     void IPropertyManagerContainer.MakeSetDirty()

@@ -13,7 +13,7 @@ namespace SysaVo.WinForms.Data.Internal {
 #region DateTimeConditionEditor
 internal partial class DateTimeConditionEditor : TypedDateTimeConditionFactory<DateTimeConditionEditor.DateTimeFilterCondition> {
 #region Properties
-public override string GetOperatorName() {
+public override string GetDisplayName() {
 	return Resources.FilterConditionGreaterThanEqual;
 }
 #endregion Properties
@@ -140,15 +140,17 @@ protected override IOperand<bool> CreateOperation() {
 	return operation;
 }
 
-protected override bool IsEmptyCondition() {
+protected override bool ShowAddChildLeaves
+			{ get {
 	return false;
-}
+} }
 
-public override DataField GetDataField() {
+public override DataField DataField
+			{
+				get {
 	return base.DataField;
 }
-
-public override void SetDataField(DataField dataField) {
+				set { DataField dataField = value;
 	base.DataField = dataField;
 	// The cast throws InvalidCastException for any field that is not a DateTimeDataField, and a
 	// null field throws on ContentType.
@@ -159,6 +161,9 @@ public override void SetDataField(DataField dataField) {
 		SetLevel(DateTimeLevel.Day);
 	}
 }
+			}
+
+
 
 DateTimeLevel IDateTimeFilteringCondition.Level {
 #region Exported
@@ -183,29 +188,29 @@ private PropertyManager.ContainerCollection GetNestedContainers() {
 /// Own properties go first at the given depth and nested ones at depth + 1; RestoreNestedState
 /// reads them in that same order.
 /// </summary>
-protected override void SaveNestedState(BinaryWriter writer, int depth, int index, bool onlyDirty, out bool isAnySet, out bool isAnyDirty) {
+protected override void ResolveNestedProperties(BinaryWriter writer, int depth, int index, bool onlyDirty, out bool isAnySet, out bool isAnyDirty) {
 	propertyManager.SaveState(writer, depth, index);
 	base.ResolveNestedProperties(writer, depth + 1, 0, onlyDirty, out isAnySet, out isAnyDirty);
 	isAnySet = isAnySet | propertyManager.IsAnySet;
 	isAnyDirty = isAnyDirty | propertyManager.IsAnyDirty;
 }
 
-protected override void RestoreNestedState(BinaryReader reader, int depth, int index, bool onlyDirty) {
+protected override void RestorePropertyManagers(BinaryReader reader, int depth, int index, bool onlyDirty) {
 	propertyManager.RestoreFromState(reader, depth, index);
 	base.RestorePropertyManagers(reader, depth + 1, 0, onlyDirty);
 }
 
-protected override void ResetDirtyState() {
+protected override void ResetDirty() {
 	base.ResetDirty();
 	propertyManager.ResetDirty();
 }
 
-protected override void MarkAllDirty() {
+protected override void MakeSetDirty() {
 	base.MakeSetDirty();
 	propertyManager.MakeSetDirty();
 }
 
-protected override void WriteState(IPersistWriter writer) {
+protected override void Save(IPersistWriter writer) {
 	base.Save(writer);
 	propertyManager.Save(writer);
 	// The level is written after the base and property manager state so that ReadState can read
@@ -213,7 +218,7 @@ protected override void WriteState(IPersistWriter writer) {
 	writer.WriteEnum("Level", (ulong)GetLevel(), typeof(DateTimeLevel));
 }
 
-protected override void ReadState(IPersistReader reader) {
+protected override void Load(IPersistReader reader) {
 	base.Load(reader);
 	propertyManager.Load(reader);
 	// Bit 0 of the reader style being clear means a missing "Level" entry resets the level to

@@ -54,7 +54,7 @@ namespace SysaVo.WinForms.Data.Internal
 			PresetDateDisplay preset = PresetDateDisplay.Create(value.ToPresetValue());
 			// This raises SelectedIndexChanged, which reports a condition change before the count
 			// below is applied. That handler reads the count still held from before this call.
-			m_dateTimeTypeCombo.SelectedIndex = (int)preset.Preset();
+			m_dateTimeTypeCombo.SelectedIndex = (int)preset.Preset;
 
 			// NumericUpDown throws ArgumentOutOfRangeException for values outside 0 to 366, so
 			// XValue must stay in that range.

@@ -9,7 +9,7 @@ namespace SysaVo.WinForms.Data.Internal
     /// </summary>
     internal class DateTimeEqualEditor : TypedDateTimeConditionFactory<DateTimeEqualEditor.DateTimeEqualCondition>
     {
-        public override string GetConditionTitle()
+        public override string GetDisplayName()
         {
             return Resources.FilterConditionEqual;
         }
@@ -64,7 +64,7 @@ namespace SysaVo.WinForms.Data.Internal
             /// component test a single number, so "day of month = 15" matches the 15th of every
             /// month and year.
             /// </summary>
-            protected override SysaVo.WinForms.Data.Expressions.IOperand<bool> CreateFilterOperand()
+            protected override SysaVo.WinForms.Data.Expressions.IOperand<bool> CreateOperation()
             {
                 SysaVo.WinForms.Data.Expressions.IOperand<bool> dteCond = null;
                 switch (this.level)
@@ -142,10 +142,10 @@ namespace SysaVo.WinForms.Data.Internal
             /// <summary>
             /// An equality test on dates always needs a value; an empty one is not accepted.
             /// </summary>
-            protected override bool SupportsEmptyValue()
-            {
+            protected override bool ShowAddChildLeaves
+			{ get {
                 return (false);
-            }
+            } }
 
             public override DataField DataField
             {

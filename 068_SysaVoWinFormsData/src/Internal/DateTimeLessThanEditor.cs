@@ -61,15 +61,18 @@ namespace SysaVo.WinForms.Data.Internal
               return new Not(condition.Tree);
           }
 
-          protected override bool IsValueSet()
-          {
+          protected override bool ShowAddChildLeaves
+			{ get {
               return false;
-          }
+          } }
 
-          public override DataField GetDataField()
-          {
+          public override DataField DataField
+			{
+				get {
               return base.DataField;
           }
+				set { base.DataField = value; }
+			}
 
           DateTimeLevel IDateTimeFilteringCondition.Level
           {
@@ -82,7 +85,7 @@ namespace SysaVo.WinForms.Data.Internal
               return null;
           }
 
-          protected override void WriteProperties(BinaryWriter writer, int numberOfNestedProperties,
+          protected override void ResolveNestedProperties(BinaryWriter writer, int numberOfNestedProperties,
                                                   int sizeAllowedForCurrentNestedProperty, bool recursive,
                                                   out bool isAnyPropertySet, out bool isAnyPropertyDirty)
           {
@@ -97,7 +100,7 @@ namespace SysaVo.WinForms.Data.Internal
               isAnyPropertyDirty = isAnyPropertyDirty | levelProperties.IsAnyDirty;
           }
 
-          protected override void ReadProperties(BinaryReader reader, int numberOfNestedProperties,
+          protected override void RestorePropertyManagers(BinaryReader reader, int numberOfNestedProperties,
                                                  int sizeAllowedForCurrentNestedProperty, bool recursive)
           {
               levelProperties.RestoreFromState(reader, numberOfNestedProperties,
@@ -106,19 +109,19 @@ namespace SysaVo.WinForms.Data.Internal
               base.RestorePropertyManagers(reader, numberOfNestedProperties + 1, 0, recursive);
           }
 
-          protected override void ResetDirtyState()
+          protected override void ResetDirty()
           {
               base.ResetDirty();
               levelProperties.ResetDirty();
           }
 
-          protected override void MarkDirty()
+          protected override void MakeSetDirty()
           {
               base.MakeSetDirty();
               levelProperties.MakeSetDirty();
           }
 
-          protected override void SaveConditionState(IPersistWriter writer)
+          protected override void Save(IPersistWriter writer)
           {
               base.Save(writer);
               levelProperties.Save(writer);

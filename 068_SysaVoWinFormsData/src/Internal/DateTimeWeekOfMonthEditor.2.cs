@@ -66,7 +66,7 @@ namespace SysaVo.WinForms.Data.Internal
             #endregion
 
             #region Methods
-            protected override IOperand<bool> BuildExpression()
+            protected override IOperand<bool> CreateOperation()
             {
                 IOperand<bool> subExpression = null;
 
@@ -109,10 +109,10 @@ namespace SysaVo.WinForms.Data.Internal
             /// <summary>
             /// Never reports empty, so the condition always contributes, even as a constant false.
             /// </summary>
-            protected override bool IsEmpty()
-            {
+            protected override bool ShowAddChildLeaves
+			{ get {
                 return false;
-            }
+            } }
 
             /// <summary>
             /// week must be in 0..4, or the array access throws.
@@ -149,7 +149,7 @@ namespace SysaVo.WinForms.Data.Internal
                 return null;
             }
 
-            protected override void SaveNestedState(BinaryWriter writer, int containerId, int version, bool invariantCulture, out bool isAnySet, out bool isAnyDirty)
+            protected override void ResolveNestedProperties(BinaryWriter writer, int containerId, int version, bool invariantCulture, out bool isAnySet, out bool isAnyDirty)
             {
                 propertyManager.SaveState(writer, containerId, version);
 
@@ -213,7 +213,7 @@ namespace SysaVo.WinForms.Data.Internal
 
                 // Unless the invariant-culture style is used, a missing "Weeks" entry clears the
                 // selection. Otherwise the current selection is kept.
-                bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistStyle.InvariantCulture) == 0;
+                bool resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == 0;
                 bool found = false;
 
                 if (propertyManager.ShouldSerialize(reader, 0))

@@ -62,15 +62,15 @@ namespace SysaVo.WinForms.Data.Internal
 			/// <summary>
 			/// Overrides base.
 			/// </summary>
-			protected override bool IsEmptyCondition()
-			{
+			protected override bool ShowAddChildLeaves
+			{ get {
 				// Never empty, because an empty selection still yields a "false" operand instead
 				// of no filter.
 				return false;
-			}
+			} }
 
 			// Overrides base.
-			protected override IOperand<bool> BuildDayOperation()
+			protected override IOperand<bool> CreateOperation()
 			{
 				var days = GetSelectedDayIndexes();
 				// All seven days checked gives constant true and none gives constant false, so the
@@ -135,7 +135,7 @@ namespace SysaVo.WinForms.Data.Internal
 				return null;
 			}
 
-			protected override void SaveNestedState(BinaryWriter writer, int indent, int tabSize, bool saveAll, out bool isSet, out bool isDirty)
+			protected override void ResolveNestedProperties(BinaryWriter writer, int indent, int tabSize, bool saveAll, out bool isSet, out bool isDirty)
 			{
 				// The property state is written before the base nested state, and the restore
 				// below reads in the same order; changing one order breaks the other.
@@ -199,7 +199,7 @@ namespace SysaVo.WinForms.Data.Internal
 				propertyManager.Load(reader);
 				// Outside complex deserialization, a missing "Days" array clears the days below
 				// rather than keeping earlier values.
-				treeState = (reader.Style & PersistStyle.ComplexDeserialization) == 0;
+				treeState = (reader.Style & PersistableStyle.KeepOldValues) == 0;
 				if (propertyManager.ShouldSerialize(reader, 0))
 				{
 					days = (bool[])reader.ReadArray("Days", null, typeof(bool[]), null, out arraySet);

@@ -137,9 +137,8 @@ namespace SysaVo.WinForms.Data.Internal {
       return(condition);
     }
 
-    public override string DisplayName
+    public override string GetDisplayName()
     {
-      get
       {
         return(Resources.FilterConditionDayOfWeek);
       }
@@ -417,9 +416,8 @@ namespace SysaVo.WinForms.Data.Internal {
       }
     }
 
-    public override string DisplayName
+    public override string GetDisplayName()
     {
-      get
       {
         return(Resources.FilterConditionNotDayOfWeek);
       }

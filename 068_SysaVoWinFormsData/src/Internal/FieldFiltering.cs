@@ -6,6 +6,7 @@ namespace SysaVo.WinForms.Data.Internal
 	using System.IO;
 	using SysaVo.WinForms;
 	using SysaVo.WinForms.Internal;
+	using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
 
 	/// <exclude/>
 	[EditorBrowsable(EditorBrowsableState.Never)]
@@ -213,7 +214,7 @@ namespace SysaVo.WinForms.Data.Internal
 		private void Load(IPersistReader r)
 		{
 			this.pm.Load(r);
-			bool reset = (r.Style & PersistStyle.PropertyExistenceIndicator) == 0;
+			bool reset = (r.Style & PersistableStyle.KeepOldValues) == 0;
 			bool read = false;
 
 			if (this.pm.ShouldSerialize(r, PropertyIndexes.FilterOnIndex))

@@ -281,7 +281,7 @@ namespace SysaVo.WinForms.Data.Internal
         protected virtual void Load(IPersistReader reader)
         {
             _propertyManager.Load(reader);
-            bool resetIfNotRead = (reader.Style & PersistStyle.CascadeLoad) == 0;
+            bool resetIfNotRead = (reader.Style & PersistableStyle.KeepOldValues) == 0;
             bool read = false;
             if (_propertyManager.ShouldSerialize(reader, DefaultValues.Origin))
             {

@@ -1,7 +1,6 @@
 using SysaVo.WinForms.Data.Expressions;
 using SysaVo.WinForms.Internal;
 using Microsoft.Win32;
-using SysaVo.WinForms.Native;
 using System.Windows.Forms;
 using SysaVo.WinForms.Data.Internal;
 

@@ -54,7 +54,7 @@ namespace SysaVo.WinForms.Data.Internal
 
 		#region Save/load
 
-		protected override void SavePropertyManagers(BinaryWriter writer, int depth, int index, bool saveAll, out bool isSet, out bool isDirty)
+		protected override void ResolveNestedProperties(BinaryWriter writer, int depth, int index, bool saveAll, out bool isSet, out bool isDirty)
 		{
 			// This manager's state is written at the given depth before the base group's nested
 			// state, which goes one level deeper at index 0; restore must read in the same order.
@@ -112,7 +112,7 @@ namespace SysaVo.WinForms.Data.Internal
 			p_PropertyManager.Load(reader);
 			// Unless the reader merges, a stored value that is absent clears the inner condition
 			// rather than keeping the current one.
-			bool resetMissing = (reader.Style & PersistStyle.Merge) == 0;
+			bool resetMissing = (reader.Style & PersistableStyle.Merge) == 0;
 			bool found = false;
 
 			// The inner condition is read only when its property, slot 0, is marked for
@@ -172,7 +172,7 @@ namespace SysaVo.WinForms.Data.Internal
 			return Evaluate(record, dataFields);
 		}
 
-		protected override void SavePropertyManagers(BinaryWriter writer, int depth, int index, bool saveAll, out bool isSet, out bool isDirty)
+		protected override void ResolveNestedProperties(BinaryWriter writer, int depth, int index, bool saveAll, out bool isSet, out bool isDirty)
 		{
 			p_PropertyManager.SaveState(writer, depth, index);
 			// Same layout as the tree variant: own state at depth, base group nested at depth + 1,
@@ -227,7 +227,7 @@ namespace SysaVo.WinForms.Data.Internal
 			base.Load(reader);
 			p_PropertyManager.Load(reader);
 			// A load without the merge style drops an inner condition that the stored data lacks.
-			bool resetMissing = (reader.Style & PersistStyle.Merge) == 0;
+			bool resetMissing = (reader.Style & PersistableStyle.Merge) == 0;
 			bool found = false;
 
 			if (p_PropertyManager.ShouldSerialize(reader, 0))

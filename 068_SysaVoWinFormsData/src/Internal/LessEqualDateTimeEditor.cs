@@ -159,23 +159,17 @@ namespace SysaVo.WinForms.Data.Internal
 				return opearnd1;
 			}
 
-			protected override bool ShouldIgnore()
-			{
+			protected override bool ShowAddChildLeaves
+			{ get {
 				return false;
-			}
+			} }
 
-			public override DataField GetDataField()
+			public override DataField DataField
 			{
+				get {
 				return base.DataField;
 			}
-
-			/// <summary>
-			/// The base field is set before the cast, so a non-DateTimeDataField is stored and then
-			/// throws InvalidCastException. Date-only fields switch the level to Day, because a
-			/// time part has no meaning for them.
-			/// </summary>
-			public override void SetDataField(DataField A_0)
-			{
+				set { DataField A_0 = value;
 				base.DataField = A_0;
 				DateTimeDataField field1 = (DateTimeDataField) A_0;
 				if (field1.ContentType == DateTimeContentType.Date)
@@ -183,6 +177,14 @@ namespace SysaVo.WinForms.Data.Internal
 					this.SetLevel(DateTimeLevel.Day);
 				}
 			}
+			}
+
+			/// <summary>
+			/// The base field is set before the cast, so a non-DateTimeDataField is stored and then
+			/// throws InvalidCastException. Date-only fields switch the level to Day, because a
+			/// time part has no meaning for them.
+			/// </summary>
+			
 
 			DateTimeLevel IDateTimeFilteringCondition.Level
 			{
@@ -206,7 +208,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// and dirty flags are ORed with this manager's flags, so the caller sees a change from
 			/// any depth.
 			/// </summary>
-			protected override void SaveProperties(BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
+			protected override void ResolveNestedProperties(BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
 			{
 				this.propertyManager.SaveState(A_0, A_1, A_2);
 				base.ResolveNestedProperties(A_0, A_1 + 1, 0, A_3, out A_4, out A_5);
@@ -217,25 +219,25 @@ namespace SysaVo.WinForms.Data.Internal
 			/// <summary>
 			/// Must mirror SaveProperties: own state first at A_1, then nested state at A_1 + 1.
 			/// </summary>
-			protected override void LoadProperties(BinaryReader A_0, int A_1, int A_2, bool A_3)
+			protected override void RestorePropertyManagers(BinaryReader A_0, int A_1, int A_2, bool A_3)
 			{
 				this.propertyManager.RestoreFromState(A_0, A_1, A_2);
 				base.RestorePropertyManagers(A_0, A_1 + 1, 0, A_3);
 			}
 
-			protected override void ResetDirtyState()
+			protected override void ResetDirty()
 			{
 				base.ResetDirty();
 				this.propertyManager.ResetDirty();
 			}
 
-			protected override void MarkDirty()
+			protected override void MakeSetDirty()
 			{
 				base.MakeSetDirty();
 				this.propertyManager.MakeSetDirty();
 			}
 
-			protected override void SavePersistent(IPersistWriter A_0)
+			protected override void Save(IPersistWriter A_0)
 			{
 				base.Save(A_0);
 				this.propertyManager.Save(A_0);
@@ -245,7 +247,7 @@ namespace SysaVo.WinForms.Data.Internal
 				A_0.WriteEnum("Level", (ulong) (int) this.GetLevel(), typeof(DateTimeLevel));
 			}
 
-			protected override void LoadPersistent(IPersistReader A_0)
+			protected override void Load(IPersistReader A_0)
 			{
 				base.Load(A_0);
 				this.propertyManager.Load(A_0);

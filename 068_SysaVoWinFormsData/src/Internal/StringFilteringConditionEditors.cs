@@ -44,7 +44,7 @@ namespace SysaVo.WinForms.Data.Internal
 			{
 			}
 
-			protected override IOperand<bool> BuildFilterTree()
+			protected override IOperand<bool> CreateOperation()
 			{
 				// The cast assumes the condition is bound to a string field; any other field type
 				// throws InvalidCastException here.
@@ -78,7 +78,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// Wraps the positive test in Not, so "not starts with" is always the exact complement
 			/// of StringStartsWith for the same field and value.
 			/// </summary>
-			protected override IOperand<bool> BuildFilterTree()
+			protected override IOperand<bool> CreateOperation()
 			{
 				return new Not(new StringStartsWith((StringDataField)DataField, Value));
 			}
@@ -110,7 +110,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// <summary>
 			/// Same string-field cast rule as starts with.
 			/// </summary>
-			protected override IOperand<bool> BuildFilterTree()
+			protected override IOperand<bool> CreateOperation()
 			{
 				return new StringEndsWith((StringDataField)DataField, Value);
 			}
@@ -141,7 +141,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// <summary>
 			/// The exact complement of the ends-with tree for the same field and value.
 			/// </summary>
-			protected override IOperand<bool> BuildFilterTree()
+			protected override IOperand<bool> CreateOperation()
 			{
 				return new Not(new StringEndsWith((StringDataField)DataField, Value));
 			}
@@ -175,7 +175,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// The string-field cast applies here too; the value is passed to StringContains
 			/// unchanged.
 			/// </summary>
-			protected override IOperand<bool> BuildFilterTree()
+			protected override IOperand<bool> CreateOperation()
 			{
 				return new StringContains((StringDataField)DataField, Value);
 			}
@@ -206,7 +206,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// <summary>
 			/// The exact complement of StringContains for the same field and value.
 			/// </summary>
-			protected override IOperand<bool> BuildFilterTree()
+			protected override IOperand<bool> CreateOperation()
 			{
 				return new Not(new StringContains((StringDataField)DataField, Value));
 			}

@@ -4,9 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SysaVo.WinForms.Data.Formats;
 using SysaVo.WinForms.Internal.UI;
-using SysaVo.WinForms.Data.Design;
 
 #endregion
 

@@ -19,7 +19,7 @@ namespace SysaVo.WinForms.Data.Internal
 					// The tree is rebuilt lazily only when the flag is set, so repeated reads and
 					// repeated Evaluate calls reuse the same instance until a derived class sets
 					// ConditionChanged again.
-					this.m_tree = this.TreeProtected;
+					this.m_tree = this.CreateOperation();
 					// The flag is cleared before AddChildLeaves runs, so a read of Tree from
 					// inside AddChildLeaves returns the tree being built instead of rebuilding it
 					// again.
@@ -215,7 +215,7 @@ namespace SysaVo.WinForms.Data.Internal
 		/// When overridden in a derived class returns an operator node of the expression tree that defines the restriction specified by the editor.
 		/// </summary>
 		/// <value>This value is a field restriction filtering expression.</value>
-		protected abstract SysaVo.WinForms.Data.Expressions.IOperand<bool> TreeProtected{get;}
+		protected abstract SysaVo.WinForms.Data.Expressions.IOperand<bool> CreateOperation();
 
 		/// <summary>
 		/// When overridden in a derived class adds child leaves to the tree.
@@ -253,7 +253,7 @@ namespace SysaVo.WinForms.Data.Internal
 		{ 
 			// When the reader's style lacks VisibleData, properties absent from the stream are
 			// reset to defaults instead of keeping their current values.
-			bool obsolete = (reader.Style & SysaVo.WinForms.Internal.PersistStyle.VisibleData) == 0;
+			bool obsolete = (reader.Style & PersistableStyle.KeepOldValues) == 0;
 			bool s_isRead = false;
 
 			this.m_propertyManager.Load(reader);

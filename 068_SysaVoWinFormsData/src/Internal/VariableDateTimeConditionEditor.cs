@@ -77,10 +77,10 @@ namespace SysaVo.WinForms.Data.Internal
 			/// <summary>
 			/// Greater than needs a concrete date; an empty value is not allowed.
 			/// </summary>
-			protected override bool AllowsNullValue()
-			{
+			protected override bool ShowAddChildLeaves
+			{ get {
 				return false;
-			}
+			} }
 
 			DateTimeLevel IDateTimeFilteringCondition.Level
 			{
@@ -92,7 +92,7 @@ namespace SysaVo.WinForms.Data.Internal
 			/// The level is written first, and the base manager then gets index + 1, so restore has
 			/// to read in the same order.
 			/// </summary>
-			protected override void SaveNestedState(BinaryWriter writer, int index, int count, bool all, out bool anySet, out bool anyDirty)
+			protected override void ResolveNestedProperties(BinaryWriter writer, int index, int count, bool all, out bool anySet, out bool anyDirty)
 			{
 				propertyManager.SaveState(writer, index, count);
 				base.ResolveNestedProperties(writer, index + 1, 0, all, out anySet, out anyDirty);
@@ -102,26 +102,26 @@ namespace SysaVo.WinForms.Data.Internal
 				anyDirty = anyDirty | propertyManager.IsAnyDirty;
 			}
 
-			protected override void RestoreNestedState(BinaryReader reader, int index, int count, bool all)
+			protected override void RestorePropertyManagers(BinaryReader reader, int index, int count, bool all)
 			{
 				// Must mirror SaveNestedState: the level first, then the base at index + 1.
 				propertyManager.RestoreFromState(reader, index, count);
 				base.RestorePropertyManagers(reader, index + 1, 0, all);
 			}
 
-			protected override void ResetDirtyState()
+			protected override void ResetDirty()
 			{
 				base.ResetDirty();
 				propertyManager.ResetDirty();
 			}
 
-			protected override void MarkDirty()
+			protected override void MakeSetDirty()
 			{
 				base.MakeSetDirty();
 				propertyManager.MakeSetDirty();
 			}
 
-			protected override void SaveCondition(IPersistWriter writer)
+			protected override void Save(IPersistWriter writer)
 			{
 				base.Save(writer);
 				propertyManager.Save(writer);

@@ -16,6 +16,10 @@ namespace DravoTec.WinForms.Internal.Highlight
 		Attributes,
 		CustomGridLine,
 		Pane,
-		Unknown
-	}
+		Unknown,
+        SeriesOrPoint = 11,
+        None = 12,
+        NoHighlight = 13,
+        Header = 14,
+    }
 }

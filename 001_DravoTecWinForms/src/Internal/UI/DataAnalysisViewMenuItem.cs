@@ -2,7 +2,7 @@ using System;
 using SysaVo.WinForms;
 using SysaVo.WinForms.Internal;
 using System.Windows.Forms;
-using DravoTec.WinForms.Data;
+using SysaVo.WinForms.Data;
 using System.Drawing;
 using DravoTec.WinForms.Adornments;
 using ContextMenu = SysaVo.WinForms.Internal.ContextMenu;

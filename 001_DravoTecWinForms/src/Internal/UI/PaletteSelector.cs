@@ -56,7 +56,7 @@ namespace DravoTec.WinForms.Internal.UI
 		void OnPaletteListChanged(object sender, EventArgs e)
 		{
 
-			this.Chart.Palette = ((PaletteItem) this.m_paletteList.SelectedItem()).Key;
+			this.Chart.Palette = ((PaletteItem) this.m_paletteList.SelectedItem).Key;
 			this.ItemContainer.ContextMenu.Close();
 			this.Chart.OnInternalCommand(new CommandUIEventArgs(29495, null));
 		}
@@ -67,7 +67,7 @@ namespace DravoTec.WinForms.Internal.UI
 		/// </summary>
 		void AddPalettes()
 		{
-			if (this.m_paletteList.Source().Count > 0)
+			if (this.m_paletteList.Source.Count > 0)
 				return;
 
 			this.m_paletteList.SetColumnCount(1);
@@ -80,7 +80,7 @@ namespace DravoTec.WinForms.Internal.UI
 				string paletteName = paletteNames[i];
 				if (paletteName == currentPalette)
 					selectedIndex = i;
-				this.m_paletteList.Source().Add(new PaletteItem(paletteName, i));
+				this.m_paletteList.Source.Add(new PaletteItem(paletteName, i));
 			}
 			this.m_paletteList.SetSelectedIndex(selectedIndex);
 		}
@@ -116,8 +116,8 @@ namespace DravoTec.WinForms.Internal.UI
 				{
 					components.Dispose();
 					// The preview bitmap is disposed here only when components is not null.
-					if (this.m_paletteList.BackImage() != null)
-						this.m_paletteList.BackImage().Dispose();
+					if (this.m_paletteList.BackImage != null)
+						this.m_paletteList.BackImage.Dispose();
 				}
 			}
 			base.Dispose(disposing);

@@ -3,6 +3,7 @@ namespace DravoTec.WinForms.Internal.UI
 	using System;
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
+	using FillMode = DravoTec.WinForms.FillMode;
 	using System.Collections.Generic;
 	using System.Windows.Forms;
 	using DravoTec.WinForms.Adornments;

@@ -1,7 +1,7 @@
 using DravoTec.WinForms;
 using DravoTec.WinForms.Internal.Galleries;
 using DravoTec.WinForms.Adornments;
-using DravoTec.WinForms.Data;
+using SysaVo.WinForms.Data;
 using System;
 using System.Linq;
 using System.Windows.Forms;

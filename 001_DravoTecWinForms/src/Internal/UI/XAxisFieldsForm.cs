@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SysaVo.WinForms.Data;
 using SysaVo.WinForms.Data.Internal;
 using SysaVo.WinForms.Internal;
-using SysaVo.WinForms.Internal.Context;
 using SysaVo.WinForms.Internal.UI;
 
 namespace DravoTec.WinForms.Internal.UI

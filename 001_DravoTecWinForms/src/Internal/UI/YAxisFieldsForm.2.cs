@@ -3,8 +3,8 @@ namespace DravoTec.WinForms.Internal.UI
 	using System.Drawing;
 	using System.Windows.Forms;
 	using DravoTec.WinForms;
-	using DravoTec.WinForms.Data;
-	using DravoTec.WinForms.Data.Internal;
+	using SysaVo.WinForms.Data;
+	using SysaVo.WinForms.Data.Internal;
 	using DravoTec.WinForms.Adornments;
 	using SysaVo.WinForms.Internal;
 	using SysaVo.WinForms.Internal.UI;

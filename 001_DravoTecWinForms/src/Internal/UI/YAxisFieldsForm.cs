@@ -6,14 +6,13 @@ namespace DravoTec.WinForms.Internal.UI
 	using System.Linq;
 	using System.Windows.Forms;
 	using DravoTec.WinForms;
-	using DravoTec.WinForms.Data;
-	using DravoTec.WinForms.Data.Internal;
+	using SysaVo.WinForms.Data;
+	using SysaVo.WinForms.Data.Internal;
 	using SysaVo.WinForms.Internal;
 	using SysaVo.WinForms.Internal.UI;
 	using DravoTec.WinForms.Adornments;
 	using SysaVo.WinForms.Data;
 	using SysaVo.WinForms.Data.Internal;
-	using SysaVo.WinForms.Internal.Drawing;
 	using SysaVo.WinForms.Internal.UI;
 
 	partial class YAxisFieldsForm : DropDownMenuForm

@@ -6,8 +6,6 @@ using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Adornments;
 using DravoTec.WinForms.Serialization;
 using SysaVo.WinForms.Data;
-using SysaVo.WinForms.Design;
-using SysaVo.WinForms.Styles;
 using SysaVo.WinForms.Internal;
 
 namespace DravoTec.WinForms.Internal.UI

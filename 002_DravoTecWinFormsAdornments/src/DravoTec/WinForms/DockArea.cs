@@ -8,6 +8,11 @@ namespace DravoTec.WinForms
         Left,
         Top,
         Right,
-        Bottom
+        Bottom,
+        TopSide = 4,
+        RightSide = 5,
+        LeftSide = 6,
+        BottomSide = 7,
+        Document = 8,
     }
 }

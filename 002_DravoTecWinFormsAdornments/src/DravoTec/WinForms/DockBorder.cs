@@ -7,6 +7,9 @@ namespace DravoTec.WinForms
     {
         None,
         External,
-        Internal
+        Internal,
+        Scrollable = 3,
+        Flat = 4,
+        Bottom = 5,
     }
 }

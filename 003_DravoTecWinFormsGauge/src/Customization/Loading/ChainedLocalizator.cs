@@ -19,17 +19,17 @@ namespace DravoTec.WinForms.Gauge.Customization.Loading
 
 		static ChainedLocalizator ()
 		{
-			Primary.AddLoader (i.awp);
-			Secondary.AddLoader (i.c);
-			Fallback.AddLoader (i.d);
+			Primary.AddLoader (EmbeddedResourceLocator.Primary);
+			Secondary.AddLoader (EmbeddedResourceLocator.Secondary);
+			Fallback.AddLoader (EmbeddedResourceLocator.Fallback);
 			// The file-system flag is read once, when the class is first used; changing the
 			// setting later does not reorder the chains.
 			bool first = GaugeSettings.GetInstance ().GetSearchResourceInFileSystemFirst ();
 			// With first set, each file-system loader goes to index 0 and is asked before the
 			// loader added above; otherwise it is asked after it.
-			Primary.AddLoader (h.awh, first);
-			Secondary.AddLoader (h.awi, first);
-			Fallback.AddLoader (h.awj, first);
+			Primary.AddLoader (FileSystemResourceLocator.Primary, first);
+			Secondary.AddLoader (FileSystemResourceLocator.Secondary, first);
+			Fallback.AddLoader (FileSystemResourceLocator.Fallback, first);
 		}
 
 		private ChainedLocalizator ()

@@ -316,7 +316,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         ti.AnimationSpan = fi.AnimationSpan;
         ti.Main = fi.Main;
         ti.Snap = fi.Snap;
-        ti.ToolTip = fi.ToolTip;
+        ((IHitTestTarget)ti).ToolTip = ((IHitTestTarget)fi).ToolTip;
         ti.UseRangeColor = fi.UseRangeColor;
         ti.Value = fi.Value;
         
@@ -546,7 +546,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         {
           case "Glare":
             if (!visible)
-              m.a(MaskTypes.Glare, false);
+              m.EnableMask(MaskTypes.Glare, false);
             return;
           case "InsideEffects":
             if (!visible)
@@ -762,7 +762,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       {
         MacroEvaluator emc = new MacroEvaluator(s, (IHitTestTarget)context);
         
-        return emc.c();
+        return emc.Evaluate();
       }
       
       bool IBaseGaugeCoreService.AcceptNeedle
@@ -1075,7 +1075,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       
       object IGaugeStripService.GetStrip(int scaleIndex, int stripIndex)
       {
-        return gauge.GetScale(scaleIndex).a(stripIndex);
+        return gauge.GetScale(scaleIndex).GetStrips().GetStripAt(stripIndex);
       }
       
       void IGaugeStripService.GetStripIndex(object strip, out int scaleIndex, out int stripIndex)
@@ -1099,12 +1099,12 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       
       float IGaugeStripService.GetStripThickness(int scaleIndex, int stripIndex)
       {
-        return gauge.GetScale(scaleIndex).a(stripIndex).Thickness;
+        return gauge.GetScale(scaleIndex).GetStrips().GetStripAt(stripIndex).Thickness;
       }
       
       void IGaugeStripService.SetStripThickness(float thickness, int scaleIndex, int stripIndex)
       {
-        gauge.GetScale(scaleIndex).a(stripIndex).Thickness = thickness;
+        gauge.GetScale(scaleIndex).GetStrips().GetStripAt(stripIndex).Thickness = thickness;
       }
       
       /// <summary>
@@ -1113,7 +1113,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       /// </summary>
       float IGaugeStripService.GetStripRadius(int scaleIndex, int stripIndex)
       {
-        Strip s = gauge.GetScale(scaleIndex).a(stripIndex);
+        Strip s = gauge.GetScale(scaleIndex).GetStrips().GetStripAt(stripIndex);
         
         if (s is LinearStrip)
         {
@@ -1127,7 +1127,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
       
       void IGaugeStripService.SetStripRadius(float radius, int scaleIndex, int stripIndex)
       {
-        Strip s = gauge.GetScale(scaleIndex).a(stripIndex);
+        Strip s = gauge.GetScale(scaleIndex).GetStrips().GetStripAt(stripIndex);
         
         if (s is LinearStrip)
         {
@@ -1315,9 +1315,9 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
           g.TranslateTransform((float)r.X, (float)r.Y);          
           // The tree is scaled to fill r. For example, a tree 50 wide drawn into r 100 wide gets a
           // scale of 2.
-          g.ScaleTransform(r.Width / tr.d().Width, r.Height / tr.d().Height);
+          g.ScaleTransform(r.Width / tr.GetSize().Width, r.Height / tr.GetSize().Height);
 
-          tr.a(gx, (MaskController)null);
+          tr.Render(gx, (MaskController)null);
           
           g.Restore(state);
         }
@@ -1505,7 +1505,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
 
         // parameters[1] being true selects a rendering system built from a built-in radial border
         // style instead of the gauge's own.
-        ControlHost host = new ControlHost((Control)parameters[0], null);
+        GaugeSurface host = new GaugeSurface((Control)parameters[0], null);
 
         if ((bool)parameters[1])
           return new RadialBorderRenderingSystem(bp, host);
@@ -1747,7 +1747,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         
         foreach (RadialBorderStyle s in StyleUtils.GetBuiltInStyles(typeof(RadialBorderStyle)))
         {
-          MetaDataRadialBorder mrb2 = ResourceLibrary.Current.a(s);
+          MetaDataRadialBorder mrb2 = ResourceLibrary.Current.GetMetaData(s);
           
           if (!mrb2.IgnoreAllowableStartAndSweepAngle)
             continue;
@@ -1758,7 +1758,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         
         RadialBorderBuilder builder = new RadialBorderBuilder(new RadialBorderSource(mrb, gauge.Cache));
         
-        SetRenderingSystem(builder.a(p));
+        SetRenderingSystem(builder.CreateElement(p));
       }
 
       private class RadialBorderSource : IGaugeHost 

@@ -220,9 +220,9 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Diagnostics
 		/// </summary>
 		public void DumpState(DiagnosticLog renderer)
 		{
-			foreach (PathShape shape in renderer.GetHost().GetPins())
+			foreach (PathShape shape in renderer.GetHost().Shapes())
 			{
-				if (shape.BrushKey() == this.m_Brush.Id)
+				if (shape.BrushKey == this.m_Brush.Id)
 				{
 					// A second pin with the same brush key throws, and so does a repeated
 					// DumpState call once the shape is set.

@@ -133,33 +133,33 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Diagnostics
 
 		private void DumpState(DiagnosticLog log)
 		{
-			log.Write(string.Concat((object) "Bounds: ", (object) shape.Options(), (object) Environment.NewLine));
-			Opacity opacity = shape.Opacity();
+			log.Write(string.Concat((object) "Bounds: ", (object) shape.Options, (object) Environment.NewLine));
+			Opacity opacity = shape.Opacity;
 			log.Write(string.Concat((object) "Opacity: ", (object) opacity.Value(), (object) Environment.NewLine));
-			log.Write(string.Concat((object) "Color: ", (object) shape.FillColor(), (object) Environment.NewLine));
+			log.Write(string.Concat((object) "Color: ", (object) shape.FillColor, (object) Environment.NewLine));
 			// A missing brush key is printed as the word null so the line is never left empty.
-			log.Write(string.Concat((object) "Brush: ", shape.BrushKey() == null ? (object) "null" : shape.BrushKey(), (object) Environment.NewLine));
-			log.WriteLine(string.Concat("Mask: ", ((object) shape.Mask()).ToString()));
+			log.Write(string.Concat((object) "Brush: ", shape.BrushKey == null ? (object) "null" : shape.BrushKey, (object) Environment.NewLine));
+			log.WriteLine(string.Concat("Mask: ", ((object) shape.Mask).ToString()));
 
 			string pen;
 			// A shape without outline data is reported as None; otherwise the line holds the HTML
 			// colour followed by the thickness, as in "Red (Thickness: 2)".
-			if (shape.Data() == null)
+			if (shape.Data == null)
 			{
 				pen = "None";
 			}
 			else
 			{
 				object[] parts = new object[4];
-				parts[0] = ColorTranslator.ToHtml(shape.Data().GetColor());
+				parts[0] = ColorTranslator.ToHtml(shape.Data.GetColor());
 				parts[1] = " (Thickness: ";
-				parts[2] = shape.Data().GetThickness();
+				parts[2] = shape.Data.GetThickness();
 				parts[3] = ")";
 				pen = string.Concat(parts);
 			}
 			log.WriteLine(string.Concat("Pen: ", pen));
-			log.WriteLine(string.Concat((object) "BlendingMode: ", (object) shape.BlendingMode2()));
-			log.WriteLine(string.Concat((object) "Flags:", (object) shape.Flags()));
+			log.WriteLine(string.Concat((object) "BlendingMode: ", (object) shape.BlendingMode2));
+			log.WriteLine(string.Concat((object) "Flags:", (object) shape.Flags));
 		}
 		
 		private void PaintBounds(IGraphicsEx graphics)
@@ -168,7 +168,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Diagnostics
 			// disposed right after the single use.
 			Pen pen = new Pen(Color.Salmon, 3f);
 			pen.DashStyle = DashStyle.Dash;
-			graphics.PaintRectangle((Brush) null, pen, shape.Options());
+			graphics.PaintRectangle((Brush) null, pen, shape.Options);
 			pen.Dispose();
 		}
 		

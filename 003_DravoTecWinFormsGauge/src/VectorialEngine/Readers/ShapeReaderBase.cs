@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Xml;
+using DravoTec.WinForms.Gauge.VectorialEngine.Serialization;
 
 namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 {

@@ -29,7 +29,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 
 			// first init the state
 			state.Path.Reset();
-			state.SetId( shape.Id );
+			state.SetId( shape.Id() );
 
 			// parse the values
 			if( reader.MoveToFirstAttribute() )
@@ -42,7 +42,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 					}
 					else
 					{
-						Read( reader.Name, reader.Value, shape );
+						ReadAttribute( reader.Name, reader.Value, shape );
 					}
 
 				}while( reader.MoveToNextAttribute() );

@@ -1,4 +1,4 @@
-using LansaTra.JsonDefines;
+using static LansaTra.JsonDefines;
 using System.Diagnostics;
 using static MekmDataSetDa.DataSetDa;
 

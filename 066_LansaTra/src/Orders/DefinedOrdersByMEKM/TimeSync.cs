@@ -1,4 +1,4 @@
-using LansaTra.JsonDefines;
+using static LansaTra.JsonDefines;
 using System;
 
 #nullable enable
@@ -42,6 +42,11 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 
 			_daStateRow.TimeSyncTime = currentHybridTime.hybridTime;
 			_daStateRow.HybridTime = currentHybridTime.hybridTime;
+		}
+
+		public override int GetStepCount()
+		{
+			throw new NotSupportedException();
 		}
 	}
 }

@@ -1,4 +1,4 @@
-using LansaTra.JsonDefines;
+using static LansaTra.JsonDefines;
 using static MekmDataSetDa.DataSetDa;
 
 #nullable enable
@@ -28,6 +28,11 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 			connection.HybConfig.LoginWithoutSeat = _configRow.LoginWithoutSeat;
 
 			connection.WriteConfig();
+		}
+
+		public override int GetStepCount()
+		{
+			throw new NotSupportedException();
 		}
 	}
 }

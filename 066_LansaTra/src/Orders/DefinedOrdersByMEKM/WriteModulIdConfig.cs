@@ -38,5 +38,10 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 
 			connection.WriteModulIdConfig();
 		}
+
+		public override int GetStepCount()
+		{
+			throw new NotSupportedException();
+		}
 	}
 }

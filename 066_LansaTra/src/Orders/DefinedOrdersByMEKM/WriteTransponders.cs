@@ -1,4 +1,4 @@
-using LansaTra.JsonDefines;
+using static LansaTra.JsonDefines;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -95,6 +95,22 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 			}
 
 			Debug.WriteLine("has send all transponders.");
+		}
+
+		/// <summary>
+		/// One step per card still to write (Execute reports progress once per card).
+		/// </summary>
+		public override int GetStepCount()
+		{
+			int count = 0;
+			foreach (DaCellsRow row in _cells)
+			{
+				if (!row.Done)
+				{
+					count++;
+				}
+			}
+			return count;
 		}
 	}
 }

@@ -220,6 +220,11 @@ namespace SysaVo.WinForms {
 				}
 			}
 
+		// Marks the command changed in the given respect (e.g. DirtyList when its sub commands changed)
+			internal void MakeDirty(CommandStates state) {
+				ApplyStates(state);
+			}
+
 		// Adds the specified states and marks the command dirty
 			internal void ApplyStates(CommandStates state) {
 				// States, including Dirty, are added only when an owner exists and reports this id

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Security.Permissions;
 using SysaVo.WinForms.Data;
-using SysaVo.WinForms.ComponentResourceManagement;
-using SysaVo.WinForms.Design;
 using DravoTec.WinForms.Gauges;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms;

@@ -15,7 +15,6 @@ using SELRONIA.Easykey.CrashRemote.Util;
 using SELRONIA.Easykey.CrashRemote.V6;
 using SELRONIA.Easykey.Hybrid;
 using SELRONIA.Easykey.Hybrid.CommandSets;
-using SELRONIA.Easykey.Hybrid.Util.Crypto;
 using SELRONIA.SerialPort;
 using SELRONIA.Util;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using SELRONIA.Easykey.Hybrid.Util.Crypto;
 
 namespace SELRONIA.Easykey.Hybrid
 {

@@ -10,15 +10,10 @@ using System.Text;
 using System.Threading;
 using log4net;
 using Nito.AsyncEx;
-using SELRONIA.Easykey.Exceptions;
-using SELRONIA.Easykey.Firmware;
 using SELRONIA.Easykey.Hybrid.CommandSets;
-using SELRONIA.Easykey.Hybrid.Firmware;
 using SELRONIA.SerialPort;
-using SELRONIA.Util.EasyIdent;
-using SELRONIA.Util.EasyIdent.ModuleUpdater;
 using SELRONIA.Util.Logging;
-using MemoryPartition = SELRONIA.Util.EasyIdent.ModuleUpdater.MemoryPartition;
+using SELRONIA.Easykey.Hybrid.Firmware;
 
 namespace SELRONIA.Easykey.Hybrid
 {

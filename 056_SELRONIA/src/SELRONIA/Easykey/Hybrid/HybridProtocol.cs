@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SELRONIA.Easykey.Hybrid.CommandSets;
-using SELRONIA.Easykey.Toolkit;
 using System.Reflection;
 using log4net;
 

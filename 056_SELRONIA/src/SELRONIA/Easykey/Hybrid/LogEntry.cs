@@ -1,4 +1,3 @@
-using SELRONIA.Easykey.Hybrid.Transceiver.Core.Datatypes;
 using System;
 
 namespace SELRONIA.Easykey.Hybrid

@@ -1,4 +1,3 @@
-using SELRONIA.Easykey.Hybrid.Transceiver.Core.Datatypes;
 
 namespace SELRONIA.Easykey.Hybrid
 {

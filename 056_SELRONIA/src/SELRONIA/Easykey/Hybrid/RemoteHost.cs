@@ -3,21 +3,12 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
-using SELRONIA.DeviceIdentification.USB;
 using SELRONIA.Easykey;
-using SELRONIA.Easykey.Util;
-using SELRONIA.Easykey.Machine.Easykey;
 
 using Easykey = SELRONIA.Easykey;
-using SELRONIA.DeviceIdentification;
-using MobileEasykeyCommunicator.EasykeyCommunication;
-using SELRONIA.DeviceIdentification.Network;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using MobileEasykeyCommunicator;
 using SELRONIA.Util.Logging;
-using SELRONIA.DeviceIdentification.Ports;
-using MobileEasykeyCommunicator.Util;
 
 namespace SELRONIA.Easykey.Hybrid
 {

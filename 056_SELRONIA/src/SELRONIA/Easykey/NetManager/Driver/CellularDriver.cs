@@ -5,7 +5,6 @@ using System.Threading;
 using log4net;
 using SELRONIA.Easykey.CrashRemote;
 using SELRONIA.Easykey.Hybrid;
-using SELRONIA.Easykey.NetManager.Util;
 using System.Net;
 using SELRONIA.Easykey.IndoorLocator.Events;
 

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using log4net;
-using SELRONIA.Easykey.NetManager.Util;
 
 namespace SELRONIA.Easykey.NetManager.Driver
 {

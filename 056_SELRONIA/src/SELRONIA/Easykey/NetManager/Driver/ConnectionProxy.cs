@@ -6,7 +6,6 @@ using SELRONIA.Easykey.CrashRemote.V6;
 using SELRONIA.Easykey.Hybrid;
 using SELRONIA.Easykey.Hybrid.Firmware;
 using SELRONIA.Easykey.NetManager.Orders;
-using SELRONIA.Easykey.NetManager.Util;
 using Stream = System.IO.Stream;
 using System.Reflection;
 

@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using SELRONIA.Easykey.CrashRemote;
 using SELRONIA.Easykey.CrashRemote.V6;
 using SELRONIA.Easykey.Hybrid;
-using SELRONIA.Easykey.NetManager.Util;
 
 namespace SELRONIA.Easykey.NetManager.Driver
 {

@@ -12,7 +12,6 @@ using SELRONIA.Easykey.Hybrid;
 using SELRONIA.Easykey.NetManager.Driver.Impl;
 using SELRONIA.Easykey.NetManager.Driver.Impl.Util;
 using SELRONIA.Easykey.NetManager.HybridTypeStrategy.Impl;
-using SELRONIA.Easykey.NetManager.Util;
 using SELRONIA.SerialPort;
 
 namespace SELRONIA.Easykey.NetManager.Driver

@@ -11,7 +11,6 @@ using SELRONIA.Easykey.Hybrid.Firmware;
 using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Mekm;
 using SELRONIA.Easykey.NetManager.Orders.OrderParts;
-using SELRONIA.Easykey.NetManager.Util;
 
 namespace SELRONIA.Easykey.NetManager.Orders
 {

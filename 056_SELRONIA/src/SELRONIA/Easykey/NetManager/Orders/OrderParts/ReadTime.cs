@@ -1,5 +1,4 @@
 using System;
-using SELRONIA.Easykey.NetManager.Util;
 
 namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {

@@ -1,7 +1,7 @@
 using System.Reflection;
 using log4net;
 using SELRONIA.Easykey.Hybrid;
-using SELRONIA.Easykey.Hybrid.MEKHybridProtocol;
+using static SELRONIA.Easykey.Hybrid.MEKHybridProtocol;
 using MekmDataSetDa;
 using SELRONIA.Easykey.NetManager.Mekm;
 using SELRONIA.Easykey.NetManager.Orders;

@@ -1,10 +1,10 @@
 using log4net;
-using SELRONIA.Obdario.Hybrid;
-using SELRONIA.Obdario.NetManager.Orders;
-using MekmDataSetDa = SELRONIA.Obdario.NetManager.Data.MekmDataSetDa;
-using SELRONIA.Obdario.NetManager.Mekm;
+using SELRONIA.Easykey.Hybrid;
+using SELRONIA.Easykey.NetManager.Orders;
+using MekmDataSetDa;
+using SELRONIA.Easykey.NetManager.Mekm;
 
-namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
+namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {
 	/// <summary>
 	/// Reads module state before or after an order into the matching field of the state row.

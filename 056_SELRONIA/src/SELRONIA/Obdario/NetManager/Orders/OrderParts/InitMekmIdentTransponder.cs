@@ -1,7 +1,7 @@
-using SELRONIA.Obdario.NetManager.Orders;
-using MekmDataSetDa = SELRONIA.Obdario.NetManager.Data.MekmDataSetDa;
+using SELRONIA.Easykey.NetManager.Orders;
+using MekmDataSetDa;
 
-namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
+namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {
 	/// <summary>
 	/// Writes the master entry with the new database id and update number used on first init or

@@ -1,14 +1,13 @@
 using System.Data;
 using System.Reflection;
-using SELRONIA.Obdario.Hybrid;
-using SELRONIA.Obdario.NetManager.Orders;
+using SELRONIA.Easykey.Hybrid;
+using SELRONIA.Easykey.NetManager.Orders;
 using log4net;
-using SELRONIA.Obdario.NetManager.Mekm;
-using SELRONIA.Obdario.NetManager.Util;
-using MekmDataSetDa = SELRONIA.Obdario.NetManager.Data.MekmDataSetDa;
+using SELRONIA.Easykey.NetManager.Mekm;
+using MekmDataSetDa;
 using System;
 
-namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
+namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {
 	/// <summary>
 	/// Splits module EEPROM between transponder entries and the logbook, verifies the split and

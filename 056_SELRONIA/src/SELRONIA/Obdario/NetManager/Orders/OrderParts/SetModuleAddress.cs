@@ -1,7 +1,7 @@
 using System.Reflection;
 using log4net;
 
-namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
+namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {
 	/// <summary>
 	/// Programs a new module address only when the one read from the module differs.

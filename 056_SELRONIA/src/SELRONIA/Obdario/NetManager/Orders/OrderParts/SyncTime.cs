@@ -1,11 +1,10 @@
 using System;
-using SELRONIA.Obdario.NetManager.Data.MekmDataSetDaTableAdapters;
-using SELRONIA.Obdario.NetManager.Orders;
-using MekmDataSetDa = SELRONIA.Obdario.NetManager.Data.MekmDataSetDa;
-using SELRONIA.Obdario.NetManager.Mekm;
-using SELRONIA.Obdario.NetManager.Util;
+using MekmDataSetDa.DataSetDaTableAdapters;
+using SELRONIA.Easykey.NetManager.Orders;
+using MekmDataSetDa;
+using SELRONIA.Easykey.NetManager.Mekm;
 
-namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
+namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {
 	/// <summary>
 	/// Stores the module clock reading, then sets the module to the current UTC time.

@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.Threading;
 using log4net;
-using SELRONIA.Obdario.CrashRemote.V6;
-using SELRONIA.Obdario.Hybrid;
-using SELRONIA.Obdario.NetManager.Mekm;
-using SELRONIA.Obdario.NetManager.Util;
-using MekmDataSetDa = SELRONIA.Obdario.NetManager.Data.MekmDataSetDa;
+using SELRONIA.Easykey.CrashRemote.V6;
+using SELRONIA.Easykey.Hybrid;
+using SELRONIA.Easykey.NetManager.Mekm;
+using MekmDataSetDa;
 
-namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
+namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 {
 	/// <summary>
 	/// Order part that writes the configuration row to a module step by step; _state records the
@@ -231,7 +230,7 @@ namespace SELRONIA.Obdario.NetManager.Orders.OrderParts
 		{
 			if (Connection.Capabilities.SupportsTwoRelaisCommands())
 			{
-				SELRONIA.Obdario.Hybrid.GetExtendedModuleStatusResponse extendedStatusResponse = Connection.GetExtendedModuleStatus();
+				SELRONIA.Easykey.Hybrid.GetExtendedModuleStatusResponse extendedStatusResponse = Connection.GetExtendedModuleStatus();
 				// Keeps only the top three bits (0b11100000) of the present status; the relay,
 				// flash and red LED bits below are rebuilt from the rows.
 				CrashAndLedStatus crashAndLedStatus = (CrashAndLedStatus)(byte)(((byte)extendedStatusResponse.CrashAndLedStatus) & 0b11100000);
