@@ -672,9 +672,9 @@ namespace DravoTec.WinForms
 		{
 			pm.Load(reader);
 
-			// In minimal style, a missing or unreadable entry leaves the current value. Otherwise
+			// In KeepOldValues style, a missing or unreadable entry leaves the current value. Otherwise
 			// that property is reset to its default.
-			bool minimal = (((IPersistBase)reader).Style & PersistStyle.Minimal) != 0;
+			bool minimal = (((IPersistBase)reader).Style & PersistableStyle.KeepOldValues) != 0;
 			bool succeeded;
 
 			#region Member variables.

@@ -18,9 +18,10 @@ namespace DravoTec.WinForms
         internal void PaintSections(SeriesPainter painter)
         {
             // In a measuring pass nothing is drawn, so sections are skipped entirely.
-            if (sections == null || painter.m_measureOnly)
+            if (painter.m_measureOnly)
                 return;
 
+            if (sections != null)
             foreach (AxisSection section in sections)
             {
                 HighlightState lineState;
@@ -265,7 +266,7 @@ namespace DravoTec.WinForms
             // test can tell whether the point falls on the title.
             if (!painter.m_hitTesting)
             {
-                AxisTitle.a(painter, null, ref titleBounds, false, highlight);
+                AxisTitle.Paint(painter, null, ref titleBounds, false, highlight);
                 return;
             }
 

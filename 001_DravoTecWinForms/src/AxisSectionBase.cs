@@ -177,7 +177,7 @@ namespace DravoTec.WinForms
         {
             // A full load, rather than a partial one, resets each property that is missing from
             // the stream, so stale values are not kept.
-            bool all=((reader.Style & PersistSysaVoify.Partial)==0);
+            bool all=((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues)==0);
             FileContents fileContents=(FileContents) reader.FileContents;
             bool result=false;
 

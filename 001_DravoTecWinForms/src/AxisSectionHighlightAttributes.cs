@@ -39,7 +39,7 @@ namespace DravoTec.WinForms
         private bool enabled;
         private AxisSectionCondition condition;
 
-        PropertyManager.ContainerCollection IPropertyManagerContainer.ContainerCollection
+        private PropertyManager.ContainerCollection ContainerCollection
         {
             get 
             {
@@ -96,7 +96,7 @@ namespace DravoTec.WinForms
             // Only a non-registry load resets properties that the stored state lacks, so a
             // registry load leaves missing values as they were and a full load returns them to
             // their defaults.
-            bool resetMissing = (reader.Style & PersistStyle.Registry) == 0;
+            bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
             bool gotValuePoint = false;
             if (propertyManager.ShouldSerialize(reader, PropertyIndices.Point2))

@@ -341,7 +341,7 @@ namespace DravoTec.WinForms
 			propertyManager.Load( reader );
 			// A load styled PropertyManagerStateOnly is partial, so bindings absent from the
 			// stream keep their current value; only a full load resets them.
-			bool fullLoad = ( reader.Style & PersistStyles.PropertyManagerStateOnly ) == 0;
+			bool fullLoad = ( reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues ) == 0;
 			FileContents mask = (FileContents)reader.FileContents;
 
 			// Bindings are read only when the file carries data-binding content, mirroring Save;
@@ -637,7 +637,7 @@ namespace DravoTec.WinForms
             private void LoadCore(IPersistReader reader)
 			{
 				propertyManager.Load( reader );
-				bool fullLoad = (reader.Style & PersistStyles.PropertyManagerStateOnly) == 0;
+				bool fullLoad = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 				// Each of the three values keeps its own loaded flag, reset before each read, so
 				// one value's success cannot stop another from being reset on a full load.

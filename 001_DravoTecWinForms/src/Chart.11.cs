@@ -226,7 +226,7 @@ public partial class Chart : IAmbient, IDataAmbient
 	void IAmbient.RemoveSeriesAttributes (int index)
 	{
 		if (this.SeriesAttributes != null)
-			this.SeriesAttributes.b (index);
+			this.SeriesAttributes.RemoveAndReindex (index);
 	}
 
 	bool IAmbient.HasExtensions
@@ -242,7 +242,7 @@ public partial class Chart : IAmbient, IDataAmbient
 		// Series attributes follow only the dataValues2 instance, but every size change repaints
 		// with a layout recalculation.
 		if (this.SeriesAttributes != null && (object) data == (object) dataValues2)
-			this.SeriesAttributes.a ((IData) dataValues2);
+			this.SeriesAttributes.ApplyData ((IData) dataValues2);
 		this.RepaintChart (RepaintFlags.RecalcLayout | RepaintFlags.GalleryCheck);
 	}
 

@@ -72,7 +72,7 @@ public partial class Chart :
         propertyManager.Save(writer);
         // The Template style bit chooses between template-only sections and sections that are
         // skipped for templates.
-        bool isTemplateFile = (writer.Style & PersistStyles.Template) != 0;
+        bool isTemplateFile = (writer.Style & SysaVo.WinForms.Internal.PersistableStyle.Template) != 0;
         // These flags gate whole groups of sections. A section whose flag is clear is skipped even
         // if ShouldSerialize would allow it.
         FileContents templateContents = (FileContents)writer.FileContents;

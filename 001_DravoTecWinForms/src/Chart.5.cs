@@ -132,7 +132,7 @@ namespace DravoTec.WinForms
 
       SeriesAttributes series = null;
       if ( this.SeriesAttributes != null )
-        series = this.SeriesAttributes.GetSeriesAttributes( index );
+        series = this.SeriesAttributes.ItemAt( index );
       // A series without its own attributes falls back to the global attributes for that index.
       if ( series == null )
         series = globalAttributes.GetSeriesAttributes( index );
@@ -167,7 +167,7 @@ namespace DravoTec.WinForms
 
       SeriesAttributes series = globalAttributes;
       if ( this.SeriesAttributes != null )
-        series = this.SeriesAttributes.GetSeriesAttributes( index );
+        series = this.SeriesAttributes.ItemAt( index );
       count = series.GetGroupSize();
       if ( count == 1 )
         start = index;
@@ -231,7 +231,7 @@ namespace DravoTec.WinForms
     internal bool ClearAttribute( AttributeCode code )
     {
       if ( this.SeriesAttributes != null )
-        this.SeriesAttributes.ClearAttribute( code );
+        this.SeriesAttributes.RemoveAttributeFromAll( code );
       if ( this.PointAttributes != null )
         this.PointAttributes.ClearAttribute( code );
 

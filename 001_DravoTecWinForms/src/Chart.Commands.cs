@@ -856,7 +856,7 @@ namespace DravoTec.WinForms
 				result = false;
 			}
 			AxisX axis = (AxisX)mChart.ActionBar.z();
-			axis.Bindings.b(field);
+			axis.Bindings.AssignLabel(field);
 			// The field joins grouping only if it can group and either grouping already has fields
 			// or its X axis preference asks for grouping; otherwise all pivoting is cleared.
 			if (field.CanGroupBy &&

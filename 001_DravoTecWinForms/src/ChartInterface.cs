@@ -82,13 +82,13 @@ namespace DravoTec.WinForms
 					// change the settings it reads.
 					if (this.DataSourceSettings.DataFields.Count == 0)
 						this.DataSourceSettings.FillFromSchema();
-					foreach (DataField field in this.DataSourceSettings.DataFields)
+					foreach (DataField dataField in this.DataSourceSettings.DataFields)
 					{
 						// Count fields are skipped, so a chart whose only filterable fields are
 						// count fields shows no item filter.
-						if (field is CountDataField)
+						if (dataField is CountDataField)
 							continue;
-						if (field.Visible && field.CanFilterBy)
+						if (dataField.Visible && dataField.CanFilterBy)
 						{							
 							item_commands = true;
 							break;
@@ -108,9 +108,9 @@ namespace DravoTec.WinForms
 				if (this.DataSourceSettings.ShowDataAnalysisTransformerUI
 					&& this.DataSourceSettings.DataAnalysisTransformer.Grouping.Count > 0)
 				{
-					foreach (DataField field in this.DataSourceSettings.DataFields)
+					foreach (DataField dataField in this.DataSourceSettings.DataFields)
 					{
-						if (field.Visible && field.CanFilterBy)
+						if (dataField.Visible && dataField.CanFilterBy)
 						{
 							group_commands = true;
 							break;
@@ -131,9 +131,9 @@ namespace DravoTec.WinForms
 				{
 					if (this.DataSourceSettings.DataFields.Count == 0)
 						this.DataSourceSettings.FillFromSchema();
-					foreach (DataField field in this.DataSourceSettings.DataFields)
+					foreach (DataField dataField in this.DataSourceSettings.DataFields)
 					{
-						if (field.Visible && field.CanSortBy)
+						if (dataField.Visible && dataField.CanSortBy)
 						{
 							sort_commands = true;
 							break;
@@ -156,13 +156,13 @@ namespace DravoTec.WinForms
 					if (this.DataSourceSettings.DataFields.Count == 0)
 						this.DataSourceSettings.FillFromSchema();
 					OrderedDictionary<string, DataField> pivoted_fields = this.DataSourceSettings.DataAnalysisTransformer.Pivoting;
-					foreach (DataField field in this.DataSourceSettings.DataFields)
+					foreach (DataField dataField in this.DataSourceSettings.DataFields)
 					{
 						// Fields already pivoted cannot be offered for grouping, so they are
 						// skipped before the visibility checks.
-						if (pivoted_fields.Contains(field))
+						if (pivoted_fields.Contains(dataField))
 							continue;
-						if (field.Visible && field.CanGroupBy)
+						if (dataField.Visible && dataField.CanGroupBy)
 						{
 							field_commands = true;
 							break;
@@ -184,19 +184,19 @@ namespace DravoTec.WinForms
 				if (this.DataSourceSettings.ShowDataAnalysisTransformerUI
 					&& this.DataSourceSettings.DataAnalysisTransformer.Grouping.Count > 0)
 				{
-					foreach (DataField field in this.DataSourceSettings.DataFields)
+					foreach (DataField dataField in this.DataSourceSettings.DataFields)
 					{	
 						// A field that already feeds a series of its own is never offered for
 						// pivoting.
-						if (this.FindSeriesById(field.ID) != null )
+						if (this.FindSeriesById(dataField.ID) != null )
 							continue;
-						if (field.Visible)
+						if (dataField.Visible)
 						{
-							if (field.CanGroupBy)
+							if (dataField.CanGroupBy)
 							{
 								OrderedDictionary<string, DataField> grouped_fields = this.DataSourceSettings.DataAnalysisTransformer.Grouping;	
 								// A field that is already grouped by cannot also be pivoted.
-								if (grouped_fields.Contains(field))
+								if (grouped_fields.Contains(dataField))
 									continue;
 								pivot_commands = true;
 								break;

@@ -112,7 +112,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 		m_visibleSeriesCount = m_seriesCount;
 
 		if (m_chart.SeriesAttributes != null)
-			m_pivotGroupCount = m_chart.SeriesAttributes.i();
+			m_pivotGroupCount = m_chart.SeriesAttributes.CountMatchingSeries();
 		else
 			m_pivotGroupCount = 0;
 
@@ -593,7 +593,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 			changed = rawData.CommitChanges();
 
 		if (m_chart.SeriesAttributes != null)
-			m_chart.SeriesAttributes.a(m_data);
+			m_chart.SeriesAttributes.ApplyData(m_data);
 
 		m_seriesCount		= m_data.Series;
 		m_pointCount		= m_data.Points;

@@ -83,7 +83,7 @@ namespace DravoTec.WinForms
 
 			// Without the standard-context flag, a load is a full replacement, so a filter missing
 			// from the stream is cleared rather than kept.
-			bool resetUnread = ( reader.Style & PersistFlags.ContextStandard ) == 0;
+			bool resetUnread = ( reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues ) == 0;
 			bool read = false;
 
 			if( m_PropertyManager.ShouldSerialize( reader, 0 ) )

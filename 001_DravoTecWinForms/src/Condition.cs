@@ -209,7 +209,7 @@ namespace DravoTec.WinForms {
 			this.__pm.Load(reader);
 			// Without the Merge style, every property not found in the reader goes back to its
 			// default. With Merge, properties that are absent keep their current values.
-			bool resetUnset = (reader.Style & PersistStyles.Merge) == 0;
+			bool resetUnset = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Merge) == 0;
 
 			bool __loc__inverse;
 			bool _isSet__loc__inverse = false;

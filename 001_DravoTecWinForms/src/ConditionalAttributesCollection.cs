@@ -81,7 +81,7 @@ namespace DravoTec.WinForms
 			Properties.Load(reader);
 			// When dependent state may be reset, a ShowInLegend value missing from the stream
 			// falls back to its default of true.
-			bool resetAllowed = (reader.Style & PersistStyles.InhibitDependantState) == 0;
+			bool resetAllowed = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool found = false;
 			if (Properties.ShouldSerialize(reader, PropertyIndex.ShowInLegend))
 			{

@@ -108,7 +108,7 @@ namespace DravoTec.WinForms {
             // When the reader does not use attribute format, a property missing from the stream is
             // reset to its default below. In attribute format a missing property keeps its current
             // value.
-            convert = (((PersistStyle)((IPersistBase)reader).Style & PersistStyle.AttributeFormat) == 0);
+            convert = ((((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
             hasValue = false;
             if (manager.ShouldSerialize(reader, PropertyIndices.CalculationIndex)) {
                 // hasValue stays false when ShouldSerialize skips this property, so in converting

@@ -100,11 +100,11 @@ namespace DravoTec.WinForms
         [CLSCompliant(false)]
         protected virtual void Load(IPersistReader reader) {
             localPropertyManager.Load(reader);
-            PersistStyle persistStyle = reader.Style;
+            SysaVo.WinForms.Internal.PersistableStyle persistStyle = reader.Style;
             // Aggregate is tested as a flag mask: only a reader whose style has none of the
             // Aggregate bits set may reset a field it did not find.
-            bool resetable = (PersistStyle.Aggregate & persistStyle) ==
-                                      PersistStyle.Normal;
+            bool resetable = (SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues & persistStyle) ==
+                                      SysaVo.WinForms.Internal.PersistableStyle.None;
             bool found = false;
             if (localPropertyManager.ShouldSerialize(reader, Defaults.InitialIndex)) {
                 DataField dataField = (DataField) reader.ReadObject("DataField", DataField,

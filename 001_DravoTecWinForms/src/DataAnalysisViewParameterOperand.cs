@@ -113,8 +113,8 @@ namespace DravoTec.WinForms
 
 			// Outside design mode a parameter whose value is not read back from the stream falls
 			// back to default(T), so a stale runtime value never survives a load. In design mode
-			// the current value is kept.
-			bool isDesignMode                = (reader.Style & PersistenceStyle.DesignerMode) == PersistenceStyle.DesignerMode;
+			// (the KeepOldValues style) the current value is kept.
+			bool isDesignMode                = (reader.Style & PersistableStyle.KeepOldValues) == PersistableStyle.KeepOldValues;
 			bool shouldInvokeEvent           = false;
 
 			// The value is read only when the property manager reports slot Defaults.Index (the

@@ -186,14 +186,14 @@ namespace DravoTec.WinForms
 					// axis untouched.
 					if (!chart.AxisX.Bindings.IsAnyLabelSet)
 					{
-						chart.AxisX.Bindings.SetXKeyLabels(dataField);
+						chart.AxisX.Bindings.KeyLabel = dataField;
 						chart.AxisX.Position = AxisPosition.Near;
 					}
 					break;
 				case DataFieldUsage.Label:
 					if (!chart.AxisX.Bindings.IsAnyLabelSet)
 					{
-						chart.AxisX.Bindings.SetXLabels(dataField);
+						chart.AxisX.Bindings.Label = dataField;
 						chart.AxisX.Position = AxisPosition.Near;
 					}
 					break;

@@ -62,7 +62,7 @@ namespace DravoTec.WinForms
                 {
                     highlightState = new CellStyleInfo (dataGrid.highlightAttributes.HighlightManager);
                     highlightState.c = CurrentFont;
-                    dataGrid.highlightAttributes.a (highlightState);
+                    dataGrid.highlightAttributes.ApplyPaintState (highlightState);
                 }
                 PointInfo = new SeriesPointInfo ();
                 // The same SeriesPointInfo is reused for every cell; only Series and Point change

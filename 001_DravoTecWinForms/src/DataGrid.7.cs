@@ -116,7 +116,7 @@ namespace DravoTec.WinForms
 			if (pme.IsStyle(ChartStyles.Monochrome))
 			{
 				pme.m_gx.ExtraClass = "DataGrid_Back";
-				pme.m_gx.DrawLine(Pens.Black, arg.X, plotBounds.Y, arg.Right, plotBounds.Y);
+				pme.m_gx.DrawLine(Pens.Black, gridBounds.X, plotBounds.Y, gridBounds.Right, plotBounds.Y);
 				pme.m_gx.ExtraClass = null;
 				return;
 			}
@@ -124,7 +124,7 @@ namespace DravoTec.WinForms
 			if (this.showHeader)
 			{
 				Brush headerBrush = new SolidBrush(BackColorHeader);
-				Rectangle rect = new Rectangle(arg.X, plotBounds.Y, arg.Width, 
+				Rectangle rect = new Rectangle(gridBounds.X, plotBounds.Y, gridBounds.Width, 
 					cellHeight);
 				pme.m_gx.ExtraClass = "DataGrid_HeaderBack";
 				pme.m_gx.PaintRectangle(headerBrush, null, rect);
@@ -137,8 +137,8 @@ namespace DravoTec.WinForms
 			pme.m_gx.ExtraClass = "DataGrid_Back";
 			// The data background is widened by the vertical scroll anchor so it also covers the
 			// legend column.
-			pme.m_gx.PaintRectangle (backDataBrush, null, plotBounds.X, arg.Y,
-				arg.Width + verticalScroll.Anchor, arg.Height);
+			pme.m_gx.PaintRectangle (backDataBrush, null, plotBounds.X, gridBounds.Y,
+				gridBounds.Width + verticalScroll.Anchor, gridBounds.Height);
 			pme.m_gx.ExtraClass = string.Empty;
 			backDataBrush.Dispose ();
 		}
@@ -155,23 +155,23 @@ namespace DravoTec.WinForms
 				interlacedBrush = new SolidBrush(interlacedColor);
 			}
 
-			Rectangle line = new Rectangle(plotBounds.X, 0, arg.Width + (arg.X - plotBounds.X), 1);
-			Rectangle row = new Rectangle(plotBounds.X, arg.Y, verticalScroll.Anchor, cellHeight);
+			Rectangle line = new Rectangle(plotBounds.X, 0, gridBounds.Width + (gridBounds.X - plotBounds.X), 1);
+			Rectangle row = new Rectangle(plotBounds.X, gridBounds.Y, verticalScroll.Anchor, cellHeight);
 
 			if (this.showHeader)
 			{
 				gx.ExtraClass = "DataGrid_Back";
-				gx.PaintRectangle(lineBrush, null, arg.X, plotBounds.Y, arg.Width, 1);
+				gx.PaintRectangle(lineBrush, null, gridBounds.X, plotBounds.Y, gridBounds.Width, 1);
 				gx.ExtraClass = null;
 			}
 
 			for (int i = 0; i < verticalScroll.Visible; i++)
 			{
 				// Each row's bottom is computed from the total height, not by adding fixed steps,
-				// so the last row always ends exactly at arg.Y + arg.Height. For example, a height
+				// so the last row always ends exactly at gridBounds.Y + gridBounds.Height. For example, a height
 				// of 100 split into 3 rows puts the bottoms at about 33, 66 and 100, and rounding
 				// never accumulates.
-				row.Height = arg.Y + ColorTools.MulDiv(i + 1, arg.Height, verticalScroll.Visible) - row.Y;
+				row.Height = gridBounds.Y + ColorTools.MulDiv(i + 1, gridBounds.Height, verticalScroll.Visible) - row.Y;
 				line.Y = row.Y;
 
 				// Parity uses the absolute row index (i + Position), so a stripe stays with its
@@ -190,7 +190,7 @@ namespace DravoTec.WinForms
 				row.Y = row.Bottom;
 			}
 
-			line.Y = arg.Bottom;
+			line.Y = gridBounds.Bottom;
 			gx.ExtraClass = "DataGrid_GridLine";
 			gx.PaintRectangle(lineBrush, null, line);
 			gx.ExtraClass = null;
@@ -226,7 +226,7 @@ namespace DravoTec.WinForms
 				TextColorData, textColor, alignment);
 
 			int i = verticalScroll.Position;
-			Rectangle rect = new Rectangle (plotBounds.X, arg.Y, verticalScroll.Anchor, cellHeight);
+			Rectangle rect = new Rectangle (plotBounds.X, gridBounds.Y, verticalScroll.Anchor, cellHeight);
 
 			// If scrolling starts on an odd row in compact mode, the first item's top half is off
 			// screen, so painting starts one row down.
@@ -248,7 +248,7 @@ namespace DravoTec.WinForms
 				if (legendItem.Index < firstIndex)
 					continue;
 
-				rect.Height = arg.Y + ColorTools.MulDiv(i - verticalScroll.Position + 1, arg.Height, verticalScroll.Visible) - rect.Y;
+				rect.Height = gridBounds.Y + ColorTools.MulDiv(i - verticalScroll.Position + 1, gridBounds.Height, verticalScroll.Visible) - rect.Y;
 
 				AttributesBase attributes = legendItem.GetAttributes(pe);
 				attributes.ResetAttribute (AttributeCode.Border_Style);
@@ -276,7 +276,7 @@ namespace DravoTec.WinForms
 				{
 					i++;
 					rect.Y = rect.Bottom;
-					rect.Height = arg.Y + ColorTools.MulDiv(i - verticalScroll.Position + 1, arg.Height, verticalScroll.Visible) - rect.Y;
+					rect.Height = gridBounds.Y + ColorTools.MulDiv(i - verticalScroll.Position + 1, gridBounds.Height, verticalScroll.Visible) - rect.Y;
 				}
 
 				i++;
@@ -298,20 +298,20 @@ namespace DravoTec.WinForms
 
 			// The left edge line spans the data area plus one pixel, so it meets the bottom grid
 			// line.
-			Rectangle line = new Rectangle(plotBounds.X, arg.Y, 1, arg.Height + 1);
+			Rectangle line = new Rectangle(plotBounds.X, gridBounds.Y, 1, gridBounds.Height + 1);
 			gx.ExtraClass = "DataGrid_GridLine";
 			gx.PaintRectangle(lineBrush, null, line);
 			gx.ExtraClass = null;
 
 			line.Y = plotBounds.Y;
-			line.Height = arg.Height + (arg.Y - plotBounds.Y);
+			line.Height = gridBounds.Height + (gridBounds.Y - plotBounds.Y);
 			// From here on, vertical lines start at the header top, so they cross the header strip
 			// too.
-			Rectangle column = new Rectangle(arg.X, plotBounds.Y, barWidth, cellHeight);
+			Rectangle column = new Rectangle(gridBounds.X, plotBounds.Y, barWidth, cellHeight);
 
 			for (int i = 0; i < horizontalScroll.Visible; i++)
 			{
-				column.Width = arg.X + ColorTools.MulDiv(i + 1, arg.Width, horizontalScroll.Visible) - column.X;
+				column.Width = gridBounds.X + ColorTools.MulDiv(i + 1, gridBounds.Width, horizontalScroll.Visible) - column.X;
 				line.X = column.X;
 
 				// Vertical stripes fall on even absolute columns, unlike horizontal stripes, which
@@ -319,7 +319,7 @@ namespace DravoTec.WinForms
 				if ((this.interlacing == Interlaced.Vertical) && ((i + horizontalScroll.Position) % 2 == 0))
 				{
 					gx.ExtraClass = "DataGrid_BackInterlaced";
-					gx.PaintRectangle(interlacedBrush, null, line.X + 1, arg.Y + 1, barWidth, arg.Height - 1);
+					gx.PaintRectangle(interlacedBrush, null, line.X + 1, gridBounds.Y + 1, barWidth, gridBounds.Height - 1);
 					gx.ExtraClass = null;
 				}
 
@@ -340,7 +340,7 @@ namespace DravoTec.WinForms
 			}
 
 			// The right edge line is one pixel taller than the other vertical lines.
-			line.X = arg.Right;
+			line.X = gridBounds.Right;
 			line.Height += 1;
 			gx.ExtraClass = "DataGrid_GridLine";
 			gx.PaintRectangle(lineBrush, null, line);

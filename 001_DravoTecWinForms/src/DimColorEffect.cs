@@ -14,7 +14,7 @@ namespace DravoTec.WinForms
 		int alpha;
 		bool useTranslucency;
 
-		PropertyManager.ContainerCollection IPropertyManagerContainer.PropertyManagers { get { return null; } }
+		private PropertyManager.ContainerCollection PropertyManagers { get { return null; } }
 		[CLSCompliant(false)]
 		protected override void ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
 		{
@@ -61,7 +61,7 @@ namespace DravoTec.WinForms
 			pm.Load(reader);
 			// Only in the attribute style, not the DOM style, does a missing value get reset to
 			// its default. A DOM load keeps the current value when the entry is absent.
-			var isAttributeLoaded = (reader.Style & PersistStyle.Dom) == 0;
+			var isAttributeLoaded = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			var isAlphaLoaded = false;
 			if (pm.ShouldSerialize(reader, PropertyIndex.AlphaIndex))
 			{

@@ -12,9 +12,9 @@ namespace DravoTec.WinForms
 				{
 					this.DataSourceSettings.FillFromSchema();
 				}
-				foreach (global::SysaVo.WinForms.Data.DataField field in this.DataSourceSettings.DataFields)
+				foreach (global::SysaVo.WinForms.Data.DataField dataField in this.DataSourceSettings.DataFields)
 				{
-					if (field.IsMeasure && field.Visible)
+					if (dataField.IsMeasure && dataField.Visible)
 					{
 						return true;
 					}
@@ -30,11 +30,11 @@ namespace DravoTec.WinForms
 				{
 					this.DataSourceSettings.FillFromSchema();
 				}
-				foreach (global::SysaVo.WinForms.Data.DataField field in this.DataSourceSettings.DataFields)
+				foreach (global::SysaVo.WinForms.Data.DataField dataField in this.DataSourceSettings.DataFields)
 				{
 					// Image fields cannot serve as X axis values, so they do not make the command
 					// visible.
-					if (field.Visible && !(field is global::SysaVo.WinForms.Data.ImageDataField))
+					if (dataField.Visible && !(dataField is global::SysaVo.WinForms.Data.ImageDataField))
 					{
 						return true;
 					}

@@ -16,6 +16,9 @@ namespace DravoTec.WinForms
         private readonly object value;
         private readonly DrillDownDirection direction;
 
+        /// <summary>Set by a handler that performed the drill-down itself, so the chart does nothing more.</summary>
+        public bool Handled { get; set; }
+
         internal DrillDownEventArgs(object value, DrillDownDirection direction)
         {
             this.value = value;

@@ -8,7 +8,6 @@ using DravoTec.WinForms.Internal;
 using SysaVo.WinForms.Data;
 using SysaVo.WinForms.Data.Internal;
 using ListChangedType = System.ComponentModel.ListChangedType;
-using DataSetName=SysaVo.WinForms.Data.DataSetName;
 
 namespace DravoTec.WinForms
 {    
@@ -280,7 +279,7 @@ namespace DravoTec.WinForms
 			bool ifChangedValue = false;
 			propertyManager.Load(reader);
 
-			bool useDefaultValues = (reader.Style & PersistStyle.Lite) == 0;
+			bool useDefaultValues = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			if (propertyManager.ShouldSerialize(reader, (int) PropertyIndex.DataField2))
 			{

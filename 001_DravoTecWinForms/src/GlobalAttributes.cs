@@ -117,9 +117,9 @@ namespace DravoTec.WinForms
 			base.Save(writer);
 
 			m_propertyManager.Save(writer);
-			// Storage style keeps Horizontal and MultipleColors as separate booleans; other styles
+			// Java style (files of the Java version) keeps Horizontal and MultipleColors as separate booleans; other styles
 			// write the whole flag set. Load mirrors this split.
-			bool isStorage=((writer.Style & PersistStyle.Storage) != 0);
+			bool isStorage=((writer.Style & SysaVo.WinForms.Internal.PersistableStyle.Java) != 0);
 			if(isStorage) {
 				if(m_propertyManager.ShouldSerialize(writer, PropertyIndex.HorizontalIndex)) {
 					writer.Write("Horizontal", Horizontal);
@@ -156,10 +156,10 @@ namespace DravoTec.WinForms
 			TryReset(reader);
 
 			m_propertyManager.Load(reader);
-			bool isStorage=((reader.Style & PersistStyle.Storage) != 0);
+			bool isStorage=((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Java) != 0);
 			// Outside Document style, any property not found in the stream is reset to its
 			// default, so stale values do not survive a load.
-			bool resetUnread=((reader.Style & PersistStyle.Document) == 0);
+			bool resetUnread=((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
 			bool read;
 			if(isStorage) {
 				// read is reset before each property so that a previous property's result cannot
@@ -249,7 +249,7 @@ namespace DravoTec.WinForms
 		}
 
         void TryReset(IPersistReader reader) {
-			if((reader.Style & PersistStyle.Document)==0) {
+			if((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues)==0) {
 				m_attributes.Reset();
 			}
         }
@@ -257,8 +257,8 @@ namespace DravoTec.WinForms
 		void SaveGalleries(IPersistWriter writer) {
 			writer.WriteArray("GalleryArray", m_galleries, typeof(IGalleryType[]), null);
 			// Galleries above 20 are not in the gallery array, so their object is written
-			// separately, except in Storage style.
-			if((int)m_attributes.gallery > 20 && (writer.Style & PersistStyle.Storage) == 0) {
+			// separately, except in Java style.
+			if((int)m_attributes.gallery > 20 && (writer.Style & SysaVo.WinForms.Internal.PersistableStyle.Java) == 0) {
 				writer.WriteObject("GalleryAttributes", m_attributes.galleryType, null);
 			}
 		}
@@ -271,9 +271,9 @@ namespace DravoTec.WinForms
 			m_galleries=(IGalleryType[])reader.ReadArray("GalleryArray", m_galleries, typeof(IGalleryType[]), null, out read);
 			IGalleryType newType=null;
 			// Galleries with an id above 20 have no slot in m_galleries, so their object is
-			// streamed separately, and never in Storage style. This must match the condition in
+			// streamed separately, and never in Java style. This must match the condition in
 			// SaveGalleries.
-			if((int)m_attributes.gallery>20 && (reader.Style & PersistStyle.Storage)==0) {
+			if((int)m_attributes.gallery>20 && (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Java)==0) {
 				newType=(IGalleryType)reader.ReadObject("GalleryAttributes", null, null, out read);
 				m_attributes.galleryType=newType;
 			}
@@ -968,7 +968,7 @@ namespace DravoTec.WinForms
             }
             set {
                 // Set returns the value, so the flag and the property state cannot diverge. The
-                // full flag set is recorded too for non-Storage saves.
+                // full flag set is recorded too for non-Java saves.
                 m_attributes.SetFlag(AttributesFlags.EachBar, m_propertyManager.Set<bool>(value, PropertyIndex.MultipleColorsIndex));
                 m_propertyManager.Set<AttributesFlags>(m_attributes.flags, PropertyIndex.FlagsIndex);
                 Ambient.ReloadLegendBox();

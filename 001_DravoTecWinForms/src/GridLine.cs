@@ -291,7 +291,7 @@ namespace DravoTec.WinForms
 			// An incremental load keeps whatever is already set when a value is absent; any other
 			// load resets an absent or unreadable value to its default, which depends on ForceHide
 			// and Major at that moment.
-			bool resetMissing = (reader.Style & PersistStyle.Incremental) == 0;
+			bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             bool ok;
 			ok = false;
             if (nativePropertyManager.ShouldSerialize(reader, (int)PropertyIndexes.VisibleIndex))

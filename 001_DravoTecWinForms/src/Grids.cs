@@ -228,7 +228,7 @@ namespace DravoTec.WinForms
 
 			// Unless the reader style includes Current, any setting missing from the stream is
 			// reset to its default instead of keeping its present value.
-			clrStyle = (pr.Style & PersistStyles.Current) == 0;
+			clrStyle = (pr.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			FileContents flags = (FileContents)pr.FileContents;
 
 			// The read flag is cleared before each setting so that an earlier successful read does

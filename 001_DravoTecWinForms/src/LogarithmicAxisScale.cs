@@ -231,7 +231,7 @@ namespace DravoTec.WinForms
 			propertyManager.Load(reader);
 			// Without the Merge style, a property absent from the stream is reset to its default;
 			// with Merge, its current value is kept.
-			bool resetMissing = (reader.Style & PersistStyle.Merge) == 0;
+			bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Merge) == 0;
 
 			bool isRead = false;
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.ShowIntermediateLabelsIndex))

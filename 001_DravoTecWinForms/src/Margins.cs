@@ -254,7 +254,7 @@ namespace DravoTec.WinForms
          // Unless the reader's style carries NoAlignment, a margin that is skipped or missing from
          // the stream is reset to zero rather than keeping its current value, so a load fully
          // replaces the previous state.
-         bool hasAlignment = (reader.Style & PersistStyles.NoAlignment) == 0, read = false;
+         bool hasAlignment = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0, read = false;
          if (this.propertyManager.ShouldSerialize(reader, PropertyIndex.LeftIndex))
          {
             int leftLocal = 0;

@@ -89,8 +89,8 @@ namespace DravoTec.WinForms
 			base.Load (reader);
 			m_ParametersManager.Load (reader);
 			var style = reader.Style;
-			// No Storage bit in the reader's style is treated as the default style.
-			bool isDefaultStyle = (style & IPersistStyle.Storage) == 0;
+			// No KeepOldValues bit in the reader's style is treated as the default style.
+			bool isDefaultStyle = (style & PersistableStyle.KeepOldValues) == 0;
 			bool periodRead = false;
 			if (m_ParametersManager.ShouldSerialize (reader, 0))
 			{

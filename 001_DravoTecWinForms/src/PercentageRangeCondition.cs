@@ -210,7 +210,7 @@ namespace DravoTec.WinForms {
 
 #region Persistence
 
-		PropertyManager.ContainerCollection IPropertyManagerContainer.Containers {
+		private PropertyManager.ContainerCollection Containers {
 			get { return null; }
 		}
 
@@ -268,11 +268,10 @@ namespace DravoTec.WinForms {
 			bool bTo = false, lToOpen = false, bToOpen = false;
 			pm.Load(reader);
 			bool tmpRightToLeft;
-			// True only when the reader's style has no right-to-left bit set, since
-			// ChartRightToLeftStyle.No is compared after masking with Yes. In that case each
+			// True only when the reader's style has no KeepOldValues bit. In that case each
 			// property the stream lacks is reset to its default instead of keeping its current
 			// value.
-			tmpRightToLeft = ((((IPersistBase) reader).Style) & ChartRightToLeftStyle.Yes) == ChartRightToLeftStyle.No;
+			tmpRightToLeft = ((((IPersistBase) reader).Style) & PersistableStyle.KeepOldValues) == PersistableStyle.None;
 			if(pm.ShouldSerialize(reader, PropertyIndex.FromIndex)) {
 				bFrom = reader.Read("From", ref lFrom);
 				if(bFrom)

@@ -285,7 +285,7 @@ namespace DravoTec.WinForms
 			pm.Load(reader);
 			// In full (non-Short) style, any property missing from the stream is reset to its
 			// default. In Short style, a missing property keeps its current value.
-			isSet = (reader.Style & PersistStyle.Short) == 0;
+			isSet = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			// isRead is cleared before each property so a success on the previous property cannot
 			// stop this one from being reset.

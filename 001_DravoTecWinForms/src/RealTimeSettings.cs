@@ -486,7 +486,7 @@ namespace DravoTec.WinForms
 			propertyManager.Load( reader);
 			// For non-serialized styles, any value missing from the reader is reset to its default
 			// instead of keeping the current value.
-			bool notSerialized = (reader.Style & PersistStyle.Serialized) == 0;
+			bool notSerialized = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			found = false;
 			if (propertyManager.ShouldSerialize( reader, PropertyIndex.BufferSizeIndex))

@@ -77,6 +77,21 @@ namespace DravoTec.WinForms
 			ReleaseGdiObjects();
 		}
 
+		internal int AngleX
+		{
+			get { return attributes.AngleX; }
+		}
+
+		internal int AngleY
+		{
+			get { return attributes.AngleY; }
+		}
+
+		internal bool Rotated
+		{
+			get { return attributes.Rotated; }
+		}
+
 		int IEngine3D.AngleX
 		{
 			get { return attributes.AngleX; }

@@ -12,7 +12,7 @@ namespace DravoTec.WinForms
     /// not set on the series read through to the attributes of all series.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class SeriesAttributes : PointAttributes
+    public partial class SeriesAttributes : PointAttributes
     {
         private SeriesBindings bindings;
         private SeriesStudy study;

@@ -79,6 +79,31 @@ namespace DravoTec.WinForms
 		/// Counts the series that match.
 		/// </summary>
 		/// <returns></returns>
+		/// <summary>Unbinds every series from its data fields.</summary>
+		internal void ClearBindings()
+		{
+			foreach (SeriesAttributes item in this)
+			{
+				if (item == null)
+					continue;
+				item.Bindings.Y = null;
+				item.Bindings.YFrom = null;
+				item.Bindings.X = null;
+			}
+		}
+
+		/// <summary>Number of series bound to a data field.</summary>
+		internal int GetBoundFieldCount()
+		{
+			int count = 0;
+			foreach (SeriesAttributes item in this)
+			{
+				if (item != null && item.Bindings.Y != null)
+					++count;
+			}
+			return count;
+		}
+
 		internal int CountMatchingSeries()
 		{
 			int series = 0; 
@@ -352,7 +377,7 @@ namespace DravoTec.WinForms
 
             // For stacked or horizontal charts the visible legend is read in the opposite order,
             // so the requested direction is flipped.
-            if (filter.visibleOnly && (Ambient.GlobalAttributes.stacked || Ambient.ScaleInfo.m_horizontalChart))
+            if (filter.visibleOnly && (Ambient.GlobalAttributes.stacked != Stacked.No || Ambient.ScaleInfo.m_horizontalChart))
                 reverse = !reverse;
 
             int yCount = Ambient.ScaleInfo.m_pivotGroupCount;

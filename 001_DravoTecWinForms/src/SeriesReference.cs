@@ -329,7 +329,7 @@ namespace DravoTec.WinForms
 			_pm.Load(reader);
 			// Outside nested loading, a property absent from the stream is reset to its default
 			// instead of keeping its current value.
-			bool resetMissing = (((IPersistBase)reader).Style & PersistStyles.Nested) == 0;
+			bool resetMissing = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool valid = false;
 			if (_pm.ShouldSerialize(reader, (int)SeriesFlags.Primary))
 			{

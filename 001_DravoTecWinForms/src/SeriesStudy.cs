@@ -451,7 +451,7 @@ namespace DravoTec.WinForms
 			propertyManager.Load(reader);
 			// A Copy-style load applies only the values present; any other style also resets
 			// properties missing from the stream.
-			bool resetMissing = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistStyle.Copy) == 0;
+			bool resetMissing = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			
 			if (propertyManager.ShouldSerialize(reader, StudyState.Idle))
 			{

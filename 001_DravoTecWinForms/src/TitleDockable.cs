@@ -61,7 +61,7 @@ namespace DravoTec.WinForms
 		{
 			base.Save(writer);
 			propertyManager.Save(writer);
-			if (((writer.Style & PersistStyle.Properties) != 0) && propertyManager.ShouldSerialize(writer, 0))
+			if (((writer.Style & PersistableStyle.HumanReadable) != 0) && propertyManager.ShouldSerialize(writer, 0))
 				writer.Write(persistNames[0], PlotAreaOnly);
 		}
 
@@ -70,7 +70,7 @@ namespace DravoTec.WinForms
 		{
 			base.Load(reader);
 			propertyManager.Load(reader);
-			if ((reader.Style & PersistStyle.Properties) == 0)
+			if ((reader.Style & PersistableStyle.HumanReadable) == 0)
 				return;
 			bool read = false;
 			if (propertyManager.ShouldSerialize(reader, 0))
@@ -82,7 +82,7 @@ namespace DravoTec.WinForms
 			}
 			// Unless merging, a stream without PlotAreaOnly resets it, so a value from before the
 			// load does not linger.
-			if (((reader.Style & PersistStyle.Merge) == 0) && !read)
+			if (((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Merge) == 0) && !read)
 				ResetPlotAreaOnly();
 		}
 

@@ -256,9 +256,9 @@ namespace DravoTec.WinForms
 		{
 			_propertyManager.Load (reader);
 
-			// When the reader style lacks PersistHidden, a missing CommandId is not left as it was
+			// When the reader style lacks KeepOldValues, a missing CommandId is not left as it was
 			// but reset to 0.
-			bool resetNeeded = (((int) reader.Style) & ((int) Style.PersistHidden)) == 0;
+			bool resetNeeded = (((int) reader.Style) & ((int) PersistableStyle.KeepOldValues)) == 0;
 			bool isRead = false;
 
 			if (_propertyManager.ShouldSerialize (reader, 0))

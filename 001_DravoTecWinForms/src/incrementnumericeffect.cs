@@ -196,7 +196,7 @@ namespace DravoTec.WinForms
         {
             base.Save(writer);
             propertyManager.Save(writer);
-            Style style = writer.Style;
+            PersistableStyle style = writer.Style;
             if (propertyManager.ShouldSerialize(writer, 0))
             {
                 writer.Write( "Increment", this.incrementValue );
@@ -212,10 +212,10 @@ namespace DravoTec.WinForms
         {
             base.Load(reader);
             propertyManager.Load(reader);
-            Style style = reader.Style;
-            // Without the Restore style, values absent from the stream fall back to their
+            PersistableStyle style = reader.Style;
+            // Without the KeepOldValues style, values absent from the stream fall back to their
             // defaults; with it, the current values stay.
-            bool resetMissing = (style & Style.Restore) == 0;
+            bool resetMissing = (style & PersistableStyle.KeepOldValues) == 0;
             bool hasIncrement = false;
             if (propertyManager.ShouldSerialize(reader, 0))
             {

@@ -117,7 +117,7 @@ namespace DravoTec.WinForms.Adornments
 			propertyManager.Load(reader);
 			// Properties missing from the stream are reset only when the reader notifies the host;
 			// otherwise they keep their current values.
-			bool resetMissing = (reader.Style & PersistStyle.NoHostNotification) == 0;
+			bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool isSet = false;
 			if (propertyManager.ShouldSerialize(reader, PropertyIndexes.TemplateIndex))
 			{

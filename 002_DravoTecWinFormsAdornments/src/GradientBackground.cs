@@ -200,7 +200,7 @@ namespace DravoTec.WinForms.Adornments {
       this.pm.Load( reader );
       // When the reader's style lacks the LegacyV3 flag, every property missing from the stream is
       // reset to its default below. Otherwise it keeps its current value.
-      bool isLegacyV3 = ( ( reader.Style & PersistStyles.LegacyV3 ) == 0 );
+      bool isLegacyV3 = ( ( reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues ) == 0 );
       if ( this.pm.ShouldSerialize( reader, 0 ) ) {
         type = ( GradientType )reader.ReadEnum( "Type", typeof( GradientType ), out usedInCollection );
         if ( usedInCollection ) {

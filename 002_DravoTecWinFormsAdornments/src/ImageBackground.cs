@@ -112,7 +112,7 @@ namespace DravoTec.WinForms.Adornments
             propertyManager.Load(reader);
             // A full, non-delta load resets every property that the reader does not supply, so
             // stale values do not remain. A delta load changes only the properties it finds.
-            bool fullState = (((IPersistBase)reader).Style & PersistStyles.Delta) == 0, fOwnedProperty = false;
+            bool fullState = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0, fOwnedProperty = false;
 
             if (propertyManager.ShouldSerialize(reader, PropertyIndex.ModeIndex))
             {

@@ -497,7 +497,7 @@ namespace DravoTec.WinForms.Adornments
 			// In state style (not serialization), a value that was not read is reset to its
 			// default. Loaded state then fully replaces the current one instead of merging with
 			// it.
-			bStateStyle = (reader.Style & PersistStyle.Serialization) == 0;
+			bStateStyle = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			bRead = false;
 			if (myProperties.ShouldSerialize(reader, 0)) {

@@ -190,7 +190,7 @@ using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
 
             // True unless the reader uses the minimal style; only then is a colour absent from the
             // stream treated as a reset to empty.
-            bool r = (reader.Style & PersistStyle.Minimal) == 0;
+            bool r = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
             // Unset and ColorBit are both 0, so Save, Load, Set and IsSet all address the same
             // single property slot.

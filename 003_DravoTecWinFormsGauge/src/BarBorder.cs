@@ -109,7 +109,7 @@ namespace DravoTec.WinForms.Gauge {
             m_thicknessPropMgr.Load(reader);
             // When the reader carries no data style and no thickness was read, the thickness falls
             // back to the default so a stale value isn't kept.
-            bool isEmpty = (reader.Style & PersistStyle.Data) == 0;
+            bool isEmpty = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             bool isRead = false;
             if (m_thicknessPropMgr.ShouldSerialize(reader, 0)) {
                 float thickness = 0f;

@@ -251,7 +251,7 @@ namespace DravoTec.WinForms.Gauge
 		{
 			base.Load(reader);
 			this.propertyManager.Load(reader);
-			bool isFullLoad = (reader.Style & PersistStyle.Merge) == 0;
+			bool isFullLoad = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Merge) == 0;
 			bool found = false;
 			if (this.propertyManager.ShouldSerialize(reader, 0))
 			{

@@ -173,9 +173,9 @@ namespace DravoTec.WinForms.Gauge
 		{
 			base.Load(reader);
 			this.propertyManager.Load(reader);
-			// Any style other than Basic counts as a full load, where a missing Image entry means
+			// Any style without KeepOldValues counts as a full load, where a missing Image entry means
 			// it was at its default.
-			bool flag = (reader.Style & ChartMemoStyle.Basic) == 0;
+			bool flag = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool flag2 = false;
 			if (this.propertyManager.ShouldSerialize(reader, 0))
 			{
@@ -186,7 +186,7 @@ namespace DravoTec.WinForms.Gauge
 					this.image = this.propertyManager.Set<System.Drawing.Image>(loadedImage, 0);
 				}
 			}
-			// Clears the picture only on a full load with no stored value. A Basic load keeps the
+			// Clears the picture only on a full load with no stored value. A KeepOldValues load keeps the
 			// current picture.
 			if (flag && !flag2)
 			{

@@ -13,7 +13,7 @@ namespace DravoTec.WinForms.Gauge
 
 		private readonly bool antialias;
 
-		public BitmapRenderOperation(Bitmap bitmap, IGraphicsProvider license, bool antialias)
+		public BitmapRenderOperation(Bitmap bitmap, ChartLicense license, bool antialias)
 			: base(license)
 		{
 			this.bitmap = bitmap;

@@ -12,9 +12,9 @@ namespace DravoTec.WinForms.Gauge
 	{
 		private readonly Control control;
 
-		private readonly IGraphicsProvider license;
+		private readonly ChartLicense license;
 
-		protected ControlHost(Control control, IGraphicsProvider license)
+		protected ControlHost(Control control, ChartLicense license)
 		{
 			this.control = control;
 			this.license = license;
@@ -25,7 +25,7 @@ namespace DravoTec.WinForms.Gauge
 			return this.control;
 		}
 
-		public IGraphicsProvider GetLicense()
+		public ChartLicense GetLicense()
 		{
 			return this.license;
 		}

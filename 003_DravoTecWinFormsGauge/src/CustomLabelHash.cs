@@ -225,7 +225,7 @@ namespace DravoTec.WinForms.Gauge {
         protected virtual void Load(IPersistReader reader) {
             this.propertyMgr.Load(reader);
             // CleanProperties is a flag within Style, and the check tests only that bit.
-            bool notClean = (reader.Style & PersistStyle.CleanProperties) == 0;
+            bool notClean = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             bool isRead = false;
             if (this.propertyMgr.ShouldSerialize(reader, 0)) {
                 string str = null;

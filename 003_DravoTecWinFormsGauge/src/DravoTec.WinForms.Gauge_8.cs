@@ -51,15 +51,15 @@ namespace DravoTec.WinForms.Gauge
 		private GaugePainter.ContentPainter CreatePainter(out PainterState state)
 		{
 			GaugePainter.ContentPainter result;
-			// A nonzero value from k() counts as a licence failure and takes priority over the
-			// logo; the same number is shown in the error message.
-			if ((int)this.gauge.License.k() != 0)
+			// A licence that fails its check takes priority over the logo; its status number is
+			// shown in the error message.
+			if (!this.gauge.License.IsValid())
 			{
 				GaugePainter.LicenseErrorPainter errorPainter = new GaugePainter.LicenseErrorPainter(this.gauge);
 				state = PainterState.Notice;
 				result = errorPainter;
 			}
-			else if (this.gauge.License.t())
+			else if (this.gauge.License.IsEvaluation())
 			{
 				GaugePainter.NagLogoPainter logoPainter = new GaugePainter.NagLogoPainter(this.gauge);
 				state = PainterState.Notice;
@@ -150,11 +150,11 @@ namespace DravoTec.WinForms.Gauge
 
 			private void DrawBackground(IGraphicsEx graphics)
 			{
-				// DrawLayout runs between y() and la() on License, and these calls stay paired
+				// DrawLayout runs between Lock() and Unlock() on License, and these calls stay paired
 				// around it.
-				this.gauge.License.y();
+				this.gauge.License.Lock();
 				this.gauge.DrawLayout(graphics);
-				this.gauge.License.la();
+				this.gauge.License.Unlock();
 				// An alpha of 100 out of 255 gives a translucent wash in the back colour, which
 				// leaves the gauge faded but still visible under the logo.
 				SolidBrush brush = new SolidBrush(Color.FromArgb(100, this.gauge.BackColor));
@@ -183,7 +183,7 @@ namespace DravoTec.WinForms.Gauge
 				string message = ResourceText.GetInstance().GetString("LicError", new object[]
 				{
 					AssemblyMetadata.GetInstance().GetProduct(),
-					(int)this.gauge.License.k(),
+					(int)this.gauge.License.GetStatus(),
 					AssemblyMetadata.GetInstance().GetCompany()
 				});
 				Font font = ShareUtils.CreateCaptionFont();
@@ -250,7 +250,7 @@ namespace DravoTec.WinForms.Gauge
 				float result;
 				try
 				{
-					SizeF textSize = graphics.MeasureString(this.gauge.License.p(), font, 0, false);
+					SizeF textSize = graphics.MeasureString(this.gauge.License.GetNoticeText(), font, 0, false);
 					// The scale is capped at 1, so text is never enlarged. A value of 1 means the
 					// text fits at this font size.
 					result = Math.Min(1f, Math.Min((float)this.GetAvailableHeight() / textSize.Height, (float)this.gauge.RenderingSystem.GetSize().Width / textSize.Width));
@@ -307,7 +307,7 @@ namespace DravoTec.WinForms.Gauge
 						SolidBrush brush = new SolidBrush(this.GetBackgroundColor());
 						try
 						{
-							graphics.DrawString(this.gauge.License.p().Trim(), font, brush, bounds, format);
+							graphics.DrawString(this.gauge.License.GetNoticeText().Trim(), font, brush, bounds, format);
 						}
 						finally
 						{

@@ -15,11 +15,11 @@ namespace DravoTec.WinForms.Gauge
 		/// </summary>
 		protected Size xw;
 
-		private readonly IGraphicsProvider graphicsProvider;
+		private readonly ChartLicense graphicsProvider;
 
 		private EventHandler sizeChanged;
 
-		protected GaugeLayoutBase(IGraphicsProvider graphicsProvider)
+		protected GaugeLayoutBase(ChartLicense graphicsProvider)
 		{
 			this.graphicsProvider = graphicsProvider;
 		}
@@ -27,7 +27,7 @@ namespace DravoTec.WinForms.Gauge
 		/// <summary>
 		/// The licence the gauge drawn on this surface was validated with.
 		/// </summary>
-		public IGraphicsProvider GetLicense()
+		public ChartLicense GetLicense()
 		{
 			return this.graphicsProvider;
 		}

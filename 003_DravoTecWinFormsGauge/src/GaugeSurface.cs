@@ -48,7 +48,7 @@ namespace DravoTec.WinForms.Gauge
         /// Subscribes to the container at construction; Dispose must run to drop the subscription,
         /// or the container keeps this surface reachable.
         /// </summary>
-        public GaugeSurface(Control container, IGraphicsProvider resFactory)
+        public GaugeSurface(Control container, ChartLicense resFactory)
             : base(container, resFactory)
         {
             _container = container;

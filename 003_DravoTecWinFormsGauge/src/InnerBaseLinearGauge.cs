@@ -193,7 +193,7 @@ namespace DravoTec.WinForms.Gauge
 			// When the reader style lacks ResetValuesBeforeDeserialize, nothing has cleared old
 			// values beforehand. A Size missing from the stream is then reset here so a stale
 			// value is not kept.
-			bool resetMissing = (reader.Style & PersistStyle.ResetValuesBeforeDeserialize) == 0;
+			bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool isRead = false;
 			if (pm.ShouldSerialize(reader, PropertyIndexes.SizeIndex))
 				{

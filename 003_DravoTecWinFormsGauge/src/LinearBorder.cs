@@ -121,7 +121,7 @@ namespace DravoTec.WinForms.Gauge
 				if (found)
 					this.style = loaded;
 			}
-			if ((reader.Style & PersistStyle.JustState) == 0 && !found)
+			if ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0 && !found)
 				this.style = defaultStyle;
 		}
 	}

@@ -466,7 +466,7 @@ namespace DravoTec.WinForms.Gauge
             propertyManager.Load( reader );
             // Outside compatible mode, any value missing from the stream is reset to its default
             // instead of keeping the current one.
-            bool resetMissing = ( reader.Style & SerializationStyle.Compatible ) == 0;
+            bool resetMissing = ( reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues ) == 0;
         
             // Cleared before each property so a value found for an earlier one does not stop a
             // reset of this one.

@@ -199,7 +199,7 @@ namespace DravoTec.WinForms.Gauge
 		{
 			base.Load (reader);
 			this.pm.Load(reader);
-			bool dontChangeShouldSerialize = (reader.Style & PersistStyle.JustState) == 0;
+			bool dontChangeShouldSerialize = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool found = false;
 			// Reads BorderStyle only when the property manager reports that index 0 was stored.
 			if (this.pm.ShouldSerialize(reader, 0))

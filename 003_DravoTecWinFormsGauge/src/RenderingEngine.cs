@@ -15,7 +15,7 @@ namespace DravoTec.WinForms.Gauge
 	{
 		private readonly GaugeElementFactoryBase factory;
 
-		private readonly IGraphicsProvider license;
+		private readonly ChartLicense license;
 
 		private readonly BaseGauge gauge;
 
@@ -23,7 +23,7 @@ namespace DravoTec.WinForms.Gauge
 
 		private IGaugeElement element;
 
-		public RenderingEngine(GaugeElementFactoryBase factory, ISizeNotifier notifier, IGraphicsProvider license, BaseGauge gauge)
+		public RenderingEngine(GaugeElementFactoryBase factory, ISizeNotifier notifier, ChartLicense license, BaseGauge gauge)
 		{
 			this.factory = factory;
 			this.license = license;
@@ -31,7 +31,7 @@ namespace DravoTec.WinForms.Gauge
 			this.SetSizeNotifier(notifier);
 		}
 
-		public IGraphicsProvider License
+		public ChartLicense License
 		{
 			get { return this.license; }
 		}

@@ -6,9 +6,9 @@ internal class SizedGaugeLayout : GaugeLayoutBase {
     /// <summary>
     /// The (int) casts truncate toward zero, so 12.9 by 7.5 becomes 12 by 7, and -0.5 becomes 0.
     /// </summary>
-    public SizedGaugeLayout(System.Drawing.SizeF size, SysaVo.WinForms.Internal.IGraphicsProvider graphicsProvider) : this(new System.Drawing.Size((int) size.Width, (int) size.Height), graphicsProvider) { }
+    public SizedGaugeLayout(System.Drawing.SizeF size, SysaVo.WinForms.Internal.ChartLicense graphicsProvider) : this(new System.Drawing.Size((int) size.Width, (int) size.Height), graphicsProvider) { }
 
-    public SizedGaugeLayout(System.Drawing.Size size, SysaVo.WinForms.Internal.IGraphicsProvider graphicsProvider) : base(graphicsProvider) {
+    public SizedGaugeLayout(System.Drawing.Size size, SysaVo.WinForms.Internal.ChartLicense graphicsProvider) : base(graphicsProvider) {
         this.xw = size;
     }
 

@@ -142,7 +142,7 @@ namespace DravoTec.WinForms.Gauge
 			// Unless the reader uses minimal persistence, a property missing from the stream is
 			// reset to its default. Under minimal persistence, missing values keep their current
 			// state.
-			bool resetMissing = (reader.Style & PropertyPersistence.Minimal) == 0;
+			bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool found = false;
 			if (propertyManager.ShouldSerialize(reader, 0))
 			{

@@ -183,7 +183,7 @@ namespace DravoTec.WinForms.Gauge
 			_propertyManager.Load(reader);
 
 			// invalidate ShouldSerializeXXX values
-			bool restoreShouldSerializeState = (reader.Style & PersistStyle.Unmanaged) == 0;
+			bool restoreShouldSerializeState = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			// isRead is reused for NullValue below and is set back to false there first. Without
 			// that reset, a successful CurrentValue read would stop NullValue from being reset.

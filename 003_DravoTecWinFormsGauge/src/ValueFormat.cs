@@ -608,7 +608,7 @@ namespace DravoTec.WinForms.Gauge
             m_PM.Load(reader);
             // In a non-full load, any property that is missing from the stream is reset to its
             // default. A full load leaves missing properties as they are.
-            if ((reader.Style & SysaVo.WinForms.Internal.PersistStyle.Full) == 0)
+            if ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0)
                 bNoFull = true;
             else
                 bNoFull = false;

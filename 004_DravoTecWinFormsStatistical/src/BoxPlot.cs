@@ -236,7 +236,7 @@ namespace DravoTec.WinForms.Statistical
 		void IPersistable.Load(IPersistReader reader)
 		{
 			properties.Load(reader);
-			bool reset = (reader.Style & PersistStyle.LoadStyleFlag) == 0;
+			bool reset = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool found = false;
 			if (properties.ShouldSerialize(reader, 0))
 			{

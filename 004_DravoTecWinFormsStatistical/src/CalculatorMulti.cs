@@ -398,7 +398,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			pm.Save(writer);
 
-			PersistStyle persistStyle = writer.Style;
+			SysaVo.WinForms.Internal.PersistableStyle persistStyle = writer.Style;
 			writer.WriteArray("IgnoredSeries", ignoredSeries, typeof(int[]), null);
 			writer.WriteArray("Results", results, typeof(double[]), null);
 			writer.WriteArray("Calc", calc, typeof(Calculator[]), null);
@@ -414,7 +414,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			pm.Load(reader);
 
-			PersistStyle persistStyle = reader.Style;
+			SysaVo.WinForms.Internal.PersistableStyle persistStyle = reader.Style;
 			// Bit 0 of the style clear means a full load. Any property missing from the stream is
 			// then reset to null instead of keeping its current value.
 			bool reset = ((int)reader.Style & 1) == 0;

@@ -411,7 +411,7 @@ namespace DravoTec.WinForms.Statistical
             NPChart loadedNPChart = null;
             propertyManager.Load(reader);
             // Unless the reader ignores defaults, any entry missing from the stream is reset.
-            resetMissing = ((reader.Style & PersistStyles.IgnoreDefaults) == 0);
+            resetMissing = ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
             // found is cleared before each entry so an earlier success cannot carry over to the
             // next one.
             found = false;

@@ -390,7 +390,7 @@ namespace DravoTec.WinForms.Statistical
 				if (found)
 					intervals = intervalProperties.Set<int>(Math.Max(1, value), 0);
 			}
-			if (!found && (reader.Style & PersistStyle.LoadStyleFlag) == 0)
+			if (!found && (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0)
 				ResetIntervals();
 		}
 

@@ -101,7 +101,7 @@ namespace DravoTec.WinForms.Statistical
       // the LoadStyleFlag bit is clear, every property that is not found in the stream goes back
       // to its default. When the bit is set, properties that were not read keep their current
       // values.
-      bool resetUnread = (reader.Style & PersistStyle.LoadStyleFlag) == 0;
+      bool resetUnread = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
       bool read = false;
       //show normal
       if( m_propertyManager.ShouldSerialize( reader, 0 ) )

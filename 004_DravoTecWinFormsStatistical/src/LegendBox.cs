@@ -570,7 +570,7 @@ namespace DravoTec.WinForms.Statistical
         writer.Write(nameof(ShowValues), showValues);
       }
       // The scroll position is written only when local settings are included.
-      if ((FileContents)(writer.FileContents & (IPersistWriter._FileContents.LocalSettings)) != 0)
+      if ((FileContents)(writer.FileContents & (int)FileContents.LocalSettings) != 0)
       {
         // local-setting contents
         if (pm.ShouldSerialize(writer, lProperties.idxScrollPosition))
@@ -588,7 +588,7 @@ namespace DravoTec.WinForms.Statistical
       pm.Load(reader);
       // In data without the new syntax, a value that is missing is reset to its default instead of
       // keeping the current value.
-      bool classicData = (reader.Style & (IPersistWriter._Style.NewSyntax)) == 0;
+      bool classicData = (reader.Style & PersistableStyle.KeepOldValues) == 0;
       bool found = false;
       if (pm.ShouldSerialize(reader, lProperties.idxTextColor))
       {
@@ -617,7 +617,7 @@ namespace DravoTec.WinForms.Statistical
       {
         ResetShowValues();
       }
-      if ((FileContents)(reader.FileContents & (IPersistWriter._FileContents.LocalSettings)) != 0)
+      if ((FileContents)(reader.FileContents & (int)FileContents.LocalSettings) != 0)
       {
         // local-setting contents
         found = false;

@@ -305,7 +305,7 @@ namespace DravoTec.WinForms.Statistical
 		void IPersistable.Load(IPersistReader reader)
 		{
 			spcProperties.Load(reader);
-			bool reset = (reader.Style & PersistStyle.LoadStyleFlag) == 0;
+			bool reset = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool found = false;
 			if (spcProperties.ShouldSerialize(reader, 0))
 			{

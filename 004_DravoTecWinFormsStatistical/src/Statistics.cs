@@ -172,7 +172,7 @@ namespace DravoTec.WinForms.Statistical
 			string loadedChartId;
 			
 			_PropertyManager.Load(reader);
-			autoSetGallery = ((reader.Style & PersistBaseStyles.GalleryReference) == 0);
+			autoSetGallery = ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
 
 			read = false;
 			if (_PropertyManager.ShouldSerialize(reader, 0))

@@ -154,7 +154,7 @@ namespace DravoTec.WinForms.Statistical {
             _propertyManager.Load(reader);
             // When the reader's style has none of the Complete bits, every property missing from
             // the stream is reset to its default instead of keeping its current value.
-            Boolean oldStyle = (reader.Style & SysaVo.WinForms.Internal.PersistStyle.Complete) == SysaVo.WinForms.Internal.PersistStyle.None, ok;
+            Boolean oldStyle = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == SysaVo.WinForms.Internal.PersistableStyle.None, ok;
             // ok is cleared before each property so that a failed or skipped read of one property
             // cannot count as success for the next.
             ok = false;

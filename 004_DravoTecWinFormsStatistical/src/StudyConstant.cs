@@ -102,7 +102,7 @@ namespace DravoTec.WinForms.Statistical
 			propertyManager.Load(reader);
 			// Under the Shared style, a property missing from the stream keeps its current value.
 			// Otherwise it is reset to its default so that no earlier setting survives the load.
-			bool notShared = ((reader.Style & SysaVo.WinForms.Internal.ReadWriteStyle.Shared) == 0);
+			bool notShared = ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
 
 			bool read = false;
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.Color)) {

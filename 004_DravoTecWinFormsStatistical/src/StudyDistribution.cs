@@ -94,7 +94,7 @@ namespace DravoTec.WinForms.Statistical
             // Outside streaming mode, a property missing from the stream is reset to its fixed
             // fallback (0, 0 or null), not to the formula's default range. In streaming mode the
             // current value is kept.
-            var bw = (reader.Style & PersistStyles.Streaming) == 0;
+            var bw = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             // bx records whether the last read found the value. It is cleared before each property
             // so that one property's result cannot affect the next.
             var bx = false;

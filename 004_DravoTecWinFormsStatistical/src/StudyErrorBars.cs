@@ -132,7 +132,7 @@ namespace DravoTec.WinForms.Statistical
             propertyManager.Load(reader);
             // Outside design-style serialization, a property that is absent from the stream is
             // reset to its default instead of keeping its current value.
-            resetMissing = (reader.Style & SerializationStyle.Design) == 0;
+            resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             found = false;
 
             if (propertyManager.ShouldSerialize(reader, 0))

@@ -124,7 +124,7 @@ namespace DravoTec.WinForms.Statistical
 			propertyManager.Load(reader);
 			// Despite its name, objectMode is true when the ObjectMode style bit is clear. In that
 			// case any property that was not read is reset to its default.
-			bool	objectMode = (reader.Style & PersistStyles.ObjectMode) == 0;
+			bool	objectMode = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool	read = false;
 
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.Steps))

@@ -165,7 +165,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			base.Load(reader);
 			lineProperties.Load(reader);
-			bool reset = (reader.Style & PersistStyle.LoadStyleFlag) == 0;
+			bool reset = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool found = false;
 			if (lineProperties.ShouldSerialize(reader, 0))
 			{

@@ -56,7 +56,7 @@ namespace DravoTec.WinForms.Statistical {
 			pm.Load (reader);
 			// When the reader style does not include Source, a Degree value that is missing or not
 			// read is set back to its default rather than being left as it was.
-			bool resetMissing = (reader.Style & ELDEVEX2Style.Source) == 0;
+			bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool degreeRead = false;
 			if (pm.ShouldSerialize (reader, PropertyIndex.Degree)) {
 				int value = 0;

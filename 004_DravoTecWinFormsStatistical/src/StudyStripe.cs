@@ -77,7 +77,7 @@ namespace DravoTec.WinForms.Statistical
 		    var _ = reader.Style;
 		    // Outside design-time persistence, a property missing from the stream is reset to its
 		    // default instead of keeping its current value.
-		    var scrambled = (_ & PersistStyle.DesignTime) == PersistStyle.None;
+		    var scrambled = (_ & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == SysaVo.WinForms.Internal.PersistableStyle.None;
 			bool isSet = false;
 			if (propertyManager.ShouldSerialize(reader, 0))
 			{

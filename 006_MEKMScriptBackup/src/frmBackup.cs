@@ -247,7 +247,7 @@ namespace _MEKMScriptBackup
                 {
                     // A failure to create the folder is reported, but sign-in goes on. Later read
                     // and write errors on the file are ignored.
-                    frmErrorBox.ShowDialog((Control)this, ErrorNums.UnknownError, "dir", ex);
+                    frmErrorBox.ShowDialog((Control)this, ErrorNums.Unknown, "dir", ex);
                 }
             }
             string path = Path.Combine(lockedFolder, "Settings.dat");
@@ -797,7 +797,7 @@ namespace _MEKMScriptBackup
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.UnknownError, this.Text, ex);
+                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.Unknown, this.Text, ex);
                                                     this.DialogResult = DialogResult.Cancel;
                                                     this.Abort = true;
                                                     this.Close();
@@ -831,7 +831,7 @@ namespace _MEKMScriptBackup
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.UnknownError, this.Text, ex);
+                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.Unknown, this.Text, ex);
                                                     this.DialogResult = DialogResult.Cancel;
                                                     this.Abort = true;
                                                     this.Close();
@@ -861,7 +861,7 @@ namespace _MEKMScriptBackup
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.UnknownError, this.Text, ex);
+                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.Unknown, this.Text, ex);
                                                     this.DialogResult = DialogResult.Cancel;
                                                     this.Abort = true;
                                                     this.Close();
@@ -894,7 +894,7 @@ namespace _MEKMScriptBackup
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.UnknownError, this.Text, ex);
+                                                    frmErrorBox.ShowDialog((Control)this, ErrorNums.Unknown, this.Text, ex);
                                                     this.DialogResult = DialogResult.Cancel;
                                                     this.Abort = true;
                                                     this.Close();

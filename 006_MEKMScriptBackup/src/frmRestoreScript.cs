@@ -202,7 +202,7 @@ namespace _MEKMScriptBackup
                         {
                             frmErrorBox.ShowDialog(
                               this,
-                              ErrorNums.ScriptRestoreDBeMdb,
+                              ErrorNums.MekmScriptRestoreError,
                               "Mobile Easykey Manager - " + this.Translate("DropDatabase", "Datenbank Löschen"),
                               this.Translate("DropDatabaseError", "Fehler beim Löschen der Datenbank!") + "\n\n" + err.Message,
                               err);
@@ -214,7 +214,7 @@ namespace _MEKMScriptBackup
                     {
                         frmErrorBox.ShowDialog(
                           this,
-                          ErrorNums.ScriptRestoreDBeMdb,
+                          ErrorNums.MekmScriptRestoreError,
                           "Mobile Easykey Manager - " + this.Translate("DropDatabase", "Datenbank Löschen"),
                           this.Translate("DropDatabaseError", "Fehler beim Löschen der Datenbank!") + "\n\n" + err.Message,
                           err);
@@ -275,7 +275,7 @@ namespace _MEKMScriptBackup
                             {
                                 frmErrorBox.ShowDialog(
                                   this,
-                                  ErrorNums.ScriptRestoreDBeMdb,
+                                  ErrorNums.MekmScriptRestoreError,
                                   "Mobile Easykey Manager - " + this.Translate("CreateDatabase", "Datenbank Erzeugen"),
                                   this.Translate("CreateDatabaseError", "Fehler beim Erzeugen der Datenbank!") + "\n\n" + err.Message,
                                   err);
@@ -291,7 +291,7 @@ namespace _MEKMScriptBackup
                         {
                             frmErrorBox.ShowDialog(
                               this,
-                              ErrorNums.ScriptRestoreDBeMdb,
+                              ErrorNums.MekmScriptRestoreError,
                               "Mobile Easykey Manager - " + this.Translate("CreateDatabase", "Datenbank Erzeugen"),
                               this.Translate("CreateDatabaseError", "Fehler beim Erzeugen der Datenbank!") + "\n\n" + err.Message,
                               err);

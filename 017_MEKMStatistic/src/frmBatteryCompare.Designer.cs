@@ -208,7 +208,7 @@ namespace MEKMStatistic
                 {
                     throw ex;
                 }
-                global::MEKM3.frmErrorBox.ShowDialog(this, global::MEKM3.ErrorNums.SaveFileCannotReplace, "Mobile Easykey Manager", ex);
+                global::MEKM3.frmErrorBox.ShowDialog(this, global::MEKM3.ErrorNums.SaveFileError, "Mobile Easykey Manager", ex);
                 Close();
                 return;
             }

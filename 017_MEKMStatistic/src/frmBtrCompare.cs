@@ -202,7 +202,7 @@ namespace MEKMStatistic {
 			} catch(SynoTixException exc) {
 				// An error with an inner exception is passed on instead of being shown.
 				if(exc.InnerException != null) throw exc;
-				MEKM3.frmErrorBox.ShowDialog(this, MEKM3.ErrorNums.Unknown_SynoTixError, "Mobile Easykey Manager", exc);
+				MEKM3.frmErrorBox.ShowDialog(this, MEKM3.ErrorNums.SynoTixErrorUnknown, "Mobile Easykey Manager", exc);
 				this.Close();
 				return;
 			} // try/catch

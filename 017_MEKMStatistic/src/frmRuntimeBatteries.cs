@@ -223,7 +223,7 @@ namespace MEKMStatistic
 					throw SynoTixException;
 				}
 
-				frmErrorBox.ShowDialog(this, ErrorNums.ExcelStartup, "Mobile Easykey Manager", SynoTixException);
+				frmErrorBox.ShowDialog(this, ErrorNums.ExcelCannotStart, "Mobile Easykey Manager", SynoTixException);
 				Close();
 				return;
 			}

@@ -217,7 +217,7 @@ namespace MEKMStatistic
             }
             catch (SynoTixNotInstalledException ex)
             {
-                frmErrorBox.ShowDialog(this, ErrorNums.ErrFormsExcel, "Mobile Easykey Manager", ex);
+                frmErrorBox.ShowDialog(this, ErrorNums.ExcelError, "Mobile Easykey Manager", ex);
                 this.Close();
                 return;
             }

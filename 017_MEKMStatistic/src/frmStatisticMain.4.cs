@@ -665,7 +665,7 @@ namespace MEKMStatistic
 
         private void PageUsersFilterInit()  
         {
-            tvUsers.LoadTreeView("tvStatisticUsers",  Connection, mekmIcons, dsysConfig, UserTypes.Standard, false, 
+            tvUsers.LoadTreeView("tvStatisticUsers",  Connection, mekmIcons, dsysConfig, UserTypes.User, false, 
                 SoftwareUser.ScopeRightNames.SW_Statistic_Users, actualSoftwareUser);
             tvUsers.SelectRootNode();
         }

@@ -344,7 +344,7 @@ namespace MEKMStatistic
 			}
 			catch (SynoTixNotInstalledException ex)
 			{
-				frmErrorBox.ShowDialog(this, ErrorNums.NoExcelInstalled,
+				frmErrorBox.ShowDialog(this, ErrorNums.ExcelNotInstalled,
 					"Mobile Easykey Manager", ex);
 				Close();
 				return;
@@ -355,7 +355,7 @@ namespace MEKMStatistic
 				{
 					throw ex; //Keine Excel-eigene Fehlermeldung anzeigen
 				}
-				frmErrorBox.ShowDialog(this, ErrorNums.ExcelException,
+				frmErrorBox.ShowDialog(this, ErrorNums.ExcelError,
 					"Mobile Easykey Manager", ex);
 				Close();
 				return;

@@ -179,7 +179,7 @@ namespace EvvaRex
                 if (!deleteAll)
                 {
                     int empl = empls.Length;
-                    int docs = Api2.Data.Doc.CountDocuments(moduleId, TreeTypes.Modules);
+                    int docs = Api2.Data.Doc.CountDocuments(moduleId, TreeTypes.ModulesTree);
                     bool stat = Api2.Data.Dstat.StatistikDataExists(modul.ModulNr);
                     int dstd = Api2.Data.Dx.CountBtrByModulID(modul.ModulID);
                     int log = Api2.Data.Dx.CountLogByModulID(modul.ModulID);

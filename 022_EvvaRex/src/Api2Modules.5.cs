@@ -79,9 +79,9 @@ namespace EvvaRex
             // Every listed state is passed, so the filter covers all of them. time only bounds the
             // execution finish time, and without it Globals.MaxDate is used as an open upper
             // bound.
-            using (ValsaRa.DataSetDa.DaOrdersDataTable data = Api2.Data.Da.taDaOrders.GetDataByOrderStateFilterAndExecutionFinishTime(modulId, (int)OrderStates.Started, (int)OrderStates.Paused, (int)OrderStates.Planned, (int)OrderStates.Released, (int)OrderStates.Deactivated, (int)OrderStates.Finished, (int)OrderStates.Terminated, (int)OrderStates.Canceled, time ?? Globals.MaxDate))
+            using (MekmDataSetDa.DataSetDa.DaOrdersDataTable data = Api2.Data.Da.taDaOrders.GetDataByOrderStateFilterAndExecutionFinishTime(modulId, (int)OrderStates.Started, (int)OrderStates.Paused, (int)OrderStates.Planned, (int)OrderStates.Released, (int)OrderStates.Deactivated, (int)OrderStates.Finished, (int)OrderStates.Terminated, (int)OrderStates.Canceled, time ?? Globals.MaxDate))
             {
-                foreach (ValsaRa.DataSetDa.DaOrdersRow row in data)
+                foreach (MekmDataSetDa.DataSetDa.DaOrdersRow row in data)
                 {
                     orders.Add(new ModuleOrder(
                         moduleId: modulId,
@@ -157,7 +157,7 @@ namespace EvvaRex
             }
 
 
-            using (ValsaRa.DataSetDa.DaOrdersDataTable data = Api2.Data.Da.taDaOrders.GetDataByOrderID(orderId))
+            using (MekmDataSetDa.DataSetDa.DaOrdersDataTable data = Api2.Data.Da.taDaOrders.GetDataByOrderID(orderId))
             {
                 // Only the first row is used. An id with no rows is reported as not found.
                 if (data.Count <= 0)
@@ -165,7 +165,7 @@ namespace EvvaRex
                     return new Api2Response(((RestUser)Context.CurrentUser).languageCode, Api2Response.ErrorCodes.not_found, "Auftrag (order) nicht gefunden", "order not found").ToJsonResponse();
                 }
 
-                ValsaRa.DataSetDa.DaOrdersRow row = data[0];
+                MekmDataSetDa.DataSetDa.DaOrdersRow row = data[0];
                 // The order id alone is not scoped to the module. An order from another module is
                 // reported as not found rather than returned.
                 if (row.ModulID != modulId)

@@ -105,7 +105,7 @@ namespace EvvaRex
                 if (Shutdown)
                     return;
                 Listener.BeginAcceptTcpClient(AcceptTcpClientCallback, Listener);
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
 
         }
@@ -126,7 +126,7 @@ namespace EvvaRex
                         }
                         catch (Exception ex)
                         {
-                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                         }
                         Connections[t.swUser.Value] = t;
                     }                      
@@ -199,7 +199,7 @@ namespace EvvaRex
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2Push", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
 
         }

@@ -106,7 +106,7 @@ namespace EvvaRex
                                     this.sendbuffer = Encoding.UTF8.GetBytes("Crash:user is not a guid\n");
                                     this.tcpClient.GetStream().Write(this.sendbuffer, 0, this.sendbuffer.Length);
                                 }
-                                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, "user is not a guid"));
+                                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, "user is not a guid"));
 
                                 Close();
                                 return;
@@ -119,7 +119,7 @@ namespace EvvaRex
                                 this.sendbuffer = Encoding.UTF8.GetBytes("Crash:no user\n");
                                 this.tcpClient.GetStream().Write(this.sendbuffer, 0, this.sendbuffer.Length);
                             }
-                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, "no user"));
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, "no user"));
                             Close();
                             return;
                         }
@@ -137,7 +137,7 @@ namespace EvvaRex
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "ApiPushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
                 lock (SyncStream)
                 {
@@ -284,7 +284,7 @@ namespace EvvaRex
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2PushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexCrashPushGeneral, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex, "Api2PushConnection", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 Close();
             }
             finally

@@ -105,8 +105,8 @@ namespace EvvaRex
                     if (message.apnDeviceToken.StartsWith("MEKMTEST"))
                     {
                         Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush,
-                            MEKM3.WorkerMessageType.Information, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
-                            "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, message.ToString()));
+                            MEKM3.WorkerMessageType.Info, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
+                            "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, message.ToString()));
 
                         continue;
                     }
@@ -151,12 +151,12 @@ namespace EvvaRex
                                     BadDeviceTokens[message.apnDeviceToken] = 0;
                                 }
                                 Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush, MEKM3.WorkerMessageType.Warning, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
-                                    "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, response.Error.Reason.ToString()));
+                                    "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, response.Error.Reason.ToString()));
                             }
                             else
                             {
                                 Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
-                                    "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, response.Error.Reason.ToString()));
+                                    "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, response.Error.Reason.ToString()));
                             }
                         }
 
@@ -164,7 +164,7 @@ namespace EvvaRex
                     catch (Exception ex)
                     {
                         Api2.Data.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EvvaRexOnlinePush, MEKM3.WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.EvvaRex,
-                            "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.LANNEZOSystemCom, ex.Message, ex));
+                            "ApplePush", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     }
                 }
             }

@@ -94,7 +94,7 @@ namespace EvvaRex
 
               switch (state)
               {
-                case ServiceCallStatesEnum.COMPLETED:
+                case ServiceCallStatesEnum.Completed:
                   // Example: with a value of 7, a call completed 3 days ago is listed and one
                   // completed 10 days ago is not.
                   if (completedFormerDays.HasValue && dr.IsDateCompletedNull() == false)

@@ -98,7 +98,7 @@ namespace EvvaRex
 			// Transponder Standardmonteur
 			if (lTransponderId == LannezoHybrid.Hybrid.Transponder0815)
 			{
-				return new Element(MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.LannezoMonteur0815, MekmGuids.Guid0815TransponderIcon.ToString());
+				return new Element(MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.MekmMonteur0815, MekmGuids.Guid0815TransponderIcon.ToString());
 			}
 
 			// Transponder 115er

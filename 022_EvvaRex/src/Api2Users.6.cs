@@ -53,7 +53,7 @@ namespace EvvaRex {
                 return new Element(MEKM3.MekmGuids.GuidAppMaster, MekmTranslator.CommonTranslations.EasyReport, MEKM3.MekmGuids.GuidAppMasterIcon.ToString());
             }
             if (lTransponder == LannezoHybrid.Hybrid.Transponder0815) {
-                return new Element(MEKM3.MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.LannezoMonteur0815, MEKM3.MekmGuids.Guid0815TransponderIcon.ToString());
+                return new Element(MEKM3.MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.MekmMonteur0815, MEKM3.MekmGuids.Guid0815TransponderIcon.ToString());
             }
             if (lTransponder == LannezoHybrid.Hybrid.Transponder115) {
                 return new Element(MEKM3.MekmGuids.Guid115Transponder, MekmTranslator.CommonTranslations.Transponder115, MEKM3.MekmGuids.Guid115TransponderIcon.ToString());
@@ -253,7 +253,7 @@ namespace EvvaRex {
                 DataSetMekm3.nmModulUserRow[] nmModulUserRows = (DataSetMekm3.nmModulUserRow[])Api2.Data.Database.dsLannezo3.nmModulUser.Select("UserID = '" + key1.ToString() + "'");
                 if (!bDeleteAll) {
                     int modulUserCount = nmModulUserRows.Length;
-                    int docCount = Api2.Data.Doc.CountDocuments(key1, TreeTypes.User);
+                    int docCount = Api2.Data.Doc.CountDocuments(key1, TreeTypes.UsersTree);
                     bool bStatisticExists = Api2.Data.Dstat.StatisticUserDataExists(userRow.UserNr);
                     if (modulUserCount > 0 || docCount > 0 || bStatisticExists) {
                         StringBuilder sbGerman = new StringBuilder();

@@ -14,7 +14,7 @@ namespace EvvaRex
 
     public DateTime? created { get; private set; }
 
-    public ServiceCallStatesEnum serviceCallState { get; private set; } = ServiceCallStatesEnum.OPEN;
+    public ServiceCallStatesEnum serviceCallState { get; private set; } = ServiceCallStatesEnum.Created;
 
     public ServiceCallTypeEnums serviceCallType { get; private set; } = ServiceCallTypeEnums.MANUAL;
 
@@ -47,7 +47,7 @@ namespace EvvaRex
       created           = row.DateCreated;
       // The internal states 101 and 102 are shown to the app as OPEN.
       if (row.ServiceCallState == 101 || row.ServiceCallState == 102) // Api-Intern FREI / GESPERRT => OFFEN für die App
-        serviceCallState  = ServiceCallStatesEnum.OPEN;
+        serviceCallState  = ServiceCallStatesEnum.Created;
       else
         serviceCallState  = (ServiceCallStatesEnum)row.ServiceCallState;
 

@@ -319,7 +319,7 @@ namespace ValsaRa
                                         break;
 
 
-                                    case UserTypes.Supervisor:
+                                    case UserTypes.SwAdmin:
                                         break;
 
                                     case UserTypes.AuxMaster:

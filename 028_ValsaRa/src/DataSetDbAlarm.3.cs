@@ -14451,6 +14451,12 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnRelCrashCount3DaysBefore;
             private global::System.Data.DataColumn columnRelCrashCount3Value;
             private global::System.Data.DataColumn columnRelCrashCount3ValueBefore;
+            private global::System.Data.DataColumn columnCrashCount1AlarmState;
+            private global::System.Data.DataColumn columnCrashCount2AlarmState;
+            private global::System.Data.DataColumn columnCrashCount3AlarmState;
+            private global::System.Data.DataColumn columnRelCrashCount1AlarmState;
+            private global::System.Data.DataColumn columnRelCrashCount2AlarmState;
+            private global::System.Data.DataColumn columnRelCrashCount3AlarmState;
 
             public DxModulesStateCrashCountDataTable()
             {
@@ -14500,6 +14506,18 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn RelCrashCount3ValueBeforeColumn => this.columnRelCrashCount3ValueBefore;
 
+            public global::System.Data.DataColumn CrashCount1AlarmStateColumn => this.columnCrashCount1AlarmState;
+
+            public global::System.Data.DataColumn CrashCount2AlarmStateColumn => this.columnCrashCount2AlarmState;
+
+            public global::System.Data.DataColumn CrashCount3AlarmStateColumn => this.columnCrashCount3AlarmState;
+
+            public global::System.Data.DataColumn RelCrashCount1AlarmStateColumn => this.columnRelCrashCount1AlarmState;
+
+            public global::System.Data.DataColumn RelCrashCount2AlarmStateColumn => this.columnRelCrashCount2AlarmState;
+
+            public global::System.Data.DataColumn RelCrashCount3AlarmStateColumn => this.columnRelCrashCount3AlarmState;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -14518,10 +14536,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxModulesStateCrashCountRow AddDxModulesStateCrashCountRow(global::System.Guid ModulID, short LastFullDay, short CrashCount1Days, int CrashCount1Value, short CrashCount2Days, int CrashCount2Value, short CrashCount3Days, int CrashCount3Value, short RelCrashCount1Days, int RelCrashCount1DaysBefore, double RelCrashCount1Value, double RelCrashCount1ValueBefore, short RelCrashCount2Days, int RelCrashCount2DaysBefore, double RelCrashCount2Value, double RelCrashCount2ValueBefore, short RelCrashCount3Days, int RelCrashCount3DaysBefore, double RelCrashCount3Value, double RelCrashCount3ValueBefore)
+            public DxModulesStateCrashCountRow AddDxModulesStateCrashCountRow(global::System.Guid ModulID, short LastFullDay, short CrashCount1Days, int CrashCount1Value, short CrashCount2Days, int CrashCount2Value, short CrashCount3Days, int CrashCount3Value, short RelCrashCount1Days, int RelCrashCount1DaysBefore, double RelCrashCount1Value, double RelCrashCount1ValueBefore, short RelCrashCount2Days, int RelCrashCount2DaysBefore, double RelCrashCount2Value, double RelCrashCount2ValueBefore, short RelCrashCount3Days, int RelCrashCount3DaysBefore, double RelCrashCount3Value, double RelCrashCount3ValueBefore, byte CrashCount1AlarmState, byte CrashCount2AlarmState, byte CrashCount3AlarmState, byte RelCrashCount1AlarmState, byte RelCrashCount2AlarmState, byte RelCrashCount3AlarmState)
             {
                 DxModulesStateCrashCountRow row = (DxModulesStateCrashCountRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore };
+                row.ItemArray = new object[] { ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore, CrashCount1AlarmState, CrashCount2AlarmState, CrashCount3AlarmState, RelCrashCount1AlarmState, RelCrashCount2AlarmState, RelCrashCount3AlarmState };
                 this.Rows.Add(row);
                 return row;
             }
@@ -14565,6 +14583,12 @@ namespace ValsaRa
                 this.columnRelCrashCount3DaysBefore = base.Columns["RelCrashCount3DaysBefore"];
                 this.columnRelCrashCount3Value = base.Columns["RelCrashCount3Value"];
                 this.columnRelCrashCount3ValueBefore = base.Columns["RelCrashCount3ValueBefore"];
+                this.columnCrashCount1AlarmState = base.Columns["CrashCount1AlarmState"];
+                this.columnCrashCount2AlarmState = base.Columns["CrashCount2AlarmState"];
+                this.columnCrashCount3AlarmState = base.Columns["CrashCount3AlarmState"];
+                this.columnRelCrashCount1AlarmState = base.Columns["RelCrashCount1AlarmState"];
+                this.columnRelCrashCount2AlarmState = base.Columns["RelCrashCount2AlarmState"];
+                this.columnRelCrashCount3AlarmState = base.Columns["RelCrashCount3AlarmState"];
             }
 
             private void InitClass()
@@ -14609,6 +14633,18 @@ namespace ValsaRa
                 base.Columns.Add(this.columnRelCrashCount3Value);
                 this.columnRelCrashCount3ValueBefore = new global::System.Data.DataColumn("RelCrashCount3ValueBefore", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRelCrashCount3ValueBefore);
+                this.columnCrashCount1AlarmState = new global::System.Data.DataColumn("CrashCount1AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCount1AlarmState);
+                this.columnCrashCount2AlarmState = new global::System.Data.DataColumn("CrashCount2AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCount2AlarmState);
+                this.columnCrashCount3AlarmState = new global::System.Data.DataColumn("CrashCount3AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCount3AlarmState);
+                this.columnRelCrashCount1AlarmState = new global::System.Data.DataColumn("RelCrashCount1AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelCrashCount1AlarmState);
+                this.columnRelCrashCount2AlarmState = new global::System.Data.DataColumn("RelCrashCount2AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelCrashCount2AlarmState);
+                this.columnRelCrashCount3AlarmState = new global::System.Data.DataColumn("RelCrashCount3AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelCrashCount3AlarmState);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnLastFullDay.AllowDBNull = false;
@@ -14630,6 +14666,12 @@ namespace ValsaRa
                 this.columnRelCrashCount3DaysBefore.AllowDBNull = false;
                 this.columnRelCrashCount3Value.AllowDBNull = false;
                 this.columnRelCrashCount3ValueBefore.AllowDBNull = false;
+                this.columnCrashCount1AlarmState.AllowDBNull = false;
+                this.columnCrashCount2AlarmState.AllowDBNull = false;
+                this.columnCrashCount3AlarmState.AllowDBNull = false;
+                this.columnRelCrashCount1AlarmState.AllowDBNull = false;
+                this.columnRelCrashCount2AlarmState.AllowDBNull = false;
+                this.columnRelCrashCount3AlarmState.AllowDBNull = false;
             }
 
             public DxModulesStateCrashCountRow NewDxModulesStateCrashCountRow()
@@ -14820,6 +14862,42 @@ namespace ValsaRa
             {
                 get { return (double)this[this.tableDxModulesStateCrashCount.RelCrashCount3ValueBeforeColumn]; }
                 set { this[this.tableDxModulesStateCrashCount.RelCrashCount3ValueBeforeColumn] = value; }
+            }
+
+            public byte CrashCount1AlarmState
+            {
+                get { return (byte)this[this.tableDxModulesStateCrashCount.CrashCount1AlarmStateColumn]; }
+                set { this[this.tableDxModulesStateCrashCount.CrashCount1AlarmStateColumn] = value; }
+            }
+
+            public byte CrashCount2AlarmState
+            {
+                get { return (byte)this[this.tableDxModulesStateCrashCount.CrashCount2AlarmStateColumn]; }
+                set { this[this.tableDxModulesStateCrashCount.CrashCount2AlarmStateColumn] = value; }
+            }
+
+            public byte CrashCount3AlarmState
+            {
+                get { return (byte)this[this.tableDxModulesStateCrashCount.CrashCount3AlarmStateColumn]; }
+                set { this[this.tableDxModulesStateCrashCount.CrashCount3AlarmStateColumn] = value; }
+            }
+
+            public byte RelCrashCount1AlarmState
+            {
+                get { return (byte)this[this.tableDxModulesStateCrashCount.RelCrashCount1AlarmStateColumn]; }
+                set { this[this.tableDxModulesStateCrashCount.RelCrashCount1AlarmStateColumn] = value; }
+            }
+
+            public byte RelCrashCount2AlarmState
+            {
+                get { return (byte)this[this.tableDxModulesStateCrashCount.RelCrashCount2AlarmStateColumn]; }
+                set { this[this.tableDxModulesStateCrashCount.RelCrashCount2AlarmStateColumn] = value; }
+            }
+
+            public byte RelCrashCount3AlarmState
+            {
+                get { return (byte)this[this.tableDxModulesStateCrashCount.RelCrashCount3AlarmStateColumn]; }
+                set { this[this.tableDxModulesStateCrashCount.RelCrashCount3AlarmStateColumn] = value; }
             }
         }
 

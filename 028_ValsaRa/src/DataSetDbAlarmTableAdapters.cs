@@ -3491,6 +3491,12 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             tableMapping.ColumnMappings.Add("RelCrashCount3DaysBefore", "RelCrashCount3DaysBefore");
             tableMapping.ColumnMappings.Add("RelCrashCount3Value", "RelCrashCount3Value");
             tableMapping.ColumnMappings.Add("RelCrashCount3ValueBefore", "RelCrashCount3ValueBefore");
+            tableMapping.ColumnMappings.Add("CrashCount1AlarmState", "CrashCount1AlarmState");
+            tableMapping.ColumnMappings.Add("CrashCount2AlarmState", "CrashCount2AlarmState");
+            tableMapping.ColumnMappings.Add("CrashCount3AlarmState", "CrashCount3AlarmState");
+            tableMapping.ColumnMappings.Add("RelCrashCount1AlarmState", "RelCrashCount1AlarmState");
+            tableMapping.ColumnMappings.Add("RelCrashCount2AlarmState", "RelCrashCount2AlarmState");
+            tableMapping.ColumnMappings.Add("RelCrashCount3AlarmState", "RelCrashCount3AlarmState");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -3505,16 +3511,16 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore FROM DxModulesStateCrashCount";
+            this._commandCollection[0].CommandText = "SELECT ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore, CrashCount1AlarmState, CrashCount2AlarmState, CrashCount3AlarmState, RelCrashCount1AlarmState, RelCrashCount2AlarmState, RelCrashCount3AlarmState FROM DxModulesStateCrashCount";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore FROM DxModulesStateCrashCount WHERE (ModulID = @ModulID)";
+            this._commandCollection[1].CommandText = "SELECT ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore, CrashCount1AlarmState, CrashCount2AlarmState, CrashCount3AlarmState, RelCrashCount1AlarmState, RelCrashCount2AlarmState, RelCrashCount3AlarmState FROM DxModulesStateCrashCount WHERE (ModulID = @ModulID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "IF NOT EXISTS (SELECT * FROM DxModulesStateCrashCount WHERE (ModulID = @ModulID)) INSERT INTO DxModulesStateCrashCount (ModulID) VALUES (@ModulID)";
+            this._commandCollection[2].CommandText = "IF NOT EXISTS (SELECT * FROM DxModulesStateCrashCount WHERE (ModulID = @ModulID)) INSERT INTO DxModulesStateCrashCount (ModulID, LastFullDay, CrashCount1Days, CrashCount1Value, CrashCount2Days, CrashCount2Value, CrashCount3Days, CrashCount3Value, RelCrashCount1Days, RelCrashCount1DaysBefore, RelCrashCount1Value, RelCrashCount1ValueBefore, RelCrashCount2Days, RelCrashCount2DaysBefore, RelCrashCount2Value, RelCrashCount2ValueBefore, RelCrashCount3Days, RelCrashCount3DaysBefore, RelCrashCount3Value, RelCrashCount3ValueBefore, CrashCount1AlarmState, CrashCount2AlarmState, CrashCount3AlarmState, RelCrashCount1AlarmState, RelCrashCount2AlarmState, RelCrashCount3AlarmState) VALUES (@ModulID, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();

@@ -21,6 +21,9 @@ namespace ValsaRa
 
         private readonly Dictionary<int, PendingAlarm> pending = new Dictionary<int, PendingAlarm>();
 
+        /// <summary>Entries added since the last change notice (reset by ValsaRaAlarm_T.SetNotify).</summary>
+        internal int alarmsAdded;
+
         public ValsaRaAlarm_T_Alarm(ValsaRaAlarm_T DbAlarm)
         {
             this.DbAlarm = DbAlarm;
@@ -61,6 +64,7 @@ namespace ValsaRa
                 if (id == null)
                     return 0;
                 pending[id.Value] = new PendingAlarm { Part = AlarmProfilePartRow, Causer = Causer ?? Guid.Empty };
+                alarmsAdded++;
                 return id.Value;
             }
         }
@@ -84,7 +88,7 @@ namespace ValsaRa
         /// level only counted again, a lower one ignored. A reset is added only when an alarm is
         /// open. Returns the ID of the added entry, or 0 when nothing was added.
         /// </summary>
-        public int IncAlarm(Guid OwnerID, Guid Icon, Guid Group, DbAlarmLevel AlarmLevel, DateTime? UtcAlarmTime, DateTime UtcAlarmBeginTime, long? AlarmTrigger, long? AlarmLimit, Guid? Causer, DataSetDbAlarm.UI_AlarmProfilesPartRow AlarmProfilePartRow)
+        public int IncAlarm(Guid OwnerID, Guid Icon, Guid Group, DbAlarmLevel AlarmLevel, DateTime? UtcAlarmTime, DateTime UtcAlarmBeginTime, long? AlarmTrigger, long? AlarmLimit, Guid? Causer, DataSetDbAlarm.UI_AlarmProfilesPartRow AlarmProfilePartRow = null)
         {
             lock (DbAlarm.syncObject)
             {
@@ -150,18 +154,18 @@ namespace ValsaRa
         /// Stores the texts of an entry just added and sends its e-mails, if its profile part
         /// asks for them. The e-mails name the causer.
         /// </summary>
-        public void FinishAddAlarm(int AlarmID, DbAlarmLevel AlarmLevel, string AlarmText, string EmailText, string Subject = null, string Attachment = null)
+        public void FinishAddAlarm(int AlarmID, DbAlarmLevel AlarmLevel, string AlarmText, string EmailText, Guid? Causer = null, string BinData = null)
         {
-            Finish(AlarmID, AlarmLevel, AlarmText, EmailText, Attachment, IsResetLevel(AlarmLevel) ? ValsaRaAlarm_T_Email.CauserResetterType.resetter : ValsaRaAlarm_T_Email.CauserResetterType.causer);
+            Finish(AlarmID, AlarmLevel, AlarmText, EmailText, Causer, BinData, IsResetLevel(AlarmLevel) ? ValsaRaAlarm_T_Email.CauserResetterType.resetter : ValsaRaAlarm_T_Email.CauserResetterType.causer);
         }
 
         /// <summary>As FinishAddAlarm for an entry that resets an alarm: the e-mails name the resetter.</summary>
-        public void FinishAddAlarmResetted(int AlarmID, DbAlarmLevel AlarmLevel, string AlarmText, string EmailText, string Subject = null, string Attachment = null)
+        public void FinishAddAlarmResetted(int AlarmID, DbAlarmLevel AlarmLevel, string AlarmText, string EmailText, Guid? Causer = null, string BinData = null)
         {
-            Finish(AlarmID, AlarmLevel, AlarmText, EmailText, Attachment, ValsaRaAlarm_T_Email.CauserResetterType.resetter);
+            Finish(AlarmID, AlarmLevel, AlarmText, EmailText, Causer, BinData, ValsaRaAlarm_T_Email.CauserResetterType.resetter);
         }
 
-        private void Finish(int AlarmID, DbAlarmLevel AlarmLevel, string AlarmText, string EmailText, string Attachment, ValsaRaAlarm_T_Email.CauserResetterType CauserResetter)
+        private void Finish(int AlarmID, DbAlarmLevel AlarmLevel, string AlarmText, string EmailText, Guid? Causer, string BinData, ValsaRaAlarm_T_Email.CauserResetterType CauserResetter)
         {
             if (AlarmID == 0)
                 return;
@@ -170,12 +174,17 @@ namespace ValsaRa
             {
                 if (pending.TryGetValue(AlarmID, out p))
                     pending.Remove(AlarmID);
-                if (!string.IsNullOrEmpty(Attachment))
-                    EmailText = (EmailText ?? "") + Environment.NewLine + Attachment;
                 DbAlarm.taDbAlarmLog.SetAlarmTexts(AlarmText ?? "", EmailText ?? "", AlarmID);
+                // the event arguments of the alarm (e.g. the answers of a departure control)
+                if (!string.IsNullOrEmpty(BinData))
+                    DbAlarm.taDbAlarmLog.SetBinData(BinData, AlarmID);
             }
             if (p != null && p.Part != null && p.Part.UseEmail > 0 && !string.IsNullOrEmpty(p.Part.Email))
-                DbAlarm.Email.AddEmails(AlarmID, p.Causer == Guid.Empty ? ValsaRaAlarm_T_Email.CauserResetterType.none : CauserResetter, p.Causer, p.Part.Email, p.Part.UseEmail > 1);
+            {
+                // the causer (or resetter) given here names the person of the e-mails, else the one of the entry
+                Guid causer = Causer ?? p.Causer;
+                DbAlarm.Email.AddEmails(AlarmID, causer == Guid.Empty ? ValsaRaAlarm_T_Email.CauserResetterType.none : CauserResetter, causer, p.Part.Email, p.Part.UseEmail > 1);
+            }
         }
     }
 }

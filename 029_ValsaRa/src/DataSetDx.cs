@@ -25,6 +25,8 @@ namespace ValsaRa
         private DxModulesStateIDDataTable tableDxModulesStateID;
         private DxPushCrashDataTable tableDxPushCrash;
         private DxMirrorLockDataTable tableDxMirrorLock;
+        private DxMirrorCellsDataTable tableDxMirrorCells;
+        private DbModulCellsDataTable tableDbModulCells;
 
         public DataSetDx()
         {
@@ -99,6 +101,12 @@ namespace ValsaRa
         [global::System.ComponentModel.Browsable(false)]
         public DxMirrorLockDataTable DxMirrorLock => this.tableDxMirrorLock;
 
+        [global::System.ComponentModel.Browsable(false)]
+        public DxMirrorCellsDataTable DxMirrorCells => this.tableDxMirrorCells;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DbModulCellsDataTable DbModulCells => this.tableDbModulCells;
+
         public override global::System.Data.DataSet Clone()
         {
             DataSetDx cln = (DataSetDx)base.Clone();
@@ -152,6 +160,10 @@ namespace ValsaRa
             if (this.tableDxPushCrash != null) this.tableDxPushCrash.InitVars();
             this.tableDxMirrorLock = (DxMirrorLockDataTable)base.Tables["DxMirrorLock"];
             if (this.tableDxMirrorLock != null) this.tableDxMirrorLock.InitVars();
+            this.tableDxMirrorCells = (DxMirrorCellsDataTable)base.Tables["DxMirrorCells"];
+            if (this.tableDxMirrorCells != null) this.tableDxMirrorCells.InitVars();
+            this.tableDbModulCells = (DbModulCellsDataTable)base.Tables["DbModulCells"];
+            if (this.tableDbModulCells != null) this.tableDbModulCells.InitVars();
         }
 
         private void InitClass()
@@ -202,6 +214,10 @@ namespace ValsaRa
             base.Tables.Add(this.tableDxPushCrash);
             this.tableDxMirrorLock = new DxMirrorLockDataTable();
             base.Tables.Add(this.tableDxMirrorLock);
+            this.tableDxMirrorCells = new DxMirrorCellsDataTable();
+            base.Tables.Add(this.tableDxMirrorCells);
+            this.tableDbModulCells = new DbModulCellsDataTable();
+            base.Tables.Add(this.tableDbModulCells);
         }
 
         /// <summary>The table DxModulesState.</summary>
@@ -15662,6 +15678,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnResetted;
             private global::System.Data.DataColumn columnTaken;
             private global::System.Data.DataColumn columnTakenTimeUTC;
+            private global::System.Data.DataColumn columnTakenBy;
 
             public DxPushCrashDataTable()
             {
@@ -15703,6 +15720,8 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn TakenTimeUTCColumn => this.columnTakenTimeUTC;
 
+            public global::System.Data.DataColumn TakenByColumn => this.columnTakenBy;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -15721,10 +15740,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxPushCrashRow AddDxPushCrashRow(global::System.Guid MessageId, global::System.Guid ModulID, global::System.DateTime MessageTimeUTC, global::System.DateTime CrashTimeUTC, int LogPosition, string CrashPosition, bool ActiveCrash, byte CrashLevel, byte CS3ValueQVLevel, int CS3ValueQV, byte CS3ValueLevel, int CS3Value, int CS3Duration, bool Resetted, bool Taken, global::System.DateTime TakenTimeUTC)
+            public DxPushCrashRow AddDxPushCrashRow(global::System.Guid MessageId, global::System.Guid ModulID, global::System.DateTime MessageTimeUTC, global::System.DateTime CrashTimeUTC, int LogPosition, string CrashPosition, bool ActiveCrash, byte CrashLevel, byte CS3ValueQVLevel, int CS3ValueQV, byte CS3ValueLevel, int CS3Value, int CS3Duration, bool Resetted, bool Taken, global::System.DateTime TakenTimeUTC, global::System.Guid TakenBy)
             {
                 DxPushCrashRow row = (DxPushCrashRow)this.NewRow();
-                row.ItemArray = new object[] { MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC };
+                row.ItemArray = new object[] { MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy };
                 this.Rows.Add(row);
                 return row;
             }
@@ -15764,6 +15783,7 @@ namespace ValsaRa
                 this.columnResetted = base.Columns["Resetted"];
                 this.columnTaken = base.Columns["Taken"];
                 this.columnTakenTimeUTC = base.Columns["TakenTimeUTC"];
+                this.columnTakenBy = base.Columns["TakenBy"];
             }
 
             private void InitClass()
@@ -15800,6 +15820,8 @@ namespace ValsaRa
                 base.Columns.Add(this.columnTaken);
                 this.columnTakenTimeUTC = new global::System.Data.DataColumn("TakenTimeUTC", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTakenTimeUTC);
+                this.columnTakenBy = new global::System.Data.DataColumn("TakenBy", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTakenBy);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnMessageId }, true));
                 this.columnMessageId.AllowDBNull = false;
                 this.columnModulID.AllowDBNull = false;
@@ -16039,6 +16061,22 @@ namespace ValsaRa
                 set { this[this.tableDxPushCrash.TakenTimeUTCColumn] = value; }
             }
 
+            public global::System.Guid TakenBy
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.Guid)this[this.tableDxPushCrash.TakenByColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'TakenBy' in table 'DxPushCrash' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxPushCrash.TakenByColumn] = value; }
+            }
+
             public bool IsCS3ValueQVLevelNull()
             {
                 return this.IsNull(this.tableDxPushCrash.CS3ValueQVLevelColumn);
@@ -16097,6 +16135,16 @@ namespace ValsaRa
             public void SetTakenTimeUTCNull()
             {
                 this[this.tableDxPushCrash.TakenTimeUTCColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTakenByNull()
+            {
+                return this.IsNull(this.tableDxPushCrash.TakenByColumn);
+            }
+
+            public void SetTakenByNull()
+            {
+                this[this.tableDxPushCrash.TakenByColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -16271,6 +16319,495 @@ namespace ValsaRa
             {
                 get { return (global::System.DateTime)this[this.tableDxMirrorLock.LockTimeColumn]; }
                 set { this[this.tableDxMirrorLock.LockTimeColumn] = value; }
+            }
+        }
+
+        /// <summary>The table DxMirrorCells.</summary>
+        public partial class DxMirrorCellsDataTable : global::System.Data.TypedTableBase<DxMirrorCellsRow>
+        {
+            private global::System.Data.DataColumn columnModulID;
+            private global::System.Data.DataColumn columnCellNr;
+            private global::System.Data.DataColumn columnCellValue;
+            private global::System.Data.DataColumn columnCellByte;
+            private global::System.Data.DataColumn columnCellDate;
+            private global::System.Data.DataColumn columnCalcValue;
+            private global::System.Data.DataColumn columnCalcByte;
+            private global::System.Data.DataColumn columnOrderID;
+            private global::System.Data.DataColumn columnUpdateNr;
+
+            public DxMirrorCellsDataTable()
+            {
+                this.TableName = "DxMirrorCells";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            public global::System.Data.DataColumn CellNrColumn => this.columnCellNr;
+
+            public global::System.Data.DataColumn CellValueColumn => this.columnCellValue;
+
+            public global::System.Data.DataColumn CellByteColumn => this.columnCellByte;
+
+            public global::System.Data.DataColumn CellDateColumn => this.columnCellDate;
+
+            public global::System.Data.DataColumn CalcValueColumn => this.columnCalcValue;
+
+            public global::System.Data.DataColumn CalcByteColumn => this.columnCalcByte;
+
+            public global::System.Data.DataColumn OrderIDColumn => this.columnOrderID;
+
+            public global::System.Data.DataColumn UpdateNrColumn => this.columnUpdateNr;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DxMirrorCellsRow this[int index] => (DxMirrorCellsRow)this.Rows[index];
+
+            public event DxMirrorCellsRowChangeEventHandler DxMirrorCellsRowChanging;
+
+            public event DxMirrorCellsRowChangeEventHandler DxMirrorCellsRowChanged;
+
+            public event DxMirrorCellsRowChangeEventHandler DxMirrorCellsRowDeleting;
+
+            public event DxMirrorCellsRowChangeEventHandler DxMirrorCellsRowDeleted;
+
+            public void AddDxMirrorCellsRow(DxMirrorCellsRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DxMirrorCellsRow AddDxMirrorCellsRow(global::System.Guid ModulID, int CellNr, long CellValue, byte CellByte, global::System.DateTime CellDate, long CalcValue, byte CalcByte, int OrderID, int UpdateNr)
+            {
+                DxMirrorCellsRow row = (DxMirrorCellsRow)this.NewRow();
+                row.ItemArray = new object[] { ModulID, CellNr, CellValue, CellByte, CellDate, CalcValue, CalcByte, OrderID, UpdateNr };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DxMirrorCellsRow FindByModulIDCellNr(global::System.Guid ModulID, int CellNr)
+            {
+                return (DxMirrorCellsRow)this.Rows.Find(new object[] { ModulID, CellNr });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DxMirrorCellsDataTable cln = (DxMirrorCellsDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DxMirrorCellsDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnModulID = base.Columns["ModulID"];
+                this.columnCellNr = base.Columns["CellNr"];
+                this.columnCellValue = base.Columns["CellValue"];
+                this.columnCellByte = base.Columns["CellByte"];
+                this.columnCellDate = base.Columns["CellDate"];
+                this.columnCalcValue = base.Columns["CalcValue"];
+                this.columnCalcByte = base.Columns["CalcByte"];
+                this.columnOrderID = base.Columns["OrderID"];
+                this.columnUpdateNr = base.Columns["UpdateNr"];
+            }
+
+            private void InitClass()
+            {
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnCellNr = new global::System.Data.DataColumn("CellNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCellNr);
+                this.columnCellValue = new global::System.Data.DataColumn("CellValue", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCellValue);
+                this.columnCellByte = new global::System.Data.DataColumn("CellByte", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCellByte);
+                this.columnCellDate = new global::System.Data.DataColumn("CellDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCellDate);
+                this.columnCalcValue = new global::System.Data.DataColumn("CalcValue", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcValue);
+                this.columnCalcByte = new global::System.Data.DataColumn("CalcByte", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcByte);
+                this.columnOrderID = new global::System.Data.DataColumn("OrderID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOrderID);
+                this.columnUpdateNr = new global::System.Data.DataColumn("UpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUpdateNr);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnCellNr }, true));
+                this.columnModulID.AllowDBNull = false;
+                this.columnCellNr.AllowDBNull = false;
+                this.columnCellValue.AllowDBNull = false;
+                this.columnCalcValue.AllowDBNull = false;
+            }
+
+            public DxMirrorCellsRow NewDxMirrorCellsRow()
+            {
+                return (DxMirrorCellsRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DxMirrorCellsRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DxMirrorCellsRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DxMirrorCellsRowChanged?.Invoke(this, new DxMirrorCellsRowChangeEvent((DxMirrorCellsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DxMirrorCellsRowChanging?.Invoke(this, new DxMirrorCellsRowChangeEvent((DxMirrorCellsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DxMirrorCellsRowDeleted?.Invoke(this, new DxMirrorCellsRowChangeEvent((DxMirrorCellsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DxMirrorCellsRowDeleting?.Invoke(this, new DxMirrorCellsRowChangeEvent((DxMirrorCellsRow)e.Row, e.Action));
+            }
+
+            public void RemoveDxMirrorCellsRow(DxMirrorCellsRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DxMirrorCellsRowChangeEventHandler(object sender, DxMirrorCellsRowChangeEvent e);
+
+        public class DxMirrorCellsRowChangeEvent : global::System.EventArgs
+        {
+            public DxMirrorCellsRowChangeEvent(DxMirrorCellsRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DxMirrorCellsRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DxMirrorCells.</summary>
+        public partial class DxMirrorCellsRow : global::System.Data.DataRow
+        {
+            private DxMirrorCellsDataTable tableDxMirrorCells;
+
+            internal DxMirrorCellsRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDxMirrorCells = (DxMirrorCellsDataTable)this.Table;
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableDxMirrorCells.ModulIDColumn]; }
+                set { this[this.tableDxMirrorCells.ModulIDColumn] = value; }
+            }
+
+            public int CellNr
+            {
+                get { return (int)this[this.tableDxMirrorCells.CellNrColumn]; }
+                set { this[this.tableDxMirrorCells.CellNrColumn] = value; }
+            }
+
+            public long CellValue
+            {
+                get { return (long)this[this.tableDxMirrorCells.CellValueColumn]; }
+                set { this[this.tableDxMirrorCells.CellValueColumn] = value; }
+            }
+
+            public byte CellByte
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorCells.CellByteColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CellByte' in table 'DxMirrorCells' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorCells.CellByteColumn] = value; }
+            }
+
+            public global::System.DateTime CellDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxMirrorCells.CellDateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CellDate' in table 'DxMirrorCells' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorCells.CellDateColumn] = value; }
+            }
+
+            public long CalcValue
+            {
+                get { return (long)this[this.tableDxMirrorCells.CalcValueColumn]; }
+                set { this[this.tableDxMirrorCells.CalcValueColumn] = value; }
+            }
+
+            public byte CalcByte
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorCells.CalcByteColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CalcByte' in table 'DxMirrorCells' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorCells.CalcByteColumn] = value; }
+            }
+
+            public int OrderID
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorCells.OrderIDColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'OrderID' in table 'DxMirrorCells' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorCells.OrderIDColumn] = value; }
+            }
+
+            public int UpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorCells.UpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UpdateNr' in table 'DxMirrorCells' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorCells.UpdateNrColumn] = value; }
+            }
+
+            public bool IsCellByteNull()
+            {
+                return this.IsNull(this.tableDxMirrorCells.CellByteColumn);
+            }
+
+            public void SetCellByteNull()
+            {
+                this[this.tableDxMirrorCells.CellByteColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCellDateNull()
+            {
+                return this.IsNull(this.tableDxMirrorCells.CellDateColumn);
+            }
+
+            public void SetCellDateNull()
+            {
+                this[this.tableDxMirrorCells.CellDateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCalcByteNull()
+            {
+                return this.IsNull(this.tableDxMirrorCells.CalcByteColumn);
+            }
+
+            public void SetCalcByteNull()
+            {
+                this[this.tableDxMirrorCells.CalcByteColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsOrderIDNull()
+            {
+                return this.IsNull(this.tableDxMirrorCells.OrderIDColumn);
+            }
+
+            public void SetOrderIDNull()
+            {
+                this[this.tableDxMirrorCells.OrderIDColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorCells.UpdateNrColumn);
+            }
+
+            public void SetUpdateNrNull()
+            {
+                this[this.tableDxMirrorCells.UpdateNrColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>The table DbModulCells.</summary>
+        public partial class DbModulCellsDataTable : global::System.Data.TypedTableBase<DbModulCellsRow>
+        {
+            private global::System.Data.DataColumn columnModulID;
+
+            public DbModulCellsDataTable()
+            {
+                this.TableName = "DbModulCells";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DbModulCellsRow this[int index] => (DbModulCellsRow)this.Rows[index];
+
+            public event DbModulCellsRowChangeEventHandler DbModulCellsRowChanging;
+
+            public event DbModulCellsRowChangeEventHandler DbModulCellsRowChanged;
+
+            public event DbModulCellsRowChangeEventHandler DbModulCellsRowDeleting;
+
+            public event DbModulCellsRowChangeEventHandler DbModulCellsRowDeleted;
+
+            public void AddDbModulCellsRow(DbModulCellsRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DbModulCellsRow AddDbModulCellsRow(global::System.Guid ModulID)
+            {
+                DbModulCellsRow row = (DbModulCellsRow)this.NewRow();
+                row.ItemArray = new object[] { ModulID };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DbModulCellsDataTable cln = (DbModulCellsDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DbModulCellsDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnModulID = base.Columns["ModulID"];
+            }
+
+            private void InitClass()
+            {
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnModulID.AllowDBNull = false;
+            }
+
+            public DbModulCellsRow NewDbModulCellsRow()
+            {
+                return (DbModulCellsRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DbModulCellsRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DbModulCellsRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DbModulCellsRowChanged?.Invoke(this, new DbModulCellsRowChangeEvent((DbModulCellsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DbModulCellsRowChanging?.Invoke(this, new DbModulCellsRowChangeEvent((DbModulCellsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DbModulCellsRowDeleted?.Invoke(this, new DbModulCellsRowChangeEvent((DbModulCellsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DbModulCellsRowDeleting?.Invoke(this, new DbModulCellsRowChangeEvent((DbModulCellsRow)e.Row, e.Action));
+            }
+
+            public void RemoveDbModulCellsRow(DbModulCellsRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DbModulCellsRowChangeEventHandler(object sender, DbModulCellsRowChangeEvent e);
+
+        public class DbModulCellsRowChangeEvent : global::System.EventArgs
+        {
+            public DbModulCellsRowChangeEvent(DbModulCellsRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DbModulCellsRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DbModulCells.</summary>
+        public partial class DbModulCellsRow : global::System.Data.DataRow
+        {
+            private DbModulCellsDataTable tableDbModulCells;
+
+            internal DbModulCellsRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDbModulCells = (DbModulCellsDataTable)this.Table;
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableDbModulCells.ModulIDColumn]; }
+                set { this[this.tableDbModulCells.ModulIDColumn] = value; }
             }
         }
 

@@ -301,7 +301,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[27];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[43];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState";
@@ -460,6 +460,131 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[26].CommandText = "SELECT ModularProPassword FROM DxModulesState WHERE (ModulID = @ModulID)";
             this._commandCollection[26].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[27].Connection = this.Connection;
+            this._commandCollection[27].CommandText = "UPDATE DxModulesState SET LastBtrLogEntryTime = @Time, LastBtrLogEntryValue = @Value, LastBtrLogEntryPosition = @Position WHERE (ModulID = @ModulID)";
+            this._commandCollection[27].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Position", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Position", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[28].Connection = this.Connection;
+            this._commandCollection[28].CommandText = "UPDATE DxModulesState SET LastStateLogEntryTime = @Time, LastStateLogEntryValue = @Value, LastStateLogEntryPosition = @Position WHERE (ModulID = @ModulID)";
+            this._commandCollection[28].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Position", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Position", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[29].Connection = this.Connection;
+            this._commandCollection[29].CommandText = "UPDATE DxModulesState SET LastPowerOn = @LastPowerOn, LastPowerOffDuration = @LastPowerOffDuration WHERE (ModulID = @ModulID)";
+            this._commandCollection[29].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPowerOn", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPowerOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPowerOffDuration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPowerOffDuration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[30].Connection = this.Connection;
+            this._commandCollection[30].CommandText = "UPDATE DxModulesState SET LastIPAddress = @LastIPAddress, LastSignalStrength = @LastSignalStrength WHERE (ModulID = @ModulID)";
+            this._commandCollection[30].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastIPAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastIPAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastSignalStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastSignalStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[31] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[31].Connection = this.Connection;
+            this._commandCollection[31].CommandText = "UPDATE DxModulesState SET LastPositionX = @LastPositionX, LastPositionTime = GETUTCDATE() WHERE (ModulID = @ModulID)";
+            this._commandCollection[31].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionX", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionX", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[32] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[32].Connection = this.Connection;
+            this._commandCollection[32].CommandText = "UPDATE DxModulesState SET LastPositionTime = @LastPositionTime, LastPosition = @LastPosition WHERE (ModulID = @ModulID)";
+            this._commandCollection[32].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[33].Connection = this.Connection;
+            this._commandCollection[33].CommandText = "UPDATE DxModulesState SET LastBtrTime = @LastBtrTime, LastBtrCounter = @LastBtrCounter, LastEffCounter = @LastEffCounter WHERE (ModulID = @ModulID)";
+            this._commandCollection[33].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBtrTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBtrTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBtrCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBtrCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastEffCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastEffCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[34].Connection = this.Connection;
+            this._commandCollection[34].CommandText = "UPDATE DxModulesState SET LastCrash = @LastCrash, LastCrashAction = @LastCrashAction, LastCrashCauser = @LastCrashCauser, LastCrashPosition = @LastCrashPosition, LastCrashLevel = @LastCrashLevel, LastCrashStrength = @LastCrashStrength, LastCrashMicLevel = @LastCrashMicLevel, LastCrashMicStrength = @LastCrashMicStrength, LastCrashDuration = @LastCrashDuration WHERE (ModulID = @ModulID)";
+            this._commandCollection[34].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrash", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashCauser", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashCauser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashMicLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashMicLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashMicStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashMicStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashDuration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashDuration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[35].Connection = this.Connection;
+            this._commandCollection[35].CommandText = "UPDATE DxModulesStateProg SET Dirty = Dirty + 1 WHERE (ModulID = @ModulID)";
+            this._commandCollection[35].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[36].Connection = this.Connection;
+            this._commandCollection[36].CommandText = "UPDATE DxModulesState SET RunningProgCount = (SELECT COUNT(*) FROM DaOrders o WHERE (o.ModulID = @ModulID) AND ((o.OrderGroup & @OrderGroup) <> 0) AND (o.OrderFinishTime IS NULL) AND ((o.OrderState & @StateMask) = 0)), LastProgOrderTime = @LastProgOrderTime WHERE (ModulID = @ModulID)";
+            this._commandCollection[36].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastProgOrderTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastProgOrderTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderGroup", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StateMask", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StateMask", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[37].Connection = this.Connection;
+            this._commandCollection[37].CommandText = "UPDATE DxModulesState SET RunningInfoCount = (SELECT COUNT(*) FROM DaOrders o WHERE (o.ModulID = @ModulID) AND ((o.OrderGroup & @OrderGroup) <> 0) AND (o.OrderFinishTime IS NULL) AND ((o.OrderState & @StateMask) = 0) AND (o.OrderIn = @OrderIn)), LastInfoOrderTime = @LastInfoOrderTime WHERE (ModulID = @ModulID)";
+            this._commandCollection[37].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastInfoOrderTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastInfoOrderTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderGroup", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StateMask", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StateMask", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderIn", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderIn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[38].Connection = this.Connection;
+            this._commandCollection[38].CommandText = "UPDATE DxModulesState SET HybridID = @OldHybridID WHERE (ModulID = @ModulID) AND (HybridID = @HybridID) AND (ActualDbID = @DatabaseID)";
+            this._commandCollection[38].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OldHybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OldHybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DatabaseID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DatabaseID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[39].Connection = this.Connection;
+            this._commandCollection[39].CommandText = "UPDATE s SET DepartureControlChanged = @DepartureControlChanged FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.ModulType IN (@ModulType1, @ModulType2))";
+            this._commandCollection[39].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DepartureControlChanged", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DepartureControlChanged", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[40].Connection = this.Connection;
+            this._commandCollection[40].CommandText = "UPDATE DxModulesState SET ManagerId = @ManagerId, ModularProPassword = @ModularProPassword WHERE (ModulID = @ModulID)";
+            this._commandCollection[40].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ManagerId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ManagerId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModularProPassword", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModularProPassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[41].Connection = this.Connection;
+            this._commandCollection[41].CommandText = "UPDATE DxModulesState SET LastDiagnosisTime = @LastDiagnosisTime, LastDiagnosisState = @LastDiagnosisState WHERE (ModulID = @ModulID)";
+            this._commandCollection[41].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDiagnosisTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDiagnosisTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDiagnosisState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDiagnosisState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[42].Connection = this.Connection;
+            this._commandCollection[42].CommandText = "SELECT COUNT(*) FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridType = @HybridType) AND (s.HybridVersion >= @VersionFrom) AND (s.HybridVersion <= @VersionTo) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2))";
+            this._commandCollection[42].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionFrom", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionFrom", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionTo", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionTo", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxModulesStateDataTable dataTable)
@@ -1021,6 +1146,371 @@ namespace ValsaRa.DataSetDxTableAdapters
                     cmd.Connection.Close();
             }
             return (returnValue == null || returnValue is global::System.DBNull) ? default(string) : (string)returnValue;
+        }
+
+        public virtual int SetLastBtrLogEntry(global::System.DateTime Time, global::System.Nullable<long> Value, global::System.Nullable<int> Position, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[27];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Value.HasValue ? (object)Value.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = Position.HasValue ? (object)Position.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastStateLogEntry(global::System.DateTime Time, global::System.Nullable<long> Value, global::System.Nullable<int> Position, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[28];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Value.HasValue ? (object)Value.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = Position.HasValue ? (object)Position.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastPowerOn(global::System.DateTime LastPowerOn, global::System.Nullable<int> LastPowerOffDuration, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[29];
+            cmd.Parameters[0].Value = LastPowerOn;
+            cmd.Parameters[1].Value = LastPowerOffDuration.HasValue ? (object)LastPowerOffDuration.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastIPAddressAndSignalStrength(string LastIPAddress, global::System.Guid ModulID, global::System.Nullable<int> LastSignalStrength)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[30];
+            cmd.Parameters[0].Value = LastIPAddress != null ? (object)LastIPAddress : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = LastSignalStrength.HasValue ? (object)LastSignalStrength.Value : global::System.DBNull.Value;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastPositionX_SaveIndoorLocator(string LastPositionX, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[31];
+            cmd.Parameters[0].Value = LastPositionX != null ? (object)LastPositionX : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateLastPosition(global::System.DateTime LastPositionTime, string LastPosition, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[32];
+            cmd.Parameters[0].Value = LastPositionTime;
+            cmd.Parameters[1].Value = LastPosition != null ? (object)LastPosition : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateLastBTR(global::System.DateTime LastBtrTime, global::System.Nullable<long> LastBtrCounter, global::System.Nullable<long> LastEffCounter, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[33];
+            cmd.Parameters[0].Value = LastBtrTime;
+            cmd.Parameters[1].Value = LastBtrCounter.HasValue ? (object)LastBtrCounter.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = LastEffCounter.HasValue ? (object)LastEffCounter.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastCrash(global::System.DateTime LastCrash, global::System.Nullable<byte> LastCrashAction, global::System.Nullable<global::System.Guid> LastCrashCauser, string LastCrashPosition, global::System.Nullable<byte> LastCrashLevel, global::System.Nullable<int> LastCrashStrength, global::System.Nullable<byte> LastCrashMicLevel, global::System.Nullable<int> LastCrashMicStrength, global::System.Nullable<int> LastCrashDuration, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
+            cmd.Parameters[0].Value = LastCrash;
+            cmd.Parameters[1].Value = LastCrashAction.HasValue ? (object)LastCrashAction.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = LastCrashCauser.HasValue ? (object)LastCrashCauser.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = LastCrashPosition != null ? (object)LastCrashPosition : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = LastCrashLevel.HasValue ? (object)LastCrashLevel.Value : global::System.DBNull.Value;
+            cmd.Parameters[5].Value = LastCrashStrength.HasValue ? (object)LastCrashStrength.Value : global::System.DBNull.Value;
+            cmd.Parameters[6].Value = LastCrashMicLevel.HasValue ? (object)LastCrashMicLevel.Value : global::System.DBNull.Value;
+            cmd.Parameters[7].Value = LastCrashMicStrength.HasValue ? (object)LastCrashMicStrength.Value : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = LastCrashDuration.HasValue ? (object)LastCrashDuration.Value : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetProgStateDirtyByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[35];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetRunningProgCount_LastProgOrderTime_ByModulID(global::System.DateTime LastProgOrderTime, global::System.Guid ModulID, int OrderGroup, int StateMask)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[36];
+            cmd.Parameters[0].Value = LastProgOrderTime;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = OrderGroup;
+            cmd.Parameters[3].Value = StateMask;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetRunningInfoCount_LastInfoOrderTime_ByModulID(global::System.DateTime LastInfoOrderTime, global::System.Guid ModulID, int OrderGroup, int StateMask, int OrderIn)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[37];
+            cmd.Parameters[0].Value = LastInfoOrderTime;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = OrderGroup;
+            cmd.Parameters[3].Value = StateMask;
+            cmd.Parameters[4].Value = OrderIn;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateHybridIDUndo(global::System.Nullable<int> OldHybridID, global::System.Guid ModulID, int HybridID, int DatabaseID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[38];
+            cmd.Parameters[0].Value = OldHybridID.HasValue ? (object)OldHybridID.Value : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = HybridID;
+            cmd.Parameters[3].Value = DatabaseID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetDepartureControlChanged_All(bool DepartureControlChanged, int ModulType1, int ModulType2)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[39];
+            cmd.Parameters[0].Value = DepartureControlChanged;
+            cmd.Parameters[1].Value = ModulType1;
+            cmd.Parameters[2].Value = ModulType2;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetManagagerId(global::System.Guid ManagerId, string ModularProPassword, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[40];
+            cmd.Parameters[0].Value = ManagerId;
+            cmd.Parameters[1].Value = ModularProPassword != null ? (object)ModularProPassword : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastDiagnosis(global::System.DateTime LastDiagnosisTime, int LastDiagnosisState, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[41];
+            cmd.Parameters[0].Value = LastDiagnosisTime;
+            cmd.Parameters[1].Value = LastDiagnosisState;
+            cmd.Parameters[2].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object CountHybridVersionBetween(int HybridType, int VersionFrom, int VersionTo, int ExcludedModulType1, int ExcludedModulType2)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[42];
+            cmd.Parameters[0].Value = HybridType;
+            cmd.Parameters[1].Value = VersionFrom;
+            cmd.Parameters[2].Value = VersionTo;
+            cmd.Parameters[3].Value = ExcludedModulType1;
+            cmd.Parameters[4].Value = ExcludedModulType2;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
     }
@@ -3181,7 +3671,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[15];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[41];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog";
@@ -3301,6 +3791,210 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[15].Connection = this.Connection;
+            this._commandCollection[15].CommandText = "UPDATE DxLog SET Duration = @Duration, EndTime = @EndTime WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[15].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[16].Connection = this.Connection;
+            this._commandCollection[16].CommandText = "UPDATE DxLog SET DurationEff = @DurationEff WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[16].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DurationEff", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DurationEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[17].Connection = this.Connection;
+            this._commandCollection[17].CommandText = "UPDATE DxLog SET Duration = @Duration, EndTime = @EndTime, DurationEff = @DurationEff WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[17].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DurationEff", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DurationEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[18].Connection = this.Connection;
+            this._commandCollection[18].CommandText = "UPDATE DxLog SET Duration = NULL, DurationEff = NULL, EndTime = NULL WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[18].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[19].Connection = this.Connection;
+            this._commandCollection[19].CommandText = "UPDATE DxLog SET LastConsistent = @LastConsistent WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastConsistent", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastConsistent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[20].Connection = this.Connection;
+            this._commandCollection[20].CommandText = "UPDATE DxLog SET LogAction = @LogAction WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[20].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[21].Connection = this.Connection;
+            this._commandCollection[21].CommandText = "UPDATE DxLog SET CorrectionMode = @CorrectionMode WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[21].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CorrectionMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CorrectionMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[22].Connection = this.Connection;
+            this._commandCollection[22].CommandText = "SELECT CorrectionMode FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[22].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[23].Connection = this.Connection;
+            this._commandCollection[23].CommandText = "UPDATE DxLog SET UserID = @UserID WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[23].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[24].Connection = this.Connection;
+            this._commandCollection[24].CommandText = "UPDATE DxLog SET LogNr = @NewLogNr WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) AND (LogNr = @LogNr)";
+            this._commandCollection[24].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NewLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NewLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[25].Connection = this.Connection;
+            this._commandCollection[25].CommandText = "UPDATE DxLog SET LogNr = @NewLogNr WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogNr = @LogNr)";
+            this._commandCollection[25].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NewLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NewLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[26] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[26].Connection = this.Connection;
+            this._commandCollection[26].CommandText = "DELETE FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) AND (LogNr = @LogNr)";
+            this._commandCollection[26].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[27].Connection = this.Connection;
+            this._commandCollection[27].CommandText = "UPDATE DxLog SET LogNr = LogNr + @Shift WHERE (ModulID = @ModulID) AND (LogNr >= @FirstLogNr) AND (LogNr <= @LastLogNr)";
+            this._commandCollection[27].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Shift", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Shift", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[28].Connection = this.Connection;
+            this._commandCollection[28].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogNr >= @FirstLogNr) AND (LogNr <= @LastLogNr)";
+            this._commandCollection[28].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[29].Connection = this.Connection;
+            this._commandCollection[29].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogTime = @LogTime) AND (LogAction = @LogAction)";
+            this._commandCollection[29].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[30].Connection = this.Connection;
+            this._commandCollection[30].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr = @LogNr)";
+            this._commandCollection[30].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[31] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[31].Connection = this.Connection;
+            this._commandCollection[31].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (Consistent = 0)";
+            this._commandCollection[31].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[32] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[32].Connection = this.Connection;
+            this._commandCollection[32].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1))";
+            this._commandCollection[32].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[33].Connection = this.Connection;
+            this._commandCollection[33].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2))";
+            this._commandCollection[33].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[34].Connection = this.Connection;
+            this._commandCollection[34].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3))";
+            this._commandCollection[34].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[35].Connection = this.Connection;
+            this._commandCollection[35].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4))";
+            this._commandCollection[35].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[36].Connection = this.Connection;
+            this._commandCollection[36].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4, @LogAction5))";
+            this._commandCollection[36].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction5", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[37].Connection = this.Connection;
+            this._commandCollection[37].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction = @LogAction1) ORDER BY LogNr";
+            this._commandCollection[37].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[38].Connection = this.Connection;
+            this._commandCollection[38].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction IN (@LogAction1, @LogAction2)) ORDER BY LogNr";
+            this._commandCollection[38].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[39].Connection = this.Connection;
+            this._commandCollection[39].CommandText = "SELECT TOP 1000 ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @LogNr) AND (MemPos >= 0) ORDER BY LogNr";
+            this._commandCollection[39].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[40].Connection = this.Connection;
+            this._commandCollection[40].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND ((MemPos < 0) OR (LastConsistent = 1)) ORDER BY LogNr";
+            this._commandCollection[40].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxLogDataTable dataTable)
@@ -3644,6 +4338,550 @@ namespace ValsaRa.DataSetDxTableAdapters
                     cmd.Connection.Close();
             }
             return returnValue;
+        }
+
+        public virtual int SetDuration(global::System.Nullable<int> Duration, global::System.Nullable<global::System.DateTime> EndTime, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
+            cmd.Parameters[0].Value = Duration.HasValue ? (object)Duration.Value : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = EndTime.HasValue ? (object)EndTime.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ModulID;
+            cmd.Parameters[3].Value = MemPos;
+            cmd.Parameters[4].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetDurationEff(global::System.Nullable<int> DurationEff, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
+            cmd.Parameters[0].Value = DurationEff.HasValue ? (object)DurationEff.Value : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetDurationWithEff(global::System.Nullable<int> Duration, global::System.Nullable<global::System.DateTime> EndTime, global::System.Nullable<int> DurationEff, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
+            cmd.Parameters[0].Value = Duration.HasValue ? (object)Duration.Value : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = EndTime.HasValue ? (object)EndTime.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = DurationEff.HasValue ? (object)DurationEff.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = ModulID;
+            cmd.Parameters[4].Value = MemPos;
+            cmd.Parameters[5].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetDurationNull(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MemPos;
+            cmd.Parameters[2].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastConsistent(bool LastConsistent, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
+            cmd.Parameters[0].Value = LastConsistent;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLogAction(int LogAction, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[20];
+            cmd.Parameters[0].Value = LogAction;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetCorrectionMode(byte CorrectionMode, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[21];
+            cmd.Parameters[0].Value = CorrectionMode;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetCorrectionMode(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[22];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MemPos;
+            cmd.Parameters[2].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetUserID(global::System.Guid UserID, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[23];
+            cmd.Parameters[0].Value = UserID;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLogNr(long NewLogNr, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[24];
+            cmd.Parameters[0].Value = NewLogNr;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            cmd.Parameters[4].Value = LogNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLogNrCs(long NewLogNr, global::System.Guid ModulID, int MemPos, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[25];
+            cmd.Parameters[0].Value = NewLogNr;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteWithLogNr(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[26];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MemPos;
+            cmd.Parameters[2].Value = LogTime;
+            cmd.Parameters[3].Value = LogNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateLogNrAddX(long Shift, global::System.Guid ModulID, long FirstLogNr, long LastLogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[27];
+            cmd.Parameters[0].Value = Shift;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = FirstLogNr;
+            cmd.Parameters[3].Value = LastLogNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? CountLogNrBetween(long FirstLogNr, long LastLogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[28];
+            cmd.Parameters[0].Value = FirstLogNr;
+            cmd.Parameters[1].Value = LastLogNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? CountCounterparts(global::System.Guid ModulID, global::System.DateTime LogTime, byte LogAction)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[29];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogTime;
+            cmd.Parameters[2].Value = LogAction;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual DataSetDx.DxLogDataTable GetDataByLogNr(global::System.Guid ModulID, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[30];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            DataSetDx.DxLogDataTable dataTable = new DataSetDx.DxLogDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual object GetLogNrFromLastInconsistent(global::System.Guid ModulID, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[31];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetLogNrFromLastLogAction1(global::System.Guid ModulID, long LogNr, int LogAction1)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[32];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            cmd.Parameters[2].Value = LogAction1;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetLogNrFromLastLogAction2(global::System.Guid ModulID, long LogNr, int LogAction1, int LogAction2)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[33];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            cmd.Parameters[2].Value = LogAction1;
+            cmd.Parameters[3].Value = LogAction2;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetLogNrFromLastLogAction3(global::System.Guid ModulID, long LogNr, int LogAction1, int LogAction2, int LogAction3)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            cmd.Parameters[2].Value = LogAction1;
+            cmd.Parameters[3].Value = LogAction2;
+            cmd.Parameters[4].Value = LogAction3;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetLogNrFromLastLogAction4(global::System.Guid ModulID, long LogNr, byte LogAction1, byte LogAction2, byte LogAction3, byte LogAction4)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[35];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            cmd.Parameters[2].Value = LogAction1;
+            cmd.Parameters[3].Value = LogAction2;
+            cmd.Parameters[4].Value = LogAction3;
+            cmd.Parameters[5].Value = LogAction4;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetLogNrFromLastLogAction5(global::System.Guid ModulID, long LogNr, byte LogAction1, byte LogAction2, byte LogAction3, byte LogAction4, byte LogAction5)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[36];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            cmd.Parameters[2].Value = LogAction1;
+            cmd.Parameters[3].Value = LogAction2;
+            cmd.Parameters[4].Value = LogAction3;
+            cmd.Parameters[5].Value = LogAction4;
+            cmd.Parameters[6].Value = LogAction5;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction1(global::System.Guid ModulID, long FromLogNr, long ToLogNr, byte LogAction1)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[37];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = FromLogNr;
+            cmd.Parameters[2].Value = ToLogNr;
+            cmd.Parameters[3].Value = LogAction1;
+            DataSetDx.DxLogDataTable dataTable = new DataSetDx.DxLogDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction2(global::System.Guid ModulID, long FromLogNr, long ToLogNr, byte LogAction1, byte LogAction2)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[38];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = FromLogNr;
+            cmd.Parameters[2].Value = ToLogNr;
+            cmd.Parameters[3].Value = LogAction1;
+            cmd.Parameters[4].Value = LogAction2;
+            DataSetDx.DxLogDataTable dataTable = new DataSetDx.DxLogDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByNext1000HybridOnly(DataSetDx.DxLogDataTable dataTable, global::System.Guid ModulID, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[39];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual int FillCS3OnlyWithLastConsistent(DataSetDx.DxLogDataTable dataTable, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[40];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
         }
 
     }
@@ -4107,7 +5345,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, BtrTime, Type, RuntimeCounter, EffectiveCounter, OrderID, Timestamp FROM DxBtr";
@@ -4126,6 +5364,34 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[3].Connection = this.Connection;
             this._commandCollection[3].CommandText = "SELECT MAX(Timestamp) FROM DxBtr ;";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "SELECT COUNT(*) FROM DxBtr WHERE (ModulID = @ModulID) AND (ISNULL(OrderID, 0) = @OrderID) AND (Type = @Type) AND (BtrTime = @BtrTime)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Type", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Type", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@BtrTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "BtrTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "INSERT INTO DxBtr (ModulID, OrderID, Type, BtrTime, RuntimeCounter, EffectiveCounter) VALUES (@ModulID, @OrderID, @Type, @BtrTime, @RuntimeCounter, @EffectiveCounter)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Type", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Type", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@BtrTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "BtrTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RuntimeCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RuntimeCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EffectiveCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EffectiveCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE DxBtr SET RuntimeCounter = @RuntimeCounter, EffectiveCounter = @EffectiveCounter WHERE (ModulID = @ModulID) AND (ISNULL(OrderID, 0) = @OrderID) AND (Type = @Type) AND (BtrTime = @BtrTime)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RuntimeCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RuntimeCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EffectiveCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EffectiveCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Type", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Type", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@BtrTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "BtrTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxBtrDataTable dataTable)
@@ -4203,6 +5469,79 @@ namespace ValsaRa.DataSetDxTableAdapters
                     cmd.Connection.Close();
             }
             return (returnValue == null || returnValue is global::System.DBNull) ? default(byte[]) : (byte[])returnValue;
+        }
+
+        public virtual int? BtrExists(global::System.Guid ModulID, int OrderID, byte Type, global::System.DateTime BtrTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = OrderID;
+            cmd.Parameters[2].Value = Type;
+            cmd.Parameters[3].Value = BtrTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int InsertBtrs(global::System.Guid ModulID, int OrderID, byte Type, global::System.DateTime BtrTime, long RuntimeCounter, long EffectiveCounter)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = OrderID;
+            cmd.Parameters[2].Value = Type;
+            cmd.Parameters[3].Value = BtrTime;
+            cmd.Parameters[4].Value = RuntimeCounter;
+            cmd.Parameters[5].Value = EffectiveCounter;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateSingleBtr(long RuntimeCounter, long EffectiveCounter, global::System.Guid ModulID, int OrderID, byte Type, global::System.DateTime BtrTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = RuntimeCounter;
+            cmd.Parameters[1].Value = EffectiveCounter;
+            cmd.Parameters[2].Value = ModulID;
+            cmd.Parameters[3].Value = OrderID;
+            cmd.Parameters[4].Value = Type;
+            cmd.Parameters[5].Value = BtrTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
     }
@@ -4337,7 +5676,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[10];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, Btr1, Eff1, Time1, Btr2, Eff2, Time2, Btr3, Eff3, Time3, Btr4, Eff4, Time4, Btr5, Eff5, Time5 FROM DxModulRtc";
@@ -4357,6 +5696,53 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[3].CommandText = "INSERT INTO DxModulRtc (ModulID) VALUES (@ModulID)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE DxModulRtc SET Time1 = @Time, Btr1 = @Btr, Eff1 = @Eff WHERE (ModulID = @ModulID); IF @@ROWCOUNT = 0 INSERT INTO DxModulRtc (ModulID, Time1, Btr1, Eff1) VALUES (@ModulID, @Time, @Btr, @Eff)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Eff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Eff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "UPDATE DxModulRtc SET Time2 = @Time, Btr2 = @Btr, Eff2 = @Eff WHERE (ModulID = @ModulID); IF @@ROWCOUNT = 0 INSERT INTO DxModulRtc (ModulID, Time2, Btr2, Eff2) VALUES (@ModulID, @Time, @Btr, @Eff)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Eff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Eff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE DxModulRtc SET Time3 = @Time, Btr3 = @Btr, Eff3 = @Eff WHERE (ModulID = @ModulID); IF @@ROWCOUNT = 0 INSERT INTO DxModulRtc (ModulID, Time3, Btr3, Eff3) VALUES (@ModulID, @Time, @Btr, @Eff)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Eff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Eff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[7].Connection = this.Connection;
+            this._commandCollection[7].CommandText = "UPDATE DxModulRtc SET Time4 = @Time, Btr4 = @Btr, Eff4 = @Eff WHERE (ModulID = @ModulID); IF @@ROWCOUNT = 0 INSERT INTO DxModulRtc (ModulID, Time4, Btr4, Eff4) VALUES (@ModulID, @Time, @Btr, @Eff)";
+            this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Eff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Eff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[8].Connection = this.Connection;
+            this._commandCollection[8].CommandText = "UPDATE DxModulRtc SET Time5 = @Time, Btr5 = @Btr, Eff5 = @Eff WHERE (ModulID = @ModulID); IF @@ROWCOUNT = 0 INSERT INTO DxModulRtc (ModulID, Time5, Btr5, Eff5) VALUES (@ModulID, @Time, @Btr, @Eff)";
+            this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Btr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Btr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Eff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Eff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[9].Connection = this.Connection;
+            this._commandCollection[9].CommandText = "UPDATE DxModulRtc SET Btr1 = Btr1 + @SetRuntimeCounter, Eff1 = Eff1 + @SetEffectiveCounter, Btr2 = Btr2 + @SetRuntimeCounter, Eff2 = Eff2 + @SetEffectiveCounter, Btr3 = Btr3 + @SetRuntimeCounter, Eff3 = Eff3 + @SetEffectiveCounter, Btr4 = Btr4 + @SetRuntimeCounter, Eff4 = Eff4 + @SetEffectiveCounter, Btr5 = Btr5 + @SetRuntimeCounter, Eff5 = Eff5 + @SetEffectiveCounter WHERE (ModulID = @ModulID)";
+            this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SetRuntimeCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SetRuntimeCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SetEffectiveCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SetEffectiveCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxModulRtcDataTable dataTable)
@@ -4421,6 +5807,143 @@ namespace ValsaRa.DataSetDxTableAdapters
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
             cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetBtr1(global::System.DateTime Time, long Btr, long Eff, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Btr;
+            cmd.Parameters[2].Value = Eff;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetBtr2(global::System.DateTime Time, long Btr, long Eff, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Btr;
+            cmd.Parameters[2].Value = Eff;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetBtr3(global::System.DateTime Time, long Btr, long Eff, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Btr;
+            cmd.Parameters[2].Value = Eff;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetBtr4(global::System.DateTime Time, long Btr, long Eff, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Btr;
+            cmd.Parameters[2].Value = Eff;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetBtr5(global::System.DateTime Time, long Btr, long Eff, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Btr;
+            cmd.Parameters[2].Value = Eff;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateBtr1To5Relative(long SetRuntimeCounter, long SetEffectiveCounter, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
+            cmd.Parameters[0].Value = SetRuntimeCounter;
+            cmd.Parameters[1].Value = SetEffectiveCounter;
+            cmd.Parameters[2].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -5399,6 +6922,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             tableMapping.ColumnMappings.Add("Resetted", "Resetted");
             tableMapping.ColumnMappings.Add("Taken", "Taken");
             tableMapping.ColumnMappings.Add("TakenTimeUTC", "TakenTimeUTC");
+            tableMapping.ColumnMappings.Add("TakenBy", "TakenBy");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -5406,7 +6930,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DxPushCrash (MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC) VALUES (@MessageId, @ModulID, @MessageTimeUTC, @CrashTimeUTC, @LogPosition, @CrashPosition, @ActiveCrash, @CrashLevel, @CS3ValueQVLevel, @CS3ValueQV, @CS3ValueLevel, @CS3Value, @CS3Duration, @Resetted, @Taken, @TakenTimeUTC); SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC FROM DxPushCrash WHERE (MessageId = @MessageId)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DxPushCrash (MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy) VALUES (@MessageId, @ModulID, @MessageTimeUTC, @CrashTimeUTC, @LogPosition, @CrashPosition, @ActiveCrash, @CrashLevel, @CS3ValueQVLevel, @CS3ValueQV, @CS3ValueLevel, @CS3Value, @CS3Duration, @Resetted, @Taken, @TakenTimeUTC, @TakenBy); SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy FROM DxPushCrash WHERE (MessageId = @MessageId)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -5423,9 +6947,10 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Resetted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Resetted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Taken", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Taken", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TakenTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TakenTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TakenBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TakenBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DxPushCrash SET MessageId = @MessageId, ModulID = @ModulID, MessageTimeUTC = @MessageTimeUTC, CrashTimeUTC = @CrashTimeUTC, LogPosition = @LogPosition, CrashPosition = @CrashPosition, ActiveCrash = @ActiveCrash, CrashLevel = @CrashLevel, CS3ValueQVLevel = @CS3ValueQVLevel, CS3ValueQV = @CS3ValueQV, CS3ValueLevel = @CS3ValueLevel, CS3Value = @CS3Value, CS3Duration = @CS3Duration, Resetted = @Resetted, Taken = @Taken, TakenTimeUTC = @TakenTimeUTC WHERE (MessageId = @Original_MessageId); SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC FROM DxPushCrash WHERE (MessageId = @MessageId)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE DxPushCrash SET MessageId = @MessageId, ModulID = @ModulID, MessageTimeUTC = @MessageTimeUTC, CrashTimeUTC = @CrashTimeUTC, LogPosition = @LogPosition, CrashPosition = @CrashPosition, ActiveCrash = @ActiveCrash, CrashLevel = @CrashLevel, CS3ValueQVLevel = @CS3ValueQVLevel, CS3ValueQV = @CS3ValueQV, CS3ValueLevel = @CS3ValueLevel, CS3Value = @CS3Value, CS3Duration = @CS3Duration, Resetted = @Resetted, Taken = @Taken, TakenTimeUTC = @TakenTimeUTC, TakenBy = @TakenBy WHERE (MessageId = @Original_MessageId); SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy FROM DxPushCrash WHERE (MessageId = @MessageId)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -5442,6 +6967,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Resetted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Resetted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Taken", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Taken", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TakenTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TakenTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TakenBy", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TakenBy", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
 
@@ -5453,11 +6979,42 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC FROM DxPushCrash";
+            this._commandCollection[0].CommandText = "SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy FROM DxPushCrash";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy FROM DxPushCrash WHERE (Taken = 0) AND (Resetted = 0) ORDER BY CrashTimeUTC ;";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken, TakenTimeUTC, TakenBy FROM DxPushCrash WHERE (Resetted = 0) AND ((Taken = 0) OR (TakenBy = @UserID)) ORDER BY CrashTimeUTC";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "INSERT INTO DxPushCrash (MessageId, ModulID, MessageTimeUTC, CrashTimeUTC, LogPosition, CrashPosition, ActiveCrash, CrashLevel, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, Resetted, Taken) VALUES (@MessageId, @ModulID, GETUTCDATE(), @CrashTimeUTC, @LogPosition, @CrashPosition, @ActiveCrash, @CrashLevel, @CS3ValueQVLevel, @CS3ValueQV, @CS3ValueLevel, @CS3Value, @CS3Duration, 0, 0)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogPosition", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MessageId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MessageId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActiveCrash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActiveCrash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQVLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQVLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQV", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQV", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Value", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE DxPushCrash SET Resetted = 1 WHERE (ModulID = @ModulID) AND (CrashTimeUTC <= @CrashTimeUTC) AND (Resetted = 0)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashTimeUTC", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashTimeUTC", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxPushCrashDataTable dataTable)
@@ -5476,6 +7033,96 @@ namespace ValsaRa.DataSetDxTableAdapters
             DataSetDx.DxPushCrashDataTable dataTable = new DataSetDx.DxPushCrashDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int FillByUntaken(DataSetDx.DxPushCrashDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxPushCrashDataTable GetDataByUntaken()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxPushCrashDataTable dataTable = new DataSetDx.DxPushCrashDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByUntakenOrMe(DataSetDx.DxPushCrashDataTable dataTable, global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = UserID;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxPushCrashDataTable GetDataByUntakenOrMe(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = UserID;
+            DataSetDx.DxPushCrashDataTable dataTable = new DataSetDx.DxPushCrashDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int InsertCrash(global::System.Guid ModulID, global::System.DateTime CrashTimeUTC, int LogPosition, string CrashPosition, global::System.Guid MessageId, bool ActiveCrash, byte CrashLevel, global::System.Nullable<byte> CS3ValueQVLevel, global::System.Nullable<int> CS3ValueQV, global::System.Nullable<byte> CS3ValueLevel, global::System.Nullable<int> CS3Value, global::System.Nullable<int> CS3Duration)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = CrashTimeUTC;
+            cmd.Parameters[2].Value = LogPosition;
+            cmd.Parameters[3].Value = CrashPosition != null ? (object)CrashPosition : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = MessageId;
+            cmd.Parameters[5].Value = ActiveCrash;
+            cmd.Parameters[6].Value = CrashLevel;
+            cmd.Parameters[7].Value = CS3ValueQVLevel.HasValue ? (object)CS3ValueQVLevel.Value : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = CS3ValueQV.HasValue ? (object)CS3ValueQV.Value : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = CS3ValueLevel.HasValue ? (object)CS3ValueLevel.Value : global::System.DBNull.Value;
+            cmd.Parameters[10].Value = CS3Value.HasValue ? (object)CS3Value.Value : global::System.DBNull.Value;
+            cmd.Parameters[11].Value = CS3Duration.HasValue ? (object)CS3Duration.Value : global::System.DBNull.Value;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ResetCrashes(global::System.Guid ModulID, global::System.DateTime CrashTimeUTC)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = CrashTimeUTC;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
         public virtual int Update(DataSetDx.DxPushCrashDataTable dataTable)
@@ -5760,6 +7407,630 @@ namespace ValsaRa.DataSetDxTableAdapters
         public virtual int Update(global::System.Data.DataRow[] dataRows)
         {
             return this.Adapter.Update(dataRows);
+        }
+
+    }
+
+    /// <summary>Reads and writes the table DxMirrorCells of DataSetDx.</summary>
+    public partial class DxMirrorCellsTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxMirrorCellsTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxMirrorCells";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("CellNr", "CellNr");
+            tableMapping.ColumnMappings.Add("CellValue", "CellValue");
+            tableMapping.ColumnMappings.Add("CellByte", "CellByte");
+            tableMapping.ColumnMappings.Add("CellDate", "CellDate");
+            tableMapping.ColumnMappings.Add("CalcValue", "CalcValue");
+            tableMapping.ColumnMappings.Add("CalcByte", "CalcByte");
+            tableMapping.ColumnMappings.Add("OrderID", "OrderID");
+            tableMapping.ColumnMappings.Add("UpdateNr", "UpdateNr");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID, CellNr, CellValue, CellByte, CellDate, CalcValue, CalcByte, OrderID, UpdateNr FROM DxMirrorCells";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT CalcValue FROM DxMirrorCells WHERE (ModulID = @ModulID) AND (CellNr = @CellNr)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CellNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CellNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT CellValue FROM DxMirrorCells WHERE (ModulID = @ModulID) AND (CellNr = @CellNr)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CellNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CellNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT COUNT(*) FROM DxMirrorCells WHERE (ModulID = @ModulID) AND (CalcValue <> -1)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE DxMirrorCells SET CellValue = @CellValue, CellDate = @CellDate, CellByte = @CellByte, UpdateNr = @UpdateNr WHERE (ModulID = @ModulID) AND (CellNr = @CellNr); IF @@ROWCOUNT = 0 INSERT INTO DxMirrorCells (ModulID, CellNr, CellValue, CellByte, CellDate, CalcValue, UpdateNr) VALUES (@ModulID, @CellNr, @CellValue, @CellByte, @CellDate, -1, @UpdateNr)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CellValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CellValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CellDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CellDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CellByte", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CellByte", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CellNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CellNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UpdateNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UpdateNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "DELETE FROM DxMirrorCells WHERE (ModulID = @ModulID)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE DxMirrorCells SET CalcValue = -1, CalcByte = NULL, OrderID = NULL WHERE (ModulID = @ModulID) AND (OrderID = @OrderID)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DxMirrorCellsDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxMirrorCellsDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxMirrorCellsDataTable dataTable = new DataSetDx.DxMirrorCellsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual long? GetCalcValue(global::System.Guid ModulID, int CellNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = CellNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(long?) : (long?)returnValue;
+        }
+
+        public virtual long? GetCellValue(global::System.Guid ModulID, int CellNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = CellNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(long?) : (long?)returnValue;
+        }
+
+        public virtual int? GetCalcValueCount(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int XUpdateValue(long CellValue, global::System.DateTime CellDate, byte CellByte, global::System.Guid ModulID, int CellNr, int UpdateNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = CellValue;
+            cmd.Parameters[1].Value = CellDate;
+            cmd.Parameters[2].Value = CellByte;
+            cmd.Parameters[3].Value = ModulID;
+            cmd.Parameters[4].Value = CellNr;
+            cmd.Parameters[5].Value = UpdateNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteMirrorByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ClearCalcByOrderID(global::System.Guid ModulID, int OrderID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = OrderID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table (SELECT DISTINCT ModulID FROM nmModulUser) v of DataSetDx.</summary>
+    public partial class DbModulCellsTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DbModulCellsTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DbModulCells";
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ModulID FROM (SELECT DISTINCT ModulID FROM nmModulUser) v";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "WITH W AS (SELECT TOP (@MaxCells) u.Transponder, u.IsMaster, ROW_NUMBER() OVER (ORDER BY u.IsMaster DESC, u.UserNr) - 1 AS Pos FROM Users u WHERE (u.IsDeleted = 0) AND (u.IsValid = 1) AND (u.Transponder <> 0) AND ((u.UserID IN (SELECT UserID FROM nmModulUser WHERE (ModulID = @ModulID))) OR (u.IsMaster = 1)) ORDER BY u.IsMaster DESC, u.UserNr) SELECT COUNT(*) FROM W WHERE NOT EXISTS (SELECT * FROM DxMirrorCells c WHERE (c.ModulID = @ModulID) AND (c.CalcValue = W.Transponder))";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxCells", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxCells", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "WITH W AS (SELECT TOP (@MaxCells) u.Transponder, u.IsMaster, ROW_NUMBER() OVER (ORDER BY u.IsMaster DESC, u.UserNr) - 1 AS Pos FROM Users u WHERE (u.IsDeleted = 0) AND (u.IsValid = 1) AND (u.Transponder <> 0) AND ((u.UserID IN (SELECT UserID FROM nmModulUser WHERE (ModulID = @ModulID)))) ORDER BY u.IsMaster DESC, u.UserNr) SELECT COUNT(*) FROM W WHERE NOT EXISTS (SELECT * FROM DxMirrorCells c WHERE (c.ModulID = @ModulID) AND (c.CalcValue = W.Transponder))";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxCells", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxCells", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "WITH W AS (SELECT TOP (@MaxCells) u.Transponder, u.IsMaster, ROW_NUMBER() OVER (ORDER BY u.IsMaster DESC, u.UserNr) - 1 AS Pos FROM Users u WHERE (u.IsDeleted = 0) AND (u.IsValid = 1) AND (u.Transponder <> 0) AND ((u.UserID IN (SELECT UserID FROM nmModulUser WHERE (ModulID = @ModulID))) OR (u.IsMaster = 1)) ORDER BY u.IsMaster DESC, u.UserNr) SELECT COUNT(*) FROM W WHERE NOT EXISTS (SELECT * FROM DxMirrorCells c WHERE (c.ModulID = @ModulID) AND (c.CalcValue = W.Transponder) AND (((W.IsMaster = 1) AND (c.CellNr <= @MaxMasterNr)) OR ((W.IsMaster = 0) AND (c.CellNr > @MaxMasterNr))))";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxCells", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxCells", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxMasterNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxMasterNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "WITH W AS (SELECT TOP (@MaxCells) u.Transponder, u.IsMaster, ROW_NUMBER() OVER (ORDER BY u.IsMaster DESC, u.UserNr) - 1 AS Pos FROM Users u WHERE (u.IsDeleted = 0) AND (u.IsValid = 1) AND (u.Transponder <> 0) AND ((u.UserID IN (SELECT UserID FROM nmModulUser WHERE (ModulID = @ModulID))) OR (u.IsMaster = 1)) ORDER BY u.IsMaster DESC, u.UserNr) SELECT COUNT(*) FROM W WHERE NOT EXISTS (SELECT * FROM DxMirrorCells c WHERE (c.ModulID = @ModulID) AND (c.CellValue = W.Transponder))";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxCells", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxCells", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "WITH W AS (SELECT TOP (@MaxCells) u.Transponder, u.IsMaster, ROW_NUMBER() OVER (ORDER BY u.IsMaster DESC, u.UserNr) - 1 AS Pos FROM Users u WHERE (u.IsDeleted = 0) AND (u.IsValid = 1) AND (u.Transponder <> 0) AND ((u.UserID IN (SELECT UserID FROM nmModulUser WHERE (ModulID = @ModulID)))) ORDER BY u.IsMaster DESC, u.UserNr) SELECT COUNT(*) FROM W WHERE NOT EXISTS (SELECT * FROM DxMirrorCells c WHERE (c.ModulID = @ModulID) AND (c.CellValue = W.Transponder))";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxCells", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxCells", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "WITH W AS (SELECT TOP (@MaxCells) u.Transponder, u.IsMaster, ROW_NUMBER() OVER (ORDER BY u.IsMaster DESC, u.UserNr) - 1 AS Pos FROM Users u WHERE (u.IsDeleted = 0) AND (u.IsValid = 1) AND (u.Transponder <> 0) AND ((u.UserID IN (SELECT UserID FROM nmModulUser WHERE (ModulID = @ModulID))) OR (u.IsMaster = 1)) ORDER BY u.IsMaster DESC, u.UserNr) SELECT COUNT(*) FROM W WHERE NOT EXISTS (SELECT * FROM DxMirrorCells c WHERE (c.ModulID = @ModulID) AND (c.CellValue = W.Transponder) AND (((W.IsMaster = 1) AND (c.CellNr <= @MaxMasterNr)) OR ((W.IsMaster = 0) AND (c.CellNr > @MaxMasterNr))))";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxCells", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxCells", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MaxMasterNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MaxMasterNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        public virtual int Fill(DataSetDx.DbModulCellsDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DbModulCellsDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DbModulCellsDataTable dataTable = new DataSetDx.DbModulCellsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int? GetCalc_WithCellByte_NewCount(global::System.Guid ModulID, int MaxCells)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MaxCells;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? GetCalc_WithoutMasters_NewCount(global::System.Guid ModulID, int MaxCells)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MaxCells;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? GetCalc_OrderedMasters_NewCount(global::System.Guid ModulID, int MaxCells, int MaxMasterNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MaxCells;
+            cmd.Parameters[2].Value = MaxMasterNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? GetCell_WithCellByte_NewCount(global::System.Guid ModulID, int MaxCells)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MaxCells;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? GetCell_WithoutMasters_NewCount(global::System.Guid ModulID, int MaxCells)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MaxCells;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int? GetCell_OrderedMasters_NewCount(global::System.Guid ModulID, int MaxCells, int MaxMasterNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MaxCells;
+            cmd.Parameters[2].Value = MaxMasterNr;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
     }

@@ -49,6 +49,8 @@ namespace ValsaRa
         public readonly ModulLinkDrivingRightsTableAdapter taModulLinkDrivingRights = new ModulLinkDrivingRightsTableAdapter();
         public readonly nmApiModulUserViewTableAdapter taDxApiNmModulUserView = new nmApiModulUserViewTableAdapter();
         public readonly DxPushCrashTableAdapter taDxPushCrash = new DxPushCrashTableAdapter();
+        public readonly DxMirrorCellsTableAdapter taDxMirrorCells = new DxMirrorCellsTableAdapter();
+        public readonly DbModulCellsTableAdapter taDbModulCells = new DbModulCellsTableAdapter();
         private readonly DxMirrorLockTableAdapter taDxMirrorLock = new DxMirrorLockTableAdapter();
 
         /// <summary>The lock of the module mirrors (one program programs a module at a time).</summary>
@@ -81,6 +83,8 @@ namespace ValsaRa
             taDxApiNmModulUserView.Connection = Connection;
             taDxPushCrash.Connection = Connection;
             taDxMirrorLock.Connection = Connection;
+            taDxMirrorCells.Connection = Connection;
+            taDbModulCells.Connection = Connection;
             Mirror = new MirrorLocks(this);
         }
 
@@ -102,6 +106,17 @@ namespace ValsaRa
         }
 
         #region Rows of one module
+        /// <summary>The log entry with this number read from the module memory (not a crash-sensor entry); null when there is none.</summary>
+        public DataSetDx.DxLogRow GetDxLogRowHybridOnly(Guid ModulID, long LogNr)
+        {
+            foreach (DataSetDx.DxLogRow row in taDxLog.GetDataByLogNr(ModulID, LogNr))
+            {
+                if (row.MemPos >= 0)
+                    return row;
+            }
+            return null;
+        }
+
         public DataSetDx.DxModulesStateRow GetModulStateRow(Guid ModulID)
         {
             DataSetDx.DxModulesStateDataTable dt = taDxModulesState.GetDataByModulID(ModulID);
@@ -228,7 +243,7 @@ namespace ValsaRa
         {
             foreach (var ta in new System.ComponentModel.Component[] { taDxModulesState, taDxModulesStateUvv, taDxModulesStateBtr, taDxModulesStateUvvCalc, taDxModulesStateBtrCalc, taModules, taProfiles,
                                                taDxSessions, taDxNmSessionInt, taDxLog, taDxLogLite, taDxBtr, taDxModulRtc, taNmModulUserRedundant, taUserLinkDrivingRights,
-                                               taModulLinkDrivingRights, taDxApiNmModulUserView, taDxPushCrash, taDxMirrorLock })
+                                               taModulLinkDrivingRights, taDxApiNmModulUserView, taDxPushCrash, taDxMirrorLock, taDxMirrorCells, taDbModulCells })
                 ta.Dispose();
         }
     }

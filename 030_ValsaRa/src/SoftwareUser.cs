@@ -1,4 +1,4 @@
-using LannezoError;
+using AlroLor;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -35,7 +35,7 @@ namespace ValsaRa
             SoftwareUser.actualSoftwareUser = null;
             // The reporter is reset together with the user, so later error reports are not
             // attributed to the user who signed out.
-            LannezoErrorApi.SetReporterToDefault();
+            MekmErrorApi.SetReporterToDefault();
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace ValsaRa
             // The default user replaces any signed-in user. It has no e-mail, so it always reports
             // under the default reporter.
             SoftwareUser.actualSoftwareUser = new SoftwareUser(Dg, Icon);
-            LannezoErrorApi.SetReporterToDefault();
+            MekmErrorApi.SetReporterToDefault();
             return SoftwareUser.actualSoftwareUser;
         }
 
@@ -69,11 +69,11 @@ namespace ValsaRa
             // makes errors be reported under the default reporter instead of under this admin.
             if (Email != null && Email != "" && IsValidEmail(Email))
             {
-                LannezoErrorApi.SetReporter(AdminName, Email);
+                MekmErrorApi.SetReporter(AdminName, Email);
             }
             else
             {
-                LannezoErrorApi.SetReporterToDefault();
+                MekmErrorApi.SetReporterToDefault();
             }
             return SoftwareUser.actualSoftwareUser;
         }
@@ -93,11 +93,11 @@ namespace ValsaRa
             // Same rule as for admins: without a usable e-mail, errors go to the default reporter.
             if (Email != null && Email != "" && IsValidEmail(Email))
             {
-                LannezoErrorApi.SetReporter(Name, Email);
+                MekmErrorApi.SetReporter(Name, Email);
             }
             else
             {
-                LannezoErrorApi.SetReporterToDefault();
+                MekmErrorApi.SetReporterToDefault();
             }
             return SoftwareUser.actualSoftwareUser;
         }
@@ -298,17 +298,17 @@ namespace ValsaRa
         }
 
         /// <summary>
-        /// Eigenschaft ob der Nutzer ein LannezoServiceAdmin ist
+        /// Eigenschaft ob der Nutzer ein MekmServiceAdmin ist
         /// </summary>
-        public bool IsLannezoServiceAdmin
+        public bool IsMekmServiceAdmin
         {
             get { return isService; }
         }
 
         /// <summary>
-        /// Eigenschaft servicename LannezoServiceAdmin
+        /// Eigenschaft servicename MekmServiceAdmin
         /// </summary>
-        public string LannezoServiceAdminName
+        public string MekmServiceAdminName
         {
             get
             {

@@ -11,7 +11,7 @@ using log4net;
 using MEKM3;
 using MEKM3.Remote.Client;
 using ValsaRa;
-using static ValsaRa.DataSetDa;
+using static MekmDataSetDa.DataSetDa;
 using ValsaRa.DataSetDxTableAdapters;
 using static ValsaRa.DataSetDx;
 using static ValsaRa.MekmDx;
@@ -498,7 +498,7 @@ namespace SolreVik
                                                         {
                                                             transaction.Rollback();
 
-                                                            Derror.AddAutoActionLog(ErrorLogTypes.Warning, DriverInterfaceGuid, ModulID, ErrorLogSources.Drivers, SourceCompanyTypes.Internal, ex, null, null, null);
+                                                            Derror.AddAutoActionLog(ErrorLogTypes.Warning, DriverInterfaceGuid, ModulID, ErrorLogSources.Drivers, SourceCompanyTypes.SELRONIA, ex, null, null, null);
                                                         }
                                                         finally
                                                         {
@@ -3744,7 +3744,7 @@ namespace SolreVik
                 }
                 compressed = ms.ToArray();
             }
-            DDocuments.AddDocument(TreeTypes.Modul, daOrderRow.ModulID, filename, "diagnosis", "", compressed, uncompressed, compressed.Length, MekmGuids.GuidLannezo);
+            DDocuments.AddDocument(TreeTypes.ModulesTree, daOrderRow.ModulID, filename, "diagnosis", "", compressed, uncompressed, compressed.Length, MekmGuids.GuidMekm);
 
             Dx.taDxModulesState.SetLastDiagnosis(daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime, (daReportRow.IsReportStateNull() ? -1 : daReportRow.ReportState), daOrderRow.ModulID);
         }

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using static ValsaRa.DataSetDa;
+using static MekmDataSetDa.DataSetDa;
 using static ValsaRa.DataSetDx;
 using ValsaRa;
 using System.Collections.Generic;
@@ -37,14 +37,14 @@ namespace SolreVik
         {
             if (e.ex == null)
             {
-                Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.message, "", e.fixedHash, null, null);
+                Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, AlroLor.SourceCompanyTypes.SELRONIA, e.message, "", e.fixedHash, null, null);
             }
             else
             {
                 if (e.message == null)
-                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.ex);
+                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, AlroLor.SourceCompanyTypes.SELRONIA, e.ex);
                 else
-                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, e.ex, e.message);
+                    Derror.AddAutoActionLog(e.errorType, this.DriverInterfaceGuid, this.ModulID, MekmDerror.ErrorLogSources.DriverIntern, AlroLor.SourceCompanyTypes.SELRONIA, e.ex, e.message);
             }
         }
 
@@ -308,7 +308,7 @@ namespace SolreVik
                                                     catch (Exception ex)
                                                     {
                                                         tran.Rollback();
-                                                        Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.DatabaseError, DriverInterfaceGuid, ModulID, MekmDerror.ErrorLogSources.DriverIntern, LannezoError.SourceCompanyTypes.LannezoCompany, ex);
+                                                        Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.DatabaseError, DriverInterfaceGuid, ModulID, MekmDerror.ErrorLogSources.DriverIntern, AlroLor.SourceCompanyTypes.SELRONIA, ex);
                                                     }
 
                                                 }

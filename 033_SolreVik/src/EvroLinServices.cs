@@ -134,7 +134,7 @@ namespace SolreVik
                this.debugWriter = new DebugWriter(System.IO.Path.Combine(MekmGlobalSettings.GlobalSettings.DriversDebugDirectoryName, "EvroLinServices.mekm"));
             }
 
-            this.Polling = new MekmPolling(this.Dx, this.Da, this.Dsys, PollingConfigType.Empty, this.AutoOrderCreator, MEKM3.ConnectionDrivers.ConnectionDriver_SelroniaApp, ConnectionDrivers.ConnectionDriver_EvroLin, debugWriter, "EVROLIN");
+            this.Polling = new MekmPolling(this.Dx, this.Da, this.Dsys, PollingConfigType.Empty, this.AutoOrderCreator, MEKM3.ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, debugWriter, "EVROLIN");
 
             this.taModules = new SolreVik.DataSetEvroLinTableAdapters.ModulesTableAdapter();
             this.taModules.Connection = this.Connection;
@@ -393,7 +393,7 @@ namespace SolreVik
                // the transponder.
                Guid result = currentMekmUserId;
 
-               Guid userId = Du.GetUserBatteryID(transponderId, UserTypes.TypeUser, UserTypes.TypePasscard, eventTime,
+               Guid userId = Du.GetUserBatteryID(transponderId, UserTypes.User, UserTypes.TypePasscard, eventTime,
                   out bool? isPasscard);
                // A null result means no user matched. This differs from the NotFound user returned
                // for invalid ids.
@@ -1061,24 +1061,24 @@ namespace SolreVik
                         var moduleStateRow = Dx.GetModulStateRow(moduleId);
                         // The combined version puts the hybrid type in the high byte: type 3 with
                         // version 7 gives (3 << 8) + 7 = 775.
-                        AutoOrderCreator.CreateAutoUpdateOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, (moduleStateRow.HybridType << 8) + moduleStateRow.HybridVersion, ConnectionDrivers.ConnectionDriver_EvroLin, ConnectionDrivers.ConnectionDriver_EvroLin, null, moduleStateRow, false, false, false, true, false, true, false, ref id, false);
+                        AutoOrderCreator.CreateAutoUpdateOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, (moduleStateRow.HybridType << 8) + moduleStateRow.HybridVersion, ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, null, moduleStateRow, false, false, false, true, false, true, false, ref id, false);
                         break;
 
                      case Order.TypesEnum.ReadOperatingHoursLog: // 16
-                        AutoOrderCreator.CreateAutoReadLogBtrOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.ConnectionDriver_EvroLin, ConnectionDrivers.ConnectionDriver_EvroLin, null, null, DateTime.Now, ConfigReadLogBtr.ReadNewLog, ref id, false);
+                        AutoOrderCreator.CreateAutoReadLogBtrOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, null, null, DateTime.Now, ConfigReadLogBtr.ReadNewLog, ref id, false);
                         break;
 
                      case Order.TypesEnum.ReadLogData: // 17
-                        AutoOrderCreator.CreateAutoReadLogBtrOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.ConnectionDriver_EvroLin, ConnectionDrivers.ConnectionDriver_EvroLin, null, null, DateTime.Now, ConfigReadLogBtr.ReadNewBtr, ref id, false);
+                        AutoOrderCreator.CreateAutoReadLogBtrOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, null, null, DateTime.Now, ConfigReadLogBtr.ReadNewBtr, ref id, false);
                         break;
 
                      case Order.TypesEnum.TimeSync: // 14
-                        AutoOrderCreator.CreateAutoTimeSyncOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.ConnectionDriver_EvroLin, null, null, MekmDa.PriorityTypes.Normal, ref id, false);
+                        AutoOrderCreator.CreateAutoTimeSyncOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.EvroLin, null, null, MekmDa.PriorityTypes.Normal, ref id, false);
                         break;
 
                      case Order.TypesEnum.UpdateSoftware: // 11
                         var moduleRow = Dx.GetModulStateRow(moduleId);
-                        id = AutoOrderCreator.CreateAutoFWOrder(moduleId, (moduleRow.HybridType << 8) + moduleRow.HybridVersion, ConnectionDrivers.ConnectionDriver_EvroLin, null, moduleRow, true, false, false);
+                        id = AutoOrderCreator.CreateAutoFWOrder(moduleId, (moduleRow.HybridType << 8) + moduleRow.HybridVersion, ConnectionDrivers.EvroLin, null, moduleRow, true, false, false);
                         break;
 
                      default:

@@ -199,7 +199,7 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_workerDriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.unknown, ex.Message, ex));
                 }
             }
         }
@@ -226,7 +226,7 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_workerDriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.unknown, ex.Message, ex));
                 }
             }
         }
@@ -255,7 +255,7 @@ namespace SolreVik
                 {
                     // ResumeAll reports its failures under error_driverTimeOut, unlike the suspend
                     // and maintenance loops.
-                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_driverTimeOut, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverNoRespond, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.unknown, ex.Message, ex));
                 }
             }
         }
@@ -285,7 +285,7 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_closeConnection, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_closeConnection, WorkerMessageType.Warning, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, aw.FullName, Guid.Empty, SourceCompanyTypes.unknown, ex.Message, ex));
                 }
             }
         }
@@ -320,7 +320,7 @@ namespace SolreVik
                 { }
                 catch (Exception ex)
                 {
-                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.stopError, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, workerName, Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+                    this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverStoppError, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, workerName, Guid.Empty, SourceCompanyTypes.unknown, ex.Message, ex));
                 }
             }
             // The table is cleared after every worker has been killed, whether or not its kill
@@ -350,7 +350,7 @@ namespace SolreVik
 			}
 			catch (Exception ex)
 			{
-                this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_writeSettings, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)" + "\n\n" + ex.Message, ex));
+                this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_writeSettings, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (FileDriver.xml)" + "\n\n" + ex.Message, ex));
                 return new DataSetDriverConfig.DbFileManagerDataTable();
             }
 
@@ -374,11 +374,11 @@ namespace SolreVik
 				switch (row.HardwareConnection)
 				{
 					// verschiedene Drivertypen
-					case (int)FileDriverTypes.FinanceImport: //Financetools Import/Export Driver
+					case (int)FileDriverTypes.FileDriverFinanceImporter: //Financetools Import/Export Driver
 						if (!this.AutoSums.Finance.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.NoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.unknown, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverFinanceImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A0160C90-4160-4A74-BF38-AC893B7E326A}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							// The "*no*license*" sentinel is checked by AutoStart, so its text
 							// must stay unchanged here and in the other licence branches.
@@ -387,33 +387,33 @@ namespace SolreVik
 						driver = new MekmFileWorkerFinanceImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2);
 						break;
 
-				    case (int)FileDriverTypes.UserImport: // User Import
+				    case (int)FileDriverTypes.FileDriverUserImport: // User Import
 						if (!AutoSums.UserImportDriver.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.NoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.unknown, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverUserImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{E85ECFB5-267B-4C5E-A39D-C8A5DDC0AB77}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
 						driver = new MekmFileWorkerUserImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
 						break;
 
-					case (int)FileDriverTypes.StatImport: // Statistik Import
+					case (int)FileDriverTypes.FileDriverStatImport: // Statistik Import
 						if (!AutoSums.StatImportDriver.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.NoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.unknown, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverStatImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{A163CB32-9D94-4D39-BC60-E0DF1A92E64E}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
 						driver = new MekmFileWorkerStatImport(workerID, this.sqlConnectionString, this.lannezoNotifyClient, this.dbName, row.HardwareAddress, row.Config1, row.Config2, isService);
 						break;
 
-				    case (int)FileDriverTypes.BtrImport: // Btrieve Import
+				    case (int)FileDriverTypes.FileDriverBtrImport: // Btrieve Import
 						if (!AutoSums.BtrImportDriver.Valid)
 						{
 							err = CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
-							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.warningNoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err + "\r\n\r\n" + 
+							if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.NoLicense, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection), Guid.Empty, SourceCompanyTypes.unknown, err + "\r\n\r\n" + 
 								MekmDriversCommonTranslation.DriverBtrImportNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, ExceptionHash.GetExceptionHash("{{32552AF5-9C08-4522-8498-020064EE3EF5}}"), LannezoKnownErrors.NoLicenseDe, LannezoKnownErrors.NoLicenseEn));
 							return "*no*license*";
 						}
@@ -425,7 +425,7 @@ namespace SolreVik
 						// service, AutoStart therefore still keeps this ID.
 						err = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
 						// muß hier noch nicht verschwinden
-						if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.error_worker, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, err));
+						if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.unknown, err));
 						return err;
 				}
 				if (driver != null)
@@ -445,7 +445,7 @@ namespace SolreVik
 			catch (Exception ex)
 			{
 				// muß hier noch nicht verschwinden
-				if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.websocket_closingByException, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.LannezoNoCompanyGivenInSource, ex.Message, ex));
+				if (!Restarting) this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.websocket_closingByException, WorkerMessageType.Error, LannezoDError.ErrorLogSources.DriversWithServiceOrganization, "", Guid.Empty, SourceCompanyTypes.unknown, ex.Message, ex));
 				// When the constructor or the event wiring throws, the exception message becomes
 				// the result. The driver is only added to the table if Add itself succeeded.
 				return ex.Message;

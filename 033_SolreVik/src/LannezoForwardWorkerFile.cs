@@ -15,7 +15,7 @@ namespace SolreVik
         /// Konstruktor.
         /// </summary>
         /// <param name="WorkerID"></param>
-        public MekmForwardWorkerFile(Guid WorkerID) : base(WorkerID, ConnectionDrivers.FileConnection, MekmLanguages.TranslateEnum(ConnectionDrivers.FileConnection))
+        public MekmForwardWorkerFile(Guid WorkerID) : base(WorkerID, ConnectionDrivers.ForwardToFile, MekmLanguages.TranslateEnum(ConnectionDrivers.ForwardToFile))
         {
         }
 
@@ -41,7 +41,7 @@ namespace SolreVik
             base.StartWorker(Restarting, Autostarting);
             // The state is set to running only after the base start returns. The base start's
             // return value is discarded, and this method always returns an empty string.
-            WorkerState = WorkerStateType.Run;
+            WorkerState = WorkerStateType.Running;
             return "";
         }
 
@@ -66,13 +66,13 @@ namespace SolreVik
             base.KillWorker();
             try
             {
-                WorkerState = WorkerStateType.Stoped;
+                WorkerState = WorkerStateType.Stopped;
             }
             catch (Exception exc)
             {
                 // An exception while setting the state is not rethrown. It is reported through the
                 // error event, so a caller of Kill, Stopp or Dispose sees no exception.
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.VisitDeviceUpdateError, WorkerMessageType.ErrorMessage, ValsaRa.MekmDerror.ErrorLogSources.Driver, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.LanneZoKft, exc.Message, exc));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.VisitDeviceUpdateError, WorkerMessageType.Error, ValsaRa.MekmDerror.ErrorLogSources.Driver, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
             }
         }
         #endregion

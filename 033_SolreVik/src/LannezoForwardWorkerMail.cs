@@ -11,7 +11,7 @@ namespace SolreVik
 	/// </summary>
 	public class MekmForwardWorkerMail : MekmForwardWorker
 	{	
-        public MekmForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.Mail, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.Mail))
+        public MekmForwardWorkerMail(Guid WorkerID) : base(WorkerID, ConnectionDrivers.ForwardToMail, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.ForwardToMail))
 		{
         }
 
@@ -27,7 +27,7 @@ namespace SolreVik
 		public override string StartWorker(bool Restarting, bool Autostarting)
 		{
             base.StartWorker(Restarting, Autostarting);
-            WorkerState = WorkerStateType.WorkerRunning;
+            WorkerState = WorkerStateType.Running;
             return "";
         }
 
@@ -47,11 +47,11 @@ namespace SolreVik
 
             try
             {
-                WorkerState = WorkerStateType.WorkerIdle;
+                WorkerState = WorkerStateType.Running;
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumFwException, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoForwardWorker, FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Tools, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumFwException, WorkerMessageType.Warning, ErrorLogSources.LannezoForwardWorker, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
         }
     }

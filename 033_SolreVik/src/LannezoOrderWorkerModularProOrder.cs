@@ -11,7 +11,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using ElviLix;
 using NorlaRix;
 using ValsaRa;
-using ValsaRa.DataSetDa;
+using static MekmDataSetDa.DataSetDa;
 using ValsaRa.DataSetDx;
 using MEKM3;
 using AlroLor;
@@ -154,11 +154,11 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     {
                         c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.eUnknownModulError,
-                            WorkerMessageType.WorkerMessageTypeError,
+                            WorkerMessageType.Error,
                             (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
                             c.FullName,
                             orderRow.ModulID,
-                            LannezoError.SourceCompanyTypes.scmtSubSystem,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             res.error!));
                     }
                 }
@@ -337,11 +337,11 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                 {
                     c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.eModulDelayedWithCommand,
-                        WorkerMessageType.WorkerMessageTypeWarning,
+                        WorkerMessageType.Warning,
                         (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
                         c.FullName,
                         orderRow.ModulID,
-                        SourceCompanyTypes.scmtSubSystem,
+                        SourceCompanyTypes.SELRONIA,
                         MekmDriversCommonTranslation.ModularPro_SetTimeDelayed
                         ));
 
@@ -571,11 +571,11 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             {
                 this.c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.eDiskAccessError,
-                        WorkerMessageType.WorkerMessageTypeWarning,
+                        WorkerMessageType.Warning,
                         (int)ValsaRa.MekmDerror.ErrorLogSources.elsCryptingError,
                         this.c.FullName,
                         orderRow.ModulID,
-                        SourceCompanyTypes.scmtSubSystem,
+                        SourceCompanyTypes.SELRONIA,
                         ex.Message,
                         ex));
             }

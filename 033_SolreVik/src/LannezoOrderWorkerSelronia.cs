@@ -119,7 +119,7 @@ namespace SolreVik
                        }
                        catch (Exception ex)
                        {
-                           this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 1", ex));
+                           this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - Try 1", ex));
                            System.Threading.Thread.Sleep(1000);
                            try
                            {
@@ -127,7 +127,7 @@ namespace SolreVik
                            }
                            catch
                            {
-                               this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver + " - Try 2", ex));
+                               this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - Try 2", ex));
                                System.Threading.Thread.Sleep(2000);
                                SelroniaDriver.Start();
                            }               
@@ -176,7 +176,7 @@ namespace SolreVik
                // During a restart the start failure is only returned as text, not raised as an
                // error message.
                if (!Restarting)
-                   this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                   this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, ex));
                
                this.WorkerState = MEKM3.WorkerStateType.Stopped;
                return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
@@ -221,7 +221,7 @@ namespace SolreVik
                     MsgType = MEKM3.WorkerMessageType.Error;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Fatal:
-                    MsgType = MEKM3.WorkerMessageType.Fatal;
+                    MsgType = MEKM3.WorkerMessageType.Critical;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Warning:
                     MsgType = MEKM3.WorkerMessageType.Warning;
@@ -232,19 +232,19 @@ namespace SolreVik
 
             // A fatal driver error kills the worker. Per the comment below, the driver is then
             // started again by Restart.
-            if (MsgType == MEKM3.WorkerMessageType.Fatal)
+            if (MsgType == MEKM3.WorkerMessageType.Critical)
             {
                 // Net manager si jiz sám vrací alarm
                 // Spolecnost "?" prosadil, aby se alarm z driveru zobrazoval, aby se 
                 // rychle mohl ostatnim uzivatelum nahlasit problem PnP driveru.
-                this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + Nfo, e.Exception));
+                this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + Nfo, e.Exception));
                 // driver bude znovu startovat v drive "Restart"
                 StartKillWorker();                               
 
             }
             else if (e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.UnsupportedSubVersion)
             {
-                var aaa = new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Unknown, Nfo, e.Exception);
+                var aaa = new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, AlroLor.SourceCompanyTypes.unknown, Nfo, e.Exception);
                 // An unsupported sub version is always a warning with an unknown source company,
                 // and ShowWarning is set on it.
                 aaa.ShowWarning = true;     // do databáze se taky uloží i když je konfigurativa nahozena negativn, jen se na ni nečeká
@@ -252,7 +252,7 @@ namespace SolreVik
             }
             else
             {
-                this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, LannezoError.SourceCompanyTypes.Lannezo, Nfo, e.Exception));
+                this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MsgType, ErrorSource, this.FullName, CompanyGuid, AlroLor.SourceCompanyTypes.SELRONIA, Nfo, e.Exception));
             }
         }
 
@@ -358,7 +358,7 @@ namespace SolreVik
                 try
                 {
                 if (!killDriver && !waitForOrdersAndStop)
-                    this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerInlineUnexpectedError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, ProxyGuid, LannezoError.SourceCompanyTypes.Unknown, ex.Message, ex));
+                    this.OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerInlineUnexpectedError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, ProxyGuid, AlroLor.SourceCompanyTypes.unknown, ex.Message, ex));
                 }
                 catch
                 { }
@@ -401,7 +401,7 @@ namespace SolreVik
         {
             this.OnErrorMessage(e);
             // A fatal error from any proxy takes the whole worker down.
-            if (e.MessageType == MEKM3.WorkerMessageType.Fatal)
+            if (e.MessageType == MEKM3.WorkerMessageType.Critical)
                 StartKillWorker();
         }
 

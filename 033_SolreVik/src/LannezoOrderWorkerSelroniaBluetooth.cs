@@ -155,7 +155,7 @@ namespace SolreVik
                             {
                                 if (!Restarting)
                                 {
-                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, sBtMessage));
+                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, sBtMessage));
                                 }
 
                                 WorkerState = WorkerStateType.Stopped;
@@ -262,7 +262,7 @@ namespace SolreVik
                         if (!Restarting)
                         {
                             OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
-                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
+                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver,
                                 MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.InvalidResponseAddress + " (" + sParams[0] + ")"));
                         }
 
@@ -280,7 +280,7 @@ namespace SolreVik
                         if (!Restarting)
                         {
                             OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
-                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
+                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver,
                                 MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.NoResponsePort));
                         }
 
@@ -297,7 +297,7 @@ namespace SolreVik
                         if (!Restarting)
                         {
                             OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvalidDriverConfig, WorkerMessageType.Error,
-                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.Customer, MekmDriversCommonTranslation.CannotStartDriver,
+                                ValsaRa.MekmDerror.ErrorLogSources.BluetoothDriver, FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver,
                                 MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.InvalidResponsePort + " (" + sParams[1] + ")"));
                         }
 
@@ -441,7 +441,7 @@ namespace SolreVik
                 if (!Restarting)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
-                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.LANNEZO, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
 
                 WorkerState = WorkerStateType.Stopped;
@@ -494,7 +494,7 @@ namespace SolreVik
                 if (!Restarting)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
-                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
 
                 WorkerState = WorkerStateType.Stopped;
@@ -522,7 +522,7 @@ namespace SolreVik
                 }
 
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
-                    ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress), e.Exception));
+                    ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress), e.Exception));
 
                 try
                 {
@@ -534,7 +534,7 @@ namespace SolreVik
                 catch (Exception ex)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error,
-                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                        ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver, ex));
 
                     WorkerState = WorkerStateType.Stopped;
                 }
@@ -543,11 +543,11 @@ namespace SolreVik
             {
                 // This is only logged when the worker is not restarting or already stopping. A
                 // restart is triggered either way.
-                if (!restarting && this.WorkerState != WorkerStateType.Stopped && this.WorkerState != WorkerStateType.PreStopping)
+                if (!restarting && this.WorkerState != WorkerStateType.Stopped && this.WorkerState != WorkerStateType.Stopping)
                 //wenn man restart ausfuehrt nicht loggen
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Error,
-                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout + " "
+                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout + " "
                             + MekmDriversCommonTranslation.TryingRestartDriver, HardwareAddress), e.Exception));
                 }
 
@@ -564,7 +564,7 @@ namespace SolreVik
                 try
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothConnectionLost, WorkerMessageType.Warning,
-                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress)));
+                            ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, String.Format(MekmDriversCommonTranslation.BluetoothAccessPointConnectTimeout, HardwareAddress)));
                 }
                 catch
                 { }
@@ -611,7 +611,7 @@ namespace SolreVik
                     try
                     {
                         OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                            ErrorNums.BluetoothConnectionLost, WorkerMessageType.Information, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.External, sStartResult));
+                            ErrorNums.BluetoothConnectionLost, WorkerMessageType.Info, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, sStartResult));
                     }
                     catch
                     { }
@@ -623,6 +623,26 @@ namespace SolreVik
             }
         }
 
+        /// <summary>
+        /// The driver reports what it does with a module. When an attempt ends without a session
+        /// (no connection, handshake failed, port password missing or wrong), the disconnect is
+        /// recorded for the address and the driver's next connect is set from it.
+        /// </summary>
+        private void SelroniaDriver_ModuleInfo(object sender, SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs e)
+        {
+            switch (e.CurrentAction)
+            {
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.ConnectError:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.EasyKeyError:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordRequired:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordWrong:
+                    if (!killDriver && !waitForOrdersAndStop)
+                    {
+                        e.NextConnectTry = DisconnectFromInfoEvent(e.ModuleAddress.ToString());
+                    }
+                    break;
+            }
+        }
         private DateTime DisconnectFromInfoEvent(string sAddress)
         {
             Guid ModulID = Guid.Empty;
@@ -668,7 +688,7 @@ namespace SolreVik
             {
                 if (!killDriver && !waitForOrdersAndStop)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotReadModuleData, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.Customer, ex1.Message, ex1));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotReadModuleData, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.unknown, ex1.Message, ex1));
                 }
                 // If the lookup fails, the shorter orders interval is used, so a module that may
                 // have orders is not left waiting the full ConnectTime.
@@ -688,7 +708,7 @@ namespace SolreVik
             {
                 if (!killDriver && !waitForOrdersAndStop)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotUpdateModuleStatus, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.Customer, ex2.Message, ex2));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotUpdateModuleStatus, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, SourceCompanyTypes.unknown, ex2.Message, ex2));
                 }
             }
 
@@ -826,6 +846,125 @@ namespace SolreVik
             SaveInternalDebugData("LannezoOrderWorkerSelroniaBluetooth.KillWorker Exception:");
         }
 
+        /// <summary>
+        /// Runs one module session without anyone at the module: an unknown, pre-initialised or
+        /// bootloader module is only reported and released, a locked or offline one is released with
+        /// its reason; otherwise the module's orders run one after the other until none is left.
+        /// Returns false (no reconnect ignoring offline is requested here).
+        /// </summary>
+        protected override bool ModulConnected(SelroniaProxyWithDb ProxyDb)
+        {
+            MEKM3.ModulHwStateFlags LastModulStateBits = 0;
+            int LastOrderID_Extracted = 0;
+            int orderID;
+
+            if (ProxyDb.Bootloader != SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader)
+            {
+                OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, ProxyDb.Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+
+            // The state is read before identifying, so that later passes only report changes.
+            LastModulStateBits = ProxyDb.GetModulStateBits(true);
+            orderID = ProxyDb.IdentifyModul();
+
+            if (orderID == -1)
+            {
+                OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+            if (ProxyDb.IsPreInit || ProxyDb.IsPreInitOriginalBeforeXchange)
+            {
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, true));
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, true, 0));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+
+            ProxyDb.PreInitOrderID = 0;
+            if (!ProxyDb.IsPreInitOriginalAfterXchange)
+            {
+                ProxyDb.SendCrashPush();
+            }
+            if (!ProxyDb.IsPreInitOriginalAfterXchange && !ProxyDb.LockModul())
+            {
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulLocked);
+                OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmDriversCommonTranslation.ModulLockedError));
+                return false;
+            }
+
+            try
+            {
+                if (ProxyDb.Disconnected)
+                {
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                    ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulDisconnectedOffline);
+                    return false;
+                }
+
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+                if (!ProxyDb.IsPreInitOriginalAfterXchange)
+                {
+                    ProxyDb.DoPolling(ref PollingFlags);
+                }
+
+                if (ProxyDb.IsPreInitOriginalAfterXchange)
+                {
+                    orderID = ProxyDb.Create_PreInitReadOldLog();
+                    var Args = ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(0, LastModulStateBits, false, orderID);
+                    Dx.taDxModulesState.CalcPreInitSetBtr(Args.BtrCounter, Args.EffCounter, Args.ModulID);
+                    OnInterfaceConnected(Args);
+                }
+                else
+                {
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                    if (orderID == 0)
+                    {
+                        orderID = ProxyDb.GetNextOrder(0);
+                    }
+                }
+
+                while (orderID != 0 && !killDriver)
+                {
+                    OnInterfaceStartOrder(new MekmOrderWorkerDoOrderEventArgs(this, ProxyDb.ModulID, orderID, false));
+                    MEKM3.OrderDoneMessages doneMessage = ProxyDb.DoNextOrder(orderID);
+                    switch (doneMessage)
+                    {
+                        case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoOk:
+                        case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
+                            OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+                            break;
+                        case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+                        case MEKM3.OrderDoneMessages.KillActivated:
+                            return false;
+                        default:
+                            // A failed order ends the session; the module comes again after the error delay.
+                            OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+                            OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmTranslator.MekmLanguages.TranslateEnum(doneMessage)));
+                            ModulDisconnect(ProxyDb, 0, DisconnectReasons.Error);
+                            return false;
+                    }
+                    LastOrderID_Extracted = orderID;
+                    orderID = ProxyDb.IsPreInitOriginalAfterXchange ? 0 : ProxyDb.GetNextOrder(LastOrderID_Extracted);
+                }
+
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.Ready);
+                OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, ""));
+                ProxyDb.SetStateAndTimeAndPositionX();
+            }
+            finally
+            {
+                ProxyDb.UnlockModul();
+            }
+            return false;
+        }
+
         protected override void ModulDisconnect(SelroniaProxyWithDb ProxyDb, ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason)
         {
             try
@@ -927,7 +1066,7 @@ namespace SolreVik
                     if (!killDriver && !waitForOrdersAndStop)
                     {
                         OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.BluetoothDriverInfoEvent, WorkerMessageType.Warning, ErrorSource, FullName,
-                            ProxyDb.ModulID, SourceCompanyTypes.LANNEZO, ex.Message, ex));
+                            ProxyDb.ModulID, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     }
                 }
                 catch

@@ -43,7 +43,7 @@ namespace SolreVik
 
             // The state stays InitFailed until SelroniaDriverStart sets it. Any failure while reading
             // settings or creating the driver ends in Stopped.
-            WorkerState = MEKM3.WorkerStateType.InitFailed; // Assume worker failed to init
+            WorkerState = MEKM3.WorkerStateType.Error; // Assume worker failed to init
 
             try
             {
@@ -119,8 +119,8 @@ namespace SolreVik
                         // is not reported again.
                         if (!Restarting)
                         {
-                            OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartErrorReadSettings, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty,
-                            LannezoError.SourceCompanyTypes.LANNEZO_System, MekmDriversCommonTranslation.ReadSettingsError, e));
+                            OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverReadSettingsError, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty,
+                            AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.ReadSettingsError, e));
                         }
                     }
                 }
@@ -160,8 +160,8 @@ namespace SolreVik
                 catch { }
 
                 if (!Restarting)
-                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerStartError, MEKM3.WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty,
-                          default(LannezoError.SourceCompanyTypes), MekmDriversCommonTranslation.CannotStartDriver, e));
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerErrorCannotStart, MEKM3.WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty,
+                          default(AlroLor.SourceCompanyTypes), MekmDriversCommonTranslation.CannotStartDriver, e));
                 WorkerState = MEKM3.WorkerStateType.Stopped;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + e.Message;
             }
@@ -169,6 +169,26 @@ namespace SolreVik
             return SelroniaDriverStart(Restarting);
         }
 
+        /// <summary>
+        /// The driver reports what it does with a module. When an attempt ends without a session
+        /// (no connection, handshake failed, port password missing or wrong), the disconnect is
+        /// recorded for the address and the driver's next connect is set from it.
+        /// </summary>
+        private void PollingIpDriver_ModuleInfo(object sender, SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs e)
+        {
+            switch (e.CurrentAction)
+            {
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.ConnectError:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.EasyKeyError:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordRequired:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordWrong:
+                    if (!killDriver && !waitForOrdersAndStop)
+                    {
+                        e.NextConnectTry = DisconnectFromInfoEvent(e.ModuleAddress.ToString());
+                    }
+                    break;
+            }
+        }
         /// <summary>
         /// Picks the reconnect pause in seconds, stores it with the disconnect and returns the time
         /// of the next attempt. An unknown module and a module without open orders wait ConnectTime
@@ -215,7 +235,7 @@ namespace SolreVik
                 if ((!killDriver) && (!waitForOrdersAndStop))
                 {
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverUnableToCreateConnectionFromInfoEvent, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
-                    LannezoError.SourceCompanyTypes.LANNEZO_System, e.Message, e));
+                    AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
                 }
                 // On failure the shorter order interval is used, so a module with pending work is
                 // not left waiting the full ConnectTime.
@@ -234,7 +254,7 @@ namespace SolreVik
                     if ((!killDriver) && (!waitForOrdersAndStop))
                     {
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDbUpdateErrorRuntime, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ModuleID,
-                        LannezoError.SourceCompanyTypes.LANNEZO_System, e.Message, e));
+                        AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
                     }
                 }
             }
@@ -261,6 +281,125 @@ namespace SolreVik
                 catch { }
             }
             base.KillWorker();
+        }
+
+        /// <summary>
+        /// Runs one module session without anyone at the module: an unknown, pre-initialised or
+        /// bootloader module is only reported and released, a locked or offline one is released with
+        /// its reason; otherwise the module's orders run one after the other until none is left.
+        /// Returns false (no reconnect ignoring offline is requested here).
+        /// </summary>
+        protected override bool ModulConnected(SelroniaProxyWithDb ProxyDb)
+        {
+            MEKM3.ModulHwStateFlags LastModulStateBits = 0;
+            int LastOrderID_Extracted = 0;
+            int orderID;
+
+            if (ProxyDb.Bootloader != SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader)
+            {
+                OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, ProxyDb.Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+
+            // The state is read before identifying, so that later passes only report changes.
+            LastModulStateBits = ProxyDb.GetModulStateBits(true);
+            orderID = ProxyDb.IdentifyModul();
+
+            if (orderID == -1)
+            {
+                OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+            if (ProxyDb.IsPreInit || ProxyDb.IsPreInitOriginalBeforeXchange)
+            {
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, true));
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, true, 0));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+
+            ProxyDb.PreInitOrderID = 0;
+            if (!ProxyDb.IsPreInitOriginalAfterXchange)
+            {
+                ProxyDb.SendCrashPush();
+            }
+            if (!ProxyDb.IsPreInitOriginalAfterXchange && !ProxyDb.LockModul())
+            {
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulLocked);
+                OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmDriversCommonTranslation.ModulLockedError));
+                return false;
+            }
+
+            try
+            {
+                if (ProxyDb.Disconnected)
+                {
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                    ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulDisconnectedOffline);
+                    return false;
+                }
+
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+                if (!ProxyDb.IsPreInitOriginalAfterXchange)
+                {
+                    ProxyDb.DoPolling(ref PollingFlags);
+                }
+
+                if (ProxyDb.IsPreInitOriginalAfterXchange)
+                {
+                    orderID = ProxyDb.Create_PreInitReadOldLog();
+                    var Args = ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(0, LastModulStateBits, false, orderID);
+                    Dx.taDxModulesState.CalcPreInitSetBtr(Args.BtrCounter, Args.EffCounter, Args.ModulID);
+                    OnInterfaceConnected(Args);
+                }
+                else
+                {
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                    if (orderID == 0)
+                    {
+                        orderID = ProxyDb.GetNextOrder(0);
+                    }
+                }
+
+                while (orderID != 0 && !killDriver)
+                {
+                    OnInterfaceStartOrder(new MekmOrderWorkerDoOrderEventArgs(this, ProxyDb.ModulID, orderID, false));
+                    MEKM3.OrderDoneMessages doneMessage = ProxyDb.DoNextOrder(orderID);
+                    switch (doneMessage)
+                    {
+                        case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoOk:
+                        case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
+                            OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+                            break;
+                        case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+                        case MEKM3.OrderDoneMessages.KillActivated:
+                            return false;
+                        default:
+                            // A failed order ends the session; the module comes again after the error delay.
+                            OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+                            OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmTranslator.MekmLanguages.TranslateEnum(doneMessage)));
+                            ModulDisconnect(ProxyDb, 0, DisconnectReasons.Error);
+                            return false;
+                    }
+                    LastOrderID_Extracted = orderID;
+                    orderID = ProxyDb.IsPreInitOriginalAfterXchange ? 0 : ProxyDb.GetNextOrder(LastOrderID_Extracted);
+                }
+
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.Ready);
+                OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, ""));
+                ProxyDb.SetStateAndTimeAndPositionX();
+            }
+            finally
+            {
+                ProxyDb.UnlockModul();
+            }
+            return false;
         }
 
         protected override void ModulDisconnect(SelroniaProxyWithDb ProxyDb, MEKM3.ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason)
@@ -316,7 +455,7 @@ namespace SolreVik
                     if ((!killDriver) && (!waitForOrdersAndStop))
                     {
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.WorkerDriverSub1, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, ProxyDb.ModulID,
-                              default(LannezoError.SourceCompanyTypes), e.Message, e));
+                              default(AlroLor.SourceCompanyTypes), e.Message, e));
                     }
                 }
                 catch { }

@@ -189,7 +189,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_SuspendError, WorkerMessageType.Warning, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
         }
@@ -225,7 +225,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorSuspend, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_SuspendError, WorkerMessageType.Warning, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
         }
@@ -260,7 +260,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorResume, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_ResumeError, WorkerMessageType.Warning, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
         }
@@ -300,7 +300,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorStopp, WorkerMessageType.WarningPopup, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverStoppError, WorkerMessageType.Warning, ErrorLogSources.LannezoWorker, Driver.FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
         }
@@ -340,7 +340,7 @@ namespace SolreVik
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorKill, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, Name, Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_KILL_WORKER, WorkerMessageType.Error, ErrorLogSources.LannezoWorker, Name, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
 
@@ -384,7 +384,7 @@ namespace SolreVik
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwErrorLoad, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverReadSettingsError, WorkerMessageType.Error, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")", MekmDriversCommonTranslation.ReadSettingsError + " (" + DriverConfigXml.PlugAndPlayConfigFilename + ")" + "\n" + ex.Message, ex));
                 return new DataSetDriverConfig.DbPlugAndPlayManagerDataTable();
             }
         }
@@ -417,11 +417,11 @@ namespace SolreVik
                 // against TableReaderHardwareType, which is cast into the enum.
                 switch ((ConnectionDrivers)row.HardwareConnection)
                 {
-                    case ConnectionDrivers.Cable:
+                    case ConnectionDrivers.Direct:
                         {
                             // The polling flags use 0xff for on and 0 for off, taken from the
                             // global cable settings. Infrared uses the same settings.
-                            MekmOrderWorkerSelroniaSerial SelroniaWorker = new MekmOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Cable, MekmGuids.GuidCable, MekmDriversCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
+                            MekmOrderWorkerSelroniaSerial SelroniaWorker = new MekmOrderWorkerSelroniaSerial(guid, ConnectionDrivers.Direct, MekmGuids.GuidCable, MekmDriversCommonTranslation.ProgramCable, sqlConnectionString, lannezoNotifyClient, new PollingConfigType(false, 0xff, 0xff, 0xff, MekmGlobalSettings.GlobalSettings.CableAutoReadNewLog ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoReadBtr ? 0xff : 0, 0, MekmGlobalSettings.GlobalSettings.CableAutoCreateProgram ? 0xff : 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClock ? 0xff : 0, 0, false, 50, 0, MekmGlobalSettings.GlobalSettings.CableAutoSyncClockMaxDiffTotalSeconds), ConnectionDrivers.AllSerialDrivers, row.HardwareAddress, row.LastComport, "PnP", this.databaseName, this.computerName, true, DriverWorkerUserInterfaceVisibillityType.WorkerWithLogWindowVisible, false, true, row.AutoDetect);
                             // Handlers are attached before any start, so that the state change
                             // raised on the suppressed path also reaches the application.
                             SelroniaWorker.InterfaceModulStateChanged += new EventHandler<MekmOrderWorkerModulStateChangedEventArgs>(this.SerialPollWorker_InterfaceModulStateChanged);
@@ -511,7 +511,7 @@ namespace SolreVik
                         {
                             if (!Restarting)
                             {
-                                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
+                                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.NotImplementedError, WorkerMessageType.Error, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum((StdHardwareType)TableReaderHardwareType) + ")"));
                             }
                             LannezoStartResult = MekmDriversCommonTranslation.DriverNotImplementedAsServiceError;
                             break;
@@ -550,7 +550,7 @@ namespace SolreVik
                         LannezoErrorText = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
                         if (!Restarting)
                         {
-                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwNotImplemented, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Tools, LannezoErrorText));
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.NotImplementedError, WorkerMessageType.Error, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.SELRONIA, LannezoErrorText));
                         }
                         LannezoStartResult = LannezoErrorText;
                         break;
@@ -562,7 +562,7 @@ namespace SolreVik
                 // not raise new popups.
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.LannezoErrorNumMwException, WorkerMessageType.ErrorPopup, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.Driver, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerSevereException, WorkerMessageType.Error, ErrorLogSources.LannezoWorker, "", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
                 LannezoStartResult = ex.Message;
             }
@@ -581,7 +581,7 @@ namespace SolreVik
 
             // This handler may run on a driver thread while one of the *All methods is using a
             // snapshot. That is why those methods tolerate ObjectDisposedException.
-            if (Worker.WorkerState == WorkerStateType.WorkerIdle)
+            if (Worker.WorkerState == WorkerStateType.Running)
             {
                 lock (runningPnPWorkers.SyncRoot)
                 {
@@ -591,7 +591,7 @@ namespace SolreVik
                     }
                 }
 
-                DummyWorker worker = new DummyWorker(Worker, WorkerStateType.WorkerIdle);
+                DummyWorker worker = new DummyWorker(Worker, WorkerStateType.Running);
                 Worker.Dispose();
                 Worker = null;
 
@@ -761,7 +761,7 @@ namespace SolreVik
 
             if (PlugAndPlayManagerRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.WorkerIdle, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.Running, "", false, "");
             }
             else
             {
@@ -787,7 +787,7 @@ namespace SolreVik
 
             if (PlugAndPlayManagerRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.WorkerShouldRunning : WorkerStateType.WorkerIdle, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.WorkerShouldRunning : WorkerStateType.Running, "", false, "");
             }
             else
             {

@@ -91,7 +91,7 @@ namespace SolreVik
             {
                 // Every failure is reported through ErrorMessage as FATAL and is never thrown, so
                 // the caller receives the count of jobs started before the failure.
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.EXCEPTION, WorkerMessageType.FATAL, ValsaRa.MekmDerror.ErrorLogSources.WorkBench, FullName, DxModuleRow.ModulID, LannezoError.SourceCompanyTypes.LANNEZO, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.UnhandledException, WorkerMessageType.Critical, ValsaRa.MekmDerror.ErrorLogSources.WorkBench, FullName, DxModuleRow.ModulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
             return jobsstarted;
         }

@@ -107,7 +107,7 @@ namespace SolreVik
 			}
 			catch (Exception ex)
 			{
-				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StoppCalculationProcessError, WorkerMessageType.Error, ErrorLogSources.DataProviderDriver, "DataProvider", Guid.Empty, SourceCompanyTypes.Mekm, ex.Message, ex));
+				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StoppCalculationProcessError, WorkerMessageType.Error, ErrorLogSources.DataProviderDriver, "DataProvider", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
 			}
 			// The table adapter and LastStates are released under the same lock that the lookups
 			// and the worker hold, so no refresh runs while they are being torn down.
@@ -492,7 +492,7 @@ namespace SolreVik
 			}
 			catch (Exception ex)
 			{
-				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.GetModuleNameError, WorkerMessageType.Error, ErrorLogSources.NetManagerDriver, "DataProvider", Guid.Empty, SourceCompanyTypes.Mekm, "ModuleNameRequestError", ex));
+				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.GetModuleNameError, WorkerMessageType.Error, ErrorLogSources.NetManagerDriver, "DataProvider", Guid.Empty, SourceCompanyTypes.SELRONIA, "ModuleNameRequestError", ex));
 			}
 			return "";
 		}
@@ -549,7 +549,7 @@ namespace SolreVik
 			}
 			catch (Exception ex)
 			{
-				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DataProviderThreadError, WorkerMessageType.ExceptionError, ErrorLogSources.DataProviderDriver, "DataProvider", Guid.Empty, SourceCompanyTypes.Mekm, ex.Message, ex));
+				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DataProviderThreadError, WorkerMessageType.Error, ErrorLogSources.DataProviderDriver, "DataProvider", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
 			}
 		}
 

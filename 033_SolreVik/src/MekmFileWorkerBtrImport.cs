@@ -60,7 +60,7 @@ namespace SolreVik
             string Config1,
             string Config2,
             bool isService
-            ) : base(WorkerID, ConnectionDrivers.FILE_BTR_IMPORT, ConnectionDrivers.FILE_BTR_IMPORT.TranslateEnum(), HardwareAddress)
+            ) : base(WorkerID, ConnectionDrivers.FileDriverBtrImporter, ConnectionDrivers.FileDriverBtrImporter.TranslateEnum(), HardwareAddress)
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;
@@ -164,7 +164,7 @@ namespace SolreVik
 			 * Denn manchmal schreibt der Fileworker das DX "Alle Alarme verarbeitet" Bit bevor der 
 			 * Worker gestartet ist (WorkerState noch DISABLED). Das wiederum führt zu falschen Alarmen! */
             base.StartWorker(Restarting, Autostarting);
-            WorkerState = WorkerStateType.STARTING;
+            WorkerState = WorkerStateType.Starting;
 
             try
             {
@@ -179,15 +179,15 @@ namespace SolreVik
                     {
                         OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_DRIVER_B0,
-                            WorkerMessageType.CRITICAL_ERROR,
+                            WorkerMessageType.Critical,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             MekmDriversCommonTranslation.CannotStartDriver,
                             MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.DriverConfigError));
                     }
-                    WorkerState = WorkerStateType.DISABLED;
+                    WorkerState = WorkerStateType.Disabled;
                     return MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.DriverConfigError;
                 }
 
@@ -199,16 +199,16 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_DRIVER_B0,
-                            WorkerMessageType.CRITICAL_ERROR,
+                            WorkerMessageType.Critical,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             MekmDriversCommonTranslation.CannotStartDriver,
                             MekmDriversCommonTranslation.CannotStartDriver + "\n" + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress))
                             );
                     }
-                    WorkerState = WorkerStateType.DISABLED;
+                    WorkerState = WorkerStateType.Disabled;
                     return MekmDriversCommonTranslation.CannotStartDriver + " - " + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress);
                 }
 
@@ -244,16 +244,16 @@ namespace SolreVik
                                 OnErrorMessage(
                                     new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.E_DRIVER_B0,
-                                    WorkerMessageType.CRITICAL_ERROR,
+                                    WorkerMessageType.Critical,
                                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                                     FullName,
                                     Guid.Empty,
-                                    AlroLor.SourceCompanyTypes.MEKM3,
+                                    AlroLor.SourceCompanyTypes.SELRONIA,
                                     MekmDriversCommonTranslation.CannotStartDriver,
                                     MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.DriverConfigError + " " + MekmDriversCommonTranslation.ExtraFieldNotFound)
                                     );
                             }
-                            WorkerState = WorkerStateType.DISABLED;
+                            WorkerState = WorkerStateType.Disabled;
                             return MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.DriverConfigError + " " + MekmDriversCommonTranslation.ExtraFieldNotFound;
                         }
                         else if (MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.Unique[found] == 0)
@@ -263,16 +263,16 @@ namespace SolreVik
                                 OnErrorMessage(
                                     new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.E_DRIVER_B0,
-                                    WorkerMessageType.CRITICAL_ERROR,
+                                    WorkerMessageType.Critical,
                                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                                     FullName,
                                     Guid.Empty,
-                                    AlroLor.SourceCompanyTypes.MEKM3,
+                                    AlroLor.SourceCompanyTypes.SELRONIA,
                                     MekmDriversCommonTranslation.CannotStartDriver,
                                     MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.DriverConfigError + " " + MekmDriversCommonTranslation.ExtraFieldNotAnIdField)
                                     );
                             }
-                            WorkerState = WorkerStateType.DISABLED;
+                            WorkerState = WorkerStateType.Disabled;
                             return MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.DriverConfigError + " " + MekmDriversCommonTranslation.ExtraFieldNotAnIdField;
                         }
                         break;
@@ -375,20 +375,20 @@ namespace SolreVik
                     OnErrorMessage(
                         new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.E_DRIVER_B0,
-                        WorkerMessageType.CRITICAL_ERROR,
+                        WorkerMessageType.Critical,
                         ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                         FullName,
                         Guid.Empty,
-                        AlroLor.SourceCompanyTypes.MEKM3,
+                        AlroLor.SourceCompanyTypes.SELRONIA,
                         MekmDriversCommonTranslation.CannotStartDriver,
                         MekmDriversCommonTranslation.CannotStartDriver + "\n" + ex.Message,
                         ex)
                         );
                 }
-                WorkerState = WorkerStateType.DISABLED;
+                WorkerState = WorkerStateType.Disabled;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
             }
-            WorkerState = WorkerStateType.RUNNING;
+            WorkerState = WorkerStateType.Running;
             return "";
         }
 
@@ -428,9 +428,9 @@ namespace SolreVik
             base.StoppWorker();
             ResumeTimerCallback(null);
 
-            if (this.WorkerState != WorkerStateType.STOPPING && this.WorkerState != WorkerStateType.DISABLED)
+            if (this.WorkerState != WorkerStateType.Stopping && this.WorkerState != WorkerStateType.Disabled)
             {
-                this.WorkerState = WorkerStateType.STOPPING;
+                this.WorkerState = WorkerStateType.Stopping;
             }
 
             // Setting the event wakes a thread that may wait for up to an hour, so it sees
@@ -444,21 +444,21 @@ namespace SolreVik
             base.KillWorker();
             ResumeTimerCallback(null);
 
-            if (this.WorkerState != WorkerStateType.STOPPING && this.WorkerState != WorkerStateType.DISABLED)
+            if (this.WorkerState != WorkerStateType.Stopping && this.WorkerState != WorkerStateType.Disabled)
             {
                 try
                 {
-                    this.WorkerState = WorkerStateType.STOPPING;
+                    this.WorkerState = WorkerStateType.Stopping;
                 }
                 catch (Exception e)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.E_SAVE_UNEXPECTED,
-                        WorkerMessageType.WARNING,
+                        WorkerMessageType.Warning,
                         ValsaRa.MekmDerror.ErrorLogSources.E_UNEXPECTED,
                         this.FullName,
                         Guid.Empty,
-                        AlroLor.SourceCompanyTypes.MEKM3,
+                        AlroLor.SourceCompanyTypes.SELRONIA,
                         e.Message,
                         e
                         ));
@@ -487,7 +487,7 @@ namespace SolreVik
         {
             // Alive only while the import thread runs and the worker was not disabled by a failure
             // or a stop.
-            return ImportThread != null && ImportThread.IsAlive && WorkerState != WorkerStateType.DISABLED;
+            return ImportThread != null && ImportThread.IsAlive && WorkerState != WorkerStateType.Disabled;
         }
 
         #endregion
@@ -500,7 +500,7 @@ namespace SolreVik
         /// </summary>
         protected override void OnErrorMessage(MekmBackgroundServiceErrorEventArgs e)
         {
-            if (e.MessageType == WorkerMessageType.INFO && Protocoll)
+            if (e.MessageType == WorkerMessageType.Info && Protocoll)
             {
                 System.DateTime d = System.DateTime.Now;
                 System.IO.File.AppendAllText(
@@ -520,7 +520,7 @@ namespace SolreVik
         {
             var finance = MekmDatabaseSettings.DatabaseSettins.Finance;
             DateTime now = DateTime.Now.AddHours(1);
-            this.WorkerState = WorkerStateType.RUNNING;
+            this.WorkerState = WorkerStateType.Running;
             try
             {
                 do
@@ -573,18 +573,18 @@ namespace SolreVik
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_PTH_UNEXPECTED,
-                    WorkerMessageType.ERROR,
+                    WorkerMessageType.Error,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     e.Message,
                     e
                     ));
             }
             finally
             {
-                WorkerState = WorkerStateType.DISABLED;
+                WorkerState = WorkerStateType.Disabled;
             }
             // The thread releases the database objects itself when it ends, so StoppWorker only
             // has to signal it.
@@ -608,11 +608,11 @@ namespace SolreVik
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    lastTry ? WorkerMessageType.INFO : WorkerMessageType.WARNING,
+                    lastTry ? WorkerMessageType.Info : WorkerMessageType.Warning,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)) + "\n" + ex.Message,
                     ex
@@ -638,11 +638,11 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_BTR_CSV,
-                            WorkerMessageType.INFO,
+                            WorkerMessageType.Info,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             this.FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                             string.Format(MekmDriversCommonTranslation.BtrImportNoDataError, System.IO.Path.GetFileName(filename))));
                         MoveNotImported(filename);
@@ -673,11 +673,11 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_BTR_CSV,
-                            WorkerMessageType.INFO,
+                            WorkerMessageType.Info,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             this.FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                             string.Format(MekmDriversCommonTranslation.BtrImportParseColNotFoundError, System.IO.Path.GetFileName(filename), cfg.txtIDColName)));
                         MoveNotImported(filename);
@@ -688,11 +688,11 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_BTR_CSV,
-                            WorkerMessageType.INFO,
+                            WorkerMessageType.Info,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             this.FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                             string.Format(MekmDriversCommonTranslation.BtrImportParseColNotFoundError, System.IO.Path.GetFileName(filename), cfg.txtDateColName)));
                         MoveNotImported(filename);
@@ -703,11 +703,11 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_BTR_CSV,
-                            WorkerMessageType.INFO,
+                            WorkerMessageType.Info,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             this.FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                             string.Format(MekmDriversCommonTranslation.BtrImportParseColNotFoundError, System.IO.Path.GetFileName(filename), cfg.txtBtrColName)));
                         MoveNotImported(filename);
@@ -718,11 +718,11 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_BTR_CSV,
-                            WorkerMessageType.INFO,
+                            WorkerMessageType.Info,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             this.FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                             string.Format(MekmDriversCommonTranslation.BtrImportParseColNotFoundError, System.IO.Path.GetFileName(filename), cfg.txtEffColName)));
                         MoveNotImported(filename);
@@ -739,11 +739,11 @@ namespace SolreVik
                         OnErrorMessage(
                             new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.E_BTR_CSV,
-                            WorkerMessageType.INFO,
+                            WorkerMessageType.Info,
                             ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                             this.FullName,
                             Guid.Empty,
-                            AlroLor.SourceCompanyTypes.MEKM3,
+                            AlroLor.SourceCompanyTypes.SELRONIA,
                             string.Format(MekmDriversCommonTranslation.BtrImportError, System.IO.Path.GetFileName(filename)),
                             string.Format(MekmDriversCommonTranslation.BtrImportNoDataError, System.IO.Path.GetFileName(filename))));
                         MoveNotImported(filename);
@@ -782,11 +782,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportParseLineColNotFoundError, Path.GetFileName(filename), z, IDCol + 1)));
                 return false;
@@ -796,11 +796,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportParseLineColNotFoundError, Path.GetFileName(filename), z, DateCol + 1)));
                 return false;
@@ -810,11 +810,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportParseLineColNotFoundError, Path.GetFileName(filename), z, BtrCol + 1)));
                 return false;
@@ -824,11 +824,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportParseLineColNotFoundError, Path.GetFileName(filename), z, EffCol + 1)));
                 return false;
@@ -843,11 +843,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportIdentificationError, Path.GetFileName(filename), z, id)));
                 return false;
@@ -860,11 +860,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     row.ModulID,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportWrongModulTypeError, Path.GetFileName(filename), z, row.Name, ModulTypes.EASYCOUNT.TranslateEnum(), ModulTypes.METEOR.TranslateEnum())));
                 return false;
@@ -883,11 +883,11 @@ namespace SolreVik
                     OnErrorMessage(
                         new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.E_BTR_CSV,
-                        WorkerMessageType.INFO,
+                        WorkerMessageType.Info,
                         ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                         this.FullName,
                         row.ModulID,
-                        AlroLor.SourceCompanyTypes.MEKM3,
+                        AlroLor.SourceCompanyTypes.SELRONIA,
                         string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                         string.Format(MekmDriversCommonTranslation.BtrImportParseDateError, Path.GetFileName(filename), z, DateCol + 1, date, row.Name) + "\n" + ex.Message,
                         ex
@@ -907,11 +907,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     row.ModulID,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportParseBtrError, Path.GetFileName(filename), z, BtrCol + 1, btr, row.Name) + "\n" + ex.Message,
                     ex
@@ -929,11 +929,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     row.ModulID,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportParseBtrError, Path.GetFileName(filename), z, EffCol + 1, effString, row.Name) + "\n" + ex.Message,
                     ex
@@ -961,11 +961,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     row.ModulID,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportWriteError, Path.GetFileName(filename), z, row.Name) + "\n" + ex.Message,
                     ex
@@ -987,11 +987,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV,
-                    WorkerMessageType.WARNING,
+                    WorkerMessageType.Warning,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     row.ModulID,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportWrite2Error, Path.GetFileName(filename), z, row.Name) + "\n" + ex.Message,
                     ex
@@ -1159,11 +1159,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV_DELETE,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportDeleteError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportDeleteError, Path.GetFileName(filename)) + "\n" + ex.Message,
                     ex)
@@ -1194,11 +1194,11 @@ namespace SolreVik
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.E_BTR_CSV_MOVE,
-                    WorkerMessageType.INFO,
+                    WorkerMessageType.Info,
                     ValsaRa.MekmDerror.ErrorLogSources.E_DRIVER_B0,
                     this.FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM3,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportMoveError, Path.GetFileName(filename)),
                     string.Format(MekmDriversCommonTranslation.BtrImportMoveError, Path.GetFileName(filename)) + "\n" + ex.Message,
                     ex)

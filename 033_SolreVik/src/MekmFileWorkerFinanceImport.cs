@@ -43,7 +43,7 @@ namespace SolreVik
         /// StartWorker, so changes take effect on the next start.
         /// </summary>
         public MekmFileWorkerFinanceImport(Guid WorkerID, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient, string DatabaseName, string HardwareAddress, string Config1, string Config2)
-            : base(WorkerID, ConnectionDrivers.BgService_MekmFinanceImport, MekmLanguages.TranslateEnum(ConnectionDrivers.BgService_MekmFinanceImport), HardwareAddress)
+            : base(WorkerID, ConnectionDrivers.FinanceImport, MekmLanguages.TranslateEnum(ConnectionDrivers.FinanceImport), HardwareAddress)
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;
@@ -94,7 +94,7 @@ namespace SolreVik
         {
             base.StartWorker(Restarting, Autostarting);
 
-            WorkerState = WorkerStateType.Binary_Starting;
+            WorkerState = WorkerStateType.Starting;
 
             #region Parse Config
 
@@ -108,12 +108,12 @@ namespace SolreVik
                 {
                     if (Restarting == false)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_Start_Failed, WorkerMessageType.Worker_ApplicationError,
-                            ErrorLogSources.Driver_Start_Failed, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor,
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_Start_Failed, WorkerMessageType.Error,
+                            ErrorLogSources.Driver_Start_Failed, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                             MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.DriverConfigError));
                     }
 
-                    WorkerState = WorkerStateType.Binary_Offline;
+                    WorkerState = WorkerStateType.Stopped;
 
                     return MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.DriverConfigError;
                 }
@@ -123,12 +123,12 @@ namespace SolreVik
                 {
                     if (Restarting == false)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_Start_Failed, WorkerMessageType.Worker_ApplicationError,
-                            ErrorLogSources.Driver_Start_Failed, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor,
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_Start_Failed, WorkerMessageType.Error,
+                            ErrorLogSources.Driver_Start_Failed, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                             MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress)));
                     }
 
-                    WorkerState = WorkerStateType.Binary_Offline;
+                    WorkerState = WorkerStateType.Stopped;
 
                     return MekmDriversCommonTranslation.CannotStartDriver + " - " + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress);
                 }
@@ -265,19 +265,19 @@ namespace SolreVik
 
                 if (Restarting == false)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_Start_Failed, WorkerMessageType.Worker_ApplicationError,
-                        ErrorLogSources.Driver_Start_Failed, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_Start_Failed, WorkerMessageType.Error,
+                        ErrorLogSources.Driver_Start_Failed, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                         MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + ex.Message, ex));
                 }
 
-                WorkerState = WorkerStateType.Binary_Offline;
+                WorkerState = WorkerStateType.Stopped;
 
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
             }
 
             #endregion // Parse Config
 
-            WorkerState = WorkerStateType.Binary_Online;
+            WorkerState = WorkerStateType.Running;
 
             return "";
         }
@@ -329,12 +329,12 @@ namespace SolreVik
 
             try
             {
-                WorkerState = WorkerStateType.Binary_Offline;
+                WorkerState = WorkerStateType.Stopped;
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_CouldNotChangeState, WorkerMessageType.Worker_HandledError,
-                    ErrorLogSources.None, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_CouldNotChangeState, WorkerMessageType.BackgroundError,
+                    ErrorLogSources.None, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
         }
 
@@ -360,8 +360,8 @@ namespace SolreVik
             }
             catch (IOException ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Product_Logging_MessageFromDriver, WorkerMessageType.Worker_ApplicationError,
-                    ErrorLogSources.Driver_Start_Failed, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor,
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Product_Logging_MessageFromDriver, WorkerMessageType.Error,
+                    ErrorLogSources.Driver_Start_Failed, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.FinanceImportDeleteError, filename),
                     string.Format(MekmDriversCommonTranslation.FinanceImportDeleteError, filename) + "\n" + ex.Message,
                     ex));
@@ -389,8 +389,8 @@ namespace SolreVik
             }
             catch (IOException ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_Memory_Import_CouldNotMoveFile, WorkerMessageType.Worker_ApplicationError,
-                    ErrorLogSources.Driver_Start_Failed, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor,
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_Memory_Import_CouldNotMoveFile, WorkerMessageType.Error,
+                    ErrorLogSources.Driver_Start_Failed, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.FinanceImportMoveError, filename),
                     string.Format(MekmDriversCommonTranslation.FinanceImportMoveError, filename) + "\n" + ex.Message,
                     ex));

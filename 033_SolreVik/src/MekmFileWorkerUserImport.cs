@@ -69,7 +69,7 @@ namespace SolreVik
         private Boolean isService;
 
         public MekmFileWorkerUserImport(Guid WorkerID, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient, string DatabaseName, string HardwareAddress, string Config1, string Config2, Boolean isService)
-            : base(WorkerID, ConnectionDrivers.USERIMPORT, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.USERIMPORT),
+            : base(WorkerID, ConnectionDrivers.FileDriverUserImporter, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.FileDriverUserImporter),
             HardwareAddress)
         {
             this.SqlConnectionString = SqlConnectionString;
@@ -221,9 +221,9 @@ namespace SolreVik
                 {
                     if (!Restarting)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.DriverConfigError));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + MekmDriversCommonTranslation.DriverConfigError));
                     }
-                    WorkerState = WorkerStateType.Offline;
+                    WorkerState = WorkerStateType.Stopped;
                     return MekmDriversCommonTranslation.CannotStartDriver + " - " + MekmDriversCommonTranslation.DriverConfigError;
                 }
 
@@ -231,9 +231,9 @@ namespace SolreVik
                 {
                     if (!Restarting)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress)));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress)));
                     }
-                    WorkerState = WorkerStateType.Offline;
+                    WorkerState = WorkerStateType.Stopped;
                     return MekmDriversCommonTranslation.CannotStartDriver + " - " + string.Format(MekmDriversCommonTranslation.ImportDirectoryNotFound, HardwareAddress);
                 }
 
@@ -424,15 +424,15 @@ namespace SolreVik
                 {
                     if (!Restarting)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n\n" + mappingErrors.ToString()));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n\n" + mappingErrors.ToString()));
                     }
-                    WorkerState = WorkerStateType.Offline;
+                    WorkerState = WorkerStateType.Stopped;
                     return MekmDriversCommonTranslation.CannotStartDriver + " - Mapping Error";
                 }
 
                 if ((mappingWarnings.Length > 0) && (!Restarting))
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerWarningCannotStart, WorkerMessageType.Warning, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, MekmDriversCommonTranslation.UserImportMappingWarning, MekmDriversCommonTranslation.UserImportMappingWarning + "\n\n" + mappingWarnings.ToString()));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerWarningCannotStart, WorkerMessageType.Warning, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.UserImportMappingWarning, MekmDriversCommonTranslation.UserImportMappingWarning + "\n\n" + mappingWarnings.ToString()));
                 }
 
 
@@ -484,9 +484,9 @@ namespace SolreVik
                 dispose();
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + exc.Message, exc));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorCannotStart, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + exc.Message, exc));
                 }
-                WorkerState = WorkerStateType.Offline;
+                WorkerState = WorkerStateType.Stopped;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + exc.Message;
             }
 
@@ -533,7 +533,7 @@ namespace SolreVik
             // ExitThreadFlag at once instead of idling in suspension.
             this.ResumeTimerCallback(null);
 
-            if ((WorkerState != WorkerStateType.Stopping) && (WorkerState != WorkerStateType.Offline))
+            if ((WorkerState != WorkerStateType.Stopping) && (WorkerState != WorkerStateType.Stopped))
             {
                 WorkerState = WorkerStateType.Stopping;
             }
@@ -549,7 +549,7 @@ namespace SolreVik
             base.KillWorker();
             this.ResumeTimerCallback(null);
 
-            if ((WorkerState != WorkerStateType.Stopping) && (WorkerState != WorkerStateType.Offline))
+            if ((WorkerState != WorkerStateType.Stopping) && (WorkerState != WorkerStateType.Stopped))
             {
                 try
                 {
@@ -557,7 +557,7 @@ namespace SolreVik
                 }
                 catch (System.Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorStop, WorkerMessageType.Warning, 0, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerErrorStop, WorkerMessageType.Warning, 0, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
 
@@ -592,7 +592,7 @@ namespace SolreVik
 
         public override bool IsAlive()
         {
-            return ((SelroniaThread != null) && (SelroniaThread.IsAlive) && (WorkerState != WorkerStateType.Offline));
+            return ((SelroniaThread != null) && (SelroniaThread.IsAlive) && (WorkerState != WorkerStateType.Stopped));
         }
         /// <summary>
         /// Die Haupt Steuer Funktion zwischen PC System und
@@ -757,11 +757,11 @@ namespace SolreVik
             }
             catch (Exception exc)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerSevereException, WorkerMessageType.Exception, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, exc.Message, exc));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerSevereException, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
             }
             finally
             {
-                WorkerState = WorkerStateType.Offline;
+                WorkerState = WorkerStateType.Stopped;
             }
 
             // Runs after the loop ends, so the thread itself releases tables, adapters and the
@@ -1455,7 +1455,7 @@ namespace SolreVik
             catch (IOException exc)
             {
                 // Only IOException is reported here. Other exceptions reach the caller.
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerUserImportDeleteError, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, string.Format(MekmDriversCommonTranslation.UserImportDeleteError, filename), string.Format(MekmDriversCommonTranslation.UserImportDeleteError, filename) + "\n" + exc.Message, exc));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerUserImportDeleteError, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, string.Format(MekmDriversCommonTranslation.UserImportDeleteError, filename), string.Format(MekmDriversCommonTranslation.UserImportDeleteError, filename) + "\n" + exc.Message, exc));
             }
         }
 
@@ -1477,7 +1477,7 @@ namespace SolreVik
             }
             catch (IOException exc)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerUserImportMoveError, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, string.Format(MekmDriversCommonTranslation.UserImportMoveError, filename), string.Format(MekmDriversCommonTranslation.UserImportMoveError, filename) + "\n" + exc.Message, exc));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.WorkerUserImportMoveError, WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmFileDriver, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, string.Format(MekmDriversCommonTranslation.UserImportMoveError, filename), string.Format(MekmDriversCommonTranslation.UserImportMoveError, filename) + "\n" + exc.Message, exc));
             }
         }
 

@@ -153,7 +153,7 @@ namespace SolreVik {
                          ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                          worker.FullName,
                          Guid.Empty,
-                         AlroLor.SourceCompanyTypes.MEKM, e.Message, e));
+                         AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
                 }
             }
 
@@ -184,7 +184,7 @@ namespace SolreVik {
                          ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                          worker.FullName,
                          Guid.Empty,
-                         AlroLor.SourceCompanyTypes.MEKM, e.Message, e));
+                         AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
                 }
             }
 
@@ -216,7 +216,7 @@ namespace SolreVik {
                          ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                          worker.FullName,
                          Guid.Empty,
-                         AlroLor.SourceCompanyTypes.MEKM, e.Message, e));
+                         AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
                 }
             }
         }
@@ -246,11 +246,11 @@ namespace SolreVik {
                 catch (Exception e) {
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                         MEKM3.ErrorNums.Shutdown,
-                         MEKM3.WorkerMessageType.Fail,
+                         MEKM3.WorkerMessageType.Error,
                          ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                          FullName,
                          Guid.Empty,
-                         AlroLor.SourceCompanyTypes.MEKM,
+                         AlroLor.SourceCompanyTypes.SELRONIA,
                          e.Message,
                          e
                          ));
@@ -275,11 +275,11 @@ namespace SolreVik {
             catch (Exception ex) {
                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                     MEKM3.ErrorNums.Read_XML,
-                    MEKM3.WorkerMessageType.Fail,
+                    MEKM3.WorkerMessageType.Error,
                     ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                     "",
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     MekmDriversCommonTranslation.ReadSettingsError + " (Forwards.xml)",
                     MekmDriversCommonTranslation.ReadSettingsError + " (Forwards.xml)" + "\n\n" + ex.Message,
                     ex));
@@ -306,9 +306,9 @@ namespace SolreVik {
                     if (!Restarting) {
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                              MEKM3.ErrorNums.Software_modul_not_installed,
-                             MEKM3.WorkerMessageType.Fail,
+                             MEKM3.WorkerMessageType.Error,
                              ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService, MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection), Guid.Empty,
-                             AlroLor.SourceCompanyTypes.MEKM, MekmDriversCommonTranslation.SwModulNotInstalledError + " (" + MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection) + ")"));
+                             AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.SwModulNotInstalledError + " (" + MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection) + ")"));
                     }
                     return MekmDriversCommonTranslation.SwModulNotInstalledError;
                 }
@@ -320,9 +320,9 @@ namespace SolreVik {
                         if (isService) {
                             if (!Restarting) {
                                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.Driver_for_service_not_implemented,
-                                    MEKM3.WorkerMessageType.Fail,
+                                    MEKM3.WorkerMessageType.Error,
                                     ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService, MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection), Guid.Empty,
-                                    AlroLor.SourceCompanyTypes.MEKM, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError));
+                                    AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError));
                             }
                             return MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection) + ")";
                         }
@@ -333,9 +333,9 @@ namespace SolreVik {
                         if (isService) {
                             if (!Restarting) {
                                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.Driver_for_service_not_implemented,
-                                    MEKM3.WorkerMessageType.Fail,
+                                    MEKM3.WorkerMessageType.Error,
                                     ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService, MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection), Guid.Empty,
-                                    AlroLor.SourceCompanyTypes.MEKM, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError));
+                                    AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError));
                             }
                             return MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection) + ")";
                         }
@@ -346,9 +346,9 @@ namespace SolreVik {
                         if (isService) {
                             if (!Restarting) {
                                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.Driver_for_service_not_implemented,
-                                    MEKM3.WorkerMessageType.Fail,
+                                    MEKM3.WorkerMessageType.Error,
                                     ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService, MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection), Guid.Empty,
-                                    AlroLor.SourceCompanyTypes.MEKM, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError));
+                                    AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.DriverNotImplementedAsServiceError));
                             }
                             return MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ConnectionDrivers)row.HardwareConnection) + ")";
                         }
@@ -360,9 +360,9 @@ namespace SolreVik {
                         if (!Restarting) {
                             OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                                  MEKM3.ErrorNums.Driver_for_service_not_implemented,
-                                 MEKM3.WorkerMessageType.Fail,
+                                 MEKM3.WorkerMessageType.Error,
                                  ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService, "", Guid.Empty,
-                                 AlroLor.SourceCompanyTypes.MEKM, text));
+                                 AlroLor.SourceCompanyTypes.SELRONIA, text));
                         }
                         return text;
                 }
@@ -386,11 +386,11 @@ namespace SolreVik {
                 if (!Restarting) {
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                          MEKM3.ErrorNums.Could_not_start_driver,
-                         MEKM3.WorkerMessageType.Fail,
+                         MEKM3.WorkerMessageType.Error,
                          ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                          "",
                          Guid.Empty,
-                         AlroLor.SourceCompanyTypes.MEKM,
+                         AlroLor.SourceCompanyTypes.SELRONIA,
                          e.Message,
                          e));
                 }
@@ -412,14 +412,14 @@ namespace SolreVik {
         private void Worker_WorkerStateChanged(object sender, EventArgs e) {
             MekmWorker worker = (MekmWorker)sender;
 
-            if (worker.WorkerState == MEKM3.WorkerStateType.Inactive) {
+            if (worker.WorkerState == MEKM3.WorkerStateType.Disabled) {
                 lock (runningForwardWorkers.SyncRoot) {
                     if (runningForwardWorkers.ContainsKey(worker.WorkerID)) {
                         runningForwardWorkers.Remove(worker.WorkerID);
                     }
                 }
                 // The snapshot is built before Dispose so it still holds the worker's data.
-                DummyWorker dummyDriver = new DummyWorker(worker, MEKM3.WorkerStateType.Inactive);
+                DummyWorker dummyDriver = new DummyWorker(worker, MEKM3.WorkerStateType.Disabled);
                 worker.Dispose();
                 worker = null;
                 if (WorkerStateChanged != null) {
@@ -488,7 +488,7 @@ namespace SolreVik {
             if (row != null) {
                 return new DummyWorker(WorkerID,
                     (MEKM3.ConnectionDrivers)row.HardwareConnection, MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ForwardConnectionTypes)row.HardwareConnection),
-                    MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ForwardConnectionTypes)row.HardwareConnection), "", MEKM3.WorkerStateType.Inactive, "", false, "");
+                    MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ForwardConnectionTypes)row.HardwareConnection), "", MEKM3.WorkerStateType.Disabled, "", false, "");
             }
 
             return null;
@@ -506,7 +506,7 @@ namespace SolreVik {
             if (row != null) {
                 return new DummyWorker(WorkerID,
                     (MEKM3.ConnectionDrivers)row.HardwareConnection, MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ForwardConnectionTypes)row.HardwareConnection),
-                    MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ForwardConnectionTypes)row.HardwareConnection), "", (oughtRunning) ? MEKM3.WorkerStateType.Restarting : MEKM3.WorkerStateType.Inactive, "", false, "");
+                    MekmTranslator.MekmLanguages.TranslateEnum((MEKM3.ForwardConnectionTypes)row.HardwareConnection), "", (oughtRunning) ? MEKM3.WorkerStateType.WaitForRestart : MEKM3.WorkerStateType.Disabled, "", false, "");
             }
 
             return null;

@@ -41,8 +41,8 @@ namespace SolreVik {
         private readonly string databaseName;
 
         public MekmForwardWorkerActiveSync(Guid WorkerID, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient, string DatabaseName) : 
-            base(WorkerID, MEKM3.ConnectionDrivers.ActiveSyncForward, 
-                                    MekmTranslator.MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ActiveSyncForward)) {
+            base(WorkerID, MEKM3.ConnectionDrivers.ForwardToActiveSync, 
+                                    MekmTranslator.MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ForwardToActiveSync)) {
 
             this.databaseName = DatabaseName;
             this.Connection = MEKM3.SqlEx.NewSqlConnection(SqlConnectionString, "D:\\TALBENOR\\Projekte\\MEKM_2025.0\\MekmDrivers\\MekmForwardWorkerActiveSync.cs");
@@ -81,11 +81,11 @@ namespace SolreVik {
             catch (Exception ex) {
                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                     MEKM3.ErrorNums.Read_XML,
-                    MEKM3.WorkerMessageType.Fail,
+                    MEKM3.WorkerMessageType.Error,
                     ValsaRa.MekmDerror.ErrorLogSources.MekmDriverService,
                     FullName,
                     Guid.Empty,
-                    AlroLor.SourceCompanyTypes.MEKM,
+                    AlroLor.SourceCompanyTypes.SELRONIA,
                     MekmDriversCommonTranslation.ReadSettingsError + " (ActiveSyncDirs.xml)",
                     MekmDriversCommonTranslation.ReadSettingsError + " (ActiveSyncDirs.xml)" + "\n\n" + ex.Message,
                     ex));
@@ -128,16 +128,16 @@ namespace SolreVik {
                 if (!Restarting) {
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
                         MEKM3.ErrorNums.Could_not_start_driver,
-                        MEKM3.WorkerMessageType.Fail,
+                        MEKM3.WorkerMessageType.Error,
                         ValsaRa.MekmDerror.ErrorLogSources.MekmDriverSIO,
                         FullName,
                         Guid.Empty,
-                        AlroLor.SourceCompanyTypes.MEKM
+                        AlroLor.SourceCompanyTypes.SELRONIA
                         , MekmDriversCommonTranslation.CannotStartDriver, MekmDriversCommonTranslation.CannotStartDriver + "\n" + ex.Message, ex));
                 }
                 // Falling to Inactive makes the manager's state handler unregister and dispose
                 // this worker.
-                WorkerState = MEKM3.WorkerStateType.Inactive;
+                WorkerState = MEKM3.WorkerStateType.Disabled;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
             }
 
@@ -170,7 +170,7 @@ namespace SolreVik {
             try {
                 // Setting Inactive raises WorkerStateChanged, and the manager's handler disposes
                 // this worker from inside it.
-                WorkerState = MEKM3.WorkerStateType.Inactive;
+                WorkerState = MEKM3.WorkerStateType.Disabled;
             }
             catch (Exception ex) {
                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(
@@ -179,7 +179,7 @@ namespace SolreVik {
                          ValsaRa.MekmDerror.ErrorLogSources.None,
                          FullName,
                          Guid.Empty,
-                         AlroLor.SourceCompanyTypes.MEKM,
+                         AlroLor.SourceCompanyTypes.SELRONIA,
                          ex.Message,
                          ex));
             }

@@ -46,7 +46,7 @@ namespace SolreVik
         /// The display name uses the GpsRouter translation followed by the index.
         /// </summary>
         public MekmInternalWorkerCompressGps(Guid WorkerID, int index, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient)
-            : base(WorkerID, ConnectionDrivers.Internal_MekmCompressGps, MekmLanguages.TranslateEnum(ConnectionDrivers.Internal_MekmGpsRouter) + index.ToString(),
+            : base(WorkerID, ConnectionDrivers.CompressGps, MekmLanguages.TranslateEnum(ConnectionDrivers.Internal_MekmGpsRouter) + index.ToString(),
             MekmLanguages.TranslateEnum(ConnectionDrivers.Internal_MekmGpsRouter), "", "", false)
         {
             this.SqlConnectionString = SqlConnectionString;
@@ -94,7 +94,7 @@ namespace SolreVik
             if (WorkerThread != null && WorkerThread.IsAlive) return MekmDriversCommonTranslation.DriverAlreadyRunning;
             stoppWorker = false;
 
-            WorkerState = MEKM3.WorkerStateType.Binary_Starting;
+            WorkerState = MEKM3.WorkerStateType.Starting;
 
             try
             {
@@ -112,8 +112,8 @@ namespace SolreVik
             {
                 if (Restarting == false)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_CompressGps_Start_Failed, WorkerMessageType.Worker_ApplicationError,
-                        ErrorLogSources.Driver_CompressGps, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor,
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Driver_CompressGps_Start_Failed, WorkerMessageType.Error,
+                        ErrorLogSources.Driver_CompressGps, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                         MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 }
 
@@ -135,7 +135,7 @@ namespace SolreVik
         {
             base.StoppWorker();
 
-            WorkerState = WorkerStateType.Binary_Stopping;
+            WorkerState = WorkerStateType.Stopping;
 
             stoppWorker = true;
 
@@ -160,16 +160,16 @@ namespace SolreVik
         {
             base.KillWorker();
 
-            if (WorkerState != WorkerStateType.Binary_Stopping && WorkerState != WorkerStateType.Binary_Offline)
+            if (WorkerState != WorkerStateType.Stopping && WorkerState != WorkerStateType.Stopped)
             {
                 try
                 {
-                    WorkerState = WorkerStateType.Binary_Stopping;
+                    WorkerState = WorkerStateType.Stopping;
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_CouldNotChangeState, WorkerMessageType.Worker_HandledError,
-                        ErrorLogSources.None, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.brironor, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DB_Driver_CouldNotChangeState, WorkerMessageType.BackgroundError,
+                        ErrorLogSources.None, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
 
@@ -184,7 +184,7 @@ namespace SolreVik
         /// </summary>
         public override bool IsAlive()
         {
-            return WorkerThread != null && WorkerThread.IsAlive == true && WorkerState != WorkerStateType.Binary_Offline;
+            return WorkerThread != null && WorkerThread.IsAlive == true && WorkerState != WorkerStateType.Stopped;
         }
 
 
@@ -203,7 +203,7 @@ namespace SolreVik
             // Starts as true, so the first pass of the loop always reads the GPS settings.
             dsysConfigChanged = true;
 
-            WorkerState = WorkerStateType.Binary_Online;
+            WorkerState = WorkerStateType.Running;
 
             try
             {
@@ -664,7 +664,7 @@ namespace SolreVik
             {
                 // Runs on every exit, including an early return during the startup step, so the
                 // state always ends offline and the objects are released.
-                WorkerState = WorkerStateType.Binary_Offline;
+                WorkerState = WorkerStateType.Stopped;
 
                 if (Derror != null) { try { Derror.Dispose(); } catch { } }
                 Derror = null;

@@ -112,7 +112,7 @@ namespace SolreVik
 
             stoppWorker = false; 
 
-            WorkerState = WorkerStateType.starting;
+            WorkerState = WorkerStateType.Starting;
 
             try
             {
@@ -124,8 +124,8 @@ namespace SolreVik
             {
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvoiceThreadError, WorkerMessageType.Error_2,
-                        ErrorLogSources.Invoice, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InvoiceThreadError, WorkerMessageType.Error,
+                        ErrorLogSources.Invoice, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 }
                 KillWorker();
 
@@ -145,7 +145,7 @@ namespace SolreVik
         {
             base.StoppWorker();
 
-            WorkerState = WorkerStateType.dying;
+            WorkerState = WorkerStateType.Killed;
             stoppWorker = true;
 
             if (WorkerThread != null)
@@ -175,16 +175,16 @@ namespace SolreVik
             base.KillWorker();
 
             #region set state
-            if (WorkerState != WorkerStateType.stopped && WorkerState != WorkerStateType.dying)
+            if (WorkerState != WorkerStateType.Stopped && WorkerState != WorkerStateType.Killed)
             {
                 try
                 {
-                    WorkerState = WorkerStateType.dying;
+                    WorkerState = WorkerStateType.Killed;
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error_1,
-                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error,
+                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
             #endregion
@@ -209,7 +209,7 @@ namespace SolreVik
         {
             return WorkerThread != null 
                 && WorkerThread.IsAlive 
-                && WorkerState != WorkerStateType.stopped;
+                && WorkerState != WorkerStateType.Stopped;
         }
 
         #endregion

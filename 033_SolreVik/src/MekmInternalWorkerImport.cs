@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using NorlaRix;
 using System.Threading;
 using System.Data.SqlClient;
-using ValsaRa.DataSetDaTableAdapters;
+using MekmDataSetDa.DataSetDaTableAdapters;
 using ValsaRa;
+using MekmDataSetDa;
 using MEKM3.Remote;
 using ValsaRa.DataSetDsysTableAdapters;
 using MremM = MEKM3.Remote.Client;
@@ -47,7 +48,7 @@ namespace SolreVik
         private AutoResetEvent OrdersChangedEvent = new AutoResetEvent(false);
 
         public MekmInternalWorkerImport(Guid WorkerID, int index, string SqlConnectionString, MremM.MekmTcpNotifyClient MekmNotifyClient, DateTime BtrAlarmValidUntil) :
-            base(WorkerID, ConnectionDrivers.MekmInternalWorkerImport, MekmLanguages.TranslateEnum(ConnectionDrivers.MekmInternalWorkerImport) + index.ToString(), MekmLanguages.TranslateEnum(ConnectionDrivers.MekmInternalWorkerImport), "", "", false)
+            base(WorkerID, ConnectionDrivers.OrderImporter, MekmLanguages.TranslateEnum(ConnectionDrivers.OrderImporter) + index.ToString(), MekmLanguages.TranslateEnum(ConnectionDrivers.OrderImporter), "", "", false)
         {
             this.BtrAlarmValidUntil = BtrAlarmValidUntil;
             this.SqlConnectionString = SqlConnectionString;
@@ -296,7 +297,7 @@ namespace SolreVik
                 if (Restarting == false)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver,
-                    WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmInternalWorkerImport, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm, MekmDriversCommonTranslation.CannotStartDriver + " - " + e.Message, e));
+                    WorkerMessageType.Error, MekmDerror.ErrorLogSources.MekmInternalWorkerImport, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + e.Message, e));
                 }
 
                 // KillWorker also runs when start fails so a partially started worker is left in a
@@ -631,7 +632,7 @@ namespace SolreVik
                 catch (Exception e)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStopDriver,
-                        WorkerMessageType.Warning, MekmDerror.ErrorLogSources.None, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Mekm,
+                        WorkerMessageType.Warning, MekmDerror.ErrorLogSources.None, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                         e.Message, e));
                 }
             }

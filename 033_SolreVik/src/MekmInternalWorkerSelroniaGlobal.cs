@@ -59,9 +59,9 @@ namespace SolreVik
             bool IsService,
             MekmAutoSums AutoSums)
             : base(WorkerID,
-                ConnectionDrivers.SELRONIA_GLOBAL,
-                MekmLanguages.TranslateEnum(ConnectionDrivers.SELRONIA_GLOBAL),
-                MekmLanguages.TranslateEnum(ConnectionDrivers.SELRONIA_GLOBAL),
+                ConnectionDrivers.SelroniaGlobal,
+                MekmLanguages.TranslateEnum(ConnectionDrivers.SelroniaGlobal),
+                MekmLanguages.TranslateEnum(ConnectionDrivers.SelroniaGlobal),
                 "",
                 "")
         {
@@ -101,7 +101,7 @@ namespace SolreVik
             if (IsAlive())
                 return MekmDriversCommonTranslation.DriverAlreadyRunning;
 
-            WorkerState = WorkerStateType.starting;         
+            WorkerState = WorkerStateType.Starting;         
 
             
             try
@@ -148,8 +148,8 @@ namespace SolreVik
                 {
                     if (!Restarting)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error_2,
-                            ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error,
+                            ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                     }
                     KillWorker();
 
@@ -160,8 +160,8 @@ namespace SolreVik
             {
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error_2,
-                        ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.MEGA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error,
+                        ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 }
                 KillWorker();
 
@@ -169,7 +169,7 @@ namespace SolreVik
             }
             // There is no thread; the worker counts as running as soon as start succeeds, and
             // IsAlive depends on the state alone.
-            WorkerState = WorkerStateType.running;
+            WorkerState = WorkerStateType.Running;
             return "";
         }
 
@@ -183,8 +183,8 @@ namespace SolreVik
         /// </summary>
         private void Api_ApiException(object sender, EvroLinServices.ExceptionEventArgs e)
         {
-            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ApiException, WorkerMessageType.Error_1,
-                ErrorLogSources.API, "EvroLin", Guid.Empty, SourceCompanyTypes.MEKM3, e.ex.Message, e.ex));
+            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ApiException, WorkerMessageType.Error,
+                ErrorLogSources.API, "EvroLin", Guid.Empty, SourceCompanyTypes.SELRONIA, e.ex.Message, e.ex));
         }
 
         /// <summary>
@@ -223,9 +223,9 @@ namespace SolreVik
         {
             base.StoppWorker();
             
-            if (WorkerState != WorkerStateType.stopped && WorkerState != WorkerStateType.dying)
+            if (WorkerState != WorkerStateType.Stopped && WorkerState != WorkerStateType.Killed)
             {
-                WorkerState = WorkerStateType.dying;
+                WorkerState = WorkerStateType.Killed;
             }
             
             #region stop api
@@ -255,12 +255,12 @@ namespace SolreVik
             #region set state
             try
             {
-                WorkerState = WorkerStateType.stopped;
+                WorkerState = WorkerStateType.Stopped;
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error_1,
-                    ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error,
+                    ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
             #endregion
         }
@@ -272,16 +272,16 @@ namespace SolreVik
         {
             base.KillWorker();
 
-            if (WorkerState != WorkerStateType.stopped && WorkerState != WorkerStateType.dying)
+            if (WorkerState != WorkerStateType.Stopped && WorkerState != WorkerStateType.Killed)
             {
                 try
                 {
-                    WorkerState = WorkerStateType.dying;
+                    WorkerState = WorkerStateType.Killed;
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error_1,
-                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error,
+                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
 
@@ -318,12 +318,12 @@ namespace SolreVik
             #region set state
             try
             {
-                WorkerState = WorkerStateType.stopped;
+                WorkerState = WorkerStateType.Stopped;
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error_1,
-                    ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error,
+                    ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
             #endregion
         }
@@ -335,7 +335,7 @@ namespace SolreVik
         {
             // With no thread to check, any state other than stopped counts as alive, including
             // dying.
-            return WorkerState != WorkerStateType.stopped;
+            return WorkerState != WorkerStateType.Stopped;
         }
         #endregion
         #endregion

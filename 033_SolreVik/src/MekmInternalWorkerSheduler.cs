@@ -47,7 +47,7 @@ namespace SolreVik
 
 
         public MekmInternalWorkerSheduler(Guid WorkerID, int index, string DatabaseName, string ConnectionString, MekmTcpNotifyClient MekmNotifyClient, bool IgnorFirstOldBackupTask, string ComputerName, string UserName, bool IsService )
-            : base(WorkerID, ConnectionDrivers.SQl_Sheduler, ConnectionDrivers.SQl_Sheduler.TranslateEnum() + index.ToString(), ConnectionDrivers.SQl_Sheduler.TranslateEnum(), "", "", false)
+            : base(WorkerID, ConnectionDrivers.Sheduler, ConnectionDrivers.Sheduler.TranslateEnum() + index.ToString(), ConnectionDrivers.Sheduler.TranslateEnum(), "", "", false)
         {
             this.IgnorFirstOldBackupTask = IgnorFirstOldBackupTask;
             Index = index;
@@ -119,7 +119,7 @@ namespace SolreVik
                                                                             MekmDerror.ErrorLogSources.ShedulerDriver,
                                                                             FullName,
                                                                             Guid.Empty,
-                                                                            AlroLor.SourceCompanyTypes.MekmDriver,
+                                                                            AlroLor.SourceCompanyTypes.SELRONIA,
                                                                             MekmDriversCommonTranslation.CannotStartDriver + " - " + e.Message,
                                                                             e));
                 }
@@ -166,7 +166,7 @@ namespace SolreVik
             ResumeTimerCallback(null);
 
             if (WorkerState != WorkerStateType.Stopping 
-                && WorkerState != WorkerStateType.NotRunning)
+                && WorkerState != WorkerStateType.Stopped)
             {
                 WorkerState = WorkerStateType.Stopping;
             }
@@ -188,7 +188,7 @@ namespace SolreVik
             base.KillWorker();
             ResumeTimerCallback(null);
 
-            if (WorkerState != WorkerStateType.Stopping && WorkerState != WorkerStateType.NotRunning)
+            if (WorkerState != WorkerStateType.Stopping && WorkerState != WorkerStateType.Stopped)
             {
                 try
                 {
@@ -197,11 +197,11 @@ namespace SolreVik
                 catch (Exception e)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError197_CouldNotStoppDriver,
-                                                                            WorkerMessageType.ErrorInformation,
+                                                                            WorkerMessageType.Error,
                                                                             MekmDerror.ErrorLogSources.NoLogError,
                                                                             FullName,
                                                                             Guid.Empty,
-                                                                            AlroLor.SourceCompanyTypes.MekmDriver,
+                                                                            AlroLor.SourceCompanyTypes.SELRONIA,
                                                                             e.Message,
                                                                             e));
                 }
@@ -317,16 +317,16 @@ namespace SolreVik
 
             try
             {
-                WorkerState = WorkerStateType.NotRunning;
+                WorkerState = WorkerStateType.Stopped;
             }
             catch (Exception e)
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError197_CouldNotStoppDriver,
-                                                                            WorkerMessageType.ErrorInformation,
+                                                                            WorkerMessageType.Error,
                                                                             MekmDerror.ErrorLogSources.NoLogError,
                                                                             FullName,
                                                                             Guid.Empty,
-                                                                            AlroLor.SourceCompanyTypes.MekmDriver,
+                                                                            AlroLor.SourceCompanyTypes.SELRONIA,
                                                                             e.Message,
                                                                             e));
             }
@@ -342,7 +342,7 @@ namespace SolreVik
                     && ShedulerThread.IsAlive
                     && ShedulerTasksThread != null
                     && ShedulerTasksThread.IsAlive
-                    && WorkerState != WorkerStateType.NotRunning);
+                    && WorkerState != WorkerStateType.Stopped);
         }
 
         /// <summary>
@@ -439,11 +439,11 @@ namespace SolreVik
             catch (Exception ex)
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError98_SQLError,
-                                                                            WorkerMessageType.Exception,
+                                                                            WorkerMessageType.Error,
                                                                             MekmDerror.ErrorLogSources.ShedulerDriver,
                                                                             FullName,
                                                                             Guid.Empty,
-                                                                            AlroLor.SourceCompanyTypes.MekmDriver,
+                                                                            AlroLor.SourceCompanyTypes.SELRONIA,
                                                                             ex.Message,
                                                                             ex));
             }
@@ -459,7 +459,7 @@ namespace SolreVik
                     }
                 }
                 catch { }
-                WorkerState = WorkerStateType.NotRunning;
+                WorkerState = WorkerStateType.Stopped;
             }
         }
 

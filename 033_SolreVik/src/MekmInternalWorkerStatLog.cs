@@ -52,7 +52,7 @@ namespace SolreVik
         #region Konstruktor
 
         public MekmInternalWorkerStatLog(Guid WorkerID, int index, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient)
-            : base(WorkerID, ConnectionDrivers.MEKM_STAT, $"{MekmLanguages.TranslateEnum(ConnectionDrivers.MEKM_STAT_LOG)}{index}", MekmLanguages.TranslateEnum(ConnectionDrivers.MEKM_STAT_LOG), "", "")
+            : base(WorkerID, ConnectionDrivers.MEKM_STAT, $"{MekmLanguages.TranslateEnum(ConnectionDrivers.StatLog)}{index}", MekmLanguages.TranslateEnum(ConnectionDrivers.StatLog), "", "")
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;
@@ -166,7 +166,7 @@ namespace SolreVik
             stoppWorker = false;
             // The state stays ERROR until the worker thread reports otherwise. When setup throws,
             // the catch below reports the failure and kills the worker.
-            WorkerState = WorkerStateType.ERROR;
+            WorkerState = WorkerStateType.Error;
 
             try
             {
@@ -198,7 +198,7 @@ namespace SolreVik
                 // it.
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_ATTENTION_THREAD, WorkerMessageType.INFO, MekmDerror.ErrorLogSources.MEKM_STAT_DRIVER, this.FullName, Guid.Empty, SourceCompanyTypes.MEKM_SERVER, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_ATTENTION_THREAD, WorkerMessageType.Info, MekmDerror.ErrorLogSources.MEKM_STAT_DRIVER, this.FullName, Guid.Empty, SourceCompanyTypes.MEKM_SERVER, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 }
                 KillWorker();
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
@@ -211,7 +211,7 @@ namespace SolreVik
         {
             base.StoppWorker();
 
-            WorkerState = WorkerStateType.STOPPING;
+            WorkerState = WorkerStateType.Stopping;
             stoppWorker = true;
 
             // The lock matches the one taken where the module is set, so Stop is never called on a
@@ -251,13 +251,13 @@ namespace SolreVik
 
             // STOPPING is set only when no stop is in progress yet, so an OFFLINE worker is not
             // marked as stopping again.
-            if (WorkerState != WorkerStateType.STOPPING && WorkerState != WorkerStateType.OFFLINE)
+            if (WorkerState != WorkerStateType.Stopping && WorkerState != WorkerStateType.Stopped)
             {
                 try
                 {
-                    WorkerState = WorkerStateType.STOPPING;
+                    WorkerState = WorkerStateType.Stopping;
                 }
-                catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_KILL_WORKER, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.UNKNOWN, this.FullName, Guid.Empty, SourceCompanyTypes.MEKM_SERVER, ex.Message, ex)); }
+                catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_KILL_WORKER, WorkerMessageType.Error, MekmDerror.ErrorLogSources.UNKNOWN, this.FullName, Guid.Empty, SourceCompanyTypes.MEKM_SERVER, ex.Message, ex)); }
             }
 
             stoppWorker = true;
@@ -278,7 +278,7 @@ namespace SolreVik
         public override bool IsAlive()
         {
             // A thread that is still running but reports OFFLINE counts as not alive.
-            return WorkerThread != null && WorkerThread.IsAlive && WorkerState != WorkerStateType.OFFLINE;
+            return WorkerThread != null && WorkerThread.IsAlive && WorkerState != WorkerStateType.Stopped;
         }
 
         #endregion

@@ -44,7 +44,7 @@ namespace SolreVik
             "(SELECT ModulNr, SUM(CAST(DataTime AS BIGINT)) * 1000 / {2} AS Quality, SUM(CAST(UsedTime AS BIGINT)) AS UsedTime FROM StatLog24 AS StatLog24_1 WHERE (ShiftNr = 0) AND (DateMonth = {3}) GROUP BY ModulNr) AS Last2 ON Modules.ModulNr = Last2.ModulNr\r\n" +
             "WHERE (Modules.Deleted = 0)";
 
-        public MekmInternalWorkerUvvSheduler(Guid WorkerID, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient) : base(WorkerID, ConnectionDrivers.UVV_INTERN, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.UVV_INTERN), MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.UVV_INTERN), "","", false) {
+        public MekmInternalWorkerUvvSheduler(Guid WorkerID, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient) : base(WorkerID, ConnectionDrivers.UvvSheduler, MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.UvvSheduler), MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.UvvSheduler), "","", false) {
             this.sqlConnectionString = SqlConnectionString;
             this.mekmNotifyClient = MekmNotifyClient;
             NextTriggerTimer = new Timer(new TimerCallback(TimerProc));
@@ -67,10 +67,10 @@ namespace SolreVik
             // This check comes after base.StartWorker. The timer is created in the constructor and
             // never set to null, so only WorkerState decides whether this counts as already
             // running.
-            if (NextTriggerTimer != null && WorkerState != WorkerStateType.STOPPED) return MekmDriversCommonTranslation.DriverAlreadyRunning;
+            if (NextTriggerTimer != null && WorkerState != WorkerStateType.Stopped) return MekmDriversCommonTranslation.DriverAlreadyRunning;
 
             try {
-                WorkerState = WorkerStateType.STARTUP;
+                WorkerState = WorkerStateType.Starting;
                 DbAlarm = new ValsaRa.ValsaRaAlarm_T(mekmNotifyClient, sqlConnectionString, false);
                 DbAlarm.TestConnection();
                 if (mekmNotifyClient != null) mekmNotifyClient.Notify += MekmNotifyClient_Notify;
@@ -84,7 +84,7 @@ namespace SolreVik
                         if (NextDeleteTime < DateTime.Now) NextDeleteTime = NextDeleteTime.AddDays(1);
                     }
                 }
-                WorkerState = WorkerStateType.RUNNING;
+                WorkerState = WorkerStateType.Running;
                 this.alive = DateTime.Now;
                 // The first check happens 1 s after start. Later checks are scheduled by
                 // LookForAlarms.
@@ -92,7 +92,7 @@ namespace SolreVik
             } catch (Exception ex) {
                 // During a restart the start error is not reported again; the worker is still
                 // killed and the message is returned.
-                if (!Restarting) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_START_WORKER, WorkerMessageType.ERROR, ErrorLogSources.AUTOMATIC_UVV, FullName, Guid.Empty, SourceCompanyTypes.MELMEVO, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                if (!Restarting) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_START_WORKER, WorkerMessageType.Error, ErrorLogSources.AUTOMATIC_UVV, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 KillWorker();
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
             }
@@ -154,8 +154,8 @@ namespace SolreVik
             // Asks a running delete job to abort. Exceptions are swallowed so shutdown continues.
             try { if (runningDelBtr != null) runningDelBtr.Abort = true; } catch { }
 
-            if (WorkerState != WorkerStateType.FINISHING && WorkerState != WorkerStateType.STOPPED) {
-                try { WorkerState = WorkerStateType.FINISHING; } catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_STOP_WORKER, WorkerMessageType.INFORMATION, ErrorLogSources.NONE, FullName, Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message,ex)); }
+            if (WorkerState != WorkerStateType.Stopping && WorkerState != WorkerStateType.Stopped) {
+                try { WorkerState = WorkerStateType.Stopping; } catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_STOP_WORKER, WorkerMessageType.Info, ErrorLogSources.NONE, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message,ex)); }
             }
             if (mekmNotifyClient != null) {
                 // Unsubscribes before the client reference is dropped, so no notifications reach a
@@ -168,14 +168,14 @@ namespace SolreVik
                 try { DbAlarm.Dispose(); } catch { }
                 DbAlarm = null;
             }
-            try { WorkerState = WorkerStateType.STOPPED; } catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_STOP_WORKER, WorkerMessageType.INFORMATION, ErrorLogSources.NONE, FullName, Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message,ex)); }
+            try { WorkerState = WorkerStateType.Stopped; } catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_STOP_WORKER, WorkerMessageType.Info, ErrorLogSources.NONE, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message,ex)); }
         }
 
         public override bool IsAlive()
         {
             // Alive means a run has refreshed `alive` within the last 15 minutes. The 10-minute
             // cap in StartTimer keeps a healthy worker inside that window.
-            return NextTriggerTimer != null && WorkerState != WorkerStateType.STOPPED && alive.AddMinutes(15) > DateTime.Now;
+            return NextTriggerTimer != null && WorkerState != WorkerStateType.Stopped && alive.AddMinutes(15) > DateTime.Now;
         }
 
         private void StartTimer(long NextStartInMilliseconds)
@@ -188,7 +188,7 @@ namespace SolreVik
                 if (NextStartInMilliseconds <= 0) NextTriggerTimer.Change(10000L, 3600000L);
                 else NextTriggerTimer.Change(Math.Min(NextStartInMilliseconds, 600000L), 3600000L);
             } catch (Exception ex) {
-                if (WorkerState == WorkerStateType.RUNNING) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_TIMER_START_UVV_ALARM, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM, FullName, Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                if (WorkerState == WorkerStateType.Running) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_TIMER_START_UVV_ALARM, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 // If rescheduling fails, retry in 5 minutes so the worker does not go silent.
                 NextTriggerTimer.Change(300000L, 3600000L);
             }
@@ -201,7 +201,7 @@ namespace SolreVik
 
         private void TimerProc(Object state)
         {
-            if (WorkerState != WorkerStateType.RUNNING) return;
+            if (WorkerState != WorkerStateType.Running) return;
             try {
                 if (SuspendFlag) {
                     // While suspended the timer keeps ticking every 20 s, and LookForAlarms is
@@ -231,7 +231,7 @@ namespace SolreVik
 
             if (DriverGlobals.ImmediatelyLookForAlarms) {
                 DriverGlobals.ImmediatelyLookForAlarms = false;
-            } else if (DateTime.Now.Ticks < this.lastCallTicks + 600000000 /*Verhindern sehr schnell hintereinander gerufen wird*/ || WorkerState != WorkerStateType.RUNNING) {
+            } else if (DateTime.Now.Ticks < this.lastCallTicks + 600000000 /*Verhindern sehr schnell hintereinander gerufen wird*/ || WorkerState != WorkerStateType.Running) {
                 // Waits out the rest of the 60-second window plus one second. Ticks are 100 ns, so
                 // dividing by 10000 gives milliseconds. Example: last call 20 s ago leaves
                 // 400000000 ticks, giving 40000 + 1000 = 41000 ms. If the state is not RUNNING the
@@ -265,21 +265,21 @@ namespace SolreVik
                     NextAlarms = DbAlarm.TestUvvAlarms() * 60;
                 } catch (SqlException ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.INFORMATION, ErrorLogSources.UVV_ALARM, "TestUvvAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Info, ErrorLogSources.UVV_ALARM, "TestUvvAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     Thread.Sleep(5000);
                     if (killing) return;
                     try {
                         NextAlarms = DbAlarm.TestUvvAlarms() * 60;
                     } catch (Exception ex2) {
                         if (killing) return;
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM,
-                            "TestUvvAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex2.Message, ex2));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM,
+                            "TestUvvAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex2.Message, ex2));
                         nextAlarmError++;
                     }
                 } catch (Exception ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM,
-                        "TestUvvAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM,
+                        "TestUvvAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     nextAlarmError++;
                 }
 
@@ -289,7 +289,7 @@ namespace SolreVik
                     if (NextAutoDelete < NextAlarms) NextAlarms = NextAutoDelete;
                 } catch (SqlException ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_AUTO_DELETE, WorkerMessageType.INFORMATION, ErrorLogSources.AUTOMATIC_UVV, "AutoDelete", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_AUTO_DELETE, WorkerMessageType.Info, ErrorLogSources.AUTOMATIC_UVV, "AutoDelete", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     Thread.Sleep(5000);
                     if (killing) return;
                     try {
@@ -298,14 +298,14 @@ namespace SolreVik
                         if (NextAutoDelete < NextAlarms) NextAlarms = NextAutoDelete;
                     } catch (Exception ex2) {
                         if (killing) return;
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.AUTOMATIC_UVV,
-                            "AutoDelete", Guid.Empty, SourceCompanyTypes.MELMEVO, ex2.Message, ex2));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.AUTOMATIC_UVV,
+                            "AutoDelete", Guid.Empty, SourceCompanyTypes.SELRONIA, ex2.Message, ex2));
                         nextAlarmError++;
                     }
                 } catch (Exception ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.AUTOMATIC_UVV,
-                        "AutoDelete", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.AUTOMATIC_UVV,
+                        "AutoDelete", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     nextAlarmError++;
                 }
 
@@ -315,7 +315,7 @@ namespace SolreVik
                     if (NextDateJump < NextAlarms) NextAlarms = NextDateJump;
                 } catch (SqlException ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_DATE_JUMP, WorkerMessageType.INFORMATION, ErrorLogSources.AUTOMATIC_UVV, "DateJump", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_DATE_JUMP, WorkerMessageType.Info, ErrorLogSources.AUTOMATIC_UVV, "DateJump", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     Thread.Sleep(5000);
                     if (killing) return;
                     try {
@@ -323,14 +323,14 @@ namespace SolreVik
                         if (NextDateJump < NextAlarms) NextAlarms = NextDateJump;
                     } catch (Exception ex2) {
                         if (killing) return;
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.AUTOMATIC_UVV,
-                            "DateJump", Guid.Empty, SourceCompanyTypes.MELMEVO, ex2.Message, ex2));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.AUTOMATIC_UVV,
+                            "DateJump", Guid.Empty, SourceCompanyTypes.SELRONIA, ex2.Message, ex2));
                         nextAlarmError++;
                     }
                 } catch (Exception ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.AUTOMATIC_UVV,
-                        "DateJump", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.AUTOMATIC_UVV,
+                        "DateJump", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     nextAlarmError++;
                 }
 
@@ -340,7 +340,7 @@ namespace SolreVik
                     if (NextExpirations < NextAlarms) NextAlarms = NextExpirations;
                 } catch (SqlException ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.INFORMATION, ErrorLogSources.UVV_ALARM, "TestExpirationAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Info, ErrorLogSources.UVV_ALARM, "TestExpirationAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     Thread.Sleep(5000);
                     if (killing) return;
                     try {
@@ -348,14 +348,14 @@ namespace SolreVik
                         if (NextExpirations < NextAlarms) NextAlarms = NextExpirations;
                     } catch (Exception ex2) {
                         if (killing) return;
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM, 
-                            "TestExpirationAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex2.Message, ex2));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM, 
+                            "TestExpirationAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex2.Message, ex2));
                         nextAlarmError++;
                     }
                 } catch (Exception ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM, 
-                       "TestExpirationAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM, 
+                       "TestExpirationAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     nextAlarmError++;
                 }
 
@@ -365,7 +365,7 @@ namespace SolreVik
                     if (NextStateAlarms < NextAlarms) NextAlarms = NextStateAlarms;
                 } catch (SqlException ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.INFORMATION, ErrorLogSources.UVV_ALARM, "TestStateAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Info, ErrorLogSources.UVV_ALARM, "TestStateAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     Thread.Sleep(5000);
                     if (killing) return;
                     try {
@@ -373,14 +373,14 @@ namespace SolreVik
                         if (NextStateAlarms < NextAlarms) NextAlarms = NextStateAlarms;
                     } catch (Exception ex2) {
                         if (killing) return;
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM,
-                            "TestStateAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex2.Message, ex2));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM,
+                            "TestStateAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex2.Message, ex2));
                         nextAlarmError++;
                     }
                 } catch (Exception ex) {
                     if (killing) return;
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM,
-                        "TestStateAlarms", Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM,
+                        "TestStateAlarms", Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                     nextAlarmError++;
                 }
 
@@ -400,7 +400,7 @@ namespace SolreVik
                 return;
             } catch (Exception ex) {
                 if (killing) return;
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.ERROR, ErrorLogSources.UVV_ALARM, FullName, Guid.Empty, SourceCompanyTypes.MELMEVO, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_LOOK_FOR_ALARMS, WorkerMessageType.Error, ErrorLogSources.UVV_ALARM, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 StartTimer(300000);
             } finally {
                 lookingForAlarms = false;

@@ -273,7 +273,7 @@ namespace SolreVik
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.Er0176, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Selronia, exc.Message, exc));
+                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
                 }
             }
         }
@@ -302,7 +302,7 @@ namespace SolreVik
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.Er0176, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Selronia, exc.Message, exc));
+                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
                 }
             }
         }
@@ -331,7 +331,7 @@ namespace SolreVik
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.Er0177, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Selronia, exc.Message, exc));
+                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
                 }
             }
         }
@@ -361,7 +361,7 @@ namespace SolreVik
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.Er0079, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Selronia, exc.Message, exc));
+                        mow.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
                 }
             }
         }
@@ -394,8 +394,8 @@ namespace SolreVik
                 catch (Exception exc)
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                        ErrorNums.Er0117, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                        name, Guid.Empty, AlroLor.SourceCompanyTypes.Selronia, exc.Message, exc));
+                        ErrorNums.Er0117, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                        name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
                 }
             }
             
@@ -433,8 +433,8 @@ namespace SolreVik
             catch (Exception exc)
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                        ErrorNums.Er0033, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                        "", Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, MekmDriversCommonTranslation.ReadSettingsError + " (Connections.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (Connections.xml)" + "\n\n" + exc.Message, exc));
+                        ErrorNums.Er0033, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                        "", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.ReadSettingsError + " (Connections.xml)", MekmDriversCommonTranslation.ReadSettingsError + " (Connections.xml)" + "\n\n" + exc.Message, exc));
                 return new DataSetDriverConfig.DbOrderManagerDataTable();
             }
         }
@@ -487,8 +487,8 @@ namespace SolreVik
                     if (!Restarting)
                     {
                         this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                            ErrorNums.Er0063, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                            row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err));
+                            ErrorNums.Er0063, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                            row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err));
                     }
                     return err;
                 }
@@ -502,8 +502,8 @@ namespace SolreVik
                             if (!Restarting)
                             {
                                 this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                                    ErrorNums.Er0028, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err));
+                                    ErrorNums.Er0028, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err));
                             }
                             return err;
                         }
@@ -552,8 +552,8 @@ namespace SolreVik
                             if (!Restarting)
                             {
                                 this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                                    ErrorNums.Er0028, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err));
+                                    ErrorNums.Er0028, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err));
                             }
                             return err;
                         }
@@ -643,14 +643,14 @@ namespace SolreVik
                             err = String.Format(MekmDriversCommonTranslation.DriverNoAutostartIfServiceRunning, "Mobile Easykey Service");
                             var e = new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0000, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err);
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err);
                             // ShowWarning marks this as a warning for the user rather than a
                             // logged error.
                             e.ShowWarning = true;
                             OnErrorMessage(e);
                             return err;
                         }
-                        mow = new MekmOrderWorkerSelroniaBluetooth(managerID, ConnectionDrivers.Blutooth,
+                        mow = new MekmOrderWorkerSelroniaBluetooth(managerID, ConnectionDrivers.Bluetooth,
                         row.Name, this.sqlConnectionString, this.mekmNotifyClient,
                         new PollingConfigType(row.AskForOrder,
                             row.DoUpdateOrderConditions, row.DoInfoOrderConditions, row.DoStateOrderConditions,
@@ -689,7 +689,7 @@ namespace SolreVik
                             err = String.Format(MekmDriversCommonTranslation.DriverNoAutostartIfServiceRunning, "Mobile Easykey Service");
                             var e = new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0000, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err);
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err);
                             e.ShowWarning = true;
                             OnErrorMessage(e);
                             return err;
@@ -700,7 +700,7 @@ namespace SolreVik
                         // returned error.
                         if(row.HardwareConfig.StartsWith("rz"))
                         {
-                            mow = new MekmOrderWorkerRzWlanActive(managerID, ConnectionDrivers.WLan,
+                            mow = new MekmOrderWorkerRzWlanActive(managerID, ConnectionDrivers.WLAN,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -716,7 +716,7 @@ namespace SolreVik
                         }
                         else if (row.HardwareConfig.StartsWith("active"))
                         {
-                            mow = new MekmOrderWorkerSelroniaWlanActive(managerID, ConnectionDrivers.WLan,
+                            mow = new MekmOrderWorkerSelroniaWlanActive(managerID, ConnectionDrivers.WLAN,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -732,7 +732,7 @@ namespace SolreVik
                         }
                         else
                         {
-                            var temp = new MekmOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.WLan,
+                            var temp = new MekmOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.WLAN,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -753,7 +753,7 @@ namespace SolreVik
                             err = String.Format(MekmDriversCommonTranslation.DriverNoAutostartIfServiceRunning, "Mobile Easykey Service");
                             var e = new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0000, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err);
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err);
                             e.ShowWarning = true;
                             OnErrorMessage(e);
                             return err;
@@ -766,8 +766,8 @@ namespace SolreVik
                             if (!Restarting)
                             {
                                 this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                                    ErrorNums.Er0234, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                                    MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection), Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor,
+                                    ErrorNums.Er0234, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                                    MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection), Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                                     err + "\r\n\r\n" + MekmDriversCommonTranslation.DriverEvroLinNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, MekmKnownErrors.NoLicenseDe, MekmKnownErrors.NoLicenseEn));
                             }
                             return "*no*license*";
@@ -790,7 +790,7 @@ namespace SolreVik
                             err = String.Format(MekmDriversCommonTranslation.DriverNoAutostartIfServiceRunning, "Mobile Easykey Service");
                             var e = new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0000, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err);
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err);
                             e.ShowWarning = true;
                             OnErrorMessage(e);
                             return err;
@@ -801,8 +801,8 @@ namespace SolreVik
                             if (!Restarting)
                             {
                                 this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                                    ErrorNums.Er0234, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                                    MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection), Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor,
+                                    ErrorNums.Er0234, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                                    MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection), Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                                     err + "\r\n\r\n" + MekmDriversCommonTranslation.DriverMekmIndoorLocatorNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, MekmKnownErrors.NoLicenseDe, MekmKnownErrors.NoLicenseEn));
                             }
                             return "*no*license*";
@@ -819,7 +819,7 @@ namespace SolreVik
                             err = String.Format(MekmDriversCommonTranslation.DriverNoAutostartIfServiceRunning, "Mobile Easykey Service");
                             var e = new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0000, MEKM3.WorkerMessageType.Warning, MekmDerror.ErrorLogSources.Driver,
-                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err);
+                                    row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err);
                             e.ShowWarning = true;
                             OnErrorMessage(e);
                             return err;
@@ -829,7 +829,7 @@ namespace SolreVik
                         // passive WLAN worker with the 3G connection type and GUID.
                         if (row.HardwareConfig.StartsWith("active"))
                         {
-                            mow = new MekmOrderWorkerSelronia3G(managerID, ConnectionDrivers.Mobile3GBluetooth,
+                            mow = new MekmOrderWorkerSelronia3G(managerID, ConnectionDrivers.G3,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -845,7 +845,7 @@ namespace SolreVik
                         }
                         else
                         {
-                            var temp = new MekmOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.Mobile3GBluetooth,
+                            var temp = new MekmOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.G3,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -864,8 +864,8 @@ namespace SolreVik
                     default:
                         err = MekmDriversCommonTranslation.DriverTypeUnknown + " (" + MekmTranslator.MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
                         OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                            ErrorNums.Er0028, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                            row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor, err));
+                            ErrorNums.Er0028, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                            row.Name, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, err));
                         return err;
                 }
                 // Handlers are attached and the worker is registered before StartWorker, so state
@@ -911,7 +911,7 @@ namespace SolreVik
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.Er0147, MEKM3.WorkerMessageType.Error, ValsaRaError.DLL,
-                        nam, Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor,
+                        nam, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                         exc.Message, exc));
                 }
                 #endregion
@@ -924,8 +924,8 @@ namespace SolreVik
                 if (!Restarting)
                 {
                     OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                        ErrorNums.Er0068, MEKM3.WorkerMessageType.Count, MekmDerror.ErrorLogSources.Driver,
-                        "", Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor,
+                        ErrorNums.Er0068, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
+                        "", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                         exc.Message, exc));
                 }
             }
@@ -962,7 +962,7 @@ namespace SolreVik
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                     ErrorNums.Er0194, MEKM3.WorkerMessageType.PostgreSql, MekmDerror.ErrorLogSources.Driver,
-                    "Dd", Guid.Empty, AlroLor.SourceCompanyTypes.LanriDor,
+                    "Dd", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                     exc.Message, exc));
                 }
                 // The snapshot must be taken before Dispose, while the worker's fields can still
@@ -1156,10 +1156,10 @@ namespace SolreVik
                 // leaves the version empty.
                 switch ((ConnectionDrivers)r.HardwareConnection)
                 {
-                    case ConnectionDrivers.Blutooth:
-                    case ConnectionDrivers.WLan:
+                    case ConnectionDrivers.Bluetooth:
+                    case ConnectionDrivers.WLAN:
                     case ConnectionDrivers.EvroLin:
-                    case ConnectionDrivers.Mobile3GBluetooth:
+                    case ConnectionDrivers.G3:
                         {
                             try
                             {
@@ -1202,10 +1202,10 @@ namespace SolreVik
                 string version = "";
                 switch ((ConnectionDrivers)r.HardwareConnection)
                 {
-                    case ConnectionDrivers.Blutooth:
-                    case ConnectionDrivers.WLan:
+                    case ConnectionDrivers.Bluetooth:
+                    case ConnectionDrivers.WLAN:
                     case ConnectionDrivers.EvroLin:
-                    case ConnectionDrivers.Mobile3GBluetooth:
+                    case ConnectionDrivers.G3:
                         {
                             try
                             {

@@ -115,10 +115,10 @@ namespace SolreVik
             // other type falls back to the generic polling Guid.
             switch (WorkerType)
             {
-                case ConnectionDrivers.Cable:
+                case ConnectionDrivers.Direct:
                     polling = new MekmPolling(SqlConnectionString, PollingConfig, new ValsaRa.MekmAutoOrderCreator(SqlConnectionString, MekmNotifyClient, MEKM3.MekmGuids.GuidCable), WorkerType, AllowedConnections, debugWriter, FullName);
                     break;
-                case ConnectionDrivers.Wlan:
+                case ConnectionDrivers.WLAN:
                     polling = new MekmPolling(SqlConnectionString, PollingConfig, new ValsaRa.MekmAutoOrderCreator(SqlConnectionString, MekmNotifyClient, MEKM3.MekmGuids.GuidWLAN), WorkerType, AllowedConnections, debugWriter, FullName);
                     break;
                 case ConnectionDrivers.Bluetooth:

@@ -86,8 +86,8 @@ namespace SolreVik
             MEKM3.Remote.Client.MekmTcpNotifyClient MekmNotifyClient,
             String HardwareConfig) :
             base(WorkerID,
-                ConnectionDrivers.SDK_INDOOR_LOCATOR,
-                MekmLanguages.TranslateEnum(ConnectionDrivers.SDK_INDOOR_LOCATOR),
+                ConnectionDrivers.IndoorLocator,
+                MekmLanguages.TranslateEnum(ConnectionDrivers.IndoorLocator),
                 ConnectionString,
                 MekmNotifyClient,
                 new PollingConfigType(),
@@ -103,7 +103,7 @@ namespace SolreVik
         /// </summary>
         public override void Dispose()
         {
-            if (WorkerState != WorkerStateType.stopped)
+            if (WorkerState != WorkerStateType.Stopped)
             {
                 KillWorker();
             }
@@ -127,7 +127,7 @@ namespace SolreVik
             if (IsAlive())
                 return MekmDriversCommonTranslation.DriverAlreadyRunning;
 
-            WorkerState = WorkerStateType.starting;
+            WorkerState = WorkerStateType.Starting;
 
             try
             {
@@ -172,8 +172,8 @@ namespace SolreVik
                 {
                     if (!Restarting)
                     {
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error_2,
-                            ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error,
+                            ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                     }
                     KillWorker();
 
@@ -225,8 +225,8 @@ namespace SolreVik
             {
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error_2,
-                        ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.MEGA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.InterlockDriverError, WorkerMessageType.Error,
+                        ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 }
                 KillWorker();
 
@@ -242,8 +242,8 @@ namespace SolreVik
         /// </summary>
         private void Api_ApiException(object sender, EvroLinServices.ExceptionEventArgs e)
         {
-            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ApiException, WorkerMessageType.Error_1,
-                ErrorLogSources.API, "EvroLin", Guid.Empty, SourceCompanyTypes.MEKM3, e.ex.Message, e.ex));
+            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ApiException, WorkerMessageType.Error,
+                ErrorLogSources.API, "EvroLin", Guid.Empty, SourceCompanyTypes.SELRONIA, e.ex.Message, e.ex));
         }
 
         /// <summary>
@@ -296,9 +296,9 @@ namespace SolreVik
 
             ResumeTimerCallback(null);
 
-            if (WorkerState != WorkerStateType.stopped && WorkerState != WorkerStateType.dying)
+            if (WorkerState != WorkerStateType.Stopped && WorkerState != WorkerStateType.Killed)
             {
-                WorkerState = WorkerStateType.dying;
+                WorkerState = WorkerStateType.Killed;
                 // Gives the worker thread a chance to run before the flags and resources below are
                 // torn down.
                 Thread.Sleep(1);
@@ -361,16 +361,16 @@ namespace SolreVik
 
             ResumeTimerCallback(null);
 
-            if (WorkerState != WorkerStateType.stopped && WorkerState != WorkerStateType.dying)
+            if (WorkerState != WorkerStateType.Stopped && WorkerState != WorkerStateType.Killed)
             {
                 try
                 {
-                    WorkerState = WorkerStateType.dying;
+                    WorkerState = WorkerStateType.Killed;
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error_1,
-                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error,
+                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
             }
 
@@ -405,7 +405,7 @@ namespace SolreVik
                 }
             }
 
-            if (WorkerState != WorkerStateType.stopped)
+            if (WorkerState != WorkerStateType.Stopped)
             {
                 ExitThreadFlag = true;
                 ThreadTriggerEvent.Set();
@@ -421,12 +421,12 @@ namespace SolreVik
                 #region set state
                 try
                 {
-                    WorkerState = WorkerStateType.stopped;
+                    WorkerState = WorkerStateType.Stopped;
                 }
                 catch (Exception ex)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error_1,
-                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.StatemachineException, WorkerMessageType.Error,
+                        ErrorLogSources.MekmDriverCore, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
                 #endregion
             }
@@ -440,7 +440,7 @@ namespace SolreVik
         {
             // The state check matters because ThreadMain sets the state to stopped in its finally
             // block while the thread object may still report alive.
-            return SelroniaThread != null && SelroniaThread.IsAlive && WorkerState != WorkerStateType.stopped;
+            return SelroniaThread != null && SelroniaThread.IsAlive && WorkerState != WorkerStateType.Stopped;
         }
 
         #endregion
@@ -827,7 +827,7 @@ namespace SolreVik
         /// </summary>
         private void ThreadMain()
         {
-            WorkerState = WorkerStateType.running;
+            WorkerState = WorkerStateType.Running;
 
             try
             {
@@ -851,15 +851,15 @@ namespace SolreVik
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.OrderException, WorkerMessageType.SystemError,
-                      ValsaRa.MekmDerror.ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.MEKM3, ex.Message, ex));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.OrderException, WorkerMessageType.Error,
+                      ValsaRa.MekmDerror.ErrorLogSources.SelroniaDriver, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message, ex));
 
             }
             finally
             {
                 // Always reached, so IsAlive reports false once the thread leaves, whether it
                 // exited or failed.
-                WorkerState = WorkerStateType.stopped;
+                WorkerState = WorkerStateType.Stopped;
             }
         }
 

@@ -144,7 +144,7 @@ namespace SolreVik
 					catch (Exception xxx)
 					{
 						if (!killDriver && !waitForOrdersAndStop) SaveInternalDebugData("DriverError: WARNING: " + xxx.Message);
-						if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.ErrorWarning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.MekmDrivers, xxx.Message, xxx));
+						if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.Warning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, xxx.Message, xxx));
 						return;
 					}
 					// A module already served by a live connection, matched by ID or by socket
@@ -193,7 +193,7 @@ namespace SolreVik
 						catch (Exception xxx)
 						{
 							if (!killDriver && !waitForOrdersAndStop) SaveInternalDebugData("DriverError: WARNING: " + xxx.Message);
-							if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.ErrorWarning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.Unknown, xxx.Message, xxx));
+							if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.Warning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, xxx.Message, xxx));
 						}
 					}     // ENDE foreach (q in mq.Rows)
 					using (var autoLock = t_Sync.Lock("QuickConnections-3"))
@@ -239,7 +239,7 @@ namespace SolreVik
 					catch (Exception xxx)
 					{
 						if (!killDriver && !waitForOrdersAndStop) SaveInternalDebugData("DriverError: WARNING: " + xxx.Message);
-						if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.ErrorWarning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.MekmDrivers, xxx.Message, xxx));
+						if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.Warning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, xxx.Message, xxx));
 						return;
 					}
 					foreach (DataSetDd.DdQuickRow q in mq.Rows)
@@ -279,7 +279,7 @@ namespace SolreVik
 						catch (Exception xxx)
 						{
 							if (!killDriver && !waitForOrdersAndStop) SaveInternalDebugData("DriverError: WARNING: " + xxx.Message);
-							if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.ErrorWarning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.Unknown, xxx.Message, xxx));
+							if (!killDriver && !waitForOrdersAndStop) OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_INT_ERR, WorkerMessageType.Warning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.unknown, xxx.Message, xxx));
 						}
 					}     // ENDE foreach (q in mq.Rows)
 					using (var autoLock = t_Sync.Lock("QuickConnectionsBT-3"))
@@ -344,7 +344,7 @@ namespace SolreVik
 							}
 							else
 							{
-								OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.ErrorCritical, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.MekmDrivers, MekmDriversCommonTranslation.ModularPro_CannotParseAddress, string.Format(MekmDriversCommonTranslation.ModularPro_CannotParseAddressDetail, adStr)));
+								OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.ModularPro_CannotParseAddress, string.Format(MekmDriversCommonTranslation.ModularPro_CannotParseAddressDetail, adStr)));
 							}
 						}
 						catch (SocketException sex)
@@ -357,13 +357,13 @@ namespace SolreVik
 								case 10061: // Wsa.ECONNREFUSED
 									break;
 								default:
-									OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.ErrorWarning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.MekmDrivers, sex.Message, sex));
+									OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.Warning, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, sex.Message, sex));
 									break;
 							}
 						}
 						catch (Exception xxx)
 						{
-							OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.ErrorCritical, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.MekmDrivers, xxx.Message, xxx));
+							OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, xxx.Message, xxx));
 						}
 					}
 				}     // ENDE foreach (string adStr in Addresses)
@@ -380,7 +380,7 @@ namespace SolreVik
 			catch (Exception xxx)
 			{
 				// Assumes Addresses holds at least three entries, as both callers supply.
-				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.ErrorCritical, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.MekmDrivers, MekmDriversCommonTranslation.ModularPro_QuickConnectError, string.Format(MekmDriversCommonTranslation.ModularPro_QuickConnectErrorDetail, ModulID, Addresses[0], Addresses[1], Addresses[2]), xxx));
+				OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_BT, WorkerMessageType.Critical, ErrorSource, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.ModularPro_QuickConnectError, string.Format(MekmDriversCommonTranslation.ModularPro_QuickConnectErrorDetail, ModulID, Addresses[0], Addresses[1], Addresses[2]), xxx));
 			}
 		}
 
@@ -468,8 +468,8 @@ namespace SolreVik
 						{
 							Dd.SetException(this.WorkerID, sAddress, xxx);
 						}
-						OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_SQL_ERROR, WorkerMessageType.ErrorCritical,
-								ErrorSource, FullName, deviceId, SourceCompanyTypes.MekmDrivers,
+						OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERROR_PRO_QUICK_CONN_SQL_ERROR, WorkerMessageType.Critical,
+								ErrorSource, FullName, deviceId, SourceCompanyTypes.SELRONIA,
 								xxx.Message, xxx));
 					}
 				}
@@ -504,7 +504,7 @@ namespace SolreVik
 		{
 			this.OnErrorMessage(e);
 			// A fatal error from any connection shuts down the whole worker.
-			if (e.MessageType == WorkerMessageType.ErrorFatal)
+			if (e.MessageType == WorkerMessageType.Critical)
 			{
 				StartKillWorker();
 			}
@@ -521,7 +521,7 @@ namespace SolreVik
 		private void ProxyDb_ErrorMessage(object sender, MekmBackgroundServiceErrorEventArgs e)
 		{
 			this.OnErrorMessage(e);
-			if (e.MessageType == WorkerMessageType.ErrorFatal)
+			if (e.MessageType == WorkerMessageType.Critical)
 			{
 				StartKillWorker();
 			}

@@ -1,5 +1,5 @@
 using ICSharpCode.SharpZipLib.Zip;
-using ValsaRa.DataSetDa;
+using static MekmDataSetDa.DataSetDa;
 using MEKM3.Eventlog;
 using MEKM3.Remote.Client;
 using MEKM3.Remote.Server;
@@ -181,7 +181,7 @@ namespace SolreVik
 			}
 			connectionDebugWriter?.WriteLine($"GetTime -> {MekmLanguages.TranslateEnum(r)}");
 			// Returns null after this error, so callers must handle a missing offset.
-			OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_NO_VALID_LANGUAGE_FILE_FOUND_FOR_VOICE_OUTPUT, WorkerMessageType.Error, MekmDerror.ErrorLogSources.EL_XModularProConnection, FullName, Guid.Empty, SourceCompanyTypes.BraveVio, $"GetTime -> {MekmLanguages.TranslateEnum(r)}"));
+			OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_NO_VALID_LANGUAGE_FILE_FOUND_FOR_VOICE_OUTPUT, WorkerMessageType.Error, MekmDerror.ErrorLogSources.EL_XModularProConnection, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, $"GetTime -> {MekmLanguages.TranslateEnum(r)}"));
 			return null;
 		}
 

@@ -146,7 +146,7 @@ namespace SolreVik
                 }
                 catch { }
                 if (!Restarting)
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Exception, ErrorSource, FullName, System.Guid.Empty, AlroLor.SourceCompanyTypes.RZ, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, System.Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, ex));
 
                 WorkerState = MEKM3.WorkerStateType.Stopped;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
@@ -181,14 +181,14 @@ namespace SolreVik
 
             this.SaveInternalDebugData("DriverError: " + e.ErrorLevel.ToString() + ": " + ErrMessage);
 
-            MEKM3.WorkerMessageType WorkerMessageType = MEKM3.WorkerMessageType.Exception;
+            MEKM3.WorkerMessageType WorkerMessageType = MEKM3.WorkerMessageType.Error;
             switch (e.ErrorLevel)
             {
                 case DriverErrorEventArgs.DriverErrorLevel.Error:
-                    WorkerMessageType = MEKM3.WorkerMessageType.Exception;
+                    WorkerMessageType = MEKM3.WorkerMessageType.Error;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.FatalError:
-                    WorkerMessageType = MEKM3.WorkerMessageType.Fatal;
+                    WorkerMessageType = MEKM3.WorkerMessageType.Critical;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Warning:
                     WorkerMessageType = MEKM3.WorkerMessageType.Warning;
@@ -199,11 +199,11 @@ namespace SolreVik
             WorkerInfo = ErrMessage;
 
             // A fatal driver error both reports and kills the worker; other levels only report.
-            if (WorkerMessageType == MEKM3.WorkerMessageType.Fatal)
+            if (WorkerMessageType == MEKM3.WorkerMessageType.Critical)
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                     MEKM3.ErrorNums.StopUnexpectedDriver, WorkerMessageType,
-                    ErrorSource, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.RZ,
+                    ErrorSource, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                     MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + ErrMessage, e.Exception));
                 StartKillWorker();
             }
@@ -211,8 +211,8 @@ namespace SolreVik
                 if (e.ErrorType == LansaTra.DriverErrorEventArgs.DriverErrorType.ProblemWithLogicalModul)
             {
                 MekmBackgroundServiceErrorEventArgs e1 = new MekmBackgroundServiceErrorEventArgs(
-                    MEKM3.ErrorNums.LogicalModulProblem, MEKM3.WorkerMessageType.Exception,
-                    ErrorSource, FullName, ErrModulID, AlroLor.SourceCompanyTypes.Sql, ErrMessage, e.Exception);
+                    MEKM3.ErrorNums.LogicalModulProblem, MEKM3.WorkerMessageType.Error,
+                    ErrorSource, FullName, ErrModulID, AlroLor.SourceCompanyTypes.SELRONIA, ErrMessage, e.Exception);
                 e1.ShowWarning = true;
                 OnErrorMessage(e1);
 
@@ -221,7 +221,7 @@ namespace SolreVik
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                     MEKM3.ErrorNums.LogicalModulProblem, WorkerMessageType,
-                    ErrorSource, FullName, ErrModulID, AlroLor.SourceCompanyTypes.RZ, ErrMessage, e.Exception));
+                    ErrorSource, FullName, ErrModulID, AlroLor.SourceCompanyTypes.SELRONIA, ErrMessage, e.Exception));
             }
         }
 
@@ -303,8 +303,8 @@ namespace SolreVik
                 {
                     if (!killDriver && !waitForOrdersAndStop)
                         OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                            MEKM3.ErrorNums.ProblemWithModuleConnection, MEKM3.WorkerMessageType.Exception,
-                            ErrorSource, this.FullName, gErrMoudul, AlroLor.SourceCompanyTypes.None, ex.Message, ex));
+                            MEKM3.ErrorNums.ProblemWithModuleConnection, MEKM3.WorkerMessageType.Error,
+                            ErrorSource, this.FullName, gErrMoudul, AlroLor.SourceCompanyTypes.unknown, ex.Message, ex));
                 }
                 catch { }
             }
@@ -344,7 +344,7 @@ namespace SolreVik
         private void ProxyDb_ErrorMessage(object sender, MekmBackgroundServiceErrorEventArgs e)
         {
             OnErrorMessage(e);
-            if (e.MessageType == MEKM3.WorkerMessageType.Fatal)
+            if (e.MessageType == MEKM3.WorkerMessageType.Critical)
                 StartKillWorker();
         }
 

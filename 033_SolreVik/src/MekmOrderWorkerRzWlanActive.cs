@@ -90,7 +90,7 @@ namespace SolreVik
                 // On a restart the failure is only returned, not reported, to avoid repeated
                 // messages for the same fault.
                 if (!Restarting)
-                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Exception, ErrorSource, FullName, System.Guid.Empty, AlroLor.SourceCompanyTypes.None, MekmDriversCommonTranslation.CannotStartDriver, ex));
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotStartDriver, MEKM3.WorkerMessageType.Error, ErrorSource, FullName, System.Guid.Empty, AlroLor.SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver, ex));
 
                 WorkerState = MEKM3.WorkerStateType.Stopped;
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
@@ -115,6 +115,26 @@ namespace SolreVik
             return res;
         }
 
+        /// <summary>
+        /// The driver reports what it does with a module. When an attempt ends without a session
+        /// (no connection, handshake failed, port password missing or wrong), the disconnect is
+        /// recorded for the address and the driver's next connect is set from it.
+        /// </summary>
+        private void RzActiveWlan_ModuleInfo(object sender, LansaTra.ModuleInfoEventArgs e)
+        {
+            switch (e.CurrentAction)
+            {
+                case LansaTra.ModuleInfoEventArgs.ModuleAction.ConnectError:
+                case LansaTra.ModuleInfoEventArgs.ModuleAction.EasyKeyError:
+                case LansaTra.ModuleInfoEventArgs.ModuleAction.PasswordRequired:
+                case LansaTra.ModuleInfoEventArgs.ModuleAction.PasswordWrong:
+                    if (!killDriver && !waitForOrdersAndStop)
+                    {
+                        e.NextConnectTry = DisconnectFromInfoEvent(e.ModuleAddress.ToString());
+                    }
+                    break;
+            }
+        }
         /// <summary>
         /// Plans the next allowed connect for a module that reported in, and returns that time.
         /// Unknown addresses wait ConnectTime minutes. Modules with orders in Sent,
@@ -160,7 +180,7 @@ namespace SolreVik
                 // Errors are not reported while the driver is being killed or drained, because
                 // failures are expected then.
                 if (!killDriver && !waitForOrdersAndStop)
-                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotGetMaxExecutionTimeAspCoreAlreadySetError, MEKM3.WorkerMessageType.Warning, ErrorSource, FullName, ModulId, AlroLor.SourceCompanyTypes.Sql, ex.Message, ex));
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotGetMaxExecutionTimeAspCoreAlreadySetError, MEKM3.WorkerMessageType.Warning, ErrorSource, FullName, ModulId, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 // When the lookup fails, the shorter delay is used so the module is checked again
                 // soon.
                 Wait = this.ConnectTimeIfOrdersInMinutes * 60;
@@ -176,7 +196,7 @@ namespace SolreVik
             catch (Exception ex)
             {
                 if (!killDriver && !waitForOrdersAndStop)
-                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.SqlError, MEKM3.WorkerMessageType.Warning, ErrorSource, FullName, ModulId, AlroLor.SourceCompanyTypes.Sql, ex.Message, ex));
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.SqlError, MEKM3.WorkerMessageType.Warning, ErrorSource, FullName, ModulId, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
             // Example: ConnectTimeIfOrdersInMinutes 5 gives Wait 300, so now + 300 s.
             return DateTime.Now.AddSeconds(Wait);
@@ -272,7 +292,7 @@ namespace SolreVik
                 try
                 {
                     if (!killDriver && !waitForOrdersAndStop)
-                        OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CouldNotReleaseModulAtCurrentTime, MEKM3.WorkerMessageType.Warning, ErrorSource, FullName, ProxyDb.ModulID, AlroLor.SourceCompanyTypes.None, ex.Message, ex));
+                        OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CouldNotReleaseModulAtCurrentTime, MEKM3.WorkerMessageType.Warning, ErrorSource, FullName, ProxyDb.ModulID, AlroLor.SourceCompanyTypes.unknown, ex.Message, ex));
                 }
                 catch { }
                 try

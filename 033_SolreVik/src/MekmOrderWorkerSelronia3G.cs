@@ -210,7 +210,7 @@ namespace SolreVik
             }
             catch (Exception ex)
             {
-                OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(default(MEKM3.ErrorNums), MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Drivers
+                OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(default(MEKM3.ErrorNums), MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA
                     , "GPS Simulator konnte nicht gestartet werden", ex));
             }
             int mod = 0;
@@ -438,7 +438,7 @@ namespace SolreVik
                             }
                         }
                         if(errormessage)
-                            OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.NoMessage, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.Drivers
+                            OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.NoMessage, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA
                                 , string.Format(SolreVik.MekmDriversCommonTranslation.ModulAddressDbIdNotFound, ModuleAddress.ToString("X4"), DbID.ToString())));
                     }
                     return;
@@ -512,11 +512,11 @@ namespace SolreVik
                     }
                     if (errorMessage1)
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.BufferOverflow, MEKM3.WorkerMessageType.Warning, ErrorSource, 
-                            this.FullName, ModulID.HasValue ? ModulID.Value : Guid.Empty, AlroLor.SourceCompanyTypes.Drivers
+                            this.FullName, ModulID.HasValue ? ModulID.Value : Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA
                             , SolreVik.MekmDriversCommonTranslation.GPSCoordinatesDiscarded1));
                     else if (errorMessage100)
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.BufferOverflow, MEKM3.WorkerMessageType.Warning, ErrorSource,
-                            this.FullName, ModulID.HasValue ? ModulID.Value : Guid.Empty, AlroLor.SourceCompanyTypes.Drivers
+                            this.FullName, ModulID.HasValue ? ModulID.Value : Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA
                             , SolreVik.MekmDriversCommonTranslation.GPSCoordinatesDiscarded100));
                 }
             }
@@ -526,7 +526,7 @@ namespace SolreVik
                 SaveInternalDebugData(ex.ToString());
                 if (!stoppingWorker)
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.NoMessage, MEKM3.WorkerMessageType.Error, ErrorSource, 
-                        this.FullName, ModulID.HasValue ? ModulID.Value : Guid.Empty, AlroLor.SourceCompanyTypes.Drivers
+                        this.FullName, ModulID.HasValue ? ModulID.Value : Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA
                         , ex.Message, ex));
             }
         }
@@ -692,7 +692,7 @@ namespace SolreVik
                 { }
                 if (!Restarting)
                 {
-                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverStartError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.BaseSoftware
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverStartError, MEKM3.WorkerMessageType.Error, ErrorSource, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA
                         , SolreVik.MekmDriversCommonTranslation.CannotStartDriver, ex));
                 }
                 WorkerState = MEKM3.WorkerStateType.Stopped;
@@ -719,6 +719,26 @@ namespace SolreVik
             return ret;
         }
 
+        /// <summary>
+        /// The driver reports what it does with a module. When an attempt ends without a session
+        /// (no connection, handshake failed, port password missing or wrong), the disconnect is
+        /// recorded for the address and the driver's next connect is set from it.
+        /// </summary>
+        private void Selronia3G_ModuleInfo(object sender, SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs e)
+        {
+            switch (e.CurrentAction)
+            {
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.ConnectError:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.EasyKeyError:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordRequired:
+                case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordWrong:
+                    if (!killDriver && !waitForOrdersAndStop)
+                    {
+                        e.NextConnectTry = DisconnectFromInfoEvent(e.ModuleAddress.ToString());
+                    }
+                    break;
+            }
+        }
         /// <summary>
         /// Chooses when the module at sAddress should reconnect. Unknown address: ConnectTime
         /// minutes. Open orders: ConnectTimeIfOrdersInMinutes. Database error: also
@@ -756,7 +776,7 @@ namespace SolreVik
             {
                 if (!killDriver && !waitForOrdersAndStop)
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DatabaseError, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, ModulID
-                        , AlroLor.SourceCompanyTypes.Drivers, ex.Message, ex));
+                        , AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 DelayTime = ConnectTimeIfOrdersInMinutes * 60;
             }
             try
@@ -770,7 +790,7 @@ namespace SolreVik
             {
                 if (!killDriver && !waitForOrdersAndStop)
                     OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DatabaseUpdateError, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, ModulID
-                        , AlroLor.SourceCompanyTypes.Drivers, ex.Message, ex));
+                        , AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
             }
             return DateTime.Now.AddSeconds(DelayTime);
         }
@@ -900,6 +920,125 @@ namespace SolreVik
         }
 
         /// <summary>
+        /// Runs one module session without anyone at the module: an unknown, pre-initialised or
+        /// bootloader module is only reported and released, a locked or offline one is released with
+        /// its reason; otherwise the module's orders run one after the other until none is left.
+        /// Returns false (no reconnect ignoring offline is requested here).
+        /// </summary>
+        protected override bool ModulConnected(SelroniaProxyWithDb ProxyDb)
+        {
+            MEKM3.ModulHwStateFlags LastModulStateBits = 0;
+            int LastOrderID_Extracted = 0;
+            int orderID;
+
+            if (ProxyDb.Bootloader != SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader)
+            {
+                OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, ProxyDb.Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+
+            // The state is read before identifying, so that later passes only report changes.
+            LastModulStateBits = ProxyDb.GetModulStateBits(true);
+            orderID = ProxyDb.IdentifyModul();
+
+            if (orderID == -1)
+            {
+                OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+            if (ProxyDb.IsPreInit || ProxyDb.IsPreInitOriginalBeforeXchange)
+            {
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, true));
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, true, 0));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+                return false;
+            }
+
+            ProxyDb.PreInitOrderID = 0;
+            if (!ProxyDb.IsPreInitOriginalAfterXchange)
+            {
+                ProxyDb.SendCrashPush();
+            }
+            if (!ProxyDb.IsPreInitOriginalAfterXchange && !ProxyDb.LockModul())
+            {
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulLocked);
+                OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmDriversCommonTranslation.ModulLockedError));
+                return false;
+            }
+
+            try
+            {
+                if (ProxyDb.Disconnected)
+                {
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                    ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulDisconnectedOffline);
+                    return false;
+                }
+
+                OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+                var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+                if (!ProxyDb.IsPreInitOriginalAfterXchange)
+                {
+                    ProxyDb.DoPolling(ref PollingFlags);
+                }
+
+                if (ProxyDb.IsPreInitOriginalAfterXchange)
+                {
+                    orderID = ProxyDb.Create_PreInitReadOldLog();
+                    var Args = ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(0, LastModulStateBits, false, orderID);
+                    Dx.taDxModulesState.CalcPreInitSetBtr(Args.BtrCounter, Args.EffCounter, Args.ModulID);
+                    OnInterfaceConnected(Args);
+                }
+                else
+                {
+                    OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+                    if (orderID == 0)
+                    {
+                        orderID = ProxyDb.GetNextOrder(0);
+                    }
+                }
+
+                while (orderID != 0 && !killDriver)
+                {
+                    OnInterfaceStartOrder(new MekmOrderWorkerDoOrderEventArgs(this, ProxyDb.ModulID, orderID, false));
+                    MEKM3.OrderDoneMessages doneMessage = ProxyDb.DoNextOrder(orderID);
+                    switch (doneMessage)
+                    {
+                        case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoOk:
+                        case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
+                            OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+                            break;
+                        case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+                        case MEKM3.OrderDoneMessages.KillActivated:
+                            return false;
+                        default:
+                            // A failed order ends the session; the module comes again after the error delay.
+                            OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+                            OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmTranslator.MekmLanguages.TranslateEnum(doneMessage)));
+                            ModulDisconnect(ProxyDb, 0, DisconnectReasons.Error);
+                            return false;
+                    }
+                    LastOrderID_Extracted = orderID;
+                    orderID = ProxyDb.IsPreInitOriginalAfterXchange ? 0 : ProxyDb.GetNextOrder(LastOrderID_Extracted);
+                }
+
+                ModulDisconnect(ProxyDb, 0, DisconnectReasons.Ready);
+                OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, ""));
+                ProxyDb.SetStateAndTimeAndPositionX();
+            }
+            finally
+            {
+                ProxyDb.UnlockModul();
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Sets the module's next connect before it disconnects. AccConnectInterval is minutes ×
         /// 6000, and the database gets that value / 100. Example: 15 minutes gives 90000, and 900 s
         /// is stored.
@@ -950,7 +1089,7 @@ namespace SolreVik
                 {
                     if (!killDriver && !waitForOrdersAndStop)
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverError, MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, ProxyDb.ModulID
-                            , AlroLor.SourceCompanyTypes.BaseSoftware, ex.Message, ex));
+                            , AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                 }
                 catch
                 {

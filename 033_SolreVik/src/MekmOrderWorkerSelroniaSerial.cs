@@ -83,7 +83,7 @@ namespace SolreVik {
 			// class is overwritten here.
 			base.StartWorker(Restarting, Autostarting);
 
-			WorkerState = WorkerStateType.ConState_Starting;
+			WorkerState = WorkerStateType.Starting;
 
 			Boolean NoplugandplayDriverOrComPort = false;
 
@@ -123,14 +123,14 @@ namespace SolreVik {
 						if (InfraredMode) {
 							((SerialFtdiDriver)SelroniaDriver).HybridTypeStrategy = new SmartLockStrategy();
 						} else {
-							((SerialFtdiDriver)SelroniaDriver).HybridTypeStrategy = new RohrmuellerStrategy();
+							((SerialFtdiDriver)SelroniaDriver).HybridTypeStrategy = new GalnetorStrategy();
 						}
 					} else if (MEKM3.Connect.MekmTR_FTDI.IsPortExists(HardwareAddress)) {
 						SelroniaDriver = new SerialDriver(FullName, WorkerID, HardwareAddress);
 						if (InfraredMode) {
 							((SerialDriver)SelroniaDriver).HybridTypeStrategy = new SmartLockStrategy();
 						} else {
-							((SerialDriver)SelroniaDriver).HybridTypeStrategy = new RohrmuellerStrategy();
+							((SerialDriver)SelroniaDriver).HybridTypeStrategy = new GalnetorStrategy();
 						}
 					} else {
 						// Set before the throws, so the catch below can report a missing port as
@@ -164,24 +164,24 @@ namespace SolreVik {
 				} catch { }
 				// On restart a failed start is silent: the worker just goes to Stopped.
 				if (Restarting) {
-					WorkerState = WorkerStateType.ConState_Stopped;
+					WorkerState = WorkerStateType.Stopped;
 					return "";
 				} else if (Autostarting) {
-					OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotSetBackgroundworkerStateRunning, NoplugandplayDriverOrComPort ? WorkerMessageType.InterfaceError : WorkerMessageType.ConfigurationProblem, ErrorSource,
-						FullName, Guid.Empty, SourceCompanyTypes.NoSourceCompany, MekmDriversCommonTranslation.CannotStartDriver + "\n\n" + MekmDriversCommonTranslation.TryingRestartDriver, ex));
+					OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotSetBackgroundworkerStateRunning, NoplugandplayDriverOrComPort ? WorkerMessageType.Error : WorkerMessageType.Error, ErrorSource,
+						FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver + "\n\n" + MekmDriversCommonTranslation.TryingRestartDriver, ex));
 					// On autostart, only a missing port leaves the worker in KeinInterface with an
 					// error text. Any other failure stops the worker and returns an empty string.
 					if (NoplugandplayDriverOrComPort) {
-						WorkerState = WorkerStateType.ConState_KeinInterface;
+						WorkerState = WorkerStateType.Error;
 						return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
 					} else {
-						WorkerState = WorkerStateType.ConState_Stopped;
+						WorkerState = WorkerStateType.Stopped;
 						return "";
 					}
 				} else {
-					OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotSetBackgroundworkerStateRunning, WorkerMessageType.ConfigurationProblem, ErrorSource,
-						FullName, Guid.Empty, SourceCompanyTypes.NoSourceCompany, MekmDriversCommonTranslation.CannotStartDriver, ex));
-					WorkerState = WorkerStateType.ConState_KeinInterface;
+					OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.CannotSetBackgroundworkerStateRunning, WorkerMessageType.Error, ErrorSource,
+						FullName, Guid.Empty, SourceCompanyTypes.unknown, MekmDriversCommonTranslation.CannotStartDriver, ex));
+					WorkerState = WorkerStateType.Error;
 					return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
 				}
 			}
@@ -251,8 +251,8 @@ namespace SolreVik {
 				try {
 					if (!killDriver & !waitForOrdersAndStop) {
 						OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverNoRespond,
-							WorkerMessageType.InterfaceError, ErrorSource,
-							FullName, ProxyDb.ModulID, SourceCompanyTypes.NoSourceCompany,
+							WorkerMessageType.Error, ErrorSource,
+							FullName, ProxyDb.ModulID, SourceCompanyTypes.unknown,
 							ex.Message, ex));
 					}
 				} catch { }
@@ -719,8 +719,8 @@ namespace SolreVik {
 					// A module that is lost during an idle wait is not reported. Only a lost
 					// module with a running order is.
 					if (!killDriver && !waitForOrdersAndStop && orderID > 0) {
-						OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverNoRespond, WorkerMessageType.ConfigurationProblem, ErrorSource,
-							FullName, ProxyDb.ModulID, SourceCompanyTypes.SelroniaDriver, ex.Message, ex));
+						OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverNoRespond, WorkerMessageType.Error, ErrorSource,
+							FullName, ProxyDb.ModulID, SourceCompanyTypes.SELRONIA, ex.Message, ex));
 					}
 				} catch { }
 			} catch (Exception ex) {
@@ -732,8 +732,8 @@ namespace SolreVik {
 					} else {
 						try {
 							if (!killDriver && !waitForOrdersAndStop) {
-								OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverNoRespond, WorkerMessageType.ConfigurationProblem, ErrorSource,
-									FullName, ProxyDb.ModulID, SourceCompanyTypes.NoSourceCompany, ex.Message, ex));
+								OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.DriverNoRespond, WorkerMessageType.Error, ErrorSource,
+									FullName, ProxyDb.ModulID, SourceCompanyTypes.unknown, ex.Message, ex));
 							}
 						} catch { }
 					}

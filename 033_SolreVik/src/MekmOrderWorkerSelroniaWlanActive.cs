@@ -149,7 +149,7 @@ namespace SolreVik {
 				catch { }
 
 				// Error benachrichtigen
-				if(!Restarting) OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorStartingDriver,WorkerMessageType.Error,ErrorSource,FullName,Guid.Empty,AlroLor.SourceCompanyTypes.DriverDevelopement,MekmDriversCommonTranslation.CannotStartDriver,e));
+				if(!Restarting) OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorStartingDriver,WorkerMessageType.Error,ErrorSource,FullName,Guid.Empty,AlroLor.SourceCompanyTypes.SELRONIA,MekmDriversCommonTranslation.CannotStartDriver,e));
 
 				this.WorkerState=WorkerStateType.Error;
 
@@ -175,6 +175,26 @@ namespace SolreVik {
 			return Message;
 		}
 
+		/// <summary>
+		/// The driver reports what it does with a module. When an attempt ends without a session
+		/// (no connection, handshake failed, port password missing or wrong), the disconnect is
+		/// recorded for the address and the driver's next connect is set from it.
+		/// </summary>
+		private void SelroniaActiveWlan_ModuleInfo(object sender, SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs e)
+		{
+			switch (e.CurrentAction)
+			{
+				case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.ConnectError:
+				case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.EasyKeyError:
+				case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordRequired:
+				case SELRONIA.Easykey.NetManager.Driver.ModuleInfoEventArgs.ModuleAction.PasswordWrong:
+					if (!killDriver && !waitForOrdersAndStop)
+					{
+						e.NextConnectTry = DisconnectFromInfoEvent(e.ModuleAddress.ToString());
+					}
+					break;
+			}
+		}
 		/// <summary>
 		/// Returns when the next connection is due. It also records the disconnect for the address,
 		/// using the interval in seconds, or MaxDate when the module has no open orders.
@@ -206,7 +226,7 @@ namespace SolreVik {
 			}
 			catch(Exception ex) {
 				if(!killDriver && !waitForOrdersAndStop) {
-					OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDeterminingOrders,WorkerMessageType.Message,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.DataServices,ex.Message,ex));
+					OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDeterminingOrders,WorkerMessageType.Info,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.SELRONIA,ex.Message,ex));
 				}
 				connectIntervalInMinutes=ConnectTimeIfOrdersInMinutes;
 			}
@@ -219,7 +239,7 @@ namespace SolreVik {
 				}
 				catch(Exception ex) {
 					if(!killDriver && !waitForOrdersAndStop) {
-						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.SetConnectSolveErrorTimeout,WorkerMessageType.Message,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.DataServices,ex.Message,ex));
+						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.SetConnectSolveErrorTimeout,WorkerMessageType.Info,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.SELRONIA,ex.Message,ex));
 					}
 				}
 			}
@@ -273,6 +293,125 @@ namespace SolreVik {
 		//**************************************************************************************************************************************
 		#region EasyKey Anbindung
 		//**************************************************************************************************************************************
+
+		/// <summary>
+		/// Runs one module session without anyone at the module: an unknown, pre-initialised or
+		/// bootloader module is only reported and released, a locked or offline one is released with
+		/// its reason; otherwise the module's orders run one after the other until none is left.
+		/// Returns false (no reconnect ignoring offline is requested here).
+		/// </summary>
+		protected override bool ModulConnected(SelroniaProxyWithDb ProxyDb)
+		{
+			MEKM3.ModulHwStateFlags LastModulStateBits = 0;
+			int LastOrderID_Extracted = 0;
+			int orderID;
+
+			if (ProxyDb.Bootloader != SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader)
+			{
+				OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, ProxyDb.Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+				ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+				return false;
+			}
+
+			// The state is read before identifying, so that later passes only report changes.
+			LastModulStateBits = ProxyDb.GetModulStateBits(true);
+			orderID = ProxyDb.IdentifyModul();
+
+			if (orderID == -1)
+			{
+				OnInterfaceNewModul(new MekmOrderWorkerConnectNewModulEventArgs(this, SELRONIA.Easykey.Hybrid.BootloaderType.Not_In_Bootloader, ProxyDb.HybridAddress, ProxyDb.HybridTypeVersion, ProxyDb.HybridSubVersion, ProxyDb.ConnectionAddressString, false));
+				ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+				return false;
+			}
+			if (ProxyDb.IsPreInit || ProxyDb.IsPreInitOriginalBeforeXchange)
+			{
+				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, true));
+				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, true, 0));
+				ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulUnknown);
+				return false;
+			}
+
+			ProxyDb.PreInitOrderID = 0;
+			if (!ProxyDb.IsPreInitOriginalAfterXchange)
+			{
+				ProxyDb.SendCrashPush();
+			}
+			if (!ProxyDb.IsPreInitOriginalAfterXchange && !ProxyDb.LockModul())
+			{
+				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+				ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulLocked);
+				OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmDriversCommonTranslation.ModulLockedError));
+				return false;
+			}
+
+			try
+			{
+				if (ProxyDb.Disconnected)
+				{
+					OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+					OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+					ModulDisconnect(ProxyDb, 0, DisconnectReasons.ModulDisconnectedOffline);
+					return false;
+				}
+
+				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
+				var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+				if (!ProxyDb.IsPreInitOriginalAfterXchange)
+				{
+					ProxyDb.DoPolling(ref PollingFlags);
+				}
+
+				if (ProxyDb.IsPreInitOriginalAfterXchange)
+				{
+					orderID = ProxyDb.Create_PreInitReadOldLog();
+					var Args = ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(0, LastModulStateBits, false, orderID);
+					Dx.taDxModulesState.CalcPreInitSetBtr(Args.BtrCounter, Args.EffCounter, Args.ModulID);
+					OnInterfaceConnected(Args);
+				}
+				else
+				{
+					OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEventArgs(orderID, LastModulStateBits, false, 0));
+					if (orderID == 0)
+					{
+						orderID = ProxyDb.GetNextOrder(0);
+					}
+				}
+
+				while (orderID != 0 && !killDriver)
+				{
+					OnInterfaceStartOrder(new MekmOrderWorkerDoOrderEventArgs(this, ProxyDb.ModulID, orderID, false));
+					MEKM3.OrderDoneMessages doneMessage = ProxyDb.DoNextOrder(orderID);
+					switch (doneMessage)
+					{
+						case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoOk:
+						case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
+							OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+							break;
+						case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+						case MEKM3.OrderDoneMessages.KillActivated:
+							return false;
+						default:
+							// A failed order ends the session; the module comes again after the error delay.
+							OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
+							OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, MekmTranslator.MekmLanguages.TranslateEnum(doneMessage)));
+							ModulDisconnect(ProxyDb, 0, DisconnectReasons.Error);
+							return false;
+					}
+					LastOrderID_Extracted = orderID;
+					orderID = ProxyDb.IsPreInitOriginalAfterXchange ? 0 : ProxyDb.GetNextOrder(LastOrderID_Extracted);
+				}
+
+				ModulDisconnect(ProxyDb, 0, DisconnectReasons.Ready);
+				OnInterfaceModulDone(new MekmOrderWorkerModulDoneEventArgs(this, ProxyDb.ModulID, ""));
+				ProxyDb.SetStateAndTimeAndPositionX();
+			}
+			finally
+			{
+				ProxyDb.UnlockModul();
+			}
+			return false;
+		}
 
 		protected override void ModulDisconnect(SelroniaProxyWithDb ProxyDb,ModulSignalStateTypes NeedSignal, DisconnectReasons DisconnectReason) {
 			try {
@@ -329,7 +468,7 @@ namespace SolreVik {
 			catch(Exception e) {
 				try {
 					if(!killDriver && !waitForOrdersAndStop) {
-						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDisconnectingInfokey,WorkerMessageType.Message,ErrorSource,FullName,ProxyDb.ModulID,AlroLor.SourceCompanyTypes.DriverDevelopement,e.Message,e));
+						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDisconnectingInfokey,WorkerMessageType.Info,ErrorSource,FullName,ProxyDb.ModulID,AlroLor.SourceCompanyTypes.SELRONIA,e.Message,e));
 					}
 				}
 				catch { }

@@ -2,7 +2,7 @@ using System;
 using MEKM3;
 using ValsaRa;
 using ValsaRa.DataSetDxTableAdapters;
-using ValsaRa.DataSetDaTableAdapters; using NorlaRix;
+using MekmDataSetDa.DataSetDaTableAdapters; using NorlaRix;
 using MekmTranslator;
 
 namespace SolreVik
@@ -425,7 +425,7 @@ namespace SolreVik
                         {
                             bool NeedsFWUpdate = false;
                             AutoOrderCreator.CreateAutoTimeSyncOrder(ref NeedsFWUpdate, int.MaxValue,
-                                Guid.Empty, ModulID, ConnectionDrivers.DrMekmServerAutomatic, dxModul, dxState,
+                                Guid.Empty, ModulID, ConnectionDrivers.Auto, dxModul, dxState,
                                 MekmDa.PriorityTypes.Low, ref ResultValue, false);
 
                             // The stored state log entry is advanced after queuing the time sync.
@@ -457,7 +457,7 @@ namespace SolreVik
                             if ((PollingConfig.AutoCrashResetConditions & LastLogCondition) > 0)
                             {
                                 AutoOrderCreator.CreateAutoCrashResetOrder(int.MaxValue,
-                                    ModulID, ConnectionDrivers.DrMekmServerAutomatic, dxModul, dxState, ref ResultValue, false);
+                                    ModulID, ConnectionDrivers.Auto, dxModul, dxState, ref ResultValue, false);
 
                                 Dx.taDxModulesState.SetLastStateLogEntry(LastLogEntryTime ?? Globals.NullDate, LastLogEntryValue ?? 0, LastLogEntryPosition, ModulID);
                             }
@@ -488,7 +488,7 @@ namespace SolreVik
                                     ReadLogBtrSettings.ReadLogBtrType = ConfigReadLogBtr.ReadLogBtrTypes.ReadBtr;
                                     bool NeedsFWUpdate = false;
                                     var ReadLogBtr = AutoOrderCreator.CreateAutoReadLogBtrOrder(ref NeedsFWUpdate, int.MaxValue,
-                                        Guid.Empty, ModulID, ConnectionDrivers.DrMekmServerAutomatic, WorkerType, dxModul, dxState,
+                                        Guid.Empty, ModulID, ConnectionDrivers.Auto, WorkerType, dxModul, dxState,
                                         DateTime.Now, ReadLogBtrSettings, ref ResultValue, false);
 
                                     // The stored state and booking log markers are advanced only
@@ -565,7 +565,7 @@ namespace SolreVik
                                     ReadLogBtrSettings.ReadLogAmountType = ConfigReadLogBtr.ReadLogAmountTypes.New;
                                     bool NeedsFWUpdate = false;
                                     var ReadLogBtr = AutoOrderCreator.CreateAutoReadLogBtrOrder(ref NeedsFWUpdate, int.MaxValue,
-                                        Guid.Empty, ModulID, ConnectionDrivers.DrMekmServerAutomatic, WorkerType, dxModul, dxState,
+                                        Guid.Empty, ModulID, ConnectionDrivers.Auto, WorkerType, dxModul, dxState,
                                         DateTime.Now, ReadLogBtrSettings, ref ResultValue, false);
 
                                     // Only the state marker is advanced here. The full-log marker
@@ -611,11 +611,11 @@ namespace SolreVik
                             }
                             if ((PollingConfig.DoInfoOrderConditions & LastLogCondition) > 0)
                             {
-                                CountOrders = Da.taDaOrders.CountActualPossibleOrders(ModulID, (int)MekmDa.OrderTypes.GetInfoStates, StateOrderIn, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.DrMekmServerAutomatic,
+                                CountOrders = Da.taDaOrders.CountActualPossibleOrders(ModulID, (int)MekmDa.OrderTypes.GetInfoStates, StateOrderIn, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto,
                                     (int)MekmDa.ConnectionFlags.DonTUseInterval, (int)MekmDa.ConnectionFlags.DonTUseCallInterval,
                                     (int)MekmDa.ConnectionFlags.NoUserETCConfirmation, (int)MekmDa.ConnectionFlags.NoCheckHandles) ?? 0;
                             }
-                            CountOrders += Da.taDaOrders.CountActualPossibleOrders(ModulID, (int)MekmDa.OrderTypes.GetState, StateOrderIn, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.DrMekmServerAutomatic,
+                            CountOrders += Da.taDaOrders.CountActualPossibleOrders(ModulID, (int)MekmDa.OrderTypes.GetState, StateOrderIn, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto,
                                 (int)MekmDa.ConnectionFlags.DonTUseInterval, (int)MekmDa.ConnectionFlags.DonTUseCallInterval,
                                 (int)MekmDa.ConnectionFlags.NoUserETCConfirmation, (int)MekmDa.ConnectionFlags.NoCheckHandles) ?? 0;
 
@@ -626,7 +626,7 @@ namespace SolreVik
                             {
                                 if (dxState == null || ActualModulState == ModulStateTypes.Running || ActualModulState == ModulStateTypes.CrashReset || dxState.State == 0 || dxState.State != (int)ActualModulState)
                                 {
-                                    AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, ModulID, ConnectionDrivers.DrMekmServerAutomatic, WorkerType, dxModul, dxState,
+                                    AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, ModulID, ConnectionDrivers.Auto, WorkerType, dxModul, dxState,
                                         MekmDa.PriorityTypes.Medium, ref ResultValue, false);
                                     Dx.taDxModulesState.SetLastStateLogEntry(LastLogEntryTime ?? Globals.NullDate, LastLogEntryValue ?? 0, LastLogEntryPosition, ModulID);
                                 }
@@ -641,7 +641,7 @@ namespace SolreVik
                 if (!ForceFullUpdate && !this.alreadyForcedFullUpdate)
                 {
                     var count = Da.taDaOrders.CountNotExecutableOrders(ModulID, (int)MekmDa.OrderTypes.Update, (int)MekmDat.OrderStates.CreateConfig,
-                        (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.DrMekmServerAutomatic, (byte)(ConfigFlags.Configured),
+                        (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto, (byte)(ConfigFlags.Configured),
                         HybridAddress,
                         (int)MekmDa.ConnectionFlags.DoNotUsePNE, (int)MekmDa.ConnectionFlags.DonTUseAutoInterval,
                         (int)MekmDa.ConnectionFlags.DonTUseInterval, (int)MekmDa.ConnectionFlags.DonTUseCallInterval,
@@ -671,7 +671,7 @@ namespace SolreVik
                             if (NeedFWUpdate || NeedsHybridUpdate)
                             {
                                 if (AutoOrderCreator.CreateAutoFWOrder(ModulID, HybridTypeVersion,
-                                    ConnectionDrivers.DrMekmServerAutomatic, dxModul, dxState, NeedFWUpdate, 
+                                    ConnectionDrivers.Auto, dxModul, dxState, NeedFWUpdate, 
                                     NeedsHybridUpdate) == 0)
                                 {
                                     if ((PollingConfig.AutoUpdateConditions & DoOrderConditions.ManipulationMask) != 0)
@@ -715,7 +715,7 @@ namespace SolreVik
                                 }
                                 if (!AutoOrderCreator.CreateAutoUpdateOrder(ref NeedFWUpdate, int.MaxValue,
                                     Guid.Empty, ModulID, HybridTypeVersion,
-                                    ConnectionDrivers.DrMekmServerAutomatic, WorkerType, dxModul, dxState, false, false, false,
+                                    ConnectionDrivers.Auto, WorkerType, dxModul, dxState, false, false, false,
                                     ForceFullUpdate, ForceFullUpdate, ForceFullUpdate, true, ref ResultValue, false))
                                 {
                                     if ((PollingConfig.AutoUpdateConditions & DoOrderConditions.ManipulationMask) != 0)
@@ -775,7 +775,7 @@ namespace SolreVik
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Warn_SomeOrdersAreMissing,
                     WorkerMessageType.Overview, MekmDerror.ErrorLogSources.MekmServer, FullName,
-                    ModulID, AlroLor.SourceCompanyTypes.LorsaNia_QUAVEFEN, x.Message, x));
+                    ModulID, AlroLor.SourceCompanyTypes.SELRONIA, x.Message, x));
                 Result = false;
             }
             return Result;

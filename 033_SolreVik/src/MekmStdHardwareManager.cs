@@ -196,7 +196,7 @@ namespace SolreVik
 					MekmLanguages.TranslateEnum( (MEKM3.HardwareConnectionTypes) row.HardwareConnection ),
 					MekmLanguages.TranslateEnum( (MEKM3.HardwareConnectionTypes) row.HardwareConnection ),
 					row.HardwareAddress,
-					MEKM3.WorkerStateType.NOT_RUNNING,
+					MEKM3.WorkerStateType.Stopped,
 					"",
 					false,
 					"" );
@@ -239,11 +239,11 @@ namespace SolreVik
 					{
 						this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 							MEKM3.ErrorNums.SUSPENDN_WAS_NOT_POSSIBLE,
-							MEKM3.WorkerMessageType.MEKM_INFORMATION,
+							MEKM3.WorkerMessageType.Info,
 							MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 							drv.FullName,
 							Guid.Empty,
-							AlroLor.SourceCompanyTypes.ELRAVIO,
+							AlroLor.SourceCompanyTypes.SELRONIA,
 							e.Message,
 							e ) );
 					}
@@ -279,11 +279,11 @@ namespace SolreVik
 					{
 						this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 							MEKM3.ErrorNums.RESUME_WAS_NOT_POSSIBLE,
-							MEKM3.WorkerMessageType.MEKM_INFORMATION,
+							MEKM3.WorkerMessageType.Info,
 							MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 							drv.FullName,
 							Guid.Empty,
-							AlroLor.SourceCompanyTypes.ELRAVIO,
+							AlroLor.SourceCompanyTypes.SELRONIA,
 							e.Message,
 							e ) );
 					}
@@ -319,11 +319,11 @@ namespace SolreVik
 					{
 						this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 							MEKM3.ErrorNums.STOP_IS_NOT_POSSIBLE,
-							MEKM3.WorkerMessageType.MEKM_INFORMATION,
+							MEKM3.WorkerMessageType.Info,
 							MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 							drv.FullName,
 							Guid.Empty,
-							AlroLor.SourceCompanyTypes.ELRAVIO,
+							AlroLor.SourceCompanyTypes.SELRONIA,
 							e.Message,
 							e ) );
 					}
@@ -363,11 +363,11 @@ namespace SolreVik
 					{
 						this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 							MEKM3.ErrorNums.KILL_IS_NOT_POSSIBLE,
-							MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+							MEKM3.WorkerMessageType.BackgroundError,
 							MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 							workerName,
 							Guid.Empty,
-							AlroLor.SourceCompanyTypes.ELRAVIO,
+							AlroLor.SourceCompanyTypes.SELRONIA,
 							e.Message,
 							e ) );
 					}
@@ -399,11 +399,11 @@ namespace SolreVik
 			{
 				this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 					MEKM3.ErrorNums.READ_HARDWARE_CONFIGURATION_FAILED,
-					MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+					MEKM3.WorkerMessageType.BackgroundError,
 					MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 					"",
 					Guid.Empty,
-					AlroLor.SourceCompanyTypes.ELRAVIO,
+					AlroLor.SourceCompanyTypes.SELRONIA,
 					MekmDriversCommonTranslation.ReadSettingsError + " (Hardware.xml)",
 					MekmDriversCommonTranslation.ReadSettingsError + " (Hardware.xml)\n" + e.Message,
 					e ) );
@@ -437,7 +437,7 @@ namespace SolreVik
 			}
 			// The confirmation is written only for a worker that is tracked and in RUNNING state;
 			// unknown ids are ignored.
-			if( drv != null && drv.WorkerState == MEKM3.WorkerStateType.RUNNING )
+			if( drv != null && drv.WorkerState == MEKM3.WorkerStateType.Running )
 			{
 				lock( this.syncDd )
 				{
@@ -476,11 +476,11 @@ namespace SolreVik
 					{
 						this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 							MEKM3.ErrorNums.DRIVER_NOT_INCLUDED,
-							MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+							MEKM3.WorkerMessageType.BackgroundError,
 							MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 							MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ),
 							Guid.Empty,
-							AlroLor.SourceCompanyTypes.ELRAVIO,
+							AlroLor.SourceCompanyTypes.SELRONIA,
 							MekmDriversCommonTranslation.SwModulNotInstalledError + " (" + MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ) + ")",
 							AlroLor.ExceptionHash.GetExceptionHash( "{657D6DC8-382D-46C9-B633-E3B06A3BB16E}" ),
 							MekmKnownErrors.NoLicenseDe,
@@ -491,7 +491,7 @@ namespace SolreVik
 
 				switch( (MEKM3.StdHardwareType) row.HardwareConnection )
 				{
-					case MEKM3.StdHardwareType.TABLE_READER:
+					case MEKM3.StdHardwareType.TableReader:
 
 						// A table reader is refused when running as a service.
 						if( this.isService )
@@ -501,12 +501,12 @@ namespace SolreVik
 							{
 								this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 									MEKM3.ErrorNums.DRIVER_NOT_SUITABLE_FOR_SERVICE,
-									MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+									MEKM3.WorkerMessageType.BackgroundError,
 									MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 									"",
 									Guid.Empty,
-									AlroLor.SourceCompanyTypes.ELRAVIO,
-									MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum( MEKM3.StdHardwareType.TABLE_READER ) + ")" ) );
+									AlroLor.SourceCompanyTypes.SELRONIA,
+									MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmLanguages.TranslateEnum( MEKM3.StdHardwareType.TableReader ) + ")" ) );
 							}
 							return MekmDriversCommonTranslation.DriverNotImplementedAsServiceError;
 						}
@@ -521,21 +521,21 @@ namespace SolreVik
 						}
 						break;
 
-					case MEKM3.StdHardwareType.MAILER:
+					case MEKM3.StdHardwareType.Mailer:
 						// The mailer also needs its bit in AutoSums.ValidStdHardwares; all MAILER
 						// bits must be set there.
-						if( ( (int) this.AutoSums.ValidStdHardwares & (int) MEKM3.StdHardwareType.MAILER ) != (int) MEKM3.StdHardwareType.MAILER )
+						if( ( (int) this.AutoSums.ValidStdHardwares & (int) MEKM3.StdHardwareType.Mailer ) != (int) MEKM3.StdHardwareType.Mailer )
 						{
 							string noLicense = MekmTranslator.CommonTranslations.NoLicense + " (" + MekmLanguages.TranslateEnum( (MEKM3.ConnectionDrivers) row.HardwareConnection ) + ")";
 							if( !Restarting )
 							{
 								this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 									MEKM3.ErrorNums.NO_LICENCE_ERROR,
-									MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+									MEKM3.WorkerMessageType.BackgroundError,
 									MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 									MekmLanguages.TranslateEnum( (MEKM3.ConnectionDrivers) row.HardwareConnection ),
 									Guid.Empty,
-									AlroLor.SourceCompanyTypes.ELRAVIO,
+									AlroLor.SourceCompanyTypes.SELRONIA,
 									noLicense + "\r\n\r\n" + MekmDriversCommonTranslation.DriverEmailNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul ) );
 							}
 							return "*no*license*";
@@ -593,11 +593,11 @@ namespace SolreVik
 						{
 							this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 								MEKM3.ErrorNums.DRIVER_NOT_SUITABLE_FOR_SERVICE,
-								MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+								MEKM3.WorkerMessageType.BackgroundError,
 								MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 								"",
 								Guid.Empty,
-								AlroLor.SourceCompanyTypes.ELRAVIO,
+								AlroLor.SourceCompanyTypes.SELRONIA,
 								unknowType ) );
 						}
 						return unknowType;
@@ -625,11 +625,11 @@ namespace SolreVik
 				{
 					this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 						MEKM3.ErrorNums.START_FAILED,
-						MEKM3.WorkerMessageType.ERROR_WTHOUT_REACTION,
+						MEKM3.WorkerMessageType.BackgroundError,
 						MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 						"",
 						Guid.Empty,
-						AlroLor.SourceCompanyTypes.ELRAVIO,
+						AlroLor.SourceCompanyTypes.SELRONIA,
 						e.Message,
 						e ) );
 				}
@@ -666,7 +666,7 @@ namespace SolreVik
 					MekmDerror.ErrorLogSources.COMMON_DB,
 					workerName,
 					Guid.Empty,
-					AlroLor.SourceCompanyTypes.ELRAVIO,
+					AlroLor.SourceCompanyTypes.SELRONIA,
 					e.Message,
 					e ) );
 			}
@@ -680,7 +680,7 @@ namespace SolreVik
 			// On NOT_RUNNING the worker is untracked, marked stopped in the database and disposed.
 			// Listeners then receive a DummyWorker snapshot, taken before Dispose, instead of the
 			// disposed worker.
-			if( worker.WorkerState == MEKM3.WorkerStateType.NOT_RUNNING )
+			if( worker.WorkerState == MEKM3.WorkerStateType.Stopped )
 			{
 				if ( ReferenceEquals( worker, this.emailSystem ) )
 				{
@@ -709,12 +709,12 @@ namespace SolreVik
 						MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 						"Dd",
 						Guid.Empty,
-						AlroLor.SourceCompanyTypes.ELRAVIO,
+						AlroLor.SourceCompanyTypes.SELRONIA,
 						ex.Message,
 						ex ) );
 				}
 
-				DummyWorker drv = new DummyWorker( (IWorkersInterface) worker, MEKM3.WorkerStateType.NOT_RUNNING );
+				DummyWorker drv = new DummyWorker( (IWorkersInterface) worker, MEKM3.WorkerStateType.Stopped );
 				worker.Dispose();
 				worker = null;
 
@@ -723,7 +723,7 @@ namespace SolreVik
 					this.WorkerStateChanged( drv, e );
 				}
 			}
-			else if( worker.WorkerState == MEKM3.WorkerStateType.RUNNING )
+			else if( worker.WorkerState == MEKM3.WorkerStateType.Running )
 				{
 				// A switch to RUNNING also refreshes the running confirmation in the database.
 				lock( this.syncDd )
@@ -797,7 +797,7 @@ namespace SolreVik
 					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) configuration.HardwareConnection ),
 					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) configuration.HardwareConnection ),
 					configuration.HardwareAddress,
-					MEKM3.WorkerStateType.NOT_RUNNING,
+					MEKM3.WorkerStateType.Stopped,
 						"",
 						false,
 						"" );
@@ -832,7 +832,7 @@ namespace SolreVik
 					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) configuration.HardwareConnection ),
 					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) configuration.HardwareConnection ),
 					configuration.HardwareAddress,
-					oughtRunning ? MEKM3.WorkerStateType.OUGHT_RUNNING : MEKM3.WorkerStateType.NOT_RUNNING,
+					oughtRunning ? MEKM3.WorkerStateType.OUGHT_RUNNING : MEKM3.WorkerStateType.Stopped,
 				"",
 				false,
 					"" );

@@ -15,6 +15,7 @@ using System.Threading;
 using MEKM3;
 using MEKM3.Remote.Client;
 using ValsaRa;
+using MekmDataSetDa;
 using MekmDrivers.DataSetDriversTableAdapters;
 using MekmTranslator;
 using SELRONIA.Easykey.CrashRemote;
@@ -192,7 +193,7 @@ namespace SolreVik
        private long? lastTimeDiff = null;
        object syncGlobalOrderErrorText = new object();
        string globalOrderErrorText = string.Empty;
-       ModulTypes modulType = ModulTypes.NONE;
+       ModulTypes modulType = ModulTypes._None;
        private bool ActualBlinkIsAlternate = false;
        private OrderStates prevOrderState = OrderStates.RESET;
 
@@ -277,7 +278,7 @@ namespace SolreVik
            // Its state is added to the logged text. Any other exception here is not reported.
            if(ex.Message.Contains(TimeoutString))
            {
-             NorlaRix.MekmBackgroundServiceErrorEventArgs ErrorMessageArgs = new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverLockTimeOutWhileConnecting_3990, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, Guid.Empty,AlroLor.SourceCompanyTypes.MINIBOX, ((ThreadAbortException)ex.InnerException).ExceptionState + " " + ex.Message, ex);
+             NorlaRix.MekmBackgroundServiceErrorEventArgs ErrorMessageArgs = new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverLockTimeOutWhileConnecting_3990, WorkerMessageType.Error, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, Guid.Empty,AlroLor.SourceCompanyTypes.SELRONIA, ((ThreadAbortException)ex.InnerException).ExceptionState + " " + ex.Message, ex);
              if(debugWriter != null)
                debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> " + string.Format("{0}: {1}", ErrorMessageArgs.Message, ErrorMessageArgs.Exception.Message));
              MekmDriversFunc.WriteErrorLog(EventLog, ErrorMessageArgs);
@@ -469,7 +470,7 @@ namespace SolreVik
          }
          catch(Exception ex)
          {
-           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_UndefinedError_29701, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.MINIBOX, ex.Message, ex));
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_UndefinedError_29701, WorkerMessageType.Error, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
          }
          try
          {
@@ -494,12 +495,12 @@ namespace SolreVik
                  return;
                }
              }
-             OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_HybridSubVersionChecksumError_29801, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.MINIBOX, "External Read HybridSubVersion ChecksumError"));
+             OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_HybridSubVersionChecksumError_29801, WorkerMessageType.Error, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, "External Read HybridSubVersion ChecksumError"));
            }
          }
          catch(Exception ex)
          {
-           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_UndefinedError_29701, WorkerMessageType.ERROR, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.MINIBOX, ex.Message, ex));
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ControllerConnection_UndefinedError_29701, WorkerMessageType.Error, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
          }
 
        }
@@ -989,7 +990,7 @@ namespace SolreVik
              {
                if(Debugger.IsAttached)
                  throw ex;
-               OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.GpsMousePositionError_13501, WorkerMessageType.WARNING, ErrorSource, FullName, ModulID, AlroLor.SourceCompanyTypes.HYRIE, ex.Message, ex));
+               OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.GpsMousePositionError_13501, WorkerMessageType.Warning, ErrorSource, FullName, ModulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                actualGpsPositionX = "";
              }                                  
            }
@@ -1004,9 +1005,9 @@ namespace SolreVik
          get
          {
            if(ModulID == Guid.Empty)
-             return ModulTypes.NONE;
+             return ModulTypes._None;
 
-           if(modulType == ModulTypes.NONE)
+           if(modulType == ModulTypes._None)
            {
              modulType = Dx.GetModulType(ModulID);
            }
@@ -1547,17 +1548,17 @@ namespace SolreVik
          string ErrorMessage = MekmLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
         
          ErrorMessage = string.Format(ErrorMessage, e.Param);
-         WorkerMessageType MessageType = WorkerMessageType.ERROR;
+         WorkerMessageType MessageType = WorkerMessageType.Error;
          switch(e.ErrorLevel)
          {
            case DriverErrorEventArgs.DriverErrorLevel.Error:
-             MessageType = WorkerMessageType.ERROR;
+             MessageType = WorkerMessageType.Error;
              break;
            case DriverErrorEventArgs.DriverErrorLevel.CriticalError:
-             MessageType = WorkerMessageType.CRITICAL_ERROR;
+             MessageType = WorkerMessageType.Critical;
              break;
            case DriverErrorEventArgs.DriverErrorLevel.Warning:
-             MessageType = WorkerMessageType.WARNING;
+             MessageType = WorkerMessageType.Warning;
              break;
          }
          // A read timeout counts against the module's read-error counter. The error message is
@@ -1591,16 +1592,16 @@ namespace SolreVik
              globalOrderErrorText = ErrorMessage;
            }
          }
-         if(MessageType == WorkerMessageType.CRITICAL_ERROR)
+         if(MessageType == WorkerMessageType.Critical)
          {
            
            // The error number is 10000 plus the driver error type, so every driver error type maps
            // to its own number.
-           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((ErrorNums)(10000 + (int)e.ErrorType), MessageType, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.HYRIE, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + ErrorMessage, e.Exception));
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((ErrorNums)(10000 + (int)e.ErrorType), MessageType, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.StopUnexpectedDriver, MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + ErrorMessage, e.Exception));
          }
          else
          {
-           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((ErrorNums)(10000 + (int)e.ErrorType), MessageType, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.HYRIE, ErrorMessage, e.Exception));
+           OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs((ErrorNums)(10000 + (int)e.ErrorType), MessageType, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ErrorMessage, e.Exception));
          }
        }
      }

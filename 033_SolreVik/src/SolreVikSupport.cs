@@ -174,7 +174,7 @@ namespace SolreVik
         protected Guid ModulID;
         protected ModulTypes ModulType;
         protected Int32 CountServiceCallWorkingState;
-        protected ValsaRa.DataSetDa.DaOrdersRow daOrderRow;
+        protected MekmDataSetDa.DataSetDa.DaOrdersRow daOrderRow;
         protected ValsaRa.DataSetDx.DxModulesStateRow dxOldModulStateRow;
         protected ValsaRa.DataSetDx.ModulesRow dxModulesRow;
         protected ValsaRa.DataSetDx.ProfilesRow dxProfilesRow;

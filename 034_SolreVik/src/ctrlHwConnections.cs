@@ -33,29 +33,29 @@ namespace SolreVik
 
             // Each Tag is boxed as an int. Value unboxes it straight to ConnectionDrivers, which
             // works only while that enum's underlying type is int.
-            this.chkActiveSync.Tag = (int)MEKM3.ConnectionDrivers.ActiveSync;
+            this.chkActiveSync.Tag = (int)MEKM3.ConnectionDrivers.ForwardToActiveSync;
             this.chkSerialPoll.Tag = (int)MEKM3.ConnectionDrivers.SerialPoll;
             this.chkBluetooth.Tag = (int)MEKM3.ConnectionDrivers.Bluetooth;
             this.chkDirect.Tag = (int)MEKM3.ConnectionDrivers.Direct;
-            this.chkFile.Tag = (int)MEKM3.ConnectionDrivers.File;
+            this.chkFile.Tag = (int)MEKM3.ConnectionDrivers.ForwardToFile;
             // A zero tag adds no bit to Value and matches no bit when Value is set.
             this.chkGSM.Tag = (int)0;
-            this.chkMail.Tag = (int)MEKM3.ConnectionDrivers.Mail;
+            this.chkMail.Tag = (int)MEKM3.ConnectionDrivers.ForwardToMail;
             this.chkSMS.Tag = (int)0;
-            this.chkWlan.Tag = (int)MEKM3.ConnectionDrivers.Wlan;
+            this.chkWlan.Tag = (int)MEKM3.ConnectionDrivers.WLAN;
             this.chkEvroLin.Tag = (int)MEKM3.ConnectionDrivers.EvroLin;
             this.chkAuto.Tag = (int)MEKM3.ConnectionDrivers.Auto;
 
 
-            this.chkActiveSync.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ActiveSync);
+            this.chkActiveSync.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ForwardToActiveSync);
             this.chkSerialPoll.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.SerialPoll);
             this.chkBluetooth.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Bluetooth);
             this.chkDirect.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Direct);
-            this.chkFile.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.File);
+            this.chkFile.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ForwardToFile);
             this.chkGSM.Text = "GSM";
-            this.chkMail.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Mail);
+            this.chkMail.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.ForwardToMail);
             this.chkSMS.Text = "SMS";
-            this.chkWlan.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Wlan);
+            this.chkWlan.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.WLAN);
             this.chkEvroLin.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.EvroLin);
             this.chkAuto.Text = MekmLanguages.TranslateEnum(MEKM3.ConnectionDrivers.Auto);
 

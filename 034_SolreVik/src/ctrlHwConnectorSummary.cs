@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseGrid = IxleRia.RwDataGridView.RwDataGridView;
-using DataSetDriverConfig;
+using static SolreVik.DataSetDriverConfig;
 using IxleRia.RwTools;
 using MEKM3;
 using IxleRia.RwDataGridView;
@@ -254,7 +254,7 @@ namespace SolreVik
                 {
                     // A broken connection can still be stopped. It can be restarted only when its
                     // hardware settings pass validation.
-                    case WorkerStateType.ConnectionBroken:
+                    case WorkerStateType.Error:
                         this.btnStop.Enabled = mayStop;
                         this.btnStop.Image = DriverIcons.ConnectionOff.ToBitmap();
 
@@ -269,7 +269,7 @@ namespace SolreVik
                             this.btnStart.Image = DriverIcons.ConnectionOnDisabled.ToBitmap();
                         }
                         break;
-                    case WorkerStateType.Inactive:
+                    case WorkerStateType.Disabled:
                         this.btnStop.Enabled = false;
                         this.btnStop.Image = DriverIcons.ConnectionOffDisabled.ToBitmap();
 
@@ -454,11 +454,11 @@ namespace SolreVik
             StateImages.Images.Add("RestartWarning", MekmManagerIcons.ConnectionRestartWarning);
             // State keys are the enum names, matching WorkerState.ToString() in
             // colState_GetCellIconAndText. A state added to the enum needs its image here.
-            StateImages.Images.Add(WorkerStateType.Inactive.ToString(), MekmManagerIcons.ConnectionStopped);
+            StateImages.Images.Add(WorkerStateType.Disabled.ToString(), MekmManagerIcons.ConnectionStopped);
             StateImages.Images.Add(WorkerStateType.Running.ToString(), MekmManagerIcons.ConnectionRunning);
             StateImages.Images.Add(WorkerStateType.Stopping.ToString(), MekmManagerIcons.ConnectionStopping);
             StateImages.Images.Add(WorkerStateType.Starting.ToString(), MekmManagerIcons.ConnectionStarting);
-            StateImages.Images.Add(WorkerStateType.ConnectionBroken.ToString(), MekmManagerIcons.ConnectionBroken);
+            StateImages.Images.Add(WorkerStateType.Error.ToString(), MekmManagerIcons.ConnectionBroken);
 
             colState = new RwDataGridViewImageTextListColumn<WorkerStateType>();
             colState.Name = "State";
@@ -878,7 +878,7 @@ namespace SolreVik
             {
                 Guid ManagerID = (Guid)this.dgvSummary.SelectedRows[0].Cells[this.colManagerID.Index].Value;
                 IWorkersInterface drv = this.drivers.GetWorker(ManagerID);
-                if (drv == null || drv.WorkerState == WorkerStateType.Inactive || drv.WorkerState == WorkerStateType.ConnectionBroken)
+                if (drv == null || drv.WorkerState == WorkerStateType.Disabled || drv.WorkerState == WorkerStateType.Error)
                 {
                     StartWorkerDelegate Del = new StartWorkerDelegate(Drivers.StartWorker);
                     // BeginInvoke runs StartWorker on a thread-pool thread, so the UI does not
@@ -911,7 +911,7 @@ namespace SolreVik
                 IWorkersInterface drv = this.drivers.GetWorker(ManagerID);
                 // Stop is sent only to an existing worker that is neither Inactive nor already
                 // Stopping.
-                if (drv != null && !(drv.WorkerState == WorkerStateType.Inactive || drv.WorkerState == WorkerStateType.Stopping))
+                if (drv != null && !(drv.WorkerState == WorkerStateType.Disabled || drv.WorkerState == WorkerStateType.Stopping))
                 {
                     StoppWorkerDelegate Del = new StoppWorkerDelegate(Drivers.StoppWorker);
                     // The ID goes in as AsyncState so the callback can find the worker again.

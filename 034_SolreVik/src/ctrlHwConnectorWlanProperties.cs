@@ -365,7 +365,7 @@ namespace SolreVik {
 					} else if (FrmHardwareSettings.Drivers != null) {
 						Running = Tristate.TriTrue;
 						switch ((WorkerStateType)row.State) {
-							case WorkerStateType.Inactive:
+							case WorkerStateType.Disabled:
 								btnConnectNow.Enabled = false;
 								break;
 							case WorkerStateType.Listening:
@@ -374,7 +374,7 @@ namespace SolreVik {
 							case WorkerStateType.Connecting:
 								btnConnectNow.Enabled = false;
 								break;
-							case WorkerStateType.Working:
+							case WorkerStateType.Running:
 								btnConnectNow.Enabled = false;
 								break;
 							default:

@@ -135,7 +135,7 @@ namespace SolreVik
         switch (State)
         {
           // A broken worker may be stopped and, if its configuration is valid, restarted.
-          case WorkerStateType.Broken:
+          case WorkerStateType.Error:
             btnStop.Enabled = mayStop;
             btnStop.Image = DriverIcons.ConnectionOff.ToBitmap();
             // A non-empty FullDatabaseName is passed as the database-open flag.
@@ -223,9 +223,9 @@ namespace SolreVik
       // Image keys are enum names so the combo items below can reference them by
       // FileDriverType.ToString().
       ImageList.Images.Add(FileDriverTypes.CreditAgencyFilter.ToString(), DbIcons.MekmManagerIcons.FileDriverFinance);
-      ImageList.Images.Add(FileDriverTypes.UserImport.ToString(), DbIcons.MekmManagerIcons.FileDriverUserImport);
-      ImageList.Images.Add(FileDriverTypes.StatisticsFileImport.ToString(), DbIcons.MekmManagerIcons.FileDriverStatImport);
-      ImageList.Images.Add(FileDriverTypes.BtrFileImport.ToString(), DbIcons.MekmManagerIcons.FileDriverBtrImport);
+      ImageList.Images.Add(FileDriverTypes.FileDriverUserImport.ToString(), DbIcons.MekmManagerIcons.FileDriverUserImport);
+      ImageList.Images.Add(FileDriverTypes.FileDriverStatImport.ToString(), DbIcons.MekmManagerIcons.FileDriverStatImport);
+      ImageList.Images.Add(FileDriverTypes.FileDriverBtrImport.ToString(), DbIcons.MekmManagerIcons.FileDriverBtrImport);
 
       this.colHardwareConnection = new RwDataGridViewComboBoxColumn(this);
       ((System.Windows.Forms.DataGridViewColumn)this.colHardwareConnection).Name = "HardwareConnection";
@@ -261,7 +261,7 @@ namespace SolreVik
       ImageListState.Images.Add(WorkerStateType.Running.ToString(), DbIcons.MekmManagerIcons.ConnectionRunning);
       ImageListState.Images.Add(WorkerStateType.Stopping.ToString(), DbIcons.MekmManagerIcons.ConnectionStopping);
       ImageListState.Images.Add(WorkerStateType.Starting.ToString(), DbIcons.MekmManagerIcons.ConnectionStarting);
-      ImageListState.Images.Add(WorkerStateType.Broken.ToString(), DbIcons.MekmManagerIcons.ConnectionBroken);
+      ImageListState.Images.Add(WorkerStateType.Error.ToString(), DbIcons.MekmManagerIcons.ConnectionBroken);
 
       this.colState = new RwDataGridViewImageTextListColumn<WorkerStateType>();
       ((System.Windows.Forms.DataGridViewColumn)this.colState).Name = "State";
@@ -321,7 +321,7 @@ namespace SolreVik
         Guid FileDriverID = (System.Guid)dgvSummary.SelectedRows[0].Cells[colFileDriverID.Index].Value;
         IWorkersInterface Worker = drivers.GetWorker(FileDriverID);
         // Starting is only requested when no worker exists or it is Stopped or Broken.
-        if (Worker == null || Worker.WorkerState == WorkerStateType.Stopped || Worker.WorkerState == WorkerStateType.Broken)
+        if (Worker == null || Worker.WorkerState == WorkerStateType.Stopped || Worker.WorkerState == WorkerStateType.Error)
         {
           StartWorkerDelegate Starter = new StartWorkerDelegate(this.Drivers.StartWorker);
           // Runs StartWorker in the background so the UI is not blocked. The async state is null

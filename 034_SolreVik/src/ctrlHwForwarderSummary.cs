@@ -158,7 +158,7 @@ namespace SolreVik
                 {
                     // A broken worker can be stopped. It can be restarted only while its
                     // connection is still valid.
-                    case WorkerStateType.Broken:
+                    case WorkerStateType.Error:
                         btnStop.Enabled = mayStop;
                         btnStop.Image = DriverIcons.ConnectionOff.ToBitmap();
                         if (IsConnectionValid(ForwarderID))
@@ -274,7 +274,7 @@ namespace SolreVik
             il2.Images.Add(MEKM3.WorkerStateType.Running.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionRunning);
             il2.Images.Add(MEKM3.WorkerStateType.Stopping.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionStopping);
             il2.Images.Add(MEKM3.WorkerStateType.Starting.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionStarting);
-            il2.Images.Add(MEKM3.WorkerStateType.Broken.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionBroken);
+            il2.Images.Add(MEKM3.WorkerStateType.Error.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionBroken);
 
             colState = new RwDataGridViewImageTextListColumn<MEKM3.WorkerStateType>();
             colState.Name = "State";
@@ -332,7 +332,7 @@ namespace SolreVik
                 IWorkersInterface Worker = drivers.GetWorker(ForwarderID);
                 // The state is checked again here because it may have changed since the buttons
                 // were enabled. Start is only allowed with no worker, or a stopped or broken one.
-                if (Worker == null || Worker.WorkerState == WorkerStateType.Stopped || Worker.WorkerState == WorkerStateType.Broken)
+                if (Worker == null || Worker.WorkerState == WorkerStateType.Stopped || Worker.WorkerState == WorkerStateType.Error)
                 {
                     StartWorkerDelegate delStart = Drivers.StartWorker;
                     // Runs StartWorker on a thread-pool thread so the UI does not block. EndInvoke

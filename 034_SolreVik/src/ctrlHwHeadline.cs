@@ -379,17 +379,17 @@ namespace SolreVik
 
 						switch (status)
 						{
-							case WorkerStateType.StateBroken:
+							case WorkerStateType.Error:
 								this.picState.Image = MekmManagerIcons.ConnectionBroken.ToBitmap();
 								this.btnStartConnector.Enabled = mayStart && isWorkerValid;
 								this.btnStopConnector.Enabled = mayStop;
 								break;
-							case WorkerStateType.StateStopped:
+							case WorkerStateType.Stopped:
 								this.picState.Image = MekmManagerIcons.ConnectionStopped.ToBitmap();
 								this.btnStartConnector.Enabled = mayStart && isWorkerValid;
 								this.btnStopConnector.Enabled = false;
 								break;
-							case WorkerStateType.StateRunning:
+							case WorkerStateType.Running:
 								// Maintenance takes priority over the restart warning, and it
 								// replaces the translated state text.
 								if (ActualWorker.WorkerMaintenance)
@@ -409,12 +409,12 @@ namespace SolreVik
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = mayStop;
 								break;
-							case WorkerStateType.StateStopping:
+							case WorkerStateType.Stopping:
 								this.picState.Image = MekmManagerIcons.ConnectionStopping.ToBitmap();
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = false;
 								break;
-							case WorkerStateType.StateStarting:
+							case WorkerStateType.Starting:
 								this.picState.Image = MekmManagerIcons.ConnectionStarting.ToBitmap();
 								this.btnStartConnector.Enabled = false;
 								this.btnStopConnector.Enabled = mayStop;
@@ -449,7 +449,7 @@ namespace SolreVik
 			{
 
 				// A missing worker also passes this check, so starting is attempted by ID alone.
-				if (ActualWorker == null || ActualWorker.WorkerState == WorkerStateType.StateStopped || ActualWorker.WorkerState == WorkerStateType.StateBroken)
+				if (ActualWorker == null || ActualWorker.WorkerState == WorkerStateType.Stopped || ActualWorker.WorkerState == WorkerStateType.Error)
 				{
 					var x = new StartWorkerDelegate(Drivers.StartWorker);
 					// The start call runs asynchronously so the UI does not block. The result
@@ -479,7 +479,7 @@ namespace SolreVik
 			// BeforeStop is raised before the state check, just as BeforeStart is.
 			OnBeforeStop();
 
-			if ((Drivers != null) && (ActualWorker != null) && !(ActualWorker.WorkerState == WorkerStateType.StateStopped || ActualWorker.WorkerState == WorkerStateType.StateStopping))
+			if ((Drivers != null) && (ActualWorker != null) && !(ActualWorker.WorkerState == WorkerStateType.Stopped || ActualWorker.WorkerState == WorkerStateType.Stopping))
 			{
 				var x = new StoppWorkerDelegate(Drivers.StoppWorker);
 				// The worker's ID is passed as the async state, so the callback looks up the same

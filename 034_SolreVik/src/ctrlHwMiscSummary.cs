@@ -173,7 +173,7 @@ namespace SolreVik
                 // both, so no command is issued while a transition is under way.
                 switch (workerState)
                 {
-                    case WorkerStateType.Breaked:
+                    case WorkerStateType.Error:
                         this.btnStop.Enabled = this.mayStop;
                         this.btnStop.Image = DriverIcons.ConnectionOff.ToBitmap();
                         if (IsConnectionValid(hardwareID) == true)
@@ -249,8 +249,8 @@ namespace SolreVik
             TransponderReaderImageList.TransparentColor = Color.Transparent;
             TransponderReaderImageList.ImageSize = IconSize;
 
-            TransponderReaderImageList.Images.Add(StdHardwareType.TransponderReader.ToString(), DbIcons.MekmManagerIcons.TransponderReader);
-            TransponderReaderImageList.Images.Add(StdHardwareType.CardReader.ToString(), DbIcons.MekmManagerIcons.Mailer);
+            TransponderReaderImageList.Images.Add(StdHardwareType.TableReader.ToString(), DbIcons.MekmManagerIcons.TransponderReader);
+            TransponderReaderImageList.Images.Add(StdHardwareType.TableReader.ToString(), DbIcons.MekmManagerIcons.Mailer);
 
             colHardwareConnection = new RwDataGridViewComboBoxColumn(this);
             colHardwareConnection.Name = "HardwareConnection";
@@ -296,7 +296,7 @@ namespace SolreVik
             StateImageList.Images.Add(WorkerStateType.Running.ToString(), DbIcons.MekmManagerIcons.ConnectionRunning);
             StateImageList.Images.Add(WorkerStateType.Stopping.ToString(), DbIcons.MekmManagerIcons.ConnectionStopping);
             StateImageList.Images.Add(WorkerStateType.Starting.ToString(), DbIcons.MekmManagerIcons.ConnectionStarting);
-            StateImageList.Images.Add(WorkerStateType.Breaked.ToString(), DbIcons.MekmManagerIcons.ConnectionBroken);
+            StateImageList.Images.Add(WorkerStateType.Error.ToString(), DbIcons.MekmManagerIcons.ConnectionBroken);
 
             colState = new RwDataGridViewImageTextListColumn<WorkerStateType>();
             colState.Name = "State";
@@ -471,7 +471,7 @@ namespace SolreVik
                 IWorkersInterface worker = drivers.GetWorker(hardwareID);
                 // The state is checked again at click time, because it can change between enabling
                 // the button and the click.
-                if ((worker == null) || (worker.WorkerState == WorkerStateType.Stopped) || (worker.WorkerState == WorkerStateType.Breaked))
+                if ((worker == null) || (worker.WorkerState == WorkerStateType.Stopped) || (worker.WorkerState == WorkerStateType.Error))
                 {
                     StartWorkerDelegate StartWorkerDelegate = new StartWorkerDelegate(this.Drivers.StartWorker);
                     // StartWorker runs on a thread-pool thread through delegate BeginInvoke, so

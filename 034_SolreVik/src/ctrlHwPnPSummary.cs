@@ -165,7 +165,7 @@ namespace SolreVik
 
             switch (myState)
             {
-                case WorkerStateType.Broken:
+                case WorkerStateType.Error:
                     btnStop.Enabled = mayStop;
                     btnStop.Image = SolreVik.DriverIcons.ConnectionOff.ToBitmap();
 
@@ -181,7 +181,7 @@ namespace SolreVik
                     btnStart.Image = SolreVik.DriverIcons.ConnectionOn.ToBitmap();
                     break;
 
-                case WorkerStateType.Started:
+                case WorkerStateType.Running:
                     btnStart.Enabled = false;
                     btnStart.Image = SolreVik.DriverIcons.ConnectionOnDisabled.ToBitmap();
 
@@ -261,10 +261,10 @@ namespace SolreVik
             imageList2.Images.Add("Closed", MEKM3.DbIcons.MekmManagerIcons.ConnectionClosed);
             imageList2.Images.Add("RestartWarning", MEKM3.DbIcons.MekmManagerIcons.ConnectionRestartWarning);
             imageList2.Images.Add(MEKM3.WorkerStateType.Stopped.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionStopped);
-            imageList2.Images.Add(MEKM3.WorkerStateType.Started.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionRunning);
+            imageList2.Images.Add(MEKM3.WorkerStateType.Running.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionRunning);
             imageList2.Images.Add(MEKM3.WorkerStateType.Stopping.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionStopping);
             imageList2.Images.Add(MEKM3.WorkerStateType.Starting.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionStarting);
-            imageList2.Images.Add(MEKM3.WorkerStateType.Broken.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionBroken);
+            imageList2.Images.Add(MEKM3.WorkerStateType.Error.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnectionBroken);
 
             colState = new RwDataGridViewImageTextListColumn<WorkerStateType>();
             colState.Name = "State";
@@ -383,7 +383,7 @@ namespace SolreVik
 
                     // The warning icon is used only for a started worker. The text still shows the
                     // translated state.
-                    if (di.WorkerState == WorkerStateType.Started && di.WorkerRestartWarning)
+                    if (di.WorkerState == WorkerStateType.Running && di.WorkerRestartWarning)
                         e.Icon = "RestartWarning";
                     else
                         e.Icon = ((WorkerStateType)(di != null ? di.WorkerState : WorkerStateType.Stopped)).ToString();
@@ -430,7 +430,7 @@ namespace SolreVik
                 IWorkersInterface wi = drivers.GetWorker(PlugID);
                 // The state is read again at click time because the button state may be out of
                 // date. The start runs asynchronously, so the UI thread does not wait.
-                if (wi == null || wi.WorkerState == WorkerStateType.Stopped || wi.WorkerState == WorkerStateType.Broken)
+                if (wi == null || wi.WorkerState == WorkerStateType.Stopped || wi.WorkerState == WorkerStateType.Error)
                     (new StartWorkerDelegate(this.Drivers.StartWorker)).BeginInvoke(PlugID, 0, StartDelegateFinished, null);
             }
         }

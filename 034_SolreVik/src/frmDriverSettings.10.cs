@@ -251,7 +251,7 @@ namespace SolreVik
                         fileDriverFinanceImport.CriticalChanged += new EventHandler(FrmHardwareSettings.fileDriver_CriticalChanged);
                         break;
 
-                    case FileDriverTypes.FileDriver_User_Import:
+                    case FileDriverTypes.FileDriverUserImport:
                         fileDriverUserImport = new ctrlHwFileDriverUserImport(FrmHardwareSettings, row);
                         fileDriverUserImport.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabFileDriverUserImportPage", MekmDriversCommonTranslation.Properties, fileDriverUserImport));
@@ -266,7 +266,7 @@ namespace SolreVik
                         fileDriverUserImport.CriticalChanged += new EventHandler(FrmHardwareSettings.fileDriver_CriticalChanged);
                         break;
 
-                    case FileDriverTypes.FileDriver_Stat_Import:
+                    case FileDriverTypes.FileDriverStatImport:
                         fileDriverStatImport = new ctrlHwFileDriverStatImport(FrmHardwareSettings, row);
                         fileDriverStatImport.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabFileDriverStatImportPage", MekmDriversCommonTranslation.Properties, fileDriverStatImport));
@@ -281,7 +281,7 @@ namespace SolreVik
                         fileDriverStatImport.CriticalChanged += new EventHandler(FrmHardwareSettings.fileDriver_CriticalChanged);
                         break;
 
-                    case FileDriverTypes.FileDriver_Btr_Import:
+                    case FileDriverTypes.FileDriverBtrImport:
                         fileDriverBtrImport = new ctrlHwFileDriverBtrImport(FrmHardwareSettings, row);
                         fileDriverBtrImport.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabFileDriverBtrImportPage", MekmDriversCommonTranslation.Properties, fileDriverBtrImport));

@@ -186,15 +186,15 @@ namespace SolreVik
 
 			AddDriversIList ( imageList, ConnectionDrivers.Direct              , DbIcons.MekmManagerIcons.ConnDirect                , DbIcons.MekmManagerIcons.ConnDirectError );
 			AddDriversIList ( imageList, ConnectionDrivers.Infrared            , DbIcons.MekmManagerIcons.ConnInfrared              , DbIcons.MekmManagerIcons.ConnInfraredError );
-			AddDriversIList ( imageList, ConnectionDrivers.SerialPolling       , DbIcons.MekmManagerIcons.ConnSerialPoll            , DbIcons.MekmManagerIcons.ConnSerialPollError );
+			AddDriversIList ( imageList, ConnectionDrivers.SerialPoll       , DbIcons.MekmManagerIcons.ConnSerialPoll            , DbIcons.MekmManagerIcons.ConnSerialPollError );
 			AddDriversIList ( imageList, ConnectionDrivers.WLAN                , DbIcons.MekmManagerIcons.ConnWlan                  , DbIcons.MekmManagerIcons.ConnWlanError );
-			AddDriversIList ( imageList, ConnectionDrivers.Gsm3G               , DbIcons.MekmManagerIcons.Conn3G                    , DbIcons.MekmManagerIcons.Conn3GError );
+			AddDriversIList ( imageList, ConnectionDrivers.G3               , DbIcons.MekmManagerIcons.Conn3G                    , DbIcons.MekmManagerIcons.Conn3GError );
 			AddDriversIList ( imageList, ConnectionDrivers.Bluetooth           , DbIcons.MekmManagerIcons.ConnBluetooth             , DbIcons.MekmManagerIcons.ConnBluetoothError );
 			AddDriversIList ( imageList, ConnectionDrivers.Bluetooth2          , DbIcons.MekmManagerIcons.ConnBluetooth2            , DbIcons.MekmManagerIcons.ConnBluetooth2Error );
 			AddDriversIList ( imageList, ConnectionDrivers.EvroLin             , DbIcons.MekmManagerIcons.ConnEvroLin               , DbIcons.MekmManagerIcons.ConnEvroLinError );
-			AddDriversIList ( imageList, ConnectionDrivers.MekmIndoorLocator   , DbIcons.MekmManagerIcons.ConnIndoorLocator         , DbIcons.MekmManagerIcons.ConnIndoorLocatorError );
+			AddDriversIList ( imageList, ConnectionDrivers.IndoorLocator   , DbIcons.MekmManagerIcons.ConnIndoorLocator         , DbIcons.MekmManagerIcons.ConnIndoorLocatorError );
 			AddDriversIList ( imageList, ConnectionDrivers.FileExport          , DbIcons.MekmManagerIcons.ConnFile                  , DbIcons.MekmManagerIcons.ConnFileError );
-			AddDriversIList ( imageList, ConnectionDrivers.Mail                , DbIcons.MekmManagerIcons.ConnMail                  , DbIcons.MekmManagerIcons.ConnMailError );
+			AddDriversIList ( imageList, ConnectionDrivers.ForwardToMail                , DbIcons.MekmManagerIcons.ConnMail                  , DbIcons.MekmManagerIcons.ConnMailError );
 			AddDriversIList ( imageList, ConnectionDrivers.AS310 | ConnectionDrivers.PaAssist, DbIcons.MekmManagerIcons.ConnActiveSync, DbIcons.MekmManagerIcons.ConnActiveSyncError );
 
 			AddDriversIList ( imageList, FileDriverDrivers.Finance                                    , DbIcons.MekmManagerIcons.FileDriverFinance, DbIcons.MekmManagerIcons.FileDriverFinanceError );

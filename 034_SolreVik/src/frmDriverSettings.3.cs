@@ -683,7 +683,7 @@ namespace SolreVik
 				{
 					// This uses the same rule for the ActiveSync forwarder: flag it once, and only
 					// while it is running.
-					if (wi.WorkerState != WorkerStateType.Broken && wi.WorkerState != WorkerStateType.Stopped &&
+					if (wi.WorkerState != WorkerStateType.Error && wi.WorkerState != WorkerStateType.Stopped &&
 						wi.WorkerState != WorkerStateType.Maintenance && wi.WorkerState != WorkerStateType.Stopping &&
 						!wi.WorkerRestartWarning)
 					{
@@ -1041,7 +1041,7 @@ namespace SolreVik
 
 				// A worker is flagged only when it is actively running and not already flagged, so
 				// the tooltip appears once per worker until the flag is cleared.
-				if (wi.WorkerState != WorkerStateType.Broken && wi.WorkerState != WorkerStateType.Stopped && wi.WorkerState != WorkerStateType.Maintenance && wi.WorkerState != WorkerStateType.Stopping && !wi.WorkerRestartWarning)
+				if (wi.WorkerState != WorkerStateType.Error && wi.WorkerState != WorkerStateType.Stopped && wi.WorkerState != WorkerStateType.Maintenance && wi.WorkerState != WorkerStateType.Stopping && !wi.WorkerRestartWarning)
 				{
 					wi.WorkerRestartWarning = true;
 					RefreshAllNodes();
@@ -1094,7 +1094,7 @@ namespace SolreVik
 					return;
 				}
 
-				if (wi.WorkerState != WorkerStateType.Broken && wi.WorkerState != WorkerStateType.Stopped && wi.WorkerState != WorkerStateType.Maintenance && wi.WorkerState != WorkerStateType.Stopping && !wi.WorkerRestartWarning)
+				if (wi.WorkerState != WorkerStateType.Error && wi.WorkerState != WorkerStateType.Stopped && wi.WorkerState != WorkerStateType.Maintenance && wi.WorkerState != WorkerStateType.Stopping && !wi.WorkerRestartWarning)
 				{
 					wi.WorkerRestartWarning = true;
 					RefreshAllNodes();

@@ -79,10 +79,10 @@ namespace SolreVik
                     case ConnectionDrivers.UsbSingle:
                         OnDriverChanged(rowChanged.ManagerID, (ConnectionDrivers)rowChanged.HardwareConnection, rowChanged.Name, ModularProPostfix(rowChanged));
                         break;
-                    case ConnectionDrivers.WlanClient:
+                    case ConnectionDrivers.WLAN:
                         OnDriverChanged(rowChanged.ManagerID, (ConnectionDrivers)rowChanged.HardwareConnection, rowChanged.Name, WlanPostfix(rowChanged));
                         break;
-                    case ConnectionDrivers.File:
+                    case ConnectionDrivers.ForwardToFile:
                         OnDriverChanged(rowChanged.ManagerID, (ConnectionDrivers)rowChanged.HardwareConnection, rowChanged.Name, "");
                         break;
                     default:
@@ -107,10 +107,10 @@ namespace SolreVik
                         // The warning applies only to a worker that is active in some form.
                         // Workers that are not started, have no background thread, are disabled or
                         // are disposed pick the change up on their next start anyway.
-                        if (wrk.WorkerState != WorkerStateType.NotStarted
-                            && wrk.WorkerState != WorkerStateType.NoBackgroundThread
+                        if (wrk.WorkerState != WorkerStateType.Stopped
+                            && wrk.WorkerState != WorkerStateType.ErrorStopped
                             && wrk.WorkerState != WorkerStateType.Disabled
-                            && wrk.WorkerState != WorkerStateType.Disposed
+                            && wrk.WorkerState != WorkerStateType.Killed
                             && !wrk.WorkerRestartWarning)
                         {
                             wrk.WorkerRestartWarning = true;
@@ -173,10 +173,10 @@ namespace SolreVik
                     {
                         // Same rule as for the order managers: the warning is shown only for an
                         // active worker, and only once.
-                        if (wrk.WorkerState != WorkerStateType.NotStarted
-                            && wrk.WorkerState != WorkerStateType.NoBackgroundThread
+                        if (wrk.WorkerState != WorkerStateType.Stopped
+                            && wrk.WorkerState != WorkerStateType.ErrorStopped
                             && wrk.WorkerState != WorkerStateType.Disabled
-                            && wrk.WorkerState != WorkerStateType.Disposed
+                            && wrk.WorkerState != WorkerStateType.Killed
                             && !wrk.WorkerRestartWarning)
                         {
                             wrk.WorkerRestartWarning = true;
@@ -227,7 +227,7 @@ namespace SolreVik
                     // the plain icon.
                     switch (wkrs[index].WorkerState)
                     {
-                        case WorkerStateType.NotStarted:
+                        case WorkerStateType.Stopped:
                             state = "0:";
                             break;
                         case WorkerStateType.Disabled:
@@ -247,7 +247,7 @@ namespace SolreVik
                                 state = "R:";
                             }
                             break;
-                        case WorkerStateType.Disposed:
+                        case WorkerStateType.Killed:
                             state = "B:";
                             break;
                     }
@@ -277,14 +277,14 @@ namespace SolreVik
                     {
                         switch (wrk.WorkerState)
                         {
-                            case WorkerStateType.Disposed:
+                            case WorkerStateType.Killed:
                                 state = "B:";
                                 break;
-                            case WorkerStateType.NoBackgroundThread:
+                            case WorkerStateType.ErrorStopped:
                             case WorkerStateType.Error:
                                 state = "X:";
                                 break;
-                            case WorkerStateType.NotStarted:
+                            case WorkerStateType.Stopped:
                                 // A not-started connector with an invalid configuration shows as
                                 // an error ("X:"). The validator returns a message, and an empty
                                 // or whitespace result means the configuration is valid.
@@ -354,14 +354,14 @@ namespace SolreVik
                     {
                         switch (wrk.WorkerState)
                         {
-                            case WorkerStateType.Disposed:
+                            case WorkerStateType.Killed:
                                 state = "B:";
                                 break;
-                            case WorkerStateType.NoBackgroundThread:
+                            case WorkerStateType.ErrorStopped:
                             case WorkerStateType.Error:
                                 state = "X:";
                                 break;
-                            case WorkerStateType.NotStarted:
+                            case WorkerStateType.Stopped:
                                 // The forwarder validator returns a bool, unlike the connector
                                 // validator, which returns a message string.
                                 if (!DriverConfigXml.IsForwardConnectionValid(row, AutoSums.ValidForwardConnections))
@@ -424,14 +424,14 @@ namespace SolreVik
                     {
                         switch (wrk.WorkerState)
                         {
-                            case WorkerStateType.Disposed:
+                            case WorkerStateType.Killed:
                                 state = "B:";
                                 break;
-                            case WorkerStateType.NoBackgroundThread:
+                            case WorkerStateType.ErrorStopped:
                             case WorkerStateType.Error:
                                 state = "X:";
                                 break;
-                            case WorkerStateType.NotStarted:
+                            case WorkerStateType.Stopped:
                                 // File drivers are checked against the database too; if Drivers is
                                 // null or FullDatabaseName is empty, the validator receives false.
                                 if (!DriverConfigXml.IsFileDriverValid(row, AutoSums, Drivers != null && Drivers.FullDatabaseName != ""))
@@ -494,14 +494,14 @@ namespace SolreVik
                     {
                         switch (wrk.WorkerState)
                         {
-                            case WorkerStateType.Disposed:
+                            case WorkerStateType.Killed:
                                 state = "B:";
                                 break;
-                            case WorkerStateType.NoBackgroundThread:
+                            case WorkerStateType.ErrorStopped:
                             case WorkerStateType.Error:
                                 state = "X:";
                                 break;
-                            case WorkerStateType.NotStarted:
+                            case WorkerStateType.Stopped:
                                 if (!DriverConfigXml.IsStandardHardwareValid(row, AutoSums))
                                 {
                                     state = "X:";
@@ -566,7 +566,7 @@ namespace SolreVik
                     {
                         switch (wrk.WorkerState)
                         {
-                            case WorkerStateType.NotStarted:
+                            case WorkerStateType.Stopped:
                                 state = "0:";
                                 break;
                             case WorkerStateType.Disabled:
@@ -586,7 +586,7 @@ namespace SolreVik
                                     state = "R:";
                                 }
                                 break;
-                            case WorkerStateType.Disposed:
+                            case WorkerStateType.Killed:
                                 state = "B:";
                                 break;
                         }
@@ -683,12 +683,12 @@ namespace SolreVik
                             {
                                 case ConnectionDrivers.Usb:
                                 case ConnectionDrivers.RndisUsb:
-                                case ConnectionDrivers.WlanClient:
+                                case ConnectionDrivers.WLAN:
                                 case ConnectionDrivers.Bluetooth:
                                 case ConnectionDrivers.UsbSingle:
                                 case ConnectionDrivers.TcpIp:
                                 case ConnectionDrivers.CommPort:
-                                case ConnectionDrivers.File:
+                                case ConnectionDrivers.ForwardToFile:
                                 case ConnectionDrivers.File59:
                                     node.Tag = new ConnectorTagSetting(this, (HardwareConnectionTypes)riRow.DriverType);
                                     break;
@@ -702,7 +702,7 @@ namespace SolreVik
                                 case ConnectionDrivers.File59Export:
                                     node.Tag = new FileDriverTagSetting(this, (FileDriverTypes)riRow.DriverType);
                                     break;
-                                case ConnectionDrivers.DeviceOrderImporter:
+                                case ConnectionDrivers.OrderImporter:
                                 case ConnectionDrivers.WeightInterpreter:
                                     node.Tag = new StdHardwareTagSettings(this, (StdHardwareType)riRow.DriverType);
                                     break;
@@ -857,7 +857,7 @@ namespace SolreVik
             {
                 // Table-reader mode shows only device order importers from the hardware and
                 // plug-and-play tables, and no background, connector, forwarder or file nodes.
-                if (!TableReaderMode || row.HardwareConnection == (int)ConnectionDrivers.DeviceOrderImporter)
+                if (!TableReaderMode || row.HardwareConnection == (int)ConnectionDrivers.OrderImporter)
                 {
                     AddStdHardwareNode(row);
                 }
@@ -865,7 +865,7 @@ namespace SolreVik
 
             foreach (DataSetDriverConfig.DbPlugAndPlayManagerRow row in dtPlugAndPlayManagers.Rows)
             {
-                if (!TableReaderMode || row.HardwareConnection == (int)ConnectionDrivers.DeviceOrderImporter)
+                if (!TableReaderMode || row.HardwareConnection == (int)ConnectionDrivers.OrderImporter)
                 {
                     AddPlugAndPlayNode(row);
                 }
@@ -905,7 +905,7 @@ namespace SolreVik
             {
                 switch (wkrs[index].WorkerState)
                 {
-                    case WorkerStateType.NotStarted:
+                    case WorkerStateType.Stopped:
                         if (InvisibleWhileStopped)
                         {
                             return null;
@@ -929,7 +929,7 @@ namespace SolreVik
                             state = "R:";
                         }
                         break;
-                    case WorkerStateType.Disposed:
+                    case WorkerStateType.Killed:
                         state = "B:";
                         break;
                 }

@@ -27,11 +27,11 @@ namespace SolreVik
 			// Once a driver of either of these types is in the tree, its New button is turned off.
 			// Only one of each is created from this window.
 			switch ((ConnectionDrivers)row.HardwareConnection) {
-				case ConnectionDrivers.EvroLinConnector:
+				case ConnectionDrivers.EvroLin:
 					btnConnEvroLinNew.Enabled = false;
 					break;
 
-				case ConnectionDrivers.LannezoIndoorLocator:
+				case ConnectionDrivers.IndoorLocator:
 					btnConnLannezoIndoorLocatorNew.Enabled = false;
 					break;
 			}
@@ -46,12 +46,12 @@ namespace SolreVik
 					Prefix = "D:";
 			} else
 				switch (worker.WorkerState) {
-					case WorkerStateType.Cleaning:
-					case WorkerStateType.Shutting:
+					case WorkerStateType.ErrorStopped:
+					case WorkerStateType.Error:
 						Prefix = "X:";
 						break;
 
-					case WorkerStateType.Ok:
+					case WorkerStateType.Stopped:
 						// The worker reports Ok, but an invalid configuration still shows as "X:",
 						// the same as a worker that is shutting down.
 						if (!string.IsNullOrWhiteSpace(DriverConfigXml.IsHardwareConnectionValid(row, AutoSums.ValidHardwareConnections))) {
@@ -61,22 +61,22 @@ namespace SolreVik
 						}
 						break;
 
-					case WorkerStateType.Working:
+					case WorkerStateType.Running:
 						if (worker.WorkerMaintenance)
 							Prefix = "M:";
 						else if (worker.WorkerRestartWarning)
 							Prefix = "R:";
 						break;
 
-					case WorkerStateType.Startup:
+					case WorkerStateType.Disabled:
 						Prefix = "-:";
 						break;
 
-					case WorkerStateType.StartPhase2:
+					case WorkerStateType.Starting:
 						Prefix = "+:";
 						break;
 
-					case WorkerStateType.ConfigError:
+					case WorkerStateType.Killed:
 						Prefix = "B:";
 						break;
 				}
@@ -117,12 +117,12 @@ namespace SolreVik
 					Prefix = "D:";
 			} else
 				switch (worker.WorkerState) {
-					case WorkerStateType.Cleaning:
-					case WorkerStateType.Shutting:
+					case WorkerStateType.ErrorStopped:
+					case WorkerStateType.Error:
 						Prefix = "X:";
 						break;
 
-					case WorkerStateType.Ok:
+					case WorkerStateType.Stopped:
 						if (!DriverConfigXml.IsForwardConnectionValid(row, AutoSums.ValidForwardConnections)) {
 							Prefix = "X:";
 						} else {
@@ -130,22 +130,22 @@ namespace SolreVik
 						}
 						break;
 
-					case WorkerStateType.Working:
+					case WorkerStateType.Running:
 						if (worker.WorkerMaintenance)
 							Prefix = "M:";
 						else if (worker.WorkerRestartWarning)
 							Prefix = "R:";
 						break;
 
-					case WorkerStateType.Startup:
+					case WorkerStateType.Disabled:
 						Prefix = "-:";
 						break;
 
-					case WorkerStateType.StartPhase2:
+					case WorkerStateType.Starting:
 						Prefix = "+:";
 						break;
 
-					case WorkerStateType.ConfigError:
+					case WorkerStateType.Killed:
 						Prefix = "B:";
 						break;
 				}
@@ -198,34 +198,34 @@ namespace SolreVik
 					Prefix = "D:";
 			} else
 				switch (worker.WorkerState) {
-					case WorkerStateType.Cleaning:
-					case WorkerStateType.Shutting:
+					case WorkerStateType.ErrorStopped:
+					case WorkerStateType.Error:
 						Prefix = "X:";
 						break;
 
-					case WorkerStateType.Ok:
+					case WorkerStateType.Stopped:
 						if (!DriverConfigXml.IsFileDriverValid(row, AutoSums, (Drivers?.FullDatabaseName ?? "") != ""))
 							Prefix = "X:";
 						else
 							Prefix = "0:";
 						break;
 
-					case WorkerStateType.Working:
+					case WorkerStateType.Running:
 						if (worker.WorkerMaintenance)
 							Prefix = "M:";
 						else if (worker.WorkerRestartWarning)
 							Prefix = "R:";
 						break;
 
-					case WorkerStateType.Startup:
+					case WorkerStateType.Disabled:
 						Prefix = "-:";
 						break;
 
-					case WorkerStateType.StartPhase2:
+					case WorkerStateType.Starting:
 						Prefix = "+:";
 						break;
 
-					case WorkerStateType.ConfigError:
+					case WorkerStateType.Killed:
 						Prefix = "B:";
 						break;
 				}
@@ -247,7 +247,7 @@ namespace SolreVik
 		TreeNode AddStdHardwareNode(DataSetDriverConfig.DbStdHardwareManagerRow row)
 		{
 			// Only one power mailer is offered for creation.
-			if (row.HardwareConnection == (int)StdHardwareType.PowerMailer) {
+			if (row.HardwareConnection == (int)StdHardwareType.Mailer) {
 				btnMailerNew.Enabled = false;
 			}
 			string Prefix = "";
@@ -259,34 +259,34 @@ namespace SolreVik
 					Prefix = "D:";
 			} else {
 				switch (worker.WorkerState) {
-					case WorkerStateType.Cleaning:
-					case WorkerStateType.Shutting:
+					case WorkerStateType.ErrorStopped:
+					case WorkerStateType.Error:
 						Prefix = "X:";
 						break;
 
-					case WorkerStateType.Ok:
+					case WorkerStateType.Stopped:
 						if (!DriverConfigXml.IsStandardHardwareValid(row, AutoSums))
 							Prefix = "X:";
 						else
 							Prefix = "0:";
 						break;
 
-					case WorkerStateType.Working:
+					case WorkerStateType.Running:
 						if (worker.WorkerMaintenance)
 							Prefix = "M:";
 						else if (worker.WorkerRestartWarning)
 							Prefix = "R:";
 						break;
 
-					case WorkerStateType.Startup:
+					case WorkerStateType.Disabled:
 						Prefix = "-:";
 						break;
 
-					case WorkerStateType.StartPhase2:
+					case WorkerStateType.Starting:
 						Prefix = "+:";
 						break;
 
-					case WorkerStateType.ConfigError:
+					case WorkerStateType.Killed:
 						Prefix = "B:";
 						break;
 				}
@@ -305,7 +305,7 @@ namespace SolreVik
 
 		/// <summary>
 		/// Plug-and-play drivers have no configuration check. A missing worker always shows "D:",
-		/// and the Cleaning and Shutting states leave the prefix empty.
+		/// and the error states leave the prefix empty.
 		/// </summary>
 		TreeNode AddPlugAndPlayNode(DataSetDriverConfig.DbPlugAndPlayManagerRow row)
 		{
@@ -315,26 +315,26 @@ namespace SolreVik
 				Prefix = "D:";
 			} else
 				switch (worker.WorkerState) {
-					case WorkerStateType.Ok:
+					case WorkerStateType.Stopped:
 						Prefix = "0:";
 						break;
 
-					case WorkerStateType.Startup:
+					case WorkerStateType.Disabled:
 						Prefix = "-:";
 						break;
 
-					case WorkerStateType.StartPhase2:
+					case WorkerStateType.Starting:
 						Prefix = "+:";
 						break;
 
-					case WorkerStateType.Working:
+					case WorkerStateType.Running:
 						if (worker.WorkerMaintenance)
 							Prefix = "M:";
 						else if (worker.WorkerRestartWarning)
 							Prefix = "R:";
 						break;
 
-					case WorkerStateType.ConfigError:
+					case WorkerStateType.Killed:
 						Prefix = "B:";
 						break;
 				}
@@ -687,8 +687,8 @@ namespace SolreVik
 							case ConnectionDrivers.EmbeddedFileDriver:
 							case ConnectionDrivers.ExternFileDriver:
 							case ConnectionDrivers.ExternFileForwarder:
-							case ConnectionDrivers.EvroLinConnector:
-							case ConnectionDrivers.LannezoIndoorLocator:
+							case ConnectionDrivers.EvroLin:
+							case ConnectionDrivers.IndoorLocator:
 								((ConnectorTagSetting)SelNode.Tag).ActivatePages(driversetting);
 								break;
 

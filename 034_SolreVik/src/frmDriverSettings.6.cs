@@ -43,7 +43,7 @@ namespace SolreVik {
 					IWorkersInterface worker = Drivers.GetWorker(dbPlugAndPlayRow.PlugID);
 					// A running worker is only told to begin shutting down. Removal of the row and
 					// node does not wait for it.
-					if(worker != null && worker.WorkerState != WorkerStateType.NotRunning) {
+					if(worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 						worker.StartKillWorker();
 					}
 				}
@@ -85,7 +85,7 @@ namespace SolreVik {
 				foreach(DataSetDriverConfig.DbStdHardwareManagerRow row in dtStdHardwareManagers.Rows) {
 					if(row.HardwareAddress == HardwareAddress) {
 						IWorkersInterface worker = Drivers.GetWorker(row.HardwareID);
-						if(worker != null && worker.WorkerState != WorkerStateType.NotRunning) {
+						if(worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 							worker.StartKillWorker();
 						}
 
@@ -95,7 +95,7 @@ namespace SolreVik {
 				foreach(DataSetDriverConfig.DbOrderManagerRow row in dtOrderManagers.Rows) {
 					if(row.HardwareAddress == HardwareAddress) {
 						IWorkersInterface worker = Drivers.GetWorker(row.ManagerID);
-						if(worker != null && worker.WorkerState != WorkerStateType.NotRunning) {
+						if(worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 							worker.StartKillWorker();
 						}
 
@@ -108,7 +108,7 @@ namespace SolreVik {
 		private bool RemovePlugAndPlayHardware_ByDeleteButton(Guid PlugID, string Name) {
 			if(Drivers != null) {
 				IWorkersInterface worker = Drivers.GetWorker(PlugID);
-				if(worker != null && worker.WorkerState != WorkerStateType.NotRunning) {
+				if(worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 					// A plug-and-play driver in any state other than NotRunning cannot be deleted.
 					// This includes Starting and Stopping.
 					frmInfoBox.ShowDialog(this, this.Text, Translate("CannotRemoveRunningDrivers", "Treiber können nur gelöscht werden, wenn sie beendet sind!") + "\n" + Translate("StoppDriverFirst", "Beenden Sie den Treiber zuerst und versuchen Sie dann erneut ihn zu löschen."), frmInfoBox.InfoIcons.Warning);
@@ -173,14 +173,14 @@ namespace SolreVik {
 			return DriverConfigRow;
 		}
 		private void btnMailerNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbStdHardwareManagerRow DriverConfigRow = AddStdHardware(StdHardwareType.SendMail);
+			DataSetDriverConfig.DbStdHardwareManagerRow DriverConfigRow = AddStdHardware(StdHardwareType.Mailer);
 			if(DriverConfigRow != null) {
 				TreeNode newNode = this.AddStdHardwareNode(DriverConfigRow);
 				// The node is selected before the change is announced, so the announcement happens
 				// after the new entry is visible.
 				tvConnections.SelectNode(newNode, true);
 				tvConnections.Focus();
-				this.OnDriverChanged(DriverConfigRow.HardwareID, ConnectionDrivers.LANNEZOMail, TranslateEnum(ConnectionDrivers.LANNEZOMail), "");
+				this.OnDriverChanged(DriverConfigRow.HardwareID, ConnectionDrivers.ForwardToMail, TranslateEnum(ConnectionDrivers.ForwardToMail), "");
 			}
 		}
 		private void btnTransponderReaderNew_Click(object sender, EventArgs e) {
@@ -294,7 +294,7 @@ namespace SolreVik {
 				IWorkersInterface worker = Drivers.GetWorker(ManagerID);
 				// Unlike plug-and-play removal, a manager that is still Starting or Stopping may
 				// be deleted. Only a worker in any other non-NotRunning state blocks the delete.
-				if(worker != null && worker.WorkerState != WorkerStateType.NotRunning && worker.WorkerState != WorkerStateType.Starting && worker.WorkerState != WorkerStateType.Stopping) {
+				if(worker != null && worker.WorkerState != WorkerStateType.Stopped && worker.WorkerState != WorkerStateType.Starting && worker.WorkerState != WorkerStateType.Stopping) {
 					frmInfoBox.ShowDialog(this, this.Text, Translate("CannotRemoveRunningDrivers", "Treiber können nur gelöscht werden, wenn sie beendet sind!") + "\n" + Translate("StoppDriverFirst", "Beenden Sie den Treiber zuerst und versuchen Sie dann erneut ihn zu löschen."), frmInfoBox.InfoIcons.Warning);
 					return false;
 				}
@@ -629,14 +629,14 @@ namespace SolreVik {
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.PollingErzDirect, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.Direct, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
 		}
 		private void btnConnInfraredNew_Click(object sender, EventArgs e) {
 			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.Infrared);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.PollingErzInfrarot, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.Infrared, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
 		}
 		private void btnConnSerialPollNew_Click(object sender, EventArgs e) {
 			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.SerialPort);
@@ -717,7 +717,7 @@ namespace SolreVik {
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.LANNEZOIndoorLoactor, DriverConfigRow.Name, "");
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.IndoorLocator, DriverConfigRow.Name, "");
 		}
 		private void btnConnG3New_Click(object sender, EventArgs e) {
 			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.G3);
@@ -764,7 +764,7 @@ namespace SolreVik {
 		public bool RemoveForwarder(Guid ForwardID, string Name) {
 			if(Drivers != null) {
 				IWorkersInterface worker = Drivers.GetWorker(ForwardID);
-				if(worker != null && worker.WorkerState != WorkerStateType.NotRunning) {
+				if(worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 					// The worker is stopped before the existing-row check and the confirmation. A
 					// missing row or a "No" answer still leaves the worker stopped.
 					worker.StoppWorker();
@@ -823,7 +823,7 @@ namespace SolreVik {
 		public bool RemoveFileDriver(Guid FileDriverID, string Name) {
 			if(Drivers != null) {
 				IWorkersInterface worker = Drivers.GetWorker(FileDriverID);
-				if(worker != null && worker.WorkerState != WorkerStateType.NotRunning) {
+				if(worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 					// As with forwarders, the worker is stopped even if the user later cancels the
 					// delete.
 					worker.StoppWorker();

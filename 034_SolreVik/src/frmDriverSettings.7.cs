@@ -173,7 +173,7 @@ namespace SolreVik
                if (!RemoveStdHardware(rowFolderID, node2Remove.Text)) return;
                switch (((StdHardwareTagSettings)node2Remove.Tag).stdHardwareType)
                {
-                  case MEKM3.StdHardwareType.TransponderReader: btnTransponderReaderNew.Enabled = true; break;
+                  case MEKM3.StdHardwareType.TableReader: btnTransponderReaderNew.Enabled = true; break;
                   case MEKM3.StdHardwareType.Mailer: btnMailerNew.Enabled = true; break;
                }
                break;

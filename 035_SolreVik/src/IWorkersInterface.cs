@@ -10,7 +10,18 @@ namespace SolreVik
     {
         Invisible = 0, // Benutzeroberfläche wird nicht gezeigt
         Visible = 1, // Benutzeroberfläche wird gezeigt
-        Minimized = 2 // Benutzeroberfläche wird gezeigt, ist bis zu einem gewissen Grad minimiert
+        Minimized = 2, // Benutzeroberfläche wird gezeigt, ist bis zu einem gewissen Grad minimiert
+        VisibleDebugMode = 3, // Benutzeroberfläche wird mit Debug-Ausgaben gezeigt
+        // Die Namen, unter denen die Worker dieselben Werte nennen:
+        None = Invisible,
+        Hidden = Invisible,
+        NoVisibillity = Invisible,
+        Disable = Invisible,
+        Default = Visible,
+        Normal = Visible,
+        IsVisible = Visible,
+        WorkerWithLogWindowVisible = Visible,
+        VisibleRestricted = Minimized
     }
     /// <summary>
     /// Worker, i.e. Ports  with Mounting Robots attached

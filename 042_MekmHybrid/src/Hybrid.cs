@@ -1,4 +1,5 @@
 using System;
+using MEKM3.Connect;
 
 namespace MekmHybrid
 {

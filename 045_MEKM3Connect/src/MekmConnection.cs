@@ -33,6 +33,11 @@ namespace MEKM3.Connect
 		/// RecEcho gets the number of bytes received. Returns the number of bytes that came beyond
 		/// RecCount (they are consumed), or -1 when fewer than RecCount came within msTimeout.
 		/// </summary>
+		public int Send(byte[] SendData, byte[] RecData, ref int RecEcho, int RecCount)
+		{
+			return Send(SendData, RecData, ref RecEcho, RecCount, msTimeout);
+		}
+
 		public virtual int Send(byte[] SendData, byte[] RecData, ref int RecEcho, int RecCount, int msTimeout)
 		{
 			if (stream == null)

@@ -34,5 +34,14 @@ namespace MEKM3.Connect
         public static readonly string PortNotOpend;
         [Translation("Fehler beim Lesen von der Schnittstelle")]
         public static readonly string ReadError;
+
+        /// <summary>
+        /// Called for every TransObject on a language change (PreTranslateAllTransObjects shows a
+        /// message box where it is missing).
+        /// </summary>
+        public static void PreTranslate()
+        {
+            TranslateTransObject(typeof(MekmConnectionTranslations));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using ValsaRa;
+using MekmDataSetDa;
 using static ValsaRa.MekmDg;
 using SolreVik.Properties;
 using NordeTro;

@@ -9,7 +9,8 @@ using MEKM3;
 using MEKM3.DbIcons;
 using MEKM3.Remote.Client;
 using ValsaRa;
-using ValsaRa.DataSetDaTableAdapters;
+using MekmDataSetDa;
+using MekmDataSetDa.DataSetDaTableAdapters;
 using ValsaRa.DataSetDbIconsTableAdapters;
 using NordeTro;
 using MWControlSuite;
@@ -86,7 +87,7 @@ namespace SolreVik
 			Da = new MekmDa(Connection);
 
 			// Icons must exist before AddDgv below, which hands Icons.iListIcons to the columns.
-			Icons = new MEKM3.DbIcons.MekmIcons(this, IconHeight, Connection, MEKM3.DbIcons.MekmIcons.IconTypes.Modul);
+			Icons = new MEKM3.DbIcons.MekmIcons(this, IconHeight, Connection, MEKM3.DbIcons.MekmIcons.IconTypes.Modules);
 
 			// actualSoftwareUser is still null here; it is only set by
 			// SetSoftwareRights(SoftwareUser).
@@ -416,7 +417,7 @@ namespace SolreVik
 						btnOK.Visible = true;
 
 						// Do not show defect modules, as hybridtausch is really only possible for modules without defects
-						dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState = {(sbyte)ProgStates.ProgOK}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLock}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV2}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV3}) AND (ModulType <> {(int)ModulTypes.ModulesModularX}) AND (ModulType <> {(int)ModulTypes.ModulesNoEasyKey}) AND (ModulType <> {(int)ModulTypes.ModulesEasyKeyOffline})";
+						dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState = {(sbyte)ProgStates.ProgOK}) AND (ModulType <> {(int)ModulTypes.smartlock}) AND (ModulType <> {(int)ModulTypes.smartlockV2}) AND (ModulType <> {(int)ModulTypes.smartlockV3}) AND (ModulType <> {(int)ModulTypes.modularPro}) AND (ModulType <> {(int)ModulTypes.NoEasyKey}) AND (ModulType <> {(int)ModulTypes.EasyKeyOffline})";
 						tvModules.ClearSelNodes();
 					}
 					else
@@ -430,19 +431,19 @@ namespace SolreVik
 							switch ((thisHybridTypeVersionSub >> 16))
 							{
 								case 49:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.ModulesSmartLock})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.smartlock})";
 									break;
 								case 50:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.ModulesSmartLockV2})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.smartlockV2})";
 									break;
 								case 51:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.ModulesSmartLockV3})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.smartlockV3})";
 									break;
 								case 80:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.ModulesModularX})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType = {(int)ModulTypes.modularPro})";
 									break;
 								default:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLock}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV2}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV3}) AND (ModulType <> {(int)ModulTypes.ModulesModularX}) AND (ModulType <> {(int)ModulTypes.ModulesNoEasyKey}) AND (ModulType <> {(int)ModulTypes.ModulesEasyKeyOffline})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgInit}) AND (ModulType <> {(int)ModulTypes.smartlock}) AND (ModulType <> {(int)ModulTypes.smartlockV2}) AND (ModulType <> {(int)ModulTypes.smartlockV3}) AND (ModulType <> {(int)ModulTypes.modularPro}) AND (ModulType <> {(int)ModulTypes.NoEasyKey}) AND (ModulType <> {(int)ModulTypes.EasyKeyOffline})";
 									break;
 							}
 						}
@@ -451,19 +452,19 @@ namespace SolreVik
 							switch ((thisHybridTypeVersionSub >> 16))
 							{
 								case 49:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.ModulesSmartLock})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.smartlock})";
 									break;
 								case 50:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.ModulesSmartLockV2})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.smartlockV2})";
 									break;
 								case 51:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.ModulesSmartLockV3})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.smartlockV3})";
 									break;
 								case 80:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.ModulesModularX})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType = {(int)ModulTypes.modularPro})";
 									break;
 								default:
-									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLock}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV2}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV3}) AND (ModulType <> {(int)ModulTypes.ModulesModularX}) AND (ModulType <> {(int)ModulTypes.ModulesNoEasyKey}) AND (ModulType <> {(int)ModulTypes.ModulesEasyKeyOffline})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(IsValid=1) AND (ProgState >= {(sbyte)ProgStates.ProgOK}) AND (ModulType <> {(int)ModulTypes.smartlock}) AND (ModulType <> {(int)ModulTypes.smartlockV2}) AND (ModulType <> {(int)ModulTypes.smartlockV3}) AND (ModulType <> {(int)ModulTypes.modularPro}) AND (ModulType <> {(int)ModulTypes.NoEasyKey}) AND (ModulType <> {(int)ModulTypes.EasyKeyOffline})";
 									break;
 							}
 						}
@@ -472,19 +473,19 @@ namespace SolreVik
 							switch ((thisHybridTypeVersionSub >> 16))
 							{
 								case 49:
-									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.ModulesSmartLock})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.smartlock})";
 									break;
 								case 50:
-									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.ModulesSmartLockV2})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.smartlockV2})";
 									break;
 								case 51:
-									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.ModulesSmartLockV3})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.smartlockV3})";
 									break;
 								case 80:
-									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.ModulesModularX})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType = {(int)ModulTypes.modularPro})";
 									break;
 								default:
-									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType <> {(int)ModulTypes.ModulesSmartLock}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV2}) AND (ModulType <> {(int)ModulTypes.ModulesSmartLockV3}) AND (ModulType <> {(int)ModulTypes.ModulesModularX}) AND (ModulType <> {(int)ModulTypes.ModulesNoEasyKey}) AND (ModulType <> {(int)ModulTypes.ModulesEasyKeyOffline})";
+									dtModulesWithInit.DefaultView.RowFilter = $"(ModulType <> {(int)ModulTypes.smartlock}) AND (ModulType <> {(int)ModulTypes.smartlockV2}) AND (ModulType <> {(int)ModulTypes.smartlockV3}) AND (ModulType <> {(int)ModulTypes.modularPro}) AND (ModulType <> {(int)ModulTypes.NoEasyKey}) AND (ModulType <> {(int)ModulTypes.EasyKeyOffline})";
 									break;
 							}
 						}
@@ -583,20 +584,20 @@ namespace SolreVik
 				ReadOnly = true,
 				ImageList = Icons?.iListIcons
 			};
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesNoEasyKey, MekmLanguages.TranslateEnum(ModulTypes.ModulesNoEasyKey), MekmGuids.GuidModulTypeNoEasyKey.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesEasyKeyOffline, MekmLanguages.TranslateEnum(ModulTypes.ModulesEasyKeyOffline), MekmGuids.GuidModulTypeEasyKeyOffline.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesSmartLock, MekmLanguages.TranslateEnum(ModulTypes.ModulesSmartLock), MekmGuids.GuidModulTypeSmartLock.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesSmartLockV2, MekmLanguages.TranslateEnum(ModulTypes.ModulesSmartLockV2), MekmGuids.GuidModulTypeSmartLockV2.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesSmartLockV3, MekmLanguages.TranslateEnum(ModulTypes.ModulesSmartLockV3), MekmGuids.GuidModulTypeSmartLockV3.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesBasicSmart3, MekmLanguages.TranslateEnum(ModulTypes.ModulesBasicSmart3), MekmGuids.GuidModulTypeBasicSmart3.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesBasic, MekmLanguages.TranslateEnum(ModulTypes.ModulesBasic), MekmGuids.GuidModulTypeBasic.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesCrash2R, MekmLanguages.TranslateEnum(ModulTypes.ModulesCrash2R), MekmGuids.GuidModulTypeCrash2R.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesCrash2RC3, MekmLanguages.TranslateEnum(ModulTypes.ModulesCrash2RC3), MekmGuids.GuidModulTypeCrash2RC3.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesModularPlusBasic, MekmLanguages.TranslateEnum(ModulTypes.ModulesModularPlusBasic), MekmGuids.GuidModulTypeModularPlusBasic.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesModularPlusCrash, MekmLanguages.TranslateEnum(ModulTypes.ModulesModularPlusCrash), MekmGuids.GuidModulTypeModularPlusCrash.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesModularX, MekmLanguages.TranslateEnum(ModulTypes.ModulesModularX), MekmGuids.GuidModulTypeModularX.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesFleetCrash, MekmLanguages.TranslateEnum(ModulTypes.ModulesFleetCrash), MekmGuids.GuidModulTypeFleetCrash.ToString());
-			colModulType.DataListInternalAdd((int)ModulTypes.ModulesFleet, MekmLanguages.TranslateEnum(ModulTypes.ModulesFleet), MekmGuids.GuidModulTypeFleet.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.NoEasyKey, MekmLanguages.TranslateEnum(ModulTypes.NoEasyKey), MekmGuids.GuidModulTypeNoEasyKey.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.EasyKeyOffline, MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), MekmGuids.GuidModulTypeEasyKeyOffline.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.smartlock, MekmLanguages.TranslateEnum(ModulTypes.smartlock), MekmGuids.GuidModulTypeSmartLock.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.smartlockV2, MekmLanguages.TranslateEnum(ModulTypes.smartlockV2), MekmGuids.GuidModulTypeSmartLockV2.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.smartlockV3, MekmLanguages.TranslateEnum(ModulTypes.smartlockV3), MekmGuids.GuidModulTypeSmartLockV3.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.BasicSmart3, MekmLanguages.TranslateEnum(ModulTypes.BasicSmart3), MekmGuids.GuidModulTypeBasicSmart3.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.Basic, MekmLanguages.TranslateEnum(ModulTypes.Basic), MekmGuids.GuidModulTypeBasic.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.CrashPlus2R, MekmLanguages.TranslateEnum(ModulTypes.CrashPlus2R), MekmGuids.GuidModulTypeCrash2R.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.CrashPlus2RC3, MekmLanguages.TranslateEnum(ModulTypes.CrashPlus2RC3), MekmGuids.GuidModulTypeCrash2RC3.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.modularPlusBasic, MekmLanguages.TranslateEnum(ModulTypes.modularPlusBasic), MekmGuids.GuidModulTypeModularPlusBasic.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.modularPlusCrash, MekmLanguages.TranslateEnum(ModulTypes.modularPlusCrash), MekmGuids.GuidModulTypeModularPlusCrash.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.modularPro, MekmLanguages.TranslateEnum(ModulTypes.modularPro), MekmGuids.GuidModulTypeModularX.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.fleetCrash, MekmLanguages.TranslateEnum(ModulTypes.fleetCrash), MekmGuids.GuidModulTypeFleetCrash.ToString());
+			colModulType.DataListInternalAdd((int)ModulTypes.Fleet, MekmLanguages.TranslateEnum(ModulTypes.Fleet), MekmGuids.GuidModulTypeFleet.ToString());
 			colModulType.DataPropertyName = nameof(DataSetDa.DaModulesWithInitOrdersRow.ModulType);
 			colModulType.Visible = false;
 
@@ -1149,7 +1150,7 @@ namespace SolreVik
 					}
 					
 					var mt = (ModulTypes)row.ModulType;
-					if ((mt == ModulTypes.ModulesSmartLock) || (mt == ModulTypes.ModulesSmartLockV2) || (mt == ModulTypes.ModulesSmartLockV3))
+					if ((mt == ModulTypes.smartlock) || (mt == ModulTypes.smartlockV2) || (mt == ModulTypes.smartlockV3))
 					{
 						frmInfoBox.ShowDialog(this, Translate("Hybridtausch", "Modultausch vorbereiten"), Translate("HybridtauschSmartLock", "Für smart lock Module kann kein Modultausch vorbereitet werden."));
 						return;

@@ -13,6 +13,8 @@ namespace SELRONIA.Easykey.CrashRemote
         [Description("wlan")] Wlan,
         [Description("MC-WLAN-S0")] McWlanS0,
         [Description("bluetooth")] Bluetooth,
-        [Description("WLAN-S1")] WlanS1
+        [Description("WLAN-S1")] WlanS1,
+        // no controller selected
+        [Description("none")] None
     }
 }

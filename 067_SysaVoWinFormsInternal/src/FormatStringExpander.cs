@@ -242,6 +242,97 @@ namespace SysaVo.WinForms.Internal
 		}
 
 		/// <summary>
+		/// The items the expanded text is shown with, line by line: plain text as text items, each macro as the item
+		/// a handler gives (or its source text when no handler knows it). A line break in the text starts a new line.
+		/// </summary>
+		private List<List<IRenderableItem>> GetRenderLines()
+		{
+			List<List<IRenderableItem>> lines = new List<List<IRenderableItem>>();
+			List<IRenderableItem> line = new List<IRenderableItem>();
+			lines.Add(line);
+			ParseXmlIfNeeded();
+			foreach (Token token in tokens)
+			{
+				if (token.IsMacro)
+				{
+					IRenderableItem item = ExpandMacro(token);
+					line.Add(item != null ? item : new TextItem(token.Source));
+					continue;
+				}
+				string[] parts = token.Value.Replace("\r\n", "\n").Split('\n');
+				for (int i = 0; i < parts.Length; i++)
+				{
+					if (i > 0)
+					{
+						line = new List<IRenderableItem>();
+						lines.Add(line);
+					}
+					if (parts[i].Length != 0)
+						line.Add(new TextItem(parts[i]));
+				}
+			}
+			return lines;
+		}
+
+		private static SizeF MeasureLine(IGraphicsEx g, Font font, List<IRenderableItem> line)
+		{
+			SizeF size = SizeF.Empty;
+			foreach (IRenderableItem item in line)
+			{
+				SizeF itemSize = item.Measure(g, font);
+				size.Width += itemSize.Width;
+				size.Height = Math.Max(size.Height, itemSize.Height);
+			}
+			// An empty line still takes the height of the font.
+			if (size.Height == 0f)
+				size.Height = font.GetHeight();
+			return size;
+		}
+
+		/// <summary>
+		/// The size the expanded text takes when painted with <paramref name="font"/> (see <see cref="Paint"/>).
+		/// </summary>
+		public Size Measure(Font font)
+		{
+			using (IGraphicsEx g = GraphicsEx.CreateMeasuringGraphics())
+			{
+				SizeF total = SizeF.Empty;
+				foreach (List<IRenderableItem> line in GetRenderLines())
+				{
+					SizeF size = MeasureLine(g, font, line);
+					total.Width = Math.Max(total.Width, size.Width);
+					total.Height += size.Height;
+				}
+				return Size.Ceiling(total);
+			}
+		}
+
+		/// <summary>
+		/// Paints the expanded text from <paramref name="location"/>: the items of a line one after the other, the
+		/// lines one below the other.
+		/// </summary>
+		public void Paint(IGraphicsEx g, Font font, Color color, PointF location)
+		{
+			using (Brush brush = new SolidBrush(color))
+			{
+				float y = location.Y;
+				foreach (List<IRenderableItem> line in GetRenderLines())
+				{
+					float x = location.X;
+					float height = 0f;
+					foreach (IRenderableItem item in line)
+					{
+						SizeF size = item.Measure(g, font);
+						item.Paint(g, font, brush, new PointF(x, y));
+						x += size.Width;
+						height = Math.Max(height, size.Height);
+					}
+					y += height == 0f ? font.GetHeight() : height;
+				}
+			}
+		}
+
+		/// <summary>
 		/// Returns the item the first handler gives for <paramref name="token"/>, or null.
 		/// </summary>
 		public IRenderableItem ExpandMacro(Token token)

@@ -25,6 +25,19 @@ namespace SysaVo.WinForms.Internal
 		TextAntialiasing = TextAntiAlias,
 		Antialiasing = Border | Fill,
 		All = Border | Fill | TextAntiAlias,
+		/// <summary>Images drawn with high quality interpolation.</summary>
+		Image = 0x40,
+		// The names the parts of the library use for the same flags.
+		OFF = None,
+		SmoothOnly = Border,
+		UseAntialias = Antialiasing,
+		UsePrimitives = Antialiasing,
+		Primitives = Antialiasing,
+		PointsAntialiasing = Fill,
+		StringAntialiasing = TextAntiAlias,
+		Strings = TextAntiAlias,
+		/// <summary>Every text smoothing flag.</summary>
+		SmoothText = Text | TextAntiAlias | TextSystem,
 	}
 
 	/// <summary>

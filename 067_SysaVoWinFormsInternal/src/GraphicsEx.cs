@@ -783,6 +783,11 @@ namespace SysaVo.WinForms.Internal
 					Graphics.SmoothingMode = (m_smooth & SmoothFlags.SmoothDefault) != 0 ? SmoothingMode.Default : SmoothingMode.None;
 				}
 
+				if ((m_smooth & SmoothFlags.Image) != 0)
+				{
+					Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+				}
+
 				// Text hint precedence: TextSystem, then Text, then TextAntiAlias, else single-bit
 				// grid fit.
 				TextRenderingHint textHint;

@@ -10,6 +10,19 @@ namespace SysaVo.WinForms.Internal
 		int ID { get; }
 		CommandStyles Style { get; set; }
 		bool Checked { get; set; }
+		/// <summary>
+		/// Whether the command can be chosen (menus and toolbars show it greyed out otherwise).
+		/// </summary>
+		bool Enabled { get; set; }
+		/// <summary>
+		/// Whether menus and toolbars show the command.
+		/// </summary>
+		bool Visible { get; set; }
+		/// <summary>
+		/// The assembly-qualified name of the control a menu shows for the command (e.g. a gallery), or null for a
+		/// plain item.
+		/// </summary>
+		string ControlTypeName { get; set; }
 		CommandStates State { get; set; }
 		ISubCommandList SubCommands { get; }
 		ICommandCollection Commands { get; }

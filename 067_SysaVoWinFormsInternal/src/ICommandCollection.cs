@@ -13,6 +13,20 @@ namespace SysaVo.WinForms.Internal
 		/// Returns the command with the id <paramref name="id"/>, or null.
 		/// </summary>
 		SysaVo.WinForms.Command GetCommandFromIndex(int id);
+		/// <summary>
+		/// The index of the command with <paramref name="id"/>, or -1.
+		/// </summary>
+		int GetCommandIndexFromID(int id);
+		/// <summary>
+		/// The number of commands.
+		/// </summary>
+		int Count { get; }
+		/// <summary>
+		/// Loads <paramref name="count"/> commands (texts, images, styles) from <paramref name="resources"/>; their ids
+		/// run from <paramref name="idBase"/> up to <paramref name="lastId"/>, and <paramref name="subMenuId"/> is the id of
+		/// the submenu that holds them.
+		/// </summary>
+		void Init(System.Resources.ResourceSet resources, int count, int idBase, int lastId, int subMenuId);
 		CultureInfo Culture { get; }
 		/// <summary>
 		/// While set, changes of commands do not mark them dirty.

@@ -578,10 +578,25 @@ namespace SysaVo.WinForms.Internal
 				}
 			}
 		}
-		public class ContainerCollection
+		public class ContainerCollection : System.Collections.Generic.IEnumerable<KeyValuePair<int, IPropertyManagerContainer>>
 		{
 			KeyValuePair<int, IPropertyManagerContainer>[] managers;
 			int count;
+
+			/// <summary>
+			/// The containers added, with their property index, in the order they were added (so a collection
+			/// initializer can list them).
+			/// </summary>
+			public System.Collections.Generic.IEnumerator<KeyValuePair<int, IPropertyManagerContainer>> GetEnumerator()
+			{
+				for (int i = 0; i < count; i++)
+					yield return managers[i];
+			}
+
+			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+			{
+				return GetEnumerator();
+			}
 			public ContainerCollection (int count)
 			{
 				// Capacity is fixed; adding more than count containers throws

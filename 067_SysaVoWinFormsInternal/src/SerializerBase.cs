@@ -188,6 +188,19 @@ namespace SysaVo.WinForms.Internal
 		/// </summary>
 		protected const string DefaultFontName = "Microsoft Sans Serif";
 
+		private static Font defaultFont;
+
+		/// <summary>
+		/// The font a persisted object gets when neither the stream nor an ambient gives one: 8.25 pt
+		/// <see cref="DefaultFontName"/>, shared and never disposed.
+		/// </summary>
+		public static Font DefaultFont()
+		{
+			if (defaultFont == null)
+				defaultFont = new Font(DefaultFontName, 8.25f);
+			return defaultFont;
+		}
+
 		/// <summary>
 		/// Reads a colour as a text writer writes it: a colour name, or "#" and the ARGB value in hex (e.g. "#ffff0000").
 		/// </summary>

@@ -43,7 +43,11 @@ namespace SysaVo.WinForms.Data
         ///a * null = null
         ///a + null = a, (assuming null as 0)
         /// </summary>
-        AssumeValue
+        AssumeValue,
+        /// <summary>
+        /// The name callers use for <see cref="AssumeValue"/>: a missing value reads as the field's NullValue.
+        /// </summary>
+        UseNullValue = AssumeValue
     }
 
     /// <summary>

@@ -108,7 +108,7 @@ namespace SysaVo.WinForms.Data
                     if(DataOriginIsKnown)
                         return OriginNumericOperandProtected;
                     else
-                        return TOperandToNumeric(new HackFieldOperand<T>(DataField));
+                        return TOperandToNumeric((IOperand<T>)DataField.CreateLeafOperand());
                 }
             }
 

@@ -235,7 +235,7 @@ namespace SysaVo.WinForms.Data
 				// MergeYears is written only when index 0 is marked for serialization.
 				base.Save(writer);
 				c.Save(writer);
-				IPersistBase.DeclarativeOption style = writer.Style;
+				SysaVo.WinForms.Internal.PersistableStyle style = writer.Style;
 				if (c.ShouldSerialize(writer, 0)) {
 					writer.Write("MergeYears", mergeYears);
 				}

@@ -85,7 +85,7 @@ namespace SysaVo.WinForms.Data {
 			// fixed value.
 			if(value is VariableDateTime) {
 				VariableDateTime var = (VariableDateTime)value;
-				return var.GetLeaf();
+				return (ILeafOperand)var.GetLeaf();
 			}else{
 				DateTimeLeaf leaf = new DateTimeLeaf();
 				try{

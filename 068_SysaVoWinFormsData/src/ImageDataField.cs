@@ -357,7 +357,7 @@ namespace SysaVo.WinForms.Data
 			if (group.Count > 0)
 				result = GetValue(group[0]);
 
-			if (result == null && this.NullUsage != default(DataFieldNullUsage))
+			if (result == null && this.NullUsage != default(NullUsage))
 				result = this.NullValue;
 
 			return result;

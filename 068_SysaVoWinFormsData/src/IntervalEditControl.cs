@@ -55,6 +55,33 @@ namespace SysaVo.WinForms.Data
         private EventHandler lowerGroupClicked;
 
         /// <summary>
+        /// Occurs after the intervals or the selected interval have changed.
+        /// </summary>
+        public event EventHandler IntervalsChanged
+        {
+            add { intervalsChanged += value; }
+            remove { intervalsChanged -= value; }
+        }
+
+        /// <summary>
+        /// Occurs when the upper group button is clicked.
+        /// </summary>
+        public event EventHandler UpperGroupClicked
+        {
+            add { upperGroupClicked += value; }
+            remove { upperGroupClicked -= value; }
+        }
+
+        /// <summary>
+        /// Occurs when the lower group button is clicked.
+        /// </summary>
+        public event EventHandler LowerGroupClicked
+        {
+            add { lowerGroupClicked += value; }
+            remove { lowerGroupClicked -= value; }
+        }
+
+        /// <summary>
         /// The container holding all of the designer-created controls.
         /// </summary>
         private IContainer designerCreatedControls;

@@ -636,7 +636,7 @@ namespace SysaVo.WinForms.Data
 
 			// When the stream is not being deserialized, any property missing from it is reset to
 			// its default instead of keeping its current value.
-			bool resetUnread = (reader.Style & PersistStyles.Deserializing) == 0;
+			bool resetUnread = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			// tryGet is cleared before each property so one property's read result cannot suppress
 			// the reset of the next.
 			bool tryGet = false;

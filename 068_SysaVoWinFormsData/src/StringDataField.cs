@@ -505,6 +505,15 @@ namespace SysaVo.WinForms.Data
             }   // m_list_CollectionChanged
 
             /// <summary>
+            /// Reports an item of the list changed in place (e.g. its title edited), which the list itself does not
+            /// notice: the list is marked as set and the data is recomputed.
+            /// </summary>
+            internal void OnGroupingValueChanged() {
+                m_propertyManager.Set(ListOfValuesGroupingPropertyIndexes.ItemsIndex);
+                InvalidateData();
+            }
+
+            /// <summary>
             /// Gets a mutable collection of items specified the list of values.
             /// </summary>
             public Collection<SysaVo.WinForms.Data.StringDataField.ListOfValuesItem> List {

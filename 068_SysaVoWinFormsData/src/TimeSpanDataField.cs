@@ -11,7 +11,7 @@ namespace SysaVo.WinForms.Data
   /// <summary>
   /// A data field whose values are durations (<see cref="TimeSpan"/>).
   /// </summary>
-  public sealed class TimeSpanDataField : DataField, IPropertyManagerContainer
+  public sealed partial class TimeSpanDataField : DataField, IPropertyManagerContainer
   {
     private static readonly string[] pl = { "AggregationMethod", "GroupMembership", "Precision" };
     private IAggregationMethod<TimeSpan?> aggregationMethod;

@@ -134,7 +134,7 @@ namespace SysaVo.WinForms.Data {
         propertyManager.Load(reader);
         // When the reader's style does not include Models, any property missing from the stream is
         // reset to its default instead of keeping its current value.
-        bool exclude_container = (((IPersistBase)reader).Style & PersistType.Models) == 0;
+        bool exclude_container = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
         bool result = false;
   
         if(propertyManager.ShouldSerialize(reader, 0)) {
@@ -220,7 +220,7 @@ namespace SysaVo.WinForms.Data {
         if(e.ListChangedType == ListChangedType.ItemAdded)
           // set backward reference
           groupIntervals[e.NewIndex].GroupMembership = this;
-        MakeDirty();
+        InvalidateData();
       } // OnIntervalsChanged
   
       private void AttachIntervalsHandler(IPersistReader reader) {
@@ -243,7 +243,7 @@ namespace SysaVo.WinForms.Data {
           // the field is null therefore still marks the property as set and serializable.
           if(lowerTitle != value) {
             lowerTitle = propertyManager.Set<string>(value, 0);
-            MakeDirty();
+            InvalidateData();
           } // if
         } // set
       } // LowerGroupTitle
@@ -262,7 +262,7 @@ namespace SysaVo.WinForms.Data {
           // null is still recorded as a set value.
           if(upperTitle != value) {
             upperTitle = propertyManager.Set<string>(value, 1);
-            MakeDirty();
+            InvalidateData();
           } // if
         } // set
       } // UpperGroupTitle

@@ -742,7 +742,7 @@ namespace DravoTec.WinForms.Galleries
 			int sign = attr.axisY.Inverted ? -1 : 1;
 			double min;
 			double max;
-			attr.axisY.b(out min, out max);
+			attr.axisY.GetScaleRange(out min, out max);
 			bool belowRange = baseline < min || baseline < attr.scaleY.From;
 			bool aboveRange = baseline > max || baseline > attr.scaleY.To;
 			if (!belowRange && !aboveRange)
@@ -877,7 +877,7 @@ namespace DravoTec.WinForms.Galleries
 			int sign = attr.axisY.Inverted ? -1 : 1;
 			double min;
 			double max;
-			attr.axisY.b(out min, out max);
+			attr.axisY.GetScaleRange(out min, out max);
 			if (baseline < attr.scaleY.From || baseline > attr.scaleY.To || baseline < min || baseline > max)
 			{
 				return;

@@ -98,7 +98,7 @@ namespace DravoTec.WinForms.Galleries {
 		/// </summary>
 		private void ILoad(IPersistReader Reader) {
 			propertyManager.Load(Reader);
-			bool resetMissing = ((Reader.Style & PersistStyle.Import) == 0);
+			bool resetMissing = ((Reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
 			bool read = false;
 
 			if (propertyManager.ShouldSerialize(Reader, SlotIndexes.Slot0)) {
@@ -746,9 +746,9 @@ namespace DravoTec.WinForms.Galleries {
 							y = 100;
 						}
 
-						int baseV = Atrb.axisY.ValueToPixelPos(scaleInfo, Atrb.scaleY, 0d);
-						Diff = Math.Abs(Atrb.axisY.ValueToPixelPos(scaleInfo, Atrb.scaleY, y) - baseV);
-						Height = Math.Abs(Atrb.axisY.ValueToPixelPos(scaleInfo, Atrb.scaleY, li.yFromValue) - baseV);
+						int baseV = Atrb.axisY.ComputeScaledOffset(scaleInfo, Atrb.scaleY, 0d);
+						Diff = Math.Abs(Atrb.axisY.ComputeScaledOffset(scaleInfo, Atrb.scaleY, y) - baseV);
+						Height = Math.Abs(Atrb.axisY.ComputeScaledOffset(scaleInfo, Atrb.scaleY, li.yFromValue) - baseV);
 					}
 
 					if (!Paint.IsFlag(AttributesFlags.Show3D))

@@ -91,7 +91,7 @@ namespace DravoTec.WinForms.Galleries
 			m_propPath.Load(reader);
 			// Only non-intrinsic loads reset settings that are missing from the stream back to
 			// their defaults. Intrinsic loads leave current values as they are.
-			resetMissing = (((IPersistBase)reader).Style & PersistStyle.Intrinsic) == 0;
+			resetMissing = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			succeeded = false;
 			if (m_propPath.ShouldSerialize( reader, 0))

@@ -107,7 +107,7 @@ namespace DravoTec.WinForms.Galleries {
             this.pm.Load(reader);
             // Unless default values are serialized, a property missing from the stream means it is
             // at its default. It is therefore reset rather than left with its current value.
-            resetMissing = (reader.Style & PersistStyle.SerializeDefaultValues) == 0;
+            resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             found = false;
             if (this.pm.ShouldSerialize(reader, 0)) {
                 float tension = 0f;
@@ -331,11 +331,11 @@ namespace DravoTec.WinForms.Galleries {
 				if (bufferIndex >= _linePoints.Length) return count;
 				double transformedXValue = pmb.GetXValue( attr.seriesIndex, pointIndex, attr.axisX, attr.typeProp );
 				_linePoints[bufferIndex].X = attr.axisX.a( pmb.m_scaleInfo, attr.axisX.Scale, transformedXValue );
-				_linePoints[bufferIndex].Y = attr.axisY.a( pmb.m_scaleInfo, attr.scaleY, yValue );
+				_linePoints[bufferIndex].Y = attr.axisY.ComputeScaledOffset( pmb.m_scaleInfo, attr.scaleY, yValue );
 				if (_polyPoints != null) {
 					// The Y value from YFrom is overwritten on the next line. As a result, the
 					// base guard slots end up holding the line's Y and not YFrom.
-					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].Y = attr.axisY.a( pmb.m_scaleInfo, attr.scaleY, pmb.m_scaleInfo.m_data.YFrom[ attr.seriesIndex, pointIndex ] );
+					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].Y = attr.axisY.ComputeScaledOffset( pmb.m_scaleInfo, attr.scaleY, pmb.m_scaleInfo.m_data.YFrom[ attr.seriesIndex, pointIndex ] );
 					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].Y = _linePoints[bufferIndex].Y;
 				}
 				count++;

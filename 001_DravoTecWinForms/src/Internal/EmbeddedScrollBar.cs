@@ -556,6 +556,22 @@ namespace DravoTec.WinForms.Internal
             }
         }
 
+        /// <summary>
+        /// Marks the bar as hot (pointer over it) for the next paint of <paramref name="owner"/>.
+        /// </summary>
+        internal void b(DravoTec.WinForms.SeriesPainter painter, object owner, bool hot)
+        {
+            isHotBar = hot;
+        }
+
+        /// <summary>Whether the pointer is over the bar.</summary>
+        internal bool IsHotBar
+        {
+            get { return isHotBar; }
+        }
+
+        private bool isHotBar;
+
         [System.Flags]
         public enum Flags
         {

@@ -14,5 +14,8 @@ namespace DravoTec.WinForms.Internal
     public interface ITextEditor
     {
         void Attach(ILabelReceiver receiver);
+
+        /// <summary>The text shown for the item in its collection's labels.</summary>
+        string Text { get; set; }
     }
 }

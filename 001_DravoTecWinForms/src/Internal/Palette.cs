@@ -177,6 +177,15 @@ namespace DravoTec.WinForms.Internal
             return new List<string>(definitions.Keys).ToArray();
         }
 
+        /// <summary>The series colours of a palette (empty for an unknown name).</summary>
+        internal static Color[] GetSeriesColors(string paletteName)
+        {
+            if (string.IsNullOrEmpty(paletteName))
+                return new Color[0];
+            Palette palette = new Palette(paletteName);
+            return palette.definition != null ? (Color[])palette.definition.Series.Clone() : new Color[0];
+        }
+
         /// <summary>Draws the series colours of a palette side by side, as the palette menu shows them.</summary>
         public static void DrawPreview(Graphics graphics, Rectangle bounds, string paletteName)
         {

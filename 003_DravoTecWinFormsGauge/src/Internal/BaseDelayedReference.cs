@@ -196,7 +196,7 @@ namespace DravoTec.WinForms.Gauge.Internal
 
             // Reads as true only when the reader's style lacks the IsSet flag; together with a
             // missing "GaugeIndex" entry this causes the reset below.
-            bool        nestedIsAnyPropertySet   = (reader.Style & PersistStyle.IsSet) == 0;
+            bool        nestedIsAnyPropertySet   = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             bool        flag                     = false;
 
             if (_manager.ShouldSerialize(reader, Defaults.Zero))

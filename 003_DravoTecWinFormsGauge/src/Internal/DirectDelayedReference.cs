@@ -236,7 +236,7 @@ namespace DravoTec.WinForms.Gauge.Internal
 
 			// Outside the Shaded style, an index that is absent from the stream is reset to -1
 			// rather than keeping whatever value the object held before loading.
-			bool h = ((reader.Style & PersistStyle.Shaded) == 0);
+			bool h = ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
 			bool u = false;
 
 			if (propertyManager.ShouldSerialize(reader, PropertyKeys.ScaleIndexKey))

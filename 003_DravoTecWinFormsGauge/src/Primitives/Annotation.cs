@@ -285,7 +285,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 
 			// Without the Content style, a load replaces all state, so an angle absent from the
 			// input falls back to the default instead of keeping its current value.
-			bool resetMissing = ( reader.Style & PersistStyle.Content ) == 0;
+			bool resetMissing = ( reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues ) == 0;
 			bool found = false;
 			if (this.propertyManager.ShouldSerialize(reader, PropertyIndex.LayoutIndex)) {
 				// The layout is replaced only when the reader actually found an entry; otherwise

@@ -222,7 +222,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
             m_PropertyManager.Load(reader);
             // Without WriteAll, a stream may omit unset properties, so any property absent from it
             // is reset to its default instead of keeping the current value.
-            bool resetMissing = ((reader.Style & PersistWriterStyle.WriteAll) == 0);
+            bool resetMissing = ((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0);
             bool propertyRead = false;
             if (m_PropertyManager.ShouldSerialize(reader, PropertyIndex.ToolTipIndex)) {
                 string toolTip = null;

@@ -112,7 +112,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 			this.propertyManager.Load(reader);
 			// Merge is the only style bit tested: without it the load is full, so an Index absent
 			// from the stream must fall back to -1 rather than keep the old position.
-			bool isFullLoad = (reader.Style & SysaVo.WinForms.Internal.PersistStyle.Merge) == 0;
+			bool isFullLoad = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Merge) == 0;
 			bool isReadOk = false;
 			if (this.propertyManager.ShouldSerialize(reader, 0))
 			{

@@ -244,7 +244,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 		{
 			m_propertyManager.Save(writer);
 			IPersistBase persistBase = writer;
-			PersistStyle style = persistBase.Style;
+			SysaVo.WinForms.Internal.PersistableStyle style = persistBase.Style;
 
 			// Each property is written only when the property manager reports it should be
 			// serialized, which keeps unset properties out of the stream.

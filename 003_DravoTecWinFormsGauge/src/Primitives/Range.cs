@@ -263,7 +263,7 @@ namespace DravoTec.WinForms.Gauge.Primitives
 
 			this.propertyManager.Load(reader);
 			// Inheritance applies unless the reader's style carries PersistStyles.NoInherit.
-			bool inheritFromParent = (((IPersistBase)reader).Style & PersistStyles.NoInherit) == 0;
+			bool inheritFromParent = (((IPersistBase)reader).Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool loaded = false;
 
 			if (this.propertyManager.ShouldSerialize(reader, 0))

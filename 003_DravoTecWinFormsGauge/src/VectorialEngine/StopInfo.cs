@@ -178,9 +178,9 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
         }
         protected virtual void Load(IPersistReader reader) {
             this.Properties.Load(reader);
-            // A Complete style reader holds every property, so a missing value keeps the current
+            // A KeepOldValues style reader holds every property, so a missing value keeps the current
             // one. Otherwise a value that is absent or skipped is reset to its default.
-            bool allProperties = (reader.Style & PersistStyle.Complete) == PersistStyle.Complete;
+            bool allProperties = (reader.Style & PersistableStyle.KeepOldValues) == PersistableStyle.KeepOldValues;
             bool isSet = false;
 
             if(Properties.ShouldSerialize(reader, PropertyIndex.Offset)) {

@@ -436,7 +436,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 			// A shallow load (NotShallow not set) treats any value absent from the stream as a
 			// reset to default, so the object matches the stream exactly; a deep load leaves
 			// absent values untouched.
-			bool isShallow = (reader.Style & PersistStyle.NotShallow) == 0;
+			bool isShallow = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 
 			if (Properties.ShouldSerialize(reader, PropertyIndex.Id))
 			{

@@ -476,7 +476,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 
             // In non-XML persistence, a point that is not read is reset to zero. In XML
             // persistence, the current value is kept.
-            bool resetMissing = (reader.Style & PersistStyle.XML) == 0;
+            bool resetMissing = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
             bool isRead = false;
 
             if (Properties.ShouldSerialize(reader, PropertyIndex.Start))

@@ -244,7 +244,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 
             // True when the reader is not in document style; only then are missing values reset to
             // their defaults.
-            bool doc = (0 == (reader.Style & PersistStyles.Document));
+            bool doc = (0 == (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues));
             bool retval = false;
 
             if (Properties.ShouldSerialize(reader, PropertyIndex.Center))

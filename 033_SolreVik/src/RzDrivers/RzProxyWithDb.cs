@@ -408,7 +408,7 @@ namespace RzDrivers
                             // reported as an info message.
                             throw exc;
                         }
-                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_InvalidPositionX, WorkerMessageType.InfoMessage, ErrorSource, FullName, ModulID, AlroLor.SourceCompanyTypes.MekmModulesDrivers, exc.Message, exc));
+                        OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_InvalidPositionX, WorkerMessageType.Info, ErrorSource, FullName, ModulID, AlroLor.SourceCompanyTypes.SELRONIA, exc.Message, exc));
                         actualGpsPositionX = "";
                     }
                 }
@@ -691,7 +691,7 @@ namespace RzDrivers
             int NextOrderID = LastOrderID;
             int CurrentOrderID = 0;
             object CurrentOrderIDObject;
-            ValsaRa.DataSetDa.DaOrdersDataTable DaOrdersTable = null;
+            MekmDataSetDa.DataSetDa.DaOrdersDataTable DaOrdersTable = null;
 
             // A nonzero LastOrderID continues the search after that id at the current
             // ActualPriority. Zero starts a fresh search at the highest priority.
@@ -1007,17 +1007,17 @@ namespace RzDrivers
         {
             string ErrorText = MekmLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
             ErrorText = string.Format(ErrorText, e.Param);
-            MEKM3.WorkerMessageType type = MEKM3.WorkerMessageType.ErrorMessage;
+            MEKM3.WorkerMessageType type = MEKM3.WorkerMessageType.Error;
             switch (e.ErrorLevel)
             {
                 case DriverErrorEventArgs.DriverErrorLevel.Error:
-                    type = MEKM3.WorkerMessageType.ErrorMessage;
+                    type = MEKM3.WorkerMessageType.Error;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Failure:
-                    type = MEKM3.WorkerMessageType.FailureMessage;
+                    type = MEKM3.WorkerMessageType.Error;
                     break;
                 case DriverErrorEventArgs.DriverErrorLevel.Info:
-                    type = MEKM3.WorkerMessageType.InfoMessage;
+                    type = MEKM3.WorkerMessageType.Info;
                     break;
             }
 
@@ -1058,15 +1058,15 @@ namespace RzDrivers
                     }
                     break;
             }
-            if (type == WorkerMessageType.FailureMessage)
+            if (type == WorkerMessageType.Error)
             {
                 // The error number is the driver error start plus the error type value. Failures
                 // also get the unexpected-stop text prefixed.
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs((ErrorNums)((long)ErrorNums.ERR_Driver_Error_START + (long)e.ErrorType), type, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.MekmModulesDrivers, SolreVik.MekmDriversCommonTranslation.StopUnexpectedDriver, SolreVik.MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + ErrorText, e.Exception));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs((ErrorNums)((long)ErrorNums.ERR_Driver_Error_START + (long)e.ErrorType), type, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, SolreVik.MekmDriversCommonTranslation.StopUnexpectedDriver, SolreVik.MekmDriversCommonTranslation.StopUnexpectedDriver + "\n" + ErrorText, e.Exception));
             }
             else
             {
-                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs((ErrorNums)((long)ErrorNums.ERR_Driver_Error_START + (long)e.ErrorType), type, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.MekmModulesDrivers, ErrorText, e.Exception));
+                OnErrorMessage(new MekmBackgroundServiceErrorEventArgs((ErrorNums)((long)ErrorNums.ERR_Driver_Error_START + (long)e.ErrorType), type, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ErrorText, e.Exception));
             }
         }
     }

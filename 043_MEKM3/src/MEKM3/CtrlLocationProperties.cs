@@ -167,7 +167,7 @@ namespace MEKM3
 
         private void Icons_IconAdded( Guid IconID, MekmIcons.IconTypes IconType )
         {
-            if (IconType == MekmIcons.IconTypes.PROFILE)
+            if (IconType == MekmIcons.IconTypes.Profiles)
             {
                 if (Activated)
                 {
@@ -252,7 +252,7 @@ namespace MEKM3
             // again while the panel is inactive.
             if (iconsAdded)
             {
-                Database.Icons.IcmbGetIcons( icmbIcons, MekmIcons.IconTypes.PROFILE );
+                Database.Icons.IcmbGetIcons( icmbIcons, MekmIcons.IconTypes.Profiles );
                 iconsAdded = false;
             }
 
@@ -316,7 +316,7 @@ namespace MEKM3
             if (SelectedLocationsRow != null)
             {
                 // Guid.Empty means no icon was added; then nothing changes.
-                Guid newIconId = Database.Icons.AddIcon( this, MekmIcons.IconTypes.PROFILE );
+                Guid newIconId = Database.Icons.AddIcon( this, MekmIcons.IconTypes.Profiles );
                 if (newIconId != Guid.Empty)
                 {
                     icmbIcons.Items.Add( newIconId, "", newIconId );

@@ -17,6 +17,7 @@ using System.Drawing.Imaging;
 using MekmGlobalException;
 using ElviLix;
 using System.Net.Cache;
+using MekmModulTreeView;
 
 namespace MEKM3
 {

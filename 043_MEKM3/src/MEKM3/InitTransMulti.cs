@@ -49,15 +49,14 @@ namespace MEKM3
         {
             switch (treeType)
             {
-                case TreeTypes.Modul:
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     MainTreeModules.SelectionChanged += mainTreeModules_SelectionChanged;
                     base.Init(Database, softwareUser);
                     // The manual call passes the tree's current node and count, so the first load
                     // matches a real selection event.
                     mainTreeModules_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(MainTreeModules.SelNode, MainTreeModules.SelNodesCount));
                     break;
-                case TreeTypes.User:
+                case TreeTypes.UsersTree:
                     // User and Battery trees share one handler, because both only trigger a full
                     // refresh.
                     MainTreeUsers.SelectionChanged += mainTreeUsersBatteries_SelectionChanged;
@@ -66,27 +65,27 @@ namespace MEKM3
                     // above. The same holds for the other cases below.
                     mainTreeUsersBatteries_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeUsers.SelNode, mainTreeUsers.SelNodesCount));
                     break;
-                case TreeTypes.Location:
+                case TreeTypes.LocationsTree:
                     MainTreeLocations.SelectionChanged += mainTreeLocations_SelectionChanged;
                     base.Init(Database, softwareUser);
                     mainTreeLocations_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeLocations.SelNode, mainTreeLocations.SelNodesCount));
                     break;
-                case TreeTypes.Battery:
+                case TreeTypes.BatteryTree:
                     MainTreeBatteries.SelectionChanged += mainTreeUsersBatteries_SelectionChanged;
                     base.Init(Database, softwareUser);
                     mainTreeUsersBatteries_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeBatteries.SelNode, mainTreeBatteries.SelNodesCount));
                     break;
-                case TreeTypes.Profiles:
+                case TreeTypes.ProfilesTree:
                     MainTreeProfiles.SelectionChanged += mainTreeProfiles_SelectionChanged;
                     base.Init(Database, softwareUser);
                     mainTreeProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeProfiles.SelNode, mainTreeProfiles.SelNodesCount));
                     break;
-                case TreeTypes.AlarmProfiles:
+                case TreeTypes.AlarmProfilesTree:
                     MainTreeAlarmProfiles.SelectionChanged += mainTreeAlarmProfiles_SelectionChanged;
                     base.Init(Database, softwareUser);
                     mainTreeAlarmProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeAlarmProfiles.SelNode, mainTreeAlarmProfiles.SelNodesCount));
                     break;
-                case TreeTypes.SwRights:
+                case TreeTypes.SwRightsTree:
                     MainTreeSwRights.SelectionChanged += MainTreeSwRights_SelectionChanged;
                     base.Init(Database, softwareUser);
                     MainTreeSwRights_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeSwRights.SelNode, mainTreeSwRights.SelNodesCount));
@@ -117,26 +116,25 @@ namespace MEKM3
 
             switch (treeType)
             {
-                case TreeTypes.Modul:
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     MainTreeModules.SelectionChanged -= mainTreeModules_SelectionChanged;
                     break;
-                case TreeTypes.User:
+                case TreeTypes.UsersTree:
                     MainTreeUsers.SelectionChanged -= mainTreeUsersBatteries_SelectionChanged;
                     break;
-                case TreeTypes.Location:
+                case TreeTypes.LocationsTree:
                     MainTreeLocations.SelectionChanged -= mainTreeLocations_SelectionChanged;
                     break;
-                case TreeTypes.Battery:
+                case TreeTypes.BatteryTree:
                     MainTreeBatteries.SelectionChanged -= mainTreeUsersBatteries_SelectionChanged;
                     break;
-                case TreeTypes.Profiles:
+                case TreeTypes.ProfilesTree:
                     MainTreeProfiles.SelectionChanged -= mainTreeProfiles_SelectionChanged;
                     break;
-                case TreeTypes.AlarmProfiles:
+                case TreeTypes.AlarmProfilesTree:
                     MainTreeAlarmProfiles.SelectionChanged -= mainTreeAlarmProfiles_SelectionChanged;
                     break;
-                case TreeTypes.SwRights:
+                case TreeTypes.SwRightsTree:
                     MainTreeSwRights.SelectionChanged -= MainTreeSwRights_SelectionChanged;
                     break;
                 // Types without a tree subscribed nothing in Init, so there is nothing to remove.
@@ -352,11 +350,10 @@ namespace MEKM3
         {
             switch (treeType)
             {
-                case TreeTypes.Modul:
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     MainTreeModules.SelectRoot();
                     break;
-                case TreeTypes.Location:
+                case TreeTypes.LocationsTree:
                     MainTreeLocations.SelectRoot();
                     break;
                 default:
@@ -377,20 +374,19 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelNodesCount;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelNodesCount;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelNodesCount;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelNodesCount;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return MainTreeProfiles.SelNodesCount;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return MainTreeAlarmProfiles.SelNodesCount;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelNodesCount;
 
                     default:
@@ -406,20 +402,19 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedNodeNames;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedNodeNames;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelectedNodeNames;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedNodeNames;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return MainTreeProfiles.SelectedNodeNames;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return MainTreeAlarmProfiles.SelectedNodeNames;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedNodeNames;
 
                     default:
@@ -438,20 +433,19 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedGroupNodeNames;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedGroupNodeNames;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelectedGroupNodeNames;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedGroupNodeNames;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return MainTreeProfiles.SelectedGroupNodeNames;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return MainTreeAlarmProfiles.SelectedGroupNodeNames;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedGroupNodeNames;
 
                     default:
@@ -467,20 +461,19 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedScopeNodeNames;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedScopeNodeNames;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelectedScopeNodeNames;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedScopeNodeNames;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return MainTreeProfiles.SelectedScopeNodeNames;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return MainTreeAlarmProfiles.SelectedScopeNodeNames;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedScopeNodeNames;
 
                     default:
@@ -500,16 +493,15 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedNodeText;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedNodeText;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelectedNodeText;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedNodeText;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedNodeText;
 
                     default:
@@ -528,16 +520,15 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedNodeID;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedNodeID;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelectedNodeID;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedNodeID;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedNodeID;
 
                     default:
@@ -553,20 +544,19 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelNode;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelNode;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelNode;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelNode;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return MainTreeProfiles.SelNode;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return MainTreeAlarmProfiles.SelNode;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelNode;
 
                     default:
@@ -582,16 +572,15 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedNodeIcon;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedNodeIcon;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return MainTreeLocations.SelectedNodeIcon;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedNodeIcon;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedNodeIcon;
 
                     default:
@@ -611,14 +600,13 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedModulRows.GroupIDs;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return MainTreeUsers.SelectedUserRows.GroupIDs;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return MainTreeBatteries.SelectedUserRows.GroupIDs;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return MainTreeSwRights.SelectedUserRows.GroupIDs;
                     default:
                         throw new Exception("TreeType not assigned");
@@ -642,26 +630,25 @@ namespace MEKM3
         {
             switch (TreeType)
             {
-                case TreeTypes.Modul:
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     MainTreeModules.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
-                case TreeTypes.User:
+                case TreeTypes.UsersTree:
                     mainTreeUsers.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
-                case TreeTypes.Location:
+                case TreeTypes.LocationsTree:
                     mainTreeLocations.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
-                case TreeTypes.Battery:
+                case TreeTypes.BatteryTree:
                     mainTreeBatteries.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
-                case TreeTypes.Profiles:
+                case TreeTypes.ProfilesTree:
                     mainTreeProfiles.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
-                case TreeTypes.AlarmProfiles:
+                case TreeTypes.AlarmProfilesTree:
                     mainTreeAlarmProfiles.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
-                case TreeTypes.SwRights:
+                case TreeTypes.SwRightsTree:
                     mainTreeSwRights.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
                 case TreeTypes.None:
@@ -680,7 +667,7 @@ namespace MEKM3
         {
             get
             {
-                if (treeType == TreeTypes.Modul) return MainTreeModules.SelectedModulRows;
+                if (treeType == TreeTypes.ModulesTree) return MainTreeModules.SelectedModulRows;
                 else return null;
             }
         }
@@ -694,7 +681,7 @@ namespace MEKM3
         {
             get
             {
-                if (treeType == TreeTypes.User) return mainTreeUsers.SelectedUserRows;
+                if (treeType == TreeTypes.UsersTree) return mainTreeUsers.SelectedUserRows;
                 else return null;
             }
         }
@@ -704,7 +691,7 @@ namespace MEKM3
         {
             get
             {
-                if (treeType == TreeTypes.SwRights) return mainTreeSwRights.SelectedUserRows;
+                if (treeType == TreeTypes.SwRightsTree) return mainTreeSwRights.SelectedUserRows;
                 else return null;
             }
         }
@@ -714,7 +701,7 @@ namespace MEKM3
         {
             get
             {
-                if (treeType == TreeTypes.Battery) return mainTreeBatteries.SelectedUserRows;
+                if (treeType == TreeTypes.BatteryTree) return mainTreeBatteries.SelectedUserRows;
                 else return null;
             }
         }
@@ -731,22 +718,21 @@ namespace MEKM3
                 switch (TreeType)
                 {
                     case TreeTypes.None:
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.RootSelected;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return mainTreeUsers.RootUsersSelected;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return mainTreeLocations.RootSelected;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return mainTreeBatteries.RootUsersSelected;
                     // Profile trees have no root flag. A selected node without a parent counts as
                     // the root, so a selected node is required here.
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return mainTreeProfiles.SelNode.Parent == null;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return mainTreeAlarmProfiles.SelNode.Parent == null;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return mainTreeSwRights.RootUsersSelected;
                     default:
                         throw new Exception("Unknown TreeType");
@@ -766,15 +752,14 @@ namespace MEKM3
                 switch (TreeType)
                 {
                     case TreeTypes.None:
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
-                    case TreeTypes.User:
-                    case TreeTypes.Location:
-                    case TreeTypes.Battery:
-                    case TreeTypes.Profiles:
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.ModulesTree:
+                    case TreeTypes.UsersTree:
+                    case TreeTypes.LocationsTree:
+                    case TreeTypes.BatteryTree:
+                    case TreeTypes.ProfilesTree:
+                    case TreeTypes.AlarmProfilesTree:
                         return Guid.Empty;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         TreeNode node = mainTreeSwRights.SelNode;
                         // With no selection there is no root to find, so the method returns
                         // Guid.Empty instead of walking from null.
@@ -801,22 +786,21 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedModulRows.Scopes;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return mainTreeUsers.SelectedUserRows.Scopes;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return mainTreeLocations.SelectedLocationRows.Scopes;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return mainTreeBatteries.SelectedUserRows.Scopes;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         // The profile trees keep one scope list, so both scope properties return
                         // the same list for them.
                         return mainTreeProfiles.Scopes;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return mainTreeAlarmProfiles.Scopes;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return mainTreeSwRights.SelectedUserRows.Scopes;
 
                     default:
@@ -836,20 +820,19 @@ namespace MEKM3
             {
                 switch (treeType)
                 {
-                    case TreeTypes.Modul:
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         return MainTreeModules.SelectedModulRows.ModulScopes;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         return mainTreeUsers.SelectedUserRows.UserScopes;
-                    case TreeTypes.Location:
+                    case TreeTypes.LocationsTree:
                         return mainTreeLocations.SelectedLocationRows.LocationScopes;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         return mainTreeBatteries.SelectedUserRows.UserScopes;
-                    case TreeTypes.Profiles:
+                    case TreeTypes.ProfilesTree:
                         return mainTreeProfiles.Scopes;
-                    case TreeTypes.AlarmProfiles:
+                    case TreeTypes.AlarmProfilesTree:
                         return mainTreeAlarmProfiles.Scopes;
-                    case TreeTypes.SwRights:
+                    case TreeTypes.SwRightsTree:
                         return mainTreeSwRights.SelectedUserRows.UserScopes;
 
                     default:

@@ -204,11 +204,11 @@ namespace MEKM3
                 // windows carry different names.
                 this.tvProfiles.Name = this.Main.Name + "-" + this.tvProfiles.Name;
 
-                System.Drawing.Size iconSize = MekmTools.MekmUserSettings.UserSettings.IconSize;
+                System.Drawing.Size iconSize = MekmUserSettings.UserSettings.IconSize;
                 this.Text = CommonTranslations.Profiles;
                 ImageList SaveImageList = Database.Icons.iListIcons;
                 // Adds two pixels to the icon height: an icon height of 16 gives rows of 18.
-                tvProfiles.ItemHeight = MekmTools.MekmUserSettings.UserSettings.IconHeight + 2;
+                tvProfiles.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
                 // Overrides the designer's move-only setting. tvProfiles_DragStart narrows each
                 // drag again.
                 tvProfiles.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
@@ -320,7 +320,7 @@ namespace MEKM3
                 this.Text = CommonTranslations.Profiles + " (" + actualProfileCount.ToString() + ")";
                 // Restores the saved tree layout for this database once the nodes exist. Closing
                 // saves it under the same database name.
-                MekmTools.MekmUserSettings.UserSettings.RestoreRwTreeView(Database.DatabaseName, tvProfiles);
+                MekmUserSettings.UserSettings.RestoreRwTreeView(Database.DatabaseName, tvProfiles);
 
                 // LoadProfileGroups always creates the root, so Nodes[0] exists for the calls
                 // below.
@@ -367,7 +367,7 @@ namespace MEKM3
         public override void Closing()
         {
             if (Database != null && tvProfiles != null)
-                MekmTools.MekmUserSettings.UserSettings.SaveRwTreeView(Database.DatabaseName, tvProfiles);
+                MekmUserSettings.UserSettings.SaveRwTreeView(Database.DatabaseName, tvProfiles);
         }
 
         #endregion
@@ -1669,6 +1669,24 @@ namespace MEKM3
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             RefreshData(!refresnNeeded);
+        }
+
+        /// <summary>
+        /// A change of another workstation marks the tree as outdated: the refresh button blinks until
+        /// the user refreshes. The notice arrives on the notify client's thread.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            refresnNeeded = true;
+            tmrRefreshNeededBlink.Start();
         }
 
         /// <summary>

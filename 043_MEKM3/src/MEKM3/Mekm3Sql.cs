@@ -133,7 +133,7 @@ namespace MEKM3
             if (CheckLicense)
                 GlobalVersion.LicenseValidDate = DsysConfig.LicenseTillDate;
             OnLoadStep();
-            this.AutoSums = new MekmAutoSums(DsysConfig.GetParamValueString("SoftwareModulCodes", ""), true);
+            this.AutoSums = new MekmAutoSums(DsysConfig.GetParamValueString("SoftwareModules", ""), true);
             this.LoginParam = new MekmLoginParam(DsysConfig);
             this.DsysPassword = new MekmDsysPassword(Connection);
             this.DsysAccessPoints = new MekmDsysAccessPoints(Connection);
@@ -158,7 +158,7 @@ namespace MEKM3
             this.Dfinance = new MekmDfinance(Connection);
             this.Dstat = new TaldaTia(Connection);
             this.DstatView = new MekmDstatView(Connection);
-            this.DbAlarm = new ValsaRaAlarm_T(Connection);
+            this.DbAlarm = new ValsaRaAlarm_T(NotifyClient, Connection, new object());
             this.DGps = new MekmDGps(Connection);
             this.DtrainingEvents = new MekmDtrainingEvents(Connection);
             OnLoadStep();

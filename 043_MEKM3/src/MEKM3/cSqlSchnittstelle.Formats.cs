@@ -8,6 +8,7 @@ using MekmTranslator;
 using MEKM3;
 using static MekmTranslator.MekmLanguages;
 using CommonTranslations = MekmTranslator.CommonTranslations;
+using MEKMReport2;
 
 namespace MEKM3 {
     public partial class ctrlTraceLog : InitTransMulti {

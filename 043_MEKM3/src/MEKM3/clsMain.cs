@@ -9,6 +9,7 @@ using System.Linq;
 using static MEKM3.Mekm_Enums;
 
 using MEKM3;
+using ValsaRa;
 using static ValsaRa.MekmDsys;
 
 using SolreVik;

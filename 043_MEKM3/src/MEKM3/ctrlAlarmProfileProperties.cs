@@ -36,7 +36,7 @@ public class ctrlAlarmProfileProperties : InitTransAlarmProfile
 	private ToolTip toolTip1;
 	private Timer tmrSelectName;
 
-	private MekmIcons.IconTypes iconType = MekmIcons.IconTypes.Logos;
+	private MekmIcons.IconTypes iconType = MekmIcons.IconTypes.None;
 
 	private bool doTmrSelectNameOnActivate;
 

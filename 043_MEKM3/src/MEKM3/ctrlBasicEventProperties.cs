@@ -153,7 +153,7 @@ namespace MEKM3
         /// </summary>
         private void Icons_IconAdded(Guid IconID, MekmIcons.IconTypes IconType)
         {
-            if (IconType == MekmIcons.IconTypes.Event)
+            if (IconType == MekmIcons.IconTypes.AlarmProfilesEvent)
             {
                 if (Activated)
                 {
@@ -196,8 +196,8 @@ namespace MEKM3
 
                 if (iconsAdded)
                 {
-                    Database.Icons.IcmbGetIcons(icmbIconsOn, MekmIcons.IconTypes.Event);
-                    Database.Icons.IcmbGetIcons(icmbIconsOff, MekmIcons.IconTypes.Event);
+                    Database.Icons.IcmbGetIcons(icmbIconsOn, MekmIcons.IconTypes.AlarmProfilesEvent);
+                    Database.Icons.IcmbGetIcons(icmbIconsOff, MekmIcons.IconTypes.AlarmProfilesEvent);
                     iconsAdded = false;
                 }
 
@@ -460,7 +460,7 @@ namespace MEKM3
             if (SelectedProfileRow != null)
             {
                 // Guid.Empty is taken to mean no icon was added, and nothing changes.
-                Guid iconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.Event);
+                Guid iconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.AlarmProfilesEvent);
 
                 if (iconID != Guid.Empty)
                 {
@@ -479,7 +479,7 @@ namespace MEKM3
         {
             if (SelectedProfileRow != null)
             {
-                Guid iconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.Event);
+                Guid iconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.AlarmProfilesEvent);
 
                 if (iconID != Guid.Empty)
                 {

@@ -9,6 +9,7 @@ using MEKM3;
 using ValsaRa;
 using MekmTranslator;
 using IxleRia.SolreLin;
+using MEKMReport2;
 
 namespace MEKM3
 {

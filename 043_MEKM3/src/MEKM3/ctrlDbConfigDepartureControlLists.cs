@@ -130,7 +130,7 @@ namespace MEKM3
                 btnAddIcon.Size = new System.Drawing.Size(icmbIcons.Height, icmbIcons.Height);
                 icmbIcons.ImageList = Database.Icons.iListIcons;
                 icmbIcons.Width = MekmUserSettings.UserSettings.IconHeight + SystemInformation.BorderSize.Width * 2 + SystemInformation.VerticalScrollBarWidth + 8;
-                Database.Icons.IcmbGetIcons(icmbIcons, MEKM3.DbIcons.MekmIcons.IconTypes.DepartureControlList);
+                Database.Icons.IcmbGetIcons(icmbIcons, MEKM3.DbIcons.MekmIcons.IconTypes.AlarmProfileDepartureControl);
 
                 // Init runs once per control, so this handler is attached only once.
                 Database.Icons.IconAdded += Icons_IconAdded;
@@ -663,7 +663,7 @@ namespace MEKM3
         private void btnAddIcon_Click(object sender, EventArgs e)
         {
             // neues Icon hinzufügen
-            Guid newIconID = Database.Icons.AddIcon(this, MEKM3.DbIcons.MekmIcons.IconTypes.DepartureControlList, false);
+            Guid newIconID = Database.Icons.AddIcon(this, MEKM3.DbIcons.MekmIcons.IconTypes.AlarmProfileDepartureControl, false);
             // evtl neues Erstellen erfolgreich? Dann selekteiren
             if (newIconID != Guid.Empty)
             {

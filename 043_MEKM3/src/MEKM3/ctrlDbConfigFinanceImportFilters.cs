@@ -49,7 +49,7 @@ namespace MEKM3
 
             try
             {
-                Icons = new MekmIcons(this, MekmUserSettings.UserSettings.IconHeight, Database.Connection, MekmIcons.IconTypes.FiImportFiltersIcons);
+                Icons = new MekmIcons(this, MekmUserSettings.UserSettings.IconHeight, Database.Connection, MekmIcons.IconTypes.FinanceImportFilter);
                 DeletedImportFilters = new List<Guid>();
 
                 // A second, separate load of the same rows, kept unchanged as the before-state for

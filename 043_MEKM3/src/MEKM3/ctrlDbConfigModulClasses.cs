@@ -74,8 +74,8 @@ namespace MEKM3
         cmbUnit.ItemsAdd(CommonTranslations.Days, CommonTranslations.Months, CommonTranslations.Years);
         cmbUnit.SelectedIndex = 2;
 
-        this.Icons = new MekmIcons(this, MekmUserSettings.UserSettings.IconHeight, Database.Connection, MekmIcons.IconTypes.ModulClass);
-        Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.ModulClass);
+        this.Icons = new MekmIcons(this, MekmUserSettings.UserSettings.IconHeight, Database.Connection, MekmIcons.IconTypes.ModulClasses);
+        Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.ModulClasses);
         icmbIcons.ImageList = Icons.iListIcons;
         icmbIcons.Width = MekmUserSettings.UserSettings.IconHeight + SystemInformation.BorderSize.Width * 2 + SystemInformation.VerticalScrollBarWidth + 8;
         icmbIcons.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
@@ -570,7 +570,7 @@ namespace MEKM3
       {
         Guid id = (Guid)dgvModulClasses.SelectedRows[0].Cells[0].Value;
         var r = dtModulClasses.FindByID(id);
-        Guid NewIconID = Icons.AddIcon(this, MekmIcons.IconTypes.ModulClass, false);
+        Guid NewIconID = Icons.AddIcon(this, MekmIcons.IconTypes.ModulClasses, false);
         if (NewIconID != Guid.Empty)
         {
           this.icmbIcons.Items.Add(NewIconID, "", NewIconID);

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.IO;
 using ValsaRa;
 using IxleRia.RwDataGridView;
+using MEKMReport2;
 
 namespace MEKM3
 {
@@ -227,7 +228,7 @@ namespace MEKM3
                 // Each tree type has its own four rights: view, open, add/edit and delete.
                 // Invoices also hide the Add button; AddDocument answers "Not Supported" for them.
                 switch (this.TreeType) {
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         SwRightView = SoftwareUser.ScopeRightNames.S00_0b11110;
                         SwRightOpen = SoftwareUser.ScopeRightNames.S00_0b11111;
                         SwRightAddEdit = SoftwareUser.ScopeRightNames.S00_0b11112;
@@ -243,15 +244,15 @@ namespace MEKM3
                         this.toolStripSeparatorNew.Visible = false;
                         break;
 
-                    case TreeTypes.Users:
-                    case TreeTypes.SwAdmins:
+                    case TreeTypes.UsersTree:
+                    case TreeTypes.SwUsersTree:
                         SwRightView = SoftwareUser.ScopeRightNames.S00_0b10000;
                         SwRightOpen = SoftwareUser.ScopeRightNames.S00_0b10001;
                         SwRightAddEdit = SoftwareUser.ScopeRightNames.S00_0b10010;
                         SwRightDelete = SoftwareUser.ScopeRightNames.S00_0b10011;
                         break;
 
-                    case TreeTypes.Batteries:
+                    case TreeTypes.BatteryTree:
                         SwRightView = SoftwareUser.ScopeRightNames.S00_0b01000;
                         SwRightOpen = SoftwareUser.ScopeRightNames.S00_0b01001;
                         SwRightAddEdit = SoftwareUser.ScopeRightNames.S00_0b01010;
@@ -346,19 +347,19 @@ namespace MEKM3
 
                 // Replaces the header set in AddColumns with the translated combined label.
                 switch (this.TreeType) {
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         this.colElementID.HeaderText = base.Translate("ModulOrGroup", "Modul/Gruppe");
                         break;
 
-                    case TreeTypes.Users:
+                    case TreeTypes.UsersTree:
                         this.colElementID.HeaderText = base.Translate("UserOrGroup", "Benutzer/Gruppe");
                         break;
 
-                    case TreeTypes.Batteries:
+                    case TreeTypes.BatteryTree:
                         this.colElementID.HeaderText = base.Translate("BatteryOrGroup", "Batterie/Gruppe");
                         break;
 
-                    case TreeTypes.SwAdmins:
+                    case TreeTypes.SwUsersTree:
                         this.colElementID.HeaderText = base.Translate("SwUserOrGroup", "Softwarebediener/Gruppe");
                         break;
 
@@ -594,7 +595,7 @@ namespace MEKM3
             }
             else {
             switch (this.TreeType) {
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     this.colElementID.HeaderText = CommonTranslations.Modul + "/" + CommonTranslations.Group;
                     this.colElementID.DataTableExternal = this.Database == null ? null : this.Database.dsMekm3.Modules;
                     this.colElementID.DataTableExternal_PropertyName_Text = "Name";
@@ -606,7 +607,7 @@ namespace MEKM3
                     this.colElementID.DataListInternalAdd(Guid.Empty, CommonTranslations.Modules, MekmGuids.GuidModulGroupIcon.ToString());
                     break;
 
-                case TreeTypes.Users:
+                case TreeTypes.UsersTree:
                     this.colElementID.HeaderText = CommonTranslations.User + "/" + CommonTranslations.Group;
                     this.colElementID.DataTableExternal = this.Database == null ? null : this.Database.dsMekm3.Users;
                     this.colElementID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
@@ -624,7 +625,7 @@ namespace MEKM3
                     this.colElementID.DataListInternalAdd(Guid.Empty, CommonTranslations.Users, MekmGuids.GuidUserGroupIcon.ToString());
                     break;
 
-                case TreeTypes.SwAdmins:
+                case TreeTypes.SwUsersTree:
                     this.colElementID.HeaderText = CommonTranslations.Softwareusers + "/" + CommonTranslations.Group;
                     this.colElementID.DataTableExternal = this.Database == null ? null : this.Database.dsMekm3.Users;
                     this.colElementID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
@@ -638,7 +639,7 @@ namespace MEKM3
                     this.colElementID.DataListInternalAdd(Guid.Empty, CommonTranslations.Softwareusers, MekmGuids.GuidSwUsersGroupIcon.ToString());
                     break;
 
-                case TreeTypes.Batteries:
+                case TreeTypes.BatteryTree:
                     this.colElementID.HeaderText = CommonTranslations.Battery + "/" + CommonTranslations.Group;
                     this.colElementID.DataTableExternal = this.Database == null ? null : this.Database.dsMekm3.Users;
                     this.colElementID.DataTableExternal_PropertyName_Text = "Lastname";
@@ -1109,27 +1110,27 @@ namespace MEKM3
             #region parentID == null
             if (parentText == null || !parentID.HasValue || parentID.Value == Guid.Empty) {
                 switch (this.TreeType) {
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         frmInfoBox.ShowDialog(this,
                             CommonTranslations.Documents,
                             base.Translate("AddOnlySingleModulOrGroup", "Das Hinzufügen von Dokumenten ist nur möglich,\nwenn genau ein einziges Modul oder eine einzige Gruppe ausgewählt ist.\n\nWählen Sie im Baumdiagramm links zuerst das Modul oder die Gruppe aus."),
                             frmInfoBox.InfoIcons.Warning);
                         break;
 
-                    case TreeTypes.Users:
+                    case TreeTypes.UsersTree:
                         frmInfoBox.ShowDialog(this, CommonTranslations.Documents,
                             base.Translate("AddOnlySingleUserOrGroup", "Das Hinzufügen von Dokumenten ist nur möglich,\nwenn genau ein einziger Benutzer oder eine einzige Gruppe ausgewählt ist.\n\nWählen Sie im Baumdiagramm links zuerst den Benutzer oder die Gruppe aus."),
                             frmInfoBox.InfoIcons.Warning);
                         break;
 
-                    case TreeTypes.SwAdmins:
+                    case TreeTypes.SwUsersTree:
                         frmInfoBox.ShowDialog(this,
                             CommonTranslations.Documents,
                             base.Translate("AddOnlySingleSwUserOrGroup", "Das Hinzufügen von Dokumenten ist nur möglich,\nwenn genau ein einziger Softwarebediener oder eine einzige Gruppe ausgewählt ist.\n\nWählen Sie im Baumdiagramm links zuerst den Softwarebediener oder die Gruppe aus."),
                             frmInfoBox.InfoIcons.Warning);
                         break;
 
-                    case TreeTypes.Batteries:
+                    case TreeTypes.BatteryTree:
                         frmInfoBox.ShowDialog(this,
                             CommonTranslations.Documents,
                             base.Translate("AddOnlySingleBatteryOrGroup", "Das Hinzufügen von Dokumenten ist nur möglich,\nwenn genau eine einzige Batterie oder eine einzige Gruppe ausgewählt ist.\n\nWählen Sie im Baumdiagramm links zuerst die Batterie oder Gruppe aus."),
@@ -1501,7 +1502,7 @@ namespace MEKM3
 
 
             switch (this.TreeType) {
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     // A failed lookup is swallowed and leaves the name empty and the icon
                     // Guid.Empty.
                     try {
@@ -1512,7 +1513,7 @@ namespace MEKM3
                     break;
 
         
-                case TreeTypes.Users:
+                case TreeTypes.UsersTree:
                     try {
                         DataSetMekm3.UsersRow ur = this.Database.dsMekm3.Users.FindByUserID(elementID);
                         parentGuid = ur.XIcon;
@@ -1522,7 +1523,7 @@ namespace MEKM3
                     } catch { }
                     break;
 
-                case TreeTypes.SwAdmins:
+                case TreeTypes.SwUsersTree:
                     try
                     {
                         DataSetMekm3.UsersRow ur = this.Database.dsMekm3.Users.FindByUserID(elementID);
@@ -1532,7 +1533,7 @@ namespace MEKM3
                     } catch { }
                     break;
 
-                case TreeTypes.Batteries:
+                case TreeTypes.BatteryTree:
                     try {
                         DataSetMekm3.UsersRow ur = this.Database.dsMekm3.Users.FindByUserID(elementID);
                         parentGuid = ur.Icon;
@@ -1547,7 +1548,7 @@ namespace MEKM3
                 default:
                     throw new Exception("unsupported TreeType");
             }
-            using (frmDocument frm = new frmDocument(docID, ok2Open, this.Database, this.Doc.GetDocumentTypes(),this.Database.Icons.GetIconFromListOrDB(parentGuid), parentName, name, guidPath, type, filesize, compressedSize, description, this.TreeType == TreeTypes.Users || this.TreeType == TreeTypes.SwAdmins)) {
+            using (frmDocument frm = new frmDocument(docID, ok2Open, this.Database, this.Doc.GetDocumentTypes(),this.Database.Icons.GetIconFromListOrDB(parentGuid), parentName, name, guidPath, type, filesize, compressedSize, description, this.TreeType == TreeTypes.UsersTree || this.TreeType == TreeTypes.SwUsersTree)) {
                 switch (frm.ShowDialog(this)) {
                     case DialogResult.OK:
                         this.Doc.EditDocument(docID, elementID, frm.DocumentName, Guid.Empty, frm.DocumentType, frm.Description, MekmDt.ActualUser);
@@ -1689,20 +1690,20 @@ namespace MEKM3
                 Goto?.Invoke(this, args);
                 if (!args.Done) {
                     switch (this.TreeType) {
-                        case TreeTypes.Modules:
+                        case TreeTypes.ModulesTree:
                             MEKM3.Main.Goto(ctrlMain.MainTrees.Modules,ID,ctrlMain.SubTabs.Properties);
                             break;
 
-                        case TreeTypes.Users:
+                        case TreeTypes.UsersTree:
                             MEKM3.Main.Goto(ctrlMain.MainTrees.Users, ID, ctrlMain.SubTabs.Properties);
                             break;
 
-                        case TreeTypes.SwAdmins:
+                        case TreeTypes.SwUsersTree:
                             MEKM3.Main.Goto(ctrlMain.MainTrees.SwRights, ID, ctrlMain.SubTabs.Properties);
                             break;
 
 
-                        case TreeTypes.Batteries:
+                        case TreeTypes.BatteryTree:
                             MEKM3.Main.Goto(ctrlMain.MainTrees.Batteries,ID,ctrlMain.SubTabs.Properties);
                             break;
                         // Invoice documents lead to the invoice tab of the modules tree.
@@ -1714,8 +1715,8 @@ namespace MEKM3
             } else if ((e.ColumnIndex == this.colDocument.Index)) {
                 // On the document column, opening comes first and editing is the fallback.
                 switch (this.TreeType) {
-                    case TreeTypes.Users:
-                    case TreeTypes.SwAdmins:
+                    case TreeTypes.UsersTree:
+                    case TreeTypes.SwUsersTree:
                         if (this.mayOpen && !ServiceMode.Active && ElviLix.MekmCrypt.K != null) {
                             this.OpenDocument(this.dgvDocuments.Rows[e.RowIndex],true);
                         } else {
@@ -1739,8 +1740,8 @@ namespace MEKM3
                 // On the other columns, editing comes first; a document is opened only without the
                 // edit right.
                 switch (this.TreeType) {
-                    case TreeTypes.Users:
-                    case TreeTypes.SwAdmins:
+                    case TreeTypes.UsersTree:
+                    case TreeTypes.SwUsersTree:
                         if (!this.mayEdit && this.mayOpen && !ServiceMode.Active && ElviLix.MekmCrypt.K != null) {
                             this.OpenDocument(this.dgvDocuments.Rows[e.RowIndex],true);
                         } else {
@@ -1840,8 +1841,8 @@ namespace MEKM3
             }
 
             switch (this.TreeType) {
-                case TreeTypes.Users:
-                case TreeTypes.SwAdmins:
+                case TreeTypes.UsersTree:
+                case TreeTypes.SwUsersTree:
                     // Adding user and software-operator documents also requires MekmCrypt.K to be
                     // set.
                     this.btnAdd.Enabled = this.mayAdd && (ElviLix.MekmCrypt.K != null);
@@ -1892,7 +1893,7 @@ namespace MEKM3
                     foreach (DataGridViewRow r in this.dgvDocuments.SelectedRows) {
                         Guid parentID = (Guid)r.Cells[this.colElementID.Index].Value;
                         switch (this.TreeType) {
-                            case TreeTypes.Modules:
+                            case TreeTypes.ModulesTree:
                             case TreeTypes.Invoice:
 
                                 // Guid.ToString gives only hex digits and hyphens, so the value
@@ -1905,9 +1906,9 @@ namespace MEKM3
                                 }
                                 break;
 
-                            case TreeTypes.Users:
-                            case TreeTypes.Batteries:
-                            case TreeTypes.SwAdmins:
+                            case TreeTypes.UsersTree:
+                            case TreeTypes.BatteryTree:
+                            case TreeTypes.SwUsersTree:
                                 foreach (DataSetMekm3.UserLinksRow ul in this.Database.dsMekm3.UserLinks.Select("UserID='" + parentID.ToString() + "' AND Deleted='false'")) {
                                     if ((!scopes.Contains(ul.Scope))) {
                                         scopes.Add(ul.Scope);
@@ -1931,8 +1932,8 @@ namespace MEKM3
 
             this.btnEdit.Enabled = this.mayEdit;
             switch (this.TreeType) {
-                case TreeTypes.Users:
-                case TreeTypes.SwAdmins:
+                case TreeTypes.UsersTree:
+                case TreeTypes.SwUsersTree:
                     // For user and software-operator documents, open and copy also require that
                     // service mode is off and MekmCrypt.K is set. Edit and delete do not.
                     this.btnOpen.Enabled = this.mayOpen && !ServiceMode.Active && ElviLix.MekmCrypt.K != null;
@@ -2037,8 +2038,8 @@ namespace MEKM3
             {
                 // User and software-operator parents also come from the Users table, so
                 // colElementID follows the same name order.
-                case TreeTypes.Users:
-                case TreeTypes.SwAdmins:
+                case TreeTypes.UsersTree:
+                case TreeTypes.SwUsersTree:
                     clearSortOrder = true;
                     break;
                 default:

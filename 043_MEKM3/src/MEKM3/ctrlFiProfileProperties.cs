@@ -101,7 +101,7 @@ namespace MEKM3
 
         private void Icons_IconAdded(Guid IconID, IconTypes IconType)
         {
-            if (IconType == IconTypes.FiProfile)
+            if (IconType == IconTypes.Finance)
                 if (Activated)
                 {
                     // Avoids a duplicate entry when the icon is already listed.
@@ -166,7 +166,7 @@ namespace MEKM3
 
             if (iconsAdded)
             {
-                Database.Icons.IcmbGetIcons(icmbIcons, IconTypes.FiProfile);
+                Database.Icons.IcmbGetIcons(icmbIcons, IconTypes.Finance);
                 iconsAdded = false;
             }
 
@@ -215,7 +215,7 @@ namespace MEKM3
         {
             if (SelectedFiProfileRow != null)
             {
-                var IconID = Database.Icons.AddIcon(this, IconTypes.FiProfile);
+                var IconID = Database.Icons.AddIcon(this, IconTypes.Finance);
 
                 if (IconID != Guid.Empty)
                 {

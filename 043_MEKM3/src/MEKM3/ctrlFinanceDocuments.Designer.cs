@@ -430,7 +430,7 @@ namespace MEKM3
 			this.InvoiceDocuments.Size = new System.Drawing.Size(753, 463);
 			this.InvoiceDocuments.SuspendDrawingWhileDeactivated = true;
 			this.InvoiceDocuments.TabIndex = 10;
-			this.InvoiceDocuments.TreeType = TreeTypes.FinanceDocuments;
+			this.InvoiceDocuments.TreeType = TreeTypes.Invoice;
 			this.InvoiceDocuments.Visible = false;
 			this.InvoiceDocuments.Goto += new System.EventHandler<ctrlDocuments.GotoEventArgs>(this.InvoiceDocuments_Goto);
 			this.InvoiceDocuments.SelectionChanged += new System.EventHandler(this.InvoiceDocuments_SelectionChanged);

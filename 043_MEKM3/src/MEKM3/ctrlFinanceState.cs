@@ -825,9 +825,9 @@ namespace MEKM3
 					// statistics are expected for them.
 					if( dxRow.IsDataTillNull() || dxRow.DataTill < TillMonth )
 					{
-						if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+						if( dxRow.ModulType == (int)ModulTypes._None )
 						{
-							e.Value = this.TranslateEnum( ModulTypes.NotDefined );
+							e.Value = this.TranslateEnum( ModulTypes._None );
 							e.FormattingApplied = true;
 						}
 						else
@@ -865,7 +865,7 @@ namespace MEKM3
 			else if( e.ColumnIndex == this.colTotalAmountBtr.Index )
 			{
 				// Hour-based cost alarms are never coloured for NotDefined modules.
-				if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+				if( dxRow.ModulType == (int)ModulTypes._None )
 					this.SetAlarmState( e, null );
 				else if( dxRow.IsAlarmProfileFinanceAvgBtrNull() || dxRow.AlarmProfileFinanceAvgBtr == Guid.Empty || dxRow.IsFinanceAvgBtrAlarmStateNull() )
 					this.SetAlarmState( e, null );
@@ -874,7 +874,7 @@ namespace MEKM3
 			}
 			else if( e.ColumnIndex == this.colTotalAmountEffBtr.Index )
 			{
-				if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+				if( dxRow.ModulType == (int)ModulTypes._None )
 					this.SetAlarmState( e, null );
 				else if( dxRow.IsAlarmProfileFinanceAvgEffNull() || dxRow.AlarmProfileFinanceAvgEff == Guid.Empty || dxRow.IsFinanceAvgEffAlarmStateNull() )
 					this.SetAlarmState( e, null );
@@ -883,7 +883,7 @@ namespace MEKM3
 			}
 			else if( e.ColumnIndex == this.colLastAmountBtr.Index )
 			{
-				if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+				if( dxRow.ModulType == (int)ModulTypes._None )
 					this.SetAlarmState( e, null );
 				else if( dxRow.IsAlarmProfileFinanceMonthBtrNull() || dxRow.AlarmProfileFinanceMonthBtr == Guid.Empty || dxRow.IsFinanceMonthBtrAlarmStateNull() )
 					this.SetAlarmState( e, null );
@@ -892,7 +892,7 @@ namespace MEKM3
 			}
 			else if( e.ColumnIndex == this.colLastAmountEffBtr.Index )
 			{
-				if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+				if( dxRow.ModulType == (int)ModulTypes._None )
 					this.SetAlarmState( e, null );
 				else if( dxRow.IsAlarmProfileFinanceMonthEffNull() || dxRow.AlarmProfileFinanceMonthEff == Guid.Empty || dxRow.IsFinanceMonthEffAlarmStateNull() )
 					this.SetAlarmState( e, null );
@@ -928,7 +928,7 @@ namespace MEKM3
 						e.ColumnIndex == this.colLastBtr1.Index ||
 						e.ColumnIndex == this.colLastEffBtr1.Index )
 					{
-						if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+						if( dxRow.ModulType == (int)ModulTypes._None )
 							e.Value = "";
 						else
 							e.Value = MekmUserSettings.UserSettings.FormatBtr( (Int64)e.Value );
@@ -972,7 +972,7 @@ namespace MEKM3
 						e.ColumnIndex == this.colLastAmountEffBtr1.Index ||
 						e.ColumnIndex == this.colLastAmountEffBtr.Index )
 					{
-						if( dxRow.ModulType == (int)ModulTypes.NotDefined )
+						if( dxRow.ModulType == (int)ModulTypes._None )
 							e.Value = "";
 						else
 							e.Value = ( (double)e.Value ).ToString( "N2" ) + ValsaRa.MekmDatabaseSettings.FinanceCurrencySign + "/" + CommonTranslations.SingleLetterHour_h;
@@ -1471,12 +1471,12 @@ namespace MEKM3
 		private void btnDetail_Click( object sender, EventArgs e )
 		{
 			if( this.lastEx != null )
-				MessageBox.Show( this, CommonTranslations.GlobalTranslations.CurrentProgramVersion + "\r\n-------------\r\n" + this.lastEx.Message + "\r\n-------------\r\n" + this.lastEx.ToString(), CommonTranslations.ErrorMessage );
+				MessageBox.Show( this, (GlobalVersion.MekmProductName + " " + GlobalVersion.MekmDisplayFullVersion2) + "\r\n-------------\r\n" + this.lastEx.Message + "\r\n-------------\r\n" + this.lastEx.ToString(), CommonTranslations.ErrorMessage );
 		}
 
 		private void btnCopyMessage_Click( object sender, EventArgs e )
 		{
-			Clipboard.SetText( CommonTranslations.GlobalTranslations.CurrentProgramVersion + "\r\n-------------\r\n" + this.lastEx.Message + "\r\n-------------\r\n" + this.lastEx.ToString() );
+			Clipboard.SetText( (GlobalVersion.MekmProductName + " " + GlobalVersion.MekmDisplayFullVersion2) + "\r\n-------------\r\n" + this.lastEx.Message + "\r\n-------------\r\n" + this.lastEx.ToString() );
 		}
 
 		private void btnMail_Click( object sender, EventArgs e )

@@ -89,7 +89,7 @@ namespace MEKM3
         }
         private void Icons_IconAdded(Guid IconID, MekmIcons.IconTypes IconType)
         {
-            if (IconType == MekmIcons.IconTypes.Holidays)
+            if (IconType == MekmIcons.IconTypes.HolidayLists)
             {
                 if (Activated == true)
                 {
@@ -141,7 +141,7 @@ namespace MEKM3
             Updating = true;
             if (iconsAdded == true)
             {
-                Database.Icons.IcmbGetIcons(icmbIcons, IconTypes.Holidays);
+                Database.Icons.IcmbGetIcons(icmbIcons, IconTypes.HolidayLists);
                 iconsAdded = false;
             }
 
@@ -198,7 +198,7 @@ namespace MEKM3
         {
             if (SelectedHolidayListRow != null)
             {
-                Guid iconGuid = Database.Icons.AddIcon(this, MekmIcons.IconTypes.Holidays);
+                Guid iconGuid = Database.Icons.AddIcon(this, MekmIcons.IconTypes.HolidayLists);
                 // Guid.Empty means no icon was added, so nothing changes.
                 if (iconGuid != Guid.Empty)
                 {

@@ -170,7 +170,7 @@ namespace MEKM3
                         // With no logged-in software user, no rights check is made. Otherwise the
                         // Transponder_Import right must hold in every scope of the currently
                         // selected users, not just in one of them.
-                        if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.Transponder_Import, MainTreeUser.SelectedUserRows.Scopes))
+                        if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.UsersEditTransponder, MainTreeUser.SelectedUserRows.Scopes))
                         {
                             // The IDs of the selected users are passed so that transponders are
                             // matched to those users.
@@ -178,7 +178,7 @@ namespace MEKM3
                                 frmImportCsv.ShowDialog(this);
                         }
                         else
-                            frmInfoBox.ShowDialog(this, Translate("Transponderimport", "Transponderimport"), string.Format(Translate("NoTransponderImportRight", "Sie haben nicht das nötige Bedienrecht ({0})\n um Transponder in allen ausgewählten Bereichen zu importieren"), TranslateEnum(ValsaRa.SoftwareUser.ScopeRightNames.Transponder_Import)), frmInfoBox.InfoIcons.Exclamation);
+                            frmInfoBox.ShowDialog(this, Translate("Transponderimport", "Transponderimport"), string.Format(Translate("NoTransponderImportRight", "Sie haben nicht das nötige Bedienrecht ({0})\n um Transponder in allen ausgewählten Bereichen zu importieren"), TranslateEnum(ValsaRa.SoftwareUser.ScopeRightNames.UsersEditTransponder)), frmInfoBox.InfoIcons.Exclamation);
                     }
             }
             catch (Exception ex)
@@ -248,7 +248,7 @@ namespace MEKM3
                         // root scope (Guid.Empty). With no software user, or with an admin, the
                         // check is skipped. It runs before the size prompt, so a user without the
                         // right is never asked about file size first.
-                        if (ofd.FileName.ToLower().EndsWith(".xml") && actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Modul_Add, Guid.Empty))
+                        if (ofd.FileName.ToLower().EndsWith(".xml") && actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesAdd, Guid.Empty))
                         {
                             frmInfoBox.ShowDialog(this, Translate("ImportModules", "Module importieren"), Translate("NoModulImportRight", "Sie haben nicht das benötigte Recht im Hauptverzeichnis Module hinzuzufügen!"));
                             return;

@@ -360,7 +360,7 @@ namespace MEKM3
             this.MainTreeSwRights.Size = new System.Drawing.Size(297, 578);
             this.MainTreeSwRights.SuspendDrawingWhileDeactivated = true;
             this.MainTreeSwRights.TabIndex = 0;
-            this.MainTreeSwRights.UserType = MekmTypes.MekmDatabaseType.UserTypes.SwRights;
+            this.MainTreeSwRights.UserType = UserTypes.SwUser;
             this.MainTreeSwRights.Visible = false;
             this.MainTreeSwRights.SelectionChanged += new System.EventHandler<MainTreeSelectionChangedEventArgs>(this.MainTree_SelectionChanged);
             // 
@@ -419,7 +419,7 @@ namespace MEKM3
             this.MainTreeUser.Size = new System.Drawing.Size(297, 578);
             this.MainTreeUser.SuspendDrawingWhileDeactivated = true;
             this.MainTreeUser.TabIndex = 0;
-            this.MainTreeUser.UserType = MekmTypes.MekmDatabaseType.UserTypes.User;
+            this.MainTreeUser.UserType = UserTypes.User;
             this.MainTreeUser.Visible = false;
             this.MainTreeUser.SelectionChanged += new System.EventHandler<MainTreeSelectionChangedEventArgs>(this.MainTree_SelectionChanged);
             // 
@@ -477,7 +477,7 @@ namespace MEKM3
             this.MainTreeBattery.Size = new System.Drawing.Size(297, 578);
             this.MainTreeBattery.SuspendDrawingWhileDeactivated = true;
             this.MainTreeBattery.TabIndex = 0;
-            this.MainTreeBattery.UserType = MekmTypes.MekmDatabaseType.UserTypes.Battery;
+            this.MainTreeBattery.UserType = UserTypes.Battery;
             this.MainTreeBattery.Visible = false;
             this.MainTreeBattery.SelectionChanged += new System.EventHandler<MainTreeSelectionChangedEventArgs>(this.MainTree_SelectionChanged);
             // 
@@ -760,7 +760,7 @@ namespace MEKM3
             this.CenterAlarmSwUsers.Size = new System.Drawing.Size(773, 559);
             this.CenterAlarmSwUsers.SuspendDrawingWhileDeactivated = true;
             this.CenterAlarmSwUsers.TabIndex = 1;
-            this.CenterAlarmSwUsers.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_SwRights;
+            this.CenterAlarmSwUsers.TreeType = TreeTypes.SwRightsTree;
             this.CenterAlarmSwUsers.Visible = false;
             // 
             // imgListTabSelected
@@ -935,7 +935,7 @@ namespace MEKM3
             this.MainUserProp.Size = new System.Drawing.Size(773, 559);
             this.MainUserProp.SuspendDrawingWhileDeactivated = true;
             this.MainUserProp.TabIndex = 0;
-            this.MainUserProp.UserType = MekmTypes.MekmDatabaseType.UserTypes.User;
+            this.MainUserProp.UserType = UserTypes.User;
             this.MainUserProp.Visible = false;
             // 
             // tabUsersDrivingRights
@@ -960,7 +960,7 @@ namespace MEKM3
             this.UserRights.Size = new System.Drawing.Size(773, 559);
             this.UserRights.SuspendDrawingWhileDeactivated = true;
             this.UserRights.TabIndex = 1;
-            this.UserRights.UserType = MekmTypes.MekmDatabaseType.UserTypes.User;
+            this.UserRights.UserType = UserTypes.User;
             this.UserRights.Visible = false;
             this.UserRights.DataAdded += new System.EventHandler(this.UserRights_DataAdded);
             // 
@@ -986,7 +986,7 @@ namespace MEKM3
             this.UserGroupRights.Size = new System.Drawing.Size(773, 559);
             this.UserGroupRights.SuspendDrawingWhileDeactivated = true;
             this.UserGroupRights.TabIndex = 1;
-            this.UserGroupRights.UserType = MekmTypes.MekmDatabaseType.UserTypes.User;
+            this.UserGroupRights.UserType = UserTypes.User;
             this.UserGroupRights.Visible = false;
             // 
             // tabUsersReport
@@ -1013,7 +1013,7 @@ namespace MEKM3
             this.UserReports.Size = new System.Drawing.Size(773, 559);
             this.UserReports.SuspendDrawingWhileDeactivated = true;
             this.UserReports.TabIndex = 2;
-            this.UserReports.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Users;
+            this.UserReports.TreeType = TreeTypes.UsersTree;
             this.UserReports.Visible = false;
             // 
             // tabUsersStatistic
@@ -1041,7 +1041,7 @@ namespace MEKM3
             this.UserOnlineStatistic.Size = new System.Drawing.Size(773, 559);
             this.UserOnlineStatistic.SuspendDrawingWhileDeactivated = true;
             this.UserOnlineStatistic.TabIndex = 0;
-            this.UserOnlineStatistic.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Users;
+            this.UserOnlineStatistic.TreeType = TreeTypes.UsersTree;
             this.UserOnlineStatistic.Visible = false;
             // 
             // tabUsersAlarmCenter
@@ -1068,7 +1068,7 @@ namespace MEKM3
             this.CenterAlarmUsers.Size = new System.Drawing.Size(773, 559);
             this.CenterAlarmUsers.SuspendDrawingWhileDeactivated = true;
             this.CenterAlarmUsers.TabIndex = 0;
-            this.CenterAlarmUsers.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Users;
+            this.CenterAlarmUsers.TreeType = TreeTypes.UsersTree;
             this.CenterAlarmUsers.Visible = false;
             // 
             // tabUsersEventModul
@@ -1096,7 +1096,7 @@ namespace MEKM3
             this.ctrlTrainingEvents1.Size = new System.Drawing.Size(773, 559);
             this.ctrlTrainingEvents1.SuspendDrawingWhileDeactivated = true;
             this.ctrlTrainingEvents1.TabIndex = 0;
-            this.ctrlTrainingEvents1.UserType = MekmTypes.MekmDatabaseType.UserTypes.User;
+            this.ctrlTrainingEvents1.UserType = UserTypes.User;
             this.ctrlTrainingEvents1.Visible = false;
             // 
             // tabHelperLocations
@@ -1195,7 +1195,7 @@ namespace MEKM3
             this.LocationOnlineStatistic.Size = new System.Drawing.Size(773, 559);
             this.LocationOnlineStatistic.SuspendDrawingWhileDeactivated = true;
             this.LocationOnlineStatistic.TabIndex = 0;
-            this.LocationOnlineStatistic.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Location;
+            this.LocationOnlineStatistic.TreeType = TreeTypes.LocationsTree;
             this.LocationOnlineStatistic.Visible = false;
             // 
             // tabLocationsInfo
@@ -1222,7 +1222,7 @@ namespace MEKM3
             this.LocationModulCenterInfo.Size = new System.Drawing.Size(773, 559);
             this.LocationModulCenterInfo.SuspendDrawingWhileDeactivated = true;
             this.LocationModulCenterInfo.TabIndex = 0;
-            this.LocationModulCenterInfo.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Location;
+            this.LocationModulCenterInfo.TreeType = TreeTypes.LocationsTree;
             this.LocationModulCenterInfo.Visible = false;
             // 
             // tabHelperBatteries
@@ -1299,7 +1299,7 @@ namespace MEKM3
             this.MainBatteryProp.Size = new System.Drawing.Size(773, 559);
             this.MainBatteryProp.SuspendDrawingWhileDeactivated = true;
             this.MainBatteryProp.TabIndex = 0;
-            this.MainBatteryProp.UserType = MekmTypes.MekmDatabaseType.UserTypes.Battery;
+            this.MainBatteryProp.UserType = UserTypes.Battery;
             this.MainBatteryProp.Visible = false;
             // 
             // tabBatteriesRights
@@ -1324,7 +1324,7 @@ namespace MEKM3
             this.BatteryRights.Size = new System.Drawing.Size(773, 559);
             this.BatteryRights.SuspendDrawingWhileDeactivated = true;
             this.BatteryRights.TabIndex = 2;
-            this.BatteryRights.UserType = MekmTypes.MekmDatabaseType.UserTypes.Battery;
+            this.BatteryRights.UserType = UserTypes.Battery;
             this.BatteryRights.Visible = false;
             // 
             // tabBatteriesGroupRights
@@ -1347,7 +1347,7 @@ namespace MEKM3
             this.BatteryGroupRights.Size = new System.Drawing.Size(773, 559);
             this.BatteryGroupRights.SuspendDrawingWhileDeactivated = true;
             this.BatteryGroupRights.TabIndex = 2;
-            this.BatteryGroupRights.UserType = MekmTypes.MekmDatabaseType.UserTypes.Battery;
+            this.BatteryGroupRights.UserType = UserTypes.Battery;
             this.BatteryGroupRights.Visible = false;
             // 
             // tabBatteriesBTR
@@ -1372,7 +1372,7 @@ namespace MEKM3
             this.BatteryBtr.Size = new System.Drawing.Size(773, 559);
             this.BatteryBtr.SuspendDrawingWhileDeactivated = true;
             this.BatteryBtr.TabIndex = 0;
-            this.BatteryBtr.UserType = MekmTypes.MekmDatabaseType.UserTypes.Battery;
+            this.BatteryBtr.UserType = UserTypes.Battery;
             this.BatteryBtr.Visible = false;
             // 
             // tabBatteriesReport
@@ -1399,7 +1399,7 @@ namespace MEKM3
             this.BatteryReports.Size = new System.Drawing.Size(773, 559);
             this.BatteryReports.SuspendDrawingWhileDeactivated = true;
             this.BatteryReports.TabIndex = 0;
-            this.BatteryReports.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Battery;
+            this.BatteryReports.TreeType = TreeTypes.BatteryTree;
             this.BatteryReports.Visible = false;
             // 
             // tabBatteriesStatistic
@@ -1427,7 +1427,7 @@ namespace MEKM3
             this.BatteryOnlineStatistic.Size = new System.Drawing.Size(773, 559);
             this.BatteryOnlineStatistic.SuspendDrawingWhileDeactivated = true;
             this.BatteryOnlineStatistic.TabIndex = 0;
-            this.BatteryOnlineStatistic.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Battery;
+            this.BatteryOnlineStatistic.TreeType = TreeTypes.BatteryTree;
             this.BatteryOnlineStatistic.Visible = false;
             // 
             // tabBatteriesAlarmCenter
@@ -1454,7 +1454,7 @@ namespace MEKM3
             this.CenterAlarmBatteries.Size = new System.Drawing.Size(773, 559);
             this.CenterAlarmBatteries.SuspendDrawingWhileDeactivated = true;
             this.CenterAlarmBatteries.TabIndex = 0;
-            this.CenterAlarmBatteries.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Battery;
+            this.CenterAlarmBatteries.TreeType = TreeTypes.BatteryTree;
             this.CenterAlarmBatteries.Visible = false;
             // 
             // tabHelperProfiles
@@ -1549,7 +1549,7 @@ namespace MEKM3
             this.ProfileReports.Size = new System.Drawing.Size(773, 559);
             this.ProfileReports.SuspendDrawingWhileDeactivated = true;
             this.ProfileReports.TabIndex = 0;
-            this.ProfileReports.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Profile;
+            this.ProfileReports.TreeType = TreeTypes.ProfilesTree;
             this.ProfileReports.Visible = false;
             // 
             // tabHelperAlarmProfiles
@@ -1645,7 +1645,7 @@ namespace MEKM3
             this.AlarmProfileReports.Size = new System.Drawing.Size(773, 559);
             this.AlarmProfileReports.SuspendDrawingWhileDeactivated = true;
             this.AlarmProfileReports.TabIndex = 0;
-            this.AlarmProfileReports.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_AlarmProfil;
+            this.AlarmProfileReports.TreeType = TreeTypes.AlarmProfilesTree;
             this.AlarmProfileReports.Visible = false;
             // 
             // tabHelperFinanceProfiles
@@ -1740,7 +1740,7 @@ namespace MEKM3
             this.FinanceReports.Size = new System.Drawing.Size(773, 559);
             this.FinanceReports.SuspendDrawingWhileDeactivated = true;
             this.FinanceReports.TabIndex = 0;
-            this.FinanceReports.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Profile;
+            this.FinanceReports.TreeType = TreeTypes.ProfilesTree;
             this.FinanceReports.Visible = false;
             // 
             // tabHelperShifts
@@ -1833,7 +1833,7 @@ namespace MEKM3
             this.ShiftReports.Size = new System.Drawing.Size(773, 559);
             this.ShiftReports.SuspendDrawingWhileDeactivated = true;
             this.ShiftReports.TabIndex = 1;
-            this.ShiftReports.TreeType = MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Profile;
+            this.ShiftReports.TreeType = TreeTypes.ProfilesTree;
             this.ShiftReports.Visible = false;
             // 
             // panelHiddenTree

@@ -9,6 +9,7 @@ using ValsaRa;
 using MEKM3;
 using SolreVik;
 using IxleRia.SolreLin;
+using IxleRia.RwTreeViews;
 using MEKM3;
 using MekmReportTreeView;
 

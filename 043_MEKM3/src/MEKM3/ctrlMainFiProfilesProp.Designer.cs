@@ -477,7 +477,7 @@ namespace MEKM3
             this.TraceLog.Size = new System.Drawing.Size(811, 579);
             this.TraceLog.SuspendDrawingWhileDeactivated = true;
             this.TraceLog.TabIndex = 1;
-            this.TraceLog.TreeType = MEKM3.TreeTypes.FiProfiles;
+            this.TraceLog.TreeType = MEKM3.TreeTypes.ProfilesTree;
             this.TraceLog.Visible = false;
             // 
             // ctrlMainFiProfilesProp

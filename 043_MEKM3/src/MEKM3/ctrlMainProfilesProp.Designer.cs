@@ -964,7 +964,7 @@ namespace MEKM3 {
             this.TraceLogProfiles.Size = new System.Drawing.Size(732, 624);
             this.TraceLogProfiles.SuspendDrawingWhileDeactivated = true;
             this.TraceLogProfiles.TabIndex = 1;
-            this.TraceLogProfiles.TreeType = MEKM3.TreeTypes.Profiles;
+            this.TraceLogProfiles.TreeType = MEKM3.TreeTypes.ProfilesTree;
             this.TraceLogProfiles.Visible = false;
             // 
             // ctrlMainProfilesProp

@@ -609,7 +609,7 @@ namespace MEKM3
       this.Documents.Size = new System.Drawing.Size(885, 653);
       this.Documents.SuspendDrawingWhileDeactivated = true;
       this.Documents.TabIndex = 1;
-      this.Documents.TreeType = TreeTypes.SwUser;
+      this.Documents.TreeType = TreeTypes.SwUsersTree;
       this.Documents.Visible = false;
       // 
       // tabPageSwUserSwRights
@@ -657,7 +657,7 @@ namespace MEKM3
       this.TraceLog.Size = new System.Drawing.Size(885, 653);
       this.TraceLog.SuspendDrawingWhileDeactivated = true;
       this.TraceLog.TabIndex = 1;
-      this.TraceLog.TreeType = TreeTypes.SwUser;
+      this.TraceLog.TreeType = TreeTypes.SwUsersTree;
       this.TraceLog.Visible = false;
       // 
       // imageList1

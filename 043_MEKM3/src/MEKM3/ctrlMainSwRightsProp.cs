@@ -62,7 +62,7 @@ namespace MEKM3
       using (MekmSession.Session MyActivePersons = new(Database.Connection))
       {
         mainTreeSwRights.FillSession(MyActivePersons);
-        int DocCount = Database.Doc.CountDocumentsBySession(MyActivePersons.SessionID, TreeTypes.SwUser);
+        int DocCount = Database.Doc.CountDocumentsBySession(MyActivePersons.SessionID, TreeTypes.SwUsersTree);
         tabPageSwUserDocuments.Text = MekmTranslator.CommonTranslations.Documents + "  ( " + DocCount.ToString() + " ) ";
       }
 

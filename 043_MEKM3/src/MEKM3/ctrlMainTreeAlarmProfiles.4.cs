@@ -102,8 +102,8 @@ namespace MEKM3
                         string Name;
                         // Without a selected profile row there is nothing to count or delete, so
                         // the click is ignored without a message.
-                        if (SelectedProfileRow != null)
-                            Name = SelectedProfileRow.Name;
+                        if (SelectedAlarmProfileRow != null)
+                            Name = SelectedAlarmProfileRow.Name;
                         else
                             return;
 
@@ -112,11 +112,11 @@ namespace MEKM3
                         // clearing and the final lookup, uses only these locals and never reads
                         // SelectedProfileRow again. That matters because the selection is moved to
                         // another node before the profile is deleted.
-                        Guid ID = SelectedProfileRow.AlarmProfileID;
+                        Guid ID = SelectedAlarmProfileRow.AlarmProfileID;
                         // AlarmSort is cast straight to the enum. A value that matches no case
                         // below is counted as zero uses, gets the plain question, and has no
                         // references cleared.
-                        AlarmProfileSort ProfileType = (AlarmProfileSort)SelectedProfileRow.AlarmSort;
+                        AlarmProfileSort ProfileType = (AlarmProfileSort)SelectedAlarmProfileRow.AlarmSort;
                         // TotalCount adds up every place that still references this profile.
                         // Worked example: 2 modules on AlarmProfileBtr1 and 1 module on
                         // AlarmProfileBtr3 give a count of 3.

@@ -1154,6 +1154,174 @@ namespace MEKM3
             }
         }
 
+        #region ContextMenu
+
+        private void contextMenu_Opening(object sender, CancelEventArgs e)
+        {
+            try
+            {
+                mnuMove.DropDownItems.Clear();
+                mnuCopySettings.DropDownItems.Clear();
+                // Move and copy apply only to a node below the root that is not a scope. Copy
+                // applies only to profiles.
+                TreeNode selNode = tvAlarmProfiles.SelNode;
+                bool moveCopyable = (selNode != null) && (selNode.Parent != null) && (selNode.Name[0] != 'R');
+                bool copyprofile = moveCopyable && (selNode.Name[0] != 'G');
+                toolStripSeparatorAdd.Visible = moveCopyable;
+                mnuDelete.Visible = moveCopyable;
+                toolStripSeparatorDelete.Visible = moveCopyable;
+                mnuMove.Visible = moveCopyable;
+                mnuCopySettings.Visible = copyprofile;
+                if (!moveCopyable) return;
+                // Only the root goes into the first menu level; deeper levels are filled when
+                // their parent level opens.
+                foreach (TreeNode node in tvAlarmProfiles.Nodes)
+                {
+                    if (node.Name[0] == 'G' || node.Name[0] == 'R' || node.Name[0] == '0')
+                    {
+                        ToolStripMenuItem newMnuItem = (ToolStripMenuItem)mnuMove.DropDownItems.Add(node.Text.Replace("&", "&&"), tvAlarmProfiles.ImageList.Images[node.ImageKey]);
+                        newMnuItem.ShowShortcutKeys = false;
+                        newMnuItem.Tag = node;
+                        newMnuItem.DropDownOpening += new EventHandler(newMnuItem_DropDownOpening);
+                        if (copyprofile)
+                        {
+                            ToolStripMenuItem newMnuItem1 = (ToolStripMenuItem)mnuCopySettings.DropDownItems.Add(node.Text.Replace("&", "&&"), tvAlarmProfiles.ImageList.Images[node.ImageKey]);
+                            newMnuItem1.ShowShortcutKeys = false;
+                            newMnuItem1.Tag = node;
+                            newMnuItem1.DropDownOpening += new EventHandler(newMnuItem_DropDownOpening);
+                        }
+                    }
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Fills the menu one level ahead and wires each item as a target, or greys it out when
+        /// the selected node may not be moved or copied there.
+        /// </summary>
+        private void newMnuItem_DropDownOpening(object sender, EventArgs e)
+        {
+            foreach (ToolStripMenuItem mnuItem in ((ToolStripMenuItem)sender).DropDownItems)
+            {
+                TreeNode node = (TreeNode)mnuItem.Tag;
+                mnuItem.DropDownItems.Clear();
+                foreach (TreeNode subNode in node.Nodes)
+                {
+                    if (subNode.Name[0] == 'G' || subNode.Name[0] == 'R' || subNode.Name[0] == '0')
+                    {
+                        ToolStripMenuItem newMnuItem = (ToolStripMenuItem)mnuItem.DropDownItems.Add(subNode.Text.Replace("&", "&&"), tvAlarmProfiles.ImageList.Images[subNode.ImageKey]);
+                        newMnuItem.ShowShortcutKeys = false;
+                        newMnuItem.Tag = subNode;
+                        newMnuItem.DropDownOpening += new EventHandler(newMnuItem_DropDownOpening);
+                    }
+                }
+                bool allowed = IsCopy(mnuItem) ? mayCopy(tvAlarmProfiles.SelNode, node) : mayMove(tvAlarmProfiles.SelNode, node);
+                if (allowed)
+                {
+                    mnuItem.Click += new EventHandler(newMnuItem_Click);
+                }
+                else
+                {
+                    mnuItem.ForeColor = SystemColors.GrayText;
+                    mnuItem.Image = NorbeVex.ToolIcons.FolderNoDrop.ToBitmap();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The target must be the root (or none), a scope or a group. A scope is never moved, a
+        /// group not into itself or below itself, and a profile not into the group it is in. The
+        /// add right is needed on the target's scope.
+        /// </summary>
+        private bool mayMove(TreeNode source, TreeNode dest)
+        {
+            if (source == null) return false;
+            if (dest != null && dest.Name[0] != 'G' && dest.Name[0] != 'R' && dest.Name[0] != '0') return false;
+            if (source.Name[0] == 'R') return false;
+            if (source.Name[0] == 'G')
+            {
+                for (TreeNode node = dest; node != null; node = node.Parent)
+                    if (node == source) return false;
+            }
+            else if (source.Parent == dest) return false;
+            if (actualSoftwareUser != null && dest != null)
+            {
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AddAlarmProfile, FindScope(dest)))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Only profiles are copied; a copy may go into the group it came from.
+        /// </summary>
+        private bool mayCopy(TreeNode source, TreeNode dest)
+        {
+            if (source == null || dest == null) return false;
+            if (dest.Name[0] != 'G' && dest.Name[0] != 'R' && dest.Name[0] != '0') return false;
+            if (source.Name[0] == 'R' || source.Name[0] == 'G') return false;
+            if (actualSoftwareUser != null)
+            {
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AddAlarmProfile, FindScope(dest)))
+                    return false;
+            }
+            return true;
+        }
+
+        private bool IsCopy(ToolStripMenuItem mnuItem)
+        {
+            // Walks up to whichever of mnuMove or mnuCopySettings the item sits below.
+            ToolStripItem item = mnuItem.OwnerItem;
+            while (item != null && item != mnuMove && item != mnuCopySettings)
+                item = item.OwnerItem;
+            return item != null && item == mnuCopySettings;
+        }
+
+        /// <summary>
+        /// Moves the selected group or profile below the chosen node, or copies the selected
+        /// profile there, the same way a drag and drop does.
+        /// </summary>
+        private void newMnuItem_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem mnuItem = (ToolStripMenuItem)sender;
+            TreeNode dest = (TreeNode)mnuItem.Tag;
+            TreeNode sourceNode = tvAlarmProfiles.SelNode;
+            contextMenu.Close();
+            if (sourceNode == null) return;
+
+            Guid Parent = dest.Name[0] == '0' ? Guid.Empty : ((TreeNodeEx)dest.Tag).Guid;
+            Guid ParentScope = dest.Name[0] == '0' ? Guid.Empty : dest.Name[0] == 'R' ? Parent : FindScope(Parent);
+
+            if (sourceNode.Name[0] == 'G')
+            {
+                SetScopeInSubNodes(sourceNode, ParentScope);
+                DataSetMekm3.UI_AlarmProfileGroupsRow gRow = Database.dsMekm3.UI_AlarmProfileGroups.FindByGroupID(((TreeNodeEx)sourceNode.Tag).Guid);
+                gRow.Parent = Parent;
+                gRow.ParentScope = ParentScope;
+            }
+            else if (sourceNode.Name[0] == 'X')
+            {
+                DataSetMekm3.UI_AlarmProfilesRow sRow = Database.dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(((TreeNodeEx)sourceNode.Tag).Guid);
+                if (sRow == null) return;
+                if (IsCopy(mnuItem))
+                {
+                    CopyProfile(sRow, Parent, ParentScope);
+                }
+                else
+                {
+                    sRow.ParentGroup = Parent;
+                    sRow.ParentScope = ParentScope;
+                }
+            }
+            refresnNeeded = true;
+            SetChanged();
+        }
+
+        #endregion
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

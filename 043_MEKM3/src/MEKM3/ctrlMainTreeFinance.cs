@@ -1020,6 +1020,24 @@ namespace MEKM3
             RefreshData(!refresnNeeded);
         }
 
+        /// <summary>
+        /// A change of another workstation marks the tree as outdated: the refresh button blinks until
+        /// the user refreshes. The notice arrives on the notify client's thread.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            refresnNeeded = true;
+            tmrRefreshNeededBlink.Start();
+        }
+
         private void tmrRefreshNeededBlink_Tick(object sender, EventArgs e)
         {
             // Swaps the two icons on every tick of the blink timer.

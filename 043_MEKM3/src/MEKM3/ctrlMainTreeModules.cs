@@ -1571,6 +1571,23 @@ namespace MEKM3
             OnSelectionChanged();
         }
 
+        /// <summary>
+        /// Only starts the timer, on the UI thread. The refresh runs on its tick, which also stops it,
+        /// so several notifications before the tick lead to one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            tmrNotifyRefreshData.Start();
+        }
+
         private void tmrNotifyRefreshData_Tick(object sender, EventArgs e)
         {
             tmrNotifyRefreshData.Stop();
@@ -3952,6 +3969,66 @@ namespace MEKM3
                         Translate("InsufficientRights", "Bedienrechte nicht ausrechend!"), frmInfoBox.InfoIcons.Information);
                 }
                 ClipboardModulName = tvModules.SelNode.Text;
+            }
+        }
+
+        /// <summary>
+        /// Gives the copied users (ClipboardDrivingList) a driving right on every selected modul,
+        /// as the modul rights page adds them, and announces the change.
+        /// </summary>
+        private void mnuPasteDriving_Click(object sender, EventArgs e)
+        {
+            if (ClipboardModulName == null || ClipboardDrivingList.Count == 0 || SelectedModulRows.ModulIDs.Count == 0)
+                return;
+            Cursor cur = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                using (ValsaRa.MekmDt.ManualStep Step = Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.TsAdd, ValsaRa.MekmDt.Tables.Unknown))
+                    frmRightsProgress.AddUserModul(this, Database, Step, new HashSet<Guid>(ClipboardDrivingList), SelectedModulRows.ModulIDs);
+                Database.FillUITable(Mekm3DataSet.UITables.nmModulUser, Globals.NullDate);
+                Database.MekmNotifyClient.SetNotify(new List<MEKM3.Remote.Client.MekmTableChangeFlags> { MEKM3.Remote.Client.MekmTableChangeFlags.ConstNmModulUserGetChanges, MEKM3.Remote.Client.MekmTableChangeFlags.ConstModulGetChanges });
+                SetChanged();
+            }
+            finally
+            {
+                Cursor.Current = cur;
+            }
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (tvModules.SelNodes.Count == 0 || tvModules.SelectedNode == null)
+            {
+                frmInfoBox.ShowDialog(this, Translate("DeleteModules", "Module löschen"), Translate("NoModulesSelected", "Es sind keine Module ausgewählt!"));
+                return;
+            }
+            if (!EnableDelete())
+            {
+                frmInfoBox.ShowDialog(this, Translate("DeleteModules", "Module löschen"), Translate("NoDeleteRight", "Sie haben nicht das notwendige Bedienrecht!"), frmInfoBox.InfoIcons.Info);
+                return;
+            }
+
+            // Refreshes are held back while the dialog deletes; a refresh asked for meanwhile is
+            // done afterwards.
+            forceRepaintAfterSupressRefresh = false;
+            supressRefresh = true;
+            using (frmModulesDelete del = new frmModulesDelete())
+            {
+                del.Changed += del_Changed;
+                del.SubNodeDeleted += del_SubNodeDeleted;
+                try
+                {
+                    del.Delete(this, Main, Database, SelectedModulRows, tvModules, false);
+                }
+                finally
+                {
+                    supressRefresh = false;
+                    if (del.DialogResult != DialogResult.No && del.DialogResult != DialogResult.Cancel && del.SelNode != null)
+                        tvModules.SelectSingleNode(del.SelNode, true);
+                    else
+                        RefreshData(forceRepaintAfterSupressRefresh, false);
+                }
             }
         }
 

@@ -586,6 +586,23 @@ namespace MEKM3
             OnSelectionChanged();
         }
 
+        /// <summary>
+        /// Only starts the timer, on the UI thread. The refresh runs on its tick, which also stops it,
+        /// so several notifications before the tick lead to one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            tmrNotifyRefreshData.Start();
+        }
+
         private void tmrNotifyRefreshData_Tick(object sender, EventArgs e)
         {
             this.tmrNotifyRefreshData.Stop();

@@ -168,7 +168,7 @@ namespace MEKM3
             switch (UserType)
             {
 
-                case UserTypes.Users:
+                case UserTypes.User:
 
                     Text = MekmTranslator.CommonTranslations.Users;
 
@@ -180,11 +180,11 @@ namespace MEKM3
                     ScopeRighDelete = SoftwareUser.ScopeRightNames.deleteUsersUsersAndBatteries;
                     ScopeRighEdit = SoftwareUser.ScopeRightNames.editUsersUsersAndBatteries;
 
-                    Documents.TreeType = TreeTypes.Users;
-                    TraceLog.TreeType = TreeTypes.Users;
+                    Documents.TreeType = TreeTypes.UsersTree;
+                    TraceLog.TreeType = TreeTypes.UsersTree;
                     break;
 
-                case UserTypes.Batteries:
+                case UserTypes.Battery:
 
                     Text = MekmTranslator.CommonTranslations.Batteries;
 
@@ -196,11 +196,11 @@ namespace MEKM3
                     ScopeRighDelete = SoftwareUser.ScopeRightNames.deleteBatteries;
                     ScopeRighEdit = SoftwareUser.ScopeRightNames.editBatteriesProfiles;
 
-                    Documents.TreeType = TreeTypes.Batteries;
-                    TraceLog.TreeType = TreeTypes.Batteries;
+                    Documents.TreeType = TreeTypes.BatteryTree;
+                    TraceLog.TreeType = TreeTypes.BatteryTree;
                     break;
 
-                case UserTypes.Softwareusers:
+                case UserTypes.SwUser:
 
                     Text = MekmTranslator.CommonTranslations.Softwareusers;
 
@@ -212,8 +212,8 @@ namespace MEKM3
                     ScopeRighDelete = SoftwareUser.ScopeRightNames.deleteUsersUsersAndBatteries;
                     ScopeRighEdit = SoftwareUser.ScopeRightNames.editUsersUsersAndBatteries;
 
-                    Documents.TreeType = TreeTypes.SoftwareUsers;
-                    TraceLog.TreeType = TreeTypes.SoftwareUsers;
+                    Documents.TreeType = TreeTypes.SwUsersTree;
+                    TraceLog.TreeType = TreeTypes.SwUsersTree;
                     break;
 
             }
@@ -248,7 +248,7 @@ namespace MEKM3
             }
             else
             {
-                if (UserType == UserTypes.Batteries)
+                if (UserType == UserTypes.Battery)
                 {
                     // Page 0 of the extra fields lives on the master data tab, page 1 on the
                     // designer tab tabExtraFields, and pages 2 and up get tabs built here.
@@ -372,7 +372,7 @@ namespace MEKM3
                                 UserFields.Page = i;
                                 UserFields.Name = "UserFields" + i.ToString();
                                 UserFields.SuspendDrawingWhileDeactivated = true;
-                                UserFields.UserType = UserTypes.Users;
+                                UserFields.UserType = UserTypes.User;
                                 UserFields.Visible = false;
 
                                 UserFields.InvalidFieldsVisibleChanged += XModulFields_InvalidFieldsVisibleChanged;
@@ -448,7 +448,7 @@ namespace MEKM3
         private void backgroundService_TransponderChanged(object sender, MekmTransponderEventArgs e)
         {
             // Batteries never take scanned transponders.
-            if (UserType == UserTypes.Batteries)
+            if (UserType == UserTypes.Battery)
             {
                 return;
             }
@@ -473,7 +473,7 @@ namespace MEKM3
                     }
 
                 }
-                else if (rows.Length == 1 && rows[0].UserType == (int)UserTypes.Softwareusers && this.UserType != UserTypes.Softwareusers)
+                else if (rows.Length == 1 && rows[0].UserType == (int)UserTypes.SwUser && this.UserType != UserTypes.SwUser)
                 {
                     // The transponder belongs to a software user while people are shown. It is
                     // reassigned only when no operator is logged on or the logged-on operator is
@@ -483,7 +483,7 @@ namespace MEKM3
                         e.Used = true;
                     }
                 }
-                else if (rows.Length == 1 && rows[0].UserType != (int)UserTypes.Softwareusers && this.UserType == UserTypes.Softwareusers)
+                else if (rows.Length == 1 && rows[0].UserType != (int)UserTypes.SwUser && this.UserType == UserTypes.SwUser)
                 {
                     // The transponder belongs to a person or battery while software users are
                     // shown. A transponder held by the same kind of record, or by several records,
@@ -579,15 +579,15 @@ namespace MEKM3
 
                     int DocCount;
 
-                    if (UserType == UserTypes.Batteries)
+                    if (UserType == UserTypes.Battery)
                     {
                         FillSession(myDocuments, actualSoftwareUser, SoftwareUser.ScopeRightNames.viewBatteriesDocuments, true);
-                        DocCount = Database.Doc.CountDocumentsBySession(myDocuments.SessionID, TreeTypes.Batteries);
+                        DocCount = Database.Doc.CountDocumentsBySession(myDocuments.SessionID, TreeTypes.BatteryTree);
                     }
                     else
                     {
                         FillSession(myDocuments, actualSoftwareUser, SoftwareUser.ScopeRightNames.viewUsersDocuments, true);
-                        DocCount = Database.Doc.CountDocumentsBySession(myDocuments.SessionID, TreeTypes.Users);
+                        DocCount = Database.Doc.CountDocumentsBySession(myDocuments.SessionID, TreeTypes.UsersTree);
                     }
 
                     // Example: three visible documents give the translated caption followed by "
@@ -643,11 +643,11 @@ namespace MEKM3
         void TestTabPagesForMissingValues()
         {
             MekmDatabaseSettings.ExtraFieldData Fields;
-            if (UserType == UserTypes.Users)
+            if (UserType == UserTypes.User)
             {
                 Fields = MekmDatabaseSettings.DatabaseSettins.UserExtraFields;
             }
-            else if (UserType == UserTypes.Batteries)
+            else if (UserType == UserTypes.Battery)
             {
                 Fields = MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields;
             }
@@ -846,14 +846,14 @@ namespace MEKM3
                 Documents.Visible = false;
                 switch (UserType)
                 {
-                    case UserTypes.Users:
-                        Documents.TreeType = TreeTypes.Users;
+                    case UserTypes.User:
+                        Documents.TreeType = TreeTypes.UsersTree;
                         break;
-                    case UserTypes.Batteries:
-                        Documents.TreeType = TreeTypes.Batteries;
+                    case UserTypes.Battery:
+                        Documents.TreeType = TreeTypes.BatteryTree;
                         break;
-                    case UserTypes.Softwareusers:
-                        Documents.TreeType = TreeTypes.SoftwareUsers;
+                    case UserTypes.SwUser:
+                        Documents.TreeType = TreeTypes.SwUsersTree;
                         break;
                 }
                 tabDocuments.Controls.Add(Documents);
@@ -989,7 +989,7 @@ namespace MEKM3
                 }
                 this.UserFields.Enabled = true;
 
-                if (UserType == UserTypes.Softwareusers)
+                if (UserType == UserTypes.SwUser)
                 {
                     if (!tabProperties.TabPages.Contains(tabSwRightsPage))
                     {
@@ -1316,7 +1316,7 @@ namespace MEKM3
             this.UserProperties.Size = new System.Drawing.Size(873, 143);
             this.UserProperties.SuspendDrawingWhileDeactivated = true;
             this.UserProperties.TabIndex = 1;
-            this.UserProperties.UserType = MEKM3.UserTypes.Users;
+            this.UserProperties.UserType = MEKM3.UserTypes.User;
             this.UserProperties.Visible = false;
             this.UserProperties.InvalidFieldsVisibleChanged += new System.EventHandler(this.InvalidFieldsVisibleChanged);
             // 
@@ -1332,7 +1332,7 @@ namespace MEKM3
             this.UserSettings.Size = new System.Drawing.Size(873, 471);
             this.UserSettings.SuspendDrawingWhileDeactivated = true;
             this.UserSettings.TabIndex = 3;
-            this.UserSettings.UserType = MEKM3.UserTypes.Users;
+            this.UserSettings.UserType = MEKM3.UserTypes.User;
             this.UserSettings.Visible = false;
             this.UserSettings.InvalidFieldsVisibleChanged += new System.EventHandler(this.InvalidFieldsVisibleChanged);
             // 
@@ -1361,7 +1361,7 @@ namespace MEKM3
             this.UserFields.Size = new System.Drawing.Size(873, 122);
             this.UserFields.SuspendDrawingWhileDeactivated = true;
             this.UserFields.TabIndex = 0;
-            this.UserFields.UserType = MEKM3.UserTypes.Users;
+            this.UserFields.UserType = MEKM3.UserTypes.User;
             this.UserFields.Visible = false;
             // 
             // tabNotes
@@ -1384,7 +1384,7 @@ namespace MEKM3
             this.UserNotes.Size = new System.Drawing.Size(873, 650);
             this.UserNotes.SuspendDrawingWhileDeactivated = true;
             this.UserNotes.TabIndex = 0;
-            this.UserNotes.UserType = MEKM3.UserTypes.Users;
+            this.UserNotes.UserType = MEKM3.UserTypes.User;
             this.UserNotes.Visible = false;
             // 
             // tabDocuments
@@ -1428,7 +1428,7 @@ namespace MEKM3
             this.SwRights.Size = new System.Drawing.Size(873, 650);
             this.SwRights.SuspendDrawingWhileDeactivated = true;
             this.SwRights.TabIndex = 0;
-            this.SwRights.UserType = MEKM3.UserTypes.Users;
+            this.SwRights.UserType = MEKM3.UserTypes.User;
             this.SwRights.Visible = false;
             // 
             // tabUsersTraceLog
@@ -1451,7 +1451,7 @@ namespace MEKM3
             this.TraceLog.Size = new System.Drawing.Size(873, 650);
             this.TraceLog.SuspendDrawingWhileDeactivated = true;
             this.TraceLog.TabIndex = 1;
-            this.TraceLog.TreeType = MEKM3.TreeTypes.Users;
+            this.TraceLog.TreeType = MEKM3.TreeTypes.UsersTree;
             this.TraceLog.Visible = false;
             // 
             // imageList1

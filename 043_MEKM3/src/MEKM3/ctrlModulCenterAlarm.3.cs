@@ -33,12 +33,12 @@ namespace MEKM3
                 colOwnerID.ImageList = Database?.Icons.iListIcons;
                 switch (TreeType)
                 {
-                    case TreeTypes.Modules:
+                    case TreeTypes.ModulesTree:
                         colOwnerID.DataTableExternal_PropertyName_Text = "Name";
                         colOwnerID.DataTableExternal_PropertyName_Icon = "Icon";
                         colOwnerID.DataTableExternal = Database?.dsMekm3.Modules;
                         break;
-                    case TreeTypes.Users:
+                    case TreeTypes.UsersTree:
                         colOwnerID.DataTableExternal = Database?.dsMekm3.Users;
                         colOwnerID.DataTableExternal_PropertyName_Icon = "XIcon";
                         colOwnerID.DataTableExternal_PropertyName_Text = "XName";
@@ -60,7 +60,7 @@ namespace MEKM3
                         colOwnerID.DataTableExternal_PropertyName_Icon = "Icon";
                         colOwnerID.DataTableExternal = Database?.dsMekm3.Users;
                         break;
-                    case TreeTypes.SwUsers:
+                    case TreeTypes.SwUsersTree:
                         colOwnerID.DataTableExternal_PropertyName_Text = "Name";
                         colOwnerID.DataTableExternal_PropertyName_Icon = "Icon";
                         colOwnerID.DataTableExternal = Database?.dsMekm3.Users;
@@ -514,16 +514,16 @@ namespace MEKM3
         {
             switch (TreeType)
             {
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "ModulesAlarmCenter");
                     break;
-                case TreeTypes.Users:
+                case TreeTypes.UsersTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "UsersAlarmCenter");
                     break;
                 case TreeTypes.Customer:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "BatteryAlarmCenter");
                     break;
-                case TreeTypes.SwUsers:
+                case TreeTypes.SwUsersTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "SwUsersAlarmCenter");
                     break;
             }
@@ -536,16 +536,16 @@ namespace MEKM3
         {
             switch (TreeType)
             {
-                case TreeTypes.Modules:
+                case TreeTypes.ModulesTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "ModulesAlarmCenter");
                     break;
-                case TreeTypes.Users:
+                case TreeTypes.UsersTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "UsersAlarmCenter");
                     break;
                 case TreeTypes.Customer:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "BatteryAlarmCenter");
                     break;
-                case TreeTypes.SwUsers:
+                case TreeTypes.SwUsersTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "SwUsersAlarmCenter");
                     break;
             }

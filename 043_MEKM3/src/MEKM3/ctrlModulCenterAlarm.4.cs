@@ -2,6 +2,7 @@ using MekmTranslator;
 using IxleRia.RwDataGridView;
 using ValsaRa;
 using ValsaRa.DataSetDbAlarmLogViewTableAdapters;
+using static ValsaRa.ValsaRaAlarm_T;
 using MekmHybrid;
 using IxleRia.SolreLin;
 using IxleRia.RwImageCombos;

@@ -442,7 +442,7 @@ namespace MEKM3
 
                     switch (TreeType)
                     {
-                        case TreeTypes.Modul:
+                        case TreeTypes.ModulesTree:
                             // Each selected entry is kept only if the user may view all alarms or
                             // holds the ViewAlarms scope right for that specific entry.
                             foreach (DataSetMekm3.ModulesRow row in SelectedModulRows)
@@ -453,7 +453,7 @@ namespace MEKM3
                                 }
                             }
                             break;
-                        case TreeTypes.User:
+                        case TreeTypes.UsersTree:
                             foreach (DataSetMekm3.UsersRow row in SelectedUserRows)
                             {
                                 if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewAlarms, row.UserID))
@@ -462,7 +462,7 @@ namespace MEKM3
                                 }
                             }
                             break;
-                        case TreeTypes.Battery:
+                        case TreeTypes.BatteryTree:
                             foreach (DataSetMekm3.UsersRow row in SelectedBatteryRows)
                             {
                                 if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewAlarms, row.UserID))
@@ -471,7 +471,7 @@ namespace MEKM3
                                 }
                             }
                             break;
-                        case TreeTypes.SoftwareUser:
+                        case TreeTypes.SwUsersTree:
                             foreach (DataSetMekm3.UsersRow row in SelectedSwUserRows)
                             {
                                 if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewAlarms, row.UserID))

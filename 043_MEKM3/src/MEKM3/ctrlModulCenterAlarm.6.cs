@@ -167,16 +167,16 @@ namespace MEKM3
 
                     switch (TreeType)
                     {
-                        case TreeTypes.Module:
+                        case TreeTypes.ModulesTree:
                             Main.Goto(ctrlMain.MainTrees.Modules, ModulID, ctrlMain.SubTabs.AlarmCenter);
                             break;
-                        case TreeTypes.Users:
+                        case TreeTypes.UsersTree:
                             Main.Goto(ctrlMain.MainTrees.Users, ModulID, ctrlMain.SubTabs.AlarmCenter);
                             break;
-                        case TreeTypes.Batterie:
+                        case TreeTypes.BatteryTree:
                             Main.Goto(ctrlMain.MainTrees.Batteries, ModulID, ctrlMain.SubTabs.AlarmCenter);
                             break;
-                        case TreeTypes.SwRight:
+                        case TreeTypes.SwRightsTree:
                             Main.Goto(ctrlMain.MainTrees.SwRights, ModulID, ctrlMain.SubTabs.AlarmCenter);
                             break;
 

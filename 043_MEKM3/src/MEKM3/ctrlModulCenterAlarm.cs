@@ -43,10 +43,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: return UserSettings.ctrlCenterAlarm_OrderByMekmTime;
-				case TreeTypes.User: return UserSettings.ctrlCenterAlarmUsers_OrderByMekmTime;
-				case TreeTypes.Battery: return UserSettings.ctrlCenterAlarmBat_OrderByMekmTime;
-				case TreeTypes.SoftwareUser: return UserSettings.ctrlCenterAlarmSwUser_OrderByMekmTime;
+				case TreeTypes.ModulesTree: return UserSettings.ctrlCenterAlarm_OrderByMekmTime;
+				case TreeTypes.UsersTree: return UserSettings.ctrlCenterAlarmUsers_OrderByMekmTime;
+				case TreeTypes.BatteryTree: return UserSettings.ctrlCenterAlarmBat_OrderByMekmTime;
+				case TreeTypes.SwUsersTree: return UserSettings.ctrlCenterAlarmSwUser_OrderByMekmTime;
 				}
 				return false;
 			}
@@ -54,10 +54,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: UserSettings.ctrlCenterAlarm_OrderByMekmTime = value; break;
-				case TreeTypes.User: UserSettings.ctrlCenterAlarmUsers_OrderByMekmTime = value; break;
-				case TreeTypes.Battery: UserSettings.ctrlCenterAlarmBat_OrderByMekmTime = value; break;
-				case TreeTypes.SoftwareUser: UserSettings.ctrlCenterAlarmSwUser_OrderByMekmTime = value; break;
+				case TreeTypes.ModulesTree: UserSettings.ctrlCenterAlarm_OrderByMekmTime = value; break;
+				case TreeTypes.UsersTree: UserSettings.ctrlCenterAlarmUsers_OrderByMekmTime = value; break;
+				case TreeTypes.BatteryTree: UserSettings.ctrlCenterAlarmBat_OrderByMekmTime = value; break;
+				case TreeTypes.SwUsersTree: UserSettings.ctrlCenterAlarmSwUser_OrderByMekmTime = value; break;
 				}
 			}
 		}
@@ -67,10 +67,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: return UserSettings.ctrlCenterAlarm_HistEnabled;
-				case TreeTypes.User: return UserSettings.ctrlCenterAlarmUsers_HistEnabled;
-				case TreeTypes.Battery: return UserSettings.ctrlCenterAlarmBat_HistEnabled;
-				case TreeTypes.SoftwareUser: return UserSettings.ctrlCenterAlarmSwUser_HistEnabled;
+				case TreeTypes.ModulesTree: return UserSettings.ctrlCenterAlarm_HistEnabled;
+				case TreeTypes.UsersTree: return UserSettings.ctrlCenterAlarmUsers_HistEnabled;
+				case TreeTypes.BatteryTree: return UserSettings.ctrlCenterAlarmBat_HistEnabled;
+				case TreeTypes.SwUsersTree: return UserSettings.ctrlCenterAlarmSwUser_HistEnabled;
 				}
 				return false;
 			}
@@ -78,10 +78,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: UserSettings.ctrlCenterAlarm_HistEnabled = value; break;
-				case TreeTypes.User: UserSettings.ctrlCenterAlarmUsers_HistEnabled = value; break;
-				case TreeTypes.Battery: UserSettings.ctrlCenterAlarmBat_HistEnabled = value; break;
-				case TreeTypes.SoftwareUser: UserSettings.ctrlCenterAlarmSwUser_HistEnabled = value; break;
+				case TreeTypes.ModulesTree: UserSettings.ctrlCenterAlarm_HistEnabled = value; break;
+				case TreeTypes.UsersTree: UserSettings.ctrlCenterAlarmUsers_HistEnabled = value; break;
+				case TreeTypes.BatteryTree: UserSettings.ctrlCenterAlarmBat_HistEnabled = value; break;
+				case TreeTypes.SwUsersTree: UserSettings.ctrlCenterAlarmSwUser_HistEnabled = value; break;
 				}
 			}
 		}
@@ -91,10 +91,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: return UserSettings.ctrlCenterAlarm_HistIndex;
-				case TreeTypes.User: return UserSettings.ctrlCenterAlarmUsers_HistIndex;
-				case TreeTypes.Battery: return UserSettings.ctrlCenterAlarmBat_HistIndex;
-				case TreeTypes.SoftwareUser: return UserSettings.ctrlCenterAlarmSwUser_HistIndex;
+				case TreeTypes.ModulesTree: return UserSettings.ctrlCenterAlarm_HistIndex;
+				case TreeTypes.UsersTree: return UserSettings.ctrlCenterAlarmUsers_HistIndex;
+				case TreeTypes.BatteryTree: return UserSettings.ctrlCenterAlarmBat_HistIndex;
+				case TreeTypes.SwUsersTree: return UserSettings.ctrlCenterAlarmSwUser_HistIndex;
 				}
 				return -1;
 			}
@@ -102,10 +102,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: UserSettings.ctrlCenterAlarm_HistIndex = value; break;
-				case TreeTypes.User: UserSettings.ctrlCenterAlarmUsers_HistIndex = value; break;
-				case TreeTypes.Battery: UserSettings.ctrlCenterAlarmBat_HistIndex = value; break;
-				case TreeTypes.SoftwareUser: UserSettings.ctrlCenterAlarmSwUser_HistIndex = value; break;
+				case TreeTypes.ModulesTree: UserSettings.ctrlCenterAlarm_HistIndex = value; break;
+				case TreeTypes.UsersTree: UserSettings.ctrlCenterAlarmUsers_HistIndex = value; break;
+				case TreeTypes.BatteryTree: UserSettings.ctrlCenterAlarmBat_HistIndex = value; break;
+				case TreeTypes.SwUsersTree: UserSettings.ctrlCenterAlarmSwUser_HistIndex = value; break;
 				}
 			}
 		}
@@ -242,10 +242,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: return UserSettings.ctrlCenterAlarm_FilterStart;
-				case TreeTypes.User: return UserSettings.ctrlCenterAlarmUsers_FilterStart;
-				case TreeTypes.Battery: return UserSettings.ctrlCenterAlarmBat_FilterStart;
-				case TreeTypes.SoftwareUser: return UserSettings.ctrlCenterAlarmSwUser_FilterStart;
+				case TreeTypes.ModulesTree: return UserSettings.ctrlCenterAlarm_FilterStart;
+				case TreeTypes.UsersTree: return UserSettings.ctrlCenterAlarmUsers_FilterStart;
+				case TreeTypes.BatteryTree: return UserSettings.ctrlCenterAlarmBat_FilterStart;
+				case TreeTypes.SwUsersTree: return UserSettings.ctrlCenterAlarmSwUser_FilterStart;
 				}
 				return Globals.NullDate;
 			}
@@ -253,10 +253,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: UserSettings.ctrlCenterAlarm_FilterStart = value; break;
-				case TreeTypes.User: UserSettings.ctrlCenterAlarmUsers_FilterStart = value; break;
-				case TreeTypes.Battery: UserSettings.ctrlCenterAlarmBat_FilterStart = value; break;
-				case TreeTypes.SoftwareUser: UserSettings.ctrlCenterAlarmSwUser_FilterStart = value; break;
+				case TreeTypes.ModulesTree: UserSettings.ctrlCenterAlarm_FilterStart = value; break;
+				case TreeTypes.UsersTree: UserSettings.ctrlCenterAlarmUsers_FilterStart = value; break;
+				case TreeTypes.BatteryTree: UserSettings.ctrlCenterAlarmBat_FilterStart = value; break;
+				case TreeTypes.SwUsersTree: UserSettings.ctrlCenterAlarmSwUser_FilterStart = value; break;
 				}
 			}
 		}
@@ -267,10 +267,10 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-				case TreeTypes.Device: return UserSettings.ctrlCenterAlarm_FilterEnd;
-				case TreeTypes.User: return UserSettings.ctrlCenterAlarmUsers_FilterEnd;
-				case TreeTypes.Battery: return UserSettings.ctrlCenterAlarmBat_FilterEnd;
-				case TreeTypes.SoftwareUser: return UserSettings.ctrlCenterAlarmSwUser_FilterEnd;
+				case TreeTypes.ModulesTree: return UserSettings.ctrlCenterAlarm_FilterEnd;
+				case TreeTypes.UsersTree: return UserSettings.ctrlCenterAlarmUsers_FilterEnd;
+				case TreeTypes.BatteryTree: return UserSettings.ctrlCenterAlarmBat_FilterEnd;
+				case TreeTypes.SwUsersTree: return UserSettings.ctrlCenterAlarmSwUser_FilterEnd;
 				}
 				return DateTime.Today;
 			}
@@ -278,11 +278,11 @@ namespace MEKM3
 			{
 				switch (TreeType)
 				{
-                case TreeTypes.Device: UserSettings.ctrlCenterAlarm_FilterEnd = value; break;
+                case TreeTypes.ModulesTree: UserSettings.ctrlCenterAlarm_FilterEnd = value; break;
                     
-				case TreeTypes.User: UserSettings.ctrlCenterAlarmUsers_FilterEnd = value; break;
-				case TreeTypes.Battery: UserSettings.ctrlCenterAlarmBat_FilterEnd = value; break;
-				case TreeTypes.SoftwareUser: UserSettings.ctrlCenterAlarmSwUser_FilterEnd = value; break;
+				case TreeTypes.UsersTree: UserSettings.ctrlCenterAlarmUsers_FilterEnd = value; break;
+				case TreeTypes.BatteryTree: UserSettings.ctrlCenterAlarmBat_FilterEnd = value; break;
+				case TreeTypes.SwUsersTree: UserSettings.ctrlCenterAlarmSwUser_FilterEnd = value; break;
 				}
 			}
 		}

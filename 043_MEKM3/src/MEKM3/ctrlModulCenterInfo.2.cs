@@ -7,6 +7,7 @@ using MEKM3;
 using MEKM3;
 using MekmGlobalException;
 using MekmTranslator;
+using MEKMReport2;
 
 namespace MEKM3
 {

@@ -39,7 +39,7 @@ namespace MEKM3
                     var modulType = (ModulTypes)(dxCenterRow?.ModulType ?? 0);
                     switch (modulType)
                     {
-                        case ModulTypes.Offline:
+                        case ModulTypes.EasyKeyOffline:
                             // columnsOffline and columnsNoEasykey are keyed by column index. Every
                             // column not listed is blanked in the default colours and marked as
                             // formatted, so the grid does not draw the raw value.
@@ -52,7 +52,7 @@ namespace MEKM3
                                 return;
                             }
                             break;
-                        case ModulTypes.NoEasykey:
+                        case ModulTypes.NoEasyKey:
                             if (!columnsNoEasykey.ContainsKey(e.ColumnIndex))
                             {
                                 e.Value = null;
@@ -621,8 +621,8 @@ namespace MEKM3
                 {
                     switch ((ModulTypes)(dxCenterRow?.ModulType ?? 0))
                     {
-                        case ModulTypes.NoEasykey:
-                        case ModulTypes.Offline:
+                        case ModulTypes.NoEasyKey:
+                        case ModulTypes.EasyKeyOffline:
                             e.Value = "";
                             // Offline and NoEasykey rows get an empty value and a null alarm
                             // state, so no colour is left from another row.

@@ -534,7 +534,7 @@ namespace MEKM3
       {
         switch (TreeType)
         {
-          case TreeTypes.TreeTypeModul:
+          case TreeTypes.ModulesTree:
             // Module scopes are used if any exist, otherwise the general scopes.
             if (SelectedModulRows.ModulScopes.Count > 0)
               mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Report, SelectedModulRows.ModulScopes);

@@ -374,10 +374,10 @@ namespace MEKM3
                     session.ClearSession();
                     switch (TreeType)
                     {
-                        case TreeTypes.Anlagen:
+                        case TreeTypes.ModulesTree:
                             FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.Anlage_Zeigen, false);
                             break;
-                        case TreeTypes.Standorte:
+                        case TreeTypes.LocationsTree:
                             FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.Standorte_Zeigen, false);
                             break;
                         default:
@@ -408,10 +408,10 @@ namespace MEKM3
                             dtTimestamps = Database.DxCenterView.taDxCenterTimestamps.GetData();
                             switch (TreeType)
                             {
-                                case TreeTypes.Anlagen:
+                                case TreeTypes.ModulesTree:
                                     Database.DxCenterView.taDxCenterInfo.FillBySession(dtData, session.SessionID, GetDateNrToday());
                                     break;
-                                case TreeTypes.Standorte:
+                                case TreeTypes.LocationsTree:
                                     // For sites, only rows flagged Selected=1 are shown in the
                                     // view.
                                     dtData.DefaultView.RowFilter = "Selected=1";
@@ -546,10 +546,10 @@ namespace MEKM3
                         dtTimestamps = Database.DxCenterView.taDxCenterTimestamps.GetData();
                         switch (TreeType)
                         {
-                            case TreeTypes.Anlagen:
+                            case TreeTypes.ModulesTree:
                                 Database.DxCenterView.taDxCenterInfo.FillBySession(this.dtData, session.SessionID, DateNrToday);
                                 break;
-                            case TreeTypes.Standorte:
+                            case TreeTypes.LocationsTree:
                                 Database.DxCenterView.taDxCenterInfo.FillByLocationSession(this.dtData, DateNrToday, session.SessionID);
                                 break;
                             default:
@@ -564,7 +564,7 @@ namespace MEKM3
                         dtDummy.Clear();
                         switch (TreeType)
                         {
-                            case TreeTypes.Anlagen:
+                            case TreeTypes.ModulesTree:
                                 if (Database.DxCenterView.taDxCenterInfo.FillBySessionAndTimestamp(this.dtDummy
                                     , session.SessionID
                                     , rowTS.IsModulesTimestampNull() ? NullTimestamp : rowTS.ModulesTimestamp
@@ -580,7 +580,7 @@ namespace MEKM3
                                 {
                                 }
                                 break;
-                            case TreeTypes.Standorte:
+                            case TreeTypes.LocationsTree:
                                 if (Database.DxCenterView.taDxCenterInfo.FillByLocationSessionAndTimestamp(this.dtDummy
                                     , rowTS.IsModulesTimestampNull() ? NullTimestamp : rowTS.ModulesTimestamp
                                     , rowTS.IsDxModulesStateTimestampNull() ? NullTimestamp : rowTS.DxModulesStateTimestamp

@@ -2208,13 +2208,13 @@ namespace MEKM3
                         if (fname != null)
                             Process.Start(fname);
                         else
-                            frmErrorBox.ShowDialog(this, AlroLor.ErrorNums.openDocumentError, CommonTranslations.Documents, base.Translate("UncompressError", "Fehler beim Entpacken der Datei!"));
+                            frmErrorBox.ShowDialog(this, ErrorNums.Documents_opening, CommonTranslations.Documents, base.Translate("UncompressError", "Fehler beim Entpacken der Datei!"));
                     }
                     return;
                 }
                 catch (Exception x)
                 {
-                    frmErrorBox.ShowDialog(this, AlroLor.ErrorNums.openDocumentError, CommonTranslations.Documents, x);
+                    frmErrorBox.ShowDialog(this, ErrorNums.Documents_opening, CommonTranslations.Documents, x);
                     return;
                 }
                 finally

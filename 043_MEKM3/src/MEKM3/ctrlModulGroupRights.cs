@@ -1345,7 +1345,7 @@ namespace MEKM3
 			this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanel3.Size = new System.Drawing.Size(779, 519);
 			this.tableLayoutPanel3.TabIndex = 0;
-			this.tvGroups.AllowDrag = MWControlSuite.DragDropMode.Both;
+			this.tvGroups.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
 			this.tvGroups.AllowDrop = true;
 			this.tvGroups.AllowKeyASelectAll = false;
 			this.tvGroups.AllowKeyEscapeDeselectAll = false;
@@ -1372,11 +1372,11 @@ namespace MEKM3
 			this.tvGroups.HideSelection = false;
 			this.tvGroups.Location = new System.Drawing.Point(0, 0);
 			this.tvGroups.Margin = new System.Windows.Forms.Padding(0);
-			this.tvGroups.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.MENodesEmpty | MWControlSuite.MouseClearSelNodes.MENodesNotValidChanges | MWControlSuite.MouseClearSelNodes.MEScrolling;
+			this.tvGroups.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
 			this.tvGroups.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
 			this.tvGroups.Name = "tvGroups";
 			this.tvGroups.ReadOnly = false;
-			this.tvGroups.RubberbandScrollMode = MWControlSuite.ScrollMode.Vertical;
+			this.tvGroups.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvGroups.SelectedTreeNodeBackColor = System.Drawing.Color.WhiteSmoke;
 			this.tvGroups.SelectedTreeNodeForeColor = System.Drawing.Color.Black;
 			this.tvGroups.Size = new System.Drawing.Size(551, 519);

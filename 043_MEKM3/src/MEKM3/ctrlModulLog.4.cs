@@ -22,6 +22,7 @@ using RenveTix;
 using VelvaRa;
 using BriteRio;
 using MekmReportTreeView;
+using MekmModulTreeView;
 
 namespace MEKM3
 {

@@ -429,22 +429,22 @@ namespace MEKM3
             // DPI-aware size type picks the matching resource set.
             switch (UserSettings.IconSizeTypeDpiAware)
             {
-                case MekmUserSettings.IconSizeTypes.icon16:
+                case MekmUserSettings.IconSizeTypes.Icon16:
                     btnXFilterInconsistent.Image = Resources.LogInconsistent16;
                     btnXFilterCorrectables.Image = Resources.LogCorrectable16;
                     btnXFilterUncorrectables.Image = Resources.LogUncorrectable16;
                     break;
-                case MekmUserSettings.IconSizeTypes.icon24:
+                case MekmUserSettings.IconSizeTypes.Icon24:
                     btnXFilterInconsistent.Image = Resources.LogInconsistent24;
                     btnXFilterCorrectables.Image = Resources.LogCorrectable24;
                     btnXFilterUncorrectables.Image = Resources.LogUncorrectable24;
                     break;
-                case MekmUserSettings.IconSizeTypes.icon32:
+                case MekmUserSettings.IconSizeTypes.Icon32:
                     btnXFilterInconsistent.Image = Resources.LogInconsistent32;
                     btnXFilterCorrectables.Image = Resources.LogCorrectable32;
                     btnXFilterUncorrectables.Image = Resources.LogUncorrectable32;
                     break;
-                case MekmUserSettings.IconSizeTypes.icon48:
+                case MekmUserSettings.IconSizeTypes.Icon48:
                     btnXFilterInconsistent.Image = Resources.LogInconsistent48;
                     btnXFilterCorrectables.Image = Resources.LogCorrectable48;
                     btnXFilterUncorrectables.Image = Resources.LogUncorrectable48;

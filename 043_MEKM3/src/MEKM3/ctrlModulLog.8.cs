@@ -10,11 +10,13 @@ using ValsaRa;
 using static ValsaRa.DataSetDlLogView;
 using static ValsaRa.DataSetSignals;
 using static ValsaRa.DataSetVariant;
+using static ValsaRa.SoftwareUser;
 using MEKM3;
 using MekmSession;
 using MEKM3;
 using IxleRia.RwDataGridView;
 using IxleRia.RwImageCombos;
+using MEKMReport2;
 
 namespace MEKM3 {
    public partial class ctrlModulLog : InitTransModul {

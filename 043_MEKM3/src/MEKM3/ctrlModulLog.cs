@@ -247,7 +247,7 @@ namespace MEKM3
                 /// Holds the correction mode used for the last formatted row, paired with
                 /// lastFormattedRow so repeated formatting of the same row can compare against it.
                 /// </summary>
-                private LogCorrectionModes lastLogCorrectionMode = LogCorrectionModes.Off;
+                private LogCorrectionModes lastLogCorrectionMode = LogCorrectionModes._OK;
 
                 private bool inconsistentRemoved = false;
 
@@ -278,7 +278,7 @@ namespace MEKM3
                 /// Correction mode matched by the current search, kept with searchModeRow and
                 /// searchModePos while a search is active.
                 /// </summary>
-                private LogCorrectionModes searchLogCorrectionMode = LogCorrectionModes.Off;
+                private LogCorrectionModes searchLogCorrectionMode = LogCorrectionModes._OK;
 
                 private bool searchrunning;
 

@@ -161,7 +161,7 @@ namespace MEKM3
 			// 
 			// tvUserMembers
 			// 
-			this.tvUserMembers.AllowDrag = MWControlSuite.DragDropMode.DragByMove;
+			this.tvUserMembers.AllowDrag = MWControlSuite.DragDropMode.Move;
 			this.tvUserMembers.AllowDrop = true;
 			this.tvUserMembers.AllowKeyASelectAll = false;
 			this.tvUserMembers.AllowKeyEscapeDeselectAll = false;
@@ -172,24 +172,24 @@ namespace MEKM3
 			this.tvUserMembers.DragAndDropAllowHoverCollapse = false;
 			this.tvUserMembers.DragAndDropAllowHoverExpand = false;
 			this.tvUserMembers.DragAndDropAllowMouseExpandCollapse = false;
-			this.tvUserMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.LeftRightTopBottomFade;
+			this.tvUserMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.Standard;
 			this.tvUserMembers.DragAndDropGuideBleedBottomRightToEdge = false;
 			this.tvUserMembers.DragAndDropGuideBleedMiddleRightToEdge = false;
 			this.tvUserMembers.DragAndDropGuideBleedNoneRightToEdge = false;
 			this.tvUserMembers.DragAndDropGuideBleedTopRightToEdge = false;
-			this.tvUserMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.ScrollSlow;
+			this.tvUserMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.ConstantSpeed;
 			this.tvUserMembers.DropInFreeSpace = true;
 			this.tvUserMembers.ExtendedTemporaryMarkingImage = false;
 			this.tvUserMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.tvUserMembers.HideSelection = false;
 			this.tvUserMembers.Location = new System.Drawing.Point(0, 22);
 			this.tvUserMembers.Margin = new System.Windows.Forms.Padding(0);
-			this.tvUserMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.MouseClearSelNodesCtrl;
-			this.tvUserMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.TreeMultiSelect;
+			this.tvUserMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+			this.tvUserMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
 			this.tvUserMembers.Name = "tvUserMembers";
 			this.tvUserMembers.ReadOnly = false;
 			this.tableLayoutPanel3.SetRowSpan(this.tvUserMembers, 3);
-			this.tvUserMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.ScrollViewUp;
+			this.tvUserMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvUserMembers.Size = new System.Drawing.Size(263, 249);
 			this.tvUserMembers.TabIndex = 2;
 			this.tvUserMembers.ItemDragStart += new IxleRia.RwTreeViews.ItemDragStartEventHandler(this.tv_ItemDragStart);
@@ -204,7 +204,7 @@ namespace MEKM3
 			// 
 			// tvUserNotMembers
 			// 
-			this.tvUserNotMembers.AllowDrag = MWControlSuite.DragDropMode.DragByMove;
+			this.tvUserNotMembers.AllowDrag = MWControlSuite.DragDropMode.Move;
 			this.tvUserNotMembers.AllowDrop = true;
 			this.tvUserNotMembers.AllowKeyASelectAll = false;
 			this.tvUserNotMembers.AllowKeyEscapeDeselectAll = false;
@@ -215,24 +215,24 @@ namespace MEKM3
 			this.tvUserNotMembers.DragAndDropAllowHoverCollapse = false;
 			this.tvUserNotMembers.DragAndDropAllowHoverExpand = false;
 			this.tvUserNotMembers.DragAndDropAllowMouseExpandCollapse = false;
-			this.tvUserNotMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.LeftRightTopBottomFade;
+			this.tvUserNotMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.Standard;
 			this.tvUserNotMembers.DragAndDropGuideBleedBottomRightToEdge = false;
 			this.tvUserNotMembers.DragAndDropGuideBleedMiddleRightToEdge = false;
 			this.tvUserNotMembers.DragAndDropGuideBleedNoneRightToEdge = false;
 			this.tvUserNotMembers.DragAndDropGuideBleedTopRightToEdge = false;
-			this.tvUserNotMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.ScrollSlow;
+			this.tvUserNotMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.ConstantSpeed;
 			this.tvUserNotMembers.DropInFreeSpace = true;
 			this.tvUserNotMembers.ExtendedTemporaryMarkingImage = false;
 			this.tvUserNotMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.tvUserNotMembers.HideSelection = false;
 			this.tvUserNotMembers.Location = new System.Drawing.Point(341, 22);
 			this.tvUserNotMembers.Margin = new System.Windows.Forms.Padding(0);
-			this.tvUserNotMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.MouseClearSelNodesCtrl;
-			this.tvUserNotMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.TreeMultiSelect;
+			this.tvUserNotMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+			this.tvUserNotMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
 			this.tvUserNotMembers.Name = "tvUserNotMembers";
 			this.tvUserNotMembers.ReadOnly = false;
 			this.tableLayoutPanel3.SetRowSpan(this.tvUserNotMembers, 3);
-			this.tvUserNotMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.ScrollViewUp;
+			this.tvUserNotMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvUserNotMembers.Size = new System.Drawing.Size(263, 249);
 			this.tvUserNotMembers.TabIndex = 6;
 			this.tvUserNotMembers.ItemDragStart += new IxleRia.RwTreeViews.ItemDragStartEventHandler(this.tv_ItemDragStart);

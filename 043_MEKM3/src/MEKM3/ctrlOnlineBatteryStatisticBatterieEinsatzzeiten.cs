@@ -15,6 +15,7 @@ using MekmTranslator;
 using MEKM3;
 using ValsaRa;
 using IxleRia.RwDataGridView;
+using MekmDriversDataSet;
 
 namespace MEKM3
 {

@@ -23,6 +23,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Linq;
 using SynoTix;
 using DravoTec.WinForms;
+using MekmModulTreeView;
 
 namespace MEKM3
 {
@@ -964,7 +965,7 @@ namespace MEKM3
             colUserID.DataTableExternal = (Database == null ? null : Database.dsMekm3.Users);
             colUserID.DataTableExternal_PropertyName_Icon = "XIcon";
             colUserID.DataTableExternal_PropertyName_Text = "XName";
-            colUserID.DataTableExternal_XIconDefault = MekmGlobals.MekmGuids.GuidUserAnonymIcon.ToString();
+            colUserID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colUserID.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {

@@ -22,7 +22,7 @@ namespace MEKM3
         /// <summary>
         /// Which tree the statistics follow; decides the statistics offered.
         /// </summary>
-        public MekmTypes.MekmDatabaseType.TreeTypes TreeType { get; set; }
+        public TreeTypes TreeType { get; set; }
 
         public event EventHandler SelectedTabChanged;
 
@@ -69,16 +69,16 @@ namespace MEKM3
 
                 switch (TreeType)
                 {
-                    case MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Users:
+                    case TreeTypes.UsersTree:
                         AddPage("tabUserCompare", Translate("UserCompare", "Benutzervergleich"), new ctrlOnlineUserStatisticBenutzervergleich { UserType = UserTypes.User });
                         AddPage("tabModulTimes", Translate("ModulTimes", "Modul-Einsatzzeiten"), new ctrlOnlineUserStatisticModulEinsatzzeiten { UserType = UserTypes.User });
                         AddPage("tabCrashCountCompare", Translate("CrashCountCompare", "Crashanzahl"), new ctrlOnlineUserStatisticCrashCountVergleich { UserType = UserTypes.User });
                         break;
-                    case MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Battery:
+                    case TreeTypes.BatteryTree:
                         AddPage("tabBatteryCompare", Translate("BatteryCompare", "Batterievergleich"), new ctrlOnlineBatteryStatisticBatterievergleich { UserType = UserTypes.Battery });
                         AddPage("tabBatteryTimes", Translate("BatteryTimes", "Batterie-Einsatzzeiten"), new ctrlOnlineBatteryStatisticBatterieEinsatzzeiten { UserType = UserTypes.Battery });
                         break;
-                    case MekmTypes.MekmDatabaseType.TreeTypes.TreeType_Location:
+                    case TreeTypes.LocationsTree:
                         AddPage("tabCrashCountCompare", Translate("CrashCountCompare", "Crashanzahl"), new ctrlOnlineLocationStatisticCrashCountVergleich());
                         break;
                     default:

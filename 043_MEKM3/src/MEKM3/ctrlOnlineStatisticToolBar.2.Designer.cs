@@ -573,7 +573,7 @@ namespace MEKM3
             // 
             this.toolCmbHistTime.Margin = new System.Windows.Forms.Padding(3,1,3,2);
             this.toolCmbHistTime.Name = "toolCmbHistTime";
-            this.toolCmbHistTime.SelectedValue = MekmTools.TimeTypes.OneMonth;
+            this.toolCmbHistTime.SelectedValue = TimeTypes.OneMonth;
             this.toolCmbHistTime.Size = new System.Drawing.Size(122, 23);
             this.toolCmbHistTime.Text = "einzelner Monat";
             this.toolCmbHistTime.TimeTypeMode = ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes._Regular;

@@ -231,10 +231,10 @@ namespace MEKM3
                 treeType = value;
                 switch (treeType)
                 {
-                    case TreeTypes.ModulTree:
+                    case TreeTypes.ModulesTree:
                         lblOnlyPartlyRights.Text = Translate(nameof(NoModulRight), "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
                         break;
-                    case TreeTypes.UserTree:
+                    case TreeTypes.UsersTree:
                         lblOnlyPartlyRights.Text = Translate(nameof(NoUserRight), "Sie haben nicht das Recht, Statistiken für alle alle ausgewählten Benutzer zu sehen!");
                         break;
                     case TreeTypes.BatteryTree:
@@ -258,7 +258,7 @@ namespace MEKM3
             }
 
             logProhibitions = Database.DsysPassword.GetLogProhibitions();
-            if ((TreeType == TreeTypes.ModulTree && logProhibitions.HideModulStatistikUser > (int)ValsaRa.LogProhibitionTypes.NoProhibition) || (TreeType == TreeTypes.UserTree && logProhibitions.HideUserStatistik > (int)ValsaRa.LogProhibitionTypes.NoProhibition))
+            if ((TreeType == TreeTypes.ModulesTree && logProhibitions.HideModulStatistikUser > (int)ValsaRa.LogProhibitionTypes.NoProhibition) || (TreeType == TreeTypes.UsersTree && logProhibitions.HideUserStatistik > (int)ValsaRa.LogProhibitionTypes.NoProhibition))
             {
                 btnLogin.DropDownItems.Clear();
                 var Users = Database.DsysPassword.GetLogUserNames();
@@ -369,8 +369,8 @@ namespace MEKM3
                 
                 switch (TreeType)
                 {
-                    case TreeTypes.ModulTree: return (ValsaRa.LogProhibitionTypes)logProhibitions.HideModulStatistikUser;
-                    case TreeTypes.UserTree: return (ValsaRa.LogProhibitionTypes)logProhibitions.HideUserStatistik;
+                    case TreeTypes.ModulesTree: return (ValsaRa.LogProhibitionTypes)logProhibitions.HideModulStatistikUser;
+                    case TreeTypes.UsersTree: return (ValsaRa.LogProhibitionTypes)logProhibitions.HideUserStatistik;
                     default: return ValsaRa.LogProhibitionTypes.NoProhibition;
                 }
             }

@@ -14,6 +14,7 @@ using MEKM3;
 using MEKM3;
 using IxleRia.RwDataGridView;
 using MEKM3.Remote.Client;
+using MekmDriversDataSet;
 
 namespace MEKM3
 {

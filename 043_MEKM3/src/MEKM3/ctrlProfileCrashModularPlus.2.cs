@@ -1148,6 +1148,98 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// The axis presets set the axis boxes: standard is X and Y, edgewise Y and Z.
+        /// chkSum_CheckedChanged keeps the option buttons in step with the boxes.
+        /// </summary>
+        private void optStandard_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.optStandard.Checked)
+            {
+                this.chkSumX.Checked = true;
+                this.chkSumY.Checked = true;
+                this.chkSumZ.Checked = false;
+            }
+        }
+
+        private void optEdgewise_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.optEdgewise.Checked)
+            {
+                this.chkSumX.Checked = false;
+                this.chkSumY.Checked = true;
+                this.chkSumZ.Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// Individual keeps the axes as they are ticked; only the axis boxes change them, so the
+        /// option itself never counts as an unsaved change.
+        /// </summary>
+        private void optIndividually_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.optIndividually.Checked)
+            {
+                this.tableLayoutPanelAxisInner.Enabled = this.chkSumX.Checked || this.chkSumY.Checked || this.chkSumZ.Checked;
+            }
+        }
+
+        /// <summary>
+        /// 3-level crash behaviour (from F-50), active crash: flash and relay of a level need that
+        /// level's crash; the flash time needs the temporary flash, the lock time the relay.
+        /// </summary>
+        private void chkActiveCrashNewLogic_CheckedChanged(object sender, EventArgs e)
+        {
+            EnableActiveLevel(chkActiveCrash1, chkActiveFlashTemp1, chkActiveFlashPermanent1, numActiveFlashTime1, lblSeconds4, chkActiveRelais1, numLockAfterFlash1, lblSeconds1);
+            EnableActiveLevel(chkActiveCrash2, chkActiveFlashTemp2, chkActiveFlashPermanent2, numActiveFlashTime2, lblSeconds5, chkActiveRelais2, numLockAfterFlash2, lblSeconds2);
+            EnableActiveLevel(chkActiveCrash3, chkActiveFlashTemp3, chkActiveFlashPermanent3, numActiveFlashTime3, lblSeconds6, chkActiveRelais3, numLockAfterFlash3, lblSeconds3);
+            if (!Updating)
+            {
+                this.IsChanged = true;
+            }
+        }
+
+        private void EnableActiveLevel(CheckBox crash, CheckBox flashTemp, CheckBox flashPermanent, Control flashTime, Control flashTimeUnit, CheckBox relais, Control lockTime, Control lockTimeUnit)
+        {
+            flashTemp.Enabled = flashPermanent.Enabled = relais.Enabled = crash.Checked;
+            // A permanent flash wins over the temporary one (see CV1), so its time is then unused.
+            flashTime.Enabled = flashTimeUnit.Enabled = crash.Checked && flashTemp.Checked && !flashPermanent.Checked;
+            lockTime.Enabled = lockTimeUnit.Enabled = crash.Checked && relais.Checked;
+        }
+
+        /// <summary>
+        /// 3-level crash behaviour, passive crash: flash and relay of a level need that level's
+        /// passive crash.
+        /// </summary>
+        private void chkPassiveCrashNewLogic_CheckedChanged(object sender, EventArgs e)
+        {
+            this.chkPassiveFlashTemp1.Enabled = this.chkPassiveFlashPermanent1.Enabled = this.chkPassiveRelais1.Enabled = this.chkPassiveCrash1.Checked;
+            this.chkPassiveFlashTemp2.Enabled = this.chkPassiveFlashPermanent2.Enabled = this.chkPassiveRelais2.Enabled = this.chkPassiveCrash2.Checked;
+            this.chkPassiveFlashTemp3.Enabled = this.chkPassiveFlashPermanent3.Enabled = this.chkPassiveRelais3.Enabled = this.chkPassiveCrash3.Checked;
+            if (!Updating)
+            {
+                this.IsChanged = true;
+            }
+        }
+
+        private void numActiveFlashTime_ValueChanged(object sender, EventArgs e)
+        {
+            if (!Updating)
+            {
+                this.IsChanged = true;
+            }
+        }
+
+        /// <summary>
+        /// Shows what the 3-level crash behaviour requires (module, hardware and crash sensor
+        /// versions).
+        /// </summary>
+        private void btnHelp_Click(object sender, EventArgs e)
+        {
+            frmInfoBoxRtf.ShowDialog(this, Translate("CrashverhaltenHeader", "Voraussetzung für 3-Stufiges Crashverhalten"),
+                Translate("CrashverhaltenHint", "<size2><b>Voraussetzung</b>:\r\n\r\n<size1>- Modulversion: mindestens <b>F-50</b>\r\n- Hardware Version: mindestens <b>IP-1a35</b>\r\n- Crash Sensor Remote: mindestens Version <b>CS-III-1a24</b>\r\n\r\nIst einer dieser Firmwarestände nicht vorhanden, werden die\r\noberen Einstellungen '<b><i>bis F-49</i></b>' vom Modul verwendet."));
+        }
+
         #endregion
     }
 }

@@ -80,7 +80,7 @@ namespace MEKM3
 
         private void Icons_IconAdded(Guid IconID, MekmIcons.IconTypes IconType)
         {
-            if (IconType == MekmIcons.IconTypes.ProfileGroup)
+            if (IconType == MekmIcons.IconTypes.ProfileGroups)
             {
                 if (Activated)
                 {
@@ -112,7 +112,7 @@ namespace MEKM3
 
             if (iconsAdded)
             {
-                Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.ProfileGroup);
+                Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.ProfileGroups);
                 iconsAdded = false;
             }
 
@@ -189,7 +189,7 @@ namespace MEKM3
         {
             if (SelectedProfileGroupRow == null) return;
 
-            Guid _IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.ProfileGroup);
+            Guid _IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.ProfileGroups);
             if (_IconID != Guid.Empty)
             {
                 icmbIcons.Items.Add(_IconID, "", _IconID);

@@ -139,7 +139,7 @@ namespace MEKM3
       /// </summary>
       private void Icons_IconAdded(Guid IconID, MekmIcons.IconTypes IconType)
       {
-        if (IconType == MekmIcons.IconTypes.Profile)
+        if (IconType == MekmIcons.IconTypes.Profiles)
         {
           if (Activated)
           {
@@ -213,10 +213,10 @@ namespace MEKM3
             {
               // Key-figure profiles use the same Profile icon set, so switching between both kinds
               // keeps the list.
-              if (iconsAdded || lastIconType != MekmIcons.IconTypes.Profile)
+              if (iconsAdded || lastIconType != MekmIcons.IconTypes.Profiles)
               {
-                Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.Profile);
-                lastIconType = MekmIcons.IconTypes.Profile;
+                Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.Profiles);
+                lastIconType = MekmIcons.IconTypes.Profiles;
                 iconsAdded = false;
               }
               icmbIcons.Visible = true;
@@ -245,10 +245,10 @@ namespace MEKM3
             {
               if (Database.IndividualIcons.AllowIndividualIcons(SelectedKpiProfileRow))
               {
-                if (iconsAdded || lastIconType != MekmIcons.IconTypes.Profile)
+                if (iconsAdded || lastIconType != MekmIcons.IconTypes.Profiles)
                 {
-                  Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.Profile);
-                  lastIconType = MekmIcons.IconTypes.Profile;
+                  Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.Profiles);
+                  lastIconType = MekmIcons.IconTypes.Profiles;
                   iconsAdded = false;
                 }
                 icmbIcons.Visible = true;
@@ -275,10 +275,10 @@ namespace MEKM3
               {
                 if (Database.IndividualIcons.AllowIndividualIcons(SelectedFiProfileRow))
                 {
-                  if (iconsAdded || lastIconType != MekmIcons.IconTypes.FiProfile)
+                  if (iconsAdded || lastIconType != MekmIcons.IconTypes.Finance)
                   {
-                    Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.FiProfile);
-                    lastIconType = MekmIcons.IconTypes.FiProfile;
+                    Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.Finance);
+                    lastIconType = MekmIcons.IconTypes.Finance;
                     iconsAdded = false;
                   }
                   icmbIcons.Visible = true;
@@ -305,10 +305,10 @@ namespace MEKM3
                 {
                   if (Database.IndividualIcons.AllowIndividualIcons(SelectedShiftModelRow))
                   {
-                    if (iconsAdded || lastIconType != MekmIcons.IconTypes.ShiftModel)
+                    if (iconsAdded || lastIconType != MekmIcons.IconTypes.ShiftModels)
                     {
-                      Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.ShiftModel);
-                      lastIconType = MekmIcons.IconTypes.ShiftModel;
+                      Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.ShiftModels);
+                      lastIconType = MekmIcons.IconTypes.ShiftModels;
                       iconsAdded = false;
                     }
                     icmbIcons.Visible = true;
@@ -335,10 +335,10 @@ namespace MEKM3
                   {
                     if (Database.IndividualIcons.AllowIndividualIcons(SelectedHolidayListRow))
                     {
-                      if (iconsAdded || lastIconType != MekmIcons.IconTypes.HolidayList)
+                      if (iconsAdded || lastIconType != MekmIcons.IconTypes.HolidayLists)
                       {
-                        Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.HolidayList);
-                        lastIconType = MekmIcons.IconTypes.HolidayList;
+                        Database.Icons.IcmbGetIcons(icmbIcons, MekmIcons.IconTypes.HolidayLists);
+                        lastIconType = MekmIcons.IconTypes.HolidayLists;
                         iconsAdded = false;
                       }
                       icmbIcons.Visible = true;
@@ -466,7 +466,7 @@ namespace MEKM3
 
         if (SelectedProfileRow != null || SelectedKpiProfileRow != null)
         {
-          IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.Profile);
+          IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.Profiles);
           if (IconID != Guid.Empty)
           {
             icmbIcons.Items.Add(IconID, "", IconID);
@@ -478,7 +478,7 @@ namespace MEKM3
         {
           if (SelectedFiProfileRow != null)
           {
-            IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.FiProfile);
+            IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.Finance);
             if (IconID != Guid.Empty)
             {
               icmbIcons.Items.Add(IconID, "", IconID);
@@ -490,7 +490,7 @@ namespace MEKM3
           {
             if (SelectedShiftModelRow != null)
             {
-              IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.ShiftModel);
+              IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.ShiftModels);
               if (IconID != Guid.Empty)
               {
                 icmbIcons.Items.Add(IconID, "", IconID);
@@ -502,7 +502,7 @@ namespace MEKM3
             {
               if (SelectedHolidayListRow != null)
               {
-                IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.HolidayList);
+                IconID = Database.Icons.AddIcon(this, MekmIcons.IconTypes.HolidayLists);
                 if (IconID != Guid.Empty)
                 {
                   icmbIcons.Items.Add(IconID, "", IconID);

@@ -114,7 +114,7 @@ namespace MEKM3
 
     private void Icons_IconAdded( Guid IconID, MekmIcons.IconTypes IconType )
     {
-      if( IconType == MekmIcons.IconTypes.ShiftModel )
+      if( IconType == MekmIcons.IconTypes.ShiftModels )
       {
         if( Activated )
         {
@@ -172,7 +172,7 @@ namespace MEKM3
       // icons added while the panel was inactive.
       if( iconsAdded )
       {
-        Database.Icons.IcmbGetIcons( icmbIcons, MekmIcons.IconTypes.ShiftModel );
+        Database.Icons.IcmbGetIcons( icmbIcons, MekmIcons.IconTypes.ShiftModels );
         iconsAdded = false;
       }
       try
@@ -226,7 +226,7 @@ namespace MEKM3
     {
       if( SelectedShiftModelRow != null )
       {
-        Guid newIconID = Database.Icons.AddIcon( this, MekmIcons.IconTypes.ShiftModel );
+        Guid newIconID = Database.Icons.AddIcon( this, MekmIcons.IconTypes.ShiftModels );
         if( newIconID != Guid.Empty )
         {
           icmbIcons.Items.Add( newIconID, "", newIconID );

@@ -48,22 +48,22 @@ namespace MEKM3 {
           Cursor.Current = Cursors.WaitCursor;
 
           switch (TreeType) {
-            case TreeTypes.Modules:
+            case TreeTypes.ModulesTree:
               FillSession(session, actualSoftwareUser, default(SoftwareUser.ScopeRightNames), true, true);
               break;
             case TreeTypes.GlobalSw:
               FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.EditRight, true, true);
               break;
-            case TreeTypes.Locations:
+            case TreeTypes.LocationsTree:
               FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.Full, true, true);
               break;
-            case TreeTypes.Batteries:
+            case TreeTypes.BatteryTree:
               FillSession(session, actualSoftwareUser, (SoftwareUser.ScopeRightNames)52, true, true);
               break;
-            case TreeTypes.Profiles:
+            case TreeTypes.ProfilesTree:
               FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.ExecuteRight, true, true);
               break;
-            case TreeTypes.AlarmProfiles:
+            case TreeTypes.AlarmProfilesTree:
               FillSession(session, actualSoftwareUser, (SoftwareUser.ScopeRightNames)69, true, true);
               break;
             case TreeTypes.Settings:
@@ -127,22 +127,22 @@ namespace MEKM3 {
         int count = 0;
 
         switch (TreeType) {
-          case TreeTypes.Modules:
+          case TreeTypes.ModulesTree:
             count = DtStepsView.FillByModulSession(dtSteps, session);
             break;
           case TreeTypes.GlobalSw:
             count = DtStepsView.FillByUserSession(dtSteps, session);
             break;
-          case TreeTypes.Locations:
+          case TreeTypes.LocationsTree:
             count = DtStepsView.FillByLocationSession(dtSteps, session);
             break;
-          case TreeTypes.Batteries:
+          case TreeTypes.BatteryTree:
             count = DtStepsView.FillByBatterySession(dtSteps, session);
             break;
-          case TreeTypes.Profiles:
+          case TreeTypes.ProfilesTree:
             count = DtStepsView.FillByProfileSession(dtSteps, session, actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ExecuteRight, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ExecuteRight, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ViewRight, SelectedScopes));
             break;
-          case TreeTypes.AlarmProfiles:
+          case TreeTypes.AlarmProfilesTree:
             count = DtStepsView.FillByAlarmProfileSession(dtSteps, session);
             break;
           case TreeTypes.Settings:
@@ -161,7 +161,7 @@ namespace MEKM3 {
             }
 
             break;
-          case TreeTypes.DbSettings:
+          case TreeTypes.DBSettings:
             count = DtStepsView.FillByDbSettings(dtSteps);
             break;
           case TreeTypes.GlobalModulScheduler:
@@ -345,7 +345,7 @@ namespace MEKM3 {
 
         btnSetFilter.DropDownItems.Add("-");
         List<ValsaRa.MekmDtStepsView.DtColumnName> columns;
-        if (TreeType == TreeTypes.Batteries) {
+        if (TreeType == TreeTypes.BatteryTree) {
           columns = DtStepsView.GetBatteryColumnNames();
         } else {
           columns = DtStepsView.GetColumnNames();

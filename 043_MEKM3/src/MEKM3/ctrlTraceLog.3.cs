@@ -244,10 +244,10 @@ namespace MEKM3
 					case TreeTypes.Calendar:
 					case TreeTypes.CalendarHoliday:
 					case TreeTypes.CalendarShift:
-					case TreeTypes.Users:
+					case TreeTypes.UsersTree:
 					case TreeTypes.UserGroups:
 					case TreeTypes.UserGroup:
-					case TreeTypes.Module:
+					case TreeTypes.ModulesTree:
 					case TreeTypes.ModulClass:
 						DtLogView.Fill(dtLog, ActualStepID);
 						break;

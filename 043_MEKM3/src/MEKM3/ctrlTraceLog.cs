@@ -13,6 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DataSetDt = ValsaRa.DataSetDt;
+using MEKMReport2;
 
 namespace MEKM3
 {
@@ -340,9 +341,9 @@ namespace MEKM3
                         btnSearchScopeRight.Visible = true;
                         break;
                     case TreeTypes.UserManagement:
-                    case TreeTypes.Users:
+                    case TreeTypes.UsersTree:
                     case TreeTypes.UsersGroups:
-                    case TreeTypes.Shedule:
+                    case TreeTypes.Sheduler:
                         treeTypeGlobalRight = null;
                         treeTypeScopeRight = null;
                         // These sections also hide the "deleted only" view, together with its
@@ -525,7 +526,7 @@ namespace MEKM3
             colComputer.DataPropertyName = "ActualPC";
             // The computer column is shown by default only in the Users section. A saved layout
             // can change that.
-            colComputer.Visible = TreeType == TreeTypes.Users;
+            colComputer.Visible = TreeType == TreeTypes.UsersTree;
             dgvTraceSteps.Columns.Add(colComputer);
 
             // Without a database (design mode or pre-translation), the user column is still
@@ -669,7 +670,7 @@ namespace MEKM3
         /// </summary>
         protected override void OnActivated()
         {
-            splitContainer1.SplitterDistance = TreeType == TreeTypes.Users ?
+            splitContainer1.SplitterDistance = TreeType == TreeTypes.UsersTree ?
                 splitContainer1.Width * 2 / 3 :
                 splitContainer1.Width / 2;
 

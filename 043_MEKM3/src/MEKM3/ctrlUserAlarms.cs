@@ -187,7 +187,7 @@ namespace MEKM3
                     SecurityCheckAlarmProfile = Translate("BatSecurityCheckAlarmProfile", "Soll das Alarmprofil '{0}'\nfür {1} Batterien verändert werden?");
                     SecurityCheckAlarmDate = Translate("BatSecurityCheckAlarmDate", "Soll das Alarmdatum '{0}'\nfür {1} Batterien verändert werden?");
                     break;
-                case UserTypes.SoftwareUser:
+                case UserTypes.SwUser:
                     ExpirationDateData = MekmDatabaseSettings.DatabaseSettins.ExpirationDate;
                     AlarmsOverX = Translate("AlarmsOverXSwUsers", "Alarm-Einstellungen über {0} Softwarebediener");
                     AlarmOf = Translate("AlarmOfSwUser", "Alarm-Einstellungen von Softwarebediener {0}");
@@ -454,7 +454,7 @@ namespace MEKM3
 
                             switch (UserType)
                             {
-                                case UserTypes.SoftwareUser:
+                                case UserTypes.SwUser:
                                     break;
                                 case UserTypes.User:
                                     toolTip1.SetToolTip(lblUseExpiration[i], Translate("NeedProfileToolTip", "Ohne ein Alarmprofil darf dieser Benutzer nicht fahren!!"));
@@ -467,7 +467,7 @@ namespace MEKM3
                         else if (expirationRow.UseExpiration == CheckState.Checked && expirationRow.ForUsers == CheckState.Checked)
                         {
                             lblUseExpiration[i].Image = null;
-                            if (UserType == UserTypes.SoftwareUser)
+                            if (UserType == UserTypes.SwUser)
                             {
                                 lblUseExpiration[i].Text = " ";
                             }
@@ -488,7 +488,7 @@ namespace MEKM3
                         else
                         {
                             lblUseExpiration[i].Image = null;
-                            if (UserType == UserTypes.SoftwareUser)
+                            if (UserType == UserTypes.SwUser)
                             {
                                 lblUseExpiration[i].Text = " ";
                             }

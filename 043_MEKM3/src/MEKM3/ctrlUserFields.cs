@@ -162,19 +162,19 @@ namespace MEKM3
 
 				switch (UserType)
 				{
-					case UserTypes.Benutzer:
+					case UserTypes.User:
 						extraFieldData = MekmDatabaseSettings.DatabaseSettins.UserExtraFields;
 						SettingsForX = Translate("SettingsForXUsers", "Einstellungen über {0} Benutzer");
 						SettingsOf = Translate("SettingsOfUser", "Einstellungen von Benutzer {0}");
 						SecurityCheckText = Translate("SecurityCheck", "Soll die Eigenschaft '{0}'\nfür {1} Benutzer verändert werden?");
 						break;
-					case UserTypes.Batterie:
+					case UserTypes.Battery:
 						extraFieldData = MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields;
 						SettingsForX = Translate("SettingsForXBatteries", "Einstellungen über {0} Batterien");
 						SettingsOf = Translate("SettingsOfBattery", "Einstellungen von Batterie {0}");
 						SecurityCheckText = Translate("BatSecurityCheck", "Soll die Eigenschaft '{0}'\nfür {1} Batterien verändert werden?");
 						break;
-					case UserTypes.Softwarebediener:
+					case UserTypes.SwUser:
 						// Software operators share the user extra-field definitions.
 						extraFieldData = MekmDatabaseSettings.DatabaseSettins.UserExtraFields;
 						SettingsForX = Translate("SettingsForXSwUsers", "Einstellungen über {0} Softwarebediener");
@@ -190,7 +190,7 @@ namespace MEKM3
 				this.lblEmail.Text = MekmTranslator.CommonTranslations.Email + ":";
 				this.lblDescription2.Text = MekmTranslator.CommonTranslations.Description + " 2:";
 
-				if (UserType == UserTypes.Batterie)
+				if (UserType == UserTypes.Battery)
 				{
 					this.lblLanguage.Visible = false;
 					this.lblEmail.Visible = false;
@@ -215,7 +215,7 @@ namespace MEKM3
 				}
 				else
 				{
-					if ((UserType == UserTypes.Softwarebediener) || (UserType == UserTypes.Benutzer))
+					if ((UserType == UserTypes.SwUser) || (UserType == UserTypes.User))
 					{
 						// DifferentLanguageItem exists only on this branch. RefreshData uses it
 						// only when ViewLanguage is true, and that can only be set here.
@@ -229,7 +229,7 @@ namespace MEKM3
 							// On page 0, software operators still get the language row when the
 							// language view flag is off. This does not apply when the flag is on
 							// but the page number does not match.
-							if ((UserType == UserTypes.Softwarebediener) && (!ViewLanguage) && (Page == 0) && (!Database.DsysConfig.GetParamValueBool("chkViewUserLanguage", true)))
+							if ((UserType == UserTypes.SwUser) && (!ViewLanguage) && (Page == 0) && (!Database.DsysConfig.GetParamValueBool("chkViewUserLanguage", true)))
 								ViewLanguage = true;
 							if (ViewLanguage)
 							{
@@ -254,7 +254,7 @@ namespace MEKM3
 					ViewPhone = Database.DsysConfig.GetParamValueBool("chkViewUserPhone",false) && (Database.DsysConfig.GetParamValueInt("chkViewUserPhonePage", 1) == this.Page);
 					ViewMobilePhone = Database.DsysConfig.GetParamValueBool("chkViewUserMobilePhone",false) && (Database.DsysConfig.GetParamValueInt("chkViewUserMobilePhonePage", 1) == this.Page);
 					// E-mail is never shown for software operators.
-					ViewEmail = (UserType != UserTypes.Softwarebediener) && Database.DsysConfig.GetParamValueBool("chkViewUserEMail", false) && (Database.DsysConfig.GetParamValueInt("chkViewUserEMailPage", 1) == this.Page);
+					ViewEmail = (UserType != UserTypes.SwUser) && Database.DsysConfig.GetParamValueBool("chkViewUserEMail", false) && (Database.DsysConfig.GetParamValueInt("chkViewUserEMailPage", 1) == this.Page);
 					ViewDescription2 = Database.DsysConfig.GetParamValueBool("chkViewUserDescription2",true) && (Database.DsysConfig.GetParamValueInt("chkViewUserDescription2Page", 1) == this.Page);
 
 					// The default of -1 sorts language ahead of company (0), department (1), phone
@@ -287,7 +287,7 @@ namespace MEKM3
 				IdWarningPics = new RwPictureBoxBlink[fieldCount];
 				switch (UserType)
 				{
-					case UserTypes.Batterie:
+					case UserTypes.Battery:
 						// This array is sized by the total number of fields on all pages and is
 						// indexed by the field index taken from Tag, not by the row.
 						extraItems = new RwImageComboItem[MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length];
@@ -320,8 +320,8 @@ namespace MEKM3
 							lbl.Name = "lbl" + i.ToString();
 							switch (UserType)
 							{
-								case UserTypes.Batterie:
-								case UserTypes.Benutzer:
+								case UserTypes.Battery:
+								case UserTypes.User:
 									// Required fields get a bold label only for batteries and
 									// users. Operator labels keep the control font.
 									lbl.Font = extraFieldData.Required[i] ? FontBold : this.Font;
@@ -428,11 +428,11 @@ namespace MEKM3
 				string buttonFieldValue;
 				switch (UserType)
 				{
-					case UserTypes.Benutzer:
-					case UserTypes.Softwarebediener:
+					case UserTypes.User:
+					case UserTypes.SwUser:
 						buttonFieldValue = Database.DsysConfig.GetParamValueString("UXGroups" + Page.ToString(), "");
 						break;
-					case UserTypes.Batterie:
+					case UserTypes.Battery:
 						buttonFieldValue = Database.DsysConfig.GetParamValueString("BXGroups" + Page.ToString(), "");
 						break;
 					default:
@@ -602,7 +602,7 @@ namespace MEKM3
 				bool anyIdFieldDoubleVisible = false;
 				// Users and operators become read-only when service mode is active or MekmCrypt.K
 				// is null. Batteries stay editable.
-				if (((ServiceMode.Active ) || (MekmCrypt.K == null)) && ((UserType == UserTypes.Softwarebediener) || (UserType == UserTypes.Benutzer)))
+				if (((ServiceMode.Active ) || (MekmCrypt.K == null)) && ((UserType == UserTypes.SwUser) || (UserType == UserTypes.User)))
 				{
 					cmbCompany.Enabled = false;
 					icmbDepartment.Enabled = false;
@@ -667,7 +667,7 @@ namespace MEKM3
 					cmbCompany.SetValue(SelectedUserRows.Company, ViewableUserRows.GroupByXCompany);
 				if (ViewDepartment)
 					icmbDepartment.SetValue(SelectedUserRows.Department, ViewableUserRows.GroupByXDepartment);
-				if (UserType == UserTypes.Batterie)
+				if (UserType == UserTypes.Battery)
 				{
 					this.txtPhone.Text = "";
 					this.txtMobilePhone.Text = "";
@@ -722,7 +722,7 @@ namespace MEKM3
 							icmb.SelectedValue = null;
 						else
 							icmb.SetValue(icmbText, ViewableUserRows.GroupByXU(index));
-						icmb.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.Softwarebediener) && (UserType != UserTypes.Benutzer));
+						icmb.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.SwUser) && (UserType != UserTypes.User));
 					}
 					else
 						if (ctrl is RwImageCombo)
@@ -730,7 +730,7 @@ namespace MEKM3
 							RwImageCombo cmb = ctrl as RwImageCombo;
 							index = (int)cmb.Tag;
 							cmb.SelectedIndex = -1;
-							cmb.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.Softwarebediener) && (UserType != UserTypes.Benutzer));
+							cmb.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.SwUser) && (UserType != UserTypes.User));
 							string text = SelectedUserRows.U[index];
 							if (text == MekmTranslator.CommonTranslations.DifferentSettings)
 							{
@@ -783,7 +783,7 @@ namespace MEKM3
 							}
 							else
 							{
-								txt.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.Softwarebediener) && (UserType != UserTypes.Benutzer));
+								txt.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.SwUser) && (UserType != UserTypes.User));
 								if (!TestID(index, txt.Text))
 								{
 									IdWarningPics[i].ImageOn = Resources.Alert33;
@@ -796,7 +796,7 @@ namespace MEKM3
 						}
 					// This runs after the duplicate check, so a missing mandatory value shows the
 					// red arrow in place of the alert. Software operators are never flagged.
-					if ((UserType != UserTypes.Softwarebediener) && (extraFieldData.Required[index] && SelectedUserRows.U.IsOneEmpty(index)))
+					if ((UserType != UserTypes.SwUser) && (extraFieldData.Required[index] && SelectedUserRows.U.IsOneEmpty(index)))
 					{
 						anyMandatoryFieldVisible = true;
 						IdWarningPics[i].ImageOn = Resources.RedArrow16;
@@ -821,7 +821,7 @@ namespace MEKM3
 				// MekmCrypt.K is.
 				if (ServiceMode.Active)
 				{
-					if ((UserType == UserTypes.Softwarebediener) || (UserType == UserTypes.Benutzer))
+					if ((UserType == UserTypes.SwUser) || (UserType == UserTypes.User))
 					{
 						cmbCompany.Enabled = false;
 						icmbDepartment.Enabled = false;
@@ -856,8 +856,8 @@ namespace MEKM3
 					SelectedUserRows.U[index] = icmb.SelectedValue;
 					switch (UserType)
 					{
-						case UserTypes.Batterie:
-						case UserTypes.Benutzer:
+						case UserTypes.Battery:
+						case UserTypes.User:
 							// The field's required flag is passed only for batteries and users.
 							// Software operators always pass false.
 							this.SetChanged(extraFieldData.Required[index], false, false);
@@ -906,8 +906,8 @@ namespace MEKM3
 							cmb.Items.Remove(extraItems[(int)cmb.Tag]);
 						switch (UserType)
 						{
-							case UserTypes.Batterie:
-							case UserTypes.Benutzer:
+							case UserTypes.Battery:
+							case UserTypes.User:
 								this.SetChanged(extraFieldData.Required[index], false, false);
 								break;
 							default:
@@ -1005,8 +1005,8 @@ namespace MEKM3
 					txt.ForeColor = SystemColors.WindowText;
 					switch (UserType)
 					{
-						case UserTypes.Batterie:
-						case UserTypes.Benutzer:
+						case UserTypes.Battery:
+						case UserTypes.User:
 							this.SetChanged(extraFieldData.Required[index], false, false);
 							break;
 						default:
@@ -1020,8 +1020,8 @@ namespace MEKM3
 						SelectedUserRows.U[index] = "";
 						switch (UserType)
 						{
-							case UserTypes.Batterie:
-							case UserTypes.Benutzer:
+							case UserTypes.Battery:
+							case UserTypes.User:
 								this.SetChanged(extraFieldData.Required[index], false, false);
 								break;
 							default:

@@ -1468,11 +1468,11 @@ namespace MEKM3
             this.tvGroups.HideSelection = false;
             this.tvGroups.Location = new Point(0, 0);
             this.tvGroups.Margin = new Padding(0);
-            this.tvGroups.MouseClearSelNodes = MouseClearSelNodes.All;
+            this.tvGroups.MouseClearSelNodes = MouseClearSelNodes.Bottom | MouseClearSelNodes.Left | MouseClearSelNodes.Right;
             this.tvGroups.MultiSelect = TreeViewMultiSelect.NoMulti;
             this.tvGroups.Name = "tvGroups";
             this.tvGroups.ReadOnly = false;
-            this.tvGroups.RubberbandScrollMode = ScrollMode.Vertical;
+            this.tvGroups.RubberbandScrollMode = ScrollMode.VariableSpeed;
             this.tvGroups.SelectedTreeNodeBackColor = Color.WhiteSmoke;
             this.tvGroups.SelectedTreeNodeForeColor = Color.Black;
             this.tvGroups.Size = new Size(551, 519);

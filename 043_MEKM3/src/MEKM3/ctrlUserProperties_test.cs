@@ -50,8 +50,8 @@ namespace MEKM3
         /// These are defaults for people. Init sets them per UserType, and Icons_IconAdded compares
         /// against them.
         /// </summary>
-        MekmIcons.IconTypes ItemIconType = MekmIcons.IconTypes.Person;
-        MekmIcons.IconTypes GroupIconType = MekmIcons.IconTypes.GroupPeople;
+        MekmIcons.IconTypes ItemIconType = MekmIcons.IconTypes.Users;
+        MekmIcons.IconTypes GroupIconType = MekmIcons.IconTypes.UserGroups;
 
         SoftwareUser.ScopeRightNames ScopeRighView;
         SoftwareUser.ScopeRightNames ScopeRighEdit;
@@ -156,8 +156,8 @@ namespace MEKM3
                     this.lblTransponder.Text = CommonTranslations.Transponder + ":";
                     this.lblDescription.Text = CommonTranslations.Description + ":";
 
-                    this.ItemIconType = MekmIcons.IconTypes.Person;
-                    this.GroupIconType = MekmIcons.IconTypes.GroupPeople;
+                    this.ItemIconType = MekmIcons.IconTypes.Users;
+                    this.GroupIconType = MekmIcons.IconTypes.UserGroups;
 
                     this.viewPkNumber = Database.DsysConfig.GetParamValueBool("chkViewUserPkNumber", true);
                     this.viewDescription = Database.DsysConfig.GetParamValueBool("chkViewUserDescription", true);
@@ -183,15 +183,15 @@ namespace MEKM3
                     this.lblTransponder.Text = CommonTranslations.MacAddress + ":";
                     this.lblDescription.Text = CommonTranslations.Description + ":";
 
-                    this.ItemIconType = MekmIcons.IconTypes.Battery;
-                    this.GroupIconType = MekmIcons.IconTypes.GroupBatteries;
+                    this.ItemIconType = MekmIcons.IconTypes.Batteries;
+                    this.GroupIconType = MekmIcons.IconTypes.BatteryGroups;
 
                     this.viewPkNumber = Database.DsysConfig.GetParamValueBool("chkViewBatIdNumber", true);
                     this.viewDescription = Database.DsysConfig.GetParamValueBool("chkViewBatDescription", true);
 
                     break;
 
-                case UserTypes.Software:
+                case UserTypes.SwUser:
                     this.ScopeRighView = SoftwareUser.ScopeRightNames.Viewuser;
                     this.ScopeRighEdit = SoftwareUser.ScopeRightNames.Edituser;
                     this.NameDoubleMessage = this.Translate("SwFirstnameLastnameDouble",
@@ -208,8 +208,8 @@ namespace MEKM3
                     this.lblTransponder.Text = CommonTranslations.Transponder + ":";
                     this.lblDescription.Text = CommonTranslations.Description + ":";
 
-                    this.ItemIconType = MekmIcons.IconTypes.Person;
-                    this.GroupIconType = MekmIcons.IconTypes.GroupPeople;
+                    this.ItemIconType = MekmIcons.IconTypes.Users;
+                    this.GroupIconType = MekmIcons.IconTypes.UserGroups;
 
                     this.viewPkNumber = Database.DsysConfig.GetParamValueBool("chkViewUserPkNumber", true);
                     this.viewDescription = Database.DsysConfig.GetParamValueBool("chkViewUserDescription", true);
@@ -277,7 +277,7 @@ namespace MEKM3
                 {
                     case UserTypes.User: return MekmGlobalSettings.GlobalSettings.ViewDeleteTransponderButton;
                     case UserTypes.Battery: return MekmGlobalSettings.GlobalSettings.ViewDeleteBatTransponderButton;
-                    case UserTypes.Software: return true; // there is no MekmGlobalSettings.GlobalSettings.ViewDeleteSwTransponderButton so ever visible
+                    case UserTypes.SwUser: return true; // there is no MekmGlobalSettings.GlobalSettings.ViewDeleteSwTransponderButton so ever visible
                     default: return false;
                 }
             }
@@ -487,7 +487,7 @@ um diesen Transponder trotzdem zu benutzen.");
             // Other categories, or no selected entry, never get the red mark. The designer colour
             // is red, so it must be cleared here.
             if (SelectedUserRow == null ||
-               (!(UserType == UserTypes.Software)))
+               (!(UserType == UserTypes.SwUser)))
             {
                 this.lblTransponder.BackColor = Color.Empty;
                 return;
@@ -583,7 +583,7 @@ um diesen Transponder trotzdem zu benutzen.");
                         case UserTypes.Battery:
                             icmbGroupIcons.SelectedIndex = icmbGroupIcons.Items.FindValue(MekmGuids.GuidBatteryGroupIcon);
                             break;
-                        case UserTypes.Software:
+                        case UserTypes.SwUser:
                             icmbGroupIcons.SelectedIndex = icmbGroupIcons.Items.FindValue(MekmGuids.GuidSwUsersGroupIcon);
                             break;
                     }
@@ -642,7 +642,7 @@ um diesen Transponder trotzdem zu benutzen.");
                         // instead of their own. The icon panel is disabled so it cannot be
                         // changed. Battery groups are unaffected.
                         if (ServiceMode.Active &&
-                            (this.UserType == UserTypes.User || this.UserType == UserTypes.Software))
+                            (this.UserType == UserTypes.User || this.UserType == UserTypes.SwUser))
                         {
                             icmbGroupIcons.SelectedIndex = icmbGroupIcons.Items.FindValue(MekmGuids.GuidUserGroupIcon);
                             flowLayoutPanel1.Enabled = false;
@@ -689,7 +689,7 @@ um diesen Transponder trotzdem zu benutzen.");
                     // In service mode, users and software operators show the generic user icon
                     // instead of their own icon.
                     if (ServiceMode.Active &&
-                        (this.UserType == UserTypes.User || this.UserType == UserTypes.Software))
+                        (this.UserType == UserTypes.User || this.UserType == UserTypes.SwUser))
                     {
                         icmbIcons.SelectedIndex = icmbIcons.Items.FindValue(MekmGuids.GuidUserIcon);
                         this.SetPhoto(MekmGuids.GuidUserIcon);
@@ -717,7 +717,7 @@ um diesen Transponder trotzdem zu benutzen.");
                             this.lblPseudonym.Visible = this.txtPseudonym.Visible = false;
                             break;
 
-                        case UserTypes.Software:
+                        case UserTypes.SwUser:
                             this.lblLastname.Text = this.Translate("Lastname", "Nachname") + ":";
 
                             this.txtPseudonym.Text = CommonTranslations.Softwareuser + " " + SelectedUserRow.UserNr.ToString();
@@ -764,7 +764,7 @@ um diesen Transponder trotzdem zu benutzen.");
                     // not run for them. Batteries stay editable in both cases.
                     if (ServiceMode.Active || MekmCrypt.K == null)
                     {
-                        if (UserType == UserTypes.User || UserType == UserTypes.Software)
+                        if (UserType == UserTypes.User || UserType == UserTypes.SwUser)
                         {
                             this.flowLayoutPanel1.Enabled = false;
                             this.txtLastname.Enabled = false;
@@ -918,7 +918,7 @@ um diesen Transponder trotzdem zu benutzen.");
                         picNameAlert2.Visible = false;
                         break;
 
-                    case UserTypes.Software:
+                    case UserTypes.SwUser:
                         if (Database.dsMekm3.Users.IsDoubleFirstnameLastname(UserType,
                                                                    txtFirstname.Text, txtLastname.Text))
                         {
@@ -1273,7 +1273,7 @@ um diesen Transponder trotzdem zu benutzen.");
                         }
                        break;
 
-                    case UserTypes.Software:
+                    case UserTypes.SwUser:
                         ChangeTreeNodeIconName(null,
                                MekmUserSettings.ConcatNameAuto(txtFirstname.Text, txtLastname.Text) + "    ");
 
@@ -1509,7 +1509,7 @@ um diesen Transponder trotzdem zu benutzen.");
                                 this.toolTipManually.ToolTipTitle = this.Translate("BatTransponderAlreadySet",
                                                 "Der Transponder war dieser Batterie bereits zugeordnet!");
                                 break;
-                            case UserTypes.Software:
+                            case UserTypes.SwUser:
                                 this.toolTipManually.ToolTipTitle = this.Translate("SwTransponderAlreadySet",
                                                 "Der Transponder war diesem Softwarebediener bereits zugeordnet!");
                                 break;
@@ -1557,7 +1557,7 @@ auf die Schaltfläche 'Transponder austauschen'."),
                                                Transponder.ToString("X").PadLeft(10, '0')),
                                                btnUseTransponder);
                             break;
-                        case UserTypes.Software:
+                        case UserTypes.SwUser:
                             this.toolTipManually.ToolTipTitle = this.Translate("SwXchangeTransponderTitle",
                                                 "Dem Softwarebediener ist bereits ein Transponder zugeordnet!");
                             ShowManualToolTip(
@@ -1588,7 +1588,7 @@ auf die Schaltfläche 'Transponder austauschen'."),
                                 this.toolTipManually.ToolTipTitle = this.Translate("BatTransponderSet",
                                                 "Der Batterie wurde ein neuer Transponder zugeordnet!");
                                 break;
-                            case UserTypes.Software:
+                            case UserTypes.SwUser:
                                 this.toolTipManually.ToolTipTitle = this.Translate("SwTransponderSet",
                                                 "Dem Softwarebediener wurde ein neuer Transponder zugeordnet!");
                                 break;
@@ -1924,7 +1924,7 @@ auf die Schaltfläche 'Transponder austauschen'."),
             DataSetMekm3.UsersRow[] drs;
             // The first lookup checks active rows in the selected entry's own category. The filter
             // compares against the decimal form of the number, while the text box shows it in hex.
-            if (UserType == UserTypes.Software)
+            if (UserType == UserTypes.SwUser)
                 drs = (DataSetMekm3.UsersRow[])Database.dsMekm3.Users.Select("IsDeleted = false AND Transponder = '" + NewTransponder.ToString() + "' AND (UserType=2)");
             else if (UserType == UserTypes.Battery)
                 drs = (DataSetMekm3.UsersRow[])Database.dsMekm3.Users.Select("IsDeleted = false AND Transponder = '" + NewTransponder.ToString() + "' AND (UserType=1)");
@@ -1989,7 +1989,7 @@ Bitte verwenden Sie einen anderen Transponder."),
                 // The second lookup checks across categories. Software entries test against the
                 // other user rows, and users and batteries test against UserType=2. The check only
                 // runs when no same-category holder exists.
-                if (UserType == UserTypes.Software)
+                if (UserType == UserTypes.SwUser)
                     drs = (DataSetMekm3.UsersRow[])Database.dsMekm3.Users.Select("IsDeleted = false AND Transponder = '" + NewTransponder.ToString() + "' AND (UserType<>2) AND (UserType<>1)");
                 else
                     drs = (DataSetMekm3.UsersRow[])Database.dsMekm3.Users.Select("IsDeleted = false AND Transponder = '" + NewTransponder.ToString() + "' AND (UserType=2)");

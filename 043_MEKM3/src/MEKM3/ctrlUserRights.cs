@@ -1501,7 +1501,7 @@ namespace MEKM3
 			// 
 			// tvModulMembers
 			// 
-			this.tvModulMembers.AllowDrag = MWControlSuite.DragDropMode.CopyMove;
+			this.tvModulMembers.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
 			this.tvModulMembers.AllowDrop = true;
 			this.tvModulMembers.AllowKeyASelectAll = false;
 			this.tvModulMembers.AllowKeyEscapeDeselectAll = false;
@@ -1514,24 +1514,24 @@ namespace MEKM3
 			this.tvModulMembers.DragAndDropAllowHoverCollapse = false;
 			this.tvModulMembers.DragAndDropAllowHoverExpand = false;
 			this.tvModulMembers.DragAndDropAllowMouseExpandCollapse = false;
-			this.tvModulMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.Horizontal;
+			this.tvModulMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.Standard;
 			this.tvModulMembers.DragAndDropGuideBleedBottomRightToEdge = false;
 			this.tvModulMembers.DragAndDropGuideBleedMiddleRightToEdge = false;
 			this.tvModulMembers.DragAndDropGuideBleedNoneRightToEdge = false;
 			this.tvModulMembers.DragAndDropGuideBleedTopRightToEdge = false;
-			this.tvModulMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.All;
+			this.tvModulMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvModulMembers.DropInFreeSpace = true;
 			this.tvModulMembers.ExtendedTemporaryMarkingImage = false;
 			this.tvModulMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tvModulMembers.HideSelection = false;
 			this.tvModulMembers.Location = new System.Drawing.Point(0, 22);
 			this.tvModulMembers.Margin = new System.Windows.Forms.Padding(0);
-			this.tvModulMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.AutoCheckboxClicks | MWControlSuite.MouseClearSelNodes.AutoEmptySpace;
-			this.tvModulMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.CntrlDragDropPlusKeys;
+			this.tvModulMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+			this.tvModulMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
 			this.tvModulMembers.Name = "tvModulMembers";
 			this.tvModulMembers.ReadOnly = false;
 			this.tableLayoutPanel3.SetRowSpan(this.tvModulMembers, 5);
-			this.tvModulMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.RubberbandRectangle;
+			this.tvModulMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvModulMembers.Size = new System.Drawing.Size(198, 181);
 			this.tvModulMembers.TabIndex = 2;
 			this.tvModulMembers.ItemDragStart += new IxleRia.RwTreeViews.ItemDragStartEventHandler(this.tv_ItemDragStart);
@@ -1574,7 +1574,7 @@ namespace MEKM3
 			// 
 			// tvModulNotMembers
 			// 
-			this.tvModulNotMembers.AllowDrag = MWControlSuite.DragDropMode.CopyMove;
+			this.tvModulNotMembers.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
 			this.tvModulNotMembers.AllowDrop = true;
 			this.tvModulNotMembers.AllowKeyASelectAll = false;
 			this.tvModulNotMembers.AllowKeyEscapeDeselectAll = false;
@@ -1587,24 +1587,24 @@ namespace MEKM3
 			this.tvModulNotMembers.DragAndDropAllowHoverCollapse = false;
 			this.tvModulNotMembers.DragAndDropAllowHoverExpand = false;
 			this.tvModulNotMembers.DragAndDropAllowMouseExpandCollapse = false;
-			this.tvModulNotMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.Horizontal;
+			this.tvModulNotMembers.DragAndDropDropGuidePaintMode = MWControlSuite.DropGuidePaintMode.Standard;
 			this.tvModulNotMembers.DragAndDropGuideBleedBottomRightToEdge = false;
 			this.tvModulNotMembers.DragAndDropGuideBleedMiddleRightToEdge = false;
 			this.tvModulNotMembers.DragAndDropGuideBleedNoneRightToEdge = false;
 			this.tvModulNotMembers.DragAndDropGuideBleedTopRightToEdge = false;
-			this.tvModulNotMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.All;
+			this.tvModulNotMembers.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvModulNotMembers.DropInFreeSpace = true;
 			this.tvModulNotMembers.ExtendedTemporaryMarkingImage = false;
 			this.tvModulNotMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tvModulNotMembers.HideSelection = false;
 			this.tvModulNotMembers.Location = new System.Drawing.Point(276, 22);
 			this.tvModulNotMembers.Margin = new System.Windows.Forms.Padding(0);
-			this.tvModulNotMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.AutoCheckboxClicks | MWControlSuite.MouseClearSelNodes.AutoEmptySpace;
-			this.tvModulNotMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.CntrlDragDropPlusKeys;
+			this.tvModulNotMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
+			this.tvModulNotMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
 			this.tvModulNotMembers.Name = "tvModulNotMembers";
 			this.tvModulNotMembers.ReadOnly = false;
 			this.tableLayoutPanel3.SetRowSpan(this.tvModulNotMembers, 5);
-			this.tvModulNotMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.RubberbandRectangle;
+			this.tvModulNotMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
 			this.tvModulNotMembers.Size = new System.Drawing.Size(199, 181);
 			this.tvModulNotMembers.TabIndex = 6;
 			this.tvModulNotMembers.ItemDragStart += new IxleRia.RwTreeViews.ItemDragStartEventHandler(this.tv_ItemDragStart);

@@ -1289,7 +1289,7 @@ namespace MEKM3
             this.tvUserMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tvUserMembers.Location = new System.Drawing.Point(0, 56);
             this.tvUserMembers.Margin = new System.Windows.Forms.Padding(0);
-            this.tvUserMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.All;
+            this.tvUserMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
             this.tvUserMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.MultiPathToParents;
             this.tvUserMembers.Name = "tvUserMembers";
             this.tvUserMembers.ReadOnly = false;
@@ -1360,7 +1360,7 @@ namespace MEKM3
             this.tvUserNotMembers.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tvUserNotMembers.Location = new System.Drawing.Point(200, 56);
             this.tvUserNotMembers.Margin = new System.Windows.Forms.Padding(0);
-            this.tvUserNotMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.All;
+            this.tvUserNotMembers.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
             this.tvUserNotMembers.MultiSelect = MWControlSuite.TreeViewMultiSelect.MultiPathToParents;
             this.tvUserNotMembers.Name = "tvUserNotMembers";
             this.tvUserNotMembers.ReadOnly = false;

@@ -122,19 +122,19 @@ namespace MEKM3
       // suffix completes the display.
       switch (MekmUserSettings.UserSettings.btrFormat)
       {
-        case MekmUserSettings.BtrFormats.Standard:
+        case MekmUserSettings.BtrFormats.Auto:
           this.lblNewAlarmValueMinSec.Text = MekmTranslator.CommonTranslations.BtrHoursUnit;
           break;
 
-        case MekmUserSettings.BtrFormats.Stunden:
+        case MekmUserSettings.BtrFormats.Hours:
           this.lblNewAlarmValueMinSec.Text = MekmTranslator.CommonTranslations.BtrHoursUnit;
           break;
 
-        case MekmUserSettings.BtrFormats.Minuten:
+        case MekmUserSettings.BtrFormats.HoursMinutes:
           this.lblNewAlarmValueMinSec.Text = ":00";
           break;
 
-        case MekmUserSettings.BtrFormats.Sekunden:
+        case MekmUserSettings.BtrFormats.HoursMinutesSeconds:
           this.lblNewAlarmValueMinSec.Text = ":00:00";
           break;
 

@@ -372,7 +372,7 @@ namespace MEKM3
             }
             switch (TreeType)
             {
-                case TreeTypes.Module:
+                case TreeTypes.ModulesTree:
                     return this.Database.dsMekm3.Modules.FindByModulID(id).Name;
                 case TreeTypes.UserDataMemory1:
                     return this.Database.dsMekm3.Users.FindByUserID(id).XName;

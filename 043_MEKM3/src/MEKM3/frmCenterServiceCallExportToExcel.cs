@@ -394,7 +394,7 @@ namespace MEKM3
                     {
                         int TotalCount;
                         if (chkOpenServiceCallsOnly.Checked)
-                            TotalCount = taServiceCallView.Count(session.SessionID, (byte)ServiceCallStatesEnum.ServiceCallOpen).GetValueOrDefault();
+                            TotalCount = taServiceCallView.Count(session.SessionID, (byte)ServiceCallStatesEnum.Completed).GetValueOrDefault();
                         else
                             TotalCount = taServiceCallView.CountWithHist(session.SessionID, FilterStart, FilterEnd).GetValueOrDefault();
 
@@ -420,7 +420,7 @@ namespace MEKM3
                         {
                             int cnt = 0;
                             if (chkOpenServiceCallsOnly.Checked)
-                                Database.DxServiceCall.taDxServiceCallView.AppendBySession(dtServiceCallView, 1000, session.SessionID, (byte)ServiceCallStatesEnum.ServiceCallOpen, int.MaxValue);
+                                Database.DxServiceCall.taDxServiceCallView.AppendBySession(dtServiceCallView, 1000, session.SessionID, (byte)ServiceCallStatesEnum.Completed, int.MaxValue);
                             else
                                 Database.DxServiceCall.taDxServiceCallView.AppendBySessionWithHist(dtServiceCallView, 1000, session.SessionID, FilterStart, FilterEnd, int.MaxValue);
                             if (cnt <= progressBarLoad.Maximum)
@@ -436,7 +436,7 @@ namespace MEKM3
                             do
                             {
                                 if (chkOpenServiceCallsOnly.Checked)
-                                    i = Database.DxServiceCall.taDxServiceCallView.AppendBySession(dtServiceCallView, 1000, session.SessionID, (byte)ServiceCallStatesEnum.ServiceCallOpen, GetLastNrFromDtServiceCallView(dtServiceCallView));
+                                    i = Database.DxServiceCall.taDxServiceCallView.AppendBySession(dtServiceCallView, 1000, session.SessionID, (byte)ServiceCallStatesEnum.Completed, GetLastNrFromDtServiceCallView(dtServiceCallView));
                                 else
                                     i = Database.DxServiceCall.taDxServiceCallView.AppendBySessionWithHist(dtServiceCallView, 1000, session.SessionID, FilterStart, FilterEnd, GetLastNrFromDtServiceCallView(dtServiceCallView));
                                 cnt += i;

@@ -50,7 +50,7 @@ namespace MEKM3
         /// This is the local copy of the saved addresses and serves as the grid's data source. It
         /// is refilled by LoadTable.
         /// </summary>
-        private ValsaRa.DataSetDa.DaEmailAdressesDataTable dtEmailAdresses = new ValsaRa.DataSetDa.DaEmailAdressesDataTable();
+        private MekmDataSetDa.DataSetDa.DaEmailAdressesDataTable dtEmailAdresses = new MekmDataSetDa.DataSetDa.DaEmailAdressesDataTable();
 
         public frmCreateSelectDestinationMail()
         {
@@ -396,7 +396,7 @@ namespace MEKM3
                     // the stored list no longer matches, so the whole table is reloaded.
                     if (Database.Da.taEmailAdresses.UpdateEmail(dlg.EmailAddress, dlg.EmailName) == 1)
                     {
-                        ValsaRa.DataSetDa.DaEmailAdressesRow row = dtEmailAdresses.FindByName(dlg.EmailName);
+                        MekmDataSetDa.DataSetDa.DaEmailAdressesRow row = dtEmailAdresses.FindByName(dlg.EmailName);
                         if (row != null)
                         {
                             row.Email = dlg.EmailAddress;

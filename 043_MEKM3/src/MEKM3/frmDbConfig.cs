@@ -179,7 +179,7 @@ namespace MEKM3
         public void SetSoftwareRights(SoftwareUser softwareUser)
         {
             this.softwareUser = softwareUser;
-            if (softwareUser != null && !softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsDb))
+            if (softwareUser != null && !softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DbConfigView))
             {
                 Close();
             }

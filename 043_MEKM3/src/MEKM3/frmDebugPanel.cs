@@ -116,11 +116,11 @@ namespace MEKM3
             switch (ConnectionType)
             {
                 case ConnectionDrivers.Lan:
-                case ConnectionDrivers.Wlan:
+                case ConnectionDrivers.WLAN:
                     btnMacFilter.ToolTipText = Translate("FilterWlanTooltip", "Unbekannte Geräte anzeigen/verbergen");
                     break;
 
-                case ConnectionDrivers.BluetoothSerial:
+                case ConnectionDrivers.Bluetooth:
                     btnMacFilter.ToolTipText = Translate("FilterBluetoothTooltip", "Fremde Geräte anzeigen/verbergen");
                     break;
 
@@ -447,7 +447,7 @@ namespace MEKM3
         {
             switch (ConnectionType)
             {
-                case ConnectionDrivers.Wlan:
+                case ConnectionDrivers.WLAN:
                 case ConnectionDrivers.Lan:
                 case ConnectionDrivers.BluetoothGattClient:
                     // Checked hides rows without a module. Unchecked clears the filter. Either way
@@ -459,7 +459,7 @@ namespace MEKM3
                     RefreshData();
                     break;
 
-                case ConnectionDrivers.BluetoothSerial:
+                case ConnectionDrivers.Bluetooth:
                     // Checked hides rows whose reachability is FilteredOut. The enum is cast to
                     // int because the column holds the number.
                     if (!btnMacFilter.Checked)

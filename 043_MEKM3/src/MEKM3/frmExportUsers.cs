@@ -101,7 +101,7 @@ namespace MEKM3
                     break;
                 // Software operators reuse the people texts and show the warning labels, whose
                 // designer text states that passwords and LDAP settings are not exported.
-                case UserTypes.SoftwareUser:
+                case UserTypes.SwUser:
                     Icon = NorbeVex.ToolIcons.ExportSwUsers;
                     Text = Translate("ExportSwUsers", "Softwarebediener exportieren");
                     lblAttention.Visible = true;
@@ -509,7 +509,7 @@ namespace MEKM3
 
                             // Software operators always get the Email column, whatever the view
                             // setting says.
-                            if (userType == UserTypes.SoftwareUser || database.DsysConfig.GetParamValueBool("chkViewUserEMail", false) == true)
+                            if (userType == UserTypes.SwUser || database.DsysConfig.GetParamValueBool("chkViewUserEMail", false) == true)
                             {
                                 columnInDb.Add("Email");
                             }

@@ -45,7 +45,7 @@ namespace MEKM3
 				optDoubleQuote.Text = "\"" + optSingleQuote.Text.Trim(new char[] { ' ', '\n', '\r', '\t', '\'', '"' }) + "\"";
 				this.Database = Database;
 				Disposed += this.frmImportCsv_Disposed;
-				Icons.IcmbGetIcons(icmbIcons, DbIcons.MekmIcons.IconTypes.FinanceInvoiceImport);
+				Icons.IcmbGetIcons(icmbIcons, DbIcons.MekmIcons.IconTypes.FinanceImportFilter);
 				icmbIcons.ImageList = Icons.iListIcons;
 				icmbIcons.Width = MekmUserSettings.UserSettings.IconHeight + SystemInformation.BorderSize.Width * 2 + SystemInformation.VerticalScrollBarWidth + 8;
 				icmbIcons.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
@@ -305,7 +305,7 @@ namespace MEKM3
 
 		private void btnAddIcon_Click(object sender, EventArgs e)
 		{
-			Guid guid = icons.AddIcon(this, DbIcons.MekmIcons.IconTypes.FinanceInvoiceImport);
+			Guid guid = icons.AddIcon(this, DbIcons.MekmIcons.IconTypes.FinanceImportFilter);
 			if (guid != Guid.Empty)
 			{
 				icmbIcons.Items.Add(guid, "", guid);

@@ -52,7 +52,7 @@ namespace MEKM3
 			Refresh();
 			MekmGlobalHttp.NewGlobalMekmHttpDirResult result = MekmGlobalHttp.GetNewGlobalMekmHttpDir(this);
 			// Without working Internet or proxy access, error reporting falls back to "No".
-			if (result == MekmGlobalHttp.NewGlobalMekmHttpDirResult.InternetError || result == MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyError)
+			if (result == MekmGlobalHttp.NewGlobalMekmHttpDirResult.Error || result == MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequired)
 			{
 				optSendErrorNo.Checked = true;
 			}

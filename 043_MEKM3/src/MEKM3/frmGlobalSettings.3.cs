@@ -576,8 +576,8 @@ namespace MEKM3
         {
             switch (MekmGlobalHttp.GetNewGlobalMekmHttpDir(this))
             {
-                case MekmGlobalHttp.NewGlobalMekmHttpDirResult.WebExceptionAuthenticationRequired:
-                case MekmGlobalHttp.NewGlobalMekmHttpDirResult.WebExceptionUnknown:
+                case MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequired:
+                case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Error:
                     optSendErrorNo.Checked = true;
                     break;
                 default:
@@ -594,8 +594,8 @@ namespace MEKM3
                                                                                 "in c:\\GlobalSettings\\Form1.cs:Zeile 1.",
                                                                                 "Testfehler",
                                                                                 1,
-                                                                                AlroLor.ApiErrorTypes.GlobalSettingsError,
-                                                                                SourceCompanyTypes.MekmSetupTest,
+                                                                                AlroLor.ApiErrorTypes.Error,
+                                                                                SourceCompanyTypes.SELRONIA,
                                                                                 this.txtSendErrorName.Text,
                                                                                 this.txtSendErrorEmail.Text,
                                                                                 this.AutoSendApiError);
@@ -656,16 +656,16 @@ namespace MEKM3
                         // applies to every MekmErrorApi instance, including the resend below.
                         switch (MekmGlobalHttp.GetNewIncidentApiDir(this, MekmGlobalHttp.MekmGlobalHttpProxySearchType.Test, ref AlroLor.MekmErrorApi.ApiUri))
                         {
-                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.WebExceptionCanceled:
-                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewProxyFound:
+                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewDir:
+                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.NewProxy:
                                 api.ReportErrorAsync();
                                 this.tmrSendErrorApiAnimation.Start();
                                 return;
-                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.WebExceptionAuthenticationRequired:
+                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.ProxyRequired:
                                 this.lblErrorApiTestResponse.Text = CommonTranslations.ProxyAuthentificationRequired;
                                 this.detailedMessage = "";
                                 break;
-                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.WebExceptionUnknown:
+                            case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Error:
                                 this.lblErrorApiTestResponse.Text = (e.Ex != null ? e.Ex.Message : CommonTranslations.UnknownError);
                                 this.detailedMessage = e.Ex != null ? e.Ex.ToString() : "";
                                 break;

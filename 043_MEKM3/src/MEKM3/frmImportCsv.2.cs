@@ -22,6 +22,7 @@ using RenveTix;
 using MekmReportTreeView;
 using VelvaRa;
 using BriteRio;
+using MEKMReport2;
 
 namespace MEKM3
 {

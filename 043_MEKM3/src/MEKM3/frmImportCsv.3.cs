@@ -18,6 +18,7 @@ using BriteRio;
 using RenveTix;
 using MekmReportTreeView;
 using NorbeVex;
+using MekmModulTreeView;
 
 
 namespace MEKM3

@@ -488,7 +488,7 @@ namespace MEKM3
 			
 			// Text is compared with the enum's translations in every language. A plain number is
 			// accepted only if it is a defined enum value, otherwise the result is 0.
-			foreach (MekmGlobals.ModulTypes item in Enum.GetValues(typeof(MekmGlobals.ModulTypes))) {
+			foreach (ModulTypes item in Enum.GetValues(typeof(ModulTypes))) {
 				foreach (string lang in MekmTranslator.MekmLanguages.TranslateEnumAllLanguages(item)) {
 					if (value == lang.ToLower()) {
 						return (byte)(int)item;
@@ -497,7 +497,7 @@ namespace MEKM3
 				
 			}
 			if (Byte.TryParse(value, out nr)) {
-				foreach (MekmGlobals.ModulTypes item in Enum.GetValues(typeof(MekmGlobals.ModulTypes))) {
+				foreach (ModulTypes item in Enum.GetValues(typeof(ModulTypes))) {
 					if (nr == (byte)(int)item) {
 						return nr;
 					}
@@ -511,7 +511,7 @@ namespace MEKM3
 			string value = obj.ToString().ToLower();
 			byte nr;
 
-			foreach (MekmGlobals.DriveTypes item in Enum.GetValues(typeof(MekmGlobals.DriveTypes))) {
+			foreach (DriveTypes item in Enum.GetValues(typeof(DriveTypes))) {
 				foreach (string lang in MekmTranslator.MekmLanguages.TranslateEnumAllLanguages(item)) {
 					if (value == lang.ToLower()) {
 						return (byte)(int)item;
@@ -520,7 +520,7 @@ namespace MEKM3
 
 			}
 			if (Byte.TryParse(value, out nr)) {
-				foreach (MekmGlobals.DriveTypes item in Enum.GetValues(typeof(MekmGlobals.DriveTypes))) {
+				foreach (DriveTypes item in Enum.GetValues(typeof(DriveTypes))) {
 					if (nr == (byte)(int)item) {
 						return nr;
 					}

@@ -283,6 +283,7 @@ namespace MEKM3
             {
                 ActivateMain();
                 MaintenanceShutDown();
+                StartDrivers();
                 tmrDatabaseOpend.Start();
                 tmrRefreshDsys.Start();
             }
@@ -833,7 +834,10 @@ namespace MEKM3
                 case eMainMenuTags.StatisticExport:
                     if (File.Exists(MekmStatisticPath))
                     {
-                        Process.Start(MekmStatisticPath, Mekm3Database == null ? "" : QuoteArgument(Mekm3Database.SqlConnectionString));
+                        // centerX centerY iconHeight database connectionString [softwareUser]
+                        Process.Start(MekmStatisticPath, Mekm3Database == null ? "" : (Left + Width / 2) + " " + (Top + Height / 2) + " " + MekmUserSettings.UserSettings.IconHeight + " "
+                            + QuoteArgument(Mekm3Database.DatabaseName) + " " + QuoteArgument(Mekm3Database.SqlConnectionString)
+                            + (actualSoftwareUser == null || actualSoftwareUser.IsDefaultUser ? "" : " " + actualSoftwareUser.UserID.ToString()));
                     }
                     else
                     {
@@ -876,13 +880,13 @@ namespace MEKM3
                     ApplyViewSettings();
                     break;
                 case eMainMenuTags.BtrFormatAuto:
-                    ChangeBtrFormat(MekmUserSettings.BtrFormats.Automatic);
+                    ChangeBtrFormat(MekmUserSettings.BtrFormats.Auto);
                     break;
                 case eMainMenuTags.BtrFormatHours:
                     ChangeBtrFormat(MekmUserSettings.BtrFormats.Hours);
                     break;
                 case eMainMenuTags.BtrFormatHoursWithFraction:
-                    ChangeBtrFormat(MekmUserSettings.BtrFormats.HoursFraction);
+                    ChangeBtrFormat(MekmUserSettings.BtrFormats.HoursWithFraction);
                     break;
                 case eMainMenuTags.BtrFormatHoursMinutes:
                     ChangeBtrFormat(MekmUserSettings.BtrFormats.HoursMinutes);
@@ -892,10 +896,10 @@ namespace MEKM3
                     break;
                 case eMainMenuTags.IconSize:
                     // The four size entries share one tag; the item tells the size.
-                    if (sender == mnuIconSize16) ChangeIconHeight(MekmUserSettings.IconSizeTypes.At96Dpi_16px);
-                    else if (sender == mnuIconSize24) ChangeIconHeight(MekmUserSettings.IconSizeTypes.At96Dpi_24px);
-                    else if (sender == mnuIconSize32) ChangeIconHeight(MekmUserSettings.IconSizeTypes.At96Dpi_32px);
-                    else if (sender == mnuIconSize48) ChangeIconHeight(MekmUserSettings.IconSizeTypes.At96Dpi_48px);
+                    if (sender == mnuIconSize16) ChangeIconHeight(MekmUserSettings.IconSizeTypes.Icon16);
+                    else if (sender == mnuIconSize24) ChangeIconHeight(MekmUserSettings.IconSizeTypes.Icon24);
+                    else if (sender == mnuIconSize32) ChangeIconHeight(MekmUserSettings.IconSizeTypes.Icon32);
+                    else if (sender == mnuIconSize48) ChangeIconHeight(MekmUserSettings.IconSizeTypes.Icon48);
                     break;
 
                 // ---- Windows
@@ -1350,6 +1354,54 @@ namespace MEKM3
         #region Background service (drivers) and the status bar
 
         /// <summary>
+        /// Starts the drivers and internal workers of the open database. While the driver service
+        /// runs on this computer, the background service starts only what belongs to the program.
+        /// Start runs on a worker thread; closing the database waits for startDriversRunning.
+        /// </summary>
+        private void StartDrivers()
+        {
+            bool serviceRunning = false;
+            try
+            {
+                serviceRunning = new MekmDsysService(Mekm3Database.SqlConnectionString).IsMekmServiceRunning();
+            }
+            catch
+            {
+                // kein Dienst oder kein Dienste-Manager vorhanden
+            }
+            startDriversRunning = true;
+            backgroundService = new NorlaRix.BackgroundService(Mekm3Database.DatabaseName, Mekm3Database.SqlConnectionString, MekmNotifyClient, ActualAutoSums, SystemInformation.ComputerName, SystemInformation.UserName, false, serviceRunning);
+            backgroundService.TransponderChanged += backgroundService_TransponderChanged;
+            backgroundService.TransponderChangedAfter += backgroundService_TransponderChangedAfter;
+            backgroundService.ErrorMessage += backgroundService_ErrorMessage;
+            backgroundService.WorkerStateChanged += backgroundService_WorkerStateChanged;
+            backgroundService.InterfaceConnected += backgroundService_InterfaceConnected;
+            backgroundService.InterfacePreModulXchangeConnected += backgroundService_InterfaceConnected;
+            backgroundService.InterfaceStartOrder += backgroundService_InterfaceStartOrder;
+            backgroundService.InterfaceDisconnected += backgroundService_InterfaceDisconnected;
+            backgroundService.InterfaceModulDone += backgroundService_InterfaceModulDone;
+            backgroundService.InterfaceNewModul += backgroundService_InterfaceNewModul;
+            MainWindow1.SetBackgroundService(backgroundService);
+            MainWindow2.SetBackgroundService(backgroundService);
+            NorlaRix.BackgroundService service = backgroundService;
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                try
+                {
+                    service.Start();
+                }
+                catch (Exception ex)
+                {
+                    backgroundService_ErrorMessage(service, new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.CannotStartDriver, WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver, "", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
+                }
+                finally
+                {
+                    startDriversRunning = false;
+                }
+            });
+        }
+
+        /// <summary>
         /// Status-bar icon of a worker label (named "sta" + the worker's name): the EvroLin
         /// workers show their own icon, every other driver the hardware icon; other labels have
         /// none.
@@ -1666,7 +1718,7 @@ namespace MEKM3
                 driverUserInterface.InterfaceModulDone(sender, e);
             }
             // A module read by a driver may have new values for the trees.
-            RefershMain(TreeTypes.Modul);
+            RefershMain(TreeTypes.ModulesTree);
         }
 
         private void backgroundService_InterfaceNewModul(object sender, SolreVik.MekmOrderWorkerConnectNewModulEventArgs e)

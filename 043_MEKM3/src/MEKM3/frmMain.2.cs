@@ -393,12 +393,12 @@ namespace MEKM3
         {
             switch (e.HotKey)
             {
-                case IxleRia.SolreLin.IdleHook.HotKeys.Click:
+                case IxleRia.SolreLin.IdleHook.HotKeys.Ctrl_Space:
                     // A click hook calls the idle-timeout handler directly, so the logout logic
                     // lives in one place.
                     idleHook_Timeout(null, null);
                     break;
-                case IxleRia.SolreLin.IdleHook.HotKeys.CtrlF:
+                case IxleRia.SolreLin.IdleHook.HotKeys.CtrlShift_F:
                     DoCtrlF(GetFocusedControl());
                     break;
                 case IxleRia.SolreLin.IdleHook.HotKeys.F3:

@@ -56,9 +56,9 @@ namespace MEKM3
 
 
             // zum ändern des radio-buttons:
-            mnuBtrFormatAuto.Image = UserSettings.btrFormat == BtrFormats.Automatic ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuBtrFormatAuto.Image = UserSettings.btrFormat == BtrFormats.Auto ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuBtrFormatHours.Image = UserSettings.btrFormat == BtrFormats.Hours ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
-            mnuBtrFormatHoursWithFraction.Image = UserSettings.btrFormat == BtrFormats.HoursFraction ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuBtrFormatHoursWithFraction.Image = UserSettings.btrFormat == BtrFormats.HoursWithFraction ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuBtrFormatHoursMinutes.Image = UserSettings.btrFormat == BtrFormats.HoursMinutes ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuBtrFormatHoursMinutesSeconds.Image = UserSettings.btrFormat == BtrFormats.HoursMinutesSeconds ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
         }
@@ -147,16 +147,16 @@ namespace MEKM3
             // px gives 1.5; unknown sizes fall back to 1.0.
             switch (UserSettings.IconSizeTypeDpiAware)
             {
-                case IconSizeTypes.At96Dpi_16px:
+                case IconSizeTypes.Icon16:
                     MekmLanguages.FontFactor = 1.0;
                     break;
-                case IconSizeTypes.At96Dpi_24px:
+                case IconSizeTypes.Icon24:
                     MekmLanguages.FontFactor = 1.0;
                     break;
-                case IconSizeTypes.At96Dpi_32px:
+                case IconSizeTypes.Icon32:
                     MekmLanguages.FontFactor = 1.2;
                     break;
-                case IconSizeTypes.At96Dpi_48px:
+                case IconSizeTypes.Icon48:
                     MekmLanguages.FontFactor = 1.5;
                     break;
                 default:
@@ -344,9 +344,9 @@ namespace MEKM3
             mnuIconSize32.Image = UserSettings.IconHeight == 32 ? Resources.Icon32 : Resources.Icon32Gray;
             mnuIconSize48.Image = UserSettings.IconHeight == 48 ? Resources.Icon48 : Resources.Icon48Gray;
             mnuBtrFormat.Image = RessourceIcons.RuntimeCounter.ToBitmap();
-            mnuBtrFormatAuto.Image = UserSettings.btrFormat == BtrFormats.Automatic ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuBtrFormatAuto.Image = UserSettings.btrFormat == BtrFormats.Auto ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuBtrFormatHours.Image = UserSettings.btrFormat == BtrFormats.Hours ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
-            mnuBtrFormatHoursWithFraction.Image = UserSettings.btrFormat == BtrFormats.HoursFraction ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuBtrFormatHoursWithFraction.Image = UserSettings.btrFormat == BtrFormats.HoursWithFraction ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuBtrFormatHoursMinutes.Image = UserSettings.btrFormat == BtrFormats.HoursMinutes ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuBtrFormatHoursMinutesSeconds.Image = UserSettings.btrFormat == BtrFormats.HoursMinutesSeconds ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             // Additional Tools
@@ -376,10 +376,10 @@ namespace MEKM3
             mnuSaveWindowPosRelative.Enabled = UserSettings.SaveWindowSize && UserSettings.SaveWindowPos;
             // select tree view, expand or collapse state
             mnuTreeViewSave.Image = RessourceIcons.Tree.ToBitmap();
-            mnuTreeViewSaveOpend.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.SaveState ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
-            mnuTreeViewSaveClosed.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.SaveExpandedState ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
-            mnuTreeViewOpenAll.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.AllExpanded ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
-            mnuTreeViewCloseAll.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.AllCollapsed ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuTreeViewSaveOpend.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.SaveExpanded ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuTreeViewSaveClosed.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.SaveCollapsed ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuTreeViewOpenAll.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.ExpandAll ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
+            mnuTreeViewCloseAll.Image = UserSettings.SaveTreeCollapse == MekmTreeViewCollapsStates.CollapseAll ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap();
             mnuTreeViewSaveSelected.Image = UserSettings.SaveTreeSelected ? RessourceIcons.CheckboxChecked.ToBitmap() : RessourceIcons.Checkbox.ToBitmap();
             // help
             mnuDocumentation.Image = RessourceIcons.Doku.ToBitmap();
@@ -531,12 +531,12 @@ namespace MEKM3
                 try
                 {
                     Cursor oldCursor = Cursor.Current;
-                    // Error and Ended stop the check before any request; every other result falls
+                    // Error and Abort stop the check before any request; every other result falls
                     // through to the HTTP call.
                     switch (MekmGlobalHttp.GetNewGlobalMekmHttpDir(this))
                     {
                         case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Error:
-                        case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Ended:
+                        case MekmGlobalHttp.NewGlobalMekmHttpDirResult.Abort:
                             return false;
                     }
                     try

@@ -322,19 +322,19 @@ namespace MEKM3
         {
             switch (TreeType)
             {
-                case TreeTypes.Modul:
+                case TreeTypes.ModulesTree:
                     MainWindow1.MainTreeModule.RefreshData(true, false);
                     break;
-                case TreeTypes.User:
+                case TreeTypes.UsersTree:
                     MainWindow1.MainTreeUser.RefreshData(true, false);
                     break;
-                case TreeTypes.Battery:
+                case TreeTypes.BatteryTree:
                     MainWindow1.MainTreeBattery.RefreshData(true, false);
                     break;
-                case TreeTypes.Profile:
+                case TreeTypes.ProfilesTree:
                     MainWindow1.MainTreeProfile.RefreshData(true);
                     break;
-                case TreeTypes.AlarmProfile:
+                case TreeTypes.AlarmProfilesTree:
                     MainWindow1.MainTreeAlarmProfile.RefreshData(true);
                     break;
             }
@@ -342,19 +342,19 @@ namespace MEKM3
             {
                 switch (TreeType)
                 {
-                    case TreeTypes.Modul:
+                    case TreeTypes.ModulesTree:
                         MainWindow2.MainTreeModule.RefreshData(true, false);
                         break;
-                    case TreeTypes.User:
+                    case TreeTypes.UsersTree:
                         MainWindow2.MainTreeUser.RefreshData(true, false);
                         break;
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         MainWindow2.MainTreeBattery.RefreshData(true, false);
                         break;
-                    case TreeTypes.Profile:
+                    case TreeTypes.ProfilesTree:
                         MainWindow2.MainTreeProfile.RefreshData(true);
                         break;
-                    case TreeTypes.AlarmProfile:
+                    case TreeTypes.AlarmProfilesTree:
                         MainWindow2.MainTreeAlarmProfile.RefreshData(true);
                         break;
                 }

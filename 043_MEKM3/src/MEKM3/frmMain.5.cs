@@ -14,6 +14,7 @@ using MekmTranslator;
 using MEKM3;
 using MEKM3;
 using MekmGlobalException;
+using RENVATIX;
 
 namespace MEKM3
 {
@@ -244,7 +245,7 @@ namespace MEKM3
                         DataSetMekm3.UI_AlarmProfilesRow R = Mekm3Database.dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(MekmGuids.GuidAlarmProfileDefaultUvvForSmart);
                         if (R != null)
                         {
-                            NorlaRix.Update.ModulesStateUvvCalc.CalcByUIAlarmProfile(Mekm3Database, R);
+                            ModulesStateUvvCalc.CalcByUIAlarmProfile(Mekm3Database, R);
                         }
                         // The flag is cleared even when the default UVV profile is missing, so a
                         // database without that profile does not repeat this check on every open.
@@ -278,7 +279,7 @@ namespace MEKM3
                 {
                     if (Mekm3Database.DsysConfig.GetParamValueString("RecalcModulStateBtrCalc", "1") == "1")
                     {
-                        NorlaRix.Update.ModulesStateBtrCalc.CalcByAll(Mekm3Database);
+                        ModulesStateBtrCalc.CalcByAll(Mekm3Database);
                         Mekm3Database.DsysConfig.SetParamValue("RecalcModulStateBtrCalc", "0", false);
                     }
                 }

@@ -110,7 +110,7 @@ namespace MEKM3
             }
 
             SetSoftwareRights(actualSoftwareUser);
-            UpdateIndoorLocatorConfigRight(actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MekUdk));
+            UpdateIndoorLocatorConfigRight(actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.IndoorLocatorConfig));
 
             return true;
         }
@@ -193,7 +193,7 @@ namespace MEKM3
             }
 
             SetSoftwareRights(actualSoftwareUser);
-            UpdateIndoorLocatorConfigRight(actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MekUdk));
+            UpdateIndoorLocatorConfigRight(actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.IndoorLocatorConfig));
 
             // The recalc warning is shown only while the stored flag reads "0"; choosing Abort, or
             // running with statistic auto delete off, sets it to "1" so it is not evaluated again
@@ -284,27 +284,27 @@ namespace MEKM3
                 staLogin.Spring = true;
             }
 
-            mnuBackup.Enabled = btxBackup.Enabled = mnuBackupScript.Enabled = (Mekm3Database.BackupPossible && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DoBackup));
+            mnuBackup.Enabled = btxBackup.Enabled = mnuBackupScript.Enabled = (Mekm3Database.BackupPossible && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CreateBackup));
 
-            mnuClose.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CloseDb);
-            mnuExit.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CloseMekm);
-            mnuConfigHW.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ViewAndConfigHW);
-            mnuDebugWlanBt.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ViewAndConfigHW);
-            mnuGlobalSettings.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsMain);
-            mnuSoftwareModules.Enabled = !GlobalVersion.LightMode && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsModules);
-            mnuConfigDB.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsDb);
-            mnuTraceLog.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsTrace);
+            mnuClose.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CloseDatabase);
+            mnuExit.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ExitProgram);
+            mnuConfigHW.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsView);
+            mnuDebugWlanBt.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsView);
+            mnuGlobalSettings.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.GlobalsettingsView);
+            mnuSoftwareModules.Enabled = !GlobalVersion.LightMode && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SoftwaremodulesView);
+            mnuConfigDB.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DbConfigView);
+            mnuTraceLog.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HistoryWindowView);
             mnuSelroniaPanel.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsRsetita);
             mnuEvroLinConfig.Enabled = !ServiceMode.Active && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.EvroLin);
-            mnuSheduler.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsScheduler);
-            mnuService.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsService);
-            mnuStatisticActivate.Enabled = mnuStatisticConfig.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsStatistics);
-            mnuStatistic.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.OpenModuleStatistics);
+            mnuSheduler.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ShedulerView);
+            mnuService.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ServiceWindowView);
+            mnuStatisticActivate.Enabled = mnuStatisticConfig.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.StatisticConfig);
+            mnuStatistic.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ExcelStatisticView);
             
-            mnuCrashTool.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CrashTool);
-            mnuMekConfigTool.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MekConfigTool);
+            mnuCrashTool.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung);
+            mnuMekConfigTool.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ConfigTool);
 
-            mnuImport.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DataImport) && (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Create, Guid.Empty) || softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CreateEasyimport, Guid.Empty));
+            mnuImport.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements) && (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Create, Guid.Empty) || softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CreateEasyimport, Guid.Empty));
             mnuExport.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.Export) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CreatePersonimport) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.ExportCsv);
 
             mnuCommunicatorImportFiles.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorBlacklist)
@@ -399,7 +399,7 @@ namespace MEKM3
 
             if (testBackupWarning && !actualSoftwareUser.IsDefaultUser && !UserIdsSupressBackupWarning.Contains(actualSoftwareUser.UserID) && frmDbBackupWarning.TestDbBackupWarning(this, Mekm3Database, Mekm3Database.BackupPossible, actualSoftwareUser))
             {
-                if (!Mekm3Database.BackupPossible || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DoBackup))
+                if (!Mekm3Database.BackupPossible || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CreateBackup))
                 {
                     testBackupWarning = false;
                 }

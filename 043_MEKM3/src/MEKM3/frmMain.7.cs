@@ -321,7 +321,7 @@ namespace MEKM3
 			bool flag = !catchGlobalException.IsAutoExit;
 			if (flag)
 			{
-				bool flag2 = actualSoftwareUser != null && !actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.RightToClose);
+				bool flag2 = actualSoftwareUser != null && !actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ExitProgram);
 				if (flag2)
 				{
 					e.Cancel = true;
@@ -476,32 +476,32 @@ namespace MEKM3
 		{
 			if (sender == mnuTreeViewSaveOpend)
 			{
-				MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.SaveOpend;
+				MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.SaveExpanded;
 			}
 			else
 			{
 				bool flag = sender == mnuTreeViewSaveClosed;
 				if (flag)
 				{
-					MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.SaveClosed;
+					MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.SaveCollapsed;
 				}
 				else
 				{
 					bool flag2 = sender == mnuTreeViewOpenAll;
 					if (flag2)
 					{
-						MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.OpendAll;
+						MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.ExpandAll;
 					}
 					else
 					{
-						MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.CloseAll;
+						MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.CollapseAll;
 					}
 				}
 			}
-			mnuTreeViewSaveOpend.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.SaveOpend) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
-			mnuTreeViewSaveClosed.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.SaveClosed) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
-			mnuTreeViewOpenAll.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.OpendAll) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
-			mnuTreeViewCloseAll.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.CloseAll) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
+			mnuTreeViewSaveOpend.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.SaveExpanded) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
+			mnuTreeViewSaveClosed.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.SaveCollapsed) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
+			mnuTreeViewOpenAll.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.ExpandAll) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
+			mnuTreeViewCloseAll.Image = ((MekmUserSettings.UserSettings.SaveTreeCollapse == MekmUserSettings.MekmTreeViewCollapsStates.CollapseAll) ? RessourceIcons.RadioboxChecked.ToBitmap() : RessourceIcons.Radiobox.ToBitmap());
 		}
 
 		private void mnuTreeViewSaveSelected_Click(object sender, EventArgs e)

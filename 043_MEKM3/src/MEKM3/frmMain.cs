@@ -358,7 +358,18 @@ public partial class frmMain
 			// If another instance already runs, the constructor returns here, so everything below,
 			// including idleHook, the global exception handler and InitializeComponent, is never
 			// set up in this object.
-			singleInstance = new SingleInstances.SingleInstance(this, Splash);
+			try
+			{
+				singleInstance = new SingleInstances.SingleInstance(this, Splash);
+			}
+			catch (System.Runtime.Remoting.RemotingException)
+			{
+				// Mono: the IPC channel cannot be secured; go on as with "-multi".
+				useSingleInstance = false;
+			}
+		}
+		if (useSingleInstance)
+		{
 			if (!singleInstance.IsFirstInstance)
 			{
 				return;

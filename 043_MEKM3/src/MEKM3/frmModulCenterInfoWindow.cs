@@ -13,6 +13,7 @@ using MekmTranslator;
 using MEKM3;
 
 using IxleRia.SolreLin;
+using MekmModulTreeView;
 
 namespace MEKM3
 {

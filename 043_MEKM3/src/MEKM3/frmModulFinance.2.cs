@@ -21,6 +21,7 @@ using MekmTranslator;
 using MEKM3;
 using MEKM3;
 using IxleRia.SolreLin;
+using MekmSvg;
 
 namespace MEKM3
 {

@@ -15,6 +15,7 @@ using MEKM3;
 using MEKM3;
 using System.Collections.Generic;
 using System.Diagnostics;
+using MekmModulTreeView;
 
 namespace MEKM3
 {

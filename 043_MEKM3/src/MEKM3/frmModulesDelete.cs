@@ -493,13 +493,13 @@ namespace MEKM3
 
                             if ((Database.Da.taDaOrders.GetOrderType(OrderID).GetValueOrDefault() & ((int)MsgCmdCodes.UpdateData | (int)MsgCmdCodes.UpdateSystemData)) > 0)
                             {
-                                ValsaRa.DataSetDa.DaStateRow stateRow = Database.Da.GetStateRow(OrderID);
+                                MekmDataSetDa.DataSetDa.DaStateRow stateRow = Database.Da.GetStateRow(OrderID);
                                 if (stateRow != null)
                                 {
                                     Database.Dx.taDxModulesState.UpdateHybridIDUndo(stateRow.OldHybridID, ModulID, stateRow.HybridID, stateRow.DatabaseID);
                                 }
 
-                                ValsaRa.DataSetDa.DaUpdateDataTable dtUpdate = Database.Da.taUpdate.GetDataByOrderID(OrderID);
+                                MekmDataSetDa.DataSetDa.DaUpdateDataTable dtUpdate = Database.Da.taUpdate.GetDataByOrderID(OrderID);
                                 if (dtUpdate.Count > 0)
                                 {
                                     if (dtUpdate[0].UpdateNr == 0)
@@ -609,7 +609,7 @@ namespace MEKM3
             }
 
             Cursor.Current = Cursors.WaitCursor;
-            long docs_cnt = Database.Doc.CountDocuments(NodeEx.Guid, TreeTypes.Module);
+            long docs_cnt = Database.Doc.CountDocuments(NodeEx.Guid, TreeTypes.ModulesTree);
             long deslog_cnt = Database.Dx.CountLogByModulID(NodeEx.Guid);
             long optime_cnt = Database.Dx.CountBtrByModulID(NodeEx.Guid);
 
@@ -774,7 +774,7 @@ namespace MEKM3
                     Database.DGps.Delete(NodeEx.Guid, modulNr);
                     Database.Dstat.DeleteModulStatistics(this.progressBar2, NodeEx.Guid, modulNr);
 
-                    foreach (ValsaRa.DataSetDa.DaOrdersRow row in Database.Da.taDaOrders.GetDataByModulIDAndOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates.Deleted_MaxCode))
+                    foreach (MekmDataSetDa.DataSetDa.DaOrdersRow row in Database.Da.taDaOrders.GetDataByModulIDAndOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates.Deleted_MaxCode))
                     {
                         TryDeleteOrder(row.OrderID, NodeEx.Guid);
                         progressBar2.PerformStep();
@@ -991,7 +991,7 @@ namespace MEKM3
             }
             if (abort) return false;
 
-            int docscount = Database.Doc.CountDocuments(((TreeNodeEx)node.Tag).Guid, TreeTypes.Module);
+            int docscount = Database.Doc.CountDocuments(((TreeNodeEx)node.Tag).Guid, TreeTypes.ModulesTree);
             if (docscount > 0 && !dontAskDocuments)
             {
                 if (Bmp == null)

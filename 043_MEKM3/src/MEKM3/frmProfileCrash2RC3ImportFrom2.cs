@@ -519,7 +519,7 @@ namespace MEKM3
         private string para1Value = "";
         private string para2Value = "";
         private string teachValue = "";
-        private DateTime teachDate = MekmTools.Globals.NullDate;
+        private DateTime teachDate = Globals.NullDate;
         private string teachDescription = "";
 
         public frmProfileCrash2RC3ImportFrom2()
@@ -561,12 +561,12 @@ namespace MEKM3
 
             database = Database;
             // Square-ish button sized to the icon height plus 10, at least 28 pixels wide.
-            btnOpenFile.Size = new Size(Math.Max(28, MekmTools.MekmUserSettings.UserSettings.IconHeight + 10), MekmTools.MekmUserSettings.UserSettings.IconHeight + 10);
+            btnOpenFile.Size = new Size(Math.Max(28, MekmUserSettings.UserSettings.IconHeight + 10), MekmUserSettings.UserSettings.IconHeight + 10);
 
-            icmbProfile.ItemHeight = MekmTools.MekmUserSettings.UserSettings.IconHeight + 2;
+            icmbProfile.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
             icmbProfile.ImageList = database.Icons.iListIcons;
 
-            icmbModules.ItemHeight = MekmTools.MekmUserSettings.UserSettings.IconHeight + 2;
+            icmbModules.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
             icmbModules.ImageList = database.Icons.iListIcons;
 
 

@@ -126,6 +126,51 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// With the picture of the element in question (the question icon when Picture is null)
+        /// and, when CheckBoxText is given, a check box under the text whose state is given back
+        /// in CheckBoxChecked (e.g. "don't ask again").
+        /// </summary>
+        protected static DialogResult ShowDialog(Control Parent, string Caption, string Text, Image Picture,
+            string Button1Text, DialogResult Result1, string Button2Text, DialogResult Result2, string CheckBoxText, ref bool CheckBoxChecked)
+        {
+            using (frmQuestionBox frm = new frmQuestionBox(false))
+            {
+                frm.CenterParent = Parent;
+                frm.Text = Caption;
+                frm.SetText(Text);
+                frm.picQuestion.Image = Picture ?? GetImage(QuestionPictures.Question);
+                frm.btn1.Text = Button1Text;
+                frm.btn1.DialogResult = Result1;
+                frm.btn2.Text = Button2Text;
+                frm.btn2.DialogResult = Result2;
+                CheckBox chk = null;
+                if (!string.IsNullOrEmpty(CheckBoxText))
+                {
+                    chk = new CheckBox { AutoSize = true, Text = CheckBoxText, Checked = CheckBoxChecked, Margin = new Padding(6) };
+                    frm.tableLayoutPanel2.RowCount = 2;
+                    frm.tableLayoutPanel2.RowStyles.Add(new RowStyle());
+                    frm.tableLayoutPanel2.Controls.Add(chk, 1, 1);
+                }
+                DialogResult dr;
+                if (Parent == null)
+                {
+                    dr = frm.ShowDialog();
+                }
+                else
+                {
+                    frm.ShowInTaskbar = false;
+                    dr = frm.ShowDialog(Parent);
+                }
+                if (chk != null)
+                    CheckBoxChecked = chk.Checked;
+                // The close box gives Cancel; it counts as the second button.
+                if (dr != Result1)
+                    dr = Result2;
+                return dr;
+            }
+        }
+
         public static DialogResult ShowYesNoDialog(string Caption, string Text)
         {
             return ShowYesNoDialog(null, Caption, Text, QuestionPictures.Question);

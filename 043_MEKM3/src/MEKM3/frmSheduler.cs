@@ -254,6 +254,24 @@ namespace MEKM3
         }
 
 
+        /// <summary>
+        /// A change of another workstation reloads the task list and the module, group and link names,
+        /// through the timers that request these refreshes (on the UI thread).
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (IsDisposed || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            tmrUpdateModulesGroupsLinks.Start();
+            tmrUpdateTasks.Start();
+        }
+
         private void tmrUpdateTasks_Tick(object sender, EventArgs e)
         {
             // Stopped before refreshing so ticks cannot pile up while the table fills. Starting
@@ -1517,6 +1535,76 @@ namespace MEKM3
             // directly with null arguments.
             dgvSheduler.Rows[e.RowIndex].Selected = true;
             btnShedulerEdit_Click(null, null);
+        }
+
+
+        private void btnShedulerNew_Click(object sender, EventArgs e)
+        {
+            using (frmShedulerTask frm = new frmShedulerTask(actualSoftwareUser, Database))
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) return;
+
+                Database.Ds.taDsTasks.InsertTask(frm.TaskID, frm.TaskName, (int)frm.ActionType, frm.ActionParam, frm.LinkOrGroup,
+                    frm.NextTrigger, (short)frm.TriggerType, frm.TriggerValue, frm.ComputerName, frm.SelectedElementNodes1, frm.SelectedElementNodes2);
+                TraceAddTask(frm.TaskID, frm.LinkOrGroup, frm.NextTrigger, frm.TriggerType, frm.TriggerValue, frm.ActionType, frm.ActionParam, frm.ComputerName);
+                PreselectTask = frm.TaskID;
+            }
+            tmrUpdateTasks.Start();
+        }
+
+
+        private void btnShedulerEdit_Click(object sender, EventArgs e)
+        {
+            if (dgvSheduler.SelectedRows.Count == 0) return;
+            DsTasksViewRow row = (DsTasksViewRow)((DataRowView)dgvSheduler.SelectedRows[0].DataBoundItem).Row;
+            // A greyed row may not be changed (delete is disabled for it too), so it opens read-only.
+            bool viewOnly = dgvSheduler.SelectedRows[0].DefaultCellStyle.ForeColor == SystemColors.GrayText;
+
+            Guid oldModulOrGroup = row.IsModulOrGroupIDNull() ? Guid.Empty : row.ModulOrGroupID;
+            string oldActionParam = row.IsActionParamNull() ? "" : row.ActionParam;
+            string oldComputerName = row.IsComputerNameNull() ? "" : row.ComputerName;
+            DateTime oldFirstTrigger = row.FirstTrigger;
+
+            using (frmShedulerTask frm = new frmShedulerTask(actualSoftwareUser, Database, row.ID, row.IsNameNull() ? "" : row.Name,
+                oldModulOrGroup, row.IsSelectedNodes1Null() ? null : row.SelectedNodes1, row.IsSelectedNodes2Null() ? null : row.SelectedNodes2,
+                row.IsNextTriggerNull() ? DateTime.Now : row.NextTrigger, row.TriggerType, row.TriggerValue, (short)row.ActionType,
+                oldActionParam, row.IsParamsJsonNull() ? null : row.ParamsJson, oldComputerName, viewOnly))
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK || viewOnly) return;
+
+                Database.Ds.taDsTasks.UpdateTask(frm.TaskName, frm.ActionParam, frm.LinkOrGroup, frm.NextTrigger, (short)frm.TriggerType,
+                    frm.TriggerValue, frm.ComputerName, frm.SelectedElementNodes1, frm.SelectedElementNodes2, row.ID);
+                TraceEditTask(row.ID, frm.LinkOrGroup, frm.NextTrigger, frm.TriggerType, frm.TriggerValue, frm.ActionType, frm.ActionParam, frm.ComputerName,
+                    oldModulOrGroup, oldFirstTrigger, (TriggerTypes)row.TriggerType, row.TriggerValue, (ActionTypes)row.ActionType, oldActionParam, oldComputerName);
+            }
+            tmrUpdateTasks.Start();
+        }
+
+
+        private void btnShedulerDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvSheduler.SelectedRows.Count == 0) return;
+            DsTasksViewRow row = (DsTasksViewRow)((DataRowView)dgvSheduler.SelectedRows[0].DataBoundItem).Row;
+
+            if (frmQuestionBox.ShowYesNoDialog(this, Translate("DeleteQuestionTitle", "Aktion löschen?"),
+                Translate("DeleteQuestionMessage", "Wollen Sie die ausgewählte Aktion jetzt löschen?")) != DialogResult.Yes) return;
+
+            Database.Ds.taDsTasks.DeleteTask(row.ID);
+            TraceDeleteTask(row.ID, (ActionTypes)row.ActionType);
+            tmrUpdateTasks.Start();
+        }
+
+
+        private void btnAbort_Click(object sender, EventArgs e)
+        {
+            if (dgvSheduler.SelectedRows.Count == 0) return;
+            DsTasksViewRow row = (DsTasksViewRow)((DataRowView)dgvSheduler.SelectedRows[0].DataBoundItem).Row;
+
+            if (frmQuestionBox.ShowYesNoDialog(this, Text, Translate("AbortRunningTasks", "Laufende Aktion abbrechen?")) != DialogResult.Yes) return;
+
+            // Marks the running task for abort (its progress is then shown greyed, see CellFormatting).
+            Database.Ds.taDsTasks.AbortTask(row.ID);
+            tmrUpdateTasks.Start();
         }
 
 

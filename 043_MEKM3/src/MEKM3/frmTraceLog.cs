@@ -46,7 +46,7 @@ namespace MEKM3
         public void SetSoftwareRights(SoftwareUser softwareUser)
         {
             this.softwareUser = softwareUser;
-            if (softwareUser != null && !softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsTrace))
+            if (softwareUser != null && !softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HistoryWindowView))
             {
                 Close();
                 return;

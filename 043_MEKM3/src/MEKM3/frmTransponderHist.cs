@@ -381,14 +381,14 @@ namespace MEKM3 {
                     // which scope right is checked.
                     UserTypes UserType = (UserTypes)(byte)dgvTransponderHist.Rows[e.RowIndex].Cells[colUserType.Index].Value;
                     switch (UserType) {
-                        case UserTypes.SoftwareUser:
-                        case UserTypes.Administrator:
+                        case UserTypes.SwUser:
+                        case UserTypes.SwAdmin:
                             e.Value = MekmGuids.GuidLockedIcon;
                             e.CellStyle.ForeColor = SystemColors.GrayText;
                             e.CellStyle.SelectionForeColor = SystemColors.GrayText;
                             e.FormattingApplied = true;
                             return;
-                        case UserTypes.Batterie:
+                        case UserTypes.Battery:
                             Guid BatClientID = (Guid)e.Value;
                             if (!actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.TrekkingBat, BatClientID)) {
                                 e.Value = MekmGuids.GuidLockedIcon;
@@ -444,10 +444,10 @@ namespace MEKM3 {
                     }
                     UserTypes UserType = (UserTypes)(byte)row.Cells[colUserType.Index].Value;
                     switch (UserType) {
-                        case UserTypes.SoftwareUser:
-                        case UserTypes.Administrator:
+                        case UserTypes.SwUser:
+                        case UserTypes.SwAdmin:
                             return;
-                        case UserTypes.Batterie:
+                        case UserTypes.Battery:
                             Guid BatClientID = (Guid)row.Cells[colUserID.Index].Value;
                             if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.TrekkingBat, BatClientID)) {
                                 GotoID = BatClientID;

@@ -31,7 +31,7 @@ namespace MEKM3
 		private int delcount;
 		private UserRowCollection userRows;
     private UserTypes userType;
-    private TreeTypes treetype = TreeTypes.BenutzerBaum;
+    private TreeTypes treetype = TreeTypes.UsersTree;
 
 		/// <summary>
 		/// Set by Cancel or by a Cancel answer and never reset, so one Cancel ends the whole run.
@@ -119,8 +119,8 @@ namespace MEKM3
       this.userType = UserType;
       switch (UserType)
       {
-        case UserTypes.Benutzer:
-          this.treetype = TreeTypes.BenutzerBaum;
+        case UserTypes.User:
+          this.treetype = TreeTypes.UsersTree;
           this.DeleteElementQuestion = this.Translate("DeleteElementQuestion", "Benutzer '{0}' löschen");
           this.DeleteElementWithSubQuestion = this.Translate("UserSubCount", "Dem Benutzer '{0}' sind noch\n"
             + "{1} Dokumente und\n"
@@ -140,8 +140,8 @@ namespace MEKM3
             + "   {1} Benutzer\n"
             + "   {2} Verknüpfungen");
           break;
-        case UserTypes.Batterie:
-          this.treetype = TreeTypes.Batteriebaum;
+        case UserTypes.Battery:
+          this.treetype = TreeTypes.BatteryTree;
           this.DeleteElementQuestion = this.Translate("DeleteBatElementQuestion", "Batterie '{0}' löschen");
           this.DeleteElementWithSubQuestion = this.Translate("BatSubCount", "Der Batterie '{0}' sind noch\n"
             + "{1} Dokumente und\n"
@@ -163,7 +163,7 @@ namespace MEKM3
           break;
         case UserTypes.SwUser:
           // Software operators use the user tree type for document lookups.
-          this.treetype = TreeTypes.BenutzerBaum;
+          this.treetype = TreeTypes.UsersTree;
           this.DeleteElementQuestion = this.Translate("DeleteSwElementQuestion", "Softwarebediener '{0}' löschen");
           // This text has no {2}, so the statistics count passed by DeleteUser is not shown for
           // software operators.
@@ -307,10 +307,10 @@ namespace MEKM3
 							{
 								switch (this.userType)
 								{
-									case UserTypes.Benutzer:
+									case UserTypes.User:
 										img = NorbeVex.ToolIcons.UserGroup.ToBitmap();
 										break;
-									case UserTypes.Batterie:
+									case UserTypes.Battery:
 										img = NorbeVex.ToolIcons.BatteryGroup.ToBitmap();
 										break;
                   case UserTypes.SwUser:
@@ -914,7 +914,7 @@ namespace MEKM3
 				// Software operator groups have no module group rows to remove.
 				switch (this.userType)
 				{
-					case UserTypes.Benutzer:
+					case UserTypes.User:
 						using (ValsaRa.MekmDt.ManualStep mStep = this.Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.Delete, ValsaRa.MekmDt.Tables.Mekm3_Users_ModulGroup))
 						{
 							DataSetMekm3.nmModulgroupUsergroupDataTable dtModulgroupUsers = this.Database.dsMekm3.nmModulgroupUsergroup;
@@ -925,7 +925,7 @@ namespace MEKM3
 							}
 						}
 						break;
-					case UserTypes.Batterie:
+					case UserTypes.Battery:
 						using (ValsaRa.MekmDt.ManualStep mStep = this.Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.Delete, ValsaRa.MekmDt.Tables.Mekm3_Users_ModulClassGroup))
 						{
 							DataSetMekm3.nmModulgroupUsergroupDataTable dtModulClassgroupUsers = this.Database.dsMekm3.nmModulgroupUsergroup;

@@ -22,6 +22,7 @@ namespace MekmSession
         private readonly List<Guid> ids = new List<Guid>();
         private bool registered;
         private bool disposed;
+        private bool hideModulTypeNoEasyKey;
 
         public Session(SqlConnection Connection) : this(Connection, Guid.NewGuid())
         {
@@ -43,6 +44,20 @@ namespace MekmSession
         public List<Guid> IDs => ids;
 
         public int Count => ids.Count;
+
+        /// <summary>
+        /// Set, the modules without EasyKey (ModulTypes.NoEasyKey) are taken out of the session
+        /// and left out of later additions, for the views that only EasyKey modules fill.
+        /// </summary>
+        public bool HideModulType_NoEasyKey
+        {
+            get { return hideModulTypeNoEasyKey; }
+            set
+            {
+                hideModulTypeNoEasyKey = value;
+                if (value) RemoveModulTypeNoEasyKey();
+            }
+        }
 
         public bool Contains(Guid ID) => ids.Contains(ID);
 
@@ -81,6 +96,26 @@ namespace MekmSession
                 }
             });
             ids.AddRange(add);
+            if (hideModulTypeNoEasyKey) RemoveModulTypeNoEasyKey();
+        }
+
+        /// <summary>Deletes the session rows of modules without EasyKey, here and in the database.</summary>
+        private void RemoveModulTypeNoEasyKey()
+        {
+            if (!registered || ids.Count == 0) return;
+            List<Guid> removed = new List<Guid>();
+            SessionDb.Run(connection, cmd =>
+            {
+                cmd.CommandText = "DELETE s OUTPUT deleted.ModulID FROM DxNmSession s INNER JOIN Modules m ON m.ModulID = s.ModulID " +
+                                  "WHERE s.SessionID = @SessionID AND m.ModulType = @NoEasyKey";
+                cmd.Parameters.Add("@SessionID", SqlDbType.UniqueIdentifier).Value = sessionID;
+                cmd.Parameters.Add("@NoEasyKey", SqlDbType.Int).Value = (int)MEKM3.ModulTypes.NoEasyKey;
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read()) removed.Add(reader.GetGuid(0));
+                }
+            });
+            foreach (Guid id in removed) ids.Remove(id);
         }
 
         /// <summary>Empties the selection (database rows and the local list).</summary>

@@ -91,6 +91,29 @@ namespace MEKM3
             finally { base.ResumeAllLayout(); }
         }
 
+        /// <summary>
+        /// Stamps the selected profile as changed and saves it. Validity is rechecked only when
+        /// ValidMayBeChanged is true, and the tree node is updated only when the result differs.
+        /// </summary>
+        public void SetChanged(bool ValidMayBeChanged)
+        {
+            DataSetMekm3.ProfilesRow row = SelectedProfileRow;
+            if (row != null)
+            {
+                row.LastChangeTime = DateTime.Now;
+                if (ValidMayBeChanged)
+                {
+                    bool NewValid = GlobalProfileTypes.IsProfileValid(row);
+                    if (row.IsValid != NewValid)
+                    {
+                        row.IsValid = NewValid;
+                        mainTreeProfiles.ChangeNodeIsValid(selectedNode, NewValid);
+                    }
+                }
+            }
+            Database.Update();
+        }
+
         protected void ChangeTreeNodeIconName(string NewIcon, string NewText)
         {
             mainTreeProfiles.ChangeTreeNodeIconName(new MainTreeCriticalDataChangedEventArgs(this.selectedNode, NewIcon, NewText));

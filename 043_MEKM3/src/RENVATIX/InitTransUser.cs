@@ -74,7 +74,7 @@ namespace MEKM3
                 {
                     case UserTypes.User: mainTreeUsers = ((ctrlMain)l).MainTreeUser; break;
                     case UserTypes.Battery: mainTreeUsers = ((ctrlMain)l).MainTreeBattery; break;
-                    case UserTypes.SwRight: mainTreeUsers = ((ctrlMain)l).MainTreeSwRights; break;
+                    case UserTypes.SwUser: mainTreeUsers = ((ctrlMain)l).MainTreeSwRights; break;
                     // UserTypes.None and any other value end here, so a panel whose UserType was
                     // never set fails on its first tree access.
                     default: throw new Exception("UserType is not assigned");
@@ -171,6 +171,35 @@ namespace MEKM3
         public TreeNode SelectedSingleParent { get { return mainTreeUsers.SelectedSingleParent; } }
         public Guid? SelectedSingleScope { get { return mainTreeUsers.SelectedSingleScope; } }
         public Guid[] InvolvedScopes { get { return mainTreeUsers.InvolvedScopes; } }
+
+        /// <summary>
+        /// Marks every selected user (battery, software user) as changed. When validity may have
+        /// changed, each user and battery is checked again and a changed result is stored in the
+        /// row. A changed validity, master/garage flag or transponder marks the module states of
+        /// the user dirty, so the modules get the new data. A single database update then runs at
+        /// the end.
+        /// </summary>
+        public void SetChanged(bool ValidMayBeChanged, bool MasterOrGarageChanged = false, bool TransponderChanged = false)
+        {
+            foreach (DataSetMekm3.UsersRow row in SelectedUserRows.Rows.Values)
+            {
+                SelectedUserRows.SetUserChanged(row);
+                bool dirty = MasterOrGarageChanged || TransponderChanged;
+                // Software users are checked with their password by the software rights pages.
+                if (ValidMayBeChanged && row.UserType != 2)
+                {
+                    bool NewValid = GlobalUserTypes.IsUserValid(row);
+                    if (row.IsValid != NewValid)
+                    {
+                        row.IsValid = NewValid;
+                        dirty = true;
+                    }
+                }
+                if (dirty)
+                    SetDirty(row.UserID);
+            }
+            Database.Update(Mekm3DataSet.UITables.Users);
+        }
 
         /// <summary>
         /// Marks the module states of one battery or one user as dirty, depending on UserType. It

@@ -1852,7 +1852,7 @@ namespace MEKM3
                         // A missing transponder is flagged only for Normal and Master user types.
                         // Other types may have none.
                         UserTypes UserType = (UserTypes)r.UserType;
-                        if (UserType == UserTypes.Normal ||
+                        if (UserType == UserTypes.User ||
                             UserType == UserTypes.Master)
                         {
                             return true;

@@ -338,7 +338,7 @@ namespace MEKM3
                             btnFilterClear.Size = new Size(24, 24);
 
                         tvUsers.ImageList = iList;
-                        Database.LannezoNotifyClient.Notify += LannezoNotifyClient_Notify;
+                        Database.MekmNotifyClient.Notify += MekmNotifyClient_Notify;
                         Database.UITableChanged += Database_UITableChanged;
                         // The sorter is set before the data loads, so nodes are sorted as they are
                         // added.
@@ -416,7 +416,7 @@ namespace MEKM3
             try
             {
                 if (Database != null)
-                    Database.LannezoNotifyClient.Notify -= LannezoNotifyClient_Notify;
+                    Database.MekmNotifyClient.Notify -= MekmNotifyClient_Notify;
             }
             catch
             {
@@ -606,7 +606,7 @@ namespace MEKM3
                             {
                                 // Error in Timeline -> Parent ist Kind
                                 Database.Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, MekmDerror.ErrorLogSources.MainForm,
-                                    LannezoError.SourceCompanyTypes.System, "Benutzergruppen: Zirkuläre Referenz", $"Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) kann nicht in Gruppe '{tNode.Text}' ({((TreeNodeEx)tNode.Tag).Guid}) verschoben werden!", "{9D63D5CB-8383-4C69-A233-867D20F091E0}");
+                                    AlroLor.SourceCompanyTypes.SELRONIA, "Benutzergruppen: Zirkuläre Referenz", $"Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) kann nicht in Gruppe '{tNode.Text}' ({((TreeNodeEx)tNode.Tag).Guid}) verschoben werden!", "{9D63D5CB-8383-4C69-A233-867D20F091E0}");
                                 // Parent is cleared in the data row itself, so the group stays at
                                 // the root. The check below then skips the move.
                                 ugRow.Parent = Guid.Empty;  // Befreie die Gruppe wieder
@@ -625,7 +625,7 @@ namespace MEKM3
                     else if(actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighView))
                     {
                         Database.Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, MekmDerror.ErrorLogSources.MainForm,
-                            LannezoError.SourceCompanyTypes.System, "Benutzergruppe Parent nicht gefunden", $"Die Parent-Gruppe ({ugRow.Parent}) von Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) konnte nicht gefunden werden!", "{4BBD36EC-9D0F-4D14-A5DF-94178C748B29}");
+                            AlroLor.SourceCompanyTypes.SELRONIA, "Benutzergruppe Parent nicht gefunden", $"Die Parent-Gruppe ({ugRow.Parent}) von Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) konnte nicht gefunden werden!", "{4BBD36EC-9D0F-4D14-A5DF-94178C748B29}");
                     }
                     else
                         node.Remove();

@@ -14,6 +14,7 @@ using static ValsaRa.MekmDt;
 using MEKM3;
 using static ValsaRa.MekmDsys;
 using IxleRia.RwTreeViews;
+using MEKM3.DbIcons;
 using RenveTix;
 using System.IO.Compression;
 
@@ -477,7 +478,7 @@ namespace MEKM3
                         break;
                     // Battery trees show only the battery electrolyte button and the five battery
                     // expiration slots. All the Balise/Sensor buttons are hidden.
-                    case TreeTypes.Battery:
+                    case TreeTypes.BatteryTree:
                         {
                             // Filter => Balise/Sensor
                             btnFilterBtr1.Visible = false;

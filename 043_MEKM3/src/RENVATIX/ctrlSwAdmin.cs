@@ -630,7 +630,7 @@ namespace MEKM3
 			toolTipManually.Hide(btnUseTransponder);
 			toolTipManually.RemoveAll();
 			btnUseTransponder.Visible = false;
-			Database.Du.SetTransponderHist(actualRow.SwAdminID, UserTypes.Admin, actualRow.IsTransponderNull() ? null : actualRow.Transponder.ToString("X10"), Transponder.ToString("X10"));
+			Database.Du.SetTransponderHist(actualRow.SwAdminID, UserTypes.SwAdmin, actualRow.IsTransponderNull() ? null : actualRow.Transponder.ToString("X10"), Transponder.ToString("X10"));
 
 			Database.Dg.SetAdminTransponder(actualRow.SwAdminID, Transponder);
 			if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
@@ -724,7 +724,7 @@ namespace MEKM3
 		{
 			if (MaySetNewTransponder(NewTransponder))
 			{
-				Database.Du.SetTransponderHist(actualRow.SwAdminID, UserTypes.Admin, actualRow.IsTransponderNull() ? null : actualRow.Transponder.ToString("X10"), NewTransponder.ToString("X10"));
+				Database.Du.SetTransponderHist(actualRow.SwAdminID, UserTypes.SwAdmin, actualRow.IsTransponderNull() ? null : actualRow.Transponder.ToString("X10"), NewTransponder.ToString("X10"));
 
 				Database.Dg.SetAdminTransponder(actualRow.SwAdminID, NewTransponder);
 				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);

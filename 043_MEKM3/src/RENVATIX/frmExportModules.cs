@@ -141,7 +141,7 @@ namespace MEKM3
 			}
 			catch (System.IO.IOException ex)
 			{
-				frmErrorBox.ShowDialog(this, ErrorNums.OpenFileToSave, Text, ex);
+				frmErrorBox.ShowDialog(this, ErrorNums.SaveFileError, Text, ex);
 				DialogResult = DialogResult.Abort;
 			}
 			Close();

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
+using MEKM3.Properties;
 using NordeTro;
 using MEKM3;
 using MEKM3;
@@ -20,23 +21,23 @@ namespace MEKM3
             {
                 case ModulTypes.Basic:
                     return Resources.ModulTypeBasic16;
-                case ModulTypes.BasicSmart:
+                case ModulTypes.BasicSmart3:
                     return Resources.ModulTypeBasicSmart16;
-                case ModulTypes.SmartLock:
+                case ModulTypes.smartlock:
                     return Resources.ModulTypeSmartLock16;
                 case ModulTypes.BasicCrash2R:
                     return Resources.ModulTypeCrash2R16;
                 case ModulTypes.BasicCrash2RC3:
                     return Resources.ModulTypeCrash2RC316;
-                case ModulTypes.ModularPlusBasic:
+                case ModulTypes.modularPlusBasic:
                     return Resources.ModulTypeModularPlusBasic16;
-                case ModulTypes.ModularPlusCrash:
+                case ModulTypes.modularPlusCrash:
                     return Resources.ModulTypeModularPlusCrash16;
-                case ModulTypes.FleetCrash:
+                case ModulTypes.fleetCrash:
                     return Resources.ModulTypeFleetCrash16;
-                case ModulTypes.SmartLockV2:
+                case ModulTypes.smartlockV2:
                     return Resources.ModulTypeSmartLockV2_16;
-                case ModulTypes.SmartLockV3:
+                case ModulTypes.smartlockV3:
                     return Resources.ModulTypeSmartLockV3_16;
                 case ModulTypes.ModularPlusHybridModule:
                     return Resources.ModulTypeModularPlusCrash16;
@@ -207,9 +208,9 @@ namespace MEKM3
                 {
                     switch ((ModulTypes)row.ModulType)
                     {
-                        case ModulTypes.SmartLock:
-                        case ModulTypes.SmartLockV2:
-                        case ModulTypes.SmartLockV3:
+                        case ModulTypes.smartlock:
+                        case ModulTypes.smartlockV2:
+                        case ModulTypes.smartlockV3:
                         case ModulTypes.ModularPlusHybridModule:
                             break;
                         default:
@@ -713,7 +714,7 @@ namespace MEKM3
             else if (UserID.Value == MekmGuids.Guid0815Transponder)
             {
                 lbl.Image = Database.Icons.GetIcon16FromList(MekmGuids.Guid0815TransponderIcon.ToString());
-                lbl.Text = Space16 + CommonTranslations.LannezoMonteur0815;
+                lbl.Text = Space16 + CommonTranslations.MekmMonteur0815;
             }
             else if (UserID.Value == MekmGuids.Guid115Transponder)
             {

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
 using ValsaRa;
+using MEKM3.Properties;
+using MEKM3.DbIcons;
 using MekmTranslator;
 using MEKM3;
 using MEKM3;
@@ -303,29 +305,29 @@ namespace MEKM3
         {
             switch ((ModulTypes)ModulType)
             {
-                case ModulTypes.SmartLock:
+                case ModulTypes.smartlock:
                     return MekmGuids.GuidModulTypeSmartLock;
-				case ModulTypes.SmartLockV2:
+				case ModulTypes.smartlockV2:
 					return MekmGuids.GuidModulTypeSmartLockV2;
-				case ModulTypes.SmartLockV3:
+				case ModulTypes.smartlockV3:
 					return MekmGuids.GuidModulTypeSmartLockV3;
-				case ModulTypes.BasicSmart:
+				case ModulTypes.BasicSmart3:
                     // BasicSmart maps to the "3" Guid, and SmartPass maps to the plain basic Guid.
                     // These pairings are not one-to-one by name.
                     return MekmGuids.GuidModulTypeBasicSmart3;
                 case ModulTypes.SmartPass:
                     return MekmGuids.GuidModulTypeBasic;
-                case ModulTypes.Crash2:
+                case ModulTypes.CrashPlus2R:
                     return MekmGuids.GuidModulTypeCrash2R;
-                case ModulTypes.Crash2C3:
+                case ModulTypes.CrashPlus2RC3:
                     return MekmGuids.GuidModulTypeCrash2RC3;
-                case ModulTypes.ModularPlusBasic:
+                case ModulTypes.modularPlusBasic:
                     return MekmGuids.GuidModulTypeModularPlusBasic;
-                case ModulTypes.ModularPlusCrash:
+                case ModulTypes.modularPlusCrash:
                     return MekmGuids.GuidModulTypeModularPlusCrash;
-				case ModulTypes.ModularXBasic:
+				case ModulTypes.modularPro:
 					return MekmGuids.GuidModulTypeModularX;
-				case ModulTypes.FleetCrash:
+				case ModulTypes.fleetCrash:
                     return MekmGuids.GuidModulTypeFleetCrash;
                 case ModulTypes.Fleet:
                     return MekmGuids.GuidModulTypeFleet;
@@ -479,19 +481,19 @@ namespace MEKM3
                         orders |= OrderTypes.HwFromAutoSums;
                     switch (modulType)
                     {
-                        case ModulTypes.SmartLock: case ModulTypes.SmartLockV2: case ModulTypes.SmartLockV3:
+                        case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
                             orders |= OrderTypes.Sl;
                             break;
-                        case ModulTypes.Crash2: case ModulTypes.Crash2C3:
+                        case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
                             orders |= OrderTypes.Crash;
                             break;
-                        case ModulTypes.ModularPlusBasic:
+                        case ModulTypes.modularPlusBasic:
                             orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                             break;
-                        case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                        case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                             orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                             break;
-                        case ModulTypes.FleetCrash:
+                        case ModulTypes.fleetCrash:
                             break;
                         case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
                             orders |= OrderTypes.Avisot2;
@@ -514,20 +516,20 @@ namespace MEKM3
                         orders |= OrderTypes.HwFromAutoSums;
                     switch (modulType)
                     {
-                        case ModulTypes.SmartLock:
-                        case ModulTypes.SmartLockV2: case ModulTypes.SmartLockV3: 
+                        case ModulTypes.smartlock:
+                        case ModulTypes.smartlockV2: case ModulTypes.smartlockV3: 
                             orders |= OrderTypes.Sl;
                             break;
-                        case ModulTypes.Crash2: case ModulTypes.Crash2C3:
+                        case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
                             orders |= OrderTypes.Crash;
                             break;
-                        case ModulTypes.ModularPlusBasic:
+                        case ModulTypes.modularPlusBasic:
                             orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                             break;
-                        case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                        case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                             orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                             break;
-                        case ModulTypes.FleetCrash:
+                        case ModulTypes.fleetCrash:
                             break;
                         case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
                             orders |= OrderTypes.Avisot2;
@@ -564,19 +566,19 @@ namespace MEKM3
                         orders |= OrderTypes.HwFromAutoSums;
                     switch (modulType)
                     {
-                        case ModulTypes.SmartLock: case ModulTypes.SmartLockV2: case ModulTypes.SmartLockV3:
+                        case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
                             orders |= OrderTypes.Sl;
                             break;
-                        case ModulTypes.Crash2: case ModulTypes.Crash2C3:
+                        case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
                             orders |= OrderTypes.Crash;
                             break;
-                        case ModulTypes.ModularPlusBasic:
+                        case ModulTypes.modularPlusBasic:
                             orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                             break;
-                        case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                        case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                             orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                             break;
-                        case ModulTypes.FleetCrash:
+                        case ModulTypes.fleetCrash:
                             break;
                         case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
                             orders |= OrderTypes.Avisot2;
@@ -680,19 +682,19 @@ namespace MEKM3
                         }
                         switch (modulType)
                         {
-                            case ModulTypes.SmartLock: case ModulTypes.SmartLockV2: case ModulTypes.SmartLockV3:
+                            case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
                                 orders |= OrderTypes.Sl;
                                 break;
-                            case ModulTypes.Crash2: case ModulTypes.Crash2C3:
+                            case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
                                 orders |= OrderTypes.Crash;
                                 break;
-                            case ModulTypes.ModularPlusBasic:
+                            case ModulTypes.modularPlusBasic:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                                 break;
-                            case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                            case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                                 break;
-                            case ModulTypes.FleetCrash:
+                            case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
                                 orders |= OrderTypes.Avisot2;
@@ -708,19 +710,19 @@ namespace MEKM3
                         orders &= ~OrderTypes.OnlyUpdateOrderValue;
                         switch (modulType)
                         {
-                            case ModulTypes.SmartLock: case ModulTypes.SmartLockV2: case ModulTypes.SmartLockV3:
+                            case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
                                 orders |= OrderTypes.Sl;
                                 break;
-                            case ModulTypes.Crash2: case ModulTypes.Crash2C3:
+                            case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
                                 orders |= OrderTypes.Crash;
                                 break;
-                            case ModulTypes.ModularPlusBasic:
+                            case ModulTypes.modularPlusBasic:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                                 break;
-                            case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                            case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                                 break;
-                            case ModulTypes.FleetCrash:
+                            case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
                                 orders |= OrderTypes.Avisot2;
@@ -741,19 +743,19 @@ namespace MEKM3
                         orders &= ~OrderTypes.OnlyUpdateOrderValue;
                         switch (modulType)
                         {
-                            case ModulTypes.SmartLock: case ModulTypes.SmartLockV2: case ModulTypes.SmartLockV3:
+                            case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
                                 orders |= OrderTypes.Sl;
                                 break;
-                            case ModulTypes.Crash2: case ModulTypes.Crash2C3:
+                            case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
                                 orders |= OrderTypes.Crash;
                                 break;
-                            case ModulTypes.ModularPlusBasic:
+                            case ModulTypes.modularPlusBasic:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                                 break;
-                            case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                            case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                                 break;
-                            case ModulTypes.FleetCrash:
+                            case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
                                 orders |= OrderTypes.Avisot2;
@@ -794,7 +796,7 @@ namespace MEKM3
                         // Check PM modes
                         switch (modulType)
                         {
-                            case ModulTypes.ModularPlusBasic:
+                            case ModulTypes.modularPlusBasic:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
                                     orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                                 break;
@@ -802,11 +804,11 @@ namespace MEKM3
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcGsmChanged(ModulID) > 0)
                                     orders |= OrderTypes.Avisot2;
                                 break;
-                            case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                            case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
                                     orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                                 break;
-                            case ModulTypes.Crash2:
+                            case ModulTypes.CrashPlus2R:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
                                     orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;  // Smart
                                 DataSetDx.ProfilesRow profile = Database.Dx.GetProfileRow(ModulID);
@@ -822,7 +824,7 @@ namespace MEKM3
                                         orders |= OrderTypes.CrashScw;
                                 }
                                 break;
-                            case ModulTypes.BasicSmart:
+                            case ModulTypes.BasicSmart3:
                                 break;
                         }
                         // Write new config
@@ -980,16 +982,16 @@ namespace MEKM3
                         }
                         switch ((ModulTypes)row.ModulType)
                         {
-                            case ModulTypes.Crash2C3:
+                            case ModulTypes.CrashPlus2RC3:
                                 orders |= OrderTypes.Crash;
                                 break;
-                            case ModulTypes.ModularPlusBasic:
+                            case ModulTypes.modularPlusBasic:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                                 break;
-                            case ModulTypes.ModularPlusCrash: case ModulTypes.ModularXBasic:
+                            case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                                 orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
                                 break;
-                            case ModulTypes.FleetCrash:
+                            case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.FleetGsm:
                                 orders |= OrderTypes.Avisot2;
@@ -1034,7 +1036,7 @@ namespace MEKM3
                     {
                         pmUnknownCount = 1;
                         if (!Firmware.Hybrid_F_Allowed_WlanBt(GlobalVersion.DevMode, row.HybridTypeVersionSub >> 8,
-                            row.DeviceVersion, actualSoftwareUser.IsLannezoServiceAdmin))
+                            row.DeviceVersion, actualSoftwareUser.IsMekmServiceAdmin))
                             wlanbtAllowed = false;
                     }
                 }

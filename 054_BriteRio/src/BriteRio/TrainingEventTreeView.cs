@@ -16,6 +16,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
+using BriteRio.DataSetUsersTableAdapters;
 
 namespace BriteRio
 {

@@ -1310,7 +1310,7 @@ namespace MEKM3
       btn.Margin = new Padding(3, 1, 3, 1);
       btn.Size = picSize.Value;
       btn.BackgroundImageLayout = ImageLayout.Stretch;
-      btn.BackgroundImage = BriteRio.Properties.Resources.ButtonX;
+      btn.BackgroundImage = global::MEKM3.Properties.Resources.ButtonX;
       btn.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
       btn.Click += new EventHandler(btn_Click);
 

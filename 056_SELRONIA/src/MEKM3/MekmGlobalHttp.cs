@@ -67,10 +67,10 @@ namespace MEKM3
 		{
 		public enum NewGlobalMekmHttpDirResult { NoChanges, NewDir, NewProxy, Abort, ProxyRequired, Error };
 		/// <summary>
-		/// The values are not bit flags: Both is 3, and any value that is not listed falls to the
-		/// Both branch of the switch.
+		/// The values are not bit flags: Both is 3, and any value without its own case (Test, the
+		/// connection test of the global settings) falls to the Both branch of the switch.
 		/// </summary>
-		public enum MekmGlobalHttpProxySearchType { AutoOnly = 0, ManualOnly = 1, Both = 3 };
+		public enum MekmGlobalHttpProxySearchType { AutoOnly = 0, ManualOnly = 1, Test = 2, Both = 3 };
 
 		public static bool UseGlobalProxy;
 		public static WebProxy GlobalProxy;

@@ -1126,6 +1126,42 @@ namespace MEKM3 {
 		serious_error = 518,
 		sqlErrorload = 519,
 		sqlServerError = 520,
+		CreateDbCreateKeysError = 521,
+		CreateDbNoDatabaseAdmin = 522,
+		CreateDBSetpelCompSimple = 523,
+		ButtonCreateClick = 524,
+		MekmAlterFormGeneralError = 525,
+		StatisticError = 526,
+		StartStatisticError = 527,
+		SynoTixNotInstalled = 528,
+		SynoTixCouldNotCreate = 529,
+		SynoTixErrorUnknown = 530,
+		XlsExportCancelled = 531,
+		XlsExportRuntimeError = 532,
+		ErrFormsInternalError = 533,
+		ErrOutlook = 534,
+		MsgOutlookNotFound = 535,
+		EvvaRexCrashPushGeneral = 536,
+		EvvaRexOnlinePush = 537,
+		BluetoothConnectionLost = 538,
+		BluetoothDriverInfoEvent = 539,
+		CannotReadModuleData = 540,
+		CannotUpdateModuleStatus = 541,
+		DriverUnableToCreateConnectionFromInfoEvent = 542,
+		InvalidDriverConfig = 543,
+		VisitDeviceUpdateError = 544,
+		WorkerDbUpdateErrorRuntime = 545,
+		WorkerDriverSub1 = 546,
+		WorkerInlineUnexpectedError = 547,
+		LannezoErrorNumFwException = 548,
+		eDiskAccessError = 549,
+		eModulDelayedWithCommand = 550,
+		eUnknownModulError = 551,
+		error_closeConnection = 552,
+		error_writeSettings = 553,
+		websocket_closingByException = 554,
+		CommunicatorErrorTALBENOR = 555,
+		SqlConnection = 556,
 
 
 		/// <summary>
@@ -2439,6 +2475,9 @@ namespace MEKM3 {
 		PowerOn_ModulXchange = 0x02,
 		PowerOn_2000 = 0x03,
 		PowerOff_Sleep = 0x01,
+		LostPowerOn = 0x02, // PowerOff: erster Power-Eintrag nach Spannungsverlust
+		MemClear = 0x01, // PowerOffCorrect: Speicher gelöscht
+		Vibration = 0x01, // Crash-Eintrag: Erschütterung
 	}
 
 

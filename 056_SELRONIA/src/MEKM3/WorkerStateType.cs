@@ -1,7 +1,8 @@
 namespace MEKM3
 {
     /// <summary>
-    /// Error states are negative, so default(WorkerStateType) is Stopped.
+    /// Error states are negative, so default(WorkerStateType) is Stopped. Disabled: switched off
+    /// in the driver configuration; Killed: stopped by KillWorker without waiting for it.
     /// </summary>
     public enum WorkerStateType
     {
@@ -11,6 +12,8 @@ namespace MEKM3
         Running,
         Stopping,
         Starting,
-        WaitForRestart
+        WaitForRestart,
+        Disabled,
+        Killed
     }
 }

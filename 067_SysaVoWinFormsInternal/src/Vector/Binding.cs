@@ -12,11 +12,11 @@ namespace SysaVo.WinForms.Internal.Vector
 		{
 			private IXamlObject xamlObject;
 			private string name;
-			private XmlPersistReader parser;
+			private IConverter parser;
 			private object parameter;
 
 			public BindingEntry(IXamlObject obj,
-				string name, XmlPersistReader parser, object parameter)
+				string name, IConverter parser, object parameter)
 			{
 				this.xamlObject = obj;
 				this.name = name;
@@ -26,10 +26,10 @@ namespace SysaVo.WinForms.Internal.Vector
 
 			public void Apply(object value)
 			{
-				// An optional reader converts the raw value, with the stored parameter, before it
+				// An optional converter converts the raw value, with the stored parameter, before it
 				// is set.
 				if(parser != null)
-					value = parser.a(value, parameter);
+					value = parser.Convert(value, parameter);
 
 				if(xamlObject.SetValue(name, value))
 					return;
@@ -88,7 +88,7 @@ namespace SysaVo.WinForms.Internal.Vector
 		}
 
 		internal void Attach(IXamlObject xamlObject, string name,
-			XmlPersistReader parser, object parameter)
+			IConverter parser, object parameter)
 		{
 			this.destinations.Add(new BindingEntry(xamlObject, name, parser, parameter));
 		}

@@ -54,7 +54,7 @@ namespace SysaVo.WinForms.Internal.Vector
                 Shape shape = children[num];
                 Dock dock = (Dock)shape.m_parentData;
                 RectangleF rect = bounds;
-                SizeF sizeF = shape.m_size.a(bounds);
+                SizeF sizeF = shape.m_size.ResolveSize(bounds);
                 float num2;
                 float num3;
                 if ((dock & Dock.Vertical) != 0)

@@ -55,7 +55,7 @@ namespace SysaVo.WinForms.Internal.Vector
 		/// </summary>
 		protected Transform transform;
 
-		private List<Interpolate> interpolates;
+		private List<ColorStop> interpolates;
 		private Brush solidBrush;
 		private Pen solidPen;
 
@@ -97,6 +97,17 @@ namespace SysaVo.WinForms.Internal.Vector
 			// Returning null means no per-shape parameters; CreateObject then skips the opacity
 			// blend.
 			return null;
+		}
+
+
+		/// <summary>
+		/// Swaps x and y of the start and end points, for an item painted lying down.
+		/// </summary>
+		internal override void Transpose()
+		{
+			startPoint = new PointF(startPoint.Y, startPoint.X);
+			endPoint = new PointF(endPoint.Y, endPoint.X);
+			Dispose();
 		}
 
 
@@ -182,15 +193,15 @@ namespace SysaVo.WinForms.Internal.Vector
 		/// <param name="C1">When the method returns, contains the first color of the blend.</param>
 		/// <param name="C2">When the method returns, contains the last color of the blend.</param>
 		/// <returns>A color blend</returns>
-		private ColorBlend GetColorBlend(List<Interpolate> colors, bool reversed, out Color C1, out Color C2)
+		private ColorBlend GetColorBlend(List<ColorStop> colors, bool reversed, out Color C1, out Color C2)
 		{
-			Interpolate[] items = colors.ToArray();
+			ColorStop[] items = colors.ToArray();
 
 			Color[] cols;
 			float[] positions;
 			// The blend takes the padded stops in list order, so the first and last entries give
 			// C1 and C2.
-			Interpolate.GetCollections(items, out cols, out positions);
+			ColorStop.SplitStops(items, out cols, out positions);
 
 			int n = cols.Length;
 
@@ -258,18 +269,18 @@ namespace SysaVo.WinForms.Internal.Vector
 					// at 0.2 and 0.8 gain copies of their colors at 0 and 1, giving 0, 0.2, 0.8,
 					// 1.
 					if(interpolates[0].Offset != 0f)
-						interpolates.Insert(0, new Interpolate(0f, interpolates[0].Color));
+						interpolates.Insert(0, new ColorStop(0f, interpolates[0].Color));
 					if(interpolates[interpolates.Count - 1].Offset != 1f)
-						interpolates.Add(new Interpolate(1f, interpolates[interpolates.Count - 1].Color));
+						interpolates.Add(new ColorStop(1f, interpolates[interpolates.Count - 1].Color));
 				}
 				else
 				{
 					// For a descending list the 1 stop goes in at index 1, after the first stop,
 					// not at the front, and the 0 stop goes at the end.
 					if(interpolates[0].Offset != 1f)
-						interpolates.Insert(1, new Interpolate(1f, interpolates[0].Color));
+						interpolates.Insert(1, new ColorStop(1f, interpolates[0].Color));
 					if(interpolates[interpolates.Count - 1].Offset != 0f)
-						interpolates.Add(new Interpolate(0f, interpolates[interpolates.Count - 1].Color));
+						interpolates.Add(new ColorStop(0f, interpolates[interpolates.Count - 1].Color));
 				}
 
 				baseBlend = GetColorBlend(interpolates, isReversed, out startColor, out endColor);
@@ -281,14 +292,18 @@ namespace SysaVo.WinForms.Internal.Vector
 
 			// A modified stop drops the cached pen and brush and the opacity blend, so no stale
 			// colors stay in use. Only the first modified stop is acted on.
-			foreach(Interpolate stop in interpolates)
-				if(stop.IsModified)
-				{
-					Dispose();
-					baseBlend = GetColorBlend(interpolates, isReversed, out startColor, out endColor);
-					alphaBlend = null;
-					break;
-				}
+			if(interpolates != null)
+				foreach(ColorStop stop in interpolates)
+					if(stop.IsModified)
+					{
+						Dispose();
+						baseBlend = GetColorBlend(interpolates, isReversed, out startColor, out endColor);
+						alphaBlend = null;
+						// The blend now holds the new colors, so the stops count as unchanged again.
+						foreach(ColorStop s in interpolates)
+							s.IsModified = false;
+						break;
+					}
 
 			GradientParams parameters = GetParameters(graphics, sh, ref boundsF);
 			ColorBlend blend = baseBlend;
@@ -374,11 +389,11 @@ namespace SysaVo.WinForms.Internal.Vector
 		public override bool AddChild(object child)
 		{
 			if(interpolates == null)
-				interpolates = new List<Interpolate>();
+				interpolates = new List<ColorStop>();
 
-			// Children are taken in markup order; anything other than an Interpolate fails the
+			// Children are taken in markup order; anything other than an ColorStop fails the
 			// cast.
-			interpolates.Add((Interpolate)child);
+			interpolates.Add((ColorStop)child);
 			return true;
 		}
 

@@ -244,7 +244,7 @@ namespace SysaVo.WinForms.Internal.Vector
 				// is then resolved against the cell size and its margins are applied.
 				drawBounds = child.Bounds(ref bounds);
 				childBounds = drawBounds;
-				location = child.m_location.a(bounds.Size);
+				location = child.m_location.ResolvePoint(bounds.Size);
 				drawBounds.Offset(location);
 				drawBounds = VectorUtils.ApplyMargin(drawBounds, child.m_margins);
 
@@ -299,7 +299,7 @@ namespace SysaVo.WinForms.Internal.Vector
 
 				childBounds = child.Bounds(ref bounds);
 				pathBounds = childBounds;
-				location = child.m_location.a(bounds.Size);
+				location = child.m_location.ResolvePoint(bounds.Size);
 				childBounds.Offset(location);
 				childBounds = VectorUtils.ApplyMargin(childBounds, child.m_margins);
 

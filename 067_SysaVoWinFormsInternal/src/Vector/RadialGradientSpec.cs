@@ -1,6 +1,6 @@
 using System;
 using System.Drawing.Drawing2D;
-using GraphicsEx;
+using static SysaVo.WinForms.Internal.GraphicsEx;
 using System.Drawing;
 
 namespace SysaVo.WinForms.Internal.Vector

@@ -162,7 +162,7 @@ namespace SysaVo.WinForms.Internal.Vector
 				rcChild = VectorUtils.ApplyMargin(rcChild, m_child.Margin);
 				// The child's origin stays at the top left unless its alignment moves it. It is
 				// then sized to what it reports.
-				SizeF szChild = m_child.m_size.a(rcChild);
+				SizeF szChild = m_child.m_size.ResolveSize(rcChild);
 
 				if (szChild.Width != rcChild.Width)
 				{

@@ -33,6 +33,47 @@ namespace SysaVo.WinForms.Internal.Vector
 	    }
 
 	    /// <summary>
+	    /// The color of the brush.
+	    /// </summary>
+	    public Color Color
+	    {
+		    get { return color; }
+		    set
+		    {
+			    color = value;
+			    // The cached brush or pen has the old color.
+			    Dispose();
+		    }
+	    }
+
+	    public override bool ParseValue(string name, string value)
+	    {
+		    switch (name)
+		    {
+			    case "C":
+			    case "Color":
+				    Color = VectorUtils.ParseColor(value);
+				    return true;
+			    case "A":
+			    case "Opacity":
+				    float opacity = VectorUtils.ParseFloat(value);
+				    Color = Color.FromArgb((int)(opacity * color.A), color);
+				    return true;
+		    }
+		    return base.ParseValue(name, value);
+	    }
+
+	    public override bool SetValue(string name, object value)
+	    {
+		    if ((name == "C" || name == "Color") && value is Color)
+		    {
+			    Color = (Color)value;
+			    return true;
+		    }
+		    return base.SetValue(name, value);
+	    }
+
+	    /// <summary>
 	    /// A thickness of -1 asks for a SolidBrush fill; any other value returns a Pen of that
 	    /// width.
 	    /// </summary>

@@ -73,7 +73,8 @@ namespace SysaVo.WinForms.Internal.Vector
 
 		public PolyShape(bool closed) : base(Flags.NeedsTransform)
 		{
-			if (closed)
+			// An open outline (a polyline) is only stroked.
+			if (!closed)
 				m_flags |= Flags.Open;
 		}
 

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using GraphicsEx;
+using static SysaVo.WinForms.Internal.GraphicsEx;
 
 namespace SysaVo.WinForms.Internal.Vector
 {
@@ -43,6 +43,11 @@ namespace SysaVo.WinForms.Internal.Vector
     {
       get { return this.hasAlpha; }
     }
+
+    /// <summary>
+    /// Set when the color or offset changed (through a binding) since the owning gradient built its blend.
+    /// </summary>
+    internal bool IsModified { get; set; }
 
     /// <summary>
     /// Splits the stops into two parallel arrays in the same order, which is the form ColorBlend
@@ -107,6 +112,13 @@ namespace SysaVo.WinForms.Internal.Vector
             this.color = Color.FromArgb((int)(this.opacity * 255f), this.color.R, this.color.G, this.color.B);
 
           this.hasAlpha = true;
+          this.IsModified = true;
+          return true;
+
+        case "O":
+        case "Offset":
+          this.offset = Convert.ToSingle(value);
+          this.IsModified = true;
           return true;
       }
 

@@ -9,9 +9,23 @@ namespace SysaVo.WinForms.Internal.Vector
 	public enum UnitType
 	{
 		Pixel,
+		Px = Pixel,
 		Percentage,
 		Auto,
 		Star
+	}
+
+	/// <summary>
+	/// The kind of value a template object property takes (<see cref="IXamlObject.GetPropertyType"/>), for editors.
+	/// </summary>
+	public enum PropertyTypes
+	{
+		Text = 0,
+		Number = 1,
+		Color = 2,
+		Brush = 3,
+		Image = 4,
+		Object = 5
 	}
 
 	/// <summary>

@@ -165,6 +165,12 @@ namespace SysaVo.WinForms.Internal.Vector
       this.m_arrrange = arrange;
       if (!this.Visible || this.children == null || this.children.Count == 0)
         return;
+      if (graphics == null)
+      {
+        // With no graphics the children are only arranged (so their BoundsArrange can be read).
+        this.DrawChildren(null, arrange, alpha * this.m_alpha, false, paintInfo);
+        return;
+      }
       GraphicsRegion oldClip = null;
       Matrix matrix1 = null;
       Transform transform = this.m_matrixOperations;
@@ -261,6 +267,14 @@ namespace SysaVo.WinForms.Internal.Vector
       return (object) null;
     }
 
+    internal override void TransposeLinearGradients()
+    {
+      // The children's gradients turn with the group's own.
+      foreach (Shape child in this.children)
+        child.TransposeLinearGradients();
+      base.TransposeLinearGradients();
+    }
+
     public virtual GraphicsPath CreatePath(IGraphicsEx graphics, RectangleF bounds, bool transformed)
     {
       return (GraphicsPath) null;
@@ -306,15 +320,15 @@ namespace SysaVo.WinForms.Internal.Vector
           // Markup values arrive as strings and go through Unit.Parse, replacing the whole unit;
           // other values set only the number and keep the existing unit.
           if (value is string)
-            ((Shape) child).m_location.mf = Unit.Parse((string) value);
+            ((Shape) child).m_location.X = Unit.Parse((string) value);
           else
-            ((Shape) child).m_location.mf.Value = Convert.ToSingle(value);
+            ((Shape) child).m_location.X.Value = Convert.ToSingle(value);
           return true;
         case "Top":
           if (value is string)
-            ((Shape) child).m_location.b = Unit.Parse((string) value);
+            ((Shape) child).m_location.Y = Unit.Parse((string) value);
           else
-            ((Shape) child).m_location.b.Value = Convert.ToSingle(value);
+            ((Shape) child).m_location.Y.Value = Convert.ToSingle(value);
           return true;
       }
       // A Canvas-prefixed name other than Left or Top is rejected rather than passed on to the
@@ -336,7 +350,7 @@ namespace SysaVo.WinForms.Internal.Vector
         RectangleF measure = rectangleF;
         // The child location is resolved against the container size, so relative units scale with
         // the Canvas.
-        PointF pointF = shape.m_location.a(bounds.Size);
+        PointF pointF = shape.m_location.ResolvePoint(bounds.Size);
         rectangleF.Offset(pointF);
         rectangleF.Offset(shape.Margin.Location);
         shape.Draw(graphics, ref measure, ref rectangleF, alpha, paintInfo);

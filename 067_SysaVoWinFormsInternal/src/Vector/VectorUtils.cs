@@ -27,7 +27,9 @@ namespace SysaVo.WinForms.Internal.Vector
 		static long mn;
 		static VectorUtils()
 		{
-			QueryPerformanceFrequency(out mn);
+			// Where kernel32 is not there (Mono on Linux) the managed stopwatch counter is used instead.
+			try { QueryPerformanceFrequency(out mn); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { mn = System.Diagnostics.Stopwatch.Frequency; }
 		}
 
 		public static Color ParseColor(string colorString)
@@ -603,14 +605,16 @@ namespace SysaVo.WinForms.Internal.Vector
 		public static long TimerStart()
 		{
 			long lStart;
-			QueryPerformanceCounter(out lStart);
+			try { QueryPerformanceCounter(out lStart); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { lStart = System.Diagnostics.Stopwatch.GetTimestamp(); }
 			return lStart;
 		}
 
 		public static string TimerStop(long lStart)
 		{
 			long lEnd;
-			QueryPerformanceCounter(out lEnd);
+			try { QueryPerformanceCounter(out lEnd); }
+			catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { lEnd = System.Diagnostics.Stopwatch.GetTimestamp(); }
 			// Counts are multiplied by 1000 before dividing by the frequency, so sub-second spans
 			// keep their precision. The result is whole milliseconds, truncated. For example,
 			// 2,500 ticks at 1,000,000 ticks per second gives "2 ms".

@@ -112,7 +112,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			// The property manager's state is written before the six parts, and Load reads it back
 			// in the same order.
 			propertyManager.Save( writer );
-			NestingLevel style = writer.Style;
+			SysaVo.WinForms.Internal.PersistableStyle style = writer.Style;
 			writer.Write( "Seconds", Seconds );
 			writer.Write( "Minutes", Minutes );
 			writer.Write( "Hours", Hours );
@@ -136,10 +136,10 @@ namespace SysaVo.WinForms.Data.Expressions
 			// The property manager must be loaded before its ShouldSerialize checks below are
 			// made.
 			propertyManager.Load( reader );
-			NestingLevel style = reader.Style;
+			SysaVo.WinForms.Internal.PersistableStyle style = reader.Style;
 			// When the reader's style lacks the Root flag, any part that is not read is reset to
 			// zero. Under Root, unread parts keep their current values.
-			unset2set = ( style & NestingLevel.Root ) == 0;
+			unset2set = ( style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues ) == 0;
 		
 			int tmpInt;
 			tmpBool = false;

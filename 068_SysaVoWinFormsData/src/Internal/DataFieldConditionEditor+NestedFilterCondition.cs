@@ -169,12 +169,12 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
 
       // Fast-style loads keep the current inner condition when the entry is absent; only a full
       // load resets it.
-      bool l_Fast = (0 != (A_0.Style & IPersistStyles.Fast));
+      bool l_Fast = (0 != (A_0.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues));
       bool l_Found = false;
 
       // The inner condition is read only when the property manager marks slot 0 as serialized;
       // otherwise l_Found stays false.
-      if( m_PropertyManager.ShouldSerialize< int >( A_0, 0 ) )
+      if( m_PropertyManager.ShouldSerialize( A_0, 0 ) )
         {
         DayOfWeekConditionEditor.DayOfWeekCondition l_InnerCondition = (DayOfWeekConditionEditor.DayOfWeekCondition)A_0.ReadObject( "InnerCondition", m_InnerCondition, typeof( DayOfWeekConditionEditor.DayOfWeekCondition ), out l_Found );
 

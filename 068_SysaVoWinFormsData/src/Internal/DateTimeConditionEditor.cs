@@ -57,7 +57,7 @@ protected override IOperand<bool> CreateOperation() {
 	switch (GetLevel()) {
 		case DateTimeLevel.ExactTime: {
 			DateTimeGreaterThanEqual greaterThanEqual = new DateTimeGreaterThanEqual();
-			greaterThanEqual.LeftHandOperand = FieldLeaf;
+			greaterThanEqual.LeftHandOperand = (DateTimeLeaf)FieldLeaf;
 			greaterThanEqual.RightHandOperand = Value.GetLeaf();
 			operation = greaterThanEqual;
 			break;
@@ -72,7 +72,7 @@ protected override IOperand<bool> CreateOperation() {
 		// Day builds the same tree as ExactTime; the field and value are compared in full.
 		case DateTimeLevel.Day: {
 			DateTimeGreaterThanEqual greaterThanEqual = new DateTimeGreaterThanEqual();
-			greaterThanEqual.LeftHandOperand = FieldLeaf;
+			greaterThanEqual.LeftHandOperand = (DateTimeLeaf)FieldLeaf;
 			greaterThanEqual.RightHandOperand = Value.GetLeaf();
 			operation = greaterThanEqual;
 			break;
@@ -82,7 +82,7 @@ protected override IOperand<bool> CreateOperation() {
 		case DateTimeLevel.DayOfMonth: {
 			NumericGreaterThanEqual greaterThanEqual = new NumericGreaterThanEqual();
 			DateTimeDayOfMonth dayOfMonth = new DateTimeDayOfMonth();
-			dayOfMonth.Operand = FieldLeaf;
+			dayOfMonth.Operand = (DateTimeLeaf)FieldLeaf;
 			greaterThanEqual.LeftHandOperand = dayOfMonth;
 			NumericLeaf dayLeaf = new NumericLeaf();
 			dayLeaf.Value = Value.Day;
@@ -93,7 +93,7 @@ protected override IOperand<bool> CreateOperation() {
 		case DateTimeLevel.MonthOfYear: {
 			NumericGreaterThanEqual greaterThanEqual = new NumericGreaterThanEqual();
 			DateTimeMonthOfYear monthOfYear = new DateTimeMonthOfYear();
-			monthOfYear.Operand = FieldLeaf;
+			monthOfYear.Operand = (DateTimeLeaf)FieldLeaf;
 			greaterThanEqual.LeftHandOperand = monthOfYear;
 			NumericLeaf monthLeaf = new NumericLeaf();
 			monthLeaf.Value = Value.Month;
@@ -104,7 +104,7 @@ protected override IOperand<bool> CreateOperation() {
 		case DateTimeLevel.Year: {
 			NumericGreaterThanEqual greaterThanEqual = new NumericGreaterThanEqual();
 			DateTimeYear year = new DateTimeYear();
-			year.Operand = FieldLeaf;
+			year.Operand = (DateTimeLeaf)FieldLeaf;
 			greaterThanEqual.LeftHandOperand = year;
 			NumericLeaf yearLeaf = new NumericLeaf();
 			yearLeaf.Value = Value.Year;
@@ -118,7 +118,7 @@ protected override IOperand<bool> CreateOperation() {
 			And and = new And();
 			NumericGreaterThanEqual monthGreaterThanEqual = new NumericGreaterThanEqual();
 			DateTimeMonthOfYear monthOfYear = new DateTimeMonthOfYear();
-			monthOfYear.Operand = FieldLeaf;
+			monthOfYear.Operand = (DateTimeLeaf)FieldLeaf;
 			monthGreaterThanEqual.LeftHandOperand = monthOfYear;
 			NumericLeaf monthLeaf = new NumericLeaf();
 			monthLeaf.Value = Value.Month;
@@ -126,7 +126,7 @@ protected override IOperand<bool> CreateOperation() {
 			and.LeftHandOperand = monthGreaterThanEqual;
 			NumericGreaterThanEqual yearGreaterThanEqual = new NumericGreaterThanEqual();
 			DateTimeYear year = new DateTimeYear();
-			year.Operand = FieldLeaf;
+			year.Operand = (DateTimeLeaf)FieldLeaf;
 			yearGreaterThanEqual.LeftHandOperand = year;
 			NumericLeaf yearLeaf = new NumericLeaf();
 			yearLeaf.Value = Value.Year;
@@ -157,7 +157,7 @@ public override DataField DataField
 	DateTimeDataField dateTimeField = (DateTimeDataField)dataField;
 	// A field holding only dates starts at Day level, so a time part never takes part in the
 	// comparison.
-	if (dateTimeField.ContentType == DateTimeContentType.Date) {
+	if (dateTimeField.ContentType == DateTimeDataField.DateTimeContent.Date) {
 		SetLevel(DateTimeLevel.Day);
 	}
 }
@@ -241,15 +241,30 @@ protected override void Load(IPersistReader reader) {
 }
 #endregion Methods
 
+#region Level
+private static readonly string[] propertyNames = new string[] { "Level" };
+private new PropertyManager propertyManager;
+private DateTimeLevel level;
+
+/// <summary>
+/// The part of the date and time the condition compares (exact time, day, month, ...).
+/// </summary>
+internal DateTimeLevel GetLevel() {
+	return level;
+}
+
+internal void SetLevel(DateTimeLevel value) {
+	level = propertyManager.Set(value, 0);
+}
+#endregion Level
+
 #region Construction
 public DateTimeFilterCondition() {
 	// One slot per entry in propertyNames, which only holds "Level".
 	propertyManager = new PropertyManager(propertyNames, new int[1]);
 }
 
-static DateTimeFilterCondition() {
-	propertyNames = new string[] { "Level" };
-}
+
 #endregion Construction
 }
 }

@@ -17,6 +17,9 @@ namespace SysaVo.WinForms.Data.Internal
         protected override bool SetConditionProtected(ITreeFieldFilteringCondition condition)
         {
             DateTimeEqualCondition dteCond = condition as DateTimeEqualCondition;
+            // The inequality condition derives from this one but belongs to its own editor.
+            if (dteCond is DateTimeNotEqualEditor.DateTimeNotEqualCondition)
+                return false;
             if (dteCond != null)
             {
                 // The level is set before the value so the date type below can follow it.
@@ -161,7 +164,7 @@ namespace SysaVo.WinForms.Data.Internal
                     DateTimeDataField dtdf = (DateTimeDataField) value;
                     // A date-only column has no time part to compare, so the level is forced to
                     // Day. Other content types keep the level they had.
-                    if (dtdf.ContentType == DateTimeContentType.Date)
+                    if (dtdf.ContentType == DateTimeDataField.DateTimeContent.Date)
                         this.level = DateTimeLevel.Day;
                 }
             }

@@ -74,6 +74,9 @@ namespace SysaVo.WinForms.Data.Internal
 		protected override bool SetConditionProtected(ITreeFieldFilteringCondition condition)
 		{
 			WeekOfMonthCondition cond = condition as WeekOfMonthCondition;
+			// The negated condition derives from this one but belongs to its own editor.
+			if (cond is NegatedWeekOfMonthEditor.NegatedWeekOfMonthCondition)
+				cond = null;
 			// Any other condition type leaves the boxes unchanged, and the method returns false.
 			// Each box set here also clears All and raises its own change.
 			if (cond != null)

@@ -304,7 +304,7 @@ namespace SysaVo.WinForms.Data.Internal
 			IDateTimeFilteringCondition condition;
 			if (negated)
 			{
-				var notEqual = new IntervalEditControl.DateTimeNotEqualCondition();
+				var notEqual = new DateTimeNotEqualEditor.DateTimeNotEqualCondition();
 				notEqual.DataField = field;
 				condition = notEqual;
 			}
@@ -331,7 +331,7 @@ namespace SysaVo.WinForms.Data.Internal
 					if (negated != (id == "equal"))
 						condition = new DateTimeEqualEditor.DateTimeEqualCondition();
 					else
-						condition = new IntervalEditControl.DateTimeNotEqualCondition();
+						condition = new DateTimeNotEqualEditor.DateTimeNotEqualCondition();
 					break;
 				case "greaterThan":
 				case "lessThanEqual":
@@ -472,7 +472,7 @@ namespace SysaVo.WinForms.Data.Internal
 					if (negated != (operation.ID == "equal"))
 						condition = new DateTimeEqualEditor.DateTimeEqualCondition();
 					else
-						condition = new IntervalEditControl.DateTimeNotEqualCondition();
+						condition = new DateTimeNotEqualEditor.DateTimeNotEqualCondition();
 					break;
 				case "lessThan":
 				case "greaterThanEqual":

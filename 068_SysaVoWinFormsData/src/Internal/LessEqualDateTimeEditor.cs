@@ -172,7 +172,7 @@ namespace SysaVo.WinForms.Data.Internal
 				set { DataField A_0 = value;
 				base.DataField = A_0;
 				DateTimeDataField field1 = (DateTimeDataField) A_0;
-				if (field1.ContentType == DateTimeContentType.Date)
+				if (field1.ContentType == DateTimeDataField.DateTimeContent.Date)
 				{
 					this.SetLevel(DateTimeLevel.Day);
 				}
@@ -269,6 +269,23 @@ namespace SysaVo.WinForms.Data.Internal
 				{
 					this.SetLevel(DateTimeLevel.ExactTime);
 				}
+			}
+
+			private static readonly string[] PropertyNames;
+			private new PropertyManager propertyManager;
+			private DateTimeLevel level;
+
+			/// <summary>
+			/// The part of the date and time the condition compares (exact time, day, month, ...).
+			/// </summary>
+			internal DateTimeLevel GetLevel()
+			{
+				return this.level;
+			}
+
+			internal void SetLevel(DateTimeLevel value)
+			{
+				this.level = this.propertyManager.Set(value, 0);
 			}
 
 			public DateTimeLessEqualCondition()

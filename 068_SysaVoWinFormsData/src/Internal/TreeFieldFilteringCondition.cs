@@ -253,7 +253,7 @@ namespace SysaVo.WinForms.Data.Internal
 		{ 
 			// When the reader's style lacks VisibleData, properties absent from the stream are
 			// reset to defaults instead of keeping their current values.
-			bool obsolete = (reader.Style & PersistableStyle.KeepOldValues) == 0;
+			bool obsolete = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool s_isRead = false;
 
 			this.m_propertyManager.Load(reader);

@@ -67,7 +67,7 @@ namespace SysaVo.WinForms.Data.Internal
 			_pm.Load(reader);
 			// When the reader does not carry settings, a condition absent from the stream is reset
 			// to its default below.
-			var isEmpty = (reader.Style & SerializationClient.Settings) == 0;
+			var isEmpty = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool temp1Defined = false;
 			if(_pm.ShouldSerialize(reader, ContainerDefaults.Default))
 			{

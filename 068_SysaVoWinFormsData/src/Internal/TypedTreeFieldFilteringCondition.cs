@@ -177,7 +177,7 @@ namespace SysaVo.WinForms.Data.Internal
 			propertyManager.Load(reader);
 			// Unless list options are excluded from the stream, a Value missing from the stream
 			// resets it to default(T) instead of keeping the current value.
-			bool resetMissingValue = (reader.Style & PersistStyles.ExcludeListOptions) == 0;
+			bool resetMissingValue = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool valueSerialized = false;
 
 			if (propertyManager.ShouldSerialize(reader, ConstantHolder.Zero))

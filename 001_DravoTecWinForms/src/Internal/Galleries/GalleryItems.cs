@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using DravoTec.WinForms.Gallery;
 using DravoTec.WinForms;
 
 namespace DravoTec.WinForms.Internal.Galleries {

@@ -205,7 +205,7 @@ namespace DravoTec.WinForms.Internal.UI
 
         #region Overriden methods
 
-        protected override void LoadStrings(SysaVo.WinForms.Internal.IAmbient ambient)
+        protected override void LoadStrings(DravoTec.WinForms.Internal.IAmbient ambient)
         {
             this.m_rotationLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Rotation");
         }

@@ -22,6 +22,28 @@ namespace DravoTec.WinForms.Internal.UI
 		private bool m_fSelected;
 		private Point m_rectBounds;
 		private DrawItemCmdState m_state;
+		private object m_owner;
+
+		public ContextMenuItem()
+		{
+			m_visible = true;
+		}
+
+		/// <summary>A caption item of a menu built for <paramref name="owner"/> (header ids are negative).</summary>
+		public ContextMenuItem(string text, bool afterSeparator, int id, object owner)
+			: this()
+		{
+			m_menuText = text;
+			m_fSeparator = afterSeparator;
+			m_id = id;
+			m_owner = owner;
+		}
+
+		/// <summary>The object the menu was built for.</summary>
+		internal object Owner
+		{
+			get { return m_owner; }
+		}
 
 		private CommandPaintFlags PaintFlags
 		{

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SysaVo.WinForms.Data;
 using System.Drawing;
 using DravoTec.WinForms.Adornments;
-using ContextMenu = SysaVo.WinForms.Internal.ContextMenu;
 
 
 

@@ -57,9 +57,9 @@ namespace DravoTec.WinForms.Internal.UI
 			// Null when HostObject is not a Chart.
 			get { return HostObject as DravoTec.WinForms.Chart; }
 		}
-		internal SysaVo.WinForms.Internal.IAmbient Ambient
+		internal DravoTec.WinForms.Internal.IAmbient Ambient
 		{
-			get { return HostObject as SysaVo.WinForms.Internal.IAmbient; }
+			get { return HostObject as DravoTec.WinForms.Internal.IAmbient; }
 		}
 
 		/// <summary>
@@ -204,7 +204,19 @@ namespace DravoTec.WinForms.Internal.UI
 		/// </summary>
 		public virtual Size RequiredSize
 		{
-			get { return Size.Empty; }
+			get { return DefaultSize; }
+		}
+
+		/// <summary>The size the form is laid out with; forms report it here or in <see cref="GetDefaultSize"/>.</summary>
+		public new virtual Size DefaultSize
+		{
+			get { return GetDefaultSize(); }
+		}
+
+		/// <summary>The size the form is laid out with; Size.Empty for none.</summary>
+		public virtual Size GetDefaultSize()
+		{
+			return Size.Empty;
 		}
 
 		#endregion

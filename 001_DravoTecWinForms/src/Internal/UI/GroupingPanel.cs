@@ -202,8 +202,8 @@ namespace DravoTec.WinForms.Internal.UI
 
             // The axes are not reordered. Their data fields are swapped instead, and the neighbour
             // is returned so the panel keeps following the same field.
-            axisXIn.Bindings.DataField = dataField2;
-            axisX1.Bindings.DataField = dataField1;
+            axisXIn.Bindings.Label = dataField2;
+            axisX1.Bindings.Label = dataField1;
 
             return axisX1;
         }
@@ -225,8 +225,8 @@ namespace DravoTec.WinForms.Internal.UI
             if (index >= 0)
                 chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Insert(index, dataField2);
 
-            axisXIn.Bindings.DataField = dataField2;
-            axisX1.Bindings.DataField = dataField1;
+            axisXIn.Bindings.Label = dataField2;
+            axisX1.Bindings.Label = dataField1;
 
             return axisX1;
         }
@@ -529,7 +529,7 @@ namespace DravoTec.WinForms.Internal.UI
                 ((Form)ItemContainer.ContextMenu).Close();
             }
 
-            m_axisX.Bindings.DataField = dataField;
+            m_axisX.Bindings.Label = dataField;
             InitializeForm(dataField, visible);
         }
 

@@ -93,7 +93,7 @@ namespace DravoTec.WinForms.Internal.UI
             InitializeComponent();
         }
 
-        protected override void LoadStrings(SysaVo.WinForms.Internal.IAmbient ambient)
+        protected override void LoadStrings(DravoTec.WinForms.Internal.IAmbient ambient)
         {
             // Texts come from the ambient's string table, so the ambient passed in must also
             // implement IStringAmbient or the cast throws.

@@ -32,6 +32,7 @@ namespace DravoTec.WinForms.Internal.UI
 		private Button m_buttonCopy;
 		private TextBox m_textBoxDisplayName;
 		private DataField m_dataField;
+		private XAxisItem m_owner;
 		private AxisX m_axisX;
 
 		public XAxisFieldsForm()

@@ -18,6 +18,7 @@ namespace DravoTec.WinForms.Internal.UI
 	partial class YAxisFieldsForm : DropDownMenuForm
 	{
 		private DataField m_dataField;
+		private YAxisItem m_item;
 
 		public YAxisFieldsForm():base()
 		{

@@ -35,7 +35,7 @@ namespace DravoTec.WinForms.Internal.Vector
 		}
 
 		private string textValue = "ABC";
-		public override void Draw(IGraphicsEx graphics, ref RectangleF bounds, System.Drawing.Brush brush, System.Drawing.Pen pen, ShapePaintInfo paintInfo)
+		public override void Paint(IGraphicsEx graphics, ref RectangleF bounds, System.Drawing.Brush brush, System.Drawing.Pen pen, ShapePaintInfo paintInfo)
 		{
 			StringFormat stringFormat;
 			StringAlignment alignment;

@@ -132,7 +132,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 		{
 			base.Save( writer );
 			Properties.Save( writer );
-			PersistStyleFlags style = writer.Style;
+			PersistableStyle style = writer.Style;
 			if( Properties.ShouldSerialize( writer, PropertyIndex.Center ) )
 				writer.Write( "Center", m_center );
 			if( Properties.ShouldSerialize( writer, PropertyIndex.Size ) )
@@ -143,10 +143,10 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 		{
 			base.Load( reader );
 			Properties.Load( reader );
-			PersistStyleFlags style = reader.Style;
-			// Without the Attributes style flag, a property not found in the stream is reset to
+			PersistableStyle style = reader.Style;
+			// Without the KeepOldValues style flag, a property not found in the stream is reset to
 			// its default, not left with its old value.
-			bool hasComplexProperties = ( ((int)style) & ((int)PersistStyleFlags.Attributes) ) == 0;
+			bool hasComplexProperties = ( ((int)style) & ((int)PersistableStyle.KeepOldValues) ) == 0;
 			bool propertyRead = false;
 			if( Properties.ShouldSerialize( reader, PropertyIndex.Center ) )
 			{

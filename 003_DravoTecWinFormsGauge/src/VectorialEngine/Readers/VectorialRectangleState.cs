@@ -153,7 +153,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 			Properties.Load(reader);
 			// Outside compact style, a value that is missing when loading is reset to its default,
 			// not left as it was.
-			bool flag = (reader.Style & PersistStyle.Compact) == 0;
+			bool flag = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
 			bool nullableFlag = false;
 			if (Properties.ShouldSerialize(reader, 0))
 			{

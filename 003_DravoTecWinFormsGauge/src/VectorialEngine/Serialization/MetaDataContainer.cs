@@ -130,9 +130,9 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Serialization
         {
             m_PM.Load(pr);
             IPersistBase persist = (IPersistBase)pr;
-            // A stream without DataSourceSpecified replaces the list completely: if it holds no
+            // A stream without KeepOldValues replaces the list completely: if it holds no
             // items, the list is cleared, not kept.
-            bool dataSourceNotSpecified = (((int)persist.Style & (int)PersistStyle.DataSourceSpecified) == 0);
+            bool dataSourceNotSpecified = (((int)persist.Style & (int)PersistableStyle.KeepOldValues) == 0);
             bool itemsLoaded = false;
             // Index 0 is the MetaData property; the collection is read only when the stream marks
             // it as serialized.

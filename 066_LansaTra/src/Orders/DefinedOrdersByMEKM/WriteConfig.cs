@@ -1,3 +1,4 @@
+using System;
 using static LansaTra.JsonDefines;
 using static MekmDataSetDa.DataSetDa;
 

@@ -800,6 +800,14 @@ namespace SysaVo.WinForms
 		/// <summary>
 		/// The copy keeps this link's own owner and host.
 		/// </summary>
+		/// <summary>
+		/// A copy of the link with the same owner and host.
+		/// </summary>
+		public object Clone()
+		{
+			return ((ICloneable)this).Clone();
+		}
+
 		object ICloneable.Clone()
 		{
 			return ((ILink)this).Clone(owner, host);

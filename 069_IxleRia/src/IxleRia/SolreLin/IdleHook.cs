@@ -83,7 +83,9 @@ namespace IxleRia.SolreLin
             Ctrl_Space,
             F3,
             F5,
-            CtrlShift_F
+            CtrlShift_F,
+            ShiftF3,
+            F1
         }
         public class HotKeyEventArgs : EventArgs
         {
@@ -371,12 +373,27 @@ namespace IxleRia.SolreLin
                         if (!F3seen)
                         {
                             F3seen = true;
-                            OnHotKeyPressed(HotKeys.F3);
+                            OnHotKeyPressed(shift ? HotKeys.ShiftF3 : HotKeys.F3);
                         }
                     }
                     else
                     {
                         F3seen = false;
+                    }
+                }
+                else if (v == 0x70) //F1
+                {
+                    if (lParam.ToInt32() >= 0)
+                    {
+                        if (!F1seen)
+                        {
+                            F1seen = true;
+                            OnHotKeyPressed(HotKeys.F1);
+                        }
+                    }
+                    else
+                    {
+                        F1seen = false;
                     }
                 }
                 else if (v == 0x74) //F5
@@ -455,12 +472,27 @@ namespace IxleRia.SolreLin
                         if (!F3seen)
                         {
                             F3seen = true;
-                            OnHotKeyPressed(HotKeys.F3);
+                            OnHotKeyPressed(shift ? HotKeys.ShiftF3 : HotKeys.F3);
                         }
                     }
                     else
                     {
                         F3seen = false;
+                    }
+                }
+                else if (v == 0x70) //F1
+                {
+                    if ((lParam.ToInt64() & 0x80000000) == 0)
+                    {
+                        if (!F1seen)
+                        {
+                            F1seen = true;
+                            OnHotKeyPressed(HotKeys.F1);
+                        }
+                    }
+                    else
+                    {
+                        F1seen = false;
                     }
                 }
                 else if (v == 0x74) //F5
@@ -490,7 +522,7 @@ namespace IxleRia.SolreLin
         /// <summary>
         /// Modifier and repeat-suppression state shared by both keyboard procedures.
         /// </summary>
-        private bool ctrl = false, shift = false, ctrlspaceseen = false, F3seen = false, F5seen = false, ctrlShiftFseen = false;
+        private bool ctrl = false, shift = false, ctrlspaceseen = false, F3seen = false, F5seen = false, F1seen = false, ctrlShiftFseen = false;
         #endregion
 
     }

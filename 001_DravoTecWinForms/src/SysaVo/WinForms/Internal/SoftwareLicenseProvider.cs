@@ -8,6 +8,21 @@ namespace SysaVo.WinForms.Internal
 	{
 		internal static volatile ChartLicense currentLicense = null;
 		private static object syncRoot = new object();
+		/// <summary>
+		/// The licence every chart and gauge of the process is validated with, or null until one is loaded; setting it
+		/// (e.g. from a licence string given in code) replaces it, null makes the next validation load it again.
+		/// </summary>
+		internal static ChartLicense CurrentLicense
+		{
+			get { return currentLicense; }
+			set
+			{
+				lock (syncRoot)
+				{
+					currentLicense = value;
+				}
+			}
+		}
 		public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
 		{
 			// Double-checked lock: the unlocked test skips the lock once a license is cached, and

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Security.Permissions;
 using SysaVo.WinForms.Data;
-using DravoTec.WinForms.Gauges;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms;
 using DravoTec.WinForms.Internal.UI;

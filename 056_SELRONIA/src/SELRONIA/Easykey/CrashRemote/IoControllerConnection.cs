@@ -15,6 +15,7 @@ using SELRONIA.Easykey.CrashRemote.Util;
 using SELRONIA.Easykey.CrashRemote.V6;
 using SELRONIA.Easykey.Hybrid;
 using SELRONIA.Easykey.Hybrid.CommandSets;
+using SELRONIA.Easykey.Hybrid.Util.Crypto;
 using SELRONIA.SerialPort;
 using SELRONIA.Util;
 
@@ -294,7 +295,7 @@ namespace SELRONIA.Easykey.CrashRemote
                 throw new InvalidOperationException("No access to serial port");
             }
 
-            string controllerName = controller.GetEnumDescription();
+            string controllerName = EnumDescConverter.GetEnumDescription(controller);
             Log.Debug("Selecting controller " + controllerName);
             // McIo is reached by resetting. Every other controller uses the RTS/DTR selection
             // handshake.
@@ -405,7 +406,7 @@ namespace SELRONIA.Easykey.CrashRemote
             actualPayload[1] = 0;
             actualPayload[2] = requestId;
             Array.Copy(dataBytes, 0, actualPayload, 3, dataBytes.Length);
-            byte[] commandData = SendRawCommand(EasykeyProtocol.CreateCommand(MEKCommand.IfCommand, (byte) (6 + actualPayload.Length), 0u, actualPayload), !EchoExpected, checkCrc: false, expectResponse: false);
+            byte[] commandData = SendRawCommand(EasykeyProtocol.CreateCommand(MEKCommand.IfCommand, (byte) (6 + actualPayload.Length), 0u, actualPayload), !EchoExpected, checkCrc: false);
             // The acknowledge byte is read at payload length + 6 in the returned frame. Zero means
             // a positive ack.
             var result = (IfResponse) commandData[actualPayload.Length + 6];

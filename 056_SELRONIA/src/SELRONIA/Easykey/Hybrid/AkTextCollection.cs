@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using SELRONIA.Easykey.Hybrid.Util.Crypto;
 
 namespace SELRONIA.Easykey.Hybrid
 {

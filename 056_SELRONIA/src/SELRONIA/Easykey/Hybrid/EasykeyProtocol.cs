@@ -16,7 +16,7 @@ namespace SELRONIA.Easykey.Hybrid
         /// <param name="moduleAddress"></param>
         /// <param name="payload">The data to put inside the command.</param>
         /// <returns>The Easykey Command to be sent to a module.</returns>
-        public static byte[] CreateCommand(MEKCommand command, byte lengthByte, uint moduleAddress, byte[] payload)
+        public static byte[] CreateCommand(MEKCommand command, byte lengthByte, uint moduleAddress, byte[] payload = null)
         {
             // A zero length byte is rejected; otherwise the value is passed on as given and not
             // checked against the payload.

@@ -774,7 +774,7 @@ namespace SELRONIA.Easykey.Hybrid
         public virtual LogEntry ReadLogEntryFromEEProm(int cellNr)
         {
             var data = this.ReadEEPromData12Byte(cellNr);
-            var result = LogEntry.ParseFromEEPROM(data);
+            var result = LogEntry.ParseFromEEPROM(data, 0);
             return result;
         }
 
@@ -1045,7 +1045,7 @@ namespace SELRONIA.Easykey.Hybrid
             }
         }
 
-        public virtual byte[] SendRawCommand(byte[] commandBytes, bool simulateEcho = false, bool holdCommand = false, bool skipValidation = false)
+        public virtual byte[] SendRawCommand(byte[] commandBytes, bool simulateEcho = false, bool holdCommand = false, bool skipValidation = false, bool checkCrc = true)
         {
             if (commandBytes[0] != 0x2A) {
                 throw new NotSupportedException("Wrong start byte");
@@ -1067,7 +1067,7 @@ namespace SELRONIA.Easykey.Hybrid
                 expectedResponseLength += 2;
             }
 
-            return this.SendRawCommand(commandBytes, expectedResponseLength, simulateEcho, holdCommand, skipValidation);
+            return this.SendRawCommand(commandBytes, expectedResponseLength, simulateEcho, holdCommand, skipValidation, checkCrc);
         }
 
         /// <summary>
@@ -1076,7 +1076,7 @@ namespace SELRONIA.Easykey.Hybrid
         /// interleave its own traffic. On final failure the last exception is rethrown; if none was
         /// recorded (zero retries) InvalidOperationException is thrown.
         /// </summary>
-        private byte[] SendRawCommand(byte[] commandBytes, int expectedLength, bool simulateEcho, bool holdCommand, bool noAnalysis = false)
+        private byte[] SendRawCommand(byte[] commandBytes, int expectedLength, bool simulateEcho, bool holdCommand, bool noAnalysis = false, bool checkCrc = true)
         {
             var retries = this.MaxCommandTries;
             // While a timeout is being analysed, commands get only two tries so the analysis
@@ -1173,7 +1173,7 @@ namespace SELRONIA.Easykey.Hybrid
                     // The checksum covers everything from the length byte up to but excluding the
                     // checksum byte itself, which is the last byte of the buffer.
                     var cs2 = EasykeyProtocol.Checksum(buffer, 1, buffer.Length - 2);
-                    if (cs2 != buffer[buffer.Length - 1]) {
+                    if (checkCrc && cs2 != buffer[buffer.Length - 1]) {
                         Log.Info("Wrong checksum.");
                         lastException = new EasykeyProtocolException(EasykeyProtocolExceptionType.InvalidCs2).WithBuffer(buffer, readStart, expectedLength - readStart);
                         continue;
@@ -1349,21 +1349,21 @@ namespace SELRONIA.Easykey.Hybrid
         public virtual ConfigBlock0 ReadConfigBlock0()
         {
             var data = this.SendRawCommand(HybridProtocol.BuildReadEEPromData7ByteCommand(this.ModuleAddress, 0xFFFF));
-            var result = SELRONIA.Easykey.ConfigBlock0.FromBytes(data);
+            var result = ConfigBlock0.FromBytes(data);
             return result;
         }
 
         public virtual ConfigBlock1 ReadConfigBlock1(int configBlock1Address)
         {
             var response = this.SendRawCommand(HybridProtocol.BuildReadEEPromData7ByteCommand(this.ModuleAddress, configBlock1Address));
-            var result = SELRONIA.Easykey.ConfigBlock1.FromBytes(response);
+            var result = ConfigBlock1.FromBytes(response);
             return result;
         }
 
         public virtual ConfigBlock2 ReadConfigBlock2(int configBlock1Address)
         {
             var response = this.SendRawCommand(HybridProtocol.BuildReadEEPromData7ByteCommand(this.ModuleAddress, configBlock1Address - 1));
-            var result = SELRONIA.Easykey.ConfigBlock2.FromBytes(response);
+            var result = ConfigBlock2.FromBytes(response);
             return result;
         }
 
@@ -1658,7 +1658,7 @@ namespace SELRONIA.Easykey.Hybrid
 
         public virtual void SmartLockWriteConfigByte1(ConfigByte1Bits config)
         {
-            this.SendRawCommand(SmartLockProtocol.BuildWriteConfigByte1Command(this.ModuleAddress, config));
+            this.SendRawCommand(SmartLockProtocol.BuildWriteConfigByte1Command(this.ModuleAddress, (SmartLockProtocol.ConfigByte1Bits)config));
         }
 
         public virtual ConfigByte1Bits SmartLockReadConfigByte1()

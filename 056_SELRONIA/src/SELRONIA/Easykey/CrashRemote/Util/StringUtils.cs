@@ -10,7 +10,7 @@ namespace SELRONIA.Easykey.CrashRemote.Util {
         /// Parses "k:v;k:v;" into a dictionary. The first empty element ends parsing, so a trailing
         /// ';' is allowed. A duplicate key throws ArgumentException.
         /// </summary>
-        public static Dictionary<String, String> StringKeyValuesToDictionary(String inp) {
+        public static Dictionary<String, String> StringKeyValuesToDictionary(this String inp) {
             var dictionary = new Dictionary<String, String>();
             var keyValues = inp.Split(';');
             for (var i = 0; i < keyValues.Length; i++) {

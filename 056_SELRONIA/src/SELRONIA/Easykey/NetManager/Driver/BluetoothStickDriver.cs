@@ -300,7 +300,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
         // Create a new BluetoothClient instance.
         InTheHand.Net.Sockets.BluetoothClient btClient = new InTheHand.Net.Sockets.BluetoothClient();
 
-        SendModuleInfo(serverBtAddress, ModuleInfoEventArgs.ModuleAction.Connecting);
+        TriggerModuleInfo(new ModuleInfoEventArgs(serverBtAddress, ModuleInfoEventArgs.ModuleAction.Connecting, DateTime.Now));
         using (log4net.NDC.Push($"{serverBtAddress}"))
         {
           CrashRemote.IoControllerConnection connection = null;
@@ -323,7 +323,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
           catch (System.Net.Sockets.SocketException e)
           {
             Log.DebugFormat($"Connection failed: {e.Message}");
-            SendModuleInfo(serverBtAddress, ModuleInfoEventArgs.ModuleAction.ConnectError);
+            TriggerModuleInfo(new ModuleInfoEventArgs(serverBtAddress, ModuleInfoEventArgs.ModuleAction.ConnectError, DateTime.Now));
           }
 
           if (connection != null)

@@ -141,7 +141,7 @@ namespace SELRONIA.Easykey.NetManager.Driver {
           _gpsLogReader.ReadGpsLog(connection, new ModuleIdentification(moduleSerial, mobileFDbId));
         }
 
-        if (!this.NetManager.DataProvider.IsModuleCurrentlyNeeded(moduleSerial, position?.ToMekmString(), isCellularModule)) {
+        if (!NetManager.DataProvider.IsModuleCurrentlyNeeded(moduleSerial, position?.ToMekmString(), isCellularModule)) {
           Log.Info("Not required, disconnecting");
           return true;
         }

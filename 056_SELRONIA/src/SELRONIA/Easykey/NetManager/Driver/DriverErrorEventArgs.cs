@@ -51,7 +51,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
 
         public Exception Exception { get; internal set; }
 
-        internal DriverErrorEventArgs(DriverErrorLevel errorLevel, DriverErrorType type, object[] param)
+        internal DriverErrorEventArgs(DriverErrorLevel errorLevel, DriverErrorType type, params object[] param)
         {
             ErrorLevel = errorLevel;
             ErrorType = type;

@@ -5,6 +5,7 @@ using System.Threading;
 using log4net;
 using SELRONIA.Easykey.CrashRemote.V6;
 using SELRONIA.Easykey.Hybrid;
+using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Mekm;
 using MekmDataSetDa;
 

@@ -137,9 +137,9 @@ namespace SELRONIA.Easykey.NetManager.Orders.OrderParts.CrashRemote
                 logRow.OrderID = _orderId;
                 logRow.LogNr = i;
                 logRow.CSDate = date;
-                logRow.CSClass = maxClass.Value;
-                logRow.CSClassMikro = response.MicrophoneClassValue.Value;
-                logRow.CSClassSensor = response.Sensor.Value;
+                logRow.CSClass = (byte)maxClass.Value;
+                logRow.CSClassMikro = (byte)response.MicrophoneClassValue.Value;
+                logRow.CSClassSensor = (byte)response.Sensor.Value;
                 logRow.CSValue = mtpSec.Value;
                 logRow.CSValueQV = mclass.Value;
                 logRow.CSDuration = duration.Value;

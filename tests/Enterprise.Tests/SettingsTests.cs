@@ -1,0 +1,104 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The per-user settings (config in the user's folder) and Global.xml (common folder), written and read back.</summary>
+    public class SettingsTests
+    {
+        private static void RestartProgram()
+        {
+            // What a new start of the program does: the settings singleton is read from the file again.
+            typeof(MekmUserSettings).GetField("userSettings", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        [Fact]
+        public void UserSettingsSaveAndReloadWithTheFormatVersion()
+        {
+            Assert.NotNull(TestFolders.Root);
+            string config = Path.Combine(TestFolders.User, "config");
+            using (var dialogs = new DialogGuard())
+            using (var main = new Form())
+            {
+                MekmUserSettings.MainForm = null;   // before the main window exists nothing is written
+                RestartProgram();
+                MekmUserSettings.UserSettings.LastResellerCodeWarning = "R-0815";
+                Assert.False(File.Exists(config));
+
+                MekmUserSettings.MainForm = main;
+                RestartProgram();
+                MekmUserSettings.UserSettings.LastResellerCodeWarning = "R-4711";
+                MekmUserSettings.UserSettings.btrFormat = MekmUserSettings.BtrFormats.Hours;
+                Assert.True(File.Exists(config));
+
+                RestartProgram();
+                Assert.Equal("R-4711", MekmUserSettings.UserSettings.LastResellerCodeWarning);
+                Assert.Equal(MekmUserSettings.BtrFormats.Hours, MekmUserSettings.UserSettings.btrFormat);
+
+                // A file of the settings before version 1 meant Auto where it says Hours.
+                File.WriteAllText(config, File.ReadAllText(config).Replace("<ActualSettingsVersion>1</ActualSettingsVersion>", "<ActualSettingsVersion>0</ActualSettingsVersion>"));
+                RestartProgram();
+                Assert.Equal(MekmUserSettings.BtrFormats.Auto, MekmUserSettings.UserSettings.btrFormat);
+                Assert.Equal("R-4711", MekmUserSettings.UserSettings.LastResellerCodeWarning);
+
+                MekmUserSettings.MainForm = null;
+                RestartProgram();
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
+        [Fact]
+        public void GlobalXmlIsWrittenAndReadBackForTheSqlLogin()
+        {
+            Assert.NotNull(TestFolders.Root);
+            string globalXml = Path.Combine(TestFolders.Common, "Global.xml");
+            using (var dialogs = new DialogGuard())
+            {
+                MekmGlobalSettings.ReloadGlobalSettings();
+                Assert.Contains("Integrated Security=True", MekmSqlSettings.GetSqlConnectionString("srv\\MEKM", "mekmWerk"));
+
+                MekmGlobalSettings settings = MekmGlobalSettings.GlobalSettings;
+                settings.AllowSqlAuthentification = true;
+                settings.UseFixedSqlAuthentification = true;
+                settings.FixedSqlAuthetificationUser = "mekmuser";
+                settings.FixedSqlAuthetificationPassword = MekmSqlSettings.PasswordToBase64("Geh€im;1");
+                int changed = 0;
+                EventHandler onChanged = (s, e) => changed++;
+                MekmGlobalSettings.Changed += onChanged;
+                try
+                {
+                    Assert.True(settings.SaveSettings());
+                }
+                finally
+                {
+                    MekmGlobalSettings.Changed -= onChanged;
+                }
+                Assert.Equal(1, changed);
+                Assert.DoesNotContain("Geh€im", File.ReadAllText(globalXml));
+
+                // The next reader gets a new object read from the file, and the program logs on with it.
+                Assert.NotSame(settings, MekmGlobalSettings.GlobalSettings);
+                var csb = new SqlConnectionStringBuilder(MekmSqlSettings.GetSqlConnectionString("srv\\MEKM", "mekmWerk"));
+                Assert.Equal("srv\\MEKM", csb.DataSource);
+                Assert.Equal("mekmWerk", csb.InitialCatalog);
+                Assert.False(csb.IntegratedSecurity);
+                Assert.Equal("mekmuser", csb.UserID);
+                Assert.Equal("Geh€im;1", csb.Password);
+
+                // An empty file counts as none: the defaults (Windows login).
+                File.WriteAllText(globalXml, "");
+                MekmGlobalSettings.ReloadGlobalSettings();
+                Assert.Contains("Integrated Security=True", MekmSqlSettings.GetSqlConnectionString("srv\\MEKM", "mekmWerk"));
+
+                File.Delete(globalXml);
+                MekmGlobalSettings.ReloadGlobalSettings();
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MEKM3;
+using Xunit;
+
+// The program's settings, language and error classes keep static state: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Points the program's user and common application folders (Branding's per-program cache) at
+    /// one temporary folder per test run, so no test writes into the real profile.
+    /// </summary>
+    internal static class TestFolders
+    {
+        private static readonly object sync = new object();
+        private static string root;
+
+        public static string Root
+        {
+            get
+            {
+                lock (sync)
+                {
+                    if (root == null)
+                    {
+                        root = Path.Combine(Path.GetTempPath(), "enterprise-tests-" + Guid.NewGuid().ToString("N"));
+                        string made = root;
+                        AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { Directory.Delete(made, true); } catch { } };
+                        string user = Directory.CreateDirectory(Path.Combine(root, "user")).FullName;
+                        string common = Directory.CreateDirectory(Path.Combine(root, "common")).FullName;
+                        foreach (string key in new[] { Path.GetFileNameWithoutExtension(Application.ExecutablePath).ToLowerInvariant(), "mekm" })
+                        {
+                            Branding.applicationFolders[key] = user;
+                            Branding.commonApplicationFolders[key] = common;
+                        }
+                    }
+                    return root;
+                }
+            }
+        }
+
+        public static string User => Path.Combine(Root, "user");
+        public static string Common => Path.Combine(Root, "common");
+    }
+
+    /// <summary>
+    /// Closes every modal window (message box, error box) that opens while it lives and keeps its
+    /// caption, so that a test fails on it instead of waiting for input.
+    /// </summary>
+    internal sealed class DialogGuard : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 200 };
+        public readonly List<string> Closed = new List<string>();
+
+        public DialogGuard()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Closed.Add(f.GetType().Name + ": " + f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
