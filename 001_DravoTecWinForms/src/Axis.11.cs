@@ -247,7 +247,7 @@ namespace DravoTec.WinForms
             // The size that includes the scroll bar is used only when the axis has a scroll bar.
             int length = HasScrollBar ? sizeWithScrollBar : size;
             Rectangle[] margins = scaleInfo.GetMarginsArray();
-            LayoutSections(margins, BuildGeometry(scaleInfo, gx, scaleInfo.IsFlag(AttributesFlags.Show3D), margins));
+            AllocateAxisArea(margins, BuildGeometry(scaleInfo, gx, scaleInfo.IsFlag(AttributesFlags.Show3D), margins));
             Size labelSize;
             ILabelCollection labelCollection = MeasureLabels(gx, false, out labelSize);
             int extent = IsInvertedAxis(scaleInfo) ? labelSize.Width : labelSize.Height;

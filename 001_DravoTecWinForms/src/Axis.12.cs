@@ -304,6 +304,23 @@ namespace DravoTec.WinForms
             return GetCommandsInternal()[0];
         }
 
+        /// <summary>
+        /// Gets the command menus of the axis, the first being its context menu; the X axis adds
+        /// its own.
+        /// </summary>
+        protected virtual int[] GetCommandsInternal()
+        {
+            return new int[] { (int)CommandId.ContextMenuAxis };
+        }
+
+        /// <summary>
+        /// Binds a data field to the axis. A value axis takes no field; the X axis binds labels
+        /// and grouping.
+        /// </summary>
+        protected virtual void SetDataFieldInternal(SysaVo.WinForms.Data.DataField dataField, SysaVo.WinForms.Data.IDataAnalysisTransformer dataAnalysisTransformer)
+        {
+        }
+
         #endregion
     }
 }

@@ -146,7 +146,7 @@ namespace DravoTec.WinForms {
 					ConfigureTitle ();
 					AxisTitle.Owner = this;
 					if (Ambient != null) {
-						UpdateDock (Ambient.ScaleInfo);
+						DockTitle(Ambient.ScaleInfo);
 						AmbientUtils.SetAmbient (AxisTitle, Ambient);
 						Repaint (RepaintFlags.SizeChanged | this.repaintFlags);
 					}

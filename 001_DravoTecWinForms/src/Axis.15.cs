@@ -165,6 +165,18 @@ namespace DravoTec.WinForms
 			get	{return sections = sections ?? new AxisSectionCollection(Ambient, this);}
 		}
 
+		/// <summary>Gets whether the axis has custom grid lines (to save and to list in the legend).</summary>
+		internal bool ShouldSerializeCustomGridLines()
+		{
+			return Layout2 != null && Layout2.Count > 0;
+		}
+
+		/// <summary>Gets whether the axis has sections (to save and to list in the legend).</summary>
+		internal bool ShouldSerializeSections()
+		{
+			return sections != null && sections.Count > 0;
+		}
+
 		#endregion
 
 		/// <summary>

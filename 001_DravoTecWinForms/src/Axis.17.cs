@@ -6,9 +6,6 @@ using SysaVo.WinForms;
 using SysaVo.WinForms.Internal;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Internal.Highlight;
-using DravoTec.WinForms.Internal.Graphics;
-using DravoTec.WinForms.Internal.Serialization;
-using DravoTec.WinForms.Internal.ScaleModels;
 using System.Windows.Forms;
 
 namespace DravoTec.WinForms

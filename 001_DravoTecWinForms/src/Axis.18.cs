@@ -114,7 +114,7 @@ namespace DravoTec.WinForms
             /// </summary>
             int ICommandContext.GetCommandMenu(out string A_0)
             {
-                PointAttributesUIObject pointAttributesUIObject = new PointAttributesUIObject(((Axis)collection).Ambient, -1, index, true, false);
+                PointAttributesUIObject pointAttributesUIObject = new PointAttributesUIObject((Chart)((Axis)collection).Ambient, -1, index, true, false);
                 return ((ICommandContext)pointAttributesUIObject).GetCommandMenu(out A_0);
             }
 
@@ -124,7 +124,7 @@ namespace DravoTec.WinForms
             /// </summary>
             void ICommandContext.OnCommandEvent(object A_0, CommandsEventArgs A_1, ref bool A_2)
             {
-                PointAttributesUIObject pointAttributesUIObject = new PointAttributesUIObject(((Axis)collection).Ambient, -1, index, true, false);
+                PointAttributesUIObject pointAttributesUIObject = new PointAttributesUIObject((Chart)((Axis)collection).Ambient, -1, index, true, false);
                 ((ICommandContext)pointAttributesUIObject).OnCommandEvent(A_0, A_1, ref A_2);
             }
         }

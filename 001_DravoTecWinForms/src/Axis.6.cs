@@ -48,7 +48,7 @@ namespace DravoTec.WinForms
 			}
 
 			UpdateScales(scaleInfo);
-			UpdateDock(scaleInfo);
+			DockTitle(scaleInfo);
 			// The layout is rebuilt on every arrange so changes to labels or format take effect.
 			Layout = CreateLayout(scaleInfo, null);
 			LeadingMargin = leadingMargin;

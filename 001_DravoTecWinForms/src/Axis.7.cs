@@ -6,7 +6,6 @@ using SysaVo.WinForms;
 using SysaVo.WinForms.Internal;
 using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.Adornments;
-using DravoTec.WinForms.PlotArea;
 using DravoTec.WinForms.Internal.Highlight;
 
 namespace DravoTec.WinForms

@@ -65,7 +65,7 @@ namespace DravoTec.WinForms
 			}
 			// Without a title any hit inside the bounds is Locked. Pinned is returned only for a
 			// point inside the projected bounds.
-			Rectangle projected = ProjectBounds(painter, Bounds2, layout);
+			Rectangle projected = GetTitleBounds(painter, Bounds2, layout);
 			if (!projected.Contains(painter.m_hitTestPoint)) {
 				return DockFlags.Locked;
 			}
@@ -83,7 +83,7 @@ namespace DravoTec.WinForms
 			for (int index = sections.Count - 1; index >= 0; index--)
 			{
 				AxisSection axisSection = sections[index];
-				painter.FillAxisRange(painter.m_sectionBrush, painter.m_attributesGlobal.color, axisSection.FromNumeric - axisSection.DragMarkerValue, axisSection.ToNumeric + axisSection.DragMarkerValue, this);
+				painter.FillAxisRange(painter.m_hitTestBrush, painter.m_attributesGlobal.color, axisSection.FromNumeric - axisSection.DragMarkerValue, axisSection.ToNumeric + axisSection.DragMarkerValue, this);
 				axisSection.HitTest(painter, true);
 				if (painter.HitTestCheck()) {
 					return axisSection;
@@ -141,19 +141,19 @@ namespace DravoTec.WinForms
 			}
 
 			if (!detectArea) {
-				LayoutSections(rects, layout);
+				AllocateAxisArea(rects, layout);
 				painter.m_gx.CurrentObject = this;
 				painter.m_gx.CurrentObject = null;
 
 				if ((mask & (DockFlags.Right | DockFlags.Top)) != 0) {
 					if (!layout.isSelected && !layout.isLabelVisible) {
-						PaintAxisLine(painter, rects, layout);
+						DrawAxisLine(painter, rects, layout);
 					}
 
 					Color textColor = painter.IsStyle(ChartStyles.Monochrome) ? Color.Black : TextColor;
 					Color originalColor = textColor;
 					Color interlacedColor = Grids.InterlacedColor;
-					highlight = ResolveHighlight(painter, ref textColor, ref interlacedColor);
+					highlight = GetHighlightColors(painter, ref textColor, ref interlacedColor);
 					layout.highlight = highlight;
 					// Highlighted is reduced to Normal for layout only. The unreduced value is
 					// kept in highlight for PaintDetectArea.
@@ -212,7 +212,7 @@ namespace DravoTec.WinForms
 					// The label is drawn in the unhighlighted text colour. The highlight colour
 					// applies to the scale text only.
 					target.Text.Color = originalColor;
-					PaintLabel(painter, layout, target);
+					PaintHighlightedValue(painter, layout, target);
 					target.Text.Dispose();
 				}
 			}
@@ -225,12 +225,12 @@ namespace DravoTec.WinForms
 
 			flags |= repaintFlags;
 			if ((mask & DockFlags.Bottom) != 0) {
-				PaintDetectArea(painter, Bounds2, layout, highlight);
+				PaintTitle(painter, Bounds2, layout, highlight);
 			}
 			if (gx != null) {
 				gx.CurrentObject = null;
 			}
-			UpdateHitTest(painter, mask, layout);
+			PaintScrollBar(painter, mask, layout);
 			painter.m_gx.ReleaseObject();
 			PaintScales(painter, mask, layout, rects);
 			return layout.labelGroup;

@@ -54,7 +54,7 @@ namespace DravoTec.WinForms
             {
                 // Each color is passed by reference so highlight or dimming state can change it
                 // before drawing.
-                ResolveHighlight(painter, ref array[i], ref interlacedColor);
+                GetHighlightColors(painter, ref array[i], ref interlacedColor);
             }
             GraphicsRegion clip = gx.Clip;
             GraphicsPath graphicsPath = new GraphicsPath();

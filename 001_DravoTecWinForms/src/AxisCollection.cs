@@ -273,7 +273,7 @@ namespace DravoTec.WinForms {
 			position = Math.Min(Math.Max(position, 0.0), 1.0);
 			foreach (T axis in this) {
 				axis.ScrollPositionPercentage = position;
-				((Chart)((IRequiresAmbient)this).Ambient).OnUserScroll(new AxisEventArgs(axis));
+				((Chart)Ambient).OnUserScroll(new AxisEventArgs(axis));
 			}
 		}
 	}

@@ -12,7 +12,7 @@ namespace DravoTec.WinForms
 	/// are calculated from the data of a series (<see cref="Series"/>).
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class AxisSection : AxisSectionBase
+	public class AxisSection : AxisSectionBase, ILegendItem, IHitTestElement
 	{
 		private AxisSectionValue from = new AxisSectionValue();
 		private AxisSectionValue to = new AxisSectionValue();
@@ -265,6 +265,114 @@ namespace DravoTec.WinForms
 			Title loaded = (Title)reader.ReadObject("Title", Title, typeof(Title), out found);
 			if (found && loaded != null) title = loaded;
 		}
+
+		private int IndexInAxis
+		{
+			get { return axis != null ? axis.Sections.IndexOf(this) : -1; }
+		}
+
+		#region ILegendItem
+
+		LegendItemReference ILegendItem.Parent
+		{
+			get { return null; }
+		}
+
+		bool ILegendItem.ContinousMarker
+		{
+			get { return false; }
+		}
+
+		string ILegendItem.KeyText
+		{
+			get { return null; }
+		}
+
+		/// <summary>The section is listed in the legend by its title.</summary>
+		string ILegendItem.LegendText
+		{
+			get { return title != null ? title.Text : null; }
+		}
+
+		int ILegendItem.Index
+		{
+			get { return IndexInAxis; }
+		}
+
+		ILegendItemCollection ILegendItem.Collection
+		{
+			get { return axis != null ? (ILegendItemCollection)axis.Sections : null; }
+		}
+
+		/// <summary>The key is a rectangle in the section's back colour.</summary>
+		AttributesBase ILegendItem.GetAttributes(PaintMarkBase pmb)
+		{
+			AttributesBase attributes = pmb.m_attributesGlobal.Clone();
+			if (!backColor.IsEmpty)
+				attributes.color = backColor;
+			attributes.markerShape = MarkerShape.Rect;
+			return attributes;
+		}
+
+		bool ILegendItem.ShouldDrawLine(AttributesBase attributes)
+		{
+			return false;
+		}
+
+		bool ILegendItem.Paint(PaintMarkBase pmb, AttributesBase attributes, int x, int y, int height)
+		{
+			// Returning false leaves the legend to draw the key itself.
+			return false;
+		}
+
+		#endregion
+
+		#region IHitTestElement
+
+		HitType IHitTestElement.HitType
+		{
+			get { return HitType.Axis; }
+		}
+
+		object IHitTestElement.Context
+		{
+			get { return this; }
+		}
+
+		string IHotSpot.ID
+		{
+			get { return "S" + IndexInAxis + "," + (axis != null ? ((IHotSpot)axis).ID : string.Empty); }
+		}
+
+		string IHotSpot.Title
+		{
+			get { return title != null && !string.IsNullOrEmpty(title.Text) ? title.Text : ToString(); }
+		}
+
+		ILink IHotSpot.Link
+		{
+			get { return Link; }
+		}
+
+		/// <summary>A section shows the menu of its axis.</summary>
+		int ICommandContext.GetCommandMenu(out string title)
+		{
+			return ((ICommandContext)axis).GetCommandMenu(out title);
+		}
+
+		/// <summary>The section handles its own text colour and grid; the rest goes to the axis.</summary>
+		void ICommandContext.OnCommandEvent(object sender, CommandsEventArgs e, ref bool handled)
+		{
+			e.bContinue = false;
+			OnCommandEvent(sender, e);
+			if (e.bContinue)
+			{
+				e.bContinue = false;
+				((ICommandContext)axis).OnCommandEvent(sender, e, ref handled);
+			}
+		}
+
+		#endregion
 
 		public override string ToString()
 		{

@@ -293,7 +293,7 @@ namespace DravoTec.WinForms
 
 			void IFrameAmbient.GetMargins( SysaVo.WinForms.Internal.IGraphicsEx graphics, ref Size requiredLogicalMargins, ref Size minLogicalMargins )
 		{
-			ChartSettings.GetMargins( graphics, ref requiredLogicalMargins, ref minLogicalMargins );
+			ChartSettings.GetPlotMargins( graphics, ref requiredLogicalMargins, ref minLogicalMargins );
 		}
 
 			bool IFrameAmbient.IsSerializing

@@ -30,7 +30,7 @@ namespace DravoTec.WinForms
 
 		void IDataAmbient.DataChanged(IData A_0)
 		{
-			AllSeries.AllCalculators.a(A_0);
+			AllSeries.AllCalculators.Update(A_0);
 
 			// Extensions and gallery conversion react only to changes in the raw data, not in the
 			// displayed copy.
@@ -114,7 +114,7 @@ namespace DravoTec.WinForms
 			// legends, which belong to the raw data.
 			if (A_0 != dataValues2 && dataSnapshot != null)
 			{
-				return dataSnapshot.b;
+				return dataSnapshot.SeriesAttributes;
 			}
 
 			return this.Series as ILabelCollection;
@@ -126,11 +126,11 @@ namespace DravoTec.WinForms
 			{
 				if (A_1)
 				{
-					return dataSnapshot.e;
+					return dataSnapshot.KeyLabels;
 				}
 				else
 				{
-					return dataSnapshot.d;
+					return dataSnapshot.Labels;
 				}
 			}
 
@@ -156,7 +156,7 @@ namespace DravoTec.WinForms
 		void IDataAmbient.SetData(DataValues A_0)
 		{
 			dataValues2 = A_0;
-			ChartSettings.n();
+			ChartSettings.AttachRawData();
 		}
 
 		void IDataAmbient.ClearBindings()
@@ -296,12 +296,12 @@ namespace DravoTec.WinForms
 
 					if (dataSnapshot != null)
 					{
-						globalAttributes.MultiMask = dataSnapshot.a;
-						this.SeriesAttributes = dataSnapshot.b;
-						this.PointAttributes = dataSnapshot.c;
+						globalAttributes.MultiMask = dataSnapshot.MultiMask;
+						this.SeriesAttributes = dataSnapshot.SeriesAttributes;
+						this.PointAttributes = dataSnapshot.PointAttributes;
 						// Swapping again exchanges the label collections back, so enabling and
 						// then disabling leaves the axis with its original labels.
-						this.AxisX.SwapLabelCollections(ref dataSnapshot.d, ref dataSnapshot.e);
+						this.AxisX.SwapLabelCollections(ref dataSnapshot.Labels, ref dataSnapshot.KeyLabels);
 					}
 
 					dataSnapshot = null;
@@ -312,10 +312,10 @@ namespace DravoTec.WinForms
 					// cloned data starts without per-series or per-point settings.
 					dataSnapshot = new ChartSnapshot();
 
-					dataSnapshot.a = globalAttributes.MultiMask;
-					dataSnapshot.b = this.SeriesAttributes;
-					dataSnapshot.c = this.PointAttributes;
-					this.AxisX.SwapLabelCollections(ref dataSnapshot.d, ref dataSnapshot.e);
+					dataSnapshot.MultiMask = globalAttributes.MultiMask;
+					dataSnapshot.SeriesAttributes = this.SeriesAttributes;
+					dataSnapshot.PointAttributes = this.PointAttributes;
+					this.AxisX.SwapLabelCollections(ref dataSnapshot.Labels, ref dataSnapshot.KeyLabels);
 
 					this.SeriesAttributes = null;
 					this.PointAttributes = null;
@@ -324,7 +324,7 @@ namespace DravoTec.WinForms
 					dataValues2 = dataValues.Clone();
 				}
 
-				ChartSettings.n();
+				ChartSettings.AttachRawData();
 
 				// Conditional attributes are recalculated only when returning to the raw data.
 				if (this.ConditionalAttributesCollection != null && !value)

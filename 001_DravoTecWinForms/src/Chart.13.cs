@@ -132,8 +132,11 @@ namespace DravoTec.WinForms
 			else
 				return null;
 			// then the point of the series
-			if(attributes != null && series != -1 && groupPoint != -1)
-				attributes = AttributesHelper.GetPointAttributes(AttributesHelper.GetSeriesAttributes(series), groupPoint);
+			if(attributes != null && series != -1 && groupPoint != -1) {
+				// The painter of the last paint resolves them; before the first paint a measuring one does.
+				PaintMarkBase painter = seriesPainter ?? new SeriesPainter(this, (IGraphicsEx)null, default(DravoTec.WinForms.Adornments.Internal.PaintBar));
+				attributes = painter.GetPointAttributes(painter.GetSeriesAttributes(series), groupPoint);
+			}
 			// apply pointAttributes
 			if(pointAttributes != null && attributes != null)
 				pointAttributes.Apply(attributes);

@@ -332,7 +332,7 @@ namespace DravoTec.WinForms
 				xValue += margin + (slot + 0.5) * slotWidth;
 			}
 
-			int pixelX = attributes.axisX.ScaleValueToPixel(this.scaleLayout, attributes.axisX.Scale, xValue);
+			int pixelX = attributes.axisX.ComputeScaledOffset(this.scaleLayout, attributes.axisX.Scale, xValue);
 			int pixelY = attributes.axisY.ValueToPixel(this.Data[series, point]);
 			return new Point(pixelX, pixelY);
 		}
@@ -346,8 +346,8 @@ namespace DravoTec.WinForms
 
 			this.ApplyRepaintFlags(false, false, true);
 			graphics = new GraphicsEx(g, false);
-			paintBar = (PaintBar) paintFlags;
-			paintBar |= PaintBar.Graphics;
+			paintBar = (DravoTec.WinForms.Adornments.Internal.PaintBar) paintFlags;
+			paintBar |= DravoTec.WinForms.Adornments.Internal.PaintBar.Graphics;
 
 			// For printing, the rectangle is turned from page units to device pixels and the page
 			// unit is switched to pixels, so layout is measured in printer dots rather than screen
@@ -370,7 +370,7 @@ namespace DravoTec.WinForms
 				// leaves ordinary painting.
 				if (this.scaleLayout.m_logicalUnitsX != 0 || this.scaleLayout.m_logicalUnitsY != 0)
 				{
-					paintBar |= PaintBar.Print;
+					paintBar |= DravoTec.WinForms.Adornments.Internal.PaintBar.Print;
 					this.scaleLayout.m_flags |= ScaleFlags.Print;
 				}
 			}

@@ -21,7 +21,7 @@ namespace DravoTec.WinForms {
 	public partial class Chart: Control, IPropertyManagerContainer, IFrameClient, IAdornmentHost, IContainerX, IDualData, IDataAmbient, IAmbient, IFrameAmbient, IDisplayAmbient, IStringAmbient, ILinkHost, IPaintDCHost, IPersistable, IItemSelectionProvider, IToolTipSelectionProvider, IListSource, IDataFieldContainer, IReversibleOperationProvider, ISerializable, ISupportInitialize, IHitTestHandler {
 
 		void IDisplayAmbient.ShowContextMenu(Point point, SysaVo.WinForms.Internal.ICommandContext commandContext) {
-			chartArea.a(point, commandContext);
+			chartArea.ShowContextMenu(point, commandContext);
 		}
 
 		void IDisplayAmbient.DispatchMouseMessage(DockableBarMouseMessage message, MouseEventArgs e) {
@@ -66,7 +66,7 @@ namespace DravoTec.WinForms {
 		}
 
 		IGraphicsEx IContainerX.CreateGraphics() {
-			return chartArea.ae();
+			return chartArea.CreateGraphics();
 		}
 
 		/// <summary>
@@ -78,10 +78,10 @@ namespace DravoTec.WinForms {
 				return;
 			}
 			if (invalidRectangle.IsEmpty) {
-				chartArea.z();
+				chartArea.Invalidate();
 			}
 			else {
-				chartArea.a(invalidRectangle);
+				chartArea.Invalidate(invalidRectangle);
 			}
 			// This records a pending invalidate, which the next OnPaint clears.
 			ChartSettings.m_pendingUpdates |= RepaintFlags.Invalidate;
@@ -99,7 +99,7 @@ namespace DravoTec.WinForms {
         void IFrameClient.LayoutClient(BarLayoutEventArgs e, LayoutClientState state) {
             switch (state) {
             case LayoutClientState.Layout:
-                chartArea.b(e.m_rect);
+                chartArea.SetBounds(e.m_rect);
                 return;
             case LayoutClientState.PreLayout:
                 RepaintChart(RepaintFlags.LeftMargin | RepaintFlags.TopMargin | RepaintFlags.RightMargin | RepaintFlags.BottomMargin | RepaintFlags.SizeChanged);
@@ -121,7 +121,7 @@ namespace DravoTec.WinForms {
         /// </summary>
         void IFrameClient.PaintClient(PaintBar paintBar, IGraphicsEx graphics, ref Rectangle rect) {
             if (rect.Width > 0 && rect.Height > 0) {
-                chartArea.b(paintBar, graphics, ref rect);
+                chartArea.Paint(paintBar, graphics, ref rect);
             }
         }
         

@@ -80,7 +80,7 @@ namespace DravoTec.WinForms
         if ( bounds.IsEmpty )
           bounds = GetDisplayRectangle();
         if ( !bounds.IsEmpty )
-          ChartSettings.CalculateLayout( graphics, printing, ref bounds );
+          ChartSettings.LayoutScale( graphics, printing, ref bounds );
       }
 
       if ( disposeGraphics )

@@ -76,11 +76,7 @@ namespace DravoTec.WinForms
 
     internal FormatStringExpander.MacroExpanderDelegate CreateMacroExpander(int series, int point)
     {
-      MacroExpanderState state = new MacroExpanderState();
-      state.b = series;
-      state.c = point;
-      state.ahg = this;
-      return new FormatStringExpander.MacroExpanderDelegate(state.a);
+      return delegate( FormatStringExpander.ExpandableMacro macro ) { return ExpandPointMacro( macro, series, point ); };
     }
 
     internal string GetSeriesToolTip(SeriesAttributes series, HitType hitType)

@@ -267,6 +267,7 @@ namespace DravoTec.WinForms
 
         internal void ApplyUserZoom(int left, int top, int right, int bottom)
         {
+            DravoTec.WinForms.Internal.ScaleInfoBase scaleInfo = ChartSettings;
             UserZoomingEventArgs e = new UserZoomingEventArgs(left, top, right, bottom);
             // A handler that sets Handled cancels the zoom. No axis changes and UserZoom is not
             // raised.

@@ -186,7 +186,7 @@ namespace DravoTec.WinForms
 
         internal HighlightState GetHighlightState(int series, int point)
         {
-            if (this.highlightContext == null)
+            if (this.seriesPainter == null)
             {
                 // With no highlight context, every point reports Normal.
                 return HighlightState.Normal;
@@ -211,7 +211,7 @@ namespace DravoTec.WinForms
                 type = HighlightType.Series;
                 info.Series = series;
             }
-            return this.highlightContext.m_highlightManager.GetState(type, info);
+            return this.seriesPainter.m_highlightManager.GetState(type, info);
         }
 
         void IAdornmentHost.SetBackColor(Color color)

@@ -33,8 +33,8 @@ namespace DravoTec.WinForms
         {
             FileContents contents;
             bool nested;
-            int num;
-            int num2;
+            bool num;
+            bool num2;
             this.memoryStream = new MemoryStream();
             this.ResolveNestedProperties(new BinaryWriter(this.memoryStream), 0, 0, false, out num, out num2);
             nested = ((int)writer.Style & 2) != 0;
@@ -193,9 +193,9 @@ namespace DravoTec.WinForms
             {
                 this.undoRedo.Chart = this;
             }
-            this.settings.m_horizontalChart = this.globalAttributes.ComputeHorizontal();
-            this.settings.Refresh();
-            this.settings.m_chartStyleMask = this.chartStyles;
+            this.scaleLayout.m_horizontalChart = this.globalAttributes.ComputeHorizontal();
+            this.scaleLayout.RefreshData();
+            this.scaleLayout.m_chartStyleMask = this.chartStyles;
             ((IAmbient)this).ReloadLegendBox();
             this.frame.RemoveAll(false);
             this.AttachDockableBar(this.toolBar);

@@ -682,7 +682,7 @@ namespace DravoTec.WinForms
 					mChart.AllSeries.FillMode = (FillMode)param;
 					return;
 				case CommandId.LoadPersonalized:
-					mChart.Personalize.a(true);
+					mChart.Personalize.RestoreState(true);
 					mChart.Personalize.Load();
 					mChart.RefreshDataAnalysisViews();
 					bCancel = false;

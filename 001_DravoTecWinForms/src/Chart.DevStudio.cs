@@ -433,5 +433,17 @@ namespace DravoTec.WinForms
 			brush.Dispose();
 			font.Dispose();
 		}
+
+		// The logo has no command menu of its own; commands raised over it go on to the chart.
+		int ICommandContext.GetCommandMenu( out string title )
+		{
+			title = null;
+			return 0;
+		}
+
+		void ICommandContext.OnCommandEvent( object sender, CommandsEventArgs e, ref bool handled )
+		{
+			e.bContinue = true;
+		}
 	}
 }

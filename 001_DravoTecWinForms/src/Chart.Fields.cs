@@ -34,7 +34,6 @@ namespace DravoTec.WinForms
         private ChartScaleLayout scaleLayout;
         private SeriesPainter seriesPainter;
         private object settings;
-        private object highlightContext;
         private bool exportFlag;
         private EventHandler age;
         private bool allowEvents = true;

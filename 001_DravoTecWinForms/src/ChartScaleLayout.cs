@@ -192,7 +192,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 				continue;
 			}
 
-			GalleryTypeEx gte = atb.GalleryTypeEx;
+			IGalleryTypeEx gte = atb.GalleryTypeEx;
 			if (gte == null || !gte.ScaleResize(graphics, ref requestedArea, paint))
 				return false;
 		}

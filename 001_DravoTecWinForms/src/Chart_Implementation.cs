@@ -159,7 +159,7 @@ namespace DravoTec.WinForms
 		{
 			LayoutFlag flags;
 
-			ChartSettings.u();
+			ChartSettings.Initialize();
 			// The pending layout bits are cleared before frame lays out, so a request raised during
 			// layout stays pending rather than being lost.
 			ChartSettings.m_pendingUpdates &= ~LayoutPendingFlags;

@@ -7,8 +7,6 @@ using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using DravoTec.WinForms.Adornments;
-using DravoTec.WinForms.Gauges;
-using DravoTec.WinForms.Serializing;
 using SysaVo.WinForms;
 using SysaVo.WinForms.Data;
 using SysaVo.WinForms.Internal;

@@ -186,7 +186,7 @@ namespace DravoTec.WinForms
 			IAdornment adornment = pi.adornment;
 			// The adornment may change adornmentBack while drawing, so it is saved here and
 			// restored after Draw to keep it unchanged for the next item.
-			Color adornmentBack = pi.adornmentInfo.adornmentBack;
+			IAdornment adornmentBack = pi.adornmentInfo.adornmentBack;
 			// Only the first item paints the bar background; later items are drawn transparent
 			// over it so the back is not painted twice.
 			if (firstItem)

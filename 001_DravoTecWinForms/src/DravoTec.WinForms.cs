@@ -99,6 +99,7 @@ namespace DravoTec.WinForms
 			this.frame = global::DravoTec.WinForms.Chart.CreateFrame(this);
 			this.attributes3D = new global::DravoTec.WinForms.Attributes3D(this);
 			this.scaleLayout = new global::DravoTec.WinForms.ChartScaleLayout(this);
+			this.chartArea = new global::DravoTec.WinForms.ChartAreaLayout(this);
 			this.defaultFileContents = global::DravoTec.WinForms.FileContents.Default;
 			this.binaryContents = global::DravoTec.WinForms.FileContents.Template;
 			this.PaneCollection = new global::DravoTec.WinForms.PaneCollection(this);

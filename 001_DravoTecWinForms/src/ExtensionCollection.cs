@@ -16,7 +16,7 @@ namespace DravoTec.WinForms
     /// extensions get gallery numbers above the built-in galleries.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public sealed class ExtensionCollection : IEnumerable<IExtension>, IPersistable
+    public sealed class ExtensionCollection : IEnumerable<IExtension>, IPersistable, IPropertyManagerContainer
     {
         /// <summary>First gallery number given to gallery extensions.</summary>
         internal const int FirstExtensionGallery = (int)Gallery.Gantt + 1;
@@ -377,6 +377,36 @@ namespace DravoTec.WinForms
                 if (constructor != null)
                     Add((IExtension)constructor.Invoke(null));
             }
+        }
+
+        #endregion
+
+        #region IPropertyManagerContainer Members
+
+        /// <summary>The extensions that keep property managers, in collection order.</summary>
+        private PropertyManager.CollectionContainer<IPropertyManagerContainer> NestedContainers
+        {
+            get { return new PropertyManager.CollectionContainer<IPropertyManagerContainer>(System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<IPropertyManagerContainer>(items))); }
+        }
+
+        void IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter writer, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
+        {
+            NestedContainers.ResolveNestedProperties(writer, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
+        }
+
+        void IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader reader, int level, int index, bool reverseOperations)
+        {
+            NestedContainers.RestorePropertyManagers(reader, level, index, reverseOperations);
+        }
+
+        void IPropertyManagerContainer.ResetDirty()
+        {
+            NestedContainers.ResetDirty();
+        }
+
+        void IPropertyManagerContainer.MakeSetDirty()
+        {
+            NestedContainers.MakeSetDirty();
         }
 
         #endregion

@@ -21,6 +21,18 @@ namespace DravoTec.WinForms
             this.element = element;
         }
 
+        /// <summary>Highlighting raised by the mouse over a hit-test element (null when nothing is under it).</summary>
+        internal HighlightingEventArgs(System.Windows.Forms.MouseEventArgs mouse, IHitTestElement element)
+            : this((object)element)
+        {
+            this.mouse = mouse;
+        }
+
+        private readonly System.Windows.Forms.MouseEventArgs mouse;
+
+        /// <summary>Gets the mouse arguments of the highlighting, null when no mouse action caused it.</summary>
+        internal System.Windows.Forms.MouseEventArgs Mouse { get { return mouse; } }
+
         /// <summary>Gets the element about to be highlighted.</summary>
         public object Element { get { return element; } }
 

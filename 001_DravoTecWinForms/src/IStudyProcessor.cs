@@ -17,9 +17,12 @@ namespace DravoTec.WinForms
         void CalculateData(SeriesStudy study);
 
         /// <summary>Gets the gallery the study is painted with, null for the series gallery.</summary>
-        IGalleryType Gallery { get; }
+        IGalleryType Gallery { get; set; }
 
         /// <summary>Gets the extended gallery interface of <see cref="Gallery"/>.</summary>
-        IGalleryTypeEx GalleryEx { get; }
+        IGalleryTypeEx GalleryEx { get; set; }
+
+        /// <summary>The gallery the study is drawn with when none is chosen.</summary>
+        Gallery DefaultGallery { get; }
     }
 }

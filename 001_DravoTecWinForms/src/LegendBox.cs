@@ -101,6 +101,39 @@ namespace DravoTec.WinForms
             }
         }
 
+        /// <summary>Highlighting of the legend items while the mouse hovers over them.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public HighlightLegendAttributes Highlight
+        {
+            get { return highlight; }
+        }
+
+        private readonly HighlightLegendAttributes highlight = new HighlightLegendAttributes(null);
+
+        /// <summary>
+        /// Gets the context menu for a legend item: the item under the mouse (series, point,
+        /// section) supplies its own menu; without one the legend's own menu is shown.
+        /// </summary>
+        internal int Labels(ICommandContext context, out string title)
+        {
+            if (context != null)
+                return context.GetCommandMenu(out title);
+            title = ToString();
+            return (int)CommandId.LegendBox;
+        }
+
+        /// <summary>
+        /// Gets the text of one legend entry; a header index is negative (-1 is the first entry).
+        /// </summary>
+        internal string Labels(int index)
+        {
+            if (index < 0)
+                index = -(index + 1);
+            string[] labels = Labels;
+            return index < labels.Length ? labels[index] : null;
+        }
+
         private struct Entry
         {
             internal ILegendItem Item;

@@ -9,9 +9,7 @@ using System.Collections.Generic;
 using SysaVo.WinForms.Internal;
 
 using DravoTec.WinForms.Internal;
-using DravoTec.WinForms.Internal.Geometry;
 using DravoTec.WinForms.Internal.Highlight;
-using DravoTec.WinForms.Internal.Highlight.Renderers;
 
 #endregion
 
@@ -20,7 +18,7 @@ namespace DravoTec.WinForms
   /// <summary>
   /// Items need ILegendItemWithAttributes so that highlighting can read their attributes.
   /// </summary>
-  internal abstract class LegendItemCollectionBase<T> : LabelAwareCollection<T>, ILegendItemCollection
+  internal abstract class LegendItemCollectionBase<T> : LabelAwareCollection<T>, ILegendItemCollection, IRequiresAmbient
     where T : ILegendItemWithAttributes
   {
     #region Constructors & Destructor

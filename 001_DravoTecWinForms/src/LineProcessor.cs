@@ -9,7 +9,7 @@ namespace DravoTec.WinForms
 	{
 		public LineProcessor(DravoTec.WinForms.SeriesStudy study) : base (study)
 		{
-			((IStudyProcessor)this).Gallery = new Line (true);
+			((IStudyProcessor)this).Gallery = new DravoTec.WinForms.Galleries.Line ();
 		}
 		public override DravoTec.WinForms.Gallery DefaultGallery { get { return DravoTec.WinForms.Gallery.Lines; } }
 		public override void CalculateData(DravoTec.WinForms.SeriesStudy study)

@@ -86,7 +86,7 @@ namespace DravoTec.WinForms
 
         /// <summary>Gets the Y axes of the pane; the first one is the main axis of the pane.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public IList<AxisY> Axes
+        public System.Collections.ObjectModel.Collection<AxisY> Axes
         {
             get { return axes; }
         }

@@ -56,6 +56,16 @@ namespace DravoTec.WinForms {
 		}
 
 		double minval, maxval;
+		/// <summary>Where the last value that met the condition lies inside the band, 0 at From and 1 at To.</summary>
+		double rv;
+
+		/// <summary>
+		/// Gets where the last value that met the condition lies inside the band (0 at From, 1 at
+		/// To); the conditional attributes blend their two colours by it.
+		/// </summary>
+		internal double ConditionPercentage {
+			get { return rv; }
+		}
 		double from, to;
 		bool fromOpen, toOpen;
 

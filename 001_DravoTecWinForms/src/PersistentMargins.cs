@@ -7,14 +7,14 @@ namespace DravoTec.WinForms
     /// <summary>
     /// Margins that can be saved and loaded by side name.
     /// </summary>
-    class PersistentMargins : Margins, IPersistable
+    class PersistentMargins : System.Drawing.Printing.Margins, IPersistable
     {
         public PersistentMargins(int left, int top, int right, int bottom)
             : base(left, top, right, bottom)
         {
         }
 
-        public PersistentMargins(Margins margins)
+        public PersistentMargins(System.Drawing.Printing.Margins margins)
             : this(margins.Left, margins.Top, margins.Right, margins.Bottom)
         {
         }

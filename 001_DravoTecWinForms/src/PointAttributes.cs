@@ -127,9 +127,56 @@ namespace DravoTec.WinForms
             get { return new AttributesBase(); }
         }
 
+        /// <summary>
+        /// Sets where the attributes set on this object go as well while galleries are loaded
+        /// (null for nowhere): the global attributes write them straight into the attributes the
+        /// chart paints with.
+        /// </summary>
+        internal void SetGalleryChangeNotifier(GalleryChangeNotifier notifier)
+        {
+            galleryChangeNotifier = notifier;
+        }
+
+        private GalleryChangeNotifier galleryChangeNotifier;
+
+        /// <summary>
+        /// Gives <paramref name="attributes"/> the defaults of the gallery it now has for every
+        /// attribute not set here; an attribute the former gallery (<paramref name="oldDefaults"/>)
+        /// gave a default and the new one does not goes back to the plain default.
+        /// </summary>
+        internal void UpdateDefaults(AttributesBase attributes, IGalleryDefaults oldDefaults)
+        {
+            IGalleryDefaults newDefaults = attributes.galleryType as IGalleryDefaults;
+            AttributesBase plain = DefaultAttributes;
+            if (oldDefaults != null && oldDefaults != newDefaults)
+            {
+                System.Collections.IEnumerator keys = oldDefaults.GetAttributeKeys();
+                while (keys != null && keys.MoveNext())
+                {
+                    if (keys.Current is AttributeCode && !values.ContainsKey((AttributeCode)keys.Current))
+                        attributes.SetAttribute((AttributeCode)keys.Current, plain.GetAttribute((AttributeCode)keys.Current));
+                }
+            }
+            if (newDefaults != null)
+            {
+                System.Collections.IEnumerator keys = newDefaults.GetAttributeKeys();
+                while (keys != null && keys.MoveNext())
+                {
+                    if (!(keys.Current is AttributeCode))
+                        continue;
+                    AttributeCode code = (AttributeCode)keys.Current;
+                    object value = newDefaults.GetAttribute(code);
+                    if (value != null && !values.ContainsKey(code))
+                        attributes.SetAttribute(code, value);
+                }
+            }
+        }
+
         /// <summary>Sets an attribute; the chart repaints what the attribute affects.</summary>
         protected internal virtual bool SetAttribute(AttributeCode attributeCode, object attributeValue)
         {
+            if (galleryChangeNotifier != null)
+                galleryChangeNotifier(attributeCode, attributeValue);
             values[attributeCode] = attributeValue;
             dirty = true;
             Invalidate(GetRepaintFlags(attributeCode));

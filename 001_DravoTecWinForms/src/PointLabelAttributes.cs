@@ -55,7 +55,7 @@ namespace DravoTec.WinForms
                 // and the label organizer is on, its cached layout is cleared because showing or
                 // hiding labels changes which labels compete for space.
                 if (parent.Ambient != null && ((Chart)parent.Ambient).AllSeries.PointLabelOrganizer.Enabled) {
-                    ((Chart)parent.Ambient).AllSeries.PointLabelOrganizer.Clear();
+                    ((Chart)parent.Ambient).AllSeries.PointLabelOrganizer.ClearArrangement();
                 }
                 // SizeChanged forces a layout pass, because labels take up room. Colour setters
                 // below pass only Invalidate, since colour does not affect size.

@@ -53,7 +53,7 @@ namespace DravoTec.WinForms
 
         /// <summary>Gets or sets the page margins. The margins have to be enumerated in hundredths
         /// of an inch.</summary>
-        public Margins Margins
+        public System.Drawing.Printing.Margins Margins
         {
             get { return margins; }
             set { margins = proper.Set(new PersistentMargins(value), PropertyIndex.MarginsProperty); }

@@ -1917,7 +1917,7 @@ namespace DravoTec.WinForms
 					gdipPath.AddArc(rect.Left, rect.Top, rect.Width, rect.Height, from, to - from);
 					gdipPath.AddArc(shiftedRect.Left, shiftedRect.Top, shiftedRect.Width, shiftedRect.Height, to, from - to);
 					gdipPath.CloseFigure();
-					gdipPath.FillMode = FillMode.Winding;
+					gdipPath.FillMode = System.Drawing.Drawing2D.FillMode.Winding;
 
 					gdip.PaintPath(sideBrush, (flags & Flag3D.InternalBorder) != 0 ? pen : null, gdipPath);
 					if ((flags & Flag3D.InternalBorder) == 0)

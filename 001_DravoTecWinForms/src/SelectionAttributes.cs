@@ -15,7 +15,7 @@ namespace DravoTec.WinForms
     /// click elsewhere clears the selection.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public sealed class SelectionAttributes : IPersistable
+    public sealed class SelectionAttributes : IPersistable, IPropertyManagerContainer
     {
         private readonly Chart chart;
         private bool enabled;
@@ -240,5 +240,35 @@ namespace DravoTec.WinForms
         {
             return "Selection";
         }
+
+        #region IPropertyManagerContainer Members
+
+        // The selection itself is not saved; the attributes selected points are painted with are.
+        void IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter writer, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
+        {
+            isAnyPropertySet = isAnyPropertyDirty = false;
+            if (attributes != null)
+                ((IPropertyManagerContainer)attributes).ResolveNestedProperties(writer, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
+        }
+
+        void IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader reader, int level, int index, bool reverseOperations)
+        {
+            if (attributes != null)
+                ((IPropertyManagerContainer)attributes).RestorePropertyManagers(reader, level, index, reverseOperations);
+        }
+
+        void IPropertyManagerContainer.ResetDirty()
+        {
+            if (attributes != null)
+                ((IPropertyManagerContainer)attributes).ResetDirty();
+        }
+
+        void IPropertyManagerContainer.MakeSetDirty()
+        {
+            if (attributes != null)
+                ((IPropertyManagerContainer)attributes).MakeSetDirty();
+        }
+
+        #endregion
     }
 }

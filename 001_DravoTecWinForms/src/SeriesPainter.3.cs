@@ -14,7 +14,7 @@ namespace DravoTec.WinForms {
         private void ComputeStackedTotals(int point, AxisY axis, IData data, out double positiveTotal, out double negativeTotal) {
             positiveTotal = (negativeTotal = 0.0);
             for (int i = 0; i < data.Series; i++) {
-                if (base.GetSeriesAttributes(i).axisY == axis) {
+                if (this.GetSeriesAttributes(i).axisY == axis) {
                     double value = DataUnit.ZeroIfHidden(data.Y[i, point]);
                     if (value > 0.0) {
                         positiveTotal += value;

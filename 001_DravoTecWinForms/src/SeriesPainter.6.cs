@@ -82,7 +82,7 @@ namespace DravoTec.WinForms
 				return attributesBase;
 			}
 			// Series -2 makes ResolveHighlightState return Highlighted straight away.
-			base.DimOrHighlight(attributesBase, attributesBase.seriesIndex, -2, false);
+			this.DimOrHighlight(attributesBase, attributesBase.seriesIndex, -2, false);
 			return attributesBase;
 		}
 		private void ApplyAttributeScaling(DravoTec.WinForms.Internal.AttributesBase attributes)
@@ -144,7 +144,7 @@ namespace DravoTec.WinForms
 					SysaVo.WinForms.Data.DataField dataField = ((System.Collections.ObjectModel.Collection<SeriesAttributes>)base.auo.SeriesAttributes)[series].Bindings.Y;
 					if (dataField != null)
 					{
-						DataFieldChartExtensions.GetChartExtendedSettings(dataField).a(ref series);
+						DataFieldChartExtensions.GetChartExtendedSettings(dataField).AdvanceColorIndex(ref series);
 						patternIndex = colorIndex = series;
 					}
 				}
@@ -152,7 +152,7 @@ namespace DravoTec.WinForms
 				{
 					// Unbound series keep their colour by original position, so a reordered series
 					// keeps its colour.
-					patternIndex = colorIndex = base.auo.c(attributes.seriesIndex).OriginalPosition;
+					patternIndex = colorIndex = base.auo.GetSeriesAttributes(attributes.seriesIndex).OriginalPosition;
 				}
 			}
 			this.ApplyPatternAndColor(attributes, patternIndex, colorIndex, alpha);

@@ -405,7 +405,7 @@ namespace DravoTec.WinForms
 				// are made monochrome, so shapes come out the same and plain.
 				m_attributesGlobal.multiMask &= ~MultiFlag.ConnectionEffect;
 				m_dwTypeExVal |= ChartStyles.Monochrome;
-				m_engine3D = m_engine3D.GetMonochrome();
+				m_engine3D = (Renderer3D)m_engine3D.GetMonochrome();
 			}
 
 			m_axesStyle = chart.AxesStyle;

@@ -304,7 +304,7 @@ namespace DravoTec.WinForms
 		{
 			get
 			{
-				return (m_modeHighlight != Highlight.HighlightModes.None);
+				return (m_modeHighlight != DravoTec.WinForms.Internal.Highlight.HighlightModes.None);
 			}
 		}
 	}

@@ -12,7 +12,7 @@ namespace DravoTec.WinForms {
 	sealed internal partial class SeriesPainter : PaintMarkBase {
 		public Color GetHighlightedColor(Color color, HighlightState highlight) {
 			// Colors are only dimmed when the highlight mode includes dimming.
-			if ((m_modeHighlight & Highlight.HighlightModes.Dimmed) == 0)
+			if ((m_modeHighlight & DravoTec.WinForms.Internal.Highlight.HighlightModes.Dimmed) == 0)
 				return color;
 
 			if ((highlight == HighlightState.Dimmed) || (highlight == HighlightState.Never))

@@ -33,7 +33,7 @@ namespace DravoTec.WinForms {
 			// settings.
 			this.Chart.LegendBox.Visible = false;
 			this.Chart.DataGrid.Visible = false;
-			this.snapshot = this.Chart.a ((Stream) null);
+			this.snapshot = this.Chart.ExportToBitmap ((Stream) null);
 			this.Chart.LegendBox.Visible = legendVisible;
 			this.Chart.DataGrid.Visible = gridVisible;
 		}

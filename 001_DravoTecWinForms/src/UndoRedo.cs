@@ -11,7 +11,7 @@ namespace DravoTec.WinForms
     /// toolbar. Each change is kept as the binary state of the chart before and after it; undo
     /// loads the state before, redo the state after.
     /// </summary>
-    public sealed class UndoRedo
+    public sealed class UndoRedo : SysaVo.WinForms.Internal.IPropertyManagerContainer
     {
         /// <summary>Changes kept; older ones are dropped.</summary>
         private const int MaxHistory = 20;
@@ -238,5 +238,27 @@ namespace DravoTec.WinForms
             }
             chart.UndoRedo.Push(node);
         }
+
+        #region IPropertyManagerContainer Members
+
+        // The history is not part of the chart's settings: there is no property manager here, so nothing is saved, restored or marked.
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter writer, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
+        {
+            isAnyPropertySet = isAnyPropertyDirty = false;
+        }
+
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader reader, int level, int index, bool reverseOperations)
+        {
+        }
+
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResetDirty()
+        {
+        }
+
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.MakeSetDirty()
+        {
+        }
+
+        #endregion
     }
 }

@@ -13,5 +13,7 @@ namespace DravoTec.WinForms.Adornments
         void Reset();
         string Format(string key, string section, string defaultValue, ParseOptions options);
         ITemplateParser Select(string key);
+        System.Drawing.Icon GetIcon(string name);
+        System.Drawing.Image GetImage(string name);
     }
 }

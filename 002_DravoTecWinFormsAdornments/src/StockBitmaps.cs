@@ -13,8 +13,8 @@ namespace DravoTec.WinForms.Adornments
 
         public StockBitmaps(ITemplateParser parser, string name)
         {
-            this.BorderBitmap = (Bitmap) parser.GetIcon($"ImgBorder{name}.bmp");
-            this.MaskBitmap = (Bitmap) parser.GetIcon($"ImgMask{name}.bmp");
+            this.BorderBitmap = (Bitmap) parser.GetImage($"ImgBorder{name}.bmp");
+            this.MaskBitmap = (Bitmap) parser.GetImage($"ImgMask{name}.bmp");
             // Black in the mask is made transparent, as it is for template masks.
             this.MaskBitmap.MakeTransparent(Color.Black);
             this.Regions = BitmapSliceSet.ReadSlices(parser);

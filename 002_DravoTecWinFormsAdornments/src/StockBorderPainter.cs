@@ -82,8 +82,8 @@ namespace DravoTec.WinForms.Adornments
 
         protected override void LoadImages(ITemplateParser parser)
         {
-            Bitmap border = (Bitmap) parser.GetIcon("ImgBorder.bmp");
-            Bitmap mask = (Bitmap) parser.GetIcon("ImgMask.bmp");
+            Bitmap border = (Bitmap) parser.GetImage("ImgBorder.bmp");
+            Bitmap mask = (Bitmap) parser.GetImage("ImgMask.bmp");
             // Black pixels in the mask become transparent before it is sliced.
             mask.MakeTransparent(Color.Black);
             this.BorderImage = BitmapSliceSet.Create(parser, border);

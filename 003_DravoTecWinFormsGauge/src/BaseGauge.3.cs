@@ -173,6 +173,15 @@ namespace DravoTec.WinForms.Gauge
 			this.UpdateTree(null);
 		}
 
+		/// <summary>
+		/// A setting that changes how values are shown changed: the gauge is drawn again.
+		/// </summary>
+		internal void DirtyFlagSet()
+		{
+			this.InvalidateTree();
+			this.Invalidate();
+		}
+
 		internal void RebuildTree()
 		{
 			this.Tree.Refresh();
@@ -239,7 +248,7 @@ namespace DravoTec.WinForms.Gauge
 				var args = new CustomPaintEventArgs(ixGraphicsEx.Graphics, new Rectangle(Point.Empty, RenderingSystem.GetSize()));
 				if (customPaint != null)
 					customPaint(this, args);
-				if (!RenderingSystem.o())
+				if (!RenderingSystem.IsEmpty())
 				{
 					// A hit-test host is attached while the tree paints and cleared afterwards, so
 					// later drawing on this IGraphicsEx is not recorded for hit detection.
@@ -281,7 +290,7 @@ namespace DravoTec.WinForms.Gauge
 		/// </summary>
 		private void DrawCaption(IGraphicsEx A_0)
 		{
-			var s = PerformanceTextSource.a();
+			var s = PerformanceTextSource.GetText();
 			if (s == string.Empty || s == null)
 				return;
 			var font = new Font(Font.FontFamily, 10);

@@ -222,6 +222,22 @@ namespace DravoTec.WinForms.Gauge
 
         #region IBindable Members
 
+        /// <summary>
+        /// The data-bound properties of the gauge's elements, made on first use.
+        /// </summary>
+        internal GaugePropertyProvider BindingManager
+        {
+            get
+            {
+                if (this.renderState == null)
+                {
+                    this.renderState = new GaugePropertyProvider(this);
+                }
+
+                return this.renderState;
+            }
+        }
+
         internal BindingAdapter BindingAdapter
         {
             get

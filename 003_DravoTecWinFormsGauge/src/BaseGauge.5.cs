@@ -367,6 +367,35 @@ namespace DravoTec.WinForms.Gauge
         }
 
         /// <summary>
+        /// Lets a derived gauge write itself in its own way; the base writes nothing and leaves
+        /// handled false, so the properties are written one by one.
+        /// </summary>
+        [CLSCompliant(false)]
+        protected virtual void SaveStyle(IPersistWriter writer, ref bool handled)
+        {
+        }
+
+        /// <summary>
+        /// The counterpart of SaveStyle on loading; the base reads nothing and leaves handled false.
+        /// </summary>
+        [CLSCompliant(false)]
+        protected virtual void LoadStyle(IPersistReader reader, ref bool handled)
+        {
+        }
+
+        /// <summary>
+        /// After a load the node tree is built again from the loaded elements.
+        /// </summary>
+        [CLSCompliant(false)]
+        protected virtual void FinishLoad(IPersistReader reader)
+        {
+            if (this.tree != null)
+            {
+                this.RebuildTree();
+            }
+        }
+
+        /// <summary>
         /// Indicates whether the Culture differs from its default value.
         /// </summary>
         /// <remarks>

@@ -68,6 +68,52 @@ namespace DravoTec.WinForms.Gauge
 		/// <summary>
 		/// The meta data of the border's style, from the style library.
 		/// </summary>
+		private bool glare = true;
+
+		private bool insideEffects = true;
+
+		private System.Drawing.Color insideColor = System.Drawing.Color.Empty;
+
+		private System.Drawing.Color alternateInsideColor = System.Drawing.Color.Empty;
+
+		/// <summary>
+		/// Whether the glare of the border image is drawn.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool Glare
+		{
+			get { return this.glare; }
+			set { this.glare = value; this.InvalidateGauge(); }
+		}
+
+		/// <summary>
+		/// Whether the light effects inside the border are drawn.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool InsideEffects
+		{
+			get { return this.insideEffects; }
+			set { this.insideEffects = value; this.InvalidateGauge(); }
+		}
+
+		/// <summary>
+		/// The colour inside the border; while not set, the palette's inside-border colour.
+		/// </summary>
+		public System.Drawing.Color InsideColor
+		{
+			get { return this.insideColor.IsEmpty ? this.gauge.ResolveColor(PaletteKind.InsideBorder) : this.insideColor; }
+			set { this.insideColor = value; this.InvalidateGauge(); }
+		}
+
+		/// <summary>
+		/// The second colour inside the border; while not set, the palette's alternate one.
+		/// </summary>
+		public System.Drawing.Color AlternateInsideColor
+		{
+			get { return this.alternateInsideColor.IsEmpty ? this.gauge.ResolveColor(PaletteKind.AlternateInsideBorder) : this.alternateInsideColor; }
+			set { this.alternateInsideColor = value; this.InvalidateGauge(); }
+		}
+
 		internal abstract IMetaDataBorder GetMetaData();
 
 		/// <summary>

@@ -67,9 +67,9 @@ namespace DravoTec.WinForms.Gauge
 			xq = 1f;
 
 			xn = new LinearStripCollection(this);
-			xn.RootNode.e();
+			xn.RootNode.AssignRecommendedId();
 
-			// The strip collection node is inserted at child index 0 of the root's g() node and
+			// The strip collection node is inserted at child index 0 of the root node and
 			// registered with the graphical base layer.
 			RootNode.Children.Insert(0, (GaugeItem)xn.CollectionNode);
 			GraphicalBaseLayer.AddChild(xn.CollectionNode);
@@ -94,21 +94,21 @@ namespace DravoTec.WinForms.Gauge
 		private RectangleF GetScaleRectangle(Scale.LayoutContext parameters)
 		{
 			PointF scaleLocation = GetScaleLocation(parameters);
-			SizeF scaleSize = parameters.h().Size;
+			SizeF scaleSize = parameters.Bounds.Size;
 			return new RectangleF(scaleLocation, scaleSize);
 		}
 
 		private PointF GetScaleLocation(LayoutContext parameters)
 		{
-			RectangleF targetBounds = parameters.h();
+			RectangleF targetBounds = parameters.Bounds;
 
 			if (Layout.Target == LayoutTarget.AnchorPoint)
 				return new PointF(targetBounds.X, targetBounds.Y);
 
 			ContentAlignment myLabelAlignment = m();
 
-			RectangleF labelBounds = parameters.c().f();
-			RectangleF engineBounds = parameters.a().f();
+			RectangleF labelBounds = parameters.LabelSegments.GetBounds();
+			RectangleF engineBounds = parameters.EngineSegments.GetBounds();
 			RectangleF scaleBounds = TranslatedBounds;
 
 			float x = 0;
@@ -189,7 +189,7 @@ namespace DravoTec.WinForms.Gauge
 
 				default:
 
-					RectangleF labelBounds = parameters.c().f();
+					RectangleF labelBounds = parameters.LabelSegments.GetBounds();
 					float x = labelBounds.X;
 
 					switch (myLabelAlignment)
@@ -215,7 +215,7 @@ namespace DravoTec.WinForms.Gauge
 
 		private void LayoutTicks(LayoutContext parameters)
 		{
-			TreeNodeList segments = parameters.j();
+			TreeNodeList segments = parameters.Segments;
 
 			// Only the first and last segments can overhang the ends of the scale, so the inner
 			// ones are not checked.
@@ -228,23 +228,23 @@ namespace DravoTec.WinForms.Gauge
 			if (tick == null)
 				return;
 
-			LabelHitZoneTarget tickTarget = (LabelHitZoneTarget)tick.c();
+			LabelHitZoneTarget tickTarget = (LabelHitZoneTarget)tick.GetTarget();
 
 			// Skips the label when an offset has already been recorded for this value.
-			if (parameters.i().b(tickTarget.Value))
+			if (parameters.Labels.HasOffset(tickTarget.Value))
 				return;
 
 			RectangleF scaleBounds = GetScaleRectangle(parameters);
 
 			// Ends whose label is wholly inside, or that do not reach the scale rectangle at all,
 			// need no offset.
-			if (tick.f(scaleBounds) || !tick.e(scaleBounds))
+			if (tick.IsInside(scaleBounds) || !tick.Overlaps(scaleBounds))
 				return;
 
-			RectangleF tickBounds = tick.c(scaleBounds, LayerFlags.Dirty);
+			RectangleF tickBounds = tick.GetOverhang(scaleBounds, LayerFlags.Dirty);
 			// Far-end ticks get a negative offset so the label is pulled back inside the scale
 			// from the right.
-			float offset = tickBounds.Width / tick.h();
+			float offset = tickBounds.Width / tick.Bounds.Width;
 
 			if (tickAlignment == StringAlignment.Far)
 				offset *= -1;
@@ -256,13 +256,13 @@ namespace DravoTec.WinForms.Gauge
 			// Only an overhang of at most half a unit is recorded for this label value. Larger
 			// ones are left alone.
 			if (Math.Abs(roundedOffset) <= .5)
-				parameters.i().a(tickTarget.Value, offset);
+				parameters.Labels.SetOffset(tickTarget.Value, offset);
 		}
 
 		private void ResolveBorderCollisions(LayoutContext parameters)
 		{
 			RectangleF scaleBounds = GetScaleRectangle(parameters);
-			TreeNodeList segments = parameters.j();
+			TreeNodeList segments = parameters.Segments;
 			ArrayList collidingSections = new ArrayList();
 
 			// First pass collects the base sections whose labels collide with the border past the
@@ -270,13 +270,13 @@ namespace DravoTec.WinForms.Gauge
 			// so a section's labels are treated together.
 			foreach (StripSegment segment in segments)
 			{
-				if (!segment.d())
+				if (!segment.IsValid())
 					continue;
 
-				if (segment.b(scaleBounds, GaugeSettings.GetInstance().GetToleranceWithBorderCollidingInPercent()))
+				if (segment.IsInside(scaleBounds, GaugeSettings.GetInstance().GetToleranceWithBorderCollidingInPercent()))
 					continue;
 
-				LabelHitZoneTarget target = (LabelHitZoneTarget)segment.c();
+				LabelHitZoneTarget target = (LabelHitZoneTarget)segment.GetTarget();
 				collidingSections.Add(target.LabeledObject.RelatedBaseSection);
 			}
 
@@ -285,18 +285,18 @@ namespace DravoTec.WinForms.Gauge
 
 			foreach (StripSegment segment in segments)
 			{
-				// This pass stops at the first segment that fails d(), where the first pass only
+				// This pass stops at the first segment that fails IsValid(), where the first pass only
 				// skips it.
-				if (!segment.d())
+				if (!segment.IsValid())
 					break;
 
-				LabelHitZoneTarget target = (LabelHitZoneTarget)segment.c();
+				LabelHitZoneTarget target = (LabelHitZoneTarget)segment.GetTarget();
 
 				foreach (BaseSection section in collidingSections)
 				{
 					if (target.LabeledObject.RelatedBaseSection == section)
 					{
-						segment.f();
+						segment.Hide();
 						break;
 					}
 				}
@@ -306,8 +306,8 @@ namespace DravoTec.WinForms.Gauge
 		private void LayoutLabels(LayoutContext parameters)
 		{
 			RectangleF scaleBounds = GetScaleRectangle(parameters);
-			TreeNodeList segments = parameters.j();
-			LabelCollection labels = parameters.i();
+			TreeNodeList segments = parameters.Segments;
+			LabelCollection labels = parameters.Labels;
 
 			// Starts at 1 (no shrinking) and only ever falls, so all labels share the smallest
 			// positive ratio found.
@@ -315,19 +315,19 @@ namespace DravoTec.WinForms.Gauge
 
 			foreach (StripSegment segment in segments)
 			{
-				if (!segment.d())
+				if (!segment.IsValid())
 					continue;
 
-				if (scaleBounds.Contains(segment.a()))
+				if (scaleBounds.Contains(segment.Bounds))
 					continue;
 
 				LayerFlags flags = LayerFlags.None;
 
-				// End segments use only the cached ratio, and only when g() reports it applies.
+				// End segments use only the cached ratio, and only when OverhangsVertically reports it applies.
 				// Inner segments combine both ratios.
 				if (segment == segments.First || segment == segments.Last)
 				{
-					if (segment.g(scaleBounds))
+					if (segment.OverhangsVertically(scaleBounds))
 						flags = LayerFlags.Cached;
 				}
 				else
@@ -338,10 +338,10 @@ namespace DravoTec.WinForms.Gauge
 				if (flags == LayerFlags.None)
 					continue;
 
-				RectangleF segmentBounds = segment.c(scaleBounds, flags);
+				RectangleF segmentBounds = segment.GetOverhang(scaleBounds, flags);
 				float factor = 1f;
-				float cachedRatio = segment.c(segmentBounds);
-				float dirtyRatio = segment.d(segmentBounds);
+				float cachedRatio = segment.GetVerticalRatio(segmentBounds);
+				float dirtyRatio = segment.GetHorizontalRatio(segmentBounds);
 
 				switch (flags)
 				{
@@ -373,7 +373,7 @@ namespace DravoTec.WinForms.Gauge
 					offsetFactor = SJ.Min(offsetFactor, factor);
 			}
 
-			labels.a(offsetFactor);
+			labels.SetSizeFactor(offsetFactor);
 		}
 
 		/// <exclude/>
@@ -383,13 +383,13 @@ namespace DravoTec.WinForms.Gauge
 
 			// Label shrinking runs before tick offsets, and border collisions are settled before
 			// the final anchor position is set.
-			if (!parameters.f())
+			if (!parameters.HasFixedLabels)
 			{
 				LayoutLabels(parameters);
 				LayoutTicks(parameters);
 			}
 
-			if (parameters.e())
+			if (parameters.IsPositioning)
 			{
 				ResolveBorderCollisions(parameters);
 				SetPosition(parameters);

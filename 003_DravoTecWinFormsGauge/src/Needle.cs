@@ -168,6 +168,31 @@ namespace DravoTec.WinForms.Gauge {
             get { return new MaskTypes[2] { MaskTypes.Color, MaskTypes.CapColor }; }
         }
 
+        /// <summary>
+        /// Builds the node of the needle: the image of the needle style, as long as Size (1 is
+        /// the scale's radius), from the centre of the scale towards the angle of the shown value.
+        /// </summary>
+        internal override void UpdateTreeNodes(object sender, Tree.RenderEventArgs args) {
+            base.UpdateTreeNodes(sender, args);
+            // Old nodes are cleared first, so a hidden needle leaves nothing of an earlier build.
+            this.RootNode.Children.Clear();
+            Scale scale = this.RelatedScale;
+            if (!this.Visible || scale == null || this.RelatedGauge == null)
+                return;
+            Tree.GaugeTreeNode shape = this.RelatedGauge.Cache.FindNode(ResourceLibrary.Current.GetMetaData(this.NeedleStyle).Image);
+            SizeF imageSize = shape.GetSize();
+            if (imageSize.Height <= 0f)
+                return;
+            Tree.VectorGaugeNode node = new Tree.VectorGaugeNode((HitDetection.IHitTestTarget)this, this, shape);
+            // Turned to the value's angle, moved out by half its length so that its foot is on
+            // the centre, and laid along that direction (the image stands upright).
+            ((Tree.GaugeItem)node).Add(new Tree.RadialPoint(0f, scale.PositionFromValue(this.DisplayedNumericalValue)));
+            ((Tree.GaugeItem)node).Add(new PointF(this.Size / 2f, 0f));
+            ((Tree.GaugeItem)node).Add(new Tree.RadialPoint(0f, -90f));
+            ((Tree.GaugeItem)node).SetScaleFactor(this.Size / imageSize.Height);
+            this.RootNode.Children.Add((Tree.IPositionable)node);
+        }
+
         internal override bool SupportSubHitZone {
             get {
                 return true;

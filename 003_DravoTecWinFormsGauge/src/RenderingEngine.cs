@@ -160,6 +160,46 @@ namespace DravoTec.WinForms.Gauge
 			this.SetSizeNotifier(null);
 		}
 
+		/// <summary>
+		/// True while the surface has no room to draw in, so the tree is not painted.
+		/// </summary>
+		public bool IsEmpty()
+		{
+			Size size = this.GetSize();
+			return size.Width <= 0 || size.Height <= 0;
+		}
+
+		/// <summary>
+		/// The length of a horizontal distance of the gauge's units on the surface; the sign is
+		/// lost.
+		/// </summary>
+		public float ComputeHorizontalDistance(float size)
+		{
+			IGaugeElement current = this.GetElement();
+			return current != null ? current.ComputeHorizontalDistance(size) : Math.Abs(size);
+		}
+
+		private RectangleF? anchorRect;
+
+		/// <summary>
+		/// The rectangle labels and titles are anchored to: the display bounds of the gauge,
+		/// held until ReleaseAnchorRect.
+		/// </summary>
+		public RectangleF GetAnchorRect()
+		{
+			if (!this.anchorRect.HasValue)
+			{
+				IGaugeElement current = this.GetElement();
+				this.anchorRect = current != null ? current.ComputeDisplayBounds() : new RectangleF(PointF.Empty, this.GetSize());
+			}
+			return this.anchorRect.Value;
+		}
+
+		public void ReleaseAnchorRect()
+		{
+			this.anchorRect = null;
+		}
+
 		public Orientation GetOrientation()
 		{
 			return this.Orientation;

@@ -173,6 +173,12 @@ namespace DravoTec.WinForms.Gauge
 			return (IMetaDataFiller)(this.GetCached(key) ?? this.SetCached(key, new MetaDataFiller(style.Name + ".Left", style.Name, style.Name + ".Right")));
 		}
 
+		public MetaDataNeedle GetMetaData(NeedleStyle style)
+		{
+			string key = "Needle:" + style.Name;
+			return (MetaDataNeedle)(this.GetCached(key) ?? this.SetCached(key, new MetaDataNeedle(style.Name)));
+		}
+
 		public MetaDataRadialCap GetMetaData(RadialCapStyle style)
 		{
 			string key = "RadialCap:" + style.Name;

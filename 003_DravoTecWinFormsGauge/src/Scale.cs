@@ -367,6 +367,58 @@ namespace DravoTec.WinForms.Gauge
 			{
 				get { return this.segments; }
 			}
+
+			private readonly TreeNodeList labelSegments = new TreeNodeList();
+
+			private readonly TreeNodeList engineSegments = new TreeNodeList();
+
+			private readonly LabelCollection labels = new LabelCollection();
+
+			private bool hasFixedLabels;
+
+			private bool isPositioning = true;
+
+			/// <summary>
+			/// The placed labels of the scale.
+			/// </summary>
+			public TreeNodeList LabelSegments
+			{
+				get { return this.labelSegments; }
+			}
+
+			/// <summary>
+			/// The placed parts of the scale itself (its band and tickmarks).
+			/// </summary>
+			public TreeNodeList EngineSegments
+			{
+				get { return this.engineSegments; }
+			}
+
+			/// <summary>
+			/// The labels of the scale with the shifts and the shrink factor the layout gives them.
+			/// </summary>
+			public LabelCollection Labels
+			{
+				get { return this.labels; }
+			}
+
+			/// <summary>
+			/// True when the labels keep their size and place (no shrinking, no shifting).
+			/// </summary>
+			public bool HasFixedLabels
+			{
+				get { return this.hasFixedLabels; }
+				set { this.hasFixedLabels = value; }
+			}
+
+			/// <summary>
+			/// True when the scale is also positioned in this pass.
+			/// </summary>
+			public bool IsPositioning
+			{
+				get { return this.isPositioning; }
+				set { this.isPositioning = value; }
+			}
 		}
 
 		#endregion

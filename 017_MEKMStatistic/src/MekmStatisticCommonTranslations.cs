@@ -26,5 +26,14 @@ namespace MEKMStatistic
 
         [Translation("Betriebszeitzähler")]
         public static readonly string RuntimeCountersName;
+
+        /// <summary>
+        /// Called for every TransObject on a language change (PreTranslateAllTransObjects shows a
+        /// message box where it is missing).
+        /// </summary>
+        public static void PreTranslate()
+        {
+            TranslateTransObject(typeof(MekmStatisticCommonTranslations));
+        }
     }
 }

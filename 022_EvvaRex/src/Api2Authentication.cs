@@ -56,18 +56,16 @@ namespace EvvaRex
                 if (dgUser.SwLoginLockedUntil > Api2.Data.Database.Dsys.GetServerDate())
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.login_failed, "Ihr Zugang ist gesperrt!", "Your access is locked!").ToJsonResponse();
 
-                // A user with a password needs the program's password check, which this server does
-                // not have: the login is refused rather than let through.
-                if (dgUser.HasPassword)
+                // A user with a password logs in only with his current password.
+                if (dgUser.HasPassword && !Api2.Data.Database.DsysPassword.CheckPassword(user.UserID, login.password ?? ""))
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.login_failed).ToJsonResponse();
 
                 Api2.Data.Dg.SetUserLoginTryCount(user.UserID, 0);
 
-                // The user's language (a name of the database languages) gives the language number.
-                string userLanguage = user.IsNull("Language") ? "" : user.Language.ToLower();
-                int languageNr = Math.Max(0, Array.IndexOf(MekmDatabaseSettings.DatabaseSettins.Language.LanguageNamesToLower, userLanguage));
+                // The user's language number (an index of the database languages).
+                int languageNr = user.IsNull("Language") ? 0 : user.Language;
 
-                var restUser = new RestUser(user.UserID, Request.UserHostAddress, languageCode, languageNr, user.Firstname, user.Lastname, user.IsSwUserApi, user.IsSwUserSoftware);
+                var restUser = new RestUser(user.UserID, Request.UserHostAddress, languageCode, languageNr, user.XFirstname, user.XLastname, user.IsSwUserApi, user.IsSwUserSoftware);
 
                 using (MekmDt.ManualStep step = Api2.Data.Dt.AddManualStep(user.UserID, MekmDt.TraceActions.Login, MekmDt.Tables.SoftwareUser))
                 {
@@ -83,9 +81,7 @@ namespace EvvaRex
         /// </summary>
         static string FullName(DataSetMekm3.UsersRow row)
         {
-            string first = row.IsNull("Firstname") ? "" : row.Firstname;
-            string last = row.IsNull("Lastname") ? "" : row.Lastname;
-            return string.IsNullOrWhiteSpace(first) || string.IsNullOrWhiteSpace(last) ? first + last : first + " " + last;
+            return row.XFirstNameLastName;
         }
     }
 }

@@ -75,7 +75,7 @@ namespace EvvaRex
 
         public MekmDoc Doc => Database.Doc;
 
-        public MekmDstat Dstat => Database.Dstat;
+        public TaldaTia Dstat => Database.Dstat;
 
         public MekmDxServiceCall DxServiceCall => Database.DxServiceCall;
 

@@ -181,8 +181,8 @@ namespace EvvaRex
                     int empl = empls.Length;
                     int docs = Api2.Data.Doc.CountDocuments(moduleId, TreeTypes.ModulesTree);
                     bool stat = Api2.Data.Dstat.StatistikDataExists(modul.ModulNr);
-                    int dstd = Api2.Data.Dx.CountBtrByModulID(modul.ModulID);
-                    int log = Api2.Data.Dx.CountLogByModulID(modul.ModulID);
+                    long dstd = Api2.Data.Dx.CountBtrByModulID(modul.ModulID);
+                    long log = Api2.Data.Dx.CountLogByModulID(modul.ModulID);
                     // Any single kind of remaining data is enough to refuse. The message lists
                     // only the kinds that are present.
                     if (empl > 0 || docs > 0 || stat || dstd > 0 || log > 0)
@@ -219,7 +219,7 @@ namespace EvvaRex
 
                 // Dependent data is removed before the links and the module flag, so the module
                 // stays visible as long as any of it remains.
-                Api2.Data.Doc.DeleteAllDocuments(moduleId, DocumentTypes.Document, userId);
+                Api2.Data.Doc.DeleteAllDocuments(moduleId, DocumentTypes.ModulesTree, userId);
                 Api2.Data.Dstat.DeleteModulStatistics(null, modul.ModulID, modul.ModulNr);
                 Api2.Data.Dx.DeleteModul(modul.ModulID);
                 // Each call removes at most 1000 rows and returns how many it removed. The loop

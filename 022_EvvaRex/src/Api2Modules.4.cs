@@ -151,7 +151,7 @@ namespace EvvaRex
                     list.Add(
                         new ModuleAlarm(
                             "UVV" + (i + 1),
-                            ModuleAlarmType.AlarmTypeEnum.Uvv,
+                            ModuleAlarmType.AlarmTypeEnum.time,
                             MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
                             apr,
                             nextAlarm.Year > 2000 ? (DbAlarmLevel?)dxModulesStateRow?.GetUvvAlarmState(i) : null,
@@ -181,7 +181,7 @@ namespace EvvaRex
                     list.Add(
                         new ModuleAlarm(
                             "BTR" + (i + 1),
-                            MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.BtrMain : ModuleAlarmType.AlarmTypeEnum.BtrRe,
+                            MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.operatingHoursLogin : ModuleAlarmType.AlarmTypeEnum.operatingHoursUsed,
                             MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
                             apr,
                             nextAlarm > 0 ? (DbAlarmLevel?)dxModulesStateBtrRow?.GetBtrAlarmState((int) i) : null,
@@ -279,7 +279,7 @@ namespace EvvaRex
                     return new ModuleAlarm
                     (
                         "UVV" + (i+1),
-                        ModuleAlarmType.AlarmTypeEnum.Uvv,
+                        ModuleAlarmType.AlarmTypeEnum.time,
                         MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i],
                         apr,
                         nextAlarm.Year > 2000 ? (DbAlarmLevel?)dxModulesStateRow?.GetUvvAlarmState(i) : null,
@@ -317,7 +317,7 @@ namespace EvvaRex
                     return new ModuleAlarm
                     (
                         "BTR" + (i + 1),
-                        MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.BtrMain : ModuleAlarmType.AlarmTypeEnum.BtrRe,
+                        MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.operatingHoursLogin : ModuleAlarmType.AlarmTypeEnum.operatingHoursUsed,
                         MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i],
                         apr,
                         nextAlarm > 0 ? (DbAlarmLevel?)dxModulesStateBtrRow?.GetBtrAlarmState(i) : null,

@@ -40,12 +40,12 @@ namespace EvvaRex
             Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, Globals.NullDate);
 
             // The module exists if any non-deleted link exists. Viewing is allowed if the caller's
-            // rights in at least one linked scope exceed VAllenVerboten, and the loop stops at the
+            // rights in at least one linked scope exceed zero, and the loop stops at the
             // first such scope.
             foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
             {
                 moduleExists = true;
-                if (rights.FindByScopeID(modLink.Scope).CommcenterView > Rights.WAPersRights.VAllenVerboten)
+                if (rights.FindByScopeID(modLink.Scope).CommcenterView > 0)
                 {
                     rightToView = true;
                     break;
@@ -127,7 +127,7 @@ namespace EvvaRex
             foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
             {
                 moduleExists = true;
-                if (rights.FindByScopeID(modLink.Scope).CommcenterView > Rights.WAPersRights.VAllenVerboten)
+                if (rights.FindByScopeID(modLink.Scope).CommcenterView > 0)
                 {
                     rightToView = true;
                     break;
@@ -212,7 +212,7 @@ namespace EvvaRex
                 if (!string.IsNullOrWhiteSpace(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]))
                 {
                     // A BTR type of 0 means hours, and every other value means impact.
-                    alarmTypes.Add(new ModuleAlarmType("BTR" + (i + 1), ((ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0) ? ModuleAlarmType.AlarmTypeEnum.hours : ModuleAlarmType.AlarmTypeEnum.impact), ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
+                    alarmTypes.Add(new ModuleAlarmType("BTR" + (i + 1), ((ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0) ? ModuleAlarmType.AlarmTypeEnum.operatingHoursLogin : ModuleAlarmType.AlarmTypeEnum.operatingHoursUsed), ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i]));
                 }
             }
 
@@ -267,17 +267,17 @@ namespace EvvaRex
                 -12,
                 (Row != null)
                 ? ((Row.LoadSensorThreshold == Globals.LoadSensorThreshold_Long)
-                ? ModuleSettings.Api2LoadSensorTypes.far
-                : ModuleSettings.Api2LoadSensorTypes.close).ToString() : null,
+                ? ModuleSettings.Api2LoadSensorTypes.longFork
+                : ModuleSettings.Api2LoadSensorTypes.regularFork).ToString() : null,
                 "LoadSensorFork",
-                typeCode: string.Join("\n", Enum.GetNames(typeof(ModuleSettings.Api2LoadSensorTypes)))));
+                list: string.Join("\n", Enum.GetNames(typeof(ModuleSettings.Api2LoadSensorTypes)))));
 
             result.Add(new ModuleData(
                 lang,
                 -11,
                 ((ModuleSettings.Api2Modultypes?)Row?.ModulType)?.ToString(),
                 "modulType",
-                typeCode: string.Join("\n", Enum.GetNames(typeof(ModuleSettings.Api2Modultypes)))));
+                list: string.Join("\n", Enum.GetNames(typeof(ModuleSettings.Api2Modultypes)))));
 
             result.Add(new ModuleData(lang, -10, Row?.VDIMode.ToString(), "vdiMode"));
 
@@ -286,7 +286,7 @@ namespace EvvaRex
                 -9,
                 ((ModuleSettings.Api2DriveTypes?)Row?.DriveType)?.ToString(),
                 "driveType",
-                typeCode: string.Join("\n", Enum.GetNames(typeof(ModuleSettings.Api2DriveTypes)))));
+                list: string.Join("\n", Enum.GetNames(typeof(ModuleSettings.Api2DriveTypes)))));
 
             result.Add(new ModuleData(lang, -8, Row?.ProfileGuid.ToString(), "moduleProfile"));
             result.Add(new ModuleData(lang, -7, Row?.CrashProfileGuid.ToString(), "crashProfile"));

@@ -69,7 +69,7 @@ namespace EvvaRex
 
 				// With no rights row for the scope, the right falls back to its default, which the
 				// zero check below rejects.
-				var right = actualRights.FindByScopeID(scope)?.ModulesMove ?? default(ValsaRa.MekmDt.rights);
+				var right = actualRights.FindByScopeID(scope)?.ModulesMove ?? default(byte);
 
 				if (right == 0) return new Api2Response(lc, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
@@ -156,7 +156,7 @@ namespace EvvaRex
 				if (parentId == Guid.Empty)
 				{
 					// Parent is root
-					var right = actualRights.FindByScopeID(Guid.Empty)?.ModulesAdd ?? default(rights);
+					var right = actualRights.FindByScopeID(Guid.Empty)?.ModulesAdd ?? default(byte);
 					if (right == 0)
 					{
 						return new Api2Response(((RestUser)Context.CurrentUser).languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
@@ -173,7 +173,7 @@ namespace EvvaRex
 					// The new group inherits its parent's scope; under the root it keeps
 					// Guid.Empty.
 					scope = parent.Scope;
-					var right = actualRights.FindByScopeID(scope)?.ModulesAdd ?? default(rights);
+					var right = actualRights.FindByScopeID(scope)?.ModulesAdd ?? default(byte);
 					if (right == 0)
 					{
 						return new Api2Response(((RestUser)Context.CurrentUser).languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
@@ -249,7 +249,7 @@ namespace EvvaRex
 				}
 
 				var actualRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
-				var right = actualRights.FindByScopeID(row.Scope)?.ModulesDelete ?? default(rights);
+				var right = actualRights.FindByScopeID(row.Scope)?.ModulesDelete ?? default(byte);
 				if (right == 0)
 				{
 					return new Api2Response(((RestUser)Context.CurrentUser).languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
@@ -274,7 +274,7 @@ namespace EvvaRex
 
 				if (!deleteAll)
 				{
-					int docRowsCount = Api2.Data.Doc.CountDocuments(gid, TreeTypes.directory);
+					int docRowsCount = Api2.Data.Doc.CountDocuments(gid, TreeTypes.ModulesTree);
 					// Three branches pick the message by what is left; with neither documents nor
 					// authorisations it falls through to the delete.
 					if (docRowsCount > 0 && ntRows.Length == 0)
@@ -298,7 +298,7 @@ namespace EvvaRex
 				}
 
 				// ab hier wird gelöscht
-				Api2.Data.Doc.DeleteAllDocuments(gid, DocumentTypes.directory, userId);
+				Api2.Data.Doc.DeleteAllDocuments(gid, DocumentTypes.ModulesTree, userId);
 
 				// Each removed user-group authorisation is traced under one manual delete step for
 				// the calling user.
@@ -356,7 +356,7 @@ namespace EvvaRex
 					}
 
 					var actualRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
-					var right = actualRights.FindByScopeID(row.Scope)?.ModulesEdit ?? default(rights);
+					var right = actualRights.FindByScopeID(row.Scope)?.ModulesEdit ?? default(byte);
 					if (right == 0) return new Api2Response(((RestUser)Context.CurrentUser).languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
 					var ndfs = this.Bind<NewDataField[]>();

@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using static MEKM3.Globals;
+using MEKM3.Remote.Client;
 
 namespace EvvaRex
 {

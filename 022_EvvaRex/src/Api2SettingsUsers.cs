@@ -187,9 +187,9 @@ namespace EvvaRex
                 icon = row.Icon.ToString();
                 // FindByGroupID returns null for a missing parent, so NewElementWithRoot receives
                 // null for top-level groups.
-                parentGroup = Element.NewElementWithRoot(Database.dsLannezo3.UserGroups.FindByGroupID(row.Parent)); // NOTE: might return null when row is root element and has no parent
+                parentGroup = Element.NewElementWithRoot(Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(row.Parent)); // NOTE: might return null when row is root element and has no parent
                 description = row.Description;
-                area = Element.NewElementWithRoot(Database.dsLannezo3.ScopesReadonly.FindByScopeID(row.Scope));
+                area = Element.NewElementWithRoot(Api2.Data.Database.dsLannezo3.ScopesReadonly.FindByScopeID(row.Scope));
                 isArea = row.IsScope;
             }
 

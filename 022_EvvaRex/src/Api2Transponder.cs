@@ -82,7 +82,7 @@ namespace EvvaRex
 			}
 
 			// Transponder Master
-			if (lTransponderId == LannezoHybrid.Hybrid.PcMasterTransponder)
+			if (lTransponderId == MekmHybrid.Hybrid.PcMasterTransponder)
 			{
 				// Built-in transponders are answered before any database access and without
 				// checking assignments or the filter date.
@@ -90,19 +90,19 @@ namespace EvvaRex
 			}
 
 			// Transponder App-Master
-			if (lTransponderId == LannezoHybrid.Hybrid.AppMasterTransponder)
+			if (lTransponderId == MekmHybrid.Hybrid.AppMasterTransponder)
 			{
 				return new Element(MekmGuids.GuidAppMaster, MekmTranslator.CommonTranslations.EasyReport, MekmGuids.GuidAppMasterIcon.ToString());
 			}
 
 			// Transponder Standardmonteur
-			if (lTransponderId == LannezoHybrid.Hybrid.Transponder0815)
+			if (lTransponderId == MekmHybrid.Hybrid.Transponder0815)
 			{
 				return new Element(MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.MekmMonteur0815, MekmGuids.Guid0815TransponderIcon.ToString());
 			}
 
 			// Transponder 115er
-			if (lTransponderId == LannezoHybrid.Hybrid.Transponder115)
+			if (lTransponderId == MekmHybrid.Hybrid.Transponder115)
 			{
 				return new Element(MekmGuids.Guid115Transponder, MekmTranslator.CommonTranslations.Transponder115, MekmGuids.Guid115TransponderIcon.ToString());
 			}

@@ -46,16 +46,16 @@ namespace EvvaRex {
             // These fixed system transponders are answered with a built-in element and never reach
             // the user tables. They have to be checked before the lookups, or they would come back
             // as not found.
-            if (lTransponder == LannezoHybrid.Hybrid.PcMasterTransponder) {
+            if (lTransponder == MekmHybrid.Hybrid.PcMasterTransponder) {
                 return new Element(MEKM3.MekmGuids.GuidPcMaster, "LANNEZO", MEKM3.MekmGuids.GuidPcMasterIcon.ToString());
             }
-            if (lTransponder == LannezoHybrid.Hybrid.AppMasterTransponder) {
+            if (lTransponder == MekmHybrid.Hybrid.AppMasterTransponder) {
                 return new Element(MEKM3.MekmGuids.GuidAppMaster, MekmTranslator.CommonTranslations.EasyReport, MEKM3.MekmGuids.GuidAppMasterIcon.ToString());
             }
-            if (lTransponder == LannezoHybrid.Hybrid.Transponder0815) {
+            if (lTransponder == MekmHybrid.Hybrid.Transponder0815) {
                 return new Element(MEKM3.MekmGuids.Guid0815Transponder, MekmTranslator.CommonTranslations.MekmMonteur0815, MEKM3.MekmGuids.Guid0815TransponderIcon.ToString());
             }
-            if (lTransponder == LannezoHybrid.Hybrid.Transponder115) {
+            if (lTransponder == MekmHybrid.Hybrid.Transponder115) {
                 return new Element(MEKM3.MekmGuids.Guid115Transponder, MekmTranslator.CommonTranslations.Transponder115, MEKM3.MekmGuids.Guid115TransponderIcon.ToString());
             }
             // Every read of the shared dataset happens under syncConnection, because FillUITable
@@ -278,7 +278,7 @@ namespace EvvaRex {
                 // Documents and battery statistics are removed first. After that, permissions,
                 // class memberships and links are removed, and each step is saved with its own
                 // Update.
-                Api2.Data.Doc.DeleteAllDocuments(key1, DocumentTypes.User, actualUserId);
+                Api2.Data.Doc.DeleteAllDocuments(key1, DocumentTypes.UsersTree, actualUserId);
                 Api2.Data.Dstat.DeleteUserBatteryStatistics(null, userRow.UserNr);
                 using (ValsaRa.MekmDt.ManualStep ms = Api2.Data.Database.Dt.AddManualStep(actualUserId, ValsaRa.MekmDt.TraceActions.UpdateUserState, ValsaRa.MekmDt.Tables.nmModulUser)) {
                     // Each removed permission is traced and copied into nmModulUserDeleted before

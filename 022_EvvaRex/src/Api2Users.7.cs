@@ -51,7 +51,7 @@ namespace EvvaRex
                     // The caller needs edit rights in every scope the person is linked to. A right
                     // in only one of their areas is not enough.
                     if (
-                        !((RestUser)Context.CurrentUser).ActualScopeRights.HaRightForAllScopes(SoftwareUser.ScopeRightNames.scopeUsersEdit,
+                        !((RestUser)Context.CurrentUser).ActualScopeRights.HaRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEdit,
                         Api2.Data.Database.dsMekm3.UserLinks.GetScopes(userId).ToArray()))
                     {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights);
@@ -459,7 +459,7 @@ namespace EvvaRex
                 // delete. The three branches differ only in which counts the message reports.
                 if(!deleteAll)
                 {
-                    int docCount = Api2.Data.Doc.CountDocuments(groupId, TreeTypes.UserGroup);
+                    int docCount = Api2.Data.Doc.CountDocuments(groupId, TreeTypes.UsersTree);
                     if(docCount > 0 && grps.Length == 0)
                     {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_empty,
@@ -490,7 +490,7 @@ namespace EvvaRex
 
                 // This runs in every case that reaches it. Without deleteAll, the checks above
                 // have already ensured there are no documents to remove.
-                Api2.Data.Doc.DeleteAllDocuments(groupId, DocumentTypes.UserGroup, actUserId);
+                Api2.Data.Doc.DeleteAllDocuments(groupId, DocumentTypes.UsersTree, actUserId);
 
                 // Each removed authorisation is traced under the caller inside one manual step,
                 // before its row is marked deleted.

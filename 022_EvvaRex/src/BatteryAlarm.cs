@@ -42,10 +42,10 @@ namespace EvvaRex
       if(!dbAlarmLevel.HasValue) { alarmState = AlarmStateEnum.inactive; return ; }
       switch(dbAlarmLevel.Value)
       {
-        case ValsaRa.DbAlarmLevel.active_no_check: return;
-        case ValsaRa.DbAlarmLevel.warning: alarmState = AlarmStateEnum.warning; return;
-        case ValsaRa.DbAlarmLevel.alarm: alarmState = AlarmStateEnum.alarm; return;
-        case ValsaRa.DbAlarmLevel.alarm_overdue: alarmState = AlarmStateEnum.overdue; return;
+        case ValsaRa.DbAlarmLevel.Inactive: return;
+        case ValsaRa.DbAlarmLevel.Warning: alarmState = AlarmStateEnum.warning; return;
+        case ValsaRa.DbAlarmLevel.Alarm: alarmState = AlarmStateEnum.alarm; return;
+        case ValsaRa.DbAlarmLevel.Overdue: alarmState = AlarmStateEnum.overdue; return;
         default: break;
       }
       alarmState = AlarmStateEnum.ok;

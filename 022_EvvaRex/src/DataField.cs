@@ -44,7 +44,7 @@ namespace EvvaRex
 		{
 		}
 
-		public DataField(string language, DataTable table, int pos, string value, string id, string name, Api2IdFieldTypes isIdField, string list)
+		public DataField(string language, DataTable table, int pos, string value, string id, string name, Api2IdFieldTypes isIdField, string list = null)
 		{
 			this.pos = pos;
 			this.id = id;

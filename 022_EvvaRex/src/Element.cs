@@ -262,7 +262,7 @@ namespace EvvaRex
 			{
 				return null;
 			}
-			return new Element(id, row.XName, row.XIcon);
+			return new Element(id, row.XName, row.XIcon.ToString());
 		}
 
 		/// <summary>

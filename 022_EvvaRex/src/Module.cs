@@ -178,7 +178,7 @@ namespace EvvaRex
                                     // An alarm state is given only when the next due time is after
                                     // the year 2000. Earlier values count as unset, so the level
                                     // is null.
-                                    alarms.Add(new ModuleAlarm("UVV" + (i + 1), ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_UVV, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i], profile, timestamp.Year > 2000 ? (DbAlarmLevel?)stateUvv.GetUvvAlarmState(i) : null, timestamp));
+                                    alarms.Add(new ModuleAlarm("UVV" + (i + 1), ModuleAlarmType.AlarmTypeEnum.time, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i], profile, timestamp.Year > 2000 ? (DbAlarmLevel?)stateUvv.GetUvvAlarmState(i) : null, timestamp));
                                 }
                             }
                         }
@@ -202,7 +202,7 @@ namespace EvvaRex
                                     // AlarmType 0 means a battery alarm, and any other value a
                                     // battery life alarm. The state is given only when the
                                     // timestamp is above 0.
-                                    alarms.Add(new ModuleAlarm("BTR" + (i + 1), MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_BATTERY : ModuleAlarmType.AlarmTypeEnum.ALARM_AGENT_BATTERY_LIFE, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i], profile, timestamp > 0 ? (DbAlarmLevel?)stateBtr.GetBtrAlarmState(i) : null, timestamp));
+                                    alarms.Add(new ModuleAlarm("BTR" + (i + 1), MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[i] == 0 ? ModuleAlarmType.AlarmTypeEnum.operatingHoursLogin : ModuleAlarmType.AlarmTypeEnum.operatingHoursUsed, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[i], profile, timestamp > 0 ? (DbAlarmLevel?)stateBtr.GetBtrAlarmState(i) : null, timestamp));
                                 }
                             }
                         }
@@ -245,7 +245,7 @@ namespace EvvaRex
                                 valid = false;
                         // Whether the driver's details may be shown depends on the requester
                         // having ModuleUserView on any scope the user is linked to.
-                        drivingRights.Add(DrivingRight.NewDrivingRight(User, ActualScopeRights.HasRightForAnyScope(SoftwareUser.ScopeRightNames.ModuleUserView, Api2.Data.Database.dsLannezo3.UserLinks.GetScopes(ApiModulUserView.UserID).ToArray()), valid, Language));
+                        drivingRights.Add(DrivingRight.NewDrivingRight(User, ActualScopeRights.HasRightForAnyScope(SoftwareUser.ScopeRightNames.UsersView, Api2.Data.Database.dsLannezo3.UserLinks.GetScopes(ApiModulUserView.UserID).ToArray()), valid, Language));
 
                     }
                 }

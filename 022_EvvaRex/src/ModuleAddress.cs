@@ -24,7 +24,7 @@ namespace EvvaRex
 		{
 		}
 
-		public ModuleAddress(ModulesRow moduleRow, DataSetDx.DxModulesStateRow stateRow)
+		public ModuleAddress(MEKM3.DataSetMekm3.ModulesRow moduleRow, ValsaRa.DataSetDx.DxModulesStateRow stateRow)
 		{
 			if (stateRow != null)
 			{

@@ -44,7 +44,7 @@ namespace EvvaRex
 					};
 					switch (moduleAlarm.alarmType)
 					{
-					case ModuleAlarmType.AlarmTypeEnum.DaysToAlarm:
+					case ModuleAlarmType.AlarmTypeEnum.time:
 						dictionary["enabled"] = moduleAlarm.enabled;
 						if (moduleAlarm.timeWarningThreshold.HasValue)
 						{
@@ -56,8 +56,8 @@ namespace EvvaRex
 							dictionary["timeOverdueThreshold"] = moduleAlarm.timeOverdueThreshold;
 						}
 						break;
-					case ModuleAlarmType.AlarmTypeEnum.MonthsOfUse:
-					case ModuleAlarmType.AlarmTypeEnum.PreChargeTime:
+					case ModuleAlarmType.AlarmTypeEnum.operatingHoursLogin:
+					case ModuleAlarmType.AlarmTypeEnum.operatingHoursUsed:
 						dictionary["enabled"] = moduleAlarm.enabled;
 						if (moduleAlarm.btrWarningThreshold.HasValue)
 						{

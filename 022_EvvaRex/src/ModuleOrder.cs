@@ -44,12 +44,12 @@ namespace EvvaRex
 
         }
 
-		public ModuleOrder(Guid ModulId, int OrderId, OrderGroupTypes OrderGroup, OrderStates orderState, OrderTypes orderType, short Progress, DateTime CreationTime, DateTime? FinishTime, string ErrorText)
+		public ModuleOrder(Guid moduleId, int orderId, OrderGroupTypes orderGroup, OrderStates orderState, OrderTypes type, int progress, DateTime timestamp, DateTime? executionFinishTime, string errorText)
 		{
-			modulId			= ModulId;
-			orderId			= OrderId;
+			modulId			= moduleId;
+			this.orderId	= orderId;
 			// Cast by number, so OrderGroupTypes values must match OrderTypesEnum 1 to 3.
-			type			= (OrderTypesEnum)OrderGroup;
+			this.type		= (OrderTypesEnum)orderGroup;
 			
 			// Collapses internal states into the public ones; Aborted counts as created and
 			// DeliveredAckError as success. Any state not listed becomes error.
@@ -101,20 +101,20 @@ namespace EvvaRex
 			// that start with an underscore.
 			foreach (OrderTypes value in Enum.GetValues(typeof(OrderTypes)))
 			{
-				if (!value.ToString().StartsWith("_") && ((orderType & value) > 0))
+				if (!value.ToString().StartsWith("_") && ((type & value) > 0))
 					content.Add(value);
 			}
 
 			// -1 and -2 mean no progress known; other negative values are reported by magnitude,
 			// so -40 becomes 40.
-			if (Progress == -1 || Progress == -2)
-				progress	= null;
+			if (progress == -1 || progress == -2)
+				this.progress	= null;
 			else
-				progress	= Math.Abs(Progress);
+				this.progress	= Math.Abs(progress);
 
-			this.creationTime	= CreationTime;
-			this.finishTime		= FinishTime;
-			this.errorText		= ErrorText;
+			this.creationTime	= timestamp;
+			this.finishTime		= executionFinishTime;
+			this.errorText		= errorText;
 		}
 	}
 }

@@ -61,14 +61,14 @@ namespace EvvaRex
             this.moduleType = (Api2Modultypes)Row.ModulType;
             this.vdiMode = Row.VDIMode;
             this.driveType = (Api2DriveTypes)Row.DriveType;
-            this.moduleProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(Row.ProfileGuid), ActualScopeRights, ScopeRightNames.ModulProfileRight, Language);
-            this.crashProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(Row.CrashProfile), ActualScopeRights, ScopeRightNames.ModulProfileRight, Language);
-            this.financeProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.FiProfile.FindByID(Row.FinanceProfileGuid), ActualScopeRights, ScopeRightNames.ModulFinanceProfileRight, Language);
-            this.shiftModel = Element.NewElement(Api2.Data.Database.dsLannezo3.ShiftModels.FindByID(Row.ShiftModel), ActualScopeRights, ScopeRightNames.ModulShiftModelRight, Language);
+            this.moduleProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(Row.ProfileGuid), ActualScopeRights, ScopeRightNames.ProfilesView, Language);
+            this.crashProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.Profiles.FindByProfileID(Row.CrashProfile), ActualScopeRights, ScopeRightNames.ProfilesView, Language);
+            this.financeProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.FiProfile.FindByID(Row.FinanceProfileGuid), ActualScopeRights, ScopeRightNames.InvoiceProfilesView, Language);
+            this.shiftModel = Element.NewElement(Api2.Data.Database.dsLannezo3.ShiftModels.FindByID(Row.ShiftModel), ActualScopeRights, ScopeRightNames.ShiftModelsView, Language);
             // Module class, departure control and service partner are built without scope rights
             // or language, unlike the profiles above.
             this.modulClass = Element.NewElement(Api2.Data.DsysConfig.ModulClasses.FindByID(Row.ModulClass));
-            this.kpiProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.KpiProfiles.FindByProfileID(Row.KpiProfileGuid), ActualScopeRights, ScopeRightNames.ModulProfileRight, Language);
+            this.kpiProfile = Element.NewElement(Api2.Data.Database.dsLannezo3.KpiProfiles.FindByProfileID(Row.KpiProfileGuid), ActualScopeRights, ScopeRightNames.ProfilesView, Language);
             this.departureControl = Element.NewElement(Api2.Data.DsysConfig.DepartureControlLists.FindByID(Row.DepartureControlList));
             this.servicePartner = Element.NewElement(Api2.Data.DsysConfig.ServicePartners.FindByID(Row.ServicePartner));
         }

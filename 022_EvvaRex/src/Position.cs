@@ -47,7 +47,7 @@ namespace EvvaRex
                 this.type = PositionTypeEnums.indoor;
                 try
                 {
-                    this.position = DsysAccessPoints.GetAccessPointName(long.Parse(pos.Substring(2), System.Globalization.NumberStyles.HexNumber));
+                    this.position = Api2.Data.Database.DsysAccessPoints.GetAccessPointName(long.Parse(pos.Substring(2), System.Globalization.NumberStyles.HexNumber));
                 }
                 catch
                 {

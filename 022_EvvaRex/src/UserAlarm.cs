@@ -21,14 +21,14 @@ namespace EvvaRex {
         public UserAlarm(string id, string name, MEKM3.DataSetMekm3.UI_AlarmProfilesRow profileRow, DbAlarmLevel? dbAlarmLevel) : base(id, name) {
             if (profileRow != null)
                 alarmProfile = new Element(profileRow.AlarmProfileID, profileRow.Name, profileRow.Icon.ToString());
-            // No level means inactive; DbAlarmLevel.inactive instead leaves alarmState null, and
+            // No level means inactive; DbAlarmLevel.Inactive instead leaves alarmState null, and
             // any unlisted level maps to ok.
             if (!dbAlarmLevel.HasValue) { this.alarmState = AlarmStateEnum.inactive; return; }
             switch (dbAlarmLevel) {
-                case DbAlarmLevel.inactive: break;
-                case DbAlarmLevel.warning: this.alarmState = AlarmStateEnum.warning; break;
-                case DbAlarmLevel.alarm: this.alarmState = AlarmStateEnum.alarm; break;
-                case DbAlarmLevel.overdue: this.alarmState = AlarmStateEnum.overdue; break;
+                case DbAlarmLevel.Inactive: break;
+                case DbAlarmLevel.Warning: this.alarmState = AlarmStateEnum.warning; break;
+                case DbAlarmLevel.Alarm: this.alarmState = AlarmStateEnum.alarm; break;
+                case DbAlarmLevel.Overdue: this.alarmState = AlarmStateEnum.overdue; break;
                 default: this.alarmState = AlarmStateEnum.ok; break;
             }
         }

@@ -16272,9 +16272,9 @@ namespace ValsaRa
         public partial class DbAlarmLastPopupIDDataTable : global::System.Data.TypedTableBase<DbAlarmLastPopupIDRow>
         {
             private global::System.Data.DataColumn columnSwUserAdminID;
-            private global::System.Data.DataColumn columnLastModulPopupID;
-            private global::System.Data.DataColumn columnLastUserPopupID;
-            private global::System.Data.DataColumn columnLastBatteryPopupID;
+            private global::System.Data.DataColumn columnLastModulPopupAlarmID;
+            private global::System.Data.DataColumn columnLastUserPopupAlarmID;
+            private global::System.Data.DataColumn columnLastBatteryPopupAlarmID;
 
             public DbAlarmLastPopupIDDataTable()
             {
@@ -16286,11 +16286,11 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn SwUserAdminIDColumn => this.columnSwUserAdminID;
 
-            public global::System.Data.DataColumn LastModulPopupIDColumn => this.columnLastModulPopupID;
+            public global::System.Data.DataColumn LastModulPopupAlarmIDColumn => this.columnLastModulPopupAlarmID;
 
-            public global::System.Data.DataColumn LastUserPopupIDColumn => this.columnLastUserPopupID;
+            public global::System.Data.DataColumn LastUserPopupAlarmIDColumn => this.columnLastUserPopupAlarmID;
 
-            public global::System.Data.DataColumn LastBatteryPopupIDColumn => this.columnLastBatteryPopupID;
+            public global::System.Data.DataColumn LastBatteryPopupAlarmIDColumn => this.columnLastBatteryPopupAlarmID;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -16310,10 +16310,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DbAlarmLastPopupIDRow AddDbAlarmLastPopupIDRow(global::System.Guid SwUserAdminID, int LastModulPopupID, int LastUserPopupID, int LastBatteryPopupID)
+            public DbAlarmLastPopupIDRow AddDbAlarmLastPopupIDRow(global::System.Guid SwUserAdminID, int LastModulPopupAlarmID, int LastUserPopupAlarmID, int LastBatteryPopupAlarmID)
             {
                 DbAlarmLastPopupIDRow row = (DbAlarmLastPopupIDRow)this.NewRow();
-                row.ItemArray = new object[] { SwUserAdminID, LastModulPopupID, LastUserPopupID, LastBatteryPopupID };
+                row.ItemArray = new object[] { SwUserAdminID, LastModulPopupAlarmID, LastUserPopupAlarmID, LastBatteryPopupAlarmID };
                 this.Rows.Add(row);
                 return row;
             }
@@ -16338,26 +16338,23 @@ namespace ValsaRa
             internal void InitVars()
             {
                 this.columnSwUserAdminID = base.Columns["SwUserAdminID"];
-                this.columnLastModulPopupID = base.Columns["LastModulPopupID"];
-                this.columnLastUserPopupID = base.Columns["LastUserPopupID"];
-                this.columnLastBatteryPopupID = base.Columns["LastBatteryPopupID"];
+                this.columnLastModulPopupAlarmID = base.Columns["LastModulPopupAlarmID"];
+                this.columnLastUserPopupAlarmID = base.Columns["LastUserPopupAlarmID"];
+                this.columnLastBatteryPopupAlarmID = base.Columns["LastBatteryPopupAlarmID"];
             }
 
             private void InitClass()
             {
                 this.columnSwUserAdminID = new global::System.Data.DataColumn("SwUserAdminID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSwUserAdminID);
-                this.columnLastModulPopupID = new global::System.Data.DataColumn("LastModulPopupID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLastModulPopupID);
-                this.columnLastUserPopupID = new global::System.Data.DataColumn("LastUserPopupID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLastUserPopupID);
-                this.columnLastBatteryPopupID = new global::System.Data.DataColumn("LastBatteryPopupID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLastBatteryPopupID);
+                this.columnLastModulPopupAlarmID = new global::System.Data.DataColumn("LastModulPopupAlarmID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastModulPopupAlarmID);
+                this.columnLastUserPopupAlarmID = new global::System.Data.DataColumn("LastUserPopupAlarmID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastUserPopupAlarmID);
+                this.columnLastBatteryPopupAlarmID = new global::System.Data.DataColumn("LastBatteryPopupAlarmID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastBatteryPopupAlarmID);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnSwUserAdminID }, true));
                 this.columnSwUserAdminID.AllowDBNull = false;
-                this.columnLastModulPopupID.AllowDBNull = false;
-                this.columnLastUserPopupID.AllowDBNull = false;
-                this.columnLastBatteryPopupID.AllowDBNull = false;
             }
 
             public DbAlarmLastPopupIDRow NewDbAlarmLastPopupIDRow()
@@ -16436,22 +16433,82 @@ namespace ValsaRa
                 set { this[this.tableDbAlarmLastPopupID.SwUserAdminIDColumn] = value; }
             }
 
-            public int LastModulPopupID
+            public int LastModulPopupAlarmID
             {
-                get { return (int)this[this.tableDbAlarmLastPopupID.LastModulPopupIDColumn]; }
-                set { this[this.tableDbAlarmLastPopupID.LastModulPopupIDColumn] = value; }
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDbAlarmLastPopupID.LastModulPopupAlarmIDColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LastModulPopupAlarmID' in table 'DbAlarmLastPopupID' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDbAlarmLastPopupID.LastModulPopupAlarmIDColumn] = value; }
             }
 
-            public int LastUserPopupID
+            public int LastUserPopupAlarmID
             {
-                get { return (int)this[this.tableDbAlarmLastPopupID.LastUserPopupIDColumn]; }
-                set { this[this.tableDbAlarmLastPopupID.LastUserPopupIDColumn] = value; }
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDbAlarmLastPopupID.LastUserPopupAlarmIDColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LastUserPopupAlarmID' in table 'DbAlarmLastPopupID' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDbAlarmLastPopupID.LastUserPopupAlarmIDColumn] = value; }
             }
 
-            public int LastBatteryPopupID
+            public int LastBatteryPopupAlarmID
             {
-                get { return (int)this[this.tableDbAlarmLastPopupID.LastBatteryPopupIDColumn]; }
-                set { this[this.tableDbAlarmLastPopupID.LastBatteryPopupIDColumn] = value; }
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDbAlarmLastPopupID.LastBatteryPopupAlarmIDColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LastBatteryPopupAlarmID' in table 'DbAlarmLastPopupID' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDbAlarmLastPopupID.LastBatteryPopupAlarmIDColumn] = value; }
+            }
+
+            public bool IsLastModulPopupAlarmIDNull()
+            {
+                return this.IsNull(this.tableDbAlarmLastPopupID.LastModulPopupAlarmIDColumn);
+            }
+
+            public void SetLastModulPopupAlarmIDNull()
+            {
+                this[this.tableDbAlarmLastPopupID.LastModulPopupAlarmIDColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLastUserPopupAlarmIDNull()
+            {
+                return this.IsNull(this.tableDbAlarmLastPopupID.LastUserPopupAlarmIDColumn);
+            }
+
+            public void SetLastUserPopupAlarmIDNull()
+            {
+                this[this.tableDbAlarmLastPopupID.LastUserPopupAlarmIDColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLastBatteryPopupAlarmIDNull()
+            {
+                return this.IsNull(this.tableDbAlarmLastPopupID.LastBatteryPopupAlarmIDColumn);
+            }
+
+            public void SetLastBatteryPopupAlarmIDNull()
+            {
+                this[this.tableDbAlarmLastPopupID.LastBatteryPopupAlarmIDColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -16947,6 +17004,8 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnLastname;
             private global::System.Data.DataColumn columnFirstname;
             private global::System.Data.DataColumn columnkey1;
+            private global::System.Data.DataColumn columnPkNumber;
+            private global::System.Data.DataColumn columnAlarmProfileElektrolyt;
 
             public UsersDataTable()
             {
@@ -16966,6 +17025,10 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn key1Column => this.columnkey1;
 
+            public global::System.Data.DataColumn PkNumberColumn => this.columnPkNumber;
+
+            public global::System.Data.DataColumn AlarmProfileElektrolytColumn => this.columnAlarmProfileElektrolyt;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -16984,10 +17047,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public UsersRow AddUsersRow(global::System.Guid UserID, bool IsBattery, string Lastname, string Firstname, byte[] key1)
+            public UsersRow AddUsersRow(global::System.Guid UserID, bool IsBattery, string Lastname, string Firstname, byte[] key1, string PkNumber, global::System.Guid AlarmProfileElektrolyt)
             {
                 UsersRow row = (UsersRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, IsBattery, Lastname, Firstname, key1 };
+                row.ItemArray = new object[] { UserID, IsBattery, Lastname, Firstname, key1, PkNumber, AlarmProfileElektrolyt };
                 this.Rows.Add(row);
                 return row;
             }
@@ -17016,6 +17079,8 @@ namespace ValsaRa
                 this.columnLastname = base.Columns["Lastname"];
                 this.columnFirstname = base.Columns["Firstname"];
                 this.columnkey1 = base.Columns["key1"];
+                this.columnPkNumber = base.Columns["PkNumber"];
+                this.columnAlarmProfileElektrolyt = base.Columns["AlarmProfileElektrolyt"];
             }
 
             private void InitClass()
@@ -17030,6 +17095,10 @@ namespace ValsaRa
                 base.Columns.Add(this.columnFirstname);
                 this.columnkey1 = new global::System.Data.DataColumn("key1", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnkey1);
+                this.columnPkNumber = new global::System.Data.DataColumn("PkNumber", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPkNumber);
+                this.columnAlarmProfileElektrolyt = new global::System.Data.DataColumn("AlarmProfileElektrolyt", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlarmProfileElektrolyt);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID }, true));
                 this.columnUserID.AllowDBNull = false;
                 this.columnIsBattery.AllowDBNull = false;
@@ -17147,6 +17216,38 @@ namespace ValsaRa
                 set { this[this.tableUsers.key1Column] = value; }
             }
 
+            public string PkNumber
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableUsers.PkNumberColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'PkNumber' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.PkNumberColumn] = value; }
+            }
+
+            public global::System.Guid AlarmProfileElektrolyt
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.Guid)this[this.tableUsers.AlarmProfileElektrolytColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'AlarmProfileElektrolyt' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.AlarmProfileElektrolytColumn] = value; }
+            }
+
             public bool Iskey1Null()
             {
                 return this.IsNull(this.tableUsers.key1Column);
@@ -17155,6 +17256,26 @@ namespace ValsaRa
             public void Setkey1Null()
             {
                 this[this.tableUsers.key1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsPkNumberNull()
+            {
+                return this.IsNull(this.tableUsers.PkNumberColumn);
+            }
+
+            public void SetPkNumberNull()
+            {
+                this[this.tableUsers.PkNumberColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsAlarmProfileElektrolytNull()
+            {
+                return this.IsNull(this.tableUsers.AlarmProfileElektrolytColumn);
+            }
+
+            public void SetAlarmProfileElektrolytNull()
+            {
+                this[this.tableUsers.AlarmProfileElektrolytColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -19085,6 +19206,8 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnIsBattery;
             private global::System.Data.DataColumn columnIsUser;
             private global::System.Data.DataColumn columnIsMaster;
+            private global::System.Data.DataColumn columnUserType;
+            private global::System.Data.DataColumn columnIsGarage;
             private global::System.Data.DataColumn columnLastname;
             private global::System.Data.DataColumn columnFirstname;
             private global::System.Data.DataColumn columnkey1;
@@ -19124,6 +19247,10 @@ namespace ValsaRa
             public global::System.Data.DataColumn IsUserColumn => this.columnIsUser;
 
             public global::System.Data.DataColumn IsMasterColumn => this.columnIsMaster;
+
+            public global::System.Data.DataColumn UserTypeColumn => this.columnUserType;
+
+            public global::System.Data.DataColumn IsGarageColumn => this.columnIsGarage;
 
             public global::System.Data.DataColumn LastnameColumn => this.columnLastname;
 
@@ -19189,10 +19316,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public UserExpirationViewRow AddUserExpirationViewRow(global::System.Guid UserID, bool IsBattery, bool IsUser, bool IsMaster, string Lastname, string Firstname, byte[] key1, global::System.DateTime ExpirationDate1, global::System.Guid AlarmProfileExpiration1, byte ExpirationParam2_1, byte Expiration1AlarmState, global::System.DateTime ExpirationDate2, global::System.Guid AlarmProfileExpiration2, byte ExpirationParam2_2, byte Expiration2AlarmState, global::System.DateTime ExpirationDate3, global::System.Guid AlarmProfileExpiration3, byte ExpirationParam2_3, byte Expiration3AlarmState, global::System.DateTime ExpirationDate4, global::System.Guid AlarmProfileExpiration4, byte ExpirationParam2_4, byte Expiration4AlarmState, global::System.DateTime ExpirationDate5, global::System.Guid AlarmProfileExpiration5, byte ExpirationParam2_5, byte Expiration5AlarmState)
+            public UserExpirationViewRow AddUserExpirationViewRow(global::System.Guid UserID, bool IsBattery, bool IsUser, bool IsMaster, byte UserType, bool IsGarage, string Lastname, string Firstname, byte[] key1, global::System.DateTime ExpirationDate1, global::System.Guid AlarmProfileExpiration1, byte ExpirationParam2_1, byte Expiration1AlarmState, global::System.DateTime ExpirationDate2, global::System.Guid AlarmProfileExpiration2, byte ExpirationParam2_2, byte Expiration2AlarmState, global::System.DateTime ExpirationDate3, global::System.Guid AlarmProfileExpiration3, byte ExpirationParam2_3, byte Expiration3AlarmState, global::System.DateTime ExpirationDate4, global::System.Guid AlarmProfileExpiration4, byte ExpirationParam2_4, byte Expiration4AlarmState, global::System.DateTime ExpirationDate5, global::System.Guid AlarmProfileExpiration5, byte ExpirationParam2_5, byte Expiration5AlarmState)
             {
                 UserExpirationViewRow row = (UserExpirationViewRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, IsBattery, IsUser, IsMaster, Lastname, Firstname, key1, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, Expiration1AlarmState, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, Expiration2AlarmState, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, Expiration3AlarmState, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, Expiration4AlarmState, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Expiration5AlarmState };
+                row.ItemArray = new object[] { UserID, IsBattery, IsUser, IsMaster, UserType, IsGarage, Lastname, Firstname, key1, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, Expiration1AlarmState, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, Expiration2AlarmState, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, Expiration3AlarmState, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, Expiration4AlarmState, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Expiration5AlarmState };
                 this.Rows.Add(row);
                 return row;
             }
@@ -19220,6 +19347,8 @@ namespace ValsaRa
                 this.columnIsBattery = base.Columns["IsBattery"];
                 this.columnIsUser = base.Columns["IsUser"];
                 this.columnIsMaster = base.Columns["IsMaster"];
+                this.columnUserType = base.Columns["UserType"];
+                this.columnIsGarage = base.Columns["IsGarage"];
                 this.columnLastname = base.Columns["Lastname"];
                 this.columnFirstname = base.Columns["Firstname"];
                 this.columnkey1 = base.Columns["key1"];
@@ -19255,6 +19384,10 @@ namespace ValsaRa
                 base.Columns.Add(this.columnIsUser);
                 this.columnIsMaster = new global::System.Data.DataColumn("IsMaster", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsMaster);
+                this.columnUserType = new global::System.Data.DataColumn("UserType", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUserType);
+                this.columnIsGarage = new global::System.Data.DataColumn("IsGarage", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsGarage);
                 this.columnLastname = new global::System.Data.DataColumn("Lastname", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLastname);
                 this.columnFirstname = new global::System.Data.DataColumn("Firstname", typeof(string), null, global::System.Data.MappingType.Element);
@@ -19306,6 +19439,8 @@ namespace ValsaRa
                 this.columnIsBattery.AllowDBNull = false;
                 this.columnIsUser.AllowDBNull = false;
                 this.columnIsMaster.AllowDBNull = false;
+                this.columnUserType.AllowDBNull = false;
+                this.columnIsGarage.AllowDBNull = false;
                 this.columnLastname.AllowDBNull = false;
                 this.columnFirstname.AllowDBNull = false;
                 this.columnExpirationDate1.AllowDBNull = false;
@@ -19417,6 +19552,18 @@ namespace ValsaRa
             {
                 get { return (bool)this[this.tableUserExpirationView.IsMasterColumn]; }
                 set { this[this.tableUserExpirationView.IsMasterColumn] = value; }
+            }
+
+            public byte UserType
+            {
+                get { return (byte)this[this.tableUserExpirationView.UserTypeColumn]; }
+                set { this[this.tableUserExpirationView.UserTypeColumn] = value; }
+            }
+
+            public bool IsGarage
+            {
+                get { return (bool)this[this.tableUserExpirationView.IsGarageColumn]; }
+                set { this[this.tableUserExpirationView.IsGarageColumn] = value; }
             }
 
             public string Lastname

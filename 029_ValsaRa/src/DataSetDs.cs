@@ -89,6 +89,9 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnEmailState;
             private global::System.Data.DataColumn columnKey1;
             private global::System.Data.DataColumn columnEmailAddresses;
+            private global::System.Data.DataColumn columnSelectedNodes1;
+            private global::System.Data.DataColumn columnSelectedNodes2;
+            private global::System.Data.DataColumn columnParamsJson;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DsTasksDataTable()
@@ -135,6 +138,12 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn EmailAddressesColumn => this.columnEmailAddresses;
 
+            public global::System.Data.DataColumn SelectedNodes1Column => this.columnSelectedNodes1;
+
+            public global::System.Data.DataColumn SelectedNodes2Column => this.columnSelectedNodes2;
+
+            public global::System.Data.DataColumn ParamsJsonColumn => this.columnParamsJson;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -155,10 +164,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DsTasksRow AddDsTasksRow(global::System.Guid ID, string Name, int ActionType, string ActionParam, global::System.Guid ModulOrGroupID, global::System.DateTime FirstTrigger, global::System.DateTime LastTrigger, global::System.DateTime NextTrigger, short TriggerType, long TriggerValue, string ComputerName, global::System.DateTime LastUpdate, int PercentDone, int TryCount, string Message, byte EmailState, string Key1, string EmailAddresses, byte[] Timestamp)
+            public DsTasksRow AddDsTasksRow(global::System.Guid ID, string Name, int ActionType, string ActionParam, global::System.Guid ModulOrGroupID, global::System.DateTime FirstTrigger, global::System.DateTime LastTrigger, global::System.DateTime NextTrigger, short TriggerType, long TriggerValue, string ComputerName, global::System.DateTime LastUpdate, int PercentDone, int TryCount, string Message, byte EmailState, string Key1, string EmailAddresses, string SelectedNodes1, string SelectedNodes2, string ParamsJson, byte[] Timestamp)
             {
                 DsTasksRow row = (DsTasksRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, Timestamp };
+                row.ItemArray = new object[] { ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, SelectedNodes1, SelectedNodes2, ParamsJson, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -200,6 +209,9 @@ namespace ValsaRa
                 this.columnEmailState = base.Columns["EmailState"];
                 this.columnKey1 = base.Columns["Key1"];
                 this.columnEmailAddresses = base.Columns["EmailAddresses"];
+                this.columnSelectedNodes1 = base.Columns["SelectedNodes1"];
+                this.columnSelectedNodes2 = base.Columns["SelectedNodes2"];
+                this.columnParamsJson = base.Columns["ParamsJson"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -241,6 +253,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnKey1);
                 this.columnEmailAddresses = new global::System.Data.DataColumn("EmailAddresses", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmailAddresses);
+                this.columnSelectedNodes1 = new global::System.Data.DataColumn("SelectedNodes1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSelectedNodes1);
+                this.columnSelectedNodes2 = new global::System.Data.DataColumn("SelectedNodes2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSelectedNodes2);
+                this.columnParamsJson = new global::System.Data.DataColumn("ParamsJson", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParamsJson);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
@@ -550,6 +568,54 @@ namespace ValsaRa
                 set { this[this.tableDsTasks.EmailAddressesColumn] = value; }
             }
 
+            public string SelectedNodes1
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDsTasks.SelectedNodes1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SelectedNodes1' in table 'DsTasks' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDsTasks.SelectedNodes1Column] = value; }
+            }
+
+            public string SelectedNodes2
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDsTasks.SelectedNodes2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SelectedNodes2' in table 'DsTasks' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDsTasks.SelectedNodes2Column] = value; }
+            }
+
+            public string ParamsJson
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDsTasks.ParamsJsonColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'ParamsJson' in table 'DsTasks' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDsTasks.ParamsJsonColumn] = value; }
+            }
+
             public byte[] Timestamp
             {
                 get
@@ -686,6 +752,36 @@ namespace ValsaRa
                 this[this.tableDsTasks.EmailAddressesColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsSelectedNodes1Null()
+            {
+                return this.IsNull(this.tableDsTasks.SelectedNodes1Column);
+            }
+
+            public void SetSelectedNodes1Null()
+            {
+                this[this.tableDsTasks.SelectedNodes1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsSelectedNodes2Null()
+            {
+                return this.IsNull(this.tableDsTasks.SelectedNodes2Column);
+            }
+
+            public void SetSelectedNodes2Null()
+            {
+                this[this.tableDsTasks.SelectedNodes2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsParamsJsonNull()
+            {
+                return this.IsNull(this.tableDsTasks.ParamsJsonColumn);
+            }
+
+            public void SetParamsJsonNull()
+            {
+                this[this.tableDsTasks.ParamsJsonColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableDsTasks.TimestampColumn);
@@ -719,6 +815,9 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnEmailState;
             private global::System.Data.DataColumn columnKey1;
             private global::System.Data.DataColumn columnEmailAddresses;
+            private global::System.Data.DataColumn columnSelectedNodes1;
+            private global::System.Data.DataColumn columnSelectedNodes2;
+            private global::System.Data.DataColumn columnParamsJson;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DsTasksViewDataTable()
@@ -767,6 +866,12 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn EmailAddressesColumn => this.columnEmailAddresses;
 
+            public global::System.Data.DataColumn SelectedNodes1Column => this.columnSelectedNodes1;
+
+            public global::System.Data.DataColumn SelectedNodes2Column => this.columnSelectedNodes2;
+
+            public global::System.Data.DataColumn ParamsJsonColumn => this.columnParamsJson;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -787,10 +892,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DsTasksViewRow AddDsTasksViewRow(global::System.Guid ID, string Name, int ActionType, string ActionParam, global::System.Guid ModulOrGroupID, global::System.DateTime FirstTrigger, global::System.DateTime LastTrigger, global::System.DateTime NextTrigger, short TriggerType, long TriggerValue, string ComputerName, global::System.DateTime LastUpdate, int LastUpdateSecondsAgo, int PercentDone, int TryCount, string Message, byte EmailState, string Key1, string EmailAddresses, byte[] Timestamp)
+            public DsTasksViewRow AddDsTasksViewRow(global::System.Guid ID, string Name, int ActionType, string ActionParam, global::System.Guid ModulOrGroupID, global::System.DateTime FirstTrigger, global::System.DateTime LastTrigger, global::System.DateTime NextTrigger, short TriggerType, long TriggerValue, string ComputerName, global::System.DateTime LastUpdate, int LastUpdateSecondsAgo, int PercentDone, int TryCount, string Message, byte EmailState, string Key1, string EmailAddresses, string SelectedNodes1, string SelectedNodes2, string ParamsJson, byte[] Timestamp)
             {
                 DsTasksViewRow row = (DsTasksViewRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, Timestamp };
+                row.ItemArray = new object[] { ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, SelectedNodes1, SelectedNodes2, ParamsJson, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -833,6 +938,9 @@ namespace ValsaRa
                 this.columnEmailState = base.Columns["EmailState"];
                 this.columnKey1 = base.Columns["Key1"];
                 this.columnEmailAddresses = base.Columns["EmailAddresses"];
+                this.columnSelectedNodes1 = base.Columns["SelectedNodes1"];
+                this.columnSelectedNodes2 = base.Columns["SelectedNodes2"];
+                this.columnParamsJson = base.Columns["ParamsJson"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -876,6 +984,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnKey1);
                 this.columnEmailAddresses = new global::System.Data.DataColumn("EmailAddresses", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmailAddresses);
+                this.columnSelectedNodes1 = new global::System.Data.DataColumn("SelectedNodes1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSelectedNodes1);
+                this.columnSelectedNodes2 = new global::System.Data.DataColumn("SelectedNodes2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSelectedNodes2);
+                this.columnParamsJson = new global::System.Data.DataColumn("ParamsJson", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParamsJson);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
@@ -1201,6 +1315,54 @@ namespace ValsaRa
                 set { this[this.tableDsTasksView.EmailAddressesColumn] = value; }
             }
 
+            public string SelectedNodes1
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDsTasksView.SelectedNodes1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SelectedNodes1' in table 'DsTasksView' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDsTasksView.SelectedNodes1Column] = value; }
+            }
+
+            public string SelectedNodes2
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDsTasksView.SelectedNodes2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SelectedNodes2' in table 'DsTasksView' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDsTasksView.SelectedNodes2Column] = value; }
+            }
+
+            public string ParamsJson
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDsTasksView.ParamsJsonColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'ParamsJson' in table 'DsTasksView' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDsTasksView.ParamsJsonColumn] = value; }
+            }
+
             public byte[] Timestamp
             {
                 get
@@ -1345,6 +1507,36 @@ namespace ValsaRa
             public void SetEmailAddressesNull()
             {
                 this[this.tableDsTasksView.EmailAddressesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsSelectedNodes1Null()
+            {
+                return this.IsNull(this.tableDsTasksView.SelectedNodes1Column);
+            }
+
+            public void SetSelectedNodes1Null()
+            {
+                this[this.tableDsTasksView.SelectedNodes1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsSelectedNodes2Null()
+            {
+                return this.IsNull(this.tableDsTasksView.SelectedNodes2Column);
+            }
+
+            public void SetSelectedNodes2Null()
+            {
+                this[this.tableDsTasksView.SelectedNodes2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsParamsJsonNull()
+            {
+                return this.IsNull(this.tableDsTasksView.ParamsJsonColumn);
+            }
+
+            public void SetParamsJsonNull()
+            {
+                this[this.tableDsTasksView.ParamsJsonColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsTimestampNull()

@@ -70,6 +70,23 @@ namespace ValsaRa.DataSetDsTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -121,6 +138,9 @@ namespace ValsaRa.DataSetDsTableAdapters
             tableMapping.ColumnMappings.Add("EmailState", "EmailState");
             tableMapping.ColumnMappings.Add("Key1", "Key1");
             tableMapping.ColumnMappings.Add("EmailAddresses", "EmailAddresses");
+            tableMapping.ColumnMappings.Add("SelectedNodes1", "SelectedNodes1");
+            tableMapping.ColumnMappings.Add("SelectedNodes2", "SelectedNodes2");
+            tableMapping.ColumnMappings.Add("ParamsJson", "ParamsJson");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
         }
@@ -133,17 +153,56 @@ namespace ValsaRa.DataSetDsTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, Timestamp FROM DsTasks";
+            this._commandCollection[0].CommandText = "SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, SelectedNodes1, SelectedNodes2, ParamsJson, Timestamp FROM DsTasks";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT MIN(CASE WHEN NextTrigger <= GETDATE() THEN 0 ELSE DATEDIFF(second, GETDATE(), NextTrigger) END) FROM DsTasks WHERE (NextTrigger IS NOT NULL) AND ((ComputerName IS NULL) OR (ComputerName = '') OR (ComputerName = @ComputerName1) OR (ComputerName = @ComputerName2))";
+            this._commandCollection[1].CommandText = "INSERT INTO DsTasks (ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, TryCount, SelectedNodes1, SelectedNodes2) VALUES (@ID, @Name, @ActionType, @ActionParam, @ModulOrGroupID, @NextTrigger, @NextTrigger, @TriggerType, @TriggerValue, @ComputerName, 0, @SelectedNodes1, @SelectedNodes2)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ComputerName1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ComputerName1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ComputerName2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ComputerName2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActionType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActionType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActionParam", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActionParam", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulOrGroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulOrGroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NextTrigger", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NextTrigger", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TriggerType", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TriggerType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TriggerValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TriggerValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ComputerName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ComputerName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SelectedNodes1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SelectedNodes1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SelectedNodes2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SelectedNodes2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "UPDATE DsTasks SET Name = @Name, ActionParam = @ActionParam, ModulOrGroupID = @ModulOrGroupID, FirstTrigger = @NextTrigger, NextTrigger = @NextTrigger, TriggerType = @TriggerType, TriggerValue = @TriggerValue, ComputerName = @ComputerName, TryCount = 0, SelectedNodes1 = @SelectedNodes1, SelectedNodes2 = @SelectedNodes2 WHERE (ID = @ID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActionParam", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActionParam", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulOrGroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulOrGroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NextTrigger", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NextTrigger", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TriggerType", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TriggerType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TriggerValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TriggerValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ComputerName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ComputerName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SelectedNodes1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SelectedNodes1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SelectedNodes2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SelectedNodes2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DELETE FROM DsTasks WHERE (ID = @ID)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE DsTasks SET PercentDone = -10 - ISNULL(PercentDone, 0) WHERE (ID = @ID) AND ((PercentDone IS NULL) OR (PercentDone >= 0))";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "SELECT MIN(CASE WHEN NextTrigger <= GETDATE() THEN 0 ELSE DATEDIFF(second, GETDATE(), NextTrigger) END) FROM DsTasks WHERE (NextTrigger IS NOT NULL) AND ((ComputerName IS NULL) OR (ComputerName = '') OR (ComputerName = @ComputerName1) OR (ComputerName = @ComputerName2))";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ComputerName1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ComputerName1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ComputerName2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ComputerName2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDs.DsTasksDataTable dataTable)
@@ -164,9 +223,108 @@ namespace ValsaRa.DataSetDsTableAdapters
             return dataTable;
         }
 
-        public virtual int? GetSecondsToNextTrigger(string ComputerName1, string ComputerName2)
+        public virtual int InsertTask(global::System.Guid ID, string Name, int ActionType, string ActionParam, global::System.Guid ModulOrGroupID, global::System.DateTime NextTrigger, short TriggerType, long TriggerValue, string ComputerName, string SelectedNodes1, string SelectedNodes2)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = ID;
+            cmd.Parameters[1].Value = Name != null ? (object)Name : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ActionType;
+            cmd.Parameters[3].Value = ActionParam != null ? (object)ActionParam : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = ModulOrGroupID;
+            cmd.Parameters[5].Value = NextTrigger;
+            cmd.Parameters[6].Value = TriggerType;
+            cmd.Parameters[7].Value = TriggerValue;
+            cmd.Parameters[8].Value = ComputerName != null ? (object)ComputerName : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = SelectedNodes1 != null ? (object)SelectedNodes1 : global::System.DBNull.Value;
+            cmd.Parameters[10].Value = SelectedNodes2 != null ? (object)SelectedNodes2 : global::System.DBNull.Value;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateTask(string Name, string ActionParam, global::System.Guid ModulOrGroupID, global::System.DateTime NextTrigger, short TriggerType, long TriggerValue, string ComputerName, string SelectedNodes1, string SelectedNodes2, global::System.Guid ID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = Name != null ? (object)Name : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ActionParam != null ? (object)ActionParam : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ModulOrGroupID;
+            cmd.Parameters[3].Value = NextTrigger;
+            cmd.Parameters[4].Value = TriggerType;
+            cmd.Parameters[5].Value = TriggerValue;
+            cmd.Parameters[6].Value = ComputerName != null ? (object)ComputerName : global::System.DBNull.Value;
+            cmd.Parameters[7].Value = SelectedNodes1 != null ? (object)SelectedNodes1 : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = SelectedNodes2 != null ? (object)SelectedNodes2 : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = ID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteTask(global::System.Guid ID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int AbortTask(global::System.Guid ID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = ID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? GetSecondsToNextTrigger(string ComputerName1, string ComputerName2)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
             cmd.Parameters[0].Value = ComputerName1 != null ? (object)ComputerName1 : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ComputerName2 != null ? (object)ComputerName2 : global::System.DBNull.Value;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -187,7 +345,7 @@ namespace ValsaRa.DataSetDsTableAdapters
 
     }
 
-    /// <summary>Reads and writes the table (SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, DATEDIFF(second, LastUpdate, GETDATE()) AS LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, Timestamp FROM DsTasks) AS DsTasksView of DataSetDs.</summary>
+    /// <summary>Reads and writes the table (SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, DATEDIFF(second, LastUpdate, GETDATE()) AS LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, SelectedNodes1, SelectedNodes2, ParamsJson, Timestamp FROM DsTasks) AS DsTasksView of DataSetDs.</summary>
     public partial class DsTasksViewTableAdapter : global::System.ComponentModel.Component
     {
         private global::System.Data.SqlClient.SqlDataAdapter _adapter;
@@ -257,6 +415,23 @@ namespace ValsaRa.DataSetDsTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -309,6 +484,9 @@ namespace ValsaRa.DataSetDsTableAdapters
             tableMapping.ColumnMappings.Add("EmailState", "EmailState");
             tableMapping.ColumnMappings.Add("Key1", "Key1");
             tableMapping.ColumnMappings.Add("EmailAddresses", "EmailAddresses");
+            tableMapping.ColumnMappings.Add("SelectedNodes1", "SelectedNodes1");
+            tableMapping.ColumnMappings.Add("SelectedNodes2", "SelectedNodes2");
+            tableMapping.ColumnMappings.Add("ParamsJson", "ParamsJson");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
         }
@@ -324,7 +502,7 @@ namespace ValsaRa.DataSetDsTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, Timestamp FROM (SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, DATEDIFF(second, LastUpdate, GETDATE()) AS LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, Timestamp FROM DsTasks) AS DsTasksView";
+            this._commandCollection[0].CommandText = "SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, SelectedNodes1, SelectedNodes2, ParamsJson, Timestamp FROM (SELECT ID, Name, ActionType, ActionParam, ModulOrGroupID, FirstTrigger, LastTrigger, NextTrigger, TriggerType, TriggerValue, ComputerName, LastUpdate, DATEDIFF(second, LastUpdate, GETDATE()) AS LastUpdateSecondsAgo, PercentDone, TryCount, Message, EmailState, Key1, EmailAddresses, SelectedNodes1, SelectedNodes2, ParamsJson, Timestamp FROM DsTasks) AS DsTasksView";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
 
@@ -415,6 +593,23 @@ namespace ValsaRa.DataSetDsTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -585,6 +780,23 @@ namespace ValsaRa.DataSetDsTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -779,6 +991,23 @@ namespace ValsaRa.DataSetDsTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 

@@ -9198,6 +9198,13 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnCS_SetText;
             private global::System.Data.DataColumn columnCS_Para1;
             private global::System.Data.DataColumn columnCS_Para2;
+            private global::System.Data.DataColumn columnPassiveCrash;
+            private global::System.Data.DataColumn columnR2ActiveFlash;
+            private global::System.Data.DataColumn columnR2PassiveFlash;
+            private global::System.Data.DataColumn columnLoadSensorMode;
+            private global::System.Data.DataColumn columnCrashCV1;
+            private global::System.Data.DataColumn columnCrashCV2;
+            private global::System.Data.DataColumn columnCrashCV3;
 
             public ProfilesDataTable()
             {
@@ -9225,6 +9232,20 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn CS_Para2Column => this.columnCS_Para2;
 
+            public global::System.Data.DataColumn PassiveCrashColumn => this.columnPassiveCrash;
+
+            public global::System.Data.DataColumn R2ActiveFlashColumn => this.columnR2ActiveFlash;
+
+            public global::System.Data.DataColumn R2PassiveFlashColumn => this.columnR2PassiveFlash;
+
+            public global::System.Data.DataColumn LoadSensorModeColumn => this.columnLoadSensorMode;
+
+            public global::System.Data.DataColumn CrashCV1Column => this.columnCrashCV1;
+
+            public global::System.Data.DataColumn CrashCV2Column => this.columnCrashCV2;
+
+            public global::System.Data.DataColumn CrashCV3Column => this.columnCrashCV3;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -9243,10 +9264,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public ProfilesRow AddProfilesRow(global::System.Guid ProfileID, string Name, int ModulType, int UserCount, int LogCount, bool LockWithCrash, string CS_SetText, int CS_Para1, int CS_Para2)
+            public ProfilesRow AddProfilesRow(global::System.Guid ProfileID, string Name, int ModulType, int UserCount, int LogCount, bool LockWithCrash, string CS_SetText, string CS_Para1, string CS_Para2, bool PassiveCrash, bool R2ActiveFlash, bool R2PassiveFlash, byte LoadSensorMode, byte CrashCV1, byte CrashCV2, byte CrashCV3)
             {
                 ProfilesRow row = (ProfilesRow)this.NewRow();
-                row.ItemArray = new object[] { ProfileID, Name, ModulType, UserCount, LogCount, LockWithCrash, CS_SetText, CS_Para1, CS_Para2 };
+                row.ItemArray = new object[] { ProfileID, Name, ModulType, UserCount, LogCount, LockWithCrash, CS_SetText, CS_Para1, CS_Para2, PassiveCrash, R2ActiveFlash, R2PassiveFlash, LoadSensorMode, CrashCV1, CrashCV2, CrashCV3 };
                 this.Rows.Add(row);
                 return row;
             }
@@ -9279,6 +9300,13 @@ namespace ValsaRa
                 this.columnCS_SetText = base.Columns["CS_SetText"];
                 this.columnCS_Para1 = base.Columns["CS_Para1"];
                 this.columnCS_Para2 = base.Columns["CS_Para2"];
+                this.columnPassiveCrash = base.Columns["PassiveCrash"];
+                this.columnR2ActiveFlash = base.Columns["R2ActiveFlash"];
+                this.columnR2PassiveFlash = base.Columns["R2PassiveFlash"];
+                this.columnLoadSensorMode = base.Columns["LoadSensorMode"];
+                this.columnCrashCV1 = base.Columns["CrashCV1"];
+                this.columnCrashCV2 = base.Columns["CrashCV2"];
+                this.columnCrashCV3 = base.Columns["CrashCV3"];
             }
 
             private void InitClass()
@@ -9297,10 +9325,24 @@ namespace ValsaRa
                 base.Columns.Add(this.columnLockWithCrash);
                 this.columnCS_SetText = new global::System.Data.DataColumn("CS_SetText", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_SetText);
-                this.columnCS_Para1 = new global::System.Data.DataColumn("CS_Para1", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCS_Para1 = new global::System.Data.DataColumn("CS_Para1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_Para1);
-                this.columnCS_Para2 = new global::System.Data.DataColumn("CS_Para2", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCS_Para2 = new global::System.Data.DataColumn("CS_Para2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_Para2);
+                this.columnPassiveCrash = new global::System.Data.DataColumn("PassiveCrash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPassiveCrash);
+                this.columnR2ActiveFlash = new global::System.Data.DataColumn("R2ActiveFlash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2ActiveFlash);
+                this.columnR2PassiveFlash = new global::System.Data.DataColumn("R2PassiveFlash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2PassiveFlash);
+                this.columnLoadSensorMode = new global::System.Data.DataColumn("LoadSensorMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLoadSensorMode);
+                this.columnCrashCV1 = new global::System.Data.DataColumn("CrashCV1", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV1);
+                this.columnCrashCV2 = new global::System.Data.DataColumn("CrashCV2", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV2);
+                this.columnCrashCV3 = new global::System.Data.DataColumn("CrashCV3", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV3);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnProfileID }, true));
                 this.columnProfileID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -9308,8 +9350,13 @@ namespace ValsaRa
                 this.columnUserCount.AllowDBNull = false;
                 this.columnLogCount.AllowDBNull = false;
                 this.columnLockWithCrash.AllowDBNull = false;
-                this.columnCS_Para1.AllowDBNull = false;
-                this.columnCS_Para2.AllowDBNull = false;
+                this.columnPassiveCrash.AllowDBNull = false;
+                this.columnR2ActiveFlash.AllowDBNull = false;
+                this.columnR2PassiveFlash.AllowDBNull = false;
+                this.columnLoadSensorMode.AllowDBNull = false;
+                this.columnCrashCV1.AllowDBNull = false;
+                this.columnCrashCV2.AllowDBNull = false;
+                this.columnCrashCV3.AllowDBNull = false;
             }
 
             public ProfilesRow NewProfilesRow()
@@ -9434,16 +9481,78 @@ namespace ValsaRa
                 set { this[this.tableProfiles.CS_SetTextColumn] = value; }
             }
 
-            public int CS_Para1
+            public string CS_Para1
             {
-                get { return (int)this[this.tableProfiles.CS_Para1Column]; }
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_Para1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para1' in table 'Profiles' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableProfiles.CS_Para1Column] = value; }
             }
 
-            public int CS_Para2
+            public string CS_Para2
             {
-                get { return (int)this[this.tableProfiles.CS_Para2Column]; }
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_Para2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para2' in table 'Profiles' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableProfiles.CS_Para2Column] = value; }
+            }
+
+            public bool PassiveCrash
+            {
+                get { return (bool)this[this.tableProfiles.PassiveCrashColumn]; }
+                set { this[this.tableProfiles.PassiveCrashColumn] = value; }
+            }
+
+            public bool R2ActiveFlash
+            {
+                get { return (bool)this[this.tableProfiles.R2ActiveFlashColumn]; }
+                set { this[this.tableProfiles.R2ActiveFlashColumn] = value; }
+            }
+
+            public bool R2PassiveFlash
+            {
+                get { return (bool)this[this.tableProfiles.R2PassiveFlashColumn]; }
+                set { this[this.tableProfiles.R2PassiveFlashColumn] = value; }
+            }
+
+            public byte LoadSensorMode
+            {
+                get { return (byte)this[this.tableProfiles.LoadSensorModeColumn]; }
+                set { this[this.tableProfiles.LoadSensorModeColumn] = value; }
+            }
+
+            public byte CrashCV1
+            {
+                get { return (byte)this[this.tableProfiles.CrashCV1Column]; }
+                set { this[this.tableProfiles.CrashCV1Column] = value; }
+            }
+
+            public byte CrashCV2
+            {
+                get { return (byte)this[this.tableProfiles.CrashCV2Column]; }
+                set { this[this.tableProfiles.CrashCV2Column] = value; }
+            }
+
+            public byte CrashCV3
+            {
+                get { return (byte)this[this.tableProfiles.CrashCV3Column]; }
+                set { this[this.tableProfiles.CrashCV3Column] = value; }
             }
 
             public bool IsCS_SetTextNull()
@@ -9454,6 +9563,26 @@ namespace ValsaRa
             public void SetCS_SetTextNull()
             {
                 this[this.tableProfiles.CS_SetTextColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para1Null()
+            {
+                return this.IsNull(this.tableProfiles.CS_Para1Column);
+            }
+
+            public void SetCS_Para1Null()
+            {
+                this[this.tableProfiles.CS_Para1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para2Null()
+            {
+                return this.IsNull(this.tableProfiles.CS_Para2Column);
+            }
+
+            public void SetCS_Para2Null()
+            {
+                this[this.tableProfiles.CS_Para2Column] = global::System.Convert.DBNull;
             }
         }
 

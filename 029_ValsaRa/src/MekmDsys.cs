@@ -102,6 +102,53 @@ namespace ValsaRa
             taDsysConstParam.Dispose();
             constParam.Dispose();
         }
+
+        /// <summary>The session of this program on its opened database (clock, logged-on user, reset).</summary>
+        public static readonly SessionState Session = new SessionState();
+
+        public sealed class SessionState
+        {
+            /// <summary>The rights of the software user logged on in the main window.</summary>
+            public readonly SessionUserRights UserRigths = new SessionUserRights();
+
+            /// <summary>The time the session works with (the local clock).</summary>
+            public DateTime AktTime { get { return DateTime.Now; } }
+
+            /// <summary>
+            /// True: <see cref="DatabaseReset"/> keeps the rows loaded in the program and reads the
+            /// tables over them; false: the loaded rows are dropped before the tables are read anew.
+            /// </summary>
+            public bool DontDeleteData { get; set; }
+
+            /// <summary>Reads the tables of the opened database anew into the program's data set.</summary>
+            public void DatabaseReset()
+            {
+                MEKM3.Mekm3Sql db = MEKM3.Mekm3Sql.Database;
+                if (db == null)
+                    return;
+                if (!DontDeleteData)
+                    db.dsMekm3.Clear();
+                db.InitLannezo3DataSet(true);
+            }
+        }
+
+        public sealed class SessionUserRights
+        {
+            /// <summary>Logs the software user of the main window out (as its menu "Logout" does).</summary>
+            public void Logout()
+            {
+                MEKM3.frmMain main = MEKM3.frmMain.FrmMainInstance;
+                if (main == null || main.IsDisposed)
+                    return;
+                if (main.InvokeRequired)
+                {
+                    main.Invoke(new Action(Logout));
+                    return;
+                }
+                MEKM3.frmSoftwareLogin.LoginClose();
+                main.LoginSoftwareUser(null, null, false);
+            }
+        }
     }
 
     /// <summary>The T-SQL that creates the tables, views and functions of a new database (Schema/MekmSchema.sql, embedded).</summary>

@@ -237,7 +237,13 @@ namespace ValsaRa
 
         /// <summary>Writes a parameter to the database and the data set.</summary>
         /// <param name="Refresh">Read all parameters again afterwards.</param>
-        public void SetParamValue(string Name, string Value, bool Refresh)
+        /// <summary>Stores a yes/no parameter as "1" or "0" (as <see cref="GetParamValueBool"/> reads it).</summary>
+        public void SetParamValue(string Name, bool Value, bool Refresh)
+        {
+            SetParamValue(Name, Value ? "1" : "0", Refresh);
+        }
+
+        public void SetParamValue(string Name, string Value, bool Refresh = false)
         {
             taDsysConfig.SetValue(Value ?? "", Name);
             DataSetDsys.DsysConfigRow row = ds.DsysConfig.FindByID(Name);

@@ -118,6 +118,124 @@ namespace ValsaRa
             });
         }
 
+        #region Passwords of the software users and administrators
+        /// <summary>The token a second wrong log password gives (it never opens the log).</summary>
+        public static readonly Guid Password2Wrong = new Guid("00000000-0000-0000-0000-000000000002");
+
+        private const int SaltSize = 16;
+        private const int HashSize = 32;
+        private const int HashIterations = 10000;
+
+        private static byte[] HashOf(string Password, byte[] Salt)
+        {
+            using (System.Security.Cryptography.Rfc2898DeriveBytes kdf = new System.Security.Cryptography.Rfc2898DeriveBytes(Password ?? "", Salt, HashIterations))
+                return kdf.GetBytes(HashSize);
+        }
+
+        private static bool SameBytes(byte[] a, byte[] b)
+        {
+            if (a == null || b == null || a.Length != b.Length)
+                return false;
+            int diff = 0;
+            for (int i = 0; i < a.Length; i++)
+                diff |= a[i] ^ b[i];
+            return diff == 0;
+        }
+
+        private T Execute<T>(Func<T> f)
+        {
+            ConnectionState old = Connection.State;
+            if (old == ConnectionState.Closed)
+                Connection.Open();
+            try
+            {
+                return f();
+            }
+            finally
+            {
+                if (old == ConnectionState.Closed)
+                    Connection.Close();
+            }
+        }
+
+        /// <summary>The salts and hashes of the last <paramref name="Count"/> passwords of an account, newest first.</summary>
+        private System.Collections.Generic.List<byte[][]> LastPasswords(Guid AccountID, int Count)
+        {
+            return Execute(() =>
+            {
+                System.Collections.Generic.List<byte[][]> result = new System.Collections.Generic.List<byte[][]>();
+                using (SqlCommand cmd = new SqlCommand("SELECT TOP (@Count) Salt, Hash FROM DsysPasswordHistory WHERE (AccountID = @AccountID) ORDER BY ID DESC", Connection))
+                {
+                    cmd.Parameters.Add("@Count", SqlDbType.Int).Value = Count;
+                    cmd.Parameters.Add("@AccountID", SqlDbType.UniqueIdentifier).Value = AccountID;
+                    using (SqlDataReader r = cmd.ExecuteReader())
+                    {
+                        while (r.Read())
+                            result.Add(new byte[][] { (byte[])r[0], (byte[])r[1] });
+                    }
+                }
+                return result;
+            });
+        }
+
+        /// <summary>The password is the current one of the software user or administrator.</summary>
+        public bool CheckPassword(Guid AccountID, string Password)
+        {
+            foreach (byte[][] p in LastPasswords(AccountID, 1))
+                return SameBytes(HashOf(Password, p[0]), p[1]);
+            return false;
+        }
+
+        /// <summary>The password is one of the last <paramref name="Count"/> passwords of the account.</summary>
+        public bool IsInHistory(Guid AccountID, string Password, int Count)
+        {
+            foreach (byte[][] p in LastPasswords(AccountID, Count))
+            {
+                if (SameBytes(HashOf(Password, p[0]), p[1]))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Sets a new password of a software user or administrator: it is stored (salted hash) as
+        /// the newest of the account's passwords, the account has a password from now on, its
+        /// failed tries are reset and a forced change is done.
+        /// </summary>
+        public void ChangePassword(Guid AccountID, bool IsAdmin, string Password, Guid ChangedBy)
+        {
+            byte[] salt = new byte[SaltSize];
+            using (System.Security.Cryptography.RandomNumberGenerator rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+                rng.GetBytes(salt);
+            byte[] hash = HashOf(Password, salt);
+            Execute(() =>
+            {
+                using (SqlTransaction tr = Connection.BeginTransaction())
+                {
+                    using (SqlCommand cmd = new SqlCommand("INSERT INTO DsysPasswordHistory (AccountID, IsAdmin, Salt, Hash, CreateDate, ChangedBy) VALUES (@AccountID, @IsAdmin, @Salt, @Hash, GETDATE(), @ChangedBy)", Connection, tr))
+                    {
+                        cmd.Parameters.Add("@AccountID", SqlDbType.UniqueIdentifier).Value = AccountID;
+                        cmd.Parameters.Add("@IsAdmin", SqlDbType.Bit).Value = IsAdmin;
+                        cmd.Parameters.Add("@Salt", SqlDbType.VarBinary, SaltSize).Value = salt;
+                        cmd.Parameters.Add("@Hash", SqlDbType.VarBinary, HashSize).Value = hash;
+                        cmd.Parameters.Add("@ChangedBy", SqlDbType.UniqueIdentifier).Value = ChangedBy;
+                        cmd.ExecuteNonQuery();
+                    }
+                    string sql = IsAdmin
+                        ? "UPDATE DgSwAdmin SET HasPassword = 1, CreatePasswordDate = GETDATE(), LoginTryCount = 0, ForceChangePassword = 0 WHERE (SwAdminID = @AccountID)"
+                        : "UPDATE Users SET HasPassword = 1, SwLoginCreatePasswordDate = GETDATE(), SwLoginTryCount = 0, SwForceChangePassword = 0 WHERE (UserID = @AccountID)";
+                    using (SqlCommand cmd = new SqlCommand(sql, Connection, tr))
+                    {
+                        cmd.Parameters.Add("@AccountID", SqlDbType.UniqueIdentifier).Value = AccountID;
+                        cmd.ExecuteNonQuery();
+                    }
+                    tr.Commit();
+                }
+                return 0;
+            });
+        }
+        #endregion
+
         public void Dispose()
         {
             taLogPasswordUser.Dispose();

@@ -499,8 +499,14 @@ namespace ValsaRa
 
         public ManualStep AddManualStep(TraceActions Action, Tables Table)
         {
-            return new ManualStep(this, ActualUser, Action, Table);
+            return new ManualStep(this, OverrideActualUser != Guid.Empty ? OverrideActualUser : ActualUser, Action, Table);
         }
+
+        /// <summary>
+        /// The author of the steps this instance writes without a given user (e.g. the user a web
+        /// API call acts for); Guid.Empty: the author is <see cref="ActualUser"/> (or the auto user).
+        /// </summary>
+        public Guid OverrideActualUser { get; set; }
 
         /// <summary>Writes the head of a step whose entries the caller writes through <see cref="taTraceLog"/>.</summary>
         public void InsertStep(Guid StepID, DateTime StepTime, int StepNr, Guid UserID, int Action, short TableNr)
@@ -583,7 +589,7 @@ namespace ValsaRa
                 return;
             List<object[]> entries = new List<object[]>(pending);
             pending.Clear();
-            WriteStep(new ManualStep(this, AutoUser != Guid.Empty ? AutoUser : ActualUser, pendingAction, pendingTable), entries);
+            WriteStep(new ManualStep(this, OverrideActualUser != Guid.Empty ? OverrideActualUser : AutoUser != Guid.Empty ? AutoUser : ActualUser, pendingAction, pendingTable), entries);
         }
         #endregion
 

@@ -53,6 +53,56 @@ namespace ValsaRa
             }
         }
 
+        /// <summary>The user who held the transponder at that time; Guid.Empty when none did.</summary>
+        public Guid GetUserID(long Transponder, DateTime Time)
+        {
+            Guid? userRef = null;
+            return GetUserID(Transponder, Time, ref userRef);
+        }
+
+        /// <summary>
+        /// The user who held the transponder at that time (from the transponder history, else the
+        /// user who holds it now); Guid.Empty when none did. <paramref name="UserRef"/> is set to
+        /// the user found (null when none).
+        /// </summary>
+        public Guid GetUserID(long Transponder, DateTime Time, ref Guid? UserRef)
+        {
+            UserRef = null;
+            if (Transponder == 0)
+                return Guid.Empty;
+            ConnectionState old = Connection.State;
+            if (old == ConnectionState.Closed)
+                Connection.Open();
+            try
+            {
+                // The history rows come newest first.
+                foreach (DataSetDu.DuTransponderHistUserRow row in taDuTransponderHistUser.GetDataByTransponderID(Transponder.ToString("X10")))
+                {
+                    if (row.ValidFrom <= Time && (row.IsValidTillNull() || row.ValidTill > Time))
+                    {
+                        UserRef = row.UserID;
+                        return row.UserID;
+                    }
+                }
+                using (SqlCommand cmd = new SqlCommand("SELECT TOP (1) UserID FROM Users WHERE (Transponder = @Transponder) AND (IsDeleted = 0)", Connection))
+                {
+                    cmd.Parameters.Add("@Transponder", SqlDbType.BigInt).Value = Transponder;
+                    object id = cmd.ExecuteScalar();
+                    if (id is Guid)
+                    {
+                        UserRef = (Guid)id;
+                        return (Guid)id;
+                    }
+                }
+                return Guid.Empty;
+            }
+            finally
+            {
+                if (old == ConnectionState.Closed)
+                    Connection.Close();
+            }
+        }
+
         public void Dispose()
         {
             taDuTransponderHist.Dispose();

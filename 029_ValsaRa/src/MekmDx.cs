@@ -239,6 +239,20 @@ namespace ValsaRa
             }
         }
 
+        /// <summary>The time in seconds the commands of every adapter may run (long runs over many modules).</summary>
+        public int Timeout
+        {
+            get { return taDxLog.Timeout; }
+            set
+            {
+                taDxModulesState.Timeout = value; taDxModulesStateUvv.Timeout = value; taDxModulesStateBtr.Timeout = value;
+                taDxModulesStateUvvCalc.Timeout = value; taDxModulesStateBtrCalc.Timeout = value; taModules.Timeout = value; taProfiles.Timeout = value;
+                taDxSessions.Timeout = value; taDxNmSessionInt.Timeout = value; taDxLog.Timeout = value; taDxLogLite.Timeout = value; taDxBtr.Timeout = value;
+                taDxModulRtc.Timeout = value; taNmModulUserRedundant.Timeout = value; taUserLinkDrivingRights.Timeout = value; taModulLinkDrivingRights.Timeout = value;
+                taDxApiNmModulUserView.Timeout = value; taDxPushCrash.Timeout = value; taDxMirrorLock.Timeout = value; taDxMirrorCells.Timeout = value; taDbModulCells.Timeout = value;
+            }
+        }
+
         public void Dispose()
         {
             foreach (var ta in new System.ComponentModel.Component[] { taDxModulesState, taDxModulesStateUvv, taDxModulesStateBtr, taDxModulesStateUvvCalc, taDxModulesStateBtrCalc, taModules, taProfiles,

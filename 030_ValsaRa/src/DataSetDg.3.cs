@@ -9360,6 +9360,9 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnSwType;
             private global::System.Data.DataColumn columnSwWinLogonName;
             private global::System.Data.DataColumn columnSwWinDomainName;
+            private global::System.Data.DataColumn columnSwWinCrypt;
+            private global::System.Data.DataColumn columnAllowEmailReset;
+            private global::System.Data.DataColumn columnEmailValid;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DgSwAdminDataTable()
@@ -9410,6 +9413,12 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn SwWinDomainNameColumn => this.columnSwWinDomainName;
 
+            public global::System.Data.DataColumn SwWinCryptColumn => this.columnSwWinCrypt;
+
+            public global::System.Data.DataColumn AllowEmailResetColumn => this.columnAllowEmailReset;
+
+            public global::System.Data.DataColumn EmailValidColumn => this.columnEmailValid;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -9430,10 +9439,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DgSwAdminRow AddDgSwAdminRow(global::System.Guid SwAdminID, long Transponder, string Name, string Email, global::System.Guid Icon, byte[] key1, byte[] key2, bool Service, bool Deleted, bool HasPassword, byte[] Password, global::System.DateTime CreatePasswordDate, bool ForceChangePassword, int LoginTryCount, global::System.DateTime LockedUntil, bool HideBackupWarning, byte SwType, string SwWinLogonName, string SwWinDomainName, byte[] Timestamp)
+            public DgSwAdminRow AddDgSwAdminRow(global::System.Guid SwAdminID, long Transponder, string Name, string Email, global::System.Guid Icon, byte[] key1, byte[] key2, bool Service, bool Deleted, bool HasPassword, byte[] Password, global::System.DateTime CreatePasswordDate, bool ForceChangePassword, int LoginTryCount, global::System.DateTime LockedUntil, bool HideBackupWarning, byte SwType, string SwWinLogonName, string SwWinDomainName, string SwWinCrypt, bool AllowEmailReset, bool EmailValid, byte[] Timestamp)
             {
                 DgSwAdminRow row = (DgSwAdminRow)this.NewRow();
-                row.ItemArray = new object[] { SwAdminID, null, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, Timestamp };
+                row.ItemArray = new object[] { SwAdminID, null, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -9477,6 +9486,9 @@ namespace ValsaRa
                 this.columnSwType = base.Columns["SwType"];
                 this.columnSwWinLogonName = base.Columns["SwWinLogonName"];
                 this.columnSwWinDomainName = base.Columns["SwWinDomainName"];
+                this.columnSwWinCrypt = base.Columns["SwWinCrypt"];
+                this.columnAllowEmailReset = base.Columns["AllowEmailReset"];
+                this.columnEmailValid = base.Columns["EmailValid"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -9522,6 +9534,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnSwWinLogonName);
                 this.columnSwWinDomainName = new global::System.Data.DataColumn("SwWinDomainName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSwWinDomainName);
+                this.columnSwWinCrypt = new global::System.Data.DataColumn("SwWinCrypt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSwWinCrypt);
+                this.columnAllowEmailReset = new global::System.Data.DataColumn("AllowEmailReset", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAllowEmailReset);
+                this.columnEmailValid = new global::System.Data.DataColumn("EmailValid", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEmailValid);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnSwAdminID }, true));
@@ -9541,6 +9559,8 @@ namespace ValsaRa
                 this.columnLoginTryCount.AllowDBNull = false;
                 this.columnHideBackupWarning.AllowDBNull = false;
                 this.columnSwType.AllowDBNull = false;
+                this.columnAllowEmailReset.AllowDBNull = false;
+                this.columnEmailValid.AllowDBNull = false;
             }
 
             public DgSwAdminRow NewDgSwAdminRow()
@@ -9803,6 +9823,34 @@ namespace ValsaRa
                 set { this[this.tableDgSwAdmin.SwWinDomainNameColumn] = value; }
             }
 
+            public string SwWinCrypt
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDgSwAdmin.SwWinCryptColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SwWinCrypt' in table 'DgSwAdmin' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDgSwAdmin.SwWinCryptColumn] = value; }
+            }
+
+            public bool AllowEmailReset
+            {
+                get { return (bool)this[this.tableDgSwAdmin.AllowEmailResetColumn]; }
+                set { this[this.tableDgSwAdmin.AllowEmailResetColumn] = value; }
+            }
+
+            public bool EmailValid
+            {
+                get { return (bool)this[this.tableDgSwAdmin.EmailValidColumn]; }
+                set { this[this.tableDgSwAdmin.EmailValidColumn] = value; }
+            }
+
             public byte[] Timestamp
             {
                 get
@@ -9889,6 +9937,16 @@ namespace ValsaRa
                 this[this.tableDgSwAdmin.SwWinDomainNameColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsSwWinCryptNull()
+            {
+                return this.IsNull(this.tableDgSwAdmin.SwWinCryptColumn);
+            }
+
+            public void SetSwWinCryptNull()
+            {
+                this[this.tableDgSwAdmin.SwWinCryptColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableDgSwAdmin.TimestampColumn);
@@ -9919,6 +9977,10 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnSwLoginTryCount;
             private global::System.Data.DataColumn columnIsSwUserSoftware;
             private global::System.Data.DataColumn columnIsDeleted;
+            private global::System.Data.DataColumn columnIsSwUserApi;
+            private global::System.Data.DataColumn columnSwForceChangePassword;
+            private global::System.Data.DataColumn columnSwLoginCreatePasswordDate;
+            private global::System.Data.DataColumn columnSwWinCrypt;
 
             public UsersDataTable()
             {
@@ -9960,6 +10022,14 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn IsDeletedColumn => this.columnIsDeleted;
 
+            public global::System.Data.DataColumn IsSwUserApiColumn => this.columnIsSwUserApi;
+
+            public global::System.Data.DataColumn SwForceChangePasswordColumn => this.columnSwForceChangePassword;
+
+            public global::System.Data.DataColumn SwLoginCreatePasswordDateColumn => this.columnSwLoginCreatePasswordDate;
+
+            public global::System.Data.DataColumn SwWinCryptColumn => this.columnSwWinCrypt;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -9978,10 +10048,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public UsersRow AddUsersRow(global::System.Guid UserID, long Transponder, bool HasPassword, string Lastname, string Firstname, string Email, global::System.Guid Icon, byte[] key1, byte[] key2, string SwWinLogonName, string SwWinDomainName, bool SwHideBackupWarning, global::System.DateTime SwLoginLockedUntil, int SwLoginTryCount, bool IsSwUserSoftware, bool IsDeleted)
+            public UsersRow AddUsersRow(global::System.Guid UserID, long Transponder, bool HasPassword, string Lastname, string Firstname, string Email, global::System.Guid Icon, byte[] key1, byte[] key2, string SwWinLogonName, string SwWinDomainName, bool SwHideBackupWarning, global::System.DateTime SwLoginLockedUntil, int SwLoginTryCount, bool IsSwUserSoftware, bool IsDeleted, bool IsSwUserApi, bool SwForceChangePassword, global::System.DateTime SwLoginCreatePasswordDate, string SwWinCrypt)
             {
                 UsersRow row = (UsersRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, Transponder, HasPassword, Lastname, Firstname, Email, Icon, key1, key2, SwWinLogonName, SwWinDomainName, SwHideBackupWarning, SwLoginLockedUntil, SwLoginTryCount, IsSwUserSoftware, IsDeleted };
+                row.ItemArray = new object[] { UserID, Transponder, HasPassword, Lastname, Firstname, Email, Icon, key1, key2, SwWinLogonName, SwWinDomainName, SwHideBackupWarning, SwLoginLockedUntil, SwLoginTryCount, IsSwUserSoftware, IsDeleted, IsSwUserApi, SwForceChangePassword, SwLoginCreatePasswordDate, SwWinCrypt };
                 this.Rows.Add(row);
                 return row;
             }
@@ -10021,6 +10091,10 @@ namespace ValsaRa
                 this.columnSwLoginTryCount = base.Columns["SwLoginTryCount"];
                 this.columnIsSwUserSoftware = base.Columns["IsSwUserSoftware"];
                 this.columnIsDeleted = base.Columns["IsDeleted"];
+                this.columnIsSwUserApi = base.Columns["IsSwUserApi"];
+                this.columnSwForceChangePassword = base.Columns["SwForceChangePassword"];
+                this.columnSwLoginCreatePasswordDate = base.Columns["SwLoginCreatePasswordDate"];
+                this.columnSwWinCrypt = base.Columns["SwWinCrypt"];
             }
 
             private void InitClass()
@@ -10057,6 +10131,14 @@ namespace ValsaRa
                 base.Columns.Add(this.columnIsSwUserSoftware);
                 this.columnIsDeleted = new global::System.Data.DataColumn("IsDeleted", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsDeleted);
+                this.columnIsSwUserApi = new global::System.Data.DataColumn("IsSwUserApi", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsSwUserApi);
+                this.columnSwForceChangePassword = new global::System.Data.DataColumn("SwForceChangePassword", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSwForceChangePassword);
+                this.columnSwLoginCreatePasswordDate = new global::System.Data.DataColumn("SwLoginCreatePasswordDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSwLoginCreatePasswordDate);
+                this.columnSwWinCrypt = new global::System.Data.DataColumn("SwWinCrypt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSwWinCrypt);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID }, true));
                 this.columnUserID.AllowDBNull = false;
                 this.columnTransponder.AllowDBNull = false;
@@ -10068,6 +10150,8 @@ namespace ValsaRa
                 this.columnSwLoginTryCount.AllowDBNull = false;
                 this.columnIsSwUserSoftware.AllowDBNull = false;
                 this.columnIsDeleted.AllowDBNull = false;
+                this.columnIsSwUserApi.AllowDBNull = false;
+                this.columnSwForceChangePassword.AllowDBNull = false;
             }
 
             public UsersRow NewUsersRow()
@@ -10296,6 +10380,50 @@ namespace ValsaRa
                 set { this[this.tableUsers.IsDeletedColumn] = value; }
             }
 
+            public bool IsSwUserApi
+            {
+                get { return (bool)this[this.tableUsers.IsSwUserApiColumn]; }
+                set { this[this.tableUsers.IsSwUserApiColumn] = value; }
+            }
+
+            public bool SwForceChangePassword
+            {
+                get { return (bool)this[this.tableUsers.SwForceChangePasswordColumn]; }
+                set { this[this.tableUsers.SwForceChangePasswordColumn] = value; }
+            }
+
+            public global::System.DateTime SwLoginCreatePasswordDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableUsers.SwLoginCreatePasswordDateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SwLoginCreatePasswordDate' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.SwLoginCreatePasswordDateColumn] = value; }
+            }
+
+            public string SwWinCrypt
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableUsers.SwWinCryptColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SwWinCrypt' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.SwWinCryptColumn] = value; }
+            }
+
             public bool IsEmailNull()
             {
                 return this.IsNull(this.tableUsers.EmailColumn);
@@ -10354,6 +10482,26 @@ namespace ValsaRa
             public void SetSwLoginLockedUntilNull()
             {
                 this[this.tableUsers.SwLoginLockedUntilColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsSwLoginCreatePasswordDateNull()
+            {
+                return this.IsNull(this.tableUsers.SwLoginCreatePasswordDateColumn);
+            }
+
+            public void SetSwLoginCreatePasswordDateNull()
+            {
+                this[this.tableUsers.SwLoginCreatePasswordDateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsSwWinCryptNull()
+            {
+                return this.IsNull(this.tableUsers.SwWinCryptColumn);
+            }
+
+            public void SetSwWinCryptNull()
+            {
+                this[this.tableUsers.SwWinCryptColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -36,6 +36,82 @@ namespace ValsaRa
             {
                 get { return IsSwWinDomainNameNull() ? "" : MekmRowCrypt.DecryptInServiceMode(Key2, SwWinDomainName); }
             }
+
+            /// <summary>The administrator's name, also in service mode.</summary>
+            public string XName_WithoutServiceMode
+            {
+                get { return MekmRowCrypt.DecryptInServiceMode(Key1, Name); }
+            }
+
+            /// <summary>The Windows login name (hidden in service mode).</summary>
+            public string XSwWinLogonName
+            {
+                get { return IsSwWinLogonNameNull() ? "" : MekmRowCrypt.Decrypt(Key2, SwWinLogonName); }
+                set { SwWinLogonName = MekmRowCrypt.Encrypt(Key2, value); }
+            }
+
+            public string XSwWinDomainName
+            {
+                get { return IsSwWinDomainNameNull() ? "" : MekmRowCrypt.Decrypt(Key2, SwWinDomainName); }
+                set { SwWinDomainName = MekmRowCrypt.Encrypt(Key2, value); }
+            }
+
+            /// <summary>The administrator may reset his password by e-mail.</summary>
+            public bool XAllowEmailReset
+            {
+                get { return AllowEmailReset; }
+                set { AllowEmailReset = value; }
+            }
+
+            /// <summary>The stored e-mail address was checked as valid when it was entered.</summary>
+            public bool XEmailValid
+            {
+                get { return EmailValid; }
+                set { EmailValid = value; }
+            }
+
+            public bool IsTransponderNull()
+            {
+                return this.IsNull(this.tableDgSwAdmin.TransponderColumn);
+            }
+        }
+
+        public partial class DgRightsScopeViewDataTable
+        {
+            /// <summary>Every one of the scopes grants the right (a scope without a row denies it; no scopes deny it).</summary>
+            public bool HaRightForAllScopes(SoftwareUser.ScopeRightNames Name, System.Guid[] ScopeIDs)
+            {
+                if (ScopeIDs == null || ScopeIDs.Length == 0)
+                    return false;
+                foreach (System.Guid ScopeID in ScopeIDs)
+                {
+                    if (!HasRight(Name, ScopeID))
+                        return false;
+                }
+                return true;
+            }
+
+            /// <summary>At least one of the scopes grants the right.</summary>
+            public bool HasRightForAnyScope(SoftwareUser.ScopeRightNames Name, System.Guid[] ScopeIDs)
+            {
+                if (ScopeIDs == null)
+                    return false;
+                foreach (System.Guid ScopeID in ScopeIDs)
+                {
+                    if (HasRight(Name, ScopeID))
+                        return true;
+                }
+                return false;
+            }
+
+            private bool HasRight(SoftwareUser.ScopeRightNames Name, System.Guid ScopeID)
+            {
+                DgRightsScopeViewRow row = FindByScopeID(ScopeID);
+                if (row == null || !this.Columns.Contains(Name.ToString()))
+                    return false;
+                object value = row[Name.ToString()];
+                return !(value is System.DBNull) && System.Convert.ToInt32(value) != 0;
+            }
         }
 
         public partial class UsersRow
@@ -46,6 +122,17 @@ namespace ValsaRa
             public string XLastname { get { return MekmRowCrypt.Decrypt(Key1, Lastname); } }
             public string XFirstname { get { return MekmRowCrypt.Decrypt(Key1, Firstname); } }
             public string XEmail { get { return IsEmailNull() ? "" : MekmRowCrypt.Decrypt(Key2, Email); } }
+
+            /// <summary>The Windows login name, also in service mode.</summary>
+            public string XSwWinLogonName_DecryptInServiceMode
+            {
+                get { return IsSwWinLogonNameNull() ? "" : MekmRowCrypt.DecryptInServiceMode(Key2, SwWinLogonName); }
+            }
+
+            public string XSwWinDomainName_DecryptInServiceMode
+            {
+                get { return IsSwWinDomainNameNull() ? "" : MekmRowCrypt.DecryptInServiceMode(Key2, SwWinDomainName); }
+            }
         }
     }
 }

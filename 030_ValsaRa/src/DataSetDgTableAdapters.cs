@@ -1820,6 +1820,9 @@ namespace ValsaRa.DataSetDgTableAdapters
             tableMapping.ColumnMappings.Add("SwType", "SwType");
             tableMapping.ColumnMappings.Add("SwWinLogonName", "SwWinLogonName");
             tableMapping.ColumnMappings.Add("SwWinDomainName", "SwWinDomainName");
+            tableMapping.ColumnMappings.Add("SwWinCrypt", "SwWinCrypt");
+            tableMapping.ColumnMappings.Add("AllowEmailReset", "AllowEmailReset");
+            tableMapping.ColumnMappings.Add("EmailValid", "EmailValid");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
@@ -1829,7 +1832,7 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DgSwAdmin (SwAdminID, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName) VALUES (@SwAdminID, @Transponder, @Name, @Email, @Icon, @key1, @key2, @Service, @Deleted, @HasPassword, @Password, @CreatePasswordDate, @ForceChangePassword, @LoginTryCount, @LockedUntil, @HideBackupWarning, @SwType, @SwWinLogonName, @SwWinDomainName); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DgSwAdmin (SwAdminID, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid) VALUES (@SwAdminID, @Transponder, @Name, @Email, @Icon, @key1, @key2, @Service, @Deleted, @HasPassword, @Password, @CreatePasswordDate, @ForceChangePassword, @LoginTryCount, @LockedUntil, @HideBackupWarning, @SwType, @SwWinLogonName, @SwWinDomainName, @SwWinCrypt, @AllowEmailReset, @EmailValid); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -1849,9 +1852,12 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DgSwAdmin SET SwAdminID = @SwAdminID, Transponder = @Transponder, Name = @Name, Email = @Email, Icon = @Icon, key1 = @key1, key2 = @key2, Service = @Service, Deleted = @Deleted, HasPassword = @HasPassword, Password = @Password, CreatePasswordDate = @CreatePasswordDate, ForceChangePassword = @ForceChangePassword, LoginTryCount = @LoginTryCount, LockedUntil = @LockedUntil, HideBackupWarning = @HideBackupWarning, SwType = @SwType, SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName WHERE (SwAdminID = @Original_SwAdminID) AND (Timestamp = @Original_Timestamp); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE DgSwAdmin SET SwAdminID = @SwAdminID, Transponder = @Transponder, Name = @Name, Email = @Email, Icon = @Icon, key1 = @key1, key2 = @key2, Service = @Service, Deleted = @Deleted, HasPassword = @HasPassword, Password = @Password, CreatePasswordDate = @CreatePasswordDate, ForceChangePassword = @ForceChangePassword, LoginTryCount = @LoginTryCount, LockedUntil = @LockedUntil, HideBackupWarning = @HideBackupWarning, SwType = @SwType, SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwWinCrypt = @SwWinCrypt, AllowEmailReset = @AllowEmailReset, EmailValid = @EmailValid WHERE (SwAdminID = @Original_SwAdminID) AND (Timestamp = @Original_Timestamp); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -1871,6 +1877,9 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -1886,7 +1895,7 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[8];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, Timestamp FROM DgSwAdmin";
+            this._commandCollection[0].CommandText = "SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp FROM DgSwAdmin";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -2238,6 +2247,10 @@ namespace ValsaRa.DataSetDgTableAdapters
             tableMapping.ColumnMappings.Add("SwLoginTryCount", "SwLoginTryCount");
             tableMapping.ColumnMappings.Add("IsSwUserSoftware", "IsSwUserSoftware");
             tableMapping.ColumnMappings.Add("IsDeleted", "IsDeleted");
+            tableMapping.ColumnMappings.Add("IsSwUserApi", "IsSwUserApi");
+            tableMapping.ColumnMappings.Add("SwForceChangePassword", "SwForceChangePassword");
+            tableMapping.ColumnMappings.Add("SwLoginCreatePasswordDate", "SwLoginCreatePasswordDate");
+            tableMapping.ColumnMappings.Add("SwWinCrypt", "SwWinCrypt");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -2249,30 +2262,45 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT UserID, Transponder, HasPassword, Lastname, Firstname, Email, Icon, key1, key2, SwWinLogonName, SwWinDomainName, SwHideBackupWarning, SwLoginLockedUntil, SwLoginTryCount, IsSwUserSoftware, IsDeleted FROM Users";
+            this._commandCollection[0].CommandText = "SELECT UserID, Transponder, HasPassword, Lastname, Firstname, Email, Icon, key1, key2, SwWinLogonName, SwWinDomainName, SwHideBackupWarning, SwLoginLockedUntil, SwLoginTryCount, IsSwUserSoftware, IsDeleted, IsSwUserApi, SwForceChangePassword, SwLoginCreatePasswordDate, SwWinCrypt FROM Users";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "UPDATE Users SET SwLoginTryCount = @SwLoginTryCount WHERE (UserID = @UserID)";
+            this._commandCollection[1].CommandText = "SELECT UserID, Transponder, HasPassword, Lastname, Firstname, Email, Icon, key1, key2, SwWinLogonName, SwWinDomainName, SwHideBackupWarning, SwLoginLockedUntil, SwLoginTryCount, IsSwUserSoftware, IsDeleted, IsSwUserApi, SwForceChangePassword, SwLoginCreatePasswordDate, SwWinCrypt FROM Users WHERE (IsDeleted = 0) AND ((IsSwUserSoftware = 1) OR (IsSwUserApi = 1)) ;";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginTryCount", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginTryCount", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "UPDATE Users SET SwHideBackupWarning = @SwHideBackupWarning WHERE (UserID = @UserID)";
+            this._commandCollection[2].CommandText = "SELECT SwLoginTryCount FROM Users WHERE (UserID = @UserID)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwHideBackupWarning", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwHideBackupWarning", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "UPDATE Users SET SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName WHERE (UserID = @UserID)";
+            this._commandCollection[3].CommandText = "UPDATE Users SET SwLoginLockedUntil = @SwLoginLockedUntil WHERE (UserID = @UserID)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginLockedUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginLockedUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE Users SET SwLoginTryCount = @SwLoginTryCount WHERE (UserID = @UserID)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginTryCount", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginTryCount", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "UPDATE Users SET SwHideBackupWarning = @SwHideBackupWarning WHERE (UserID = @UserID)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwHideBackupWarning", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwHideBackupWarning", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE Users SET SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName WHERE (UserID = @UserID)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDg.UsersDataTable dataTable)
@@ -2293,9 +2321,68 @@ namespace ValsaRa.DataSetDgTableAdapters
             return dataTable;
         }
 
-        public virtual int SetLoginTryCount(int SwLoginTryCount, global::System.Guid UserID)
+        public virtual int FillBySwUsers(DataSetDg.UsersDataTable dataTable)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDg.UsersDataTable GetDataBySwUsers()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDg.UsersDataTable dataTable = new DataSetDg.UsersDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int GetLoginTryCount(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int) : (int)returnValue;
+        }
+
+        public virtual int SetLockedUntil(global::System.DateTime SwLoginLockedUntil, global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = SwLoginLockedUntil;
+            cmd.Parameters[1].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLoginTryCount(int SwLoginTryCount, global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
             cmd.Parameters[0].Value = SwLoginTryCount;
             cmd.Parameters[1].Value = UserID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2316,7 +2403,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetHideBackupWarning(bool SwHideBackupWarning, global::System.Guid UserID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
             cmd.Parameters[0].Value = SwHideBackupWarning;
             cmd.Parameters[1].Value = UserID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2337,7 +2424,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetWinLogon(string SwWinLogonName, string SwWinDomainName, global::System.Guid UserID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
             cmd.Parameters[0].Value = SwWinLogonName != null ? (object)SwWinLogonName : global::System.DBNull.Value;
             cmd.Parameters[1].Value = SwWinDomainName != null ? (object)SwWinDomainName : global::System.DBNull.Value;
             cmd.Parameters[2].Value = UserID;

@@ -439,6 +439,95 @@ namespace ValsaRa
         public Guid GetScopeFromFiProfileID(Guid ProfileID) { return First(QueryGuids("SELECT ParentScope FROM FiProfile WHERE (ProfileID = @ID)", ProfileID)); }
         public Guid GetScopeFromShiftModelID(Guid ShiftModelID) { return First(QueryGuids("SELECT ParentScope FROM ShiftModels WHERE (ID = @ID)", ShiftModelID)); }
 
+        /// <summary>All users that are software users (program or web API), not deleted.</summary>
+        public DataSetDg.UsersDataTable GetSwUsersDataTable()
+        {
+            return Execute(() => taUsers.GetDataBySwUsers());
+        }
+
+        /// <summary>The software users that can log on (as <see cref="GetValidSwUserRow"/> checks).</summary>
+        public DataSetDg.UsersDataTable GetUsersDataTableWithValidOnly()
+        {
+            DataSetDg.UsersDataTable dt = new DataSetDg.UsersDataTable();
+            foreach (DataSetDg.UsersRow row in GetSwUsersDataTable())
+            {
+                if (IsSwUserValid(row))
+                    dt.ImportRow(row);
+            }
+            return dt;
+        }
+
+        /// <summary>The software user with this ID when he can log on, else null.</summary>
+        public DataSetDg.UsersRow GetValidSwUserRow(Guid UserID)
+        {
+            DataSetDg.UsersRow row = GetSwUsersDataTable().FindByUserID(UserID);
+            return IsSwUserValid(row) ? row : null;
+        }
+
+        /// <summary>A valid software user has a name and can log on (transponder, password or Windows login).</summary>
+        private bool IsSwUserValid(DataSetDg.UsersRow row)
+        {
+            if (row == null || row.IsDeleted || (!row.IsSwUserSoftware && !row.IsSwUserApi))
+                return false;
+            if (ForceTransponderAndPassword)
+                return row.Transponder != 0 && row.HasPassword;
+            return row.Transponder != 0 || row.HasPassword || !string.IsNullOrEmpty(row.XSwWinLogonName_DecryptInServiceMode);
+        }
+
+        public int GetUserLoginTryCount(Guid UserID)
+        {
+            return Execute(() => taUsers.GetLoginTryCount(UserID));
+        }
+
+        public int SetUserLockedUntil(Guid UserID, DateTime LockedUntil)
+        {
+            return Execute(() => taUsers.SetLockedUntil(LockedUntil, UserID));
+        }
+
+        /// <summary>
+        /// The check value of a Windows login (domain, logon name, kind of the second proof and the
+        /// ID of its user or administrator) as Base64 of its SHA-256 hash: a stored login whose
+        /// check value differs was not set by the program.
+        /// </summary>
+        public static string SwWinToBase64Hash(string WinDomainName, string WinLogonName, byte Type, Guid ID)
+        {
+            string text = (WinDomainName ?? "").ToUpperInvariant() + "\\" + (WinLogonName ?? "").ToUpperInvariant() + "|" + Type + "|" + ID.ToString("D");
+            using (SHA256 sha = SHA256.Create())
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(text)));
+        }
+
+        /// <summary>Writes one value (a right "1"/"0" or the name) of a global right profile.</summary>
+        public int UpdateGlobalRight(Guid RightID, string ColumnName, string Value)
+        {
+            return UpdateRight("DgRightsGlobal", new DataSetDg.DgRightsGlobalDataTable(), RightID, ColumnName, Value);
+        }
+
+        /// <summary>Writes one value (a right "1"/"0" or the name) of a scope right profile.</summary>
+        public int UpdateScopeRight(Guid RightID, string ColumnName, string Value)
+        {
+            return UpdateRight("DgRightsScope", new DataSetDg.DgRightsScopeDataTable(), RightID, ColumnName, Value);
+        }
+
+        private int UpdateRight(string Table, DataTable Columns, Guid RightID, string ColumnName, string Value)
+        {
+            // The column name comes from the screen: only a column of the table may be written.
+            DataColumn column = Columns.Columns[ColumnName];
+            if (column == null || column.ColumnName == "RightID" || column.ColumnName == "Timestamp")
+                throw new ArgumentException("No right column: " + ColumnName, nameof(ColumnName));
+            return Execute(() =>
+            {
+                using (SqlCommand cmd = new SqlCommand("UPDATE " + Table + " SET [" + column.ColumnName + "] = @Value WHERE (RightID = @RightID)", Connection))
+                {
+                    object value = column.DataType == typeof(bool)
+                        ? (object)(Value == "1" || string.Equals(Value, "true", StringComparison.OrdinalIgnoreCase))
+                        : Convert.ChangeType(Value ?? "", column.DataType, System.Globalization.CultureInfo.InvariantCulture);
+                    cmd.Parameters.AddWithValue("@Value", value);
+                    cmd.Parameters.Add("@RightID", SqlDbType.UniqueIdentifier).Value = RightID;
+                    return cmd.ExecuteNonQuery();
+                }
+            });
+        }
+
         private static Guid First(List<Guid> list)
         {
             return list.Count > 0 ? list[0] : Guid.Empty;

@@ -418,7 +418,7 @@ namespace SolreVik
                   // 161 for passcards (virtual User got pass)
                   SoftwareUser swUser = GetSoftwareUser(result);
 
-                  if (swUser.IsAdmin || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.RightUser, userId) || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.RightPasscard, userId))
+                  if (swUser.IsAdmin || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, userId) || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.RightPasscard, userId))
                   {
                      // With prohibitions active, only the hex transponder is shown, for example
                      // 255 gives "[000000FF]". Otherwise only a data protection placeholder is
@@ -505,7 +505,7 @@ namespace SolreVik
                }
                else
                {
-                  ILookup<Guid, Guid> iLookup = Dg.GetScopesWithRightFromSwUser(SoftwareUser.ScopeRightNames.RightModul, su.UserID).ToLookup((Guid x) => x);
+                  ILookup<Guid, Guid> iLookup = Dg.GetScopesWithRightFromSwUser(SoftwareUser.ScopeRightNames.ModulesView, su.UserID).ToLookup((Guid x) => x);
                   using (new DataSetSelroniaApp.ModulesDataTable())
                   {
                      foreach (var dataModuleRow in taModules.GetDataWithLinkScope())
@@ -898,7 +898,7 @@ namespace SolreVik
             result.Add(Order.TypesEnum.ClearProfileCachesUvv);
          }
 
-         if ((types & OrderTypes.TimeSerch) > 0)
+         if ((types & OrderTypes.TimeSync) > 0)
          {
             result.Add(Order.TypesEnum.TimeSync);
          }
@@ -940,8 +940,8 @@ namespace SolreVik
 
       /// <summary>
       /// Maps the database order state to the API status. Retryable waits and errors count as
-      /// Placed, a locked battery counts as Running, and hard failures count as Error. Any state
-      /// not listed is reported as Ok.
+      /// NEW, a locked battery counts as PROCESSING, and hard failures count as ERROR. Any state
+      /// not listed is reported as SUCCESS.
       /// </summary>
       private static Order.StatusEnum GetOrderStatus(OrderStates state)
       {
@@ -953,16 +953,16 @@ namespace SolreVik
             case OrderStates.Waiting_OldManual:
             case OrderStates.Error_MasterPassword:
             case OrderStates.Error:
-               return Order.StatusEnum.Placed;
+               return Order.StatusEnum.NEW;
             case OrderStates.Error_BatteryLocked:
-               return Order.StatusEnum.Running;
+               return Order.StatusEnum.PROCESSING;
             case OrderStates.Error_Blocked_Battery:
             case OrderStates.Error_LicenceKey:
             case OrderStates.ErrorPasswordInvalid:
             case OrderStates.ErrorRfjMeterNotPresent:
-               return Order.StatusEnum.Error;
+               return Order.StatusEnum.ERROR;
             default:
-               return Order.StatusEnum.Ok;
+               return Order.StatusEnum.SUCCESS;
          }
       }
 

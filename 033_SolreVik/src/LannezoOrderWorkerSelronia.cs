@@ -183,7 +183,7 @@ namespace SolreVik
            }
 
            // The notify handler is subscribed only after a successful start.
-           LannezoNotifyClient.Notify += new EventHandler<MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
+           MekmNotifyClient.Notify += new EventHandler<MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs>(LannezoNotifyClient_Notify);
 
            WorkerState = MEKM3.WorkerStateType.Running;
            return "";
@@ -287,7 +287,7 @@ namespace SolreVik
                 // pak ani dole v DisposeSelroniaProxy nemusí proběhnout lock (od ostatních workerů) dřív než se vyčerpá maxPool v DB
                 using (t_Sync.Lock("new SelroniaProxyWithDb"))
                 {
-                    ProxyDb = new SelroniaProxyWithDb(this, LannezoNotifyClient, debugWriter, DatabaseName, ConnectionString, ErrorSource, this.FullName, this.WorkerID, WorkerType, WorkerTypeGuid, AllowedConnections, PollingConfig, DisplayName, e, false);
+                    ProxyDb = new SelroniaProxyWithDb(this, MekmNotifyClient, debugWriter, DatabaseName, ConnectionString, ErrorSource, this.FullName, this.WorkerID, WorkerType, WorkerTypeGuid, AllowedConnections, PollingConfig, DisplayName, e, false);
                     runningProxies.Add(ProxyDb);
                 }
 
@@ -332,7 +332,7 @@ namespace SolreVik
                             ProxyDb.Progress -= new EventHandler<MekmOrderWorkerProgressEventArgs>(ProxyDb_Progress);
                             ProxyDb.Dispose();
 
-                            ProxyDb = new SelroniaProxyWithDb(this, LannezoNotifyClient, debugWriter, DatabaseName, ConnectionString, ErrorSource, this.FullName, this.WorkerID, WorkerType, WorkerTypeGuid, AllowedConnections, PollingConfig, DisplayName, e, true);
+                            ProxyDb = new SelroniaProxyWithDb(this, MekmNotifyClient, debugWriter, DatabaseName, ConnectionString, ErrorSource, this.FullName, this.WorkerID, WorkerType, WorkerTypeGuid, AllowedConnections, PollingConfig, DisplayName, e, true);
                             runningProxies.Add(ProxyDb);
                             ProxyDb.ErrorMessage += new EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs>(ProxyDb_ErrorMessage);
                             ProxyDb.Progress += new EventHandler<MekmOrderWorkerProgressEventArgs>(ProxyDb_Progress);                            

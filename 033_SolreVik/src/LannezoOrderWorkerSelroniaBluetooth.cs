@@ -643,6 +643,70 @@ namespace SolreVik
                     break;
             }
         }
+        /// <summary>
+        /// At the start (when the configuration asks for it) the worker connects out to every module it
+        /// knows a Bluetooth address of and that is not connected.
+        /// </summary>
+        private void PassiveConnectAllKnownBtModules(object state)
+        {
+            if (PassiveConnectWithDriverStart)
+            {
+                ConnectKnownModules(false);
+            }
+        }
+
+        /// <summary>
+        /// Timer (every minute): a module released without orders (next connect MaxDate) that has open
+        /// orders now is connected at once instead of waiting for it to call in.
+        /// </summary>
+        private void ForceImmediatelyConnections(object state)
+        {
+            ConnectKnownModules(true);
+        }
+
+        private void ConnectKnownModules(bool onlyReleasedWithOrders)
+        {
+            try
+            {
+                ValsaRa.DataSetDd.DdPanelDataTable panel = new ValsaRa.DataSetDd.DdPanelDataTable();
+                using (t_Sync.Lock("ConnectKnownModules"))
+                {
+                    Dd.FillPanel(panel, WorkerID);
+                }
+                foreach (ValsaRa.DataSetDd.DdPanelRow row in panel)
+                {
+                    if (killDriver || waitForOrdersAndStop || SelroniaDriver == null)
+                    {
+                        return;
+                    }
+                    if (string.IsNullOrWhiteSpace(row.IP) || row.Connected)
+                    {
+                        continue;
+                    }
+                    if (onlyReleasedWithOrders)
+                    {
+                        if (row.IsNextConnectTryNull() || row.NextConnectTry != MEKM3.Globals.MaxDate || row.IsModulIDNull())
+                        {
+                            continue;
+                        }
+                        int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.DriverTypeMask, (int)OrderStates.Send, (int)OrderStates.Transmit, (int)OrderStates.Wait, (int)OrderStates.Bearbeitung);
+                        if (!(orders > 0))
+                        {
+                            continue;
+                        }
+                    }
+                    // The address of a Bluetooth module is its MAC address (twelve hex digits).
+                    SelroniaDriver.ConnectToModule(new BluetoothAddress(System.Net.NetworkInformation.PhysicalAddress.Parse(row.IP.ToUpperInvariant()), row.IsNameNull() ? "" : row.Name));
+                }
+            }
+            catch (Exception ex)
+            {
+                if (!killDriver && !waitForOrdersAndStop)
+                {
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.ErrorDeterminingOrders, MEKM3.WorkerMessageType.Info, ErrorSource, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
+                }
+            }
+        }
         private DateTime DisconnectFromInfoEvent(string sAddress)
         {
             Guid ModulID = Guid.Empty;

@@ -71,14 +71,14 @@ namespace SolreVik
         {
             // The midnight marker is inserted only when no CYCLIC_MIDNIGHT row with the same time
             // and counters exists.
-            if ((taBtr.CountExisting(btr.ModulID, (byte)BtrStateTypes.CYCLIC_MIDNIGHT, btr.BtrTime, btr.RuntimeCounter, btr.EffectiveCounter) ?? 0) == 0)
+            if ((taBtr.CountExisting(btr.ModulID, (byte)BtrStateTypes.BtrValueCyclicMidnight, btr.BtrTime, btr.RuntimeCounter, btr.EffectiveCounter) ?? 0) == 0)
             {
-                WriteBtr(btr, BtrStateTypes.CYCLIC_MIDNIGHT);
+                WriteBtr(btr, BtrStateTypes.BtrValueCyclicMidnight);
             }
         }
         private void WriteBtrValuePowerOnAfterMidnight(DataSetAutoDelete.DxBtrRow btr)
         {
-            WriteBtr(btr, BtrStateTypes.POWER_ON_AFTER_MIDNIGHT);
+            WriteBtr(btr, BtrStateTypes.BtrValuePowerOnAfterMidnight);
         }
         private void WriteBtr(DataSetAutoDelete.DxBtrRow btr, BtrStateTypes Stat)
         {
@@ -175,14 +175,14 @@ namespace SolreVik
                                 try
                                 {
                                     taBtr.Transaction = trans;
-                                    taBtr.Fill(btrDt, TOP, modOrd.ModulID, timeStart, (byte)BtrStateTypes.CYCLIC, (byte)BtrStateTypes.POWER_ON, (byte)BtrStateTypes.POWER_ON_MIDNIGHT, (byte)BtrStateTypes.MANUAL_POWER_ON);
+                                    taBtr.Fill(btrDt, TOP, modOrd.ModulID, timeStart, (byte)BtrStateTypes.BtrValueCyclic, (byte)BtrStateTypes.BtrValuePowerOn, (byte)BtrStateTypes.BtrValueMidnight, (byte)BtrStateTypes.BtrValueManualPowerOn);
                                     if (btrDt.Count > 0)
                                     {
                                         // The delete goes up to the BtrTime of the last fetched
                                         // row, which is the newest one read in this batch. The
                                         // rows stay in btrDt in memory, and the loop below
                                         // rebuilds the kept markers from them.
-                                        rowCount = taBtr.DeleteModul(modOrd.ModulID, btrDt[btrDt.Count - 1].BtrTime, (byte)BtrStateTypes.CYCLIC, (byte)BtrStateTypes.POWER_ON, (byte)BtrStateTypes.POWER_ON_MIDNIGHT, (byte)BtrStateTypes.MANUAL_POWER_ON);
+                                        rowCount = taBtr.DeleteModul(modOrd.ModulID, btrDt[btrDt.Count - 1].BtrTime, (byte)BtrStateTypes.BtrValueCyclic, (byte)BtrStateTypes.BtrValuePowerOn, (byte)BtrStateTypes.BtrValueMidnight, (byte)BtrStateTypes.BtrValueManualPowerOn);
 
                                         {
                                             DateTime lastCyclicMidnightDt = new DateTime(0);
@@ -202,7 +202,7 @@ namespace SolreVik
                                                     // this midnight only when both counters are
                                                     // unchanged, which means the machine did not run in
                                                     // between.
-                                                    if (btr.Stat == (byte)BtrStateTypes.POWER_ON_MIDNIGHT
+                                                    if (btr.Stat == (byte)BtrStateTypes.BtrValueMidnight
                                                         && btr.RuntimeCounter == prevManualPowerOn.RuntimeCounter
                                                         && btr.EffectiveCounter == prevManualPowerOn.EffectiveCounter)
                                                     {
@@ -225,7 +225,7 @@ namespace SolreVik
                                                         {
                                                             // Mehr als 2 Tage später
                                                             // schreibe Ausfall-Eintrag und neuen POWER_ON_AFTER_MIDNIGHT
-                                                            WriteBtr(prevManualPowerOn, BtrStateTypes.MANUAL_POWER_OFF);
+                                                            WriteBtr(prevManualPowerOn, BtrStateTypes.BtrValueManualPowerOff);
                                                             WriteBtrValuePowerOnAfterMidnight(btr);
                                                         }
                                                         else
@@ -238,7 +238,7 @@ namespace SolreVik
                                                             {
                                                                 try
                                                                 {
-                                                                    WriteBtr(btr, BtrStateTypes.CYCLIC_MIDNIGHT_FILLED, recordTime.ToUniversalTime());
+                                                                    WriteBtr(btr, BtrStateTypes.BtrValueCyclicMidnightFilled, recordTime.ToUniversalTime());
                                                                 }
                                                                 catch (SqlException sqlEx)
                                                                 {
@@ -258,12 +258,12 @@ namespace SolreVik
                                                         // Any other row after a manual power-on closes it as
                                                         // MANUAL_POWER_OFF before the row itself is handled
                                                         // below.
-                                                        WriteBtr(prevManualPowerOn, BtrStateTypes.MANUAL_POWER_OFF);
+                                                        WriteBtr(prevManualPowerOn, BtrStateTypes.BtrValueManualPowerOff);
                                                         prevManualPowerOn = null;
                                                     }
                                                 }
 
-                                                if (btr.Stat == (byte)BtrStateTypes.CYCLIC)
+                                                if (btr.Stat == (byte)BtrStateTypes.BtrValueCyclic)
                                                 {
                                                     lastCyclicMidnightDt = btr.BtrTime.ToLocalTime().Date;
                                                     // Schreibe den allerersten Mitternachts eintrag, aber nur
@@ -273,15 +273,15 @@ namespace SolreVik
                                                         WriteBtrValueCyclicMidnight(btr);
                                                     }
                                                 }
-                                                else if (btr.Stat == (byte)BtrStateTypes.POWER_ON_MIDNIGHT)
+                                                else if (btr.Stat == (byte)BtrStateTypes.BtrValueMidnight)
                                                 {
                                                     WriteBtrValuePowerOnAfterMidnight(btr);
                                                 }
-                                                else if (btr.Stat == (byte)BtrStateTypes.MANUAL_POWER_ON)
+                                                else if (btr.Stat == (byte)BtrStateTypes.BtrValueManualPowerOn)
                                                 {
                                                     prevManualPowerOn = btr;
                                                 }
-                                                else if (btr.Stat == (byte)BtrStateTypes.POWER_ON)
+                                                else if (btr.Stat == (byte)BtrStateTypes.BtrValuePowerOn)
                                                 {
                                                     // Only the first POWER_ON of a local day that had no
                                                     // cyclic row is a candidate for
@@ -292,7 +292,7 @@ namespace SolreVik
                                                         if (lastCyclicMidnight == null)
                                                         {
                                                             // Suche nach frühren Werten
-                                                            DataSetAutoDelete.DxBtrDataTable lastValueDt = taBtr.GetLastStatBefore(modOrd.ModulID, btr.BtrTime, (byte)BtrStateTypes.FIRST_POWER_ON_OF_DAY, (byte)BtrStateTypes.CYCLIC_MIDNIGHT_FILLED, (byte)BtrStateTypes.POWER_ON_AFTER_MIDNIGHT, (byte)BtrStateTypes.CYCLIC_MIDNIGHT);
+                                                            DataSetAutoDelete.DxBtrDataTable lastValueDt = taBtr.GetLastStatBefore(modOrd.ModulID, btr.BtrTime, (byte)BtrStateTypes.BtrValueFirstPowerOnOfDay, (byte)BtrStateTypes.BtrValueCyclicMidnightFilled, (byte)BtrStateTypes.BtrValuePowerOnAfterMidnight, (byte)BtrStateTypes.BtrValueCyclicMidnight);
                                                             // On the first candidate of a batch, the database is
                                                             // checked for a marker already written earlier on
                                                             // the same local day, so batch boundaries do not
@@ -303,7 +303,7 @@ namespace SolreVik
                                                             }
                                                             else
                                                             {
-                                                                WriteBtr(btr, BtrStateTypes.FIRST_POWER_ON_OF_DAY);
+                                                                WriteBtr(btr, BtrStateTypes.BtrValueFirstPowerOnOfDay);
                                                                 lastWrittenTodayEntry = btr;
                                                             }
                                                         }
@@ -314,9 +314,9 @@ namespace SolreVik
                                                             // marker.
                                                             if (lastCyclicMidnight != lastWrittenTodayEntry)
                                                             {
-                                                                WriteBtr(lastCyclicMidnight, BtrStateTypes.FIRST_POWER_ON_OF_DAY);
+                                                                WriteBtr(lastCyclicMidnight, BtrStateTypes.BtrValueFirstPowerOnOfDay);
                                                             }
-                                                            WriteBtr(btr, BtrStateTypes.FIRST_POWER_ON_OF_DAY);
+                                                            WriteBtr(btr, BtrStateTypes.BtrValueFirstPowerOnOfDay);
                                                             lastWrittenTodayEntry = btr;
                                                         }
                                                     }
@@ -337,14 +337,14 @@ namespace SolreVik
                                             // batch.
                                             if (prevManualPowerOn != null)
                                             {
-                                                WriteBtr(prevManualPowerOn, BtrStateTypes.MANUAL_POWER_ON);
+                                                WriteBtr(prevManualPowerOn, BtrStateTypes.BtrValueManualPowerOn);
                                             }
                                             // The last POWER_ON of the batch is rewritten as
                                             // POWER_ON so that the next batch or run still sees
                                             // the latest state.
                                             if (lastCyclicMidnight != null && lastCyclicMidnight != lastWrittenTodayEntry)
                                             {
-                                                WriteBtr(lastCyclicMidnight, BtrStateTypes.POWER_ON);
+                                                WriteBtr(lastCyclicMidnight, BtrStateTypes.BtrValuePowerOn);
                                             }
                                         }
                                     }

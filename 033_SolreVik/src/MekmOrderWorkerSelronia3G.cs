@@ -740,6 +740,69 @@ namespace SolreVik
             }
         }
         /// <summary>
+        /// At the start (when the configuration asks for it) the worker connects out to every module it
+        /// knows an address of and that is not connected.
+        /// </summary>
+        private void PassiveConnectAllKnownIpAddresses(object state)
+        {
+            if (PassiveConnectWithDriverStart)
+            {
+                ConnectKnownModules(false);
+            }
+        }
+
+        /// <summary>
+        /// Timer (every minute): a module released without orders (next connect MaxDate) that has open
+        /// orders now is connected at once instead of waiting for it to call in.
+        /// </summary>
+        private void ForceImmediatelyConnections(object state)
+        {
+            ConnectKnownModules(true);
+        }
+
+        private void ConnectKnownModules(bool onlyReleasedWithOrders)
+        {
+            try
+            {
+                ValsaRa.DataSetDd.DdPanelDataTable panel = new ValsaRa.DataSetDd.DdPanelDataTable();
+                using (t_Sync.Lock("ConnectKnownModules"))
+                {
+                    Dd.FillPanel(panel, WorkerID);
+                }
+                foreach (ValsaRa.DataSetDd.DdPanelRow row in panel)
+                {
+                    if (killDriver || waitForOrdersAndStop || SelroniaDriver == null)
+                    {
+                        return;
+                    }
+                    if (string.IsNullOrWhiteSpace(row.IP) || row.Connected)
+                    {
+                        continue;
+                    }
+                    if (onlyReleasedWithOrders)
+                    {
+                        if (row.IsNextConnectTryNull() || row.NextConnectTry != MEKM3.Globals.MaxDate || row.IsModulIDNull())
+                        {
+                            continue;
+                        }
+                        int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)AllowedConnections, (int)WorkerType | (int)MEKM3.ConnectionDrivers.XmlFile, (int)MEKM3.OrderStateTypes.Waiting, (int)MEKM3.OrderStateTypes.Scheduled, (int)MEKM3.OrderStateTypes.OrderScheduledByModulClock, (int)MEKM3.OrderStateTypes.ModulNotFound);
+                        if (!(orders > 0))
+                        {
+                            continue;
+                        }
+                    }
+                    SelroniaDriver.ConnectToModule(new WlanAddress(row.IP));
+                }
+            }
+            catch (Exception ex)
+            {
+                if (!killDriver && !waitForOrdersAndStop)
+                {
+                    OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.ErrorDeterminingOrders, MEKM3.WorkerMessageType.Info, ErrorSource, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
+                }
+            }
+        }
+        /// <summary>
         /// Chooses when the module at sAddress should reconnect. Unknown address: ConnectTime
         /// minutes. Open orders: ConnectTimeIfOrdersInMinutes. Database error: also
         /// ConnectTimeIfOrdersInMinutes. Known with no orders: the stored time is MaxDate, but the

@@ -765,8 +765,8 @@ namespace SolreVik {
 			return false;
 		}
 
-		protected override void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e) {
-			base.MekmNotifyClient_Notify(sender, e);
+		protected override void LannezoNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e) {
+			base.LannezoNotifyClient_Notify(sender, e);
 			// Any server notification is taken as a possible order change. The order loop acts on
 			// it only after a successful order.
 			ordersChanged = true;

@@ -254,7 +254,7 @@ namespace SolreVik
              this.Dsys = new ValsaRa.MekmDsys(Connection);
              this.Dd = new ValsaRa.MekmDd(Connection);
              this.MekmNotifyClient = new MekmTcpNotifyClient(Connection);
-             this.DbAlarm = new ValsaRaAlarm_T(Connection);
+             this.DbAlarm = new ValsaRaAlarm_T(this.MekmNotifyClient, this.Connection, new object());
              if(debugWriter != null)
                debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> ...new Connection");
 

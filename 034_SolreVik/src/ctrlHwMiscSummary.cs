@@ -1,4 +1,5 @@
 using MEKM3;
+using DbIcons = MEKM3.DbIcons;
 using NorbeVex;
 using MekmTranslator;
 using IxleRia.RwDataGridView;

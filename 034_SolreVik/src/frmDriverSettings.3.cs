@@ -21,7 +21,6 @@ using System.Management;
 using MEKM3;
 using MEKM3.DbIcons;
 using EvvaRex;
-using EvvaRex.BaseTypes;
 using MEKM3;
 using MEKM3;
 

@@ -30,7 +30,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Xml.Serialization;
 using QRCoder;
-using PrintRecord = EvvaRex.PrintDocumentApi.PrintRecord;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace SolreVik

@@ -373,12 +373,12 @@ namespace SolreVik
          {
             // Without the read right the form closes, and the return skips the refresh on a
             // closing form.
-            if (!softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MayReadDriverSettings)) { this.Close(); return; }
+            if (!softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsView)) { this.Close(); return; }
             // The tool strip follows the same right as editing.
-            toolStrip1.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MayWriteDriverSettings);
-            mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MayWriteDriverSettings);
-            mayStart = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MayStartDrivers);
-            mayStop = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MayStopDrivers);
+            toolStrip1.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsEdit);
+            mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsEdit);
+            mayStart = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsStart);
+            mayStop = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsStop);
          }
          RefreshActualTab();
       }
@@ -428,6 +428,8 @@ namespace SolreVik
             MEKM3.frmErrorBox.ShowDialog(this, MEKM3.ErrorNums.DriversStarterError9_2, "Mobile Easykey Service Configurator " + mnuRemoteAccess.Text, ex);
          }
       }
+
+      private static string MEKMSupport = "support.exe";
 
       private void mnuFernwartungsabrechung_Click(object sender, EventArgs e)
       {

@@ -356,11 +356,6 @@ namespace SolreVik
 		/// </summary>
 		private bool isDisposed = false;
 
-		/// <summary>
-		/// Erforderliche Designervariable.
-		/// </summary>
-		private System.ComponentModel.IContainer components;
-
 		#endregion
 
 		#region Designer controls

@@ -106,7 +106,7 @@ namespace SolreVik
 
         /// <returns>Möglichkeit zur Darstellung von Benutzeroberflächen</returns>
         DriverWorkerUserInterfaceVisibillityType InterfaceVisibillity { get; }
-        void DoNewModul(Guid ModulID, int OrderID, int NewHybridID, bool ModultauschVorbereiten);
+        void DoNewModul(Guid ModulID, int OrderID, int NewHybridID, bool ModultauschVorbereiten = false);
         void DoModul(Guid ModulID);
         void DoOrder(int orderID);
         void SkipModul(Guid ModulID);

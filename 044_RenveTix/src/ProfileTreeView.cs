@@ -42,7 +42,7 @@ namespace RenveTix
         /// <summary>
         /// Default right set, replaced by the one passed to LoadTreeView.
         /// </summary>
-        SoftwareUser.ScopeRightNames right = SoftwareUser.ScopeRightNames.CreateScope | SoftwareUser.ScopeRightNames.ChangeProfileSelection | SoftwareUser.ScopeRightNames.ViewProfile;
+        SoftwareUser.ScopeRightNames right = SoftwareUser.ScopeRightNames.ProfilesAdd | SoftwareUser.ScopeRightNames.ProfilesEdit | SoftwareUser.ScopeRightNames.ProfilesView;
         Color noRightsColor = SystemColors.GrayText;
 
         Dictionary<Guid, TreeNode> GroupNodesQuickSearch = new Dictionary<Guid, TreeNode>();
@@ -361,7 +361,7 @@ namespace RenveTix
                 {
                     // This check always uses ViewProfile, whatever right was passed to
                     // LoadTreeView.
-                    if (!actualSoftwareUser.HasScopeRightForAllScopes(global::ValsaRa.SoftwareUser.ScopeRightNames.ViewProfile, tnxparent.Guid))
+                    if (!actualSoftwareUser.HasScopeRightForAllScopes(global::ValsaRa.SoftwareUser.ScopeRightNames.ProfilesView, tnxparent.Guid))
                     {
                         if (node.Nodes.Count == 0)
                             if (node.Name[0] == 'R')

@@ -351,19 +351,19 @@ namespace RenveTix
                 switch (universalTreeViewType)
                 {
                     case UniversalTreeViewTypes.Profile:
-                        return SoftwareUser.ScopeRightNames.eProfileRights;
+                        return SoftwareUser.ScopeRightNames.ProfilesView;
                     case UniversalTreeViewTypes.AlarmProfile:
-                        return SoftwareUser.ScopeRightNames.eAlarmProfileRights;
+                        return SoftwareUser.ScopeRightNames.AlarmProfilesView;
                     case UniversalTreeViewTypes.FiProfile:
-                        return SoftwareUser.ScopeRightNames.eFinanceProfileRights;
+                        return SoftwareUser.ScopeRightNames.InvoiceProfilesView;
                     case UniversalTreeViewTypes.Shift:
-                        return SoftwareUser.ScopeRightNames.eShiftModelRights;
+                        return SoftwareUser.ScopeRightNames.ShiftModelsView;
                     case UniversalTreeViewTypes.SwAdmin:
-                        return SoftwareUser.ScopeRightNames.eSoftwareViewAdminsRights;
+                        return SoftwareUser.ScopeRightNames.SoftwareUsersView;
                     case UniversalTreeViewTypes.SwGlobalRight:
-                        return SoftwareUser.ScopeRightNames.eSoftwareViewAdminsRights;
+                        return SoftwareUser.ScopeRightNames.SoftwareUsersView;
                     case UniversalTreeViewTypes.SwScopeRight:
-                        return SoftwareUser.ScopeRightNames.eSoftwareViewAdminsRights;
+                        return SoftwareUser.ScopeRightNames.SoftwareUsersView;
                     default:
                         throw new ArgumentException("Unknown UniversalTreeViewType");
                 }

@@ -834,15 +834,15 @@ namespace SolreVik
                         else
                         {
                             allowTeach = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.CsIII_TeachStart, modulID);
-                            allowClearCrash = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.ClearCrash, modulID);
-                            allowGarage = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.Garage, modulID);
+                            allowClearCrash = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterClearCrash, modulID);
+                            allowGarage = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterGarage, modulID);
                             allowSetClock = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.SetClock, modulID);
-                            allowProgram = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.Program, modulID);
-                            allowReadLog = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.BrowseLogAll, modulID);
+                            allowProgram = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterCreateProgramOrder, modulID);
+                            allowReadLog = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.LogView, modulID);
                             allowUserBtrSet = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.SetClock, modulID);
-                            allowBtrRead = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.BrowseLogAll, modulID);
-                            allowBtrSet = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.SetBtr, modulID);
-                            allowViewBtr = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.ViewBtr, modulID);
+                            allowBtrRead = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.LogView, modulID);
+                            allowBtrSet = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterSetBtr, modulID);
+                            allowViewBtr = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.BtrView, modulID);
                         }
 
                         //Bereich Test

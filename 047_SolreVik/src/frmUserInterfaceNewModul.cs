@@ -91,7 +91,7 @@ namespace SolreVik
 
 			// actualSoftwareUser is still null here; it is only set by
 			// SetSoftwareRights(SoftwareUser).
-			tvModules.LoadTreeView("InterfaceNewModul", Connection, Icons, SoftwareUser.ScopeRightNames.ExecuteEffort, actualSoftwareUser);
+			tvModules.LoadTreeView("InterfaceNewModul", Connection, Icons, SoftwareUser.ScopeRightNames.InfocenterModulChange, actualSoftwareUser);
 			InteractiveOrderCreator = new MekmOrderCreatorInteractive(this, Connection, MekmNotifyClient);
 
 			// WINDOW SETTINGS
@@ -561,7 +561,7 @@ namespace SolreVik
 				MinImageWidth = IconHeight,
 				ShowComboButton = false,
 				ReadOnly = true,
-				ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.None,
+				ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowDefaultValue,
 				SortMode = DataGridViewColumnSortMode.Programmatic,
 				SortByFormattedValue = true
 			};
@@ -1387,16 +1387,16 @@ namespace SolreVik
 					switch ((ProgStates)row.ProgState)
 					{
 						case ProgStates.ProgOK:
-							AllowSetNewModul = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ExecuteEffort, ModulID);
+							AllowSetNewModul = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterModulChange, ModulID);
 							break;
 						case ProgStates.ProgAutoInit:
 						case ProgStates.ProgInit:
-							AllowSetNewModul = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ExecuteEffort, ModulID);
+							AllowSetNewModul = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterModulChange, ModulID);
 							break;
 						case ProgStates.ProgAutoInitOrder:
 						case ProgStates.ProgInitOrder:
 						case ProgStates.ProgModulChangeOrder:
-							AllowSetNewModul = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ExecuteEffort, ModulID);
+							AllowSetNewModul = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterModulChange, ModulID);
 							break;
 						default:
 							AllowSetNewModul = false;

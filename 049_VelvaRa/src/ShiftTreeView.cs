@@ -38,7 +38,7 @@ namespace VelvaRa
         /// <summary>
         /// Default only until a Load method replaces it with its Right argument.
         /// </summary>
-        ScopeRightNames right = ScopeRightNames.EditScopeData | ScopeRightNames.ViewScopeData | ScopeRightNames.Clear | ScopeRightNames.ShiftModelReadonly | ScopeRightNames.ShiftModelReadWrite;
+        ScopeRightNames right = ScopeRightNames.ShiftModelsEdit | ScopeRightNames.ShiftModelsView | ScopeRightNames.ShiftModelsDelete | ScopeRightNames.ShiftModelsView | ScopeRightNames.ShiftModelsEdit;
         SoftwareUser actualSoftwareUser = null;
         bool loaded = false;
 
@@ -326,7 +326,7 @@ namespace VelvaRa
                 for (int i = node.Nodes.Count - 1; i >= 0; i--) RemoveScopes(node.Nodes[i]);
                 TreeNodeEx tag = (TreeNodeEx)node.Tag;
 
-                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightNames.ShiftModelReadonly, tag.Guid))
+                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightNames.ShiftModelsView, tag.Guid))
                 {
                     // Only scope nodes left with no children are dropped. The root is kept even
                     // when the user lacks the right for it.

@@ -204,7 +204,7 @@ namespace SysaVo.WinForms.Internal
 		/// <summary>
 		/// Reads a colour as a text writer writes it: a colour name, or "#" and the ARGB value in hex (e.g. "#ffff0000").
 		/// </summary>
-		protected static Color StringToColor(string text)
+		protected internal static Color StringToColor(string text)
 		{
 			if (string.IsNullOrEmpty(text))
 				return Color.Empty;

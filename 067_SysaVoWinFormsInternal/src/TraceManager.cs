@@ -21,5 +21,24 @@ namespace SysaVo.WinForms.Internal
 				source.TraceEvent(eventType, 0, format);
 			}
 		}
+
+		/// <summary>
+		/// Writes a message with the exception that caused it (its text follows the message).
+		/// </summary>
+		public static void TraceEvent(TraceEventType eventType, Exception exception, string format, params object[] args)
+		{
+			string message;
+			try
+			{
+				message = args == null || args.Length == 0 ? format : string.Format(format, args);
+			}
+			catch (FormatException)
+			{
+				message = format;
+			}
+			if (exception != null)
+				message += Environment.NewLine + exception;
+			source.TraceEvent(eventType, 0, message);
+		}
 	}
 }

@@ -181,7 +181,7 @@ namespace DravoTec.WinForms.Galleries
 				if (string.IsNullOrEmpty(m_propVectorBubbleValue.Template))
 					return null;
 				if (m_dataTemplate == null)
-					m_dataTemplate = new DataTemplate(m_propVectorBubbleValue.Template, new ResourceDictionary.ResourceKeyParser(TemplateBinder.KeyParser));
+					m_dataTemplate = new DataTemplate(m_propVectorBubbleValue.Template, new ResourceDictionary.ResourceKeyParser(TemplateBinder.ResourceKeyParser));
 				return m_dataTemplate;
 			}
 		}
@@ -305,7 +305,7 @@ namespace DravoTec.WinForms.Galleries
 					if (radius > 0)
 					{
 						foreach (Binding currentBinding in dataTemplate.Bindings)
-							TemplateBinder.BindAttribs(dataTemplate, currentBinding, mark, attribs, logical[0][pt]);
+							TemplateBinder.ResourceKeyParser(dataTemplate, currentBinding, mark, attribs, logical[0][pt]);
 
 						clipViewRegion = 1.0f;
 						// Dimmed bubbles are painted at a quarter of the clip view region, which

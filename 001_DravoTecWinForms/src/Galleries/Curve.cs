@@ -227,7 +227,7 @@ namespace DravoTec.WinForms.Galleries {
 				// The parsed template is cached. The Template setter and the area preset switch
 				// clear it so that it gets rebuilt.
 				if (this._dataTemplate == null) {
-					this._dataTemplate = new VectorDataTemplate(this._template.Template, new VectorResourceKeyParser(TemplateBinder.a));
+					this._dataTemplate = new VectorDataTemplate(this._template.Template, new VectorResourceKeyParser(TemplateBinder.ResourceKeyParser));
 				}
 				return this._dataTemplate;
 			}
@@ -330,7 +330,7 @@ namespace DravoTec.WinForms.Galleries {
 				bufferIndex += direction;
 				if (bufferIndex >= _linePoints.Length) return count;
 				double transformedXValue = pmb.GetXValue( attr.seriesIndex, pointIndex, attr.axisX, attr.typeProp );
-				_linePoints[bufferIndex].X = attr.axisX.a( pmb.m_scaleInfo, attr.axisX.Scale, transformedXValue );
+				_linePoints[bufferIndex].X = attr.axisX.ComputeScaledOffset( pmb.m_scaleInfo, attr.axisX.Scale, transformedXValue );
 				_linePoints[bufferIndex].Y = attr.axisY.ComputeScaledOffset( pmb.m_scaleInfo, attr.scaleY, yValue );
 				if (_polyPoints != null) {
 					// The Y value from YFrom is overwritten on the next line. As a result, the
@@ -467,7 +467,7 @@ namespace DravoTec.WinForms.Galleries {
 						bind.Value = gpBottom;
 						break;
 					default:
-						TemplateBinder.a(template, bind, pmb, attr, li);
+						TemplateBinder.ResourceKeyParser(template, bind, pmb, attr, li);
 						break;
 				}
 			}

@@ -345,7 +345,7 @@ namespace DravoTec.WinForms.Galleries
 			switch(attribute)
 			{
 				case GalleryAttribute.DesignObject:
-					return new e();
+					return new SurfaceDesignObject();
 
 				case GalleryAttribute.NumSeriesPaint:
 					// -1 is returned for NumSeriesPaint.

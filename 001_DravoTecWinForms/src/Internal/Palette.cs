@@ -9,7 +9,7 @@ namespace DravoTec.WinForms.Internal
     /// (background, text, axes, grid lines) from. The palettes are built in; they come in groups
     /// whose members the palette menu lists. An unknown name gives the default palette.
     /// </summary>
-    public class Palette
+    public class Palette : SysaVo.WinForms.Internal.IPropertyManagerContainer
     {
         private sealed class Definition
         {
@@ -207,5 +207,27 @@ namespace DravoTec.WinForms.Internal
         {
             return name;
         }
+
+        #region IPropertyManagerContainer Members
+
+        // A palette is chosen by name (the chart keeps the name) and its colours are fixed: there is no property manager here, so nothing is saved, restored or marked.
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter writer, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
+        {
+            isAnyPropertySet = isAnyPropertyDirty = false;
+        }
+
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader reader, int level, int index, bool reverseOperations)
+        {
+        }
+
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResetDirty()
+        {
+        }
+
+        void SysaVo.WinForms.Internal.IPropertyManagerContainer.MakeSetDirty()
+        {
+        }
+
+        #endregion
     }
 }

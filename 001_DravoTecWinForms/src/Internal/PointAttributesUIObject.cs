@@ -428,7 +428,7 @@ namespace DravoTec.WinForms.Internal
 			{
 				this.offsetX = valueX - scaleInfo.m_data.X[this.seriesIndex, this.pointIndex];
 			}
-			this.chart.AllSeries.PointLabelOrganizer.h();
+			this.chart.AllSeries.PointLabelOrganizer.SuspendAutoArrange();
 			if (scaleInfo.m_useXData)
 			{
 				return UITrackDirection.Both;
@@ -503,7 +503,7 @@ namespace DravoTec.WinForms.Internal
 				{
 					text = string.Format(culture, "{0},{1}", axisX.GetActiveFormat().FormatNumber(num2), axisY.GetActiveFormat().FormatNumber(num3));
 				}
-				this.chart.ChartArea.a(text);
+				this.chart.ChartArea.ShowTip(text);
 			}
 			// With X data, a point can move sideways, so the whole chart and data grid are
 			// repainted rather than just the point.
@@ -524,9 +524,9 @@ namespace DravoTec.WinForms.Internal
 			this.markerRect = Rectangle.Empty;
 			if (scaleInfo.IsStyle(ChartStyles.ToolTips))
 			{
-				this.chart.ChartArea.n();
+				this.chart.ChartArea.HideTip();
 			}
-			this.chart.AllSeries.PointLabelOrganizer.f();
+			this.chart.AllSeries.PointLabelOrganizer.RestoreAutoArrange();
 		}
 
 

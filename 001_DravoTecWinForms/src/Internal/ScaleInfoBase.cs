@@ -46,6 +46,8 @@ namespace DravoTec.WinForms.Internal
         internal bool m_useXData;
         internal bool m_horizontalChart;
         internal bool m_hideYAxes;
+        /// <summary>The chart's styles as the layout last took them.</summary>
+        internal ChartStyles m_chartStyleMask;
 
         // series and points
         internal int m_seriesCount;

@@ -56,9 +56,8 @@ namespace DravoTec.WinForms.Gauge.Customization
 				_centerOfGravity = new Dictionary<GaugeInnerElement, PointF>();
 
 				string imageName = ImageNameContainingMetaData;
-				// "a" and "f" are used as they stand. Only entries whose Target equals the
-				// requested gauge type are kept.
-				foreach (GaugeElementPersister info in ResourceLibrary.Current.a(imageName).PreferredLocation.f())
+				// Only entries whose Target equals the requested gauge type are kept.
+				foreach (GaugeElementPersister info in ResourceLibrary.Current.GetImage(imageName).PreferredLocation)
 				{
 					// Initializes calibration location for this part of the image. This
 					// is generally useful for the needle and the cap as the rotation is

@@ -139,7 +139,7 @@ namespace DravoTec.WinForms.Gauge.Designer
                         }
                         else 
                         {
-                            ReferenceSpec element = gaugeElement.RelatedGauge.BindingManager.GetSerializableCounterpart(gaugeElement, context.PropertyDescriptor.Name);
+                            ReferenceSpec element = gaugeElement.RelatedGauge.BindingManager.GetElementView(gaugeElement, context.PropertyDescriptor.Name);
                             if (element != null)
                                 return DATA_BOUND;
                         }
@@ -165,7 +165,7 @@ namespace DravoTec.WinForms.Gauge.Designer
                 {
                     // Typing a value replaces the data binding: the binding record for this
                     // property is removed from the gauge's binding manager.
-                    gaugeElement.RelatedGauge.BindingManager.DeleteSerializableCounterpart(gaugeElement, context.PropertyDescriptor.Name);
+                    gaugeElement.RelatedGauge.BindingManager.ClearElement(gaugeElement, context.PropertyDescriptor.Name);
                 }
             }
             return result;

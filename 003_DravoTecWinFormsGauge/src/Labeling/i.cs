@@ -49,7 +49,7 @@ namespace DravoTec.WinForms.Gauge.Labeling
 			case Position.Custom:
 				// The sign is reapplied because the converted magnitude may lose it; negative
 				// offsets also flip the label.
-				position = center + Math.Sign(element.PositionCustom) * element.RelatedGauge.RenderingSystem.a(element.PositionCustom);
+				position = center + Math.Sign(element.PositionCustom) * element.RelatedGauge.RenderingSystem.ComputeHorizontalDistance(element.PositionCustom);
 				if (element.PositionCustom < 0f)
 				{
 					angle = 180f;

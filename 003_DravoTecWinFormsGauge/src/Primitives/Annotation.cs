@@ -153,6 +153,18 @@ namespace DravoTec.WinForms.Gauge.Primitives
 		{
 			this.SetPreferredLocation ();
 		}
+
+		/// <summary>
+		/// The anchor point the annotation falls back to is the calibration point its border
+		/// image gives this kind of element for this kind of gauge.
+		/// </summary>
+		internal void SetPreferredLocation ()
+		{
+			BaseGauge gauge = this.RelatedGauge;
+			Customization.MetaData metaData = gauge != null ? gauge.GetBorder ().GetMetaData () as Customization.MetaData : null;
+			if (metaData != null)
+				this.Layout.AnchorPointPreferredLocation = metaData.GetElementPoint (this.InnerElementType, gauge.GaugeType);
+		}
 		#endregion Public properties
 
 		#region Hidden properties

@@ -59,6 +59,15 @@ namespace DravoTec.WinForms.Gauge.Tree
 		/// <summary>
 		/// Draws the image; the mask session chooses the colors and the shapes shown.
 		/// </summary>
+		/// <summary>
+		/// True for a composite element: its parts are selected one by one.
+		/// </summary>
+		public bool HasChildren()
+		{
+			GaugeTreeNode2[] children = this.GetChildren();
+			return children != null && children.Length != 0;
+		}
+
 		public void Render(IGraphicsEx graphics, MaskController mask)
 		{
 			this.GetContext().Render(graphics, mask);

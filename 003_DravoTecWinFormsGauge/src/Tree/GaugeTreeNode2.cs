@@ -32,6 +32,21 @@ namespace DravoTec.WinForms.Gauge.Tree
 			get { return this.offset; }
 		}
 
+		private VectorialEngine.MaskController masks;
+
+		/// <summary>
+		/// The part is drawn with the mask switches of the node it belongs to.
+		/// </summary>
+		public void SetMasks(VectorialEngine.MaskController value)
+		{
+			this.masks = value;
+		}
+
+		public VectorialEngine.MaskController Masks
+		{
+			get { return this.masks; }
+		}
+
 		public object Clone()
 		{
 			return new GaugeTreeNode2(this.node.Element, this.offset);

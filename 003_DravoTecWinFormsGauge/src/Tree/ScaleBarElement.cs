@@ -426,7 +426,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 
             if (_path == null)
             {
-                InitGraphicsIfNeeded = false;
+                SetSkipMe(true);
             }
 
             base.UpdateGeometry(innerArgs);

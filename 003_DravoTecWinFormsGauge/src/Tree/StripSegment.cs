@@ -77,5 +77,70 @@ namespace DravoTec.WinForms.Gauge.Tree
 		{
 			return this.IsValid() && this.bounds.IntersectsWith(other);
 		}
+
+		/// <summary>
+		/// True when the segment lies wholly inside the given bounds.
+		/// </summary>
+		public bool IsInside(RectangleF other)
+		{
+			return other.Contains(this.bounds);
+		}
+
+		/// <summary>
+		/// True when the segment lies inside the given bounds widened on each side by the
+		/// tolerance, in percent of their size.
+		/// </summary>
+		public bool IsInside(RectangleF other, float tolerancePercent)
+		{
+			RectangleF widened = other;
+			widened.Inflate(other.Width * tolerancePercent / 100f, other.Height * tolerancePercent / 100f);
+			return widened.Contains(this.bounds);
+		}
+
+		/// <summary>
+		/// True when the segment reaches over the top or the bottom of the given bounds.
+		/// </summary>
+		public bool OverhangsVertically(RectangleF other)
+		{
+			return this.bounds.Top < other.Top || this.bounds.Bottom > other.Bottom;
+		}
+
+		/// <summary>
+		/// How far the segment reaches out of the given bounds: the width of the part out to the
+		/// left or right (Dirty), the height of the part out at the top or bottom (Cached), or
+		/// both (DirtyCached).
+		/// </summary>
+		public RectangleF GetOverhang(RectangleF other, LayerFlags flags)
+		{
+			float width = 0f;
+			float height = 0f;
+			if ((flags & LayerFlags.Dirty) != 0)
+				width = System.Math.Max(0f, other.Left - this.bounds.Left) + System.Math.Max(0f, this.bounds.Right - other.Right);
+			if ((flags & LayerFlags.Cached) != 0)
+				height = System.Math.Max(0f, other.Top - this.bounds.Top) + System.Math.Max(0f, this.bounds.Bottom - other.Bottom);
+			return new RectangleF(this.bounds.X, this.bounds.Y, width, height);
+		}
+
+		/// <summary>
+		/// The factor the segment must shrink by so that the overhang's height goes; 0 when
+		/// nothing reaches out vertically.
+		/// </summary>
+		public float GetVerticalRatio(RectangleF overhang)
+		{
+			if (overhang.Height <= 0f || this.bounds.Height <= 0f)
+				return 0f;
+			return (this.bounds.Height - overhang.Height) / this.bounds.Height;
+		}
+
+		/// <summary>
+		/// The factor the segment must shrink by so that the overhang's width goes; 0 when
+		/// nothing reaches out horizontally.
+		/// </summary>
+		public float GetHorizontalRatio(RectangleF overhang)
+		{
+			if (overhang.Width <= 0f || this.bounds.Width <= 0f)
+				return 0f;
+			return (this.bounds.Width - overhang.Width) / this.bounds.Width;
+		}
 	}
 }

@@ -56,7 +56,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 			this.masks = item.GetContext().CreateSession();
 			this.rootElement = new RepeaterLayout(item, brush, profile);
 			ArrayList arraylist = new ArrayList();
-			bool subitemsSelection = this.item.j();
+			bool subitemsSelection = this.item.HasChildren();
 			for (int i = 0; i < this.item.GetShapes().Count; ++i)
 			{
 				VE.PathShape entry = this.item.GetShapes().GetShape(i);
@@ -90,7 +90,7 @@ namespace DravoTec.WinForms.Gauge.Tree
 		{
 			this.children = this.item.GetChildren();
 			foreach (GaugeTreeNode2 entry in this.children)
-				entry.a(this.n());
+				entry.SetMasks(this.Masks);
 		}
 		public System.Drawing.Drawing2D.GraphicsPath[] GetPathsForMask(VE.MaskTypes mask)
 		{

@@ -23,6 +23,17 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 
 		private SizeF size = SizeF.Empty;
 
+		private System.Collections.ArrayList preferredLocation = new System.Collections.ArrayList();
+
+		/// <summary>
+		/// The calibration points the image brings (GaugeElementPersister: the element, its
+		/// location and the gauge type it is meant for), such as the centre a needle turns on.
+		/// </summary>
+		public System.Collections.ArrayList PreferredLocation
+		{
+			get { return this.preferredLocation; }
+		}
+
 		/// <summary>
 		/// The size of the image in its own units.
 		/// </summary>
@@ -201,6 +212,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 			writer.Write("Height", this.size.Height);
 			writer.WriteCollection("Layers", this.layers, typeof(LayerCollection2), null);
 			writer.WriteCollection("Brushes", this.brushes, typeof(VectorialBrushCollection), null);
+			writer.WriteCollection("PreferredLocation", this.preferredLocation, typeof(System.Collections.ArrayList), typeof(GaugeElementPersister));
 		}
 
 		void IPersistable.Load(IPersistReader reader)
@@ -217,6 +229,9 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 			VectorialBrushCollection readBrushes = (VectorialBrushCollection)reader.ReadCollection("Brushes", this.brushes, typeof(VectorialBrushCollection), null, out found);
 			if (found && readBrushes != null)
 				this.brushes = readBrushes;
+			System.Collections.ArrayList readLocations = (System.Collections.ArrayList)reader.ReadCollection("PreferredLocation", this.preferredLocation, typeof(System.Collections.ArrayList), typeof(GaugeElementPersister), out found);
+			if (found && readLocations != null)
+				this.preferredLocation = readLocations;
 		}
 	}
 }

@@ -156,7 +156,7 @@ namespace EvvaRex.Statistics {
                                 // In the list-all branch the rights are only recorded in each
                                 // element; every non-deleted module appears in the output, and the
                                 // result object is given the full data table regardless of rights.
-                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
 
                                 ret.Add(new StatisticsStatLog15(modul.ModulNr, element, taData));
                             }
@@ -164,7 +164,7 @@ namespace EvvaRex.Statistics {
                         return ret;
 
                     } else {
-                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.Module_Statistic;
+                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.StatisticForModules;
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
@@ -381,7 +381,7 @@ namespace EvvaRex.Statistics {
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)rowView.Row;
 
-                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
 
                                 ret.Add(new StatisticsStatLog24(modul.ModulNr, element, taData));
                             }
@@ -389,7 +389,7 @@ namespace EvvaRex.Statistics {
                         return ret;
 
                     } else {
-                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.Module_Statistic;
+                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.StatisticForModules;
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
@@ -581,7 +581,7 @@ namespace EvvaRex.Statistics {
                                         forbidden.Add(lkey, true);
                                         continue;
                                     }
-                                    Element element0 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                    Element element0 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                     if (element0.viewRight == Element.ViewRightEnum.no || element0.dataRight == Element.DataRightEnum.no) {
                                         // The placeholder for a module without rights is stored
                                         // under the plain ModulNr, which lies in the same key
@@ -597,7 +597,7 @@ namespace EvvaRex.Statistics {
                                         forbidden.Add((ulong)statRow.UserNr, true);
                                         continue;
                                     }
-                                    stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic), element0);
+                                    stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers), element0);
                                     ret.Add(lkey, stat);
                                 }
                                 // Rows are kept out of the totals when the user may not be viewed,
@@ -684,7 +684,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                Element element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                Element element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                 if (element.viewRight == Element.ViewRightEnum.no || element.dataRight == Element.DataRightEnum.no) {
                                     ret.Add((ulong)modulRow.ModulNr, new StatisticsStatLogUser24Modul(null, element));
                                     continue;
@@ -706,7 +706,7 @@ namespace EvvaRex.Statistics {
                                             // Users in this branch are checked with the
                                             // Module_Statistic right name, while the list-all
                                             // branch uses User_Statistic.
-                                            stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic), element);
+                                            stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules), element);
                                             ret.Add(lkey, stat);
                                         }
                                         if (stat.user.viewRight == Element.ViewRightEnum.no || stat.user.viewRight == Element.ViewRightEnum.work_council || stat.user.dataRight == Element.DataRightEnum.no) {
@@ -736,7 +736,7 @@ namespace EvvaRex.Statistics {
 
                             // The single-module case checks the module against User_Statistic,
                             // while the other branches check modules against Module_Statistic.
-                            Element element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                            Element element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                             if (element.viewRight == Element.ViewRightEnum.no || element.dataRight == Element.DataRightEnum.no) {
                                 return new StatisticsStatLogUser24Modul[] {
                                     new StatisticsStatLogUser24Modul(null, element)
@@ -758,7 +758,7 @@ namespace EvvaRex.Statistics {
                                             forbidden.Add(statRow.UserNr, true);
                                             continue;
                                         }
-                                        stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic), element);
+                                        stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules), element);
                                         ret.Add(lkey, stat);
                                     }
                                     if (stat.user.viewRight == Element.ViewRightEnum.no || stat.user.viewRight == Element.ViewRightEnum.work_council || stat.user.dataRight == Element.DataRightEnum.no) {
@@ -861,7 +861,7 @@ namespace EvvaRex.Statistics {
                                         forbidden.Add((ulong)statRow.UserNr, true);
                                         continue;
                                     }
-                                    Element element0 = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                                    Element element0 = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                                     if (element0.viewRight == Element.ViewRightEnum.no || element0.dataRight == Element.DataRightEnum.no) {
                                         ret.Add((ulong)userRow.UserNr, new StatisticsStatLogUser24Modul(element0, null));
                                         forbidden.Add((ulong)userRow.UserNr, true);
@@ -873,7 +873,7 @@ namespace EvvaRex.Statistics {
                                         forbidden.Add(lkey, true);
                                         continue;
                                     }
-                                    Element element1 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                    Element element1 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                     stat = new StatisticsStatLogUser24Modul(element0, element1);
                                     ret.Add(lkey, stat);
                                 }
@@ -953,7 +953,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                                Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                                 // work_council view is treated like no view: the user is listed
                                 // without any data.
                                 if (element.viewRight == Element.ViewRightEnum.no || element.viewRight == Element.ViewRightEnum.work_council || element.dataRight == Element.DataRightEnum.no) {
@@ -977,7 +977,7 @@ namespace EvvaRex.Statistics {
                                                 forbidden.Add(statRow.ModulNr, true);
                                                 continue;
                                             }
-                                            Element element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                            Element element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                             stat = new StatisticsStatLogUser24Modul(element, element2);
                                             ret.Add(lkey, stat);
                                         }
@@ -1007,7 +1007,7 @@ namespace EvvaRex.Statistics {
                             Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = "IsDeleted=0";
                             Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
 
-                            Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                            Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                             if (element.viewRight == Element.ViewRightEnum.no || element.viewRight == Element.ViewRightEnum.work_council || element.dataRight == Element.DataRightEnum.no) {
                                 return new StatisticsStatLogUser24Modul[] {
                                     new StatisticsStatLogUser24Modul(element, null)
@@ -1029,7 +1029,7 @@ namespace EvvaRex.Statistics {
                                             forbidden.Add(statRow.ModulNr, true);
                                             continue;
                                         }
-                                        Element element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                        Element element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                         stat = new StatisticsStatLogUser24Modul(element, element2);
                                         ret.Add(lkey, stat);
                                     }
@@ -1146,7 +1146,7 @@ namespace EvvaRex.Statistics {
                                         forbidden.Add((ulong)statRow.UserNr, true);
                                         continue;
                                     }
-                                    Element element0 = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                                    Element element0 = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                                     if (element0.viewRight == Element.ViewRightEnum.no || element0.dataRight == Element.DataRightEnum.no) {
                                         ret.Add((ulong)userRow.UserNr, new StatisticsStatLogUser24ModulClass(element0, null));
                                         forbidden.Add((ulong)userRow.UserNr, true);
@@ -1165,7 +1165,7 @@ namespace EvvaRex.Statistics {
                                         forbidden.Add(lkey, true);
                                         continue;
                                     }
-                                    element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                    element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                 }
                                 // Each row is added together with its module's element, so the
                                 // class entry can take the module's rights into account.
@@ -1244,7 +1244,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                                Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                                 if (element.viewRight == Element.ViewRightEnum.no || element.viewRight == Element.ViewRightEnum.work_council || element.dataRight == Element.DataRightEnum.no) {
                                     ret.Add((ulong)userRow.UserNr, new StatisticsStatLogUser24ModulClass(element, null));
                                     continue;
@@ -1277,7 +1277,7 @@ namespace EvvaRex.Statistics {
                                                 forbidden.Add(statRow.ModulNr, true);
                                                 continue;
                                             }
-                                            element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                            element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                         }
                                         stat.Add(statRow, element2);
                                     }
@@ -1293,7 +1293,7 @@ namespace EvvaRex.Statistics {
                                     .ToJsonResponse();
                             }
 
-                            Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.User_Statistic);
+                            Element element = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
                             if (element.viewRight == Element.ViewRightEnum.no || element.viewRight == Element.ViewRightEnum.work_council || element.dataRight == Element.DataRightEnum.no) {
                                 return new StatisticsStatLogUser24ModulClass[] {
                                     new StatisticsStatLogUser24ModulClass(element, null)
@@ -1329,7 +1329,7 @@ namespace EvvaRex.Statistics {
                                             forbidden.Add(statRow.ModulNr, true);
                                             continue;
                                         }
-                                        element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                        element2 = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                                     }
                                     stat.Add(statRow, element2);
                                 }
@@ -1419,7 +1419,7 @@ namespace EvvaRex.Statistics {
                             foreach (DataRowView groupRow in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)groupRow.Row;
 
-                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
 
                                 ret.Add(new StatisticsStatLogPower(rights, languageCode, modul.ModulNr, element, taData));
                             }
@@ -1427,7 +1427,7 @@ namespace EvvaRex.Statistics {
                         return ret;
 
                     } else {
-                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.Module_Statistic;
+                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.StatisticForModules;
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 
@@ -1600,7 +1600,7 @@ namespace EvvaRex.Statistics {
                             foreach (DataRowView groupRow in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)groupRow.Row;
 
-                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.Module_Statistic);
+                                Element element = Element.NewElement(modul, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
 
                                 ret.Add(new StatisticsStatLogGarage(rights, languageCode, modul.ModulNr, element, taData));
                             }
@@ -1608,7 +1608,7 @@ namespace EvvaRex.Statistics {
                         return ret;
 
                     } else {
-                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.Module_Statistic;
+                        SoftwareUser.ScopeRightNames statisticsRightName = SoftwareUser.ScopeRightNames.StatisticForModules;
 
                         DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)(Context.CurrentUser)).ActualScopeRights;
 

@@ -18,11 +18,11 @@ namespace EvvaRex.Statistics
 		private bool modulclassViewRightNo = false;
 		private bool modulclassViewRightYes = false;
 		/// <summary>
-		/// The exposed copy always has view right yes; its data right is semi when Add saw both
+		/// The exposed copy always has view right yes; its data right is partly when Add saw both
 		/// hidden and visible modules, no when it saw only hidden ones, and yes otherwise,
 		/// including before any Add.
 		/// </summary>
-		public Element modulclass => new Element(internalModulclass.id, internalModulclass.name, internalModulclass.icon, Element.ViewRightEnum.yes, modulclassViewRightNo && modulclassViewRightYes ? Element.DataRightEnum.semi : modulclassViewRightNo ? Element.DataRightEnum.no : Element.DataRightEnum.yes);
+		public Element modulclass => new Element(internalModulclass.id, internalModulclass.name, internalModulclass.icon, Element.ViewRightEnum.yes, modulclassViewRightNo && modulclassViewRightYes ? Element.DataRightEnum.partly : modulclassViewRightNo ? Element.DataRightEnum.no : Element.DataRightEnum.yes);
 		private Dictionary<short, StatisticsStatLogUser24Data> internaldata;
 		public IEnumerable<StatisticsStatLogUser24Data> data => internaldata.Values;
 

@@ -4301,6 +4301,7 @@ namespace MEKM3
             private global::System.Data.DataColumn columnDescription;
             private global::System.Data.DataColumn columnIsScope;
             private global::System.Data.DataColumn columnParentScope;
+            private global::System.Data.DataColumn columnParent;
 
             public UI_AlarmProfileGroupsDataTable()
             {
@@ -4324,6 +4325,8 @@ namespace MEKM3
 
             public global::System.Data.DataColumn ParentScopeColumn => this.columnParentScope;
 
+            public global::System.Data.DataColumn ParentColumn => this.columnParent;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -4342,10 +4345,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public UI_AlarmProfileGroupsRow AddUI_AlarmProfileGroupsRow(global::System.Guid GroupID, byte[] Timestamp, global::System.Guid Icon, string Name, string Description, bool IsScope, global::System.Guid ParentScope)
+            public UI_AlarmProfileGroupsRow AddUI_AlarmProfileGroupsRow(global::System.Guid GroupID, byte[] Timestamp, global::System.Guid Icon, string Name, string Description, bool IsScope, global::System.Guid ParentScope, global::System.Guid Parent)
             {
                 UI_AlarmProfileGroupsRow row = (UI_AlarmProfileGroupsRow)this.NewRow();
-                row.ItemArray = new object[] { GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope };
+                row.ItemArray = new object[] { GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope, Parent };
                 this.Rows.Add(row);
                 return row;
             }
@@ -4376,6 +4379,7 @@ namespace MEKM3
                 this.columnDescription = base.Columns["Description"];
                 this.columnIsScope = base.Columns["IsScope"];
                 this.columnParentScope = base.Columns["ParentScope"];
+                this.columnParent = base.Columns["Parent"];
             }
 
             private void InitClass()
@@ -4394,6 +4398,8 @@ namespace MEKM3
                 base.Columns.Add(this.columnIsScope);
                 this.columnParentScope = new global::System.Data.DataColumn("ParentScope", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnParentScope);
+                this.columnParent = new global::System.Data.DataColumn("Parent", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParent);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnGroupID }, true));
                 this.columnGroupID.AllowDBNull = false;
                 this.columnTimestamp.AllowDBNull = false;
@@ -4402,6 +4408,7 @@ namespace MEKM3
                 this.columnDescription.AllowDBNull = false;
                 this.columnIsScope.AllowDBNull = false;
                 this.columnParentScope.AllowDBNull = false;
+                this.columnParent.AllowDBNull = false;
             }
 
             public UI_AlarmProfileGroupsRow NewUI_AlarmProfileGroupsRow()
@@ -4478,6 +4485,12 @@ namespace MEKM3
             {
                 get { return (global::System.Guid)this[this.tableUI_AlarmProfileGroups.ParentScopeColumn]; }
                 set { this[this.tableUI_AlarmProfileGroups.ParentScopeColumn] = value; }
+            }
+
+            public global::System.Guid Parent
+            {
+                get { return (global::System.Guid)this[this.tableUI_AlarmProfileGroups.ParentColumn]; }
+                set { this[this.tableUI_AlarmProfileGroups.ParentColumn] = value; }
             }
         }
 
@@ -7648,6 +7661,59 @@ namespace MEKM3
             private global::System.Data.DataColumn columnLastChangeTime;
             private global::System.Data.DataColumn columnEv1LogEntry;
             private global::System.Data.DataColumn columnEv2LogEntry;
+            private global::System.Data.DataColumn columnXmlResult;
+            private global::System.Data.DataColumn columnXmlModified;
+            private global::System.Data.DataColumn columnXmlRead;
+            private global::System.Data.DataColumn columnDM_T1;
+            private global::System.Data.DataColumn columnDM_T2;
+            private global::System.Data.DataColumn columnDM_T3;
+            private global::System.Data.DataColumn columnDM_T4;
+            private global::System.Data.DataColumn columnDM_T5;
+            private global::System.Data.DataColumn columnDM_T6;
+            private global::System.Data.DataColumn columnDM_T7;
+            private global::System.Data.DataColumn columnDM_T8;
+            private global::System.Data.DataColumn columnDM_T9;
+            private global::System.Data.DataColumn columnDM_T6_1a10;
+            private global::System.Data.DataColumn columnGsmPhoneHome;
+            private global::System.Data.DataColumn columnGsmUsePermissions;
+            private global::System.Data.DataColumn columnGsmPermissions;
+            private global::System.Data.DataColumn columnGsmCallHome;
+            private global::System.Data.DataColumn columnGsmSendSms;
+            private global::System.Data.DataColumn columnGsmSmsHome;
+            private global::System.Data.DataColumn columnR2ActiveFlash;
+            private global::System.Data.DataColumn columnR2ActiveRelais;
+            private global::System.Data.DataColumn columnR2PassiveFlash;
+            private global::System.Data.DataColumn columnR2PassiveRelais;
+            private global::System.Data.DataColumn columnCS_SetText;
+            private global::System.Data.DataColumn columnCS_MaxValues;
+            private global::System.Data.DataColumn columnEv1Description;
+            private global::System.Data.DataColumn columnEv1LogMode;
+            private global::System.Data.DataColumn columnEv1HystOn;
+            private global::System.Data.DataColumn columnEv1HystOff;
+            private global::System.Data.DataColumn columnEv2Description;
+            private global::System.Data.DataColumn columnEv2LogMode;
+            private global::System.Data.DataColumn columnEv2HystOn;
+            private global::System.Data.DataColumn columnEv2HystOff;
+            private global::System.Data.DataColumn columnUseBatteryLog;
+            private global::System.Data.DataColumn columnUseBatteryRelease;
+            private global::System.Data.DataColumn columnSmartLockV2Cfg;
+            private global::System.Data.DataColumn columnCrashCV1;
+            private global::System.Data.DataColumn columnCrashCV2;
+            private global::System.Data.DataColumn columnCrashCV3;
+            private global::System.Data.DataColumn columnVDISeat;
+            private global::System.Data.DataColumn columnGPSTick;
+            private global::System.Data.DataColumn columnHeartbeat;
+            private global::System.Data.DataColumn columnUseGPSCompression;
+            private global::System.Data.DataColumn columnGPSCompressionDistance;
+            private global::System.Data.DataColumn columnGPSCompressionTime;
+            private global::System.Data.DataColumn columnEventD5;
+            private global::System.Data.DataColumn columnEvUsedLogMode;
+            private global::System.Data.DataColumn columnLoadSensorMode;
+            private global::System.Data.DataColumn columnUseGPSCompression2;
+            private global::System.Data.DataColumn columnGPSCompression2AfterDays;
+            private global::System.Data.DataColumn columnGPSCompression2Distance;
+            private global::System.Data.DataColumn columnGPSCompression2Time;
+            private global::System.Data.DataColumn columnSmartLockSleepMode;
 
             public ProfilesDataTable()
             {
@@ -7745,6 +7811,112 @@ namespace MEKM3
 
             public global::System.Data.DataColumn Ev2LogEntryColumn => this.columnEv2LogEntry;
 
+            public global::System.Data.DataColumn XmlResultColumn => this.columnXmlResult;
+
+            public global::System.Data.DataColumn XmlModifiedColumn => this.columnXmlModified;
+
+            public global::System.Data.DataColumn XmlReadColumn => this.columnXmlRead;
+
+            public global::System.Data.DataColumn DM_T1Column => this.columnDM_T1;
+
+            public global::System.Data.DataColumn DM_T2Column => this.columnDM_T2;
+
+            public global::System.Data.DataColumn DM_T3Column => this.columnDM_T3;
+
+            public global::System.Data.DataColumn DM_T4Column => this.columnDM_T4;
+
+            public global::System.Data.DataColumn DM_T5Column => this.columnDM_T5;
+
+            public global::System.Data.DataColumn DM_T6Column => this.columnDM_T6;
+
+            public global::System.Data.DataColumn DM_T7Column => this.columnDM_T7;
+
+            public global::System.Data.DataColumn DM_T8Column => this.columnDM_T8;
+
+            public global::System.Data.DataColumn DM_T9Column => this.columnDM_T9;
+
+            public global::System.Data.DataColumn DM_T6_1a10Column => this.columnDM_T6_1a10;
+
+            public global::System.Data.DataColumn GsmPhoneHomeColumn => this.columnGsmPhoneHome;
+
+            public global::System.Data.DataColumn GsmUsePermissionsColumn => this.columnGsmUsePermissions;
+
+            public global::System.Data.DataColumn GsmPermissionsColumn => this.columnGsmPermissions;
+
+            public global::System.Data.DataColumn GsmCallHomeColumn => this.columnGsmCallHome;
+
+            public global::System.Data.DataColumn GsmSendSmsColumn => this.columnGsmSendSms;
+
+            public global::System.Data.DataColumn GsmSmsHomeColumn => this.columnGsmSmsHome;
+
+            public global::System.Data.DataColumn R2ActiveFlashColumn => this.columnR2ActiveFlash;
+
+            public global::System.Data.DataColumn R2ActiveRelaisColumn => this.columnR2ActiveRelais;
+
+            public global::System.Data.DataColumn R2PassiveFlashColumn => this.columnR2PassiveFlash;
+
+            public global::System.Data.DataColumn R2PassiveRelaisColumn => this.columnR2PassiveRelais;
+
+            public global::System.Data.DataColumn CS_SetTextColumn => this.columnCS_SetText;
+
+            public global::System.Data.DataColumn CS_MaxValuesColumn => this.columnCS_MaxValues;
+
+            public global::System.Data.DataColumn Ev1DescriptionColumn => this.columnEv1Description;
+
+            public global::System.Data.DataColumn Ev1LogModeColumn => this.columnEv1LogMode;
+
+            public global::System.Data.DataColumn Ev1HystOnColumn => this.columnEv1HystOn;
+
+            public global::System.Data.DataColumn Ev1HystOffColumn => this.columnEv1HystOff;
+
+            public global::System.Data.DataColumn Ev2DescriptionColumn => this.columnEv2Description;
+
+            public global::System.Data.DataColumn Ev2LogModeColumn => this.columnEv2LogMode;
+
+            public global::System.Data.DataColumn Ev2HystOnColumn => this.columnEv2HystOn;
+
+            public global::System.Data.DataColumn Ev2HystOffColumn => this.columnEv2HystOff;
+
+            public global::System.Data.DataColumn UseBatteryLogColumn => this.columnUseBatteryLog;
+
+            public global::System.Data.DataColumn UseBatteryReleaseColumn => this.columnUseBatteryRelease;
+
+            public global::System.Data.DataColumn SmartLockV2CfgColumn => this.columnSmartLockV2Cfg;
+
+            public global::System.Data.DataColumn CrashCV1Column => this.columnCrashCV1;
+
+            public global::System.Data.DataColumn CrashCV2Column => this.columnCrashCV2;
+
+            public global::System.Data.DataColumn CrashCV3Column => this.columnCrashCV3;
+
+            public global::System.Data.DataColumn VDISeatColumn => this.columnVDISeat;
+
+            public global::System.Data.DataColumn GPSTickColumn => this.columnGPSTick;
+
+            public global::System.Data.DataColumn HeartbeatColumn => this.columnHeartbeat;
+
+            public global::System.Data.DataColumn UseGPSCompressionColumn => this.columnUseGPSCompression;
+
+            public global::System.Data.DataColumn GPSCompressionDistanceColumn => this.columnGPSCompressionDistance;
+
+            public global::System.Data.DataColumn GPSCompressionTimeColumn => this.columnGPSCompressionTime;
+
+            public global::System.Data.DataColumn EventD5Column => this.columnEventD5;
+
+            public global::System.Data.DataColumn EvUsedLogModeColumn => this.columnEvUsedLogMode;
+
+            public global::System.Data.DataColumn LoadSensorModeColumn => this.columnLoadSensorMode;
+
+            public global::System.Data.DataColumn UseGPSCompression2Column => this.columnUseGPSCompression2;
+
+            public global::System.Data.DataColumn GPSCompression2AfterDaysColumn => this.columnGPSCompression2AfterDays;
+
+            public global::System.Data.DataColumn GPSCompression2DistanceColumn => this.columnGPSCompression2Distance;
+
+            public global::System.Data.DataColumn GPSCompression2TimeColumn => this.columnGPSCompression2Time;
+
+            public global::System.Data.DataColumn SmartLockSleepModeColumn => this.columnSmartLockSleepMode;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -7763,10 +7935,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public ProfilesRow AddProfilesRow(global::System.Guid ProfileID, string Name, bool IsValid, byte[] Timestamp, byte ProfileType, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, int ModulType, byte DriveType, int UserCount, int LogCount, bool PassiveCrash, bool UseClock, bool LockWithCrash, bool LoginWithoutSeat, byte RelaisMode, int RelaisTime, int CS_Para1, int CS_Para2, bool CS_Para2Teach, global::System.DateTime CS_Para2TeachDate, string CS_Description, string CS_SetTextDescription, string Ev1Name, string Ev1TextOn, string Ev1TextOff, global::System.Guid Ev1IconOn, global::System.Guid Ev1IconOff, string Ev2Name, string Ev2TextOn, string Ev2TextOff, global::System.Guid Ev2IconOn, global::System.Guid Ev2IconOff, string SmsChannel1, string SmsChannel2, string SmsChannel3, string SmsChannel4, string SmsChannel5, string SmsChannel6, global::System.DateTime LastChangeTime, global::System.Guid Ev1LogEntry, global::System.Guid Ev2LogEntry)
+            public ProfilesRow AddProfilesRow(global::System.Guid ProfileID, string Name, bool IsValid, byte[] Timestamp, byte ProfileType, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, int ModulType, byte DriveType, int UserCount, int LogCount, bool PassiveCrash, bool UseClock, bool LockWithCrash, bool LoginWithoutSeat, byte RelaisMode, int RelaisTime, string CS_Para1, string CS_Para2, string CS_Para2Teach, global::System.DateTime CS_Para2TeachDate, string CS_Description, string CS_SetTextDescription, string Ev1Name, string Ev1TextOn, string Ev1TextOff, global::System.Guid Ev1IconOn, global::System.Guid Ev1IconOff, string Ev2Name, string Ev2TextOn, string Ev2TextOff, global::System.Guid Ev2IconOn, global::System.Guid Ev2IconOff, global::System.Guid SmsChannel1, global::System.Guid SmsChannel2, global::System.Guid SmsChannel3, global::System.Guid SmsChannel4, global::System.Guid SmsChannel5, global::System.Guid SmsChannel6, global::System.DateTime LastChangeTime, global::System.Guid Ev1LogEntry, global::System.Guid Ev2LogEntry, string XmlResult, global::System.DateTime XmlModified, global::System.DateTime XmlRead, int DM_T1, int DM_T2, int DM_T3, int DM_T4, int DM_T5, int DM_T6, int DM_T7, int DM_T8, int DM_T9, int DM_T6_1a10, string GsmPhoneHome, bool GsmUsePermissions, string GsmPermissions, bool GsmCallHome, bool GsmSendSms, string GsmSmsHome, bool R2ActiveFlash, bool R2ActiveRelais, bool R2PassiveFlash, bool R2PassiveRelais, string CS_SetText, string CS_MaxValues, string Ev1Description, byte Ev1LogMode, byte Ev1HystOn, byte Ev1HystOff, string Ev2Description, byte Ev2LogMode, byte Ev2HystOn, byte Ev2HystOff, bool UseBatteryLog, bool UseBatteryRelease, byte SmartLockV2Cfg, byte CrashCV1, byte CrashCV2, byte CrashCV3, byte VDISeat, int GPSTick, int Heartbeat, bool UseGPSCompression, int GPSCompressionDistance, int GPSCompressionTime, byte EventD5, byte EvUsedLogMode, byte LoadSensorMode, bool UseGPSCompression2, int GPSCompression2AfterDays, int GPSCompression2Distance, int GPSCompression2Time, byte SmartLockSleepMode)
             {
                 ProfilesRow row = (ProfilesRow)this.NewRow();
-                row.ItemArray = new object[] { ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry };
+                row.ItemArray = new object[] { ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry, XmlResult, XmlModified, XmlRead, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, DM_T6, DM_T7, DM_T8, DM_T9, DM_T6_1a10, GsmPhoneHome, GsmUsePermissions, GsmPermissions, GsmCallHome, GsmSendSms, GsmSmsHome, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, CS_SetText, CS_MaxValues, Ev1Description, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2Description, Ev2LogMode, Ev2HystOn, Ev2HystOff, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, VDISeat, GPSTick, Heartbeat, UseGPSCompression, GPSCompressionDistance, GPSCompressionTime, EventD5, EvUsedLogMode, LoadSensorMode, UseGPSCompression2, GPSCompression2AfterDays, GPSCompression2Distance, GPSCompression2Time, SmartLockSleepMode };
                 this.Rows.Add(row);
                 return row;
             }
@@ -7834,6 +8006,59 @@ namespace MEKM3
                 this.columnLastChangeTime = base.Columns["LastChangeTime"];
                 this.columnEv1LogEntry = base.Columns["Ev1LogEntry"];
                 this.columnEv2LogEntry = base.Columns["Ev2LogEntry"];
+                this.columnXmlResult = base.Columns["XmlResult"];
+                this.columnXmlModified = base.Columns["XmlModified"];
+                this.columnXmlRead = base.Columns["XmlRead"];
+                this.columnDM_T1 = base.Columns["DM_T1"];
+                this.columnDM_T2 = base.Columns["DM_T2"];
+                this.columnDM_T3 = base.Columns["DM_T3"];
+                this.columnDM_T4 = base.Columns["DM_T4"];
+                this.columnDM_T5 = base.Columns["DM_T5"];
+                this.columnDM_T6 = base.Columns["DM_T6"];
+                this.columnDM_T7 = base.Columns["DM_T7"];
+                this.columnDM_T8 = base.Columns["DM_T8"];
+                this.columnDM_T9 = base.Columns["DM_T9"];
+                this.columnDM_T6_1a10 = base.Columns["DM_T6_1a10"];
+                this.columnGsmPhoneHome = base.Columns["GsmPhoneHome"];
+                this.columnGsmUsePermissions = base.Columns["GsmUsePermissions"];
+                this.columnGsmPermissions = base.Columns["GsmPermissions"];
+                this.columnGsmCallHome = base.Columns["GsmCallHome"];
+                this.columnGsmSendSms = base.Columns["GsmSendSms"];
+                this.columnGsmSmsHome = base.Columns["GsmSmsHome"];
+                this.columnR2ActiveFlash = base.Columns["R2ActiveFlash"];
+                this.columnR2ActiveRelais = base.Columns["R2ActiveRelais"];
+                this.columnR2PassiveFlash = base.Columns["R2PassiveFlash"];
+                this.columnR2PassiveRelais = base.Columns["R2PassiveRelais"];
+                this.columnCS_SetText = base.Columns["CS_SetText"];
+                this.columnCS_MaxValues = base.Columns["CS_MaxValues"];
+                this.columnEv1Description = base.Columns["Ev1Description"];
+                this.columnEv1LogMode = base.Columns["Ev1LogMode"];
+                this.columnEv1HystOn = base.Columns["Ev1HystOn"];
+                this.columnEv1HystOff = base.Columns["Ev1HystOff"];
+                this.columnEv2Description = base.Columns["Ev2Description"];
+                this.columnEv2LogMode = base.Columns["Ev2LogMode"];
+                this.columnEv2HystOn = base.Columns["Ev2HystOn"];
+                this.columnEv2HystOff = base.Columns["Ev2HystOff"];
+                this.columnUseBatteryLog = base.Columns["UseBatteryLog"];
+                this.columnUseBatteryRelease = base.Columns["UseBatteryRelease"];
+                this.columnSmartLockV2Cfg = base.Columns["SmartLockV2Cfg"];
+                this.columnCrashCV1 = base.Columns["CrashCV1"];
+                this.columnCrashCV2 = base.Columns["CrashCV2"];
+                this.columnCrashCV3 = base.Columns["CrashCV3"];
+                this.columnVDISeat = base.Columns["VDISeat"];
+                this.columnGPSTick = base.Columns["GPSTick"];
+                this.columnHeartbeat = base.Columns["Heartbeat"];
+                this.columnUseGPSCompression = base.Columns["UseGPSCompression"];
+                this.columnGPSCompressionDistance = base.Columns["GPSCompressionDistance"];
+                this.columnGPSCompressionTime = base.Columns["GPSCompressionTime"];
+                this.columnEventD5 = base.Columns["EventD5"];
+                this.columnEvUsedLogMode = base.Columns["EvUsedLogMode"];
+                this.columnLoadSensorMode = base.Columns["LoadSensorMode"];
+                this.columnUseGPSCompression2 = base.Columns["UseGPSCompression2"];
+                this.columnGPSCompression2AfterDays = base.Columns["GPSCompression2AfterDays"];
+                this.columnGPSCompression2Distance = base.Columns["GPSCompression2Distance"];
+                this.columnGPSCompression2Time = base.Columns["GPSCompression2Time"];
+                this.columnSmartLockSleepMode = base.Columns["SmartLockSleepMode"];
             }
 
             private void InitClass()
@@ -7876,11 +8101,11 @@ namespace MEKM3
                 base.Columns.Add(this.columnRelaisMode);
                 this.columnRelaisTime = new global::System.Data.DataColumn("RelaisTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRelaisTime);
-                this.columnCS_Para1 = new global::System.Data.DataColumn("CS_Para1", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCS_Para1 = new global::System.Data.DataColumn("CS_Para1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_Para1);
-                this.columnCS_Para2 = new global::System.Data.DataColumn("CS_Para2", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCS_Para2 = new global::System.Data.DataColumn("CS_Para2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_Para2);
-                this.columnCS_Para2Teach = new global::System.Data.DataColumn("CS_Para2Teach", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCS_Para2Teach = new global::System.Data.DataColumn("CS_Para2Teach", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_Para2Teach);
                 this.columnCS_Para2TeachDate = new global::System.Data.DataColumn("CS_Para2TeachDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS_Para2TeachDate);
@@ -7908,17 +8133,17 @@ namespace MEKM3
                 base.Columns.Add(this.columnEv2IconOn);
                 this.columnEv2IconOff = new global::System.Data.DataColumn("Ev2IconOff", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEv2IconOff);
-                this.columnSmsChannel1 = new global::System.Data.DataColumn("SmsChannel1", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSmsChannel1 = new global::System.Data.DataColumn("SmsChannel1", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSmsChannel1);
-                this.columnSmsChannel2 = new global::System.Data.DataColumn("SmsChannel2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSmsChannel2 = new global::System.Data.DataColumn("SmsChannel2", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSmsChannel2);
-                this.columnSmsChannel3 = new global::System.Data.DataColumn("SmsChannel3", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSmsChannel3 = new global::System.Data.DataColumn("SmsChannel3", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSmsChannel3);
-                this.columnSmsChannel4 = new global::System.Data.DataColumn("SmsChannel4", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSmsChannel4 = new global::System.Data.DataColumn("SmsChannel4", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSmsChannel4);
-                this.columnSmsChannel5 = new global::System.Data.DataColumn("SmsChannel5", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSmsChannel5 = new global::System.Data.DataColumn("SmsChannel5", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSmsChannel5);
-                this.columnSmsChannel6 = new global::System.Data.DataColumn("SmsChannel6", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSmsChannel6 = new global::System.Data.DataColumn("SmsChannel6", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSmsChannel6);
                 this.columnLastChangeTime = new global::System.Data.DataColumn("LastChangeTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLastChangeTime);
@@ -7926,6 +8151,112 @@ namespace MEKM3
                 base.Columns.Add(this.columnEv1LogEntry);
                 this.columnEv2LogEntry = new global::System.Data.DataColumn("Ev2LogEntry", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEv2LogEntry);
+                this.columnXmlResult = new global::System.Data.DataColumn("XmlResult", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlResult);
+                this.columnXmlModified = new global::System.Data.DataColumn("XmlModified", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlModified);
+                this.columnXmlRead = new global::System.Data.DataColumn("XmlRead", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlRead);
+                this.columnDM_T1 = new global::System.Data.DataColumn("DM_T1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T1);
+                this.columnDM_T2 = new global::System.Data.DataColumn("DM_T2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T2);
+                this.columnDM_T3 = new global::System.Data.DataColumn("DM_T3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T3);
+                this.columnDM_T4 = new global::System.Data.DataColumn("DM_T4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T4);
+                this.columnDM_T5 = new global::System.Data.DataColumn("DM_T5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T5);
+                this.columnDM_T6 = new global::System.Data.DataColumn("DM_T6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T6);
+                this.columnDM_T7 = new global::System.Data.DataColumn("DM_T7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T7);
+                this.columnDM_T8 = new global::System.Data.DataColumn("DM_T8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T8);
+                this.columnDM_T9 = new global::System.Data.DataColumn("DM_T9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T9);
+                this.columnDM_T6_1a10 = new global::System.Data.DataColumn("DM_T6_1a10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T6_1a10);
+                this.columnGsmPhoneHome = new global::System.Data.DataColumn("GsmPhoneHome", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmPhoneHome);
+                this.columnGsmUsePermissions = new global::System.Data.DataColumn("GsmUsePermissions", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmUsePermissions);
+                this.columnGsmPermissions = new global::System.Data.DataColumn("GsmPermissions", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmPermissions);
+                this.columnGsmCallHome = new global::System.Data.DataColumn("GsmCallHome", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmCallHome);
+                this.columnGsmSendSms = new global::System.Data.DataColumn("GsmSendSms", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmSendSms);
+                this.columnGsmSmsHome = new global::System.Data.DataColumn("GsmSmsHome", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmSmsHome);
+                this.columnR2ActiveFlash = new global::System.Data.DataColumn("R2ActiveFlash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2ActiveFlash);
+                this.columnR2ActiveRelais = new global::System.Data.DataColumn("R2ActiveRelais", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2ActiveRelais);
+                this.columnR2PassiveFlash = new global::System.Data.DataColumn("R2PassiveFlash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2PassiveFlash);
+                this.columnR2PassiveRelais = new global::System.Data.DataColumn("R2PassiveRelais", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2PassiveRelais);
+                this.columnCS_SetText = new global::System.Data.DataColumn("CS_SetText", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS_SetText);
+                this.columnCS_MaxValues = new global::System.Data.DataColumn("CS_MaxValues", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS_MaxValues);
+                this.columnEv1Description = new global::System.Data.DataColumn("Ev1Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1Description);
+                this.columnEv1LogMode = new global::System.Data.DataColumn("Ev1LogMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1LogMode);
+                this.columnEv1HystOn = new global::System.Data.DataColumn("Ev1HystOn", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1HystOn);
+                this.columnEv1HystOff = new global::System.Data.DataColumn("Ev1HystOff", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1HystOff);
+                this.columnEv2Description = new global::System.Data.DataColumn("Ev2Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2Description);
+                this.columnEv2LogMode = new global::System.Data.DataColumn("Ev2LogMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2LogMode);
+                this.columnEv2HystOn = new global::System.Data.DataColumn("Ev2HystOn", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2HystOn);
+                this.columnEv2HystOff = new global::System.Data.DataColumn("Ev2HystOff", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2HystOff);
+                this.columnUseBatteryLog = new global::System.Data.DataColumn("UseBatteryLog", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseBatteryLog);
+                this.columnUseBatteryRelease = new global::System.Data.DataColumn("UseBatteryRelease", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseBatteryRelease);
+                this.columnSmartLockV2Cfg = new global::System.Data.DataColumn("SmartLockV2Cfg", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSmartLockV2Cfg);
+                this.columnCrashCV1 = new global::System.Data.DataColumn("CrashCV1", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV1);
+                this.columnCrashCV2 = new global::System.Data.DataColumn("CrashCV2", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV2);
+                this.columnCrashCV3 = new global::System.Data.DataColumn("CrashCV3", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV3);
+                this.columnVDISeat = new global::System.Data.DataColumn("VDISeat", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVDISeat);
+                this.columnGPSTick = new global::System.Data.DataColumn("GPSTick", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSTick);
+                this.columnHeartbeat = new global::System.Data.DataColumn("Heartbeat", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeartbeat);
+                this.columnUseGPSCompression = new global::System.Data.DataColumn("UseGPSCompression", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseGPSCompression);
+                this.columnGPSCompressionDistance = new global::System.Data.DataColumn("GPSCompressionDistance", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSCompressionDistance);
+                this.columnGPSCompressionTime = new global::System.Data.DataColumn("GPSCompressionTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSCompressionTime);
+                this.columnEventD5 = new global::System.Data.DataColumn("EventD5", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEventD5);
+                this.columnEvUsedLogMode = new global::System.Data.DataColumn("EvUsedLogMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvUsedLogMode);
+                this.columnLoadSensorMode = new global::System.Data.DataColumn("LoadSensorMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLoadSensorMode);
+                this.columnUseGPSCompression2 = new global::System.Data.DataColumn("UseGPSCompression2", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseGPSCompression2);
+                this.columnGPSCompression2AfterDays = new global::System.Data.DataColumn("GPSCompression2AfterDays", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSCompression2AfterDays);
+                this.columnGPSCompression2Distance = new global::System.Data.DataColumn("GPSCompression2Distance", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSCompression2Distance);
+                this.columnGPSCompression2Time = new global::System.Data.DataColumn("GPSCompression2Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSCompression2Time);
+                this.columnSmartLockSleepMode = new global::System.Data.DataColumn("SmartLockSleepMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSmartLockSleepMode);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnProfileID }, true));
                 this.columnProfileID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -7944,15 +8275,55 @@ namespace MEKM3
                 this.columnLoginWithoutSeat.AllowDBNull = false;
                 this.columnRelaisMode.AllowDBNull = false;
                 this.columnRelaisTime.AllowDBNull = false;
-                this.columnCS_Para1.AllowDBNull = false;
-                this.columnCS_Para2.AllowDBNull = false;
-                this.columnCS_Para2Teach.AllowDBNull = false;
                 this.columnEv1Name.AllowDBNull = false;
                 this.columnEv1TextOn.AllowDBNull = false;
                 this.columnEv1TextOff.AllowDBNull = false;
                 this.columnEv2Name.AllowDBNull = false;
                 this.columnEv2TextOn.AllowDBNull = false;
                 this.columnEv2TextOff.AllowDBNull = false;
+                this.columnDM_T1.AllowDBNull = false;
+                this.columnDM_T2.AllowDBNull = false;
+                this.columnDM_T3.AllowDBNull = false;
+                this.columnDM_T4.AllowDBNull = false;
+                this.columnDM_T5.AllowDBNull = false;
+                this.columnDM_T6.AllowDBNull = false;
+                this.columnDM_T7.AllowDBNull = false;
+                this.columnDM_T8.AllowDBNull = false;
+                this.columnDM_T9.AllowDBNull = false;
+                this.columnDM_T6_1a10.AllowDBNull = false;
+                this.columnGsmUsePermissions.AllowDBNull = false;
+                this.columnGsmCallHome.AllowDBNull = false;
+                this.columnGsmSendSms.AllowDBNull = false;
+                this.columnR2ActiveFlash.AllowDBNull = false;
+                this.columnR2ActiveRelais.AllowDBNull = false;
+                this.columnR2PassiveFlash.AllowDBNull = false;
+                this.columnR2PassiveRelais.AllowDBNull = false;
+                this.columnEv1LogMode.AllowDBNull = false;
+                this.columnEv1HystOn.AllowDBNull = false;
+                this.columnEv1HystOff.AllowDBNull = false;
+                this.columnEv2LogMode.AllowDBNull = false;
+                this.columnEv2HystOn.AllowDBNull = false;
+                this.columnEv2HystOff.AllowDBNull = false;
+                this.columnUseBatteryLog.AllowDBNull = false;
+                this.columnUseBatteryRelease.AllowDBNull = false;
+                this.columnSmartLockV2Cfg.AllowDBNull = false;
+                this.columnCrashCV1.AllowDBNull = false;
+                this.columnCrashCV2.AllowDBNull = false;
+                this.columnCrashCV3.AllowDBNull = false;
+                this.columnVDISeat.AllowDBNull = false;
+                this.columnGPSTick.AllowDBNull = false;
+                this.columnHeartbeat.AllowDBNull = false;
+                this.columnUseGPSCompression.AllowDBNull = false;
+                this.columnGPSCompressionDistance.AllowDBNull = false;
+                this.columnGPSCompressionTime.AllowDBNull = false;
+                this.columnEventD5.AllowDBNull = false;
+                this.columnEvUsedLogMode.AllowDBNull = false;
+                this.columnLoadSensorMode.AllowDBNull = false;
+                this.columnUseGPSCompression2.AllowDBNull = false;
+                this.columnGPSCompression2AfterDays.AllowDBNull = false;
+                this.columnGPSCompression2Distance.AllowDBNull = false;
+                this.columnGPSCompression2Time.AllowDBNull = false;
+                this.columnSmartLockSleepMode.AllowDBNull = false;
             }
 
             public ProfilesRow NewProfilesRow()
@@ -8159,21 +8530,51 @@ namespace MEKM3
                 set { this[this.tableProfiles.RelaisTimeColumn] = value; }
             }
 
-            public int CS_Para1
+            public string CS_Para1
             {
-                get { return (int)this[this.tableProfiles.CS_Para1Column]; }
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_Para1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para1' in table 'Profiles' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableProfiles.CS_Para1Column] = value; }
             }
 
-            public int CS_Para2
+            public string CS_Para2
             {
-                get { return (int)this[this.tableProfiles.CS_Para2Column]; }
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_Para2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para2' in table 'Profiles' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableProfiles.CS_Para2Column] = value; }
             }
 
-            public bool CS_Para2Teach
+            public string CS_Para2Teach
             {
-                get { return (bool)this[this.tableProfiles.CS_Para2TeachColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_Para2TeachColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para2Teach' in table 'Profiles' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableProfiles.CS_Para2TeachColumn] = value; }
             }
 
@@ -8325,13 +8726,13 @@ namespace MEKM3
                 set { this[this.tableProfiles.Ev2IconOffColumn] = value; }
             }
 
-            public string SmsChannel1
+            public global::System.Guid SmsChannel1
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProfiles.SmsChannel1Column];
+                        return (global::System.Guid)this[this.tableProfiles.SmsChannel1Column];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -8341,13 +8742,13 @@ namespace MEKM3
                 set { this[this.tableProfiles.SmsChannel1Column] = value; }
             }
 
-            public string SmsChannel2
+            public global::System.Guid SmsChannel2
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProfiles.SmsChannel2Column];
+                        return (global::System.Guid)this[this.tableProfiles.SmsChannel2Column];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -8357,13 +8758,13 @@ namespace MEKM3
                 set { this[this.tableProfiles.SmsChannel2Column] = value; }
             }
 
-            public string SmsChannel3
+            public global::System.Guid SmsChannel3
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProfiles.SmsChannel3Column];
+                        return (global::System.Guid)this[this.tableProfiles.SmsChannel3Column];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -8373,13 +8774,13 @@ namespace MEKM3
                 set { this[this.tableProfiles.SmsChannel3Column] = value; }
             }
 
-            public string SmsChannel4
+            public global::System.Guid SmsChannel4
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProfiles.SmsChannel4Column];
+                        return (global::System.Guid)this[this.tableProfiles.SmsChannel4Column];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -8389,13 +8790,13 @@ namespace MEKM3
                 set { this[this.tableProfiles.SmsChannel4Column] = value; }
             }
 
-            public string SmsChannel5
+            public global::System.Guid SmsChannel5
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProfiles.SmsChannel5Column];
+                        return (global::System.Guid)this[this.tableProfiles.SmsChannel5Column];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -8405,13 +8806,13 @@ namespace MEKM3
                 set { this[this.tableProfiles.SmsChannel5Column] = value; }
             }
 
-            public string SmsChannel6
+            public global::System.Guid SmsChannel6
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableProfiles.SmsChannel6Column];
+                        return (global::System.Guid)this[this.tableProfiles.SmsChannel6Column];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -8469,6 +8870,424 @@ namespace MEKM3
                 set { this[this.tableProfiles.Ev2LogEntryColumn] = value; }
             }
 
+            public string XmlResult
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.XmlResultColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlResult' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.XmlResultColumn] = value; }
+            }
+
+            public global::System.DateTime XmlModified
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableProfiles.XmlModifiedColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlModified' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.XmlModifiedColumn] = value; }
+            }
+
+            public global::System.DateTime XmlRead
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableProfiles.XmlReadColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlRead' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.XmlReadColumn] = value; }
+            }
+
+            public int DM_T1
+            {
+                get { return (int)this[this.tableProfiles.DM_T1Column]; }
+                set { this[this.tableProfiles.DM_T1Column] = value; }
+            }
+
+            public int DM_T2
+            {
+                get { return (int)this[this.tableProfiles.DM_T2Column]; }
+                set { this[this.tableProfiles.DM_T2Column] = value; }
+            }
+
+            public int DM_T3
+            {
+                get { return (int)this[this.tableProfiles.DM_T3Column]; }
+                set { this[this.tableProfiles.DM_T3Column] = value; }
+            }
+
+            public int DM_T4
+            {
+                get { return (int)this[this.tableProfiles.DM_T4Column]; }
+                set { this[this.tableProfiles.DM_T4Column] = value; }
+            }
+
+            public int DM_T5
+            {
+                get { return (int)this[this.tableProfiles.DM_T5Column]; }
+                set { this[this.tableProfiles.DM_T5Column] = value; }
+            }
+
+            public int DM_T6
+            {
+                get { return (int)this[this.tableProfiles.DM_T6Column]; }
+                set { this[this.tableProfiles.DM_T6Column] = value; }
+            }
+
+            public int DM_T7
+            {
+                get { return (int)this[this.tableProfiles.DM_T7Column]; }
+                set { this[this.tableProfiles.DM_T7Column] = value; }
+            }
+
+            public int DM_T8
+            {
+                get { return (int)this[this.tableProfiles.DM_T8Column]; }
+                set { this[this.tableProfiles.DM_T8Column] = value; }
+            }
+
+            public int DM_T9
+            {
+                get { return (int)this[this.tableProfiles.DM_T9Column]; }
+                set { this[this.tableProfiles.DM_T9Column] = value; }
+            }
+
+            public int DM_T6_1a10
+            {
+                get { return (int)this[this.tableProfiles.DM_T6_1a10Column]; }
+                set { this[this.tableProfiles.DM_T6_1a10Column] = value; }
+            }
+
+            public string GsmPhoneHome
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.GsmPhoneHomeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmPhoneHome' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.GsmPhoneHomeColumn] = value; }
+            }
+
+            public bool GsmUsePermissions
+            {
+                get { return (bool)this[this.tableProfiles.GsmUsePermissionsColumn]; }
+                set { this[this.tableProfiles.GsmUsePermissionsColumn] = value; }
+            }
+
+            public string GsmPermissions
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.GsmPermissionsColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmPermissions' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.GsmPermissionsColumn] = value; }
+            }
+
+            public bool GsmCallHome
+            {
+                get { return (bool)this[this.tableProfiles.GsmCallHomeColumn]; }
+                set { this[this.tableProfiles.GsmCallHomeColumn] = value; }
+            }
+
+            public bool GsmSendSms
+            {
+                get { return (bool)this[this.tableProfiles.GsmSendSmsColumn]; }
+                set { this[this.tableProfiles.GsmSendSmsColumn] = value; }
+            }
+
+            public string GsmSmsHome
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.GsmSmsHomeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmSmsHome' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.GsmSmsHomeColumn] = value; }
+            }
+
+            public bool R2ActiveFlash
+            {
+                get { return (bool)this[this.tableProfiles.R2ActiveFlashColumn]; }
+                set { this[this.tableProfiles.R2ActiveFlashColumn] = value; }
+            }
+
+            public bool R2ActiveRelais
+            {
+                get { return (bool)this[this.tableProfiles.R2ActiveRelaisColumn]; }
+                set { this[this.tableProfiles.R2ActiveRelaisColumn] = value; }
+            }
+
+            public bool R2PassiveFlash
+            {
+                get { return (bool)this[this.tableProfiles.R2PassiveFlashColumn]; }
+                set { this[this.tableProfiles.R2PassiveFlashColumn] = value; }
+            }
+
+            public bool R2PassiveRelais
+            {
+                get { return (bool)this[this.tableProfiles.R2PassiveRelaisColumn]; }
+                set { this[this.tableProfiles.R2PassiveRelaisColumn] = value; }
+            }
+
+            public string CS_SetText
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_SetTextColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_SetText' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.CS_SetTextColumn] = value; }
+            }
+
+            public string CS_MaxValues
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.CS_MaxValuesColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_MaxValues' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.CS_MaxValuesColumn] = value; }
+            }
+
+            public string Ev1Description
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.Ev1DescriptionColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev1Description' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.Ev1DescriptionColumn] = value; }
+            }
+
+            public byte Ev1LogMode
+            {
+                get { return (byte)this[this.tableProfiles.Ev1LogModeColumn]; }
+                set { this[this.tableProfiles.Ev1LogModeColumn] = value; }
+            }
+
+            public byte Ev1HystOn
+            {
+                get { return (byte)this[this.tableProfiles.Ev1HystOnColumn]; }
+                set { this[this.tableProfiles.Ev1HystOnColumn] = value; }
+            }
+
+            public byte Ev1HystOff
+            {
+                get { return (byte)this[this.tableProfiles.Ev1HystOffColumn]; }
+                set { this[this.tableProfiles.Ev1HystOffColumn] = value; }
+            }
+
+            public string Ev2Description
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableProfiles.Ev2DescriptionColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev2Description' in table 'Profiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableProfiles.Ev2DescriptionColumn] = value; }
+            }
+
+            public byte Ev2LogMode
+            {
+                get { return (byte)this[this.tableProfiles.Ev2LogModeColumn]; }
+                set { this[this.tableProfiles.Ev2LogModeColumn] = value; }
+            }
+
+            public byte Ev2HystOn
+            {
+                get { return (byte)this[this.tableProfiles.Ev2HystOnColumn]; }
+                set { this[this.tableProfiles.Ev2HystOnColumn] = value; }
+            }
+
+            public byte Ev2HystOff
+            {
+                get { return (byte)this[this.tableProfiles.Ev2HystOffColumn]; }
+                set { this[this.tableProfiles.Ev2HystOffColumn] = value; }
+            }
+
+            public bool UseBatteryLog
+            {
+                get { return (bool)this[this.tableProfiles.UseBatteryLogColumn]; }
+                set { this[this.tableProfiles.UseBatteryLogColumn] = value; }
+            }
+
+            public bool UseBatteryRelease
+            {
+                get { return (bool)this[this.tableProfiles.UseBatteryReleaseColumn]; }
+                set { this[this.tableProfiles.UseBatteryReleaseColumn] = value; }
+            }
+
+            public byte SmartLockV2Cfg
+            {
+                get { return (byte)this[this.tableProfiles.SmartLockV2CfgColumn]; }
+                set { this[this.tableProfiles.SmartLockV2CfgColumn] = value; }
+            }
+
+            public byte CrashCV1
+            {
+                get { return (byte)this[this.tableProfiles.CrashCV1Column]; }
+                set { this[this.tableProfiles.CrashCV1Column] = value; }
+            }
+
+            public byte CrashCV2
+            {
+                get { return (byte)this[this.tableProfiles.CrashCV2Column]; }
+                set { this[this.tableProfiles.CrashCV2Column] = value; }
+            }
+
+            public byte CrashCV3
+            {
+                get { return (byte)this[this.tableProfiles.CrashCV3Column]; }
+                set { this[this.tableProfiles.CrashCV3Column] = value; }
+            }
+
+            public byte VDISeat
+            {
+                get { return (byte)this[this.tableProfiles.VDISeatColumn]; }
+                set { this[this.tableProfiles.VDISeatColumn] = value; }
+            }
+
+            public int GPSTick
+            {
+                get { return (int)this[this.tableProfiles.GPSTickColumn]; }
+                set { this[this.tableProfiles.GPSTickColumn] = value; }
+            }
+
+            public int Heartbeat
+            {
+                get { return (int)this[this.tableProfiles.HeartbeatColumn]; }
+                set { this[this.tableProfiles.HeartbeatColumn] = value; }
+            }
+
+            public bool UseGPSCompression
+            {
+                get { return (bool)this[this.tableProfiles.UseGPSCompressionColumn]; }
+                set { this[this.tableProfiles.UseGPSCompressionColumn] = value; }
+            }
+
+            public int GPSCompressionDistance
+            {
+                get { return (int)this[this.tableProfiles.GPSCompressionDistanceColumn]; }
+                set { this[this.tableProfiles.GPSCompressionDistanceColumn] = value; }
+            }
+
+            public int GPSCompressionTime
+            {
+                get { return (int)this[this.tableProfiles.GPSCompressionTimeColumn]; }
+                set { this[this.tableProfiles.GPSCompressionTimeColumn] = value; }
+            }
+
+            public byte EventD5
+            {
+                get { return (byte)this[this.tableProfiles.EventD5Column]; }
+                set { this[this.tableProfiles.EventD5Column] = value; }
+            }
+
+            public byte EvUsedLogMode
+            {
+                get { return (byte)this[this.tableProfiles.EvUsedLogModeColumn]; }
+                set { this[this.tableProfiles.EvUsedLogModeColumn] = value; }
+            }
+
+            public byte LoadSensorMode
+            {
+                get { return (byte)this[this.tableProfiles.LoadSensorModeColumn]; }
+                set { this[this.tableProfiles.LoadSensorModeColumn] = value; }
+            }
+
+            public bool UseGPSCompression2
+            {
+                get { return (bool)this[this.tableProfiles.UseGPSCompression2Column]; }
+                set { this[this.tableProfiles.UseGPSCompression2Column] = value; }
+            }
+
+            public int GPSCompression2AfterDays
+            {
+                get { return (int)this[this.tableProfiles.GPSCompression2AfterDaysColumn]; }
+                set { this[this.tableProfiles.GPSCompression2AfterDaysColumn] = value; }
+            }
+
+            public int GPSCompression2Distance
+            {
+                get { return (int)this[this.tableProfiles.GPSCompression2DistanceColumn]; }
+                set { this[this.tableProfiles.GPSCompression2DistanceColumn] = value; }
+            }
+
+            public int GPSCompression2Time
+            {
+                get { return (int)this[this.tableProfiles.GPSCompression2TimeColumn]; }
+                set { this[this.tableProfiles.GPSCompression2TimeColumn] = value; }
+            }
+
+            public byte SmartLockSleepMode
+            {
+                get { return (byte)this[this.tableProfiles.SmartLockSleepModeColumn]; }
+                set { this[this.tableProfiles.SmartLockSleepModeColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableProfiles.TimestampColumn);
@@ -8487,6 +9306,36 @@ namespace MEKM3
             public void SetIconNull()
             {
                 this[this.tableProfiles.IconColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para1Null()
+            {
+                return this.IsNull(this.tableProfiles.CS_Para1Column);
+            }
+
+            public void SetCS_Para1Null()
+            {
+                this[this.tableProfiles.CS_Para1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para2Null()
+            {
+                return this.IsNull(this.tableProfiles.CS_Para2Column);
+            }
+
+            public void SetCS_Para2Null()
+            {
+                this[this.tableProfiles.CS_Para2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para2TeachNull()
+            {
+                return this.IsNull(this.tableProfiles.CS_Para2TeachColumn);
+            }
+
+            public void SetCS_Para2TeachNull()
+            {
+                this[this.tableProfiles.CS_Para2TeachColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsCS_Para2TeachDateNull()
@@ -8648,6 +9497,106 @@ namespace MEKM3
             {
                 this[this.tableProfiles.Ev2LogEntryColumn] = global::System.Convert.DBNull;
             }
+
+            public bool IsXmlResultNull()
+            {
+                return this.IsNull(this.tableProfiles.XmlResultColumn);
+            }
+
+            public void SetXmlResultNull()
+            {
+                this[this.tableProfiles.XmlResultColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlModifiedNull()
+            {
+                return this.IsNull(this.tableProfiles.XmlModifiedColumn);
+            }
+
+            public void SetXmlModifiedNull()
+            {
+                this[this.tableProfiles.XmlModifiedColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlReadNull()
+            {
+                return this.IsNull(this.tableProfiles.XmlReadColumn);
+            }
+
+            public void SetXmlReadNull()
+            {
+                this[this.tableProfiles.XmlReadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmPhoneHomeNull()
+            {
+                return this.IsNull(this.tableProfiles.GsmPhoneHomeColumn);
+            }
+
+            public void SetGsmPhoneHomeNull()
+            {
+                this[this.tableProfiles.GsmPhoneHomeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmPermissionsNull()
+            {
+                return this.IsNull(this.tableProfiles.GsmPermissionsColumn);
+            }
+
+            public void SetGsmPermissionsNull()
+            {
+                this[this.tableProfiles.GsmPermissionsColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmSmsHomeNull()
+            {
+                return this.IsNull(this.tableProfiles.GsmSmsHomeColumn);
+            }
+
+            public void SetGsmSmsHomeNull()
+            {
+                this[this.tableProfiles.GsmSmsHomeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_SetTextNull()
+            {
+                return this.IsNull(this.tableProfiles.CS_SetTextColumn);
+            }
+
+            public void SetCS_SetTextNull()
+            {
+                this[this.tableProfiles.CS_SetTextColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_MaxValuesNull()
+            {
+                return this.IsNull(this.tableProfiles.CS_MaxValuesColumn);
+            }
+
+            public void SetCS_MaxValuesNull()
+            {
+                this[this.tableProfiles.CS_MaxValuesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv1DescriptionNull()
+            {
+                return this.IsNull(this.tableProfiles.Ev1DescriptionColumn);
+            }
+
+            public void SetEv1DescriptionNull()
+            {
+                this[this.tableProfiles.Ev1DescriptionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv2DescriptionNull()
+            {
+                return this.IsNull(this.tableProfiles.Ev2DescriptionColumn);
+            }
+
+            public void SetEv2DescriptionNull()
+            {
+                this[this.tableProfiles.Ev2DescriptionColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>The table KpiProfiles.</summary>
@@ -8667,6 +9616,9 @@ namespace MEKM3
             private global::System.Data.DataColumn columnUsed;
             private global::System.Data.DataColumn columnBls;
             private global::System.Data.DataColumn columnTotal;
+            private global::System.Data.DataColumn columnXmlResult;
+            private global::System.Data.DataColumn columnXmlModified;
+            private global::System.Data.DataColumn columnXmlRead;
 
             public KpiProfilesDataTable()
             {
@@ -8704,6 +9656,12 @@ namespace MEKM3
 
             public global::System.Data.DataColumn TotalColumn => this.columnTotal;
 
+            public global::System.Data.DataColumn XmlResultColumn => this.columnXmlResult;
+
+            public global::System.Data.DataColumn XmlModifiedColumn => this.columnXmlModified;
+
+            public global::System.Data.DataColumn XmlReadColumn => this.columnXmlRead;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -8722,10 +9680,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public KpiProfilesRow AddKpiProfilesRow(global::System.Guid ProfileID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid, byte ProfileType, string Power, string Login, string Used, string Bls, string Total)
+            public KpiProfilesRow AddKpiProfilesRow(global::System.Guid ProfileID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid, byte ProfileType, string Power, string Login, string Used, string Bls, string Total, string XmlResult, global::System.DateTime XmlModified, global::System.DateTime XmlRead)
             {
                 KpiProfilesRow row = (KpiProfilesRow)this.NewRow();
-                row.ItemArray = new object[] { ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total };
+                row.ItemArray = new object[] { ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total, XmlResult, XmlModified, XmlRead };
                 this.Rows.Add(row);
                 return row;
             }
@@ -8763,6 +9721,9 @@ namespace MEKM3
                 this.columnUsed = base.Columns["Used"];
                 this.columnBls = base.Columns["Bls"];
                 this.columnTotal = base.Columns["Total"];
+                this.columnXmlResult = base.Columns["XmlResult"];
+                this.columnXmlModified = base.Columns["XmlModified"];
+                this.columnXmlRead = base.Columns["XmlRead"];
             }
 
             private void InitClass()
@@ -8795,6 +9756,12 @@ namespace MEKM3
                 base.Columns.Add(this.columnBls);
                 this.columnTotal = new global::System.Data.DataColumn("Total", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTotal);
+                this.columnXmlResult = new global::System.Data.DataColumn("XmlResult", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlResult);
+                this.columnXmlModified = new global::System.Data.DataColumn("XmlModified", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlModified);
+                this.columnXmlRead = new global::System.Data.DataColumn("XmlRead", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlRead);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnProfileID }, true));
                 this.columnProfileID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -8984,6 +9951,54 @@ namespace MEKM3
                 set { this[this.tableKpiProfiles.TotalColumn] = value; }
             }
 
+            public string XmlResult
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableKpiProfiles.XmlResultColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlResult' in table 'KpiProfiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableKpiProfiles.XmlResultColumn] = value; }
+            }
+
+            public global::System.DateTime XmlModified
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableKpiProfiles.XmlModifiedColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlModified' in table 'KpiProfiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableKpiProfiles.XmlModifiedColumn] = value; }
+            }
+
+            public global::System.DateTime XmlRead
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableKpiProfiles.XmlReadColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlRead' in table 'KpiProfiles' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableKpiProfiles.XmlReadColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableKpiProfiles.TimestampColumn);
@@ -9002,6 +10017,36 @@ namespace MEKM3
             public void SetIconNull()
             {
                 this[this.tableKpiProfiles.IconColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlResultNull()
+            {
+                return this.IsNull(this.tableKpiProfiles.XmlResultColumn);
+            }
+
+            public void SetXmlResultNull()
+            {
+                this[this.tableKpiProfiles.XmlResultColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlModifiedNull()
+            {
+                return this.IsNull(this.tableKpiProfiles.XmlModifiedColumn);
+            }
+
+            public void SetXmlModifiedNull()
+            {
+                this[this.tableKpiProfiles.XmlModifiedColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlReadNull()
+            {
+                return this.IsNull(this.tableKpiProfiles.XmlReadColumn);
+            }
+
+            public void SetXmlReadNull()
+            {
+                this[this.tableKpiProfiles.XmlReadColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -9927,6 +10972,11 @@ namespace MEKM3
             private global::System.Data.DataColumn columnU27;
             private global::System.Data.DataColumn columnU28;
             private global::System.Data.DataColumn columnU29;
+            private global::System.Data.DataColumn columnAlarmProfileElektrolyt;
+            private global::System.Data.DataColumn columnTransponderChangedUtc;
+            private global::System.Data.DataColumn columnAllowEmailReset;
+            private global::System.Data.DataColumn columnEmailValid;
+            private global::System.Data.DataColumn columnHasPassword;
 
             public UsersDataTable()
             {
@@ -10120,6 +11170,16 @@ namespace MEKM3
 
             public global::System.Data.DataColumn U29Column => this.columnU29;
 
+            public global::System.Data.DataColumn AlarmProfileElektrolytColumn => this.columnAlarmProfileElektrolyt;
+
+            public global::System.Data.DataColumn TransponderChangedUtcColumn => this.columnTransponderChangedUtc;
+
+            public global::System.Data.DataColumn AllowEmailResetColumn => this.columnAllowEmailReset;
+
+            public global::System.Data.DataColumn EmailValidColumn => this.columnEmailValid;
+
+            public global::System.Data.DataColumn HasPasswordColumn => this.columnHasPassword;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -10138,10 +11198,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public UsersRow AddUsersRow(global::System.Guid UserID, string Lastname, string Firstname, bool Locked, bool IsUser, bool IsGarage, bool IsBattery, global::System.DateTime ExpirationDate, byte[] Timestamp, bool IsDeleted, byte UserType, global::System.Guid Icon, global::System.Guid UserGroup, global::System.Guid ParentScope, string Transponder1, string Transponder2, bool IsMaster, bool IsSwUserApi, bool IsSwUserSoftware, bool IsValid, global::System.DateTime DeletionTime, string Language, global::System.DateTime CreationTime, global::System.DateTime LastChangeTime, bool IsLowSpeed, string SwWinLogonName, string SwWinDomainName, byte[] SwWinCrypt, global::System.DateTime SwLoginLockedUntil, bool SwForceChangePassword, global::System.DateTime SwLoginCreatePasswordDate, bool SwHideBackupWarning, bool SwDisableAutoLogout, bool NewUnconfigured, global::System.Guid ServicePartner, global::System.DateTime ExpirationDate1, global::System.Guid AlarmProfileExpiration1, byte ExpirationParam2_1, global::System.DateTime ExpirationDate2, global::System.Guid AlarmProfileExpiration2, byte ExpirationParam2_2, global::System.DateTime ExpirationDate3, global::System.Guid AlarmProfileExpiration3, byte ExpirationParam2_3, global::System.DateTime ExpirationDate4, global::System.Guid AlarmProfileExpiration4, byte ExpirationParam2_4, global::System.DateTime ExpirationDate5, global::System.Guid AlarmProfileExpiration5, byte ExpirationParam2_5, long Transponder, byte[] key1, byte[] key2, string PkNumber, string Department, string Company, string Description, string Description2, string Email, string Phone, string MobilePhone, string U0, string U1, string U2, string U3, string U4, string U5, string U6, string U7, string U8, string U9, string U10, string U11, string U12, string U13, string U14, string U15, string U16, string U17, string U18, string U19, string U20, string U21, string U22, string U23, string U24, string U25, string U26, string U27, string U28, string U29)
+            public UsersRow AddUsersRow(global::System.Guid UserID, string Lastname, string Firstname, bool Locked, bool IsUser, bool IsGarage, bool IsBattery, global::System.DateTime ExpirationDate, byte[] Timestamp, bool IsDeleted, byte UserType, global::System.Guid Icon, global::System.Guid UserGroup, global::System.Guid ParentScope, string Transponder1, string Transponder2, bool IsMaster, bool IsSwUserApi, bool IsSwUserSoftware, bool IsValid, global::System.DateTime DeletionTime, byte Language, global::System.DateTime CreationTime, global::System.DateTime LastChangeTime, bool IsLowSpeed, string SwWinLogonName, string SwWinDomainName, string SwWinCrypt, global::System.DateTime SwLoginLockedUntil, bool SwForceChangePassword, global::System.DateTime SwLoginCreatePasswordDate, bool SwHideBackupWarning, bool SwDisableAutoLogout, bool NewUnconfigured, global::System.Guid ServicePartner, global::System.DateTime ExpirationDate1, global::System.Guid AlarmProfileExpiration1, byte ExpirationParam2_1, global::System.DateTime ExpirationDate2, global::System.Guid AlarmProfileExpiration2, byte ExpirationParam2_2, global::System.DateTime ExpirationDate3, global::System.Guid AlarmProfileExpiration3, byte ExpirationParam2_3, global::System.DateTime ExpirationDate4, global::System.Guid AlarmProfileExpiration4, byte ExpirationParam2_4, global::System.DateTime ExpirationDate5, global::System.Guid AlarmProfileExpiration5, byte ExpirationParam2_5, long Transponder, byte[] key1, byte[] key2, string PkNumber, string Department, string Company, string Description, string Description2, string Email, string Phone, string MobilePhone, string U0, string U1, string U2, string U3, string U4, string U5, string U6, string U7, string U8, string U9, string U10, string U11, string U12, string U13, string U14, string U15, string U16, string U17, string U18, string U19, string U20, string U21, string U22, string U23, string U24, string U25, string U26, string U27, string U28, string U29, global::System.Guid AlarmProfileElektrolyt, global::System.DateTime TransponderChangedUtc, bool AllowEmailReset, bool EmailValid, bool HasPassword)
             {
                 UsersRow row = (UsersRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, null, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29 };
+                row.ItemArray = new object[] { UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, null, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword };
                 this.Rows.Add(row);
                 return row;
             }
@@ -10257,6 +11317,11 @@ namespace MEKM3
                 this.columnU27 = base.Columns["U27"];
                 this.columnU28 = base.Columns["U28"];
                 this.columnU29 = base.Columns["U29"];
+                this.columnAlarmProfileElektrolyt = base.Columns["AlarmProfileElektrolyt"];
+                this.columnTransponderChangedUtc = base.Columns["TransponderChangedUtc"];
+                this.columnAllowEmailReset = base.Columns["AllowEmailReset"];
+                this.columnEmailValid = base.Columns["EmailValid"];
+                this.columnHasPassword = base.Columns["HasPassword"];
             }
 
             private void InitClass()
@@ -10305,7 +11370,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnIsValid);
                 this.columnDeletionTime = new global::System.Data.DataColumn("DeletionTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDeletionTime);
-                this.columnLanguage = new global::System.Data.DataColumn("Language", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnLanguage = new global::System.Data.DataColumn("Language", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLanguage);
                 this.columnCreationTime = new global::System.Data.DataColumn("CreationTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCreationTime);
@@ -10317,7 +11382,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnSwWinLogonName);
                 this.columnSwWinDomainName = new global::System.Data.DataColumn("SwWinDomainName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSwWinDomainName);
-                this.columnSwWinCrypt = new global::System.Data.DataColumn("SwWinCrypt", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                this.columnSwWinCrypt = new global::System.Data.DataColumn("SwWinCrypt", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSwWinCrypt);
                 this.columnSwLoginLockedUntil = new global::System.Data.DataColumn("SwLoginLockedUntil", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSwLoginLockedUntil);
@@ -10445,6 +11510,16 @@ namespace MEKM3
                 base.Columns.Add(this.columnU28);
                 this.columnU29 = new global::System.Data.DataColumn("U29", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnU29);
+                this.columnAlarmProfileElektrolyt = new global::System.Data.DataColumn("AlarmProfileElektrolyt", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlarmProfileElektrolyt);
+                this.columnTransponderChangedUtc = new global::System.Data.DataColumn("TransponderChangedUtc", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTransponderChangedUtc);
+                this.columnAllowEmailReset = new global::System.Data.DataColumn("AllowEmailReset", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAllowEmailReset);
+                this.columnEmailValid = new global::System.Data.DataColumn("EmailValid", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEmailValid);
+                this.columnHasPassword = new global::System.Data.DataColumn("HasPassword", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHasPassword);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID }, true));
                 this.columnUserID.AllowDBNull = false;
                 this.columnLastname.AllowDBNull = false;
@@ -10484,6 +11559,9 @@ namespace MEKM3
                 this.columnExpirationDate5.AllowDBNull = false;
                 this.columnExpirationParam2_5.AllowDBNull = false;
                 this.columnTransponder.AllowDBNull = false;
+                this.columnAllowEmailReset.AllowDBNull = false;
+                this.columnEmailValid.AllowDBNull = false;
+                this.columnHasPassword.AllowDBNull = false;
             }
 
             public UsersRow NewUsersRow()
@@ -10738,13 +11816,13 @@ namespace MEKM3
                 set { this[this.tableUsers.DeletionTimeColumn] = value; }
             }
 
-            public string Language
+            public byte Language
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableUsers.LanguageColumn];
+                        return (byte)this[this.tableUsers.LanguageColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -10814,13 +11892,13 @@ namespace MEKM3
                 set { this[this.tableUsers.SwWinDomainNameColumn] = value; }
             }
 
-            public byte[] SwWinCrypt
+            public string SwWinCrypt
             {
                 get
                 {
                     try
                     {
-                        return (byte[])this[this.tableUsers.SwWinCryptColumn];
+                        return (string)this[this.tableUsers.SwWinCryptColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -11678,6 +12756,56 @@ namespace MEKM3
                 set { this[this.tableUsers.U29Column] = value; }
             }
 
+            public global::System.Guid AlarmProfileElektrolyt
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.Guid)this[this.tableUsers.AlarmProfileElektrolytColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'AlarmProfileElektrolyt' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.AlarmProfileElektrolytColumn] = value; }
+            }
+
+            public global::System.DateTime TransponderChangedUtc
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableUsers.TransponderChangedUtcColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'TransponderChangedUtc' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.TransponderChangedUtcColumn] = value; }
+            }
+
+            public bool AllowEmailReset
+            {
+                get { return (bool)this[this.tableUsers.AllowEmailResetColumn]; }
+                set { this[this.tableUsers.AllowEmailResetColumn] = value; }
+            }
+
+            public bool EmailValid
+            {
+                get { return (bool)this[this.tableUsers.EmailValidColumn]; }
+                set { this[this.tableUsers.EmailValidColumn] = value; }
+            }
+
+            public bool HasPassword
+            {
+                get { return (bool)this[this.tableUsers.HasPasswordColumn]; }
+                set { this[this.tableUsers.HasPasswordColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableUsers.TimestampColumn);
@@ -12247,6 +13375,26 @@ namespace MEKM3
             {
                 this[this.tableUsers.U29Column] = global::System.Convert.DBNull;
             }
+
+            public bool IsAlarmProfileElektrolytNull()
+            {
+                return this.IsNull(this.tableUsers.AlarmProfileElektrolytColumn);
+            }
+
+            public void SetAlarmProfileElektrolytNull()
+            {
+                this[this.tableUsers.AlarmProfileElektrolytColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTransponderChangedUtcNull()
+            {
+                return this.IsNull(this.tableUsers.TransponderChangedUtcColumn);
+            }
+
+            public void SetTransponderChangedUtcNull()
+            {
+                this[this.tableUsers.TransponderChangedUtcColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>The table UserNrs.</summary>
@@ -12452,6 +13600,9 @@ namespace MEKM3
             private global::System.Data.DataColumn columnDelTime;
             private global::System.Data.DataColumn columnTimestamp;
             private global::System.Data.DataColumn columnParentScope;
+            private global::System.Data.DataColumn columnIsBattery;
+            private global::System.Data.DataColumn columnIsUser;
+            private global::System.Data.DataColumn columnIsSwUser;
 
             public UserLinksDataTable()
             {
@@ -12475,6 +13626,12 @@ namespace MEKM3
 
             public global::System.Data.DataColumn ParentScopeColumn => this.columnParentScope;
 
+            public global::System.Data.DataColumn IsBatteryColumn => this.columnIsBattery;
+
+            public global::System.Data.DataColumn IsUserColumn => this.columnIsUser;
+
+            public global::System.Data.DataColumn IsSwUserColumn => this.columnIsSwUser;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -12493,10 +13650,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public UserLinksRow AddUserLinksRow(global::System.Guid UserLinkID, global::System.Guid UserID, global::System.Guid UserGroup, bool Deleted, global::System.DateTime DelTime, byte[] Timestamp, global::System.Guid ParentScope)
+            public UserLinksRow AddUserLinksRow(global::System.Guid UserLinkID, global::System.Guid UserID, global::System.Guid UserGroup, bool Deleted, global::System.DateTime DelTime, byte[] Timestamp, global::System.Guid ParentScope, bool IsBattery, bool IsUser, bool IsSwUser)
             {
                 UserLinksRow row = (UserLinksRow)this.NewRow();
-                row.ItemArray = new object[] { UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope };
+                row.ItemArray = new object[] { UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope, IsBattery, IsUser, IsSwUser };
                 this.Rows.Add(row);
                 return row;
             }
@@ -12527,6 +13684,9 @@ namespace MEKM3
                 this.columnDelTime = base.Columns["DelTime"];
                 this.columnTimestamp = base.Columns["Timestamp"];
                 this.columnParentScope = base.Columns["ParentScope"];
+                this.columnIsBattery = base.Columns["IsBattery"];
+                this.columnIsUser = base.Columns["IsUser"];
+                this.columnIsSwUser = base.Columns["IsSwUser"];
             }
 
             private void InitClass()
@@ -12545,12 +13705,21 @@ namespace MEKM3
                 base.Columns.Add(this.columnTimestamp);
                 this.columnParentScope = new global::System.Data.DataColumn("ParentScope", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnParentScope);
+                this.columnIsBattery = new global::System.Data.DataColumn("IsBattery", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsBattery);
+                this.columnIsUser = new global::System.Data.DataColumn("IsUser", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsUser);
+                this.columnIsSwUser = new global::System.Data.DataColumn("IsSwUser", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsSwUser);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserLinkID }, true));
                 this.columnUserLinkID.AllowDBNull = false;
                 this.columnUserID.AllowDBNull = false;
                 this.columnUserGroup.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;
                 this.columnParentScope.AllowDBNull = false;
+                this.columnIsBattery.AllowDBNull = false;
+                this.columnIsUser.AllowDBNull = false;
+                this.columnIsSwUser.AllowDBNull = false;
             }
 
             public UserLinksRow NewUserLinksRow()
@@ -12683,6 +13852,24 @@ namespace MEKM3
             {
                 get { return (global::System.Guid)this[this.tableUserLinks.ParentScopeColumn]; }
                 set { this[this.tableUserLinks.ParentScopeColumn] = value; }
+            }
+
+            public bool IsBattery
+            {
+                get { return (bool)this[this.tableUserLinks.IsBatteryColumn]; }
+                set { this[this.tableUserLinks.IsBatteryColumn] = value; }
+            }
+
+            public bool IsUser
+            {
+                get { return (bool)this[this.tableUserLinks.IsUserColumn]; }
+                set { this[this.tableUserLinks.IsUserColumn] = value; }
+            }
+
+            public bool IsSwUser
+            {
+                get { return (bool)this[this.tableUserLinks.IsSwUserColumn]; }
+                set { this[this.tableUserLinks.IsSwUserColumn] = value; }
             }
 
             public bool IsDelTimeNull()
@@ -13645,6 +14832,7 @@ namespace MEKM3
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnPauseTime;
+            private global::System.Data.DataColumn columnIcon;
 
             public ShiftDataTable()
             {
@@ -13686,6 +14874,8 @@ namespace MEKM3
 
             public global::System.Data.DataColumn PauseTimeColumn => this.columnPauseTime;
 
+            public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -13704,10 +14894,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public ShiftRow AddShiftRow(global::System.Guid ShiftModelID, byte Nr, short StartTimeQ, short EndTimeQ, bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, global::System.Guid HolidayList, byte[] Timestamp, global::System.Guid ID, string Name, short PauseTime)
+            public ShiftRow AddShiftRow(global::System.Guid ShiftModelID, byte Nr, short StartTimeQ, short EndTimeQ, bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, global::System.Guid HolidayList, byte[] Timestamp, global::System.Guid ID, string Name, short PauseTime, global::System.Guid Icon)
             {
                 ShiftRow row = (ShiftRow)this.NewRow();
-                row.ItemArray = new object[] { ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime };
+                row.ItemArray = new object[] { ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime, Icon };
                 this.Rows.Add(row);
                 return row;
             }
@@ -13747,6 +14937,7 @@ namespace MEKM3
                 this.columnID = base.Columns["ID"];
                 this.columnName = base.Columns["Name"];
                 this.columnPauseTime = base.Columns["PauseTime"];
+                this.columnIcon = base.Columns["Icon"];
             }
 
             private void InitClass()
@@ -13783,6 +14974,8 @@ namespace MEKM3
                 base.Columns.Add(this.columnName);
                 this.columnPauseTime = new global::System.Data.DataColumn("PauseTime", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPauseTime);
+                this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIcon);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnShiftModelID, this.columnNr }, true));
                 this.columnShiftModelID.AllowDBNull = false;
                 this.columnNr.AllowDBNull = false;
@@ -13795,7 +14988,6 @@ namespace MEKM3
                 this.columnFriday.AllowDBNull = false;
                 this.columnSaturday.AllowDBNull = false;
                 this.columnSunday.AllowDBNull = false;
-                this.columnHolidayList.AllowDBNull = false;
                 this.columnID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
                 this.columnPauseTime.AllowDBNull = false;
@@ -13939,7 +15131,17 @@ namespace MEKM3
 
             public global::System.Guid HolidayList
             {
-                get { return (global::System.Guid)this[this.tableShift.HolidayListColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (global::System.Guid)this[this.tableShift.HolidayListColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'HolidayList' in table 'Shift' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableShift.HolidayListColumn] = value; }
             }
 
@@ -13977,6 +15179,32 @@ namespace MEKM3
                 set { this[this.tableShift.PauseTimeColumn] = value; }
             }
 
+            public global::System.Guid Icon
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.Guid)this[this.tableShift.IconColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Icon' in table 'Shift' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableShift.IconColumn] = value; }
+            }
+
+            public bool IsHolidayListNull()
+            {
+                return this.IsNull(this.tableShift.HolidayListColumn);
+            }
+
+            public void SetHolidayListNull()
+            {
+                this[this.tableShift.HolidayListColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableShift.TimestampColumn);
@@ -13985,6 +15213,16 @@ namespace MEKM3
             public void SetTimestampNull()
             {
                 this[this.tableShift.TimestampColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsIconNull()
+            {
+                return this.IsNull(this.tableShift.IconColumn);
+            }
+
+            public void SetIconNull()
+            {
+                this[this.tableShift.IconColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -14872,6 +16110,8 @@ namespace MEKM3
             private global::System.Data.DataColumn columnTimestamp;
             private global::System.Data.DataColumn columnAlarmProfile;
             private global::System.Data.DataColumn columnValidUntil;
+            private global::System.Data.DataColumn columnAlarmState;
+            private global::System.Data.DataColumn columnParam2;
 
             public nmUserClassDataTable()
             {
@@ -14891,6 +16131,10 @@ namespace MEKM3
 
             public global::System.Data.DataColumn ValidUntilColumn => this.columnValidUntil;
 
+            public global::System.Data.DataColumn AlarmStateColumn => this.columnAlarmState;
+
+            public global::System.Data.DataColumn Param2Column => this.columnParam2;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -14909,10 +16153,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public nmUserClassRow AddnmUserClassRow(global::System.Guid UserID, global::System.Guid ModulClassID, byte[] Timestamp, global::System.Guid AlarmProfile, global::System.DateTime ValidUntil)
+            public nmUserClassRow AddnmUserClassRow(global::System.Guid UserID, global::System.Guid ModulClassID, byte[] Timestamp, global::System.Guid AlarmProfile, global::System.DateTime ValidUntil, byte AlarmState, byte Param2)
             {
                 nmUserClassRow row = (nmUserClassRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil };
+                row.ItemArray = new object[] { UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil, AlarmState, Param2 };
                 this.Rows.Add(row);
                 return row;
             }
@@ -14941,6 +16185,8 @@ namespace MEKM3
                 this.columnTimestamp = base.Columns["Timestamp"];
                 this.columnAlarmProfile = base.Columns["AlarmProfile"];
                 this.columnValidUntil = base.Columns["ValidUntil"];
+                this.columnAlarmState = base.Columns["AlarmState"];
+                this.columnParam2 = base.Columns["Param2"];
             }
 
             private void InitClass()
@@ -14955,6 +16201,10 @@ namespace MEKM3
                 base.Columns.Add(this.columnAlarmProfile);
                 this.columnValidUntil = new global::System.Data.DataColumn("ValidUntil", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnValidUntil);
+                this.columnAlarmState = new global::System.Data.DataColumn("AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlarmState);
+                this.columnParam2 = new global::System.Data.DataColumn("Param2", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParam2);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID, this.columnModulClassID }, true));
                 this.columnUserID.AllowDBNull = false;
                 this.columnModulClassID.AllowDBNull = false;
@@ -15090,6 +16340,38 @@ namespace MEKM3
                 set { this[this.tablenmUserClass.ValidUntilColumn] = value; }
             }
 
+            public byte AlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tablenmUserClass.AlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'AlarmState' in table 'nmUserClass' is DBNull.", e);
+                    }
+                }
+                set { this[this.tablenmUserClass.AlarmStateColumn] = value; }
+            }
+
+            public byte Param2
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tablenmUserClass.Param2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Param2' in table 'nmUserClass' is DBNull.", e);
+                    }
+                }
+                set { this[this.tablenmUserClass.Param2Column] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tablenmUserClass.TimestampColumn);
@@ -15118,6 +16400,26 @@ namespace MEKM3
             public void SetValidUntilNull()
             {
                 this[this.tablenmUserClass.ValidUntilColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsAlarmStateNull()
+            {
+                return this.IsNull(this.tablenmUserClass.AlarmStateColumn);
+            }
+
+            public void SetAlarmStateNull()
+            {
+                this[this.tablenmUserClass.AlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsParam2Null()
+            {
+                return this.IsNull(this.tablenmUserClass.Param2Column);
+            }
+
+            public void SetParam2Null()
+            {
+                this[this.tablenmUserClass.Param2Column] = global::System.Convert.DBNull;
             }
         }
 
@@ -15325,6 +16627,10 @@ namespace MEKM3
             private global::System.Data.DataColumn columnTrainerLastChange;
             private global::System.Data.DataColumn columnIcon;
             private global::System.Data.DataColumn columnParentScope;
+            private global::System.Data.DataColumn columnTrainerName;
+            private global::System.Data.DataColumn columnTrainerTitle;
+            private global::System.Data.DataColumn columnTrainerMail;
+            private global::System.Data.DataColumn columnTrainerPhone;
 
             public TrainingEventsDataTable()
             {
@@ -15356,6 +16662,14 @@ namespace MEKM3
 
             public global::System.Data.DataColumn ParentScopeColumn => this.columnParentScope;
 
+            public global::System.Data.DataColumn TrainerNameColumn => this.columnTrainerName;
+
+            public global::System.Data.DataColumn TrainerTitleColumn => this.columnTrainerTitle;
+
+            public global::System.Data.DataColumn TrainerMailColumn => this.columnTrainerMail;
+
+            public global::System.Data.DataColumn TrainerPhoneColumn => this.columnTrainerPhone;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -15374,10 +16688,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public TrainingEventsRow AddTrainingEventsRow(global::System.Guid TrainingEventID, bool Deleted, byte[] Timestamp, global::System.Guid UserID, string Name, global::System.DateTime TrainingEventDate, byte ExpirationType, global::System.DateTime ExpirationDate, global::System.DateTime TrainerLastChange, global::System.Guid Icon, global::System.Guid ParentScope)
+            public TrainingEventsRow AddTrainingEventsRow(global::System.Guid TrainingEventID, bool Deleted, byte[] Timestamp, global::System.Guid UserID, string Name, global::System.DateTime TrainingEventDate, byte ExpirationType, global::System.DateTime ExpirationDate, global::System.DateTime TrainerLastChange, global::System.Guid Icon, global::System.Guid ParentScope, string TrainerName, string TrainerTitle, string TrainerMail, string TrainerPhone)
             {
                 TrainingEventsRow row = (TrainingEventsRow)this.NewRow();
-                row.ItemArray = new object[] { TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope };
+                row.ItemArray = new object[] { TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone };
                 this.Rows.Add(row);
                 return row;
             }
@@ -15412,6 +16726,10 @@ namespace MEKM3
                 this.columnTrainerLastChange = base.Columns["TrainerLastChange"];
                 this.columnIcon = base.Columns["Icon"];
                 this.columnParentScope = base.Columns["ParentScope"];
+                this.columnTrainerName = base.Columns["TrainerName"];
+                this.columnTrainerTitle = base.Columns["TrainerTitle"];
+                this.columnTrainerMail = base.Columns["TrainerMail"];
+                this.columnTrainerPhone = base.Columns["TrainerPhone"];
             }
 
             private void InitClass()
@@ -15438,6 +16756,14 @@ namespace MEKM3
                 base.Columns.Add(this.columnIcon);
                 this.columnParentScope = new global::System.Data.DataColumn("ParentScope", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnParentScope);
+                this.columnTrainerName = new global::System.Data.DataColumn("TrainerName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTrainerName);
+                this.columnTrainerTitle = new global::System.Data.DataColumn("TrainerTitle", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTrainerTitle);
+                this.columnTrainerMail = new global::System.Data.DataColumn("TrainerMail", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTrainerMail);
+                this.columnTrainerPhone = new global::System.Data.DataColumn("TrainerPhone", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTrainerPhone);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnTrainingEventID }, true));
                 this.columnTrainingEventID.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;
@@ -15624,6 +16950,70 @@ namespace MEKM3
                 set { this[this.tableTrainingEvents.ParentScopeColumn] = value; }
             }
 
+            public string TrainerName
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableTrainingEvents.TrainerNameColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'TrainerName' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.TrainerNameColumn] = value; }
+            }
+
+            public string TrainerTitle
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableTrainingEvents.TrainerTitleColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'TrainerTitle' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.TrainerTitleColumn] = value; }
+            }
+
+            public string TrainerMail
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableTrainingEvents.TrainerMailColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'TrainerMail' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.TrainerMailColumn] = value; }
+            }
+
+            public string TrainerPhone
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableTrainingEvents.TrainerPhoneColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'TrainerPhone' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.TrainerPhoneColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableTrainingEvents.TimestampColumn);
@@ -15662,6 +17052,46 @@ namespace MEKM3
             public void SetIconNull()
             {
                 this[this.tableTrainingEvents.IconColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTrainerNameNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.TrainerNameColumn);
+            }
+
+            public void SetTrainerNameNull()
+            {
+                this[this.tableTrainingEvents.TrainerNameColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTrainerTitleNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.TrainerTitleColumn);
+            }
+
+            public void SetTrainerTitleNull()
+            {
+                this[this.tableTrainingEvents.TrainerTitleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTrainerMailNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.TrainerMailColumn);
+            }
+
+            public void SetTrainerMailNull()
+            {
+                this[this.tableTrainingEvents.TrainerMailColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTrainerPhoneNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.TrainerPhoneColumn);
+            }
+
+            public void SetTrainerPhoneNull()
+            {
+                this[this.tableTrainingEvents.TrainerPhoneColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -5,7 +5,6 @@ using System.Linq;
 
 using System.Windows.Forms;
 using ElviLix;
-using MekmClient;
 using ValsaRa;
 using MEKM3;
 using MekmTranslator;

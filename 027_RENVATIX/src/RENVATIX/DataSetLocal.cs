@@ -5,6 +5,9 @@ namespace RENVATIX
     {
         private DiTablesDataTable tableDiTables;
         private DiColumnsDataTable tableDiColumns;
+        private DiModulTypesDataTable tableDiModulTypes;
+        private DiTraceActionsDataTable tableDiTraceActions;
+        private DiTraceEventsDataTable tableDiTraceEvents;
         private DiAllElementsDataTable tableDiAllElements;
 
         public DataSetLocal()
@@ -19,6 +22,15 @@ namespace RENVATIX
 
         [global::System.ComponentModel.Browsable(false)]
         public DiColumnsDataTable DiColumns => this.tableDiColumns;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DiModulTypesDataTable DiModulTypes => this.tableDiModulTypes;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DiTraceActionsDataTable DiTraceActions => this.tableDiTraceActions;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DiTraceEventsDataTable DiTraceEvents => this.tableDiTraceEvents;
 
         [global::System.ComponentModel.Browsable(false)]
         public DiAllElementsDataTable DiAllElements => this.tableDiAllElements;
@@ -36,6 +48,12 @@ namespace RENVATIX
             if (this.tableDiTables != null) this.tableDiTables.InitVars();
             this.tableDiColumns = (DiColumnsDataTable)base.Tables["DiColumns"];
             if (this.tableDiColumns != null) this.tableDiColumns.InitVars();
+            this.tableDiModulTypes = (DiModulTypesDataTable)base.Tables["DiModulTypes"];
+            if (this.tableDiModulTypes != null) this.tableDiModulTypes.InitVars();
+            this.tableDiTraceActions = (DiTraceActionsDataTable)base.Tables["DiTraceActions"];
+            if (this.tableDiTraceActions != null) this.tableDiTraceActions.InitVars();
+            this.tableDiTraceEvents = (DiTraceEventsDataTable)base.Tables["DiTraceEvents"];
+            if (this.tableDiTraceEvents != null) this.tableDiTraceEvents.InitVars();
             this.tableDiAllElements = (DiAllElementsDataTable)base.Tables["DiAllElements"];
             if (this.tableDiAllElements != null) this.tableDiAllElements.InitVars();
         }
@@ -48,6 +66,12 @@ namespace RENVATIX
             base.Tables.Add(this.tableDiTables);
             this.tableDiColumns = new DiColumnsDataTable();
             base.Tables.Add(this.tableDiColumns);
+            this.tableDiModulTypes = new DiModulTypesDataTable();
+            base.Tables.Add(this.tableDiModulTypes);
+            this.tableDiTraceActions = new DiTraceActionsDataTable();
+            base.Tables.Add(this.tableDiTraceActions);
+            this.tableDiTraceEvents = new DiTraceEventsDataTable();
+            base.Tables.Add(this.tableDiTraceEvents);
             this.tableDiAllElements = new DiAllElementsDataTable();
             base.Tables.Add(this.tableDiAllElements);
         }
@@ -397,6 +421,528 @@ namespace RENVATIX
             {
                 get { return (string)this[this.tableDiColumns.TextColumn]; }
                 set { this[this.tableDiColumns.TextColumn] = value; }
+            }
+        }
+
+        /// <summary>The table DiModulTypes.</summary>
+        public partial class DiModulTypesDataTable : global::System.Data.TypedTableBase<DiModulTypesRow>
+        {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnIcon;
+
+            public DiModulTypesDataTable()
+            {
+                this.TableName = "DiModulTypes";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn IDColumn => this.columnID;
+
+            public global::System.Data.DataColumn NameColumn => this.columnName;
+
+            public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DiModulTypesRow this[int index] => (DiModulTypesRow)this.Rows[index];
+
+            public event DiModulTypesRowChangeEventHandler DiModulTypesRowChanging;
+
+            public event DiModulTypesRowChangeEventHandler DiModulTypesRowChanged;
+
+            public event DiModulTypesRowChangeEventHandler DiModulTypesRowDeleting;
+
+            public event DiModulTypesRowChangeEventHandler DiModulTypesRowDeleted;
+
+            public void AddDiModulTypesRow(DiModulTypesRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DiModulTypesRow AddDiModulTypesRow(byte ID, string Name, global::System.Guid Icon)
+            {
+                DiModulTypesRow row = (DiModulTypesRow)this.NewRow();
+                row.ItemArray = new object[] { ID, Name, Icon };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DiModulTypesRow FindByID(byte ID)
+            {
+                return (DiModulTypesRow)this.Rows.Find(new object[] { ID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DiModulTypesDataTable cln = (DiModulTypesDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DiModulTypesDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
+                this.columnIcon = base.Columns["Icon"];
+            }
+
+            private void InitClass()
+            {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIcon);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
+                this.columnIcon.AllowDBNull = false;
+            }
+
+            public DiModulTypesRow NewDiModulTypesRow()
+            {
+                return (DiModulTypesRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DiModulTypesRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DiModulTypesRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DiModulTypesRowChanged?.Invoke(this, new DiModulTypesRowChangeEvent((DiModulTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DiModulTypesRowChanging?.Invoke(this, new DiModulTypesRowChangeEvent((DiModulTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DiModulTypesRowDeleted?.Invoke(this, new DiModulTypesRowChangeEvent((DiModulTypesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DiModulTypesRowDeleting?.Invoke(this, new DiModulTypesRowChangeEvent((DiModulTypesRow)e.Row, e.Action));
+            }
+
+            public void RemoveDiModulTypesRow(DiModulTypesRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DiModulTypesRowChangeEventHandler(object sender, DiModulTypesRowChangeEvent e);
+
+        public class DiModulTypesRowChangeEvent : global::System.EventArgs
+        {
+            public DiModulTypesRowChangeEvent(DiModulTypesRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DiModulTypesRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DiModulTypes.</summary>
+        public partial class DiModulTypesRow : global::System.Data.DataRow
+        {
+            private DiModulTypesDataTable tableDiModulTypes;
+
+            internal DiModulTypesRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDiModulTypes = (DiModulTypesDataTable)this.Table;
+            }
+
+            public byte ID
+            {
+                get { return (byte)this[this.tableDiModulTypes.IDColumn]; }
+                set { this[this.tableDiModulTypes.IDColumn] = value; }
+            }
+
+            public string Name
+            {
+                get { return (string)this[this.tableDiModulTypes.NameColumn]; }
+                set { this[this.tableDiModulTypes.NameColumn] = value; }
+            }
+
+            public global::System.Guid Icon
+            {
+                get { return (global::System.Guid)this[this.tableDiModulTypes.IconColumn]; }
+                set { this[this.tableDiModulTypes.IconColumn] = value; }
+            }
+        }
+
+        /// <summary>The table DiTraceActions.</summary>
+        public partial class DiTraceActionsDataTable : global::System.Data.TypedTableBase<DiTraceActionsRow>
+        {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnIcon;
+
+            public DiTraceActionsDataTable()
+            {
+                this.TableName = "DiTraceActions";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn IDColumn => this.columnID;
+
+            public global::System.Data.DataColumn NameColumn => this.columnName;
+
+            public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DiTraceActionsRow this[int index] => (DiTraceActionsRow)this.Rows[index];
+
+            public event DiTraceActionsRowChangeEventHandler DiTraceActionsRowChanging;
+
+            public event DiTraceActionsRowChangeEventHandler DiTraceActionsRowChanged;
+
+            public event DiTraceActionsRowChangeEventHandler DiTraceActionsRowDeleting;
+
+            public event DiTraceActionsRowChangeEventHandler DiTraceActionsRowDeleted;
+
+            public void AddDiTraceActionsRow(DiTraceActionsRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DiTraceActionsRow AddDiTraceActionsRow(byte ID, string Name, global::System.Guid Icon)
+            {
+                DiTraceActionsRow row = (DiTraceActionsRow)this.NewRow();
+                row.ItemArray = new object[] { ID, Name, Icon };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DiTraceActionsRow FindByID(byte ID)
+            {
+                return (DiTraceActionsRow)this.Rows.Find(new object[] { ID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DiTraceActionsDataTable cln = (DiTraceActionsDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DiTraceActionsDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
+                this.columnIcon = base.Columns["Icon"];
+            }
+
+            private void InitClass()
+            {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIcon);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
+                this.columnIcon.AllowDBNull = false;
+            }
+
+            public DiTraceActionsRow NewDiTraceActionsRow()
+            {
+                return (DiTraceActionsRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DiTraceActionsRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DiTraceActionsRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DiTraceActionsRowChanged?.Invoke(this, new DiTraceActionsRowChangeEvent((DiTraceActionsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DiTraceActionsRowChanging?.Invoke(this, new DiTraceActionsRowChangeEvent((DiTraceActionsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DiTraceActionsRowDeleted?.Invoke(this, new DiTraceActionsRowChangeEvent((DiTraceActionsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DiTraceActionsRowDeleting?.Invoke(this, new DiTraceActionsRowChangeEvent((DiTraceActionsRow)e.Row, e.Action));
+            }
+
+            public void RemoveDiTraceActionsRow(DiTraceActionsRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DiTraceActionsRowChangeEventHandler(object sender, DiTraceActionsRowChangeEvent e);
+
+        public class DiTraceActionsRowChangeEvent : global::System.EventArgs
+        {
+            public DiTraceActionsRowChangeEvent(DiTraceActionsRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DiTraceActionsRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DiTraceActions.</summary>
+        public partial class DiTraceActionsRow : global::System.Data.DataRow
+        {
+            private DiTraceActionsDataTable tableDiTraceActions;
+
+            internal DiTraceActionsRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDiTraceActions = (DiTraceActionsDataTable)this.Table;
+            }
+
+            public byte ID
+            {
+                get { return (byte)this[this.tableDiTraceActions.IDColumn]; }
+                set { this[this.tableDiTraceActions.IDColumn] = value; }
+            }
+
+            public string Name
+            {
+                get { return (string)this[this.tableDiTraceActions.NameColumn]; }
+                set { this[this.tableDiTraceActions.NameColumn] = value; }
+            }
+
+            public global::System.Guid Icon
+            {
+                get { return (global::System.Guid)this[this.tableDiTraceActions.IconColumn]; }
+                set { this[this.tableDiTraceActions.IconColumn] = value; }
+            }
+        }
+
+        /// <summary>The table DiTraceEvents.</summary>
+        public partial class DiTraceEventsDataTable : global::System.Data.TypedTableBase<DiTraceEventsRow>
+        {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnIcon;
+
+            public DiTraceEventsDataTable()
+            {
+                this.TableName = "DiTraceEvents";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn IDColumn => this.columnID;
+
+            public global::System.Data.DataColumn NameColumn => this.columnName;
+
+            public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DiTraceEventsRow this[int index] => (DiTraceEventsRow)this.Rows[index];
+
+            public event DiTraceEventsRowChangeEventHandler DiTraceEventsRowChanging;
+
+            public event DiTraceEventsRowChangeEventHandler DiTraceEventsRowChanged;
+
+            public event DiTraceEventsRowChangeEventHandler DiTraceEventsRowDeleting;
+
+            public event DiTraceEventsRowChangeEventHandler DiTraceEventsRowDeleted;
+
+            public void AddDiTraceEventsRow(DiTraceEventsRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DiTraceEventsRow AddDiTraceEventsRow(global::System.Guid ID, string Name, global::System.Guid Icon)
+            {
+                DiTraceEventsRow row = (DiTraceEventsRow)this.NewRow();
+                row.ItemArray = new object[] { ID, Name, Icon };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DiTraceEventsRow FindByID(global::System.Guid ID)
+            {
+                return (DiTraceEventsRow)this.Rows.Find(new object[] { ID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DiTraceEventsDataTable cln = (DiTraceEventsDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DiTraceEventsDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
+                this.columnIcon = base.Columns["Icon"];
+            }
+
+            private void InitClass()
+            {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIcon);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
+                this.columnIcon.AllowDBNull = false;
+            }
+
+            public DiTraceEventsRow NewDiTraceEventsRow()
+            {
+                return (DiTraceEventsRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DiTraceEventsRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DiTraceEventsRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DiTraceEventsRowChanged?.Invoke(this, new DiTraceEventsRowChangeEvent((DiTraceEventsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DiTraceEventsRowChanging?.Invoke(this, new DiTraceEventsRowChangeEvent((DiTraceEventsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DiTraceEventsRowDeleted?.Invoke(this, new DiTraceEventsRowChangeEvent((DiTraceEventsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DiTraceEventsRowDeleting?.Invoke(this, new DiTraceEventsRowChangeEvent((DiTraceEventsRow)e.Row, e.Action));
+            }
+
+            public void RemoveDiTraceEventsRow(DiTraceEventsRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DiTraceEventsRowChangeEventHandler(object sender, DiTraceEventsRowChangeEvent e);
+
+        public class DiTraceEventsRowChangeEvent : global::System.EventArgs
+        {
+            public DiTraceEventsRowChangeEvent(DiTraceEventsRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DiTraceEventsRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DiTraceEvents.</summary>
+        public partial class DiTraceEventsRow : global::System.Data.DataRow
+        {
+            private DiTraceEventsDataTable tableDiTraceEvents;
+
+            internal DiTraceEventsRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDiTraceEvents = (DiTraceEventsDataTable)this.Table;
+            }
+
+            public global::System.Guid ID
+            {
+                get { return (global::System.Guid)this[this.tableDiTraceEvents.IDColumn]; }
+                set { this[this.tableDiTraceEvents.IDColumn] = value; }
+            }
+
+            public string Name
+            {
+                get { return (string)this[this.tableDiTraceEvents.NameColumn]; }
+                set { this[this.tableDiTraceEvents.NameColumn] = value; }
+            }
+
+            public global::System.Guid Icon
+            {
+                get { return (global::System.Guid)this[this.tableDiTraceEvents.IconColumn]; }
+                set { this[this.tableDiTraceEvents.IconColumn] = value; }
             }
         }
 

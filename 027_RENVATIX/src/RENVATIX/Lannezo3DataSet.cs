@@ -633,6 +633,95 @@ namespace MEKM3
             Locations = 27,
             LocationGroups = 28,
             nmLocationMac = 29,
+
+            // Other names the screens and the web API give the tables above; FillUITable and
+            // Update use the table of the same meaning (see TableOf).
+            ModulLinksDeleted = 100,
+            vModulLinks = 101,
+            vModules = 102,
+            ModulAnsicht = 103,
+            Alarmprofiles = 104,
+            AlarmProfiles = 105,
+            FiProfiles = 106,
+            UI_CustomerGroups = 107,
+            UI_CustomerScopes = 108,
+            ScopeTable = 109,
+            MAV = 110,
+            Module = 111,
+            vModulesWithoutDeleted = 112,
+            User = 113,
+            UsersView = 114,
+            ModuleLinks = 115,
+            ModuleGroups = 116,
+            vnmModulUser = 117,
+            nmModul = 118,
+            vProfiles = 119,
+            ProfilesView = 120,
+            vKpiProfiles = 121,
+            KpiProfilesView = 122,
+            vFiProfiles = 123,
+            FinanceProfilesView = 124,
+            ShiftModel = 125,
+            vShiftModels = 126,
+            HolidayLists = 127,
+            Scope = 128,
+            ScopesReadonly = 129,
+        }
+
+        /// <summary>The table of the data set that a second name of <see cref="UITables"/> stands for.</summary>
+        private static UITables TableOf(UITables UITable)
+        {
+            switch (UITable)
+            {
+                case UITables.ModulLinksDeleted:
+                case UITables.vModulLinks:
+                case UITables.ModuleLinks:
+                    return UITables.ModulLinks;
+                case UITables.vModules:
+                case UITables.ModulAnsicht:
+                case UITables.Module:
+                case UITables.vModulesWithoutDeleted:
+                    return UITables.Modules;
+                case UITables.ModuleGroups:
+                    return UITables.ModulGroups;
+                case UITables.User:
+                case UITables.UsersView:
+                    return UITables.Users;
+                case UITables.vnmModulUser:
+                case UITables.nmModul:
+                    return UITables.nmModulUser;
+                case UITables.vProfiles:
+                case UITables.ProfilesView:
+                    return UITables.Profiles;
+                case UITables.vKpiProfiles:
+                case UITables.KpiProfilesView:
+                    return UITables.KpiProfiles;
+                case UITables.vFiProfiles:
+                case UITables.FinanceProfilesView:
+                    return UITables.FiProfile;
+                case UITables.ShiftModel:
+                case UITables.vShiftModels:
+                    return UITables.ShiftModels;
+                case UITables.HolidayLists:
+                    return UITables.HolidayList;
+                case UITables.Scope:
+                case UITables.ScopesReadonly:
+                    return UITables.Scopes;
+                case UITables.Alarmprofiles:
+                case UITables.AlarmProfiles:
+                    return UITables.UI_AlarmProfiles;
+                case UITables.FiProfiles:
+                    return UITables.FiProfile;
+                case UITables.UI_CustomerGroups:
+                    return UITables.UI_AlarmProfileGroups;
+                case UITables.UI_CustomerScopes:
+                case UITables.ScopeTable:
+                    return UITables.Scopes;
+                case UITables.MAV:
+                    return UITables.nmModulUser;
+                default:
+                    return UITable;
+            }
         }
 
         /// <summary>
@@ -819,6 +908,9 @@ namespace MEKM3
 
 
         public DataSetMekm3 dsRenvatix;
+        /// <summary>The tree tables (the same set as <see cref="dsRenvatix"/>).</summary>
+        public DataSetMekm3 dsMekm3 { get { return dsRenvatix; } }
+        public MekmTcpNotifyClient MekmNotifyClient { get { return LannezoNotifyClient; } }
         protected ModulGroupsTableAdapter taModulGroups;
         public readonly ModulesTableAdapter taModules;
         public readonly ModulLinksTableAdapter taModulLinks;
@@ -957,12 +1049,12 @@ namespace MEKM3
         {
             // Throws KeyNotFoundException for tables that InitLannezo3DataSet has not registered,
             // and for all of them before it has run.
-            return tableTookens[UITable].Fill(changedSince);
+            return tableTookens[TableOf(UITable)].Fill(changedSince);
         }
 
         public virtual bool FillUITable(UITables UITable, ref Byte[] LastLocalTimestamp)
         {
-            return tableTookens[UITable].Fill(ref LastLocalTimestamp);
+            return tableTookens[TableOf(UITable)].Fill(ref LastLocalTimestamp);
         }
 
         private void SetTableChanged(string tableName)
@@ -982,7 +1074,7 @@ namespace MEKM3
                 // Tracing is switched back on in finally even if the update throws; a thrown
                 // exception then skips the notification below.
                 Dt.DisableTrace = true;
-                switch (UITable)
+                switch (TableOf(UITable))
                 {
                     case UITables.LogEntries:
                         if (UpdateLogEntries()) changedTables.Add(MekmTableChangeFlags.ChangedColE);
@@ -1075,6 +1167,60 @@ namespace MEKM3
             Dt.NextTraceStep();
             if (changedTables.Count > 0)
                 LannezoNotifyClient.SetNotify(ForceForeignChange, changedTables);
+        }
+
+        /// <summary>
+        /// Writes the changes of every table of the data set (groups before their members, links
+        /// and assignments last) and tells the other programs once about all changed tables.
+        /// </summary>
+        public void Update()
+        {
+            List<MekmTableChangeFlags> changedTables = new List<MekmTableChangeFlags>();
+            try
+            {
+                Dt.DisableTrace = true;
+                if (UpdateLogEntries()) changedTables.Add(MekmTableChangeFlags.ChangedColE);
+                if (UpdateModulGroups()) changedTables.Add(MekmTableChangeFlags.ChangedModulGroup);
+                if (UpdateModules()) changedTables.Add(MekmTableChangeFlags.ChangedModul);
+                if (UpdateModulLinks()) changedTables.Add(MekmTableChangeFlags.ChangedModulLink);
+                if (UpdateUserGroups()) changedTables.Add(MekmTableChangeFlags.ChangedUserGroup);
+                if (UpdateUsers()) changedTables.Add(MekmTableChangeFlags.ChangedUser);
+                if (UpdateUserLinks()) changedTables.Add(MekmTableChangeFlags.ChangedUserLink);
+                bool profiles = UpdateProfileGroups();
+                profiles |= UpdateProfiles();
+                profiles |= UpdateKpiProfiles();
+                if (profiles) changedTables.Add(MekmTableChangeFlags.ChangedProfile);
+                bool fi = UpdateFiProfileGroups();
+                fi |= UpdateFiProfile();
+                if (fi) changedTables.Add(MekmTableChangeFlags.ChangedFi);
+                bool location = UpdateLocationGroups();
+                location |= UpdateLocations();
+                location |= UpdateNmLocationMac();
+                if (location) changedTables.Add(MekmTableChangeFlags.ChangedLocation);
+                bool alarm = UpdateUI_AlarmProfileGroups();
+                alarm |= UpdateUI_AlarmProfiles();
+                if (alarm) changedTables.Add(MekmTableChangeFlags.ChangedUIAlarmProfile);
+                if (UpdateSmsActions()) changedTables.Add(MekmTableChangeFlags.ChangedSmsAction);
+                bool holiday = UpdateHolidayList();
+                holiday |= UpdateHolidays();
+                if (holiday) changedTables.Add(MekmTableChangeFlags.ChangedHoliday);
+                bool shift = UpdateShiftModels();
+                shift |= UpdateShift();
+                if (shift) changedTables.Add(MekmTableChangeFlags.ChangedShift);
+                if (UpdateTrainingEvents()) changedTables.Add(MekmTableChangeFlags.ChangedTraining);
+                bool nm = UpdateNmModulgroupUsergroup();
+                nm |= UpdateNmModulUser();
+                nm |= UpdateNmUserClass();
+                if (nm) changedTables.Add(MekmTableChangeFlags.ChangedNmModulUser);
+            }
+            finally
+            {
+                Dt.DisableTrace = false;
+            }
+
+            Dt.NextTraceStep();
+            if (changedTables.Count > 0)
+                LannezoNotifyClient.SetNotify(true, changedTables);
         }
 
         private int nextnmcount = 10000;

@@ -228,6 +228,7 @@ CREATE TABLE [dbo].[UI_AlarmProfileGroups] (
     [Description] nvarchar(max) NOT NULL,
     [IsScope] bit NOT NULL,
     [ParentScope] uniqueidentifier NOT NULL,
+    [Parent] uniqueidentifier NOT NULL,
     CONSTRAINT [PK_UI_AlarmProfileGroups] PRIMARY KEY ([GroupID])
 )
 GO
@@ -402,9 +403,9 @@ CREATE TABLE [dbo].[Profiles] (
     [LoginWithoutSeat] bit NOT NULL,
     [RelaisMode] tinyint NOT NULL,
     [RelaisTime] int NOT NULL,
-    [CS_Para1] int NOT NULL,
-    [CS_Para2] int NOT NULL,
-    [CS_Para2Teach] bit NOT NULL,
+    [CS_Para1] nvarchar(500) NULL,
+    [CS_Para2] nvarchar(500) NULL,
+    [CS_Para2Teach] nvarchar(500) NULL,
     [CS_Para2TeachDate] datetime NULL,
     [CS_Description] nvarchar(500) NULL,
     [CS_SetTextDescription] nvarchar(500) NULL,
@@ -418,16 +419,68 @@ CREATE TABLE [dbo].[Profiles] (
     [Ev2TextOff] nvarchar(500) NOT NULL,
     [Ev2IconOn] uniqueidentifier NULL,
     [Ev2IconOff] uniqueidentifier NULL,
-    [SmsChannel1] nvarchar(500) NULL,
-    [SmsChannel2] nvarchar(500) NULL,
-    [SmsChannel3] nvarchar(500) NULL,
-    [SmsChannel4] nvarchar(500) NULL,
-    [SmsChannel5] nvarchar(500) NULL,
-    [SmsChannel6] nvarchar(500) NULL,
+    [SmsChannel1] uniqueidentifier NULL,
+    [SmsChannel2] uniqueidentifier NULL,
+    [SmsChannel3] uniqueidentifier NULL,
+    [SmsChannel4] uniqueidentifier NULL,
+    [SmsChannel5] uniqueidentifier NULL,
+    [SmsChannel6] uniqueidentifier NULL,
     [LastChangeTime] datetime NULL,
     [Ev1LogEntry] uniqueidentifier NULL,
     [Ev2LogEntry] uniqueidentifier NULL,
+    [XmlResult] nvarchar(500) NULL,
+    [XmlModified] datetime NULL,
+    [XmlRead] datetime NULL,
+    [DM_T1] int NOT NULL,
+    [DM_T2] int NOT NULL,
+    [DM_T3] int NOT NULL,
+    [DM_T4] int NOT NULL,
+    [DM_T5] int NOT NULL,
+    [DM_T6] int NOT NULL,
+    [DM_T7] int NOT NULL,
+    [DM_T8] int NOT NULL,
+    [DM_T9] int NOT NULL,
+    [DM_T6_1a10] int NOT NULL,
+    [GsmPhoneHome] nvarchar(500) NULL,
+    [GsmUsePermissions] bit NOT NULL,
+    [GsmPermissions] nvarchar(500) NULL,
+    [GsmCallHome] bit NOT NULL,
+    [GsmSendSms] bit NOT NULL,
+    [GsmSmsHome] nvarchar(500) NULL,
+    [R2ActiveFlash] bit NOT NULL,
+    [R2ActiveRelais] bit NOT NULL,
+    [R2PassiveFlash] bit NOT NULL,
+    [R2PassiveRelais] bit NOT NULL,
     [CS_SetText] nvarchar(500) NULL,
+    [CS_MaxValues] nvarchar(500) NULL,
+    [Ev1Description] nvarchar(500) NULL,
+    [Ev1LogMode] tinyint NOT NULL,
+    [Ev1HystOn] tinyint NOT NULL,
+    [Ev1HystOff] tinyint NOT NULL,
+    [Ev2Description] nvarchar(500) NULL,
+    [Ev2LogMode] tinyint NOT NULL,
+    [Ev2HystOn] tinyint NOT NULL,
+    [Ev2HystOff] tinyint NOT NULL,
+    [UseBatteryLog] bit NOT NULL,
+    [UseBatteryRelease] bit NOT NULL,
+    [SmartLockV2Cfg] tinyint NOT NULL,
+    [CrashCV1] tinyint NOT NULL,
+    [CrashCV2] tinyint NOT NULL,
+    [CrashCV3] tinyint NOT NULL,
+    [VDISeat] tinyint NOT NULL,
+    [GPSTick] int NOT NULL,
+    [Heartbeat] int NOT NULL,
+    [UseGPSCompression] bit NOT NULL,
+    [GPSCompressionDistance] int NOT NULL,
+    [GPSCompressionTime] int NOT NULL,
+    [EventD5] tinyint NOT NULL,
+    [EvUsedLogMode] tinyint NOT NULL,
+    [LoadSensorMode] tinyint NOT NULL,
+    [UseGPSCompression2] bit NOT NULL,
+    [GPSCompression2AfterDays] int NOT NULL,
+    [GPSCompression2Distance] int NOT NULL,
+    [GPSCompression2Time] int NOT NULL,
+    [SmartLockSleepMode] tinyint NOT NULL,
     CONSTRAINT [PK_Profiles] PRIMARY KEY ([ProfileID])
 )
 GO
@@ -447,6 +500,9 @@ CREATE TABLE [dbo].[KpiProfiles] (
     [Used] nvarchar(500) NOT NULL,
     [Bls] nvarchar(500) NOT NULL,
     [Total] nvarchar(500) NOT NULL,
+    [XmlResult] nvarchar(500) NULL,
+    [XmlModified] datetime NULL,
+    [XmlRead] datetime NULL,
     CONSTRAINT [PK_KpiProfiles] PRIMARY KEY ([ProfileID])
 )
 GO
@@ -521,13 +577,13 @@ CREATE TABLE [dbo].[Users] (
     [IsSwUserSoftware] bit NOT NULL,
     [IsValid] bit NOT NULL,
     [DeletionTime] datetime NULL,
-    [Language] nvarchar(500) NULL,
+    [Language] tinyint NULL,
     [CreationTime] datetime NOT NULL,
     [LastChangeTime] datetime NULL,
     [IsLowSpeed] bit NOT NULL,
     [SwWinLogonName] nvarchar(500) NULL,
     [SwWinDomainName] nvarchar(500) NULL,
-    [SwWinCrypt] varbinary(max) NULL,
+    [SwWinCrypt] nvarchar(500) NULL,
     [SwLoginLockedUntil] datetime NULL,
     [SwForceChangePassword] bit NOT NULL,
     [SwLoginCreatePasswordDate] datetime NULL,
@@ -591,6 +647,10 @@ CREATE TABLE [dbo].[Users] (
     [U27] nvarchar(500) NULL,
     [U28] nvarchar(500) NULL,
     [U29] nvarchar(500) NULL,
+    [AlarmProfileElektrolyt] uniqueidentifier NULL,
+    [TransponderChangedUtc] datetime NULL,
+    [AllowEmailReset] bit NOT NULL,
+    [EmailValid] bit NOT NULL,
     [HasPassword] bit NOT NULL,
     [SwLoginTryCount] int NOT NULL,
     CONSTRAINT [PK_Users] PRIMARY KEY ([UserID])
@@ -605,6 +665,9 @@ CREATE TABLE [dbo].[UserLinks] (
     [DelTime] datetime NULL,
     [Timestamp] rowversion,
     [ParentScope] uniqueidentifier NOT NULL,
+    [IsBattery] bit NOT NULL,
+    [IsUser] bit NOT NULL,
+    [IsSwUser] bit NOT NULL,
     CONSTRAINT [PK_UserLinks] PRIMARY KEY ([UserLinkID])
 )
 GO
@@ -661,11 +724,12 @@ CREATE TABLE [dbo].[Shift] (
     [Friday] bit NOT NULL,
     [Saturday] bit NOT NULL,
     [Sunday] bit NOT NULL,
-    [HolidayList] uniqueidentifier NOT NULL,
+    [HolidayList] uniqueidentifier NULL,
     [Timestamp] rowversion,
     [ID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
     [PauseTime] smallint NOT NULL,
+    [Icon] uniqueidentifier NULL,
     CONSTRAINT [PK_Shift] PRIMARY KEY ([ShiftModelID], [Nr])
 )
 GO
@@ -717,7 +781,8 @@ CREATE TABLE [dbo].[nmUserClass] (
     [Timestamp] rowversion,
     [AlarmProfile] uniqueidentifier NULL,
     [ValidUntil] datetime NULL,
-    [AlarmState] tinyint NOT NULL,
+    [AlarmState] tinyint NULL,
+    [Param2] tinyint NULL,
     CONSTRAINT [PK_nmUserClass] PRIMARY KEY ([UserID], [ModulClassID])
 )
 GO
@@ -743,6 +808,10 @@ CREATE TABLE [dbo].[TrainingEvents] (
     [TrainerLastChange] datetime NULL,
     [Icon] uniqueidentifier NULL,
     [ParentScope] uniqueidentifier NOT NULL,
+    [TrainerName] nvarchar(500) NULL,
+    [TrainerTitle] nvarchar(500) NULL,
+    [TrainerMail] nvarchar(500) NULL,
+    [TrainerPhone] nvarchar(500) NULL,
     CONSTRAINT [PK_TrainingEvents] PRIMARY KEY ([TrainingEventID])
 )
 GO
@@ -815,6 +884,9 @@ CREATE TABLE [dbo].[DgSwAdmin] (
     [SwType] tinyint NOT NULL,
     [SwWinLogonName] nvarchar(500) NULL,
     [SwWinDomainName] nvarchar(500) NULL,
+    [SwWinCrypt] nvarchar(500) NULL,
+    [AllowEmailReset] bit NOT NULL,
+    [EmailValid] bit NOT NULL,
     CONSTRAINT [PK_DgSwAdmin] PRIMARY KEY ([SwAdminID])
 )
 GO
@@ -1571,9 +1643,9 @@ GO
 
 CREATE TABLE [dbo].[DbAlarmLastPopupID] (
     [SwUserAdminID] uniqueidentifier NOT NULL,
-    [LastModulPopupID] int NOT NULL,
-    [LastUserPopupID] int NOT NULL,
-    [LastBatteryPopupID] int NOT NULL,
+    [LastModulPopupAlarmID] int NULL,
+    [LastUserPopupAlarmID] int NULL,
+    [LastBatteryPopupAlarmID] int NULL,
     CONSTRAINT [PK_DbAlarmLastPopupID] PRIMARY KEY ([SwUserAdminID])
 )
 GO
@@ -2156,6 +2228,9 @@ CREATE TABLE [dbo].[DsTasks] (
     [EmailState] tinyint NULL,
     [Key1] nvarchar(500) NULL,
     [EmailAddresses] nvarchar(500) NULL,
+    [SelectedNodes1] nvarchar(500) NULL,
+    [SelectedNodes2] nvarchar(500) NULL,
+    [ParamsJson] nvarchar(500) NULL,
     [Timestamp] rowversion,
     CONSTRAINT [PK_DsTasks] PRIMARY KEY ([ID])
 )
@@ -2968,7 +3043,7 @@ WHERE (m.Deleted = 0)
 GO
 
 CREATE VIEW [dbo].[UserExpirationView] AS
-SELECT u.UserID, u.IsBattery, u.IsUser, u.IsMaster, u.Lastname, u.Firstname, u.key1,
+SELECT u.UserID, u.IsBattery, u.IsUser, u.IsMaster, u.UserType, u.IsGarage, u.Lastname, u.Firstname, u.key1,
        u.ExpirationDate1, u.AlarmProfileExpiration1, u.ExpirationParam2_1, s.Expiration1AlarmState,
        u.ExpirationDate2, u.AlarmProfileExpiration2, u.ExpirationParam2_2, s.Expiration2AlarmState,
        u.ExpirationDate3, u.AlarmProfileExpiration3, u.ExpirationParam2_3, s.Expiration3AlarmState,
@@ -3637,4 +3712,19 @@ FROM dbo.Modules m LEFT OUTER JOIN dbo.DxModulesState s ON s.ModulID = m.ModulID
      LEFT OUTER JOIN dbo.DxModulesStateCrashCount cc ON cc.ModulID = m.ModulID LEFT OUTER JOIN dbo.StatLogCurrentKpi c ON c.ModulNr = m.ModulNr
      LEFT OUTER JOIN dbo.KpiProfiles kp ON kp.ProfileID = m.KpiProfile LEFT OUTER JOIN dbo.DxModulesStateProg p ON p.ModulID = m.ModulID
 WHERE (m.Deleted = 0)
+GO
+
+-- The passwords of the software users and administrators (salted hashes, newest with the highest ID; MekmDsysPassword).
+CREATE TABLE [dbo].[DsysPasswordHistory] (
+    [ID] bigint IDENTITY(1, 1) NOT NULL,
+    [AccountID] uniqueidentifier NOT NULL,
+    [IsAdmin] bit NOT NULL,
+    [Salt] varbinary(16) NOT NULL,
+    [Hash] varbinary(32) NOT NULL,
+    [CreateDate] datetime NOT NULL,
+    [ChangedBy] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_DsysPasswordHistory] PRIMARY KEY ([ID])
+)
+GO
+CREATE INDEX [IX_DsysPasswordHistory_AccountID] ON [dbo].[DsysPasswordHistory] ([AccountID], [ID])
 GO

@@ -607,11 +607,11 @@ namespace MEKM3
                 mayEditAccessPoints = true;
                 txtMac.Enabled = btnMac.Enabled = true;
             }
-            else if (softwareUser.HasScopeRightForAllScopes( ValsaRa.SoftwareUser.ScopeRightNames.ALLOW_LOCATION_CHANGE_LOCATIONS_ASSIGNED_TO_OR_UNDER_SCOPE, SelectedScope ))
+            else if (softwareUser.HasScopeRightForAllScopes( ValsaRa.SoftwareUser.ScopeRightNames.LocationsEdit, SelectedScope ))
             {
                 grpProfile.Enabled = true;
 
-                mayEditAccessPoints = softwareUser.HasScopeRightForAllScopes( ValsaRa.SoftwareUser.ScopeRightNames.ALLOW_LOCATION_MANAGE_ACCESSPOINTS_OF_LOCATIONS_ASSIGNED_TO_OR_UNDER_SCOPE, SelectedScope );
+                mayEditAccessPoints = softwareUser.HasScopeRightForAllScopes( ValsaRa.SoftwareUser.ScopeRightNames.LocationsAccesspoints, SelectedScope );
                 txtMac.Enabled = btnMac.Enabled = mayEditAccessPoints;
             }
             else

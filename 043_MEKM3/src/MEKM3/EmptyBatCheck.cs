@@ -75,7 +75,7 @@ namespace MEKM3
 				}
 			}
 			// Cleared after the loop whether it finished or was aborted.
-			ctrlModulLog.logCheck = null;
+			ctrlModulLog.emptyBatCheck = null;
 
 			// Reports the number of changed modules once at the end, also after an abort.
 			LogCheckProgress.DoDone(ModulesChanged);

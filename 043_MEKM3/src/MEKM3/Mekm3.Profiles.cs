@@ -1027,18 +1027,18 @@ namespace MEKM3
             switch ((HybridProfileTypes)((TreeNodeEx)source.Tag).Type)
             {
                 case HybridProfileTypes.finance:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, FindScope(dest)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, FindScope(dest)))
                         return false;
                     break;
                 case HybridProfileTypes.kpi:
                 case HybridProfileTypes.hybrid:
                 default:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, FindScope(dest)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesEdit, FindScope(dest)))
                         return false;
                     break;
                 case HybridProfileTypes.shiftmodel:
                 case HybridProfileTypes.holidaylist:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, FindScope(dest)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, FindScope(dest)))
                         return false;
                     break;
             }
@@ -1064,18 +1064,18 @@ namespace MEKM3
             switch ((HybridProfileTypes)((TreeNodeEx)source.Tag).Type)
             {
                 case HybridProfileTypes.finance:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, FindScope(dest)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, FindScope(dest)))
                         return false;
                     break;
                 case HybridProfileTypes.kpi:
                 case HybridProfileTypes.hybrid:
                 default:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, FindScope(dest)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesEdit, FindScope(dest)))
                         return false;
                     break;
                 case HybridProfileTypes.shiftmodel:
                 case HybridProfileTypes.holidaylist:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, FindScope(dest)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, FindScope(dest)))
                         return false;
                     break;
             }
@@ -1304,9 +1304,9 @@ namespace MEKM3
                 TreeNodeEx tExNode = (TreeNodeEx)node.Tag;
                 // A scope counts as unreadable only when all three read rights are missing for it:
                 // profiles, invoice profiles and shift models.
-                if (actualSoftwareUser != null && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadProfiles, tExNode.Guid) == false &&
-                    actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadInvoiceProfiles, tExNode.Guid) == false &&
-                    actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadShiftsModels, tExNode.Guid) == false)
+                if (actualSoftwareUser != null && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, tExNode.Guid) == false &&
+                    actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, tExNode.Guid) == false &&
+                    actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, tExNode.Guid) == false)
                 {
                     // The scope node itself stays while it still holds readable sub-scopes, and
                     // the root is never removed. Only an unreadable scope that ends up empty
@@ -1463,7 +1463,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadProfiles, scope))
+            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, scope))
                 return null;
             // Validity is recomputed from the row rather than read from IsValid. An invalid
             // profile gets an image key with an "X" prefix and marks every ancestor group invalid.
@@ -1500,7 +1500,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadProfiles, scope))
+            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ProfileID.ToString(),
                                              row.Name,
@@ -1526,7 +1526,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadInvoiceProfiles, scope))
+            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ID.ToString(),
                                              row.Name,
@@ -1550,7 +1550,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadShiftsModels, scope))
+            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ID.ToString(),
                                              row.Name,
@@ -1573,7 +1573,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadShiftsModels, scope))
+            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ID.ToString(),
                                              row.Name,
@@ -3704,22 +3704,22 @@ namespace MEKM3
             switch ((HybridProfileTypes)((TreeNodeEx)e.Node.Tag).Type)
             {
                 case HybridProfileTypes.finance:
-                    right = SoftwareUser.ScopeRightNames.ReadInvoiceProfiles;
-                    moveRight = SoftwareUser.ScopeRightNames.DeleteInvoiceProfiles;
+                    right = SoftwareUser.ScopeRightNames.InvoiceProfilesView;
+                    moveRight = SoftwareUser.ScopeRightNames.InvoiceProfilesDelete;
                     break;
                 case HybridProfileTypes.kpi:
                 case HybridProfileTypes.hybrid:
-                    right = SoftwareUser.ScopeRightNames.ReadProfiles;
-                    moveRight = SoftwareUser.ScopeRightNames.DeleteProfiles;
+                    right = SoftwareUser.ScopeRightNames.ProfilesView;
+                    moveRight = SoftwareUser.ScopeRightNames.ProfilesDelete;
                     break;
                 case HybridProfileTypes.shiftmodel:
                 case HybridProfileTypes.holidaylist:
-                    right = SoftwareUser.ScopeRightNames.ReadShiftsModels;
-                    moveRight = SoftwareUser.ScopeRightNames.DeleteShiftsModels;
+                    right = SoftwareUser.ScopeRightNames.ShiftModelsView;
+                    moveRight = SoftwareUser.ScopeRightNames.ShiftModelsDelete;
                     break;
                 default:
-                    right = SoftwareUser.ScopeRightNames.ReadProfiles;
-                    moveRight = SoftwareUser.ScopeRightNames.DeleteProfiles;
+                    right = SoftwareUser.ScopeRightNames.ProfilesView;
+                    moveRight = SoftwareUser.ScopeRightNames.ProfilesDelete;
                     break;
             }
 
@@ -3806,7 +3806,7 @@ namespace MEKM3
             switch ((HybridProfileTypes)((TreeNodeEx)e.Node.Tag).Type)
             {
                 case HybridProfileTypes.finance:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, FindScope(e.Node)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, FindScope(e.Node)))
                     {
                         e.MayDrop = false;
                         return;
@@ -3815,7 +3815,7 @@ namespace MEKM3
                 case HybridProfileTypes.kpi:
                 case HybridProfileTypes.hybrid:
                 default:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, FindScope(e.Node)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesEdit, FindScope(e.Node)))
                     {
                         e.MayDrop = false;
                         return;
@@ -3823,7 +3823,7 @@ namespace MEKM3
                     break;
                 case HybridProfileTypes.shiftmodel:
                 case HybridProfileTypes.holidaylist:
-                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, FindScope(e.Node)))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, FindScope(e.Node)))
                     {
                         e.MayDrop = false;
                         return;
@@ -4262,17 +4262,17 @@ namespace MEKM3
             else
             {
 
-                mayViewProfiles = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadProfiles, selectedScope);
+                mayViewProfiles = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, selectedScope);
                 // Add and delete rights for all three kinds also require ReadProfiles in this
                 // scope.
-                mayAddProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteProfiles, selectedScope);
-                mayDeleteProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.DeleteProfiles, selectedScope);
-                mayViewShiftsModels = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadShiftsModels, selectedScope);
-                mayAddShiftModels = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteShiftsModels, selectedScope);
-                mayDeleteShiftModels = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.DeleteShiftsModels, selectedScope);
-                mayViewInvoiceProfiles = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadInvoiceProfiles, selectedScope);
-                mayAddInvoiceProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.WriteInvoiceProfiles, selectedScope);
-                mayDeleteInvoiceProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.DeleteInvoiceProfiles, selectedScope);
+                mayAddProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesEdit, selectedScope);
+                mayDeleteProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesDelete, selectedScope);
+                mayViewShiftsModels = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, selectedScope);
+                mayAddShiftModels = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, selectedScope);
+                mayDeleteShiftModels = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsDelete, selectedScope);
+                mayViewInvoiceProfiles = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, selectedScope);
+                mayAddInvoiceProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, selectedScope);
+                mayDeleteInvoiceProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, selectedScope);
             }
             EnableDelete();
         }
@@ -4292,9 +4292,9 @@ namespace MEKM3
                 return;
             }
             AdjustSubNodes(tvProfiles.Nodes[0], actualSoftwareUser == null ||
-                                                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadProfiles, Guid.Empty) ||
-                                                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadShiftsModels, Guid.Empty) ||
-                                                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadInvoiceProfiles, Guid.Empty));
+                                                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, Guid.Empty) ||
+                                                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, Guid.Empty) ||
+                                                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, Guid.Empty));
         }
 
         /// <summary>
@@ -4315,9 +4315,9 @@ namespace MEKM3
                 {
                     TreeNodeEx tExNode = (TreeNodeEx)node.Tag;
                     AdjustSubNodes(node, actualSoftwareUser == null ||
-                                         actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadProfiles, tExNode.Guid) ||
-                                         actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadShiftsModels, tExNode.Guid) ||
-                                         actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ReadInvoiceProfiles, tExNode.Guid));
+                                         actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, tExNode.Guid) ||
+                                         actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, tExNode.Guid) ||
+                                         actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, tExNode.Guid));
                 }
                 else if (node.Name[0] == 'G')
                 {

@@ -57,9 +57,10 @@ namespace MEKM3
         /// <summary>The database was updated to this program's version while it was opened.</summary>
         public bool DatabaseWasUpdated { get; private set; }
 
-        public DataSetMekm3 dsMekm3 { get { return dsRenvatix; } }
         public DataSetMekm3 dsLannezo3 { get { return dsRenvatix; } }
-        public MekmTcpNotifyClient MekmNotifyClient { get { return LannezoNotifyClient; } }
+
+        /// <summary>The day the program works on; the maintenance shutdown sets it back to reset the day's state.</summary>
+        public DateTime TagesDatum { get; set; } = DateTime.Today;
 
         public MekmDsysConfig DsysConfig;
         public MekmDsys Dsys;

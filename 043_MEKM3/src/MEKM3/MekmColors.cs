@@ -77,6 +77,35 @@ namespace MEKM3
         {
             return Color.FromArgb(color.A, color.R * 4 / 5, color.G * 4 / 5, color.B * 4 / 5);
         }
+
+        /// <summary>
+        /// The colour a configurable colour column (ctrlDbConfigColors) has until the database
+        /// stores another: alarm rows in the alarm colours above, statistic labels and remarks
+        /// black on white or on the filtered background, the plot in the effective-use colour.
+        /// Fore colours (..F) are black unless the row has no back colour.
+        /// </summary>
+        public static Color GetDefaultColor(ValsaRa.MekmDt.Columns column)
+        {
+            switch (column)
+            {
+                case ValsaRa.MekmDt.Columns.AlarmColorHghB: return AlarmOverdue;
+                case ValsaRa.MekmDt.Columns.AlarmColorLowB: return AlarmDue;
+                case ValsaRa.MekmDt.Columns.AlarmColorWarn1B: return AlarmWarning;
+                case ValsaRa.MekmDt.Columns.AlarmColorWarn2F: return AlarmDue;
+                case ValsaRa.MekmDt.Columns.StatColorLabel1B:
+                case ValsaRa.MekmDt.Columns.StatColorLabel2B:
+                case ValsaRa.MekmDt.Columns.StatColorLabel3B:
+                case ValsaRa.MekmDt.Columns.StatColorLabel4B:
+                case ValsaRa.MekmDt.Columns.StatColorLabel5B:
+                case ValsaRa.MekmDt.Columns.StatColorLabel6B:
+                case ValsaRa.MekmDt.Columns.StatColorLabel7B: return Color.White;
+                case ValsaRa.MekmDt.Columns.StatColorRemark1B:
+                case ValsaRa.MekmDt.Columns.StatColorRemark2B:
+                case ValsaRa.MekmDt.Columns.StatColorRemark3B: return BackgroundFiltered;
+                case ValsaRa.MekmDt.Columns.StatColorPlot1: return Effective;
+                default: return Color.Black;
+            }
+        }
     }
 
     /// <summary>

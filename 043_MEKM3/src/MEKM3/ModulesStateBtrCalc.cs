@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using ValsaRa;
 
 namespace MEKM3
 {
@@ -78,6 +79,67 @@ namespace MEKM3
                 Database.Dx.taDxModulesStateBtrCalc.Insert(ModulID, Btr, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[(int)Btr], BtrWarningValue, BtrAlarmValue, BtrOverdueValue);
             }
             return 1;
+        }
+
+        /// <summary>
+        /// Recalculates every operating-hour counter of every module that is not deleted, from the
+        /// next alarm values stored in the module states. As in the UVV calculation, a failure on
+        /// one module does not stop the loop; the first one is rethrown afterwards.
+        /// </summary>
+        public static void CalcByAll(Mekm3Sql Database)
+        {
+            Exception InnerEx = null;
+            foreach (DataSetMekm3.ModulesRow ModulRow in Database.dsMekm3.Modules)
+            {
+                if (ModulRow.Deleted)
+                {
+                    continue;
+                }
+                try
+                {
+                    var btrRow = Database.Dx.GetModulStateBtrRow(ModulRow.ModulID);
+                    for (byte Btr = 0; Btr < MekmDatabaseSettings.BtrAlarmCount; Btr++)
+                    {
+                        // A module without a state row has no next alarm values: its stored
+                        // states are removed.
+                        CalcByModul(Database, ModulRow, Btr, btrRow == null ? (Int64?)null : btrRow.GetNextBtrAlarm(Btr), false);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    if (InnerEx == null)
+                    {
+                        InnerEx = ex;
+                    }
+                }
+            }
+            if (InnerEx != null)
+            {
+                throw new Exception(InnerEx.Message, InnerEx);
+            }
+        }
+
+        /// <summary>
+        /// Calculates one operating-hour counter of a module with the alarm profile assigned to it.
+        /// Without a profile or an alarm value the stored state is removed. SetDirty marks the
+        /// module for programming, so limits used in the hardware are written to it.
+        /// </summary>
+        public static void CalcByModul(Mekm3Sql Database, DataSetMekm3.ModulesRow Module, Byte Btr, Int64? AlarmValue, bool SetDirty = true)
+        {
+            Guid AlarmProfileID = Module.GetAlarmProfileBtr(Btr);
+            DataSetMekm3.UI_AlarmProfilesRow UI_AlarmProfile = AlarmProfileID == Guid.Empty ? null : Database.dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(AlarmProfileID);
+            if (UI_AlarmProfile == null || AlarmValue == null)
+            {
+                Database.Dx.taDxModulesStateBtrCalc.DeleteByModulAndBtr(Module.ModulID, Btr);
+            }
+            else
+            {
+                CalcByUIAlarmProfile(Database, UI_AlarmProfile, Module.ModulID, Btr, AlarmValue.Value);
+            }
+            if (SetDirty)
+            {
+                Database.DxCenterView.taDxModulesStateProg.SetDirtyByModulID(Module.ModulID);
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ValsaRa;
 
 namespace MEKM3
 {
@@ -55,6 +56,83 @@ namespace MEKM3
             else
             {
                 Database.Dx.taDxModulesStateUvvCalc.DeleteByChannel(channel);
+            }
+        }
+
+        /// <summary>
+        /// Recalculates every module that is not deleted and uses that alarm profile on an
+        /// inspection channel, on those channels. As in CalcByChannel, a failure on one module
+        /// does not stop the loop; the first one is rethrown afterwards.
+        /// </summary>
+        public static void CalcByUIAlarmProfile(Mekm3Sql Database, DataSetMekm3.UI_AlarmProfilesRow UI_AlarmProfile)
+        {
+            Exception InnerEx = null;
+            foreach (DataSetMekm3.ModulesRow ModulRow in Database.dsMekm3.Modules)
+            {
+                if (ModulRow.Deleted)
+                {
+                    continue;
+                }
+                try
+                {
+                    DataSetDx.DxModulesStateUvvRow uvvRow = null;
+                    for (byte Uvv = 0; Uvv < MekmDatabaseSettings.UvvAlarmCount; Uvv++)
+                    {
+                        if (ModulRow.GetAlarmProfileUvv(Uvv) != UI_AlarmProfile.AlarmProfileID)
+                        {
+                            continue;
+                        }
+                        // The state row is read once, for the first channel using the profile.
+                        if (uvvRow == null)
+                        {
+                            uvvRow = Database.Dx.GetModulStateUvvRow(ModulRow.ModulID);
+                            if (uvvRow == null)
+                            {
+                                Database.Dx.taDxModulesStateUvvCalc.DeleteByModulID(ModulRow.ModulID);
+                                break;
+                            }
+                        }
+                        CalcByModul(Database, ModulRow, Uvv, uvvRow.GetNextUvvAlarm(Uvv));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    if (InnerEx == null)
+                    {
+                        InnerEx = ex;
+                    }
+                }
+            }
+            if (InnerEx != null)
+            {
+                throw new Exception(InnerEx.Message, InnerEx);
+            }
+        }
+
+        /// <summary>
+        /// Recalculates every named inspection channel of one module, e.g. after it was created.
+        /// Without a state row its stored states are removed.
+        /// </summary>
+        public static void CalcByModul(Mekm3Sql Database, Guid ModulID)
+        {
+            DataSetMekm3.ModulesRow Module = Database.dsMekm3.Modules.FindByModulID(ModulID);
+            if (Module == null)
+            {
+                throw new ArgumentException("Modul not found");
+            }
+            var uvvRow = Database.Dx.GetModulStateUvvRow(ModulID);
+            if (uvvRow == null)
+            {
+                Database.Dx.taDxModulesStateUvvCalc.DeleteByModulID(ModulID);
+                return;
+            }
+            for (byte Uvv = 0; Uvv < MekmDatabaseSettings.UvvAlarmCount; Uvv++)
+            {
+                // A channel without a name is not in use (see the database settings).
+                if (!string.IsNullOrEmpty(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[Uvv]))
+                {
+                    CalcByModul(Database, Module, Uvv, uvvRow.GetNextUvvAlarm(Uvv));
+                }
             }
         }
 

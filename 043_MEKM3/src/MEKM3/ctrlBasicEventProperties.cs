@@ -7,7 +7,6 @@ using IxleRia.JaltaTec;
 using MEKM3.DbIcons;
 using ValsaRa;
 using MEKM3;
-using MekmClient;
 using MekmSession;
 using MEKM3;
 using MekmGlobalException;

@@ -813,7 +813,7 @@ namespace MEKM3
 					else
 					{
 						foreach (DataSetMekm3.UsersRow row in SelectedUserRows)
-							if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ScopeRightView, row.UserID))
+							if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.BtrView, row.UserID))
 								session.AddItemNr(row.UserNr);
 					}
 
@@ -904,6 +904,24 @@ namespace MEKM3
 					RefreshData(true);
 				}
 			}
+		}
+
+		/// <summary>
+		/// A change of the shown data (DxLog, Log, ChangedUser) starts tmrRefresh on the UI thread; the notify
+		/// client calls from its own thread. Several notifications give one refresh.
+		/// </summary>
+		private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+		{
+			if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+				return;
+			if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser))
+				return;
+			if (IsDisposed || !IsHandleCreated)
+				return;
+			BeginInvoke((MethodInvoker)delegate
+			{
+				if (!IsDisposed) tmrRefresh.Start();
+			});
 		}
 
 		private void tmrRefresh_Tick(object sender, EventArgs e)
@@ -1441,14 +1459,14 @@ namespace MEKM3
 
 			// Either the view right or the alarm-data view right grants access. Partial access
 			// needs it for at least one scope.
-			mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ScopeRightView | SoftwareUser.ScopeRightNames.ScopeRightViewAlarmData, actualScopes);
+			mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BtrView | SoftwareUser.ScopeRightNames.BtrView, actualScopes);
 			if (mayViewAll)
 			{
 				mayViewPart = true;
 				return;
 			}
 
-			mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ScopeRightView | SoftwareUser.ScopeRightNames.ScopeRightViewAlarmData, actualScopes);
+			mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.BtrView | SoftwareUser.ScopeRightNames.BtrView, actualScopes);
 		}
 
 		private void dgvData_Scroll(object sender, ScrollEventArgs e)

@@ -599,7 +599,7 @@ namespace MEKM3
 			if (softwareUser == null || softwareUser.IsAdmin)
 				mayEdit = true;
 			else
-				mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.MuestroManageProfiles);
+				mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DbConfigEdit);
 
 			if (initializing)
 				return;

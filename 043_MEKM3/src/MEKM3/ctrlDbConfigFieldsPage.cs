@@ -623,7 +623,7 @@ namespace MEKM3
             if (softwareUser == null || softwareUser.IsAdmin)
                 mayEdit = true;
             else
-                mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ChangeDbConfig);
+                mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DbConfigEdit);
 
             if (initializing) return;
 

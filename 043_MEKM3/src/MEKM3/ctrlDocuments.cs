@@ -229,34 +229,34 @@ namespace MEKM3
                 // Invoices also hide the Add button; AddDocument answers "Not Supported" for them.
                 switch (this.TreeType) {
                     case TreeTypes.ModulesTree:
-                        SwRightView = SoftwareUser.ScopeRightNames.S00_0b11110;
-                        SwRightOpen = SoftwareUser.ScopeRightNames.S00_0b11111;
-                        SwRightAddEdit = SoftwareUser.ScopeRightNames.S00_0b11112;
-                        SwRightDelete = SoftwareUser.ScopeRightNames.S00_0b11113;
+                        SwRightView = SoftwareUser.ScopeRightNames.ModulesDocumentsView;
+                        SwRightOpen = SoftwareUser.ScopeRightNames.ModulesDocumentsOpen;
+                        SwRightAddEdit = SoftwareUser.ScopeRightNames.ModulesDocumentsAddEdit;
+                        SwRightDelete = SoftwareUser.ScopeRightNames.ModulesDocumentsDelete;
                         break;
 
                     case TreeTypes.Invoice:
-                        SwRightView = SoftwareUser.ScopeRightNames.S34_0b01010;
-                        SwRightOpen = SoftwareUser.ScopeRightNames.S34_0b01011;
-                        SwRightAddEdit = SoftwareUser.ScopeRightNames.S34_0b01100;
-                        SwRightDelete = SoftwareUser.ScopeRightNames.S34_0b01101;
+                        SwRightView = SoftwareUser.ScopeRightNames.InvoiceDocumentsView;
+                        SwRightOpen = SoftwareUser.ScopeRightNames.InvoiceDocumentsOpen;
+                        SwRightAddEdit = SoftwareUser.ScopeRightNames.InvoiceDocumentsAddEdit;
+                        SwRightDelete = SoftwareUser.ScopeRightNames.InvoiceDocumentsDelete;
                         this.btnAdd.Visible = false;
                         this.toolStripSeparatorNew.Visible = false;
                         break;
 
                     case TreeTypes.UsersTree:
                     case TreeTypes.SwUsersTree:
-                        SwRightView = SoftwareUser.ScopeRightNames.S00_0b10000;
-                        SwRightOpen = SoftwareUser.ScopeRightNames.S00_0b10001;
-                        SwRightAddEdit = SoftwareUser.ScopeRightNames.S00_0b10010;
-                        SwRightDelete = SoftwareUser.ScopeRightNames.S00_0b10011;
+                        SwRightView = SoftwareUser.ScopeRightNames.UsersDocumentsView;
+                        SwRightOpen = SoftwareUser.ScopeRightNames.UsersDocumentsOpen;
+                        SwRightAddEdit = SoftwareUser.ScopeRightNames.UsersDocumentsAddEdit;
+                        SwRightDelete = SoftwareUser.ScopeRightNames.UsersDocumentsDelete;
                         break;
 
                     case TreeTypes.BatteryTree:
-                        SwRightView = SoftwareUser.ScopeRightNames.S00_0b01000;
-                        SwRightOpen = SoftwareUser.ScopeRightNames.S00_0b01001;
-                        SwRightAddEdit = SoftwareUser.ScopeRightNames.S00_0b01010;
-                        SwRightDelete = SoftwareUser.ScopeRightNames.S00_0b01011;
+                        SwRightView = SoftwareUser.ScopeRightNames.BatteryDocumentsView;
+                        SwRightOpen = SoftwareUser.ScopeRightNames.BatteryDocumentsOpen;
+                        SwRightAddEdit = SoftwareUser.ScopeRightNames.BatteryDocumentsAddEdit;
+                        SwRightDelete = SoftwareUser.ScopeRightNames.BatteryDocumentsDelete;
                         break;
 
                     // For an unsupported type, an error box is shown outside design mode, and the

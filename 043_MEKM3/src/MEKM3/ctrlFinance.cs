@@ -11,6 +11,7 @@ using MEKM3;
 using MEKM3.Properties;
 using MekmSession;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MekmTranslator;
 using MEKM3;
 
@@ -824,6 +825,24 @@ namespace MEKM3
         /// shows on the refresh button. No data is reloaded here. The "x" view checks the
         /// scope-only session.
         /// </summary>
+        /// <summary>
+        /// A change of the shown data (ChangedFi) starts tmrTryRefreshNeeded on the UI thread; the notify
+        /// client calls from its own thread. Several notifications give one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedFi))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrTryRefreshNeeded.Start();
+            });
+        }
+
         private void tmrTryRefreshNeeded_Tick(object sender, EventArgs e)
         {
             tmrTryRefreshNeeded.Stop();
@@ -911,7 +930,7 @@ namespace MEKM3
                 // and feeds the unassigned ("x") view.
                 foreach (Guid scope in SelectedScopes)
                 {
-                    if (actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.Watch, scope))
+                    if (actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceView, scope))
                     {
                         scopesession.AddItemID(scope);
                         session.AddItemID(scope);
@@ -919,7 +938,7 @@ namespace MEKM3
                 }
                 foreach (DataSetMekm3.ModulesRow modul in SelectedModulRows)
                 {
-                    if (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.Watch, modul.ModulID))
+                    if (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceView, modul.ModulID))
                     {
                         session.AddItemID(modul.ModulID);
                     }
@@ -1496,6 +1515,11 @@ namespace MEKM3
             btnImport.Enabled = mayAdd && btnImport.DropDownItems.Count > 0;
         }
 
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            RefreshData(true);
+        }
+
         private void btnNew_Click(object sender, EventArgs e)
         {
             // A new invoice is preset to the selected module, or to MekmDfinance.NoModul when none
@@ -1966,11 +1990,11 @@ namespace MEKM3
             {
                 // Viewing all needs the watch right on every selected scope, and partial viewing
                 // needs it on at least one. Adding needs the write right on at least one.
-                mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Watch, SelectedModulScopes);
+                mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceView, SelectedModulScopes);
                 if (mayViewAll)
                     mayViewPart = true;
                 else
-                    mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.Watch, SelectedModulScopes);
+                    mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceView, SelectedModulScopes);
                 mayAdd = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.WriteAccount, SelectedModulScopes);
             }
             tbMenue.Enabled = mayViewPart;

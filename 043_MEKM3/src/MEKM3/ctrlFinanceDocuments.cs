@@ -387,7 +387,7 @@ namespace MEKM3
 					{
 						foreach (Guid guid in this.SelectedScopes)
 						{
-							if (this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ViewData, guid))
+							if (this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsView, guid))
 							{
 								this.scopesession.AddItemID(guid);
 								this.session.AddItemID(guid);
@@ -395,7 +395,7 @@ namespace MEKM3
 						}
 						foreach (DataSetMekm3.ModulesRow modulRow in this.SelectedModulRows)
 						{
-							if (this.actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ViewData, modulRow.ModulID))
+							if (this.actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceDocumentsView, modulRow.ModulID))
 								this.session.AddItemID(modulRow.ModulID);
 						}
 					}
@@ -472,6 +472,11 @@ namespace MEKM3
 
 
 		#endregion
+
+		private void btnRefresh_Click(object sender, EventArgs e)
+		{
+			this.RefreshData(true);
+		}
 
 		private void btnItems_Click(object sender, EventArgs e)
 		{
@@ -788,7 +793,7 @@ namespace MEKM3
 				if (row.AllowManualImport && row.IsValid)
 				{
 					this.btnImport.Visible = true;
-					if (row.AllowManualRangesAll || this.actualSoftwareUser == null || this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.Add, row.AllowManualRange))
+					if (row.AllowManualRangesAll || this.actualSoftwareUser == null || this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsAddEdit, row.AllowManualRange))
 					{
 						ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(row.Name, Database.Icons.iListIcons.Images[row.Icon.ToString()], new EventHandler(this.btnImport_Click));
 						toolStripMenuItem.Tag = row;
@@ -1214,12 +1219,12 @@ namespace MEKM3
 			else
 			{
 				// Standard-Rechtebehandlung
-				this.mayViewAll = this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ViewData, this.SelectedModulScopes);
+				this.mayViewAll = this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceDocumentsView, this.SelectedModulScopes);
 				if (this.mayViewAll)
 					this.mayViewPart = true;
 				else
-					this.mayViewPart = this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ViewData, this.SelectedModulScopes);
-				this.mayAdd = this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.Add, this.SelectedModulScopes);
+					this.mayViewPart = this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsView, this.SelectedModulScopes);
+				this.mayAdd = this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsAddEdit, this.SelectedModulScopes);
 			}
 			this.tbMenue.Enabled = this.mayViewPart;
 			this.btnNew.Enabled = this.mayAdd;

@@ -1,5 +1,6 @@
 using MekmTranslator;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using ValsaRa;
 using MekmSession;
 using IxleRia.RwDataGridView;
@@ -626,7 +627,7 @@ namespace MEKM3
             else
             {
                 foreach (DataSetMekm3.ModulesRow ModulRoot in SelectedModulRows)
-                    if (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ScopeFinance, ModulRoot.ModulID))
+                    if (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceView, ModulRoot.ModulID))
                         session.AddItemID(ModulRoot.ModulID);
             }
 
@@ -668,6 +669,24 @@ namespace MEKM3
 
             // nachladen
             RefreshData(true);
+        }
+
+        /// <summary>
+        /// A change of the shown data (ChangedFi) starts tmrRefreshData on the UI thread; the notify
+        /// client calls from its own thread. Several notifications give one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedFi))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefreshData.Start();
+            });
         }
 
         private void tmrRefreshData_Tick(object sender, EventArgs e)
@@ -828,6 +847,11 @@ namespace MEKM3
         {
             // Unchecked hides rows with DoNotInvoice set.
             this.dtItemsView.DefaultView.RowFilter = btnShowDoNotInvoice.Checked ? "" : "(DoNotInvoice='false')";
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            RefreshData(true);
         }
 
         private void btnInvoice_Click(object sender, EventArgs e)
@@ -1135,7 +1159,7 @@ namespace MEKM3
 
                     // With AllowManualRangesAll set, or no user known, the entry is listed without
                     // a scope check.
-                    if (FilterRow.AllowManualRangesAll || actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ScopeFinanceEdit, FilterRow.AllowManualRange))
+                    if (FilterRow.AllowManualRangesAll || actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceAddEdit, FilterRow.AllowManualRange))
                     {
                         ToolStripMenuItem item = new ToolStripMenuItem(FilterRow.Name,
                             Database.Icons.iListIcons.Images[FilterRow.Icon.ToString()],
@@ -1562,12 +1586,12 @@ namespace MEKM3
             }
             else
             {
-                mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ScopeFinance, SelectedModulScopes);
+                mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceView, SelectedModulScopes);
                 if (mayViewAll)
                     mayViewPart = true;
                 else
-                    mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ScopeFinance, SelectedModulScopes);
-                mayAdd = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ScopeFinanceEdit, SelectedModulScopes);
+                    mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceView, SelectedModulScopes);
+                mayAdd = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceAddEdit, SelectedModulScopes);
             }
             tbMenue.Enabled = (mayViewPart);
             btnNew.Enabled = mayAdd;

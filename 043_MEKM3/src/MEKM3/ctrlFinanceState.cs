@@ -773,7 +773,7 @@ namespace MEKM3
 						e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmWarning;
 						e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
 						break;
-					case ValsaRa.DbAlarmLevel.Due: // Orange
+					case ValsaRa.DbAlarmLevel.Alarm: // Orange
 						e.CellStyle.Tag = false;
 						e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmDue;
 						e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
@@ -1092,7 +1092,7 @@ namespace MEKM3
 			{
 				foreach( var row in this.SelectedModulRows )
 				{
-					if( this.actualSoftwareUser.HasScopeRightForModul( ValsaRa.SoftwareUser.ScopeRightNames.ViewFinance, row.ModulID ) )
+					if( this.actualSoftwareUser.HasScopeRightForModul( ValsaRa.SoftwareUser.ScopeRightNames.InvoiceView, row.ModulID ) )
 					{
 						this.session.AddItemID( row.ModulID );
 					}
@@ -1121,6 +1121,29 @@ namespace MEKM3
 				initializing = false;
 			}
 			// Passing true forces a full fill, because the session content has just changed.
+			RefreshData( true );
+		}
+
+		/// <summary>
+		/// A change of the shown data (ChangedFi, ChangedModul) starts tmrRefreshData on the UI thread; the notify
+		/// client calls from its own thread. Several notifications give one refresh.
+		/// </summary>
+		private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+		{
+			if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+				return;
+			if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedFi) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul))
+				return;
+			if (IsDisposed || !IsHandleCreated)
+				return;
+			BeginInvoke((MethodInvoker)delegate
+			{
+				if (!IsDisposed) tmrRefreshData.Start();
+			});
+		}
+
+		private void btnRefresh_Click( object sender, EventArgs e )
+		{
 			RefreshData( true );
 		}
 
@@ -1531,14 +1554,14 @@ namespace MEKM3
 			{
 				// View-all needs the right on every selected scope. Partial view needs it on at
 				// least one.
-				this.mayViewAll = this.actualSoftwareUser.HasScopeRightForAllScopes( ValsaRa.SoftwareUser.ScopeRightNames.ViewFinance, this.SelectedModulScopes );
+				this.mayViewAll = this.actualSoftwareUser.HasScopeRightForAllScopes( ValsaRa.SoftwareUser.ScopeRightNames.InvoiceView, this.SelectedModulScopes );
 				if( this.mayViewAll )
 				{
 					this.mayViewPart = true;
 				}
 				else
 				{
-					this.mayViewPart = this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.ViewFinance, this.SelectedModulScopes );
+					this.mayViewPart = this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.InvoiceView, this.SelectedModulScopes );
 				}
 
 				this.mayAdd = this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.UpdateDigitalInvoices, this.SelectedModulScopes );

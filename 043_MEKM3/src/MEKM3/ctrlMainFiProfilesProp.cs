@@ -323,9 +323,9 @@ namespace MEKM3
             }
             else
             {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.EnergyProfileView, SelectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.InvoiceProfilesView, SelectedScope);
                 // Edit rights require view rights as well.
-                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.EnergyProfileChange, SelectedScope);
+                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, SelectedScope);
             }
             foreach (TabPage tp in Tabs.Values)
             {

@@ -363,9 +363,9 @@ namespace MEKM3
             }
             else
             {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationView, SelectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, SelectedScope);
                 // Edit rights are never granted without view rights.
-                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationEdit, SelectedScope);
+                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsEdit, SelectedScope);
             }
             foreach (TabPage tp in Tabs.Values)
             {

@@ -595,15 +595,15 @@ namespace MEKM3 {
                 mayView = true;
                 mayEdit = true;
             } else if (SelectedProfileRow != null || SelectedKpiProfileRow != null) {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.viewProfile, SelectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, SelectedScope);
                 // Editing always requires the view right as well.
-                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.editProfile, SelectedScope);
+                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScope);
             } else if (SelectedFiProfileRow != null) {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.viewFiProfile, SelectedScope);
-                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.editFiProfile, SelectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, SelectedScope);
+                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, SelectedScope);
             } else if (SelectedShiftModelRow != null) {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.viewShiftModel, SelectedScope);
-                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.editShiftModel, SelectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, SelectedScope);
+                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, SelectedScope);
             }
             // Controls that implement SoftwareRightsAdjustable apply the rights themselves. Every
             // other direct child of a page is enabled only when mayEdit is set.

@@ -453,9 +453,9 @@ namespace MEKM3
             }
             else
             {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.viewShiftModel, SelectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, SelectedScope);
                 // Edit implies view: a user without the view right never gets the edit right.
-                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.editShiftModel, SelectedScope);
+                mayEdit = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, SelectedScope);
             }
 
             // Rights are pushed to the controls of every page, hidden ones too, so a page is

@@ -566,7 +566,7 @@ namespace MEKM3
             if (actualSoftwareUser != null)
             {
                 if (!actualSoftwareUser.HasScopeRightForAllScopes(
-                    ValsaRa.SoftwareUser.ScopeRightNames.ManageAlarmProfile
+                    ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesEdit
                     , this.FindScope(e.Node)))
                 {
                     e.Cancel = true;
@@ -596,7 +596,7 @@ namespace MEKM3
                 if (actualSoftwareUser != null)
                 {
                     if (!actualSoftwareUser.HasScopeRightForAllScopes(
-                        ValsaRa.SoftwareUser.ScopeRightNames.DeleteAlarmProfile
+                        ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesDelete
                         , this.FindScope(e.Node)))
                     {
                         e.Cancel = true;
@@ -613,7 +613,7 @@ namespace MEKM3
                 if (actualSoftwareUser != null)
                 {
                     if (!actualSoftwareUser.HasScopeRightForAllScopes(
-                        ValsaRa.SoftwareUser.ScopeRightNames.DeleteAlarmProfile
+                        ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesDelete
                         , this.FindScope(e.Node)))
                     {
                         e.AllowDrag = MWControlSuite.DragDropMode.Copy;
@@ -663,7 +663,7 @@ namespace MEKM3
             if (actualSoftwareUser != null)
             {
                 if (!actualSoftwareUser.HasScopeRightForAllScopes(
-                    ValsaRa.SoftwareUser.ScopeRightNames.AddAlarmProfile
+                    ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesAdd
                     , this.FindScope(e.Node)))
                 {
                     e.MayDrop = false;
@@ -1046,7 +1046,7 @@ namespace MEKM3
             {
                 this.mayView
                     = actualSoftwareUser.HasScopeRightForAllScopes(
-                    ValsaRa.SoftwareUser.ScopeRightNames.ManageAlarmProfile
+                    ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesEdit
                         , activeScopeID);
 
                 // Add and delete both require the view right, and all three are checked against
@@ -1054,13 +1054,13 @@ namespace MEKM3
                 this.mayAdd
                     = this.mayView
                     && actualSoftwareUser.HasScopeRightForAllScopes(
-                    ValsaRa.SoftwareUser.ScopeRightNames.AddAlarmProfile
+                    ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesAdd
                         , activeScopeID);
 
                 this.mayDelete
                     = this.mayView
                     && actualSoftwareUser.HasScopeRightForAllScopes(
-                    ValsaRa.SoftwareUser.ScopeRightNames.DeleteAlarmProfile
+                    ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesDelete
                         , activeScopeID);
             }
 
@@ -1085,7 +1085,7 @@ namespace MEKM3
                     tvAlarmProfiles.Nodes[0]
                     , actualSoftwareUser == null
                         || actualSoftwareUser.HasScopeRightForAllScopes(
-                            ValsaRa.SoftwareUser.ScopeRightNames.ManageAlarmProfile, System.Guid.Empty));
+                            ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesEdit, System.Guid.Empty));
             }
         }
 
@@ -1115,7 +1115,7 @@ namespace MEKM3
                                 node
                                 , actualSoftwareUser == null
                                     || actualSoftwareUser.HasScopeRightForAllScopes(
-                                        ValsaRa.SoftwareUser.ScopeRightNames.ManageAlarmProfile, tag.Guid));
+                                        ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesEdit, tag.Guid));
                             break;
                         }
                     case 'G':   //Group
@@ -1249,7 +1249,7 @@ namespace MEKM3
             else if (source.Parent == dest) return false;
             if (actualSoftwareUser != null && dest != null)
             {
-                if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AddAlarmProfile, FindScope(dest)))
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesAdd, FindScope(dest)))
                     return false;
             }
             return true;
@@ -1265,7 +1265,7 @@ namespace MEKM3
             if (source.Name[0] == 'R' || source.Name[0] == 'G') return false;
             if (actualSoftwareUser != null)
             {
-                if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AddAlarmProfile, FindScope(dest)))
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesAdd, FindScope(dest)))
                     return false;
             }
             return true;

@@ -354,55 +354,55 @@ namespace MEKM3
                 switch (this.SelectedAlarmProfileSort)
                 {
                     case AlarmProfileSort.Unknown:
-                        return MekmIcons.IconTypes.None0;
+                        return MekmIcons.IconTypes.None;
                     case AlarmProfileSort.HwClockAccuracy:
-                        return MekmIcons.IconTypes.NoCrossing2;
+                        return MekmIcons.IconTypes.AlarmProfilesHwClockAccuracy;
                     case AlarmProfileSort.Uvv:
-                        return MekmIcons.IconTypes.Clock096_;
+                        return MekmIcons.IconTypes.AlarmProfilesUvv;
                     case AlarmProfileSort.Btr:
-                        return MekmIcons.IconTypes.ClockHourglass;
+                        return MekmIcons.IconTypes.AlarmProfilesBtr;
                     case AlarmProfileSort.RelBtr:
-                        return MekmIcons.IconTypes.Calendar00;
+                        return MekmIcons.IconTypes.AlarmProfilesRelBtr;
                     case AlarmProfileSort.Crashalarm:
-                        return MekmIcons.IconTypes.ProfileCrashAlarm;
+                        return MekmIcons.IconTypes.AlarmProfilesCrash;
                     case AlarmProfileSort.CrashCount:
-                        return MekmIcons.IconTypes.ProfileCrashCountAlarm;
+                        return MekmIcons.IconTypes.AlarmProfileCrashCount;
                     case AlarmProfileSort.RelCrashCount:
-                        return MekmIcons.IconTypes.ProfileRelCrashCountAlarm;
+                        return MekmIcons.IconTypes.AlarmProfileRelCrashCount;
                     case AlarmProfileSort.Event:
-                        return MekmIcons.IconTypes.Bell00;
+                        return MekmIcons.IconTypes.AlarmProfilesEvent;
                     case AlarmProfileSort.Garage:
-                        return MekmIcons.IconTypes.Garage00;
+                        return MekmIcons.IconTypes.AlarmProfilesGarage;
                     case AlarmProfileSort.GPS:
                         return MekmIcons.IconTypes.Location;
                     case AlarmProfileSort.BatLoad:
-                        return MekmIcons.IconTypes.BatCharger0;
+                        return MekmIcons.IconTypes.AlarmProfilesBatLoad;
                     case AlarmProfileSort.BatChange:
-                        return MekmIcons.IconTypes.BatChange;
+                        return MekmIcons.IconTypes.AlarmProfilesBatChange;
                     case AlarmProfileSort.State:
-                        return MekmIcons.IconTypes.StopSign00;
+                        return MekmIcons.IconTypes.AlarmProfileState;
                     case AlarmProfileSort.Workload:
-                        return MekmIcons.IconTypes.ProfileWorkloadAlarm;
+                        return MekmIcons.IconTypes.AlarmProfilesWorkload;
                     case AlarmProfileSort.LongPower:
-                        return MekmIcons.IconTypes.LongPower;
+                        return MekmIcons.IconTypes.AlarmProfileLongPower;
                     case AlarmProfileSort.LongLogin:
-                        return MekmIcons.IconTypes.Table00;
+                        return MekmIcons.IconTypes.AlarmProfileLongLogin;
                     case AlarmProfileSort.Expiration:
-                        return MekmIcons.IconTypes.Contract00;
+                        return MekmIcons.IconTypes.AlarmProfilesExpiration;
                     case AlarmProfileSort.BatExpiration:
-                        return MekmIcons.IconTypes.ContractBattery;
+                        return MekmIcons.IconTypes.AlarmProfilesBatExpiration;
                     case AlarmProfileSort.ClassExpiration:
-                        return MekmIcons.IconTypes.ContractClass;
+                        return MekmIcons.IconTypes.AlarmProfilesClassExpiration;
                     case AlarmProfileSort.Finance:
-                        return MekmIcons.IconTypes.Bill00;
+                        return MekmIcons.IconTypes.AlarmProfileFinance;
                     case AlarmProfileSort.DepartureControl:
-                        return MekmIcons.IconTypes.DepartureControl;
+                        return MekmIcons.IconTypes.AlarmProfileDepartureControl;
                     case AlarmProfileSort.Elektrolyt:
-                        return MekmIcons.IconTypes.Batteries00;
+                        return MekmIcons.IconTypes.AlarmProfileElektrolyt;
                     case AlarmProfileSort.LoadSensorBatteryCapacity:
-                        return MekmIcons.IconTypes.LoadSensor;
+                        return MekmIcons.IconTypes.AlarmProfileLoadSensorBatteryCapacity;
                     default:
-                        return MekmIcons.IconTypes.None0;
+                        return MekmIcons.IconTypes.None;
                 }
             }
         }

@@ -75,7 +75,7 @@ namespace MEKM3
                 for (int i = node.Nodes.Count - 1; i >= 0; i--)
                     RemoveScopes(node.Nodes[i]);
                 TreeNodeEx tExNode = (TreeNodeEx)node.Tag;
-                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.BrowseAlarmProfiles, tExNode.Guid))
+                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesView, tExNode.Guid))
                 {
                     if (node.Nodes.Count == 0 && node.Name[0] == 'R')
                         node.Remove();
@@ -180,7 +180,7 @@ namespace MEKM3
                 parent = tvAlarmProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.BrowseAlarmProfiles, scope))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.AlarmProfileID.ToString(), row.Name, row.Icon.ToString(), row.Icon.ToString());
             if (checkScope && row.ParentScope != scope)

@@ -635,7 +635,7 @@ namespace MEKM3
             else if (source.Parent == dest) return false;
             if (actualSoftwareUser != null)
             {
-                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_FiProfile, FindScope(dest)))
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, FindScope(dest)))
                     return false;
             }
             return true;
@@ -654,7 +654,7 @@ namespace MEKM3
             }
             if (actualSoftwareUser != null)
             {
-                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_FiProfile, FindScope(dest)))
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, FindScope(dest)))
                     return false;
             }
             return true;
@@ -1571,7 +1571,7 @@ namespace MEKM3
                 {
                     // Moving a group out of its scope needs the delete right there. Groups are
                     // never copied.
-                    if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.D_FiProfile, FindScope(e.Node)))
+                    if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, FindScope(e.Node)))
                     {
                         e.Cancel = true;
                         return;
@@ -1586,7 +1586,7 @@ namespace MEKM3
                 if (actualSoftwareUser != null)
                 {
                     // Without the delete right a profile can still be copied, but not moved.
-                    if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.D_FiProfile, FindScope(e.Node)))
+                    if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, FindScope(e.Node)))
                         e.AllowDrag = DragDropMode.Copy;
                 }
             }
@@ -1625,7 +1625,7 @@ namespace MEKM3
             }
             if (actualSoftwareUser != null)
             {
-                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_FiProfile, FindScope(e.Node)))
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, FindScope(e.Node)))
                     e.MayDrop = false;
             }
         }
@@ -1960,8 +1960,8 @@ namespace MEKM3
             else
             {
                 mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_SupportingGroups, selectedScope);
-                mayAdd = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_FiProfile, selectedScope);
-                mayDelete = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.D_FiProfile, selectedScope);
+                mayAdd = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, selectedScope);
+                mayDelete = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, selectedScope);
             }
             EnableDelete();
         }

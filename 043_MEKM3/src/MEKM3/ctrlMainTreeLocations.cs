@@ -778,7 +778,7 @@ namespace MEKM3
 				for (int i = node.Nodes.Count - 1; i >= 0; i--)
 					RemoveScopes(node.Nodes[i]);
 				var tag = (TreeNodeEx)node.Tag;
-				if ((actualSoftwareUser != null) && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleProperties, tag.Guid))
+				if ((actualSoftwareUser != null) && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsEdit, tag.Guid))
 				{
 					if (node.Nodes.Count == 0 && node.Name[0] == 'R')
 						node.Remove();
@@ -865,7 +865,7 @@ namespace MEKM3
 							// users the node is removed.
 							if ((actualSoftwareUser == null) ||
 								(actualSoftwareUser.IsAdmin) ||
-								(actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleProperties)))
+								(actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsEdit)))
 							{
 								row.Parent = Guid.Empty;
 							}
@@ -932,7 +932,7 @@ namespace MEKM3
 							// group, its ParentScope.
 							if(actualSoftwareUser!=null)
 							{
-								if(!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleProperties, grow.IsScope? grow.GroupID : grow.ParentScope))
+								if(!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsEdit, grow.IsScope? grow.GroupID : grow.ParentScope))
 									continue;
 							}
 							TreeNode parentnode = null;
@@ -2016,17 +2016,17 @@ namespace MEKM3
 					e.Cancel = true;
 				else if (pNode.Name[0] == '0')
 				{
-					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, Guid.Empty))
+					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, Guid.Empty))
 						e.Cancel = true;
 				}
 				else if (pNode.Name[0] == 'R')
 				{
-					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, ((TreeNodeEx)pNode.Tag).Guid))
+					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, ((TreeNodeEx)pNode.Tag).Guid))
 						e.Cancel = true;
 				}
 				else
 				{
-					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, FindScope(((TreeNodeEx)pNode.Tag).Guid)))
+					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, FindScope(((TreeNodeEx)pNode.Tag).Guid)))
 						e.Cancel = true;
 				}
 			}
@@ -2164,7 +2164,7 @@ namespace MEKM3
 			{
 				if (e.Node.Name[0] == '0')
 				{
-					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, Guid.Empty))
+					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, Guid.Empty))
 					{
 						e.MayDrop = false;
 						return;
@@ -2172,7 +2172,7 @@ namespace MEKM3
 				}
 				else if (e.Node.Name[0] == 'R')
 				{
-					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, ((TreeNodeEx)e.Node.Tag).Guid))
+					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, ((TreeNodeEx)e.Node.Tag).Guid))
 					{
 						e.MayDrop = false;
 						return;
@@ -2180,7 +2180,7 @@ namespace MEKM3
 				}
 				else
 				{
-					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, FindScope(((TreeNodeEx)e.Node.Tag).Guid)))
+					if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, FindScope(((TreeNodeEx)e.Node.Tag).Guid)))
 					{
 						e.MayDrop = false;
 						return;
@@ -2438,14 +2438,14 @@ namespace MEKM3
 					mnuDelete.Text = Translate("DeleteElements", "Elemente löschen");
 				if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin)
 				{
-					mayAdd = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleObjects, locationRows.Scopes);
-					mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleDelete, locationRows.Scopes);
-					mayMove = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, locationRows.Scopes);
+					mayAdd = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsAdd, locationRows.Scopes);
+					mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsDelete, locationRows.Scopes);
+					mayMove = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, locationRows.Scopes);
 					mnuDelete.Enabled = (mayDelete || (mayMove && selectedcount>1));
 					mnuNewElement.Enabled = mayAdd;
 					mnuNewElements.Enabled = mayAdd;
 					mnuNewFolder.Enabled = mayAdd;
-					mnuImport.Enabled = mayAdd && actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SystemAdmin);
+					mnuImport.Enabled = mayAdd && actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements);
 					mnuMove.Enabled = mayMove;
 					mnuImport.Enabled = mayAdd;
 					mnuExport.Enabled = true;
@@ -2511,7 +2511,7 @@ namespace MEKM3
 				}
 				// Each item is tagged with its tree node. Targets without the right are greyed out
 				// and get no click handler.
-				if (mayDrop(theParentNode, SoftwareUser.ScopeRightNames.ModuleTree))
+				if (mayDrop(theParentNode, SoftwareUser.ScopeRightNames.LocationsView))
 					mnuItem.Click += new EventHandler(newMnuItem_Click);
 				else
 				{
@@ -2549,7 +2549,7 @@ namespace MEKM3
 						mnuItemSub.DropDownOpening += new EventHandler(newMnuLinkItem_DropDownOpening);
 					}
 				}
-				if (mayDrop(theParentNode, SoftwareUser.ScopeRightNames.ModuleTree))
+				if (mayDrop(theParentNode, SoftwareUser.ScopeRightNames.LocationsView))
 					mnuItem.Click += new EventHandler(newMnuItem_Click);
 				else
 				{
@@ -2683,7 +2683,7 @@ namespace MEKM3
 				btnNewElement.Enabled = Filter=="";
 				btnNewElements.Enabled = Filter == "";
 				btnNewFolder.Enabled = Filter == "";
-				mnuImport.Enabled = btnImport.Enabled = Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SystemAdmin));
+				mnuImport.Enabled = btnImport.Enabled = Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements));
 				EnableAllNodes(tvLocations.Nodes[0]);
 			}
 			else
@@ -2709,16 +2709,16 @@ namespace MEKM3
 			}
 			else
 			{
-				mayAdd = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleObjects, locationRows.Scopes);
-				mayDelete = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleDelete, locationRows.Scopes);
-				mayMove = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, locationRows.Scopes);
+				mayAdd = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsAdd, locationRows.Scopes);
+				mayDelete = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsDelete, locationRows.Scopes);
+				mayMove = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, locationRows.Scopes);
 			}
 			if (!mayAdd)
 			{
 				btnNewElement.Enabled = mayAdd;
 				btnNewElements.Enabled = mayAdd;
 				btnNewFolder.Enabled = mayAdd;
-				mnuImport.Enabled = btnImport.Enabled = mayAdd && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SystemAdmin));
+				mnuImport.Enabled = btnImport.Enabled = mayAdd && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements));
 			}
 			if (!mayDelete)
 			{
@@ -2738,14 +2738,14 @@ namespace MEKM3
 				}
 				else
 				{
-					mayAdd = (actualSoftwareUser == null)|| actualSoftwareUser.IsAdmin||actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleObjects, locationRows.Scopes);
-					mayDelete = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleDelete, locationRows.Scopes);
-					mayMove = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleTree, locationRows.Scopes);
+					mayAdd = (actualSoftwareUser == null)|| actualSoftwareUser.IsAdmin||actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsAdd, locationRows.Scopes);
+					mayDelete = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsDelete, locationRows.Scopes);
+					mayMove = (actualSoftwareUser == null) || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsView, locationRows.Scopes);
 				}
 				btnNewElement.Enabled = mayAdd && Filter == "";
 				btnNewElements.Enabled = mayAdd && Filter == "";
 				btnNewFolder.Enabled = mayAdd && Filter == "";
-				mnuImport.Enabled = btnImport.Enabled = mayAdd && Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SystemAdmin)); ;
+				mnuImport.Enabled = btnImport.Enabled = mayAdd && Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements)); ;
 				EnableDelete();
 			}
 		}
@@ -2757,7 +2757,7 @@ namespace MEKM3
 				EnableAllNodes(tvLocations.Nodes[0]);
 				return;
 			}
-			AdjustSubNodes(tvLocations.Nodes[0], (actualSoftwareUser == null) || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleProperties, Guid.Empty));
+			AdjustSubNodes(tvLocations.Nodes[0], (actualSoftwareUser == null) || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsEdit, Guid.Empty));
 		}
 		/// <summary>
 		/// Greys out nodes where the user lacks the ModuleProperties right. Scope nodes are checked
@@ -2778,7 +2778,7 @@ namespace MEKM3
 				else if (n.Name[0] == 'R')
 				{
 					var tag=(TreeNodeEx)n.Tag;
-					AdjustSubNodes(n, (actualSoftwareUser == null) || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleProperties,tag.Guid));
+					AdjustSubNodes(n, (actualSoftwareUser == null) || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LocationsEdit,tag.Guid));
 				}
 				else if (n.Name[0] == 'G')
 					AdjustSubNodes(n, hasRight);

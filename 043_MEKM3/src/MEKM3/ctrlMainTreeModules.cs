@@ -1041,7 +1041,7 @@ namespace MEKM3
                     RemoveScopes(node.Nodes[index]);
                 TreeNodeEx scopeNodeEx = (TreeNodeEx)node.Tag;
                 // Comparing with false excludes a null user, so without a user nothing is pruned.
-                if (actualSoftwareUser?.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.SystemVisu_ModulTreeMo, scopeNodeEx.Guid) == false)
+                if (actualSoftwareUser?.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesView, scopeNodeEx.Guid) == false)
                 {
                     // At this point scope nodes hold only scope children. A scope without the
                     // right is removed only when no child scope remains. Its lookup entry is set
@@ -1150,7 +1150,7 @@ namespace MEKM3
                         }
                         else if (actualSoftwareUser == null ||
                                 actualSoftwareUser.IsAdmin ||
-                                actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.SystemVisu_ModulTreeMo))
+                                actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesView))
                         {//no right to parent so set it to root
                             groupRow.Parent = Guid.Empty;
                         }
@@ -1776,7 +1776,7 @@ namespace MEKM3
                         (DataSetMekm3.ModulLinksRow[])
                         Database.dsMekm3.ModulLinks.Select("ModulID = '" + row.ModulID.ToString() + "' AND Deleted='false'"))
                     {
-                        if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul,
+                        if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove,
                             link.Scope))
                         {
                             num++;
@@ -2589,18 +2589,18 @@ namespace MEKM3
                     e.Cancel = true;
                 else if (parent.Name[0] == '0')
                 {
-                    if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul, Guid.Empty))
+                    if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove, Guid.Empty))
                         e.Cancel = true;
                 }
                 else if (parent.Name[0] == 'R')
                 {
-                    if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul,
+                    if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove,
                         ((TreeNodeEx)parent.Tag).Guid))
                     {
                         e.Cancel = true;
                     }
                 }
-                else if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul,
+                else if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove,
                     FindScope(((TreeNodeEx)parent.Tag).Guid)))
                 {
                     e.Cancel = true;
@@ -2829,18 +2829,18 @@ namespace MEKM3
                 {
                     if (e.Node.Name[0] == '0')
                     {
-                        if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul, Guid.Empty))
+                        if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove, Guid.Empty))
                             e.MayDrop = false;
                     }
                     else if (e.Node.Name[0] == 'R')
                     {
-                        if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul,
+                        if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove,
                             ((TreeNodeEx)e.Node.Tag).Guid))
                         {
                             e.MayDrop = false;
                         }
                     }
-                    else if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul,
+                    else if (!actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove,
                         FindScope(((TreeNodeEx)e.Node.Tag).Guid)))
                     {
                         e.MayDrop = false;
@@ -3182,13 +3182,13 @@ namespace MEKM3
                                 // entries in scopes without the visibility right.
                                 mnuItem.Enabled = tvModules.SelNode.Name != ("L:" + link.ModulLinkID.ToString()) &&
                                     (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(
-                                        ValsaRa.SoftwareUser.ScopeRightNames.SystemVisu_ModulTreeMo, link.Scope));
+                                        ValsaRa.SoftwareUser.ScopeRightNames.ModulesView, link.Scope));
                                 mnuItem.Click += mnuGotoItem_Click;
                                 // otherGroups counts links the user may move. With more than one,
                                 // deleting a link is allowed without the delete right, as in
                                 // EnableDelete.
                                 if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(
-                                        ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul, link.Scope))
+                                        ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove, link.Scope))
                                     otherGroups++;
                             }
                             toolStripSeparatorGotoOriginal.Visible = true;
@@ -3223,18 +3223,18 @@ namespace MEKM3
                 // For non-admins, the rights in all selected scopes override the states set above.
                 if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin)
                 {
-                    mayAdd = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModuleAdd, modulRows.Scopes);
-                    mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModuleDelete, modulRows.Scopes);
-                    mayMove = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul, modulRows.Scopes);
+                    mayAdd = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesAdd, modulRows.Scopes);
+                    mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesDelete, modulRows.Scopes);
+                    mayMove = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove, modulRows.Scopes);
                     mnuDelete.Enabled = mayDelete || mayMove && otherGroups > 1;
                     mnuDeleteWholeModul.Enabled = mayDelete;
                     mnuNewElement.Enabled = mayAdd;
                     mnuNewFolder.Enabled = mayAdd;
-                    mnuImport.Enabled = mayAdd && actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ModulTreeMo_Import);
+                    mnuImport.Enabled = mayAdd && actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ImportElements);
                     mnuMove.Enabled = mayMove;
                     mnuLink.Enabled = mayMove;
                     mnuImport.Enabled = mayAdd;
-                    mnuExport.Enabled = actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ModuleExport, modulRows.Scopes);
+                    mnuExport.Enabled = actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ModulesExport, modulRows.Scopes);
                 }
             }
             catch (ObjectDisposedException)
@@ -3303,7 +3303,7 @@ namespace MEKM3
                         mnuSubItem.DropDownOpening += newMnuMoveItem_DropDownOpening;
                     }
                 }
-                if (mayDrop(node, ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul))
+                if (mayDrop(node, ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove))
                     mnuItem.Click += newMnuItem_Click;
                 else
                 {
@@ -3344,7 +3344,7 @@ namespace MEKM3
                         mnuSubItem.DropDownOpening += newMnuLinkItem_DropDownOpening;
                     }
                 }
-                if (mayDrop(node, ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul))
+                if (mayDrop(node, ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove))
                     mnuItem.Click += newMnuItem_Click;
                 else
                 {
@@ -3551,7 +3551,7 @@ namespace MEKM3
                 // while a filter is active.
                 btnNewElement.Enabled = Filter == "";
                 btnNewFolder.Enabled = Filter == "";
-                mnuImport.Enabled = btnImport.Enabled = Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ModulTreeMo_Import));
+                mnuImport.Enabled = btnImport.Enabled = Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ImportElements));
                 EnableAllNodes(tvModules.Nodes[0]);
             }
             else
@@ -3577,17 +3577,17 @@ namespace MEKM3
             else
             {
                 mayAdd = actualSoftwareUser == null || actualSoftwareUser.IsAdmin
-                    || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModuleAdd, modulRows.Scopes);
+                    || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesAdd, modulRows.Scopes);
                 mayDelete = actualSoftwareUser == null || actualSoftwareUser.IsAdmin
-                    || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModuleDelete, modulRows.Scopes);
+                    || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesDelete, modulRows.Scopes);
                 mayMove = actualSoftwareUser == null || actualSoftwareUser.IsAdmin
-                    || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul, modulRows.Scopes);
+                    || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove, modulRows.Scopes);
             }
             if (!mayAdd)
             {
                 btnNewElement.Enabled = mayAdd;
                 btnNewFolder.Enabled = mayAdd;
-                mnuImport.Enabled = btnImport.Enabled = mayAdd && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ModulTreeMo_Import));
+                mnuImport.Enabled = btnImport.Enabled = mayAdd && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ImportElements));
             }
             if (!mayDelete)
                 EnableDelete();
@@ -3609,15 +3609,15 @@ namespace MEKM3
                 else
                 {
                     mayAdd = actualSoftwareUser == null || actualSoftwareUser.IsAdmin
-                        || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModuleAdd, modulRows.Scopes);
+                        || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesAdd, modulRows.Scopes);
                     mayDelete = actualSoftwareUser == null || actualSoftwareUser.IsAdmin
-                        || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModuleDelete, modulRows.Scopes);
+                        || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesDelete, modulRows.Scopes);
                     mayMove = actualSoftwareUser == null || actualSoftwareUser.IsAdmin
-                        || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulSystemPlan_MoveModul, modulRows.Scopes);
+                        || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove, modulRows.Scopes);
                 }
                 btnNewElement.Enabled = mayAdd && Filter == "";
                 btnNewFolder.Enabled = mayAdd && Filter == "";
-                mnuImport.Enabled = btnImport.Enabled = mayAdd && Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ModulTreeMo_Import));
+                mnuImport.Enabled = btnImport.Enabled = mayAdd && Filter == "" && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ImportElements));
                 EnableDelete();
             }
         }
@@ -3634,7 +3634,7 @@ namespace MEKM3
                 EnableAllNodes(tvModules.Nodes[0]);
                 return;
             }
-            AdjustSubNodes(tvModules.Nodes[0], actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.SystemVisu_ModulTreeMo, Guid.Empty));
+            AdjustSubNodes(tvModules.Nodes[0], actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ModulesView, Guid.Empty));
         }
 
         private void AdjustSubNodes(TreeNode groupnode, bool hasRight)
@@ -3657,7 +3657,7 @@ namespace MEKM3
                 {
                     TreeNodeEx nodeEx = (TreeNodeEx)node.Tag;
                     AdjustSubNodes(node, actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(
-                        ValsaRa.SoftwareUser.ScopeRightNames.SystemVisu_ModulTreeMo, nodeEx.Guid));
+                        ValsaRa.SoftwareUser.ScopeRightNames.ModulesView, nodeEx.Guid));
                 }
                 else if (node.Name[0] == 'G')
                 {
@@ -3924,7 +3924,7 @@ namespace MEKM3
             ClipboardModulName = null;
             foreach (ValsaRa.DataSetDx.ModulLinkDrivingRightsRow row in dt.Rows)
             {
-                if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForUser(ValsaRa.SoftwareUser.ScopeRightNames.UserDyn_MBrightsRead, row.UserID))
+                if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForUser(ValsaRa.SoftwareUser.ScopeRightNames.UsersView, row.UserID))
                 {
                     ClipboardDrivingList.Add(row.UserID);
                     done++;

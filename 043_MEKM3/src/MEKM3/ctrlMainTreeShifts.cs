@@ -703,7 +703,7 @@ namespace MEKM3
             }
             else if (source.Parent == dest)
                 return false;
-            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Add, FindScope(dest)))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsAdd, FindScope(dest)))
                 return false;
             return true;
         }
@@ -720,7 +720,7 @@ namespace MEKM3
                 return false;
             if (source.Name[0] == 'G')
                 return false;
-            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Add, FindScope(dest)))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsAdd, FindScope(dest)))
                 return false;
             return true;
         }
@@ -888,7 +888,7 @@ namespace MEKM3
                     RemoveScopes(node.Nodes[i]);
                 }
                 TreeNodeEx tag = (TreeNodeEx)node.Tag;
-                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.View, tag.Guid))
+                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, tag.Guid))
                 {
                     // Without the View right, a scope is removed only when it has no children
                     // left. A scope that still holds a visible sub-scope stays in the tree so the
@@ -1769,7 +1769,7 @@ namespace MEKM3
         /// </summary>
         private void tvShiftModels_DragStart(object sender, IxleRia.RwTreeViews.DragStartExEventArgs e)
         {
-            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.View, FindScope(e.Node)))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, FindScope(e.Node)))
             {
                 e.Cancel = true;
                 return;
@@ -1789,7 +1789,7 @@ namespace MEKM3
                 e.Cancel = true;
                 return;
             }
-            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Delete, FindScope(e.Node)))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsDelete, FindScope(e.Node)))
                 e.AllowDrag = MWControlSuite.DragDropMode.None;
             EnableSoftwareRights();
             // If the drag leaves the tree, one refresh is run on DragLeave.
@@ -1820,7 +1820,7 @@ namespace MEKM3
                 e.MayDrop = false;
             else if (e.Node.Name[0] != 'G' && e.Node.Name[0] != 'R' && e.Node.Name[0] != '0')
                 e.MayDrop = false;
-            else if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Add, FindScope(e.Node)))
+            else if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsAdd, FindScope(e.Node)))
                 e.MayDrop = false;
         }
 
@@ -2086,9 +2086,9 @@ namespace MEKM3
             {
                 // Add and Delete both require View on the selected scope. With View missing,
                 // everything is disabled.
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.View, selectedScope);
-                mayAdd = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Add, selectedScope);
-                mayDelete = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Delete, selectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, selectedScope);
+                mayAdd = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsAdd, selectedScope);
+                mayDelete = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsDelete, selectedScope);
             }
 
             EnableDelete();
@@ -2106,7 +2106,7 @@ namespace MEKM3
             // The root is judged by the View right on Guid.Empty. Below it, each scope
             // re-evaluates its own View right, while groups and items inherit their container's
             // result.
-            AdjustSubNodes(tvShiftModels.Nodes[0], actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.View, System.Guid.Empty));
+            AdjustSubNodes(tvShiftModels.Nodes[0], actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, System.Guid.Empty));
         }
 
         /// <summary>
@@ -2129,7 +2129,7 @@ namespace MEKM3
                 else if (node.Name[0] == 'R')
                 { // Scope 
                     TreeNodeEx tag = (TreeNodeEx)node.Tag;
-                    AdjustSubNodes(node, actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.View, tag.Guid));
+                    AdjustSubNodes(node, actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, tag.Guid));
                 }
                 else if (node.Name[0] == 'G')
                 { // Group

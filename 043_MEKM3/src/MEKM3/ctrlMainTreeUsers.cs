@@ -977,7 +977,7 @@ namespace MEKM3
         {
             try
             {
-                Main.IncBusy();
+                Main.IncBusy(true);
                 EnableDelete();
                 if (!Refreshing)
                 {
@@ -1196,7 +1196,7 @@ namespace MEKM3
         /// </summary>
         private void btnNewElement_Click(object sender, EventArgs e)
         {
-            Main.IncBusy();
+            Main.IncBusy(true);
             try
             {
                 Guid userID = System.Guid.NewGuid();

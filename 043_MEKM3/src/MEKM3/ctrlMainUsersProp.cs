@@ -175,10 +175,10 @@ namespace MEKM3
                     guidElement = MekmGuids.GuidUserIcon;
                     guidGroup = MekmGuids.GuidUserGroupIcon;
 
-                    ScopeRighView = SoftwareUser.ScopeRightNames.viewUsersAndBatteriesProfileData;
-                    ScopeRighAdd = SoftwareUser.ScopeRightNames.addUsersUsersAndBatteries;
-                    ScopeRighDelete = SoftwareUser.ScopeRightNames.deleteUsersUsersAndBatteries;
-                    ScopeRighEdit = SoftwareUser.ScopeRightNames.editUsersUsersAndBatteries;
+                    ScopeRighView = SoftwareUser.ScopeRightNames.UsersView;
+                    ScopeRighAdd = SoftwareUser.ScopeRightNames.UsersAdd;
+                    ScopeRighDelete = SoftwareUser.ScopeRightNames.UsersDelete;
+                    ScopeRighEdit = SoftwareUser.ScopeRightNames.UsersEdit;
 
                     Documents.TreeType = TreeTypes.UsersTree;
                     TraceLog.TreeType = TreeTypes.UsersTree;
@@ -191,10 +191,10 @@ namespace MEKM3
                     guidElement = MekmGuids.GuidBatteryIcon;
                     guidGroup = MekmGuids.GuidBatteryGroupIcon;
 
-                    ScopeRighView = SoftwareUser.ScopeRightNames.viewBatteriesProfileData;
-                    ScopeRighAdd = SoftwareUser.ScopeRightNames.addBatteries;
-                    ScopeRighDelete = SoftwareUser.ScopeRightNames.deleteBatteries;
-                    ScopeRighEdit = SoftwareUser.ScopeRightNames.editBatteriesProfiles;
+                    ScopeRighView = SoftwareUser.ScopeRightNames.BatteryView;
+                    ScopeRighAdd = SoftwareUser.ScopeRightNames.BatteryAdd;
+                    ScopeRighDelete = SoftwareUser.ScopeRightNames.BatteryDelete;
+                    ScopeRighEdit = SoftwareUser.ScopeRightNames.BatteryEdit;
 
                     Documents.TreeType = TreeTypes.BatteryTree;
                     TraceLog.TreeType = TreeTypes.BatteryTree;
@@ -207,10 +207,10 @@ namespace MEKM3
                     guidElement = MekmGuids.GuidSwUsersIcon;
                     guidGroup = MekmGuids.GuidSwUsersGroupIcon;
 
-                    ScopeRighView = SoftwareUser.ScopeRightNames.viewUsersAndBatteriesProfileData;
-                    ScopeRighAdd = SoftwareUser.ScopeRightNames.addUsersUsersAndBatteries;
-                    ScopeRighDelete = SoftwareUser.ScopeRightNames.deleteUsersUsersAndBatteries;
-                    ScopeRighEdit = SoftwareUser.ScopeRightNames.editUsersUsersAndBatteries;
+                    ScopeRighView = SoftwareUser.ScopeRightNames.UsersView;
+                    ScopeRighAdd = SoftwareUser.ScopeRightNames.UsersAdd;
+                    ScopeRighDelete = SoftwareUser.ScopeRightNames.UsersDelete;
+                    ScopeRighEdit = SoftwareUser.ScopeRightNames.UsersEdit;
 
                     Documents.TreeType = TreeTypes.SwUsersTree;
                     TraceLog.TreeType = TreeTypes.SwUsersTree;
@@ -581,12 +581,12 @@ namespace MEKM3
 
                     if (UserType == UserTypes.Battery)
                     {
-                        FillSession(myDocuments, actualSoftwareUser, SoftwareUser.ScopeRightNames.viewBatteriesDocuments, true);
+                        FillSession(myDocuments, actualSoftwareUser, SoftwareUser.ScopeRightNames.BatteryDocumentsView, true);
                         DocCount = Database.Doc.CountDocumentsBySession(myDocuments.SessionID, TreeTypes.BatteryTree);
                     }
                     else
                     {
-                        FillSession(myDocuments, actualSoftwareUser, SoftwareUser.ScopeRightNames.viewUsersDocuments, true);
+                        FillSession(myDocuments, actualSoftwareUser, SoftwareUser.ScopeRightNames.UsersDocumentsView, true);
                         DocCount = Database.Doc.CountDocumentsBySession(myDocuments.SessionID, TreeTypes.UsersTree);
                     }
 
@@ -1067,7 +1067,7 @@ namespace MEKM3
                     this.mayDelete = this.mayView && actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighDelete, SelectedUserRows.Scopes);
                     this.mayEdit = this.mayView && actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighEdit, SelectedUserRows.Scopes);
 
-                    this.mayViewAlarmProfiles = this.mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ViewAlarmProfile, SelectedUserRows.Scopes);
+                    this.mayViewAlarmProfiles = this.mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmProfilesView, SelectedUserRows.Scopes);
                 }
             }
 

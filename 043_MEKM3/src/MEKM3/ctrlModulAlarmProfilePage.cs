@@ -205,8 +205,8 @@ namespace MEKM3
 					dtAlarmGroups.Rows, r, true,
 					"<< " + CommonTranslations.NoAlarmProfile + " >>", true,
 					string.Format(CommonTranslations.NewAlarmProfile, TranslateEnum(entry.Value.alarmProfileSort)),
-					actualSoftwareUser, SoftwareUser.ScopeRightNames.ScopeRightProfileChange,
-					SoftwareUser.ScopeRightNames.ScopeRightProfileCreate
+					actualSoftwareUser, SoftwareUser.ScopeRightNames.AlarmProfilesEdit,
+					SoftwareUser.ScopeRightNames.AlarmProfilesAdd
 				);
 			}
 		}
@@ -254,7 +254,7 @@ namespace MEKM3
 
 				tableLayoutPanel1.Enabled = true;
 
-				// Enabling runs before the scopes and values are set, so ZRE, DIVERSE and TINYBOX
+				// Enabling runs before the scopes and values are set, so NoEasyKey, Different and EasyKeyOffline
 				// rows stay disabled.
 				EnableProperties(SelectedModulRows.GetModulTypes(), (DriveTypes)SelectedModulRows.DriveType);
 
@@ -296,19 +296,19 @@ namespace MEKM3
 		}
 
 		/// <summary>
-		/// Returns false only for ZRE. DIVERSE and TINYBOX are disabled too, but still return true.
-		/// ZRE wins when types are mixed.
+		/// Returns false only for NoEasyKey. Different and EasyKeyOffline are disabled too, but still return true.
+		/// NoEasyKey wins when types are mixed.
 		/// </summary>
 		protected virtual bool EnableProperties(List<ModulTypes> modultypes, DriveTypes driveType)
 		{
-			if (modultypes.Contains(ModulTypes.ZRE) 
+			if (modultypes.Contains(ModulTypes.NoEasyKey) 
 				)
 			{
 				EnableAll(false);
 				return false;
 			}
-			if (modultypes.Contains(ModulTypes.DIVERSE)
-                || modultypes.Contains(ModulTypes.TINYBOX))
+			if (modultypes.Contains(ModulTypes.Different)
+                || modultypes.Contains(ModulTypes.EasyKeyOffline))
 			{
 				EnableAll(false);
 				return true;
@@ -355,7 +355,7 @@ namespace MEKM3
 			{
 				// The right must hold in every selected scope, not just one.
 				mayViewAlarmProfiles = actualSoftwareUser.HasScopeRightForAllScopes(
-					SoftwareUser.ScopeRightNames.ScopeRightProfileChange, SelectedModulRows.Scopes);
+					SoftwareUser.ScopeRightNames.AlarmProfilesEdit, SelectedModulRows.Scopes);
 			}
 
 			// Only the view buttons in column 2 depend on this right.

@@ -947,7 +947,7 @@ namespace MEKM3
                     {
                         if (pModul.ModulType != 255)
                         {
-                            if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ViewBtr, pModul.ModulID)) session.AddItemID(pModul.ModulID);
+                            if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.BtrView, pModul.ModulID)) session.AddItemID(pModul.ModulID);
                         }
                     }
                     session.HideModulType_NoEasyKey = true;
@@ -999,6 +999,24 @@ namespace MEKM3
         /// <summary>
         /// The control can be disposed before the 1 ms timer ticks, hence the catch.
         /// </summary>
+        /// <summary>
+        /// A change of the shown data (DxLog, Log, ChangedModul) starts tmrRefresh on the UI thread; the notify
+        /// client calls from its own thread. Several notifications give one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
+
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
             try
@@ -1633,7 +1651,7 @@ namespace MEKM3
             Boolean allSelectedScopeWithRightforDeletBtr = true;
             // A null user or an admin may delete. Everyone else needs the delete right for every
             // selected scope.
-            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.DeleteBtr, SelectedModulRows.Scopes))
+            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BtrDelete, SelectedModulRows.Scopes))
             {
                 allSelectedScopeWithRightforDeletBtr = false;
             }
@@ -2172,14 +2190,14 @@ namespace MEKM3
             }
             else
             {
-                this.mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ViewBtr, SelectedModulScopes);
+                this.mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BtrView, SelectedModulScopes);
                 if (this.mayViewAll)
                 {
                     this.mayViewPart = true;
                 }
                 else
                 {
-                    this.mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ViewBtr, SelectedModulScopes);
+                    this.mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.BtrView, SelectedModulScopes);
                 }
             }
         }
@@ -2284,6 +2302,21 @@ namespace MEKM3
 
             // !! Hack !! 
             e.Value = dtBtrView.DefaultView[e.RowIndex][dgvData.Columns[e.ColumnIndex].DataPropertyName];
+        }
+
+        /// <summary>
+        /// A double-click on a loaded row shows the module's log at the time of that entry.
+        /// </summary>
+        private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Header double-clicks carry row index -1; rows not loaded yet have no values.
+            if (e.RowIndex < 0 || e.RowIndex >= dtBtrView.DefaultView.Count)
+                return;
+
+            object modulID = dtBtrView.DefaultView[e.RowIndex][colModulID.DataPropertyName];
+            object btrTime = dtBtrView.DefaultView[e.RowIndex][colBtrTime.DataPropertyName];
+            if (modulID is Guid && btrTime is DateTime)
+                Main.GotoLog((Guid)modulID, (DateTime)btrTime);
         }
 
         private void tmrReload_Tick(object sender, EventArgs e)

@@ -930,7 +930,7 @@ namespace MEKM3
           if (moduleRow.ModulType != 255)
           {
             if (mayViewAll
-              || actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.ViewBtr, moduleRow.ModulID))
+              || actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.BtrView, moduleRow.ModulID))
             {
               session.AddItemID(moduleRow.ModulID);
             }
@@ -975,6 +975,24 @@ namespace MEKM3
 
       RefreshData(true);
 
+    }
+
+    /// <summary>
+    /// A change of the shown data (DxLog, Log, ChangedModul) starts tmrRefresh on the UI thread; the notify
+    /// client calls from its own thread. Several notifications give one refresh.
+    /// </summary>
+    private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+    {
+        if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+            return;
+        if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul))
+            return;
+        if (IsDisposed || !IsHandleCreated)
+            return;
+        BeginInvoke((MethodInvoker)delegate
+        {
+            if (!IsDisposed) tmrRefresh.Start();
+        });
     }
 
     private void tmrRefresh_Tick(object sender, EventArgs e)
@@ -1946,7 +1964,7 @@ namespace MEKM3
       {
         mayViewAll =
           actualSoftwareUser.HasScopeRightForAllScopes(
-                                      ValsaRa.SoftwareUser.ScopeRightNames.ViewBtr,
+                                      ValsaRa.SoftwareUser.ScopeRightNames.BtrView,
                                       SelectedModulScopes);
 
         if (mayViewAll)
@@ -1956,7 +1974,7 @@ namespace MEKM3
           // Partial rights: at least one selected scope allows ViewBtr.
           mayViewPart =
            actualSoftwareUser.HasScopeRightForOneScope(
-                                       ValsaRa.SoftwareUser.ScopeRightNames.ViewBtr,
+                                       ValsaRa.SoftwareUser.ScopeRightNames.BtrView,
                                        SelectedModulScopes);
         }
       }

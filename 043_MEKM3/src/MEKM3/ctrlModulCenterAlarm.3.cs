@@ -293,7 +293,7 @@ namespace MEKM3
             }
             catch
             {
-                return DbAlarmState.Invalid;
+                return DbAlarmState.Creating;
             }
         }
         private void colAlarmLevel_GetCellIconAndText(object sender, RwDataGridViewImageTextListColumn<int>.GetIconAndTextEventArgs e)
@@ -304,7 +304,7 @@ namespace MEKM3
                 {
                     // This fails and is swallowed when the group cell is null or DBNull. The cell
                     // then keeps its icon and text, and its blink tracking is left unchanged.
-                    bool DoBlink = ValsaRaAlarm_T.GetAlarmLevelIconText((DbAlarmLevel)e.Value, (Guid)dgvData.Rows[e.RowIndex].Cells[colAlarmGroup.Index].Value, GetState(e.RowIndex) == DbAlarmState.Close, BlinkState, ref e.Icon, ref e.Text);
+                    bool DoBlink = ValsaRaAlarm_T.GetAlarmLevelIconText((DbAlarmLevel)e.Value, (Guid)dgvData.Rows[e.RowIndex].Cells[colAlarmGroup.Index].Value, GetState(e.RowIndex) == DbAlarmState.Resetted, BlinkState, ref e.Icon, ref e.Text);
                     // BlinkCells is guarded by SyncBlink. Any other access must take the same
                     // lock.
                     lock (SyncBlink)

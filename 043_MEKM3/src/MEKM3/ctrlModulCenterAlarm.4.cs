@@ -58,15 +58,15 @@ namespace MEKM3
             // Alarm - Fett bei neue Ausgelöst
             if (e.ColumnIndex == this.colAlarmLevel.Index)
             {
-                DbAlarmState State = DbAlarmState.Inactive;
+                DbAlarmState State = DbAlarmState.Resetted;
                 try
                 {
                     // A null value falls back to Inactive. A value that cannot be cast, such as
                     // DBNull, throws, and the empty catch also leaves it Inactive.
-                    State = (DbAlarmState)(actRow.Cells[colState.Index].Value ?? DbAlarmState.Inactive);
+                    State = (DbAlarmState)(actRow.Cells[colState.Index].Value ?? DbAlarmState.Resetted);
                 }
                 catch { }
-                if (State == DbAlarmState.UnackedIn)
+                if (State == DbAlarmState.Active)
                 {
                     e.CellStyle.Font = FontBold;
                 }
@@ -80,14 +80,14 @@ namespace MEKM3
             // AlarmText / AlarmIcon
             if (e.ColumnIndex == this.colAlarmGroup.Index && e.Value != null && e.Value.GetType() == typeof(Guid))
             {
-                DbAlarmState State = DbAlarmState.Inactive;
+                DbAlarmState State = DbAlarmState.Resetted;
                 try
                 {
-                    State = (DbAlarmState)(actRow.Cells[colState.Index].Value ?? DbAlarmState.Inactive);
+                    State = (DbAlarmState)(actRow.Cells[colState.Index].Value ?? DbAlarmState.Resetted);
                 }
                 catch { }
 
-                DbAlarmLevel lAlarmLevel = DbAlarmLevel.NONE;
+                DbAlarmLevel lAlarmLevel = DbAlarmLevel.Reset_NoAlarm;
                 try
                 {
                     // If the cast fails, the level stays NONE.
@@ -96,7 +96,7 @@ namespace MEKM3
                 catch { }
 
                 bool blink = false;
-                if (State != DbAlarmState.Inactive)
+                if (State != DbAlarmState.Resetted)
                 {
                     // Inactive alarms skip colouring, so blink stays false and the cell is taken
                     // out of BlinkCells below.

@@ -283,7 +283,7 @@ namespace MEKM3
                         break;
                     }
                 //Fällig
-                case DbAlarmLevel.Due:
+                case DbAlarmLevel.Alarm:
                     {
                         if (AlarmGroup == DbAlarmGroup.Crash || AlarmGroup == DbAlarmGroup.CrashIntActive || AlarmGroup == DbAlarmGroup.CrashIntPassive)
                             BackColor = MekmColors.CrashActive;
@@ -294,11 +294,11 @@ namespace MEKM3
                 //Überfällig
                 case DbAlarmLevel.Overdue:
                     {
-                        if (BlinkState && state != DbAlarmState.Inactive)
+                        if (BlinkState && state != DbAlarmState.Resetted)
                             BackColor = MekmColors.AlarmOverdueBlink;
                         else
                             BackColor = MekmColors.AlarmOverdue;
-                        isBlinking = (state != DbAlarmState.Inactive);
+                        isBlinking = (state != DbAlarmState.Resetted);
                         break;
                     }
                 //Inaktiv beendet
@@ -317,7 +317,7 @@ namespace MEKM3
             }
             // Inactive rows keep the row-level colours set in FormatRow. Only the local parameter
             // is cleared here, so the caller's style object is left as it was.
-            if (state == DbAlarmState.Inactive)
+            if (state == DbAlarmState.Resetted)
                 style = null;
             else
             {
@@ -356,7 +356,7 @@ namespace MEKM3
                 state = (DbAlarmState)((row.Cells[colState.Index].Value) ?? ((DbAlarmState)0));
             }
             catch { }
-            if (state == DbAlarmState.Inactive)
+            if (state == DbAlarmState.Resetted)
             {
                 row.DefaultCellStyle.BackColor = Color.FromArgb(240, 250, 240);
                 row.DefaultCellStyle.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -447,7 +447,7 @@ namespace MEKM3
                             // holds the ViewAlarms scope right for that specific entry.
                             foreach (DataSetMekm3.ModulesRow row in SelectedModulRows)
                             {
-                                if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ViewAlarms, row.ModulID))
+                                if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.AlarmCenterView, row.ModulID))
                                 {
                                     IDs.Add(row.ModulID);
                                 }
@@ -456,7 +456,7 @@ namespace MEKM3
                         case TreeTypes.UsersTree:
                             foreach (DataSetMekm3.UsersRow row in SelectedUserRows)
                             {
-                                if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewAlarms, row.UserID))
+                                if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.AlarmCenterView, row.UserID))
                                 {
                                     IDs.Add(row.UserID);
                                 }
@@ -465,7 +465,7 @@ namespace MEKM3
                         case TreeTypes.BatteryTree:
                             foreach (DataSetMekm3.UsersRow row in SelectedBatteryRows)
                             {
-                                if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewAlarms, row.UserID))
+                                if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.AlarmCenterView, row.UserID))
                                 {
                                     IDs.Add(row.UserID);
                                 }
@@ -474,7 +474,7 @@ namespace MEKM3
                         case TreeTypes.SwUsersTree:
                             foreach (DataSetMekm3.UsersRow row in SelectedSwUserRows)
                             {
-                                if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewAlarms, row.UserID))
+                                if (mayViewAll || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.AlarmCenterView, row.UserID))
                                 {
                                     IDs.Add(row.UserID);
                                 }

@@ -752,17 +752,17 @@ namespace MEKM3
 
             // A right held for all scopes implies the partial right; otherwise the partial right
             // needs the right in at least one selected scope.
-            mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.mayViewEvents, SelectedScopes);
+            mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterView, SelectedScopes);
             if (mayViewAll) { mayViewPart = true; }
             else
-            { this.mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.mayViewEvents, SelectedScopes); }
-            mayViewCauserAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.mayViewCauser, SelectedScopes);
+            { this.mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.AlarmCenterView, SelectedScopes); }
+            mayViewCauserAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser, SelectedScopes);
             if (mayViewCauserAll) { mayViewCauserPart = true; }
-            else { this.mayViewCauserPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.mayViewCauser, SelectedScopes); }
-            mayViewResetterAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.mayViewResetter, SelectedScopes);
+            else { this.mayViewCauserPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser, SelectedScopes); }
+            mayViewResetterAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterViewResetCauser, SelectedScopes);
             if (mayViewResetterAll) { mayViewResetterPart = true; }
             else
-            { this.mayViewResetterPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.mayViewResetter, SelectedScopes); }
+            { this.mayViewResetterPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.AlarmCenterViewResetCauser, SelectedScopes); }
         }
         #endregion Rechtevergabe
 

@@ -98,7 +98,7 @@ namespace MEKM3 {
                 // prüfe Export-Berechtigung
                 if (this.actualSoftwareUser!=null && this.actualSoftwareUser.IsAdmin==false 
                     && (
-                        this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Ansehen_Alarmzentrale, this.SelectedScopes)==false
+                        this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterView, this.SelectedScopes)==false
                         || this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Export_Alarmzentrale, this.SelectedScopes) == false
                         || this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.HideAlarmCauser, this.SelectedScopes) == false
                         )
@@ -106,14 +106,14 @@ namespace MEKM3 {
 
                     // Holding the view right in at least one selected scope allows a partial
                     // export after confirmation. Without it in any scope, the export is refused.
-                    if (this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.Ansehen_Alarmzentrale, this.SelectedScopes)) {
+                    if (this.actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.AlarmCenterView, this.SelectedScopes)) {
                         StringBuilder Nachtext = new StringBuilder();
 
                         Nachtext.AppendLine(Translate("NoViewRightForAll", "Sie haben keine ausreichende Berechtigung\num ALLE Daten zu exportieren!"));
                         Nachtext.AppendLine();
                         Nachtext.AppendLine(Translate("ListPartlyRights", "Folgende Rechte sind nicht oder nicht für ALLE Bereiche gegeben:"));
-                        if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Ansehen_Alarmzentrale, this.SelectedScopes) == false)
-                            Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.Ansehen_Alarmzentrale) + "</i></b>");
+                        if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterView, this.SelectedScopes) == false)
+                            Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.AlarmCenterView) + "</i></b>");
                         if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Export_Alarmzentrale, this.SelectedScopes) == false)
                             Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.Export_Alarmzentrale) + "</i></b>");
                         if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.HideAlarmCauser, this.SelectedScopes) == false)

@@ -180,7 +180,7 @@ namespace MEKM3
             {
                 if(actualSoftwareUser!=null && !actualSoftwareUser.
                     HasScopeRightForModul(SoftwareUser.ScopeRightNames.
-                    cdScopeName_SetHybridBatteryAge,ModulID))
+                    InfocenterSetHybridBatAge,ModulID))
                 {
                     frmInfoBox.ShowDialog(
                         this,Translate(
@@ -446,7 +446,7 @@ namespace MEKM3
 
             switch(ScopeRight)
             {
-            case SoftwareUser.ScopeRightNames.cdScopeName_ShowInfoCenterInfoLastUser:
+            case SoftwareUser.ScopeRightNames.InfocenterLastUserView:
             {
                 // Only the value 1 hides the data. Any other value falls through to OK.
                 if(logProhibitions.HideInfoLastUser==1)
@@ -455,7 +455,7 @@ namespace MEKM3
                 }
                 return HasRightTypes.OK;
             }
-            case SoftwareUser.ScopeRightNames.cdScopeName_ShowInfoCenterInfoLastCrash:
+            case SoftwareUser.ScopeRightNames.InfocenterLastCrashCauserView:
             {
                 if(logProhibitions.HideInfoLastCrash==1)
                 {
@@ -463,7 +463,7 @@ namespace MEKM3
                 }
                 return HasRightTypes.OK;
             }
-            case SoftwareUser.ScopeRightNames.cdScopeName_ShowInfoCenterInfoLastCrashReset:
+            case SoftwareUser.ScopeRightNames.InfocenterLastResetterView:
             {
                 if(logProhibitions.HideInfoLastCrashReset==1)
                 {

@@ -269,7 +269,7 @@ namespace MEKM3
                                             e.CellStyle.BackColor = MekmColors.AlarmWarning;
                                             e.CellStyle.SelectionBackColor = Color.Orange;
                                             break;
-                                        case DbAlarmLevel.Due:
+                                        case DbAlarmLevel.Alarm:
                                             e.CellStyle.BackColor = MekmColors.AlarmDue;
                                             e.CellStyle.SelectionBackColor = Color.DarkRed;
                                             break;
@@ -648,14 +648,14 @@ namespace MEKM3
                                 }
 
                                 // Change AlarmButton
-                                SetAlarmButtonVisible(SoftwareUser.ScopeRightNames.ModulInfo_HybridBatteryAge_AlarmButton, (RwDataGridViewImageTextBoxCell)row.Cells[e.ColumnIndex], modulId, true);
+                                SetAlarmButtonVisible(SoftwareUser.ScopeRightNames.InfocenterSetHybridBatAge, (RwDataGridViewImageTextBoxCell)row.Cells[e.ColumnIndex], modulId, true);
                             }
                             else
                             {
                                 e.Value = "";
 
                                 // Change AlarmButton
-                                SetAlarmButtonVisible(SoftwareUser.ScopeRightNames.ModulInfo_HybridBatteryAge_AlarmButton, (RwDataGridViewImageTextBoxCell)row.Cells[e.ColumnIndex], modulId, false);
+                                SetAlarmButtonVisible(SoftwareUser.ScopeRightNames.InfocenterSetHybridBatAge, (RwDataGridViewImageTextBoxCell)row.Cells[e.ColumnIndex], modulId, false);
                             }
 
                             // Set colors
@@ -1055,7 +1055,7 @@ namespace MEKM3
                         // Without a software right, or under data protection, a non-empty Guid is
                         // replaced by a placeholder icon Guid. An empty Guid stays empty, so "no
                         // user" still shows as empty.
-                        switch (HasRight(SoftwareUser.ScopeRightNames.InfoCenter_LastUserID_GuidLast, modulId))
+                        switch (HasRight(SoftwareUser.ScopeRightNames.InfocenterLastUserView, modulId))
                         {
                             case HasRightTypes.NoSwRight:
                                 if (e.Value.GetType() != typeof(Guid) || (Guid)e.Value != Guid.Empty)
@@ -1182,7 +1182,7 @@ namespace MEKM3
 
                     if (e.Value != null)
                     {
-                        switch (HasRight(SoftwareUser.ScopeRightNames.InfoCenter_LastCrashCauser_GuidLast, modulId))
+                        switch (HasRight(SoftwareUser.ScopeRightNames.InfocenterLastCrashCauserView, modulId))
                         {
                             case HasRightTypes.NoSwRight:
                                 if (e.Value.GetType() != typeof(Guid) || (Guid)e.Value != Guid.Empty)

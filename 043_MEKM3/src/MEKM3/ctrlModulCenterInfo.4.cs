@@ -238,7 +238,7 @@ namespace MEKM3 {
             return dgvCol;
         }
 
-        private DataGridViewTextBoxColumn AddReadonlyColumn(string Headertext, string DataPropertyName, string Name, RwSubMenues Menue, bool Visible, DataGridViewContentAlignment? Aligment = null, System.Drawing.Color? BackColor = null) {
+        private DataGridViewTextBoxColumn AddReadonlyColumn(string Headertext, string DataPropertyName, string Name, RwSubMenues Menue, bool Visible = true, DataGridViewContentAlignment? Aligment = null, System.Drawing.Color? BackColor = null) {
             DataGridViewTextBoxColumn dgvCol = new DataGridViewTextBoxColumn();
             // The name joins DataPropertyName and Name, so several columns can bind the same field
             // under distinct names. For "Serial" and "Copy" the name is "SerialCopy".

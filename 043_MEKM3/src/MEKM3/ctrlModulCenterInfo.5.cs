@@ -11,6 +11,7 @@ using static ValsaRa.MekmDsys;
 using MEKM3;
 using MekmSession;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;

@@ -537,18 +537,18 @@ namespace MEKM3
           case TreeTypes.ModulesTree:
             // Module scopes are used if any exist, otherwise the general scopes.
             if (SelectedModulRows.ModulScopes.Count > 0)
-              mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Report, SelectedModulRows.ModulScopes);
+              mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InfocenterView, SelectedModulRows.ModulScopes);
             else
-              mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Report, SelectedModulRows.Scopes);
+              mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InfocenterView, SelectedModulRows.Scopes);
             break;
           case TreeTypes.TreeTypeModulGroup:
-            mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Report);
+            mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InfocenterView);
             break;
           default:
             // Any other tree type throws.
             throw new Exception("TreeType not assigned or not possible");
         }
-        mayViewIndoorLocator = actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ViewIndoorLocator);
+        mayViewIndoorLocator = actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.IndoorLocatorView);
       }
     }
 

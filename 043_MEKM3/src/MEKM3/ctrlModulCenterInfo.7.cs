@@ -9,6 +9,7 @@ using IxleRia.RwDataGridView;
 
 using MekmTranslator;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MEKM3;
 using MEKM3;
 

@@ -375,10 +375,10 @@ namespace MEKM3
                     switch (TreeType)
                     {
                         case TreeTypes.ModulesTree:
-                            FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.Anlage_Zeigen, false);
+                            FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.ModulesView, false);
                             break;
                         case TreeTypes.LocationsTree:
-                            FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.Standorte_Zeigen, false);
+                            FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.LocationsView, false);
                             break;
                         default:
                             throw new Exception("TreeType not assigned or not possible");

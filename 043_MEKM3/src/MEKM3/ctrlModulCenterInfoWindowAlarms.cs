@@ -1276,7 +1276,7 @@ namespace MEKM3
                 case 19: if (CenterInfoRow.IsUvv20AlarmStateNull() == false) return (DbAlarmLevel)CenterInfoRow.Uvv20AlarmState; break;
             }
 
-            return DbAlarmLevel.None;
+            return DbAlarmLevel.Reset_NoAlarm;
         }
 
         /// <summary>
@@ -1321,7 +1321,7 @@ namespace MEKM3
                 case 9: if (CenterInfoRow.IsBtr10AlarmStateNull() == false) return (DbAlarmLevel)CenterInfoRow.Btr10AlarmState; break;
             }
 
-            return DbAlarmLevel.None;
+            return DbAlarmLevel.Reset_NoAlarm;
         }
 
         /// <summary>

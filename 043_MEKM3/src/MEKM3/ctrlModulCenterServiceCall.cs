@@ -1,6 +1,7 @@
 using ValsaRa;
 using MEKM3;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
@@ -1000,7 +1001,7 @@ namespace MEKM3
                             Guid ModulGuid = (Guid)row.Cells[colModulID.Index].Value;
                             if (!MayViewCreateUser.TryGetValue(ModulGuid, out bool usedFilter))
                             {
-                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ShowServiceCallCreateUser, ModulGuid);
+                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterCreateUserView, ModulGuid);
                                 MayViewCreateUser[ModulGuid] = usedFilter;
                             }
                             if (!usedFilter)
@@ -1020,7 +1021,7 @@ namespace MEKM3
                             Guid ModulGuid = (Guid)row.Cells[colModulID.Index].Value;
                             if (!MayViewWorkStartUser.TryGetValue(ModulGuid, out bool usedFilter))
                             {
-                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ShowServiceCallWorkStartUser, ModulGuid);
+                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterWorkStartUserView, ModulGuid);
                                 MayViewWorkStartUser[ModulGuid] = usedFilter;
                             }
                             if (!usedFilter)
@@ -1037,7 +1038,7 @@ namespace MEKM3
                             Guid ModulGuid = (Guid)row.Cells[colModulID.Index].Value;
                             if (!MayViewWorkEndUser.TryGetValue(ModulGuid, out bool usedFilter))
                             {
-                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ShowServiceCallWorkEndUser, ModulGuid);
+                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterWorkEndUserView, ModulGuid);
                                 MayViewWorkEndUser[ModulGuid] = usedFilter;
                             }
                             if (!usedFilter)
@@ -1054,7 +1055,7 @@ namespace MEKM3
                             Guid ModulGuid = (Guid)row.Cells[colModulID.Index].Value;
                             if (!MayViewCompleteUser.TryGetValue(ModulGuid, out bool usedFilter))
                             {
-                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ShowServiceCallCompleteUser, ModulGuid);
+                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterCompleteUserView, ModulGuid);
                                 MayViewCompleteUser[ModulGuid] = usedFilter;
                             }
                             if (!usedFilter)
@@ -1071,7 +1072,7 @@ namespace MEKM3
                             Guid ModulGuid = (Guid)row.Cells[colModulID.Index].Value;
                             if (!MayViewStornoUser.TryGetValue(ModulGuid, out bool usedFilter))
                             {
-                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ShowServiceCallStornoUser, ModulGuid);
+                                usedFilter = actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterStornoUserView, ModulGuid);
                                 MayViewStornoUser[ModulGuid] = usedFilter;
                             }
                             if (!usedFilter)
@@ -1193,7 +1194,7 @@ namespace MEKM3
                 // returns just those.
                 foreach (DataSetMekm3.ModulesRow row in SelectedModulRows)
                 {
-                    if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ShowServiceCalls, row.ModulID)) session.AddItemID(row.ModulID);
+                    if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterView, row.ModulID)) session.AddItemID(row.ModulID);
                 }
 
                 // The root selection is passed on only with full view rights.
@@ -1482,7 +1483,7 @@ namespace MEKM3
                 {
                     // Buttons are enabled when the right holds for at least one selected scope.
                     // The click handlers repeat the check per module.
-                    if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.DeleteServiceCall, this.SelectedModulScopes))
+                    if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ServiceCallCenterStorno, this.SelectedModulScopes))
                     {
                         this.btnDelete.Enabled = true;
                     }
@@ -1490,7 +1491,7 @@ namespace MEKM3
                     {
                         this.btnDelete.Enabled = false;
                     }
-                    if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.CloseServiceCall, this.SelectedModulScopes) ||
+                    if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, this.SelectedModulScopes) ||
                                                                                     actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, this.SelectedModulScopes))
                     {
                         this.btnComplete.Enabled = true;
@@ -1819,9 +1820,9 @@ namespace MEKM3
                 case ServiceCallStatesEnum.Working:
                 case ServiceCallStatesEnum.Finished:
                     // The right is checked for the row's module. Admins and a null user pass.
-                    if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.DeleteServiceCall, row.ModulID))
+                    if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterStorno, row.ModulID))
                     {
-                        frmInfoBoxRtf.ShowDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("RightMissing", "Sie haben nicht das erforderliche Bedienrecht {0}"), "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.DeleteServiceCall) + "</b></i>'"));
+                        frmInfoBoxRtf.ShowDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("RightMissing", "Sie haben nicht das erforderliche Bedienrecht {0}"), "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.ServiceCallCenterStorno) + "</b></i>'"));
                         return;
                     }
                     // Opens the same window as for details, with the last argument true.
@@ -1855,9 +1856,9 @@ namespace MEKM3
                     case ServiceCallStatesEnum.Working:
                         // Open states need CloseServiceCall plus an extra confirmation. Finished
                         // needs CloseServiceCallByCust.
-                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCall, ModulID))
+                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                         {
-                            frmInfoBoxRtf.ShowDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("RightMissing", "Sie haben nicht das erforderliche Bedienrecht {0}"), "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.CloseServiceCall) + "</b></i>'"));
+                            frmInfoBoxRtf.ShowDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("RightMissing", "Sie haben nicht das erforderliche Bedienrecht {0}"), "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete) + "</b></i>'"));
                             return;
                         }
                         if (frmQuestionBoxRtf.ShowYesCancelDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("OpenServiceCall", "Der ausgewählten Service-Call Auftrag {0} befindet sich nicht im Status {1}!"), Nr.ToString("00000"),  "'<i><b>" + TranslateEnum(ServiceCallStatesEnum.Finished) + "</b></i>'") + "\n\n" + base.Translate("CloseOpenServiceCall", "Wollen Sie den <b>offenen</b> Service-Call Auftrag jetzt trotzdem abschließen?"), frmQuestionBoxRtf.QuestionPictures.Error) == DialogResult.Yes)
@@ -1896,7 +1897,7 @@ namespace MEKM3
                         case ServiceCallStatesEnum.Read:
                         case ServiceCallStatesEnum.Working:
                             // schließen wie gefordert: user
-                            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCall, ModulID))
+                            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                             {
                                 RightMissingUser++;
                             }
@@ -1905,7 +1906,7 @@ namespace MEKM3
                         case ServiceCallStatesEnum.Finished:
                             // schließen wie gefordert cust
                             if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, ModulID) &&
-                                                                                            !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCall, ModulID))
+                                                                                            !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                             {
                                 RightMissingCust++;
                             }
@@ -1920,7 +1921,7 @@ namespace MEKM3
                 {
                     // The default text uses only {1}, the right's name. The count passed as {0}
                     // does not appear in it.
-                    Question = string.Format(base.Translate("NotAllRightsContinue", "Für mindestens einen der ausgewählten Service-Call Aufträge fehlt das Bedienrecht {1}!\n\nWollen Sie mit den übrigen Service-Call Aufträgen fortfahren?"), RightMissingUser, "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.CloseServiceCall) + "</b></i>'");
+                    Question = string.Format(base.Translate("NotAllRightsContinue", "Für mindestens einen der ausgewählten Service-Call Aufträge fehlt das Bedienrecht {1}!\n\nWollen Sie mit den übrigen Service-Call Aufträgen fortfahren?"), RightMissingUser, "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete) + "</b></i>'");
                     if (frmQuestionBoxRtf.ShowYesCancelDialog(this, btnComplete.ToolTipText, Question) != DialogResult.Yes) return;
                 }
                 if (RightMissingCust > 0)
@@ -1966,7 +1967,7 @@ namespace MEKM3
                         case ServiceCallStatesEnum.Read:
                         case ServiceCallStatesEnum.Working:
                             // schließen wie gefordert: user
-                            if ((actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCall, ModulID)) || odCount <= 0)
+                            if ((actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID)) || odCount <= 0)
                             {
                                 continue;
                             }
@@ -1974,7 +1975,7 @@ namespace MEKM3
                         case ServiceCallStatesEnum.Finished:
                             // schließen wie gefordert cust
                             if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, ModulID) &&
-                                                                                            !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCall, ModulID))
+                                                                                            !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                             {
                                 continue;
                             }
@@ -2453,11 +2454,11 @@ namespace MEKM3
             }
             else
             {
-                this.mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShowServiceCalls, this.SelectedModulScopes);
+                this.mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ServiceCallCenterView, this.SelectedModulScopes);
                 // Full rights imply partial rights. Partial rights need the right in at least one
                 // selected scope.
                 if (this.mayViewAll) this.mayViewPart = true;
-                else this.mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ShowServiceCalls, this.SelectedModulScopes);
+                else this.mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ServiceCallCenterView, this.SelectedModulScopes);
             }
 
             // The open details window is told about the new user so it can apply the new rights.

@@ -133,7 +133,7 @@ namespace MEKM3
                                         // A non-admin user needs the statistic right in every
                                         // scope from GetAllScopeIDs. A null user or an admin is
                                         // always allowed.
-                                        statisticActiveIsAllowed = softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.SRN_Statistic, Database.Dg.GetAllScopeIDs());
+                                        statisticActiveIsAllowed = softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.StatisticView, Database.Dg.GetAllScopeIDs());
                                 }
                                 else
                                 {
@@ -189,7 +189,7 @@ namespace MEKM3
                                 // user may enable statistics, if he has the right at allsites
                                 if ((softwareUser != null) && !softwareUser.IsAdmin)
                                 {
-                                        statisticActiveIsAllowed = softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.SRN_Statistic, Database.Dg.GetAllScopeIDs());
+                                        statisticActiveIsAllowed = softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.StatisticView, Database.Dg.GetAllScopeIDs());
                                 }
                                 else
                                 {
@@ -205,6 +205,16 @@ namespace MEKM3
                         // raises no event. This ensures the current page is always activated. The
                         // handler ignores sender and e, so null is accepted.
                         tabControl_SelectedIndexChanged(null, null);
+                }
+
+                private void btnStatistikActivate_Click(object sender, EventArgs e)
+                {
+                        using (frmStatisticActivate f = new frmStatisticActivate(Database))
+                        {
+                                f.ShowDialog(this);
+                        }
+                        // The notice page gives way once the dialog has switched statistics on.
+                        RefreshData(actualSoftwareUser, true);
                 }
 
                 private void tabControl_SelectedIndexChanged(object sender, EventArgs e)

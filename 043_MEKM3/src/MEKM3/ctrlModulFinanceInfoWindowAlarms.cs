@@ -333,7 +333,7 @@ namespace MEKM3
                     // enum, falls to the default and shows green.
                     switch ((DbAlarmLevel)financeInfoRow.FinanceMonthAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 
@@ -383,7 +383,7 @@ namespace MEKM3
 
                     switch ((DbAlarmLevel)financeInfoRow.FinanceTotalAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 
@@ -433,7 +433,7 @@ namespace MEKM3
 
                     switch ((DbAlarmLevel)financeInfoRow.FinanceAvgAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 
@@ -483,7 +483,7 @@ namespace MEKM3
 
                     switch ((DbAlarmLevel)financeInfoRow.FinanceMonthBtrAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 
@@ -533,7 +533,7 @@ namespace MEKM3
 
                     switch ((DbAlarmLevel)financeInfoRow.FinanceAvgBtrAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 
@@ -583,7 +583,7 @@ namespace MEKM3
 
                     switch ((DbAlarmLevel)financeInfoRow.FinanceMonthEffAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 
@@ -633,7 +633,7 @@ namespace MEKM3
 
                     switch ((DbAlarmLevel)financeInfoRow.FinanceAvgEffAlarmState)
                     {
-                        case DbAlarmLevel.Notice:
+                        case DbAlarmLevel.Warning:
                             {
                                 this.SetWarningBackStyle(AlarmLine);
 

@@ -86,9 +86,9 @@ namespace MEKM3
 
 		private const int StateDisabledSubInheritedChecked = 12;
 
-		private SoftwareUser.ScopeRightNames ViewRight = SoftwareUser.ScopeRightNames.ScopeModulGroupView;
+		private SoftwareUser.ScopeRightNames ViewRight = SoftwareUser.ScopeRightNames.ModulesView;
 
-		private SoftwareUser.ScopeRightNames EditDrivingRight = SoftwareUser.ScopeRightNames.ScopeModulGroupEditDrivingRights;
+		private SoftwareUser.ScopeRightNames EditDrivingRight = SoftwareUser.ScopeRightNames.ModulesEditDrivingRights;
 
 		private List<DataSetMekm3.nmModulgroupUsergroupRow> RedundantRights = new List<DataSetMekm3.nmModulgroupUsergroupRow>();
 
@@ -216,14 +216,14 @@ namespace MEKM3
 				// chosen here once.
 				if (BatteryMode)
 				{
-					ViewRight = SoftwareUser.ScopeRightNames.ScopeModulGroupViewBatteries;
-					EditDrivingRight = SoftwareUser.ScopeRightNames.ScopeModulGroupEditBatteryRights;
+					ViewRight = SoftwareUser.ScopeRightNames.BatteryView;
+					EditDrivingRight = SoftwareUser.ScopeRightNames.ModulesEditBatteryRights;
 					nmTable = MekmDt.Tables.nmModulgroupUsergroupBatteries;
 				}
 				else
 				{
-					ViewRight = SoftwareUser.ScopeRightNames.ScopeModulGroupView;
-					EditDrivingRight = SoftwareUser.ScopeRightNames.ScopeModulGroupEditDrivingRights;
+					ViewRight = SoftwareUser.ScopeRightNames.ModulesView;
+					EditDrivingRight = SoftwareUser.ScopeRightNames.ModulesEditDrivingRights;
 					nmTable = MekmDt.Tables.nmModulgroupUsergroup;
 				}
 				base.Init(Database, softwareUser);
@@ -1206,7 +1206,7 @@ namespace MEKM3
 			}
 			else
 			{
-				isEditEnabled = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ScopeModulGroupEdit, SelectedModulRows.Scopes) && !MekmGlobalSettings.GlobalSettings.ctrlModulGroupRights_ReadOnly;
+				isEditEnabled = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesEdit, SelectedModulRows.Scopes) && !MekmGlobalSettings.GlobalSettings.ctrlModulGroupRights_ReadOnly;
 			}
 		}
 

@@ -258,6 +258,31 @@ namespace MEKM3
 
     #region Initialisierung / Update
 
+    /// <summary>
+    /// New or changed log entries (DxLog, Log) or modules reload the shown log; a changed profile
+    /// redraws the actions with its images. The notify client calls from its own thread, so the
+    /// timers are started on the UI thread.
+    /// </summary>
+    private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+    {
+      if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+        return;
+      bool data = e.ChangedTables == null || e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog)
+        || e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) || e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul);
+      bool profile = e.ChangedTables != null && e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedProfile);
+      if (!(data || profile) || IsDisposed || !IsHandleCreated)
+        return;
+      BeginInvoke((MethodInvoker)delegate
+      {
+        if (IsDisposed)
+          return;
+        if (data)
+          tmrRefreshDataAll.Start();
+        if (profile)
+          tmrRefreshProfile.Start();
+      });
+    }
+
     private void tmrRefreshDataAll_Tick(object sender, EventArgs e)
     {
       tmrRefreshDataAll.Stop();
@@ -430,7 +455,7 @@ namespace MEKM3
           e.PaintBackground(e.ClipBounds, false);
           // State bars are drawn only when HasAnyRight returns the zero value of HasRightTypes.
           // Otherwise only the background is painted, hiding the value.
-          if (HasAnyRight(SoftwareUser.ScopeRightNames.ViewColumnLogActionBottom, FormattingScopeIDs) == 0 && e.Value != null && e.Value.GetType() == typeof(bool))
+          if (HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == 0 && e.Value != null && e.Value.GetType() == typeof(bool))
           {
             if ((bool)e.Value == false)
             {
@@ -447,7 +472,7 @@ namespace MEKM3
         if (!GlobalVersion.LightMode && e.ColumnIndex == colCrashMode.Index)
         {
           e.PaintBackground(e.ClipBounds, false);
-          if (HasAnyRight(SoftwareUser.ScopeRightNames.ViewColumnLogActionBottom, FormattingScopeIDs) == 0 && e.Value != null && e.Value.GetType() == typeof(byte))
+          if (HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == 0 && e.Value != null && e.Value.GetType() == typeof(byte))
           {
             // 0 and 1 have their own look, and every other byte value is drawn as an active crash.
             // The tooltip, however, names only 0, 1 and 2.
@@ -478,7 +503,7 @@ namespace MEKM3
         if (e.ColumnIndex == colAlarmState.Index)
         {
           e.PaintBackground(e.ClipBounds, false);
-          if (HasAnyRight(SoftwareUser.ScopeRightNames.ViewColumnLogActionBottom, FormattingScopeIDs) == 0 && e.Value != null && e.Value.GetType() == typeof(int))
+          if (HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == 0 && e.Value != null && e.Value.GetType() == typeof(int))
           {
             int alarmState = (int)e.Value;
             //Garagenmodus
@@ -801,7 +826,7 @@ namespace MEKM3
 
       switch (ScopeRight)
       {
-        case SoftwareUser.ScopeRightNames.ViewColumnLogActionTop:
+        case SoftwareUser.ScopeRightNames.LogTimeView:
           //setzt nur das Panel und einige Spalten im DGV "gastmodus"
           if (this.logProhibitions.HideLogTime == 1)
           {
@@ -812,7 +837,7 @@ namespace MEKM3
             return HasRightTypes.OK;
           }
 
-        case SoftwareUser.ScopeRightNames.ViewColumnLogActionBottom:
+        case SoftwareUser.ScopeRightNames.LogActionView:
           if (this.logProhibitions.HideLogAction == 1)
           {
             return HasRightTypes.Dataprotection;
@@ -822,7 +847,7 @@ namespace MEKM3
             return HasRightTypes.OK;
           }
 
-        case SoftwareUser.ScopeRightNames.ViewColumnDuration:
+        case SoftwareUser.ScopeRightNames.LogDurationView:
           if (this.logProhibitions.HideDuration == 1)
           {
             return HasRightTypes.Dataprotection;
@@ -832,7 +857,7 @@ namespace MEKM3
             return HasRightTypes.OK;
           }
           
-        case SoftwareUser.ScopeRightNames.ViewColumnShift:
+        case SoftwareUser.ScopeRightNames.LogUserView:
           if (this.logProhibitions.HideUserID == 1)
           {
             return HasRightTypes.Dataprotection;
@@ -842,7 +867,7 @@ namespace MEKM3
             return HasRightTypes.OK;
           }
           
-        case SoftwareUser.ScopeRightNames.ViewColumnIpNumber:
+        case SoftwareUser.ScopeRightNames.LogPKView:
           if (this.logProhibitions.HidePkNumber == 1)
           {
             return HasRightTypes.Dataprotection;
@@ -866,7 +891,7 @@ namespace MEKM3
             return HasRightTypes.OK;
           }
 
-        case SoftwareUser.ScopeRightNames.ViewColumnCommentText:
+        case SoftwareUser.ScopeRightNames.LogCommentView:
           if (this.logProhibitions.HideComment == 1)
           {
             return HasRightTypes.Dataprotection;
@@ -876,7 +901,7 @@ namespace MEKM3
             return HasRightTypes.OK;
           }
 
-        case SoftwareUser.ScopeRightNames.ViewCommentButton:
+        case SoftwareUser.ScopeRightNames.LogCommentEdit:
           if (this.logProhibitions.HideComment == 1)
           {
             return HasRightTypes.Dataprotection;
@@ -912,22 +937,22 @@ namespace MEKM3
 
       switch (ScopeRight)
       {
-        case SoftwareUser.ScopeRightNames.ViewColumnLogActionTop:
+        case SoftwareUser.ScopeRightNames.LogTimeView:
           return this.logProhibitions.HideLogTime == 0;
-        case SoftwareUser.ScopeRightNames.ViewColumnLogActionBottom:
+        case SoftwareUser.ScopeRightNames.LogActionView:
           return this.logProhibitions.HideLogAction == 0;
-        case SoftwareUser.ScopeRightNames.ViewColumnDuration:
+        case SoftwareUser.ScopeRightNames.LogDurationView:
           return this.logProhibitions.HideDuration == 0;
-        case SoftwareUser.ScopeRightNames.ViewColumnShift:
+        case SoftwareUser.ScopeRightNames.LogUserView:
           return this.logProhibitions.HideUserID == 0;
-        case SoftwareUser.ScopeRightNames.ViewColumnIpNumber:
+        case SoftwareUser.ScopeRightNames.LogPKView:
           return this.logProhibitions.HidePkNumber == 0;
         case SoftwareUser.ScopeRightNames.ViewColumnComment:
           // Once past the rights and token checks, view-name mode never grants the comment column.
           return false;
-        case SoftwareUser.ScopeRightNames.ViewColumnCommentText:
+        case SoftwareUser.ScopeRightNames.LogCommentView:
           return this.logProhibitions.HideComment == 0;
-        case SoftwareUser.ScopeRightNames.ViewCommentButton:
+        case SoftwareUser.ScopeRightNames.LogCommentEdit:
           return this.logProhibitions.HideComment == 0;
         default:
           return true;

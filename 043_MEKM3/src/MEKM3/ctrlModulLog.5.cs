@@ -83,7 +83,7 @@ namespace MEKM3
 
         // Only NoSwRight and Dataprotection hide the time. Any other result falls through to
         // normal display.
-        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogDataTime, FormattingScopeIDs)) {
+        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogTimeView, FormattingScopeIDs)) {
           case HasRightTypes.NoSwRight: {
               e.Value = CommonTranslations.DisplayLocked;
               e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -195,7 +195,7 @@ namespace MEKM3
       // colLogAction
       if (e.ColumnIndex == colLogAction.Index) {
         if (e.Value != null) {
-          switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogAction, FormattingScopeIDs)) {
+          switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
             case HasRightTypes.NoSwRight: {
                 // When the right is missing, the action is swapped for a placeholder action code,
                 // so the cell shows that code instead of the real action.
@@ -272,7 +272,7 @@ namespace MEKM3
           return;
         }
 
-        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogAction, FormattingScopeIDs)) {
+        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
           case HasRightTypes.HasRight:
             // The Int16 is read as unsigned, so a stored -1 shows as 65535. The level dots from
             // FormatLevel go in front, for example level 2 and size 40 give "●● 40".
@@ -296,7 +296,7 @@ namespace MEKM3
           return;
         }
 
-        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogAction, FormattingScopeIDs)) {
+        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
           case HasRightTypes.HasRight:
             e.Value = FormatLevel(r.Cells[colMicLevel.Index].Value) + ((UInt16)(Int16)e.Value).ToString();
             e.FormattingApplied = true;
@@ -346,7 +346,7 @@ namespace MEKM3
             // For access actions the duration is raw milliseconds and uses the LogAction right,
             // not LogDuration.
             case LogActions.AccessChangingOffline: {
-                switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogAction, FormattingScopeIDs)) {
+                switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
                   case HasRightTypes.HasRight:
                     e.Value = e.Value.ToString() + " ms";
                     e.FormattingApplied = true;
@@ -368,7 +368,7 @@ namespace MEKM3
           return;
         }
 
-        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogDuration, FormattingScopeIDs)) {
+        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogDurationView, FormattingScopeIDs)) {
           case HasRightTypes.NoSwRight: {
               e.Value = CommonTranslations.DisplayLocked;
               e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -508,7 +508,7 @@ namespace MEKM3
         }
 
 
-        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogDuration, FormattingScopeIDs)) {
+        switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogDurationView, FormattingScopeIDs)) {
           case HasRightTypes.NoSwRight: {
               e.Value = CommonTranslations.DisplayLocked;
               e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -606,7 +606,7 @@ namespace MEKM3
             case LogActions.BatteryAlrReset: //     138,
               // For these actions the user column is decided by the LogUser right directly. Rights
               // switched off, no current user, or an admin all show the value.
-              if (!Database.Dg.SoftwareRightsActive || actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.LogUser, FormattingScopeIDs)) {
+              if (!Database.Dg.SoftwareRightsActive || actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.LogUserView, FormattingScopeIDs)) {
                 e.CellStyle.ForeColor = SystemColors.WindowText;
                 e.CellStyle.SelectionForeColor = SystemColors.WindowText;
               } else {
@@ -617,7 +617,7 @@ namespace MEKM3
               break;
             default:
               // Only NoSwRight locks the value here. Dataprotection still shows the user ID.
-              if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogUserID, FormattingScopeIDs) == HasRightTypes.NoSwRight) {
+              if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogUserView, FormattingScopeIDs) == HasRightTypes.NoSwRight) {
                 e.Value = MekmGuids.GuidLockedIcon;
                 e.CellStyle.ForeColor = SystemColors.GrayText;
                 e.CellStyle.SelectionForeColor = SystemColors.GrayText;
@@ -641,7 +641,7 @@ namespace MEKM3
       // This column may not exist, so the null check must come before .Index is read.
       if (colPkNumber != null && e.ColumnIndex == colPkNumber.Index) {
         if (e.Value != null) {
-          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogPkNumber, FormattingScopeIDs) == HasRightTypes.NoSwRight) {
+          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogPKView, FormattingScopeIDs) == HasRightTypes.NoSwRight) {
             e.Value = MekmGuids.GuidLockedIcon;
             e.CellStyle.ForeColor = SystemColors.GrayText;
             e.CellStyle.SelectionForeColor = SystemColors.GrayText;
@@ -663,7 +663,7 @@ namespace MEKM3
         if (e.Value != null && e.Value.GetType() == typeof(Byte) && (Byte)e.Value != 0) {
           // A non-zero image count is replaced by 255 when the user lacks the export right. A
           // count of 0 is left as it is.
-          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogImageExport, FormattingScopeIDs) != HasRightTypes.HasRight) {
+          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogExport, FormattingScopeIDs) != HasRightTypes.HasRight) {
             e.Value = (Byte)255;
             e.FormattingApplied = true;
           }
@@ -675,7 +675,7 @@ namespace MEKM3
           // ReadOnly is set again on every paint, so editability follows the current rights for
           // each row.
           DataGridViewTextBoxCell __cell = r.Cells[e.ColumnIndex] as DataGridViewTextBoxCell;
-          switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogComment, FormattingScopeIDs)) {
+          switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogCommentView, FormattingScopeIDs)) {
             case HasRightTypes.NoSwRight: {
                 e.Value = CommonTranslations.DisplayLocked;
                 e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -696,7 +696,7 @@ namespace MEKM3
 
           // Reading comments needs LogComment, and editing needs LogChangedComment as well.
           // Without it the text is shown grey and read-only.
-          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogChangedComment, FormattingScopeIDs) == HasRightTypes.HasRight) {
+          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogCommentEdit, FormattingScopeIDs) == HasRightTypes.HasRight) {
             e.CellStyle.ForeColor = SystemColors.WindowText;
             e.CellStyle.SelectionForeColor = SystemColors.WindowText;
             __cell.ReadOnly = false;

@@ -133,7 +133,7 @@ namespace MEKM3
                 {
                     if (modulRow.ModulType != (byte)ModulTypes.LegacyNoEasyKey)
                     {
-                        if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.DxLogView, modulRow.ModulID))
+                        if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.LogView, modulRow.ModulID))
                             session.AddItemID(modulRow.ModulID);
                     }
                 }

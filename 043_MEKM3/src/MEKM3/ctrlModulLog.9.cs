@@ -357,6 +357,126 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// Selects and shows the log entry with that log number (and memory position, if given),
+        /// or without a log number the entry nearest to that time. Rows not loaded yet are
+        /// loaded page by page until the entry is found or the log is exhausted.
+        /// </summary>
+        internal void ScrollTo(DateTime LogTime, int MemPos, long LogNr)
+        {
+            if (LogNr < 0 && LogTime == Globals.NullDate)
+                return;
+            Cursor BackupCursor = Cursor.Current;
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                int ndx = FindScrollToRow(LogTime, MemPos, LogNr);
+                while (ndx < 0 && dtLog.Rows.Count < dgvData.RowCount)
+                {
+                    if (Preload() == 0)
+                        break;
+                    ndx = FindScrollToRow(LogTime, MemPos, LogNr);
+                }
+                // Without a log number the nearest time is taken once everything is loaded.
+                if (ndx < 0 && LogNr < 0)
+                    ndx = FindNearestLogTimeRow(LogTime);
+                if (ndx < 0 || ndx >= dgvData.RowCount)
+                    return;
+
+                dgvData.ClearSelection();
+                dgvData.Rows[ndx].Selected = true;
+                // Keeps the window from scrolling past the end, as RefreshData does.
+                if ((ndx + dgvData.DisplayedRowCount(false)) < dgvData.Rows.Count)
+                    dgvData.FirstDisplayedScrollingRowIndex = ndx;
+                else
+                    dgvData.FirstDisplayedScrollingRowIndex = Math.Max(0, dgvData.Rows.Count - dgvData.DisplayedRowCount(false));
+            }
+            finally
+            {
+                Cursor.Current = BackupCursor;
+            }
+        }
+
+        /// <summary>
+        /// Shows the log of that module at that time: as pending target for the next activation
+        /// (see the end of the activation), or at once when the log of just that module is shown.
+        /// </summary>
+        internal void GotoLogTime(Guid ModulID, DateTime LogTime)
+        {
+            if (Activated && session != null && session.IDs.Count == 1 && session.IDs[0] == ModulID)
+            {
+                ScrollTo(LogTime, -1, -1);
+                return;
+            }
+            ScrollToModulID = ModulID;
+            ScrollToLogTime = LogTime;
+            ScrollToMemPos = -1;
+            ScrollToLogNr = -1;
+        }
+
+        /// <summary>
+        /// The row index of the entry in the loaded rows, or -1. With a log number it must match
+        /// (and the memory position too when one is given); without one the time must match.
+        /// </summary>
+        private int FindScrollToRow(DateTime LogTime, int MemPos, long LogNr)
+        {
+            for (int i = 0; i < dtLog.DefaultView.Count; i++)
+            {
+                System.Data.DataRowView row = dtLog.DefaultView[i];
+                if (LogNr >= 0)
+                {
+                    object nr = row[colLogNr.DataPropertyName];
+                    if (nr == null || nr == DBNull.Value || Convert.ToInt64(nr) != LogNr)
+                        continue;
+                    object pos = row[colMemPos.DataPropertyName];
+                    if (MemPos >= 0 && pos != null && pos != DBNull.Value && Convert.ToInt32(pos) != MemPos)
+                        continue;
+                    return i;
+                }
+                object time = row[colLogTime.DataPropertyName];
+                if (time is DateTime && (DateTime)time == LogTime)
+                    return i;
+            }
+            return -1;
+        }
+
+        private int FindNearestLogTimeRow(DateTime LogTime)
+        {
+            int best = -1;
+            TimeSpan bestDiff = TimeSpan.MaxValue;
+            for (int i = 0; i < dtLog.DefaultView.Count; i++)
+            {
+                object time = dtLog.DefaultView[i][colLogTime.DataPropertyName];
+                if (!(time is DateTime))
+                    continue;
+                TimeSpan diff = ((DateTime)time - LogTime).Duration();
+                if (diff < bestDiff)
+                {
+                    bestDiff = diff;
+                    best = i;
+                }
+            }
+            return best;
+        }
+
+        /// <summary>
+        /// Keeps the wait panel and the filter panel centred over the grid. Also called directly
+        /// with null arguments after either panel was shown.
+        /// </summary>
+        private void dgvData_SizeChanged(object sender, EventArgs e)
+        {
+            if (groupPleaseWait.Visible)
+            {
+                groupPleaseWait.Location = new System.Drawing.Point(dgvData.Left + Math.Max(0, (dgvData.Width - groupPleaseWait.Width) / 2),
+                    dgvData.Top + Math.Max(0, (dgvData.Height - groupPleaseWait.Height) / 2));
+            }
+            if (panelFilter.Visible)
+            {
+                panelFilter.Location = new System.Drawing.Point(dgvData.Left + Math.Max(0, (dgvData.Width - panelFilter.Width) / 2),
+                    dgvData.Top + Math.Max(0, (dgvData.Height - panelFilter.Height) / 2));
+            }
+        }
+
+        /// <summary>
         /// Scrolling the hit row out of view, or losing its selection, ends search mode and
         /// restores the normal colours.
         /// </summary>
@@ -599,7 +719,7 @@ namespace MEKM3
             if (actualSoftwareUser != null
                 && actualSoftwareUser.IsAdmin == false
                 && actualSoftwareUser.HasScopeRightForAllScopes
-                (SoftwareUser.ScopeRightNames.modulLogCorrigate, SelectedModulScopes) == false)
+                (SoftwareUser.ScopeRightNames.LogDelete, SelectedModulScopes) == false)
             {
                 IsAdmin = false;
             }
@@ -656,7 +776,7 @@ namespace MEKM3
             if (actualSoftwareUser != null
                 && actualSoftwareUser.IsAdmin == false
                 && actualSoftwareUser.HasScopeRightForAllScopes
-                (SoftwareUser.ScopeRightNames.modulLogCorrigate, SelectedModulScopes) == false)
+                (SoftwareUser.ScopeRightNames.LogDelete, SelectedModulScopes) == false)
             {
                 IsAdmin = false;
             }
@@ -744,7 +864,7 @@ namespace MEKM3
                 return;
             }
 
-            mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.modulLogView, SelectedModulScopes);
+            mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LogView, SelectedModulScopes);
             // The view right in all scopes implies partial view. Otherwise partial view needs the
             // right in at least one scope.
             if (mayViewAll == true)
@@ -753,10 +873,10 @@ namespace MEKM3
             }
             else
             {
-                mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.modulLogView, SelectedModulScopes);
+                mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.LogView, SelectedModulScopes);
             }
             // Deleting requires the correction right in every selected scope.
-            this.mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.modulLogCorrigate, SelectedModulScopes);
+            this.mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.LogDelete, SelectedModulScopes);
         }
 
         private void InvisibleTab_SelectedIndexChanged(object sender, EventArgs e)

@@ -440,8 +440,8 @@ namespace MEKM3
         private bool Updating = false;
         private bool batteryMode = false;
         private bool treeViewBeginUpdateRunning = false;
-		private SoftwareUser.ScopeRightNames RightName = SoftwareUser.ScopeRightNames.DrivingRightsSas;
-		private SoftwareUser.ScopeRightNames ScopeRightName = SoftwareUser.ScopeRightNames.UsersAndRights;
+		private SoftwareUser.ScopeRightNames RightName = SoftwareUser.ScopeRightNames.ModulesEditDrivingRights;
+		private SoftwareUser.ScopeRightNames ScopeRightName = SoftwareUser.ScopeRightNames.UsersView;
 		public event System.EventHandler DataAdded;
 		private static IxleRia.RwTreeViews.BitmapCursorEx dragBitmapCursor = null;
         private DateTime LastNmModulUserUpdate = Globals.NullDate;
@@ -478,8 +478,8 @@ namespace MEKM3
                 // tree names and whether the name toggle shows.
                 if (BatteryMode)
                 {
-                    this.RightName = SoftwareUser.ScopeRightNames.BatteryDrivingRights;
-                    this.ScopeRightName = SoftwareUser.ScopeRightNames.BatteryGroupsAndRights;
+                    this.RightName = SoftwareUser.ScopeRightNames.ModulesEditBatteryRights;
+                    this.ScopeRightName = SoftwareUser.ScopeRightNames.BatteryView;
                     this.tvUserMembers.Name = "tvBatteryMembers";
                     this.tvUserNotMembers.Name = "tvBatteryNotMembers";
 
@@ -487,8 +487,8 @@ namespace MEKM3
                 }
                 else
                 {
-                    this.RightName = SoftwareUser.ScopeRightNames.DrivingRightsSas;
-                    this.ScopeRightName = SoftwareUser.ScopeRightNames.UsersAndRights;
+                    this.RightName = SoftwareUser.ScopeRightNames.ModulesEditDrivingRights;
+                    this.ScopeRightName = SoftwareUser.ScopeRightNames.UsersView;
                     this.tvUserMembers.Name = "tvUserMembers";
                     this.tvUserNotMembers.Name = "tvUserNotMembers";
 
@@ -916,7 +916,7 @@ namespace MEKM3
 						}
 					else if (!(this.actualSoftwareUser == null
 						|| this.actualSoftwareUser.IsAdmin
-						|| this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Users)))
+						|| this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersView)))
 						{
 						TreeNodeCurrent.Remove();
 						}
@@ -936,7 +936,7 @@ namespace MEKM3
                         {
                         this.RemoveScopes(node.Nodes[i], GroupNodesQuickSearch);
                         }
-                    if (this.actualSoftwareUser != null && this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Users, (Guid)node.Tag) == false)
+                    if (this.actualSoftwareUser != null && this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersView, (Guid)node.Tag) == false)
                         {
                         // The root itself is never removed. Nulling its entry hides the groups
                         // directly below it, and also users whose groups are not in the map,

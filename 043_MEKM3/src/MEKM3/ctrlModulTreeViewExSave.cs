@@ -609,7 +609,7 @@ namespace MEKM3
 
                 Guid scope = node.Tag == null ? Guid.Empty : ((TreeNodeEx)node.Tag).Guid;
 
-                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightNames.ScopeAccess, scope))
+                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightNames.ModulesView, scope))
                 {
                     // A scope without access is removed only when it has no visible child scopes
                     // left; otherwise it stays as a container for the scopes below it.
@@ -725,7 +725,7 @@ namespace MEKM3
                         // The parent group does not exist in the tree. Users without access to all
                         // scopes lose the group altogether; otherwise it is kept at root level and
                         // its parent is reset.
-                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightNames.ScopeAccess))
+                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightNames.ModulesView))
                         {
                             node.Remove();
                         }

@@ -86,7 +86,7 @@ namespace MEKM3
 
             // The clipboard timer runs only for users with the configuration right. The direct
             // tick call updates the button at once instead of after the first 1000 ms interval.
-            if (softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Configuration))
+            if (softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung))
             {
                 tmrClipboard_Tick(null, null);
                 tmrClipboard.Start();
@@ -205,7 +205,7 @@ namespace MEKM3
                                         break;
                                 }
                             }
-                            if (actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Configuration))
+                            if (actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung))
                             {
                                 // Visible is set only with the configuration right, but Enabled is
                                 // set in either case.

@@ -891,7 +891,7 @@ namespace MEKM3
             {
                 // MayView 0 takes every selected battery. Otherwise only users covered by the
                 // StatisticLayer24 scope right are taken.
-                if ((int)statToolBar.MayView == 0 || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StatisticLayer24, row.UserID))
+                if ((int)statToolBar.MayView == 0 || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StatisticForBatteries, row.UserID))
                 {
                     BatteryNrs.Add(row.UserNr);
                     Database.Dx.taDxNmSessionInt.Insert(Session, row.UserNr);

@@ -855,7 +855,7 @@ namespace MEKM3
             Database.Dx.taDxNmSessionInt.ClearSession(Session);
             foreach(DataSetMekm3.UsersRow User in SelectedUserRows)
             {
-                if ((statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing) || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.ViewBattery, User.UserID))
+                if ((statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing) || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StatisticForBatteries, User.UserID))
                 {
                     BatteryNrs.Add(User.UserNr);
                     Database.Dx.taDxNmSessionInt.Insert(Session, User.UserNr);

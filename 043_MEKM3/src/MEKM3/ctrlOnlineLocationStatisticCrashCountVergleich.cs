@@ -693,7 +693,7 @@ namespace MEKM3 {
                 return;
             } // END IF
             // Fills the location session for the current user, then does a full reload.
-            FillSession(LocationSession, actualSoftwareUser, new SoftwareUser.ScopeRightNames?(SoftwareUser.ScopeRightNames.ReadEdvAttendanceStatisticAll), false);
+            FillSession(LocationSession, actualSoftwareUser, new SoftwareUser.ScopeRightNames?(SoftwareUser.ScopeRightNames.StatisticForLocations), false);
             this.RefreshData(true);
         }
         private void zoomchart_LayoutChanged(object sender, EventArgs e) {

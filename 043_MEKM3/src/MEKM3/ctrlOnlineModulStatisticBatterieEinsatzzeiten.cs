@@ -1188,7 +1188,7 @@ namespace MEKM3
             // empty.
             foreach (DataSetMekm3.ModulesRow mr in SelectedModulRows)
             {
-                if ((statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAllModulBatteries) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ViewModulStatisticByUser, mr.ModulID)))
+                if ((statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAllModulBatteries) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, mr.ModulID)))
                 {
                     ModulSession.AddItemNr(mr.ModulNr);
                 }
@@ -1199,11 +1199,11 @@ namespace MEKM3
             // empty and are not filtered later. Everyone else gets the batteries of each scope
             // where they hold that right. With no such scope the session stays empty, and every
             // row is removed after loading.
-            if ((actualSoftwareUser != null) && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AllowViewAllUsersStatistic))
+            if ((actualSoftwareUser != null) && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForUsers))
             {
                 foreach (Guid scopeid in Database.Dg.GetAllScopeIDs())
                 {
-                    if (actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AllowViewAllUsersStatistic, scopeid))
+                    if (actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForUsers, scopeid))
                     {
                         BatterySession.AddUsersFromThisScopeOnly(scopeid);
                     }
@@ -1680,7 +1680,7 @@ namespace MEKM3
                         // Same condition as when BatterySession was filled, so rows are only
                         // removed when that session was built. Deleted rows drop out of
                         // DefaultView, which both the grid and the chart handlers read.
-                        if ((actualSoftwareUser != null) && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AllowViewAllUsersStatistic))
+                        if ((actualSoftwareUser != null) && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForUsers))
                         {
                             foreach (DataSetDstatView.StatLog24Modul_BatteryWorkingTimeRow row in dtStatLog24Modul_BatteryWorkingTime.Rows)
                             {

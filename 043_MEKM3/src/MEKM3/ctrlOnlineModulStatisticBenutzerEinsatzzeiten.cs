@@ -1155,7 +1155,7 @@ namespace MEKM3
             foreach (DataSetMekm3.ModulesRow m in SelectedModulRows)
             {
                 if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAll || 
-                    actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.OnlineStatisticsUserWorkingTimes, m.ModulID))
+                    actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, m.ModulID))
                 {
                     ModulSession.AddItemNr(m.ModulNr);
                 }
@@ -1163,12 +1163,12 @@ namespace MEKM3
             UserSession.ClearSession();
             // Users without rights for all scopes only see users of the scopes they hold the
             // user-statistics right for. RefreshData(bool) later deletes every other row.
-            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticsUserProfile))
+            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForUsers))
             {
                 var allScopeIDs = Database.Dg.GetAllScopeIDs();
                 foreach (var scopeID in allScopeIDs)
                 {
-                    if (actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticsUserProfile, scopeID))
+                    if (actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForUsers, scopeID))
                     {
                         UserSession.AddUsersFromThisScopeOnly(scopeID);
                     }                    
@@ -1631,7 +1631,7 @@ namespace MEKM3
 
                         int removed = 0;
 
-                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticsUserProfile))
+                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForUsers))
                         {
                             foreach (DataSetDstatView.StatLog24Modul_UserWorkingTimeRow row in dtStatLog24Modul_UserWorkingTime.Rows)
                             {

@@ -650,7 +650,7 @@ namespace MEKM3
             {
                 if (r.ModulType != 255 &&
                     (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAll ||
-                     actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.Modul_EE_M3_KPISTAT, r.ModulID)))
+                     actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, r.ModulID)))
                 {
                     ModulNrs.Add(r.ModulNr);
                     Database.Dx.taDxNmSessionInt.Insert(Session, r.ModulNr);

@@ -1553,7 +1553,7 @@ namespace MEKM3
                 // skipped when MayView is 0.
                 if (modul.ModulType != MekmDevices.MekmModulTypes.BLS)
                 {
-                    if ((statToolBar.MayView == 0) || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatLog24ModulCompare, modul.ModulID))
+                    if ((statToolBar.MayView == 0) || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, modul.ModulID))
                     {
                         ModulNrs.Add(modul.ModulNr);
                         Database.Dx.taDxNmSessionInt.Insert(Session, modul.ModulNr);

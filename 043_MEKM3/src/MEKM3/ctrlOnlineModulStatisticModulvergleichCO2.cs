@@ -1321,7 +1321,7 @@ namespace MEKM3
             {
                 if (Row.ModulType != (byte)ModulData.ModulTypes.Hygienemanagement)
                 {
-                    if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ViewOnlineModuleStat, Row.ModulID))
+                    if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, Row.ModulID))
                     {
                         ModulNrs.Add(Row.ModulNr);
                         Database.Dx.taDxNmSessionInt.Insert(Session, Row.ModulNr);

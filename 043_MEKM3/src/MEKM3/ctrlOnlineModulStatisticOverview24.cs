@@ -105,7 +105,7 @@ namespace MEKM3
                 if (r_Modul.ModulType == MekmModulType.MachineAuto) continue;
                 // In the "Mine" view, modules the user has no statistic scope right for are left
                 // out.
-                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.MayView_D.Mine && actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ModulStatisticToolBar_N, r_Modul.ModulID) == false) continue;
+                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.MayView_D.Mine && actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, r_Modul.ModulID) == false) continue;
                 Database.Dx.taDxNmSessionInt.Insert(Session, r_Modul.ModulNr);
             }
             Database.DstatView.taStatLog15Overview24.Fill(dtStatLog15Overview24, Session, statToolBar.RangeFrom_dq, statToolBar.RangeTo_dq);

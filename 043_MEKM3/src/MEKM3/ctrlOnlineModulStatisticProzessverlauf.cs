@@ -2,6 +2,7 @@ using DravoTec.WinForms;
 using ValsaRa;
 using MekmSession;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MekmTranslator;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;

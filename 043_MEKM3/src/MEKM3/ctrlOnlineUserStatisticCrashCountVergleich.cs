@@ -653,7 +653,7 @@ namespace MEKM3
                 // A user is added when the view right is MaxViewNothing or when the current user
                 // holds the scope right for that user. With MaxViewNothing the following full
                 // reload clears the table anyway, so no rows appear.
-                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StcUserStatLog24ShowUser, userRow.UserID))
+                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing || actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StatisticForUsers, userRow.UserID))
                 {
                     UserNrs.Add(userRow.UserNr);
                     Database.Dx.taDxNmSessionInt.Insert(Session, userRow.UserNr);

@@ -1119,7 +1119,7 @@ namespace MEKM3
             {
                 // Users the viewer may not see statistics for are left out of the session, so
                 // their times are never queried.
-                if (statToolBar.MayView != ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing && !actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StatistikAnzeigeUser, u.UserID))
+                if (statToolBar.MayView != ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing && !actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.StatisticForUsers, u.UserID))
                 {
                     continue;
                 }
@@ -1130,11 +1130,11 @@ namespace MEKM3
             // Gathers the modules of every scope where the viewer holds the module statistics
             // right. RefreshData(bool) then deletes rows for all other modules.
             if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin &&
-                    !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatistikAnzeigeModul))
+                    !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForModules))
             {
                 foreach (Guid scopeID in this.Database.Dg.GetAllScopeIDs())
                 {
-                    if (actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatistikAnzeigeModul, scopeID))
+                    if (actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForModules, scopeID))
                     {
                         this.ModulSession.AddModulsFromThisScopeOnly(scopeID);
                     }
@@ -1518,7 +1518,7 @@ namespace MEKM3
                         // statistics right across all scopes. For everyone else ModulSession stays
                         // empty and is never consulted.
                         if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin &&
-                                !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatistikAnzeigeModul))
+                                !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.StatisticForModules))
                         {
                             // The rows come from Fill, so they are Unchanged, and Delete only
                             // marks them Deleted. Marked rows stay in Rows until changes are

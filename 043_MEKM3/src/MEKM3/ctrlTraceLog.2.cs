@@ -164,16 +164,16 @@ namespace MEKM3 {
           case TreeTypes.DBSettings:
             count = DtStepsView.FillByDbSettings(dtSteps);
             break;
-          case TreeTypes.GlobalModulScheduler:
+          case TreeTypes.Sheduler:
             count = DtStepsView.FillBySheduler(dtSteps);
             break;
           case TreeTypes.Login:
             count = DtStepsView.FillByLogin(dtSteps);
             break;
-          case TreeTypes.ConfidentialData:
+          case TreeTypes.ConfidentialLog:
             count = DtStepsView.FillByConfidentialData(dtSteps);
             break;
-          case TreeTypes.BackupExport:
+          case TreeTypes.BackupExportLog:
             count = DtStepsView.FillByBackupExport(dtSteps);
             break;
           case TreeTypes.VoiceNetwork:

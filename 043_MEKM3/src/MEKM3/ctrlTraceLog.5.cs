@@ -347,7 +347,7 @@ namespace MEKM3
             colLogColumn.Name = "Column";
             colLogColumn.HeaderText = Translate("Field", "Feld");
             colLogColumn.ShowComboButton = false;
-            colLogColumn.ShowErrorValue = IxleRia.RwDataGridView.RwDataGridViewComboBoxErrorValueTypes.InDisplay;
+            colLogColumn.ShowErrorValue = IxleRia.RwDataGridView.RwDataGridViewComboBoxErrorValueTypes.ShowValueToString;
             colLogColumn.ReadOnly = true;
             colLogColumn.RwImageCombo.AutoFitImages = false;
             colLogColumn.RwImageCombo.DataSource = Database.Di.dsDi.DiColumns;

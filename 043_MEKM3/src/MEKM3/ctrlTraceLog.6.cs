@@ -74,7 +74,7 @@ namespace MEKM3
             colLogColumn.HeaderText = Translate("Field", "Feld");
             // Without the combo button the read-only field cell shows only its resolved name.
             colLogColumn.ShowComboButton = false;
-            colLogColumn.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.XInOldValue;
+            colLogColumn.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowValueToStringInBrackets;
             colLogColumn.ReadOnly = true;
             colLogColumn.RwImageCombo.AutoFitImages = false;
 
@@ -347,7 +347,7 @@ namespace MEKM3
                 colLogColumn.Name = "Column";
                 colLogColumn.HeaderText = Translate("Field", "Feld");
                 colLogColumn.ShowComboButton = false;
-                colLogColumn.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.XInOldValue;
+                colLogColumn.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowValueToStringInBrackets;
                 colLogColumn.ReadOnly = true;
                 colLogColumn.RwImageCombo.AutoFitImages = false;
 

@@ -69,7 +69,7 @@ namespace MEKM3
             colLogColumn.Name = "Column";
             colLogColumn.HeaderText = Translate("Field", "Feld");
             colLogColumn.ShowComboButton = false;
-            colLogColumn.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.Internal;
+            colLogColumn.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowValueToString;
             colLogColumn.ReadOnly = true;
             colLogColumn.RwImageCombo.AutoFitImages = false;
             colLogColumn.RwImageCombo.DataSource = Database.Di.dsDi.DiColumns;
@@ -193,7 +193,7 @@ namespace MEKM3
                 mayViewAll = true;
                 mayViewPart = true;                
             }
-            else if (actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.EditScopes))
+            else if (actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HistoryWindowView))
             {
                 if (treeTypeScopeRight.HasValue)
                 {

@@ -270,7 +270,7 @@ namespace MEKM3
                     // Page 2 - Device-Profile
                     case TreeTypes.DeviceProfiles:
                         treeTypeGlobalRight = null;
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.DeviceProfileView;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ProfilesView;
 
                         btnSearchBattery.Visible = false;
                         btnSearchProfile.Visible = false;
@@ -293,7 +293,7 @@ namespace MEKM3
                     // Page 4 - Device-Device-Management
                     case TreeTypes.DeviceDeviceManagement:
                         treeTypeGlobalRight = null;
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.DeviceDeviceManagementView;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ModulesView;
 
                         btnSearchProfile.Visible = false;
                         btnSearchFinanceProfile.Visible = false;
@@ -303,7 +303,7 @@ namespace MEKM3
                     // Page 5 - Device-Alarm-Management
                     case TreeTypes.DeviceAlarmManagement:
                         treeTypeGlobalRight = null;
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.DeviceAlarmManagementView;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesView;
 
                         btnSearchModule.Visible = false;
                         btnSearchBattery.Visible = false;
@@ -381,7 +381,7 @@ namespace MEKM3
                     case TreeTypes.MekmServices:
                         // The system and services sections are guarded by a global right instead
                         // of a scope right.
-                        treeTypeGlobalRight = ValsaRa.SoftwareUser.GlobalRightNames.dummy26;
+                        treeTypeGlobalRight = ValsaRa.SoftwareUser.GlobalRightNames.ServiceWindowView;
                         treeTypeScopeRight = null;
                         btnViewDeletedOnly.Visible = false;
                         toolStripSeparator1.Visible = false;
@@ -641,7 +641,7 @@ namespace MEKM3
             // an error value.
             if (TreeType == TreeTypes.UserAdministration)
             {
-                colTableName.ShowErrorValue = IxleRia.RwDataGridView.RwDataGridViewComboBoxErrorValueTypes.RwShowNull;
+                colTableName.ShowErrorValue = IxleRia.RwDataGridView.RwDataGridViewComboBoxErrorValueTypes.ShowDefaultValue;
             }
             // The column binds to TableNr, while its name in the saved layout is "Table".
             colTableName.DataPropertyName = "TableNr";

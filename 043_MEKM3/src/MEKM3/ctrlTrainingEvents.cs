@@ -748,7 +748,7 @@ namespace MEKM3
             {
                 var SelectedRow = dgvData.Rows[e.RowIndex];
                 Guid Scope = (Guid)SelectedRow.Cells[colScope.Index].Value;
-                if (actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, Scope))
+                if (actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope))
                 {
                     Edit(SelectedRow);
 
@@ -830,7 +830,7 @@ namespace MEKM3
             // every later query.
             foreach (var ID in InvolvedScopes)
             {
-                if (actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, ID))
+                if (actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, ID))
                 {
                     scopeSession.AddItemID(ID);
                 }
@@ -902,6 +902,23 @@ namespace MEKM3
         /// The timer has a 1 ms interval and is stopped on the first tick, so it runs exactly one
         /// deferred reload after the current handler returns.
         /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            // Changed training events or users reload the list, once for several notifications,
+            // on the UI thread.
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedTraining)
+                && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefreshData.Start();
+            });
+        }
+
         private void tmrRefreshData_Tick(object sender, EventArgs e)
         {
             tmrRefreshData.Stop();
@@ -1104,8 +1121,8 @@ namespace MEKM3
             if (dgvData.SelectedRows.Count == 1)
             {
                 Guid Scope = (Guid)dgvData.SelectedRows[0].Cells[colScope.Index].Value;
-                this.btnEdit.Enabled = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, Scope);
-                this.btnDelete.Enabled = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingDelete, Scope);
+                this.btnEdit.Enabled = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope);
+                this.btnDelete.Enabled = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsDelete, Scope);
             }
             else
             {
@@ -1334,7 +1351,7 @@ namespace MEKM3
             }
             var SelectedRow = dgvData.SelectedRows[0];
             Guid Scope = (Guid)SelectedRow.Cells[colScope.Index].Value;
-            if (actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, Scope))
+            if (actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope))
             {
                 Edit(SelectedRow);
 
@@ -1930,7 +1947,7 @@ namespace MEKM3
                 }
                 else
                 {
-                    viewableScopes = Database.Dg.GetScopesWithRightFromSwUser(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, softwareUser.UserID);
+                    viewableScopes = Database.Dg.GetScopesWithRightFromSwUser(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, softwareUser.UserID);
                 }
                 // The windows are copied to an array before being updated. If a window closes in
                 // response, Training_FormClosed can then change the dictionary without breaking
@@ -1959,17 +1976,17 @@ namespace MEKM3
             }
             else
             {
-                mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, this.InvolvedScopes);
+                mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, this.InvolvedScopes);
                 if (mayViewAll)
                 {
                     mayViewPart = true;
                 }
                 else
                 {
-                    mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingView, this.InvolvedScopes);
+                    mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, this.InvolvedScopes);
                 }
 
-                mayAdd = SelectedSingleScope.HasValue && actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingManage, SelectedSingleScope.Value);
+                mayAdd = SelectedSingleScope.HasValue && actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsAddEdit, SelectedSingleScope.Value);
             }
             // The whole toolbar follows the partial view right, and New follows the add right.
             this.tbMenue.Enabled = mayViewPart;

@@ -115,7 +115,7 @@ namespace MEKM3
 
                 ParticipantsList.Init(Database, TrainingEventRow, dtParticipants, dtParticipantsNm, softwareUser);
 
-                this.tvUsers.LoadTreeView("TrainingEventParicipantsTreeView", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.None, false, SoftwareUser.ScopeRightNames.SchulungenTeilnehmerBearbeiten, softwareUser,
+                this.tvUsers.LoadTreeView("TrainingEventParicipantsTreeView", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.None, false, SoftwareUser.ScopeRightNames.TrainingEventsAddRemoveParticipants, softwareUser,
                     chkHideParticipants.Checked ? GetParticipants() : null, GetAutoFilter(), GetAutoFilterList());
                 // Must be set before SetSoftwareRights, which returns early while Initialized is
                 // false.
@@ -459,7 +459,7 @@ namespace MEKM3
             }
             else
             {
-                this.mayAddRemoveParicipants = softwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.SchulungenTeilnehmerBearbeiten, TrainingEventRow.ParentScope);
+                this.mayAddRemoveParicipants = softwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.TrainingEventsAddRemoveParticipants, TrainingEventRow.ParentScope);
             }
 
             this.btnAdd.Enabled = this.mayAddRemoveParicipants;

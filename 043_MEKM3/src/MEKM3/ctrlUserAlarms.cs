@@ -385,8 +385,8 @@ namespace MEKM3
                                                    true,
                                                    newItemAlarmTextw,
                                                    actualSoftwareUser,
-                                                   SoftwareUser.ScopeRightNames.BrowseAlarmProfiles,
-                                                   SoftwareUser.ScopeRightNames.ManageAlarmProfiles);
+                                                   SoftwareUser.ScopeRightNames.AlarmProfilesView,
+                                                   SoftwareUser.ScopeRightNames.AlarmProfilesEdit);
             }
         }
 
@@ -873,7 +873,7 @@ namespace MEKM3
             bool activeProfiles;
 
             bool mayInavtiveProfile = softwareUser == null || softwareUser.IsAdmin ||
-                softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BrowseAlarmProfiles, SelectedUserRows.Scopes);
+                softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmProfilesView, SelectedUserRows.Scopes);
 
             for (int i = 0; i < 5; i++)
             {
@@ -886,19 +886,19 @@ namespace MEKM3
                     softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditAlarmProfilAlarmBatteries, SelectedUserRows.Scopes);
 
                 mayEditAlarm[0] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditBatteryUserExpirationDate1, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditExpiration1, SelectedUserRows.Scopes);
 
                 mayEditAlarm[1] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditBatteryUserExpirationDate2, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditExpiration2, SelectedUserRows.Scopes);
 
                 mayEditAlarm[2] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditBatteryUserExpirationDate3, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditExpiration3, SelectedUserRows.Scopes);
 
                 mayEditAlarm[3] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditBatteryUserExpirationDate4, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditExpiration4, SelectedUserRows.Scopes);
 
                 mayEditAlarm[4] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditBatteryUserExpirationDate5, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditExpiration5, SelectedUserRows.Scopes);
             }
             else
             {
@@ -906,19 +906,19 @@ namespace MEKM3
                     softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditAlarmProfilAlarmUsers, SelectedUserRows.Scopes);
 
                 mayEditAlarm[0] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditUserExpirationDate1, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditExpiration1, SelectedUserRows.Scopes);
 
                 mayEditAlarm[1] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditUserExpirationDate2, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditExpiration2, SelectedUserRows.Scopes);
 
                 mayEditAlarm[2] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditUserExpirationDate3, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditExpiration3, SelectedUserRows.Scopes);
 
                 mayEditAlarm[3] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditUserExpirationDate4, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditExpiration4, SelectedUserRows.Scopes);
 
                 mayEditAlarm[4] = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditUserExpirationDate5, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditExpiration5, SelectedUserRows.Scopes);
             }
 
             for (int i = 0; i < 5; i++)

@@ -140,8 +140,8 @@ namespace MEKM3
             switch (this.UserType)
             {
                 case UserTypes.User:
-                    this.ScopeRighView = SoftwareUser.ScopeRightNames.Viewuser;
-                    this.ScopeRighEdit = SoftwareUser.ScopeRightNames.Edituser;
+                    this.ScopeRighView = SoftwareUser.ScopeRightNames.UsersView;
+                    this.ScopeRighEdit = SoftwareUser.ScopeRightNames.UsersEdit;
                     this.NameDoubleMessage = this.Translate("FirstnameLastnameDouble",
                                             "Es gibt mindestens 2 Benutzer mit\ndieser Kombination aus Vor- und Nachname!");
                     this.IdDoubleMessage = this.Translate("PkNumberDouble",
@@ -165,8 +165,8 @@ namespace MEKM3
                     break;
 
                 case UserTypes.Battery:
-                    this.ScopeRighView = SoftwareUser.ScopeRightNames.Viewbattery;
-                    this.ScopeRighEdit = SoftwareUser.ScopeRightNames.Editbattery;
+                    this.ScopeRighView = SoftwareUser.ScopeRightNames.BatteryView;
+                    this.ScopeRighEdit = SoftwareUser.ScopeRightNames.BatteryEdit;
                     this.NameDoubleMessage = this.Translate("BatteryNameDouble",
                                             "Es gibt mindestens 2 Batterien mit\ndiesem Namen!");
                     this.IdDoubleMessage = this.Translate("BatteryPKDouble",
@@ -192,8 +192,8 @@ namespace MEKM3
                     break;
 
                 case UserTypes.SwUser:
-                    this.ScopeRighView = SoftwareUser.ScopeRightNames.Viewuser;
-                    this.ScopeRighEdit = SoftwareUser.ScopeRightNames.Edituser;
+                    this.ScopeRighView = SoftwareUser.ScopeRightNames.UsersView;
+                    this.ScopeRighEdit = SoftwareUser.ScopeRightNames.UsersEdit;
                     this.NameDoubleMessage = this.Translate("SwFirstnameLastnameDouble",
                                             "Es gibt mindestens 2 Softwarebediener mit\ndieser Kombination aus Vor- und Nachname!");
                     this.IdDoubleMessage = this.Translate("SwPkNumberDouble",
@@ -2196,7 +2196,7 @@ Transponder jetzt zu reaktivieren und dem Benutzer zuzuordnen.");
                           actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighEdit, SelectedUserRows.Scopes);
 
                 mayEditTransponder = mayView &&
-                                     actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Edittransponder, SelectedUserRows.Scopes);
+                                     actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditTransponder, SelectedUserRows.Scopes);
             }
         }
         #endregion

@@ -37,7 +37,7 @@ namespace MEKM3
         private NodeSorter MyNodeSorter = new NodeSorter();
         private bool Updating;
         private bool mayEditDrivingRights = true;
-        private SoftwareUser.ScopeRightNames RightName = SoftwareUser.ScopeRightNames.EditRight;
+        private SoftwareUser.ScopeRightNames RightName = SoftwareUser.ScopeRightNames.UsersEditDrivingRights;
 
         static BitmapCursorEx dragBitmapCursor;
         DateTime LastNmModulUserUpdate = Globals.NullDate;
@@ -109,11 +109,11 @@ namespace MEKM3
                 // the trees are coloured.
                 if (UserType == UserTypes.Battery)
                 {
-                    RightName = SoftwareUser.ScopeRightNames.EditBatteryRights;
+                    RightName = SoftwareUser.ScopeRightNames.BatteryEditDrivingRights;
                 }
                 else
                 {
-                    RightName = SoftwareUser.ScopeRightNames.EditRight;
+                    RightName = SoftwareUser.ScopeRightNames.UsersEditDrivingRights;
                 }
                 base.Init(Database, softwareUser);
             }
@@ -406,7 +406,7 @@ namespace MEKM3
             // Only operators who may view all scopes get links whose group is not in the tree, and
             // those links are placed under the root.
             bool mayViewAll = (actualSoftwareUser == null || actualSoftwareUser.IsAdmin ||
-                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ViewRight));
+                actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersView));
 
             TreeNode NodeMembers;
             TreeNode NodeNotMembers;
@@ -539,7 +539,7 @@ namespace MEKM3
                     // The parent group is not in the tree at all, and operators without view right
                     // on all scopes do not see such groups.
                     if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin &&
-                        !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ViewRight))
+                        !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersView))
                     {
                         NodeOfGroup.Remove();
                     }
@@ -564,7 +564,7 @@ namespace MEKM3
                     RemoveScopes(node.Nodes[cnt], GroupNodesQuickSearch);
                 }
 
-                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ViewRight,
+                if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersView,
                     (Guid)node.Tag))
                 {
                     if (node.Nodes.Count == 0 && node.Name[0] == 'R')
@@ -1166,11 +1166,11 @@ namespace MEKM3
             }
             else if (UserType == UserTypes.Battery)
             {
-                mayEditDrivingRights = softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditBatteryUsageRights, SelectedUserRows.Scopes);
+                mayEditDrivingRights = softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditDrivingRights, SelectedUserRows.Scopes);
             }
             else
             {
-                mayEditDrivingRights = softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditDrivingRights, SelectedUserRows.Scopes);
+                mayEditDrivingRights = softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditDrivingRights, SelectedUserRows.Scopes);
             }
             
 

@@ -340,7 +340,7 @@ namespace MEKM3
             case ValsaRa.DbAlarmLevel.Warning:
               this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmWarning;
               break;
-            case ValsaRa.DbAlarmLevel.Due:
+            case ValsaRa.DbAlarmLevel.Alarm:
               this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmDue;
               break;
             case ValsaRa.DbAlarmLevel.Overdue:

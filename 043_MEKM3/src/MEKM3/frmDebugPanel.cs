@@ -1009,7 +1009,7 @@ namespace MEKM3
         public void SetSoftwareRights(SoftwareUser softwareUser)
         {
             // The window closes itself when the user lacks the driver-monitoring right.
-            if (softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DriverMonitoring) == false)
+            if (softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsView) == false)
                 Close();
         }
 

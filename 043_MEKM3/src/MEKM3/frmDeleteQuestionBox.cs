@@ -10,16 +10,17 @@ namespace MEKM3
     /// </summary>
     public class frmDeleteQuestionBox : frmQuestionBox
     {
-        public static DialogResult ShowYesNoDialog(Control Parent, Image Picture, string Text, string Caption)
+        public static DialogResult ShowYesNoDialog(IWin32Window Parent, Image Picture, string Text, string Caption)
         {
             bool checkBoxChecked = false;
             return ShowYesNoDialog(Parent, Picture, Text, Caption, false, "", ref checkBoxChecked);
         }
 
-        public static DialogResult ShowYesNoDialog(Control Parent, Image Picture, string Text, string Caption,
+        public static DialogResult ShowYesNoDialog(IWin32Window Parent, Image Picture, string Text, string Caption,
             bool ShowCheckBox, string CheckBoxText, ref bool CheckBoxChecked)
         {
-            return ShowDialog(Parent, Caption, Text, Picture,
+            // The owner is a form or control of the program (callers hold it as IWin32Window).
+            return ShowDialog(Parent as Control, Caption, Text, Picture,
                 MekmTranslator.CommonTranslations.Yes, DialogResult.Yes, MekmTranslator.CommonTranslations.No, DialogResult.No,
                 ShowCheckBox ? CheckBoxText : null, ref CheckBoxChecked);
         }

@@ -352,7 +352,7 @@ namespace MEKM3
             colModulID.RwImageCombo.ImageIndexMember = "Icon";
             colModulID.RwImageCombo.KeyPrefixNot = "X";
             colModulID.RwImageCombo.KeyPrefixMember = "IsValid";
-            colModulID.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.None;
+            colModulID.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowDefaultValue;
             colModulID.DataPropertyName = "ErrorModul";
             colModulID.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 

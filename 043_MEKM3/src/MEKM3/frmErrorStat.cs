@@ -361,17 +361,17 @@ namespace MEKM3
             this.iListErrorTypes.TransparentColor = Color.Transparent;
             this.iListErrorTypes.ImageSize = MekmUserSettings.UserSettings.IconSize;
 
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.WriteToEventLog.ToString(), NorbeVex.ToolIcons.ErrorLogMessage);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.WriteToErrorPipe.ToString(), NorbeVex.ToolIcons.ErrorLogMessage);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.DriverMessage.ToString(), NorbeVex.ToolIcons.ErrorLogMessage);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.DriverWarning.ToString(), NorbeVex.ToolIcons.ErrorLogMessage);
             this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.Message.ToString(), NorbeVex.ToolIcons.ErrorLogWarning);
             this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.Warning.ToString(), NorbeVex.ToolIcons.ErrorLogWarning);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.ErrorApi.ToString(), NorbeVex.ToolIcons.ErrorLogError);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.ErrorNormal.ToString(), NorbeVex.ToolIcons.ErrorLogError);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.ErrorUnhandled.ToString(), NorbeVex.ToolIcons.ErrorLogError);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.Fatal.ToString(), NorbeVex.ToolIcons.ErrorLogCritical);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.Critical.ToString(), NorbeVex.ToolIcons.ErrorLogCritical);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.CriticalSetup.ToString(), NorbeVex.ToolIcons.ErrorLogCritical);
-            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.LogonFailed.ToString(), NorbeVex.ToolIcons.ErrorLogError);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.ErrorBox.ToString(), NorbeVex.ToolIcons.ErrorLogError);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.Error.ToString(), NorbeVex.ToolIcons.ErrorLogError);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.DriverError.ToString(), NorbeVex.ToolIcons.ErrorLogError);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.GlobalCriticalError.ToString(), NorbeVex.ToolIcons.ErrorLogCritical);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.CriticalError.ToString(), NorbeVex.ToolIcons.ErrorLogCritical);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.DriverCriticalError.ToString(), NorbeVex.ToolIcons.ErrorLogCritical);
+            this.iListErrorTypes.Images.Add(AlroLor.ApiErrorTypes.ErrorInError.ToString(), NorbeVex.ToolIcons.ErrorLogError);
 
             //------------------------------------------------
             this.iListButton.Images.Clear();
@@ -492,7 +492,7 @@ namespace MEKM3
             this.colModulID.RwImageCombo.ImageIndexMember = "Icon";
             this.colModulID.RwImageCombo.KeyPrefixNot = "X";
             this.colModulID.RwImageCombo.KeyPrefixMember = "IsValid";
-			this.colModulID.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.NoError;
+			this.colModulID.ShowErrorValue = RwDataGridViewComboBoxErrorValueTypes.ShowDefaultValue;
             this.colModulID.DataPropertyName = "ErrorModul";
 			this.colModulID.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             this.colModulID.Visible = false;

@@ -132,15 +132,15 @@ namespace MEKM3
             }
 
             // Full view and export rights in every scope in scopeIDs need no prompt.
-            if (softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ViewUser, scopeIDs) && softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ExportUsers, scopeIDs))
+            if (softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.UsersView, scopeIDs) && softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.UsersExport, scopeIDs))
             {
                 return;
             }
 
             // Missing view or export rights in every one of the scopes ends the dialog with Cancel
             // before anything is exported.
-            if (softwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ViewUser, scopeIDs) == false
-                || softwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ExportUsers, scopeIDs) == false)
+            if (softwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.UsersView, scopeIDs) == false
+                || softwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.UsersExport, scopeIDs) == false)
             {
                 frmInfoBox.ShowDialog(this, Text, TextNoRights, frmInfoBox.InfoIcons.Hand);
                 DialogResult = DialogResult.Cancel;
@@ -175,7 +175,7 @@ namespace MEKM3
                 return true;
             }
 
-            if (softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ViewUser, ScopeID) && softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.ExportUsers, ScopeID))
+            if (softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.UsersView, ScopeID) && softwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.UsersExport, ScopeID))
             {
                 return true;
             }

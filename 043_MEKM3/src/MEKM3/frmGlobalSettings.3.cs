@@ -303,7 +303,7 @@ namespace MEKM3
             }
             else
             {
-                enabled = softwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.RightSettingsGlobal);
+                enabled = softwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.GlobalsettingsEdit);
             }
 
             foreach (TabPage tabPage in tabControl1.TabPages)

@@ -212,7 +212,7 @@ namespace MEKM3
 						if (editRow.ModulID == ValsaRa.MekmDfinance.NoModul) //No Modul, only Scope
 							tvcmbModules.SelectedElementID = null;
 						else if (actualSoftwareUser != null &&
-						         !actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.Finance,
+						         !actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InvoiceView,
 							         row.ModulID))
 						{
 							tvcmbModules.SelectedElementID = MekmGuids.GuidLockedIcon;

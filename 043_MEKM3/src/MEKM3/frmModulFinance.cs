@@ -226,7 +226,7 @@ namespace MEKM3
             tvcmbModulesOrScope.ImageList = Database.Icons.iListIcons;
             tvcmbModulesOrScope.DefaultGroups = SelectedGroups;
             tvcmbModulesOrScope.LoadData(actualSoftwareUser, Database.dsMekm3.ModulGroups, Database.dsMekm3.Modules, Database.dsMekm3.ModulLinks, true, CommonTranslations.Modules,
-                                      MekmGuids.GuidModulGroupIcon, false, "", ValsaRa.SoftwareUser.ScopeRightNames.Modul_View | ValsaRa.SoftwareUser.ScopeRightNames.Modul_Read | ValsaRa.SoftwareUser.ScopeRightNames.ReportScope_Other);
+                                      MekmGuids.GuidModulGroupIcon, false, "", ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ReportScope_Other);
 
             tvcmbModules.ItemHeight = UserSettings.IconHeight + tvcmbModules.Margin.Vertical + 2;
             tvcmbModules.LinkIDName = "ModulLinkID";
@@ -237,7 +237,7 @@ namespace MEKM3
             tvcmbModules.DefaultGroups = SelectedGroups;
             // Scopes are offered here only when more than one scope exists.
             tvcmbModules.LoadData(actualSoftwareUser, Database.dsMekm3.ModulGroups, Database.dsMekm3.Modules, Database.dsMekm3.ModulLinks, Database.dsMekm3.ScopesReadonly.Rows.Count > 1, CommonTranslations.Modules,
-                                      MekmGuids.GuidModulGroupIcon, false, "", ValsaRa.SoftwareUser.ScopeRightNames.Modul_View | ValsaRa.SoftwareUser.ScopeRightNames.Modul_Read);
+                                      MekmGuids.GuidModulGroupIcon, false, "", ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ModulesView);
 
             icmbCompany.Connection = Database.Connection;
             icmbCompany.SqlSelect = "SELECT InvoicingCompany FROM dbo.FiInvoice WHERE (IsDeleted = 'false') GROUP BY InvoicingCompany ORDER BY InvoicingCompany";

@@ -623,7 +623,7 @@ namespace MEKM3
 					e.Value = "";
 					e.FormattingApplied = true;
 				}
-				else switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionDateTime, FormattingScopeIDs))
+				else switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogTimeView, FormattingScopeIDs))
 					{
 						case ctrlModulLog.HasRightTypes.NoSwRight:
 							e.Value = CommonTranslations.DisplayLocked;
@@ -663,7 +663,7 @@ namespace MEKM3
 				#region LogAction
 				// The substitute values are the DisplayLocked and Dataprotection keys registered
 				// on colLogAction in AddColumns. Any other right keeps the stored action.
-				switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionAction, FormattingScopeIDs))
+				switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs))
 				{
 					case ctrlModulLog.HasRightTypes.NoSwRight:
 						e.Value = (byte)LogActions.DisplayLocked;
@@ -692,7 +692,7 @@ namespace MEKM3
 				}
 				else
 				{
-					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionAction, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
+					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
 						e.Value = FormatLevel(row.Cells[colCrashLevel.Index].Value) + (ushort)(short)e.Value;
 					else
 						e.Value = "";
@@ -708,7 +708,7 @@ namespace MEKM3
 				}
 				else
 				{
-					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionAction, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
+					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
 						e.Value = FormatLevel(row.Cells[colMicLevel.Index].Value) + (ushort)(short)e.Value;
 					else
 						e.Value = "";
@@ -738,14 +738,14 @@ namespace MEKM3
 						case LogActions.CS3RepeatingCrash:
 						case LogActions.CS3RepeatingOffsetRecalculation:
 						case LogActions.CS3RepeatingOffsetReset:
-							if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionAction, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
+							if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
 								e.Value = e.Value.ToString() + " ms";
 							else
 								e.Value = "";
 							e.FormattingApplied = true;
 							return;
 					}
-					switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionDurationNotCrash, FormattingScopeIDs))
+					switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogDurationView, FormattingScopeIDs))
 					{
 						case ctrlModulLog.HasRightTypes.NoSwRight:
 							e.Value = CommonTranslations.DisplayLocked;
@@ -817,7 +817,7 @@ namespace MEKM3
 				// Only a missing software right is replaced here, by the lock entry registered in
 				// AddColumns. Data-protection hiding is left to the column's LogProhibition. Any
 				// non-empty user raises the banner.
-				if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionUserID, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.NoSwRight)
+				if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogUserView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.NoSwRight)
 				{
 					e.Value = MekmGuids.GuidLockedIcon;
 					e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -831,7 +831,7 @@ namespace MEKM3
 			else if (colPkNumber != null && e.ColumnIndex == colPkNumber.Index && e.Value != null)
 			{
 				#region PK-Nummer
-				if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionPkNumber, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.NoSwRight)
+				if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogPKView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.NoSwRight)
 				{
 					e.Value = MekmGuids.GuidLockedIcon;
 					e.CellStyle.ForeColor = SystemColors.GrayText;

@@ -431,15 +431,16 @@ namespace MEKM3
             colModulLinkOrGroup2.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colModulLinkOrGroup2.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
-            // Service mode lifts the restriction to X_Users and X_LogPasswort; otherwise
-            // X_NoAccess is applied. The choice is fixed when the column is created.
+            // Service mode shows the users (and the logged ones) under the service-mode rule;
+            // otherwise nothing but the data-protection default is shown. The choice is fixed
+            // when the column is created.
             if (ServiceMode.Active)
             {
-                colModulLinkOrGroup2.LogProhibition = XViewTypes.X_Users | XViewTypes.X_LogPasswort;
+                colModulLinkOrGroup2.LogProhibition = XViewTypes.ServiceMode;
             }
             else
             {
-                colModulLinkOrGroup2.LogProhibition = XViewTypes.X_NoAccess;
+                colModulLinkOrGroup2.LogProhibition = XViewTypes.AllowNothing;
             }
 
             colModulLinkOrGroup2.DataTableExternal_PropertyName_Icon = "XIcon";

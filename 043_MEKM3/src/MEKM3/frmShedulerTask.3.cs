@@ -412,14 +412,14 @@ namespace MEKM3
 					case MekmDs.ActionTypes.DoUpdatequick: ModulTreeView.ModulRight = ScopeRightNames.CollectorData; break;
 					case MekmDs.ActionTypes.DoTimesync: ModulTreeView.ModulRight = ScopeRightNames.CollectorSettings; break;
 
-                    case MekmDs.ActionTypes.DoExportLog: ModulTreeView.ModulRight = ScopeRightNames.ExportLog; break;
-					case MekmDs.ActionTypes.DoDelLog: ModulTreeView.ModulRight = ScopeRightNames.DelLog; break;
-					case MekmDs.ActionTypes.DoAnonymizLog: ModulTreeView.ModulRight = ScopeRightNames.DelLog; break;
+                    case MekmDs.ActionTypes.DoExportLog: ModulTreeView.ModulRight = ScopeRightNames.LogExport; break;
+					case MekmDs.ActionTypes.DoDelLog: ModulTreeView.ModulRight = ScopeRightNames.LogDelete; break;
+					case MekmDs.ActionTypes.DoAnonymizLog: ModulTreeView.ModulRight = ScopeRightNames.LogDelete; break;
 					case MekmDs.ActionTypes.DoExportBtr: ModulTreeView.ModulRight = ScopeRightNames.None; break;
 					case MekmDs.ActionTypes.DoAnonymizeModulAlarms: ModulTreeView.ModulRight = ScopeRightNames.DelLogAlarm; break;
 					case MekmDs.ActionTypes.DoAnonymizeUserAlarms: ModulTreeView.ModulRight = ScopeRightNames.DelLogAlarm; break;
-					case MekmDs.ActionTypes.DoReport: ModulTreeView.ModulRight = ScopeRightNames.TaskReport; break;
-					case MekmDs.ActionTypes.DoStatisticFiAccounting: ModulTreeView.ModulRight = ScopeRightNames.TaskStatistics; break;
+					case MekmDs.ActionTypes.DoReport: ModulTreeView.ModulRight = ScopeRightNames.ReportsView; break;
+					case MekmDs.ActionTypes.DoStatisticFiAccounting: ModulTreeView.ModulRight = ScopeRightNames.StatisticView; break;
 					default: ModulTreeView.ModulRight = ScopeRightNames.None; break;
 				}
 
@@ -501,7 +501,7 @@ namespace MEKM3
 				// checks the user settings right.
 				if(ActionType == MekmDs.ActionTypes.DoReport)
 				{
-					UserTreeView.LoadTreeView("tvSelectUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, ScopeRightNames.TaskReportUser, actualSoftwareUser);
+					UserTreeView.LoadTreeView("tvSelectUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, ScopeRightNames.ReportsForUsers, actualSoftwareUser);
 				}
 				else if(ActionType == MekmDs.ActionTypes.DoAnonymizeUserAlarms)
 				{
@@ -553,7 +553,7 @@ namespace MEKM3
 				batteryTreeView1.NoRightsColor = Color.Red;
 				batteryTreeView1.NoRightsColorForParent = true;
 
-				batteryTreeView1.LoadTreeView("tvSelectBattery", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.Battery, false, ScopeRightNames.TaskReportBattery, actualSoftwareUser);
+				batteryTreeView1.LoadTreeView("tvSelectBattery", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.Battery, false, ScopeRightNames.ReportsForBatteries, actualSoftwareUser);
 
 				if (presetNodes?.Count > 0)
 				{
@@ -588,7 +588,7 @@ namespace MEKM3
 				tvCrashProfiles.NoRightsColor = Color.Red;
 				tvCrashProfiles.NoRightsColorForParent = true;
 
-				tvCrashProfiles.LoadTreeView("tvReportProfilesCrash", Database.Connection, Database.Icons, ScopeRightNames.TaskReportProfile, actualSoftwareUser, new HybridProfileTypes[]
+				tvCrashProfiles.LoadTreeView("tvReportProfilesCrash", Database.Connection, Database.Icons, ScopeRightNames.ReportsForProfiles, actualSoftwareUser, new HybridProfileTypes[]
 				{
 					HybridProfileTypes.CrashPlus,
 					HybridProfileTypes.crashremote
@@ -624,7 +624,7 @@ namespace MEKM3
 				tvKpiProfiles.NoRightsColor = Color.Red;
 				tvKpiProfiles.NoRightsColorForParent = true;
 
-				tvKpiProfiles.LoadTreeView("tvReportProfiles", Database.Connection, Database.Icons, ScopeRightNames.TaskReportProfile, actualSoftwareUser, new HybridProfileTypes[]
+				tvKpiProfiles.LoadTreeView("tvReportProfiles", Database.Connection, Database.Icons, ScopeRightNames.ReportsForProfiles, actualSoftwareUser, new HybridProfileTypes[]
 				{
 					HybridProfileTypes.kpi
 				});
@@ -687,7 +687,7 @@ namespace MEKM3
 				tvAlarmProfiles.NoRightsColor = Color.Red;
 				tvAlarmProfiles.NoRightsColorForParent = true;
 
-				tvAlarmProfiles.LoadTreeView("tvReportAlarmProfiles", Database.Connection, Database.Icons, ScopeRightNames.TaskReportProfile, actualSoftwareUser);
+				tvAlarmProfiles.LoadTreeView("tvReportAlarmProfiles", Database.Connection, Database.Icons, ScopeRightNames.ReportsForProfiles, actualSoftwareUser);
 
 				if (presetNodes?.Count > 0)
 				{
@@ -717,7 +717,7 @@ namespace MEKM3
 				modulGroupTreeView1.NoRightsColor = Color.Red;
 				modulGroupTreeView1.NoRightsColorForParent = true;
 
-				modulGroupTreeView1.LoadTreeView("tvReportModulGroups", Database.Connection, Database.Icons, ScopeRightNames.TaskReport, actualSoftwareUser);
+				modulGroupTreeView1.LoadTreeView("tvReportModulGroups", Database.Connection, Database.Icons, ScopeRightNames.ReportsView, actualSoftwareUser);
 
 				if (presetNodes?.Count > 0)
 				{
@@ -747,7 +747,7 @@ namespace MEKM3
 				userGroupTreeView1.NoRightsColor = Color.Red;
 				userGroupTreeView1.NoRightsColorForParent = true;
 
-				userGroupTreeView1.LoadTreeView("tvReportsUserGroups", Database.Connection, Database.Icons, false, ScopeRightNames.TaskReportUser, actualSoftwareUser);
+				userGroupTreeView1.LoadTreeView("tvReportsUserGroups", Database.Connection, Database.Icons, false, ScopeRightNames.ReportsForUsers, actualSoftwareUser);
 
 				if (presetNodes?.Count > 0)
 				{

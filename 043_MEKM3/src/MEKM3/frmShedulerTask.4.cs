@@ -21,7 +21,7 @@ namespace MEKM3
             batteryGroupTreeView1.NoRightsColor = Color.Red;
             batteryGroupTreeView1.NoRightsColorForParent = true;
             batteryGroupTreeView1.LoadTreeView("tvReportsBatteryGroups", Database.Connection,
-                                         Database.Icons, true, ValsaRa.SoftwareUser.ScopeRightNames.Report_BatteryGroups, actualSoftwareUser);
+                                         Database.Icons, true, ValsaRa.SoftwareUser.ScopeRightNames.ReportsForBatteries, actualSoftwareUser);
             // Preset selections form one shared queue, consumed in the order the pages are first
             // initialised. Each tree page dequeues exactly one entry, so the init order of the
             // pages must match the order the queue was filled in. With an empty or null queue the
@@ -56,7 +56,7 @@ namespace MEKM3
             tvShift.NoRightsColor = Color.Red;
             tvShift.NoRightsColorForParent = true;
             tvShift.LoadTreeViewShiftModeslOnly("tvReportShiftModels", Database.Connection,
-                                          Database.Icons, ValsaRa.SoftwareUser.ScopeRightNames.Report_ShiftModels, actualSoftwareUser);
+                                          Database.Icons, ValsaRa.SoftwareUser.ScopeRightNames.ReportsForShifts, actualSoftwareUser);
             if (presetNodes?.Count > 0)
             {
                 tvShift.SelectNodes(presetNodes.Dequeue());
@@ -82,7 +82,7 @@ namespace MEKM3
             tvHoliday.NoRightsColor = Color.Red;
             tvHoliday.NoRightsColorForParent = true;
             tvHoliday.LoadTreeViewHolidayListsOnly("tvReportHolidayLists", Database.Connection,
-                                             Database.Icons, ValsaRa.SoftwareUser.ScopeRightNames.Report_ShiftModels, actualSoftwareUser);
+                                             Database.Icons, ValsaRa.SoftwareUser.ScopeRightNames.ReportsForShifts, actualSoftwareUser);
             if (presetNodes?.Count > 0)
             {
                 tvHoliday.SelectNodes(presetNodes.Dequeue());
@@ -183,7 +183,7 @@ namespace MEKM3
             tvTrainingEvents.NoRightsColor = Color.Red;
             tvTrainingEvents.NoRightsColorForParent = true;
             tvTrainingEvents.LoadTreeView("tvReportTrainingEvents", Database.Connection,
-                                    Database.Icons, Database.DsysConfig, ValsaRa.SoftwareUser.ScopeRightNames.Report_TrainingEvents, actualSoftwareUser);
+                                    Database.Icons, Database.DsysConfig, ValsaRa.SoftwareUser.ScopeRightNames.ReportsForTrainingEvents, actualSoftwareUser);
 
             if (presetNodes?.Count > 0)
             {
@@ -553,7 +553,7 @@ namespace MEKM3
                 return;
             }
 
-            if (!actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.Backup))
+            if (!actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.CreateBackup))
             {
                 picNoBackupWarning.Image = MEKM3.Properties.Resources.SwLogin48;
                 lblNoBackupPossible.Text = Translate("NoBackupRight", "Sie besitzen nicht das nötige Bedienrecht um Backups erstellen zu dürfen.")

@@ -112,7 +112,7 @@ namespace MEKM3
 				pictureBox1.Visible = false;
 				lblErrortext.Text = Translate("NoDatabase", "Es ist keine Datenbank geöffnet");
 			}
-			else if (SoftwareUser.ActualSoftwareUser != null && !SoftwareUser.ActualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.CommLog))
+			else if (SoftwareUser.ActualSoftwareUser != null && !SoftwareUser.ActualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SoftwaremodulesView))
 			{
 				tableLayoutPanelError.Visible = true;
 				pictureBox1.Visible = true;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ValsaRa;
-using MekmClient;
 using MekmData;
 using MEKM3;
 using MekmDfinance;

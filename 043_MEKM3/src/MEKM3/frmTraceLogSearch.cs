@@ -115,14 +115,14 @@ namespace MEKM3
 
                 case SearchObjects.User:
                     this.UserTreeView1.AllowShowDeleted();
-                    this.UserTreeView1.LoadTreeView("tvTraceLogSearchUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, SoftwareUser.ScopeRightNames.user_display, ActualSoftwareUser);
+                    this.UserTreeView1.LoadTreeView("tvTraceLogSearchUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, SoftwareUser.ScopeRightNames.UsersView, ActualSoftwareUser);
                     this.tv = UserTreeView1.tv;
                     this.tabHelper.SelectedTab = this.tabPageUser;
                     break;
 
                 case SearchObjects.Battery:
                     this.UserTreeView1.AllowShowDeleted();
-                    this.UserTreeView1.LoadTreeView("tvTraceLogSearchBattery", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.Battery, false, SoftwareUser.ScopeRightNames.batt_display, ActualSoftwareUser);
+                    this.UserTreeView1.LoadTreeView("tvTraceLogSearchBattery", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.Battery, false, SoftwareUser.ScopeRightNames.BatteryView, ActualSoftwareUser);
                     this.tv = UserTreeView1.tv;
                     this.tabHelper.SelectedTab = this.tabPageUser;
                     break;
@@ -171,7 +171,7 @@ namespace MEKM3
 
                 case SearchObjects.SwUser:
                     this.UserTreeView1.AllowShowDeleted();
-                    this.UserTreeView1.LoadTreeView("tvTraceLogSearchSwUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.SwUser, false, SoftwareUser.ScopeRightNames.user_display, ActualSoftwareUser);
+                    this.UserTreeView1.LoadTreeView("tvTraceLogSearchSwUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.SwUser, false, SoftwareUser.ScopeRightNames.UsersView, ActualSoftwareUser);
                     this.tv = UserTreeView1.tv;
                     this.tabHelper.SelectedTab = this.tabPageUser;
                     break;

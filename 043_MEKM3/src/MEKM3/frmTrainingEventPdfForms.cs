@@ -2,6 +2,7 @@ using ValsaRa;
 using static MEKM3.MekmUserSettings;
 using MEKM3.Diverse;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MekmTranslator;
 using MEKM3;
 using IxleRia.RwDataGridView;
@@ -262,10 +263,10 @@ namespace MEKM3
             if (rwTabControl1.SelectedTab == tabPageTraceLog)
             {
                 if (manageMode)
-                    TraceLog.TreeType = TreeTypes.trainingEventPdfFormsAll;
+                    TraceLog.TreeType = TreeTypes.TrainingEventPdfForms;
                 else
                 {
-                    TraceLog.TreeType = TreeTypes.trainingEventsPdfForm;
+                    TraceLog.TreeType = TreeTypes.SingleTrainingEventPdfForm;
                     TraceLog.SetSingleElement(TrainingEventPdfForm.PdfFormID);
                 }
 
@@ -282,14 +283,14 @@ namespace MEKM3
             actualSoftwareUser = softwareUser;
             // Without access to the training event manager, the dialog closes and no other rights
             // are applied.
-            if (!softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.trainings_accessTrainingEventManager))
+            if (!softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsView))
             {
                 Close();
                 return;
             }
             // Adding and deleting are both governed by the modification right. Delete also needs a
             // selected row.
-            btnAdd.Enabled = mayDelete = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.trainings_allow_modifications);
+            btnAdd.Enabled = mayDelete = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsEdit);
             btnDelete.Enabled = mayDelete && dgvForms.SelectedRows.Count > 0;
             TrainingEventPdfForm.SetSoftwareRights(softwareUser);
             if (rwTabControl1.SelectedTab == tabPageTraceLog)

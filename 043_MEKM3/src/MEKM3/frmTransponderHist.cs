@@ -255,10 +255,10 @@ namespace MEKM3 {
             // Database is null with the parameterless constructor. The icon list is then left
             // unset.
             colUserType.ImageList = Database == null ? null : Database.Icons.iListIcons;
-            colUserType.DataListInternalAdd((Byte)ValsaRa.UserTypes.User, MekmTranslator.CommonTranslations.User, MekmGuids.GuidUserIcon.ToString());
-            colUserType.DataListInternalAdd((byte)ValsaRa.UserTypes.Batterie, MekmTranslator.CommonTranslations.Battery, MekmGuids.GuidBatteryIcon.ToString());
-            colUserType.DataListInternalAdd((byte)ValsaRa.UserTypes.SoftwareUser, MekmTranslator.CommonTranslations.Softwareusers, MekmGuids.GuidSwUsersIcon.ToString());
-            colUserType.DataListInternalAdd((byte)ValsaRa.UserTypes.Administrator, MekmTranslator.CommonTranslations.Administrator, MekmGuids.GuidSwAdmin.ToString());
+            colUserType.DataListInternalAdd((Byte)UserTypes.User, MekmTranslator.CommonTranslations.User, MekmGuids.GuidUserIcon.ToString());
+            colUserType.DataListInternalAdd((byte)UserTypes.Battery, MekmTranslator.CommonTranslations.Battery, MekmGuids.GuidBatteryIcon.ToString());
+            colUserType.DataListInternalAdd((byte)UserTypes.SwUser, MekmTranslator.CommonTranslations.Softwareusers, MekmGuids.GuidSwUsersIcon.ToString());
+            colUserType.DataListInternalAdd((byte)UserTypes.SwAdmin, MekmTranslator.CommonTranslations.Administrator, MekmGuids.GuidSwAdmin.ToString());
             colUserType.DataPropertyName = "UserType";
             colUserType.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
             dgvTransponderHist.Columns.Add(colUserType);
@@ -390,7 +390,7 @@ namespace MEKM3 {
                             return;
                         case UserTypes.Battery:
                             Guid BatClientID = (Guid)e.Value;
-                            if (!actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.TrekkingBat, BatClientID)) {
+                            if (!actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.BatteryView, BatClientID)) {
                                 e.Value = MekmGuids.GuidLockedIcon;
                                 e.CellStyle.ForeColor = SystemColors.GrayText;
                                 e.CellStyle.SelectionForeColor = SystemColors.GrayText;
@@ -399,7 +399,7 @@ namespace MEKM3 {
                             return;
                         case UserTypes.User:
                             Guid UserClientID = (Guid)e.Value;
-                            if (!actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.DataManagementUser, UserClientID)) {
+                            if (!actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, UserClientID)) {
                                 e.Value = MekmGuids.GuidLockedIcon;
                                 e.CellStyle.ForeColor = SystemColors.GrayText;
                                 e.CellStyle.SelectionForeColor = SystemColors.GrayText;
@@ -449,7 +449,7 @@ namespace MEKM3 {
                             return;
                         case UserTypes.Battery:
                             Guid BatClientID = (Guid)row.Cells[colUserID.Index].Value;
-                            if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.TrekkingBat, BatClientID)) {
+                            if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.BatteryView, BatClientID)) {
                                 GotoID = BatClientID;
                                 Hide();
                                 tmrGoto.Start();
@@ -457,7 +457,7 @@ namespace MEKM3 {
                             return;
                         case UserTypes.User:
                             Guid UserClientID = (Guid)row.Cells[colUserID.Index].Value;
-                            if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.DataManagementUser, UserClientID)) {
+                            if (actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, UserClientID)) {
                                 GotoID = UserClientID;
                                 Hide();
                                 tmrGoto.Start();

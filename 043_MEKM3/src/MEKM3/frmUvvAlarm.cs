@@ -108,7 +108,7 @@ namespace MEKM3
             {
                 // With no current software user, adding documents is enabled without a rights
                 // check.
-                if ((SoftwareUser.ActualSoftwareUser == null) || SoftwareUser.ActualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CanAddDocumentsToModuls, ModulID))
+                if ((SoftwareUser.ActualSoftwareUser == null) || SoftwareUser.ActualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ModulesDocumentsAddEdit, ModulID))
                 {
                     this.btnAddDocument.Enabled = true;
                     this.picNoRight.Visible = false;
@@ -303,19 +303,19 @@ namespace MEKM3
                     this.SetAlarmColor();
                     switch (this.AlarmSignaled)
                     {
-                        case (DbAlarmLevel)(DbAlarmLevel.warning):
+                        case (DbAlarmLevel)(DbAlarmLevel.Warning):
                             this.lblAlarmValue.BackColor = MekmColors.AlarmWarning;
                             this.lblAlarmValue.Tag = false;
                             break;
-                        case (DbAlarmLevel)(DbAlarmLevel.alarm):
+                        case (DbAlarmLevel)(DbAlarmLevel.Alarm):
                             this.lblAlarmValue.BackColor = MekmColors.AlarmDue;
                             this.lblAlarmValue.Tag = false;
                             break;
-                        case (DbAlarmLevel)(DbAlarmLevel.overdue):
+                        case (DbAlarmLevel)(DbAlarmLevel.Overdue):
                             this.lblAlarmValue.BackColor = MekmColors.AlarmOverdue;
                             this.lblAlarmValue.Tag = true;
                             break;
-                        case (DbAlarmLevel)(DbAlarmLevel.OK):
+                        case (DbAlarmLevel)(DbAlarmLevel.Ok):
                         default:
                             this.lblAlarmValue.BackColor = MekmColors.AlarmOkGreen;
                             this.lblAlarmValue.Tag = false;

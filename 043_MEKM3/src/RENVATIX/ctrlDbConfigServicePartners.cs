@@ -2,6 +2,7 @@ using ElviLix;
 using static MEKM3.MekmUserSettings;
 using ValsaRa;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MekmTranslator;
 using MEKM3;
 using IxleRia.RwDataGridView;

@@ -76,11 +76,11 @@ namespace MEKM3
 				return;
 			}
 
-			if (!softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulView, scopeIDs) ||
-				!softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulExport, scopeIDs))
+			if (!softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesView, scopeIDs) ||
+				!softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesExport, scopeIDs))
 			{
-				if (!softwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ModulView, scopeIDs) ||
-					!softwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ModulExport, scopeIDs))
+				if (!softwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ModulesView, scopeIDs) ||
+					!softwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ModulesExport, scopeIDs))
 				{
 					frmInfoBox.ShowDialog(this, Text, Translate("NoRights",
 						"Sie haben nicht das nötige Recht die ausgewählten" +
@@ -156,8 +156,8 @@ namespace MEKM3
 			{
 				return true;
 			}
-			else if (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulView, ScopeID) &&
-				softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulExport, ScopeID))
+			else if (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesView, ScopeID) &&
+				softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesExport, ScopeID))
 			{
 				return true;
 			}

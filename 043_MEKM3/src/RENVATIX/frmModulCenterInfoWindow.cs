@@ -482,15 +482,15 @@ namespace MEKM3 {
 				ViewLastGarageUser = ViewModes.OK;
 			} else {
 				ViewLastUser
-					= actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.LastUserName, Scopes)
+					= actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InfocenterLastUserView, Scopes)
 						? ViewModes.OK
 						: ViewModes.NoSwRight;
 				ViewLastCrashCauser
-					= actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.LastCrashCauserName, Scopes)
+					= actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InfocenterLastCrashCauserView, Scopes)
 						? ViewModes.OK
 						: ViewModes.NoSwRight;
 				ViewLastCrashResetter
-					= actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.LastCrashResetterName, Scopes)
+					= actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InfocenterLastResetterView, Scopes)
 						? ViewModes.OK
 						: ViewModes.NoSwRight;
 				// Garage users are never restricted by software rights. Only service mode or

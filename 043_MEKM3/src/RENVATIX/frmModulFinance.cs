@@ -57,19 +57,19 @@ namespace MEKM3
                 // actualSoftwareUser is non-null on this path because the branch above caught
                 // null. Each right is granted if either the one-scope check or the module-wide
                 // check passes for the row's ModulID.
-                this.mayInvoiceAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoicesAdd, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoicesAdd, financeRow.ModulID));
-                this.mayInvoiceDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoicesDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoicesDelete, financeRow.ModulID));
+                this.mayInvoiceAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceAddEdit, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceAddEdit, financeRow.ModulID));
+                this.mayInvoiceDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceDelete, financeRow.ModulID));
 
-                this.maySplitAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.SplitsAdd, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.SplitsAdd, financeRow.ModulID));
-                this.maySplitDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.SplitsDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.SplitsDelete, financeRow.ModulID));
+                this.maySplitAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceSplit, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceSplit, financeRow.ModulID));
+                this.maySplitDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceSplitDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceSplitDelete, financeRow.ModulID));
 
-                this.mayCreditAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.CreditAdd, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CreditAdd, financeRow.ModulID));
-                this.mayCreditDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.CreditDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CreditDelete, financeRow.ModulID));
+                this.mayCreditAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceCreditAddEdit, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceCreditAddEdit, financeRow.ModulID));
+                this.mayCreditDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceCreditDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceCreditDelete, financeRow.ModulID));
 
-                this.mayDocumentsView = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.DocumentView, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.DocumentView, financeRow.ModulID));
-                this.mayDocumentsOpen = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.DocumentOpen, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.DocumentOpen, financeRow.ModulID));
-                this.mayDocumentsAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.DocumentAdd, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.DocumentAdd, financeRow.ModulID));
-                this.mayDocumentsDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.DocumentDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.DocumentDelete, financeRow.ModulID));
+                this.mayDocumentsView = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsView, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceDocumentsView, financeRow.ModulID));
+                this.mayDocumentsOpen = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsOpen, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceDocumentsOpen, financeRow.ModulID));
+                this.mayDocumentsAddEdit = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsAddEdit, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceDocumentsAddEdit, financeRow.ModulID));
+                this.mayDocumentsDelete = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceDocumentsDelete, financeRow.ModulID) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InvoiceDocumentsDelete, financeRow.ModulID));
             }
 
             // This runs after every branch, so the button and the lock icon always reflect the

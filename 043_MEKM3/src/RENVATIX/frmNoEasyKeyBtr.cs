@@ -56,7 +56,7 @@ namespace RENVATIX
       this.ModulID = ModulID;
 
       // A null user gets full access; btnOK starts disabled and is enabled only here.
-      if ((actualSoftwareUser != null) && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ReadEvaluationsCounterStanding, ModulID))
+      if ((actualSoftwareUser != null) && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.BtrView, ModulID))
       {
         tableLayoutPanel1.Enabled = false;
       }

@@ -75,7 +75,7 @@ namespace BriteRio {
         private SqlConnection Connection = null;
         private MekmDsysConfig dsysConfig;
 
-        private ValsaRa.SoftwareUser.ScopeRightNames userRight = SoftwareUser.ScopeRightNames.Use | SoftwareUser.ScopeRightNames.ModulClass;
+        private ValsaRa.SoftwareUser.ScopeRightNames userRight = SoftwareUser.ScopeRightNames.ModulesView | SoftwareUser.ScopeRightNames.ModulesView;
         private ValsaRa.SoftwareUser actualSoftwareUser = null;
 
         private Color noRightsColor = SystemColors.GrayText;

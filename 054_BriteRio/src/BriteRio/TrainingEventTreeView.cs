@@ -69,8 +69,8 @@ namespace BriteRio
         #endregion
 
         #region Privat Parameters
-        ValsaRa.SoftwareUser.ScopeRightNames userRight = ValsaRa.SoftwareUser.ScopeRightNames.UserRight;
-        ValsaRa.SoftwareUser.ScopeRightNames ScopeRightView = ValsaRa.SoftwareUser.ScopeRightNames.CourseView;
+        ValsaRa.SoftwareUser.ScopeRightNames userRight = ValsaRa.SoftwareUser.ScopeRightNames.UsersView;
+        ValsaRa.SoftwareUser.ScopeRightNames ScopeRightView = ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView;
 
         Color noRightsColor = SystemColors.GrayText;
         Color deletedColor = Color.Red;

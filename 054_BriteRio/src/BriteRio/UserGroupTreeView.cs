@@ -33,9 +33,9 @@ namespace BriteRio
         private List<Guid> SelectedScopes = new List<Guid>();
 
         private SoftwareUser actualSoftwareUser;
-        private SoftwareUser.ScopeRightNames userRight = SoftwareUser.ScopeRightNames.RightView | SoftwareUser.ScopeRightNames.RightUsersGroups;
+        private SoftwareUser.ScopeRightNames userRight = SoftwareUser.ScopeRightNames.UsersView | SoftwareUser.ScopeRightNames.UsersView;
         private bool BatteryMode = false;
-        private SoftwareUser.ScopeRightNames ScopeRightView = SoftwareUser.ScopeRightNames.RightView | SoftwareUser.ScopeRightNames.RightUsersGroups;
+        private SoftwareUser.ScopeRightNames ScopeRightView = SoftwareUser.ScopeRightNames.UsersView | SoftwareUser.ScopeRightNames.UsersView;
 
         private Color noRightsColor = SystemColors.GrayText;
         private bool noRightsColorForParent = false;
@@ -58,7 +58,7 @@ namespace BriteRio
             this.userRight = UserRight;
             // Set before loading because the pruning and orphan checks read it. Battery trees
             // check the battery-group right.
-            ScopeRightView = BatteryMode ? SoftwareUser.ScopeRightNames.RightView | SoftwareUser.ScopeRightNames.RightBateryGroups : SoftwareUser.ScopeRightNames.RightView | SoftwareUser.ScopeRightNames.RightUsersGroups;
+            ScopeRightView = BatteryMode ? SoftwareUser.ScopeRightNames.UsersView | SoftwareUser.ScopeRightNames.BatteryView : SoftwareUser.ScopeRightNames.UsersView | SoftwareUser.ScopeRightNames.UsersView;
             // Also needed before loading; null applies no restrictions.
             this.actualSoftwareUser = softwareUser;
             LoadTreeView(TreeName, Connection, Icons, BatteryMode);

@@ -5,7 +5,7 @@ namespace MEKM3
 {
     public static class MekmGlobalFunctions
     {
-        public static string FormatHybridVersionSub(object obj)
+        public static string FormatHybridVersionSub(this object obj)
         {
             // this gets the Hybrid Version ie D-02 or E-05 etc
             string strSub;

@@ -179,6 +179,18 @@ namespace MEKM3 {
 		/// </summary>
 		BtrValuePowerOnAfterMidnight = 14,
 		/// <summary>
+		/// Power Off zu einem manuellen Power On (verdichteter Eintrag der Btr-Bereinigung)
+		/// </summary>
+		BtrValueManualPowerOff = 15,
+		/// <summary>
+		/// Manuelles Power On
+		/// </summary>
+		BtrValueManualPowerOn = 16,
+		/// <summary>
+		/// Erstes Power On des Tages (verdichteter Eintrag der Btr-Bereinigung)
+		/// </summary>
+		BtrValueFirstPowerOnOfDay = 17,
+		/// <summary>
 		/// BtrZählerwert = aktueller Wert des EffBtr-Registers
 		/// </summary>
 		BtrValueCyclic = 20,
@@ -186,6 +198,11 @@ namespace MEKM3 {
 		/// BtrZählerwert = Midnight-Wert  (zwischendurch hatte das DM cyclic-Wert gemeldet, der später als Log2000 angekommen ist)
 		/// </summary>
 		BtrValueCyclicMidnight = 21,
+		/// <summary>
+		/// Midnight-Wert, aufgefüllt für die Tage nach einem manuellen Power On ohne Lauf
+		/// (verdichteter Eintrag der Btr-Bereinigung)
+		/// </summary>
+		BtrValueCyclicMidnightFilled = 22,
 		/// <summary>
 		/// Erste Relative
 		/// </summary>

@@ -3061,5 +3061,20 @@ namespace MekmTranslator
             throw new ArgumentException("Unknown Month", "month");
         }
         #endregion
+
+        /// <summary>
+        /// Looks up a text of this table by its field name (the web API translates stored names
+        /// this way); a name that is no text of the table is given back as it is.
+        /// </summary>
+        public static class ResourceManager
+        {
+            public static string GetValue(string name)
+            {
+                if (string.IsNullOrEmpty(name))
+                    return name ?? "";
+                System.Reflection.FieldInfo fi = typeof(CommonTranslations).GetField(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+                return fi != null && fi.FieldType == typeof(string) ? (string)fi.GetValue(null) : name;
+            }
+        }
     }
 }

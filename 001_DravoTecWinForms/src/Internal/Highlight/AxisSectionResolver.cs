@@ -12,6 +12,12 @@ namespace DravoTec.WinForms.Internal.Highlight
         // Store axis section so that we can compare it with AxisSectionTest objects
         AxisSection m_section;
 
+        /// <summary>Gets whether Shift is held (the highlight then takes the values outside the section).</summary>
+        private static bool ShiftPressed
+        {
+            get { return (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) != 0; }
+        }
+
         public override bool Equals(object obj)
         {
             AxisSectionResolver asr = obj as AxisSectionResolver;

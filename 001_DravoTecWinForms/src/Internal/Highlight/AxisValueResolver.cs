@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using DravoTec.WinForms.Designable;
 
 namespace DravoTec.WinForms.Internal.Highlight
 {

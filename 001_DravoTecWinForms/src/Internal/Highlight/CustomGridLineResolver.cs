@@ -1,6 +1,5 @@
 using System.Drawing;
 
-using DravoTec.WinForms.Designable;
 
 namespace DravoTec.WinForms.Internal.Highlight
 {

@@ -1,5 +1,4 @@
 using DravoTec.WinForms.Adornments;
-using DravoTec.WinForms.Drawing;
 
 namespace DravoTec.WinForms.Internal.Highlight
 {

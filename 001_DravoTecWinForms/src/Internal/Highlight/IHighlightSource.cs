@@ -1,6 +1,5 @@
 using System.Drawing;
 using DravoTec.WinForms.Adornments;
-using DravoTec.WinForms.Drawing;
 
 namespace DravoTec.WinForms.Internal.Highlight
 {

@@ -12,7 +12,7 @@ namespace DravoTec.WinForms.Internal.UI
 	{
 		GalleryForm galleryForm;
 
-		protected abstract string GetCategoryName ();
+		protected abstract string Key { get; }
 
 		/// <summary>
 		/// The argument is passed on as a Chart, or null when it is not one.
@@ -125,9 +125,9 @@ namespace DravoTec.WinForms.Internal.UI
 
 		public GalleryMenuContainer ()
 		{
-			// Calls an abstract method from the base constructor, so the derived override runs
+			// Reads an abstract property from the base constructor, so the derived override runs
 			// before the derived constructor body has run.
-			galleryForm = new GalleryForm (this.GetCategoryName());
+			galleryForm = new GalleryForm (this.Key);
 			// 
 			// m_galleryMenuContainer
 			// 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using DravoTec.WinForms.Adornments.Internal;
-using DravoTec.WinForms.Compatibility;
 
 namespace DravoTec.WinForms.Internal.Vector
 {
@@ -70,7 +69,7 @@ namespace DravoTec.WinForms.Internal.Vector
 					painter = new SeriesPainter(graphics);
 					// Rich-text titles paint themselves into the integer-truncated bounds and skip
 					// the plain-text path, including the brush, font and alignment handling.
-					this.TitleElement.a(painter, null, ref rectangle, true, HighlightState.Normal);
+					this.TitleElement.Paint(painter, null, ref rectangle, true, HighlightState.Normal);
 					this.TitleElement.Flags |= ChartPartFlags.Selected;
 					return;
 				}

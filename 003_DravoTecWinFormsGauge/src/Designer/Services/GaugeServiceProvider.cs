@@ -1528,7 +1528,7 @@ namespace DravoTec.WinForms.Gauge.Designer.Services
         if (!(parameters[2] is IColorable))
           throw new ArgumentException("The parameters are not correct.");
 
-        return new an((Control)parameters[0], (IStyleEditorAttribute)parameters[1], (IColorable)parameters[2]);
+        return new StyleEditorService((Control)parameters[0], (IStyleEditorAttribute)parameters[1], (IColorable)parameters[2]);
       }
 
       if (serviceType.Name == typeof(IRenderingOptionService).Name)

@@ -70,6 +70,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -742,6 +759,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -963,6 +997,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1051,7 +1102,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT GroupID, Icon, Name, Description, Parent, Timestamp, IsScope, IsBatteryGroup, IsUserGroup, ParentScope, IsSwUserGroup FROM UserGroups";
@@ -1061,6 +1112,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection[1].CommandText = "SELECT GroupID, Icon, Name, Description, Parent, Timestamp, IsScope, IsBatteryGroup, IsUserGroup, ParentScope, IsSwUserGroup FROM UserGroups WHERE (GroupID = @GroupID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT COUNT(*) FROM UserGroups WHERE (GroupID = @GroupID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.UserGroupsDataTable dataTable)
@@ -1099,6 +1155,26 @@ namespace MEKM3.DataSetMekm3TableAdapters
             DataSetMekm3.UserGroupsDataTable dataTable = new DataSetMekm3.UserGroupsDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int? GroupExists(global::System.Guid GroupID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = GroupID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
         public virtual int Update(DataSetMekm3.UserGroupsDataTable dataTable)
@@ -1193,6 +1269,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1233,6 +1326,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("Description", "Description");
             tableMapping.ColumnMappings.Add("IsScope", "IsScope");
             tableMapping.ColumnMappings.Add("ParentScope", "ParentScope");
+            tableMapping.ColumnMappings.Add("Parent", "Parent");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -1241,22 +1335,24 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO UI_AlarmProfileGroups (GroupID, Icon, Name, Description, IsScope, ParentScope) VALUES (@GroupID, @Icon, @Name, @Description, @IsScope, @ParentScope); SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope FROM UI_AlarmProfileGroups WHERE (GroupID = @GroupID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO UI_AlarmProfileGroups (GroupID, Icon, Name, Description, IsScope, ParentScope, Parent) VALUES (@GroupID, @Icon, @Name, @Description, @IsScope, @ParentScope, @Parent); SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope, Parent FROM UI_AlarmProfileGroups WHERE (GroupID = @GroupID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsScope", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Parent", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Parent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE UI_AlarmProfileGroups SET GroupID = @GroupID, Icon = @Icon, Name = @Name, Description = @Description, IsScope = @IsScope, ParentScope = @ParentScope WHERE (GroupID = @Original_GroupID) AND (Timestamp = @Original_Timestamp); SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope FROM UI_AlarmProfileGroups WHERE (GroupID = @GroupID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE UI_AlarmProfileGroups SET GroupID = @GroupID, Icon = @Icon, Name = @Name, Description = @Description, IsScope = @IsScope, ParentScope = @ParentScope, Parent = @Parent WHERE (GroupID = @Original_GroupID) AND (Timestamp = @Original_Timestamp); SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope, Parent FROM UI_AlarmProfileGroups WHERE (GroupID = @GroupID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsScope", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Parent", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Parent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -1272,11 +1368,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope FROM UI_AlarmProfileGroups";
+            this._commandCollection[0].CommandText = "SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope, Parent FROM UI_AlarmProfileGroups";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope FROM UI_AlarmProfileGroups WHERE (GroupID = @GroupID)";
+            this._commandCollection[1].CommandText = "SELECT GroupID, Timestamp, Icon, Name, Description, IsScope, ParentScope, Parent FROM UI_AlarmProfileGroups WHERE (GroupID = @GroupID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
@@ -1408,6 +1504,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -1748,7 +1861,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT AlarmProfileID, Timestamp, AlarmSort, Icon, Name, Description, Intervall1Use, Intervall2Use, Intervall3Use, Intervall4Use, Intervall1Name, Intervall2Name, Intervall3Name, Intervall4Name, IntervallAllowIndividual, IntervallAllowDisable, Intervall1, Intervall2, Intervall3, Intervall4, Intervall1Unit, Intervall2Unit, Intervall3Unit, Intervall4Unit, AlarmUsePopup, AlarmUseEmail, AlarmText, AlarmEmail, AlarmParam1, AlarmParam2, ResetUsePopup, ResetUseEmail, ResetText, ResetEmail, ResetParam1, ResetParam2, ChangeLimitUsePopup, ChangeLimitUseEmail, ChangeLimitText, ChangeLimitEmail, ChangeLimitParam1, ChangeLimitParam2, WarningUse, WarningUsePopup, WarningUseEmail, WarningText, WarningEmail, WarningParam1, WarningParam2, OverdueUse, OverdueUsePopup, OverdueUseEmail, OverdueText, OverdueEmail, OverdueParam1, OverdueParam2, PassiveCrash1Use, PassiveCrash1UsePopup, PassiveCrash1UseEmail, PassiveCrash1Text, PassiveCrash1Email, PassiveCrash2Use, PassiveCrash2UsePopup, PassiveCrash2UseEmail, PassiveCrash2Text, PassiveCrash2Email, PassiveCrash3Use, PassiveCrash3UsePopup, PassiveCrash3UseEmail, PassiveCrash3Text, PassiveCrash3Email, ActiveCrash1Use, ActiveCrash1UsePopup, ActiveCrash1UseEmail, ActiveCrash1Text, ActiveCrash1Email, ActiveCrash2Use, ActiveCrash2UsePopup, ActiveCrash2UseEmail, ActiveCrash2Text, ActiveCrash2Email, ActiveCrash3Use, ActiveCrash3UsePopup, ActiveCrash3UseEmail, ActiveCrash3Text, ActiveCrash3Email, WarningUseInHW, AlarmUseInHW, OverdueUseInHW, ParentGroup, ParentScope, Param1, Param2, AlarmUse FROM UI_AlarmProfiles";
@@ -1758,6 +1871,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection[1].CommandText = "SELECT AlarmProfileID, Timestamp, AlarmSort, Icon, Name, Description, Intervall1Use, Intervall2Use, Intervall3Use, Intervall4Use, Intervall1Name, Intervall2Name, Intervall3Name, Intervall4Name, IntervallAllowIndividual, IntervallAllowDisable, Intervall1, Intervall2, Intervall3, Intervall4, Intervall1Unit, Intervall2Unit, Intervall3Unit, Intervall4Unit, AlarmUsePopup, AlarmUseEmail, AlarmText, AlarmEmail, AlarmParam1, AlarmParam2, ResetUsePopup, ResetUseEmail, ResetText, ResetEmail, ResetParam1, ResetParam2, ChangeLimitUsePopup, ChangeLimitUseEmail, ChangeLimitText, ChangeLimitEmail, ChangeLimitParam1, ChangeLimitParam2, WarningUse, WarningUsePopup, WarningUseEmail, WarningText, WarningEmail, WarningParam1, WarningParam2, OverdueUse, OverdueUsePopup, OverdueUseEmail, OverdueText, OverdueEmail, OverdueParam1, OverdueParam2, PassiveCrash1Use, PassiveCrash1UsePopup, PassiveCrash1UseEmail, PassiveCrash1Text, PassiveCrash1Email, PassiveCrash2Use, PassiveCrash2UsePopup, PassiveCrash2UseEmail, PassiveCrash2Text, PassiveCrash2Email, PassiveCrash3Use, PassiveCrash3UsePopup, PassiveCrash3UseEmail, PassiveCrash3Text, PassiveCrash3Email, ActiveCrash1Use, ActiveCrash1UsePopup, ActiveCrash1UseEmail, ActiveCrash1Text, ActiveCrash1Email, ActiveCrash2Use, ActiveCrash2UsePopup, ActiveCrash2UseEmail, ActiveCrash2Text, ActiveCrash2Email, ActiveCrash3Use, ActiveCrash3UsePopup, ActiveCrash3UseEmail, ActiveCrash3Text, ActiveCrash3Email, WarningUseInHW, AlarmUseInHW, OverdueUseInHW, ParentGroup, ParentScope, Param1, Param2, AlarmUse FROM UI_AlarmProfiles WHERE (AlarmProfileID = @AlarmProfileID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT AlarmProfileID, Timestamp, AlarmSort, Icon, Name, Description, Intervall1Use, Intervall2Use, Intervall3Use, Intervall4Use, Intervall1Name, Intervall2Name, Intervall3Name, Intervall4Name, IntervallAllowIndividual, IntervallAllowDisable, Intervall1, Intervall2, Intervall3, Intervall4, Intervall1Unit, Intervall2Unit, Intervall3Unit, Intervall4Unit, AlarmUsePopup, AlarmUseEmail, AlarmText, AlarmEmail, AlarmParam1, AlarmParam2, ResetUsePopup, ResetUseEmail, ResetText, ResetEmail, ResetParam1, ResetParam2, ChangeLimitUsePopup, ChangeLimitUseEmail, ChangeLimitText, ChangeLimitEmail, ChangeLimitParam1, ChangeLimitParam2, WarningUse, WarningUsePopup, WarningUseEmail, WarningText, WarningEmail, WarningParam1, WarningParam2, OverdueUse, OverdueUsePopup, OverdueUseEmail, OverdueText, OverdueEmail, OverdueParam1, OverdueParam2, PassiveCrash1Use, PassiveCrash1UsePopup, PassiveCrash1UseEmail, PassiveCrash1Text, PassiveCrash1Email, PassiveCrash2Use, PassiveCrash2UsePopup, PassiveCrash2UseEmail, PassiveCrash2Text, PassiveCrash2Email, PassiveCrash3Use, PassiveCrash3UsePopup, PassiveCrash3UseEmail, PassiveCrash3Text, PassiveCrash3Email, ActiveCrash1Use, ActiveCrash1UsePopup, ActiveCrash1UseEmail, ActiveCrash1Text, ActiveCrash1Email, ActiveCrash2Use, ActiveCrash2UsePopup, ActiveCrash2UseEmail, ActiveCrash2Text, ActiveCrash2Email, ActiveCrash3Use, ActiveCrash3UsePopup, ActiveCrash3UseEmail, ActiveCrash3Text, ActiveCrash3Email, WarningUseInHW, AlarmUseInHW, OverdueUseInHW, ParentGroup, ParentScope, Param1, Param2, AlarmUse FROM UI_AlarmProfiles WHERE (AlarmSort = @AlarmSort)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmSort", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmSort", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.UI_AlarmProfilesDataTable dataTable)
@@ -1793,6 +1911,26 @@ namespace MEKM3.DataSetMekm3TableAdapters
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = AlarmProfileID;
+            DataSetMekm3.UI_AlarmProfilesDataTable dataTable = new DataSetMekm3.UI_AlarmProfilesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByAlarmSort(DataSetMekm3.UI_AlarmProfilesDataTable dataTable, byte AlarmSort)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = AlarmSort;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetMekm3.UI_AlarmProfilesDataTable GetDataByAlarmSort(byte AlarmSort)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = AlarmSort;
             DataSetMekm3.UI_AlarmProfilesDataTable dataTable = new DataSetMekm3.UI_AlarmProfilesDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
@@ -1887,6 +2025,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2105,6 +2260,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2181,7 +2353,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulLinkID, ModulID, ModulGroup, Deleted, DelTime, Timestamp, ParentScope FROM ModulLinks";
@@ -2191,6 +2363,26 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection[1].CommandText = "SELECT ModulLinkID, ModulID, ModulGroup, Deleted, DelTime, Timestamp, ParentScope FROM ModulLinks WHERE (ModulLinkID = @ModulLinkID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "UPDATE ModulLinks SET Deleted = 1, DelTime = GETDATE() WHERE (ModulLinkID = @ModulLinkID) AND (Deleted = 0) AND ((SELECT COUNT(*) FROM ModulLinks l WHERE (l.ModulID = ModulLinks.ModulID) AND (l.Deleted = 0)) > 1)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "UPDATE ModulLinks SET Deleted = 1, DelTime = GETDATE() WHERE (ModulLinkID = @ModulLinkID) AND (Deleted = 0)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "SELECT COUNT(*) FROM ModulLinks WHERE (ModulID = @ModulID) AND (Deleted = 0)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "UPDATE ModulLinks SET Deleted = 1, DelTime = GETDATE() WHERE (ModulID = @ModulID) AND (Deleted = 0)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.ModulLinksDataTable dataTable)
@@ -2229,6 +2421,86 @@ namespace MEKM3.DataSetMekm3TableAdapters
             DataSetMekm3.ModulLinksDataTable dataTable = new DataSetMekm3.ModulLinksDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int UpdateSetLinkDeleted(global::System.Guid ModulLinkID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ModulLinkID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateSetLastLinksDeleted(global::System.Guid ModulLinkID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulLinkID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? CountByModulID(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int DeleteAllLinks(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
         public virtual int Update(DataSetMekm3.ModulLinksDataTable dataTable)
@@ -2320,6 +2592,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2506,6 +2795,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2685,6 +2991,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2877,6 +3200,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2954,6 +3294,59 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("LastChangeTime", "LastChangeTime");
             tableMapping.ColumnMappings.Add("Ev1LogEntry", "Ev1LogEntry");
             tableMapping.ColumnMappings.Add("Ev2LogEntry", "Ev2LogEntry");
+            tableMapping.ColumnMappings.Add("XmlResult", "XmlResult");
+            tableMapping.ColumnMappings.Add("XmlModified", "XmlModified");
+            tableMapping.ColumnMappings.Add("XmlRead", "XmlRead");
+            tableMapping.ColumnMappings.Add("DM_T1", "DM_T1");
+            tableMapping.ColumnMappings.Add("DM_T2", "DM_T2");
+            tableMapping.ColumnMappings.Add("DM_T3", "DM_T3");
+            tableMapping.ColumnMappings.Add("DM_T4", "DM_T4");
+            tableMapping.ColumnMappings.Add("DM_T5", "DM_T5");
+            tableMapping.ColumnMappings.Add("DM_T6", "DM_T6");
+            tableMapping.ColumnMappings.Add("DM_T7", "DM_T7");
+            tableMapping.ColumnMappings.Add("DM_T8", "DM_T8");
+            tableMapping.ColumnMappings.Add("DM_T9", "DM_T9");
+            tableMapping.ColumnMappings.Add("DM_T6_1a10", "DM_T6_1a10");
+            tableMapping.ColumnMappings.Add("GsmPhoneHome", "GsmPhoneHome");
+            tableMapping.ColumnMappings.Add("GsmUsePermissions", "GsmUsePermissions");
+            tableMapping.ColumnMappings.Add("GsmPermissions", "GsmPermissions");
+            tableMapping.ColumnMappings.Add("GsmCallHome", "GsmCallHome");
+            tableMapping.ColumnMappings.Add("GsmSendSms", "GsmSendSms");
+            tableMapping.ColumnMappings.Add("GsmSmsHome", "GsmSmsHome");
+            tableMapping.ColumnMappings.Add("R2ActiveFlash", "R2ActiveFlash");
+            tableMapping.ColumnMappings.Add("R2ActiveRelais", "R2ActiveRelais");
+            tableMapping.ColumnMappings.Add("R2PassiveFlash", "R2PassiveFlash");
+            tableMapping.ColumnMappings.Add("R2PassiveRelais", "R2PassiveRelais");
+            tableMapping.ColumnMappings.Add("CS_SetText", "CS_SetText");
+            tableMapping.ColumnMappings.Add("CS_MaxValues", "CS_MaxValues");
+            tableMapping.ColumnMappings.Add("Ev1Description", "Ev1Description");
+            tableMapping.ColumnMappings.Add("Ev1LogMode", "Ev1LogMode");
+            tableMapping.ColumnMappings.Add("Ev1HystOn", "Ev1HystOn");
+            tableMapping.ColumnMappings.Add("Ev1HystOff", "Ev1HystOff");
+            tableMapping.ColumnMappings.Add("Ev2Description", "Ev2Description");
+            tableMapping.ColumnMappings.Add("Ev2LogMode", "Ev2LogMode");
+            tableMapping.ColumnMappings.Add("Ev2HystOn", "Ev2HystOn");
+            tableMapping.ColumnMappings.Add("Ev2HystOff", "Ev2HystOff");
+            tableMapping.ColumnMappings.Add("UseBatteryLog", "UseBatteryLog");
+            tableMapping.ColumnMappings.Add("UseBatteryRelease", "UseBatteryRelease");
+            tableMapping.ColumnMappings.Add("SmartLockV2Cfg", "SmartLockV2Cfg");
+            tableMapping.ColumnMappings.Add("CrashCV1", "CrashCV1");
+            tableMapping.ColumnMappings.Add("CrashCV2", "CrashCV2");
+            tableMapping.ColumnMappings.Add("CrashCV3", "CrashCV3");
+            tableMapping.ColumnMappings.Add("VDISeat", "VDISeat");
+            tableMapping.ColumnMappings.Add("GPSTick", "GPSTick");
+            tableMapping.ColumnMappings.Add("Heartbeat", "Heartbeat");
+            tableMapping.ColumnMappings.Add("UseGPSCompression", "UseGPSCompression");
+            tableMapping.ColumnMappings.Add("GPSCompressionDistance", "GPSCompressionDistance");
+            tableMapping.ColumnMappings.Add("GPSCompressionTime", "GPSCompressionTime");
+            tableMapping.ColumnMappings.Add("EventD5", "EventD5");
+            tableMapping.ColumnMappings.Add("EvUsedLogMode", "EvUsedLogMode");
+            tableMapping.ColumnMappings.Add("LoadSensorMode", "LoadSensorMode");
+            tableMapping.ColumnMappings.Add("UseGPSCompression2", "UseGPSCompression2");
+            tableMapping.ColumnMappings.Add("GPSCompression2AfterDays", "GPSCompression2AfterDays");
+            tableMapping.ColumnMappings.Add("GPSCompression2Distance", "GPSCompression2Distance");
+            tableMapping.ColumnMappings.Add("GPSCompression2Time", "GPSCompression2Time");
+            tableMapping.ColumnMappings.Add("SmartLockSleepMode", "SmartLockSleepMode");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -2962,7 +3355,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO Profiles (ProfileID, Name, IsValid, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry) VALUES (@ProfileID, @Name, @IsValid, @ProfileType, @ParentGroup, @ParentScope, @Icon, @Description, @ModulType, @DriveType, @UserCount, @LogCount, @PassiveCrash, @UseClock, @LockWithCrash, @LoginWithoutSeat, @RelaisMode, @RelaisTime, @CS_Para1, @CS_Para2, @CS_Para2Teach, @CS_Para2TeachDate, @CS_Description, @CS_SetTextDescription, @Ev1Name, @Ev1TextOn, @Ev1TextOff, @Ev1IconOn, @Ev1IconOff, @Ev2Name, @Ev2TextOn, @Ev2TextOff, @Ev2IconOn, @Ev2IconOff, @SmsChannel1, @SmsChannel2, @SmsChannel3, @SmsChannel4, @SmsChannel5, @SmsChannel6, @LastChangeTime, @Ev1LogEntry, @Ev2LogEntry); SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry FROM Profiles WHERE (ProfileID = @ProfileID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO Profiles (ProfileID, Name, IsValid, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry, XmlResult, XmlModified, XmlRead, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, DM_T6, DM_T7, DM_T8, DM_T9, DM_T6_1a10, GsmPhoneHome, GsmUsePermissions, GsmPermissions, GsmCallHome, GsmSendSms, GsmSmsHome, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, CS_SetText, CS_MaxValues, Ev1Description, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2Description, Ev2LogMode, Ev2HystOn, Ev2HystOff, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, VDISeat, GPSTick, Heartbeat, UseGPSCompression, GPSCompressionDistance, GPSCompressionTime, EventD5, EvUsedLogMode, LoadSensorMode, UseGPSCompression2, GPSCompression2AfterDays, GPSCompression2Distance, GPSCompression2Time, SmartLockSleepMode) VALUES (@ProfileID, @Name, @IsValid, @ProfileType, @ParentGroup, @ParentScope, @Icon, @Description, @ModulType, @DriveType, @UserCount, @LogCount, @PassiveCrash, @UseClock, @LockWithCrash, @LoginWithoutSeat, @RelaisMode, @RelaisTime, @CS_Para1, @CS_Para2, @CS_Para2Teach, @CS_Para2TeachDate, @CS_Description, @CS_SetTextDescription, @Ev1Name, @Ev1TextOn, @Ev1TextOff, @Ev1IconOn, @Ev1IconOff, @Ev2Name, @Ev2TextOn, @Ev2TextOff, @Ev2IconOn, @Ev2IconOff, @SmsChannel1, @SmsChannel2, @SmsChannel3, @SmsChannel4, @SmsChannel5, @SmsChannel6, @LastChangeTime, @Ev1LogEntry, @Ev2LogEntry, @XmlResult, @XmlModified, @XmlRead, @DM_T1, @DM_T2, @DM_T3, @DM_T4, @DM_T5, @DM_T6, @DM_T7, @DM_T8, @DM_T9, @DM_T6_1a10, @GsmPhoneHome, @GsmUsePermissions, @GsmPermissions, @GsmCallHome, @GsmSendSms, @GsmSmsHome, @R2ActiveFlash, @R2ActiveRelais, @R2PassiveFlash, @R2PassiveRelais, @CS_SetText, @CS_MaxValues, @Ev1Description, @Ev1LogMode, @Ev1HystOn, @Ev1HystOff, @Ev2Description, @Ev2LogMode, @Ev2HystOn, @Ev2HystOff, @UseBatteryLog, @UseBatteryRelease, @SmartLockV2Cfg, @CrashCV1, @CrashCV2, @CrashCV3, @VDISeat, @GPSTick, @Heartbeat, @UseGPSCompression, @GPSCompressionDistance, @GPSCompressionTime, @EventD5, @EvUsedLogMode, @LoadSensorMode, @UseGPSCompression2, @GPSCompression2AfterDays, @GPSCompression2Distance, @GPSCompression2Time, @SmartLockSleepMode); SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry, XmlResult, XmlModified, XmlRead, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, DM_T6, DM_T7, DM_T8, DM_T9, DM_T6_1a10, GsmPhoneHome, GsmUsePermissions, GsmPermissions, GsmCallHome, GsmSendSms, GsmSmsHome, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, CS_SetText, CS_MaxValues, Ev1Description, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2Description, Ev2LogMode, Ev2HystOn, Ev2HystOff, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, VDISeat, GPSTick, Heartbeat, UseGPSCompression, GPSCompressionDistance, GPSCompressionTime, EventD5, EvUsedLogMode, LoadSensorMode, UseGPSCompression2, GPSCompression2AfterDays, GPSCompression2Distance, GPSCompression2Time, SmartLockSleepMode FROM Profiles WHERE (ProfileID = @ProfileID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -2981,9 +3374,9 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LoginWithoutSeat", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LoginWithoutSeat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RelaisMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RelaisMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RelaisTime", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RelaisTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2Teach", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2Teach", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2Teach", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2Teach", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2TeachDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2TeachDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_SetTextDescription", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_SetTextDescription", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -2997,18 +3390,71 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2TextOff", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2TextOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2IconOn", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2IconOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2IconOff", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2IconOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel3", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel4", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel5", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel6", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel6", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel1", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel2", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel3", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel4", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel5", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel6", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel6", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastChangeTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastChangeTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1LogEntry", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1LogEntry", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2LogEntry", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2LogEntry", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlResult", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlResult", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlModified", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlModified", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlRead", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlRead", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T3", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T4", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T5", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T6", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T6", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T7", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T7", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T8", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T8", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T9", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T9", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T6_1a10", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T6_1a10", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmPhoneHome", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmPhoneHome", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmUsePermissions", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmUsePermissions", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmPermissions", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmPermissions", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmCallHome", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmCallHome", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmSendSms", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmSendSms", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmSmsHome", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmSmsHome", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2ActiveFlash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2ActiveFlash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2ActiveRelais", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2ActiveRelais", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2PassiveFlash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2PassiveFlash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2PassiveRelais", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2PassiveRelais", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_SetText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_SetText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_MaxValues", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_MaxValues", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1LogMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1LogMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1HystOn", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1HystOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1HystOff", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1HystOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2LogMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2LogMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2HystOn", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2HystOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2HystOff", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2HystOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseBatteryLog", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseBatteryLog", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseBatteryRelease", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseBatteryRelease", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockV2Cfg", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockV2Cfg", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashCV1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashCV1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashCV2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashCV2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashCV3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashCV3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VDISeat", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VDISeat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSTick", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSTick", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Heartbeat", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Heartbeat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseGPSCompression", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseGPSCompression", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompressionDistance", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompressionDistance", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompressionTime", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompressionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventD5", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventD5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EvUsedLogMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EvUsedLogMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LoadSensorMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LoadSensorMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseGPSCompression2", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseGPSCompression2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompression2AfterDays", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompression2AfterDays", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompression2Distance", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompression2Distance", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompression2Time", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompression2Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockSleepMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockSleepMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE Profiles SET ProfileID = @ProfileID, Name = @Name, IsValid = @IsValid, ProfileType = @ProfileType, ParentGroup = @ParentGroup, ParentScope = @ParentScope, Icon = @Icon, Description = @Description, ModulType = @ModulType, DriveType = @DriveType, UserCount = @UserCount, LogCount = @LogCount, PassiveCrash = @PassiveCrash, UseClock = @UseClock, LockWithCrash = @LockWithCrash, LoginWithoutSeat = @LoginWithoutSeat, RelaisMode = @RelaisMode, RelaisTime = @RelaisTime, CS_Para1 = @CS_Para1, CS_Para2 = @CS_Para2, CS_Para2Teach = @CS_Para2Teach, CS_Para2TeachDate = @CS_Para2TeachDate, CS_Description = @CS_Description, CS_SetTextDescription = @CS_SetTextDescription, Ev1Name = @Ev1Name, Ev1TextOn = @Ev1TextOn, Ev1TextOff = @Ev1TextOff, Ev1IconOn = @Ev1IconOn, Ev1IconOff = @Ev1IconOff, Ev2Name = @Ev2Name, Ev2TextOn = @Ev2TextOn, Ev2TextOff = @Ev2TextOff, Ev2IconOn = @Ev2IconOn, Ev2IconOff = @Ev2IconOff, SmsChannel1 = @SmsChannel1, SmsChannel2 = @SmsChannel2, SmsChannel3 = @SmsChannel3, SmsChannel4 = @SmsChannel4, SmsChannel5 = @SmsChannel5, SmsChannel6 = @SmsChannel6, LastChangeTime = @LastChangeTime, Ev1LogEntry = @Ev1LogEntry, Ev2LogEntry = @Ev2LogEntry WHERE (ProfileID = @Original_ProfileID) AND (Timestamp = @Original_Timestamp); SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry FROM Profiles WHERE (ProfileID = @ProfileID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE Profiles SET ProfileID = @ProfileID, Name = @Name, IsValid = @IsValid, ProfileType = @ProfileType, ParentGroup = @ParentGroup, ParentScope = @ParentScope, Icon = @Icon, Description = @Description, ModulType = @ModulType, DriveType = @DriveType, UserCount = @UserCount, LogCount = @LogCount, PassiveCrash = @PassiveCrash, UseClock = @UseClock, LockWithCrash = @LockWithCrash, LoginWithoutSeat = @LoginWithoutSeat, RelaisMode = @RelaisMode, RelaisTime = @RelaisTime, CS_Para1 = @CS_Para1, CS_Para2 = @CS_Para2, CS_Para2Teach = @CS_Para2Teach, CS_Para2TeachDate = @CS_Para2TeachDate, CS_Description = @CS_Description, CS_SetTextDescription = @CS_SetTextDescription, Ev1Name = @Ev1Name, Ev1TextOn = @Ev1TextOn, Ev1TextOff = @Ev1TextOff, Ev1IconOn = @Ev1IconOn, Ev1IconOff = @Ev1IconOff, Ev2Name = @Ev2Name, Ev2TextOn = @Ev2TextOn, Ev2TextOff = @Ev2TextOff, Ev2IconOn = @Ev2IconOn, Ev2IconOff = @Ev2IconOff, SmsChannel1 = @SmsChannel1, SmsChannel2 = @SmsChannel2, SmsChannel3 = @SmsChannel3, SmsChannel4 = @SmsChannel4, SmsChannel5 = @SmsChannel5, SmsChannel6 = @SmsChannel6, LastChangeTime = @LastChangeTime, Ev1LogEntry = @Ev1LogEntry, Ev2LogEntry = @Ev2LogEntry, XmlResult = @XmlResult, XmlModified = @XmlModified, XmlRead = @XmlRead, DM_T1 = @DM_T1, DM_T2 = @DM_T2, DM_T3 = @DM_T3, DM_T4 = @DM_T4, DM_T5 = @DM_T5, DM_T6 = @DM_T6, DM_T7 = @DM_T7, DM_T8 = @DM_T8, DM_T9 = @DM_T9, DM_T6_1a10 = @DM_T6_1a10, GsmPhoneHome = @GsmPhoneHome, GsmUsePermissions = @GsmUsePermissions, GsmPermissions = @GsmPermissions, GsmCallHome = @GsmCallHome, GsmSendSms = @GsmSendSms, GsmSmsHome = @GsmSmsHome, R2ActiveFlash = @R2ActiveFlash, R2ActiveRelais = @R2ActiveRelais, R2PassiveFlash = @R2PassiveFlash, R2PassiveRelais = @R2PassiveRelais, CS_SetText = @CS_SetText, CS_MaxValues = @CS_MaxValues, Ev1Description = @Ev1Description, Ev1LogMode = @Ev1LogMode, Ev1HystOn = @Ev1HystOn, Ev1HystOff = @Ev1HystOff, Ev2Description = @Ev2Description, Ev2LogMode = @Ev2LogMode, Ev2HystOn = @Ev2HystOn, Ev2HystOff = @Ev2HystOff, UseBatteryLog = @UseBatteryLog, UseBatteryRelease = @UseBatteryRelease, SmartLockV2Cfg = @SmartLockV2Cfg, CrashCV1 = @CrashCV1, CrashCV2 = @CrashCV2, CrashCV3 = @CrashCV3, VDISeat = @VDISeat, GPSTick = @GPSTick, Heartbeat = @Heartbeat, UseGPSCompression = @UseGPSCompression, GPSCompressionDistance = @GPSCompressionDistance, GPSCompressionTime = @GPSCompressionTime, EventD5 = @EventD5, EvUsedLogMode = @EvUsedLogMode, LoadSensorMode = @LoadSensorMode, UseGPSCompression2 = @UseGPSCompression2, GPSCompression2AfterDays = @GPSCompression2AfterDays, GPSCompression2Distance = @GPSCompression2Distance, GPSCompression2Time = @GPSCompression2Time, SmartLockSleepMode = @SmartLockSleepMode WHERE (ProfileID = @Original_ProfileID) AND (Timestamp = @Original_Timestamp); SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry, XmlResult, XmlModified, XmlRead, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, DM_T6, DM_T7, DM_T8, DM_T9, DM_T6_1a10, GsmPhoneHome, GsmUsePermissions, GsmPermissions, GsmCallHome, GsmSendSms, GsmSmsHome, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, CS_SetText, CS_MaxValues, Ev1Description, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2Description, Ev2LogMode, Ev2HystOn, Ev2HystOff, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, VDISeat, GPSTick, Heartbeat, UseGPSCompression, GPSCompressionDistance, GPSCompressionTime, EventD5, EvUsedLogMode, LoadSensorMode, UseGPSCompression2, GPSCompression2AfterDays, GPSCompression2Distance, GPSCompression2Time, SmartLockSleepMode FROM Profiles WHERE (ProfileID = @ProfileID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -3027,9 +3473,9 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LoginWithoutSeat", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LoginWithoutSeat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RelaisMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RelaisMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RelaisTime", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RelaisTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2Teach", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2Teach", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2Teach", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2Teach", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Para2TeachDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Para2TeachDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_SetTextDescription", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_SetTextDescription", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -3043,15 +3489,68 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2TextOff", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2TextOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2IconOn", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2IconOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2IconOff", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2IconOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel3", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel4", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel5", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel6", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel6", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel1", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel2", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel3", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel4", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel5", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmsChannel6", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmsChannel6", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastChangeTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastChangeTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1LogEntry", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1LogEntry", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2LogEntry", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2LogEntry", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlResult", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlResult", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlModified", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlModified", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlRead", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlRead", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T3", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T4", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T5", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T6", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T6", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T7", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T7", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T8", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T8", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T9", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T9", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DM_T6_1a10", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DM_T6_1a10", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmPhoneHome", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmPhoneHome", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmUsePermissions", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmUsePermissions", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmPermissions", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmPermissions", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmCallHome", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmCallHome", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmSendSms", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmSendSms", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GsmSmsHome", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GsmSmsHome", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2ActiveFlash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2ActiveFlash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2ActiveRelais", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2ActiveRelais", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2PassiveFlash", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2PassiveFlash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@R2PassiveRelais", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "R2PassiveRelais", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_SetText", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_SetText", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS_MaxValues", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS_MaxValues", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1LogMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1LogMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1HystOn", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1HystOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev1HystOff", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev1HystOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2Description", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2Description", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2LogMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2LogMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2HystOn", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2HystOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Ev2HystOff", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Ev2HystOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseBatteryLog", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseBatteryLog", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseBatteryRelease", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseBatteryRelease", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockV2Cfg", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockV2Cfg", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashCV1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashCV1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashCV2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashCV2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashCV3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashCV3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VDISeat", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VDISeat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSTick", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSTick", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Heartbeat", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Heartbeat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseGPSCompression", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseGPSCompression", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompressionDistance", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompressionDistance", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompressionTime", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompressionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EventD5", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EventD5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EvUsedLogMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EvUsedLogMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LoadSensorMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LoadSensorMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseGPSCompression2", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseGPSCompression2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompression2AfterDays", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompression2AfterDays", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompression2Distance", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompression2Distance", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GPSCompression2Time", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GPSCompression2Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockSleepMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockSleepMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -3067,11 +3566,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry FROM Profiles";
+            this._commandCollection[0].CommandText = "SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry, XmlResult, XmlModified, XmlRead, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, DM_T6, DM_T7, DM_T8, DM_T9, DM_T6_1a10, GsmPhoneHome, GsmUsePermissions, GsmPermissions, GsmCallHome, GsmSendSms, GsmSmsHome, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, CS_SetText, CS_MaxValues, Ev1Description, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2Description, Ev2LogMode, Ev2HystOn, Ev2HystOff, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, VDISeat, GPSTick, Heartbeat, UseGPSCompression, GPSCompressionDistance, GPSCompressionTime, EventD5, EvUsedLogMode, LoadSensorMode, UseGPSCompression2, GPSCompression2AfterDays, GPSCompression2Distance, GPSCompression2Time, SmartLockSleepMode FROM Profiles";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry FROM Profiles WHERE (ProfileID = @ProfileID)";
+            this._commandCollection[1].CommandText = "SELECT ProfileID, Name, IsValid, Timestamp, ProfileType, ParentGroup, ParentScope, Icon, Description, ModulType, DriveType, UserCount, LogCount, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, CS_Para1, CS_Para2, CS_Para2Teach, CS_Para2TeachDate, CS_Description, CS_SetTextDescription, Ev1Name, Ev1TextOn, Ev1TextOff, Ev1IconOn, Ev1IconOff, Ev2Name, Ev2TextOn, Ev2TextOff, Ev2IconOn, Ev2IconOff, SmsChannel1, SmsChannel2, SmsChannel3, SmsChannel4, SmsChannel5, SmsChannel6, LastChangeTime, Ev1LogEntry, Ev2LogEntry, XmlResult, XmlModified, XmlRead, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, DM_T6, DM_T7, DM_T8, DM_T9, DM_T6_1a10, GsmPhoneHome, GsmUsePermissions, GsmPermissions, GsmCallHome, GsmSendSms, GsmSmsHome, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, CS_SetText, CS_MaxValues, Ev1Description, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2Description, Ev2LogMode, Ev2HystOn, Ev2HystOff, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, VDISeat, GPSTick, Heartbeat, UseGPSCompression, GPSCompressionDistance, GPSCompressionTime, EventD5, EvUsedLogMode, LoadSensorMode, UseGPSCompression2, GPSCompression2AfterDays, GPSCompression2Distance, GPSCompression2Time, SmartLockSleepMode FROM Profiles WHERE (ProfileID = @ProfileID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
@@ -3206,6 +3705,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -3253,6 +3769,9 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("Used", "Used");
             tableMapping.ColumnMappings.Add("Bls", "Bls");
             tableMapping.ColumnMappings.Add("Total", "Total");
+            tableMapping.ColumnMappings.Add("XmlResult", "XmlResult");
+            tableMapping.ColumnMappings.Add("XmlModified", "XmlModified");
+            tableMapping.ColumnMappings.Add("XmlRead", "XmlRead");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -3261,7 +3780,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO KpiProfiles (ProfileID, Name, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total) VALUES (@ProfileID, @Name, @ParentGroup, @ParentScope, @Icon, @Description, @IsValid, @ProfileType, @Power, @Login, @Used, @Bls, @Total); SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total FROM KpiProfiles WHERE (ProfileID = @ProfileID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO KpiProfiles (ProfileID, Name, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total, XmlResult, XmlModified, XmlRead) VALUES (@ProfileID, @Name, @ParentGroup, @ParentScope, @Icon, @Description, @IsValid, @ProfileType, @Power, @Login, @Used, @Bls, @Total, @XmlResult, @XmlModified, @XmlRead); SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total, XmlResult, XmlModified, XmlRead FROM KpiProfiles WHERE (ProfileID = @ProfileID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -3275,9 +3794,12 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Used", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Used", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Bls", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Bls", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Total", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Total", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlResult", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlResult", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlModified", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlModified", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlRead", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlRead", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE KpiProfiles SET ProfileID = @ProfileID, Name = @Name, ParentGroup = @ParentGroup, ParentScope = @ParentScope, Icon = @Icon, Description = @Description, IsValid = @IsValid, ProfileType = @ProfileType, Power = @Power, Login = @Login, Used = @Used, Bls = @Bls, Total = @Total WHERE (ProfileID = @Original_ProfileID) AND (Timestamp = @Original_Timestamp); SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total FROM KpiProfiles WHERE (ProfileID = @ProfileID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE KpiProfiles SET ProfileID = @ProfileID, Name = @Name, ParentGroup = @ParentGroup, ParentScope = @ParentScope, Icon = @Icon, Description = @Description, IsValid = @IsValid, ProfileType = @ProfileType, Power = @Power, Login = @Login, Used = @Used, Bls = @Bls, Total = @Total, XmlResult = @XmlResult, XmlModified = @XmlModified, XmlRead = @XmlRead WHERE (ProfileID = @Original_ProfileID) AND (Timestamp = @Original_Timestamp); SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total, XmlResult, XmlModified, XmlRead FROM KpiProfiles WHERE (ProfileID = @ProfileID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -3291,6 +3813,9 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Used", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Used", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Bls", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Bls", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Total", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Total", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlResult", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlResult", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlModified", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlModified", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@XmlRead", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "XmlRead", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -3306,11 +3831,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total FROM KpiProfiles";
+            this._commandCollection[0].CommandText = "SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total, XmlResult, XmlModified, XmlRead FROM KpiProfiles";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total FROM KpiProfiles WHERE (ProfileID = @ProfileID)";
+            this._commandCollection[1].CommandText = "SELECT ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, Power, Login, Used, Bls, Total, XmlResult, XmlModified, XmlRead FROM KpiProfiles WHERE (ProfileID = @ProfileID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProfileID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ProfileID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
@@ -3442,6 +3967,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -3705,6 +4247,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -3950,6 +4509,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -4075,6 +4651,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("U27", "U27");
             tableMapping.ColumnMappings.Add("U28", "U28");
             tableMapping.ColumnMappings.Add("U29", "U29");
+            tableMapping.ColumnMappings.Add("AlarmProfileElektrolyt", "AlarmProfileElektrolyt");
+            tableMapping.ColumnMappings.Add("TransponderChangedUtc", "TransponderChangedUtc");
+            tableMapping.ColumnMappings.Add("AllowEmailReset", "AllowEmailReset");
+            tableMapping.ColumnMappings.Add("EmailValid", "EmailValid");
+            tableMapping.ColumnMappings.Add("HasPassword", "HasPassword");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -4083,7 +4664,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO Users (UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29) VALUES (@UserID, @Lastname, @Firstname, @Locked, @IsUser, @IsGarage, @IsBattery, @ExpirationDate, @IsDeleted, @UserType, @Icon, @UserGroup, @ParentScope, @Transponder1, @Transponder2, @IsMaster, @IsSwUserApi, @IsSwUserSoftware, @IsValid, @DeletionTime, @Language, @CreationTime, @LastChangeTime, @IsLowSpeed, @SwWinLogonName, @SwWinDomainName, @SwWinCrypt, @SwLoginLockedUntil, @SwForceChangePassword, @SwLoginCreatePasswordDate, @SwHideBackupWarning, @SwDisableAutoLogout, @NewUnconfigured, @ServicePartner, @ExpirationDate1, @AlarmProfileExpiration1, @ExpirationParam2_1, @ExpirationDate2, @AlarmProfileExpiration2, @ExpirationParam2_2, @ExpirationDate3, @AlarmProfileExpiration3, @ExpirationParam2_3, @ExpirationDate4, @AlarmProfileExpiration4, @ExpirationParam2_4, @ExpirationDate5, @AlarmProfileExpiration5, @ExpirationParam2_5, @Transponder, @key1, @key2, @PkNumber, @Department, @Company, @Description, @Description2, @Email, @Phone, @MobilePhone, @U0, @U1, @U2, @U3, @U4, @U5, @U6, @U7, @U8, @U9, @U10, @U11, @U12, @U13, @U14, @U15, @U16, @U17, @U18, @U19, @U20, @U21, @U22, @U23, @U24, @U25, @U26, @U27, @U28, @U29); SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29 FROM Users WHERE (UserID = @UserID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO Users (UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword) VALUES (@UserID, @Lastname, @Firstname, @Locked, @IsUser, @IsGarage, @IsBattery, @ExpirationDate, @IsDeleted, @UserType, @Icon, @UserGroup, @ParentScope, @Transponder1, @Transponder2, @IsMaster, @IsSwUserApi, @IsSwUserSoftware, @IsValid, @DeletionTime, @Language, @CreationTime, @LastChangeTime, @IsLowSpeed, @SwWinLogonName, @SwWinDomainName, @SwWinCrypt, @SwLoginLockedUntil, @SwForceChangePassword, @SwLoginCreatePasswordDate, @SwHideBackupWarning, @SwDisableAutoLogout, @NewUnconfigured, @ServicePartner, @ExpirationDate1, @AlarmProfileExpiration1, @ExpirationParam2_1, @ExpirationDate2, @AlarmProfileExpiration2, @ExpirationParam2_2, @ExpirationDate3, @AlarmProfileExpiration3, @ExpirationParam2_3, @ExpirationDate4, @AlarmProfileExpiration4, @ExpirationParam2_4, @ExpirationDate5, @AlarmProfileExpiration5, @ExpirationParam2_5, @Transponder, @key1, @key2, @PkNumber, @Department, @Company, @Description, @Description2, @Email, @Phone, @MobilePhone, @U0, @U1, @U2, @U3, @U4, @U5, @U6, @U7, @U8, @U9, @U10, @U11, @U12, @U13, @U14, @U15, @U16, @U17, @U18, @U19, @U20, @U21, @U22, @U23, @U24, @U25, @U26, @U27, @U28, @U29, @AlarmProfileElektrolyt, @TransponderChangedUtc, @AllowEmailReset, @EmailValid, @HasPassword); SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword FROM Users WHERE (UserID = @UserID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Lastname", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Lastname", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Firstname", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Firstname", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4104,13 +4685,13 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsSwUserSoftware", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsSwUserSoftware", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeletionTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeletionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Language", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Language", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Language", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Language", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CreationTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CreationTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastChangeTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastChangeTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsLowSpeed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsLowSpeed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginLockedUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginLockedUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwForceChangePassword", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwForceChangePassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginCreatePasswordDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginCreatePasswordDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4174,9 +4755,14 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@U27", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "U27", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@U28", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "U28", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@U29", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "U29", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfileElektrolyt", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfileElektrolyt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TransponderChangedUtc", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TransponderChangedUtc", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HasPassword", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HasPassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE Users SET UserID = @UserID, Lastname = @Lastname, Firstname = @Firstname, Locked = @Locked, IsUser = @IsUser, IsGarage = @IsGarage, IsBattery = @IsBattery, ExpirationDate = @ExpirationDate, IsDeleted = @IsDeleted, UserType = @UserType, Icon = @Icon, UserGroup = @UserGroup, ParentScope = @ParentScope, Transponder1 = @Transponder1, Transponder2 = @Transponder2, IsMaster = @IsMaster, IsSwUserApi = @IsSwUserApi, IsSwUserSoftware = @IsSwUserSoftware, IsValid = @IsValid, DeletionTime = @DeletionTime, Language = @Language, CreationTime = @CreationTime, LastChangeTime = @LastChangeTime, IsLowSpeed = @IsLowSpeed, SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwWinCrypt = @SwWinCrypt, SwLoginLockedUntil = @SwLoginLockedUntil, SwForceChangePassword = @SwForceChangePassword, SwLoginCreatePasswordDate = @SwLoginCreatePasswordDate, SwHideBackupWarning = @SwHideBackupWarning, SwDisableAutoLogout = @SwDisableAutoLogout, NewUnconfigured = @NewUnconfigured, ServicePartner = @ServicePartner, ExpirationDate1 = @ExpirationDate1, AlarmProfileExpiration1 = @AlarmProfileExpiration1, ExpirationParam2_1 = @ExpirationParam2_1, ExpirationDate2 = @ExpirationDate2, AlarmProfileExpiration2 = @AlarmProfileExpiration2, ExpirationParam2_2 = @ExpirationParam2_2, ExpirationDate3 = @ExpirationDate3, AlarmProfileExpiration3 = @AlarmProfileExpiration3, ExpirationParam2_3 = @ExpirationParam2_3, ExpirationDate4 = @ExpirationDate4, AlarmProfileExpiration4 = @AlarmProfileExpiration4, ExpirationParam2_4 = @ExpirationParam2_4, ExpirationDate5 = @ExpirationDate5, AlarmProfileExpiration5 = @AlarmProfileExpiration5, ExpirationParam2_5 = @ExpirationParam2_5, Transponder = @Transponder, key1 = @key1, key2 = @key2, PkNumber = @PkNumber, Department = @Department, Company = @Company, Description = @Description, Description2 = @Description2, Email = @Email, Phone = @Phone, MobilePhone = @MobilePhone, U0 = @U0, U1 = @U1, U2 = @U2, U3 = @U3, U4 = @U4, U5 = @U5, U6 = @U6, U7 = @U7, U8 = @U8, U9 = @U9, U10 = @U10, U11 = @U11, U12 = @U12, U13 = @U13, U14 = @U14, U15 = @U15, U16 = @U16, U17 = @U17, U18 = @U18, U19 = @U19, U20 = @U20, U21 = @U21, U22 = @U22, U23 = @U23, U24 = @U24, U25 = @U25, U26 = @U26, U27 = @U27, U28 = @U28, U29 = @U29 WHERE (UserID = @Original_UserID) AND (Timestamp = @Original_Timestamp); SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29 FROM Users WHERE (UserID = @UserID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE Users SET UserID = @UserID, Lastname = @Lastname, Firstname = @Firstname, Locked = @Locked, IsUser = @IsUser, IsGarage = @IsGarage, IsBattery = @IsBattery, ExpirationDate = @ExpirationDate, IsDeleted = @IsDeleted, UserType = @UserType, Icon = @Icon, UserGroup = @UserGroup, ParentScope = @ParentScope, Transponder1 = @Transponder1, Transponder2 = @Transponder2, IsMaster = @IsMaster, IsSwUserApi = @IsSwUserApi, IsSwUserSoftware = @IsSwUserSoftware, IsValid = @IsValid, DeletionTime = @DeletionTime, Language = @Language, CreationTime = @CreationTime, LastChangeTime = @LastChangeTime, IsLowSpeed = @IsLowSpeed, SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwWinCrypt = @SwWinCrypt, SwLoginLockedUntil = @SwLoginLockedUntil, SwForceChangePassword = @SwForceChangePassword, SwLoginCreatePasswordDate = @SwLoginCreatePasswordDate, SwHideBackupWarning = @SwHideBackupWarning, SwDisableAutoLogout = @SwDisableAutoLogout, NewUnconfigured = @NewUnconfigured, ServicePartner = @ServicePartner, ExpirationDate1 = @ExpirationDate1, AlarmProfileExpiration1 = @AlarmProfileExpiration1, ExpirationParam2_1 = @ExpirationParam2_1, ExpirationDate2 = @ExpirationDate2, AlarmProfileExpiration2 = @AlarmProfileExpiration2, ExpirationParam2_2 = @ExpirationParam2_2, ExpirationDate3 = @ExpirationDate3, AlarmProfileExpiration3 = @AlarmProfileExpiration3, ExpirationParam2_3 = @ExpirationParam2_3, ExpirationDate4 = @ExpirationDate4, AlarmProfileExpiration4 = @AlarmProfileExpiration4, ExpirationParam2_4 = @ExpirationParam2_4, ExpirationDate5 = @ExpirationDate5, AlarmProfileExpiration5 = @AlarmProfileExpiration5, ExpirationParam2_5 = @ExpirationParam2_5, Transponder = @Transponder, key1 = @key1, key2 = @key2, PkNumber = @PkNumber, Department = @Department, Company = @Company, Description = @Description, Description2 = @Description2, Email = @Email, Phone = @Phone, MobilePhone = @MobilePhone, U0 = @U0, U1 = @U1, U2 = @U2, U3 = @U3, U4 = @U4, U5 = @U5, U6 = @U6, U7 = @U7, U8 = @U8, U9 = @U9, U10 = @U10, U11 = @U11, U12 = @U12, U13 = @U13, U14 = @U14, U15 = @U15, U16 = @U16, U17 = @U17, U18 = @U18, U19 = @U19, U20 = @U20, U21 = @U21, U22 = @U22, U23 = @U23, U24 = @U24, U25 = @U25, U26 = @U26, U27 = @U27, U28 = @U28, U29 = @U29, AlarmProfileElektrolyt = @AlarmProfileElektrolyt, TransponderChangedUtc = @TransponderChangedUtc, AllowEmailReset = @AllowEmailReset, EmailValid = @EmailValid, HasPassword = @HasPassword WHERE (UserID = @Original_UserID) AND (Timestamp = @Original_Timestamp); SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword FROM Users WHERE (UserID = @UserID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Lastname", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Lastname", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Firstname", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Firstname", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4197,13 +4783,13 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsSwUserSoftware", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsSwUserSoftware", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeletionTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeletionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Language", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Language", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Language", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Language", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CreationTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CreationTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastChangeTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastChangeTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsLowSpeed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsLowSpeed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginLockedUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginLockedUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwForceChangePassword", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwForceChangePassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwLoginCreatePasswordDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwLoginCreatePasswordDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4267,6 +4853,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@U27", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "U27", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@U28", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "U28", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@U29", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "U29", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfileElektrolyt", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfileElektrolyt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TransponderChangedUtc", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TransponderChangedUtc", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HasPassword", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HasPassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -4279,16 +4870,21 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29 FROM Users";
+            this._commandCollection[0].CommandText = "SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword FROM Users";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29 FROM Users WHERE (UserID = @UserID)";
+            this._commandCollection[1].CommandText = "SELECT UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, UserNr, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword FROM Users WHERE (UserID = @UserID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "UPDATE Users SET Language = 0 WHERE (Language = @Language)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Language", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Language", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.UsersDataTable dataTable)
@@ -4327,6 +4923,26 @@ namespace MEKM3.DataSetMekm3TableAdapters
             DataSetMekm3.UsersDataTable dataTable = new DataSetMekm3.UsersDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int DeleteLanguage(byte Language)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = Language;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
         public virtual int Update(DataSetMekm3.UsersDataTable dataTable)
@@ -4421,6 +5037,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -4461,6 +5094,9 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("DelTime", "DelTime");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             tableMapping.ColumnMappings.Add("ParentScope", "ParentScope");
+            tableMapping.ColumnMappings.Add("IsBattery", "IsBattery");
+            tableMapping.ColumnMappings.Add("IsUser", "IsUser");
+            tableMapping.ColumnMappings.Add("IsSwUser", "IsSwUser");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -4469,22 +5105,28 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO UserLinks (UserLinkID, UserID, UserGroup, Deleted, DelTime, ParentScope) VALUES (@UserLinkID, @UserID, @UserGroup, @Deleted, @DelTime, @ParentScope); SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope FROM UserLinks WHERE (UserLinkID = @UserLinkID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO UserLinks (UserLinkID, UserID, UserGroup, Deleted, DelTime, ParentScope, IsBattery, IsUser, IsSwUser) VALUES (@UserLinkID, @UserID, @UserGroup, @Deleted, @DelTime, @ParentScope, @IsBattery, @IsUser, @IsSwUser); SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope, IsBattery, IsUser, IsSwUser FROM UserLinks WHERE (UserLinkID = @UserLinkID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Deleted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Deleted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DelTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DelTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsBattery", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsBattery", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsUser", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsSwUser", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsSwUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE UserLinks SET UserLinkID = @UserLinkID, UserID = @UserID, UserGroup = @UserGroup, Deleted = @Deleted, DelTime = @DelTime, ParentScope = @ParentScope WHERE (UserLinkID = @Original_UserLinkID) AND (Timestamp = @Original_Timestamp); SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope FROM UserLinks WHERE (UserLinkID = @UserLinkID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE UserLinks SET UserLinkID = @UserLinkID, UserID = @UserID, UserGroup = @UserGroup, Deleted = @Deleted, DelTime = @DelTime, ParentScope = @ParentScope, IsBattery = @IsBattery, IsUser = @IsUser, IsSwUser = @IsSwUser WHERE (UserLinkID = @Original_UserLinkID) AND (Timestamp = @Original_Timestamp); SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope, IsBattery, IsUser, IsSwUser FROM UserLinks WHERE (UserLinkID = @UserLinkID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserGroup", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Deleted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Deleted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DelTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DelTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsBattery", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsBattery", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsUser", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IsSwUser", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IsSwUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_UserLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserLinkID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -4497,16 +5139,36 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope FROM UserLinks";
+            this._commandCollection[0].CommandText = "SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope, IsBattery, IsUser, IsSwUser FROM UserLinks";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope FROM UserLinks WHERE (UserLinkID = @UserLinkID)";
+            this._commandCollection[1].CommandText = "SELECT UserLinkID, UserID, UserGroup, Deleted, DelTime, Timestamp, ParentScope, IsBattery, IsUser, IsSwUser FROM UserLinks WHERE (UserLinkID = @UserLinkID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "UPDATE UserLinks SET Deleted = 1, DelTime = GETDATE() WHERE (UserLinkID = @UserLinkID) AND (Deleted = 0) AND ((SELECT COUNT(*) FROM UserLinks l WHERE (l.UserID = UserLinks.UserID) AND (l.Deleted = 0)) > 1)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "UPDATE UserLinks SET Deleted = 1, DelTime = GETDATE() WHERE (UserLinkID = @UserLinkID) AND (Deleted = 0)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserLinkID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserLinkID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "SELECT COUNT(*) FROM UserLinks WHERE (UserID = @UserID) AND (Deleted = 0)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "UPDATE UserLinks SET Deleted = 1, DelTime = GETDATE() WHERE (UserID = @UserID) AND (Deleted = 0)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.UserLinksDataTable dataTable)
@@ -4545,6 +5207,86 @@ namespace MEKM3.DataSetMekm3TableAdapters
             DataSetMekm3.UserLinksDataTable dataTable = new DataSetMekm3.UserLinksDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int UpdateSetLinkDeleted(global::System.Guid UserLinkID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = UserLinkID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int UpdateSetLastLinksDeleted(global::System.Guid UserLinkID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = UserLinkID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? CountByUserID(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual int DeleteAllLinks(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
         public virtual int Update(DataSetMekm3.UserLinksDataTable dataTable)
@@ -4636,6 +5378,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -4863,6 +5622,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -5081,6 +5857,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -5305,6 +6098,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -5354,6 +6164,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("Name", "Name");
             tableMapping.ColumnMappings.Add("PauseTime", "PauseTime");
+            tableMapping.ColumnMappings.Add("Icon", "Icon");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -5363,7 +6174,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO Shift (ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, ID, Name, PauseTime) VALUES (@ShiftModelID, @Nr, @StartTimeQ, @EndTimeQ, @Monday, @Tuesday, @Wednesday, @Thursday, @Friday, @Saturday, @Sunday, @HolidayList, @ID, @Name, @PauseTime); SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime FROM Shift WHERE (ShiftModelID = @ShiftModelID) AND (Nr = @Nr)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO Shift (ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, ID, Name, PauseTime, Icon) VALUES (@ShiftModelID, @Nr, @StartTimeQ, @EndTimeQ, @Monday, @Tuesday, @Wednesday, @Thursday, @Friday, @Saturday, @Sunday, @HolidayList, @ID, @Name, @PauseTime, @Icon); SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime, Icon FROM Shift WHERE (ShiftModelID = @ShiftModelID) AND (Nr = @Nr)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ShiftModelID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ShiftModelID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Nr", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTimeQ", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTimeQ", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -5379,9 +6190,10 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PauseTime", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PauseTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE Shift SET ShiftModelID = @ShiftModelID, Nr = @Nr, StartTimeQ = @StartTimeQ, EndTimeQ = @EndTimeQ, Monday = @Monday, Tuesday = @Tuesday, Wednesday = @Wednesday, Thursday = @Thursday, Friday = @Friday, Saturday = @Saturday, Sunday = @Sunday, HolidayList = @HolidayList, ID = @ID, Name = @Name, PauseTime = @PauseTime WHERE (ShiftModelID = @Original_ShiftModelID) AND (Nr = @Original_Nr) AND (Timestamp = @Original_Timestamp); SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime FROM Shift WHERE (ShiftModelID = @ShiftModelID) AND (Nr = @Nr)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE Shift SET ShiftModelID = @ShiftModelID, Nr = @Nr, StartTimeQ = @StartTimeQ, EndTimeQ = @EndTimeQ, Monday = @Monday, Tuesday = @Tuesday, Wednesday = @Wednesday, Thursday = @Thursday, Friday = @Friday, Saturday = @Saturday, Sunday = @Sunday, HolidayList = @HolidayList, ID = @ID, Name = @Name, PauseTime = @PauseTime, Icon = @Icon WHERE (ShiftModelID = @Original_ShiftModelID) AND (Nr = @Original_Nr) AND (Timestamp = @Original_Timestamp); SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime, Icon FROM Shift WHERE (ShiftModelID = @ShiftModelID) AND (Nr = @Nr)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ShiftModelID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ShiftModelID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Nr", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTimeQ", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTimeQ", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -5397,6 +6209,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PauseTime", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PauseTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ShiftModelID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ShiftModelID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Nr", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
@@ -5410,17 +6223,22 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime FROM Shift";
+            this._commandCollection[0].CommandText = "SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime, Icon FROM Shift";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime FROM Shift WHERE (ShiftModelID = @ShiftModelID) AND (Nr = @Nr)";
+            this._commandCollection[1].CommandText = "SELECT ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime, Icon FROM Shift WHERE (ShiftModelID = @ShiftModelID) AND (Nr = @Nr)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ShiftModelID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ShiftModelID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Nr", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Nr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "DELETE FROM Shift WHERE (ShiftModelID = @ShiftModelID)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ShiftModelID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ShiftModelID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.ShiftDataTable dataTable)
@@ -5461,6 +6279,26 @@ namespace MEKM3.DataSetMekm3TableAdapters
             DataSetMekm3.ShiftDataTable dataTable = new DataSetMekm3.ShiftDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int DeleteByShiftModelID(global::System.Guid ShiftModelID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ShiftModelID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
         public virtual int Update(DataSetMekm3.ShiftDataTable dataTable)
@@ -5552,6 +6390,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -5776,6 +6631,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -5845,7 +6717,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT HolidayListID, Date, Timestamp, Name FROM Holidays";
@@ -5861,6 +6733,11 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection[2].CommandText = "SELECT HolidayListID, Date, Timestamp, Name FROM Holidays WHERE (HolidayListID = @HolidayListID)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HolidayListID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HolidayListID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DELETE FROM Holidays WHERE (HolidayListID = @HolidayListID)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HolidayListID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HolidayListID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.HolidaysDataTable dataTable)
@@ -5921,6 +6798,26 @@ namespace MEKM3.DataSetMekm3TableAdapters
             DataSetMekm3.HolidaysDataTable dataTable = new DataSetMekm3.HolidaysDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        public virtual int DeleteByHolidayListID(global::System.Guid HolidayListID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = HolidayListID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
         }
 
         public virtual int Update(DataSetMekm3.HolidaysDataTable dataTable)
@@ -6012,6 +6909,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -6195,6 +7109,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -6233,6 +7164,8 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             tableMapping.ColumnMappings.Add("AlarmProfile", "AlarmProfile");
             tableMapping.ColumnMappings.Add("ValidUntil", "ValidUntil");
+            tableMapping.ColumnMappings.Add("AlarmState", "AlarmState");
+            tableMapping.ColumnMappings.Add("Param2", "Param2");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -6242,18 +7175,22 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO nmUserClass (UserID, ModulClassID, AlarmProfile, ValidUntil) VALUES (@UserID, @ModulClassID, @AlarmProfile, @ValidUntil); SELECT UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil FROM nmUserClass WHERE (UserID = @UserID) AND (ModulClassID = @ModulClassID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO nmUserClass (UserID, ModulClassID, AlarmProfile, ValidUntil, AlarmState, Param2) VALUES (@UserID, @ModulClassID, @AlarmProfile, @ValidUntil, @AlarmState, @Param2); SELECT UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil, AlarmState, Param2 FROM nmUserClass WHERE (UserID = @UserID) AND (ModulClassID = @ModulClassID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulClassID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulClassID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfile", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfile", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE nmUserClass SET UserID = @UserID, ModulClassID = @ModulClassID, AlarmProfile = @AlarmProfile, ValidUntil = @ValidUntil WHERE (UserID = @Original_UserID) AND (ModulClassID = @Original_ModulClassID) AND (Timestamp = @Original_Timestamp); SELECT UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil FROM nmUserClass WHERE (UserID = @UserID) AND (ModulClassID = @ModulClassID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE nmUserClass SET UserID = @UserID, ModulClassID = @ModulClassID, AlarmProfile = @AlarmProfile, ValidUntil = @ValidUntil, AlarmState = @AlarmState, Param2 = @Param2 WHERE (UserID = @Original_UserID) AND (ModulClassID = @Original_ModulClassID) AND (Timestamp = @Original_Timestamp); SELECT UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil, AlarmState, Param2 FROM nmUserClass WHERE (UserID = @UserID) AND (ModulClassID = @ModulClassID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulClassID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulClassID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmProfile", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmProfile", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Param2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Param2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ModulClassID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulClassID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
@@ -6270,7 +7207,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil FROM nmUserClass";
+            this._commandCollection[0].CommandText = "SELECT UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil, AlarmState, Param2 FROM nmUserClass";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
 
@@ -6381,6 +7318,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -6566,6 +7520,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -6610,6 +7581,10 @@ namespace MEKM3.DataSetMekm3TableAdapters
             tableMapping.ColumnMappings.Add("TrainerLastChange", "TrainerLastChange");
             tableMapping.ColumnMappings.Add("Icon", "Icon");
             tableMapping.ColumnMappings.Add("ParentScope", "ParentScope");
+            tableMapping.ColumnMappings.Add("TrainerName", "TrainerName");
+            tableMapping.ColumnMappings.Add("TrainerTitle", "TrainerTitle");
+            tableMapping.ColumnMappings.Add("TrainerMail", "TrainerMail");
+            tableMapping.ColumnMappings.Add("TrainerPhone", "TrainerPhone");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.DeleteCommand.Connection = this.Connection;
@@ -6618,7 +7593,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO TrainingEvents (TrainingEventID, Deleted, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope) VALUES (@TrainingEventID, @Deleted, @UserID, @Name, @TrainingEventDate, @ExpirationType, @ExpirationDate, @TrainerLastChange, @Icon, @ParentScope); SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope FROM TrainingEvents WHERE (TrainingEventID = @TrainingEventID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO TrainingEvents (TrainingEventID, Deleted, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone) VALUES (@TrainingEventID, @Deleted, @UserID, @Name, @TrainingEventDate, @ExpirationType, @ExpirationDate, @TrainerLastChange, @Icon, @ParentScope, @TrainerName, @TrainerTitle, @TrainerMail, @TrainerPhone); SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone FROM TrainingEvents WHERE (TrainingEventID = @TrainingEventID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainingEventID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainingEventID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Deleted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Deleted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -6629,9 +7604,13 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerLastChange", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerLastChange", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerTitle", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerTitle", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerMail", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerMail", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerPhone", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerPhone", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE TrainingEvents SET TrainingEventID = @TrainingEventID, Deleted = @Deleted, UserID = @UserID, Name = @Name, TrainingEventDate = @TrainingEventDate, ExpirationType = @ExpirationType, ExpirationDate = @ExpirationDate, TrainerLastChange = @TrainerLastChange, Icon = @Icon, ParentScope = @ParentScope WHERE (TrainingEventID = @Original_TrainingEventID) AND (Timestamp = @Original_Timestamp); SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope FROM TrainingEvents WHERE (TrainingEventID = @TrainingEventID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE TrainingEvents SET TrainingEventID = @TrainingEventID, Deleted = @Deleted, UserID = @UserID, Name = @Name, TrainingEventDate = @TrainingEventDate, ExpirationType = @ExpirationType, ExpirationDate = @ExpirationDate, TrainerLastChange = @TrainerLastChange, Icon = @Icon, ParentScope = @ParentScope, TrainerName = @TrainerName, TrainerTitle = @TrainerTitle, TrainerMail = @TrainerMail, TrainerPhone = @TrainerPhone WHERE (TrainingEventID = @Original_TrainingEventID) AND (Timestamp = @Original_Timestamp); SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone FROM TrainingEvents WHERE (TrainingEventID = @TrainingEventID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainingEventID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainingEventID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Deleted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Deleted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -6642,6 +7621,10 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerLastChange", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerLastChange", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerTitle", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerTitle", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerMail", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerMail", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainerPhone", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainerPhone", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_TrainingEventID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainingEventID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -6654,16 +7637,29 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope FROM TrainingEvents";
+            this._commandCollection[0].CommandText = "SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone FROM TrainingEvents";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope FROM TrainingEvents WHERE (TrainingEventID = @TrainingEventID)";
+            this._commandCollection[1].CommandText = "SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone FROM TrainingEvents WHERE (TrainingEventID = @TrainingEventID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TrainingEventID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TrainingEventID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT MAX(Timestamp) FROM TrainingEvents";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone FROM TrainingEvents WHERE (Deleted = 0)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "SELECT TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone FROM TrainingEvents WHERE (Timestamp > @Timestamp)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.TrainingEventsDataTable dataTable)
@@ -6699,6 +7695,63 @@ namespace MEKM3.DataSetMekm3TableAdapters
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = TrainingEventID;
+            DataSetMekm3.TrainingEventsDataTable dataTable = new DataSetMekm3.TrainingEventsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual byte[] GetMaxTimestamp()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(byte[]) : (byte[])returnValue;
+        }
+
+        public virtual int FillByUndeleted(DataSetMekm3.TrainingEventsDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetMekm3.TrainingEventsDataTable GetDataByUndeleted()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            this.Adapter.SelectCommand = cmd;
+            DataSetMekm3.TrainingEventsDataTable dataTable = new DataSetMekm3.TrainingEventsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillByTimestamp(DataSetMekm3.TrainingEventsDataTable dataTable, byte[] Timestamp)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = Timestamp != null ? (object)Timestamp : global::System.DBNull.Value;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetMekm3.TrainingEventsDataTable GetDataByTimestamp(byte[] Timestamp)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = Timestamp != null ? (object)Timestamp : global::System.DBNull.Value;
             DataSetMekm3.TrainingEventsDataTable dataTable = new DataSetMekm3.TrainingEventsDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
@@ -6796,6 +7849,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -6887,7 +7957,7 @@ namespace MEKM3.DataSetMekm3TableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DelTime FROM Locations";
@@ -6897,6 +7967,16 @@ namespace MEKM3.DataSetMekm3TableAdapters
             this._commandCollection[1].CommandText = "SELECT LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DelTime FROM Locations WHERE (LocationID = @LocationID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LocationID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LocationID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "SELECT LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DelTime FROM Locations WHERE (Deleted = 0) AND ((Name LIKE '%' + @SearchValue + '%') OR (Description LIKE '%' + @SearchValue + '%'))";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SearchValue", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SearchValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "SELECT LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DelTime FROM Locations WHERE (Deleted = 1) AND (ParentScope = @ParentScope)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetMekm3.LocationsDataTable dataTable)
@@ -6932,6 +8012,46 @@ namespace MEKM3.DataSetMekm3TableAdapters
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = LocationID;
+            DataSetMekm3.LocationsDataTable dataTable = new DataSetMekm3.LocationsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillBySearchValue(DataSetMekm3.LocationsDataTable dataTable, string SearchValue)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = SearchValue != null ? (object)SearchValue : global::System.DBNull.Value;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetMekm3.LocationsDataTable GetDataBySearchValue(string SearchValue)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = SearchValue != null ? (object)SearchValue : global::System.DBNull.Value;
+            DataSetMekm3.LocationsDataTable dataTable = new DataSetMekm3.LocationsDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual int FillDeletetByScope(DataSetMekm3.LocationsDataTable dataTable, global::System.Guid ParentScope)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ParentScope;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetMekm3.LocationsDataTable GetDataDeletetByScope(global::System.Guid ParentScope)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ParentScope;
             DataSetMekm3.LocationsDataTable dataTable = new DataSetMekm3.LocationsDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
@@ -7026,6 +8146,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -7256,6 +8393,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -7477,6 +8631,23 @@ namespace MEKM3.DataSetMekm3TableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
