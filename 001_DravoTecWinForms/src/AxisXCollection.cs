@@ -24,6 +24,16 @@ namespace DravoTec.WinForms
 			return new AxisX( mainAxis );
 		}
 
+		/// <summary>
+		/// Scrolls every horizontal axis to the same position (a fraction of the scrollable range),
+		/// so the printer can show one page of points after the other.
+		/// </summary>
+		internal void SetScrollPosition(double position)
+		{
+			foreach( AxisX axis in this.Items )
+				axis.ScrollPositionPercentage = position;
+		}
+
 		#region Form Designer support
 
 		internal void ClearBindings()

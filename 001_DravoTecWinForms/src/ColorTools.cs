@@ -92,6 +92,13 @@ namespace DravoTec.WinForms
             ControlPaint.DrawBorder3D(graphics, bounds, Border3DStyle.RaisedInner);
         }
 
+        /// <summary>Draws a sample image greyed out, as a disabled list shows it, with a raised border.</summary>
+        internal static void Paint3DImage(Graphics graphics, Image image, Rectangle bounds)
+        {
+            ControlPaint.DrawImageDisabled(graphics, image, bounds.X, bounds.Y, SystemColors.Control);
+            ControlPaint.DrawBorder3D(graphics, bounds, Border3DStyle.RaisedInner);
+        }
+
         #endregion
 
         #region Arithmetic

@@ -113,7 +113,7 @@ namespace DravoTec.WinForms
                     // Series cells register a hit element so the drawn text can be hit-tested back
                     // to its series.
                     if (ItemType == HighlightType.Series)
-                        Chart2.m_gx.CurrentObject = new DockableBarHitElement (Owner2.Ambient, Owner2, iSeries);
+                        Chart2.m_gx.CurrentObject = new DockableBarHitElement (Owner2.ambient, Owner2, iSeries);
 
                     Rectangle savedRect = rect;
                     rect.Inflate (-SmallGap, -LargeGap);
@@ -161,6 +161,24 @@ namespace DravoTec.WinForms
                     CurrentFont = BaseFont;
                 }
                 return state;
+            }
+
+            /// <summary>
+            /// Prepares the text drawers for the next group of cells: the highlight type they are
+            /// resolved with, the text colour, the colour of alternate (interlaced) cells and the
+            /// alignment. Without an alternate colour both kinds of cell share one drawer.
+            /// </summary>
+            internal void SetFontAndColor (HighlightType itemType, Color textColor, Color alternateColor, StringAlignment alignment)
+            {
+                ReleaseDrawers ();
+                ItemType = itemType;
+                if (IsMonochrome)
+                {
+                    textColor = Color.Black;
+                    alternateColor = Color.Empty;
+                }
+                NormalText = new DrawText (textColor, alignment, StringAlignment.Center, DrawTextStyles.SingleLine);
+                AlternateText2 = alternateColor.IsEmpty ? NormalText : new DrawText (alternateColor, alignment, StringAlignment.Center, DrawTextStyles.SingleLine);
             }
 
             /// <summary>

@@ -46,7 +46,7 @@ namespace DravoTec.WinForms
 			int column = horizontalScroll.Position;
 			HighlightType highlightType = editingHeader ? HighlightType.None : HighlightType.Point;
 
-			cellPainter.a(highlightType, TextColorHeader, System.Drawing.Color.Empty, StringAlignment.Center);
+			cellPainter.SetFontAndColor(highlightType, TextColorHeader, System.Drawing.Color.Empty, StringAlignment.Center);
 			Rectangle bounds = new Rectangle(gridBounds.X, plotBounds.Y, barWidth, cellHeight);
 
 			foreach (ILegendItem item in items)
@@ -101,7 +101,7 @@ namespace DravoTec.WinForms
 			int firstRowIndex = GetVisibleIndex(verticalScroll.Position, true);
 
 			Color alternateColor = interlacing != Interlaced.None ? TextColorDataAlternate : Color.Empty;
-			cellPainter.a(HighlightType.SeriesPoint, TextColorData, alternateColor, StringAlignment.Far);
+			cellPainter.SetFontAndColor(HighlightType.SeriesPoint, TextColorData, alternateColor, StringAlignment.Far);
 
 			int rowIndex = firstRowIndex;
 			Rectangle bounds = gridBounds;

@@ -117,7 +117,7 @@ namespace DravoTec.WinForms
             // builds the menu.
             Title = this.GetTitle();
             if (this.GetBar() is LegendBox)
-                return ((LegendBox) this.GetBar()).Labels(this.GetCommandContext(), out Title);
+                return ((LegendBox) this.GetBar()).GetItemMenu(this.GetCommandContext(), out Title);
             else
                 if ((this.GetBar() is DataGrid) && (this.GetCommandContext() is Internal.PointAttributesUIObject))
                 return ((DataGrid) this.GetBar()).BuildSeriesMenu(((Internal.PointAttributesUIObject) this.GetCommandContext()).Series, out Title);

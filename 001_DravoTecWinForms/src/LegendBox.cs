@@ -115,7 +115,7 @@ namespace DravoTec.WinForms
         /// Gets the context menu for a legend item: the item under the mouse (series, point,
         /// section) supplies its own menu; without one the legend's own menu is shown.
         /// </summary>
-        internal int Labels(ICommandContext context, out string title)
+        internal int GetItemMenu(ICommandContext context, out string title)
         {
             if (context != null)
                 return context.GetCommandMenu(out title);
@@ -126,7 +126,7 @@ namespace DravoTec.WinForms
         /// <summary>
         /// Gets the text of one legend entry; a header index is negative (-1 is the first entry).
         /// </summary>
-        internal string Labels(int index)
+        internal string GetLabel(int index)
         {
             if (index < 0)
                 index = -(index + 1);

@@ -37,7 +37,7 @@ namespace DravoTec.WinForms
             if (e.nNotify != CommandEventNotify.nBefore)
                 return;
 
-            mAmbient.LegendBox.Labels(mPointIndex);
+            mAmbient.LegendBox.GetLabel(mPointIndex);
             fHandled = true;
         }
 

@@ -70,6 +70,23 @@ namespace ValsaRa.DataSetDlLogViewTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -146,7 +163,7 @@ namespace ValsaRa.DataSetDlLogViewTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Time, CrashMode, LogRelais, AlarmState, InconsistentRemoved, ImageCount, ModulGroup, Profile, Timestamp FROM (SELECT l.ModulID, l.MemPos, l.LogTime, l.LogNr, l.OrderID, l.LogAction, l.LogSubAction, l.LogValue, l.Consistent, l.LastConsistent, l.CorrectionMode, l.Duration, l.DurationEff, l.EndTime, l.UserID, l.RawData, l.Comment, l.Comment2, l.Position, l.CS3Sensor, l.CS3Mikro, l.CS3Value, l.CS3ValueQV, ISNULL(l.EndTime, l.LogTime) AS CS3Time, l.LogSubAction AS CrashMode, l.GarageMode AS LogRelais, COALESCE(l.BtrAlarmState, l.EffAlarmState, l.UvvAlarmState) AS AlarmState, CAST(CASE WHEN l.Consistent = 0 AND l.LastConsistent = 1 THEN 1 ELSE 0 END AS bit) AS InconsistentRemoved, i.ImageCount, m.ModulGroup, m.Profile, l.Timestamp FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID LEFT OUTER JOIN DxLogImages i ON i.ModulID = l.ModulID AND i.MemPos = l.MemPos AND i.LogTime = l.LogTime) v";
@@ -181,12 +198,20 @@ namespace ValsaRa.DataSetDlLogViewTableAdapters
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "UPDATE DxLog SET Comment2 = @Comment2 WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[5].CommandText = "UPDATE DxLog SET Consistent = @Consistent WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Consistent", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Consistent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "UPDATE DxLog SET Comment2 = @Comment2 WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDlLogView.DlLogViewDataTable dataTable)
@@ -275,9 +300,32 @@ namespace ValsaRa.DataSetDlLogViewTableAdapters
             return returnValue;
         }
 
-        public virtual int SetComment2(string Comment2, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        public virtual int SetConsistent(bool Consistent, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = Consistent;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetComment2(string Comment2, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
             cmd.Parameters[0].Value = Comment2 != null ? (object)Comment2 : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -367,6 +415,23 @@ namespace ValsaRa.DataSetDlLogViewTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 

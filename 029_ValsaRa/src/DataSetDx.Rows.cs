@@ -16,5 +16,12 @@ namespace ValsaRa
             public long GetNextBtrAlarm(int index) { return (long)this["NextBtr" + (index + 1) + "Alarm"]; }
             public byte GetBtrAlarmState(int index) { return (byte)this["Btr" + (index + 1) + "AlarmState"]; }
         }
+
+        /// <summary>The readings stored per user counter slot; null when the slot holds none.</summary>
+        public partial class DxModulRtcRow
+        {
+            public long? GetUserBtr(int index) { object v = this["Btr" + (index + 1)]; return v is DBNull ? (long?)null : (long)v; }
+            public long? GetUserEff(int index) { object v = this["Eff" + (index + 1)]; return v is DBNull ? (long?)null : (long)v; }
+        }
     }
 }

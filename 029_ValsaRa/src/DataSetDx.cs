@@ -11980,9 +11980,6 @@ namespace ValsaRa
                 this.columnModulID.AllowDBNull = false;
                 this.columnBtr.AllowDBNull = false;
                 this.columnAlarmType.AllowDBNull = false;
-                this.columnWarningValue.AllowDBNull = false;
-                this.columnAlarmValue.AllowDBNull = false;
-                this.columnOverdueValue.AllowDBNull = false;
             }
 
             public DxModulesStateBtrCalcRow NewDxModulesStateBtrCalcRow()
@@ -12075,20 +12072,80 @@ namespace ValsaRa
 
             public long WarningValue
             {
-                get { return (long)this[this.tableDxModulesStateBtrCalc.WarningValueColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulesStateBtrCalc.WarningValueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'WarningValue' in table 'DxModulesStateBtrCalc' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableDxModulesStateBtrCalc.WarningValueColumn] = value; }
             }
 
             public long AlarmValue
             {
-                get { return (long)this[this.tableDxModulesStateBtrCalc.AlarmValueColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulesStateBtrCalc.AlarmValueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'AlarmValue' in table 'DxModulesStateBtrCalc' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableDxModulesStateBtrCalc.AlarmValueColumn] = value; }
             }
 
             public long OverdueValue
             {
-                get { return (long)this[this.tableDxModulesStateBtrCalc.OverdueValueColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulesStateBtrCalc.OverdueValueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'OverdueValue' in table 'DxModulesStateBtrCalc' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableDxModulesStateBtrCalc.OverdueValueColumn] = value; }
+            }
+
+            public bool IsWarningValueNull()
+            {
+                return this.IsNull(this.tableDxModulesStateBtrCalc.WarningValueColumn);
+            }
+
+            public void SetWarningValueNull()
+            {
+                this[this.tableDxModulesStateBtrCalc.WarningValueColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsAlarmValueNull()
+            {
+                return this.IsNull(this.tableDxModulesStateBtrCalc.AlarmValueColumn);
+            }
+
+            public void SetAlarmValueNull()
+            {
+                this[this.tableDxModulesStateBtrCalc.AlarmValueColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsOverdueValueNull()
+            {
+                return this.IsNull(this.tableDxModulesStateBtrCalc.OverdueValueColumn);
+            }
+
+            public void SetOverdueValueNull()
+            {
+                this[this.tableDxModulesStateBtrCalc.OverdueValueColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -12449,6 +12506,11 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnComment;
             private global::System.Data.DataColumn columnComment2;
             private global::System.Data.DataColumn columnTimestamp;
+            private global::System.Data.DataColumn columnPosition;
+            private global::System.Data.DataColumn columnCS3Sensor;
+            private global::System.Data.DataColumn columnCS3Mikro;
+            private global::System.Data.DataColumn columnCS3Value;
+            private global::System.Data.DataColumn columnCS3ValueQV;
 
             public DxLogDataTable()
             {
@@ -12496,6 +12558,16 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
+            public global::System.Data.DataColumn PositionColumn => this.columnPosition;
+
+            public global::System.Data.DataColumn CS3SensorColumn => this.columnCS3Sensor;
+
+            public global::System.Data.DataColumn CS3MikroColumn => this.columnCS3Mikro;
+
+            public global::System.Data.DataColumn CS3ValueColumn => this.columnCS3Value;
+
+            public global::System.Data.DataColumn CS3ValueQVColumn => this.columnCS3ValueQV;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -12514,10 +12586,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, byte LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Timestamp)
+            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, byte LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Timestamp, string Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV)
             {
                 DxLogRow row = (DxLogRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp };
+                row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV };
                 this.Rows.Add(row);
                 return row;
             }
@@ -12560,6 +12632,11 @@ namespace ValsaRa
                 this.columnComment = base.Columns["Comment"];
                 this.columnComment2 = base.Columns["Comment2"];
                 this.columnTimestamp = base.Columns["Timestamp"];
+                this.columnPosition = base.Columns["Position"];
+                this.columnCS3Sensor = base.Columns["CS3Sensor"];
+                this.columnCS3Mikro = base.Columns["CS3Mikro"];
+                this.columnCS3Value = base.Columns["CS3Value"];
+                this.columnCS3ValueQV = base.Columns["CS3ValueQV"];
             }
 
             private void InitClass()
@@ -12602,6 +12679,16 @@ namespace ValsaRa
                 base.Columns.Add(this.columnComment2);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
+                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPosition);
+                this.columnCS3Sensor = new global::System.Data.DataColumn("CS3Sensor", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS3Sensor);
+                this.columnCS3Mikro = new global::System.Data.DataColumn("CS3Mikro", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS3Mikro);
+                this.columnCS3Value = new global::System.Data.DataColumn("CS3Value", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS3Value);
+                this.columnCS3ValueQV = new global::System.Data.DataColumn("CS3ValueQV", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS3ValueQV);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnMemPos, this.columnLogTime }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnMemPos.AllowDBNull = false;
@@ -12898,6 +12985,86 @@ namespace ValsaRa
                 set { this[this.tableDxLog.TimestampColumn] = value; }
             }
 
+            public string Position
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLog.PositionColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Position' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.PositionColumn] = value; }
+            }
+
+            public byte CS3Sensor
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.CS3SensorColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS3Sensor' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CS3SensorColumn] = value; }
+            }
+
+            public byte CS3Mikro
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.CS3MikroColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS3Mikro' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CS3MikroColumn] = value; }
+            }
+
+            public int CS3Value
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxLog.CS3ValueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS3Value' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CS3ValueColumn] = value; }
+            }
+
+            public int CS3ValueQV
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxLog.CS3ValueQVColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS3ValueQV' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CS3ValueQVColumn] = value; }
+            }
+
             public bool IsOrderIDNull()
             {
                 return this.IsNull(this.tableDxLog.OrderIDColumn);
@@ -12996,6 +13163,56 @@ namespace ValsaRa
             public void SetTimestampNull()
             {
                 this[this.tableDxLog.TimestampColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsPositionNull()
+            {
+                return this.IsNull(this.tableDxLog.PositionColumn);
+            }
+
+            public void SetPositionNull()
+            {
+                this[this.tableDxLog.PositionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS3SensorNull()
+            {
+                return this.IsNull(this.tableDxLog.CS3SensorColumn);
+            }
+
+            public void SetCS3SensorNull()
+            {
+                this[this.tableDxLog.CS3SensorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS3MikroNull()
+            {
+                return this.IsNull(this.tableDxLog.CS3MikroColumn);
+            }
+
+            public void SetCS3MikroNull()
+            {
+                this[this.tableDxLog.CS3MikroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS3ValueNull()
+            {
+                return this.IsNull(this.tableDxLog.CS3ValueColumn);
+            }
+
+            public void SetCS3ValueNull()
+            {
+                this[this.tableDxLog.CS3ValueColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS3ValueQVNull()
+            {
+                return this.IsNull(this.tableDxLog.CS3ValueQVColumn);
+            }
+
+            public void SetCS3ValueQVNull()
+            {
+                this[this.tableDxLog.CS3ValueQVColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -15598,6 +15815,8 @@ namespace ValsaRa
         /// <summary>The table DxModulesStateID.</summary>
         public partial class DxModulesStateIDDataTable : global::System.Data.TypedTableBase<DxModulesStateIDRow>
         {
+            private global::System.Data.DataColumn columnHybridID;
+            private global::System.Data.DataColumn columnActualDbID;
             private global::System.Data.DataColumn columnModulID;
             private global::System.Data.DataColumn columnModulNr;
 
@@ -15608,6 +15827,10 @@ namespace ValsaRa
                 this.InitClass();
                 this.EndInit();
             }
+
+            public global::System.Data.DataColumn HybridIDColumn => this.columnHybridID;
+
+            public global::System.Data.DataColumn ActualDbIDColumn => this.columnActualDbID;
 
             public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
 
@@ -15631,12 +15854,17 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxModulesStateIDRow AddDxModulesStateIDRow(global::System.Guid ModulID, int ModulNr)
+            public DxModulesStateIDRow AddDxModulesStateIDRow(int HybridID, int ActualDbID, global::System.Guid ModulID, int ModulNr)
             {
                 DxModulesStateIDRow row = (DxModulesStateIDRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, ModulNr };
+                row.ItemArray = new object[] { HybridID, ActualDbID, ModulID, ModulNr };
                 this.Rows.Add(row);
                 return row;
+            }
+
+            public DxModulesStateIDRow FindByHybridIDActualDbID(int HybridID, int ActualDbID)
+            {
+                return (DxModulesStateIDRow)this.Rows.Find(new object[] { HybridID, ActualDbID });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -15653,16 +15881,25 @@ namespace ValsaRa
 
             internal void InitVars()
             {
+                this.columnHybridID = base.Columns["HybridID"];
+                this.columnActualDbID = base.Columns["ActualDbID"];
                 this.columnModulID = base.Columns["ModulID"];
                 this.columnModulNr = base.Columns["ModulNr"];
             }
 
             private void InitClass()
             {
+                this.columnHybridID = new global::System.Data.DataColumn("HybridID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHybridID);
+                this.columnActualDbID = new global::System.Data.DataColumn("ActualDbID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnActualDbID);
                 this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModulID);
                 this.columnModulNr = new global::System.Data.DataColumn("ModulNr", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModulNr);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnHybridID, this.columnActualDbID }, true));
+                this.columnHybridID.AllowDBNull = false;
+                this.columnActualDbID.AllowDBNull = false;
             }
 
             public DxModulesStateIDRow NewDxModulesStateIDRow()
@@ -15733,6 +15970,18 @@ namespace ValsaRa
             internal DxModulesStateIDRow(global::System.Data.DataRowBuilder rb) : base(rb)
             {
                 this.tableDxModulesStateID = (DxModulesStateIDDataTable)this.Table;
+            }
+
+            public int HybridID
+            {
+                get { return (int)this[this.tableDxModulesStateID.HybridIDColumn]; }
+                set { this[this.tableDxModulesStateID.HybridIDColumn] = value; }
+            }
+
+            public int ActualDbID
+            {
+                get { return (int)this[this.tableDxModulesStateID.ActualDbIDColumn]; }
+                set { this[this.tableDxModulesStateID.ActualDbIDColumn] = value; }
             }
 
             public global::System.Guid ModulID

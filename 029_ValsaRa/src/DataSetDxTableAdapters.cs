@@ -318,7 +318,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[43];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[51];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState";
@@ -602,6 +602,67 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionTo", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionTo", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[43].Connection = this.Connection;
+            this._commandCollection[43].CommandText = "UPDATE DxModulesState SET PreInitDbID = @PreInitDbID, PreInitBtr = @PreInitBtr, PreInitEff = @PreInitEff, PreInitFirstLogTime = @PreInitFirstLogTime, PreInitFirstLogValue = @PreInitFirstLogValue, PreInitFirstLogPos = @PreInitFirstLogPos WHERE (ModulID = @ModulID)";
+            this._commandCollection[43].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitBtr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitBtr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitEff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[44] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[44].Connection = this.Connection;
+            this._commandCollection[44].CommandText = "UPDATE DxModulesState SET PreInitOldHybridID = NULL, PreInitOldDbID = NULL, PreInitOldLastLogTime = NULL, PreInitOldLastLogValue = NULL, PreInitOldLastLogPos = NULL WHERE (ModulID = @ModulID)";
+            this._commandCollection[44].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[45].Connection = this.Connection;
+            this._commandCollection[45].CommandText = "UPDATE DxModulesState SET LastDriver = @LastDriver, LastDriverPosition = @LastDriverPosition, LastDriverValid = 1, LastDriverValidDate = DATEADD(second, @ValidSeconds, GETUTCDATE()) WHERE (ModulID = @ModulID)";
+            this._commandCollection[45].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriver", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriver", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriverPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriverPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidSeconds", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidSeconds", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[46] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[46].Connection = this.Connection;
+            this._commandCollection[46].CommandText = "UPDATE DxModulesState SET LastDriverValid = 1, LastDriverValidDate = DATEADD(second, @ValidSeconds, GETUTCDATE()) WHERE (ModulID = @ModulID) AND (LastDriver = @LastDriver)";
+            this._commandCollection[46].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidSeconds", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidSeconds", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriver", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriver", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[47].Connection = this.Connection;
+            this._commandCollection[47].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID = @HybridID) AND (s.ActualDbID = @ActualDbID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2))";
+            this._commandCollection[47].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[48].Connection = this.Connection;
+            this._commandCollection[48].CommandText = "SELECT COUNT(*) FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.PreInitOldHybridID = @HybridID) AND (s.PreInitOldDbID = @DbID)";
+            this._commandCollection[48].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[49] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[49].Connection = this.Connection;
+            this._commandCollection[49].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID = @HybridID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2)) AND (s.PreInitDbID = @PreInitDbID)";
+            this._commandCollection[49].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[50] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[50].Connection = this.Connection;
+            this._commandCollection[50].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.PreInitOldHybridID = @PreInitOldHybridID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2)) AND (s.PreInitOldDbID = @PreInitOldDbID)";
+            this._commandCollection[50].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitOldHybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitOldHybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitOldDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitOldDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxModulesStateDataTable dataTable)
@@ -1530,6 +1591,187 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
+        public virtual int SetPreInitValues(int PreInitDbID, long PreInitBtr, long PreInitEff, global::System.DateTime PreInitFirstLogTime, long PreInitFirstLogValue, int PreInitFirstLogPos, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[43];
+            cmd.Parameters[0].Value = PreInitDbID;
+            cmd.Parameters[1].Value = PreInitBtr;
+            cmd.Parameters[2].Value = PreInitEff;
+            cmd.Parameters[3].Value = PreInitFirstLogTime;
+            cmd.Parameters[4].Value = PreInitFirstLogValue;
+            cmd.Parameters[5].Value = PreInitFirstLogPos;
+            cmd.Parameters[6].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int ClearPreInitOldValues(global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[44];
+            cmd.Parameters[0].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastDriverStateOn(global::System.Guid LastDriver, string LastDriverPosition, int ValidSeconds, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[45];
+            cmd.Parameters[0].Value = LastDriver;
+            cmd.Parameters[1].Value = LastDriverPosition != null ? (object)LastDriverPosition : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ValidSeconds;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastDriverStateRefreshValidTime(int ValidSeconds, global::System.Guid ModulID, global::System.Guid LastDriver)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[46];
+            cmd.Parameters[0].Value = ValidSeconds;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = LastDriver;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetModulIdByHybridIdAndActualDbID(int HybridID, int ActualDbID, int ExcludedModulType1, int ExcludedModulType2)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[47];
+            cmd.Parameters[0].Value = HybridID;
+            cmd.Parameters[1].Value = ActualDbID;
+            cmd.Parameters[2].Value = ExcludedModulType1;
+            cmd.Parameters[3].Value = ExcludedModulType2;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int? IsOldPreInitModulBeforeChange(int HybridID, int DbID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[48];
+            cmd.Parameters[0].Value = HybridID;
+            cmd.Parameters[1].Value = DbID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
+        }
+
+        public virtual object GetModulIDByHybridIDAndPreInitDbID(int HybridID, int ExcludedModulType1, int ExcludedModulType2, int PreInitDbID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[49];
+            cmd.Parameters[0].Value = HybridID;
+            cmd.Parameters[1].Value = ExcludedModulType1;
+            cmd.Parameters[2].Value = ExcludedModulType2;
+            cmd.Parameters[3].Value = PreInitDbID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual object GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(int PreInitOldHybridID, int ExcludedModulType1, int ExcludedModulType2, int PreInitOldDbID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[50];
+            cmd.Parameters[0].Value = PreInitOldHybridID;
+            cmd.Parameters[1].Value = ExcludedModulType1;
+            cmd.Parameters[2].Value = ExcludedModulType2;
+            cmd.Parameters[3].Value = PreInitOldDbID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
     }
 
     /// <summary>Reads and writes the table Modules of DataSetDx.</summary>
@@ -1848,7 +2090,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, ModulNr, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII, LastProfile, LastCrashProfile FROM Modules";
@@ -1875,6 +2117,18 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartLockV2Snr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartLockV2Snr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "SELECT ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, ModulNr, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII, LastProfile, LastCrashProfile FROM Modules WHERE (Deleted = 0) AND (ModulID IN (SELECT ModulID FROM DxModulesState WHERE (HwSerialNumber = @HwSerialNumber) AND (HybridType = @HybridType) AND (HybridVersion = @HybridVersion)))";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HwSerialNumber", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HwSerialNumber", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridVersion", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridVersion", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "SELECT IsMaster FROM Users WHERE (UserID = @UserID)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.ModulesDataTable dataTable)
@@ -1976,6 +2230,38 @@ namespace ValsaRa.DataSetDxTableAdapters
                     cmd.Connection.Close();
             }
             return returnValue;
+        }
+
+        public virtual DataSetDx.ModulesDataTable GetDataByHardwareSnr(int HwSerialNumber, int HybridType, int HybridVersion)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = HwSerialNumber;
+            cmd.Parameters[1].Value = HybridType;
+            cmd.Parameters[2].Value = HybridVersion;
+            DataSetDx.ModulesDataTable dataTable = new DataSetDx.ModulesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual bool? GetUserIsMaster(global::System.Guid UserID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(bool?) : (bool?)returnValue;
         }
 
     }
@@ -2796,7 +3082,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[3];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, Channel, AlarmDate, WarningDate, OverdueDate FROM DxModulesStateUvvCalc";
@@ -2811,6 +3097,30 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[2].CommandText = "DELETE FROM DxModulesStateUvvCalc WHERE (Channel = @Channel)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "INSERT INTO DxModulesStateUvvCalc (ModulID, Channel, AlarmDate, WarningDate, OverdueDate) VALUES (@ModulID, @Channel, @AlarmDate, @WarningDate, @OverdueDate)";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "UPDATE DxModulesStateUvvCalc SET AlarmDate = @AlarmDate, WarningDate = @WarningDate, OverdueDate = @OverdueDate WHERE (ModulID = @ModulID) AND (Channel = @Channel)";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AlarmDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AlarmDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WarningDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WarningDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OverdueDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OverdueDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "DELETE FROM DxModulesStateUvvCalc WHERE (ModulID = @ModulID) AND (Channel = @Channel)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Channel", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Channel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxModulesStateUvvCalcDataTable dataTable)
@@ -2855,6 +3165,75 @@ namespace ValsaRa.DataSetDxTableAdapters
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
             cmd.Parameters[0].Value = Channel;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int Insert(global::System.Guid ModulID, int Channel, global::System.Nullable<global::System.DateTime> AlarmDate, global::System.Nullable<global::System.DateTime> WarningDate, global::System.Nullable<global::System.DateTime> OverdueDate)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = Channel;
+            cmd.Parameters[2].Value = AlarmDate.HasValue ? (object)AlarmDate.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = WarningDate.HasValue ? (object)WarningDate.Value : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = OverdueDate.HasValue ? (object)OverdueDate.Value : global::System.DBNull.Value;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetData(global::System.Nullable<global::System.DateTime> AlarmDate, global::System.Nullable<global::System.DateTime> WarningDate, global::System.Nullable<global::System.DateTime> OverdueDate, global::System.Guid ModulID, int Channel)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = AlarmDate.HasValue ? (object)AlarmDate.Value : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = WarningDate.HasValue ? (object)WarningDate.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = OverdueDate.HasValue ? (object)OverdueDate.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = ModulID;
+            cmd.Parameters[4].Value = Channel;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteByModulAndChannel(global::System.Guid ModulID, int Channel)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = Channel;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -3106,15 +3485,15 @@ namespace ValsaRa.DataSetDxTableAdapters
             return dataTable;
         }
 
-        public virtual int Insert(global::System.Guid ModulID, int Btr, byte AlarmType, long WarningValue, long AlarmValue, long OverdueValue)
+        public virtual int Insert(global::System.Guid ModulID, int Btr, byte AlarmType, global::System.Nullable<long> WarningValue, global::System.Nullable<long> AlarmValue, global::System.Nullable<long> OverdueValue)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = Btr;
             cmd.Parameters[2].Value = AlarmType;
-            cmd.Parameters[3].Value = WarningValue;
-            cmd.Parameters[4].Value = AlarmValue;
-            cmd.Parameters[5].Value = OverdueValue;
+            cmd.Parameters[3].Value = WarningValue.HasValue ? (object)WarningValue.Value : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = AlarmValue.HasValue ? (object)AlarmValue.Value : global::System.DBNull.Value;
+            cmd.Parameters[5].Value = OverdueValue.HasValue ? (object)OverdueValue.Value : global::System.DBNull.Value;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -3131,13 +3510,13 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetData(byte AlarmType, long WarningValue, long AlarmValue, long OverdueValue, global::System.Guid ModulID, int Btr)
+        public virtual int SetData(byte AlarmType, global::System.Nullable<long> WarningValue, global::System.Nullable<long> AlarmValue, global::System.Nullable<long> OverdueValue, global::System.Guid ModulID, int Btr)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
             cmd.Parameters[0].Value = AlarmType;
-            cmd.Parameters[1].Value = WarningValue;
-            cmd.Parameters[2].Value = AlarmValue;
-            cmd.Parameters[3].Value = OverdueValue;
+            cmd.Parameters[1].Value = WarningValue.HasValue ? (object)WarningValue.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = AlarmValue.HasValue ? (object)AlarmValue.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = OverdueValue.HasValue ? (object)OverdueValue.Value : global::System.DBNull.Value;
             cmd.Parameters[4].Value = ModulID;
             cmd.Parameters[5].Value = Btr;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -3837,6 +4216,11 @@ namespace ValsaRa.DataSetDxTableAdapters
             tableMapping.ColumnMappings.Add("Comment", "Comment");
             tableMapping.ColumnMappings.Add("Comment2", "Comment2");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
+            tableMapping.ColumnMappings.Add("Position", "Position");
+            tableMapping.ColumnMappings.Add("CS3Sensor", "CS3Sensor");
+            tableMapping.ColumnMappings.Add("CS3Mikro", "CS3Mikro");
+            tableMapping.ColumnMappings.Add("CS3Value", "CS3Value");
+            tableMapping.ColumnMappings.Add("CS3ValueQV", "CS3ValueQV");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -3848,10 +4232,10 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[41];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[45];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog";
+            this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -3878,300 +4262,339 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "UPDATE DxLog SET Comment2 = @Comment2 WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[5].CommandText = "UPDATE DxLog SET Consistent = @Consistent WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Consistent", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Consistent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[6].Connection = this.Connection;
-            this._commandCollection[6].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[6].CommandText = "IF EXISTS (SELECT * FROM DxLogImages WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)) UPDATE DxLogImages SET ImageCount = @ImageCount, Image1 = @Image1, Image2 = @Image2, Image3 = @Image3, Image4 = @Image4, Image5 = @Image5, Caption1 = @Caption1, Caption2 = @Caption2, Caption3 = @Caption3, Caption4 = @Caption4, Caption5 = @Caption5 WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) ELSE INSERT INTO DxLogImages (ModulID, MemPos, LogTime, ImageCount, Image1, Image2, Image3, Image4, Image5, Caption1, Caption2, Caption3, Caption4, Caption5) VALUES (@ModulID, @MemPos, @LogTime, @ImageCount, @Image1, @Image2, @Image3, @Image4, @Image5, @Caption1, @Caption2, @Caption3, @Caption4, @Caption5)";
             this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImageCount", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImageCount", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Image1", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Image1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Image2", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Image2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Image3", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Image3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Image4", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Image4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Image5", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Image5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Caption1", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Caption1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Caption2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Caption2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Caption3", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Caption3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Caption4", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Caption4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Caption5", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Caption5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[7].Connection = this.Connection;
-            this._commandCollection[7].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[7].CommandText = "UPDATE DxLog SET Comment2 = @Comment2 WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment2", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[8].Connection = this.Connection;
-            this._commandCollection[8].CommandText = "SELECT COUNT(*) FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
+            this._commandCollection[8].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[9].Connection = this.Connection;
-            this._commandCollection[9].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[9].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[10].Connection = this.Connection;
-            this._commandCollection[10].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[10].CommandText = "SELECT COUNT(*) FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
             this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[11].Connection = this.Connection;
-            this._commandCollection[11].CommandText = "UPDATE l SET Comment = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
+            this._commandCollection[11].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[12].Connection = this.Connection;
-            this._commandCollection[12].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[12].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[12].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[13].Connection = this.Connection;
-            this._commandCollection[13].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
+            this._commandCollection[13].CommandText = "UPDATE l SET Comment = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
             this._commandCollection[13].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[14].Connection = this.Connection;
-            this._commandCollection[14].CommandText = "UPDATE l SET Comment2 = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
+            this._commandCollection[14].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[14].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[15].Connection = this.Connection;
-            this._commandCollection[15].CommandText = "UPDATE DxLog SET Duration = @Duration, EndTime = @EndTime WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[15].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[15].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[16] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[16].Connection = this.Connection;
-            this._commandCollection[16].CommandText = "UPDATE DxLog SET DurationEff = @DurationEff WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[16].CommandText = "UPDATE l SET Comment2 = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
             this._commandCollection[16].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DurationEff", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DurationEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[17].Connection = this.Connection;
-            this._commandCollection[17].CommandText = "UPDATE DxLog SET Duration = @Duration, EndTime = @EndTime, DurationEff = @DurationEff WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[17].CommandText = "UPDATE DxLog SET Duration = @Duration, EndTime = @EndTime WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[17].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DurationEff", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DurationEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[18].Connection = this.Connection;
-            this._commandCollection[18].CommandText = "UPDATE DxLog SET Duration = NULL, DurationEff = NULL, EndTime = NULL WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[18].CommandText = "UPDATE DxLog SET DurationEff = @DurationEff WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[18].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DurationEff", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DurationEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[19].Connection = this.Connection;
-            this._commandCollection[19].CommandText = "UPDATE DxLog SET LastConsistent = @LastConsistent WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[19].CommandText = "UPDATE DxLog SET Duration = @Duration, EndTime = @EndTime, DurationEff = @DurationEff WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastConsistent", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastConsistent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Duration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Duration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DurationEff", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DurationEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[20] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[20].Connection = this.Connection;
-            this._commandCollection[20].CommandText = "UPDATE DxLog SET LogAction = @LogAction WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[20].CommandText = "UPDATE DxLog SET Duration = NULL, DurationEff = NULL, EndTime = NULL WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[20].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[21] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[21].Connection = this.Connection;
-            this._commandCollection[21].CommandText = "UPDATE DxLog SET CorrectionMode = @CorrectionMode WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[21].CommandText = "UPDATE DxLog SET LastConsistent = @LastConsistent WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[21].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CorrectionMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CorrectionMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastConsistent", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastConsistent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[22] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[22].Connection = this.Connection;
-            this._commandCollection[22].CommandText = "SELECT CorrectionMode FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[22].CommandText = "UPDATE DxLog SET LogAction = @LogAction WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[22].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[23].Connection = this.Connection;
-            this._commandCollection[23].CommandText = "UPDATE DxLog SET UserID = @UserID WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[23].CommandText = "UPDATE DxLog SET CorrectionMode = @CorrectionMode WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[23].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CorrectionMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CorrectionMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[24].Connection = this.Connection;
-            this._commandCollection[24].CommandText = "UPDATE DxLog SET LogNr = @NewLogNr WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) AND (LogNr = @LogNr)";
+            this._commandCollection[24].CommandText = "SELECT CorrectionMode FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[24].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NewLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NewLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[25] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[25].Connection = this.Connection;
-            this._commandCollection[25].CommandText = "UPDATE DxLog SET LogNr = @NewLogNr WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogNr = @LogNr)";
+            this._commandCollection[25].CommandText = "UPDATE DxLog SET UserID = @UserID WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[25].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NewLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NewLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[26].Connection = this.Connection;
-            this._commandCollection[26].CommandText = "DELETE FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) AND (LogNr = @LogNr)";
+            this._commandCollection[26].CommandText = "UPDATE DxLog SET LogNr = @NewLogNr WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) AND (LogNr = @LogNr)";
             this._commandCollection[26].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NewLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NewLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[27] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[27].Connection = this.Connection;
-            this._commandCollection[27].CommandText = "UPDATE DxLog SET LogNr = LogNr + @Shift WHERE (ModulID = @ModulID) AND (LogNr >= @FirstLogNr) AND (LogNr <= @LastLogNr)";
+            this._commandCollection[27].CommandText = "UPDATE DxLog SET LogNr = @NewLogNr WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogNr = @LogNr)";
             this._commandCollection[27].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Shift", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Shift", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@NewLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "NewLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[28] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[28].Connection = this.Connection;
-            this._commandCollection[28].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogNr >= @FirstLogNr) AND (LogNr <= @LastLogNr)";
+            this._commandCollection[28].CommandText = "DELETE FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime) AND (LogNr = @LogNr)";
             this._commandCollection[28].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[29] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[29].Connection = this.Connection;
-            this._commandCollection[29].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogTime = @LogTime) AND (LogAction = @LogAction)";
+            this._commandCollection[29].CommandText = "UPDATE DxLog SET LogNr = LogNr + @Shift WHERE (ModulID = @ModulID) AND (LogNr >= @FirstLogNr) AND (LogNr <= @LastLogNr)";
             this._commandCollection[29].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Shift", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Shift", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[30] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[30].Connection = this.Connection;
-            this._commandCollection[30].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr = @LogNr)";
+            this._commandCollection[30].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogNr >= @FirstLogNr) AND (LogNr <= @LastLogNr)";
             this._commandCollection[30].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FirstLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FirstLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[31] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[31].Connection = this.Connection;
-            this._commandCollection[31].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (Consistent = 0)";
+            this._commandCollection[31].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogTime = @LogTime) AND (LogAction = @LogAction)";
             this._commandCollection[31].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[32] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[32].Connection = this.Connection;
-            this._commandCollection[32].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1))";
+            this._commandCollection[32].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr = @LogNr)";
             this._commandCollection[32].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[33] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[33].Connection = this.Connection;
-            this._commandCollection[33].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2))";
+            this._commandCollection[33].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
             this._commandCollection[33].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[34] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[34].Connection = this.Connection;
-            this._commandCollection[34].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3))";
+            this._commandCollection[34].CommandText = "SELECT TOP 1 ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @LogNr) AND (MemPos >= 0) ORDER BY LogNr";
             this._commandCollection[34].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[35] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[35].Connection = this.Connection;
-            this._commandCollection[35].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4))";
+            this._commandCollection[35].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (Consistent = 0)";
             this._commandCollection[35].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[36] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[36].Connection = this.Connection;
-            this._commandCollection[36].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4, @LogAction5))";
+            this._commandCollection[36].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1))";
             this._commandCollection[36].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction5", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[37] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[37].Connection = this.Connection;
-            this._commandCollection[37].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction = @LogAction1) ORDER BY LogNr";
+            this._commandCollection[37].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2))";
             this._commandCollection[37].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[38] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[38].Connection = this.Connection;
-            this._commandCollection[38].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction IN (@LogAction1, @LogAction2)) ORDER BY LogNr";
+            this._commandCollection[38].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3))";
             this._commandCollection[38].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[39] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[39].Connection = this.Connection;
-            this._commandCollection[39].CommandText = "SELECT TOP 1000 ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @LogNr) AND (MemPos >= 0) ORDER BY LogNr";
+            this._commandCollection[39].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4))";
             this._commandCollection[39].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[40] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[40].Connection = this.Connection;
-            this._commandCollection[40].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND ((MemPos < 0) OR (LastConsistent = 1)) ORDER BY LogNr";
+            this._commandCollection[40].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4, @LogAction5))";
             this._commandCollection[40].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction5", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[41].Connection = this.Connection;
+            this._commandCollection[41].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction = @LogAction1) ORDER BY LogNr";
+            this._commandCollection[41].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[42].Connection = this.Connection;
+            this._commandCollection[42].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction IN (@LogAction1, @LogAction2)) ORDER BY LogNr";
+            this._commandCollection[42].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[43].Connection = this.Connection;
+            this._commandCollection[43].CommandText = "SELECT TOP 1000 ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @LogNr) AND (MemPos >= 0) ORDER BY LogNr";
+            this._commandCollection[43].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[44] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[44].Connection = this.Connection;
+            this._commandCollection[44].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV FROM DxLog WHERE (ModulID = @ModulID) AND ((MemPos < 0) OR (LastConsistent = 1)) ORDER BY LogNr";
+            this._commandCollection[44].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxLogDataTable dataTable)
@@ -4275,9 +4698,65 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetComment2(string Comment2, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        public virtual int SetConsistent(bool Consistent, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = Consistent;
+            cmd.Parameters[1].Value = ModulID;
+            cmd.Parameters[2].Value = MemPos;
+            cmd.Parameters[3].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetImages(int ImageCount, byte[] Image1, byte[] Image2, byte[] Image3, byte[] Image4, byte[] Image5, string Caption1, string Caption2, string Caption3, string Caption4, string Caption5, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = ImageCount;
+            cmd.Parameters[1].Value = Image1 != null ? (object)Image1 : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = Image2 != null ? (object)Image2 : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = Image3 != null ? (object)Image3 : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = Image4 != null ? (object)Image4 : global::System.DBNull.Value;
+            cmd.Parameters[5].Value = Image5 != null ? (object)Image5 : global::System.DBNull.Value;
+            cmd.Parameters[6].Value = Caption1 != null ? (object)Caption1 : global::System.DBNull.Value;
+            cmd.Parameters[7].Value = Caption2 != null ? (object)Caption2 : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = Caption3 != null ? (object)Caption3 : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = Caption4 != null ? (object)Caption4 : global::System.DBNull.Value;
+            cmd.Parameters[10].Value = Caption5 != null ? (object)Caption5 : global::System.DBNull.Value;
+            cmd.Parameters[11].Value = ModulID;
+            cmd.Parameters[12].Value = MemPos;
+            cmd.Parameters[13].Value = LogTime;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetComment2(string Comment2, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
             cmd.Parameters[0].Value = Comment2 != null ? (object)Comment2 : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4300,7 +4779,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? CountUserEntriesBetween_ByAllModules(byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
             cmd.Parameters[0].Value = LogAction;
             cmd.Parameters[1].Value = UserID;
             cmd.Parameters[2].Value = StartTime;
@@ -4323,7 +4802,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? CountUserEntriesBetween_ByModulID(global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogAction;
             cmd.Parameters[2].Value = UserID;
@@ -4347,7 +4826,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? CountUserEntriesBetween_BySession(byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
             cmd.Parameters[0].Value = LogAction;
             cmd.Parameters[1].Value = UserID;
             cmd.Parameters[2].Value = StartTime;
@@ -4371,7 +4850,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetMultipleComment1_ByAllModules(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
             cmd.Parameters[1].Value = LogAction;
             cmd.Parameters[2].Value = UserID;
@@ -4395,7 +4874,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetMultipleComment1_ByModulID(string Comment, global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = LogAction;
@@ -4420,7 +4899,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetMultipleComment1_BySessionID(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
             cmd.Parameters[1].Value = LogAction;
             cmd.Parameters[2].Value = UserID;
@@ -4445,7 +4924,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetMultipleComment2_ByAllModules(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
             cmd.Parameters[1].Value = LogAction;
             cmd.Parameters[2].Value = UserID;
@@ -4469,7 +4948,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetMultipleComment2_ByModulID(string Comment, global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = LogAction;
@@ -4494,7 +4973,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetMultipleComment2_BySessionID(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
             cmd.Parameters[1].Value = LogAction;
             cmd.Parameters[2].Value = UserID;
@@ -4519,7 +4998,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetDuration(global::System.Nullable<int> Duration, global::System.Nullable<global::System.DateTime> EndTime, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
             cmd.Parameters[0].Value = Duration.HasValue ? (object)Duration.Value : global::System.DBNull.Value;
             cmd.Parameters[1].Value = EndTime.HasValue ? (object)EndTime.Value : global::System.DBNull.Value;
             cmd.Parameters[2].Value = ModulID;
@@ -4543,7 +5022,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetDurationEff(global::System.Nullable<int> DurationEff, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
             cmd.Parameters[0].Value = DurationEff.HasValue ? (object)DurationEff.Value : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4566,7 +5045,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetDurationWithEff(global::System.Nullable<int> Duration, global::System.Nullable<global::System.DateTime> EndTime, global::System.Nullable<int> DurationEff, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
             cmd.Parameters[0].Value = Duration.HasValue ? (object)Duration.Value : global::System.DBNull.Value;
             cmd.Parameters[1].Value = EndTime.HasValue ? (object)EndTime.Value : global::System.DBNull.Value;
             cmd.Parameters[2].Value = DurationEff.HasValue ? (object)DurationEff.Value : global::System.DBNull.Value;
@@ -4591,7 +5070,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetDurationNull(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[20];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = MemPos;
             cmd.Parameters[2].Value = LogTime;
@@ -4613,7 +5092,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastConsistent(bool LastConsistent, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[21];
             cmd.Parameters[0].Value = LastConsistent;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4636,7 +5115,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLogAction(int LogAction, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[20];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[22];
             cmd.Parameters[0].Value = LogAction;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4659,7 +5138,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetCorrectionMode(byte CorrectionMode, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[21];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[23];
             cmd.Parameters[0].Value = CorrectionMode;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4682,7 +5161,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetCorrectionMode(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[22];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[24];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = MemPos;
             cmd.Parameters[2].Value = LogTime;
@@ -4704,7 +5183,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetUserID(global::System.Guid UserID, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[23];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[25];
             cmd.Parameters[0].Value = UserID;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4727,7 +5206,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLogNr(long NewLogNr, global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[24];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[26];
             cmd.Parameters[0].Value = NewLogNr;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4751,7 +5230,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLogNrCs(long NewLogNr, global::System.Guid ModulID, int MemPos, long LogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[25];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[27];
             cmd.Parameters[0].Value = NewLogNr;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = MemPos;
@@ -4774,7 +5253,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int DeleteWithLogNr(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[26];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[28];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = MemPos;
             cmd.Parameters[2].Value = LogTime;
@@ -4797,7 +5276,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int UpdateLogNrAddX(long Shift, global::System.Guid ModulID, long FirstLogNr, long LastLogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[27];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[29];
             cmd.Parameters[0].Value = Shift;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = FirstLogNr;
@@ -4820,7 +5299,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? CountLogNrBetween(long FirstLogNr, long LastLogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[28];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[30];
             cmd.Parameters[0].Value = FirstLogNr;
             cmd.Parameters[1].Value = LastLogNr;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -4841,7 +5320,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? CountCounterparts(global::System.Guid ModulID, global::System.DateTime LogTime, byte LogAction)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[29];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[31];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogTime;
             cmd.Parameters[2].Value = LogAction;
@@ -4863,7 +5342,30 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual DataSetDx.DxLogDataTable GetDataByLogNr(global::System.Guid ModulID, long LogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[30];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[32];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = LogNr;
+            DataSetDx.DxLogDataTable dataTable = new DataSetDx.DxLogDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual DataSetDx.DxLogDataTable GetDataByModulIDMemPosLogTime(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[33];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MemPos;
+            cmd.Parameters[2].Value = LogTime;
+            DataSetDx.DxLogDataTable dataTable = new DataSetDx.DxLogDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual DataSetDx.DxLogDataTable GetDataByNextHybridOnly(global::System.Guid ModulID, long LogNr)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
@@ -4874,7 +5376,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetLogNrFromLastInconsistent(global::System.Guid ModulID, long LogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[31];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[35];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -4895,7 +5397,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetLogNrFromLastLogAction1(global::System.Guid ModulID, long LogNr, int LogAction1)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[32];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[36];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
             cmd.Parameters[2].Value = LogAction1;
@@ -4917,7 +5419,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetLogNrFromLastLogAction2(global::System.Guid ModulID, long LogNr, int LogAction1, int LogAction2)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[33];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[37];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
             cmd.Parameters[2].Value = LogAction1;
@@ -4940,7 +5442,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetLogNrFromLastLogAction3(global::System.Guid ModulID, long LogNr, int LogAction1, int LogAction2, int LogAction3)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[38];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
             cmd.Parameters[2].Value = LogAction1;
@@ -4964,7 +5466,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetLogNrFromLastLogAction4(global::System.Guid ModulID, long LogNr, byte LogAction1, byte LogAction2, byte LogAction3, byte LogAction4)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[35];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[39];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
             cmd.Parameters[2].Value = LogAction1;
@@ -4989,7 +5491,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetLogNrFromLastLogAction5(global::System.Guid ModulID, long LogNr, byte LogAction1, byte LogAction2, byte LogAction3, byte LogAction4, byte LogAction5)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[36];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[40];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
             cmd.Parameters[2].Value = LogAction1;
@@ -5015,7 +5517,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction1(global::System.Guid ModulID, long FromLogNr, long ToLogNr, byte LogAction1)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[37];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[41];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = FromLogNr;
@@ -5028,7 +5530,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction2(global::System.Guid ModulID, long FromLogNr, long ToLogNr, byte LogAction1, byte LogAction2)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[38];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[42];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = FromLogNr;
@@ -5042,7 +5544,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int FillByNext1000HybridOnly(DataSetDx.DxLogDataTable dataTable, global::System.Guid ModulID, long LogNr)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[39];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[43];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = LogNr;
@@ -5053,7 +5555,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int FillCS3OnlyWithLastConsistent(DataSetDx.DxLogDataTable dataTable, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[40];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[44];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             if (this.ClearBeforeFill)
@@ -5408,11 +5910,18 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, ImageCount, Image1, Caption1, Image2, Caption2, Image3, Caption3, Image4, Caption4, Image5, Caption5 FROM DxLogImages";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "SELECT ModulID, MemPos, LogTime, ImageCount, Image1, Caption1, Image2, Caption2, Image3, Caption3, Image4, Caption4, Image5, Caption5 FROM DxLogImages WHERE (ModulID = @ModulID) AND (MemPos = @MemPos) AND (LogTime = @LogTime)";
+            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxLogImagesDataTable dataTable)
@@ -5428,6 +5937,18 @@ namespace ValsaRa.DataSetDxTableAdapters
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
             this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxLogImagesDataTable dataTable = new DataSetDx.DxLogImagesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual DataSetDx.DxLogImagesDataTable GetDataByModulIDMemPosLogTime(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            this.Adapter.SelectCommand = cmd;
+            cmd.Parameters[0].Value = ModulID;
+            cmd.Parameters[1].Value = MemPos;
+            cmd.Parameters[2].Value = LogTime;
             DataSetDx.DxLogImagesDataTable dataTable = new DataSetDx.DxLogImagesDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
@@ -7127,6 +7648,168 @@ namespace ValsaRa.DataSetDxTableAdapters
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = UserID;
             DataSetDx.nmApiModulUserViewDataTable dataTable = new DataSetDx.nmApiModulUserViewDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+    }
+
+    /// <summary>Reads and writes the table (SELECT s.HybridID, s.ActualDbID, s.ModulID, m.ModulNr FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID IS NOT NULL) AND (s.ActualDbID IS NOT NULL)) v of DataSetDx.</summary>
+    public partial class DxModulesStateIDTableAdapter : global::System.ComponentModel.Component
+    {
+        private global::System.Data.SqlClient.SqlDataAdapter _adapter;
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        private global::System.Data.SqlClient.SqlTransaction _transaction;
+        private global::System.Data.SqlClient.SqlCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        public DxModulesStateIDTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        protected internal global::System.Data.SqlClient.SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (this._adapter == null)
+                    this.InitAdapter();
+                return this._adapter;
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlConnection Connection
+        {
+            get
+            {
+                if (this._connection == null)
+                    this.InitConnection();
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Connection = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Connection = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Connection = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].Connection = value;
+                }
+            }
+        }
+
+        internal global::System.Data.SqlClient.SqlTransaction Transaction
+        {
+            get { return this._transaction; }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].Transaction = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.Transaction = value;
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.Transaction = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.Transaction = value;
+            }
+        }
+
+        protected global::System.Data.SqlClient.SqlCommand[] CommandCollection
+        {
+            get
+            {
+                if (this._commandCollection == null)
+                    this.InitCommandCollection();
+                return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
+        public bool ClearBeforeFill
+        {
+            get { return this._clearBeforeFill; }
+            set { this._clearBeforeFill = value; }
+        }
+
+        public bool ContinueUpdateOnError
+        {
+            get { return this.Adapter.ContinueUpdateOnError; }
+            set { this.Adapter.ContinueUpdateOnError = value; }
+        }
+
+        public int UpdateBatchSize
+        {
+            get { return this.Adapter.UpdateBatchSize; }
+            set { this.Adapter.UpdateBatchSize = value; }
+        }
+
+        public int CommandTimeout
+        {
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                    this.CommandCollection[i].CommandTimeout = value;
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new global::System.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DxModulesStateID";
+            tableMapping.ColumnMappings.Add("HybridID", "HybridID");
+            tableMapping.ColumnMappings.Add("ActualDbID", "ActualDbID");
+            tableMapping.ColumnMappings.Add("ModulID", "ModulID");
+            tableMapping.ColumnMappings.Add("ModulNr", "ModulNr");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        private void InitConnection()
+        {
+            this._connection = new global::System.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
+        }
+
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT HybridID, ActualDbID, ModulID, ModulNr FROM (SELECT s.HybridID, s.ActualDbID, s.ModulID, m.ModulNr FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID IS NOT NULL) AND (s.ActualDbID IS NOT NULL)) v";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+        }
+
+        public virtual int Fill(DataSetDx.DxModulesStateIDDataTable dataTable)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            if (this.ClearBeforeFill)
+                dataTable.Clear();
+            return this.Adapter.Fill(dataTable);
+        }
+
+        public virtual DataSetDx.DxModulesStateIDDataTable GetData()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[0];
+            this.Adapter.SelectCommand = cmd;
+            DataSetDx.DxModulesStateIDDataTable dataTable = new DataSetDx.DxModulesStateIDDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
         }

@@ -51,6 +51,8 @@ namespace ValsaRa
         public readonly DxPushCrashTableAdapter taDxPushCrash = new DxPushCrashTableAdapter();
         public readonly DxMirrorCellsTableAdapter taDxMirrorCells = new DxMirrorCellsTableAdapter();
         public readonly DbModulCellsTableAdapter taDbModulCells = new DbModulCellsTableAdapter();
+        public readonly DxModulesStateIDTableAdapter taDxModulesStateID = new DxModulesStateIDTableAdapter();
+        public readonly DxLogImagesTableAdapter taDxLogImages = new DxLogImagesTableAdapter();
         private readonly DxMirrorLockTableAdapter taDxMirrorLock = new DxMirrorLockTableAdapter();
 
         /// <summary>The lock of the module mirrors (one program programs a module at a time).</summary>
@@ -85,6 +87,8 @@ namespace ValsaRa
             taDxMirrorLock.Connection = Connection;
             taDxMirrorCells.Connection = Connection;
             taDbModulCells.Connection = Connection;
+            taDxModulesStateID.Connection = Connection;
+            taDxLogImages.Connection = Connection;
             Mirror = new MirrorLocks(this);
         }
 
@@ -115,6 +119,27 @@ namespace ValsaRa
                     return row;
             }
             return null;
+        }
+
+        /// <summary>The log entry of the module at this memory position and time; null when there is none.</summary>
+        public DataSetDx.DxLogRow GetDxLogRow(Guid ModulID, int MemPos, DateTime LogTime)
+        {
+            DataSetDx.DxLogDataTable dt = taDxLog.GetDataByModulIDMemPosLogTime(ModulID, MemPos, LogTime);
+            return dt.Count > 0 ? dt[0] : null;
+        }
+
+        /// <summary>The first log entry read from the module memory (not a crash-sensor entry) after this log number; null when there is none.</summary>
+        public DataSetDx.DxLogRow GetNextDxLogRowHybridOnly(Guid ModulID, long LogNr)
+        {
+            DataSetDx.DxLogDataTable dt = taDxLog.GetDataByNextHybridOnly(ModulID, LogNr);
+            return dt.Count > 0 ? dt[0] : null;
+        }
+
+        /// <summary>The images stored for the log entry of the module at this memory position and time; null when there are none.</summary>
+        public DataSetDx.DxLogImagesRow GetDxLogImageRow(Guid ModulID, int MemPos, DateTime LogTime)
+        {
+            DataSetDx.DxLogImagesDataTable dt = taDxLogImages.GetDataByModulIDMemPosLogTime(ModulID, MemPos, LogTime);
+            return dt.Count > 0 ? dt[0] : null;
         }
 
         public DataSetDx.DxModulesStateRow GetModulStateRow(Guid ModulID)
@@ -156,6 +181,34 @@ namespace ValsaRa
         {
             DataSetDx.ModulesRow row = GetModulesRow(ModulID);
             return row == null ? -1 : row.ModulType;
+        }
+
+        /// <summary>The hybrid type and version stored for the module; -1 for each value the database does not hold.</summary>
+        public void GetHybridTypeAndVersion(Guid ModulID, ref int HybridType, ref int HybridVersion)
+        {
+            DataSetDx.DxModulesStateRow row = GetModulStateRow(ModulID);
+            HybridType = row == null || row.IsHybridTypeNull() ? -1 : row.HybridType;
+            HybridVersion = row == null || row.IsHybridVersionNull() ? -1 : row.HybridVersion;
+        }
+
+        /// <summary>The module (not deleted) with this SmartLock V2 serial number and type; null when there is none.</summary>
+        public DataSetDx.ModulesRow GetModulRow_BySmartLockV2Snr(int SmartLockV2Snr, int ModulType)
+        {
+            DataSetDx.ModulesDataTable dt = taModules.GetDataBySmartLockV2Snr(SmartLockV2Snr, ModulType);
+            return dt.Count > 0 ? dt[0] : null;
+        }
+
+        /// <summary>The module (not deleted) whose state holds this hardware serial number, hybrid type and version; null when there is none.</summary>
+        public DataSetDx.ModulesRow GetModulRow_ByHardwareSnr(int HwSerialNumber, int HybridType, int HybridVersion)
+        {
+            DataSetDx.ModulesDataTable dt = taModules.GetDataByHardwareSnr(HwSerialNumber, HybridType, HybridVersion);
+            return dt.Count > 0 ? dt[0] : null;
+        }
+
+        /// <summary>True when the user is a master user.</summary>
+        public bool GetUserIsMaster(Guid UserID)
+        {
+            return taModules.GetUserIsMaster(UserID) == true;
         }
 
         /// <summary>The device profile of the module.</summary>
@@ -249,7 +302,7 @@ namespace ValsaRa
                 taDxModulesStateUvvCalc.Timeout = value; taDxModulesStateBtrCalc.Timeout = value; taModules.Timeout = value; taProfiles.Timeout = value;
                 taDxSessions.Timeout = value; taDxNmSessionInt.Timeout = value; taDxLog.Timeout = value; taDxLogLite.Timeout = value; taDxBtr.Timeout = value;
                 taDxModulRtc.Timeout = value; taNmModulUserRedundant.Timeout = value; taUserLinkDrivingRights.Timeout = value; taModulLinkDrivingRights.Timeout = value;
-                taDxApiNmModulUserView.Timeout = value; taDxPushCrash.Timeout = value; taDxMirrorLock.Timeout = value; taDxMirrorCells.Timeout = value; taDbModulCells.Timeout = value;
+                taDxApiNmModulUserView.Timeout = value; taDxPushCrash.Timeout = value; taDxMirrorLock.Timeout = value; taDxMirrorCells.Timeout = value; taDbModulCells.Timeout = value; taDxModulesStateID.Timeout = value; taDxLogImages.Timeout = value;
             }
         }
 
@@ -257,7 +310,7 @@ namespace ValsaRa
         {
             foreach (var ta in new System.ComponentModel.Component[] { taDxModulesState, taDxModulesStateUvv, taDxModulesStateBtr, taDxModulesStateUvvCalc, taDxModulesStateBtrCalc, taModules, taProfiles,
                                                taDxSessions, taDxNmSessionInt, taDxLog, taDxLogLite, taDxBtr, taDxModulRtc, taNmModulUserRedundant, taUserLinkDrivingRights,
-                                               taModulLinkDrivingRights, taDxApiNmModulUserView, taDxPushCrash, taDxMirrorLock, taDxMirrorCells, taDbModulCells })
+                                               taModulLinkDrivingRights, taDxApiNmModulUserView, taDxPushCrash, taDxMirrorLock, taDxMirrorCells, taDbModulCells, taDxModulesStateID, taDxLogImages })
                 ta.Dispose();
         }
     }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using MekmTranslator;
 using MEKM3;
-using DataSetDriverConfig = SolreVikDataSet.DataSetDriverConfig;
+using DataSetDriverConfig = SolreVik.DataSetDriverConfig;
 
 namespace SolreVik
 {

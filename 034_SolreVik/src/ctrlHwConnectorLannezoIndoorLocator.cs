@@ -5,7 +5,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using SolreVikDataSet;
+using SolreVik;
 using MekmTranslator;
 using IxleRia.SolreLin;
 

@@ -34,7 +34,7 @@ namespace SolreVik
             try
             {
                 // Fix Toolstrip Renderer
-                this.tbMenue.Renderer = new LannezoToolStripReender();
+                this.tbMenue.Renderer = new MekmToolStripReender();
                 if (ServiceMode)
                 {
                     // Fixed

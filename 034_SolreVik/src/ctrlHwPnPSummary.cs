@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MekmDrivers.DataSetDriverConfigTableAdapters;
+using SolreVik;
 using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 using MEKM3;

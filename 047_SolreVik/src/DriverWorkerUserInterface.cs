@@ -69,10 +69,6 @@ namespace SolreVik
 
 			frmUserInterface ui = GetUserInterface(e.Worker);
 			ui.Connected(e, bootloader != SELRONIA.Easykey.Hybrid.BootloaderType.NOT_DETECTED);
-			if (e.Worker.InterfaceVisibillity == DriverWorkerUserInterfaceVisibillityType.Minimized)
-			{
-				ui.WindowState = FormWindowState.Minimized;
-			}
 		}
 
 		public void InterfaceStartOrder(object sender, MekmOrderWorkerDoOrderEventArgs e)

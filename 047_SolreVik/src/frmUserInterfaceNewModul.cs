@@ -11,7 +11,7 @@ using MEKM3.Remote.Client;
 using ValsaRa;
 using MekmDataSetDa;
 using MekmDataSetDa.DataSetDaTableAdapters;
-using ValsaRa.DataSetDbIconsTableAdapters;
+using MEKM3.DbIcons.DataSetIconsTableAdapters;
 using NordeTro;
 using MWControlSuite;
 using IxleRia.RwDataGridView;

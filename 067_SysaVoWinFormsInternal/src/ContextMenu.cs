@@ -93,6 +93,14 @@ namespace SysaVo.WinForms.Internal
 			set { menuContext = value; }
 		}
 
+		/// <summary>Gets the item at <paramref name="index"/>, or null when there is none.</summary>
+		public IContextMenuItem GetItem(int index)
+		{
+			if (index < 0 || index >= menuItems.Count)
+				return null;
+			return menuItems[index];
+		}
+
 		public IList<IContextMenuItem> MenuItems
 		{
 			get { return menuItems; }

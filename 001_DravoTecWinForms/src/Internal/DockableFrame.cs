@@ -351,7 +351,7 @@ namespace DravoTec.WinForms.Internal
                 {
                     if (bar == null) continue;
                     if (!bar.Visible) continue;
-                    if (!bar.PaintTest(flags)) continue;
+                    if (!bar.PaintTest((PaintBar)flags)) continue;
 
                     bar.RecalcLayout(args);
                     // The draw rectangle is taken from the first bar that leaves m_bCalcDraw
@@ -571,6 +571,22 @@ namespace DravoTec.WinForms.Internal
             // background was painted.
             m_client.PaintClient(result, gx, ref m_rectBars);
             return result;
+        }
+
+        /// <summary>
+        /// The frame's title is drawn by the border (the host's DrawTitle marks it Selected when it
+        /// does). Before the border paints, the mark is cleared; afterwards a title the border drew
+        /// is hidden from the chart's own title pass so it is not drawn twice.
+        /// </summary>
+        private void PaintTitle(bool beforeBorder)
+        {
+            if (beforeBorder)
+            {
+                m_title.Flags &= ~ChartPartFlags.Selected;
+                return;
+            }
+            if ((m_title.Flags & ChartPartFlags.Selected) != 0)
+                m_title.Flags |= ChartPartFlags.Transparent;
         }
 
         private void PaintParents(PaintBar paintBar, ref PaintInfo info, bool bClip, ref Rectangle rClip)

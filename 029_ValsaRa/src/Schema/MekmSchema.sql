@@ -2777,9 +2777,9 @@ CREATE TABLE [dbo].[DxModulesStateBtrCalc] (
     [ModulID] uniqueidentifier NOT NULL,
     [Btr] int NOT NULL,
     [AlarmType] tinyint NOT NULL,
-    [WarningValue] bigint NOT NULL,
-    [AlarmValue] bigint NOT NULL,
-    [OverdueValue] bigint NOT NULL,
+    [WarningValue] bigint NULL,
+    [AlarmValue] bigint NULL,
+    [OverdueValue] bigint NULL,
     CONSTRAINT [PK_DxModulesStateBtrCalc] PRIMARY KEY ([ModulID], [Btr])
 )
 GO

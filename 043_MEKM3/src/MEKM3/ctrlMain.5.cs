@@ -587,7 +587,7 @@ namespace MEKM3
             {
                 return false;
             }
-            MainModulWindow1.GotoLog(Value);
+            MainModulWindow1.GotoLog(ID, Value);
             return true;
         }
 

@@ -231,8 +231,16 @@ namespace MEKM3
         /// <summary>
         /// Shows the log page (the module's log at a time, GotoLog of ctrlMain).
         /// </summary>
-        public void GotoLog(DateTime Value)
+        public void GotoLog(Guid ModulID, DateTime Value)
         {
+            TabPage page;
+            if (tabModul != null && subTabPages.TryGetValue(ctrlMain.SubTabs.Log, out page))
+            {
+                foreach (Control c in page.Controls)
+                {
+                    (c as ctrlModulLog)?.GotoLogTime(ModulID, Value);
+                }
+            }
             Goto(ctrlMain.SubTabs.Log);
         }
     }

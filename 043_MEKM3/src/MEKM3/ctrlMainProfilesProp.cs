@@ -1,4 +1,3 @@
-using MekmData;
 using ValsaRa;
 using MEKM3;
 using MEKM3;
@@ -111,6 +110,24 @@ namespace MEKM3 {
 
         public override void Deactivating() {
             SetChanged(true);
+        }
+
+        /// <summary>
+        /// A change of another workstation marks the page as outdated and starts the blink timer;
+        /// RefreshData stops it. The notice arrives on the notify client's thread.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            refresnNeeded = true;
+            tmrRefreshNeededBlink.Start();
         }
 
         /// <summary>

@@ -159,6 +159,24 @@ namespace MEKM3
             SetChanged(true);
         }
 
+        /// <summary>
+        /// A change of another workstation marks the page as outdated and starts the blink timer;
+        /// RefreshData stops it. The notice arrives on the notify client's thread.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            refresnNeeded = true;
+            tmrRefreshNeededBlink.Start();
+        }
+
         private void tmrRefreshNeededBlink_Tick(object sender, EventArgs e)
         {
             // This only flips the flag every 500 ms; nothing here repaints.
@@ -328,7 +346,7 @@ namespace MEKM3
         {
             // This IncBusy is balanced by the DecBusy in the SelectedIndexChanged handler. Keep
             // the two paired, or the busy count drifts.
-            Main.IncBusy(incApp: true, inControlsToo: true);
+            Main.IncBusy(true, false, true);
         }
 
         private void ShiftTabs_Selecting(object sender, TabControlCancelEventArgs e)

@@ -1,4 +1,3 @@
-using MekmData;
 using ValsaRa;
 using IxleRia.SolreLin;
 

@@ -7,7 +7,6 @@
 
 using MEKM3.DbIcons;
 using NorlaRix;
-using MekmData;
 using ValsaRa;
 using static ValsaRa.MekmDt;
 using SolreVik;

@@ -12,8 +12,6 @@ using BriteRio;
 using AlroLor;
 using MekmGlobalException;
 using MekmTranslator;
-using MekmData;
-using MekmSqlForms;
 using static ValsaRa.MekmDsys;
 
 using ValsaRa;
@@ -506,6 +504,29 @@ namespace MEKM3
                 UserProperties.DeactivateToolTips();
             }
 
+        }
+
+        /// <summary>
+        /// Only starts the timer, on the UI thread. The refresh runs on its tick, which also stops it,
+        /// so several notifications before the tick lead to one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs eventargs)
+        {
+            if (!Initialized || eventargs.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)(() => MekmNotifyClient_Notify(sender, eventargs)));
+                return;
+            }
+            tmrNotifyRefreshData.Start();
+        }
+
+        private void tmrNotifyRefreshData_Tick(object sender, EventArgs e)
+        {
+            this.tmrNotifyRefreshData.Stop();
+            RefreshData(SoftwareUser.ActualSoftwareUser, false);
         }
 
         /// <summary>
@@ -1469,6 +1490,7 @@ namespace MEKM3
             // tmrNotifyRefreshData
             // 
             this.tmrNotifyRefreshData.Interval = 1;
+            this.tmrNotifyRefreshData.Tick += new System.EventHandler(this.tmrNotifyRefreshData_Tick);
             // 
             // ctrlMainUsersProp
             // 

@@ -1371,6 +1371,7 @@ namespace MEKM3
             }
             startDriversRunning = true;
             backgroundService = new NorlaRix.BackgroundService(Mekm3Database.DatabaseName, Mekm3Database.SqlConnectionString, MekmNotifyClient, ActualAutoSums, SystemInformation.ComputerName, SystemInformation.UserName, false, serviceRunning);
+            driverUserInterface = new SolreVik.DriverWorkerUserInterface(this, MekmUserSettings.UserSettings.IconHeight, Mekm3Database.SqlConnectionString, MekmNotifyClient, ActualAutoSums);
             backgroundService.TransponderChanged += backgroundService_TransponderChanged;
             backgroundService.TransponderChangedAfter += backgroundService_TransponderChangedAfter;
             backgroundService.ErrorMessage += backgroundService_ErrorMessage;

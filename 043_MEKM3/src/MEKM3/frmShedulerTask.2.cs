@@ -15,6 +15,7 @@ using MekmReportTreeView;
 using MekmSession;
 using VelvaRa;
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 using MEKM3;
 using MekmTranslator;
 using MEKMReport2;

@@ -12,6 +12,7 @@ using ValsaRa;
 using MEKM3.Properties;
 
 using NorbeVex;
+using ToolIcons = NorbeVex.ToolIcons;
 
 using MekmSession;
 

@@ -1,9 +1,10 @@
 using System;
+using System.ComponentModel;
 
 namespace MEKM3
 {
     /// <summary>
-    /// Bits 0x20 to 0x80 are unused; Event1 and Event2 start at 0x100.
+    /// Single bits; Event1 and Event2 start at 0x100, later members go above Event2.
     /// </summary>
     [Flags]
     public enum ModulSignalStateTypes
@@ -14,7 +15,17 @@ namespace MEKM3
         EffectiveOn = 4,
         CrashPassive = 8,
         CrashActive = 0x10,
+        Manipulated = 0x20,
+        MasterModul = 0x40,
+        OpenNow = 0x80,
         Event1 = 0x100,
-        Event2 = 0x200
+        Event2 = 0x200,
+        EverOpenedWithCorrectKey = 0x400,
+        Passive = 0x800,
+
+        // Namen der Treiber für "kein Signal"
+        [Description("NoSignal")] None = NoSignal,
+        [Description("NoSignal")] Empty = NoSignal,
+        [Description("NoSignal")] Unknown = NoSignal
     }
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace MEKM3
 {
 	/// <summary>
@@ -24,6 +26,13 @@ namespace MEKM3
 
 		FleetCompatibility = 100,
         EasyKeyOffline = 254,
-        NoEasyKey = 255
+        NoEasyKey = 255,
+
+		// Namen der Aufrufer für dieselben Typen
+		[Description("_None")] Unknown = _None,
+		[Description("CrashPlus2R")] BasicCrash2R = CrashPlus2R,
+		[Description("CrashPlus2RC3")] BasicCrash2RC3 = CrashPlus2RC3,
+		[Description("EasyKeyOffline")] EasyKey = EasyKeyOffline,
+		[Description("NoEasyKey")] LegacyNoEasyKey = NoEasyKey
 	}
 }

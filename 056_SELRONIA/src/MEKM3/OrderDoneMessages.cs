@@ -1,13 +1,24 @@
 using System;
+using System.ComponentModel;
 
 namespace MEKM3
 {
 	/// <summary>
 	/// Stored as a 16-bit value. Negative codes mean the order was not run or is still pending. 101
-	/// to 105 are outcomes after execution, so the two ranges never overlap.
+	/// and up are outcomes after execution, so the two ranges never overlap.
 	/// </summary>
 	public enum OrderDoneMessages : short
 	{
+		DBSaving = -21,							// Antwort wird in der Datenbank gespeichert
+		ModulIsFirmware = -20,					// Modul ist im Firmware-Modus, Befehl nicht ausgeführt
+		DeviceNotFirmware = -19,				// Gerät ist nicht im Firmware-Modus, Firmware-Befehl nicht ausgeführt
+		ModulNewerSoftware = -18,				// Modul hat neuere Software, Befehl nicht ausgeführt
+		ModulNewerVersion = -17,				// Modul hat neuere Version, Befehl nicht ausgeführt
+		NoValidHybrid = -16,					// keine gültige Hybrid-Adresse
+		NoMsgFlow = -15,						// kein Nachrichtenfluss zum Modul
+		ModulCommFailData = -14,				// Kommunikationsfehler beim Datenlesen
+		ModulCommFailConfig = -13,				// Kommunikationsfehler beim Konfigurieren
+		KillActivated = -12,					// Worker wurde beendet (Kill), Befehl nicht ausgeführt
 		NotAllowedWithoutTimeSync = -11,        // Aktion erfordert TimeSync. Die Bluetooth-Verbindung muss auf maximaler Geschwindigkeit eingestellt sein
 		OrderNotExecutableOrStillRunning = -10, // der Befehl konnte nicht angelegt werden, weil der gleiche Befehl schon in Bearbeitung ist
 		NotAllowedWhileRelaisIsOn = -9,			// bei Relais ein nicht erlaubt
@@ -27,6 +38,18 @@ namespace MEKM3
 		OrderFinishedAndSaved = 102,			// Order mit Antwort korrekt ausgeführt und Antwort gespeichert
 		OrderError = 103,						// Fehler ist aufgetreten
 		ModulGone = 104,          				// Modul nicht (mehr) angesteckt. Auftrag nicht ausgeführt
-		OrderDone_ForceDisconnect = 105			// Order korrekt ausgeführt, aber Verbindung muss getrennt werden
+		OrderDone_ForceDisconnect = 105,		// Order korrekt ausgeführt, aber Verbindung muss getrennt werden
+		ReadLogSetTimeAndSysinfoOk = 106,		// Log gelesen, Zeit gesetzt, Sysinfo gelesen
+		ReadLogSetTimeAndSysinfoNoConfirm = 107,// wie 106, aber ohne Bestätigung des Moduls
+		DoneOrderOfEquil = 108,					// durch einen gleichen Befehl mit ausgeführt
+		DoneErrorEquilOrder = 109,				// gleicher Befehl mit Fehler beendet
+		NewNotOfEquilOrder = 110,				// neuer Befehl, nicht vom gleichen Befehl erledigt
+
+		// Namen der Aufrufer (Treiber, frmUserInterface)
+		[Description("WaitForExecution")] Wait = WaitForExecution,
+		[Description("OrderNotExecutableOrStillRunning")] OrderOldSameType = OrderNotExecutableOrStillRunning,
+		[Description("OrderFinishedAndSaved")] CompleteSuccess = OrderFinishedAndSaved,
+		[Description("ModulGone")] ModulNotFound = ModulGone,
+		[Description("ModulGone")] DisconnectedFromModul = ModulGone
 	}
 }

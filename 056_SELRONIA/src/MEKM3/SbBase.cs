@@ -418,7 +418,10 @@ namespace MEKM3 {
 		/// <summary> 
 		/// Alle Treiber
 		/// </summary>
-		_All = _AllDrivers | _AllStd | _AllBackgroundServices | _AllFile
+		_All = _AllDrivers | _AllStd | _AllBackgroundServices | _AllFile,
+
+		// Name der Aufrufer (MekmInternalWorkerFinanceCalc) für denselben Treiber
+		[System.ComponentModel.Description("FinanceCalc")] FINANCE = FinanceCalc
 	}
 
 	/// <summary>

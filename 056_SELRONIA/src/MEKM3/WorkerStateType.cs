@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace MEKM3
 {
     /// <summary>
@@ -14,6 +16,19 @@ namespace MEKM3
         Starting,
         WaitForRestart,
         Disabled,
-        Killed
+        Killed,
+        Maintenance,
+        DisabledHardwareReaderDuringStart,
+        Listening,
+        Connecting,
+        ConState_SuspendSwitchToDifferendPC,
+
+        // Namen der Treiber und Einstellungsseiten
+        [Description("Stopped")] Ok = Stopped,
+        [Description("Running")] Active = Running,
+        [Description("Starting")] OUGHT_RUNNING = Starting,
+        [Description("Starting")] WorkerShouldRunning = Starting,
+        [Description("Stopping")] Suspended = Stopping,
+        [Description("Disabled")] DisabledHardwareReader = Disabled
     }
 }

@@ -8401,7 +8401,7 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public DaOrdersWithStateRow AddDaOrdersWithStateRow(int OrderID, global::System.Guid ModulID, int OrderType, int OrderState, int OrderDone, int Progress, int PossibleConnections, int SelectedConnection, global::System.DateTime ExecutionFinishTime, bool Visible)
+            public DaOrdersWithStateRow AddDaOrdersWithStateRow(int OrderID, global::System.Guid ModulID, int OrderType, int OrderState, int OrderDone, int Progress, int PossibleConnections, int SelectedConnection, global::System.DateTime ExecutionFinishTime, byte Visible)
             {
                 DaOrdersWithStateRow row = (DaOrdersWithStateRow)this.NewRow();
                 row.ItemArray = new object[] { OrderID, ModulID, OrderType, OrderState, OrderDone, Progress, PossibleConnections, SelectedConnection, ExecutionFinishTime, Visible };
@@ -8460,7 +8460,7 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnSelectedConnection);
                 this.columnExecutionFinishTime = new global::System.Data.DataColumn("ExecutionFinishTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnExecutionFinishTime);
-                this.columnVisible = new global::System.Data.DataColumn("Visible", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnVisible = new global::System.Data.DataColumn("Visible", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVisible);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnOrderID }, true));
                 this.columnOrderID.AllowDBNull = false;
@@ -8608,9 +8608,9 @@ namespace MekmDataSetDa
                 set { this[this.tableDaOrdersWithState.ExecutionFinishTimeColumn] = value; }
             }
 
-            public bool Visible
+            public byte Visible
             {
-                get { return (bool)this[this.tableDaOrdersWithState.VisibleColumn]; }
+                get { return (byte)this[this.tableDaOrdersWithState.VisibleColumn]; }
                 set { this[this.tableDaOrdersWithState.VisibleColumn] = value; }
             }
 

@@ -572,7 +572,7 @@ namespace DravoTec.WinForms.Internal.UI
                 string text;
                 if (this.TargetAxis.LabelsFormat.Format == AxisFormat.TimeSpan)
                 {
-                    text = TimeSpanFormat.Format(span, format, this.TargetAxis.LabelsFormat.Culture.DateTimeFormat);
+                    text = span.ToString(format, this.TargetAxis.LabelsFormat.Culture);
                 }
                 else
                 {

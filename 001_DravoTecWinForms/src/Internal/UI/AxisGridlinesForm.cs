@@ -1,6 +1,4 @@
 using DravoTec.WinForms;
-using DravoTec.WinForms.DataPoints;
-using DravoTec.WinForms.Toolbar;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -285,25 +283,25 @@ namespace DravoTec.WinForms.Internal.UI
 		private void InitializeComponent()
 		{
             this.presetsPanel = new DravoTec.WinForms.Internal.UI.ImageScrollPanel();
-            this.majorColorPicker = new DravoTec.WinForms.ColorPickerButton();
+            this.majorColorPicker = new DravoTec.WinForms.Internal.UI.ColorPickerButton();
             this.majorColorLabel = new System.Windows.Forms.Label();
             this.majorStyleLabel = new System.Windows.Forms.Label();
             this.majorWidthLabel = new System.Windows.Forms.Label();
-            this.majorStyleButton = new DravoTec.WinForms.LineStyleButton();
-            this.majorWidthButton = new DravoTec.WinForms.LineThicknessButton();
+            this.majorStyleButton = new DravoTec.WinForms.Internal.UI.LineStyleButton();
+            this.majorWidthButton = new DravoTec.WinForms.Internal.UI.LineThicknessButton();
             this.majorPanel = new System.Windows.Forms.Panel();
             this.majorTitleLabel = new System.Windows.Forms.Label();
             this.presetsContainer = new System.Windows.Forms.Panel();
             this.minorPanel = new System.Windows.Forms.Panel();
             this.minorTitleLabel = new System.Windows.Forms.Label();
             this.minorColorLabel = new System.Windows.Forms.Label();
-            this.minorWidthButton = new DravoTec.WinForms.LineThicknessButton();
-            this.minorColorPicker = new DravoTec.WinForms.ColorPickerButton();
-            this.minorStyleButton = new DravoTec.WinForms.LineStyleButton();
+            this.minorWidthButton = new DravoTec.WinForms.Internal.UI.LineThicknessButton();
+            this.minorColorPicker = new DravoTec.WinForms.Internal.UI.ColorPickerButton();
+            this.minorStyleButton = new DravoTec.WinForms.Internal.UI.LineStyleButton();
             this.minorWidthLabel = new System.Windows.Forms.Label();
             this.minorStyleLabel = new System.Windows.Forms.Label();
             this.interlacedPanel = new System.Windows.Forms.Panel();
-            this.interlacedColorPicker = new DravoTec.WinForms.ColorPickerButton();
+            this.interlacedColorPicker = new DravoTec.WinForms.Internal.UI.ColorPickerButton();
             this.interlacedColorLabel = new System.Windows.Forms.Label();
             this.majorPanel.SuspendLayout();
             this.presetsContainer.SuspendLayout();

@@ -70,7 +70,7 @@ namespace DravoTec.WinForms.Internal.UI
             m_fontAlignmentButton.SelectedValueChanged -= new EventHandler(OnSelectionChanged);
         }
 
-        public override System.Drawing.Size PreferredSize
+        public override System.Drawing.Size DefaultFormSize
         {
             get
             {
@@ -195,7 +195,7 @@ namespace DravoTec.WinForms.Internal.UI
         {
             // Font and colour editing follow the chart's font permission, while rotation stays
             // editable either way.
-            this.m_labelsFontPicker.Enabled = this.Chart.AllowChanges(AllowChanges.Fonts);
+            this.m_labelsFontPicker.Enabled = this.Chart.IsChangeAllowed(AllowChanges.Fonts);
             this.m_labelsFontPicker.SelectedFont = this.Axis.Font;
             this.m_labelsFontPicker.SelectedColor = this.Axis.TextColor;
             this.m_fontAlignmentButton.SelectedValue = this.Axis.LabelAngle;

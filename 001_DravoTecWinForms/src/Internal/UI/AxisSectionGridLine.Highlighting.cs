@@ -217,7 +217,7 @@ namespace DravoTec.WinForms.Internal.UI
       if (bDim)
         ca.Effects.Add(new DimColorEffect());
 
-      chart.ConditionalAttributes.Add(ca);
+      ((ConditionalAttributesCollection)chart.ConditionalAttributes).Add(ca);
     }
 
     #endregion

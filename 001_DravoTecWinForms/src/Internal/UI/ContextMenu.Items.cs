@@ -441,7 +441,7 @@ namespace DravoTec.WinForms.Internal.UI
 		{
 			// Width is passed both as the item width and as the full drawing width, with no
 			// offset.
-			SysaVo.WinForms.Internal.DrawItemCmdEventArgs drawItemCmdEventArgs = new SysaVo.WinForms.Internal.DrawItemCmdEventArgs(e.Graphics, null, e.ClipRectangle, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Height, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, 0);
+			SysaVo.WinForms.Internal.DrawItemCmdEventArgs drawItemCmdEventArgs = new SysaVo.WinForms.Internal.DrawItemCmdEventArgs(e.Graphics, null, e.ClipRectangle, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, SysaVo.WinForms.Internal.DrawItemCmdState.None, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, 0);
 			SysaVo.WinForms.Internal.DrawItemCmdState state = drawItemCmdEventArgs.State;
 			SysaVo.WinForms.Internal.DrawItemCmdState state2;
 			if (!((SysaVo.WinForms.Internal.IContextMenuItem)this).Selected)
@@ -459,7 +459,7 @@ namespace DravoTec.WinForms.Internal.UI
 			point = ((SysaVo.WinForms.Internal.IContextMenuItem)this).Location;
 			// The hot-track test uses a row FontHeight tall at the item's location, not the
 			// measured item height.
-			Rectangle rectangle = new Rectangle(x, point.Y, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, FontHeight);
+			Rectangle rectangle = new Rectangle(x, point.Y, ((SysaVo.WinForms.Internal.IContextMenuItem)this).Width, ((Control)((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu).Font.Height);
 			// The mouse position is converted to the menu's client coordinates, matching Location,
 			// so the item highlights only while the pointer is over it at paint time.
 			if (rectangle.Contains(((Control)((SysaVo.WinForms.Internal.IContextMenuItem)this).Menu).PointToClient(Control.MousePosition)))

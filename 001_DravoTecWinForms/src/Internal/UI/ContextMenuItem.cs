@@ -7,7 +7,7 @@ namespace DravoTec.WinForms.Internal.UI
 	using ContextMenu = SysaVo.WinForms.Internal.ContextMenu;
 
 	/// <summary>
-	/// Menu item that stores its layout and state but always paints through the chart's shared menu
+	/// Menu item that stores its layout and state but always paints through the menu that holds it
 	/// with the ColorSeries paint flags.
 	/// </summary>
 	internal sealed class ContextMenuItem : IContextMenuItem
@@ -270,7 +270,7 @@ namespace DravoTec.WinForms.Internal.UI
 		void IContextMenuItem.OnPaint(PaintEventArgs e)
 		{
 			DrawItemCmdEventArgs args = new DrawItemCmdEventArgs(e.Graphics, null, e.ClipRectangle, -1, DrawItemCmdState.Checked, -1, 0);
-			Chart._menu.OnDrawItem(args, this.PaintFlags, HiliteFlags.None, this);
+			((IContextMenuItem)this).Menu.OnDrawItem(args, this.PaintFlags, HiliteFlags.None, this);
 		}
 	}
 }

@@ -2,7 +2,6 @@ namespace DravoTec.WinForms.Internal.UI
 {
     using System;
     using System.Windows.Forms;
-    using Serialization;
 
     #region class DataAnalysisSaveForm
 

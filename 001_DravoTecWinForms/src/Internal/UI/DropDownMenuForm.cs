@@ -191,9 +191,21 @@ namespace DravoTec.WinForms.Internal.UI
 
 		public virtual bool HasDependantWindows
 		{
-			get { return m_hasDependantWindows; }
-			set { m_hasDependantWindows = value; 
+			get { return IsDropDownOpen(); }
+			set { ApplyDependantWindows(value); 
 			}
+		}
+
+		/// <summary>Whether a window that belongs to this form (a drop-down of it) is open.</summary>
+		public virtual bool IsDropDownOpen()
+		{
+			return m_hasDependantWindows;
+		}
+
+		/// <summary>Records whether a window that belongs to this form is open.</summary>
+		public virtual void ApplyDependantWindows(bool value)
+		{
+			m_hasDependantWindows = value;
 		}
 
 		#region Size
@@ -207,8 +219,23 @@ namespace DravoTec.WinForms.Internal.UI
 			get { return DefaultSize; }
 		}
 
-		/// <summary>The size the form is laid out with; forms report it here or in <see cref="GetDefaultSize"/>.</summary>
+		/// <summary>
+		/// The size the form is laid out with; forms report it here or in one of
+		/// <see cref="DefaultFormSize"/>, <see cref="InitialFormSize"/> and <see cref="GetDefaultSize"/>.
+		/// </summary>
 		public new virtual Size DefaultSize
+		{
+			get { return DefaultFormSize; }
+		}
+
+		/// <summary>See <see cref="DefaultSize"/>.</summary>
+		public virtual Size DefaultFormSize
+		{
+			get { return InitialFormSize; }
+		}
+
+		/// <summary>The size the form is laid out with when it first shows.</summary>
+		public virtual Size InitialFormSize
 		{
 			get { return GetDefaultSize(); }
 		}

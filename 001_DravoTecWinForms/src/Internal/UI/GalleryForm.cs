@@ -148,7 +148,7 @@ namespace DravoTec.WinForms.Internal.UI
             item.Apply (Chart);
             // Runs after every selection that reaches this method, including selections raised
             // while state is loading.
-            Chart.Data.SetRange (0, 0, false);
+            Chart.Data.ResizeStorage (0, 0, false);
 		}
 
 		public GalleryForm (string category)

@@ -1,5 +1,3 @@
-using DravoTec.WinForms.Internal.Adornments;
-using DravoTec.WinForms.Internal.Widgets;
 using SysaVo.WinForms.Data;
 using SysaVo.WinForms.Internal;
 using SysaVo.WinForms.Internal.UI;
@@ -26,7 +24,7 @@ namespace DravoTec.WinForms.Internal.UI
 			base.ImageList.Images.AddStrip(DravoTec.WinForms.Properties.Resources.DataFieldType);
 		}
 
-		protected override void ApplySelectedItem(object o)
+		protected override void OnSelectedValueChanged(object o)
 		{
 			var selectedItem = base.SelectedItem;
 			// With no selection the button keeps its current image and text, but listeners are

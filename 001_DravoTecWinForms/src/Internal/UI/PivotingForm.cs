@@ -35,7 +35,7 @@ namespace DravoTec.WinForms.Internal.UI
             base.LoadState(state);
             this.state = state;
             this.dataField = ((PivotingItem) base.ItemContainer.MenuItem).GetDataField();
-            this.sourceFields = ((PivotingItem) base.ItemContainer.MenuItem).SourceFields();
+            this.sourceFields = ((PivotingItem) base.ItemContainer.MenuItem).SourceFields;
             // The grouping choices only apply to a field the menu item's source fields contain;
             // for any other field the content stays hidden and nothing is filled.
             this.contentPanel.Visible = this.sourceFields.Contains(this.dataField);
@@ -181,7 +181,7 @@ namespace DravoTec.WinForms.Internal.UI
         {
         }
 
-        public override Size DefaultSize()
+        public override Size GetDefaultSize()
         {
             return new Size(0x111, 0xdb);
         }
@@ -211,7 +211,7 @@ namespace DravoTec.WinForms.Internal.UI
             }
             // The panel must stay open while a dependent window or the macro editor's drop-down is
             // showing.
-            if (base.HasDependantWindows)
+            if (base.IsDropDownOpen())
             {
                 return true;
             }
@@ -224,7 +224,7 @@ namespace DravoTec.WinForms.Internal.UI
 
         public override void ApplyDependantWindows(bool value)
         {
-            base.HasDependantWindows = value;
+            base.ApplyDependantWindows(value);
         }
 
         private void RefreshGroupMembership()

@@ -22,8 +22,8 @@ namespace DravoTec.WinForms.Internal.UI
             this.separator2 = new System.Windows.Forms.Label();
             this.separator1 = new System.Windows.Forms.Label();
             this.showPointLabels = new System.Windows.Forms.CheckBox();
-            this.pointLabelBorderColorpicker = new SysaVo.WinForms.ColorPickerButton();
-            this.pointLabelBackgroundColorpicker = new SysaVo.WinForms.ColorPickerButton();
+            this.pointLabelBorderColorpicker = new DravoTec.WinForms.Internal.UI.ColorPickerButton();
+            this.pointLabelBackgroundColorpicker = new DravoTec.WinForms.Internal.UI.ColorPickerButton();
             this.m_fontPicker = new FontPicker();
             this._alignmentControl = new DravoTec.WinForms.Internal.UI.LabelAlignSelector();
             this.SuspendLayout();

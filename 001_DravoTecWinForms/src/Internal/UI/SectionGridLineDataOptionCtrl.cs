@@ -1,4 +1,3 @@
-using DravoTec.WinForms.Internal.Plugins.Diagramming;
 
 namespace DravoTec.WinForms.Internal.UI
 {

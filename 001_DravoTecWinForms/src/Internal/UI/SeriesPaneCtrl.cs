@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using DravoTec.WinForms.HitTesting;
-using DravoTec.WinForms.Serialization;
 
 namespace DravoTec.WinForms.Internal.UI
 {	

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DravoTec.WinForms;
 using DravoTec.WinForms.Adornments;
-using DravoTec.WinForms.Internal.HitTest;
 using SysaVo.WinForms.Internal;
 
 using g = System.Drawing.Graphics;

@@ -1,7 +1,5 @@
 using DravoTec.WinForms;
 using DravoTec.WinForms.Internal.UI;
-using DravoTec.WinForms.Native;
-using FBase;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 

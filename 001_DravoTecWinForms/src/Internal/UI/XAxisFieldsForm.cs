@@ -68,7 +68,7 @@ namespace DravoTec.WinForms.Internal.UI
 		/// </summary>
 		private void AddItem (DataField df)
 		{
-			List<IContextMenuItem> items = this.m_owner.MenuItem.MenuItems;
+			IList<IContextMenuItem> items = this.m_owner.MenuItem.MenuItems;
 			XAxisItem item = 
 				new XAxisItem (df, this.m_owner.GetChart().DataSourceSettings.DataFields.IndexOf(df),
 				this.m_owner.GetChartHolder()
@@ -187,7 +187,7 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 			catch (Exception ex)
 			{
-				this.m_owner.GetChart().Say (((IStringAmbient)this.m_owner.GetChart()).GetStringFromTable("ErrRead"), ex.Message);
+				this.m_owner.GetChart().ErrorMessageBox (((IStringAmbient)this.m_owner.GetChart()).GetStringFromTable("ErrRead"), ex.Message);
 			} 
 		} // M_buttonCopy_Click
 
@@ -238,7 +238,7 @@ namespace DravoTec.WinForms.Internal.UI
 			return;
 		} // XAxisPreferenceDropDown_SelectedValueChanged
 
-		public override Size GetDefaultSize
+		public override Size DefaultFormSize
 		{
 			get
 			{

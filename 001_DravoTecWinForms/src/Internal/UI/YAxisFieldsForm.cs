@@ -47,7 +47,7 @@ namespace DravoTec.WinForms.Internal.UI
 
 		private void AddDataField(DataField dataField)
 		{
-			List<IContextMenuItem> items=m_item.GetMenu().MenuItems;
+			IList<IContextMenuItem> items=m_item.GetMenu().MenuItems;
 			// The index is Count-1, so the new field must already be in DataFields when this runs;
 			// the copy handler adds it before calling here.
 			IContextMenuItem insertItem=new YAxisItem(dataField,(m_item.GetChart().DataSourceSettings.DataFields.Count-1),m_item.GetChartHolder());
