@@ -329,5 +329,13 @@ namespace DravoTec.WinForms
 			get {return Scales[0].LabelValue;}
 			set {Scales[0].LabelValue=value;}
 		}
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[Browsable(false)]
+		public DataUnit Step
+		{
+			get {return Scales[0].Step;}
+			set {Scales[0].Step=value;}
+		}
 	}
 }

@@ -181,6 +181,18 @@ namespace DravoTec.WinForms {
             }
         }
 
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public ActionBarSettings ActionBars
+        {
+            get
+            {
+                if (actionBarSettings == null)
+                    actionBarSettings = new ActionBarSettings(this);
+                return actionBarSettings;
+            }
+        }
+
         internal int ToolTipSelectedSeries { get { return seriesCount; } }
 
         internal int ToolTipSelectedPoint { get { return pointCount; } }

@@ -80,7 +80,7 @@ namespace MEKMStatistic
             }
 
             this.Connection = Connection;
-            DbIcons = new MekmIcons(this, 24, Connection, MekmIcons.IconTypes.modul_State);
+            DbIcons = new MekmIcons(this, 24, Connection, MekmIcons.IconTypes.Modules);
 
             using (DsStatTableAdapters.ModulesTableAdapter ta = new DsStatTableAdapters.ModulesTableAdapter())
             {
@@ -227,7 +227,7 @@ namespace MEKMStatistic
             this.Text = string.Format(Translate("AvailableDataInrange", "Verfügbare Daten im Bereich von {0} bis {1}"), fromRange.ToLocalTime().ToShortDateString(), toRange.AddDays(-1).ToLocalTime().ToShortDateString());
 
             this.Connection = Connection;
-            DbIcons = new MekmIcons(this, 24, Connection, MekmIcons.IconTypes.modul_State);
+            DbIcons = new MekmIcons(this, 24, Connection, MekmIcons.IconTypes.Modules);
 
             using (DsStatTableAdapters.ModulesTableAdapter ta = new DsStatTableAdapters.ModulesTableAdapter())
             {

@@ -77,7 +77,7 @@ namespace MEKMStatistic
             // 
             // tvShifts
             // 
-            this.tvShifts.AllowDrag = MWControlSuite.DragDropMode.Nothing;
+            this.tvShifts.AllowDrag = MWControlSuite.DragDropMode.None;
             this.tvShifts.AllowDrop = true;
             this.tvShifts.AllowKeyASelectAll = false;
             this.tvShifts.AllowKeyEscapeDeselectAll = false;
@@ -90,15 +90,15 @@ namespace MEKMStatistic
             this.tvShifts.DragAndDropGuideBleedMiddleRightToEdge = false;
             this.tvShifts.DragAndDropGuideBleedNoneRightToEdge = false;
             this.tvShifts.DragAndDropGuideBleedTopRightToEdge = false;
-            this.tvShifts.DragAndDropScrollMode = MWControlSuite.ScrollMode.Vertical;
+            this.tvShifts.DragAndDropScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvShifts.ExtendedTemporaryMarkingImage = false;
             this.tvShifts.FullRowSelect = true;
             this.tvShifts.HideSelection = false;
             this.tvShifts.Location = new System.Drawing.Point(0, 25);
-            this.tvShifts.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right | MWControlSuite.MouseClearSelNodes.Middle;
+            this.tvShifts.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right | MWControlSuite.MouseClearSelNodes.None;
             this.tvShifts.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             this.tvShifts.Name = "tvShifts";
-            this.tvShifts.RubberbandScrollMode = MWControlSuite.ScrollMode.Vertical;
+            this.tvShifts.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvShifts.Size = new System.Drawing.Size(220, 254);
             this.tvShifts.TabIndex = 4;
             this.tvShifts.AfterSelNodeChanged += new MWControlSuite.MWTreeView.MWPropertyEventHandler(this.tvShifts_AfterSelNodeChanged);

@@ -31,7 +31,7 @@ namespace MEKMStatistic
             if (!Dg.SoftwareRightsActive) return null;
             // No preselected user, or a user row that no longer exists, falls back to the default
             // user instead of failing.
-            if (softwareUserGuid == Guid.Empty) return SoftwareUser.GetDefaultUser(Dg);
+            if (softwareUserGuid == Guid.Empty) return SoftwareUser.GetDefaultUser(Dg, StatisticIcons.SwLogin.ToBitmap());
             DataSetDg.DgSwAdminRow swadminrow = Dg.GetSwAdminRow(softwareUserGuid);
             // Service admin rows are checked before normal users, so a GUID found in both is
             // treated as an admin.
@@ -39,11 +39,11 @@ namespace MEKMStatistic
                 return SoftwareUser.GetAdminUser(Dg, swadminrow.SwAdminID, swadminrow.XName, swadminrow.XEmail, null, swadminrow.Service, swadminrow.HideBackupWarning);
             else
             {
-                DataSetDg.UsersRow userrow = Dg.GetUserRow(softwareUserGuid);
-                if (userrow == null) return SoftwareUser.GetDefaultUser(Dg);
+                DataSetDg.UsersRow userrow = Dg.GetSwUsersDataTable().FindByUserID(softwareUserGuid);
+                if (userrow == null) return SoftwareUser.GetDefaultUser(Dg, StatisticIcons.SwLogin.ToBitmap());
                 // A user with no transponder, no password and no Windows logon cannot be
                 // identified, so they get the default user's rights.
-                if (userrow.Transponder == 0 && !userrow.HasPassword && userrow.SwWinLogonName == "") return SoftwareUser.GetDefaultUser(Dg);
+                if (userrow.Transponder == 0 && !userrow.HasPassword && userrow.SwWinLogonName == "") return SoftwareUser.GetDefaultUser(Dg, StatisticIcons.SwLogin.ToBitmap());
                 return SoftwareUser.GetSoftwareUser(Dg, userrow.XFirstname + " " + userrow.XLastname, userrow.XEmail, null, userrow.UserID, userrow.Icon, userrow.SwHideBackupWarning);
             }
         }
@@ -70,7 +70,7 @@ namespace MEKMStatistic
                     return;
                 }
                 Connection = connectionString.NewSqlConnection();
-                mekmIcons = new MekmIcons(this, iconHeight, Connection);
+                mekmIcons = new MekmIcons(this, iconHeight, Connection, MekmIcons.IconTypes.All);
                 using (MekmDsys dsys = new MekmDsys(Connection))
                 {
                     dsysConfig = new MekmDsysConfig(dsys.DbVersion, Connection);
@@ -134,10 +134,10 @@ namespace MEKMStatistic
                 // Admins pass without scope rights. Everyone else needs at least one of the four
                 // statistic scope rights. A null user, meaning rights are inactive, always passes.
                 if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin
-                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.ServiceStatistic) 
-                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CustomerStatistic) 
-                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.ContractorStatistic)
-                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.MachineStatistic)
+                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.StatisticView) 
+                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.StatisticForUsers) 
+                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.StatisticForBatteries)
+                    && !actualSoftwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.StatisticForModules)
                     )
                 {
                     MessageBox.Show(Translate("NoRight", "Sie haben keine ausreichenden Bedienrechte\num eine Statistik zu erstellen!"), MekmStatisticCommonTranslations.StatisticTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);

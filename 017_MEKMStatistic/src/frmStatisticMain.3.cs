@@ -278,9 +278,7 @@ namespace MEKMStatistic
         private void PageModulesTimeInit()
         {
             tvModules.LoadTreeView("tvStatisticModules", Connection, mekmIcons,
-                                   (SoftwareUser.ScopeRightNames.View |
-                                    SoftwareUser.ScopeRightNames.Classic |
-                                    SoftwareUser.ScopeRightNames.ViewAll),
+                                   SoftwareUser.ScopeRightNames.StatisticForModules,
                                    actualSoftwareUser);
             taDxBtrGetMinMaxDataAvailableCount.Timeout = StatGlobals.Timeout;
             taDxBtrGetMinMaxDataAvailableCount.Connection = this.Connection;

@@ -666,7 +666,7 @@ namespace MEKMStatistic
         private void PageUsersFilterInit()  
         {
             tvUsers.LoadTreeView("tvStatisticUsers",  Connection, mekmIcons, dsysConfig, UserTypes.User, false, 
-                SoftwareUser.ScopeRightNames.SW_Statistic_Users, actualSoftwareUser);
+                SoftwareUser.ScopeRightNames.StatisticForUsers, actualSoftwareUser);
             tvUsers.SelectRootNode();
         }
 
@@ -699,7 +699,7 @@ namespace MEKMStatistic
         private void PageBatFilterInit()
         {
             tvBatteries.LoadTreeView("tvStatisticBatteries", Connection, mekmIcons, dsysConfig, UserTypes.Battery, 
-                false, SoftwareUser.ScopeRightNames.SW_Statistic_Battery, actualSoftwareUser);
+                false, SoftwareUser.ScopeRightNames.StatisticForBatteries, actualSoftwareUser);
             tvBatteries.SelectRootNode();
         }
 

@@ -60,6 +60,11 @@ namespace EvvaRex
 
         private readonly string connectionString;
         private readonly MekmTcpNotifyClient notifyClient;
+
+        /// <summary>
+        /// The notify client the orders of the app are announced on.
+        /// </summary>
+        internal MekmTcpNotifyClient NotifyClient => notifyClient;
         private NancyHost host;
         private Api2Push push;
 

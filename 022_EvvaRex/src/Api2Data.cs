@@ -34,18 +34,29 @@ namespace EvvaRex
         /// </summary>
         public CalcProgStateBack DxCalcProgState { get; private set; }
 
+        /// <summary>
+        /// Creates the orders the app asks for; each order carries the logged in user as creator.
+        /// </summary>
+        public MekmAutoOrderCreator OrderCreator { get; private set; }
+
         public Api2Data(Api2 Server, string ConnectionString)
         {
             this.server = Server;
             this.Database = new Mekm3Sql(null, ConnectionString);
             this.LogProhibitions = this.Database.DsysPassword.GetLogProhibitions();
             this.DxCalcProgState = new CalcProgStateBack(ConnectionString);
+            this.OrderCreator = new MekmAutoOrderCreator(ConnectionString, Server.NotifyClient, MekmGuids.GuidAppMaster);
         }
 
         public void Dispose()
         {
             lock (syncConnection)
             {
+                if (this.OrderCreator != null)
+                {
+                    this.OrderCreator.Dispose();
+                    this.OrderCreator = null;
+                }
                 if (this.DxCalcProgState != null)
                 {
                     this.DxCalcProgState.Dispose();
@@ -158,6 +169,20 @@ namespace EvvaRex
 
         #endregion
 
+        #region Import
+
+        /// <summary>
+        /// The database import run through this server, null while there is none. The routes that
+        /// read module states answer "slowdown" while an import runs or post-processes its data.
+        /// This server starts no import of its own, so it stays null unless one is set here.
+        /// </summary>
+        public Api2DbImport dbImport { get; internal set; }
+
+        /// <summary>Whether a database import of this server is under way.</summary>
+        public bool ImportIsRunning => dbImport != null && dbImport.ImportStatus != DbImportStatus.Completed;
+
+        #endregion
+
         /// <summary>
         /// Passes an error of a route or a push to the server's ErrorMessage event.
         /// </summary>
@@ -165,5 +190,20 @@ namespace EvvaRex
         {
             server?.OnErrorMessage(e);
         }
+    }
+
+    /// <summary>The states of a database import run through the API server.</summary>
+    public enum DbImportStatus
+    {
+        Running,
+        /// <summary>The data are imported and are being post-processed.</summary>
+        CompletedRunning,
+        Completed,
+    }
+
+    /// <summary>A database import run through the API server, with its state.</summary>
+    public class Api2DbImport
+    {
+        public DbImportStatus ImportStatus { get; set; }
     }
 }

@@ -501,7 +501,7 @@ namespace EvvaRex
                                     }
                                     if (guid != Guid.Empty)
                                     {
-                                        DataSetDsys.DepartureControlListsRow profile = Api2.Data.DsysConfig.DepartureControlLists.FindByID(guid);
+                                        DataSetDsys.DsysDepartureControlListRow profile = Api2.Data.DsysConfig.DepartureControlLists.FindByID(guid);
                                         if (profile == null)
                                         {
                                             return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Die Abfahrtskontrolle mit der id '" + data.value + "' wurde nicht gefunden.", "The departure control with id '" + data.value + "' was not found.");
@@ -518,7 +518,7 @@ namespace EvvaRex
                                     }
                                     if (guid != Guid.Empty)
                                     {
-                                        DataSetDsys.ServicePartnersRow profile = Api2.Data.DsysConfig.ServicePartners.FindByID(guid);
+                                        DataSetDsys.DsysServicePartnerRow profile = Api2.Data.DsysConfig.ServicePartners.FindByID(guid);
                                         if (profile == null)
                                         {
                                             return new Api2Response(languageCode, Api2Response.ErrorCodes.param_error, "Der Servicepartner mit der id '" + data.value + "' wurde nicht gefunden.", "The service partner with id '" + data.value + "' was not found.");

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using ValsaRa;
 
 namespace EvvaRex
 {
@@ -79,7 +80,7 @@ namespace EvvaRex
             // Every listed state is passed, so the filter covers all of them. time only bounds the
             // execution finish time, and without it Globals.MaxDate is used as an open upper
             // bound.
-            using (MekmDataSetDa.DataSetDa.DaOrdersDataTable data = Api2.Data.Da.taDaOrders.GetDataByOrderStateFilterAndExecutionFinishTime(modulId, (int)OrderStates.Started, (int)OrderStates.Paused, (int)OrderStates.Planned, (int)OrderStates.Released, (int)OrderStates.Deactivated, (int)OrderStates.Finished, (int)OrderStates.Terminated, (int)OrderStates.Canceled, time ?? Globals.MaxDate))
+            using (MekmDataSetDa.DataSetDa.DaOrdersDataTable data = Api2.Data.Da.taDaOrders.GetDataByOrderStateFilterAndExecutionFinishTime(modulId, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForManExecuton, (int)OrderStates.State_Obsolete, (int)OrderStates.State_Finished, (int)OrderStates.State_Error, (int)OrderStates.State_Timeout, time ?? Globals.MaxDate))
             {
                 foreach (MekmDataSetDa.DataSetDa.DaOrdersRow row in data)
                 {
@@ -186,6 +187,95 @@ namespace EvvaRex
                     executionFinishTime: (!row.IsExecutionFinishTimeNull()) ? new DateTime?(row.ExecutionFinishTime) : null,
                     errorText: (!row.IsErrorTextNull()) ? row.ErrorText : null
                     );
+            }
+        }
+
+        /// <summary>
+        /// Creates an order of the given kind for a module (status: read the state, program: the
+        /// update with the current configuration, info: read the new log) and returns it. The
+        /// caller needs the edit right of the communication center in a scope of the module.
+        /// </summary>
+        private object NewOrder(string sModulId, string sOrderType)
+        {
+            RestUser user = (RestUser)Context.CurrentUser;
+            Guid modulId;
+            try
+            {
+                modulId = new Guid(sModulId);
+            }
+            catch
+            {
+                return new Api2Response(user.languageCode, Api2Response.ErrorCodes.not_found, "ungültige modulId", "invalid moduleId").ToJsonResponse();
+            }
+
+            ModuleOrder.OrderTypesEnum orderType;
+            if (!Enum.TryParse(sOrderType, out orderType) || !Enum.IsDefined(typeof(ModuleOrder.OrderTypesEnum), orderType))
+            {
+                return new Api2Response(user.languageCode, Api2Response.ErrorCodes.param_error, "ungültiger Auftragstyp", "invalid order type").ToJsonResponse();
+            }
+
+            lock (Api2.Data.syncConnection)
+            {
+                bool rightToEdit = false;
+                bool moduleExists = false;
+                var rights = user.ActualScopeRights;
+
+                Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, Globals.NullDate);
+
+                foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
+                {
+                    moduleExists = true;
+                    var scopeRights = rights.FindByScopeID(modLink.Scope);
+                    if (scopeRights != null && scopeRights.CommcenterEdit > 0)
+                    {
+                        rightToEdit = true;
+                        break;
+                    }
+                }
+
+                if (!moduleExists)
+                {
+                    return new Api2Response(user.languageCode, Api2Response.ErrorCodes.not_found, "Modul nicht gefunden", "Modul not found").ToJsonResponse();
+                }
+
+                if (!rightToEdit)
+                {
+                    return new Api2Response(user.languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
+                }
+
+                ValsaRa.DataSetDx.DxModulesStateRow stateRow = Api2.Data.Dx.GetModulStateRow(modulId);
+                int hybridTypeVersion = stateRow == null ? 0 : (stateRow.HybridType << 8) + stateRow.HybridVersion;
+                bool needsFWUpdate = false;
+                int orderId = 0;
+                MekmAutoOrderCreator creator = Api2.Data.OrderCreator;
+                try
+                {
+                    // The order carries the logged in user as its creator.
+                    creator.OverrideCreator = user.id;
+                    switch (orderType)
+                    {
+                        case ModuleOrder.OrderTypesEnum.status:
+                            creator.CreateAutoGetStateOrder(int.MaxValue, modulId, ConnectionDrivers._AllConnectors, ConnectionDrivers._None, null, stateRow, MekmDa.PriorityTypes.Normal, ref orderId, false);
+                            break;
+                        case ModuleOrder.OrderTypesEnum.program:
+                            creator.CreateAutoUpdateOrder(ref needsFWUpdate, int.MaxValue, user.id, modulId, hybridTypeVersion, ConnectionDrivers._AllConnectors, ConnectionDrivers._None, null, stateRow, false, false, false, false, false, false, true, ref orderId, false);
+                            break;
+                        case ModuleOrder.OrderTypesEnum.info:
+                            creator.CreateAutoReadLogBtrOrder(ref needsFWUpdate, int.MaxValue, user.id, modulId, ConnectionDrivers._AllConnectors, ConnectionDrivers._None, null, stateRow, DateTime.Now, ConfigReadLogBtr.ReadNewLog, ref orderId, false);
+                            break;
+                    }
+                }
+                finally
+                {
+                    creator.OverrideCreator = Guid.Empty;
+                }
+
+                if (orderId <= 0)
+                {
+                    return new Api2Response(user.languageCode, Api2Response.ErrorCodes.exception, "Auftrag wurde nicht erstellt", "order was not created").ToJsonResponse();
+                }
+
+                return GetOrder(sModulId, orderId.ToString());
             }
         }
 

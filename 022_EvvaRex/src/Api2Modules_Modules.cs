@@ -17,7 +17,7 @@ namespace EvvaRex
 		/// </summary>
 		private static string GetName(MEKM3.DataSetMekm3.ModulesRow row)
 		{
-			string nameMD = CommonTranslations.ResourceManager.GetValue(row.ModulName);
+			string nameMD = CommonTranslations.ResourceManager.GetValue(row.Name);
 			if (!nameMD.StartsWith("ref:"))
 			{
 				return nameMD;

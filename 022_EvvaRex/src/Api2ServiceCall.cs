@@ -2,6 +2,7 @@ using MEKM3;
 using System;
 using System.Data;
 using Nancy;
+using Nancy.ModelBinding;
 using Nancy.Responses;
 using Nancy.Security;
 using ValsaRa;
@@ -104,7 +105,9 @@ namespace EvvaRex
                     // once.
                     continue;
 
-                case ServiceCallStatesEnum.IM_EXPIRED:
+                case ServiceCallStatesEnum.CancelManual:
+                case ServiceCallStatesEnum.CancelModulDeleted:
+                case ServiceCallStatesEnum.CancelAutoWithoutAnswer:
                   if (completedFormerDays.HasValue && dr.IsDateCanceledNull() == false)
                     if (dr.DateCanceled.AddDays(completedFormerDays.Value) > DateTime.Now)
                       serviceCalls.Add(new ServiceCallState(dr.Nr, dr.ModulID, dr.ModulName, (ServiceCallStatesEnum)dr.ServiceCallState));
@@ -117,6 +120,97 @@ namespace EvvaRex
         }
 
         return serviceCalls;
+      }
+    }
+
+
+    /// <summary>
+    /// Creates a service call for a module from the app's type, priority and description. The
+    /// used hours and the position are the module's last known ones. The caller needs the view
+    /// right of the modules and the add right of the service call center in a scope of the module.
+    /// </summary>
+    public object CreateServiceCall()
+    {
+      string sTicket = ((RestUser)this.Context.CurrentUser).languageCode;
+      Guid sSwUserGuid = ((RestUser)this.Context.CurrentUser).id;
+
+      ServiceCall newCall;
+      try
+      {
+        newCall = this.Bind<ServiceCall>();
+      }
+      catch
+      {
+        return new Api2Response(sTicket, Api2Response.ErrorCodes.param_error, "ungültiger Service Call", "invalid service call").ToJsonResponse();
+      }
+
+      if (newCall == null || !newCall.modulId.HasValue)
+        return new Api2Response(sTicket, Api2Response.ErrorCodes.param_error, "modulId fehlt", "modulId is missing").ToJsonResponse();
+
+      lock (Api2.Data.syncConnection)
+      {
+        DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights;
+
+        Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Modules, MEKM3.Globals.NullDate);
+
+        bool moduleExists = false;
+        bool allowedForModules = false;
+        bool allowedToAdd = false;
+
+        foreach (DataRow generic in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + newCall.modulId.Value.ToString() + "' AND Deleted=0"))
+        {
+          MEKM3.DataSetMekm3.ModulLinksRow modLink = (MEKM3.DataSetMekm3.ModulLinksRow)generic;
+          moduleExists = true;
+
+          DataSetDg.DgRightsScopeViewRow rightsScope = rights.FindByScopeID(modLink.Scope);
+          if (rightsScope == null)
+            continue;
+
+          if (rightsScope.ModulesView > 0)
+            allowedForModules = true;
+
+          if (rightsScope.ServiceCallCenterAdd > 0)
+            allowedToAdd = true;
+
+          if (allowedForModules && allowedToAdd)
+            break;
+        }
+
+        if (!moduleExists)
+          return new Api2Response(sTicket, Api2Response.ErrorCodes.not_found, "Modul nicht gefunden", "Modul not found").ToJsonResponse();
+
+        if (allowedForModules == false || allowedToAdd == false)
+          return new Api2Response(sTicket, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
+
+        DataSetDx.DxModulesStateRow stateRow = Api2.Data.Dx.GetModulStateRow(newCall.modulId.Value);
+        Guid id = Guid.NewGuid();
+
+        using (System.Data.SqlClient.SqlConnection connection = SqlEx.NewSqlConnection(Api2.Data.Database.SqlConnectionString))
+        using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
+          "INSERT INTO DxServiceCall (ID, ModulID, ServiceCallType, ServiceCallState, Priority, Description, DateCreated, SwUserID, HasPdf, EffBtr, EffBtrDate, Location, LocationDate) " +
+          "VALUES (@ID, @ModulID, @ServiceCallType, @ServiceCallState, @Priority, @Description, @DateCreated, @SwUserID, 0, @EffBtr, @EffBtrDate, @Location, @LocationDate)", connection))
+        {
+          command.Parameters.AddWithValue("@ID", id);
+          command.Parameters.AddWithValue("@ModulID", newCall.modulId.Value);
+          command.Parameters.AddWithValue("@ServiceCallType", (byte)newCall.serviceCallType);
+          command.Parameters.AddWithValue("@ServiceCallState", (byte)ServiceCallStatesEnum.Created);
+          command.Parameters.AddWithValue("@Priority", (byte)newCall.priority);
+          command.Parameters.AddWithValue("@Description", newCall.description ?? "");
+          command.Parameters.AddWithValue("@DateCreated", DateTime.Now);
+          command.Parameters.AddWithValue("@SwUserID", sSwUserGuid);
+          command.Parameters.AddWithValue("@EffBtr", stateRow == null || stateRow.IsLastBtrCounterNull() ? (object)DBNull.Value : stateRow.LastBtrCounter);
+          command.Parameters.AddWithValue("@EffBtrDate", stateRow == null || stateRow.IsLastBtrTimeNull() ? (object)DBNull.Value : stateRow.LastBtrTime);
+          command.Parameters.AddWithValue("@Location", stateRow == null || stateRow.IsLastPositionNull() ? (object)DBNull.Value : stateRow.LastPosition);
+          command.Parameters.AddWithValue("@LocationDate", stateRow == null || stateRow.IsLastPositionTimeNull() ? (object)DBNull.Value : stateRow.LastPositionTime);
+          connection.Open();
+          command.ExecuteNonQuery();
+        }
+
+        DataSetDxServiceCall.DxServiceCallViewRow dr = Api2.Data.DxServiceCall.GetView(id);
+        if (dr == null)
+          return new Api2Response(sTicket, Api2Response.ErrorCodes.not_found, "Service Call nicht gefunden", "Service call not found").ToJsonResponse();
+
+        return new ServiceCall(dr, Api2.Data.DxServiceCall.GetData(dr.ID));
       }
     }
 
@@ -140,7 +234,7 @@ namespace EvvaRex
 
       lock (Api2.Data.syncConnection)
       {
-        DataSetDxServiceCall.DxServiceCallViewRow dr = Api2.Data.DxServiceCall.GetView(serviceCallId);
+        DataSetDxServiceCall.DxServiceCallViewRow dr = System.Linq.Enumerable.FirstOrDefault(Api2.Data.DxServiceCall.taDxServiceCallView.GetData(), r => r.Nr == serviceCallId);
 
         if (dr == null)
           return new Api2Response(sTicket, Api2Response.ErrorCodes.not_found, "Service Call nicht gefunden", "Service call not found").ToJsonResponse();

@@ -407,7 +407,7 @@ namespace EvvaRex
             sunday = row.Sunday;
             holidaylist = row.HolidayList;
         }
-        private string FormatQTime(byte q)
+        private string FormatQTime(int q)
         {
             // Each unit of q is a quarter hour, so q = 34 gives 8h30 and prints "08:30".
             // TimeSpan.Hours wraps at a day, so q = 96 (24h) prints "00:00" and q = 100 prints

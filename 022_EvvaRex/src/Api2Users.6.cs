@@ -65,8 +65,8 @@ namespace EvvaRex {
                 // With a date filter the id is resolved to whoever held it at that moment. That
                 // person may since have been deleted.
                 if (filter_transponder_date != null) {
-                    Guid? objectType;
-                    Guid key0 = Api2.Data.Du.GetUserID(lTransponder, filter_transponder_date.Value, out objectType);
+                    Guid? objectType = null;
+                    Guid key0 = Api2.Data.Du.GetUserID(lTransponder, filter_transponder_date.Value, ref objectType);
                     if (key0 == Guid.Empty) {
                         return new Api2Response(languageCode, Api2Response.ErrorCodes.not_found, "transponderId mit filter_transponder_date nicht gefunden", "transponderId with filter_transponder_date not found").ToJsonResponse();
                     }
@@ -318,12 +318,12 @@ namespace EvvaRex {
                 }
                 // The main transponder is written to the history as ten hex digits. The optional
                 // Transponder1 and Transponder2 values are written as they are stored.
-                Api2.Data.Du.SetTransponderHist(key1, userRow.UserType, userRow.Transponder.ToString("X10"));
+                Api2.Data.Du.SetTransponderHist(key1, userRow.UserType, userRow.Transponder.ToString("X10"), null);
                 if (!userRow.IsTransponder1Null()) {
-                    Api2.Data.Du.SetTransponderHist(key1, userRow.UserType, userRow.Transponder1);
+                    Api2.Data.Du.SetTransponderHist(key1, userRow.UserType, userRow.Transponder1, null);
                 }
                 if (!userRow.IsTransponder2Null()) {
-                    Api2.Data.Du.SetTransponderHist(key1, userRow.UserType, userRow.Transponder2);
+                    Api2.Data.Du.SetTransponderHist(key1, userRow.UserType, userRow.Transponder2, null);
                 }
                 // The Users table is saved last, after the transponder history entries have been
                 // written.

@@ -328,7 +328,7 @@ namespace EvvaRex
 
                 Guid scope = Guid.Empty;
                 DataSetDg.DgRightsScopeViewDataTable rights = ((RestUser)Context.CurrentUser).ActualScopeRights;
-                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ScopeBinding);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes);
                 if (parentId == Guid.Empty)
                 {
                     DataSetDg.DgRightsScopeViewRow row = rights.FindByScopeID(Guid.Empty);

@@ -106,7 +106,7 @@ namespace EvvaRex
 		/// gives the full name, 2 gives only the transponder in hex, and 1 or any other value gives
 		/// a work-council lock.
 		/// </summary>
-		public static Element NewElement(UsersRow row, DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, byte prohibition, string Language, SoftwareUser.ScopeRightNames? ScopeDataRight = null)
+		public static Element NewElement(UsersRow row, DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, LogProhibitionTypes prohibition, string Language, SoftwareUser.ScopeRightNames? ScopeDataRight = null)
 		{
 			if (row == null)
 			{
@@ -149,7 +149,7 @@ namespace EvvaRex
 			{
 				return new Element(Language);
 			}
-			switch (prohibition)
+			switch ((byte)prohibition)
 			{
 			case 1:
 				return new Element(Language, WorkCouncilProtected: true);

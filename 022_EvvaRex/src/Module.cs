@@ -213,7 +213,7 @@ namespace EvvaRex
             // Without infocenter view rights, an empty ModuleInfo is returned instead of leaving
             // infos null.
             if (bInfos && state != null)
-                infos = _rights.infocenterView ? new ModuleInfo(ActualScopeRights, _rights, Language, Row, state, DxModulesStateProg.FindByModulID(Row.ModulID), DxModulRtc.FindByModulID(Row.ModulID), DstatCurrentKpiView.FindByModulNr(Row.ModulNr)) : new ModuleInfo();
+                infos = _rights.infocenterView ? new ModuleInfo(ActualScopeRights, _rights, Language, Row, state, DxModulesStateProg.FindByModulID(Row.ModulID), DxModulRtc.FindByModulID(Row.ModulID), DstatCurrentKpiView.FindByModulID(Row.ModulID)) : new ModuleInfo();
 
             if (bDrivingRights)
             {

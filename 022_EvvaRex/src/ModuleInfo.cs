@@ -101,7 +101,8 @@ namespace EvvaRex
 				// null result is reported as locked.
 				if (stateProgRow.Dirty > 0)
 				{
-					var updateState = Api2.Data.DxCalcProgState.CalcProgState(moduleRow.ModulID);
+					Api2.Data.DxCalcProgState.CalcNeedUpdate(moduleRow.ModulID);
+					var updateState = Api2.Data.DxCenterView.taDxModulesStateProg.GetUpdateStateByModulID(moduleRow.ModulID) as byte?;
 					this.updateState		= (UpdateStatesEnum?)updateState ?? UpdateStatesEnum.locked;
 				}
 				else
@@ -231,7 +232,7 @@ namespace EvvaRex
 
 				// The divisor is ticks per average Gregorian year (365.2425 days), so the value is
 				// whole years since HybridBatUtcDate, truncated; 18 months gives 1.
-				hybridBatteryAge			= stateRow.HybridBatAlarmState == (int)HybridBatteryAlarmState.Dead ? -1 : (int)((DateTime.UtcNow.Ticks - stateRow.HybridBatUtcDate.Ticks) / 31556952000000L);
+				hybridBatteryAge			= stateRow.HybridBatAlarmState == (int)DbAlarmLevel.Overdue ? -1 : (int)((DateTime.UtcNow.Ticks - stateRow.HybridBatUtcDate.Ticks) / 31556952000000L);
 
 
 				lastOperatingHoursTime		= stateRow.IsLastBtrTimeNull() ? null : stateRow.LastBtrTime;
@@ -283,10 +284,10 @@ namespace EvvaRex
 				{
 							// Y is a percentage and becomes a factor (80 gives 0.8); a missing Y
 							// or Z falls back to 1.0 and 2.0.
-							double factorLogin = dstatCurrentKpiView.IsYNull() ? 1.0 : dstatCurrentKpiView.Y / 100d;
-							double factorLoad = dstatCurrentKpiView.IsZNull() ? 2.0 : dstatCurrentKpiView.Z;
+							double factorLogin = dstatCurrentKpiView.IsNull("Y") ? 1.0 : dstatCurrentKpiView.Y / 100d;
+							double factorLoad = dstatCurrentKpiView.IsNull("Z") ? 2.0 : dstatCurrentKpiView.Z;
 
-					kpiDate					= dstatCurrentKpiView.Date;
+					kpiDate					= MEKM3.Globals.NullDate.AddDays(dstatCurrentKpiView.Date);
 					kpiDays					= dstatCurrentKpiView.Days;
 					// AvailableData is a fraction and is reported in percent.
 					kpiDataAvailable		= dstatCurrentKpiView.AvailableData * 100;
@@ -319,7 +320,7 @@ namespace EvvaRex
 			List<ModulHwStateFlags> moduleState = new List<ModulHwStateFlags>();
 
 			#region EK dummy
-			if (modulRow.ModulType == (int)ModulTypes.EKDummy)
+			if (modulRow.ModulType == (int)ModulTypes.NoEasyKey)
 			{
 				moduleState.Add(ModulHwStateFlags.DummySystem);
 				return moduleState;
@@ -327,7 +328,7 @@ namespace EvvaRex
 			#endregion
 
 			#region Virtual
-			else if (modulRow.ModulType == (int)ModulTypes.Virtual)
+			else if (modulRow.ModulType == (int)ModulTypes.EasyKeyOffline)
 			{
 				moduleState.Add(ModulHwStateFlags.Virtual);
 				return moduleState;
@@ -337,7 +338,7 @@ namespace EvvaRex
 			#region kein DP-Satz
 			if (stateRow == null || stateRow.IsHW_StateNull())
 			{
-				moduleState.Add(ModulHwStateFlags.Unknown);
+				moduleState.Add(ModulHwStateFlags.unknown);
 				return moduleState;
 			}
 			#endregion
@@ -351,7 +352,7 @@ namespace EvvaRex
 				moduleState.Add(ModulHwStateFlags.Offline);
 
 			if (modulRow.Locked)
-				moduleState.Add(ModulHwStateFlags.Locked);
+				moduleState.Add(ModulHwStateFlags.manually_locked);
 			#endregion
 
 			#region Stromversorgung
@@ -383,9 +384,9 @@ namespace EvvaRex
 			if (!stateRow.IsHW_ActivePassiveNull())
 			{
 				if (stateRow.HW_ActivePassive == 1)
-					moduleState.Add(ModulHwStateFlags.Active);
+					moduleState.Add(ModulHwStateFlags.active);
 				else if (stateRow.HW_ActivePassive == 2)
-					moduleState.Add(ModulHwStateFlags.Passive);
+					moduleState.Add(ModulHwStateFlags.passive);
 			}
 			#endregion
 
@@ -396,12 +397,12 @@ namespace EvvaRex
 
 			#region Crashsensor 
 			if (stateRow.CrashSensorError)
-				moduleState.Add(ModulHwStateFlags.DefectiveCrashSensor);
+				moduleState.Add(ModulHwStateFlags.crash_sensor_failure);
 			#endregion
 
 			#region EK- or CS-Teach running
 			if (GlobalModulTypes.GetPossibleProperties((ModulTypes)modulRow.ModulType).HasCSIII && !stateRow.IsCS_TeachRunningNull() && stateRow.CS_TeachRunning)
-				moduleState.Add(ModulHwStateFlags.CSTeach);
+				moduleState.Add(ModulHwStateFlags.crash_teach_running);
 			#endregion
 
 			#region Safetyunit
@@ -410,13 +411,13 @@ namespace EvvaRex
 			if ((stateRow.HW_State & 64) == 0)
 			{
 				if (stateRow.IsHW_StateD2Null())
-					moduleState.Add(ModulHwStateFlags.None);
+					moduleState.Add(ModulHwStateFlags.unknown);
 				else if ((stateRow.HW_StateD2 & 64) > 0)
 					moduleState.Add(ModulHwStateFlags.SafetyOperate);
 				else if ((stateRow.HW_StateD2 & 32) > 0)
 					moduleState.Add(ModulHwStateFlags.SafetyBoot);
 				else
-					moduleState.Add(ModulHwStateFlags.None);
+					moduleState.Add(ModulHwStateFlags.unknown);
 			}
 			#endregion
 
@@ -476,7 +477,7 @@ namespace EvvaRex
 
 			#region RepairModus
 			if (!stateRow.IsHW_RepairModeNull() && stateRow.HW_RepairMode)
-				moduleState.Add(ModulHwStateFlags.RepairMode);
+				moduleState.Add(ModulHwStateFlags.repair_mode);
 			#endregion
 
 			#region UvvState

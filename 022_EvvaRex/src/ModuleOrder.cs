@@ -51,42 +51,45 @@ namespace EvvaRex
 			// Cast by number, so OrderGroupTypes values must match OrderTypesEnum 1 to 3.
 			this.type		= (OrderTypesEnum)orderGroup;
 			
-			// Collapses internal states into the public ones; Aborted counts as created and
-			// DeliveredAckError as success. Any state not listed becomes error.
+			// Collapses internal states into the public ones; the waiting states count as created
+			// and the executed ones as success. Any state not listed (error, timeout) becomes error.
 			switch (orderState)
 			{
-				case OrderStates.New:
-				case OrderStates.WaitForContactLost:
+				case OrderStates.State_Creating:
+				case OrderStates.State_Modifying:
 					state	= OrderStatusEnum.creating;
 					break;
 
-				case OrderStates.WaitForServer:
-				case OrderStates.Completing:
-				case OrderStates.WaitForFinish:
-				case OrderStates.FinishContinueNextOrder:
-				case OrderStates.WaitForDelivered:
-				case OrderStates.Delivered:
-				case OrderStates.Acknowledged:
-				case OrderStates.Aborted:
+				case OrderStates.State_WaitForTransfer:
+				case OrderStates.State_FileTransfered:
+				case OrderStates.State_MailTransfered:
+				case OrderStates.State_WaitForManExecuton:
+				case OrderStates.State_WaitForAutoExecution:
+				case OrderStates.State_WaitForDependingOrder:
+				case OrderStates.State_WaitForCondition:
+				case OrderStates.State_VirtualizeRequestReceived:
+				case OrderStates.State_WaitForVirtualizeResponse:
+				case OrderStates.State_VirtualizeResponseReceived:
 					state	= OrderStatusEnum.created;
 					break;
 
-				case OrderStates.ProgramLoops:
+				case OrderStates.State_Transfering:
+				case OrderStates.State_Executing:
 					state	= OrderStatusEnum.running;
 					break;
 
-				case OrderStates.FinishedOK:
-				case OrderStates.DeliveredAckError:
-				case OrderStates.FinishedNoCrashcheck:
-				case OrderStates.Confirmed:
+				case OrderStates.State_Executed:
+				case OrderStates.State_ExecutedAndSentBack:
+				case OrderStates.State_ExecutedAndSaved:
+				case OrderStates.State_Finished:
 					state	= OrderStatusEnum.success;
 					break;
 
-				case OrderStates.Deleted:
+				case OrderStates.State_Deleted:
 					state	= OrderStatusEnum.deleted;
 					break;
 
-				case OrderStates.Forced:
+				case OrderStates.State_Obsolete:
 					state	= OrderStatusEnum.obsolete;
 					break;
 

@@ -42,10 +42,10 @@ namespace EvvaRex
         {
             // The profile, finance, KPI and shift model tables are filled before the Find lookups
             // below, which read from them.
-            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ProfileUITable, Globals.NullDate);
-            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.FiProfileUITable, Globals.NullDate);
-            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.KpiProfileUITable, Globals.NullDate);
-            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ShiftModelUITable, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Profiles, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.FiProfile, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.KpiProfiles, Globals.NullDate);
+            Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.ShiftModels, Globals.NullDate);
 
             this.offline = Row.Disconnected;
             this.locked = Row.Locked;

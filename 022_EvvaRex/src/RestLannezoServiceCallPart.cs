@@ -16,7 +16,7 @@ namespace EvvaRex
 
     public ServiceCallStatesEnum serviceCallState { get; private set; } = ServiceCallStatesEnum.Created;
 
-    public ServiceCallTypeEnums serviceCallType { get; private set; } = ServiceCallTypeEnums.MANUAL;
+    public ServiceCallTypeEnums serviceCallType { get; private set; } = ServiceCallTypeEnums.maintenance;
 
     public ServiceCallPriorityEnums priority { get; private set; }
 
@@ -89,9 +89,9 @@ namespace EvvaRex
       this.modulId = modulId;
       this.modulName = modulName;
 
-      // The internal image states IM_VALID and IM_INVALID are both shown to the app as IM_EXPIRED.
-      if (serviceCallState == ServiceCallStatesEnum.IM_VALID || serviceCallState == ServiceCallStatesEnum.IM_INVALID) // Api-Intern OK / GESPERRT => IM_EXPIRED für die App
-        this.serviceCallState = ServiceCallStatesEnum.IM_EXPIRED;
+      // The internal cancel states 101 and 102 are both shown to the app as canceled.
+      if (serviceCallState == ServiceCallStatesEnum.CancelModulDeleted || serviceCallState == ServiceCallStatesEnum.CancelAutoWithoutAnswer) // Api-Intern OK / GESPERRT => storniert für die App
+        this.serviceCallState = ServiceCallStatesEnum.CancelManual;
       else
         this.serviceCallState = serviceCallState;
     }

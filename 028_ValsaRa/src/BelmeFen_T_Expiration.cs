@@ -225,8 +225,8 @@ namespace ValsaRa
                                 bool alarmSet = false;
                                 switch ((UserTypes)row.UserType)
                                 {
-                                    case UserTypes.CollectionCenter:
-                                    case UserTypes.Company:
+                                    case UserTypes.User:
+                                    case UserTypes.SwUser:
 
 
 
@@ -285,7 +285,7 @@ namespace ValsaRa
                                         break;
 
 
-                                    case UserTypes.Vehicle:
+                                    case UserTypes.Battery:
 
                                         if (batExpirationAlarmName[i] != "")
                                         {
@@ -320,9 +320,6 @@ namespace ValsaRa
 
 
                                     case UserTypes.SwAdmin:
-                                        break;
-
-                                    case UserTypes.AuxMaster:
                                         break;
 
 

@@ -22,9 +22,9 @@ namespace ValsaRa
                 // caller's transaction stays open and is not committed here.
                 using (PelmeNo t = (DbAlarm.Transaction == null) ? DbAlarm.PelmeNoStart() : null)
                 {
-                    // Offline modules and modules without a status time are not checked, and any
-                    // current alarm state is left unchanged.
-                    if (ModulStateRow == null || ModulStateRow.State == (byte)DxState.isOffline || ModulStateRow.IsLastStatusTimeNull())
+                    // Modules whose state is unknown (not reached) and modules without a status time
+                    // are not checked, and any current alarm state is left unchanged.
+                    if (ModulStateRow == null || ModulStateRow.State == (byte)ModulStateTypes.StateUnknown || ModulStateRow.IsLastStatusTimeNull())
                     {
                         return;
                     }
@@ -46,7 +46,7 @@ namespace ValsaRa
             // a removed profile does not leave an alarm standing.
             if (Profile == null)
             {
-                if(AlarmState != (byte)AlarmStates.inactive)
+                if(AlarmState != (byte)DbAlarmLevel.Reset_NoAlarm)
                 {
                     ClearHwClockAlarm(ModulRow.ModulID);
                 }

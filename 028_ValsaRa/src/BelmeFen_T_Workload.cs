@@ -275,11 +275,11 @@ namespace ValsaRa
                 return int.MaxValue;
             int workload = 0;
             if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadPower)
-                workload = DbAlarm.taStatLog24.GetPowerSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
+                workload = (int)DbAlarm.taStatLog24.GetPowerSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
             else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadLogin)
-                workload = DbAlarm.taStatLog24.GetLoginSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
+                workload = (int)DbAlarm.taStatLog24.GetLoginSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
             else if (Group == ValsaRaAlarm_T.DbAlarmGroup.WorkloadEff)
-                workload = DbAlarm.taStatLog24.GetUsedSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
+                workload = (int)DbAlarm.taStatLog24.GetUsedSum(ModulRow.ModulNr, FirstDay, LastFullDay).GetValueOrDefault();
             else
                 throw new System.Exception("unknown DbAlarmGroup");
             // Logged seconds are scaled to percent of the working seconds. The cast to long keeps

@@ -17711,9 +17711,9 @@ namespace ValsaRa
                 return row;
             }
 
-            public DxBtrRow FindByModulIDBtrTime(global::System.Guid ModulID, global::System.DateTime BtrTime)
+            public DxBtrRow FindByModulIDBtrTimeState(global::System.Guid ModulID, global::System.DateTime BtrTime, byte State)
             {
-                return (DxBtrRow)this.Rows.Find(new object[] { ModulID, BtrTime });
+                return (DxBtrRow)this.Rows.Find(new object[] { ModulID, BtrTime, State });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -17755,14 +17755,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnRelRuntime);
                 this.columnRelEffective = new global::System.Data.DataColumn("RelEffective", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRelEffective);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnBtrTime }, true));
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnBtrTime, this.columnState }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnBtrTime.AllowDBNull = false;
                 this.columnRuntimeCounter.AllowDBNull = false;
                 this.columnEffectiveCounter.AllowDBNull = false;
                 this.columnState.AllowDBNull = false;
-                this.columnRelRuntime.AllowDBNull = false;
-                this.columnRelEffective.AllowDBNull = false;
             }
 
             public DxBtrRow NewDxBtrRow()
@@ -17867,14 +17865,54 @@ namespace ValsaRa
 
             public long RelRuntime
             {
-                get { return (long)this[this.tableDxBtr.RelRuntimeColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.RelRuntimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'RelRuntime' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableDxBtr.RelRuntimeColumn] = value; }
             }
 
             public long RelEffective
             {
-                get { return (long)this[this.tableDxBtr.RelEffectiveColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.RelEffectiveColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'RelEffective' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableDxBtr.RelEffectiveColumn] = value; }
+            }
+
+            public bool IsRelRuntimeNull()
+            {
+                return this.IsNull(this.tableDxBtr.RelRuntimeColumn);
+            }
+
+            public void SetRelRuntimeNull()
+            {
+                this[this.tableDxBtr.RelRuntimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsRelEffectiveNull()
+            {
+                return this.IsNull(this.tableDxBtr.RelEffectiveColumn);
+            }
+
+            public void SetRelEffectiveNull()
+            {
+                this[this.tableDxBtr.RelEffectiveColumn] = global::System.Convert.DBNull;
             }
         }
 

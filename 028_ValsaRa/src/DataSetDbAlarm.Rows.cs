@@ -40,7 +40,7 @@ namespace ValsaRa
             }
 
             public byte GetExpirationParam2(int index) { return (byte)this["ExpirationParam2_" + (index + 1)]; }
-            public byte GetExpirationAlarmState(int index) { return (byte)this["Expiration" + (index + 1) + "AlarmState"]; }
+            public byte? GetExpirationAlarmState(int index) { object o = this["Expiration" + (index + 1) + "AlarmState"]; return o is byte ? (byte?)o : null; }
 
             /// <summary>The name of the user (stored encrypted with key1).</summary>
             public string XName

@@ -6449,7 +6449,7 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
 
     }
 
-    /// <summary>Reads and writes the table DxBtr of DataSetDbAlarm.</summary>
+    /// <summary>Reads and writes the table (SELECT ModulID, BtrTime, RuntimeCounter, EffectiveCounter, Type AS State, RelRuntime, RelEffective FROM DxBtr) v of DataSetDbAlarm.</summary>
     public partial class DxBtrTableAdapter : global::System.ComponentModel.Component
     {
         private global::System.Data.SqlClient.SqlDataAdapter _adapter;
@@ -6590,22 +6590,22 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ModulID, BtrTime, RuntimeCounter, EffectiveCounter, State, RelRuntime, RelEffective FROM DxBtr";
+            this._commandCollection[0].CommandText = "SELECT ModulID, BtrTime, RuntimeCounter, EffectiveCounter, State, RelRuntime, RelEffective FROM (SELECT ModulID, BtrTime, RuntimeCounter, EffectiveCounter, Type AS State, RelRuntime, RelEffective FROM DxBtr) v";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT TOP 1 ModulID, BtrTime, RuntimeCounter, EffectiveCounter, State, RelRuntime, RelEffective FROM DxBtr WHERE (ModulID = @ModulID) ORDER BY BtrTime DESC";
+            this._commandCollection[1].CommandText = "SELECT TOP 1 ModulID, BtrTime, RuntimeCounter, EffectiveCounter, Type AS State, RelRuntime, RelEffective FROM DxBtr WHERE (ModulID = @ModulID) ORDER BY BtrTime DESC";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT TOP 1 ModulID, BtrTime, RuntimeCounter, EffectiveCounter, State, RelRuntime, RelEffective FROM DxBtr WHERE (ModulID = @ModulID) AND (BtrTime <= @Before) ORDER BY BtrTime DESC";
+            this._commandCollection[2].CommandText = "SELECT TOP 1 ModulID, BtrTime, RuntimeCounter, EffectiveCounter, Type AS State, RelRuntime, RelEffective FROM DxBtr WHERE (ModulID = @ModulID) AND (BtrTime <= @Before) ORDER BY BtrTime DESC";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Before", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Before", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT SUM(RelRuntime) FROM DxBtr WHERE (ModulID = @ModulID) AND (BtrTime > @From) AND (BtrTime <= @To) AND (State = @State)";
+            this._commandCollection[3].CommandText = "SELECT SUM(RelRuntime) FROM DxBtr WHERE (ModulID = @ModulID) AND (BtrTime > @From) AND (BtrTime <= @To) AND (Type = @State)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@From", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "From", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -6613,7 +6613,7 @@ namespace ValsaRa.DataSetDbAlarmTableAdapters
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "SELECT SUM(RelEffective) FROM DxBtr WHERE (ModulID = @ModulID) AND (BtrTime > @From) AND (BtrTime <= @To) AND (State = @State)";
+            this._commandCollection[4].CommandText = "SELECT SUM(RelEffective) FROM DxBtr WHERE (ModulID = @ModulID) AND (BtrTime > @From) AND (BtrTime <= @To) AND (Type = @State)";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@From", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "From", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

@@ -212,6 +212,19 @@ namespace ValsaRa
         }
 
         /// <summary>
+        /// A table change made elsewhere makes the system configuration of the alarms (KPI types,
+        /// departure-control texts, service partners...) be read again.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.NotifyMessageType == MEKM3.Remote.Client.MessageTypes.TableChanged && e.RefreshMode == MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+            {
+                lock (syncObject)
+                    dSysConfig.Refresh();
+            }
+        }
+
+        /// <summary>
         /// Stop only raises the flag. Running checks read it and end on their own; nothing is
         /// cancelled here.
         /// </summary>
@@ -1266,7 +1279,7 @@ namespace ValsaRa
                     if (ShiftModelTable.Count > 0)
                         foreach (DataSetDbAlarm.ShiftRow shiftRow in ShiftModelTable)
                         {
-                            DbAlarmShift dbAlarmShift = new DbAlarmShift(shiftRow.StartTimeQ, shiftRow.EndTimeQ, shiftRow.PauseTime, shiftRow.Monday, shiftRow.Tuesday, shiftRow.Wednesday,
+                            DbAlarmShift dbAlarmShift = new DbAlarmShift((byte)shiftRow.StartTimeQ, (byte)shiftRow.EndTimeQ, shiftRow.PauseTime, shiftRow.Monday, shiftRow.Tuesday, shiftRow.Wednesday,
                                 shiftRow.Thursday, shiftRow.Friday, shiftRow.Saturday, shiftRow.Sunday);
                             dbAlarmShifts.Add(dbAlarmShift);
                             foreach (DataSetDbAlarm.HolidaysRow holidayRow in DbAlarm.taHolidays.GetData(shiftRow.HolidayList))

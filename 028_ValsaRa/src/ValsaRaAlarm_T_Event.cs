@@ -84,6 +84,48 @@ namespace ValsaRa
             AddDepartureControlAlarm(ModulRow, "", alarmguid, ValsaRaAlarm_T.DbAlarmGroup.DepartureControl, AlarmLevel, UtcAlarmBeginTime, AlarmProfileRow, Causer, Language, Questions);
         }
 
+        /// <summary>
+        /// The age of the hybrid battery of each module against its profile: a warning when the
+        /// battery is older than WarningParam1 (tenths of a year) since its last change, a reset
+        /// when a warned battery was changed since. A battery the module itself reports empty
+        /// (overdue) is left to the module's report. The result is the minutes until the next test.
+        /// </summary>
+        public int TestAlarmHybridBat()
+        {
+            DataSetDbAlarm.HybridBatViewDataTable view;
+            lock (DbAlarm.syncObject)
+                view = DbAlarm.taHybridBatView.GetData();
+            using (view)
+            {
+                DateTime utcNow = DateTime.UtcNow;
+                foreach (DataSetDbAlarm.HybridBatViewRow row in view)
+                {
+                    if (DbAlarm.stopping)
+                        break;
+                    if (row.IsHybridBatUtcDateNull() || row.HybridBatAlarmState >= (byte)DbAlarmLevel.Overdue)
+                        continue;
+                    DataSetDbAlarm.UI_AlarmProfilesRow profile = row.IsAlarmProfileHybridBatNull() ? null : DbAlarm.Profile.GetAlarmProfileRow(row.AlarmProfileHybridBat);
+                    if (profile == null || !profile.WarningUse)
+                        continue;
+                    bool tooOld = utcNow >= row.HybridBatUtcDate.AddDays(profile.WarningParam1 * 365.2425 / 10.0);
+                    DbAlarmLevel level;
+                    if (tooOld && row.HybridBatAlarmState < (byte)DbAlarmLevel.Warning)
+                        level = DbAlarmLevel.Warning;
+                    else if (!tooOld && row.HybridBatAlarmState == (byte)DbAlarmLevel.Warning)
+                        level = DbAlarmLevel.Reset_NoAlarm;
+                    else
+                        continue;
+                    DataSetDbAlarm.ModulesRow modulRow = DbAlarm.GetModuleRow(row.ModulID);
+                    if (modulRow != null)
+                    {
+                        lock (DbAlarm.syncObject)
+                            AddAlarmHybridBat(modulRow, level, profile);
+                    }
+                }
+            }
+            return 60;
+        }
+
         public void AddAlarmHybridBat(DataSetDbAlarm.ModulesRow ModulRow, DbAlarmLevel AlarmLevel, DataSetDbAlarm.UI_AlarmProfilesRow AlarmProfileRow)
         {
             if (AlarmProfileRow == null)

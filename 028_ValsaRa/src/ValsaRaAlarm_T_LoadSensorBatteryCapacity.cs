@@ -53,7 +53,7 @@ namespace ValsaRa
                 {
                     // The duplicate check runs under the lock but before the transaction starts,
                     // so it only sees what is committed or already in the caller's transaction.
-                    int? result = DbAlarm.taDbAlarmLog.CountExisting(ModulRow.ModulID, UtcAlarmBeginTime, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, DbAlarmLevel.Overdue);
+                    int? result = DbAlarm.taDbAlarmLog.CountExisting(ModulRow.ModulID, UtcAlarmBeginTime, ValsaRaAlarm_T.DbAlarmGroup.LoadSensorBatteryCapacity, (byte)DbAlarmLevel.Overdue);
                     if (result != null && result > 0)
                         return; // Alarm exestiert bereits
 

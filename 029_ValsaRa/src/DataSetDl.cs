@@ -1987,7 +1987,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, byte LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2)
+            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, short LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2)
             {
                 DxLogRow row = (DxLogRow)this.NewRow();
                 row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2 };
@@ -2046,7 +2046,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnLogNr);
                 this.columnOrderID = new global::System.Data.DataColumn("OrderID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOrderID);
-                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogAction);
                 this.columnLogSubAction = new global::System.Data.DataColumn("LogSubAction", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogSubAction);
@@ -2194,9 +2194,9 @@ namespace ValsaRa
                 set { this[this.tableDxLog.OrderIDColumn] = value; }
             }
 
-            public byte LogAction
+            public short LogAction
             {
-                get { return (byte)this[this.tableDxLog.LogActionColumn]; }
+                get { return (short)this[this.tableDxLog.LogActionColumn]; }
                 set { this[this.tableDxLog.LogActionColumn] = value; }
             }
 

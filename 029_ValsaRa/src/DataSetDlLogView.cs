@@ -170,7 +170,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DlLogViewRow AddDlLogViewRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, byte LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, string Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, global::System.DateTime CS3Time, byte CrashMode, byte LogRelais, byte AlarmState, bool InconsistentRemoved, int ImageCount, global::System.Guid ModulGroup, global::System.Guid Profile, byte[] Timestamp)
+            public DlLogViewRow AddDlLogViewRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, short LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, global::System.DateTime CS3Time, byte CrashMode, byte LogRelais, byte AlarmState, bool InconsistentRemoved, int ImageCount, global::System.Guid ModulGroup, global::System.Guid Profile, byte[] Timestamp)
             {
                 DlLogViewRow row = (DlLogViewRow)this.NewRow();
                 row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Time, CrashMode, LogRelais, AlarmState, InconsistentRemoved, ImageCount, ModulGroup, Profile, Timestamp };
@@ -243,7 +243,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnLogNr);
                 this.columnOrderID = new global::System.Data.DataColumn("OrderID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOrderID);
-                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogAction);
                 this.columnLogSubAction = new global::System.Data.DataColumn("LogSubAction", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogSubAction);
@@ -269,7 +269,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnComment);
                 this.columnComment2 = new global::System.Data.DataColumn("Comment2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnComment2);
-                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPosition);
                 this.columnCS3Sensor = new global::System.Data.DataColumn("CS3Sensor", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS3Sensor);
@@ -418,9 +418,9 @@ namespace ValsaRa
                 set { this[this.tableDlLogView.OrderIDColumn] = value; }
             }
 
-            public byte LogAction
+            public short LogAction
             {
-                get { return (byte)this[this.tableDlLogView.LogActionColumn]; }
+                get { return (short)this[this.tableDlLogView.LogActionColumn]; }
                 set { this[this.tableDlLogView.LogActionColumn] = value; }
             }
 
@@ -586,13 +586,13 @@ namespace ValsaRa
                 set { this[this.tableDlLogView.Comment2Column] = value; }
             }
 
-            public string Position
+            public byte[] Position
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableDlLogView.PositionColumn];
+                        return (byte[])this[this.tableDlLogView.PositionColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {

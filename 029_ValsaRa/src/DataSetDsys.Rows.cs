@@ -18,6 +18,26 @@ namespace ValsaRa
             public System.Guid XIcon { get { return Key1 == null ? System.Guid.Empty : Icon; } }
         }
 
+        public partial class DsysLogPasswordUserDataTable
+        {
+            /// <summary>The row of the logged user with this ID1 (the key the trace log holds); null when there is none.</summary>
+            public DsysLogPasswordUserRow FindByID1(System.Guid ID1)
+            {
+                foreach (DsysLogPasswordUserRow row in this)
+                {
+                    if (row.ID1 == ID1)
+                        return row;
+                }
+                return null;
+            }
+        }
+
+        public partial class FiImportFiltersRow
+        {
+            /// <summary>The ID of the import filter.</summary>
+            public System.Guid ImportFilterID { get { return ID; } }
+        }
+
         public partial class DsysLogPasswordUserRow
         {
             /// <summary>The name of the logged user (stored encrypted with key1).</summary>

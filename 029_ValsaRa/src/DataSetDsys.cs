@@ -1035,6 +1035,44 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnAllowManualImport;
             private global::System.Data.DataColumn columnAllowAutoImport;
             private global::System.Data.DataColumn columnActualRead;
+            private global::System.Data.DataColumn columnSeparator;
+            private global::System.Data.DataColumn columnQuotes;
+            private global::System.Data.DataColumn columnDecimalSeparator;
+            private global::System.Data.DataColumn columnUseColumnNames;
+            private global::System.Data.DataColumn columnColumnsList;
+            private global::System.Data.DataColumn columnCodePage;
+            private global::System.Data.DataColumn columnPrecompiler;
+            private global::System.Data.DataColumn columnFileFilter;
+            private global::System.Data.DataColumn columnIdCaseSensitive;
+            private global::System.Data.DataColumn columnMekmIdField;
+            private global::System.Data.DataColumn columnImportIdField;
+            private global::System.Data.DataColumn columnUnknownIdUseFixedScope;
+            private global::System.Data.DataColumn columnUnknownIdFixedScope;
+            private global::System.Data.DataColumn columnUnknownIdImportField;
+            private global::System.Data.DataColumn columnInvoiceDateFormat;
+            private global::System.Data.DataColumn columnImportInvoiceNameField;
+            private global::System.Data.DataColumn columnFixedInvoiceName;
+            private global::System.Data.DataColumn columnImportInvoiceNrField;
+            private global::System.Data.DataColumn columnImportInvoiceDateField;
+            private global::System.Data.DataColumn columnImportAmountFiled;
+            private global::System.Data.DataColumn columnImportFactorField;
+            private global::System.Data.DataColumn columnFixedFactor;
+            private global::System.Data.DataColumn columnImportSupplyAmountField;
+            private global::System.Data.DataColumn columnImportSupplyTypeField;
+            private global::System.Data.DataColumn columnFixedSupplyType;
+            private global::System.Data.DataColumn columnSupplyMapping;
+            private global::System.Data.DataColumn columnImportCostTypeField;
+            private global::System.Data.DataColumn columnFixedCostType;
+            private global::System.Data.DataColumn columnCostTypeMapping;
+            private global::System.Data.DataColumn columnImportDescriptionField;
+            private global::System.Data.DataColumn columnFixedDescription;
+            private global::System.Data.DataColumn columnImportCompanyField;
+            private global::System.Data.DataColumn columnFixedCompany;
+            private global::System.Data.DataColumn columnImportPersonNameField;
+            private global::System.Data.DataColumn columnFixedPersonName;
+            private global::System.Data.DataColumn columnImportDoNotInvoiceField;
+            private global::System.Data.DataColumn columnFixedDoNotInvoice;
+            private global::System.Data.DataColumn columnDoNotInvoiceMapping;
             private global::System.Data.DataColumn columnTimestamp;
 
             public FiImportFiltersDataTable()
@@ -1065,6 +1103,82 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn ActualReadColumn => this.columnActualRead;
 
+            public global::System.Data.DataColumn SeparatorColumn => this.columnSeparator;
+
+            public global::System.Data.DataColumn QuotesColumn => this.columnQuotes;
+
+            public global::System.Data.DataColumn DecimalSeparatorColumn => this.columnDecimalSeparator;
+
+            public global::System.Data.DataColumn UseColumnNamesColumn => this.columnUseColumnNames;
+
+            public global::System.Data.DataColumn ColumnsListColumn => this.columnColumnsList;
+
+            public global::System.Data.DataColumn CodePageColumn => this.columnCodePage;
+
+            public global::System.Data.DataColumn PrecompilerColumn => this.columnPrecompiler;
+
+            public global::System.Data.DataColumn FileFilterColumn => this.columnFileFilter;
+
+            public global::System.Data.DataColumn IdCaseSensitiveColumn => this.columnIdCaseSensitive;
+
+            public global::System.Data.DataColumn MekmIdFieldColumn => this.columnMekmIdField;
+
+            public global::System.Data.DataColumn ImportIdFieldColumn => this.columnImportIdField;
+
+            public global::System.Data.DataColumn UnknownIdUseFixedScopeColumn => this.columnUnknownIdUseFixedScope;
+
+            public global::System.Data.DataColumn UnknownIdFixedScopeColumn => this.columnUnknownIdFixedScope;
+
+            public global::System.Data.DataColumn UnknownIdImportFieldColumn => this.columnUnknownIdImportField;
+
+            public global::System.Data.DataColumn InvoiceDateFormatColumn => this.columnInvoiceDateFormat;
+
+            public global::System.Data.DataColumn ImportInvoiceNameFieldColumn => this.columnImportInvoiceNameField;
+
+            public global::System.Data.DataColumn FixedInvoiceNameColumn => this.columnFixedInvoiceName;
+
+            public global::System.Data.DataColumn ImportInvoiceNrFieldColumn => this.columnImportInvoiceNrField;
+
+            public global::System.Data.DataColumn ImportInvoiceDateFieldColumn => this.columnImportInvoiceDateField;
+
+            public global::System.Data.DataColumn ImportAmountFiledColumn => this.columnImportAmountFiled;
+
+            public global::System.Data.DataColumn ImportFactorFieldColumn => this.columnImportFactorField;
+
+            public global::System.Data.DataColumn FixedFactorColumn => this.columnFixedFactor;
+
+            public global::System.Data.DataColumn ImportSupplyAmountFieldColumn => this.columnImportSupplyAmountField;
+
+            public global::System.Data.DataColumn ImportSupplyTypeFieldColumn => this.columnImportSupplyTypeField;
+
+            public global::System.Data.DataColumn FixedSupplyTypeColumn => this.columnFixedSupplyType;
+
+            public global::System.Data.DataColumn SupplyMappingColumn => this.columnSupplyMapping;
+
+            public global::System.Data.DataColumn ImportCostTypeFieldColumn => this.columnImportCostTypeField;
+
+            public global::System.Data.DataColumn FixedCostTypeColumn => this.columnFixedCostType;
+
+            public global::System.Data.DataColumn CostTypeMappingColumn => this.columnCostTypeMapping;
+
+            public global::System.Data.DataColumn ImportDescriptionFieldColumn => this.columnImportDescriptionField;
+
+            public global::System.Data.DataColumn FixedDescriptionColumn => this.columnFixedDescription;
+
+            public global::System.Data.DataColumn ImportCompanyFieldColumn => this.columnImportCompanyField;
+
+            public global::System.Data.DataColumn FixedCompanyColumn => this.columnFixedCompany;
+
+            public global::System.Data.DataColumn ImportPersonNameFieldColumn => this.columnImportPersonNameField;
+
+            public global::System.Data.DataColumn FixedPersonNameColumn => this.columnFixedPersonName;
+
+            public global::System.Data.DataColumn ImportDoNotInvoiceFieldColumn => this.columnImportDoNotInvoiceField;
+
+            public global::System.Data.DataColumn FixedDoNotInvoiceColumn => this.columnFixedDoNotInvoice;
+
+            public global::System.Data.DataColumn DoNotInvoiceMappingColumn => this.columnDoNotInvoiceMapping;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -1085,10 +1199,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public FiImportFiltersRow AddFiImportFiltersRow(global::System.Guid ID, string Name, global::System.Guid Icon, string Description, bool IsValid, bool AllowManualRange, bool AllowManualRangesAll, bool AllowManualImport, bool AllowAutoImport, global::System.DateTime ActualRead, byte[] Timestamp)
+            public FiImportFiltersRow AddFiImportFiltersRow(global::System.Guid ID, string Name, global::System.Guid Icon, string Description, bool IsValid, bool AllowManualRange, bool AllowManualRangesAll, bool AllowManualImport, bool AllowAutoImport, global::System.DateTime ActualRead, string Separator, string Quotes, string DecimalSeparator, bool UseColumnNames, string ColumnsList, int CodePage, string Precompiler, string FileFilter, bool IdCaseSensitive, string MekmIdField, string ImportIdField, bool UnknownIdUseFixedScope, global::System.Guid UnknownIdFixedScope, string UnknownIdImportField, int InvoiceDateFormat, string ImportInvoiceNameField, string FixedInvoiceName, string ImportInvoiceNrField, string ImportInvoiceDateField, string ImportAmountFiled, string ImportFactorField, int FixedFactor, string ImportSupplyAmountField, string ImportSupplyTypeField, int FixedSupplyType, string SupplyMapping, string ImportCostTypeField, int FixedCostType, string CostTypeMapping, string ImportDescriptionField, string FixedDescription, string ImportCompanyField, string FixedCompany, string ImportPersonNameField, string FixedPersonName, string ImportDoNotInvoiceField, bool FixedDoNotInvoice, string DoNotInvoiceMapping, byte[] Timestamp)
             {
                 FiImportFiltersRow row = (FiImportFiltersRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Timestamp };
+                row.ItemArray = new object[] { ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Separator, Quotes, DecimalSeparator, UseColumnNames, ColumnsList, CodePage, Precompiler, FileFilter, IdCaseSensitive, MekmIdField, ImportIdField, UnknownIdUseFixedScope, UnknownIdFixedScope, UnknownIdImportField, InvoiceDateFormat, ImportInvoiceNameField, FixedInvoiceName, ImportInvoiceNrField, ImportInvoiceDateField, ImportAmountFiled, ImportFactorField, FixedFactor, ImportSupplyAmountField, ImportSupplyTypeField, FixedSupplyType, SupplyMapping, ImportCostTypeField, FixedCostType, CostTypeMapping, ImportDescriptionField, FixedDescription, ImportCompanyField, FixedCompany, ImportPersonNameField, FixedPersonName, ImportDoNotInvoiceField, FixedDoNotInvoice, DoNotInvoiceMapping, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -1122,6 +1236,44 @@ namespace ValsaRa
                 this.columnAllowManualImport = base.Columns["AllowManualImport"];
                 this.columnAllowAutoImport = base.Columns["AllowAutoImport"];
                 this.columnActualRead = base.Columns["ActualRead"];
+                this.columnSeparator = base.Columns["Separator"];
+                this.columnQuotes = base.Columns["Quotes"];
+                this.columnDecimalSeparator = base.Columns["DecimalSeparator"];
+                this.columnUseColumnNames = base.Columns["UseColumnNames"];
+                this.columnColumnsList = base.Columns["ColumnsList"];
+                this.columnCodePage = base.Columns["CodePage"];
+                this.columnPrecompiler = base.Columns["Precompiler"];
+                this.columnFileFilter = base.Columns["FileFilter"];
+                this.columnIdCaseSensitive = base.Columns["IdCaseSensitive"];
+                this.columnMekmIdField = base.Columns["MekmIdField"];
+                this.columnImportIdField = base.Columns["ImportIdField"];
+                this.columnUnknownIdUseFixedScope = base.Columns["UnknownIdUseFixedScope"];
+                this.columnUnknownIdFixedScope = base.Columns["UnknownIdFixedScope"];
+                this.columnUnknownIdImportField = base.Columns["UnknownIdImportField"];
+                this.columnInvoiceDateFormat = base.Columns["InvoiceDateFormat"];
+                this.columnImportInvoiceNameField = base.Columns["ImportInvoiceNameField"];
+                this.columnFixedInvoiceName = base.Columns["FixedInvoiceName"];
+                this.columnImportInvoiceNrField = base.Columns["ImportInvoiceNrField"];
+                this.columnImportInvoiceDateField = base.Columns["ImportInvoiceDateField"];
+                this.columnImportAmountFiled = base.Columns["ImportAmountFiled"];
+                this.columnImportFactorField = base.Columns["ImportFactorField"];
+                this.columnFixedFactor = base.Columns["FixedFactor"];
+                this.columnImportSupplyAmountField = base.Columns["ImportSupplyAmountField"];
+                this.columnImportSupplyTypeField = base.Columns["ImportSupplyTypeField"];
+                this.columnFixedSupplyType = base.Columns["FixedSupplyType"];
+                this.columnSupplyMapping = base.Columns["SupplyMapping"];
+                this.columnImportCostTypeField = base.Columns["ImportCostTypeField"];
+                this.columnFixedCostType = base.Columns["FixedCostType"];
+                this.columnCostTypeMapping = base.Columns["CostTypeMapping"];
+                this.columnImportDescriptionField = base.Columns["ImportDescriptionField"];
+                this.columnFixedDescription = base.Columns["FixedDescription"];
+                this.columnImportCompanyField = base.Columns["ImportCompanyField"];
+                this.columnFixedCompany = base.Columns["FixedCompany"];
+                this.columnImportPersonNameField = base.Columns["ImportPersonNameField"];
+                this.columnFixedPersonName = base.Columns["FixedPersonName"];
+                this.columnImportDoNotInvoiceField = base.Columns["ImportDoNotInvoiceField"];
+                this.columnFixedDoNotInvoice = base.Columns["FixedDoNotInvoice"];
+                this.columnDoNotInvoiceMapping = base.Columns["DoNotInvoiceMapping"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -1147,6 +1299,82 @@ namespace ValsaRa
                 base.Columns.Add(this.columnAllowAutoImport);
                 this.columnActualRead = new global::System.Data.DataColumn("ActualRead", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnActualRead);
+                this.columnSeparator = new global::System.Data.DataColumn("Separator", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeparator);
+                this.columnQuotes = new global::System.Data.DataColumn("Quotes", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnQuotes);
+                this.columnDecimalSeparator = new global::System.Data.DataColumn("DecimalSeparator", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDecimalSeparator);
+                this.columnUseColumnNames = new global::System.Data.DataColumn("UseColumnNames", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseColumnNames);
+                this.columnColumnsList = new global::System.Data.DataColumn("ColumnsList", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnColumnsList);
+                this.columnCodePage = new global::System.Data.DataColumn("CodePage", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCodePage);
+                this.columnPrecompiler = new global::System.Data.DataColumn("Precompiler", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPrecompiler);
+                this.columnFileFilter = new global::System.Data.DataColumn("FileFilter", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFileFilter);
+                this.columnIdCaseSensitive = new global::System.Data.DataColumn("IdCaseSensitive", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIdCaseSensitive);
+                this.columnMekmIdField = new global::System.Data.DataColumn("MekmIdField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMekmIdField);
+                this.columnImportIdField = new global::System.Data.DataColumn("ImportIdField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportIdField);
+                this.columnUnknownIdUseFixedScope = new global::System.Data.DataColumn("UnknownIdUseFixedScope", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnknownIdUseFixedScope);
+                this.columnUnknownIdFixedScope = new global::System.Data.DataColumn("UnknownIdFixedScope", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnknownIdFixedScope);
+                this.columnUnknownIdImportField = new global::System.Data.DataColumn("UnknownIdImportField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnknownIdImportField);
+                this.columnInvoiceDateFormat = new global::System.Data.DataColumn("InvoiceDateFormat", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInvoiceDateFormat);
+                this.columnImportInvoiceNameField = new global::System.Data.DataColumn("ImportInvoiceNameField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportInvoiceNameField);
+                this.columnFixedInvoiceName = new global::System.Data.DataColumn("FixedInvoiceName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedInvoiceName);
+                this.columnImportInvoiceNrField = new global::System.Data.DataColumn("ImportInvoiceNrField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportInvoiceNrField);
+                this.columnImportInvoiceDateField = new global::System.Data.DataColumn("ImportInvoiceDateField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportInvoiceDateField);
+                this.columnImportAmountFiled = new global::System.Data.DataColumn("ImportAmountFiled", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportAmountFiled);
+                this.columnImportFactorField = new global::System.Data.DataColumn("ImportFactorField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportFactorField);
+                this.columnFixedFactor = new global::System.Data.DataColumn("FixedFactor", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedFactor);
+                this.columnImportSupplyAmountField = new global::System.Data.DataColumn("ImportSupplyAmountField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportSupplyAmountField);
+                this.columnImportSupplyTypeField = new global::System.Data.DataColumn("ImportSupplyTypeField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportSupplyTypeField);
+                this.columnFixedSupplyType = new global::System.Data.DataColumn("FixedSupplyType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedSupplyType);
+                this.columnSupplyMapping = new global::System.Data.DataColumn("SupplyMapping", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSupplyMapping);
+                this.columnImportCostTypeField = new global::System.Data.DataColumn("ImportCostTypeField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportCostTypeField);
+                this.columnFixedCostType = new global::System.Data.DataColumn("FixedCostType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedCostType);
+                this.columnCostTypeMapping = new global::System.Data.DataColumn("CostTypeMapping", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCostTypeMapping);
+                this.columnImportDescriptionField = new global::System.Data.DataColumn("ImportDescriptionField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportDescriptionField);
+                this.columnFixedDescription = new global::System.Data.DataColumn("FixedDescription", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedDescription);
+                this.columnImportCompanyField = new global::System.Data.DataColumn("ImportCompanyField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportCompanyField);
+                this.columnFixedCompany = new global::System.Data.DataColumn("FixedCompany", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedCompany);
+                this.columnImportPersonNameField = new global::System.Data.DataColumn("ImportPersonNameField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportPersonNameField);
+                this.columnFixedPersonName = new global::System.Data.DataColumn("FixedPersonName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedPersonName);
+                this.columnImportDoNotInvoiceField = new global::System.Data.DataColumn("ImportDoNotInvoiceField", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImportDoNotInvoiceField);
+                this.columnFixedDoNotInvoice = new global::System.Data.DataColumn("FixedDoNotInvoice", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFixedDoNotInvoice);
+                this.columnDoNotInvoiceMapping = new global::System.Data.DataColumn("DoNotInvoiceMapping", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDoNotInvoiceMapping);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
@@ -1159,6 +1387,43 @@ namespace ValsaRa
                 this.columnAllowManualRangesAll.AllowDBNull = false;
                 this.columnAllowManualImport.AllowDBNull = false;
                 this.columnAllowAutoImport.AllowDBNull = false;
+                this.columnSeparator.AllowDBNull = false;
+                this.columnQuotes.AllowDBNull = false;
+                this.columnUseColumnNames.AllowDBNull = false;
+                this.columnColumnsList.AllowDBNull = false;
+                this.columnCodePage.AllowDBNull = false;
+                this.columnPrecompiler.AllowDBNull = false;
+                this.columnFileFilter.AllowDBNull = false;
+                this.columnIdCaseSensitive.AllowDBNull = false;
+                this.columnMekmIdField.AllowDBNull = false;
+                this.columnImportIdField.AllowDBNull = false;
+                this.columnUnknownIdUseFixedScope.AllowDBNull = false;
+                this.columnUnknownIdFixedScope.AllowDBNull = false;
+                this.columnUnknownIdImportField.AllowDBNull = false;
+                this.columnInvoiceDateFormat.AllowDBNull = false;
+                this.columnImportInvoiceNameField.AllowDBNull = false;
+                this.columnFixedInvoiceName.AllowDBNull = false;
+                this.columnImportInvoiceNrField.AllowDBNull = false;
+                this.columnImportInvoiceDateField.AllowDBNull = false;
+                this.columnImportAmountFiled.AllowDBNull = false;
+                this.columnImportFactorField.AllowDBNull = false;
+                this.columnFixedFactor.AllowDBNull = false;
+                this.columnImportSupplyAmountField.AllowDBNull = false;
+                this.columnImportSupplyTypeField.AllowDBNull = false;
+                this.columnFixedSupplyType.AllowDBNull = false;
+                this.columnSupplyMapping.AllowDBNull = false;
+                this.columnImportCostTypeField.AllowDBNull = false;
+                this.columnFixedCostType.AllowDBNull = false;
+                this.columnCostTypeMapping.AllowDBNull = false;
+                this.columnImportDescriptionField.AllowDBNull = false;
+                this.columnFixedDescription.AllowDBNull = false;
+                this.columnImportCompanyField.AllowDBNull = false;
+                this.columnFixedCompany.AllowDBNull = false;
+                this.columnImportPersonNameField.AllowDBNull = false;
+                this.columnFixedPersonName.AllowDBNull = false;
+                this.columnImportDoNotInvoiceField.AllowDBNull = false;
+                this.columnFixedDoNotInvoice.AllowDBNull = false;
+                this.columnDoNotInvoiceMapping.AllowDBNull = false;
             }
 
             public FiImportFiltersRow NewFiImportFiltersRow()
@@ -1301,6 +1566,244 @@ namespace ValsaRa
                 set { this[this.tableFiImportFilters.ActualReadColumn] = value; }
             }
 
+            public string Separator
+            {
+                get { return (string)this[this.tableFiImportFilters.SeparatorColumn]; }
+                set { this[this.tableFiImportFilters.SeparatorColumn] = value; }
+            }
+
+            public string Quotes
+            {
+                get { return (string)this[this.tableFiImportFilters.QuotesColumn]; }
+                set { this[this.tableFiImportFilters.QuotesColumn] = value; }
+            }
+
+            public string DecimalSeparator
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableFiImportFilters.DecimalSeparatorColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DecimalSeparator' in table 'FiImportFilters' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableFiImportFilters.DecimalSeparatorColumn] = value; }
+            }
+
+            public bool UseColumnNames
+            {
+                get { return (bool)this[this.tableFiImportFilters.UseColumnNamesColumn]; }
+                set { this[this.tableFiImportFilters.UseColumnNamesColumn] = value; }
+            }
+
+            public string ColumnsList
+            {
+                get { return (string)this[this.tableFiImportFilters.ColumnsListColumn]; }
+                set { this[this.tableFiImportFilters.ColumnsListColumn] = value; }
+            }
+
+            public int CodePage
+            {
+                get { return (int)this[this.tableFiImportFilters.CodePageColumn]; }
+                set { this[this.tableFiImportFilters.CodePageColumn] = value; }
+            }
+
+            public string Precompiler
+            {
+                get { return (string)this[this.tableFiImportFilters.PrecompilerColumn]; }
+                set { this[this.tableFiImportFilters.PrecompilerColumn] = value; }
+            }
+
+            public string FileFilter
+            {
+                get { return (string)this[this.tableFiImportFilters.FileFilterColumn]; }
+                set { this[this.tableFiImportFilters.FileFilterColumn] = value; }
+            }
+
+            public bool IdCaseSensitive
+            {
+                get { return (bool)this[this.tableFiImportFilters.IdCaseSensitiveColumn]; }
+                set { this[this.tableFiImportFilters.IdCaseSensitiveColumn] = value; }
+            }
+
+            public string MekmIdField
+            {
+                get { return (string)this[this.tableFiImportFilters.MekmIdFieldColumn]; }
+                set { this[this.tableFiImportFilters.MekmIdFieldColumn] = value; }
+            }
+
+            public string ImportIdField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportIdFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportIdFieldColumn] = value; }
+            }
+
+            public bool UnknownIdUseFixedScope
+            {
+                get { return (bool)this[this.tableFiImportFilters.UnknownIdUseFixedScopeColumn]; }
+                set { this[this.tableFiImportFilters.UnknownIdUseFixedScopeColumn] = value; }
+            }
+
+            public global::System.Guid UnknownIdFixedScope
+            {
+                get { return (global::System.Guid)this[this.tableFiImportFilters.UnknownIdFixedScopeColumn]; }
+                set { this[this.tableFiImportFilters.UnknownIdFixedScopeColumn] = value; }
+            }
+
+            public string UnknownIdImportField
+            {
+                get { return (string)this[this.tableFiImportFilters.UnknownIdImportFieldColumn]; }
+                set { this[this.tableFiImportFilters.UnknownIdImportFieldColumn] = value; }
+            }
+
+            public int InvoiceDateFormat
+            {
+                get { return (int)this[this.tableFiImportFilters.InvoiceDateFormatColumn]; }
+                set { this[this.tableFiImportFilters.InvoiceDateFormatColumn] = value; }
+            }
+
+            public string ImportInvoiceNameField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportInvoiceNameFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportInvoiceNameFieldColumn] = value; }
+            }
+
+            public string FixedInvoiceName
+            {
+                get { return (string)this[this.tableFiImportFilters.FixedInvoiceNameColumn]; }
+                set { this[this.tableFiImportFilters.FixedInvoiceNameColumn] = value; }
+            }
+
+            public string ImportInvoiceNrField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportInvoiceNrFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportInvoiceNrFieldColumn] = value; }
+            }
+
+            public string ImportInvoiceDateField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportInvoiceDateFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportInvoiceDateFieldColumn] = value; }
+            }
+
+            public string ImportAmountFiled
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportAmountFiledColumn]; }
+                set { this[this.tableFiImportFilters.ImportAmountFiledColumn] = value; }
+            }
+
+            public string ImportFactorField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportFactorFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportFactorFieldColumn] = value; }
+            }
+
+            public int FixedFactor
+            {
+                get { return (int)this[this.tableFiImportFilters.FixedFactorColumn]; }
+                set { this[this.tableFiImportFilters.FixedFactorColumn] = value; }
+            }
+
+            public string ImportSupplyAmountField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportSupplyAmountFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportSupplyAmountFieldColumn] = value; }
+            }
+
+            public string ImportSupplyTypeField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportSupplyTypeFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportSupplyTypeFieldColumn] = value; }
+            }
+
+            public int FixedSupplyType
+            {
+                get { return (int)this[this.tableFiImportFilters.FixedSupplyTypeColumn]; }
+                set { this[this.tableFiImportFilters.FixedSupplyTypeColumn] = value; }
+            }
+
+            public string SupplyMapping
+            {
+                get { return (string)this[this.tableFiImportFilters.SupplyMappingColumn]; }
+                set { this[this.tableFiImportFilters.SupplyMappingColumn] = value; }
+            }
+
+            public string ImportCostTypeField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportCostTypeFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportCostTypeFieldColumn] = value; }
+            }
+
+            public int FixedCostType
+            {
+                get { return (int)this[this.tableFiImportFilters.FixedCostTypeColumn]; }
+                set { this[this.tableFiImportFilters.FixedCostTypeColumn] = value; }
+            }
+
+            public string CostTypeMapping
+            {
+                get { return (string)this[this.tableFiImportFilters.CostTypeMappingColumn]; }
+                set { this[this.tableFiImportFilters.CostTypeMappingColumn] = value; }
+            }
+
+            public string ImportDescriptionField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportDescriptionFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportDescriptionFieldColumn] = value; }
+            }
+
+            public string FixedDescription
+            {
+                get { return (string)this[this.tableFiImportFilters.FixedDescriptionColumn]; }
+                set { this[this.tableFiImportFilters.FixedDescriptionColumn] = value; }
+            }
+
+            public string ImportCompanyField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportCompanyFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportCompanyFieldColumn] = value; }
+            }
+
+            public string FixedCompany
+            {
+                get { return (string)this[this.tableFiImportFilters.FixedCompanyColumn]; }
+                set { this[this.tableFiImportFilters.FixedCompanyColumn] = value; }
+            }
+
+            public string ImportPersonNameField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportPersonNameFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportPersonNameFieldColumn] = value; }
+            }
+
+            public string FixedPersonName
+            {
+                get { return (string)this[this.tableFiImportFilters.FixedPersonNameColumn]; }
+                set { this[this.tableFiImportFilters.FixedPersonNameColumn] = value; }
+            }
+
+            public string ImportDoNotInvoiceField
+            {
+                get { return (string)this[this.tableFiImportFilters.ImportDoNotInvoiceFieldColumn]; }
+                set { this[this.tableFiImportFilters.ImportDoNotInvoiceFieldColumn] = value; }
+            }
+
+            public bool FixedDoNotInvoice
+            {
+                get { return (bool)this[this.tableFiImportFilters.FixedDoNotInvoiceColumn]; }
+                set { this[this.tableFiImportFilters.FixedDoNotInvoiceColumn] = value; }
+            }
+
+            public string DoNotInvoiceMapping
+            {
+                get { return (string)this[this.tableFiImportFilters.DoNotInvoiceMappingColumn]; }
+                set { this[this.tableFiImportFilters.DoNotInvoiceMappingColumn] = value; }
+            }
+
             public byte[] Timestamp
             {
                 get
@@ -1325,6 +1828,16 @@ namespace ValsaRa
             public void SetActualReadNull()
             {
                 this[this.tableFiImportFilters.ActualReadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDecimalSeparatorNull()
+            {
+                return this.IsNull(this.tableFiImportFilters.DecimalSeparatorColumn);
+            }
+
+            public void SetDecimalSeparatorNull()
+            {
+                this[this.tableFiImportFilters.DecimalSeparatorColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsTimestampNull()
@@ -4326,6 +4839,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnIcon;
+            private global::System.Data.DataColumn columnZ;
 
             public KpiLoadTypesDataTable()
             {
@@ -4340,6 +4854,8 @@ namespace ValsaRa
             public global::System.Data.DataColumn NameColumn => this.columnName;
 
             public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            public global::System.Data.DataColumn ZColumn => this.columnZ;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -4359,10 +4875,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public KpiLoadTypesRow AddKpiLoadTypesRow(global::System.Guid ID, string Name, global::System.Guid Icon)
+            public KpiLoadTypesRow AddKpiLoadTypesRow(global::System.Guid ID, string Name, global::System.Guid Icon, double Z)
             {
                 KpiLoadTypesRow row = (KpiLoadTypesRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, Icon };
+                row.ItemArray = new object[] { ID, Name, Icon, Z };
                 this.Rows.Add(row);
                 return row;
             }
@@ -4389,6 +4905,7 @@ namespace ValsaRa
                 this.columnID = base.Columns["ID"];
                 this.columnName = base.Columns["Name"];
                 this.columnIcon = base.Columns["Icon"];
+                this.columnZ = base.Columns["Z"];
             }
 
             private void InitClass()
@@ -4399,10 +4916,13 @@ namespace ValsaRa
                 base.Columns.Add(this.columnName);
                 this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIcon);
+                this.columnZ = new global::System.Data.DataColumn("Z", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnZ);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
                 this.columnIcon.AllowDBNull = false;
+                this.columnZ.AllowDBNull = false;
             }
 
             public KpiLoadTypesRow NewKpiLoadTypesRow()
@@ -4492,6 +5012,12 @@ namespace ValsaRa
                 get { return (global::System.Guid)this[this.tableKpiLoadTypes.IconColumn]; }
                 set { this[this.tableKpiLoadTypes.IconColumn] = value; }
             }
+
+            public double Z
+            {
+                get { return (double)this[this.tableKpiLoadTypes.ZColumn]; }
+                set { this[this.tableKpiLoadTypes.ZColumn] = value; }
+            }
         }
 
         /// <summary>The table KpiLoginTypes.</summary>
@@ -4500,6 +5026,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnIcon;
+            private global::System.Data.DataColumn columnY;
 
             public KpiLoginTypesDataTable()
             {
@@ -4514,6 +5041,8 @@ namespace ValsaRa
             public global::System.Data.DataColumn NameColumn => this.columnName;
 
             public global::System.Data.DataColumn IconColumn => this.columnIcon;
+
+            public global::System.Data.DataColumn YColumn => this.columnY;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -4533,10 +5062,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public KpiLoginTypesRow AddKpiLoginTypesRow(global::System.Guid ID, string Name, global::System.Guid Icon)
+            public KpiLoginTypesRow AddKpiLoginTypesRow(global::System.Guid ID, string Name, global::System.Guid Icon, int Y)
             {
                 KpiLoginTypesRow row = (KpiLoginTypesRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, Icon };
+                row.ItemArray = new object[] { ID, Name, Icon, Y };
                 this.Rows.Add(row);
                 return row;
             }
@@ -4563,6 +5092,7 @@ namespace ValsaRa
                 this.columnID = base.Columns["ID"];
                 this.columnName = base.Columns["Name"];
                 this.columnIcon = base.Columns["Icon"];
+                this.columnY = base.Columns["Y"];
             }
 
             private void InitClass()
@@ -4573,10 +5103,13 @@ namespace ValsaRa
                 base.Columns.Add(this.columnName);
                 this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIcon);
+                this.columnY = new global::System.Data.DataColumn("Y", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnY);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
                 this.columnIcon.AllowDBNull = false;
+                this.columnY.AllowDBNull = false;
             }
 
             public KpiLoginTypesRow NewKpiLoginTypesRow()
@@ -4665,6 +5198,12 @@ namespace ValsaRa
             {
                 get { return (global::System.Guid)this[this.tableKpiLoginTypes.IconColumn]; }
                 set { this[this.tableKpiLoginTypes.IconColumn] = value; }
+            }
+
+            public int Y
+            {
+                get { return (int)this[this.tableKpiLoginTypes.YColumn]; }
+                set { this[this.tableKpiLoginTypes.YColumn] = value; }
             }
         }
 

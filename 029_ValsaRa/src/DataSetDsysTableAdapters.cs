@@ -70,6 +70,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -328,6 +345,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -545,6 +579,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -709,6 +760,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -955,6 +1023,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -998,6 +1083,44 @@ namespace ValsaRa.DataSetDsysTableAdapters
             tableMapping.ColumnMappings.Add("AllowManualImport", "AllowManualImport");
             tableMapping.ColumnMappings.Add("AllowAutoImport", "AllowAutoImport");
             tableMapping.ColumnMappings.Add("ActualRead", "ActualRead");
+            tableMapping.ColumnMappings.Add("Separator", "Separator");
+            tableMapping.ColumnMappings.Add("Quotes", "Quotes");
+            tableMapping.ColumnMappings.Add("DecimalSeparator", "DecimalSeparator");
+            tableMapping.ColumnMappings.Add("UseColumnNames", "UseColumnNames");
+            tableMapping.ColumnMappings.Add("ColumnsList", "ColumnsList");
+            tableMapping.ColumnMappings.Add("CodePage", "CodePage");
+            tableMapping.ColumnMappings.Add("Precompiler", "Precompiler");
+            tableMapping.ColumnMappings.Add("FileFilter", "FileFilter");
+            tableMapping.ColumnMappings.Add("IdCaseSensitive", "IdCaseSensitive");
+            tableMapping.ColumnMappings.Add("MekmIdField", "MekmIdField");
+            tableMapping.ColumnMappings.Add("ImportIdField", "ImportIdField");
+            tableMapping.ColumnMappings.Add("UnknownIdUseFixedScope", "UnknownIdUseFixedScope");
+            tableMapping.ColumnMappings.Add("UnknownIdFixedScope", "UnknownIdFixedScope");
+            tableMapping.ColumnMappings.Add("UnknownIdImportField", "UnknownIdImportField");
+            tableMapping.ColumnMappings.Add("InvoiceDateFormat", "InvoiceDateFormat");
+            tableMapping.ColumnMappings.Add("ImportInvoiceNameField", "ImportInvoiceNameField");
+            tableMapping.ColumnMappings.Add("FixedInvoiceName", "FixedInvoiceName");
+            tableMapping.ColumnMappings.Add("ImportInvoiceNrField", "ImportInvoiceNrField");
+            tableMapping.ColumnMappings.Add("ImportInvoiceDateField", "ImportInvoiceDateField");
+            tableMapping.ColumnMappings.Add("ImportAmountFiled", "ImportAmountFiled");
+            tableMapping.ColumnMappings.Add("ImportFactorField", "ImportFactorField");
+            tableMapping.ColumnMappings.Add("FixedFactor", "FixedFactor");
+            tableMapping.ColumnMappings.Add("ImportSupplyAmountField", "ImportSupplyAmountField");
+            tableMapping.ColumnMappings.Add("ImportSupplyTypeField", "ImportSupplyTypeField");
+            tableMapping.ColumnMappings.Add("FixedSupplyType", "FixedSupplyType");
+            tableMapping.ColumnMappings.Add("SupplyMapping", "SupplyMapping");
+            tableMapping.ColumnMappings.Add("ImportCostTypeField", "ImportCostTypeField");
+            tableMapping.ColumnMappings.Add("FixedCostType", "FixedCostType");
+            tableMapping.ColumnMappings.Add("CostTypeMapping", "CostTypeMapping");
+            tableMapping.ColumnMappings.Add("ImportDescriptionField", "ImportDescriptionField");
+            tableMapping.ColumnMappings.Add("FixedDescription", "FixedDescription");
+            tableMapping.ColumnMappings.Add("ImportCompanyField", "ImportCompanyField");
+            tableMapping.ColumnMappings.Add("FixedCompany", "FixedCompany");
+            tableMapping.ColumnMappings.Add("ImportPersonNameField", "ImportPersonNameField");
+            tableMapping.ColumnMappings.Add("FixedPersonName", "FixedPersonName");
+            tableMapping.ColumnMappings.Add("ImportDoNotInvoiceField", "ImportDoNotInvoiceField");
+            tableMapping.ColumnMappings.Add("FixedDoNotInvoice", "FixedDoNotInvoice");
+            tableMapping.ColumnMappings.Add("DoNotInvoiceMapping", "DoNotInvoiceMapping");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
@@ -1007,7 +1130,7 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO FiImportFilters (ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead) VALUES (@ID, @Name, @Icon, @Description, @IsValid, @AllowManualRange, @AllowManualRangesAll, @AllowManualImport, @AllowAutoImport, @ActualRead); SELECT ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Timestamp FROM FiImportFilters WHERE (ID = @ID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO FiImportFilters (ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Separator, Quotes, DecimalSeparator, UseColumnNames, ColumnsList, CodePage, Precompiler, FileFilter, IdCaseSensitive, MekmIdField, ImportIdField, UnknownIdUseFixedScope, UnknownIdFixedScope, UnknownIdImportField, InvoiceDateFormat, ImportInvoiceNameField, FixedInvoiceName, ImportInvoiceNrField, ImportInvoiceDateField, ImportAmountFiled, ImportFactorField, FixedFactor, ImportSupplyAmountField, ImportSupplyTypeField, FixedSupplyType, SupplyMapping, ImportCostTypeField, FixedCostType, CostTypeMapping, ImportDescriptionField, FixedDescription, ImportCompanyField, FixedCompany, ImportPersonNameField, FixedPersonName, ImportDoNotInvoiceField, FixedDoNotInvoice, DoNotInvoiceMapping) VALUES (@ID, @Name, @Icon, @Description, @IsValid, @AllowManualRange, @AllowManualRangesAll, @AllowManualImport, @AllowAutoImport, @ActualRead, @Separator, @Quotes, @DecimalSeparator, @UseColumnNames, @ColumnsList, @CodePage, @Precompiler, @FileFilter, @IdCaseSensitive, @MekmIdField, @ImportIdField, @UnknownIdUseFixedScope, @UnknownIdFixedScope, @UnknownIdImportField, @InvoiceDateFormat, @ImportInvoiceNameField, @FixedInvoiceName, @ImportInvoiceNrField, @ImportInvoiceDateField, @ImportAmountFiled, @ImportFactorField, @FixedFactor, @ImportSupplyAmountField, @ImportSupplyTypeField, @FixedSupplyType, @SupplyMapping, @ImportCostTypeField, @FixedCostType, @CostTypeMapping, @ImportDescriptionField, @FixedDescription, @ImportCompanyField, @FixedCompany, @ImportPersonNameField, @FixedPersonName, @ImportDoNotInvoiceField, @FixedDoNotInvoice, @DoNotInvoiceMapping); SELECT ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Separator, Quotes, DecimalSeparator, UseColumnNames, ColumnsList, CodePage, Precompiler, FileFilter, IdCaseSensitive, MekmIdField, ImportIdField, UnknownIdUseFixedScope, UnknownIdFixedScope, UnknownIdImportField, InvoiceDateFormat, ImportInvoiceNameField, FixedInvoiceName, ImportInvoiceNrField, ImportInvoiceDateField, ImportAmountFiled, ImportFactorField, FixedFactor, ImportSupplyAmountField, ImportSupplyTypeField, FixedSupplyType, SupplyMapping, ImportCostTypeField, FixedCostType, CostTypeMapping, ImportDescriptionField, FixedDescription, ImportCompanyField, FixedCompany, ImportPersonNameField, FixedPersonName, ImportDoNotInvoiceField, FixedDoNotInvoice, DoNotInvoiceMapping, Timestamp FROM FiImportFilters WHERE (ID = @ID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -1018,9 +1141,47 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowManualImport", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowManualImport", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowAutoImport", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowAutoImport", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualRead", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualRead", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Separator", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Separator", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Quotes", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Quotes", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DecimalSeparator", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DecimalSeparator", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseColumnNames", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseColumnNames", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ColumnsList", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ColumnsList", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CodePage", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CodePage", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Precompiler", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Precompiler", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FileFilter", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FileFilter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IdCaseSensitive", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IdCaseSensitive", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MekmIdField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MekmIdField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportIdField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportIdField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UnknownIdUseFixedScope", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UnknownIdUseFixedScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UnknownIdFixedScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UnknownIdFixedScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UnknownIdImportField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UnknownIdImportField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@InvoiceDateFormat", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "InvoiceDateFormat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportInvoiceNameField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportInvoiceNameField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedInvoiceName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedInvoiceName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportInvoiceNrField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportInvoiceNrField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportInvoiceDateField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportInvoiceDateField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportAmountFiled", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportAmountFiled", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportFactorField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportFactorField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedFactor", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedFactor", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportSupplyAmountField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportSupplyAmountField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportSupplyTypeField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportSupplyTypeField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedSupplyType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedSupplyType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SupplyMapping", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SupplyMapping", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportCostTypeField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportCostTypeField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedCostType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedCostType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CostTypeMapping", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CostTypeMapping", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportDescriptionField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportDescriptionField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedDescription", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedDescription", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportCompanyField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportCompanyField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedCompany", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedCompany", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportPersonNameField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportPersonNameField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedPersonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedPersonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportDoNotInvoiceField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportDoNotInvoiceField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedDoNotInvoice", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedDoNotInvoice", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DoNotInvoiceMapping", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DoNotInvoiceMapping", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE FiImportFilters SET ID = @ID, Name = @Name, Icon = @Icon, Description = @Description, IsValid = @IsValid, AllowManualRange = @AllowManualRange, AllowManualRangesAll = @AllowManualRangesAll, AllowManualImport = @AllowManualImport, AllowAutoImport = @AllowAutoImport, ActualRead = @ActualRead WHERE (ID = @Original_ID) AND (Timestamp = @Original_Timestamp); SELECT ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Timestamp FROM FiImportFilters WHERE (ID = @ID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE FiImportFilters SET ID = @ID, Name = @Name, Icon = @Icon, Description = @Description, IsValid = @IsValid, AllowManualRange = @AllowManualRange, AllowManualRangesAll = @AllowManualRangesAll, AllowManualImport = @AllowManualImport, AllowAutoImport = @AllowAutoImport, ActualRead = @ActualRead, Separator = @Separator, Quotes = @Quotes, DecimalSeparator = @DecimalSeparator, UseColumnNames = @UseColumnNames, ColumnsList = @ColumnsList, CodePage = @CodePage, Precompiler = @Precompiler, FileFilter = @FileFilter, IdCaseSensitive = @IdCaseSensitive, MekmIdField = @MekmIdField, ImportIdField = @ImportIdField, UnknownIdUseFixedScope = @UnknownIdUseFixedScope, UnknownIdFixedScope = @UnknownIdFixedScope, UnknownIdImportField = @UnknownIdImportField, InvoiceDateFormat = @InvoiceDateFormat, ImportInvoiceNameField = @ImportInvoiceNameField, FixedInvoiceName = @FixedInvoiceName, ImportInvoiceNrField = @ImportInvoiceNrField, ImportInvoiceDateField = @ImportInvoiceDateField, ImportAmountFiled = @ImportAmountFiled, ImportFactorField = @ImportFactorField, FixedFactor = @FixedFactor, ImportSupplyAmountField = @ImportSupplyAmountField, ImportSupplyTypeField = @ImportSupplyTypeField, FixedSupplyType = @FixedSupplyType, SupplyMapping = @SupplyMapping, ImportCostTypeField = @ImportCostTypeField, FixedCostType = @FixedCostType, CostTypeMapping = @CostTypeMapping, ImportDescriptionField = @ImportDescriptionField, FixedDescription = @FixedDescription, ImportCompanyField = @ImportCompanyField, FixedCompany = @FixedCompany, ImportPersonNameField = @ImportPersonNameField, FixedPersonName = @FixedPersonName, ImportDoNotInvoiceField = @ImportDoNotInvoiceField, FixedDoNotInvoice = @FixedDoNotInvoice, DoNotInvoiceMapping = @DoNotInvoiceMapping WHERE (ID = @Original_ID) AND (Timestamp = @Original_Timestamp); SELECT ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Separator, Quotes, DecimalSeparator, UseColumnNames, ColumnsList, CodePage, Precompiler, FileFilter, IdCaseSensitive, MekmIdField, ImportIdField, UnknownIdUseFixedScope, UnknownIdFixedScope, UnknownIdImportField, InvoiceDateFormat, ImportInvoiceNameField, FixedInvoiceName, ImportInvoiceNrField, ImportInvoiceDateField, ImportAmountFiled, ImportFactorField, FixedFactor, ImportSupplyAmountField, ImportSupplyTypeField, FixedSupplyType, SupplyMapping, ImportCostTypeField, FixedCostType, CostTypeMapping, ImportDescriptionField, FixedDescription, ImportCompanyField, FixedCompany, ImportPersonNameField, FixedPersonName, ImportDoNotInvoiceField, FixedDoNotInvoice, DoNotInvoiceMapping, Timestamp FROM FiImportFilters WHERE (ID = @ID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -1031,6 +1192,44 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowManualImport", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowManualImport", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowAutoImport", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowAutoImport", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualRead", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualRead", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Separator", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Separator", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Quotes", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Quotes", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DecimalSeparator", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DecimalSeparator", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UseColumnNames", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UseColumnNames", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ColumnsList", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ColumnsList", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CodePage", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CodePage", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Precompiler", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Precompiler", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FileFilter", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FileFilter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IdCaseSensitive", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "IdCaseSensitive", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MekmIdField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MekmIdField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportIdField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportIdField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UnknownIdUseFixedScope", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UnknownIdUseFixedScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UnknownIdFixedScope", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UnknownIdFixedScope", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UnknownIdImportField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UnknownIdImportField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@InvoiceDateFormat", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "InvoiceDateFormat", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportInvoiceNameField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportInvoiceNameField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedInvoiceName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedInvoiceName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportInvoiceNrField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportInvoiceNrField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportInvoiceDateField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportInvoiceDateField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportAmountFiled", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportAmountFiled", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportFactorField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportFactorField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedFactor", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedFactor", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportSupplyAmountField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportSupplyAmountField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportSupplyTypeField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportSupplyTypeField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedSupplyType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedSupplyType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SupplyMapping", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SupplyMapping", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportCostTypeField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportCostTypeField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedCostType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedCostType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CostTypeMapping", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CostTypeMapping", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportDescriptionField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportDescriptionField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedDescription", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedDescription", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportCompanyField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportCompanyField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedCompany", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedCompany", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportPersonNameField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportPersonNameField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedPersonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedPersonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ImportDoNotInvoiceField", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ImportDoNotInvoiceField", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FixedDoNotInvoice", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FixedDoNotInvoice", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DoNotInvoiceMapping", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DoNotInvoiceMapping", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_ID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -1046,7 +1245,7 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Timestamp FROM FiImportFilters";
+            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Separator, Quotes, DecimalSeparator, UseColumnNames, ColumnsList, CodePage, Precompiler, FileFilter, IdCaseSensitive, MekmIdField, ImportIdField, UnknownIdUseFixedScope, UnknownIdFixedScope, UnknownIdImportField, InvoiceDateFormat, ImportInvoiceNameField, FixedInvoiceName, ImportInvoiceNrField, ImportInvoiceDateField, ImportAmountFiled, ImportFactorField, FixedFactor, ImportSupplyAmountField, ImportSupplyTypeField, FixedSupplyType, SupplyMapping, ImportCostTypeField, FixedCostType, CostTypeMapping, ImportDescriptionField, FixedDescription, ImportCompanyField, FixedCompany, ImportPersonNameField, FixedPersonName, ImportDoNotInvoiceField, FixedDoNotInvoice, DoNotInvoiceMapping, Timestamp FROM FiImportFilters";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -1184,6 +1383,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -1368,6 +1584,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -1620,6 +1853,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2041,6 +2291,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2280,6 +2547,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2617,6 +2901,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2876,6 +3177,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -3042,6 +3360,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -3257,6 +3592,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -3514,6 +3866,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -3550,6 +3919,7 @@ namespace ValsaRa.DataSetDsysTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("Name", "Name");
             tableMapping.ColumnMappings.Add("Icon", "Icon");
+            tableMapping.ColumnMappings.Add("Z", "Z");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -3564,7 +3934,7 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon FROM KpiLoadTypes";
+            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon, Z FROM KpiLoadTypes";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
 
@@ -3658,6 +4028,23 @@ namespace ValsaRa.DataSetDsysTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -3694,6 +4081,7 @@ namespace ValsaRa.DataSetDsysTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("Name", "Name");
             tableMapping.ColumnMappings.Add("Icon", "Icon");
+            tableMapping.ColumnMappings.Add("Y", "Y");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -3708,7 +4096,7 @@ namespace ValsaRa.DataSetDsysTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon FROM KpiLoginTypes";
+            this._commandCollection[0].CommandText = "SELECT ID, Name, Icon, Y FROM KpiLoginTypes";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
         }
 

@@ -63,13 +63,13 @@ namespace ValsaRa
         /// <summary>The table DtTraceSteps.</summary>
         public partial class DtTraceStepsDataTable : global::System.Data.TypedTableBase<DtTraceStepsRow>
         {
-            private global::System.Data.DataColumn columnStepID;
-            private global::System.Data.DataColumn columnStepTime;
-            private global::System.Data.DataColumn columnStepNr;
-            private global::System.Data.DataColumn columnUserID;
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnTimeStamp;
+            private global::System.Data.DataColumn columnSubTime;
+            private global::System.Data.DataColumn columnActualUser;
             private global::System.Data.DataColumn columnAction;
             private global::System.Data.DataColumn columnTableNr;
-            private global::System.Data.DataColumn columnComputer;
+            private global::System.Data.DataColumn columnActualPC;
 
             public DtTraceStepsDataTable()
             {
@@ -79,19 +79,19 @@ namespace ValsaRa
                 this.EndInit();
             }
 
-            public global::System.Data.DataColumn StepIDColumn => this.columnStepID;
+            public global::System.Data.DataColumn IDColumn => this.columnID;
 
-            public global::System.Data.DataColumn StepTimeColumn => this.columnStepTime;
+            public global::System.Data.DataColumn TimeStampColumn => this.columnTimeStamp;
 
-            public global::System.Data.DataColumn StepNrColumn => this.columnStepNr;
+            public global::System.Data.DataColumn SubTimeColumn => this.columnSubTime;
 
-            public global::System.Data.DataColumn UserIDColumn => this.columnUserID;
+            public global::System.Data.DataColumn ActualUserColumn => this.columnActualUser;
 
             public global::System.Data.DataColumn ActionColumn => this.columnAction;
 
             public global::System.Data.DataColumn TableNrColumn => this.columnTableNr;
 
-            public global::System.Data.DataColumn ComputerColumn => this.columnComputer;
+            public global::System.Data.DataColumn ActualPCColumn => this.columnActualPC;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -111,17 +111,17 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DtTraceStepsRow AddDtTraceStepsRow(global::System.Guid StepID, global::System.DateTime StepTime, int StepNr, global::System.Guid UserID, short Action, short TableNr, string Computer)
+            public DtTraceStepsRow AddDtTraceStepsRow(global::System.Guid ID, global::System.DateTime TimeStamp, int SubTime, global::System.Guid ActualUser, short Action, short TableNr, string ActualPC)
             {
                 DtTraceStepsRow row = (DtTraceStepsRow)this.NewRow();
-                row.ItemArray = new object[] { StepID, StepTime, StepNr, UserID, Action, TableNr, Computer };
+                row.ItemArray = new object[] { ID, TimeStamp, SubTime, ActualUser, Action, TableNr, ActualPC };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public DtTraceStepsRow FindByStepID(global::System.Guid StepID)
+            public DtTraceStepsRow FindByID(global::System.Guid ID)
             {
-                return (DtTraceStepsRow)this.Rows.Find(new object[] { StepID });
+                return (DtTraceStepsRow)this.Rows.Find(new object[] { ID });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -138,36 +138,36 @@ namespace ValsaRa
 
             internal void InitVars()
             {
-                this.columnStepID = base.Columns["StepID"];
-                this.columnStepTime = base.Columns["StepTime"];
-                this.columnStepNr = base.Columns["StepNr"];
-                this.columnUserID = base.Columns["UserID"];
+                this.columnID = base.Columns["ID"];
+                this.columnTimeStamp = base.Columns["TimeStamp"];
+                this.columnSubTime = base.Columns["SubTime"];
+                this.columnActualUser = base.Columns["ActualUser"];
                 this.columnAction = base.Columns["Action"];
                 this.columnTableNr = base.Columns["TableNr"];
-                this.columnComputer = base.Columns["Computer"];
+                this.columnActualPC = base.Columns["ActualPC"];
             }
 
             private void InitClass()
             {
-                this.columnStepID = new global::System.Data.DataColumn("StepID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStepID);
-                this.columnStepTime = new global::System.Data.DataColumn("StepTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStepTime);
-                this.columnStepNr = new global::System.Data.DataColumn("StepNr", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStepNr);
-                this.columnUserID = new global::System.Data.DataColumn("UserID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnUserID);
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnTimeStamp = new global::System.Data.DataColumn("TimeStamp", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimeStamp);
+                this.columnSubTime = new global::System.Data.DataColumn("SubTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSubTime);
+                this.columnActualUser = new global::System.Data.DataColumn("ActualUser", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnActualUser);
                 this.columnAction = new global::System.Data.DataColumn("Action", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAction);
                 this.columnTableNr = new global::System.Data.DataColumn("TableNr", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTableNr);
-                this.columnComputer = new global::System.Data.DataColumn("Computer", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnComputer);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnStepID }, true));
-                this.columnStepID.AllowDBNull = false;
-                this.columnStepTime.AllowDBNull = false;
-                this.columnStepNr.AllowDBNull = false;
-                this.columnUserID.AllowDBNull = false;
+                this.columnActualPC = new global::System.Data.DataColumn("ActualPC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnActualPC);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnTimeStamp.AllowDBNull = false;
+                this.columnSubTime.AllowDBNull = false;
+                this.columnActualUser.AllowDBNull = false;
                 this.columnAction.AllowDBNull = false;
                 this.columnTableNr.AllowDBNull = false;
             }
@@ -242,28 +242,28 @@ namespace ValsaRa
                 this.tableDtTraceSteps = (DtTraceStepsDataTable)this.Table;
             }
 
-            public global::System.Guid StepID
+            public global::System.Guid ID
             {
-                get { return (global::System.Guid)this[this.tableDtTraceSteps.StepIDColumn]; }
-                set { this[this.tableDtTraceSteps.StepIDColumn] = value; }
+                get { return (global::System.Guid)this[this.tableDtTraceSteps.IDColumn]; }
+                set { this[this.tableDtTraceSteps.IDColumn] = value; }
             }
 
-            public global::System.DateTime StepTime
+            public global::System.DateTime TimeStamp
             {
-                get { return (global::System.DateTime)this[this.tableDtTraceSteps.StepTimeColumn]; }
-                set { this[this.tableDtTraceSteps.StepTimeColumn] = value; }
+                get { return (global::System.DateTime)this[this.tableDtTraceSteps.TimeStampColumn]; }
+                set { this[this.tableDtTraceSteps.TimeStampColumn] = value; }
             }
 
-            public int StepNr
+            public int SubTime
             {
-                get { return (int)this[this.tableDtTraceSteps.StepNrColumn]; }
-                set { this[this.tableDtTraceSteps.StepNrColumn] = value; }
+                get { return (int)this[this.tableDtTraceSteps.SubTimeColumn]; }
+                set { this[this.tableDtTraceSteps.SubTimeColumn] = value; }
             }
 
-            public global::System.Guid UserID
+            public global::System.Guid ActualUser
             {
-                get { return (global::System.Guid)this[this.tableDtTraceSteps.UserIDColumn]; }
-                set { this[this.tableDtTraceSteps.UserIDColumn] = value; }
+                get { return (global::System.Guid)this[this.tableDtTraceSteps.ActualUserColumn]; }
+                set { this[this.tableDtTraceSteps.ActualUserColumn] = value; }
             }
 
             public short Action
@@ -278,41 +278,41 @@ namespace ValsaRa
                 set { this[this.tableDtTraceSteps.TableNrColumn] = value; }
             }
 
-            public string Computer
+            public string ActualPC
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableDtTraceSteps.ComputerColumn];
+                        return (string)this[this.tableDtTraceSteps.ActualPCColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
-                        throw new global::System.Data.StrongTypingException("The value for column 'Computer' in table 'DtTraceSteps' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column 'ActualPC' in table 'DtTraceSteps' is DBNull.", e);
                     }
                 }
-                set { this[this.tableDtTraceSteps.ComputerColumn] = value; }
+                set { this[this.tableDtTraceSteps.ActualPCColumn] = value; }
             }
 
-            public bool IsComputerNull()
+            public bool IsActualPCNull()
             {
-                return this.IsNull(this.tableDtTraceSteps.ComputerColumn);
+                return this.IsNull(this.tableDtTraceSteps.ActualPCColumn);
             }
 
-            public void SetComputerNull()
+            public void SetActualPCNull()
             {
-                this[this.tableDtTraceSteps.ComputerColumn] = global::System.Convert.DBNull;
+                this[this.tableDtTraceSteps.ActualPCColumn] = global::System.Convert.DBNull;
             }
         }
 
         /// <summary>The table DtTraceLog.</summary>
         public partial class DtTraceLogDataTable : global::System.Data.TypedTableBase<DtTraceLogRow>
         {
-            private global::System.Data.DataColumn columnStepID;
-            private global::System.Data.DataColumn columnTraceID;
-            private global::System.Data.DataColumn columnElementID;
-            private global::System.Data.DataColumn columnElement2;
-            private global::System.Data.DataColumn columnElement3;
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnStep;
+            private global::System.Data.DataColumn columnRowID;
+            private global::System.Data.DataColumn columnRowID2;
+            private global::System.Data.DataColumn columnRowID3;
             private global::System.Data.DataColumn columnColumnNr;
             private global::System.Data.DataColumn columnColumnName;
             private global::System.Data.DataColumn columnOldValue;
@@ -328,15 +328,15 @@ namespace ValsaRa
                 this.EndInit();
             }
 
-            public global::System.Data.DataColumn StepIDColumn => this.columnStepID;
+            public global::System.Data.DataColumn IDColumn => this.columnID;
 
-            public global::System.Data.DataColumn TraceIDColumn => this.columnTraceID;
+            public global::System.Data.DataColumn StepColumn => this.columnStep;
 
-            public global::System.Data.DataColumn ElementIDColumn => this.columnElementID;
+            public global::System.Data.DataColumn RowIDColumn => this.columnRowID;
 
-            public global::System.Data.DataColumn Element2Column => this.columnElement2;
+            public global::System.Data.DataColumn RowID2Column => this.columnRowID2;
 
-            public global::System.Data.DataColumn Element3Column => this.columnElement3;
+            public global::System.Data.DataColumn RowID3Column => this.columnRowID3;
 
             public global::System.Data.DataColumn ColumnNrColumn => this.columnColumnNr;
 
@@ -368,17 +368,17 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DtTraceLogRow AddDtTraceLogRow(global::System.Guid StepID, int TraceID, global::System.Guid ElementID, global::System.Guid Element2, global::System.Guid Element3, int ColumnNr, string ColumnName, object OldValue, object NewValue, bool Hidden, bool Confidential)
+            public DtTraceLogRow AddDtTraceLogRow(global::System.Guid ID, int Step, global::System.Guid RowID, global::System.Guid RowID2, global::System.Guid RowID3, int ColumnNr, string ColumnName, object OldValue, object NewValue, bool Hidden, bool Confidential)
             {
                 DtTraceLogRow row = (DtTraceLogRow)this.NewRow();
-                row.ItemArray = new object[] { StepID, TraceID, ElementID, Element2, Element3, ColumnNr, ColumnName, OldValue, NewValue, Hidden, Confidential };
+                row.ItemArray = new object[] { ID, Step, RowID, RowID2, RowID3, ColumnNr, ColumnName, OldValue, NewValue, Hidden, Confidential };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public DtTraceLogRow FindByStepIDTraceID(global::System.Guid StepID, int TraceID)
+            public DtTraceLogRow FindByIDStep(global::System.Guid ID, int Step)
             {
-                return (DtTraceLogRow)this.Rows.Find(new object[] { StepID, TraceID });
+                return (DtTraceLogRow)this.Rows.Find(new object[] { ID, Step });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -395,11 +395,11 @@ namespace ValsaRa
 
             internal void InitVars()
             {
-                this.columnStepID = base.Columns["StepID"];
-                this.columnTraceID = base.Columns["TraceID"];
-                this.columnElementID = base.Columns["ElementID"];
-                this.columnElement2 = base.Columns["Element2"];
-                this.columnElement3 = base.Columns["Element3"];
+                this.columnID = base.Columns["ID"];
+                this.columnStep = base.Columns["Step"];
+                this.columnRowID = base.Columns["RowID"];
+                this.columnRowID2 = base.Columns["RowID2"];
+                this.columnRowID3 = base.Columns["RowID3"];
                 this.columnColumnNr = base.Columns["ColumnNr"];
                 this.columnColumnName = base.Columns["ColumnName"];
                 this.columnOldValue = base.Columns["OldValue"];
@@ -410,16 +410,16 @@ namespace ValsaRa
 
             private void InitClass()
             {
-                this.columnStepID = new global::System.Data.DataColumn("StepID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStepID);
-                this.columnTraceID = new global::System.Data.DataColumn("TraceID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTraceID);
-                this.columnElementID = new global::System.Data.DataColumn("ElementID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnElementID);
-                this.columnElement2 = new global::System.Data.DataColumn("Element2", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnElement2);
-                this.columnElement3 = new global::System.Data.DataColumn("Element3", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnElement3);
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnStep = new global::System.Data.DataColumn("Step", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStep);
+                this.columnRowID = new global::System.Data.DataColumn("RowID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRowID);
+                this.columnRowID2 = new global::System.Data.DataColumn("RowID2", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRowID2);
+                this.columnRowID3 = new global::System.Data.DataColumn("RowID3", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRowID3);
                 this.columnColumnNr = new global::System.Data.DataColumn("ColumnNr", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnColumnNr);
                 this.columnColumnName = new global::System.Data.DataColumn("ColumnName", typeof(string), null, global::System.Data.MappingType.Element);
@@ -432,12 +432,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnHidden);
                 this.columnConfidential = new global::System.Data.DataColumn("Confidential", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnConfidential);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnStepID, this.columnTraceID }, true));
-                this.columnStepID.AllowDBNull = false;
-                this.columnTraceID.AllowDBNull = false;
-                this.columnElementID.AllowDBNull = false;
-                this.columnElement2.AllowDBNull = false;
-                this.columnElement3.AllowDBNull = false;
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID, this.columnStep }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnStep.AllowDBNull = false;
+                this.columnRowID.AllowDBNull = false;
+                this.columnRowID2.AllowDBNull = false;
+                this.columnRowID3.AllowDBNull = false;
                 this.columnColumnNr.AllowDBNull = false;
                 this.columnColumnName.AllowDBNull = false;
                 this.columnHidden.AllowDBNull = false;
@@ -514,34 +514,34 @@ namespace ValsaRa
                 this.tableDtTraceLog = (DtTraceLogDataTable)this.Table;
             }
 
-            public global::System.Guid StepID
+            public global::System.Guid ID
             {
-                get { return (global::System.Guid)this[this.tableDtTraceLog.StepIDColumn]; }
-                set { this[this.tableDtTraceLog.StepIDColumn] = value; }
+                get { return (global::System.Guid)this[this.tableDtTraceLog.IDColumn]; }
+                set { this[this.tableDtTraceLog.IDColumn] = value; }
             }
 
-            public int TraceID
+            public int Step
             {
-                get { return (int)this[this.tableDtTraceLog.TraceIDColumn]; }
-                set { this[this.tableDtTraceLog.TraceIDColumn] = value; }
+                get { return (int)this[this.tableDtTraceLog.StepColumn]; }
+                set { this[this.tableDtTraceLog.StepColumn] = value; }
             }
 
-            public global::System.Guid ElementID
+            public global::System.Guid RowID
             {
-                get { return (global::System.Guid)this[this.tableDtTraceLog.ElementIDColumn]; }
-                set { this[this.tableDtTraceLog.ElementIDColumn] = value; }
+                get { return (global::System.Guid)this[this.tableDtTraceLog.RowIDColumn]; }
+                set { this[this.tableDtTraceLog.RowIDColumn] = value; }
             }
 
-            public global::System.Guid Element2
+            public global::System.Guid RowID2
             {
-                get { return (global::System.Guid)this[this.tableDtTraceLog.Element2Column]; }
-                set { this[this.tableDtTraceLog.Element2Column] = value; }
+                get { return (global::System.Guid)this[this.tableDtTraceLog.RowID2Column]; }
+                set { this[this.tableDtTraceLog.RowID2Column] = value; }
             }
 
-            public global::System.Guid Element3
+            public global::System.Guid RowID3
             {
-                get { return (global::System.Guid)this[this.tableDtTraceLog.Element3Column]; }
-                set { this[this.tableDtTraceLog.Element3Column] = value; }
+                get { return (global::System.Guid)this[this.tableDtTraceLog.RowID3Column]; }
+                set { this[this.tableDtTraceLog.RowID3Column] = value; }
             }
 
             public int ColumnNr

@@ -626,6 +626,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnTransponder2;
             private global::System.Data.DataColumn columnIsBattery;
             private global::System.Data.DataColumn columnIsDeleted;
+            private global::System.Data.DataColumn columnLastname;
 
             public UsersDataTable()
             {
@@ -651,6 +652,8 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn IsDeletedColumn => this.columnIsDeleted;
 
+            public global::System.Data.DataColumn LastnameColumn => this.columnLastname;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -669,10 +672,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public UsersRow AddUsersRow(global::System.Guid UserID, int UserNr, byte UserType, long Transponder, string Transponder1, string Transponder2, bool IsBattery, bool IsDeleted)
+            public UsersRow AddUsersRow(global::System.Guid UserID, int UserNr, byte UserType, long Transponder, string Transponder1, string Transponder2, bool IsBattery, bool IsDeleted, string Lastname)
             {
                 UsersRow row = (UsersRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, UserNr, UserType, Transponder, Transponder1, Transponder2, IsBattery, IsDeleted };
+                row.ItemArray = new object[] { UserID, UserNr, UserType, Transponder, Transponder1, Transponder2, IsBattery, IsDeleted, Lastname };
                 this.Rows.Add(row);
                 return row;
             }
@@ -704,6 +707,7 @@ namespace ValsaRa
                 this.columnTransponder2 = base.Columns["Transponder2"];
                 this.columnIsBattery = base.Columns["IsBattery"];
                 this.columnIsDeleted = base.Columns["IsDeleted"];
+                this.columnLastname = base.Columns["Lastname"];
             }
 
             private void InitClass()
@@ -724,6 +728,8 @@ namespace ValsaRa
                 base.Columns.Add(this.columnIsBattery);
                 this.columnIsDeleted = new global::System.Data.DataColumn("IsDeleted", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsDeleted);
+                this.columnLastname = new global::System.Data.DataColumn("Lastname", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastname);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID }, true));
                 this.columnUserID.AllowDBNull = false;
                 this.columnUserNr.AllowDBNull = false;
@@ -731,6 +737,7 @@ namespace ValsaRa
                 this.columnTransponder.AllowDBNull = false;
                 this.columnIsBattery.AllowDBNull = false;
                 this.columnIsDeleted.AllowDBNull = false;
+                this.columnLastname.AllowDBNull = false;
             }
 
             public UsersRow NewUsersRow()
@@ -869,6 +876,12 @@ namespace ValsaRa
             {
                 get { return (bool)this[this.tableUsers.IsDeletedColumn]; }
                 set { this[this.tableUsers.IsDeletedColumn] = value; }
+            }
+
+            public string Lastname
+            {
+                get { return (string)this[this.tableUsers.LastnameColumn]; }
+                set { this[this.tableUsers.LastnameColumn] = value; }
             }
 
             public bool IsTransponder1Null()

@@ -27,6 +27,11 @@ namespace ValsaRa
         private DxMirrorLockDataTable tableDxMirrorLock;
         private DxMirrorCellsDataTable tableDxMirrorCells;
         private DbModulCellsDataTable tableDbModulCells;
+        private DxMirrorModulSettingsDataTable tableDxMirrorModulSettings;
+        private DxLogTempDataTable tableDxLogTemp;
+        private DxModulRtcHistDataTable tableDxModulRtcHist;
+        private DxUnknownModulesDataTable tableDxUnknownModules;
+        private DxMirrorModularProTableDataTable tableDxMirrorModularProTable;
 
         public DataSetDx()
         {
@@ -107,6 +112,21 @@ namespace ValsaRa
         [global::System.ComponentModel.Browsable(false)]
         public DbModulCellsDataTable DbModulCells => this.tableDbModulCells;
 
+        [global::System.ComponentModel.Browsable(false)]
+        public DxMirrorModulSettingsDataTable DxMirrorModulSettings => this.tableDxMirrorModulSettings;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DxLogTempDataTable DxLogTemp => this.tableDxLogTemp;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DxModulRtcHistDataTable DxModulRtcHist => this.tableDxModulRtcHist;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DxUnknownModulesDataTable DxUnknownModules => this.tableDxUnknownModules;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public DxMirrorModularProTableDataTable DxMirrorModularProTable => this.tableDxMirrorModularProTable;
+
         public override global::System.Data.DataSet Clone()
         {
             DataSetDx cln = (DataSetDx)base.Clone();
@@ -164,6 +184,16 @@ namespace ValsaRa
             if (this.tableDxMirrorCells != null) this.tableDxMirrorCells.InitVars();
             this.tableDbModulCells = (DbModulCellsDataTable)base.Tables["DbModulCells"];
             if (this.tableDbModulCells != null) this.tableDbModulCells.InitVars();
+            this.tableDxMirrorModulSettings = (DxMirrorModulSettingsDataTable)base.Tables["DxMirrorModulSettings"];
+            if (this.tableDxMirrorModulSettings != null) this.tableDxMirrorModulSettings.InitVars();
+            this.tableDxLogTemp = (DxLogTempDataTable)base.Tables["DxLogTemp"];
+            if (this.tableDxLogTemp != null) this.tableDxLogTemp.InitVars();
+            this.tableDxModulRtcHist = (DxModulRtcHistDataTable)base.Tables["DxModulRtcHist"];
+            if (this.tableDxModulRtcHist != null) this.tableDxModulRtcHist.InitVars();
+            this.tableDxUnknownModules = (DxUnknownModulesDataTable)base.Tables["DxUnknownModules"];
+            if (this.tableDxUnknownModules != null) this.tableDxUnknownModules.InitVars();
+            this.tableDxMirrorModularProTable = (DxMirrorModularProTableDataTable)base.Tables["DxMirrorModularProTable"];
+            if (this.tableDxMirrorModularProTable != null) this.tableDxMirrorModularProTable.InitVars();
         }
 
         private void InitClass()
@@ -218,6 +248,16 @@ namespace ValsaRa
             base.Tables.Add(this.tableDxMirrorCells);
             this.tableDbModulCells = new DbModulCellsDataTable();
             base.Tables.Add(this.tableDbModulCells);
+            this.tableDxMirrorModulSettings = new DxMirrorModulSettingsDataTable();
+            base.Tables.Add(this.tableDxMirrorModulSettings);
+            this.tableDxLogTemp = new DxLogTempDataTable();
+            base.Tables.Add(this.tableDxLogTemp);
+            this.tableDxModulRtcHist = new DxModulRtcHistDataTable();
+            base.Tables.Add(this.tableDxModulRtcHist);
+            this.tableDxUnknownModules = new DxUnknownModulesDataTable();
+            base.Tables.Add(this.tableDxUnknownModules);
+            this.tableDxMirrorModularProTable = new DxMirrorModularProTableDataTable();
+            base.Tables.Add(this.tableDxMirrorModularProTable);
         }
 
         /// <summary>The table DxModulesState.</summary>
@@ -12511,6 +12551,15 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnCS3Mikro;
             private global::System.Data.DataColumn columnCS3Value;
             private global::System.Data.DataColumn columnCS3ValueQV;
+            private global::System.Data.DataColumn columnCS3Count;
+            private global::System.Data.DataColumn columnCSDate;
+            private global::System.Data.DataColumn columnLogRelais;
+            private global::System.Data.DataColumn columnCrashMode;
+            private global::System.Data.DataColumn columnBtrAlarmState;
+            private global::System.Data.DataColumn columnEffAlarmState;
+            private global::System.Data.DataColumn columnUvvAlarmState;
+            private global::System.Data.DataColumn columnGarageMode;
+            private global::System.Data.DataColumn columnNonStandardParameters;
 
             public DxLogDataTable()
             {
@@ -12568,6 +12617,24 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn CS3ValueQVColumn => this.columnCS3ValueQV;
 
+            public global::System.Data.DataColumn CS3CountColumn => this.columnCS3Count;
+
+            public global::System.Data.DataColumn CSDateColumn => this.columnCSDate;
+
+            public global::System.Data.DataColumn LogRelaisColumn => this.columnLogRelais;
+
+            public global::System.Data.DataColumn CrashModeColumn => this.columnCrashMode;
+
+            public global::System.Data.DataColumn BtrAlarmStateColumn => this.columnBtrAlarmState;
+
+            public global::System.Data.DataColumn EffAlarmStateColumn => this.columnEffAlarmState;
+
+            public global::System.Data.DataColumn UvvAlarmStateColumn => this.columnUvvAlarmState;
+
+            public global::System.Data.DataColumn GarageModeColumn => this.columnGarageMode;
+
+            public global::System.Data.DataColumn NonStandardParametersColumn => this.columnNonStandardParameters;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -12586,10 +12653,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, byte LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Timestamp, string Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV)
+            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, short LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Timestamp, byte[] Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, byte CS3Count, global::System.DateTime CSDate, bool LogRelais, byte CrashMode, byte BtrAlarmState, byte EffAlarmState, byte UvvAlarmState, bool GarageMode, string NonStandardParameters)
             {
                 DxLogRow row = (DxLogRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV };
+                row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Count, CSDate, LogRelais, CrashMode, BtrAlarmState, EffAlarmState, UvvAlarmState, GarageMode, NonStandardParameters };
                 this.Rows.Add(row);
                 return row;
             }
@@ -12637,6 +12704,15 @@ namespace ValsaRa
                 this.columnCS3Mikro = base.Columns["CS3Mikro"];
                 this.columnCS3Value = base.Columns["CS3Value"];
                 this.columnCS3ValueQV = base.Columns["CS3ValueQV"];
+                this.columnCS3Count = base.Columns["CS3Count"];
+                this.columnCSDate = base.Columns["CSDate"];
+                this.columnLogRelais = base.Columns["LogRelais"];
+                this.columnCrashMode = base.Columns["CrashMode"];
+                this.columnBtrAlarmState = base.Columns["BtrAlarmState"];
+                this.columnEffAlarmState = base.Columns["EffAlarmState"];
+                this.columnUvvAlarmState = base.Columns["UvvAlarmState"];
+                this.columnGarageMode = base.Columns["GarageMode"];
+                this.columnNonStandardParameters = base.Columns["NonStandardParameters"];
             }
 
             private void InitClass()
@@ -12651,7 +12727,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnLogNr);
                 this.columnOrderID = new global::System.Data.DataColumn("OrderID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOrderID);
-                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogAction);
                 this.columnLogSubAction = new global::System.Data.DataColumn("LogSubAction", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogSubAction);
@@ -12679,7 +12755,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnComment2);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
-                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPosition);
                 this.columnCS3Sensor = new global::System.Data.DataColumn("CS3Sensor", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS3Sensor);
@@ -12689,6 +12765,24 @@ namespace ValsaRa
                 base.Columns.Add(this.columnCS3Value);
                 this.columnCS3ValueQV = new global::System.Data.DataColumn("CS3ValueQV", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS3ValueQV);
+                this.columnCS3Count = new global::System.Data.DataColumn("CS3Count", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS3Count);
+                this.columnCSDate = new global::System.Data.DataColumn("CSDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCSDate);
+                this.columnLogRelais = new global::System.Data.DataColumn("LogRelais", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLogRelais);
+                this.columnCrashMode = new global::System.Data.DataColumn("CrashMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashMode);
+                this.columnBtrAlarmState = new global::System.Data.DataColumn("BtrAlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtrAlarmState);
+                this.columnEffAlarmState = new global::System.Data.DataColumn("EffAlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEffAlarmState);
+                this.columnUvvAlarmState = new global::System.Data.DataColumn("UvvAlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUvvAlarmState);
+                this.columnGarageMode = new global::System.Data.DataColumn("GarageMode", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGarageMode);
+                this.columnNonStandardParameters = new global::System.Data.DataColumn("NonStandardParameters", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNonStandardParameters);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnMemPos, this.columnLogTime }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnMemPos.AllowDBNull = false;
@@ -12811,9 +12905,9 @@ namespace ValsaRa
                 set { this[this.tableDxLog.OrderIDColumn] = value; }
             }
 
-            public byte LogAction
+            public short LogAction
             {
-                get { return (byte)this[this.tableDxLog.LogActionColumn]; }
+                get { return (short)this[this.tableDxLog.LogActionColumn]; }
                 set { this[this.tableDxLog.LogActionColumn] = value; }
             }
 
@@ -12985,13 +13079,13 @@ namespace ValsaRa
                 set { this[this.tableDxLog.TimestampColumn] = value; }
             }
 
-            public string Position
+            public byte[] Position
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableDxLog.PositionColumn];
+                        return (byte[])this[this.tableDxLog.PositionColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -13063,6 +13157,150 @@ namespace ValsaRa
                     }
                 }
                 set { this[this.tableDxLog.CS3ValueQVColumn] = value; }
+            }
+
+            public byte CS3Count
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.CS3CountColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS3Count' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CS3CountColumn] = value; }
+            }
+
+            public global::System.DateTime CSDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxLog.CSDateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CSDate' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CSDateColumn] = value; }
+            }
+
+            public bool LogRelais
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxLog.LogRelaisColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LogRelais' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.LogRelaisColumn] = value; }
+            }
+
+            public byte CrashMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.CrashModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CrashMode' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CrashModeColumn] = value; }
+            }
+
+            public byte BtrAlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.BtrAlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'BtrAlarmState' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.BtrAlarmStateColumn] = value; }
+            }
+
+            public byte EffAlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.EffAlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EffAlarmState' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.EffAlarmStateColumn] = value; }
+            }
+
+            public byte UvvAlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.UvvAlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UvvAlarmState' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.UvvAlarmStateColumn] = value; }
+            }
+
+            public bool GarageMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxLog.GarageModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GarageMode' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.GarageModeColumn] = value; }
+            }
+
+            public string NonStandardParameters
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLog.NonStandardParametersColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'NonStandardParameters' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.NonStandardParametersColumn] = value; }
             }
 
             public bool IsOrderIDNull()
@@ -13214,6 +13452,96 @@ namespace ValsaRa
             {
                 this[this.tableDxLog.CS3ValueQVColumn] = global::System.Convert.DBNull;
             }
+
+            public bool IsCS3CountNull()
+            {
+                return this.IsNull(this.tableDxLog.CS3CountColumn);
+            }
+
+            public void SetCS3CountNull()
+            {
+                this[this.tableDxLog.CS3CountColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCSDateNull()
+            {
+                return this.IsNull(this.tableDxLog.CSDateColumn);
+            }
+
+            public void SetCSDateNull()
+            {
+                this[this.tableDxLog.CSDateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLogRelaisNull()
+            {
+                return this.IsNull(this.tableDxLog.LogRelaisColumn);
+            }
+
+            public void SetLogRelaisNull()
+            {
+                this[this.tableDxLog.LogRelaisColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCrashModeNull()
+            {
+                return this.IsNull(this.tableDxLog.CrashModeColumn);
+            }
+
+            public void SetCrashModeNull()
+            {
+                this[this.tableDxLog.CrashModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtrAlarmStateNull()
+            {
+                return this.IsNull(this.tableDxLog.BtrAlarmStateColumn);
+            }
+
+            public void SetBtrAlarmStateNull()
+            {
+                this[this.tableDxLog.BtrAlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEffAlarmStateNull()
+            {
+                return this.IsNull(this.tableDxLog.EffAlarmStateColumn);
+            }
+
+            public void SetEffAlarmStateNull()
+            {
+                this[this.tableDxLog.EffAlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUvvAlarmStateNull()
+            {
+                return this.IsNull(this.tableDxLog.UvvAlarmStateColumn);
+            }
+
+            public void SetUvvAlarmStateNull()
+            {
+                this[this.tableDxLog.UvvAlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGarageModeNull()
+            {
+                return this.IsNull(this.tableDxLog.GarageModeColumn);
+            }
+
+            public void SetGarageModeNull()
+            {
+                this[this.tableDxLog.GarageModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsNonStandardParametersNull()
+            {
+                return this.IsNull(this.tableDxLog.NonStandardParametersColumn);
+            }
+
+            public void SetNonStandardParametersNull()
+            {
+                this[this.tableDxLog.NonStandardParametersColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>The table DxLogLite.</summary>
@@ -13270,7 +13598,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxLogLiteRow AddDxLogLiteRow(global::System.Guid ModulID, global::System.DateTime LogTime, byte LogAction, bool LastConsistent, byte GarageMode, byte BtrAlarmState, byte EffAlarmState, byte UvvAlarmState)
+            public DxLogLiteRow AddDxLogLiteRow(global::System.Guid ModulID, global::System.DateTime LogTime, short LogAction, bool LastConsistent, byte GarageMode, byte BtrAlarmState, byte EffAlarmState, byte UvvAlarmState)
             {
                 DxLogLiteRow row = (DxLogLiteRow)this.NewRow();
                 row.ItemArray = new object[] { ModulID, LogTime, LogAction, LastConsistent, GarageMode, BtrAlarmState, EffAlarmState, UvvAlarmState };
@@ -13313,7 +13641,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnModulID);
                 this.columnLogTime = new global::System.Data.DataColumn("LogTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogTime);
-                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogAction);
                 this.columnLastConsistent = new global::System.Data.DataColumn("LastConsistent", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLastConsistent);
@@ -13414,9 +13742,9 @@ namespace ValsaRa
                 set { this[this.tableDxLogLite.LogTimeColumn] = value; }
             }
 
-            public byte LogAction
+            public short LogAction
             {
-                get { return (byte)this[this.tableDxLogLite.LogActionColumn]; }
+                get { return (short)this[this.tableDxLogLite.LogActionColumn]; }
                 set { this[this.tableDxLogLite.LogActionColumn] = value; }
             }
 
@@ -14047,6 +14375,18 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnRuntimeCounter;
             private global::System.Data.DataColumn columnEffectiveCounter;
             private global::System.Data.DataColumn columnOrderID;
+            private global::System.Data.DataColumn columnRelRuntime;
+            private global::System.Data.DataColumn columnRelEffective;
+            private global::System.Data.DataColumn columnBtr1;
+            private global::System.Data.DataColumn columnEff1;
+            private global::System.Data.DataColumn columnBtr2;
+            private global::System.Data.DataColumn columnEff2;
+            private global::System.Data.DataColumn columnBtr3;
+            private global::System.Data.DataColumn columnEff3;
+            private global::System.Data.DataColumn columnBtr4;
+            private global::System.Data.DataColumn columnEff4;
+            private global::System.Data.DataColumn columnBtr5;
+            private global::System.Data.DataColumn columnEff5;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DxBtrDataTable()
@@ -14069,6 +14409,30 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn OrderIDColumn => this.columnOrderID;
 
+            public global::System.Data.DataColumn RelRuntimeColumn => this.columnRelRuntime;
+
+            public global::System.Data.DataColumn RelEffectiveColumn => this.columnRelEffective;
+
+            public global::System.Data.DataColumn Btr1Column => this.columnBtr1;
+
+            public global::System.Data.DataColumn Eff1Column => this.columnEff1;
+
+            public global::System.Data.DataColumn Btr2Column => this.columnBtr2;
+
+            public global::System.Data.DataColumn Eff2Column => this.columnEff2;
+
+            public global::System.Data.DataColumn Btr3Column => this.columnBtr3;
+
+            public global::System.Data.DataColumn Eff3Column => this.columnEff3;
+
+            public global::System.Data.DataColumn Btr4Column => this.columnBtr4;
+
+            public global::System.Data.DataColumn Eff4Column => this.columnEff4;
+
+            public global::System.Data.DataColumn Btr5Column => this.columnBtr5;
+
+            public global::System.Data.DataColumn Eff5Column => this.columnEff5;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -14089,10 +14453,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxBtrRow AddDxBtrRow(global::System.Guid ModulID, global::System.DateTime BtrTime, byte Type, long RuntimeCounter, long EffectiveCounter, int OrderID, byte[] Timestamp)
+            public DxBtrRow AddDxBtrRow(global::System.Guid ModulID, global::System.DateTime BtrTime, byte Type, long RuntimeCounter, long EffectiveCounter, int OrderID, long RelRuntime, long RelEffective, long Btr1, long Eff1, long Btr2, long Eff2, long Btr3, long Eff3, long Btr4, long Eff4, long Btr5, long Eff5, byte[] Timestamp)
             {
                 DxBtrRow row = (DxBtrRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, BtrTime, Type, RuntimeCounter, EffectiveCounter, OrderID, Timestamp };
+                row.ItemArray = new object[] { ModulID, BtrTime, Type, RuntimeCounter, EffectiveCounter, OrderID, RelRuntime, RelEffective, Btr1, Eff1, Btr2, Eff2, Btr3, Eff3, Btr4, Eff4, Btr5, Eff5, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -14122,6 +14486,18 @@ namespace ValsaRa
                 this.columnRuntimeCounter = base.Columns["RuntimeCounter"];
                 this.columnEffectiveCounter = base.Columns["EffectiveCounter"];
                 this.columnOrderID = base.Columns["OrderID"];
+                this.columnRelRuntime = base.Columns["RelRuntime"];
+                this.columnRelEffective = base.Columns["RelEffective"];
+                this.columnBtr1 = base.Columns["Btr1"];
+                this.columnEff1 = base.Columns["Eff1"];
+                this.columnBtr2 = base.Columns["Btr2"];
+                this.columnEff2 = base.Columns["Eff2"];
+                this.columnBtr3 = base.Columns["Btr3"];
+                this.columnEff3 = base.Columns["Eff3"];
+                this.columnBtr4 = base.Columns["Btr4"];
+                this.columnEff4 = base.Columns["Eff4"];
+                this.columnBtr5 = base.Columns["Btr5"];
+                this.columnEff5 = base.Columns["Eff5"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -14139,6 +14515,30 @@ namespace ValsaRa
                 base.Columns.Add(this.columnEffectiveCounter);
                 this.columnOrderID = new global::System.Data.DataColumn("OrderID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOrderID);
+                this.columnRelRuntime = new global::System.Data.DataColumn("RelRuntime", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelRuntime);
+                this.columnRelEffective = new global::System.Data.DataColumn("RelEffective", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelEffective);
+                this.columnBtr1 = new global::System.Data.DataColumn("Btr1", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr1);
+                this.columnEff1 = new global::System.Data.DataColumn("Eff1", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff1);
+                this.columnBtr2 = new global::System.Data.DataColumn("Btr2", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr2);
+                this.columnEff2 = new global::System.Data.DataColumn("Eff2", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff2);
+                this.columnBtr3 = new global::System.Data.DataColumn("Btr3", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr3);
+                this.columnEff3 = new global::System.Data.DataColumn("Eff3", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff3);
+                this.columnBtr4 = new global::System.Data.DataColumn("Btr4", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr4);
+                this.columnEff4 = new global::System.Data.DataColumn("Eff4", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff4);
+                this.columnBtr5 = new global::System.Data.DataColumn("Btr5", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr5);
+                this.columnEff5 = new global::System.Data.DataColumn("Eff5", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff5);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnBtrTime, this.columnType }, true));
@@ -14265,6 +14665,198 @@ namespace ValsaRa
                 set { this[this.tableDxBtr.OrderIDColumn] = value; }
             }
 
+            public long RelRuntime
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.RelRuntimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'RelRuntime' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.RelRuntimeColumn] = value; }
+            }
+
+            public long RelEffective
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.RelEffectiveColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'RelEffective' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.RelEffectiveColumn] = value; }
+            }
+
+            public long Btr1
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Btr1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr1' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Btr1Column] = value; }
+            }
+
+            public long Eff1
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Eff1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff1' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Eff1Column] = value; }
+            }
+
+            public long Btr2
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Btr2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr2' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Btr2Column] = value; }
+            }
+
+            public long Eff2
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Eff2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff2' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Eff2Column] = value; }
+            }
+
+            public long Btr3
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Btr3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr3' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Btr3Column] = value; }
+            }
+
+            public long Eff3
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Eff3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff3' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Eff3Column] = value; }
+            }
+
+            public long Btr4
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Btr4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr4' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Btr4Column] = value; }
+            }
+
+            public long Eff4
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Eff4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff4' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Eff4Column] = value; }
+            }
+
+            public long Btr5
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Btr5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr5' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Btr5Column] = value; }
+            }
+
+            public long Eff5
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxBtr.Eff5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff5' in table 'DxBtr' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxBtr.Eff5Column] = value; }
+            }
+
             public byte[] Timestamp
             {
                 get
@@ -14289,6 +14881,126 @@ namespace ValsaRa
             public void SetOrderIDNull()
             {
                 this[this.tableDxBtr.OrderIDColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsRelRuntimeNull()
+            {
+                return this.IsNull(this.tableDxBtr.RelRuntimeColumn);
+            }
+
+            public void SetRelRuntimeNull()
+            {
+                this[this.tableDxBtr.RelRuntimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsRelEffectiveNull()
+            {
+                return this.IsNull(this.tableDxBtr.RelEffectiveColumn);
+            }
+
+            public void SetRelEffectiveNull()
+            {
+                this[this.tableDxBtr.RelEffectiveColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr1Null()
+            {
+                return this.IsNull(this.tableDxBtr.Btr1Column);
+            }
+
+            public void SetBtr1Null()
+            {
+                this[this.tableDxBtr.Btr1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff1Null()
+            {
+                return this.IsNull(this.tableDxBtr.Eff1Column);
+            }
+
+            public void SetEff1Null()
+            {
+                this[this.tableDxBtr.Eff1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr2Null()
+            {
+                return this.IsNull(this.tableDxBtr.Btr2Column);
+            }
+
+            public void SetBtr2Null()
+            {
+                this[this.tableDxBtr.Btr2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff2Null()
+            {
+                return this.IsNull(this.tableDxBtr.Eff2Column);
+            }
+
+            public void SetEff2Null()
+            {
+                this[this.tableDxBtr.Eff2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr3Null()
+            {
+                return this.IsNull(this.tableDxBtr.Btr3Column);
+            }
+
+            public void SetBtr3Null()
+            {
+                this[this.tableDxBtr.Btr3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff3Null()
+            {
+                return this.IsNull(this.tableDxBtr.Eff3Column);
+            }
+
+            public void SetEff3Null()
+            {
+                this[this.tableDxBtr.Eff3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr4Null()
+            {
+                return this.IsNull(this.tableDxBtr.Btr4Column);
+            }
+
+            public void SetBtr4Null()
+            {
+                this[this.tableDxBtr.Btr4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff4Null()
+            {
+                return this.IsNull(this.tableDxBtr.Eff4Column);
+            }
+
+            public void SetEff4Null()
+            {
+                this[this.tableDxBtr.Eff4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr5Null()
+            {
+                return this.IsNull(this.tableDxBtr.Btr5Column);
+            }
+
+            public void SetBtr5Null()
+            {
+                this[this.tableDxBtr.Btr5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff5Null()
+            {
+                return this.IsNull(this.tableDxBtr.Eff5Column);
+            }
+
+            public void SetEff5Null()
+            {
+                this[this.tableDxBtr.Eff5Column] = global::System.Convert.DBNull;
             }
 
             public bool IsTimestampNull()
@@ -14934,6 +15646,16 @@ namespace ValsaRa
         public partial class DxUsersStateDataTable : global::System.Data.TypedTableBase<DxUsersStateRow>
         {
             private global::System.Data.DataColumn columnUserID;
+            private global::System.Data.DataColumn columnExpiration1AlarmState;
+            private global::System.Data.DataColumn columnExpiration1AlarmTime;
+            private global::System.Data.DataColumn columnExpiration2AlarmState;
+            private global::System.Data.DataColumn columnExpiration2AlarmTime;
+            private global::System.Data.DataColumn columnExpiration3AlarmState;
+            private global::System.Data.DataColumn columnExpiration3AlarmTime;
+            private global::System.Data.DataColumn columnExpiration4AlarmState;
+            private global::System.Data.DataColumn columnExpiration4AlarmTime;
+            private global::System.Data.DataColumn columnExpiration5AlarmState;
+            private global::System.Data.DataColumn columnExpiration5AlarmTime;
 
             public DxUsersStateDataTable()
             {
@@ -14944,6 +15666,26 @@ namespace ValsaRa
             }
 
             public global::System.Data.DataColumn UserIDColumn => this.columnUserID;
+
+            public global::System.Data.DataColumn Expiration1AlarmStateColumn => this.columnExpiration1AlarmState;
+
+            public global::System.Data.DataColumn Expiration1AlarmTimeColumn => this.columnExpiration1AlarmTime;
+
+            public global::System.Data.DataColumn Expiration2AlarmStateColumn => this.columnExpiration2AlarmState;
+
+            public global::System.Data.DataColumn Expiration2AlarmTimeColumn => this.columnExpiration2AlarmTime;
+
+            public global::System.Data.DataColumn Expiration3AlarmStateColumn => this.columnExpiration3AlarmState;
+
+            public global::System.Data.DataColumn Expiration3AlarmTimeColumn => this.columnExpiration3AlarmTime;
+
+            public global::System.Data.DataColumn Expiration4AlarmStateColumn => this.columnExpiration4AlarmState;
+
+            public global::System.Data.DataColumn Expiration4AlarmTimeColumn => this.columnExpiration4AlarmTime;
+
+            public global::System.Data.DataColumn Expiration5AlarmStateColumn => this.columnExpiration5AlarmState;
+
+            public global::System.Data.DataColumn Expiration5AlarmTimeColumn => this.columnExpiration5AlarmTime;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -14963,10 +15705,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxUsersStateRow AddDxUsersStateRow(global::System.Guid UserID)
+            public DxUsersStateRow AddDxUsersStateRow(global::System.Guid UserID, byte Expiration1AlarmState, global::System.DateTime Expiration1AlarmTime, byte Expiration2AlarmState, global::System.DateTime Expiration2AlarmTime, byte Expiration3AlarmState, global::System.DateTime Expiration3AlarmTime, byte Expiration4AlarmState, global::System.DateTime Expiration4AlarmTime, byte Expiration5AlarmState, global::System.DateTime Expiration5AlarmTime)
             {
                 DxUsersStateRow row = (DxUsersStateRow)this.NewRow();
-                row.ItemArray = new object[] { UserID };
+                row.ItemArray = new object[] { UserID, Expiration1AlarmState, Expiration1AlarmTime, Expiration2AlarmState, Expiration2AlarmTime, Expiration3AlarmState, Expiration3AlarmTime, Expiration4AlarmState, Expiration4AlarmTime, Expiration5AlarmState, Expiration5AlarmTime };
                 this.Rows.Add(row);
                 return row;
             }
@@ -14991,14 +15733,49 @@ namespace ValsaRa
             internal void InitVars()
             {
                 this.columnUserID = base.Columns["UserID"];
+                this.columnExpiration1AlarmState = base.Columns["Expiration1AlarmState"];
+                this.columnExpiration1AlarmTime = base.Columns["Expiration1AlarmTime"];
+                this.columnExpiration2AlarmState = base.Columns["Expiration2AlarmState"];
+                this.columnExpiration2AlarmTime = base.Columns["Expiration2AlarmTime"];
+                this.columnExpiration3AlarmState = base.Columns["Expiration3AlarmState"];
+                this.columnExpiration3AlarmTime = base.Columns["Expiration3AlarmTime"];
+                this.columnExpiration4AlarmState = base.Columns["Expiration4AlarmState"];
+                this.columnExpiration4AlarmTime = base.Columns["Expiration4AlarmTime"];
+                this.columnExpiration5AlarmState = base.Columns["Expiration5AlarmState"];
+                this.columnExpiration5AlarmTime = base.Columns["Expiration5AlarmTime"];
             }
 
             private void InitClass()
             {
                 this.columnUserID = new global::System.Data.DataColumn("UserID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUserID);
+                this.columnExpiration1AlarmState = new global::System.Data.DataColumn("Expiration1AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration1AlarmState);
+                this.columnExpiration1AlarmTime = new global::System.Data.DataColumn("Expiration1AlarmTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration1AlarmTime);
+                this.columnExpiration2AlarmState = new global::System.Data.DataColumn("Expiration2AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration2AlarmState);
+                this.columnExpiration2AlarmTime = new global::System.Data.DataColumn("Expiration2AlarmTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration2AlarmTime);
+                this.columnExpiration3AlarmState = new global::System.Data.DataColumn("Expiration3AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration3AlarmState);
+                this.columnExpiration3AlarmTime = new global::System.Data.DataColumn("Expiration3AlarmTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration3AlarmTime);
+                this.columnExpiration4AlarmState = new global::System.Data.DataColumn("Expiration4AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration4AlarmState);
+                this.columnExpiration4AlarmTime = new global::System.Data.DataColumn("Expiration4AlarmTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration4AlarmTime);
+                this.columnExpiration5AlarmState = new global::System.Data.DataColumn("Expiration5AlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration5AlarmState);
+                this.columnExpiration5AlarmTime = new global::System.Data.DataColumn("Expiration5AlarmTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExpiration5AlarmTime);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID }, true));
                 this.columnUserID.AllowDBNull = false;
+                this.columnExpiration1AlarmState.AllowDBNull = false;
+                this.columnExpiration2AlarmState.AllowDBNull = false;
+                this.columnExpiration3AlarmState.AllowDBNull = false;
+                this.columnExpiration4AlarmState.AllowDBNull = false;
+                this.columnExpiration5AlarmState.AllowDBNull = false;
             }
 
             public DxUsersStateRow NewDxUsersStateRow()
@@ -15075,6 +15852,166 @@ namespace ValsaRa
             {
                 get { return (global::System.Guid)this[this.tableDxUsersState.UserIDColumn]; }
                 set { this[this.tableDxUsersState.UserIDColumn] = value; }
+            }
+
+            public byte Expiration1AlarmState
+            {
+                get { return (byte)this[this.tableDxUsersState.Expiration1AlarmStateColumn]; }
+                set { this[this.tableDxUsersState.Expiration1AlarmStateColumn] = value; }
+            }
+
+            public global::System.DateTime Expiration1AlarmTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxUsersState.Expiration1AlarmTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Expiration1AlarmTime' in table 'DxUsersState' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUsersState.Expiration1AlarmTimeColumn] = value; }
+            }
+
+            public byte Expiration2AlarmState
+            {
+                get { return (byte)this[this.tableDxUsersState.Expiration2AlarmStateColumn]; }
+                set { this[this.tableDxUsersState.Expiration2AlarmStateColumn] = value; }
+            }
+
+            public global::System.DateTime Expiration2AlarmTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxUsersState.Expiration2AlarmTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Expiration2AlarmTime' in table 'DxUsersState' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUsersState.Expiration2AlarmTimeColumn] = value; }
+            }
+
+            public byte Expiration3AlarmState
+            {
+                get { return (byte)this[this.tableDxUsersState.Expiration3AlarmStateColumn]; }
+                set { this[this.tableDxUsersState.Expiration3AlarmStateColumn] = value; }
+            }
+
+            public global::System.DateTime Expiration3AlarmTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxUsersState.Expiration3AlarmTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Expiration3AlarmTime' in table 'DxUsersState' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUsersState.Expiration3AlarmTimeColumn] = value; }
+            }
+
+            public byte Expiration4AlarmState
+            {
+                get { return (byte)this[this.tableDxUsersState.Expiration4AlarmStateColumn]; }
+                set { this[this.tableDxUsersState.Expiration4AlarmStateColumn] = value; }
+            }
+
+            public global::System.DateTime Expiration4AlarmTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxUsersState.Expiration4AlarmTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Expiration4AlarmTime' in table 'DxUsersState' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUsersState.Expiration4AlarmTimeColumn] = value; }
+            }
+
+            public byte Expiration5AlarmState
+            {
+                get { return (byte)this[this.tableDxUsersState.Expiration5AlarmStateColumn]; }
+                set { this[this.tableDxUsersState.Expiration5AlarmStateColumn] = value; }
+            }
+
+            public global::System.DateTime Expiration5AlarmTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxUsersState.Expiration5AlarmTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Expiration5AlarmTime' in table 'DxUsersState' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUsersState.Expiration5AlarmTimeColumn] = value; }
+            }
+
+            public bool IsExpiration1AlarmTimeNull()
+            {
+                return this.IsNull(this.tableDxUsersState.Expiration1AlarmTimeColumn);
+            }
+
+            public void SetExpiration1AlarmTimeNull()
+            {
+                this[this.tableDxUsersState.Expiration1AlarmTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsExpiration2AlarmTimeNull()
+            {
+                return this.IsNull(this.tableDxUsersState.Expiration2AlarmTimeColumn);
+            }
+
+            public void SetExpiration2AlarmTimeNull()
+            {
+                this[this.tableDxUsersState.Expiration2AlarmTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsExpiration3AlarmTimeNull()
+            {
+                return this.IsNull(this.tableDxUsersState.Expiration3AlarmTimeColumn);
+            }
+
+            public void SetExpiration3AlarmTimeNull()
+            {
+                this[this.tableDxUsersState.Expiration3AlarmTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsExpiration4AlarmTimeNull()
+            {
+                return this.IsNull(this.tableDxUsersState.Expiration4AlarmTimeColumn);
+            }
+
+            public void SetExpiration4AlarmTimeNull()
+            {
+                this[this.tableDxUsersState.Expiration4AlarmTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsExpiration5AlarmTimeNull()
+            {
+                return this.IsNull(this.tableDxUsersState.Expiration5AlarmTimeColumn);
+            }
+
+            public void SetExpiration5AlarmTimeNull()
+            {
+                this[this.tableDxUsersState.Expiration5AlarmTimeColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -17186,6 +18123,4175 @@ namespace ValsaRa
             {
                 get { return (global::System.Guid)this[this.tableDbModulCells.ModulIDColumn]; }
                 set { this[this.tableDbModulCells.ModulIDColumn] = value; }
+            }
+        }
+
+        /// <summary>The table DxMirrorModulSettings.</summary>
+        public partial class DxMirrorModulSettingsDataTable : global::System.Data.TypedTableBase<DxMirrorModulSettingsRow>
+        {
+            private global::System.Data.DataColumn columnModulID;
+            private global::System.Data.DataColumn columnUserCount;
+            private global::System.Data.DataColumn columnLogCount;
+            private global::System.Data.DataColumn columnMasterCount;
+            private global::System.Data.DataColumn columnCriticalUpdateNr;
+            private global::System.Data.DataColumn columnCalcCriticalConfig;
+            private global::System.Data.DataColumn columnPassiveCrash;
+            private global::System.Data.DataColumn columnUseClock;
+            private global::System.Data.DataColumn columnLockWithCrash;
+            private global::System.Data.DataColumn columnLoginWithoutSeat;
+            private global::System.Data.DataColumn columnRelaisMode;
+            private global::System.Data.DataColumn columnRelaisTime;
+            private global::System.Data.DataColumn columnDM_T1;
+            private global::System.Data.DataColumn columnDM_T2;
+            private global::System.Data.DataColumn columnDM_T3;
+            private global::System.Data.DataColumn columnDM_T4;
+            private global::System.Data.DataColumn columnDM_T5;
+            private global::System.Data.DataColumn columnEv1LogMode;
+            private global::System.Data.DataColumn columnEv1HystOn;
+            private global::System.Data.DataColumn columnEv1HystOff;
+            private global::System.Data.DataColumn columnEv2LogMode;
+            private global::System.Data.DataColumn columnEv2HystOn;
+            private global::System.Data.DataColumn columnEv2HystOff;
+            private global::System.Data.DataColumn columnR2ActiveFlash;
+            private global::System.Data.DataColumn columnR2ActiveRelais;
+            private global::System.Data.DataColumn columnR2PassiveFlash;
+            private global::System.Data.DataColumn columnR2PassiveRelais;
+            private global::System.Data.DataColumn columnUseBatteryLog;
+            private global::System.Data.DataColumn columnUseBatteryRelease;
+            private global::System.Data.DataColumn columnSmartLockV2Cfg;
+            private global::System.Data.DataColumn columnCrashCV1;
+            private global::System.Data.DataColumn columnCrashCV2;
+            private global::System.Data.DataColumn columnCrashCV3;
+            private global::System.Data.DataColumn columnDM_T7;
+            private global::System.Data.DataColumn columnDM_T8;
+            private global::System.Data.DataColumn columnDM_T9;
+            private global::System.Data.DataColumn columnUseSleepMode;
+            private global::System.Data.DataColumn columnGPSTick;
+            private global::System.Data.DataColumn columnHeartbeat;
+            private global::System.Data.DataColumn columnVDIMode;
+            private global::System.Data.DataColumn columnVDISeat;
+            private global::System.Data.DataColumn columnBattery1;
+            private global::System.Data.DataColumn columnBattery2;
+            private global::System.Data.DataColumn columnBattery3;
+            private global::System.Data.DataColumn columnLoadSensor;
+            private global::System.Data.DataColumn columnLoadSensorThreshold;
+            private global::System.Data.DataColumn columnEventD5;
+            private global::System.Data.DataColumn columnMEK_KonfigByte1;
+            private global::System.Data.DataColumn columnEvUsedLogMode;
+            private global::System.Data.DataColumn columnDM_T6;
+            private global::System.Data.DataColumn columnConfigUpdateNr;
+            private global::System.Data.DataColumn columnCalcConfig;
+            private global::System.Data.DataColumn columnCS_SetText;
+            private global::System.Data.DataColumn columnCS_Para1;
+            private global::System.Data.DataColumn columnCS_Para2;
+            private global::System.Data.DataColumn columnConfigCsUpdateNr;
+            private global::System.Data.DataColumn columnCalcConfigCs;
+            private global::System.Data.DataColumn columnDepartureControl;
+            private global::System.Data.DataColumn columnDepartureControlUpdateNr;
+            private global::System.Data.DataColumn columnCalcDepartureControl;
+            private global::System.Data.DataColumn columnGsmPhoneHome;
+            private global::System.Data.DataColumn columnGsmPermissions;
+            private global::System.Data.DataColumn columnGsmCallHome;
+            private global::System.Data.DataColumn columnGsmSmsHome;
+            private global::System.Data.DataColumn columnGsmUpdateNr;
+            private global::System.Data.DataColumn columnCalcGsmConfig;
+            private global::System.Data.DataColumn columnUvvWarning;
+            private global::System.Data.DataColumn columnUvvAlarm;
+            private global::System.Data.DataColumn columnUvvOverdue;
+            private global::System.Data.DataColumn columnBtrWarning;
+            private global::System.Data.DataColumn columnBtrAlarm;
+            private global::System.Data.DataColumn columnBtrOverdue;
+            private global::System.Data.DataColumn columnEffWarning;
+            private global::System.Data.DataColumn columnEffAlarm;
+            private global::System.Data.DataColumn columnEffOverdue;
+            private global::System.Data.DataColumn columnAlarmUpdateNr;
+            private global::System.Data.DataColumn columnCalcConfigAlarm;
+
+            public DxMirrorModulSettingsDataTable()
+            {
+                this.TableName = "DxMirrorModulSettings";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            public global::System.Data.DataColumn UserCountColumn => this.columnUserCount;
+
+            public global::System.Data.DataColumn LogCountColumn => this.columnLogCount;
+
+            public global::System.Data.DataColumn MasterCountColumn => this.columnMasterCount;
+
+            public global::System.Data.DataColumn CriticalUpdateNrColumn => this.columnCriticalUpdateNr;
+
+            public global::System.Data.DataColumn CalcCriticalConfigColumn => this.columnCalcCriticalConfig;
+
+            public global::System.Data.DataColumn PassiveCrashColumn => this.columnPassiveCrash;
+
+            public global::System.Data.DataColumn UseClockColumn => this.columnUseClock;
+
+            public global::System.Data.DataColumn LockWithCrashColumn => this.columnLockWithCrash;
+
+            public global::System.Data.DataColumn LoginWithoutSeatColumn => this.columnLoginWithoutSeat;
+
+            public global::System.Data.DataColumn RelaisModeColumn => this.columnRelaisMode;
+
+            public global::System.Data.DataColumn RelaisTimeColumn => this.columnRelaisTime;
+
+            public global::System.Data.DataColumn DM_T1Column => this.columnDM_T1;
+
+            public global::System.Data.DataColumn DM_T2Column => this.columnDM_T2;
+
+            public global::System.Data.DataColumn DM_T3Column => this.columnDM_T3;
+
+            public global::System.Data.DataColumn DM_T4Column => this.columnDM_T4;
+
+            public global::System.Data.DataColumn DM_T5Column => this.columnDM_T5;
+
+            public global::System.Data.DataColumn Ev1LogModeColumn => this.columnEv1LogMode;
+
+            public global::System.Data.DataColumn Ev1HystOnColumn => this.columnEv1HystOn;
+
+            public global::System.Data.DataColumn Ev1HystOffColumn => this.columnEv1HystOff;
+
+            public global::System.Data.DataColumn Ev2LogModeColumn => this.columnEv2LogMode;
+
+            public global::System.Data.DataColumn Ev2HystOnColumn => this.columnEv2HystOn;
+
+            public global::System.Data.DataColumn Ev2HystOffColumn => this.columnEv2HystOff;
+
+            public global::System.Data.DataColumn R2ActiveFlashColumn => this.columnR2ActiveFlash;
+
+            public global::System.Data.DataColumn R2ActiveRelaisColumn => this.columnR2ActiveRelais;
+
+            public global::System.Data.DataColumn R2PassiveFlashColumn => this.columnR2PassiveFlash;
+
+            public global::System.Data.DataColumn R2PassiveRelaisColumn => this.columnR2PassiveRelais;
+
+            public global::System.Data.DataColumn UseBatteryLogColumn => this.columnUseBatteryLog;
+
+            public global::System.Data.DataColumn UseBatteryReleaseColumn => this.columnUseBatteryRelease;
+
+            public global::System.Data.DataColumn SmartLockV2CfgColumn => this.columnSmartLockV2Cfg;
+
+            public global::System.Data.DataColumn CrashCV1Column => this.columnCrashCV1;
+
+            public global::System.Data.DataColumn CrashCV2Column => this.columnCrashCV2;
+
+            public global::System.Data.DataColumn CrashCV3Column => this.columnCrashCV3;
+
+            public global::System.Data.DataColumn DM_T7Column => this.columnDM_T7;
+
+            public global::System.Data.DataColumn DM_T8Column => this.columnDM_T8;
+
+            public global::System.Data.DataColumn DM_T9Column => this.columnDM_T9;
+
+            public global::System.Data.DataColumn UseSleepModeColumn => this.columnUseSleepMode;
+
+            public global::System.Data.DataColumn GPSTickColumn => this.columnGPSTick;
+
+            public global::System.Data.DataColumn HeartbeatColumn => this.columnHeartbeat;
+
+            public global::System.Data.DataColumn VDIModeColumn => this.columnVDIMode;
+
+            public global::System.Data.DataColumn VDISeatColumn => this.columnVDISeat;
+
+            public global::System.Data.DataColumn Battery1Column => this.columnBattery1;
+
+            public global::System.Data.DataColumn Battery2Column => this.columnBattery2;
+
+            public global::System.Data.DataColumn Battery3Column => this.columnBattery3;
+
+            public global::System.Data.DataColumn LoadSensorColumn => this.columnLoadSensor;
+
+            public global::System.Data.DataColumn LoadSensorThresholdColumn => this.columnLoadSensorThreshold;
+
+            public global::System.Data.DataColumn EventD5Column => this.columnEventD5;
+
+            public global::System.Data.DataColumn MEK_KonfigByte1Column => this.columnMEK_KonfigByte1;
+
+            public global::System.Data.DataColumn EvUsedLogModeColumn => this.columnEvUsedLogMode;
+
+            public global::System.Data.DataColumn DM_T6Column => this.columnDM_T6;
+
+            public global::System.Data.DataColumn ConfigUpdateNrColumn => this.columnConfigUpdateNr;
+
+            public global::System.Data.DataColumn CalcConfigColumn => this.columnCalcConfig;
+
+            public global::System.Data.DataColumn CS_SetTextColumn => this.columnCS_SetText;
+
+            public global::System.Data.DataColumn CS_Para1Column => this.columnCS_Para1;
+
+            public global::System.Data.DataColumn CS_Para2Column => this.columnCS_Para2;
+
+            public global::System.Data.DataColumn ConfigCsUpdateNrColumn => this.columnConfigCsUpdateNr;
+
+            public global::System.Data.DataColumn CalcConfigCsColumn => this.columnCalcConfigCs;
+
+            public global::System.Data.DataColumn DepartureControlColumn => this.columnDepartureControl;
+
+            public global::System.Data.DataColumn DepartureControlUpdateNrColumn => this.columnDepartureControlUpdateNr;
+
+            public global::System.Data.DataColumn CalcDepartureControlColumn => this.columnCalcDepartureControl;
+
+            public global::System.Data.DataColumn GsmPhoneHomeColumn => this.columnGsmPhoneHome;
+
+            public global::System.Data.DataColumn GsmPermissionsColumn => this.columnGsmPermissions;
+
+            public global::System.Data.DataColumn GsmCallHomeColumn => this.columnGsmCallHome;
+
+            public global::System.Data.DataColumn GsmSmsHomeColumn => this.columnGsmSmsHome;
+
+            public global::System.Data.DataColumn GsmUpdateNrColumn => this.columnGsmUpdateNr;
+
+            public global::System.Data.DataColumn CalcGsmConfigColumn => this.columnCalcGsmConfig;
+
+            public global::System.Data.DataColumn UvvWarningColumn => this.columnUvvWarning;
+
+            public global::System.Data.DataColumn UvvAlarmColumn => this.columnUvvAlarm;
+
+            public global::System.Data.DataColumn UvvOverdueColumn => this.columnUvvOverdue;
+
+            public global::System.Data.DataColumn BtrWarningColumn => this.columnBtrWarning;
+
+            public global::System.Data.DataColumn BtrAlarmColumn => this.columnBtrAlarm;
+
+            public global::System.Data.DataColumn BtrOverdueColumn => this.columnBtrOverdue;
+
+            public global::System.Data.DataColumn EffWarningColumn => this.columnEffWarning;
+
+            public global::System.Data.DataColumn EffAlarmColumn => this.columnEffAlarm;
+
+            public global::System.Data.DataColumn EffOverdueColumn => this.columnEffOverdue;
+
+            public global::System.Data.DataColumn AlarmUpdateNrColumn => this.columnAlarmUpdateNr;
+
+            public global::System.Data.DataColumn CalcConfigAlarmColumn => this.columnCalcConfigAlarm;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DxMirrorModulSettingsRow this[int index] => (DxMirrorModulSettingsRow)this.Rows[index];
+
+            public event DxMirrorModulSettingsRowChangeEventHandler DxMirrorModulSettingsRowChanging;
+
+            public event DxMirrorModulSettingsRowChangeEventHandler DxMirrorModulSettingsRowChanged;
+
+            public event DxMirrorModulSettingsRowChangeEventHandler DxMirrorModulSettingsRowDeleting;
+
+            public event DxMirrorModulSettingsRowChangeEventHandler DxMirrorModulSettingsRowDeleted;
+
+            public void AddDxMirrorModulSettingsRow(DxMirrorModulSettingsRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DxMirrorModulSettingsRow AddDxMirrorModulSettingsRow(global::System.Guid ModulID, int UserCount, int LogCount, int MasterCount, int CriticalUpdateNr, bool CalcCriticalConfig, bool PassiveCrash, bool UseClock, bool LockWithCrash, bool LoginWithoutSeat, int RelaisMode, int RelaisTime, int DM_T1, int DM_T2, int DM_T3, int DM_T4, int DM_T5, byte Ev1LogMode, byte Ev1HystOn, byte Ev1HystOff, byte Ev2LogMode, byte Ev2HystOn, byte Ev2HystOff, bool R2ActiveFlash, bool R2ActiveRelais, bool R2PassiveFlash, bool R2PassiveRelais, bool UseBatteryLog, bool UseBatteryRelease, byte SmartLockV2Cfg, byte CrashCV1, byte CrashCV2, byte CrashCV3, int DM_T7, int DM_T8, int DM_T9, bool UseSleepMode, int GPSTick, int Heartbeat, bool VDIMode, byte VDISeat, long Battery1, long Battery2, long Battery3, long LoadSensor, short LoadSensorThreshold, byte EventD5, byte MEK_KonfigByte1, byte EvUsedLogMode, int DM_T6, int ConfigUpdateNr, bool CalcConfig, string CS_SetText, string CS_Para1, string CS_Para2, int ConfigCsUpdateNr, bool CalcConfigCs, string DepartureControl, int DepartureControlUpdateNr, bool CalcDepartureControl, string GsmPhoneHome, string GsmPermissions, bool GsmCallHome, string GsmSmsHome, int GsmUpdateNr, bool CalcGsmConfig, global::System.DateTime UvvWarning, global::System.DateTime UvvAlarm, global::System.DateTime UvvOverdue, long BtrWarning, long BtrAlarm, long BtrOverdue, long EffWarning, long EffAlarm, long EffOverdue, int AlarmUpdateNr, bool CalcConfigAlarm)
+            {
+                DxMirrorModulSettingsRow row = (DxMirrorModulSettingsRow)this.NewRow();
+                row.ItemArray = new object[] { ModulID, UserCount, LogCount, MasterCount, CriticalUpdateNr, CalcCriticalConfig, PassiveCrash, UseClock, LockWithCrash, LoginWithoutSeat, RelaisMode, RelaisTime, DM_T1, DM_T2, DM_T3, DM_T4, DM_T5, Ev1LogMode, Ev1HystOn, Ev1HystOff, Ev2LogMode, Ev2HystOn, Ev2HystOff, R2ActiveFlash, R2ActiveRelais, R2PassiveFlash, R2PassiveRelais, UseBatteryLog, UseBatteryRelease, SmartLockV2Cfg, CrashCV1, CrashCV2, CrashCV3, DM_T7, DM_T8, DM_T9, UseSleepMode, GPSTick, Heartbeat, VDIMode, VDISeat, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, EventD5, MEK_KonfigByte1, EvUsedLogMode, DM_T6, ConfigUpdateNr, CalcConfig, CS_SetText, CS_Para1, CS_Para2, ConfigCsUpdateNr, CalcConfigCs, DepartureControl, DepartureControlUpdateNr, CalcDepartureControl, GsmPhoneHome, GsmPermissions, GsmCallHome, GsmSmsHome, GsmUpdateNr, CalcGsmConfig, UvvWarning, UvvAlarm, UvvOverdue, BtrWarning, BtrAlarm, BtrOverdue, EffWarning, EffAlarm, EffOverdue, AlarmUpdateNr, CalcConfigAlarm };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DxMirrorModulSettingsRow FindByModulID(global::System.Guid ModulID)
+            {
+                return (DxMirrorModulSettingsRow)this.Rows.Find(new object[] { ModulID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DxMirrorModulSettingsDataTable cln = (DxMirrorModulSettingsDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DxMirrorModulSettingsDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnModulID = base.Columns["ModulID"];
+                this.columnUserCount = base.Columns["UserCount"];
+                this.columnLogCount = base.Columns["LogCount"];
+                this.columnMasterCount = base.Columns["MasterCount"];
+                this.columnCriticalUpdateNr = base.Columns["CriticalUpdateNr"];
+                this.columnCalcCriticalConfig = base.Columns["CalcCriticalConfig"];
+                this.columnPassiveCrash = base.Columns["PassiveCrash"];
+                this.columnUseClock = base.Columns["UseClock"];
+                this.columnLockWithCrash = base.Columns["LockWithCrash"];
+                this.columnLoginWithoutSeat = base.Columns["LoginWithoutSeat"];
+                this.columnRelaisMode = base.Columns["RelaisMode"];
+                this.columnRelaisTime = base.Columns["RelaisTime"];
+                this.columnDM_T1 = base.Columns["DM_T1"];
+                this.columnDM_T2 = base.Columns["DM_T2"];
+                this.columnDM_T3 = base.Columns["DM_T3"];
+                this.columnDM_T4 = base.Columns["DM_T4"];
+                this.columnDM_T5 = base.Columns["DM_T5"];
+                this.columnEv1LogMode = base.Columns["Ev1LogMode"];
+                this.columnEv1HystOn = base.Columns["Ev1HystOn"];
+                this.columnEv1HystOff = base.Columns["Ev1HystOff"];
+                this.columnEv2LogMode = base.Columns["Ev2LogMode"];
+                this.columnEv2HystOn = base.Columns["Ev2HystOn"];
+                this.columnEv2HystOff = base.Columns["Ev2HystOff"];
+                this.columnR2ActiveFlash = base.Columns["R2ActiveFlash"];
+                this.columnR2ActiveRelais = base.Columns["R2ActiveRelais"];
+                this.columnR2PassiveFlash = base.Columns["R2PassiveFlash"];
+                this.columnR2PassiveRelais = base.Columns["R2PassiveRelais"];
+                this.columnUseBatteryLog = base.Columns["UseBatteryLog"];
+                this.columnUseBatteryRelease = base.Columns["UseBatteryRelease"];
+                this.columnSmartLockV2Cfg = base.Columns["SmartLockV2Cfg"];
+                this.columnCrashCV1 = base.Columns["CrashCV1"];
+                this.columnCrashCV2 = base.Columns["CrashCV2"];
+                this.columnCrashCV3 = base.Columns["CrashCV3"];
+                this.columnDM_T7 = base.Columns["DM_T7"];
+                this.columnDM_T8 = base.Columns["DM_T8"];
+                this.columnDM_T9 = base.Columns["DM_T9"];
+                this.columnUseSleepMode = base.Columns["UseSleepMode"];
+                this.columnGPSTick = base.Columns["GPSTick"];
+                this.columnHeartbeat = base.Columns["Heartbeat"];
+                this.columnVDIMode = base.Columns["VDIMode"];
+                this.columnVDISeat = base.Columns["VDISeat"];
+                this.columnBattery1 = base.Columns["Battery1"];
+                this.columnBattery2 = base.Columns["Battery2"];
+                this.columnBattery3 = base.Columns["Battery3"];
+                this.columnLoadSensor = base.Columns["LoadSensor"];
+                this.columnLoadSensorThreshold = base.Columns["LoadSensorThreshold"];
+                this.columnEventD5 = base.Columns["EventD5"];
+                this.columnMEK_KonfigByte1 = base.Columns["MEK_KonfigByte1"];
+                this.columnEvUsedLogMode = base.Columns["EvUsedLogMode"];
+                this.columnDM_T6 = base.Columns["DM_T6"];
+                this.columnConfigUpdateNr = base.Columns["ConfigUpdateNr"];
+                this.columnCalcConfig = base.Columns["CalcConfig"];
+                this.columnCS_SetText = base.Columns["CS_SetText"];
+                this.columnCS_Para1 = base.Columns["CS_Para1"];
+                this.columnCS_Para2 = base.Columns["CS_Para2"];
+                this.columnConfigCsUpdateNr = base.Columns["ConfigCsUpdateNr"];
+                this.columnCalcConfigCs = base.Columns["CalcConfigCs"];
+                this.columnDepartureControl = base.Columns["DepartureControl"];
+                this.columnDepartureControlUpdateNr = base.Columns["DepartureControlUpdateNr"];
+                this.columnCalcDepartureControl = base.Columns["CalcDepartureControl"];
+                this.columnGsmPhoneHome = base.Columns["GsmPhoneHome"];
+                this.columnGsmPermissions = base.Columns["GsmPermissions"];
+                this.columnGsmCallHome = base.Columns["GsmCallHome"];
+                this.columnGsmSmsHome = base.Columns["GsmSmsHome"];
+                this.columnGsmUpdateNr = base.Columns["GsmUpdateNr"];
+                this.columnCalcGsmConfig = base.Columns["CalcGsmConfig"];
+                this.columnUvvWarning = base.Columns["UvvWarning"];
+                this.columnUvvAlarm = base.Columns["UvvAlarm"];
+                this.columnUvvOverdue = base.Columns["UvvOverdue"];
+                this.columnBtrWarning = base.Columns["BtrWarning"];
+                this.columnBtrAlarm = base.Columns["BtrAlarm"];
+                this.columnBtrOverdue = base.Columns["BtrOverdue"];
+                this.columnEffWarning = base.Columns["EffWarning"];
+                this.columnEffAlarm = base.Columns["EffAlarm"];
+                this.columnEffOverdue = base.Columns["EffOverdue"];
+                this.columnAlarmUpdateNr = base.Columns["AlarmUpdateNr"];
+                this.columnCalcConfigAlarm = base.Columns["CalcConfigAlarm"];
+            }
+
+            private void InitClass()
+            {
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnUserCount = new global::System.Data.DataColumn("UserCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUserCount);
+                this.columnLogCount = new global::System.Data.DataColumn("LogCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLogCount);
+                this.columnMasterCount = new global::System.Data.DataColumn("MasterCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMasterCount);
+                this.columnCriticalUpdateNr = new global::System.Data.DataColumn("CriticalUpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCriticalUpdateNr);
+                this.columnCalcCriticalConfig = new global::System.Data.DataColumn("CalcCriticalConfig", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcCriticalConfig);
+                this.columnPassiveCrash = new global::System.Data.DataColumn("PassiveCrash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPassiveCrash);
+                this.columnUseClock = new global::System.Data.DataColumn("UseClock", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseClock);
+                this.columnLockWithCrash = new global::System.Data.DataColumn("LockWithCrash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLockWithCrash);
+                this.columnLoginWithoutSeat = new global::System.Data.DataColumn("LoginWithoutSeat", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLoginWithoutSeat);
+                this.columnRelaisMode = new global::System.Data.DataColumn("RelaisMode", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelaisMode);
+                this.columnRelaisTime = new global::System.Data.DataColumn("RelaisTime", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelaisTime);
+                this.columnDM_T1 = new global::System.Data.DataColumn("DM_T1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T1);
+                this.columnDM_T2 = new global::System.Data.DataColumn("DM_T2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T2);
+                this.columnDM_T3 = new global::System.Data.DataColumn("DM_T3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T3);
+                this.columnDM_T4 = new global::System.Data.DataColumn("DM_T4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T4);
+                this.columnDM_T5 = new global::System.Data.DataColumn("DM_T5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T5);
+                this.columnEv1LogMode = new global::System.Data.DataColumn("Ev1LogMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1LogMode);
+                this.columnEv1HystOn = new global::System.Data.DataColumn("Ev1HystOn", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1HystOn);
+                this.columnEv1HystOff = new global::System.Data.DataColumn("Ev1HystOff", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv1HystOff);
+                this.columnEv2LogMode = new global::System.Data.DataColumn("Ev2LogMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2LogMode);
+                this.columnEv2HystOn = new global::System.Data.DataColumn("Ev2HystOn", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2HystOn);
+                this.columnEv2HystOff = new global::System.Data.DataColumn("Ev2HystOff", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEv2HystOff);
+                this.columnR2ActiveFlash = new global::System.Data.DataColumn("R2ActiveFlash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2ActiveFlash);
+                this.columnR2ActiveRelais = new global::System.Data.DataColumn("R2ActiveRelais", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2ActiveRelais);
+                this.columnR2PassiveFlash = new global::System.Data.DataColumn("R2PassiveFlash", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2PassiveFlash);
+                this.columnR2PassiveRelais = new global::System.Data.DataColumn("R2PassiveRelais", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnR2PassiveRelais);
+                this.columnUseBatteryLog = new global::System.Data.DataColumn("UseBatteryLog", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseBatteryLog);
+                this.columnUseBatteryRelease = new global::System.Data.DataColumn("UseBatteryRelease", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseBatteryRelease);
+                this.columnSmartLockV2Cfg = new global::System.Data.DataColumn("SmartLockV2Cfg", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSmartLockV2Cfg);
+                this.columnCrashCV1 = new global::System.Data.DataColumn("CrashCV1", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV1);
+                this.columnCrashCV2 = new global::System.Data.DataColumn("CrashCV2", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV2);
+                this.columnCrashCV3 = new global::System.Data.DataColumn("CrashCV3", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashCV3);
+                this.columnDM_T7 = new global::System.Data.DataColumn("DM_T7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T7);
+                this.columnDM_T8 = new global::System.Data.DataColumn("DM_T8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T8);
+                this.columnDM_T9 = new global::System.Data.DataColumn("DM_T9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T9);
+                this.columnUseSleepMode = new global::System.Data.DataColumn("UseSleepMode", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUseSleepMode);
+                this.columnGPSTick = new global::System.Data.DataColumn("GPSTick", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPSTick);
+                this.columnHeartbeat = new global::System.Data.DataColumn("Heartbeat", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeartbeat);
+                this.columnVDIMode = new global::System.Data.DataColumn("VDIMode", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVDIMode);
+                this.columnVDISeat = new global::System.Data.DataColumn("VDISeat", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVDISeat);
+                this.columnBattery1 = new global::System.Data.DataColumn("Battery1", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBattery1);
+                this.columnBattery2 = new global::System.Data.DataColumn("Battery2", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBattery2);
+                this.columnBattery3 = new global::System.Data.DataColumn("Battery3", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBattery3);
+                this.columnLoadSensor = new global::System.Data.DataColumn("LoadSensor", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLoadSensor);
+                this.columnLoadSensorThreshold = new global::System.Data.DataColumn("LoadSensorThreshold", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLoadSensorThreshold);
+                this.columnEventD5 = new global::System.Data.DataColumn("EventD5", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEventD5);
+                this.columnMEK_KonfigByte1 = new global::System.Data.DataColumn("MEK_KonfigByte1", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMEK_KonfigByte1);
+                this.columnEvUsedLogMode = new global::System.Data.DataColumn("EvUsedLogMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEvUsedLogMode);
+                this.columnDM_T6 = new global::System.Data.DataColumn("DM_T6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDM_T6);
+                this.columnConfigUpdateNr = new global::System.Data.DataColumn("ConfigUpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnConfigUpdateNr);
+                this.columnCalcConfig = new global::System.Data.DataColumn("CalcConfig", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcConfig);
+                this.columnCS_SetText = new global::System.Data.DataColumn("CS_SetText", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS_SetText);
+                this.columnCS_Para1 = new global::System.Data.DataColumn("CS_Para1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS_Para1);
+                this.columnCS_Para2 = new global::System.Data.DataColumn("CS_Para2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCS_Para2);
+                this.columnConfigCsUpdateNr = new global::System.Data.DataColumn("ConfigCsUpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnConfigCsUpdateNr);
+                this.columnCalcConfigCs = new global::System.Data.DataColumn("CalcConfigCs", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcConfigCs);
+                this.columnDepartureControl = new global::System.Data.DataColumn("DepartureControl", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDepartureControl);
+                this.columnDepartureControlUpdateNr = new global::System.Data.DataColumn("DepartureControlUpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDepartureControlUpdateNr);
+                this.columnCalcDepartureControl = new global::System.Data.DataColumn("CalcDepartureControl", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcDepartureControl);
+                this.columnGsmPhoneHome = new global::System.Data.DataColumn("GsmPhoneHome", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmPhoneHome);
+                this.columnGsmPermissions = new global::System.Data.DataColumn("GsmPermissions", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmPermissions);
+                this.columnGsmCallHome = new global::System.Data.DataColumn("GsmCallHome", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmCallHome);
+                this.columnGsmSmsHome = new global::System.Data.DataColumn("GsmSmsHome", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmSmsHome);
+                this.columnGsmUpdateNr = new global::System.Data.DataColumn("GsmUpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGsmUpdateNr);
+                this.columnCalcGsmConfig = new global::System.Data.DataColumn("CalcGsmConfig", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcGsmConfig);
+                this.columnUvvWarning = new global::System.Data.DataColumn("UvvWarning", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUvvWarning);
+                this.columnUvvAlarm = new global::System.Data.DataColumn("UvvAlarm", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUvvAlarm);
+                this.columnUvvOverdue = new global::System.Data.DataColumn("UvvOverdue", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUvvOverdue);
+                this.columnBtrWarning = new global::System.Data.DataColumn("BtrWarning", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtrWarning);
+                this.columnBtrAlarm = new global::System.Data.DataColumn("BtrAlarm", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtrAlarm);
+                this.columnBtrOverdue = new global::System.Data.DataColumn("BtrOverdue", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtrOverdue);
+                this.columnEffWarning = new global::System.Data.DataColumn("EffWarning", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEffWarning);
+                this.columnEffAlarm = new global::System.Data.DataColumn("EffAlarm", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEffAlarm);
+                this.columnEffOverdue = new global::System.Data.DataColumn("EffOverdue", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEffOverdue);
+                this.columnAlarmUpdateNr = new global::System.Data.DataColumn("AlarmUpdateNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlarmUpdateNr);
+                this.columnCalcConfigAlarm = new global::System.Data.DataColumn("CalcConfigAlarm", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalcConfigAlarm);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
+                this.columnModulID.AllowDBNull = false;
+                this.columnCalcCriticalConfig.AllowDBNull = false;
+                this.columnCalcConfig.AllowDBNull = false;
+                this.columnCalcConfigCs.AllowDBNull = false;
+                this.columnCalcDepartureControl.AllowDBNull = false;
+                this.columnCalcGsmConfig.AllowDBNull = false;
+                this.columnCalcConfigAlarm.AllowDBNull = false;
+            }
+
+            public DxMirrorModulSettingsRow NewDxMirrorModulSettingsRow()
+            {
+                return (DxMirrorModulSettingsRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DxMirrorModulSettingsRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DxMirrorModulSettingsRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DxMirrorModulSettingsRowChanged?.Invoke(this, new DxMirrorModulSettingsRowChangeEvent((DxMirrorModulSettingsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DxMirrorModulSettingsRowChanging?.Invoke(this, new DxMirrorModulSettingsRowChangeEvent((DxMirrorModulSettingsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DxMirrorModulSettingsRowDeleted?.Invoke(this, new DxMirrorModulSettingsRowChangeEvent((DxMirrorModulSettingsRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DxMirrorModulSettingsRowDeleting?.Invoke(this, new DxMirrorModulSettingsRowChangeEvent((DxMirrorModulSettingsRow)e.Row, e.Action));
+            }
+
+            public void RemoveDxMirrorModulSettingsRow(DxMirrorModulSettingsRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DxMirrorModulSettingsRowChangeEventHandler(object sender, DxMirrorModulSettingsRowChangeEvent e);
+
+        public class DxMirrorModulSettingsRowChangeEvent : global::System.EventArgs
+        {
+            public DxMirrorModulSettingsRowChangeEvent(DxMirrorModulSettingsRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DxMirrorModulSettingsRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DxMirrorModulSettings.</summary>
+        public partial class DxMirrorModulSettingsRow : global::System.Data.DataRow
+        {
+            private DxMirrorModulSettingsDataTable tableDxMirrorModulSettings;
+
+            internal DxMirrorModulSettingsRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDxMirrorModulSettings = (DxMirrorModulSettingsDataTable)this.Table;
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableDxMirrorModulSettings.ModulIDColumn]; }
+                set { this[this.tableDxMirrorModulSettings.ModulIDColumn] = value; }
+            }
+
+            public int UserCount
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.UserCountColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UserCount' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UserCountColumn] = value; }
+            }
+
+            public int LogCount
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.LogCountColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LogCount' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.LogCountColumn] = value; }
+            }
+
+            public int MasterCount
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.MasterCountColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'MasterCount' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.MasterCountColumn] = value; }
+            }
+
+            public int CriticalUpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.CriticalUpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CriticalUpdateNr' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CriticalUpdateNrColumn] = value; }
+            }
+
+            public bool CalcCriticalConfig
+            {
+                get { return (bool)this[this.tableDxMirrorModulSettings.CalcCriticalConfigColumn]; }
+                set { this[this.tableDxMirrorModulSettings.CalcCriticalConfigColumn] = value; }
+            }
+
+            public bool PassiveCrash
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.PassiveCrashColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'PassiveCrash' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.PassiveCrashColumn] = value; }
+            }
+
+            public bool UseClock
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.UseClockColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UseClock' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UseClockColumn] = value; }
+            }
+
+            public bool LockWithCrash
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.LockWithCrashColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LockWithCrash' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.LockWithCrashColumn] = value; }
+            }
+
+            public bool LoginWithoutSeat
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.LoginWithoutSeatColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LoginWithoutSeat' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.LoginWithoutSeatColumn] = value; }
+            }
+
+            public int RelaisMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.RelaisModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'RelaisMode' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.RelaisModeColumn] = value; }
+            }
+
+            public int RelaisTime
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.RelaisTimeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'RelaisTime' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.RelaisTimeColumn] = value; }
+            }
+
+            public int DM_T1
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T1' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T1Column] = value; }
+            }
+
+            public int DM_T2
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T2' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T2Column] = value; }
+            }
+
+            public int DM_T3
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T3' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T3Column] = value; }
+            }
+
+            public int DM_T4
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T4' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T4Column] = value; }
+            }
+
+            public int DM_T5
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T5' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T5Column] = value; }
+            }
+
+            public byte Ev1LogMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.Ev1LogModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev1LogMode' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Ev1LogModeColumn] = value; }
+            }
+
+            public byte Ev1HystOn
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.Ev1HystOnColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev1HystOn' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Ev1HystOnColumn] = value; }
+            }
+
+            public byte Ev1HystOff
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.Ev1HystOffColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev1HystOff' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Ev1HystOffColumn] = value; }
+            }
+
+            public byte Ev2LogMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.Ev2LogModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev2LogMode' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Ev2LogModeColumn] = value; }
+            }
+
+            public byte Ev2HystOn
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.Ev2HystOnColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev2HystOn' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Ev2HystOnColumn] = value; }
+            }
+
+            public byte Ev2HystOff
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.Ev2HystOffColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Ev2HystOff' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Ev2HystOffColumn] = value; }
+            }
+
+            public bool R2ActiveFlash
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.R2ActiveFlashColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'R2ActiveFlash' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.R2ActiveFlashColumn] = value; }
+            }
+
+            public bool R2ActiveRelais
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.R2ActiveRelaisColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'R2ActiveRelais' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.R2ActiveRelaisColumn] = value; }
+            }
+
+            public bool R2PassiveFlash
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.R2PassiveFlashColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'R2PassiveFlash' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.R2PassiveFlashColumn] = value; }
+            }
+
+            public bool R2PassiveRelais
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.R2PassiveRelaisColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'R2PassiveRelais' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.R2PassiveRelaisColumn] = value; }
+            }
+
+            public bool UseBatteryLog
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.UseBatteryLogColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UseBatteryLog' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UseBatteryLogColumn] = value; }
+            }
+
+            public bool UseBatteryRelease
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.UseBatteryReleaseColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UseBatteryRelease' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UseBatteryReleaseColumn] = value; }
+            }
+
+            public byte SmartLockV2Cfg
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.SmartLockV2CfgColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'SmartLockV2Cfg' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.SmartLockV2CfgColumn] = value; }
+            }
+
+            public byte CrashCV1
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.CrashCV1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CrashCV1' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CrashCV1Column] = value; }
+            }
+
+            public byte CrashCV2
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.CrashCV2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CrashCV2' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CrashCV2Column] = value; }
+            }
+
+            public byte CrashCV3
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.CrashCV3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CrashCV3' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CrashCV3Column] = value; }
+            }
+
+            public int DM_T7
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T7Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T7' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T7Column] = value; }
+            }
+
+            public int DM_T8
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T8Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T8' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T8Column] = value; }
+            }
+
+            public int DM_T9
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T9Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T9' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T9Column] = value; }
+            }
+
+            public bool UseSleepMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.UseSleepModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UseSleepMode' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UseSleepModeColumn] = value; }
+            }
+
+            public int GPSTick
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.GPSTickColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GPSTick' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.GPSTickColumn] = value; }
+            }
+
+            public int Heartbeat
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.HeartbeatColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Heartbeat' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.HeartbeatColumn] = value; }
+            }
+
+            public bool VDIMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.VDIModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'VDIMode' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.VDIModeColumn] = value; }
+            }
+
+            public byte VDISeat
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.VDISeatColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'VDISeat' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.VDISeatColumn] = value; }
+            }
+
+            public long Battery1
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.Battery1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Battery1' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Battery1Column] = value; }
+            }
+
+            public long Battery2
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.Battery2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Battery2' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Battery2Column] = value; }
+            }
+
+            public long Battery3
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.Battery3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Battery3' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.Battery3Column] = value; }
+            }
+
+            public long LoadSensor
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.LoadSensorColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LoadSensor' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.LoadSensorColumn] = value; }
+            }
+
+            public short LoadSensorThreshold
+            {
+                get
+                {
+                    try
+                    {
+                        return (short)this[this.tableDxMirrorModulSettings.LoadSensorThresholdColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LoadSensorThreshold' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.LoadSensorThresholdColumn] = value; }
+            }
+
+            public byte EventD5
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.EventD5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EventD5' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.EventD5Column] = value; }
+            }
+
+            public byte MEK_KonfigByte1
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.MEK_KonfigByte1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'MEK_KonfigByte1' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.MEK_KonfigByte1Column] = value; }
+            }
+
+            public byte EvUsedLogMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxMirrorModulSettings.EvUsedLogModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EvUsedLogMode' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.EvUsedLogModeColumn] = value; }
+            }
+
+            public int DM_T6
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DM_T6Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DM_T6' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DM_T6Column] = value; }
+            }
+
+            public int ConfigUpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.ConfigUpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'ConfigUpdateNr' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.ConfigUpdateNrColumn] = value; }
+            }
+
+            public bool CalcConfig
+            {
+                get { return (bool)this[this.tableDxMirrorModulSettings.CalcConfigColumn]; }
+                set { this[this.tableDxMirrorModulSettings.CalcConfigColumn] = value; }
+            }
+
+            public string CS_SetText
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.CS_SetTextColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_SetText' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CS_SetTextColumn] = value; }
+            }
+
+            public string CS_Para1
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.CS_Para1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para1' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CS_Para1Column] = value; }
+            }
+
+            public string CS_Para2
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.CS_Para2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CS_Para2' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.CS_Para2Column] = value; }
+            }
+
+            public int ConfigCsUpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.ConfigCsUpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'ConfigCsUpdateNr' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.ConfigCsUpdateNrColumn] = value; }
+            }
+
+            public bool CalcConfigCs
+            {
+                get { return (bool)this[this.tableDxMirrorModulSettings.CalcConfigCsColumn]; }
+                set { this[this.tableDxMirrorModulSettings.CalcConfigCsColumn] = value; }
+            }
+
+            public string DepartureControl
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.DepartureControlColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DepartureControl' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DepartureControlColumn] = value; }
+            }
+
+            public int DepartureControlUpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.DepartureControlUpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DepartureControlUpdateNr' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.DepartureControlUpdateNrColumn] = value; }
+            }
+
+            public bool CalcDepartureControl
+            {
+                get { return (bool)this[this.tableDxMirrorModulSettings.CalcDepartureControlColumn]; }
+                set { this[this.tableDxMirrorModulSettings.CalcDepartureControlColumn] = value; }
+            }
+
+            public string GsmPhoneHome
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.GsmPhoneHomeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmPhoneHome' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.GsmPhoneHomeColumn] = value; }
+            }
+
+            public string GsmPermissions
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.GsmPermissionsColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmPermissions' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.GsmPermissionsColumn] = value; }
+            }
+
+            public bool GsmCallHome
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxMirrorModulSettings.GsmCallHomeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmCallHome' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.GsmCallHomeColumn] = value; }
+            }
+
+            public string GsmSmsHome
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModulSettings.GsmSmsHomeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmSmsHome' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.GsmSmsHomeColumn] = value; }
+            }
+
+            public int GsmUpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.GsmUpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GsmUpdateNr' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.GsmUpdateNrColumn] = value; }
+            }
+
+            public bool CalcGsmConfig
+            {
+                get { return (bool)this[this.tableDxMirrorModulSettings.CalcGsmConfigColumn]; }
+                set { this[this.tableDxMirrorModulSettings.CalcGsmConfigColumn] = value; }
+            }
+
+            public global::System.DateTime UvvWarning
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxMirrorModulSettings.UvvWarningColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UvvWarning' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UvvWarningColumn] = value; }
+            }
+
+            public global::System.DateTime UvvAlarm
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxMirrorModulSettings.UvvAlarmColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UvvAlarm' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UvvAlarmColumn] = value; }
+            }
+
+            public global::System.DateTime UvvOverdue
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxMirrorModulSettings.UvvOverdueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UvvOverdue' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.UvvOverdueColumn] = value; }
+            }
+
+            public long BtrWarning
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.BtrWarningColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'BtrWarning' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.BtrWarningColumn] = value; }
+            }
+
+            public long BtrAlarm
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.BtrAlarmColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'BtrAlarm' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.BtrAlarmColumn] = value; }
+            }
+
+            public long BtrOverdue
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.BtrOverdueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'BtrOverdue' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.BtrOverdueColumn] = value; }
+            }
+
+            public long EffWarning
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.EffWarningColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EffWarning' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.EffWarningColumn] = value; }
+            }
+
+            public long EffAlarm
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.EffAlarmColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EffAlarm' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.EffAlarmColumn] = value; }
+            }
+
+            public long EffOverdue
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxMirrorModulSettings.EffOverdueColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EffOverdue' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.EffOverdueColumn] = value; }
+            }
+
+            public int AlarmUpdateNr
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxMirrorModulSettings.AlarmUpdateNrColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'AlarmUpdateNr' in table 'DxMirrorModulSettings' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModulSettings.AlarmUpdateNrColumn] = value; }
+            }
+
+            public bool CalcConfigAlarm
+            {
+                get { return (bool)this[this.tableDxMirrorModulSettings.CalcConfigAlarmColumn]; }
+                set { this[this.tableDxMirrorModulSettings.CalcConfigAlarmColumn] = value; }
+            }
+
+            public bool IsUserCountNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UserCountColumn);
+            }
+
+            public void SetUserCountNull()
+            {
+                this[this.tableDxMirrorModulSettings.UserCountColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLogCountNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.LogCountColumn);
+            }
+
+            public void SetLogCountNull()
+            {
+                this[this.tableDxMirrorModulSettings.LogCountColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsMasterCountNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.MasterCountColumn);
+            }
+
+            public void SetMasterCountNull()
+            {
+                this[this.tableDxMirrorModulSettings.MasterCountColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCriticalUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CriticalUpdateNrColumn);
+            }
+
+            public void SetCriticalUpdateNrNull()
+            {
+                this[this.tableDxMirrorModulSettings.CriticalUpdateNrColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsPassiveCrashNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.PassiveCrashColumn);
+            }
+
+            public void SetPassiveCrashNull()
+            {
+                this[this.tableDxMirrorModulSettings.PassiveCrashColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUseClockNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UseClockColumn);
+            }
+
+            public void SetUseClockNull()
+            {
+                this[this.tableDxMirrorModulSettings.UseClockColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLockWithCrashNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.LockWithCrashColumn);
+            }
+
+            public void SetLockWithCrashNull()
+            {
+                this[this.tableDxMirrorModulSettings.LockWithCrashColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLoginWithoutSeatNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.LoginWithoutSeatColumn);
+            }
+
+            public void SetLoginWithoutSeatNull()
+            {
+                this[this.tableDxMirrorModulSettings.LoginWithoutSeatColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsRelaisModeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.RelaisModeColumn);
+            }
+
+            public void SetRelaisModeNull()
+            {
+                this[this.tableDxMirrorModulSettings.RelaisModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsRelaisTimeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.RelaisTimeColumn);
+            }
+
+            public void SetRelaisTimeNull()
+            {
+                this[this.tableDxMirrorModulSettings.RelaisTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T1Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T1Column);
+            }
+
+            public void SetDM_T1Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T2Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T2Column);
+            }
+
+            public void SetDM_T2Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T3Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T3Column);
+            }
+
+            public void SetDM_T3Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T4Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T4Column);
+            }
+
+            public void SetDM_T4Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T5Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T5Column);
+            }
+
+            public void SetDM_T5Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv1LogModeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Ev1LogModeColumn);
+            }
+
+            public void SetEv1LogModeNull()
+            {
+                this[this.tableDxMirrorModulSettings.Ev1LogModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv1HystOnNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Ev1HystOnColumn);
+            }
+
+            public void SetEv1HystOnNull()
+            {
+                this[this.tableDxMirrorModulSettings.Ev1HystOnColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv1HystOffNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Ev1HystOffColumn);
+            }
+
+            public void SetEv1HystOffNull()
+            {
+                this[this.tableDxMirrorModulSettings.Ev1HystOffColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv2LogModeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Ev2LogModeColumn);
+            }
+
+            public void SetEv2LogModeNull()
+            {
+                this[this.tableDxMirrorModulSettings.Ev2LogModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv2HystOnNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Ev2HystOnColumn);
+            }
+
+            public void SetEv2HystOnNull()
+            {
+                this[this.tableDxMirrorModulSettings.Ev2HystOnColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEv2HystOffNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Ev2HystOffColumn);
+            }
+
+            public void SetEv2HystOffNull()
+            {
+                this[this.tableDxMirrorModulSettings.Ev2HystOffColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsR2ActiveFlashNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.R2ActiveFlashColumn);
+            }
+
+            public void SetR2ActiveFlashNull()
+            {
+                this[this.tableDxMirrorModulSettings.R2ActiveFlashColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsR2ActiveRelaisNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.R2ActiveRelaisColumn);
+            }
+
+            public void SetR2ActiveRelaisNull()
+            {
+                this[this.tableDxMirrorModulSettings.R2ActiveRelaisColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsR2PassiveFlashNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.R2PassiveFlashColumn);
+            }
+
+            public void SetR2PassiveFlashNull()
+            {
+                this[this.tableDxMirrorModulSettings.R2PassiveFlashColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsR2PassiveRelaisNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.R2PassiveRelaisColumn);
+            }
+
+            public void SetR2PassiveRelaisNull()
+            {
+                this[this.tableDxMirrorModulSettings.R2PassiveRelaisColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUseBatteryLogNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UseBatteryLogColumn);
+            }
+
+            public void SetUseBatteryLogNull()
+            {
+                this[this.tableDxMirrorModulSettings.UseBatteryLogColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUseBatteryReleaseNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UseBatteryReleaseColumn);
+            }
+
+            public void SetUseBatteryReleaseNull()
+            {
+                this[this.tableDxMirrorModulSettings.UseBatteryReleaseColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsSmartLockV2CfgNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.SmartLockV2CfgColumn);
+            }
+
+            public void SetSmartLockV2CfgNull()
+            {
+                this[this.tableDxMirrorModulSettings.SmartLockV2CfgColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCrashCV1Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CrashCV1Column);
+            }
+
+            public void SetCrashCV1Null()
+            {
+                this[this.tableDxMirrorModulSettings.CrashCV1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCrashCV2Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CrashCV2Column);
+            }
+
+            public void SetCrashCV2Null()
+            {
+                this[this.tableDxMirrorModulSettings.CrashCV2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCrashCV3Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CrashCV3Column);
+            }
+
+            public void SetCrashCV3Null()
+            {
+                this[this.tableDxMirrorModulSettings.CrashCV3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T7Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T7Column);
+            }
+
+            public void SetDM_T7Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T8Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T8Column);
+            }
+
+            public void SetDM_T8Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T9Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T9Column);
+            }
+
+            public void SetDM_T9Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUseSleepModeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UseSleepModeColumn);
+            }
+
+            public void SetUseSleepModeNull()
+            {
+                this[this.tableDxMirrorModulSettings.UseSleepModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGPSTickNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.GPSTickColumn);
+            }
+
+            public void SetGPSTickNull()
+            {
+                this[this.tableDxMirrorModulSettings.GPSTickColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsHeartbeatNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.HeartbeatColumn);
+            }
+
+            public void SetHeartbeatNull()
+            {
+                this[this.tableDxMirrorModulSettings.HeartbeatColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsVDIModeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.VDIModeColumn);
+            }
+
+            public void SetVDIModeNull()
+            {
+                this[this.tableDxMirrorModulSettings.VDIModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsVDISeatNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.VDISeatColumn);
+            }
+
+            public void SetVDISeatNull()
+            {
+                this[this.tableDxMirrorModulSettings.VDISeatColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBattery1Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Battery1Column);
+            }
+
+            public void SetBattery1Null()
+            {
+                this[this.tableDxMirrorModulSettings.Battery1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBattery2Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Battery2Column);
+            }
+
+            public void SetBattery2Null()
+            {
+                this[this.tableDxMirrorModulSettings.Battery2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBattery3Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.Battery3Column);
+            }
+
+            public void SetBattery3Null()
+            {
+                this[this.tableDxMirrorModulSettings.Battery3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLoadSensorNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.LoadSensorColumn);
+            }
+
+            public void SetLoadSensorNull()
+            {
+                this[this.tableDxMirrorModulSettings.LoadSensorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLoadSensorThresholdNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.LoadSensorThresholdColumn);
+            }
+
+            public void SetLoadSensorThresholdNull()
+            {
+                this[this.tableDxMirrorModulSettings.LoadSensorThresholdColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEventD5Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.EventD5Column);
+            }
+
+            public void SetEventD5Null()
+            {
+                this[this.tableDxMirrorModulSettings.EventD5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsMEK_KonfigByte1Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.MEK_KonfigByte1Column);
+            }
+
+            public void SetMEK_KonfigByte1Null()
+            {
+                this[this.tableDxMirrorModulSettings.MEK_KonfigByte1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEvUsedLogModeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.EvUsedLogModeColumn);
+            }
+
+            public void SetEvUsedLogModeNull()
+            {
+                this[this.tableDxMirrorModulSettings.EvUsedLogModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDM_T6Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DM_T6Column);
+            }
+
+            public void SetDM_T6Null()
+            {
+                this[this.tableDxMirrorModulSettings.DM_T6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsConfigUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.ConfigUpdateNrColumn);
+            }
+
+            public void SetConfigUpdateNrNull()
+            {
+                this[this.tableDxMirrorModulSettings.ConfigUpdateNrColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_SetTextNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CS_SetTextColumn);
+            }
+
+            public void SetCS_SetTextNull()
+            {
+                this[this.tableDxMirrorModulSettings.CS_SetTextColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para1Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CS_Para1Column);
+            }
+
+            public void SetCS_Para1Null()
+            {
+                this[this.tableDxMirrorModulSettings.CS_Para1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCS_Para2Null()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.CS_Para2Column);
+            }
+
+            public void SetCS_Para2Null()
+            {
+                this[this.tableDxMirrorModulSettings.CS_Para2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsConfigCsUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.ConfigCsUpdateNrColumn);
+            }
+
+            public void SetConfigCsUpdateNrNull()
+            {
+                this[this.tableDxMirrorModulSettings.ConfigCsUpdateNrColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDepartureControlNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DepartureControlColumn);
+            }
+
+            public void SetDepartureControlNull()
+            {
+                this[this.tableDxMirrorModulSettings.DepartureControlColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDepartureControlUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.DepartureControlUpdateNrColumn);
+            }
+
+            public void SetDepartureControlUpdateNrNull()
+            {
+                this[this.tableDxMirrorModulSettings.DepartureControlUpdateNrColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmPhoneHomeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.GsmPhoneHomeColumn);
+            }
+
+            public void SetGsmPhoneHomeNull()
+            {
+                this[this.tableDxMirrorModulSettings.GsmPhoneHomeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmPermissionsNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.GsmPermissionsColumn);
+            }
+
+            public void SetGsmPermissionsNull()
+            {
+                this[this.tableDxMirrorModulSettings.GsmPermissionsColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmCallHomeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.GsmCallHomeColumn);
+            }
+
+            public void SetGsmCallHomeNull()
+            {
+                this[this.tableDxMirrorModulSettings.GsmCallHomeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmSmsHomeNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.GsmSmsHomeColumn);
+            }
+
+            public void SetGsmSmsHomeNull()
+            {
+                this[this.tableDxMirrorModulSettings.GsmSmsHomeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGsmUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.GsmUpdateNrColumn);
+            }
+
+            public void SetGsmUpdateNrNull()
+            {
+                this[this.tableDxMirrorModulSettings.GsmUpdateNrColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUvvWarningNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UvvWarningColumn);
+            }
+
+            public void SetUvvWarningNull()
+            {
+                this[this.tableDxMirrorModulSettings.UvvWarningColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUvvAlarmNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UvvAlarmColumn);
+            }
+
+            public void SetUvvAlarmNull()
+            {
+                this[this.tableDxMirrorModulSettings.UvvAlarmColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUvvOverdueNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.UvvOverdueColumn);
+            }
+
+            public void SetUvvOverdueNull()
+            {
+                this[this.tableDxMirrorModulSettings.UvvOverdueColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtrWarningNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.BtrWarningColumn);
+            }
+
+            public void SetBtrWarningNull()
+            {
+                this[this.tableDxMirrorModulSettings.BtrWarningColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtrAlarmNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.BtrAlarmColumn);
+            }
+
+            public void SetBtrAlarmNull()
+            {
+                this[this.tableDxMirrorModulSettings.BtrAlarmColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtrOverdueNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.BtrOverdueColumn);
+            }
+
+            public void SetBtrOverdueNull()
+            {
+                this[this.tableDxMirrorModulSettings.BtrOverdueColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEffWarningNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.EffWarningColumn);
+            }
+
+            public void SetEffWarningNull()
+            {
+                this[this.tableDxMirrorModulSettings.EffWarningColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEffAlarmNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.EffAlarmColumn);
+            }
+
+            public void SetEffAlarmNull()
+            {
+                this[this.tableDxMirrorModulSettings.EffAlarmColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEffOverdueNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.EffOverdueColumn);
+            }
+
+            public void SetEffOverdueNull()
+            {
+                this[this.tableDxMirrorModulSettings.EffOverdueColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsAlarmUpdateNrNull()
+            {
+                return this.IsNull(this.tableDxMirrorModulSettings.AlarmUpdateNrColumn);
+            }
+
+            public void SetAlarmUpdateNrNull()
+            {
+                this[this.tableDxMirrorModulSettings.AlarmUpdateNrColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>The table DxLogTemp.</summary>
+        public partial class DxLogTempDataTable : global::System.Data.TypedTableBase<DxLogTempRow>
+        {
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnModulID;
+            private global::System.Data.DataColumn columnMemPos;
+            private global::System.Data.DataColumn columnLogTime;
+            private global::System.Data.DataColumn columnMessageTimeUtc;
+            private global::System.Data.DataColumn columnImage1;
+            private global::System.Data.DataColumn columnImage2;
+            private global::System.Data.DataColumn columnImage3;
+            private global::System.Data.DataColumn columnImage4;
+            private global::System.Data.DataColumn columnImage5;
+            private global::System.Data.DataColumn columnCaption1;
+            private global::System.Data.DataColumn columnCaption2;
+            private global::System.Data.DataColumn columnCaption3;
+            private global::System.Data.DataColumn columnCaption4;
+            private global::System.Data.DataColumn columnCaption5;
+            private global::System.Data.DataColumn columnComment;
+            private global::System.Data.DataColumn columnComment2;
+
+            public DxLogTempDataTable()
+            {
+                this.TableName = "DxLogTemp";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn IDColumn => this.columnID;
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            public global::System.Data.DataColumn MemPosColumn => this.columnMemPos;
+
+            public global::System.Data.DataColumn LogTimeColumn => this.columnLogTime;
+
+            public global::System.Data.DataColumn MessageTimeUtcColumn => this.columnMessageTimeUtc;
+
+            public global::System.Data.DataColumn Image1Column => this.columnImage1;
+
+            public global::System.Data.DataColumn Image2Column => this.columnImage2;
+
+            public global::System.Data.DataColumn Image3Column => this.columnImage3;
+
+            public global::System.Data.DataColumn Image4Column => this.columnImage4;
+
+            public global::System.Data.DataColumn Image5Column => this.columnImage5;
+
+            public global::System.Data.DataColumn Caption1Column => this.columnCaption1;
+
+            public global::System.Data.DataColumn Caption2Column => this.columnCaption2;
+
+            public global::System.Data.DataColumn Caption3Column => this.columnCaption3;
+
+            public global::System.Data.DataColumn Caption4Column => this.columnCaption4;
+
+            public global::System.Data.DataColumn Caption5Column => this.columnCaption5;
+
+            public global::System.Data.DataColumn CommentColumn => this.columnComment;
+
+            public global::System.Data.DataColumn Comment2Column => this.columnComment2;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DxLogTempRow this[int index] => (DxLogTempRow)this.Rows[index];
+
+            public event DxLogTempRowChangeEventHandler DxLogTempRowChanging;
+
+            public event DxLogTempRowChangeEventHandler DxLogTempRowChanged;
+
+            public event DxLogTempRowChangeEventHandler DxLogTempRowDeleting;
+
+            public event DxLogTempRowChangeEventHandler DxLogTempRowDeleted;
+
+            public void AddDxLogTempRow(DxLogTempRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DxLogTempRow AddDxLogTempRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, global::System.DateTime MessageTimeUtc, byte[] Image1, byte[] Image2, byte[] Image3, byte[] Image4, byte[] Image5, string Caption1, string Caption2, string Caption3, string Caption4, string Caption5, string Comment, string Comment2)
+            {
+                DxLogTempRow row = (DxLogTempRow)this.NewRow();
+                row.ItemArray = new object[] { null, ModulID, MemPos, LogTime, MessageTimeUtc, Image1, Image2, Image3, Image4, Image5, Caption1, Caption2, Caption3, Caption4, Caption5, Comment, Comment2 };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DxLogTempRow FindByID(int ID)
+            {
+                return (DxLogTempRow)this.Rows.Find(new object[] { ID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DxLogTempDataTable cln = (DxLogTempDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DxLogTempDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnID = base.Columns["ID"];
+                this.columnModulID = base.Columns["ModulID"];
+                this.columnMemPos = base.Columns["MemPos"];
+                this.columnLogTime = base.Columns["LogTime"];
+                this.columnMessageTimeUtc = base.Columns["MessageTimeUtc"];
+                this.columnImage1 = base.Columns["Image1"];
+                this.columnImage2 = base.Columns["Image2"];
+                this.columnImage3 = base.Columns["Image3"];
+                this.columnImage4 = base.Columns["Image4"];
+                this.columnImage5 = base.Columns["Image5"];
+                this.columnCaption1 = base.Columns["Caption1"];
+                this.columnCaption2 = base.Columns["Caption2"];
+                this.columnCaption3 = base.Columns["Caption3"];
+                this.columnCaption4 = base.Columns["Caption4"];
+                this.columnCaption5 = base.Columns["Caption5"];
+                this.columnComment = base.Columns["Comment"];
+                this.columnComment2 = base.Columns["Comment2"];
+            }
+
+            private void InitClass()
+            {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnMemPos = new global::System.Data.DataColumn("MemPos", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMemPos);
+                this.columnLogTime = new global::System.Data.DataColumn("LogTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLogTime);
+                this.columnMessageTimeUtc = new global::System.Data.DataColumn("MessageTimeUtc", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMessageTimeUtc);
+                this.columnImage1 = new global::System.Data.DataColumn("Image1", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImage1);
+                this.columnImage2 = new global::System.Data.DataColumn("Image2", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImage2);
+                this.columnImage3 = new global::System.Data.DataColumn("Image3", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImage3);
+                this.columnImage4 = new global::System.Data.DataColumn("Image4", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImage4);
+                this.columnImage5 = new global::System.Data.DataColumn("Image5", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImage5);
+                this.columnCaption1 = new global::System.Data.DataColumn("Caption1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCaption1);
+                this.columnCaption2 = new global::System.Data.DataColumn("Caption2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCaption2);
+                this.columnCaption3 = new global::System.Data.DataColumn("Caption3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCaption3);
+                this.columnCaption4 = new global::System.Data.DataColumn("Caption4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCaption4);
+                this.columnCaption5 = new global::System.Data.DataColumn("Caption5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCaption5);
+                this.columnComment = new global::System.Data.DataColumn("Comment", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnComment);
+                this.columnComment2 = new global::System.Data.DataColumn("Comment2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnComment2);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnID.AutoIncrement = true;
+                this.columnID.AutoIncrementSeed = -1;
+                this.columnID.AutoIncrementStep = -1;
+                this.columnModulID.AllowDBNull = false;
+                this.columnLogTime.AllowDBNull = false;
+            }
+
+            public DxLogTempRow NewDxLogTempRow()
+            {
+                return (DxLogTempRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DxLogTempRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DxLogTempRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DxLogTempRowChanged?.Invoke(this, new DxLogTempRowChangeEvent((DxLogTempRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DxLogTempRowChanging?.Invoke(this, new DxLogTempRowChangeEvent((DxLogTempRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DxLogTempRowDeleted?.Invoke(this, new DxLogTempRowChangeEvent((DxLogTempRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DxLogTempRowDeleting?.Invoke(this, new DxLogTempRowChangeEvent((DxLogTempRow)e.Row, e.Action));
+            }
+
+            public void RemoveDxLogTempRow(DxLogTempRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DxLogTempRowChangeEventHandler(object sender, DxLogTempRowChangeEvent e);
+
+        public class DxLogTempRowChangeEvent : global::System.EventArgs
+        {
+            public DxLogTempRowChangeEvent(DxLogTempRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DxLogTempRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DxLogTemp.</summary>
+        public partial class DxLogTempRow : global::System.Data.DataRow
+        {
+            private DxLogTempDataTable tableDxLogTemp;
+
+            internal DxLogTempRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDxLogTemp = (DxLogTempDataTable)this.Table;
+            }
+
+            public int ID
+            {
+                get { return (int)this[this.tableDxLogTemp.IDColumn]; }
+                set { this[this.tableDxLogTemp.IDColumn] = value; }
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableDxLogTemp.ModulIDColumn]; }
+                set { this[this.tableDxLogTemp.ModulIDColumn] = value; }
+            }
+
+            public int MemPos
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxLogTemp.MemPosColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'MemPos' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.MemPosColumn] = value; }
+            }
+
+            public global::System.DateTime LogTime
+            {
+                get { return (global::System.DateTime)this[this.tableDxLogTemp.LogTimeColumn]; }
+                set { this[this.tableDxLogTemp.LogTimeColumn] = value; }
+            }
+
+            public global::System.DateTime MessageTimeUtc
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxLogTemp.MessageTimeUtcColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'MessageTimeUtc' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.MessageTimeUtcColumn] = value; }
+            }
+
+            public byte[] Image1
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDxLogTemp.Image1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Image1' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Image1Column] = value; }
+            }
+
+            public byte[] Image2
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDxLogTemp.Image2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Image2' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Image2Column] = value; }
+            }
+
+            public byte[] Image3
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDxLogTemp.Image3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Image3' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Image3Column] = value; }
+            }
+
+            public byte[] Image4
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDxLogTemp.Image4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Image4' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Image4Column] = value; }
+            }
+
+            public byte[] Image5
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tableDxLogTemp.Image5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Image5' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Image5Column] = value; }
+            }
+
+            public string Caption1
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.Caption1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Caption1' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Caption1Column] = value; }
+            }
+
+            public string Caption2
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.Caption2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Caption2' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Caption2Column] = value; }
+            }
+
+            public string Caption3
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.Caption3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Caption3' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Caption3Column] = value; }
+            }
+
+            public string Caption4
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.Caption4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Caption4' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Caption4Column] = value; }
+            }
+
+            public string Caption5
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.Caption5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Caption5' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Caption5Column] = value; }
+            }
+
+            public string Comment
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.CommentColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Comment' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.CommentColumn] = value; }
+            }
+
+            public string Comment2
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxLogTemp.Comment2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Comment2' in table 'DxLogTemp' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLogTemp.Comment2Column] = value; }
+            }
+
+            public bool IsMemPosNull()
+            {
+                return this.IsNull(this.tableDxLogTemp.MemPosColumn);
+            }
+
+            public void SetMemPosNull()
+            {
+                this[this.tableDxLogTemp.MemPosColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsMessageTimeUtcNull()
+            {
+                return this.IsNull(this.tableDxLogTemp.MessageTimeUtcColumn);
+            }
+
+            public void SetMessageTimeUtcNull()
+            {
+                this[this.tableDxLogTemp.MessageTimeUtcColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsImage1Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Image1Column);
+            }
+
+            public void SetImage1Null()
+            {
+                this[this.tableDxLogTemp.Image1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsImage2Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Image2Column);
+            }
+
+            public void SetImage2Null()
+            {
+                this[this.tableDxLogTemp.Image2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsImage3Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Image3Column);
+            }
+
+            public void SetImage3Null()
+            {
+                this[this.tableDxLogTemp.Image3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsImage4Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Image4Column);
+            }
+
+            public void SetImage4Null()
+            {
+                this[this.tableDxLogTemp.Image4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsImage5Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Image5Column);
+            }
+
+            public void SetImage5Null()
+            {
+                this[this.tableDxLogTemp.Image5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCaption1Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Caption1Column);
+            }
+
+            public void SetCaption1Null()
+            {
+                this[this.tableDxLogTemp.Caption1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCaption2Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Caption2Column);
+            }
+
+            public void SetCaption2Null()
+            {
+                this[this.tableDxLogTemp.Caption2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCaption3Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Caption3Column);
+            }
+
+            public void SetCaption3Null()
+            {
+                this[this.tableDxLogTemp.Caption3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCaption4Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Caption4Column);
+            }
+
+            public void SetCaption4Null()
+            {
+                this[this.tableDxLogTemp.Caption4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCaption5Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Caption5Column);
+            }
+
+            public void SetCaption5Null()
+            {
+                this[this.tableDxLogTemp.Caption5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCommentNull()
+            {
+                return this.IsNull(this.tableDxLogTemp.CommentColumn);
+            }
+
+            public void SetCommentNull()
+            {
+                this[this.tableDxLogTemp.CommentColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsComment2Null()
+            {
+                return this.IsNull(this.tableDxLogTemp.Comment2Column);
+            }
+
+            public void SetComment2Null()
+            {
+                this[this.tableDxLogTemp.Comment2Column] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>The table DxModulRtcHist.</summary>
+        public partial class DxModulRtcHistDataTable : global::System.Data.TypedTableBase<DxModulRtcHistRow>
+        {
+            private global::System.Data.DataColumn columnModulID;
+            private global::System.Data.DataColumn columnHistTime;
+            private global::System.Data.DataColumn columnBtr1;
+            private global::System.Data.DataColumn columnEff1;
+            private global::System.Data.DataColumn columnTime1;
+            private global::System.Data.DataColumn columnBtr2;
+            private global::System.Data.DataColumn columnEff2;
+            private global::System.Data.DataColumn columnTime2;
+            private global::System.Data.DataColumn columnBtr3;
+            private global::System.Data.DataColumn columnEff3;
+            private global::System.Data.DataColumn columnTime3;
+            private global::System.Data.DataColumn columnBtr4;
+            private global::System.Data.DataColumn columnEff4;
+            private global::System.Data.DataColumn columnTime4;
+            private global::System.Data.DataColumn columnBtr5;
+            private global::System.Data.DataColumn columnEff5;
+            private global::System.Data.DataColumn columnTime5;
+
+            public DxModulRtcHistDataTable()
+            {
+                this.TableName = "DxModulRtcHist";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            public global::System.Data.DataColumn HistTimeColumn => this.columnHistTime;
+
+            public global::System.Data.DataColumn Btr1Column => this.columnBtr1;
+
+            public global::System.Data.DataColumn Eff1Column => this.columnEff1;
+
+            public global::System.Data.DataColumn Time1Column => this.columnTime1;
+
+            public global::System.Data.DataColumn Btr2Column => this.columnBtr2;
+
+            public global::System.Data.DataColumn Eff2Column => this.columnEff2;
+
+            public global::System.Data.DataColumn Time2Column => this.columnTime2;
+
+            public global::System.Data.DataColumn Btr3Column => this.columnBtr3;
+
+            public global::System.Data.DataColumn Eff3Column => this.columnEff3;
+
+            public global::System.Data.DataColumn Time3Column => this.columnTime3;
+
+            public global::System.Data.DataColumn Btr4Column => this.columnBtr4;
+
+            public global::System.Data.DataColumn Eff4Column => this.columnEff4;
+
+            public global::System.Data.DataColumn Time4Column => this.columnTime4;
+
+            public global::System.Data.DataColumn Btr5Column => this.columnBtr5;
+
+            public global::System.Data.DataColumn Eff5Column => this.columnEff5;
+
+            public global::System.Data.DataColumn Time5Column => this.columnTime5;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DxModulRtcHistRow this[int index] => (DxModulRtcHistRow)this.Rows[index];
+
+            public event DxModulRtcHistRowChangeEventHandler DxModulRtcHistRowChanging;
+
+            public event DxModulRtcHistRowChangeEventHandler DxModulRtcHistRowChanged;
+
+            public event DxModulRtcHistRowChangeEventHandler DxModulRtcHistRowDeleting;
+
+            public event DxModulRtcHistRowChangeEventHandler DxModulRtcHistRowDeleted;
+
+            public void AddDxModulRtcHistRow(DxModulRtcHistRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DxModulRtcHistRow AddDxModulRtcHistRow(global::System.Guid ModulID, global::System.DateTime HistTime, long Btr1, long Eff1, global::System.DateTime Time1, long Btr2, long Eff2, global::System.DateTime Time2, long Btr3, long Eff3, global::System.DateTime Time3, long Btr4, long Eff4, global::System.DateTime Time4, long Btr5, long Eff5, global::System.DateTime Time5)
+            {
+                DxModulRtcHistRow row = (DxModulRtcHistRow)this.NewRow();
+                row.ItemArray = new object[] { ModulID, HistTime, Btr1, Eff1, Time1, Btr2, Eff2, Time2, Btr3, Eff3, Time3, Btr4, Eff4, Time4, Btr5, Eff5, Time5 };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DxModulRtcHistRow FindByModulIDHistTime(global::System.Guid ModulID, global::System.DateTime HistTime)
+            {
+                return (DxModulRtcHistRow)this.Rows.Find(new object[] { ModulID, HistTime });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DxModulRtcHistDataTable cln = (DxModulRtcHistDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DxModulRtcHistDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnModulID = base.Columns["ModulID"];
+                this.columnHistTime = base.Columns["HistTime"];
+                this.columnBtr1 = base.Columns["Btr1"];
+                this.columnEff1 = base.Columns["Eff1"];
+                this.columnTime1 = base.Columns["Time1"];
+                this.columnBtr2 = base.Columns["Btr2"];
+                this.columnEff2 = base.Columns["Eff2"];
+                this.columnTime2 = base.Columns["Time2"];
+                this.columnBtr3 = base.Columns["Btr3"];
+                this.columnEff3 = base.Columns["Eff3"];
+                this.columnTime3 = base.Columns["Time3"];
+                this.columnBtr4 = base.Columns["Btr4"];
+                this.columnEff4 = base.Columns["Eff4"];
+                this.columnTime4 = base.Columns["Time4"];
+                this.columnBtr5 = base.Columns["Btr5"];
+                this.columnEff5 = base.Columns["Eff5"];
+                this.columnTime5 = base.Columns["Time5"];
+            }
+
+            private void InitClass()
+            {
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnHistTime = new global::System.Data.DataColumn("HistTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHistTime);
+                this.columnBtr1 = new global::System.Data.DataColumn("Btr1", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr1);
+                this.columnEff1 = new global::System.Data.DataColumn("Eff1", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff1);
+                this.columnTime1 = new global::System.Data.DataColumn("Time1", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTime1);
+                this.columnBtr2 = new global::System.Data.DataColumn("Btr2", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr2);
+                this.columnEff2 = new global::System.Data.DataColumn("Eff2", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff2);
+                this.columnTime2 = new global::System.Data.DataColumn("Time2", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTime2);
+                this.columnBtr3 = new global::System.Data.DataColumn("Btr3", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr3);
+                this.columnEff3 = new global::System.Data.DataColumn("Eff3", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff3);
+                this.columnTime3 = new global::System.Data.DataColumn("Time3", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTime3);
+                this.columnBtr4 = new global::System.Data.DataColumn("Btr4", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr4);
+                this.columnEff4 = new global::System.Data.DataColumn("Eff4", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff4);
+                this.columnTime4 = new global::System.Data.DataColumn("Time4", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTime4);
+                this.columnBtr5 = new global::System.Data.DataColumn("Btr5", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtr5);
+                this.columnEff5 = new global::System.Data.DataColumn("Eff5", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEff5);
+                this.columnTime5 = new global::System.Data.DataColumn("Time5", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTime5);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnHistTime }, true));
+                this.columnModulID.AllowDBNull = false;
+                this.columnHistTime.AllowDBNull = false;
+            }
+
+            public DxModulRtcHistRow NewDxModulRtcHistRow()
+            {
+                return (DxModulRtcHistRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DxModulRtcHistRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DxModulRtcHistRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DxModulRtcHistRowChanged?.Invoke(this, new DxModulRtcHistRowChangeEvent((DxModulRtcHistRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DxModulRtcHistRowChanging?.Invoke(this, new DxModulRtcHistRowChangeEvent((DxModulRtcHistRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DxModulRtcHistRowDeleted?.Invoke(this, new DxModulRtcHistRowChangeEvent((DxModulRtcHistRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DxModulRtcHistRowDeleting?.Invoke(this, new DxModulRtcHistRowChangeEvent((DxModulRtcHistRow)e.Row, e.Action));
+            }
+
+            public void RemoveDxModulRtcHistRow(DxModulRtcHistRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DxModulRtcHistRowChangeEventHandler(object sender, DxModulRtcHistRowChangeEvent e);
+
+        public class DxModulRtcHistRowChangeEvent : global::System.EventArgs
+        {
+            public DxModulRtcHistRowChangeEvent(DxModulRtcHistRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DxModulRtcHistRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DxModulRtcHist.</summary>
+        public partial class DxModulRtcHistRow : global::System.Data.DataRow
+        {
+            private DxModulRtcHistDataTable tableDxModulRtcHist;
+
+            internal DxModulRtcHistRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDxModulRtcHist = (DxModulRtcHistDataTable)this.Table;
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableDxModulRtcHist.ModulIDColumn]; }
+                set { this[this.tableDxModulRtcHist.ModulIDColumn] = value; }
+            }
+
+            public global::System.DateTime HistTime
+            {
+                get { return (global::System.DateTime)this[this.tableDxModulRtcHist.HistTimeColumn]; }
+                set { this[this.tableDxModulRtcHist.HistTimeColumn] = value; }
+            }
+
+            public long Btr1
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Btr1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr1' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Btr1Column] = value; }
+            }
+
+            public long Eff1
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Eff1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff1' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Eff1Column] = value; }
+            }
+
+            public global::System.DateTime Time1
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxModulRtcHist.Time1Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Time1' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Time1Column] = value; }
+            }
+
+            public long Btr2
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Btr2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr2' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Btr2Column] = value; }
+            }
+
+            public long Eff2
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Eff2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff2' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Eff2Column] = value; }
+            }
+
+            public global::System.DateTime Time2
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxModulRtcHist.Time2Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Time2' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Time2Column] = value; }
+            }
+
+            public long Btr3
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Btr3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr3' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Btr3Column] = value; }
+            }
+
+            public long Eff3
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Eff3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff3' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Eff3Column] = value; }
+            }
+
+            public global::System.DateTime Time3
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxModulRtcHist.Time3Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Time3' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Time3Column] = value; }
+            }
+
+            public long Btr4
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Btr4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr4' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Btr4Column] = value; }
+            }
+
+            public long Eff4
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Eff4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff4' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Eff4Column] = value; }
+            }
+
+            public global::System.DateTime Time4
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxModulRtcHist.Time4Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Time4' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Time4Column] = value; }
+            }
+
+            public long Btr5
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Btr5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Btr5' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Btr5Column] = value; }
+            }
+
+            public long Eff5
+            {
+                get
+                {
+                    try
+                    {
+                        return (long)this[this.tableDxModulRtcHist.Eff5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Eff5' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Eff5Column] = value; }
+            }
+
+            public global::System.DateTime Time5
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxModulRtcHist.Time5Column];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Time5' in table 'DxModulRtcHist' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxModulRtcHist.Time5Column] = value; }
+            }
+
+            public bool IsBtr1Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Btr1Column);
+            }
+
+            public void SetBtr1Null()
+            {
+                this[this.tableDxModulRtcHist.Btr1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff1Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Eff1Column);
+            }
+
+            public void SetEff1Null()
+            {
+                this[this.tableDxModulRtcHist.Eff1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTime1Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Time1Column);
+            }
+
+            public void SetTime1Null()
+            {
+                this[this.tableDxModulRtcHist.Time1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr2Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Btr2Column);
+            }
+
+            public void SetBtr2Null()
+            {
+                this[this.tableDxModulRtcHist.Btr2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff2Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Eff2Column);
+            }
+
+            public void SetEff2Null()
+            {
+                this[this.tableDxModulRtcHist.Eff2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTime2Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Time2Column);
+            }
+
+            public void SetTime2Null()
+            {
+                this[this.tableDxModulRtcHist.Time2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr3Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Btr3Column);
+            }
+
+            public void SetBtr3Null()
+            {
+                this[this.tableDxModulRtcHist.Btr3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff3Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Eff3Column);
+            }
+
+            public void SetEff3Null()
+            {
+                this[this.tableDxModulRtcHist.Eff3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTime3Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Time3Column);
+            }
+
+            public void SetTime3Null()
+            {
+                this[this.tableDxModulRtcHist.Time3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr4Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Btr4Column);
+            }
+
+            public void SetBtr4Null()
+            {
+                this[this.tableDxModulRtcHist.Btr4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff4Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Eff4Column);
+            }
+
+            public void SetEff4Null()
+            {
+                this[this.tableDxModulRtcHist.Eff4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTime4Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Time4Column);
+            }
+
+            public void SetTime4Null()
+            {
+                this[this.tableDxModulRtcHist.Time4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtr5Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Btr5Column);
+            }
+
+            public void SetBtr5Null()
+            {
+                this[this.tableDxModulRtcHist.Btr5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEff5Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Eff5Column);
+            }
+
+            public void SetEff5Null()
+            {
+                this[this.tableDxModulRtcHist.Eff5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTime5Null()
+            {
+                return this.IsNull(this.tableDxModulRtcHist.Time5Column);
+            }
+
+            public void SetTime5Null()
+            {
+                this[this.tableDxModulRtcHist.Time5Column] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>The table DxUnknownModules.</summary>
+        public partial class DxUnknownModulesDataTable : global::System.Data.TypedTableBase<DxUnknownModulesRow>
+        {
+            private global::System.Data.DataColumn columnSerialNumber;
+            private global::System.Data.DataColumn columnHybridType;
+            private global::System.Data.DataColumn columnLastSeen;
+
+            public DxUnknownModulesDataTable()
+            {
+                this.TableName = "DxUnknownModules";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn SerialNumberColumn => this.columnSerialNumber;
+
+            public global::System.Data.DataColumn HybridTypeColumn => this.columnHybridType;
+
+            public global::System.Data.DataColumn LastSeenColumn => this.columnLastSeen;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DxUnknownModulesRow this[int index] => (DxUnknownModulesRow)this.Rows[index];
+
+            public event DxUnknownModulesRowChangeEventHandler DxUnknownModulesRowChanging;
+
+            public event DxUnknownModulesRowChangeEventHandler DxUnknownModulesRowChanged;
+
+            public event DxUnknownModulesRowChangeEventHandler DxUnknownModulesRowDeleting;
+
+            public event DxUnknownModulesRowChangeEventHandler DxUnknownModulesRowDeleted;
+
+            public void AddDxUnknownModulesRow(DxUnknownModulesRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DxUnknownModulesRow AddDxUnknownModulesRow(int SerialNumber, int HybridType, global::System.DateTime LastSeen)
+            {
+                DxUnknownModulesRow row = (DxUnknownModulesRow)this.NewRow();
+                row.ItemArray = new object[] { SerialNumber, HybridType, LastSeen };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DxUnknownModulesRow FindBySerialNumber(int SerialNumber)
+            {
+                return (DxUnknownModulesRow)this.Rows.Find(new object[] { SerialNumber });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DxUnknownModulesDataTable cln = (DxUnknownModulesDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DxUnknownModulesDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnSerialNumber = base.Columns["SerialNumber"];
+                this.columnHybridType = base.Columns["HybridType"];
+                this.columnLastSeen = base.Columns["LastSeen"];
+            }
+
+            private void InitClass()
+            {
+                this.columnSerialNumber = new global::System.Data.DataColumn("SerialNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSerialNumber);
+                this.columnHybridType = new global::System.Data.DataColumn("HybridType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHybridType);
+                this.columnLastSeen = new global::System.Data.DataColumn("LastSeen", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastSeen);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnSerialNumber }, true));
+                this.columnSerialNumber.AllowDBNull = false;
+            }
+
+            public DxUnknownModulesRow NewDxUnknownModulesRow()
+            {
+                return (DxUnknownModulesRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DxUnknownModulesRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DxUnknownModulesRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DxUnknownModulesRowChanged?.Invoke(this, new DxUnknownModulesRowChangeEvent((DxUnknownModulesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DxUnknownModulesRowChanging?.Invoke(this, new DxUnknownModulesRowChangeEvent((DxUnknownModulesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DxUnknownModulesRowDeleted?.Invoke(this, new DxUnknownModulesRowChangeEvent((DxUnknownModulesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DxUnknownModulesRowDeleting?.Invoke(this, new DxUnknownModulesRowChangeEvent((DxUnknownModulesRow)e.Row, e.Action));
+            }
+
+            public void RemoveDxUnknownModulesRow(DxUnknownModulesRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DxUnknownModulesRowChangeEventHandler(object sender, DxUnknownModulesRowChangeEvent e);
+
+        public class DxUnknownModulesRowChangeEvent : global::System.EventArgs
+        {
+            public DxUnknownModulesRowChangeEvent(DxUnknownModulesRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DxUnknownModulesRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DxUnknownModules.</summary>
+        public partial class DxUnknownModulesRow : global::System.Data.DataRow
+        {
+            private DxUnknownModulesDataTable tableDxUnknownModules;
+
+            internal DxUnknownModulesRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDxUnknownModules = (DxUnknownModulesDataTable)this.Table;
+            }
+
+            public int SerialNumber
+            {
+                get { return (int)this[this.tableDxUnknownModules.SerialNumberColumn]; }
+                set { this[this.tableDxUnknownModules.SerialNumberColumn] = value; }
+            }
+
+            public int HybridType
+            {
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableDxUnknownModules.HybridTypeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'HybridType' in table 'DxUnknownModules' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUnknownModules.HybridTypeColumn] = value; }
+            }
+
+            public global::System.DateTime LastSeen
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDxUnknownModules.LastSeenColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LastSeen' in table 'DxUnknownModules' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxUnknownModules.LastSeenColumn] = value; }
+            }
+
+            public bool IsHybridTypeNull()
+            {
+                return this.IsNull(this.tableDxUnknownModules.HybridTypeColumn);
+            }
+
+            public void SetHybridTypeNull()
+            {
+                this[this.tableDxUnknownModules.HybridTypeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLastSeenNull()
+            {
+                return this.IsNull(this.tableDxUnknownModules.LastSeenColumn);
+            }
+
+            public void SetLastSeenNull()
+            {
+                this[this.tableDxUnknownModules.LastSeenColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>The table DxMirrorModularProTable.</summary>
+        public partial class DxMirrorModularProTableDataTable : global::System.Data.TypedTableBase<DxMirrorModularProTableRow>
+        {
+            private global::System.Data.DataColumn columnModulID;
+            private global::System.Data.DataColumn columnTableVersion;
+            private global::System.Data.DataColumn columnConfig;
+            private global::System.Data.DataColumn columnTransponder;
+
+            public DxMirrorModularProTableDataTable()
+            {
+                this.TableName = "DxMirrorModularProTable";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            public global::System.Data.DataColumn TableVersionColumn => this.columnTableVersion;
+
+            public global::System.Data.DataColumn ConfigColumn => this.columnConfig;
+
+            public global::System.Data.DataColumn TransponderColumn => this.columnTransponder;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DxMirrorModularProTableRow this[int index] => (DxMirrorModularProTableRow)this.Rows[index];
+
+            public event DxMirrorModularProTableRowChangeEventHandler DxMirrorModularProTableRowChanging;
+
+            public event DxMirrorModularProTableRowChangeEventHandler DxMirrorModularProTableRowChanged;
+
+            public event DxMirrorModularProTableRowChangeEventHandler DxMirrorModularProTableRowDeleting;
+
+            public event DxMirrorModularProTableRowChangeEventHandler DxMirrorModularProTableRowDeleted;
+
+            public void AddDxMirrorModularProTableRow(DxMirrorModularProTableRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DxMirrorModularProTableRow AddDxMirrorModularProTableRow(global::System.Guid ModulID, byte TableVersion, string Config, string Transponder)
+            {
+                DxMirrorModularProTableRow row = (DxMirrorModularProTableRow)this.NewRow();
+                row.ItemArray = new object[] { ModulID, TableVersion, Config, Transponder };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DxMirrorModularProTableRow FindByModulID(global::System.Guid ModulID)
+            {
+                return (DxMirrorModularProTableRow)this.Rows.Find(new object[] { ModulID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DxMirrorModularProTableDataTable cln = (DxMirrorModularProTableDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DxMirrorModularProTableDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnModulID = base.Columns["ModulID"];
+                this.columnTableVersion = base.Columns["TableVersion"];
+                this.columnConfig = base.Columns["Config"];
+                this.columnTransponder = base.Columns["Transponder"];
+            }
+
+            private void InitClass()
+            {
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnTableVersion = new global::System.Data.DataColumn("TableVersion", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTableVersion);
+                this.columnConfig = new global::System.Data.DataColumn("Config", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnConfig);
+                this.columnTransponder = new global::System.Data.DataColumn("Transponder", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTransponder);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
+                this.columnModulID.AllowDBNull = false;
+                this.columnTableVersion.AllowDBNull = false;
+            }
+
+            public DxMirrorModularProTableRow NewDxMirrorModularProTableRow()
+            {
+                return (DxMirrorModularProTableRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DxMirrorModularProTableRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DxMirrorModularProTableRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DxMirrorModularProTableRowChanged?.Invoke(this, new DxMirrorModularProTableRowChangeEvent((DxMirrorModularProTableRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DxMirrorModularProTableRowChanging?.Invoke(this, new DxMirrorModularProTableRowChangeEvent((DxMirrorModularProTableRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DxMirrorModularProTableRowDeleted?.Invoke(this, new DxMirrorModularProTableRowChangeEvent((DxMirrorModularProTableRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DxMirrorModularProTableRowDeleting?.Invoke(this, new DxMirrorModularProTableRowChangeEvent((DxMirrorModularProTableRow)e.Row, e.Action));
+            }
+
+            public void RemoveDxMirrorModularProTableRow(DxMirrorModularProTableRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DxMirrorModularProTableRowChangeEventHandler(object sender, DxMirrorModularProTableRowChangeEvent e);
+
+        public class DxMirrorModularProTableRowChangeEvent : global::System.EventArgs
+        {
+            public DxMirrorModularProTableRowChangeEvent(DxMirrorModularProTableRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DxMirrorModularProTableRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DxMirrorModularProTable.</summary>
+        public partial class DxMirrorModularProTableRow : global::System.Data.DataRow
+        {
+            private DxMirrorModularProTableDataTable tableDxMirrorModularProTable;
+
+            internal DxMirrorModularProTableRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDxMirrorModularProTable = (DxMirrorModularProTableDataTable)this.Table;
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableDxMirrorModularProTable.ModulIDColumn]; }
+                set { this[this.tableDxMirrorModularProTable.ModulIDColumn] = value; }
+            }
+
+            public byte TableVersion
+            {
+                get { return (byte)this[this.tableDxMirrorModularProTable.TableVersionColumn]; }
+                set { this[this.tableDxMirrorModularProTable.TableVersionColumn] = value; }
+            }
+
+            public string Config
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModularProTable.ConfigColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Config' in table 'DxMirrorModularProTable' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModularProTable.ConfigColumn] = value; }
+            }
+
+            public string Transponder
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableDxMirrorModularProTable.TransponderColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Transponder' in table 'DxMirrorModularProTable' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxMirrorModularProTable.TransponderColumn] = value; }
+            }
+
+            public bool IsConfigNull()
+            {
+                return this.IsNull(this.tableDxMirrorModularProTable.ConfigColumn);
+            }
+
+            public void SetConfigNull()
+            {
+                this[this.tableDxMirrorModularProTable.ConfigColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsTransponderNull()
+            {
+                return this.IsNull(this.tableDxMirrorModularProTable.TransponderColumn);
+            }
+
+            public void SetTransponderNull()
+            {
+                this[this.tableDxMirrorModularProTable.TransponderColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -19759,7 +19759,6 @@ namespace ValsaRa
         /// <summary>The table nmLocationMacView.</summary>
         public partial class nmLocationMacViewDataTable : global::System.Data.TypedTableBase<nmLocationMacViewRow>
         {
-            private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnLocationID;
             private global::System.Data.DataColumn columnLocationName;
             private global::System.Data.DataColumn columnMacNr;
@@ -19777,8 +19776,6 @@ namespace ValsaRa
                 this.InitClass();
                 this.EndInit();
             }
-
-            public global::System.Data.DataColumn IDColumn => this.columnID;
 
             public global::System.Data.DataColumn LocationIDColumn => this.columnLocationID;
 
@@ -19816,17 +19813,17 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public nmLocationMacViewRow AddnmLocationMacViewRow(global::System.Guid ID, global::System.Guid LocationID, string LocationName, int MacNr, long Mac, global::System.DateTime Added, global::System.DateTime FromDate, bool Deleted, global::System.DateTime DelTime, byte[] Timestamp)
+            public nmLocationMacViewRow AddnmLocationMacViewRow(global::System.Guid LocationID, string LocationName, int MacNr, long Mac, global::System.DateTime Added, global::System.DateTime FromDate, bool Deleted, global::System.DateTime DelTime, byte[] Timestamp)
             {
                 nmLocationMacViewRow row = (nmLocationMacViewRow)this.NewRow();
-                row.ItemArray = new object[] { ID, LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp };
+                row.ItemArray = new object[] { LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public nmLocationMacViewRow FindByID(global::System.Guid ID)
+            public nmLocationMacViewRow FindByLocationIDMacNrFromDate(global::System.Guid LocationID, int MacNr, global::System.DateTime FromDate)
             {
-                return (nmLocationMacViewRow)this.Rows.Find(new object[] { ID });
+                return (nmLocationMacViewRow)this.Rows.Find(new object[] { LocationID, MacNr, FromDate });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -19843,7 +19840,6 @@ namespace ValsaRa
 
             internal void InitVars()
             {
-                this.columnID = base.Columns["ID"];
                 this.columnLocationID = base.Columns["LocationID"];
                 this.columnLocationName = base.Columns["LocationName"];
                 this.columnMacNr = base.Columns["MacNr"];
@@ -19857,8 +19853,6 @@ namespace ValsaRa
 
             private void InitClass()
             {
-                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnID);
                 this.columnLocationID = new global::System.Data.DataColumn("LocationID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLocationID);
                 this.columnLocationName = new global::System.Data.DataColumn("LocationName", typeof(string), null, global::System.Data.MappingType.Element);
@@ -19877,8 +19871,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnDelTime);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
-                this.columnID.AllowDBNull = false;
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnLocationID, this.columnMacNr, this.columnFromDate }, true));
                 this.columnLocationID.AllowDBNull = false;
                 this.columnLocationName.AllowDBNull = false;
                 this.columnMacNr.AllowDBNull = false;
@@ -19956,12 +19949,6 @@ namespace ValsaRa
             internal nmLocationMacViewRow(global::System.Data.DataRowBuilder rb) : base(rb)
             {
                 this.tablenmLocationMacView = (nmLocationMacViewDataTable)this.Table;
-            }
-
-            public global::System.Guid ID
-            {
-                get { return (global::System.Guid)this[this.tablenmLocationMacView.IDColumn]; }
-                set { this[this.tablenmLocationMacView.IDColumn] = value; }
             }
 
             public global::System.Guid LocationID

@@ -70,6 +70,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -885,6 +902,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1032,6 +1066,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -1558,6 +1609,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1733,6 +1801,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -1983,7 +2068,7 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
 
     }
 
-    /// <summary>Reads and writes the table (SELECT lm.ID, lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v of DataSetDxCenterView.</summary>
+    /// <summary>Reads and writes the table (SELECT lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v of DataSetDxCenterView.</summary>
     public partial class nmLocationMacViewTableAdapter : global::System.ComponentModel.Component
     {
         private global::System.Data.SqlClient.SqlDataAdapter _adapter;
@@ -2053,6 +2138,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2086,7 +2188,6 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
             global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "nmLocationMacView";
-            tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("LocationID", "LocationID");
             tableMapping.ColumnMappings.Add("LocationName", "LocationName");
             tableMapping.ColumnMappings.Add("MacNr", "MacNr");
@@ -2110,21 +2211,21 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.ID, lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v";
+            this._commandCollection[0].CommandText = "SELECT LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ID, LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.ID, lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v WHERE (Timestamp > @Timestamp)";
+            this._commandCollection[1].CommandText = "SELECT LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v WHERE (Timestamp > @Timestamp)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT ID, LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.ID, lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v WHERE LocationID IN (SELECT ModulID FROM DxNmSession WHERE (SessionID = @SessionID))";
+            this._commandCollection[2].CommandText = "SELECT LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v WHERE LocationID IN (SELECT ModulID FROM DxNmSession WHERE (SessionID = @SessionID))";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT ID, LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.ID, lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v WHERE (Timestamp > @Timestamp) AND LocationID IN (SELECT ModulID FROM DxNmSession WHERE (SessionID = @SessionID))";
+            this._commandCollection[3].CommandText = "SELECT LocationID, LocationName, MacNr, Mac, Added, FromDate, Deleted, DelTime, Timestamp FROM (SELECT lm.LocationID, l.Name AS LocationName, lm.MacNr, a.Mac, lm.Added, lm.FromDate, CAST(CASE WHEN lm.Deleted = 1 OR l.Deleted = 1 THEN 1 ELSE 0 END AS bit) AS Deleted, lm.DelTime, lm.Timestamp FROM nmLocationMac lm INNER JOIN Locations l ON l.LocationID = lm.LocationID INNER JOIN DsysAccessPoints a ON a.MacNr = lm.MacNr) v WHERE (Timestamp > @Timestamp) AND LocationID IN (SELECT ModulID FROM DxNmSession WHERE (SessionID = @SessionID))";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -2271,6 +2372,23 @@ namespace ValsaRa.DataSetDxCenterViewTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 

@@ -304,6 +304,47 @@ namespace ValsaRa
             return OrderID > 0;
         }
 
+        /// <summary>
+        /// Before a pre-init: creates the order reading the log entries the module still holds from
+        /// its old init (after the last entry known under the old hybrid id).
+        /// </summary>
+        public MekmDerror.ErrorLogErrorType Create_PreInitReadOldLog(Guid ModulID, ConnectionDrivers WorkerType, DataSetDx.DxModulesStateRow dxState, ref int OrderID)
+        {
+            DateTime From = (dxState == null || dxState.IsPreInitOldLastLogTimeNull()) ? Globals.NullDate : dxState.PreInitOldLastLogTime;
+            long LastValue = (dxState == null || dxState.IsPreInitOldLastLogValueNull()) ? 0 : dxState.PreInitOldLastLogValue;
+            int LastPos = (dxState == null || dxState.IsPreInitOldLastLogPosNull()) ? 0 : dxState.PreInitOldLastLogPos;
+            int HybridID = (dxState == null || dxState.IsPreInitOldHybridIDNull()) ? GetHybridID(dxState) : dxState.PreInitOldHybridID;
+            DateTime Now = DateTime.Now;
+            OrderID = CreateOrder(1, Guid.Empty, ModulID, OrderTypes.ReadLog, ConnectionDrivers._None, WorkerType, MekmDa.PriorityTypes.High,
+                HybridID, 0, OrderStates.State_WaitForAutoExecution,
+                id =>
+                {
+                    DataSetDa.DaReadLogDataTable dt = new DataSetDa.DaReadLogDataTable();
+                    dt.AddDaReadLogRow(id, 0, From, Now, From, LastValue, LastPos, false);
+                    Da.taReadLog.Update(dt);
+                });
+            return MekmDerror.ErrorLogErrorType.Empty;
+        }
+
+        /// <summary>
+        /// After a pre-init: creates the order that sets the counters (btr, eff) of the module to the
+        /// values the pre-init stored (PreInitSetBtr, PreInitSetEff).
+        /// </summary>
+        public MekmDerror.ErrorLogErrorType Create_PreInitFixBtr(Guid ModulID, ConnectionDrivers WorkerType, DataSetDx.DxModulesStateRow dxState, ref int OrderID)
+        {
+            long BtrCounter = dxState.PreInitSetBtr;
+            long EffCounter = dxState.PreInitSetEff;
+            OrderID = CreateOrder(1, Guid.Empty, ModulID, OrderTypes.SetBtr, ConnectionDrivers._None, WorkerType, MekmDa.PriorityTypes.High,
+                GetHybridID(dxState), 0, OrderStates.State_WaitForAutoExecution,
+                id =>
+                {
+                    DataSetDa.DaSetBtrDataTable dt = new DataSetDa.DaSetBtrDataTable();
+                    dt.AddDaSetBtrRow(id, BtrCounter, EffCounter, false);
+                    Da.taDaSetBtr.Update(dt);
+                });
+            return MekmDerror.ErrorLogErrorType.Empty;
+        }
+
         public void Dispose()
         {
             Da.Dispose();

@@ -75,6 +75,36 @@ namespace ValsaRa
             frmMekm3_RefreshView = 57,
         }
 
+        /// <summary>The errors that a caller reports by kind instead of by exception (their text is the translated name).</summary>
+        public enum ErrorLogErrorType
+        {
+            /// <summary>No error.</summary>
+            Empty = 0,
+            /// <summary>A log entry of the module came without its raw data.</summary>
+            LogRawDataMissing = 1,
+        }
+
+        /// <summary>An error that a data class reports to its user, who writes it into the error log.</summary>
+        public class LannezoExceptionEventArgs : EventArgs
+        {
+            public readonly MekmDx.ErrorLogTypes errorType;
+            public readonly string message;
+            /// <summary>The hash that identifies the error for its solution (null: none).</summary>
+            public readonly string fixedHash;
+            public readonly Exception ex;
+
+            public LannezoExceptionEventArgs(MekmDx.ErrorLogTypes errorType, string message, string fixedHash, Exception ex)
+            {
+                this.errorType = errorType;
+                this.message = message;
+                this.fixedHash = fixedHash;
+                this.ex = ex;
+            }
+        }
+
+        /// <summary>The source and creator ID of the scheduler (its tasks and the orders it creates).</summary>
+        public static readonly Guid ShedulerID = MEKM3.MekmGuids.GuidShedulerTasks;
+
         private readonly SqlConnection Connection;
         public readonly DerrorErrorLogTableAdapter taErrorLog = new DerrorErrorLogTableAdapter();
         public readonly DxErrorStatTableAdapter taErrorStat = new DxErrorStatTableAdapter();
@@ -86,6 +116,19 @@ namespace ValsaRa
             taErrorLog.Connection = Connection;
             taErrorStat.Connection = Connection;
             taErrorStat2.Connection = Connection;
+        }
+
+        /// <summary>The transaction the error log is written in (null: none), so an entry commits or rolls back with the work it belongs to.</summary>
+        public SqlTransaction Transaction
+        {
+            get { return taErrorLog.Transaction; }
+            set { taErrorLog.Transaction = value; }
+        }
+
+        /// <summary>An entry of a known kind: its text is the translated name of the kind.</summary>
+        public void AddAutoActionLog(MekmDx.ErrorLogTypes ErrorType, Guid SourceID, Guid ModulID, ErrorLogSources Source, ErrorLogErrorType Error)
+        {
+            Add(ErrorType, SourceID, ModulID, Source, default(SourceCompanyTypes), MekmTranslator.MekmLanguages.TranslateEnum(Error), null, null);
         }
 
         public void AddAutoActionLog(MekmDx.ErrorLogTypes ErrorType, Guid SourceID, Guid ModulID, ErrorLogSources Source, Exception ex)

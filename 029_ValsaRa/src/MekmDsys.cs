@@ -11,7 +11,7 @@ namespace ValsaRa
     /// The constant parameters of a database (table DsysConstParam: its identity, version and
     /// licensed number of masters) and the server's clock.
     /// </summary>
-    public class MekmDsys : IDisposable
+    public partial class MekmDsys : IDisposable
     {
         /// <summary>Flags of the orders (DaOrders.Flags).</summary>
         public enum OrderFlags
@@ -106,11 +106,8 @@ namespace ValsaRa
         /// <summary>The session of this program on its opened database (clock, logged-on user, reset).</summary>
         public static readonly SessionState Session = new SessionState();
 
-        public sealed class SessionState
+        public sealed partial class SessionState
         {
-            /// <summary>The rights of the software user logged on in the main window.</summary>
-            public readonly SessionUserRights UserRigths = new SessionUserRights();
-
             /// <summary>The time the session works with (the local clock).</summary>
             public DateTime AktTime { get { return DateTime.Now; } }
 
@@ -129,24 +126,6 @@ namespace ValsaRa
                 if (!DontDeleteData)
                     db.dsMekm3.Clear();
                 db.InitLannezo3DataSet(true);
-            }
-        }
-
-        public sealed class SessionUserRights
-        {
-            /// <summary>Logs the software user of the main window out (as its menu "Logout" does).</summary>
-            public void Logout()
-            {
-                MEKM3.frmMain main = MEKM3.frmMain.FrmMainInstance;
-                if (main == null || main.IsDisposed)
-                    return;
-                if (main.InvokeRequired)
-                {
-                    main.Invoke(new Action(Logout));
-                    return;
-                }
-                MEKM3.frmSoftwareLogin.LoginClose();
-                main.LoginSoftwareUser(null, null, false);
             }
         }
     }

@@ -17,10 +17,22 @@ namespace ValsaRa
         private readonly DsysAccessPointsTableAdapter taAccessPoints = new DsysAccessPointsTableAdapter();
         private DataSetDsys.DsysAccessPointsDataTable accessPoints;
 
+        private readonly bool ownConnection;
+
+        /// <summary>The indoor locator is licensed: the access points are shown with the names of their locations (else by their MAC address).</summary>
+        public readonly bool IndoorLocatorValid = true;
+
         public MekmDsysAccessPoints(SqlConnection Connection)
         {
             this.Connection = Connection;
             taAccessPoints.Connection = Connection;
+        }
+
+        /// <summary>On a connection of its own.</summary>
+        public MekmDsysAccessPoints(string SqlConnectionString, bool IndoorLocatorValid) : this(MEKM3.SqlEx.NewSqlConnection(SqlConnectionString))
+        {
+            this.IndoorLocatorValid = IndoorLocatorValid;
+            ownConnection = true;
         }
 
         private DataSetDsys.DsysAccessPointsDataTable AccessPoints
@@ -79,6 +91,8 @@ namespace ValsaRa
         /// <summary>The name of the location of the access point with this MAC address, else the address.</summary>
         public string GetAccessPointName(long Mac)
         {
+            if (!IndoorLocatorValid)
+                return Mac.ToString("X12");
             foreach (DataSetDsys.DsysAccessPointsRow row in AccessPoints)
             {
                 if (row.Mac == Mac && !row.IsNameNull() && row.Name.Length > 0)
@@ -126,6 +140,8 @@ namespace ValsaRa
         public void Dispose()
         {
             taAccessPoints.Dispose();
+            if (ownConnection)
+                Connection.Dispose();
         }
     }
 }

@@ -392,6 +392,67 @@ namespace ValsaRa
             return ds.DsysDepartureControlText.FindByID(TextID);
         }
 
+        /// <summary>
+        /// Recalculates every departure-control list after its texts or the languages changed: the
+        /// questions of a list are its texts that are not deleted and have a text in each language
+        /// in use; the list keeps their numbers (TextList, ";"-separated) and asks the desired
+        /// number of them, fewer when it has fewer, none without a trigger (configuration byte 0x03
+        /// or less). Reads the tables again afterwards.
+        /// </summary>
+        public void DepartureControlListsCalc(string[] ActualLanguages)
+        {
+            DataSetDsys.DsysDepartureControlTextDataTable texts = DepartureControlTextTableAdapter.GetData();
+            DataSetDsys.DsysDepartureControlNmDataTable nm = DepartureControlNmTableAdapter.GetData();
+            foreach (DataSetDsys.DsysDepartureControlListRow list in DepartureControlListTableAdapter.GetData())
+            {
+                System.Collections.Generic.List<int> numbers = new System.Collections.Generic.List<int>();
+                foreach (DataSetDsys.DsysDepartureControlNmRow link in nm)
+                {
+                    if (link.ListID != list.ID)
+                        continue;
+                    DataSetDsys.DsysDepartureControlTextRow text = texts.FindByID(link.TextID);
+                    if (text == null || text.Deleted || !HasAllLanguages(text, ActualLanguages))
+                        continue;
+                    numbers.Add(text.TextNr);
+                }
+                numbers.Sort();
+                byte questions;
+                if (list.MEK_KonfigByte1 <= 0x03)
+                    questions = 0;
+                else if (numbers.Count < list.DesiredQuestionsPerDepartureControl)
+                    questions = (byte)numbers.Count;
+                else
+                    questions = list.DesiredQuestionsPerDepartureControl;
+                string textList = string.Join(";", numbers);
+                if (questions != list.QuestionsPerDepartureControl || textList != list.TextList)
+                    DepartureControlListTableAdapter.Update(list.Name, list.Icon, list.Description, questions, textList, list.DM_T10, list.MEK_KonfigByte1, list.DesiredQuestionsPerDepartureControl, list.ID);
+            }
+            Refresh();
+        }
+
+        /// <summary>The text has a question in each language in use (an empty language name is not in use).</summary>
+        private static bool HasAllLanguages(DataSetDsys.DsysDepartureControlTextRow Text, string[] ActualLanguages)
+        {
+            string[] questions = { Text.Text1, Text.IsText2Null() ? "" : Text.Text2, Text.IsText3Null() ? "" : Text.Text3, Text.IsText4Null() ? "" : Text.Text4 };
+            for (int i = 0; i < questions.Length && ActualLanguages != null && i < ActualLanguages.Length; i++)
+            {
+                if (!string.IsNullOrWhiteSpace(ActualLanguages[i]) && string.IsNullOrWhiteSpace(questions[i]))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>The question with this number (the number the modules report); null when there is none.</summary>
+        public DataSetDsys.DsysDepartureControlTextRow DepartureControl_GetText(int TextNr)
+        {
+            foreach (DataSetDsys.DsysDepartureControlTextRow row in ds.DsysDepartureControlText)
+            {
+                if (row.TextNr == TextNr)
+                    return row;
+            }
+            return null;
+        }
+
         public DataSetDsys.DsysDepartureControlTextSettingsRow DepartureControl_GetTextSettings(Guid TextID)
         {
             return ds.DsysDepartureControlTextSettings.FindByID(TextID);

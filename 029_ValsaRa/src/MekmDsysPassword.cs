@@ -178,12 +178,43 @@ namespace ValsaRa
             });
         }
 
+        /// <summary>Gives the account the current password of another account (a copied software user); false when that has none.</summary>
+        public bool CopyPassword(Guid FromAccountID, Guid ToAccountID, bool IsAdmin, Guid ChangedBy)
+        {
+            return Execute(() =>
+            {
+                using (SqlCommand cmd = new SqlCommand("INSERT INTO DsysPasswordHistory (AccountID, IsAdmin, Salt, Hash, CreateDate, ChangedBy) SELECT TOP (1) @ToAccountID, @IsAdmin, Salt, Hash, GETDATE(), @ChangedBy FROM DsysPasswordHistory WHERE (AccountID = @FromAccountID) ORDER BY ID DESC", Connection))
+                {
+                    cmd.Parameters.Add("@ToAccountID", SqlDbType.UniqueIdentifier).Value = ToAccountID;
+                    cmd.Parameters.Add("@IsAdmin", SqlDbType.Bit).Value = IsAdmin;
+                    cmd.Parameters.Add("@ChangedBy", SqlDbType.UniqueIdentifier).Value = ChangedBy;
+                    cmd.Parameters.Add("@FromAccountID", SqlDbType.UniqueIdentifier).Value = FromAccountID;
+                    return cmd.ExecuteNonQuery() > 0;
+                }
+            });
+        }
+
         /// <summary>The password is the current one of the software user or administrator.</summary>
         public bool CheckPassword(Guid AccountID, string Password)
         {
             foreach (byte[][] p in LastPasswords(AccountID, 1))
                 return SameBytes(HashOf(Password, p[0]), p[1]);
             return false;
+        }
+
+        /// <summary>
+        /// Opens the protected log data for a log-password user: the first password is the current
+        /// one of the user's account (ID1), the second that of its second account (ID). Gives
+        /// Guid.Empty when the first is wrong, <see cref="Password2Wrong"/> when the second is,
+        /// else a new token.
+        /// </summary>
+        public Guid CheckLogPassword(DataSetDsys.DsysLogPasswordUserRow User, string Password, string Password2)
+        {
+            if (!CheckPassword(User.ID1, Password))
+                return Guid.Empty;
+            if (!CheckPassword(User.ID, Password2))
+                return Password2Wrong;
+            return Guid.NewGuid();
         }
 
         /// <summary>The password is one of the last <paramref name="Count"/> passwords of the account.</summary>

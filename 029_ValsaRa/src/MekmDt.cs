@@ -220,6 +220,12 @@ namespace ValsaRa
             sqlDsysConfig_IndividualCrashThresholds = 151,
         }
 
+        /// <summary>The tab a step was made on, stored as its table number (the trace log shows the step with that table's icon).</summary>
+        public enum ActionsIcons : short
+        {
+            Tab_Administration = (short)Tables.DbConfig,
+        }
+
         /// <summary>The tables and views that a trace step is about (stored in DtTraceSteps.TableNr).</summary>
         public enum Tables
         {
@@ -437,6 +443,18 @@ namespace ValsaRa
                 entries.Add(new object[] { ElementID, Column, "", OldValue, NewValue });
             }
 
+            /// <summary>An entry about the link of two elements (e.g. a user and a module), without a column.</summary>
+            public void AddManualTrace(Guid ElementID, Guid ElementID2, object OldValue, object NewValue)
+            {
+                entries.Add(new object[] { ElementID, 0, "", OldValue, NewValue, ElementID2 });
+            }
+
+            /// <summary>An entry about three elements (e.g. a right, its user and the scope it is given for), without a column.</summary>
+            public void AddManualTrace3(Guid ElementID, Guid ElementID2, Guid ElementID3)
+            {
+                entries.Add(new object[] { ElementID, 0, "", null, null, ElementID2, ElementID3 });
+            }
+
             /// <summary>An entry that names its column by number and by name.</summary>
             public void AddManualTrace3(int Column, string ColumnName, Guid ElementID, object OldValue, object NewValue)
             {
@@ -528,7 +546,7 @@ namespace ValsaRa
                     for (int i = 0; i < Entries.Count; i++)
                     {
                         object[] e = Entries[i];
-                        taTraceLog.Insert(Step.StepID, i, (Guid)e[0], Guid.Empty, Guid.Empty, (int)e[1], (string)e[2], e[3], e[4], false, false);
+                        taTraceLog.Insert(Step.StepID, i, (Guid)e[0], e.Length > 5 ? (Guid)e[5] : Guid.Empty, e.Length > 6 ? (Guid)e[6] : Guid.Empty, (int)e[1], (string)e[2], e[3], e[4], false, false);
                     }
                 }
                 finally

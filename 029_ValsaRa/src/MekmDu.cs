@@ -14,6 +14,48 @@ namespace ValsaRa
         public readonly DuTransponderHistUserTableAdapter taDuTransponderHistUser = new DuTransponderHistUserTableAdapter();
         public readonly UsersTableAdapter taUsers = new UsersTableAdapter();
 
+        private readonly MEKM3.Remote.Client.MekmTcpNotifyClient MekmNotifyClient;
+
+        /// <summary>An error of a look-up that the user of this class logs (e.g. an unreadable MAC address of a module's report).</summary>
+        public event EventHandler<MekmDerror.LannezoExceptionEventArgs> ErrorMessage;
+
+        /// <summary>
+        /// The battery that had this MAC address (its transponder) at that time; null when the
+        /// address is empty, unreadable or no battery had it.
+        /// </summary>
+        public Guid? GetBatteryID(string BatteryMac, DateTime Time)
+        {
+            long? mac = ReadMac(BatteryMac);
+            if (mac == null)
+                return null;
+            Guid id = GetUserID(mac.Value, Time);
+            return id == Guid.Empty ? (Guid?)null : id;
+        }
+
+        /// <summary>The MAC address of an access point given as text (hexadecimal, with or without separators); null when empty or unreadable.</summary>
+        public long? GetAccessPointMacLong(string AccessPoint)
+        {
+            return ReadMac(AccessPoint);
+        }
+
+        private long? ReadMac(string Mac)
+        {
+            if (string.IsNullOrWhiteSpace(Mac))
+                return null;
+            string hex = Mac.Replace(":", "").Replace("-", "").Replace(".", "").Trim();
+            long value;
+            if (hex.Length <= 16 && long.TryParse(hex, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out value))
+                return value;
+            ErrorMessage?.Invoke(this, new MekmDerror.LannezoExceptionEventArgs(MekmDx.ErrorLogTypes.Warning, "Unreadable MAC address: " + Mac, null, null));
+            return null;
+        }
+
+        /// <param name="MekmNotifyClient">Tells the other programs of a changed transponder history (null: none).</param>
+        public MekmDu(SqlConnection Connection, MEKM3.Remote.Client.MekmTcpNotifyClient MekmNotifyClient) : this(Connection)
+        {
+            this.MekmNotifyClient = MekmNotifyClient;
+        }
+
         public MekmDu(SqlConnection Connection)
         {
             this.Connection = Connection;
@@ -51,6 +93,8 @@ namespace ValsaRa
                 if (old == ConnectionState.Closed)
                     Connection.Close();
             }
+            if (MekmNotifyClient != null)
+                MekmNotifyClient.SetNotify(new System.Collections.Generic.List<MEKM3.Remote.Client.MekmTableChangeFlags> { MEKM3.Remote.Client.MekmTableChangeFlags.Users });
         }
 
         /// <summary>The user who held the transponder at that time; Guid.Empty when none did.</summary>

@@ -16,6 +16,14 @@ namespace ValsaRa
             taDxServiceCallData.Connection = Connection;
         }
 
+        /// <summary>An adapter of the service call view on its own connection (for a long export beside the screens' connection).</summary>
+        public static DxServiceCallViewTableAdapter GetNewDxServiceCallViewTableAdapter(SqlConnection Connection)
+        {
+            DxServiceCallViewTableAdapter ta = new DxServiceCallViewTableAdapter();
+            ta.Connection = Connection;
+            return ta;
+        }
+
         /// <summary>The service call as the views show it, null when there is none with this ID.</summary>
         public DataSetDxServiceCall.DxServiceCallViewRow GetView(Guid ID)
         {

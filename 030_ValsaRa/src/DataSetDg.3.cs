@@ -9363,6 +9363,9 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnSwWinCrypt;
             private global::System.Data.DataColumn columnAllowEmailReset;
             private global::System.Data.DataColumn columnEmailValid;
+            private global::System.Data.DataColumn columnVisible;
+            private global::System.Data.DataColumn columnLastLogin;
+            private global::System.Data.DataColumn columnDeletedDate;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DgSwAdminDataTable()
@@ -9419,6 +9422,12 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn EmailValidColumn => this.columnEmailValid;
 
+            public global::System.Data.DataColumn VisibleColumn => this.columnVisible;
+
+            public global::System.Data.DataColumn LastLoginColumn => this.columnLastLogin;
+
+            public global::System.Data.DataColumn DeletedDateColumn => this.columnDeletedDate;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -9439,10 +9448,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DgSwAdminRow AddDgSwAdminRow(global::System.Guid SwAdminID, long Transponder, string Name, string Email, global::System.Guid Icon, byte[] key1, byte[] key2, bool Service, bool Deleted, bool HasPassword, byte[] Password, global::System.DateTime CreatePasswordDate, bool ForceChangePassword, int LoginTryCount, global::System.DateTime LockedUntil, bool HideBackupWarning, byte SwType, string SwWinLogonName, string SwWinDomainName, string SwWinCrypt, bool AllowEmailReset, bool EmailValid, byte[] Timestamp)
+            public DgSwAdminRow AddDgSwAdminRow(global::System.Guid SwAdminID, long Transponder, string Name, string Email, global::System.Guid Icon, byte[] key1, byte[] key2, bool Service, bool Deleted, bool HasPassword, byte[] Password, global::System.DateTime CreatePasswordDate, bool ForceChangePassword, int LoginTryCount, global::System.DateTime LockedUntil, bool HideBackupWarning, byte SwType, string SwWinLogonName, string SwWinDomainName, string SwWinCrypt, bool AllowEmailReset, bool EmailValid, bool Visible, global::System.DateTime LastLogin, global::System.DateTime DeletedDate, byte[] Timestamp)
             {
                 DgSwAdminRow row = (DgSwAdminRow)this.NewRow();
-                row.ItemArray = new object[] { SwAdminID, null, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp };
+                row.ItemArray = new object[] { SwAdminID, null, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Visible, LastLogin, DeletedDate, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -9489,6 +9498,9 @@ namespace ValsaRa
                 this.columnSwWinCrypt = base.Columns["SwWinCrypt"];
                 this.columnAllowEmailReset = base.Columns["AllowEmailReset"];
                 this.columnEmailValid = base.Columns["EmailValid"];
+                this.columnVisible = base.Columns["Visible"];
+                this.columnLastLogin = base.Columns["LastLogin"];
+                this.columnDeletedDate = base.Columns["DeletedDate"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -9540,6 +9552,12 @@ namespace ValsaRa
                 base.Columns.Add(this.columnAllowEmailReset);
                 this.columnEmailValid = new global::System.Data.DataColumn("EmailValid", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEmailValid);
+                this.columnVisible = new global::System.Data.DataColumn("Visible", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVisible);
+                this.columnLastLogin = new global::System.Data.DataColumn("LastLogin", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastLogin);
+                this.columnDeletedDate = new global::System.Data.DataColumn("DeletedDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDeletedDate);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnSwAdminID }, true));
@@ -9851,6 +9869,54 @@ namespace ValsaRa
                 set { this[this.tableDgSwAdmin.EmailValidColumn] = value; }
             }
 
+            public bool Visible
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDgSwAdmin.VisibleColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Visible' in table 'DgSwAdmin' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDgSwAdmin.VisibleColumn] = value; }
+            }
+
+            public global::System.DateTime LastLogin
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDgSwAdmin.LastLoginColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LastLogin' in table 'DgSwAdmin' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDgSwAdmin.LastLoginColumn] = value; }
+            }
+
+            public global::System.DateTime DeletedDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableDgSwAdmin.DeletedDateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'DeletedDate' in table 'DgSwAdmin' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDgSwAdmin.DeletedDateColumn] = value; }
+            }
+
             public byte[] Timestamp
             {
                 get
@@ -9945,6 +10011,36 @@ namespace ValsaRa
             public void SetSwWinCryptNull()
             {
                 this[this.tableDgSwAdmin.SwWinCryptColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsVisibleNull()
+            {
+                return this.IsNull(this.tableDgSwAdmin.VisibleColumn);
+            }
+
+            public void SetVisibleNull()
+            {
+                this[this.tableDgSwAdmin.VisibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLastLoginNull()
+            {
+                return this.IsNull(this.tableDgSwAdmin.LastLoginColumn);
+            }
+
+            public void SetLastLoginNull()
+            {
+                this[this.tableDgSwAdmin.LastLoginColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsDeletedDateNull()
+            {
+                return this.IsNull(this.tableDgSwAdmin.DeletedDateColumn);
+            }
+
+            public void SetDeletedDateNull()
+            {
+                this[this.tableDgSwAdmin.DeletedDateColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsTimestampNull()

@@ -121,6 +121,7 @@ namespace ValsaRa
 
             public string XLastname { get { return MekmRowCrypt.Decrypt(Key1, Lastname); } }
             public string XFirstname { get { return MekmRowCrypt.Decrypt(Key1, Firstname); } }
+            public string XFirstNameLastName { get { return (XFirstname + " " + XLastname).Trim(); } }
             public string XEmail { get { return IsEmailNull() ? "" : MekmRowCrypt.Decrypt(Key2, Email); } }
 
             /// <summary>The Windows login name, also in service mode.</summary>

@@ -70,6 +70,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -873,6 +890,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1190,6 +1224,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1253,7 +1304,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT UserID, RightID FROM DgNmGlobal";
@@ -1280,6 +1331,11 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._commandCollection[4].CommandText = "DELETE FROM DgNmGlobal WHERE (UserID = @UserID)";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "DELETE FROM DgNmGlobal WHERE (RightID = @RightID)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RightID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RightID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDg.DgNmGlobalDataTable dataTable)
@@ -1366,6 +1422,26 @@ namespace ValsaRa.DataSetDgTableAdapters
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
             cmd.Parameters[0].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int RemoveByRightID(global::System.Guid RightID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = RightID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -1474,6 +1550,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1542,7 +1635,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[7];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT UserID, RightID, ScopeID FROM DgNmScope";
@@ -1571,6 +1664,16 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._commandCollection[4].CommandText = "DELETE FROM DgNmScope WHERE (UserID = @UserID)";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[5].Connection = this.Connection;
+            this._commandCollection[5].CommandText = "DELETE FROM DgNmScope WHERE (RightID = @RightID)";
+            this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RightID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RightID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[6].Connection = this.Connection;
+            this._commandCollection[6].CommandText = "DELETE FROM DgNmScope WHERE (ScopeID = @ScopeID)";
+            this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDg.DgNmScopeDataTable dataTable)
@@ -1659,6 +1762,46 @@ namespace ValsaRa.DataSetDgTableAdapters
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
             cmd.Parameters[0].Value = UserID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int RemoveByRightID(global::System.Guid RightID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            cmd.Parameters[0].Value = RightID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int RemoveByScopeID(global::System.Guid ScopeID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            cmd.Parameters[0].Value = ScopeID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -1767,6 +1910,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -1823,6 +1983,9 @@ namespace ValsaRa.DataSetDgTableAdapters
             tableMapping.ColumnMappings.Add("SwWinCrypt", "SwWinCrypt");
             tableMapping.ColumnMappings.Add("AllowEmailReset", "AllowEmailReset");
             tableMapping.ColumnMappings.Add("EmailValid", "EmailValid");
+            tableMapping.ColumnMappings.Add("Visible", "Visible");
+            tableMapping.ColumnMappings.Add("LastLogin", "LastLogin");
+            tableMapping.ColumnMappings.Add("DeletedDate", "DeletedDate");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
             this._adapter.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
@@ -1832,7 +1995,7 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._adapter.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DgSwAdmin (SwAdminID, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid) VALUES (@SwAdminID, @Transponder, @Name, @Email, @Icon, @key1, @key2, @Service, @Deleted, @HasPassword, @Password, @CreatePasswordDate, @ForceChangePassword, @LoginTryCount, @LockedUntil, @HideBackupWarning, @SwType, @SwWinLogonName, @SwWinDomainName, @SwWinCrypt, @AllowEmailReset, @EmailValid); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DgSwAdmin (SwAdminID, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Visible, LastLogin, DeletedDate) VALUES (@SwAdminID, @Transponder, @Name, @Email, @Icon, @key1, @key2, @Service, @Deleted, @HasPassword, @Password, @CreatePasswordDate, @ForceChangePassword, @LoginTryCount, @LockedUntil, @HideBackupWarning, @SwType, @SwWinLogonName, @SwWinDomainName, @SwWinCrypt, @AllowEmailReset, @EmailValid, @Visible, @LastLogin, @DeletedDate); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Visible, LastLogin, DeletedDate, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -1855,9 +2018,12 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Visible", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Visible", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogin", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeletedDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeletedDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DgSwAdmin SET SwAdminID = @SwAdminID, Transponder = @Transponder, Name = @Name, Email = @Email, Icon = @Icon, key1 = @key1, key2 = @key2, Service = @Service, Deleted = @Deleted, HasPassword = @HasPassword, Password = @Password, CreatePasswordDate = @CreatePasswordDate, ForceChangePassword = @ForceChangePassword, LoginTryCount = @LoginTryCount, LockedUntil = @LockedUntil, HideBackupWarning = @HideBackupWarning, SwType = @SwType, SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwWinCrypt = @SwWinCrypt, AllowEmailReset = @AllowEmailReset, EmailValid = @EmailValid WHERE (SwAdminID = @Original_SwAdminID) AND (Timestamp = @Original_Timestamp); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE DgSwAdmin SET SwAdminID = @SwAdminID, Transponder = @Transponder, Name = @Name, Email = @Email, Icon = @Icon, key1 = @key1, key2 = @key2, Service = @Service, Deleted = @Deleted, HasPassword = @HasPassword, Password = @Password, CreatePasswordDate = @CreatePasswordDate, ForceChangePassword = @ForceChangePassword, LoginTryCount = @LoginTryCount, LockedUntil = @LockedUntil, HideBackupWarning = @HideBackupWarning, SwType = @SwType, SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwWinCrypt = @SwWinCrypt, AllowEmailReset = @AllowEmailReset, EmailValid = @EmailValid, Visible = @Visible, LastLogin = @LastLogin, DeletedDate = @DeletedDate WHERE (SwAdminID = @Original_SwAdminID) AND (Timestamp = @Original_Timestamp); SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Visible, LastLogin, DeletedDate, Timestamp FROM DgSwAdmin WHERE (SwAdminID = @SwAdminID)";
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -1880,6 +2046,9 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinCrypt", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinCrypt", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Visible", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Visible", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastLogin", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastLogin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeletedDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeletedDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Original, false, null, "", "", ""));
         }
@@ -1892,53 +2061,77 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[8];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[12];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Timestamp FROM DgSwAdmin";
+            this._commandCollection[0].CommandText = "SELECT SwAdminID, AdminNr, Transponder, Name, Email, Icon, key1, key2, Service, Deleted, HasPassword, Password, CreatePasswordDate, ForceChangePassword, LoginTryCount, LockedUntil, HideBackupWarning, SwType, SwWinLogonName, SwWinDomainName, SwWinCrypt, AllowEmailReset, EmailValid, Visible, LastLogin, DeletedDate, Timestamp FROM DgSwAdmin";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT MAX(Timestamp) FROM DgSwAdmin ;";
+            this._commandCollection[1].CommandText = "UPDATE DgSwAdmin SET Deleted = 1, DeletedDate = GETDATE() WHERE (SwAdminID = @SwAdminID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "UPDATE DgSwAdmin SET Transponder = @Transponder WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[2].CommandText = "UPDATE DgSwAdmin SET Name = @Name WHERE (SwAdminID = @SwAdminID)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "UPDATE DgSwAdmin SET LoginTryCount = @LoginTryCount WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[3].CommandText = "UPDATE DgSwAdmin SET Email = @Email, EmailValid = @EmailValid WHERE (SwAdminID = @SwAdminID)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LoginTryCount", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LoginTryCount", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Email", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Email", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EmailValid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EmailValid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "UPDATE DgSwAdmin SET LockedUntil = @LockedUntil WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[4].CommandText = "UPDATE DgSwAdmin SET AllowEmailReset = @AllowEmailReset WHERE (SwAdminID = @SwAdminID)";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AllowEmailReset", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AllowEmailReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "UPDATE DgSwAdmin SET ForceChangePassword = @ForceChangePassword WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[5].CommandText = "SELECT MAX(Timestamp) FROM DgSwAdmin ;";
             this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ForceChangePassword", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ForceChangePassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[6].Connection = this.Connection;
-            this._commandCollection[6].CommandText = "UPDATE DgSwAdmin SET HideBackupWarning = @HideBackupWarning WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[6].CommandText = "UPDATE DgSwAdmin SET Transponder = @Transponder WHERE (SwAdminID = @SwAdminID)";
             this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HideBackupWarning", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HideBackupWarning", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[7].Connection = this.Connection;
-            this._commandCollection[7].CommandText = "UPDATE DgSwAdmin SET SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwType = @SwType WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[7].CommandText = "UPDATE DgSwAdmin SET LoginTryCount = @LoginTryCount WHERE (SwAdminID = @SwAdminID)";
             this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LoginTryCount", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LoginTryCount", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[8].Connection = this.Connection;
+            this._commandCollection[8].CommandText = "UPDATE DgSwAdmin SET LockedUntil = @LockedUntil WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LockedUntil", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LockedUntil", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[9].Connection = this.Connection;
+            this._commandCollection[9].CommandText = "UPDATE DgSwAdmin SET ForceChangePassword = @ForceChangePassword WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ForceChangePassword", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ForceChangePassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[10].Connection = this.Connection;
+            this._commandCollection[10].CommandText = "UPDATE DgSwAdmin SET HideBackupWarning = @HideBackupWarning WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HideBackupWarning", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HideBackupWarning", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[11].Connection = this.Connection;
+            this._commandCollection[11].CommandText = "UPDATE DgSwAdmin SET SwWinLogonName = @SwWinLogonName, SwWinDomainName = @SwWinDomainName, SwType = @SwType WHERE (SwAdminID = @SwAdminID)";
+            this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinLogonName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinLogonName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwWinDomainName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwWinDomainName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SwAdminID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SwAdminID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDg.DgSwAdminDataTable dataTable)
@@ -1959,9 +2152,93 @@ namespace ValsaRa.DataSetDgTableAdapters
             return dataTable;
         }
 
-        public virtual byte[] GetMaxTimestamp()
+        public virtual int SetDeleted(global::System.Guid SwAdminID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
+            cmd.Parameters[0].Value = SwAdminID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetName(string Name, global::System.Guid SwAdminID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = Name != null ? (object)Name : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = SwAdminID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetEmail(string Email, bool EmailValid, global::System.Guid SwAdminID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = Email != null ? (object)Email : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = EmailValid;
+            cmd.Parameters[2].Value = SwAdminID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetAllowEmailReset(bool AllowEmailReset, global::System.Guid SwAdminID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            cmd.Parameters[0].Value = AllowEmailReset;
+            cmd.Parameters[1].Value = SwAdminID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual byte[] GetMaxTimestamp()
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -1980,7 +2257,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetTransponder(long Transponder, global::System.Guid SwAdminID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
             cmd.Parameters[0].Value = Transponder;
             cmd.Parameters[1].Value = SwAdminID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2001,7 +2278,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetLoginTryCount(int LoginTryCount, global::System.Guid SwAdminID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
             cmd.Parameters[0].Value = LoginTryCount;
             cmd.Parameters[1].Value = SwAdminID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2022,7 +2299,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetLockedUntil(global::System.DateTime LockedUntil, global::System.Guid SwAdminID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
             cmd.Parameters[0].Value = LockedUntil;
             cmd.Parameters[1].Value = SwAdminID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2043,7 +2320,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetForceChangePassword(bool ForceChangePassword, global::System.Guid SwAdminID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
             cmd.Parameters[0].Value = ForceChangePassword;
             cmd.Parameters[1].Value = SwAdminID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2064,7 +2341,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetHideBackupWarning(bool HideBackupWarning, global::System.Guid SwAdminID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
             cmd.Parameters[0].Value = HideBackupWarning;
             cmd.Parameters[1].Value = SwAdminID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -2085,7 +2362,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int SetWinLogon(string SwWinLogonName, string SwWinDomainName, byte SwType, global::System.Guid SwAdminID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
             cmd.Parameters[0].Value = SwWinLogonName != null ? (object)SwWinLogonName : global::System.DBNull.Value;
             cmd.Parameters[1].Value = SwWinDomainName != null ? (object)SwWinDomainName : global::System.DBNull.Value;
             cmd.Parameters[2].Value = SwType;
@@ -2195,6 +2472,23 @@ namespace ValsaRa.DataSetDgTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2516,6 +2810,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             }
         }
 
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
+            }
+        }
+
         public bool ClearBeforeFill
         {
             get { return this._clearBeforeFill; }
@@ -2564,7 +2875,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[2];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ScopeID, Parent, Icon, Name FROM Scopes";
@@ -2575,6 +2886,19 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Parent", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Parent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[2].Connection = this.Connection;
+            this._commandCollection[2].CommandText = "INSERT INTO Scopes (ScopeID, Name, Icon, Parent, ParentScope, Description, IsScope, IsModulScope, IsUserScope, IsBatteryScope, IsProfileScope, IsAlarmProfileScope, IsShiftScope) VALUES (@ScopeID, @Name, @Icon, @Parent, @Parent, N'', 1, 1, 1, 1, 1, 1, 1)";
+            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Parent", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Parent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[3].Connection = this.Connection;
+            this._commandCollection[3].CommandText = "DECLARE @Parent uniqueidentifier; SELECT @Parent = Parent FROM Scopes WHERE (ScopeID = @ScopeID); IF @Parent IS NOT NULL BEGIN UPDATE Modules SET ParentScope = @Parent WHERE (ParentScope = @ScopeID); UPDATE Users SET ParentScope = @Parent WHERE (ParentScope = @ScopeID) END; DELETE FROM DgNmScope WHERE (ScopeID = @ScopeID); DELETE FROM Scopes WHERE (ScopeID = @ScopeID) AND NOT EXISTS (SELECT * FROM Scopes c WHERE (c.Parent = @ScopeID))";
+            this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDg.ScopesDataTable dataTable)
@@ -2600,6 +2924,49 @@ namespace ValsaRa.DataSetDgTableAdapters
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             cmd.Parameters[0].Value = Parent;
             cmd.Parameters[1].Value = ScopeID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int AddScope(global::System.Guid ScopeID, global::System.Guid Parent, string Name, global::System.Guid Icon)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = ScopeID;
+            cmd.Parameters[1].Value = Parent;
+            cmd.Parameters[2].Value = Name != null ? (object)Name : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = Icon;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int DeleteScope(global::System.Guid ScopeID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            cmd.Parameters[0].Value = ScopeID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -2685,6 +3052,23 @@ namespace ValsaRa.DataSetDgTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 
@@ -2828,6 +3212,23 @@ namespace ValsaRa.DataSetDgTableAdapters
                 if (this._commandCollection == null)
                     this.InitCommandCollection();
                 return this._commandCollection;
+            }
+        }
+
+        /// <summary>The time in seconds the commands of this adapter may run (SqlCommand.CommandTimeout).</summary>
+        public int Timeout
+        {
+            get { return this.CommandCollection[0].CommandTimeout; }
+            set
+            {
+                for (int i = 0; i < this.CommandCollection.Length; i++)
+                {
+                    if (this.CommandCollection[i] != null)
+                        this.CommandCollection[i].CommandTimeout = value;
+                }
+                if (this.Adapter.InsertCommand != null) this.Adapter.InsertCommand.CommandTimeout = value;
+                if (this.Adapter.DeleteCommand != null) this.Adapter.DeleteCommand.CommandTimeout = value;
+                if (this.Adapter.UpdateCommand != null) this.Adapter.UpdateCommand.CommandTimeout = value;
             }
         }
 

@@ -211,6 +211,23 @@ namespace ValsaRa
             return Execute(() => taSwAdmin.SetLockedUntil(LockedUntil, SwAdminID));
         }
 
+        /// <summary>Stores the administrator's name as given (encrypted with his key1).</summary>
+        public int SetAdminName(Guid SwAdminID, string StoredName)
+        {
+            return Execute(() => taSwAdmin.SetName(StoredName, SwAdminID));
+        }
+
+        /// <summary>Stores the administrator's e-mail address as given (encrypted with his key2) and whether it was valid.</summary>
+        public int SetAdminEmail(Guid SwAdminID, string StoredEmail, bool EmailValid)
+        {
+            return Execute(() => taSwAdmin.SetEmail(StoredEmail, EmailValid, SwAdminID));
+        }
+
+        public int SetAdminAllowEmailReset(Guid SwAdminID, bool Allow)
+        {
+            return Execute(() => taSwAdmin.SetAllowEmailReset(Allow, SwAdminID));
+        }
+
         public int SetForceChangePassword(Guid SwAdminID, bool Force)
         {
             return Execute(() => taSwAdmin.SetForceChangePassword(Force, SwAdminID));
@@ -412,6 +429,145 @@ namespace ValsaRa
         public int SetScopeParent(Guid ScopeID, Guid Parent)
         {
             return Execute(() => taScopes.SetParent(Parent, ScopeID));
+        }
+
+        /// <summary>A new scope below the parent scope (for all kinds of elements).</summary>
+        public int AddScope(Guid ScopeID, Guid Parent, string Name, Guid Icon)
+        {
+            return Execute(() => taScopes.AddScope(ScopeID, Parent, Name, Icon));
+        }
+
+        /// <summary>
+        /// Deletes a scope without sub-scopes: its modules and users go to the parent scope, the
+        /// rights given for it are removed.
+        /// </summary>
+        public int DeleteScope(Guid ScopeID)
+        {
+            return Execute(() => taScopes.DeleteScope(ScopeID));
+        }
+        /// <summary>A new administrator without transponder and password (so not valid until he gets one), with the keys of his personal data.</summary>
+        public void AddSwAdmin(Guid SwAdminID, string Name, Guid Icon)
+        {
+            DataSetDg.DgSwAdminDataTable dt = new DataSetDg.DgSwAdminDataTable();
+            DataSetDg.DgSwAdminRow row = dt.NewDgSwAdminRow();
+            row.SwAdminID = SwAdminID;
+            row.key1 = ElviLix.MekmCrypt.CreateKey();
+            row.key2 = ElviLix.MekmCrypt.CreateKey();
+            row.Name = MekmRowCrypt.Encrypt(row.key1, Name);
+            row.Transponder = 0;
+            row.Icon = Icon;
+            row.Service = false;
+            row.Deleted = false;
+            row.HasPassword = false;
+            row.CreatePasswordDate = DateTime.Now;
+            row.ForceChangePassword = false;
+            row.LoginTryCount = 0;
+            row.HideBackupWarning = false;
+            row.SwType = 0;
+            row.AllowEmailReset = false;
+            row.EmailValid = false;
+            row.Visible = true;
+            dt.AddDgSwAdminRow(row);
+            Execute(() => taSwAdmin.Update(dt));
+            GetSwAdminDataTable(true);
+        }
+
+        /// <summary>Marks the administrator deleted (his personal data is removed later by the scheduler).</summary>
+        public void DeleteSwAdmin(Guid SwAdminID)
+        {
+            Execute(() => taSwAdmin.SetDeleted(SwAdminID));
+            GetSwAdminDataTable(true);
+        }
+
+        /// <summary>A new global right that allows nothing yet.</summary>
+        public void AddGlobalRight(Guid RightID, string Name)
+        {
+            DataSetDg.DgRightsGlobalDataTable dt = new DataSetDg.DgRightsGlobalDataTable();
+            DataSetDg.DgRightsGlobalRow row = dt.NewDgRightsGlobalRow();
+            SetNewRight(row, RightID, Name);
+            dt.AddDgRightsGlobalRow(row);
+            Execute(() => taRightsGlobal.Update(dt));
+        }
+
+        /// <summary>A new scope right that allows nothing yet.</summary>
+        public void AddScopeRight(Guid RightID, string Name)
+        {
+            DataSetDg.DgRightsScopeDataTable dt = new DataSetDg.DgRightsScopeDataTable();
+            DataSetDg.DgRightsScopeRow row = dt.NewDgRightsScopeRow();
+            SetNewRight(row, RightID, Name);
+            dt.AddDgRightsScopeRow(row);
+            Execute(() => taRightsScope.Update(dt));
+        }
+
+        /// <summary>A copy of the global right with all its settings (not a default right).</summary>
+        public void CopyGlobalRight(Guid SourceRightID, Guid RightID, string Name)
+        {
+            DataSetDg.DgRightsGlobalRow source = GetGlobalRightRow(SourceRightID);
+            if (source == null)
+                return;
+            DataSetDg.DgRightsGlobalDataTable dt = new DataSetDg.DgRightsGlobalDataTable();
+            DataSetDg.DgRightsGlobalRow row = dt.NewDgRightsGlobalRow();
+            CopyRight(source, row, RightID, Name);
+            dt.AddDgRightsGlobalRow(row);
+            Execute(() => taRightsGlobal.Update(dt));
+        }
+
+        /// <summary>A copy of the scope right with all its settings (not a default right).</summary>
+        public void CopyScopeRight(Guid SourceRightID, Guid RightID, string Name)
+        {
+            DataSetDg.DgRightsScopeRow source = GetScopeRightRow(SourceRightID);
+            if (source == null)
+                return;
+            DataSetDg.DgRightsScopeDataTable dt = new DataSetDg.DgRightsScopeDataTable();
+            DataSetDg.DgRightsScopeRow row = dt.NewDgRightsScopeRow();
+            CopyRight(source, row, RightID, Name);
+            dt.AddDgRightsScopeRow(row);
+            Execute(() => taRightsScope.Update(dt));
+        }
+
+        /// <summary>Deletes the global right and takes it from every user who had it.</summary>
+        public void DeleteGlobalRight(Guid RightID)
+        {
+            DataSetDg.DgRightsGlobalDataTable dt = taRightsGlobal.GetDataByRightID(RightID);
+            Execute(() => taNmGlobal.RemoveByRightID(RightID));
+            foreach (DataSetDg.DgRightsGlobalRow row in dt)
+                row.Delete();
+            Execute(() => taRightsGlobal.Update(dt));
+        }
+
+        /// <summary>Deletes the scope right and takes it from every user who had it in any scope.</summary>
+        public void DeleteScopeRight(Guid RightID)
+        {
+            DataSetDg.DgRightsScopeDataTable dt = taRightsScope.GetDataByRightID(RightID);
+            Execute(() => taNmScope.RemoveByRightID(RightID));
+            foreach (DataSetDg.DgRightsScopeRow row in dt)
+                row.Delete();
+            Execute(() => taRightsScope.Update(dt));
+        }
+
+        /// <summary>A new right: its ID and name, no default right, every right column "not allowed" (0).</summary>
+        private static void SetNewRight(DataRow row, Guid RightID, string Name)
+        {
+            foreach (DataColumn c in row.Table.Columns)
+            {
+                if (c.DataType == typeof(byte))
+                    row[c] = (byte)0;
+            }
+            row["RightID"] = RightID;
+            row["Name"] = Name;
+            row["IsDefaultRight"] = false;
+        }
+
+        private static void CopyRight(DataRow source, DataRow row, Guid RightID, string Name)
+        {
+            foreach (DataColumn c in row.Table.Columns)
+            {
+                if (source.Table.Columns.Contains(c.ColumnName) && c.ColumnName != "Timestamp")
+                    row[c] = source[c.ColumnName];
+            }
+            row["RightID"] = RightID;
+            row["Name"] = Name;
+            row["IsDefaultRight"] = false;
         }
 
         /// <summary>The scope of the module and the scopes of the groups it is linked into.</summary>

@@ -152,28 +152,28 @@ namespace SolreVik
 
                     switch ((UpdateStates)(byte)StoredUpdateState)
                     {
-                        case UpdateStates.NoProgModul:
+                        case UpdateStates.UpdateImpossible:
                             return false;
 
-                        case UpdateStates.NoProgState:
+                        case UpdateStates.UpdateOK:
                             return false;
 
-                        case UpdateStates.NeedsUpdate:
+                        case UpdateStates.UpdateUnconfirmed:
                             return false;
 
-                        case UpdateStates.NeedsProgram:
+                        case UpdateStates.UpdateDiff:
                             return true;
 
-                        case UpdateStates.NoInfo:
+                        case UpdateStates.UpdateFull:
                             return true;
 
-                        case UpdateStates.NoHybrid:
+                        case UpdateStates.UpdateInit:
                             return false;
 
-                        case UpdateStates.ConnectionFault:
+                        case UpdateStates.UpdateAutoInit:
                             return true;
 
-                        case UpdateStates.LockState:
+                        case UpdateStates.UpdateOK_ButLocked:
                             return false;
 
                         default:
@@ -416,28 +416,28 @@ namespace SolreVik
 
                 switch (UpdateState)
                 {
-                    case UpdateStates.NoProgModul:
+                    case UpdateStates.UpdateImpossible:
                         return false;
 
-                    case UpdateStates.NoProgState:
+                    case UpdateStates.UpdateOK:
                         return false;
 
-                    case UpdateStates.NeedsUpdate:
+                    case UpdateStates.UpdateUnconfirmed:
                         return false;
 
-                    case UpdateStates.NeedsProgram:
+                    case UpdateStates.UpdateDiff:
                         return true;
 
-                    case UpdateStates.NoInfo:
+                    case UpdateStates.UpdateFull:
                         return true;
 
-                    case UpdateStates.NoHybrid:
+                    case UpdateStates.UpdateInit:
                         return false;
 
-                    case UpdateStates.ConnectionFault:
+                    case UpdateStates.UpdateAutoInit:
                         return true;
 
-                    case UpdateStates.LockState:
+                    case UpdateStates.UpdateOK_ButLocked:
                         return false;
 
                     default:
@@ -682,9 +682,9 @@ namespace SolreVik
             // supports them.
             if (ModulStateRow == null)
             {
-                UpdateOrder = OrderTypes.ConfigMem_Master;
+                UpdateOrder = (OrderTypes.ChangeLogSize | OrderTypes.Config);
                 if (PossibleProperties.HasCSIII) UpdateOrder |= OrderTypes.ConfigCS;
-                if (PossibleProperties.HasDepartureControl) UpdateOrder |= OrderTypes.ConfigDepartureControlSetup;
+                if (PossibleProperties.HasDepartureControl) UpdateOrder |= OrderTypes.DepartureControl;
                 return ProfileStates.ProfileNew;
             }
 
@@ -696,14 +696,14 @@ namespace SolreVik
                 int? ChangedCount = this.Dx.taDxMirrorModulSettings.IsMirrorMemChanged(ModulRow.ModulID);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigMem;
+                    UpdateOrder |= OrderTypes.ChangeLogSize;
                 }
 
                 // A mirrored master count that differs from MaxMaster means memory must be
                 // reconfigured. A missing count is read as 0.
                 if ((progCenterCountRow.IsMirrorMasterCountNull() ? 0 : progCenterCountRow.MirrorMasterCount) != MaxMaster)
                 {
-                    UpdateOrder |= OrderTypes.ConfigMem;
+                    UpdateOrder |= OrderTypes.ChangeLogSize;
                 }
             }
 
@@ -711,7 +711,7 @@ namespace SolreVik
                 int? ChangedCount = (int?)this.Dx.taDxMirrorModulSettings.IsMirrorConfigChanged(ModulRow.ModulID, 9, 10, 14, 3, 4, Globals.NoBattery);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigModule;
+                    UpdateOrder |= OrderTypes.Config;
                 }
             }
 
@@ -741,7 +741,7 @@ namespace SolreVik
                 int? ChangedCount = (int?)this.Dx.taDxMirrorModulSettings.IsMirrorDepartureControlChanged(ModulRow.ModulID);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigDepartureControlSetup;
+                    UpdateOrder |= OrderTypes.DepartureControl;
                     DepartureControlChanged = true;
                 }
             }
@@ -752,7 +752,7 @@ namespace SolreVik
                 int? ChangedCount = this.Dx.taDxMirrorModulSettings.IsMirrorDepartureControlAppChanged(ModulRow.ModulID);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigModule;
+                    UpdateOrder |= OrderTypes.Config;
                 }
             }
 
@@ -774,7 +774,7 @@ namespace SolreVik
                 }
             }
 
-            if ((UpdateOrder & OrderTypes.ConfigMem) > 0)
+            if ((UpdateOrder & OrderTypes.ChangeLogSize) > 0)
             {
                 return ProfileStates.ProfileChangedCritically;
             }
@@ -796,9 +796,9 @@ namespace SolreVik
         {
             if (ModulStateRow == null)
             {
-                UpdateOrder = OrderTypes.ConfigMem_Master;
+                UpdateOrder = (OrderTypes.ChangeLogSize | OrderTypes.Config);
                 if (PossibleProperties.HasCSIII) UpdateOrder |= OrderTypes.ConfigCS;
-                if (PossibleProperties.HasDepartureControl) UpdateOrder |= OrderTypes.ConfigDepartureControlSetup;
+                if (PossibleProperties.HasDepartureControl) UpdateOrder |= OrderTypes.DepartureControl;
                 return ProfileStates.ProfileNew;
             }
 
@@ -811,12 +811,12 @@ namespace SolreVik
                 int? ChangedCount = this.Dx.taDxMirrorModulSettings.IsCalcMemChanged(ModulRow.ModulID);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigMem;
+                    UpdateOrder |= OrderTypes.ChangeLogSize;
                 }
 
                 if ((progCenterCountRow.IsCalcMasterCountNull() ? 0 : progCenterCountRow.CalcMasterCount) != MaxMaster)
                 {
-                    UpdateOrder |= OrderTypes.ConfigMem;
+                    UpdateOrder |= OrderTypes.ChangeLogSize;
                 }
             }
 
@@ -824,7 +824,7 @@ namespace SolreVik
                 int? ChangedCount = (int?)this.Dx.taDxMirrorModulSettings.IsCalcConfigChanged(ModulRow.ModulID, 9, 10, 14, 3, 4, Globals.NoBattery);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigModule;
+                    UpdateOrder |= OrderTypes.Config;
                 }
             }
 
@@ -852,7 +852,7 @@ namespace SolreVik
                 int? ChangedCount = (int?)this.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulRow.ModulID);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigDepartureControlSetup;
+                    UpdateOrder |= OrderTypes.DepartureControl;
                     DepartureControlChanged = true;
                 }
             }
@@ -862,7 +862,7 @@ namespace SolreVik
                 int? ChangedCount = (int?)this.Dx.taDxMirrorModulSettings.IsCalcDepartureControlAppChanged(ModulRow.ModulID);
                 if (ChangedCount != null && ChangedCount > 0)
                 {
-                    UpdateOrder |= OrderTypes.ConfigModule;
+                    UpdateOrder |= OrderTypes.Config;
                 }
             }
 
@@ -884,7 +884,7 @@ namespace SolreVik
                 }
             }
 
-            if ((UpdateOrder & OrderTypes.ConfigMem) > 0)
+            if ((UpdateOrder & OrderTypes.ChangeLogSize) > 0)
             {
                 return ProfileStates.ProfileChangedCritically;
             }
@@ -945,39 +945,39 @@ namespace SolreVik
         {
             if (!this.IsModulProgrammable(Dx, ModulRow, PossibleProperties))
             {
-                return UpdateStates.NoProgModul; //0; //nicht progierbar
+                return UpdateStates.UpdateImpossible; //0; //nicht progierbar
             }
 
             if (MaxMaster > 0 && MasterCount > MaxMaster)
             {
-                return UpdateStates.NoProgModul; //0; //nicht progierbar
+                return UpdateStates.UpdateImpossible; //0; //nicht progierbar
             }
 
             // A negative reserve, including the -2 special value, means the profile gives no
             // usable memory split.
             if (TransponderMemCount < 0)
             {
-                return UpdateStates.NoProgModul; //0; //nicht progierbar
+                return UpdateStates.UpdateImpossible; //0; //nicht progierbar
             }
 
             if (TransponderMemCount > 0 && TotalTransponderCount > TransponderMemCount)
             {
-                return UpdateStates.NoProgModul; //0; //nicht progierbar
+                return UpdateStates.UpdateImpossible; //0; //nicht progierbar
             }
 
             if (MaxUser > 0 && UserCount > MaxUser)
             {
-                return UpdateStates.NoProgModul; //0; //nicht progierbar
+                return UpdateStates.UpdateImpossible; //0; //nicht progierbar
             }
 
             if (ModulStateRow == null)
             {
-                return UpdateStates.NoHybrid; //5; //nach neu prüfen
+                return UpdateStates.UpdateInit; //5; //nach neu prüfen
             }
 
             if (ModulStateRow.IsHybridIDNull())
             {
-                return UpdateStates.NoHybrid; //5; //nach neu prüfen
+                return UpdateStates.UpdateInit; //5; //nach neu prüfen
             }
 
             // A negative HybridID with ActualDbID 0 means the device may only be in the cache
@@ -986,17 +986,17 @@ namespace SolreVik
             {
                 if (ModulStateRow.ActualDbID == 0)
                 {
-                    return UpdateStates.ConnectionFault; //6; //Hybrid ist allenfalls in der Cache-Db vorhanden (wenn nächstes HybridPing erfolgreich ist, kann gelesen und geupdatet werden)
+                    return UpdateStates.UpdateAutoInit; //6; //Hybrid ist allenfalls in der Cache-Db vorhanden (wenn nächstes HybridPing erfolgreich ist, kann gelesen und geupdatet werden)
                 }
                 else
                 {
-                    return UpdateStates.NoHybrid; //5; //nach neu prüfen
+                    return UpdateStates.UpdateInit; //5; //nach neu prüfen
                 }
             }
 
             if (ModulStateRow.HybridID == 0)
             {
-                return UpdateStates.NoHybrid; //5; //nach neu prüfen
+                return UpdateStates.UpdateInit; //5; //nach neu prüfen
             }
 
             //Index 0 existert und noch kein Calc-Eintrag
@@ -1006,31 +1006,31 @@ namespace SolreVik
                 int? CalcValueCount = Dx.taDxMirrorCells.GetCalcValueCount(ModulRow.ModulID);
                 if (CalcValueCount.Value == 0)
                 {
-                    return UpdateStates.NoInfo; //4; //nach neu prüfen
+                    return UpdateStates.UpdateFull; //4; //nach neu prüfen
                 }
             }
 
             if (ProfileDiffState == ProfileStates.ProfileNew)
             {
-                return UpdateStates.NoInfo; //4; //nach neu prüfen
+                return UpdateStates.UpdateFull; //4; //nach neu prüfen
             }
 
             if (DiffChange > 0 || ProfileDiffState != ProfileStates.ProfileOK)
             {
-                return UpdateStates.NeedsProgram; //3
+                return UpdateStates.UpdateDiff; //3
             }
 
             if (QuickChange > 0 || ProfileQuickState != ProfileStates.ProfileOK)
             {
-                return UpdateStates.NeedsUpdate; //2
+                return UpdateStates.UpdateUnconfirmed; //2
             }
 
             if (ModulRow.Locked)
             {
-                return UpdateStates.LockState; //7; //sonstiges
+                return UpdateStates.UpdateOK_ButLocked; //7; //sonstiges
             }
 
-            return UpdateStates.NoProgState; //1; //sonstiges
+            return UpdateStates.UpdateOK; //1; //sonstiges
         }
     }
 }

@@ -17,6 +17,7 @@ using static ValsaRa.DataSetDx;
 using static ValsaRa.MekmDx;
 using static ValsaRa.MekmDerror;
 using AlroLor;
+using MekmHybrid;
 using MEKM3;
 
 namespace SolreVik
@@ -141,7 +142,7 @@ namespace SolreVik
             }
         }
 
-        public DbDriverBasicSmartA(MekmDu Du, MekmDa Da, MekmDx Dx, MekmDxServiceCall DxServiceCall, MekmDsysAccessPoints DsysAccessPoints, MekmDerror Derror, Documents DDocuments, MekmTcpNotifyClient LannezoNotifyClient) :
+        public DbDriverBasicSmartA(MekmDu Du, MekmDa Da, MekmDx Dx, MekmDxServiceCall DxServiceCall, MekmDsysAccessPoints DsysAccessPoints, MekmDerror Derror, MekmDoc DDocuments, MekmTcpNotifyClient LannezoNotifyClient) :
             base(Du, Da, Dx, DxServiceCall, DsysAccessPoints, Derror, DDocuments, LannezoNotifyClient)
         {
         }
@@ -3615,11 +3616,8 @@ namespace SolreVik
                 // Only serial connections clear the changed flag.
                 switch ((ConnectionDrivers)daOrderRow.SelectedConnection)
                 {
-                    case ConnectionDrivers.SerialLSMain:
-                    case ConnectionDrivers.SerialLS:
-                    case ConnectionDrivers.SerialAirMain:
-                    case ConnectionDrivers.SerialAir:
-                    case ConnectionDrivers.SerialLSChannel2:
+                    case ConnectionDrivers.Direct:
+                    case ConnectionDrivers.SerialPoll:
                         Dx.taDxModulesState.SetElsBlsChanged(false, daOrderRow.ModulID);
                         break;
                 }
@@ -3676,11 +3674,8 @@ namespace SolreVik
 
                 switch ((ConnectionDrivers)daOrderRow.SelectedConnection)
                 {
-                    case ConnectionDrivers.SerialLSMain:
-                    case ConnectionDrivers.SerialLS:
-                    case ConnectionDrivers.SerialAirMain:
-                    case ConnectionDrivers.SerialAir:
-                    case ConnectionDrivers.SerialLSChannel2:
+                    case ConnectionDrivers.Direct:
+                    case ConnectionDrivers.SerialPoll:
                         Dx.taDxModulesState.SetDepartureControlChanged(false, daOrderRow.ModulID);
                         break;
                 }

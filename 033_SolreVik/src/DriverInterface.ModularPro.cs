@@ -28,7 +28,7 @@ namespace SolreVik
 
         private readonly DateTime DateTime0 = new DateTime(0L);
 
-        public DbDriverModularProA(MekmDu Du, MekmDa Da, MekmDx Dx, MekmDxServiceCall DxServiceCall, MekmDsysAccessPoints DsysAccessPoints, MekmDerror Derror, LannezoDocuments.Documents DDocuments, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient)
+        public DbDriverModularProA(MekmDu Du, MekmDa Da, MekmDx Dx, MekmDxServiceCall DxServiceCall, MekmDsysAccessPoints DsysAccessPoints, MekmDerror Derror, MekmDoc DDocuments, MEKM3.Remote.Client.MekmTcpNotifyClient LannezoNotifyClient)
             : base(Du, Da, Dx, DxServiceCall, DsysAccessPoints, Derror, DDocuments, LannezoNotifyClient)
         {
             Du.ErrorMessage += Du_ErrorMessage;

@@ -418,7 +418,7 @@ namespace SolreVik
                   // 161 for passcards (virtual User got pass)
                   SoftwareUser swUser = GetSoftwareUser(result);
 
-                  if (swUser.IsAdmin || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, userId) || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.RightPasscard, userId))
+                  if (swUser.IsAdmin || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, userId) || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersEditTransponder, userId))
                   {
                      // With prohibitions active, only the hex transponder is shown, for example
                      // 255 gives "[000000FF]". Otherwise only a data protection placeholder is
@@ -1015,7 +1015,7 @@ namespace SolreVik
                case Order.TypesEnum.UpdateSoftware: // 11
                   // A null software user skips the rights check entirely. Only a resolved user
                   // that lacks the scope right is refused.
-                  if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.RightUpdate, moduleId))
+                  if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterCreateProgramOrder, moduleId))
                   {
                      throw new EvroLinUnauthorizedAccessException();
                   }
@@ -1023,14 +1023,14 @@ namespace SolreVik
 
                case Order.TypesEnum.ReadOperatingHoursLog: // 16
                case Order.TypesEnum.ReadLogData: // 17
-                  if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.RightRemoteReadout, moduleId))
+                  if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterCreateInfoOrder, moduleId))
                   {
                      throw new EvroLinUnauthorizedAccessException();
                   }
                   break;
 
                case Order.TypesEnum.TimeSync: // 14
-                  if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.RightTimeSync, moduleId))
+                  if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterCreateProgramOrder, moduleId))
                   {
                      throw new EvroLinUnauthorizedAccessException();
                   }

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Data.SqlClient;
 using System.Collections;
-using SELRONIA.Easykey.EvvaRex.EvroLin;
 using MekmTranslator;
 using NorlaRix;
 using MEKM3;

@@ -12,11 +12,10 @@ using ElviLix;
 using NorlaRix;
 using ValsaRa;
 using static MekmDataSetDa.DataSetDa;
-using ValsaRa.DataSetDx;
+using static ValsaRa.DataSetDx;
 using MEKM3;
 using AlroLor;
 using MekmTranslator;
-using SolreVik.SolreVikCommon.Language;
 
 namespace SolreVik;
 
@@ -250,7 +249,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             default:
                 c.Da.taDaFiles.SetError((int)res, file.OrderID, file.Filenum);
                 connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, res)));
-                return new ResultsMessage(res, $"Send {file.Filename} -> {res.TranslateEnum()}");
+                return new ResultsMessage(res, $"Send {file.Filename} -> {MekmLanguages.TranslateEnum(res)}");
         }
         return ResultsMessageOK;
     }
@@ -281,9 +280,9 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             connectionDebugWriter?.WriteLine(string.Format("Zeitdifferenz: {0} ms", Offset));
             return ResultsMessageOK;
         }
-        connectionDebugWriter?.WriteLine("GetTime -> " + lastError.TranslateEnum());
+        connectionDebugWriter?.WriteLine("GetTime -> " + MekmLanguages.TranslateEnum(lastError));
         Offset = 0;
-        return new ResultsMessage(lastError, $"GetTime -> {lastError.TranslateEnum()}");
+        return new ResultsMessage(lastError, $"GetTime -> {MekmLanguages.TranslateEnum(lastError)}");
     }
 
     private ResultsMessage SendTime(long offset, bool isInit = false)
@@ -354,8 +353,8 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                 }
             default:
                 connectionDebugWriter?.WriteLine("->" + Path.GetFileName(superDebug?.WriteResult(debugname, res)));
-                connectionDebugWriter?.WriteLine($"Send SetTime -> {res.TranslateEnum()}");
-                return new ResultsMessage(res, $"Send SetTime -> {res.TranslateEnum()}");
+                connectionDebugWriter?.WriteLine($"Send SetTime -> {MekmLanguages.TranslateEnum(res)}");
+                return new ResultsMessage(res, $"Send SetTime -> {MekmLanguages.TranslateEnum(res)}");
         }
     }
 
@@ -394,10 +393,10 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     step++;
                     return ResultsMessageOK;
                 default:
-                    connectionDebugWriter?.WriteLine($"Get state -> {res.TranslateEnum()}");
+                    connectionDebugWriter?.WriteLine($"Get state -> {MekmLanguages.TranslateEnum(res)}");
                     cryptedState = null;
                     state = null;
-                    return new ResultsMessage(res, $"Get state -> {res.TranslateEnum()}");
+                    return new ResultsMessage(res, $"Get state -> {MekmLanguages.TranslateEnum(res)}");
             }
         }
     }
@@ -420,8 +419,8 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     step++;
                     return ResultsMessageOK;
                 default:
-                    connectionDebugWriter?.WriteLine($"Get {filename} -> {res.TranslateEnum()}");
-                    return new ResultsMessage(res, $"Get {filename} -> {res.TranslateEnum()}");
+                    connectionDebugWriter?.WriteLine($"Get {filename} -> {MekmLanguages.TranslateEnum(res)}");
+                    return new ResultsMessage(res, $"Get {filename} -> {MekmLanguages.TranslateEnum(res)}");
             }
         }
     }

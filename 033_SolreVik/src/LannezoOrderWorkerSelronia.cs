@@ -107,7 +107,7 @@ namespace SolreVik
 
                if (SelroniaDriver.IsStarted == false)
                {
-                   if (WorkerType == MEKM3.ConnectionDrivers.EasykeyDriverWlan)
+                   if (WorkerType == MEKM3.ConnectionDrivers.WLAN)
                    {
                        // On WLAN the driver start sometimes hangs at random. It gets three
                        // attempts, 1 s and then 2 s apart. A failure on the third attempt goes to
@@ -199,7 +199,7 @@ namespace SolreVik
         {
             // With the PnP configuration a missing module is normal and is not reported.
             if (HardwareConfig == "PnP" &&                    
-                e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.ModuleNotFound)
+                e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.ConnectFailed)
                 return;
 
             // Errors raised while the driver or the worker is being killed are ignored, so
@@ -217,13 +217,13 @@ namespace SolreVik
             MEKM3.WorkerMessageType MsgType = MEKM3.WorkerMessageType.Error;
             switch (e.ErrorLevel)
             {
-                case DriverErrorEventArgs.DriverErrorLevel.Error:
+                case DriverErrorEventArgs.DriverErrorLevel.ERROR:
                     MsgType = MEKM3.WorkerMessageType.Error;
                     break;
-                case DriverErrorEventArgs.DriverErrorLevel.Fatal:
+                case DriverErrorEventArgs.DriverErrorLevel.FAILURE:
                     MsgType = MEKM3.WorkerMessageType.Critical;
                     break;
-                case DriverErrorEventArgs.DriverErrorLevel.Warning:
+                case DriverErrorEventArgs.DriverErrorLevel.WARNING:
                     MsgType = MEKM3.WorkerMessageType.Warning;
                     break;
             }
@@ -242,7 +242,7 @@ namespace SolreVik
                 StartKillWorker();                               
 
             }
-            else if (e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.UnsupportedSubVersion)
+            else if (e.ErrorType == SELRONIA.Easykey.NetManager.Driver.DriverErrorEventArgs.DriverErrorType.HybridTypeNotSupported)
             {
                 var aaa = new NorlaRix.MekmBackgroundServiceErrorEventArgs((MEKM3.ErrorNums)(10000 + (int)e.ErrorType), MEKM3.WorkerMessageType.Warning, ErrorSource, this.FullName, CompanyGuid, AlroLor.SourceCompanyTypes.unknown, Nfo, e.Exception);
                 // An unsupported sub version is always a warning with an unknown source company,
@@ -270,9 +270,9 @@ namespace SolreVik
                 string DisplayName = null;
                 switch (WorkerType)
                 {
-                    case MEKM3.ConnectionDrivers.EasykeyDriverWlan:
-                    case MEKM3.ConnectionDrivers.EasykeyDriverBluetooth:
-                    case MEKM3.ConnectionDrivers.EasykeyDriverUsb:
+                    case MEKM3.ConnectionDrivers.WLAN:
+                    case MEKM3.ConnectionDrivers.Bluetooth:
+                    case MEKM3.ConnectionDrivers.Direct:
                         // The machine name is put in front unless the worker name already starts
                         // with it, compared without case. Other worker types leave DisplayName
                         // null.
@@ -295,11 +295,11 @@ namespace SolreVik
                 // three Easykey drivers. The Easykey types carry on to ModulConnected.
                 if (ProxyDb.Disconnected || WorkerMaintenance)
                 {
-                    if (WorkerType != MEKM3.ConnectionDrivers.EasykeyDriverWlan &&       
-                        WorkerType != MEKM3.ConnectionDrivers.EasykeyDriverUsb &&
-                        WorkerType != MEKM3.ConnectionDrivers.EasykeyDriverBluetooth)
+                    if (WorkerType != MEKM3.ConnectionDrivers.WLAN &&       
+                        WorkerType != MEKM3.ConnectionDrivers.Direct &&
+                        WorkerType != MEKM3.ConnectionDrivers.Bluetooth)
                     {
-                        ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.Unknown, DisconnectReasons.ModulDisconnectedOffline);
+                        ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.NoSignal, DisconnectReasons.ModulDisconnectedOffline);
                         return;
                     }
                 }
@@ -312,7 +312,7 @@ namespace SolreVik
                 // read. The module is then released with reason Ready instead of starting work.
                 if (killDriver || waitForOrdersAndStop)
                 {
-                    ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.Unknown, DisconnectReasons.Ready);      
+                    ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.NoSignal, DisconnectReasons.Ready);      
                     return;
                 }
 
@@ -340,7 +340,7 @@ namespace SolreVik
 
                             if (killDriver || waitForOrdersAndStop)
                             {
-                                ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.Unknown, DisconnectReasons.Ready);
+                                ModulDisconnect(ProxyDb, MEKM3.ModulSignalStateTypes.NoSignal, DisconnectReasons.Ready);
                             }
                             else
                             {
@@ -443,7 +443,7 @@ namespace SolreVik
             base.StoppWorker();
 
             waitForOrdersAndStop = true;
-            WorkerState = MEKM3.WorkerStateType.Suspended;      
+            WorkerState = MEKM3.WorkerStateType.Stopping;      
             // With nothing running there is no finally block left to trigger the kill, so it
             // starts here.
             if (RunningOrders <= 0)

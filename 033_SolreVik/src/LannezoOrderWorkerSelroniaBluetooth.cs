@@ -5,7 +5,6 @@ using System.Text;
 using System.Net;
 using System.Threading;
 using SELRONIA.Easykey.NetManager.Driver;
-using SELRONIA.Easykey.NetManager.Exceptions;
 using MEKM3;
 using MEKM3.Remote.Client;
 using AlroLor;
@@ -117,33 +116,33 @@ namespace SolreVik
                             switch (CheckBluetooth.Test(ref IOResult))
                             {
                                 //bluetooth adaptor nicht aktiv
-                                case CheckBluetooth.CheckBluetoothResult.BluetoothDisabled:
+                                case CheckBluetooth.CheckBluetoothResult.disabled:
                                     sBtMessage = MekmDriversCommonTranslation.BluetoothDisabled;
                                     break;
                                 //fehler bei nuget library aufgetreten
-                                case CheckBluetooth.CheckBluetoothResult.Error:
+                                case CheckBluetooth.CheckBluetoothResult.bluetooth_error:
                                     sBtMessage = MekmDriversCommonTranslation.BluetoothError;
                                     break;
                                 //bluetooth adaptor nicht angeschlossen
-                                case CheckBluetooth.CheckBluetoothResult.NonBluetoothadaptor:
+                                case CheckBluetooth.CheckBluetoothResult.no_bluetooth:
                                     sBtMessage = MekmDriversCommonTranslation.NoBluetooth;
                                     break;
                                 //mek modul (generation 3 coder) nicht im pairing modus aber auch kein bluetooth device aus die mek modul simuliert. (sena usw)
-                                case CheckBluetooth.CheckBluetoothResult.OnlyNormalBluetooth:
+                                case CheckBluetooth.CheckBluetoothResult.intern_without_mek:
                                     sBtMessage = MekmDriversCommonTranslation.BluetoothWithoutMEK;
                                     break;
                                 //sena wird erkannt und unmöglich ist eingestellt, error weil aktive modulsuche auch eingeschaltet ist
                                 //mek modul im pairing modus wurde erkannt, bluetouth treiber ist unmöglich, error weil aktive modulsuche auch eingeschaltet ist
-                                case CheckBluetooth.CheckBluetoothResult.CsrPairingModeWithoutOs:
-                                case CheckBluetooth.CheckBluetoothResult.MeklockWasFoundAndBluetoothNotPossible:
+                                case CheckBluetooth.CheckBluetoothResult.sena_error:
+                                case CheckBluetooth.CheckBluetoothResult.intern_without_mek_sena_error:
                                     sBtMessage = MekmDriversCommonTranslation.BluetoothSenaError;
                                     break;
                                 //sena wird erkannt, wird aber ignoriert
-                                case CheckBluetooth.CheckBluetoothResult.OnlyNormalBluetoothSenaFound:
+                                case CheckBluetooth.CheckBluetoothResult.intern_without_mek_sena_present:
                                     sBtMessage = MekmDriversCommonTranslation.BluetoothWithoutMEK_SenaPresent;
                                     break;
                                 //bluetoothstack erfolgreich gefunden
-                                case CheckBluetooth.CheckBluetoothResult.OK:
+                                case CheckBluetooth.CheckBluetoothResult.ok:
                                 default:
                                     sBtMessage = "";
                                     break;
@@ -689,7 +688,7 @@ namespace SolreVik
                         {
                             continue;
                         }
-                        int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.DriverTypeMask, (int)OrderStates.Send, (int)OrderStates.Transmit, (int)OrderStates.Wait, (int)OrderStates.Bearbeitung);
+                        int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived);
                         if (!(orders > 0))
                         {
                             continue;
@@ -726,7 +725,7 @@ namespace SolreVik
                     else
                     {
                         //gib es offene Aufträge für das Modul von dem Driver auch für andere Connectiontypes und ausserhalb Driver
-                        if ((Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModulID, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.DriverTypeMask, (int)OrderStates.Send, (int)OrderStates.Transmit, (int)OrderStates.Wait, (int)OrderStates.Bearbeitung) ?? 0) > 0)
+                        if ((Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModulID, (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived) ?? 0) > 0)
                         {
                             WaitTimeSeconds = ConnectTimeIfOrdersInMinutes * 60;
                         }
@@ -972,7 +971,7 @@ namespace SolreVik
                 }
 
                 OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
-                var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+                var PollingFlags = MEKM3.ModulSignalStateTypes.NoSignal;
                 if (!ProxyDb.IsPreInitOriginalAfterXchange)
                 {
                     ProxyDb.DoPolling(ref PollingFlags);
@@ -1004,7 +1003,7 @@ namespace SolreVik
                         case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
                             OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
                             break;
-                        case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+                        case MEKM3.OrderDoneMessages.ModulGone:
                         case MEKM3.OrderDoneMessages.KillActivated:
                             return false;
                         default:
@@ -1100,7 +1099,7 @@ namespace SolreVik
                                 ProxyDb.Proxy.AccConnectInterval = ConnectTimeIfOrdersInMinutes * 6000;
 
                                 //wenn aktuell geöffnet erlaube auch relock Commands
-                                if ((ProxyDb.LastModulStateBits & (ushort)ModulSignalStateTypes.OpenNow) > 0)
+                                if (((ulong)ProxyDb.LastModulStateBits & (ushort)ModulSignalStateTypes.OpenNow) > 0)
                                 {
                                     // An open lock with pending orders may take commands in
                                     // standby, so it can be relocked.

@@ -6,7 +6,6 @@ using System.Net.NetworkInformation;
 using SELRONIA.Easykey.NetManager.Driver;
 using ValsaRa;
 
-using MEKM3.Classes;
 
 namespace SolreVik
 {
@@ -216,8 +215,8 @@ namespace SolreVik
                         // Only orders in the states New, Running, Placing or Runover count as
                         // open. The driver mask also includes the special-timing passive wireless
                         // flag.
-                        if (Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModuleID, (int)AllowedConnections, (int)(WorkerType | MEKM3.ConnectionDrivers.PassiveWirelessWithSpecialTiming),
-                                                                                  (int)MEKM3.OrderStates.New, (int)MEKM3.OrderStates.Running, (int)MEKM3.OrderStates.Placing, (int)MEKM3.OrderStates.Runover) > 0)
+                        if (Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModuleID, (int)AllowedConnections, (int)(WorkerType | MEKM3.ConnectionDrivers.Auto),
+                                                                                  (int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived) > 0)
                         {
                             PauseSeconds = ConnectTimeIfOrdersInMinutes * 60;
                         }
@@ -345,7 +344,7 @@ namespace SolreVik
                 }
 
                 OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
-                var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+                var PollingFlags = MEKM3.ModulSignalStateTypes.NoSignal;
                 if (!ProxyDb.IsPreInitOriginalAfterXchange)
                 {
                     ProxyDb.DoPolling(ref PollingFlags);
@@ -377,7 +376,7 @@ namespace SolreVik
                         case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
                             OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
                             break;
-                        case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+                        case MEKM3.OrderDoneMessages.ModulGone:
                         case MEKM3.OrderDoneMessages.KillActivated:
                             return false;
                         default:

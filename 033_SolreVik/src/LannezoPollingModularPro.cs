@@ -1,7 +1,6 @@
 using System;
 using NorlaRix;
 using MEKM3;
-using MEKM3.Language;
 using ValsaRa;
 
 namespace SolreVik
@@ -83,7 +82,7 @@ namespace SolreVik
                 // jobsstarted is always 0 at this point, so this depends only on anyOrderSeen.
                 if (jobsstarted == 0 && anyOrderSeen)
                 {
-                    AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, DxModuleRow.ModulID, ConnectionDrivers.SEEN, WorkerType, DxModuleRow, DxModulStateRow, MekmDa.PriorityTypes.MEDIUM, ref orderid, true);
+                    AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, DxModuleRow.ModulID, ConnectionDrivers.Auto, WorkerType, DxModuleRow, DxModulStateRow, MekmDa.PriorityTypes.MEDIUM, ref orderid, true);
                     jobsstarted++;
                 }
             }
@@ -100,7 +99,7 @@ namespace SolreVik
         {
             // The module is looked up by hardware serial number with the ModuleProV2 hybrid type.
             // If there is no match, the method returns 0 and no order is created.
-            DataSetDx.ModulesDataTable ModuleDataTable = Dx.taModules.GetDataBySmartLockV2Snr(HwSerialNumber,(int)LannezoBase.HybridTypes.ModuleProV2);
+            DataSetDx.ModulesDataTable ModuleDataTable = Dx.taModules.GetDataBySmartLockV2Snr(HwSerialNumber,MEKM3.X.P);
             if (ModuleDataTable == null)
                 return 0;
             if (ModuleDataTable.Count == 0)
@@ -115,7 +114,7 @@ namespace SolreVik
 
             // Returns the new order id on success and -1 when the order could not be created, so 0
             // means only that no module was found.
-            bool ok = AutoOrderCreator.CreateAutoInitOrder(ModuleRow.ModulID, HybridTypeVersion, ConnectionDrivers.SEEN, "", DxModulStateRow, 0, 0,false,HwSerialNumber,out orderid,out na,out seconddelay);
+            bool ok = AutoOrderCreator.CreateAutoInitOrder(ModuleRow.ModulID, HybridTypeVersion, ConnectionDrivers.Auto, "", DxModulStateRow, 0, 0,false,HwSerialNumber,out orderid,out na,out seconddelay);
             if (ok)
                 return orderid;
             return -1;

@@ -72,7 +72,7 @@ namespace SolreVik
 			taDxModulesState.Connection = Connection;
 			LastDxTimestamp = null;
 			LastModulTimestamp = null;
-			DbAlarm = new ValsaRa.ValsaRaAlarm_T(MekmNotifyClient, SqlConnectionString, OnlyReadAll: false);
+			DbAlarm = new ValsaRa.ValsaRaAlarm_T(MekmNotifyClient, SqlConnectionString, false);
 			LastStates = new Dictionary<Guid, ModulHwStateFlags>();
 			this.MekmNotifyClient.Notify += MekmNotifyClient_Notify;
 			// The worker thread starts last, after every field it uses is set.
@@ -266,10 +266,10 @@ namespace SolreVik
 		{
 			// Unknown is the starting value. Every other flag is ORed onto it, so a null row
 			// returns exactly Unknown.
-			ModulHwStateFlags modulHwStateFlags = ModulHwStateFlags.Unknown;
+			ModulHwStateFlags modulHwStateFlags = ModulHwStateFlags.unknown;
 			if (row == null)
 			{
-				modulHwStateFlags = ModulHwStateFlags.Unknown;
+				modulHwStateFlags = ModulHwStateFlags.unknown;
 			}
 			else
 			{
@@ -283,7 +283,7 @@ namespace SolreVik
 				}
 				if (row.IsHW_StateNull())
 				{
-					modulHwStateFlags |= ModulHwStateFlags.Unknown;
+					modulHwStateFlags |= ModulHwStateFlags.unknown;
 				}
 				else
 				{
@@ -361,7 +361,7 @@ namespace SolreVik
 				}
 				if (!row.IsHW_RepairModeNull() && row.HW_RepairMode)
 				{
-					modulHwStateFlags |= ModulHwStateFlags.RepairMode;
+					modulHwStateFlags |= ModulHwStateFlags.repair_mode;
 				}
 				if (!row.IsHW_BatteryStateNull())
 				{
@@ -427,7 +427,7 @@ namespace SolreVik
 				{
 					if ((row.HW_UvvState & 4) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.UvvAlarm;
+						modulHwStateFlags |= ModulHwStateFlags.time_alarm_due;
 					}
 					else if ((row.HW_UvvState & 2) > 0)
 					{
@@ -459,7 +459,7 @@ namespace SolreVik
 		{
 			DataSetDriverHelper.DxModulesStateRow row = GetRow(moduleAddress, dbId);
 			ModulHwStateFlags hwState = GetHwState(row);
-			if (hwState == ModulHwStateFlags.Unknown)
+			if (hwState == ModulHwStateFlags.unknown)
 			{
 				return new string[1]
 				{

@@ -25,7 +25,7 @@ namespace SolreVik
         private System.Threading.Thread? ImportThread = null;
         private DirectoryWatchers? directoryWatchers = null;
         private Dictionary<string, int>? RetryFiles = null;
-        private MekmTools.DateFormats DateFormat = MekmTools.DateFormats.DDMMYYYY;
+        private MekmTools.DateFormats DateFormat = MekmTools.DateFormats.DDMMYY;
 
         private readonly string SqlConnectionString;
         private readonly MekmTcpNotifyClient MekmNotifyClient;
@@ -60,7 +60,7 @@ namespace SolreVik
             string Config1,
             string Config2,
             bool isService
-            ) : base(WorkerID, ConnectionDrivers.FileDriverBtrImporter, ConnectionDrivers.FileDriverBtrImporter.TranslateEnum(), HardwareAddress)
+            ) : base(WorkerID, ConnectionDrivers.FileDriverBtrImporter, MekmLanguages.TranslateEnum(ConnectionDrivers.FileDriverBtrImporter), HardwareAddress)
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;
@@ -304,13 +304,13 @@ namespace SolreVik
                 switch (cfg.cmbDateFormat)
                 {
                     case 1:
-                        DateFormat = MekmTools.DateFormats.YYYYMMDD;
+                        DateFormat = MekmTools.DateFormats.YYMMDD;
                         break;
                     case 2:
-                        DateFormat = MekmTools.DateFormats.MDYYYY;
+                        DateFormat = MekmTools.DateFormats.MMDDYY;
                         break;
                     default:
-                        DateFormat = MekmTools.DateFormats.DDMMYYYY;
+                        DateFormat = MekmTools.DateFormats.DDMMYY;
                         break;
                 }
                 // Target folders are relative to the import folder and are created when missing.
@@ -343,7 +343,7 @@ namespace SolreVik
                 // releases them in one place.
                 this.Connection = SqlEx.NewSqlConnection(SqlConnectionString);
                 this.Dx = new ValsaRa.MekmDx(this.Connection, false);
-                this.Derror = new ValsaRa.MekmDerror(this.Connection, this.MekmNotifyClient);
+                this.Derror = new ValsaRa.MekmDerror(this.Connection);
                 this.DbAlarm = new ValsaRa.ValsaRaAlarm_T(this.MekmNotifyClient, this.Connection, new object(), false);
                 this.DsysConfig = new ValsaRa.MekmDsysConfig(0, this.Connection);
                 this.ViewCounterType = this.DsysConfig.ViewCounterType;
@@ -855,7 +855,7 @@ namespace SolreVik
             var row = (ValsaRa.DataSetDx.ModulesRow)rows[0];
             // Only these two module types take imported counter readings. Any other match is
             // reported and the row is skipped.
-            if (row.ModulType != (byte)ModulTypes.EASYCOUNT && row.ModulType != (byte)ModulTypes.METEOR)
+            if (row.ModulType != (byte)ModulTypes.EasyKeyOffline && row.ModulType != (byte)ModulTypes.NoEasyKey)
             {
                 OnErrorMessage(
                     new MekmBackgroundServiceErrorEventArgs(
@@ -866,7 +866,7 @@ namespace SolreVik
                     row.ModulID,
                     AlroLor.SourceCompanyTypes.SELRONIA,
                     string.Format(MekmDriversCommonTranslation.BtrImportError, Path.GetFileName(filename)),
-                    string.Format(MekmDriversCommonTranslation.BtrImportWrongModulTypeError, Path.GetFileName(filename), z, row.Name, ModulTypes.EASYCOUNT.TranslateEnum(), ModulTypes.METEOR.TranslateEnum())));
+                    string.Format(MekmDriversCommonTranslation.BtrImportWrongModulTypeError, Path.GetFileName(filename), z, row.Name, MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), MekmLanguages.TranslateEnum(ModulTypes.NoEasyKey))));
                 return false;
             }
             // Without a date column, the reading is stamped with the local time of the import.

@@ -169,7 +169,7 @@ namespace SolreVik
 
                 Connection = MEKM3.SqlEx.NewSqlConnection(this.SqlConnectionString, "D:\\TALBENOR\\Projekte\\MEKM_2025.0\\MekmDrivers\\MekmFileWorkerFinanceImport.cs");
                 DsysConfig = new MekmDsysConfig(40101, Connection);
-                Derror = new MekmDerror(Connection, MekmNotifyClient);
+                Derror = new MekmDerror(Connection);
                 Dfinance = new MekmDfinance(Connection);
 
                 // The lock keeps KillWorker from disposing or replacing the watchers while they

@@ -8,7 +8,6 @@ using MEKM3.Remote.Client;
 using System.Threading;
 using MEKM3;
 using static MEKM3.Globals;
-using MEKM3.MekmClasses;
 using NorlaRix;
 using ValsaRa;
 
@@ -266,9 +265,9 @@ namespace SolreVik
                 else Hexacecimal = true;
                 switch (config1[3])
                 {
-                    case "1": DateFormat = MekmTools.DateFormats.MonthDayYear; break;
-                    case "2": DateFormat = MekmTools.DateFormats.DateTime; break;
-                    default: DateFormat = MekmTools.DateFormats.DayMonthYear; break;
+                    case "1": DateFormat = MekmTools.DateFormats.MMDDYY; break;
+                    case "2": DateFormat = MekmTools.DateFormats.YYMMDD; break;
+                    default: DateFormat = MekmTools.DateFormats.DDMMYY; break;
                 }
 
                 int import_shift = 0;
@@ -440,7 +439,7 @@ namespace SolreVik
                 Connection = SqlEx.NewSqlConnection(SqlConnectionString, "D:\\Build\\Projekte\\MEKM_2025.0\\MekmDrivers\\MekmFileWorkerUserImport.cs");
                 Du = new MekmDu(Connection, MekmNotifyClient);
                 DxCenterView = new MekmDxCenterView(Connection);
-                Derror = new MekmDerror(Connection, MekmNotifyClient);
+                Derror = new MekmDerror(Connection);
                 taUsers = new MEKM3.DataSetMekm3TableAdapters.UsersTableAdapter();
                 taUsers.Connection = Connection;
                 // ContinueUpdateOnError marks failing rows instead of aborting Update. ImportRow
@@ -945,15 +944,53 @@ namespace SolreVik
                     }
                     using (ElviLix.MekmCrypt crypt = new ElviLix.MekmCrypt(true))
                     {
-                        rowUser = dtUsers.AddUsersRow(
-                            newuserid, null, false, true, false, false,
-                            System.DateTime.Now, NullDate, NullDate, 0, MekmGuids.GuidUserIcon,
-                            enc_firstname, enc_lastname, crypt.Encrypt(pknumber, true), "", "", "", "", "", MaxDate, false, MekmGuids.GuidAutoImportUserGroup,
-                            "", "", 0, false, NullDate, false, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", exp.DefaultAlarmProfile[0], exp.DefaultAlarmProfile[1], exp.DefaultAlarmProfile[2], exp.DefaultAlarmProfile[3], exp.DefaultAlarmProfile[4], exp.GetNewDefaultExpirationDate(0), exp.GetNewDefaultExpirationDate(1), exp.GetNewDefaultExpirationDate(2), exp.GetNewDefaultExpirationDate(3), exp.GetNewDefaultExpirationDate(4), 3, 3, 3, 3, 3, "Dummy",
-                            "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
-                            false, false, false, Guid.Empty, 0, 0, Guid.Empty, key, crypt.Key, false,
-                            null, false, false, Guid.Empty, System.DateTime.UtcNow, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
-                            false, true, null, null);
+                        // The row is filled by column name: the new user is an active user of the
+                        // auto-import group with the default expiration dates and alarm profiles.
+                        rowUser = dtUsers.NewUsersRow();
+                        rowUser.UserID = newuserid;
+                        rowUser.IsDeleted = false;
+                        rowUser.IsUser = true;
+                        rowUser.Locked = false;
+                        rowUser.IsGarage = false;
+                        rowUser.IsBattery = false;
+                        rowUser.IsMaster = false;
+                        rowUser.IsLowSpeed = false;
+                        rowUser.IsValid = true;
+                        rowUser.UserType = (byte)UserTypes.User;
+                        rowUser.CreationTime = System.DateTime.Now;
+                        rowUser.LastChangeTime = NullDate;
+                        rowUser.DeletionTime = NullDate;
+                        rowUser.Icon = MekmGuids.GuidUserIcon;
+                        rowUser.UserGroup = MekmGuids.GuidAutoImportUserGroup;
+                        rowUser.ParentScope = Guid.Empty;
+                        rowUser.ServicePartner = Guid.Empty;
+                        rowUser.Firstname = enc_firstname;
+                        rowUser.Lastname = enc_lastname;
+                        rowUser.PkNumber = crypt.Encrypt(pknumber, true);
+                        rowUser.key1 = key;
+                        rowUser.key2 = crypt.Key;
+                        rowUser.Transponder = 0;
+                        rowUser.Language = 0;
+                        rowUser.ExpirationDate = MaxDate;
+                        rowUser.ExpirationDate1 = exp.GetNewDefaultExpirationDate(0);
+                        rowUser.ExpirationDate2 = exp.GetNewDefaultExpirationDate(1);
+                        rowUser.ExpirationDate3 = exp.GetNewDefaultExpirationDate(2);
+                        rowUser.ExpirationDate4 = exp.GetNewDefaultExpirationDate(3);
+                        rowUser.ExpirationDate5 = exp.GetNewDefaultExpirationDate(4);
+                        rowUser.AlarmProfileExpiration1 = exp.DefaultAlarmProfile[0];
+                        rowUser.AlarmProfileExpiration2 = exp.DefaultAlarmProfile[1];
+                        rowUser.AlarmProfileExpiration3 = exp.DefaultAlarmProfile[2];
+                        rowUser.AlarmProfileExpiration4 = exp.DefaultAlarmProfile[3];
+                        rowUser.AlarmProfileExpiration5 = exp.DefaultAlarmProfile[4];
+                        rowUser.ExpirationParam2_1 = 3;
+                        rowUser.ExpirationParam2_2 = 3;
+                        rowUser.ExpirationParam2_3 = 3;
+                        rowUser.ExpirationParam2_4 = 3;
+                        rowUser.ExpirationParam2_5 = 3;
+                        rowUser.TransponderChangedUtc = System.DateTime.UtcNow;
+                        rowUser.AllowEmailReset = false;
+                        rowUser.EmailValid = true;
+                        dtUsers.AddUsersRow(rowUser);
                     }
 
                     // The auto-import group is created only if the database lacks it, and every
@@ -1265,12 +1302,12 @@ namespace SolreVik
             if (rowUser.IsBattery)
             {
                 Exp = MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate;
-                AlarmFilter = MEKM3.AlarmProfileSort.BatteryAging;
+                AlarmFilter = MEKM3.AlarmProfileSort.BatExpiration;
             }
             else
             {
                 Exp = MekmDatabaseSettings.DatabaseSettins.ExpirationDate;
-                AlarmFilter = MEKM3.AlarmProfileSort.UserAging;
+                AlarmFilter = MEKM3.AlarmProfileSort.Expiration;
             }
 
 

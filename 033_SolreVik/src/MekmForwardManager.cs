@@ -316,7 +316,7 @@ namespace SolreVik {
                 // File, mail and mobile sync forwarding are the only types known here. When
                 // isService is set, file and mail forwarding are refused with a message.
                 switch ((MEKM3.ForwardConnectionTypes)row.HardwareConnection) {
-                    case MEKM3.ForwardConnectionTypes.FileForward:
+                    case MEKM3.ForwardConnectionTypes.ForwardToFile:
                         if (isService) {
                             if (!Restarting) {
                                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.Driver_for_service_not_implemented,
@@ -329,7 +329,7 @@ namespace SolreVik {
                         worker = new MekmForwardWorkerFile(parentGuid);
 
                         break;
-                    case MEKM3.ForwardConnectionTypes.MailForward:
+                    case MEKM3.ForwardConnectionTypes.ForwardToMail:
                         if (isService) {
                             if (!Restarting) {
                                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.Driver_for_service_not_implemented,
@@ -342,7 +342,7 @@ namespace SolreVik {
                         worker = new MekmForwardWorkerMail(parentGuid);
 
                         break;
-                    case MEKM3.ForwardConnectionTypes.ActiveSyncForward:
+                    case MEKM3.ForwardConnectionTypes.ForwardToActiveSync:
                         if (isService) {
                             if (!Restarting) {
                                 OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.Driver_for_service_not_implemented,

@@ -1,11 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
-using MEKM3.Data;
-using MEKM3.MekmDat;
 using MEKM3.Remote.Client;
-using MEKM3.SBProtocol;
-using MEKM3.SBProtocol.Wagnerei;
 
 namespace SolreVik {
     public partial class MekmForwardWorkerActiveSync : MekmForwardWorker{
@@ -17,7 +13,7 @@ namespace SolreVik {
         public DataSetDriverConfig.DbActiveSyncDirsDataTable DtActiveSyncDirs {
             get {
                 // The folder list is exposed only while Active and is null in every other state.
-                if (WorkerState == MEKM3.WorkerStateType.Active) {
+                if (WorkerState == MEKM3.WorkerStateType.Running) {
                     return dtActiveSyncDirs;
                 }
                 return null;
@@ -142,7 +138,7 @@ namespace SolreVik {
             }
 
 
-            WorkerState = MEKM3.WorkerStateType.Active;
+            WorkerState = MEKM3.WorkerStateType.Running;
             return "";
         }
 

@@ -28,7 +28,7 @@ namespace SolreVik
         /// </summary>
         protected SqlConnection Connection;
         protected MekmTcpNotifyClient MekmNotifyClient;
-        protected MekmGps DGps;
+        protected MekmDGps DGps;
         protected MekmDerror Derror;
         protected MekmDsysConfig DsysConfig;
         private bool dsysConfigChanged;
@@ -46,8 +46,8 @@ namespace SolreVik
         /// The display name uses the GpsRouter translation followed by the index.
         /// </summary>
         public MekmInternalWorkerCompressGps(Guid WorkerID, int index, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient)
-            : base(WorkerID, ConnectionDrivers.CompressGps, MekmLanguages.TranslateEnum(ConnectionDrivers.Internal_MekmGpsRouter) + index.ToString(),
-            MekmLanguages.TranslateEnum(ConnectionDrivers.Internal_MekmGpsRouter), "", "", false)
+            : base(WorkerID, ConnectionDrivers.CompressGps, MekmLanguages.TranslateEnum(ConnectionDrivers.CompressGps) + index.ToString(),
+            MekmLanguages.TranslateEnum(ConnectionDrivers.CompressGps), "", "", false)
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;
@@ -99,8 +99,8 @@ namespace SolreVik
             try
             {
                 this.Connection = MEKM3.SqlEx.NewSqlConnection(this.SqlConnectionString, "D:\\TALBENOR\\Projekte\\MEKM_2025.0\\MekmDrivers\\MekmInternalWorkerCompressGps.cs");
-                this.DGps = new ValsaRa.MekmGps(Connection);
-                this.Derror = new ValsaRa.MekmDerror(Connection, MekmNotifyClient);
+                this.DGps = new ValsaRa.MekmDGps(Connection);
+                this.Derror = new ValsaRa.MekmDerror(Connection);
                 this.DsysConfig = new MekmDsysConfig(0, Connection);
 
                 MekmNotifyClient.Notify += MekmNotifyClient_Notify;

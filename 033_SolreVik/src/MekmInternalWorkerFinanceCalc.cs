@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using EvroLin.Common;
-using EvroLin.Mekm;
 using EvroLin.EvroLin;
 using NorlaRix;
 using ValsaRa;
@@ -64,11 +63,11 @@ namespace SolreVik
         /// </summary>
         public MekmInternalWorkerFinanceCalc(Guid WorkerID, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient)
             : base(WorkerID, 
-                    ConnectionDrivers.FINANCE, 
-                    MekmLanguages.TranslateEnum(ConnectionDrivers.FINANCE), 
-                    MekmLanguages.TranslateEnum(ConnectionDrivers.FINANCE), 
+                    ConnectionDrivers.FinanceCalc, 
+                    MekmLanguages.TranslateEnum(ConnectionDrivers.FinanceCalc), 
+                    MekmLanguages.TranslateEnum(ConnectionDrivers.FinanceCalc), 
                     "", 
-                    "")
+                    "", false)
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;

@@ -31,7 +31,7 @@ namespace SolreVik
         protected ValsaRaAlarm_T DbAlarm = null;
         protected MekmDerror Derror = null;
         protected MekmDt Dt = null;
-        protected Documents DDocuments = null;
+        protected MekmDoc DDocuments = null;
         protected MekmDsysAccessPoints DsysAccessPoints = null;
         private ValsaRaAlarm_T.DbAlarmCache DbAlarmCache = null;
 
@@ -223,9 +223,9 @@ namespace SolreVik
                 Dx = new MekmDx(Connection, false);
                 Dx.taDxLog.CommandTimeout = 120;
                 DxServiceCall = new MekmDxServiceCall(Connection);
-                Derror = new MekmDerror(Connection, MekmNotifyClient);
+                Derror = new MekmDerror(Connection);
                 Dt = new MekmDt(Connection, null, MekmGuids.GuidMekm);
-                this.DDocuments = new Documents(Connection, this.Dt);
+                this.DDocuments = new MekmDoc(Connection);
 
                 // Both drivers share the same handler set; one driver instance is registered for
                 // many module types, so Dispose clears the dictionary instead of disposing
@@ -316,13 +316,13 @@ namespace SolreVik
             switch (e.LogAction)
             {
                 case LogActions.DEP_CheckInGreen:
-                    e.Used = DbAlarmCache.AddDepartureControlAlarm(DbAlarmLevel.Green, e.LogTime, e.Causer, e.Language, e.Questions);
+                    e.Used = DbAlarmCache.AddDepartureControlAlarm(DbAlarmLevel.Reset_NoAlarm, e.LogTime, e.Causer, e.Language, e.Questions);
                     break;
                 case LogActions.DEP_CheckInYellow:
-                    e.Used = DbAlarmCache.AddDepartureControlAlarm(DbAlarmLevel.Yellow, e.LogTime, e.Causer, e.Language, e.Questions);
+                    e.Used = DbAlarmCache.AddDepartureControlAlarm(DbAlarmLevel.Warning, e.LogTime, e.Causer, e.Language, e.Questions);
                     break;
                 case LogActions.DEP_CheckInRed:
-                    e.Used = DbAlarmCache.AddDepartureControlAlarm(DbAlarmLevel.Red, e.LogTime, e.Causer, e.Language, e.Questions);
+                    e.Used = DbAlarmCache.AddDepartureControlAlarm(DbAlarmLevel.Alarm, e.LogTime, e.Causer, e.Language, e.Questions);
                     break;
             }
         }
@@ -462,37 +462,37 @@ namespace SolreVik
             switch (e.LogAction)
             {
                 case LogActions.DP_Reset:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.BatteryStateChanged;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.Reset;
                     break;
                 case LogActions.DP_CX_BrokenS:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashBattery;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.Aktiv;
                     break;
                 case LogActions.DP_C1_BrokenS:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashVoltage1;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.ActiveI;
                     break;
                 case LogActions.DP_C2_BrokenS:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashVoltage2;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.ActiveII;
                     break;
                 case LogActions.DP_C3_BrokenS:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashVoltage3;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.ActiveIII;
                     break;
                 case LogActions.DP_CS_LevelS:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashBattery;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.Aktiv;
                     break;
                 case LogActions.DP_CX_OnlyI:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashBatteryInf;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.Passiv;
                     break;
                 case LogActions.DP_C1_OnlyI:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashVoltage1Inf;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.PassivI;
                     break;
                 case LogActions.DP_C2_OnlyI:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashVoltage2Inf;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.PassivII;
                     break;
                 case LogActions.DP_C3_OnlyI:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashVoltage3Inf;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.PassivIII;
                     break;
                 case LogActions.DP_CS_LevelI:
-                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.StaticCrashBatteryInf;
+                    crashAlarmType = ValsaRaAlarm_T_Crash.CrashAlarmType.Passiv;
                     break;
                 default:
                     return;
@@ -506,35 +506,35 @@ namespace SolreVik
             switch (e.LogAction)
             {
                 case LogActions.EV_StartEvent1:
-                    e.Used = DbAlarmCache.AddEvent1Alarm(DbAlarmLevel.Red, e.LogTime, e.Causer);
+                    e.Used = DbAlarmCache.AddEvent1Alarm(DbAlarmLevel.Alarm, e.LogTime, e.Causer);
                     break;
                 case LogActions.EV_ContinueEvent1:
-                    e.Used = DbAlarmCache.AddEvent1Alarm(DbAlarmLevel.Green, e.LogTime, e.Causer);
+                    e.Used = DbAlarmCache.AddEvent1Alarm(DbAlarmLevel.Reset_NoAlarm, e.LogTime, e.Causer);
                     break;
                 case LogActions.EV_StartEvent2:
-                    e.Used = DbAlarmCache.AddEvent2Alarm(DbAlarmLevel.Red, e.LogTime, e.Causer);
+                    e.Used = DbAlarmCache.AddEvent2Alarm(DbAlarmLevel.Alarm, e.LogTime, e.Causer);
                     break;
                 case LogActions.EV_ContinueEvent2:
-                    e.Used = DbAlarmCache.AddEvent2Alarm(DbAlarmLevel.Green, e.LogTime, e.Causer);
+                    e.Used = DbAlarmCache.AddEvent2Alarm(DbAlarmLevel.Reset_NoAlarm, e.LogTime, e.Causer);
                     break;
                 case LogActions.EV_KEY_Out_Access:
-                    e.Used = DbAlarmCache.AddGarageAlarm(DbAlarmLevel.Red, e.LogTime, e.Causer);
+                    e.Used = DbAlarmCache.AddGarageAlarm(DbAlarmLevel.Alarm, e.LogTime, e.Causer);
                     break;
                 case LogActions.EV_KEY_In_Access:
-                    e.Used = DbAlarmCache.AddGarageAlarm(DbAlarmLevel.Green, e.LogTime, e.Causer);
+                    e.Used = DbAlarmCache.AddGarageAlarm(DbAlarmLevel.Reset_NoAlarm, e.LogTime, e.Causer);
                     break;
                 case LogActions.EV_ElektrolytLow:
                     // A missing causer is replaced by Guid.Empty because the electrolyte alarm
                     // takes a non-nullable id.
-                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Yellow, e.LogTime, e.Causer ?? Guid.Empty);
+                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Warning, e.LogTime, e.Causer ?? Guid.Empty);
                     break;
                 case LogActions.EV_ElektrolytMin:
-                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Red, e.LogTime, e.Causer ?? Guid.Empty);
+                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Alarm, e.LogTime, e.Causer ?? Guid.Empty);
                     break;
                 case LogActions.EV_ElektrolytOkLow:
                 // Both OK levels clear the electrolyte alarm to green.
                 case LogActions.EV_ElektrolytOk:
-                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Green, e.LogTime, e.Causer ?? Guid.Empty);
+                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Reset_NoAlarm, e.LogTime, e.Causer ?? Guid.Empty);
                     break;
                 case LogActions.EV_ElektrolytPlus:
                     e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.GreenPlus, e.LogTime, e.Causer ?? Guid.Empty);

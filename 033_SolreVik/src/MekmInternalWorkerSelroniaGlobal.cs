@@ -9,9 +9,6 @@ using AlroLor;
 using NorlaRix;
 using EvroLin.Common;
 using EvroLin.EvroLin;
-using EvroLin.Hybrid.Api;
-using EvroLin.Ext;
-using SELRONIA.Easykey.NET;
 using SELRONIA.Easykey.NetManager;
 using SELRONIA.Easykey.Hybrid;
 using SELRONIA.Easykey.CrashRemote;
@@ -19,7 +16,6 @@ using SELRONIA.Easykey.IndoorLocator.Api;
 using SELRONIA.Easykey.IndoorLocator.Impl;
 using MEKM3;
 using MekmTranslator;
-using EvroLin.Mekm;
 using MEKM3.Remote.Client;
 using ErrorLogSources = ValsaRa.MekmDerror.ErrorLogSources;
 
@@ -63,7 +59,7 @@ namespace SolreVik
                 MekmLanguages.TranslateEnum(ConnectionDrivers.SelroniaGlobal),
                 MekmLanguages.TranslateEnum(ConnectionDrivers.SelroniaGlobal),
                 "",
-                "")
+                "", false)
         {
             this.ConnectionString = ConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;

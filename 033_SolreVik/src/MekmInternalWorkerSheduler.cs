@@ -9,6 +9,7 @@ using MEKM3;
 using MEKM3.Remote.Client;
 using MekmTranslator;
 using NorlaRix;
+using MEKMReport2;
 
 namespace SolreVik
 {
@@ -47,7 +48,7 @@ namespace SolreVik
 
 
         public MekmInternalWorkerSheduler(Guid WorkerID, int index, string DatabaseName, string ConnectionString, MekmTcpNotifyClient MekmNotifyClient, bool IgnorFirstOldBackupTask, string ComputerName, string UserName, bool IsService )
-            : base(WorkerID, ConnectionDrivers.Sheduler, ConnectionDrivers.Sheduler.TranslateEnum() + index.ToString(), ConnectionDrivers.Sheduler.TranslateEnum(), "", "", false)
+            : base(WorkerID, ConnectionDrivers.Sheduler, MekmLanguages.TranslateEnum(ConnectionDrivers.Sheduler) + index.ToString(), MekmLanguages.TranslateEnum(ConnectionDrivers.Sheduler), "", "", false)
         {
             this.IgnorFirstOldBackupTask = IgnorFirstOldBackupTask;
             Index = index;
@@ -495,7 +496,7 @@ namespace SolreVik
                     DataSetDs.GroupIDDataTable GroupID = null;
                     switch (shedulerStatisticTypes)
                     {
-                        case ShedulerStatisticTypes.DetectorEventStatistic:
+                        case ShedulerStatisticTypes.Fuhrparkauslastung:
                             GroupID = DsShedulerTask.taGroupID.GetModulesWithoutNoEasykeyByGroupID(ID);
                             break;
                     }
@@ -516,7 +517,7 @@ namespace SolreVik
 
             switch (shedulerStatisticTypes)
             {
-                case ShedulerStatisticTypes.DetectorEventStatistic:
+                case ShedulerStatisticTypes.Fuhrparkauslastung:
                     // totalElements counts all modules under SelectedMainGroup, not only the
                     // selected ones.
                     totalElements = DsShedulerTask.taGroupID.GetModulesByGroupID(SelectedMainGroup).Count;

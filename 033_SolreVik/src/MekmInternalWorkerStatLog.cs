@@ -52,7 +52,7 @@ namespace SolreVik
         #region Konstruktor
 
         public MekmInternalWorkerStatLog(Guid WorkerID, int index, string SqlConnectionString, MekmTcpNotifyClient MekmNotifyClient)
-            : base(WorkerID, ConnectionDrivers.MEKM_STAT, $"{MekmLanguages.TranslateEnum(ConnectionDrivers.StatLog)}{index}", MekmLanguages.TranslateEnum(ConnectionDrivers.StatLog), "", "")
+            : base(WorkerID, ConnectionDrivers.StatLog, $"{MekmLanguages.TranslateEnum(ConnectionDrivers.StatLog)}{index}", MekmLanguages.TranslateEnum(ConnectionDrivers.StatLog), "", "", false)
         {
             this.SqlConnectionString = SqlConnectionString;
             this.MekmNotifyClient = MekmNotifyClient;
@@ -182,7 +182,7 @@ namespace SolreVik
                 // The holidays are loaded once at start. A later change is tracked by
                 // dtHolidaysDirty and is not read from here.
                 Dstat.FillHolidays(dtHolidays);
-                Derror = new MekmDerror(Connection, MekmNotifyClient);
+                Derror = new MekmDerror(Connection);
                 DbAlarm = new ValsaRaAlarm_T(MekmNotifyClient, Connection, new object());
                 Dl = new MekmDl(Connection);
                 ViewCounterType = DsysConfig.ViewCounterType;
@@ -198,7 +198,7 @@ namespace SolreVik
                 // it.
                 if (!Restarting)
                 {
-                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_ATTENTION_THREAD, WorkerMessageType.Info, MekmDerror.ErrorLogSources.MEKM_STAT_DRIVER, this.FullName, Guid.Empty, SourceCompanyTypes.MEKM_SERVER, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
+                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_ATTENTION_THREAD, WorkerMessageType.Info, MekmDerror.ErrorLogSources.MEKM_STAT_DRIVER, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message, ex));
                 }
                 KillWorker();
                 return MekmDriversCommonTranslation.CannotStartDriver + " - " + ex.Message;
@@ -257,7 +257,7 @@ namespace SolreVik
                 {
                     WorkerState = WorkerStateType.Stopping;
                 }
-                catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_KILL_WORKER, WorkerMessageType.Error, MekmDerror.ErrorLogSources.UNKNOWN, this.FullName, Guid.Empty, SourceCompanyTypes.MEKM_SERVER, ex.Message, ex)); }
+                catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_KILL_WORKER, WorkerMessageType.Error, MekmDerror.ErrorLogSources.UNKNOWN, this.FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex)); }
             }
 
             stoppWorker = true;
@@ -292,7 +292,7 @@ namespace SolreVik
                 // later writes do not pick it up.
                 Derror.Transaction = e.Trans;
                 Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.Warning, Guid.Empty, e.ModulID, MekmDerror.ErrorLogSources.MEKM_STAT_DRIVER,
-                    SourceCompanyTypes.MEKM_SERVER, e.Warning, e.Detail);
+                    AlroLor.SourceCompanyTypes.SELRONIA, e.Warning, e.Detail);
             }
             finally
             {

@@ -368,7 +368,7 @@ namespace SolreVik
                                     catch
                                     {
                                     }
-                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_UVV_AUTODELETE_BTR, WorkerMessageType.Error, MekmDerror.ErrorLogSources.UVV, "AutoDeleteBtr", modOrd.ModulID, SourceCompanyTypes.MEKM_SERVER, se.Message, se));
+                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_UVV_AUTODELETE_BTR, WorkerMessageType.Error, MekmDerror.ErrorLogSources.UVV, "AutoDeleteBtr", modOrd.ModulID, AlroLor.SourceCompanyTypes.SELRONIA, se.Message, se));
                                     // After a deadlock or any other error the loop stops for this
                                     // module only and goes on with the next one. The message is
                                     // also stored in the AutoDeleteError parameter.
@@ -391,7 +391,7 @@ namespace SolreVik
                                     catch
                                     {
                                     }
-                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_UVV_AUTODELETE_BTR, WorkerMessageType.Info, MekmDerror.ErrorLogSources.UVV, "AutoDeleteBtr", modOrd.ModulID, SourceCompanyTypes.MEKM_SERVER, ex.Message, ex));
+                                    OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.ERR_UVV_AUTODELETE_BTR, WorkerMessageType.Info, MekmDerror.ErrorLogSources.UVV, "AutoDeleteBtr", modOrd.ModulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
                                     break;
                                 }
                             }

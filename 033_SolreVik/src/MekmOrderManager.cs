@@ -494,7 +494,7 @@ namespace SolreVik
                 }
                 switch ((HardwareConnectionTypes)row.HardwareConnection)
                 {
-                    case HardwareConnectionTypes.Cable:
+                    case HardwareConnectionTypes.Direct:
                         // Cable and infrared drivers cannot run inside the service.
                         if (this.isService)
                         {
@@ -545,7 +545,7 @@ namespace SolreVik
                         ((MekmOrderWorkerSelroniaSerial)mow).InterfaceProgress += new EventHandler<MekmOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
                         ((MekmOrderWorkerSelroniaSerial)mow).InterfaceStartOrder += new EventHandler<MekmOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
                         break;
-                    case HardwareConnectionTypes.InfrarotOptical:
+                    case HardwareConnectionTypes.Infrared:
                         if (this.isService)
                         {
                             err = MekmDriversCommonTranslation.DriverNotImplementedAsServiceError + " (" + MekmTranslator.MekmLanguages.TranslateEnum((ConnectionDrivers)row.HardwareConnection) + ")";
@@ -591,11 +591,11 @@ namespace SolreVik
                         ((MekmOrderWorkerSelroniaSerial)mow).InterfaceProgress += new EventHandler<MekmOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
                         ((MekmOrderWorkerSelroniaSerial)mow).InterfaceStartOrder += new EventHandler<MekmOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
                         break;
-                    case HardwareConnectionTypes.SerialCustom:
+                    case HardwareConnectionTypes.SerialPoll:
                         // Custom serial takes all its polling conditions from the row. In the
                         // service it is forced to Hidden; otherwise the row's visibility is used
                         // unchanged.
-                        mow = new MekmOrderWorkerSelroniaSerial(managerID, ConnectionDrivers.Serielle, MEKM3.MekmGuids.GuidPolling, row.Name, this.sqlConnectionString, this.mekmNotifyClient,
+                        mow = new MekmOrderWorkerSelroniaSerial(managerID, ConnectionDrivers.SerialPoll, MEKM3.MekmGuids.GuidPolling, row.Name, this.sqlConnectionString, this.mekmNotifyClient,
                         new PollingConfigType(row.AskForOrder,
                             row.DoUpdateOrderConditions, row.DoInfoOrderConditions, row.DoStateOrderConditions,
                             row.AutoReadLogConditions, row.AutoReadBtrConditions, row.AutoCrashResetConditions,
@@ -620,10 +620,10 @@ namespace SolreVik
                         ((MekmOrderWorkerSelroniaSerial)mow).InterfaceProgress += new EventHandler<MekmOrderWorkerProgressEventArgs>(this.SerialPollWorker_InterfaceProgress);
                         ((MekmOrderWorkerSelroniaSerial)mow).InterfaceStartOrder += new EventHandler<MekmOrderWorkerDoOrderEventArgs>(this.SerialPollWorker_InterfaceStartOrder);
                         break;
-                    case HardwareConnectionTypes.HardwareNetSerialNot:
+                    case HardwareConnectionTypes.Fleet:
                         // This worker gets no device-event forwarding; only its error, info and
                         // state events are hooked below.
-                        mow = new MekmOrderWorkerSelroniaFleet(managerID, ConnectionDrivers.Serielle,
+                        mow = new MekmOrderWorkerSelroniaFleet(managerID, ConnectionDrivers.SerialPoll,
                         row.Name, this.sqlConnectionString, this.mekmNotifyClient,
                         new PollingConfigType(row.AskForOrder,
                             row.DoUpdateOrderConditions, row.DoInfoOrderConditions, row.DoStateOrderConditions,
@@ -650,7 +650,7 @@ namespace SolreVik
                             OnErrorMessage(e);
                             return err;
                         }
-                        mow = new MekmOrderWorkerSelroniaBluetooth(managerID, ConnectionDrivers.Bluetooth,
+                        mow = new LannezoOrderWorkerSelroniaBluetooth(managerID, ConnectionDrivers.Bluetooth,
                         row.Name, this.sqlConnectionString, this.mekmNotifyClient,
                         new PollingConfigType(row.AskForOrder,
                             row.DoUpdateOrderConditions, row.DoInfoOrderConditions, row.DoStateOrderConditions,
@@ -662,11 +662,11 @@ namespace SolreVik
                         row.HardwareAddress, row.HardwareConfig, this.dbName,
                         this.computerName, row.ReturnAddress);
                         break;
-                    case HardwareConnectionTypes.MekmBluetoothPro:
+                    case HardwareConnectionTypes.ModularPro:
                         // The modular Pro worker is always created Hidden.
                         mow = new MekmOrderWorkerModularPro(
                             managerID,
-                            ConnectionDrivers.MekmBluetoothPro,
+                            ConnectionDrivers.ModularPro,
                             MekmGuids.GuidModularPro,
                             row.Name, 
                             this.sqlConnectionString,
@@ -681,7 +681,7 @@ namespace SolreVik
                             row.HardwareAddress, row.HardwareConfig, this.dbName,
                             this.computerName, row.ReturnAddress, DriverWorkerUserInterfaceVisibillityType.Hidden);
                         break;
-                    case HardwareConnectionTypes.Wlan:
+                    case HardwareConnectionTypes.WLAN:
                         // The same service-running guard as Bluetooth, but with no exemption by
                         // config.
                         if (!this.isService && isServiceRunning && Autostart)
@@ -732,7 +732,7 @@ namespace SolreVik
                         }
                         else
                         {
-                            var temp = new MekmOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.WLAN,
+                            var temp = new LannezoOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.WLAN,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -768,7 +768,7 @@ namespace SolreVik
                                 this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0234, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
                                     MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection), Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
-                                    err + "\r\n\r\n" + MekmDriversCommonTranslation.DriverEvroLinNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, MekmKnownErrors.NoLicenseDe, MekmKnownErrors.NoLicenseEn));
+                                    err + "\r\n\r\n" + MekmDriversCommonTranslation.DriverEvroLinNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, null, MekmKnownErrors.NoLicenseDe, MekmKnownErrors.NoLicenseEn));
                             }
                             return "*no*license*";
                         }
@@ -803,7 +803,7 @@ namespace SolreVik
                                 this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                                     ErrorNums.Er0234, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
                                     MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)row.HardwareConnection), Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
-                                    err + "\r\n\r\n" + MekmDriversCommonTranslation.DriverMekmIndoorLocatorNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, MekmKnownErrors.NoLicenseDe, MekmKnownErrors.NoLicenseEn));
+                                    err + "\r\n\r\n" + MekmDriversCommonTranslation.DriverMekmIndoorLocatorNeedsSoftwareModul + "\r\n" + MekmDriversCommonTranslation.DriverGetSoftwareModul, null, MekmKnownErrors.NoLicenseDe, MekmKnownErrors.NoLicenseEn));
                             }
                             return "*no*license*";
                         }
@@ -813,7 +813,7 @@ namespace SolreVik
                         this.sqlConnectionString, this.mekmNotifyClient,
                         row.HardwareConfig);
                         break;
-                    case HardwareConnectionTypes.BluetoothDfu:
+                    case HardwareConnectionTypes.G3:
                         if (!this.isService && isServiceRunning && Autostart)
                         {
                             err = String.Format(MekmDriversCommonTranslation.DriverNoAutostartIfServiceRunning, "Mobile Easykey Service");
@@ -845,7 +845,7 @@ namespace SolreVik
                         }
                         else
                         {
-                            var temp = new MekmOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.G3,
+                            var temp = new LannezoOrderWorkerSelroniaWlanPassive(managerID, ConnectionDrivers.G3,
                             row.Name, this.sqlConnectionString,
                                     this.mekmNotifyClient,
                                     new PollingConfigType(row.AskForOrder,
@@ -910,7 +910,7 @@ namespace SolreVik
                 catch (Exception exc)
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                        ErrorNums.Er0147, MEKM3.WorkerMessageType.Error, ValsaRaError.DLL,
+                        ErrorNums.Er0147, MEKM3.WorkerMessageType.Error, MekmDerror.ErrorLogSources.Driver,
                         nam, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                         exc.Message, exc));
                 }
@@ -961,7 +961,7 @@ namespace SolreVik
                 catch (Exception exc)
                 {
                     this.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
-                    ErrorNums.Er0194, MEKM3.WorkerMessageType.PostgreSql, MekmDerror.ErrorLogSources.Driver,
+                    ErrorNums.Er0194, MEKM3.WorkerMessageType.BackgroundError, MekmDerror.ErrorLogSources.Driver,
                     "Dd", Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA,
                     exc.Message, exc));
                 }
@@ -1230,7 +1230,7 @@ namespace SolreVik
                 }
                 return new DummyWorker(WorkerID, (ConnectionDrivers)r.HardwareConnection, r.Name,
                     MekmTranslator.MekmLanguages.TranslateEnum((HardwareConnectionTypes)r.HardwareConnection), r.HardwareAddress,
-                    (oughtRunning ? MEKM3.WorkerStateType.DisabledHardwareReaderDuringStart : MEKM3.WorkerStateType.DisabledHardwareReader), version, false, _invalid);
+                    (oughtRunning ? MEKM3.WorkerStateType.DisabledHardwareReaderDuringStart : MEKM3.WorkerStateType.Disabled), version, false, _invalid);
             }
             return null;
         }

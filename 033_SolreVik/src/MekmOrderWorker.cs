@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using MEKM3;
 using MEKM3.Remote.Client;
-using MEKM3.Types;
 using NorlaRix;
 using ValsaRa;
 using MekmTranslator;
@@ -78,7 +77,7 @@ namespace SolreVik
         protected readonly SqlConnection Connection;
         protected readonly MekmDx Dx;
         protected readonly MekmDa Da;
-        protected readonly MekmGps DGps;
+        protected readonly MekmDGps DGps;
         protected MekmPolling polling;
         public MekmPolling Polling
         {
@@ -109,7 +108,7 @@ namespace SolreVik
             this.Connection = MEKM3.SqlEx.NewSqlConnection(SqlConnectionString);
             this.Dx = new MekmDx(Connection, false);
             this.Da = new MekmDa(Connection);
-            this.DGps = new MekmGps(Connection);
+            this.DGps = new MekmDGps(Connection);
 
             // Each known connection type gets an auto-order creator bound to its own Guid. Any
             // other type falls back to the generic polling Guid.
@@ -127,10 +126,10 @@ namespace SolreVik
                 case ConnectionDrivers.ModularPro:
                     polling = new MekmPolling(SqlConnectionString, PollingConfig, new ValsaRa.MekmAutoOrderCreator(SqlConnectionString, MekmNotifyClient, MEKM3.MekmGuids.GuidModularPro), WorkerType, AllowedConnections, debugWriter, FullName);
                     break;
-                case ConnectionDrivers.Wlan3G:
+                case ConnectionDrivers.G3:
                     polling = new MekmPolling(SqlConnectionString, PollingConfig, new ValsaRa.MekmAutoOrderCreator(SqlConnectionString, MekmNotifyClient, MEKM3.MekmGuids.Guid3G), WorkerType, AllowedConnections, debugWriter, FullName);
                     break;
-                case ConnectionDrivers.Iir:
+                case ConnectionDrivers.Infrared:
                     polling = new MekmPolling(SqlConnectionString, PollingConfig, new ValsaRa.MekmAutoOrderCreator(SqlConnectionString, MekmNotifyClient, MEKM3.MekmGuids.GuidInfrared), WorkerType, AllowedConnections, debugWriter, FullName);
                     break;
                 case ConnectionDrivers.EvroLin:

@@ -8,12 +8,10 @@ using MEKM3;
 using AlroLor;
 using NorlaRix;
 using EvroLin.Common;
-using SELRONIA.Easykey.NET;
 using SELRONIA.Easykey.IndoorLocator.Api;
 using SELRONIA.Easykey.NetManager;
 using SELRONIA.Easykey.Hybrid;
 using MEKM3;
-using MEKM3.Api;
 using MEKM3.Remote.Client;
 using MekmTranslator;
 using EvroLin.EvroLin;
@@ -90,10 +88,10 @@ namespace SolreVik
                 MekmLanguages.TranslateEnum(ConnectionDrivers.IndoorLocator),
                 ConnectionString,
                 MekmNotifyClient,
-                new PollingConfigType(),
-                ConnectionDrivers.None,
+                new PollingConfigType(false, 0, 0, 0, 0, 0, 0, 0, 0, 0, false, 0, 0, 0),
+                ConnectionDrivers._None,
                 "",
-                HardwordeConfig: HardwareConfig)
+                HardwareConfig, "", false, DriverWorkerUserInterfaceVisibillityType.Hidden)
 
         {
         }
@@ -545,7 +543,7 @@ namespace SolreVik
                         ModulHwStateFlags lastHwState;
                         if (!LastStates.TryGetValue(row.ModulID, out lastHwState) || lastHwState != row.HwState)
                         {
-                            if (row.HwState == ModulHwStateFlags.NONE)
+                            if (row.HwState == ModulHwStateFlags.unknown)
                             {
                                 NetManager.UpdateModuleStatusIcons((uint)row.HybridID, row.DbID, new string[] { "Unknown" });
                             }
@@ -583,11 +581,11 @@ namespace SolreVik
         /// </summary>
         private ModulHwStateFlags GetHwState(DataSetDriverHelper.DxModulesStateRow row)
         {
-            ModulHwStateFlags state = ModulHwStateFlags.NONE;
+            ModulHwStateFlags state = ModulHwStateFlags.unknown;
 
             if (row == null)
             {
-                state = ModulHwStateFlags.NONE;
+                state = ModulHwStateFlags.unknown;
             }
             else
             {
@@ -605,7 +603,7 @@ namespace SolreVik
                 // OR-ing NONE changes nothing, so a null HW_State only leaves out the CS flags.
                 if (row.IsHW_StateNull())
                 {
-                    state |= ModulHwStateFlags.NONE;
+                    state |= ModulHwStateFlags.unknown;
                 }
                 else
                 {
@@ -684,22 +682,22 @@ namespace SolreVik
                         {
                             if (batteryLow)
                             {
-                                state |= ModulHwStateFlags.LOAD_SENSOR_STATE_BATTERY_ONLOAD;
+                                state |= ModulHwStateFlags.load_sensor_load_bat;
                             }
                             else
                             {
-                                state |= ModulHwStateFlags.LOAD_SENSOR_STATE_ONLOAD;
+                                state |= ModulHwStateFlags.load_sensor_load;
                             }
                         }
                         else
                         {
                             if (batteryLow)
                             {
-                                state |= ModulHwStateFlags.LOAD_SENSOR_STATE_BATTERY_OFFLOAD;
+                                state |= ModulHwStateFlags.load_sensor_noload_bat;
                             }
                             else
                             {
-                                state |= ModulHwStateFlags.LOAD_SENSOR_STATE_OFFLOAD;
+                                state |= ModulHwStateFlags.load_sensor_noload;
                             }
                         }
                     }
@@ -803,7 +801,7 @@ namespace SolreVik
                 #region check for CS-III Teach
                 if (MEKM3.GlobalModulTypes.GetPossibleProperties(row.ModulType).HasCSIII && (!row.IsCS_TeachRunningNull() && row.CS_TeachRunning))
                 {
-                    state |= ModulHwStateFlags.CSIII_TEACH_RUNNING;
+                    state |= ModulHwStateFlags.crash_teach_running;
                 }
                 #endregion
 

@@ -1,10 +1,6 @@
 using ICSharpCode.SharpZipLib.Zip;
 using static MekmDataSetDa.DataSetDa;
-using MEKM3.Eventlog;
 using MEKM3.Remote.Client;
-using MEKM3.Remote.Server;
-using LansaTra.Helper;
-using LansaTra.Steuerung;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,8 +16,6 @@ using MekmTranslator;
 using MEKM3;
 using System.Security.Principal;
 using System.Collections.Concurrent;
-using static LansaTra.ConversionHelper;
-using static MEKM3.CrcTools;
 using MEKM3;
 
 namespace SolreVik

@@ -166,7 +166,7 @@ namespace SolreVik
         // Nachrichten von RzMekWlanDriver.dll (= Treiber)
         private void RzDriver_Error(object sender, LansaTra.DriverErrorEventArgs e)
         {
-            if (HardwareConfig == MEKM3.HardwareConfigs.OnlyPnP && e.ErrorType == LansaTra.DriverErrorEventArgs.DriverErrorType.PNPNoModulData)
+            if (HardwareConfig == "PnP" && e.ErrorType == LansaTra.DriverErrorEventArgs.DriverErrorType.ConnectFailed)
                 return; // Hat nichts mit installierten PnP-Modulen zum tun. PnP-Speicherort hat keine PnPs gefunden...
 
             // Errors raised while shutting down are dropped so teardown does not report itself.
@@ -184,13 +184,13 @@ namespace SolreVik
             MEKM3.WorkerMessageType WorkerMessageType = MEKM3.WorkerMessageType.Error;
             switch (e.ErrorLevel)
             {
-                case DriverErrorEventArgs.DriverErrorLevel.Error:
+                case DriverErrorEventArgs.DriverErrorLevel.ERROR:
                     WorkerMessageType = MEKM3.WorkerMessageType.Error;
                     break;
-                case DriverErrorEventArgs.DriverErrorLevel.FatalError:
+                case DriverErrorEventArgs.DriverErrorLevel.FAILURE:
                     WorkerMessageType = MEKM3.WorkerMessageType.Critical;
                     break;
-                case DriverErrorEventArgs.DriverErrorLevel.Warning:
+                case DriverErrorEventArgs.DriverErrorLevel.WARNING:
                     WorkerMessageType = MEKM3.WorkerMessageType.Warning;
                     break;
             }
@@ -208,7 +208,7 @@ namespace SolreVik
                 StartKillWorker();
             }
             else
-                if (e.ErrorType == LansaTra.DriverErrorEventArgs.DriverErrorType.ProblemWithLogicalModul)
+                if (e.ErrorType == LansaTra.DriverErrorEventArgs.DriverErrorType.HybridTypeNotSupported)
             {
                 MekmBackgroundServiceErrorEventArgs e1 = new MekmBackgroundServiceErrorEventArgs(
                     MEKM3.ErrorNums.LogicalModulProblem, MEKM3.WorkerMessageType.Error,
@@ -234,8 +234,8 @@ namespace SolreVik
                 string MachineName = null;
                 switch (this.WorkerType)
                 {
-                    case MEKM3.ConnectionDrivers.USB:
-                    case MEKM3.ConnectionDrivers.RS232:
+                    case MEKM3.ConnectionDrivers.Direct:
+                    case MEKM3.ConnectionDrivers.SerialPoll:
                     case MEKM3.ConnectionDrivers.StandAlone:
                         // Prefix test on the upper-cased names, e.g. machine PC-1 also matches a
                         // full name starting with PC-10.
@@ -257,8 +257,8 @@ namespace SolreVik
                 // Offline or maintenance connections are released at once, except for USB, RS232
                 // and StandAlone.
                 if ((srcWlanDb.Disconnected || WorkerMaintenance) &&
-                    WorkerType != ConnectionDrivers.USB &&
-                    WorkerType != ConnectionDrivers.RS232 &&
+                    WorkerType != ConnectionDrivers.Direct &&
+                    WorkerType != ConnectionDrivers.SerialPoll &&
                     WorkerType != ConnectionDrivers.StandAlone)
                 {
                     ModulDisconnect(srcWlanDb, MEKM3.ModulSignalStateTypes.Passive, DisconnectReasons.ModulDisconnectedOffline);

@@ -158,9 +158,8 @@ namespace SolreVik
                     {
                         // The order states are read with NoLock; the count can be null, which
                         // counts as no open orders.
-                        int? stateCount = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModulId, (int)this.AllowedConnections, (int)(this.WorkerType | MEKM3.ConnectionDrivers.OwnFixedMac),
-                                (int)MEKM3.OrderStateTypes.Sent, (int)MEKM3.OrderStateTypes.WaitingForAdditionalOrders, (int)MEKM3.OrderStateTypes.RunningCalculation,
-                                (int)MEKM3.OrderStateTypes.SleepingForPolling);
+                        int? stateCount = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModulId, (int)this.AllowedConnections, (int)(this.WorkerType | MEKM3.ConnectionDrivers.Auto),
+                                (int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived);
                         if (stateCount != null && stateCount.Value > 0)
                         {
                             Wait = this.ConnectTimeIfOrdersInMinutes * 60;

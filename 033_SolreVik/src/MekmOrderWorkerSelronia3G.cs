@@ -1,5 +1,3 @@
-using EvroLin.Server.Utility;
-using ValsaRa.DataSetEvDTableAdapters;
 using MekmTranslator;
 using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.CrashRemote;
@@ -117,7 +115,7 @@ namespace SolreVik
                             {
                                 if (md.Deleted)
                                     continue;
-                                if (md.ModulType == (int)MEKM3.ModulTypes.Error || md.ModulType == (int)MEKM3.ModulTypes.Unknown)
+                                if (md.ModulType == (int)MEKM3.ModulTypes.Different || md.ModulType == (int)MEKM3.ModulTypes._None)
                                     continue;
                                 ValsaRa.DataSetDx.DxModulesStateRow mds = dtModulesState.FindByModulID(md.ModulID);
                                 if (mds == null || mds.IsHybridIDNull())
@@ -785,7 +783,7 @@ namespace SolreVik
                         {
                             continue;
                         }
-                        int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)AllowedConnections, (int)WorkerType | (int)MEKM3.ConnectionDrivers.XmlFile, (int)MEKM3.OrderStateTypes.Waiting, (int)MEKM3.OrderStateTypes.Scheduled, (int)MEKM3.OrderStateTypes.OrderScheduledByModulClock, (int)MEKM3.OrderStateTypes.ModulNotFound);
+                        int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)AllowedConnections, (int)WorkerType | (int)MEKM3.ConnectionDrivers.Auto, (int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived);
                         if (!(orders > 0))
                         {
                             continue;
@@ -824,7 +822,7 @@ namespace SolreVik
                         // Counts orders for this module that are still waiting, scheduled,
                         // scheduled by module clock, or marked module-not-found, for this driver
                         // type or XML file.
-                        int? cnt = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModulID, (int)AllowedConnections, (int)WorkerType | (int)MEKM3.ConnectionDrivers.XmlFile, (int)MEKM3.OrderStateTypes.Waiting, (int)MEKM3.OrderStateTypes.Scheduled, (int)MEKM3.OrderStateTypes.OrderScheduledByModulClock, (int)MEKM3.OrderStateTypes.ModulNotFound);
+                        int? cnt = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(ModulID, (int)AllowedConnections, (int)WorkerType | (int)MEKM3.ConnectionDrivers.Auto, (int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived);
                         if (cnt.GetValueOrDefault() > 0)
                             DelayTime = ConnectTimeIfOrdersInMinutes * 60;
                         else
@@ -1044,7 +1042,7 @@ namespace SolreVik
                 }
 
                 OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
-                var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+                var PollingFlags = MEKM3.ModulSignalStateTypes.NoSignal;
                 if (!ProxyDb.IsPreInitOriginalAfterXchange)
                 {
                     ProxyDb.DoPolling(ref PollingFlags);
@@ -1076,7 +1074,7 @@ namespace SolreVik
                         case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
                             OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
                             break;
-                        case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+                        case MEKM3.OrderDoneMessages.ModulGone:
                         case MEKM3.OrderDoneMessages.KillActivated:
                             return false;
                         default:
@@ -1136,12 +1134,12 @@ namespace SolreVik
                                 ProxyDb.Proxy.AccConnectInterval = ConnectTimeIfOrdersInMinutes * 6000;
                                 // Bit 4 of the last state bits, or a needed signal, adds wakeup
                                 // and extended log entries to the config.
-                                if ((ProxyDb.LastModulStateBits & 4) > 0)
+                                if (((ulong)ProxyDb.LastModulStateBits & 4) > 0)
                                     ProxyDb.Proxy.AccConnectConfig |= AccConnectConfig.AccWakeup | AccConnectConfig.ExtendedLogEntry;
                             }
                             else
                                 ProxyDb.Proxy.AccConnectInterval = ConnectTime * 6000;
-                            if (NeedSignal != MEKM3.ModulSignalStateTypes.Empty)
+                            if (NeedSignal != MEKM3.ModulSignalStateTypes.NoSignal)
                                 ProxyDb.Proxy.AccConnectConfig |= AccConnectConfig.AccWakeup | AccConnectConfig.ExtendedLogEntry;
                             break;
                     }

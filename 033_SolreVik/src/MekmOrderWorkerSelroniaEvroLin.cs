@@ -2,14 +2,11 @@ namespace SolreVik {
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using MEKM3.ORM.Local;
 	using ValsaRa;
 	using System.Net;
 	using MEKM3;
 	using SELRONIA.Easykey.NetManager.Driver;
 	using static MEKM3.Globals;
-	using SELRONIA.Easykey.NetManager.Driver.Utilities.InfoEvents;
-	using SELRONIA.EasyKey;
 	using SELRONIA.Easykey.NetManager.Driver.Bluetooth;
 
 	/// <summary>
@@ -75,7 +72,7 @@ namespace SolreVik {
 		/// <param name="SocketPassword"></param>
 		/// <param name="DriverGuid"></param>
 		public MekmOrderWorkerSelroniaEvroLin(Guid WorkerID, ConnectionDrivers WorkerType, string Name, string SqlConnectionString, MEKM3.Remote.Client.MekmTcpNotifyClient MekmNotifyClient, PollingConfigType PollingConfig, ConnectionDrivers AllowedConnections, string HardwareAddress, string HardwareConfig, string DatabaseName, string ComputerName, string SocketPassword, Guid DriverGuid)
-			: base(WorkerID, WorkerType, DriverGuid, Name, SqlConnectionString, MekmNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, "", DatabaseName, ComputerName, ValsaRa.MekmDerror.ErrorLogSources.DriverApi) {
+			: base(WorkerID, WorkerType, DriverGuid, Name, SqlConnectionString, MekmNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, "", DatabaseName, ComputerName, ValsaRa.MekmDerror.ErrorLogSources.DriverApi, false, DriverWorkerUserInterfaceVisibillityType.Normal) {
 			// This worker does no database maintenance of its own.
 			this.allowWorkerDatabaseMaintenance = false;
 		}
@@ -218,7 +215,7 @@ namespace SolreVik {
 				catch { }
 
 				// Error benachrichtigen
-				if (!Restarting) OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorStartingDriver, WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, e));
+				if (!Restarting) OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorStartingDriver, WorkerMessageType.Error, ErrorSource, FullName, Guid.Empty, AlroLor.SourceCompanyTypes.SELRONIA, MekmDriversCommonTranslation.CannotStartDriver, e));
 
 				this.WorkerState = WorkerStateType.Error;
 
@@ -228,7 +225,7 @@ namespace SolreVik {
 			return SelroniaDriverStart(Restarting);
 		}
 
-		private void Api2Server_ErrorMessage(object sender, SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs e) {
+		private void Api2Server_ErrorMessage(object sender, NorlaRix.MekmBackgroundServiceErrorEventArgs e) {
 			OnErrorMessage(e);
 		}
 
@@ -271,7 +268,7 @@ namespace SolreVik {
 					else {
 						// The 0x10000 flag is ORed into the worker type for the order query.
 						// Finished orders are counted together with open ones.
-						int? aufträge = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID, (int)this.AllowedConnections, (int)this.WorkerType | 0x10000, (int)OrderState.Open, (int)OrderState.InProgress, (int)OrderState.EndOfProtocol, (int)OrderState.Finished);
+						int? aufträge = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID, (int)this.AllowedConnections, (int)this.WorkerType | 0x10000, (int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived);
 						// A null count compares as false, so it is treated the same as zero
 						// orders.
 						if (aufträge > 0) {
@@ -287,7 +284,7 @@ namespace SolreVik {
 			}
 			catch (Exception ex) {
 				if (!killDriver && !waitForOrdersAndStop) {
-					OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDeterminingOrders, WorkerMessageType.Info, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
+					OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDeterminingOrders, WorkerMessageType.Info, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
 				}
 				// If the lookup fails, the short interval is used so the module is retried soon.
 				connectIntervalInMinutes = ConnectTimeIfOrdersInMinutes;
@@ -301,7 +298,7 @@ namespace SolreVik {
 				}
 				catch (Exception ex) {
 					if (!killDriver && !waitForOrdersAndStop) {
-						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.SetConnectSolveErrorTimeout, WorkerMessageType.Info, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
+						OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.SetConnectSolveErrorTimeout, WorkerMessageType.Info, ErrorSource, FullName, modulID, AlroLor.SourceCompanyTypes.SELRONIA, ex.Message, ex));
 					}
 				}
 			}
@@ -421,7 +418,7 @@ namespace SolreVik {
 				}
 
 				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
-				var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+				var PollingFlags = MEKM3.ModulSignalStateTypes.NoSignal;
 				if (!ProxyDb.IsPreInitOriginalAfterXchange)
 				{
 					ProxyDb.DoPolling(ref PollingFlags);
@@ -453,7 +450,7 @@ namespace SolreVik {
 						case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
 							OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
 							break;
-						case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+						case MEKM3.OrderDoneMessages.ModulGone:
 						case MEKM3.OrderDoneMessages.KillActivated:
 							return false;
 						default:
@@ -513,7 +510,7 @@ namespace SolreVik {
 								ProxyDb.Proxy.AccConnectInterval = ConnectTimeIfOrdersInMinutes * 6000;
 
 								// Sind bereits hier Daten, also bei setzen der Parameter fertig? Dann schon mal handshaken und die Daten gleich übertragen!
-								if ((ProxyDb.LastModulStateBits & 0x4) > 0) { // SignalBits.DataToRead
+								if (((ulong)ProxyDb.LastModulStateBits & 0x4) > 0) { // SignalBits.DataToRead
 									// Set only when the last state bits have 0x4. The flags are
 									// ORed onto the configured ones, so they are added and nothing
 									// is removed.
@@ -535,7 +532,7 @@ namespace SolreVik {
 			catch (Exception e) {
 				try {
 					if (!killDriver && !waitForOrdersAndStop) {
-						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDisconnectingInfokey, WorkerMessageType.Info, ErrorSource, FullName, ProxyDb.ModulID, AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
+						OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDisconnectingInfokey, WorkerMessageType.Info, ErrorSource, FullName, ProxyDb.ModulID, AlroLor.SourceCompanyTypes.SELRONIA, e.Message, e));
 					}
 				}
 				catch { }

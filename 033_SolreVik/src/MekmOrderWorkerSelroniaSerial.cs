@@ -68,7 +68,7 @@ namespace SolreVik {
 			bool InfraredMode,
 			bool IsPnP,
 			bool AutoDetect
-			) : base(WorkerID, WorkerType, WorkerTypeGuid, Name, SqlConnectionString, MekmNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, NameHardwareExtention, DatabaseName, ComputerName, (WorkerType == ConnectionDrivers.SelroniaCommTs_CommPortSerial ? ErrorLogSources.DriverError_SelroniaTsSerial : ErrorLogSources.DriverError_SelroniaSdSerial), AllowInitOrders, InterfaceVisibillity) {
+			) : base(WorkerID, WorkerType, WorkerTypeGuid, Name, SqlConnectionString, MekmNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, NameHardwareExtention, DatabaseName, ComputerName, (WorkerType == ConnectionDrivers.SerialPoll ? ErrorLogSources.DriverError_SelroniaTsSerial : ErrorLogSources.DriverError_SelroniaSdSerial), AllowInitOrders, InterfaceVisibillity) {
 			this.InfraredMode = InfraredMode;
 			this.IsPnP = IsPnP;
 			// Auto-detect is tried only for a PnP device that is not already in auto-detect mode.
@@ -583,7 +583,7 @@ namespace SolreVik {
 					} else {
 						try {
 							OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
-							var PollingFlags = ModulSignalStateTypes.None;
+							var PollingFlags = ModulSignalStateTypes.NoSignal;
 
 							// Polling is done only for an ordinary module outside the bootloader.
 							if (ProxyDb.Bootloader == BootloaderType.Not_In_Bootloader && preInitOrderID == 0 && !ProxyDb.IsPreInitOriginalAfterXchange) {
@@ -631,7 +631,7 @@ namespace SolreVik {
 											LastExecutedOrder_Successful = true;
 											OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
 											break;
-										case OrderDoneMessages.DisconnectedFromModul:
+										case OrderDoneMessages.ModulGone:
 											return false;
 										case OrderDoneMessages.KillActivated:
 											return false;

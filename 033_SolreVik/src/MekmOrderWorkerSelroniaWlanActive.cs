@@ -2,14 +2,11 @@ namespace SolreVik {
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using MEKM3.ORM.Local;
 	using ValsaRa;
 	using System.Net;
 	using MEKM3;
 	using SELRONIA.Easykey.NetManager.Driver;
 	using static MEKM3.Globals;
-	using SELRONIA.Easykey.NetManager.Driver.Utilities.InfoEvents;
-	using SELRONIA.EasyKey;
 
 	/// <summary>
 	/// Order Worker des Wlan-Treibers mit Direktverbindung.
@@ -78,7 +75,7 @@ namespace SolreVik {
 		/// <param name="ComputerName"></param>
 		/// <param name="DriverGuid"></param>
 		public MekmOrderWorkerSelroniaWlanActive(Guid WorkerID, ConnectionDrivers WorkerType, string Name, string SqlConnectionString, MEKM3.Remote.Client.MekmTcpNotifyClient MekmNotifyClient, PollingConfigType PollingConfig, ConnectionDrivers AllowedConnections, string HardwareAddress, string HardwareConfig, string DatabaseName, string ComputerName, string SocketPassword, Guid DriverGuid)
-			: base(WorkerID, WorkerType, DriverGuid, Name, SqlConnectionString, MekmNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, MekmDriversCommonTranslation.Active, DatabaseName, ComputerName, ValsaRa.MekmDerror.ErrorLogSources.DriverWlanActive) {
+			: base(WorkerID, WorkerType, DriverGuid, Name, SqlConnectionString, MekmNotifyClient, PollingConfig, AllowedConnections, HardwareAddress, HardwareConfig, MekmDriversCommonTranslation.Active, DatabaseName, ComputerName, ValsaRa.MekmDerror.ErrorLogSources.DriverWlanActive, false, DriverWorkerUserInterfaceVisibillityType.Normal) {
 				// Kept until start, when it is passed to the driver as its port password.
 				this.SocketPassword=SocketPassword;
 		}
@@ -149,7 +146,7 @@ namespace SolreVik {
 				catch { }
 
 				// Error benachrichtigen
-				if(!Restarting) OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorStartingDriver,WorkerMessageType.Error,ErrorSource,FullName,Guid.Empty,AlroLor.SourceCompanyTypes.SELRONIA,MekmDriversCommonTranslation.CannotStartDriver,e));
+				if(!Restarting) OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorStartingDriver,WorkerMessageType.Error,ErrorSource,FullName,Guid.Empty,AlroLor.SourceCompanyTypes.SELRONIA,MekmDriversCommonTranslation.CannotStartDriver,e));
 
 				this.WorkerState=WorkerStateType.Error;
 
@@ -241,7 +238,7 @@ namespace SolreVik {
 						{
 							continue;
 						}
-						int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)this.AllowedConnections, (int)this.WorkerType | 0x10000, (int)OrderState.Open, (int)OrderState.InProgress, (int)OrderState.EndOfProtocol, (int)OrderState.Finished);
+						int? orders = Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(row.ModulID, (int)this.AllowedConnections, (int)this.WorkerType | 0x10000, (int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived);
 						if (!(orders > 0))
 						{
 							continue;
@@ -275,7 +272,7 @@ namespace SolreVik {
 						connectIntervalInMinutes=ConnectTime;
 					}
 					else {
-						int? aufträge=Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID,(int)this.AllowedConnections,(int)this.WorkerType | 0x10000,(int)OrderState.Open,(int)OrderState.InProgress,(int)OrderState.EndOfProtocol,(int)OrderState.Finished);
+						int? aufträge=Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID,(int)this.AllowedConnections,(int)this.WorkerType | 0x10000,(int)MEKM3.OrderStates.State_Executing, (int)MEKM3.OrderStates.State_WaitForAutoExecution, (int)MEKM3.OrderStates.State_WaitForCondition, (int)MEKM3.OrderStates.State_VirtualizeResponseReceived);
 						if(aufträge>0) {
 							connectIntervalInMinutes=ConnectTimeIfOrdersInMinutes;
 						}
@@ -289,7 +286,7 @@ namespace SolreVik {
 			}
 			catch(Exception ex) {
 				if(!killDriver && !waitForOrdersAndStop) {
-					OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDeterminingOrders,WorkerMessageType.Info,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.SELRONIA,ex.Message,ex));
+					OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDeterminingOrders,WorkerMessageType.Info,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.SELRONIA,ex.Message,ex));
 				}
 				connectIntervalInMinutes=ConnectTimeIfOrdersInMinutes;
 			}
@@ -302,7 +299,7 @@ namespace SolreVik {
 				}
 				catch(Exception ex) {
 					if(!killDriver && !waitForOrdersAndStop) {
-						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.SetConnectSolveErrorTimeout,WorkerMessageType.Info,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.SELRONIA,ex.Message,ex));
+						OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.SetConnectSolveErrorTimeout,WorkerMessageType.Info,ErrorSource,FullName,modulID,AlroLor.SourceCompanyTypes.SELRONIA,ex.Message,ex));
 					}
 				}
 			}
@@ -419,7 +416,7 @@ namespace SolreVik {
 				}
 
 				OnInterfaceConnected(ProxyDb.Get_MekmOrderWorkerConnectModulEmptyEventArgs(orderID, LastModulStateBits, false));
-				var PollingFlags = MEKM3.ModulSignalStateTypes.None;
+				var PollingFlags = MEKM3.ModulSignalStateTypes.NoSignal;
 				if (!ProxyDb.IsPreInitOriginalAfterXchange)
 				{
 					ProxyDb.DoPolling(ref PollingFlags);
@@ -451,7 +448,7 @@ namespace SolreVik {
 						case MEKM3.OrderDoneMessages.ReadLogSetTimeAndSysinfoNoConfirm:
 							OnInterfaceOrderDone(ProxyDb.Get_MekmOrderWorkerOrderDoneEventArgs(orderID, doneMessage));
 							break;
-						case MEKM3.OrderDoneMessages.DisconnectedFromModul:
+						case MEKM3.OrderDoneMessages.ModulGone:
 						case MEKM3.OrderDoneMessages.KillActivated:
 							return false;
 						default:
@@ -512,7 +509,7 @@ namespace SolreVik {
 								ProxyDb.Proxy.AccConnectInterval=ConnectTimeIfOrdersInMinutes*6000;
 
 								// Sind bereits hier Daten, also bei setzen der Parameter fertig? Dann schon mal handshaken und die Daten gleich übertragen!
-								if((ProxyDb.LastModulStateBits & 0x4)>0) { // SignalBits.DataToRead
+								if(((ulong)ProxyDb.LastModulStateBits & 0x4)>0) { // SignalBits.DataToRead
 									ProxyDb.Proxy.AccConnectConfig |= AccConnectConfig.HandshakeIfDataToRead | AccConnectConfig.DisconnectAfterLostSendData;
 								}
 							}
@@ -531,7 +528,7 @@ namespace SolreVik {
 			catch(Exception e) {
 				try {
 					if(!killDriver && !waitForOrdersAndStop) {
-						OnErrorMessage(new SolreVik.NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDisconnectingInfokey,WorkerMessageType.Info,ErrorSource,FullName,ProxyDb.ModulID,AlroLor.SourceCompanyTypes.SELRONIA,e.Message,e));
+						OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.ErrorDisconnectingInfokey,WorkerMessageType.Info,ErrorSource,FullName,ProxyDb.ModulID,AlroLor.SourceCompanyTypes.SELRONIA,e.Message,e));
 					}
 				}
 				catch { }

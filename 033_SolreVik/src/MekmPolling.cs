@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MEKM3;
 using ValsaRa;
 using ValsaRa.DataSetDxTableAdapters;
@@ -144,7 +145,7 @@ namespace SolreVik
             {
                 // The old hybrid id is negated to look up the state row, so the row is expected to
                 // be stored under -OldHybridID. For example, OldHybridID 17 looks up -17.
-                var dxState = Dx.GetModulStateRow(-1 * OldHybridID);
+                var dxState = Dx.taDxModulesState.GetData().FirstOrDefault(r => !r.IsHybridIDNull() && r.HybridID == -1 * OldHybridID);
                 if (dxState != null)
                 {
                     var dxModul = Dx.GetModulRow(dxState.ModulID);
@@ -622,9 +623,9 @@ namespace SolreVik
                             // A GetState order is created only when no GetState order (or, under
                             // DoInfoOrderConditions, no GetInfoStates order) is already pending
                             // for this module. Modules that are not initialised never get one.
-                            if (CountOrders == 0 && ActualModulState != ModulStateTypes.NotInit)
+                            if (CountOrders == 0 && ActualModulState != ModulStateTypes.ModulUnknown)
                             {
-                                if (dxState == null || ActualModulState == ModulStateTypes.Running || ActualModulState == ModulStateTypes.CrashReset || dxState.State == 0 || dxState.State != (int)ActualModulState)
+                                if (dxState == null || ActualModulState == ModulStateTypes.LogOn || ActualModulState == ModulStateTypes.CrashReset || dxState.State == 0 || dxState.State != (int)ActualModulState)
                                 {
                                     AutoOrderCreator.CreateAutoGetStateOrder(int.MaxValue, ModulID, ConnectionDrivers.Auto, WorkerType, dxModul, dxState,
                                         MekmDa.PriorityTypes.Medium, ref ResultValue, false);
@@ -640,8 +641,8 @@ namespace SolreVik
                 // forced on this instance, the check is not repeated.
                 if (!ForceFullUpdate && !this.alreadyForcedFullUpdate)
                 {
-                    var count = Da.taDaOrders.CountNotExecutableOrders(ModulID, (int)MekmDa.OrderTypes.Update, (int)MekmDat.OrderStates.CreateConfig,
-                        (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto, (byte)(ConfigFlags.Configured),
+                    var count = Da.taDaOrders.CountNotExecutableOrders(ModulID, (int)MekmDa.OrderTypes.Update, (int)OrderStates.State_Creating,
+                        (int)AllowedConnections, (int)WorkerType | (int)ConnectionDrivers.Auto, (byte)OrderTypes.Config,
                         HybridAddress,
                         (int)MekmDa.ConnectionFlags.DoNotUsePNE, (int)MekmDa.ConnectionFlags.DonTUseAutoInterval,
                         (int)MekmDa.ConnectionFlags.DonTUseInterval, (int)MekmDa.ConnectionFlags.DonTUseCallInterval,
@@ -702,10 +703,11 @@ namespace SolreVik
                                 // exist for these workers.
                                 switch (WorkerType)
                                 {
-                                    case ConnectionDrivers.DrMekmServerALT:
-                                    case ConnectionDrivers.DrMekmServerWLAN_ALT:
-                                    case ConnectionDrivers.DrMekmServerLAN_ALT:
-                                    case ConnectionDrivers.DrMekmServerBT_ALT:
+                                    // the MEKM server drivers (serial, WLAN, LAN, BT) of this version
+                                    case ConnectionDrivers.SerialPoll:
+                                    case ConnectionDrivers.WLAN:
+                                    case ConnectionDrivers.Direct:
+                                    case ConnectionDrivers.Bluetooth:
                                         if (dxState.ElsBlsChanged)
                                             this.Dx.taDxMirrorModulSettings.ClearAllElsBls(ModulID);
                                         if (dxState.DepartureControlChanged)
@@ -774,7 +776,7 @@ namespace SolreVik
             catch (Exception x)
             {
                 OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.Warn_SomeOrdersAreMissing,
-                    WorkerMessageType.Overview, MekmDerror.ErrorLogSources.MekmServer, FullName,
+                    WorkerMessageType.Warning, MekmDerror.ErrorLogSources.MekmServer, FullName,
                     ModulID, AlroLor.SourceCompanyTypes.SELRONIA, x.Message, x));
                 Result = false;
             }

@@ -662,7 +662,7 @@ namespace SolreVik
 			{
 				this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 					MEKM3.ErrorNums.DATABASE_OPERATION_FAILED,
-					MEKM3.WorkerMessageType.NOT_DETERMINED,
+					MEKM3.WorkerMessageType.BackgroundError,
 					MekmDerror.ErrorLogSources.COMMON_DB,
 					workerName,
 					Guid.Empty,
@@ -705,7 +705,7 @@ namespace SolreVik
 				{
 					this.OnErrorMessage( new MekmBackgroundServiceErrorEventArgs(
 						MEKM3.ErrorNums.DATABASE_UPDATE_FAILED,
-						MEKM3.WorkerMessageType.INFORMATION_AND_ERROR,
+						MEKM3.WorkerMessageType.BackgroundError,
 						MekmDerror.ErrorLogSources.DRIVERS_MANAGER,
 						"Dd",
 						Guid.Empty,
@@ -832,7 +832,7 @@ namespace SolreVik
 					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) configuration.HardwareConnection ),
 					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) configuration.HardwareConnection ),
 					configuration.HardwareAddress,
-					oughtRunning ? MEKM3.WorkerStateType.OUGHT_RUNNING : MEKM3.WorkerStateType.Stopped,
+					oughtRunning ? MEKM3.WorkerStateType.Starting : MEKM3.WorkerStateType.Stopped,
 				"",
 				false,
 					"" );

@@ -78,7 +78,7 @@ namespace SolreVik
          // The order is taken from the state it has now into EXECUTIVE; if another thread took
          // it in the meantime, it is not run here.
          prevOrderState = (OrderStates)Order.DaOrders[0].OrderState;
-         if(prevOrderState != OrderStates.EXECUTIVE && Da.taDaOrders.UpdateOrderState((int)OrderStates.EXECUTIVE, OrderID, (int)prevOrderState) <= 0)
+         if(prevOrderState != OrderStates.State_Executing && Da.taDaOrders.UpdateOrderState((int)OrderStates.State_Executing, OrderID, (int)prevOrderState) <= 0)
            return OrderDoneMessages.OrderNotExecutableOrStillRunning;
          LastExecutedOrderWasReadLog = (Order.DaOrders[0].OrderType & (int)OrderTypes.ReadLog) != 0;
 
@@ -107,7 +107,7 @@ namespace SolreVik
          if(!Result.Success && (Result.Reason is ModuleGoneException || !Proxy.IsConnected()))
          {
            ResetExecutingOrder(OrderID);
-           return OrderDoneMessages.DisconnectedFromModul;
+           return OrderDoneMessages.ModulGone;
          }
 
          // The module's answer (also a partial one of a failed order) is written back.

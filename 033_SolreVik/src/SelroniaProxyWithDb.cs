@@ -16,7 +16,7 @@ using MEKM3;
 using MEKM3.Remote.Client;
 using ValsaRa;
 using MekmDataSetDa;
-using MekmDrivers.DataSetDriversTableAdapters;
+using ValsaRa.DataSetDxTableAdapters;
 using MekmTranslator;
 using SELRONIA.Easykey.CrashRemote;
 using SELRONIA.Easykey.Hybrid;
@@ -27,7 +27,6 @@ using DriverAddress = SELRONIA.Easykey.NetManager.Driver.ModuleAddress;
 namespace SolreVik
 {
    
-   public delegate void WriteDebugHandler(EventLogTableAdapter EventLogTA, string DriverClassFullName, Guid ModulID, string Message);
     
     public partial class SelroniaProxyWithDb : IDisposable
     {
@@ -162,14 +161,14 @@ namespace SolreVik
        private ValsaRaAlarm_T DbAlarm;
        private int oldpercent = 0;
        private CrashState crashState = CrashState.NoCrash;
-       private ModuleStatus moduleStatus = new ModuleStatus();
+       private ModuleStatus moduleStatus = new ModuleStatus(0);
        private HybridLogEntry hybridLastLogEntry = null;
        private DoOrderConditions actualOrderConditions = DoOrderConditions.None;
        /// <summary>
        /// Letzte ReadFEState Daten (Für Blinken)
        /// </summary>
        private byte[] StateBytes = null;
-       private ModulHwStateFlags modulStateBits = ModulHwStateFlags.None;
+       private ModulHwStateFlags modulStateBits = ModulHwStateFlags.unknown;
        /// <summary>
        /// Letzter PositionString
        /// </summary>
@@ -195,104 +194,96 @@ namespace SolreVik
        string globalOrderErrorText = string.Empty;
        ModulTypes modulType = ModulTypes._None;
        private bool ActualBlinkIsAlternate = false;
-       private OrderStates prevOrderState = OrderStates.RESET;
+       private OrderStates prevOrderState = OrderStates.State_Deleted;
 
        private DateTime NextSetLastDriverStateRefreshValidTime = DateTime.MinValue;
 
        /// <summary>
-       /// Constructor
+       /// Constructor: takes the connection the driver reported ready (its proxy, address, module
+       /// type and version, bootloader, data base ID and access point) and finds the module in the
+       /// database, by the serial number of a SmartLock V2 or by the hybrid address. Renewed is set
+       /// when the worker builds the proxy again for the same connection: the connection is then
+       /// already registered in the driver states.
        /// </summary>
-       public SelroniaProxyWithDb(MekmOrderWorkerInterface Worker, DataSetDriversTableAdapters.EventLogTableAdapter EventLog, string FullName, ConnectionDrivers WorkerType, Guid WorkerTypeGuid, Guid WorkerID, ConnectionDrivers AllowedConnections, PollingConfigType PollingConfig, ValsaRa.MekmDerror.ErrorLogSources ErrorSource, DriverAddress ConnectionAddress, ConnectionMediaType ConnectionMediaType, string ConnectionName, PhysicalAddress ConnectionMacAddress, WriteDebugHandler WriteDebug, DebugWriter debugWriter, long BluetoothRetries, long BluetoothRetryInterval, long BluetoothQueryServices, long BluetoothPrefetch, long BluetoothLinkTimeout, long PluggedIn, long BatteryLevel, long InCradle, long ChargeMode, string ConnectionString, int LockPrio, object driverLock, int DatabaseID)
+       public SelroniaProxyWithDb(MekmOrderWorkerInterface Worker, MekmTcpNotifyClient MekmNotifyClient, DebugWriter debugWriter, string DatabaseName, string ConnectionString, ValsaRa.MekmDerror.ErrorLogSources ErrorSource, string FullName, Guid WorkerID, ConnectionDrivers WorkerType, Guid WorkerTypeGuid, ConnectionDrivers AllowedConnections, PollingConfigType PollingConfig, string DisplayName, ConnectionReadyEventArgs e, bool Renewed)
        {
-         List<int> PrioStack = new List<int>();
-         // SSL databases use their own lock timeout.
-         int LockTimeout = MekmDatabaseSettings.DatabaseSettins.Settings.DriverLockTimeout;
-         if(DatabaseID == ValsaRaAlarmGlobals.DriverLockDatabaseIdSsl)
-           LockTimeout = MekmDatabaseSettings.DatabaseSettins.Settings.DriverLockTimeoutSSL;
-         string TimeoutString = "LockTimeout: " + LockTimeout.ToString();
-         try
+         this.Worker = Worker;
+         this.MekmNotifyClient = MekmNotifyClient;
+         this.debugWriter = debugWriter;
+         this.DatabaseName = DatabaseName;
+         this.ConnectionString = ConnectionString;
+         this.ErrorSource = ErrorSource;
+         this.FullName = FullName;
+         this.WorkerID = WorkerID;
+         this.WorkerType = WorkerType;
+         this.WorkerTypeGuid = WorkerTypeGuid;
+         this.AllowedConnections = AllowedConnections;
+         this.PollingConfig = PollingConfig;
+
+         this.Proxy = e.Proxy;
+         this.ConnectionAddress = e.RemoteAddress;
+         if(ConnectionAddress != null)
          {
-           PrioStack.Add(LockPrio);
-           Lock lockObject = new Lock("SelroniaProxyWithDb1");
-           // The lock timeout text goes into the lock message so the catch block can recognise a
-           // timeout by that text.
-           lockObject.TryEnter(driverLock, LockTimeout, DebugLocks ? "SELRONIAProxyWithDB constructor" + TimeoutString : string.Empty);
-           this.debugWriter = debugWriter;
-           this.FullName = FullName;
-           this.DatabaseName = MekmDatabaseSettings.DatabaseSettins.GetDatabaseNameFromID(DatabaseID);
-           this.WorkerType = WorkerType;
-           this.WorkerTypeGuid = WorkerTypeGuid;
-           this.WorkerID = WorkerID;
-           this.AllowedConnections = AllowedConnections;
-           this.PollingConfig = PollingConfig;
-           this.ErrorSource = ErrorSource;
-           this.ConnectionAddress = ConnectionAddress;
-           if(ConnectionAddress != null)
-           {
-             this.ConnectionAddressString = ConnectionAddress.ToString();
-             this.ConnectionFriendlyName = ConnectionAddress.FriendlyName;
-             this.ConnectionMacAddress = ConnectionMacAddress;
-           }
-           else
-           {
-             this.ConnectionAddressString = string.Empty;
-             this.ConnectionFriendlyName = string.Empty;
-             this.ConnectionMacAddress = null;
-           }
-           this.Worker = Worker;
-           this.databaseID = DatabaseID;
-           this.ConnectionString = ConnectionString;
-           if(debugWriter != null)
-             debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> new Connection...");
-
-           {
-             this.Connection = new SqlConnection(ConnectionString);
-             this.Connection.StatisticsEnabled = true;
-             this.Da = new ValsaRa.MekmDa(Connection);
-             this.DsysConfig = new ValsaRa.MekmDsysConfig(Connection);
-             this.Dx = new ValsaRa.MekmDx(Connection);
-             this.Dsys = new ValsaRa.MekmDsys(Connection);
-             this.Dd = new ValsaRa.MekmDd(Connection);
-             this.MekmNotifyClient = new MekmTcpNotifyClient(Connection);
-             this.DbAlarm = new ValsaRaAlarm_T(this.MekmNotifyClient, this.Connection, new object());
-             if(debugWriter != null)
-               debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> ...new Connection");
-
-             this.polling = new MekmPolling(Lockups.LockingFirmwarePriority, Connection);
-
-             ModulLockInfoManager.Instance.Attach(polling);
-
-           }
-           if(debugWriter != null)
-             debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> new ConnectionProxy...");
-
-           this.Proxy = new ConnectionProxy(ConnectionAddress, ConnectionMediaType, ConnectionName, ConnectionMacAddress, BluetoothRetries, BluetoothRetryInterval, BluetoothQueryServices, BluetoothPrefetch, BluetoothLinkTimeout, PluggedIn, BatteryLevel, InCradle, ChargeMode, (s, e) => WriteDebug(EventLog, FullName, Guid.Empty, s));
+           this.ConnectionAddressString = ConnectionAddress.ToString();
+           // The worker's display name (machine and worker) stands for the connection where it
+           // gives one.
+           this.ConnectionFriendlyName = DisplayName ?? ConnectionAddress.FriendlyName;
+           if(ConnectionAddress is BluetoothAddress)
+             this.ConnectionMacAddress = ((BluetoothAddress)ConnectionAddress).MacAddress;
+           else if(ConnectionAddress is WlanAddress)
+             this.ConnectionMacAddress = ((WlanAddress)ConnectionAddress).MacAddress;
          }
-         catch(ThreadAbortException)
+         else
          {
-           throw;
+           this.ConnectionAddressString = string.Empty;
+           this.ConnectionFriendlyName = DisplayName ?? string.Empty;
+           this.ConnectionMacAddress = null;
          }
-         catch(Exception ex)
+         this.bootloader = e.DetectedBootloader;
+         this.FW_FlushedSuccessfully = e.FlashedSuccessfully;
+         this.LastCrashTime = e.CrashLogTime;
+         this.LastSignalStrength = e.CurrentAccessPointSignalStrengthInDb;
+         PhysicalAddress AccessPoint = e.CurrentAccessPointMacAddress;
+         if(AccessPoint != null)
          {
-           // A lock timeout is expected to arrive with a ThreadAbortException as inner exception.
-           // Its state is added to the logged text. Any other exception here is not reported.
-           if(ex.Message.Contains(TimeoutString))
-           {
-             NorlaRix.MekmBackgroundServiceErrorEventArgs ErrorMessageArgs = new NorlaRix.MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverLockTimeOutWhileConnecting_3990, WorkerMessageType.Error, MekmDerror.ErrorLogSources.ERROR_LIST_SOURCE_GROUP_AT_MEKMDRIVER_DRIVER, FullName, Guid.Empty,AlroLor.SourceCompanyTypes.SELRONIA, ((ThreadAbortException)ex.InnerException).ExceptionState + " " + ex.Message, ex);
-             if(debugWriter != null)
-               debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> " + string.Format("{0}: {1}", ErrorMessageArgs.Message, ErrorMessageArgs.Exception.Message));
-             MekmDriversFunc.WriteErrorLog(EventLog, ErrorMessageArgs);
-           }
-
+           long Mac = 0;
+           foreach(byte b in AccessPoint.GetAddressBytes())
+             Mac = (Mac << 8) | b;
+           this.currentAccessPointMacAddress = Mac;
          }
+         this.hybridAddress = (int)e.ModuleAddress;
+         this.HwId = e.ModuleAddress;
+         this.HybridType = e.ModuleType;
+         this.HybridVersion = e.ModuleVersion;
+         this.ModuleSupportsGpsLog = e.ModuleSupportsGpsLog;
+         this.databaseID = e.DbId;
+         this.UpdateNr = e.UpdateNr;
+         if(e.SmartLockSerialNumber != null)
+           this.smartLockV2Snr = (int)e.SmartLockSerialNumber.Value;
+
          if(debugWriter != null)
-           debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> ...new ConnectionProxy");
+           debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> new Connection...");
+         this.Connection = SqlEx.NewSqlConnection(ConnectionString);
+         this.Da = new ValsaRa.MekmDa(Connection);
+         this.DsysConfig = new ValsaRa.MekmDsysConfig(Connection);
+         this.Dx = new ValsaRa.MekmDx(Connection);
+         this.Dsys = new ValsaRa.MekmDsys(Connection);
+         this.Dd = new ValsaRa.MekmDd(Connection);
+         this.DbAlarm = new ValsaRaAlarm_T(this.MekmNotifyClient, this.Connection, new object());
+         this.polling = new MekmPolling(Dx, Da, Dsys, PollingConfig, new ValsaRa.MekmAutoOrderCreator(ConnectionString, MekmNotifyClient, WorkerTypeGuid), WorkerType, AllowedConnections, debugWriter, FullName);
+         if(debugWriter != null)
+           debugWriter.WriteLine("SelroniaProxyWithDb: <constructor> -> ...new Connection");
 
-         // Subscribed after the try block. If the proxy was never built, Proxy is null at this
-         // point.
+         if(smartLockV2Snr != null && smartLockV2Snr.Value != 0)
+           LoadModulIdAndNameBySmartLockV2Snr(smartLockV2Snr.Value, HybridType);
+         else
+           LoadModulIdAndNameByHybridId();
+         if(!Renewed)
+           Dd.SetConnecting(WorkerID, ConnectionAddressString, modulID);
+
          Proxy.Error += Proxy_Error;
          Proxy.ModuleLost += Proxy_ModuleLost;
-         Proxy.OrderProgress += Proxy_OrderProgress;         
+         Proxy.OrderProgress += Proxy_OrderProgress;
        }
 
        public event EventHandler<NorlaRix.MekmBackgroundServiceErrorEventArgs> ErrorMessage;
@@ -653,22 +644,22 @@ namespace SolreVik
        {
          // Cached bits are reused unless a reread is asked for or nothing has been read yet. A
          // full read starts again from None.
-         if(reread || modulStateBits == ModulHwStateFlags.None)
+         if(reread || modulStateBits == ModulHwStateFlags.unknown)
          {
-           modulStateBits = ModulHwStateFlags.None;
+           modulStateBits = ModulHwStateFlags.unknown;
            if(PossibleProperties.HasCSIII)
            {
              try
              {
                if(Proxy.ReadCrashRemoteTeachState())
-                 modulStateBits |= ModulHwStateFlags.IsTeaching;
+                 modulStateBits |= ModulHwStateFlags.crash_teach_running;
              }
              catch(SELRONIA.Easykey.Hybrid.EasykeyProtocolException)
              {
                // After a protocol error the teach state is read a second time. An error on that
                // second read goes up to the caller.
                if(Proxy.ReadCrashRemoteTeachState())
-                 modulStateBits |= ModulHwStateFlags.IsTeaching;
+                 modulStateBits |= ModulHwStateFlags.crash_teach_running;
              }
              catch(SubModuleNotRespondingException)
              {
@@ -683,9 +674,9 @@ namespace SolreVik
            if(StateBytes.Length >= 1)
            {
              if((StateBytes[0] & 0x04) > 0)
-               modulStateBits |= ModulHwStateFlags.IsLoggedOn;
+               modulStateBits |= ModulHwStateFlags.login;
              else
-               modulStateBits |= ModulHwStateFlags.IsLoggedOff;
+               modulStateBits |= ModulHwStateFlags.logoff;
              if((StateBytes[0] & 0x20) == 0)
                modulStateBits |= ModulHwStateFlags.IsInModulHalter;
              else
@@ -808,9 +799,9 @@ namespace SolreVik
            {
              ModuleStatus tmpModuleStatus = Proxy.ReadState();
              if(tmpModuleStatus.IsLoggedOn)
-               modulStateBits |= ModulHwStateFlags.IsLoggedOn;
+               modulStateBits |= ModulHwStateFlags.login;
              else
-               modulStateBits |= ModulHwStateFlags.IsLoggedOff;
+               modulStateBits |= ModulHwStateFlags.logoff;
              if(tmpModuleStatus.IsSeated)
                modulStateBits |= ModulHwStateFlags.IsInModulHalter;
              else
@@ -946,7 +937,7 @@ namespace SolreVik
            debugWriter.WriteLine("SelroniaProxyWithDb.RePollingLog: hybridLastLogEntry.LastLogTime = " + hybridLastLogEntry.LastLogTime.ToShortDateString() + " " + hybridLastLogEntry.LastLogTime.ToLongTimeString() + " (" + hybridLastLogEntry.LastLogTime.Ticks.ToString() + " Ticks)");
          }
          actualOrderConditions = GetOrderConditions(crashState, moduleStatus, hybridLastLogEntry);
-         ModulSignalStateTypes ModulSignalStateType = ModulSignalStateTypes.None;
+         ModulSignalStateTypes ModulSignalStateType = ModulSignalStateTypes.NoSignal;
          if(PossibleProperties.HasCSIII)
          {
            LatestCrashRemoteLog = Proxy.ReadLatestCrashRemoteLogTime();
@@ -1025,8 +1016,8 @@ namespace SolreVik
                  break;
                case ModulTypes.VIRTUELL1:
                case ModulTypes.VIRTUELL2:
-               case ModulTypes.UNKNOWN_GATEWAY_TYPE:
-               case ModulTypes.MANUEL_NO_INIT_MODUL_TYPE:
+               case ModulTypes.EasyKeyOffline:
+               case ModulTypes.NoEasyKey:
                  throw new NotSupportedException();
                default:
                  modulType = ModulTypes.CSIII; // Default (wird von ValsaRaAlarm auch so angenommen)
@@ -1051,7 +1042,7 @@ namespace SolreVik
            StateBytes = Proxy.ReadExtendedState();
          if(StateBytes != null)
          {           
-           DataSetDxTableAdapters.DxModulesStateTableAdapter DxModulesStateTA = Dx.taDxModulesState;
+           ValsaRa.DataSetDxTableAdapters.DxModulesStateTableAdapter DxModulesStateTA = Dx.taDxModulesState;
            ModulStateTypes StateType = GetModulState(crashState, moduleStatus);
            Nullable<bool> TlockInShiplan = (StateBytes.Length > 5) ? (Nullable<bool>)((StateBytes[5] & 0x01) > 0) : null;
            Nullable<byte> ContactState = (StateBytes.Length > 8) ? (Nullable<byte>)StateBytes[8] : null; // Kontaktzustand
@@ -1170,7 +1161,7 @@ namespace SolreVik
          }
          // Lookup order: current address in the current database, then the PreInit address, then
          // the old address from before an exchange. The first hit sets the matching PreInit flag.
-         object result = Dx.taDxModulesState.GetModulIdByHybridIdAndActualDbID(hybridAddress, databaseID, (int)ModulTypes.MANUEL_NO_INIT_MODUL_TYPE, (int)ModulTypes.UNKNOWN_GATEWAY_TYPE);
+         object result = Dx.taDxModulesState.GetModulIdByHybridIdAndActualDbID(hybridAddress, databaseID, (int)ModulTypes.NoEasyKey, (int)ModulTypes.EasyKeyOffline);
          if(result != null && result.GetType() == typeof(Guid))
          {
            modulID = (Guid)result;
@@ -1181,7 +1172,7 @@ namespace SolreVik
          }
          else
          {
-           result = Dx.taDxModulesState.GetModulIDByHybridIDAndPreInitDbID(hybridAddress, (int)ModulTypes.MANUEL_NO_INIT_MODUL_TYPE, (int)ModulTypes.UNKNOWN_GATEWAY_TYPE, databaseID);
+           result = Dx.taDxModulesState.GetModulIDByHybridIDAndPreInitDbID(hybridAddress, (int)ModulTypes.NoEasyKey, (int)ModulTypes.EasyKeyOffline, databaseID);
            if(result != null && result.GetType() == typeof(Guid))
            {
              modulID = (Guid)result;
@@ -1189,7 +1180,7 @@ namespace SolreVik
            }
            else
            {
-             result = Dx.taDxModulesState.GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(hybridAddress, (int)ModulTypes.MANUEL_NO_INIT_MODUL_TYPE, (int)ModulTypes.UNKNOWN_GATEWAY_TYPE, databaseID);
+             result = Dx.taDxModulesState.GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(hybridAddress, (int)ModulTypes.NoEasyKey, (int)ModulTypes.EasyKeyOffline, databaseID);
              if(result != null && result.GetType() == typeof(Guid))
              {
                modulID = (Guid)result;
@@ -1306,7 +1297,7 @@ namespace SolreVik
            // First call only: this query picks the highest-priority pending order and seeds
            // ActualPriority from its row. Later calls skip this and continue at the priority kept
            // from the previous call.
-           o = Da.taDaOrders.GetNextPossibleOrderWithPriorityAndNolock(modulID, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.QUARZ), hybridAddress, (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_PREINIT_OLD, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED, (int)OrderStates.VIRTUALIZE_REQUEST_RECEIVED, (int)OrderStates.WAIT4_VIRTUALIZE_RESPONSE);
+           o = Da.taDaOrders.GetNextPossibleOrderWithPriorityAndNolock(modulID, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
            if(o == null || o.GetType() == typeof(DBNull))
              return 0;
            NextModulOrderID = (int)o;
@@ -1327,7 +1318,7 @@ namespace SolreVik
              // Looks for the next order after RetVal within the current priority. The connection
              // type passed is the worker's own type for VIRTUELL workers or SSL connections, and
              // QUARZ otherwise.
-             o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, RetVal, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.QUARZ), (byte)ActualPriority, hybridAddress, (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_PREINIT_OLD, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED, (int)OrderStates.VIRTUALIZE_REQUEST_RECEIVED, (int)OrderStates.WAIT4_VIRTUALIZE_RESPONSE);
+             o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, RetVal, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), (byte)ActualPriority, hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
              if(o == null || o.GetType() == typeof(DBNull))
              {
                // When the current priority has nothing left, the priority steps down one level at
@@ -1336,7 +1327,7 @@ namespace SolreVik
                do
                {
                  ActualPriority--;
-                 o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, 0, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.QUARZ), (byte)ActualPriority, hybridAddress, (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_PREINIT_OLD, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED, (int)OrderStates.VIRTUALIZE_REQUEST_RECEIVED, (int)OrderStates.WAIT4_VIRTUALIZE_RESPONSE);
+                 o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, 0, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), (byte)ActualPriority, hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
                }
                while(ActualPriority > MekmDa.PriorityTypes.UNDEF && (o == null || o.GetType() == typeof(DBNull)));
                if(o == null || o.GetType() == typeof(DBNull))
@@ -1381,17 +1372,17 @@ namespace SolreVik
            OrderState = (OrderStates)DaOrdersDataTable[0].OrderState;
            switch(OrderState)
            {
-             case OrderStates.CREATED:
+             case OrderStates.State_Creating:
                // An INITMODUL order is held back while teaching is the only non-battery state bit.
                // Battery bits are masked out so a battery icon flag does not hide the teaching
                // state.
-               if((OrderType == OrderTypes.INITMODUL) && ((modulStateBits & ~ModulHwStateFlags.BatteryStatusAnyFlag) == ModulHwStateFlags.IsTeaching))
+               if((OrderType == OrderTypes.INITMODUL) && ((modulStateBits & ~ModulHwStateFlags.BatteryStatusAnyFlag) == ModulHwStateFlags.crash_teach_running))
                {
                  NextModulOrderID = 0;
                  continue;
                }
                break;
-             case OrderStates.EXECUTIVE:
+             case OrderStates.State_Executing:
                if((OrderType & OrderTypes.BLINKER) > 0)
                {
                  NextModulOrderID = 0;
@@ -1412,14 +1403,14 @@ namespace SolreVik
                 
                  return 0;
                }
-             case OrderStates.DONE_ERROR:
-             case OrderStates.DONE_OK:
-             case OrderStates.DONE_CANCELED:
-             case OrderStates.DONE_TIMEOUT:
+             case OrderStates.State_Error:
+             case OrderStates.State_Finished:
+             case OrderStates.State_Obsolete:
+             case OrderStates.State_Timeout:
                NextModulOrderID = 0;
                continue;
-             case OrderStates.WORKER:
-             case OrderStates.WORKER_LOCKED:
+             case OrderStates.State_WaitForAutoExecution:
+             case OrderStates.State_Transfering:
                // The work-item counter is raised and the state moves from WORKER to WORKER_LOCKED.
                // The order is returned only if the update hit a row. Otherwise the loop repeats
                // with the same NextModulOrderID.
@@ -1427,7 +1418,7 @@ namespace SolreVik
                // ResetExecutingOrder restores this remembered state when it later finds the order
                // stuck in EXECUTIVE.
                prevOrderState = OrderState;
-               if(Da.taDaOrders.UpdateWorkItems((int)OrderStates.WORKER, (int)OrderStates.WORKER_LOCKED, WorkItems + 1, NextModulOrderID) <= 0)
+               if(Da.taDaOrders.UpdateWorkItems((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, WorkItems + 1, NextModulOrderID) <= 0)
                {
                  Debug.Fail("Fehler 'Update auf ORDER_STATE.WORKER_LOCKED'!!!");
                }
@@ -1441,7 +1432,7 @@ namespace SolreVik
        }
        public int CountSavingOrders()
        {
-         object ret = Da.taDaOrders.CountSavingOrders(modulID, (int)OrderStates.CREATED, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED);
+         object ret = Da.taDaOrders.CountSavingOrders(modulID, (int)OrderStates.State_Creating, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived);
          if(ret != null && ret.GetType() != typeof(DBNull))
            return (int)ret;
          return 0;
@@ -1450,7 +1441,7 @@ namespace SolreVik
        {
          // Only succeeds while the order is still EXECUTIVE. The return value tells whether a row
          // was changed.
-         return Da.taDaOrders.UpdateOrderState((int)prevOrderState, OrderID, (int)OrderStates.EXECUTIVE) > 0;
+         return Da.taDaOrders.UpdateOrderState((int)prevOrderState, OrderID, (int)OrderStates.State_Executing) > 0;
        }
        public DataSetDx.DxModulesStateRow GetDxModulStateRow()
        {
@@ -1458,17 +1449,17 @@ namespace SolreVik
        }
        public bool StillOpenOrders()
        {
-         return Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID, (int)AllowedConnections, (int)(WorkerType | ConnectionDrivers.QUARZ), (int)OrderStates.EXECUTIVE, (int)OrderStates.WORKER, (int)OrderStates.WAIT4_INTERNAL_INIT, (int)OrderStates.VIRTUALIZE_RESPONSE_RECEIVED).GetValueOrDefault() > 0;
+         return Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID, (int)AllowedConnections, (int)(WorkerType | ConnectionDrivers.Auto), (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived).GetValueOrDefault() > 0;
        }
        ModulStateTypes GetModulState(CrashState crashState, ModuleStatus moduleStatus)
        {
          if(crashState == CrashState.CrashAtMinus20Degrees)
-           return ModulStateTypes.Crash_at_minus_20C;
+           return ModulStateTypes.CrashPassive;
          else if(crashState == CrashState.GeneralCrash)
-           return ModulStateTypes.Crash;
+           return ModulStateTypes.CrashActive;
          else if(moduleStatus.IsLoggedOn)
-           return ModulStateTypes.LoggedOn;
-         return ModulStateTypes.LoggedOff;
+           return ModulStateTypes.LogOn;
+         return ModulStateTypes.OK;
        }
        /// <summary>
        /// Flags are ORed into the field's current value and never cleared here, so conditions from
@@ -1477,18 +1468,18 @@ namespace SolreVik
        DoOrderConditions GetOrderConditions(CrashState crashState, ModuleStatus moduleStatus, HybridLogEntry hybridLogEntry)
        {
          if(crashState == CrashState.CrashAtMinus20Degrees)
-           actualOrderConditions |= DoOrderConditions.CrashAtMinus20C;
+           actualOrderConditions |= DoOrderConditions.CrashPassive;
          if(crashState == CrashState.GeneralCrash)
-           actualOrderConditions |= DoOrderConditions.Crash;
+           actualOrderConditions |= DoOrderConditions.CrashActive;
          if(moduleStatus.IsLoggedOn)
          {
            if(moduleStatus.IsSeated)
-             actualOrderConditions |= DoOrderConditions.LoggedOn;
+             actualOrderConditions |= DoOrderConditions.LogInAndSeat;
            else
-             actualOrderConditions |= DoOrderConditions.LoggedOnNotSeated;
+             actualOrderConditions |= DoOrderConditions.LogInNotSeat;
          }
          else
-           actualOrderConditions |= DoOrderConditions.LoggedOff;
+           actualOrderConditions |= DoOrderConditions.LogOffUser;
          // Transponder number 3 in the latest log entry marks the ServiceTransponder condition.
          if(hybridLogEntry != null && hybridLogEntry.LastLogTransponder == 3)
            actualOrderConditions |= DoOrderConditions.ServiceTransponder;
@@ -1551,20 +1542,20 @@ namespace SolreVik
          WorkerMessageType MessageType = WorkerMessageType.Error;
          switch(e.ErrorLevel)
          {
-           case DriverErrorEventArgs.DriverErrorLevel.Error:
+           case DriverErrorEventArgs.DriverErrorLevel.ERROR:
              MessageType = WorkerMessageType.Error;
              break;
-           case DriverErrorEventArgs.DriverErrorLevel.CriticalError:
+           case DriverErrorEventArgs.DriverErrorLevel.FAILURE:
              MessageType = WorkerMessageType.Critical;
              break;
-           case DriverErrorEventArgs.DriverErrorLevel.Warning:
+           case DriverErrorEventArgs.DriverErrorLevel.WARNING:
              MessageType = WorkerMessageType.Warning;
              break;
          }
          // A read timeout counts against the module's read-error counter. The error message is
          // suppressed when the counter update touched a row. Without a module ID, or if no row
          // changed, it falls through and is reported.
-         if(e.ErrorType == DriverErrorEventArgs.DriverErrorType.MyRxTimeout)
+         if(e.ErrorType == DriverErrorEventArgs.DriverErrorType.HybridEepromStructureWrongWithRelais)
          {
            if(modulID != Guid.Empty)
            {
@@ -1573,7 +1564,7 @@ namespace SolreVik
                return;
            }
          }
-         else if(e.ErrorType == DriverErrorEventArgs.DriverErrorType.ExtTransponderRxTimeout)
+         else if(e.ErrorType == DriverErrorEventArgs.DriverErrorType.HybridEepromStructureWrongWithoutRelais)
          {
            if(modulID != Guid.Empty)
            {
@@ -1585,7 +1576,7 @@ namespace SolreVik
 
          // Error and critical messages are kept as the text for the running session. Access goes
          // through the lock because the message may be read from another thread.
-         if(e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.Error || e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.CriticalError)
+         if(e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.ERROR || e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.FAILURE)
          { // Fehlertexte für Sessionverkehr ablegen
            lock(syncGlobalOrderErrorText)
            {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using static ValsaRa.DataSetDd;
-using ValsaRa.Json;
 using ValsaRa.DataSetDdTableAdapters;
 using MEKM3.Remote.Client;
 using System.Data.SqlClient;
@@ -14,9 +13,6 @@ using static ValsaRa.DataSetDfinance;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using ComponentPro.Excel;
-using ValsaRa.Data;
-using ValsaRa.Data.Tables;
-using MEKM3.Attributes;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Net.Sockets;
 using Microsoft.Win32;
@@ -168,7 +164,7 @@ namespace SolreVik
         protected readonly MekmDxServiceCall DxServiceCall;
         protected readonly MekmDsysAccessPoints DsysAccessPoints;
         protected readonly MekmDerror Derror;
-        protected readonly Documents DDocuments;
+        protected readonly MekmDoc DDocuments;
         protected readonly MekmTcpNotifyClient LannezoNotifyClient;
         protected Int32 OrderID;
         protected Guid ModulID;
@@ -203,7 +199,7 @@ namespace SolreVik
             MekmDxServiceCall DxServiceCall,
             MekmDsysAccessPoints DsysAccessPoints,
             MekmDerror Derror,
-            Documents DDocuments,
+            MekmDoc DDocuments,
             MekmTcpNotifyClient LannezoNotifyClient)
         {
             DriverInterfaceGuid = new Guid("{C25B12B8-28E9-4de5-BFF0-486FC430DE02}");

@@ -138,15 +138,14 @@ namespace SolreVik
 
         /// <summary>
         /// The box matching the hardware's own connection gets ToggledOnToOff. chkDirect is
-        /// Disabled for every listed type except Default and LannezoAdapter, and the other boxes
+        /// Disabled for every listed type except Direct, and the other boxes
         /// are enabled. chkAuto, chkGSM and chkSMS are never changed here.
         /// </summary>
         public void SetEnabledStyles(MEKM3.HardwareConnectionTypes ForHardwareType)
         {
             switch (ForHardwareType)
             {
-                case MEKM3.HardwareConnectionTypes.Default:
-                case MEKM3.HardwareConnectionTypes.LannezoAdapter:
+                case MEKM3.HardwareConnectionTypes.Direct:
                     this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkSerialPoll.Enabled = true;
                     this.chkBluetooth.Enabled = true;
@@ -157,7 +156,7 @@ namespace SolreVik
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                case MEKM3.HardwareConnectionTypes.RadioDevice:
+                case MEKM3.HardwareConnectionTypes.SerialPoll:
                     this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkSerialPoll.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.ToggledOnToOff;
                     this.chkBluetooth.Enabled = true;
@@ -179,9 +178,7 @@ namespace SolreVik
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                case MEKM3.HardwareConnectionTypes.Wlan:
-                // Wlan and SynchModule lock the same box.
-                case MEKM3.HardwareConnectionTypes.SynchModule:
+                case MEKM3.HardwareConnectionTypes.WLAN:
                     this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkSerialPoll.Enabled = true;
                     this.chkBluetooth.Enabled = true;
@@ -203,8 +200,8 @@ namespace SolreVik
                     this.chkActiveSync.Enabled = true;
 
                     break;
-                // Import disables every box that this method handles.
-                case MEKM3.HardwareConnectionTypes.Import:
+                // _All (no single connection) disables every box that this method handles.
+                case MEKM3.HardwareConnectionTypes._All:
                     this.chkDirect.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkSerialPoll.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;
                     this.chkBluetooth.EnabledState = MEKM3.ctrlPictureCheckBox.EnabledStates.Disabled;

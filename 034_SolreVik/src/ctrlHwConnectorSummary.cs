@@ -9,7 +9,6 @@ using MEKM3;
 using IxleRia.RwDataGridView;
 using System.Runtime.Remoting.Messaging;
 using IxleRia.SolreLin;
-using IxleRia.RwDataGridView.FilterLogic;
 using MekmTranslator;
 using MEKM3.DbIcons;
 
@@ -341,15 +340,15 @@ namespace SolreVik
             // Keys are the numeric enum value as text. colName looks its key up from the row's
             // HardwareConnection field, and the combo items below use the same format, so all
             // three must stay in step.
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.SerialPortDirect).ToString(), MekmManagerIcons.ConnSerialPoll);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.GsmModem).ToString(), MekmManagerIcons.ConnGsm);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.PhoneModem).ToString(), MekmManagerIcons.ConnDirect);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.SerialPoll).ToString(), MekmManagerIcons.ConnSerialPoll);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Fleet).ToString(), MekmManagerIcons.ConnGsm);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Direct).ToString(), MekmManagerIcons.ConnDirect);
             HardwareImages.Images.Add(((int)HardwareConnectionTypes.Infrared).ToString(), MekmManagerIcons.ConnInfrared);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Ethernet).ToString(), MekmManagerIcons.ConnWlan);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Umts).ToString(), MekmManagerIcons.Conn3G);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.BluetoothRfComm).ToString(), MekmManagerIcons.ConnBluetooth);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.BluetoothSerialPort).ToString(), MekmManagerIcons.ConnBluetooth2);
-            HardwareImages.Images.Add(((int)HardwareConnectionTypes.EvroLinServer).ToString(), MekmManagerIcons.ConnEvroLin);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.WLAN).ToString(), MekmManagerIcons.ConnWlan);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.G3).ToString(), MekmManagerIcons.Conn3G);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.Bluetooth).ToString(), MekmManagerIcons.ConnBluetooth);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.ModularPro).ToString(), MekmManagerIcons.ConnBluetooth2);
+            HardwareImages.Images.Add(((int)HardwareConnectionTypes.EvroLin).ToString(), MekmManagerIcons.ConnEvroLin);
             HardwareImages.Images.Add(((int)HardwareConnectionTypes.IndoorLocator).ToString(), MekmManagerIcons.ConnIndoorLocator);
 
             // Any columns already present are removed, so the grid holds only the columns built
@@ -418,8 +417,8 @@ namespace SolreVik
             colHardwareConnection.RwImageCombo.AutoFitImages = false;
             foreach (HardwareConnectionTypes HDT in Enum.GetValues(typeof(HardwareConnectionTypes)))
             {
-                // All is left out of the list of choices.
-                if (HDT != HardwareConnectionTypes.All)
+                // _All is left out of the list of choices.
+                if (HDT != HardwareConnectionTypes._All)
                     colHardwareConnection.RwImageCombo.Items.Add((int)HDT, MekmTranslator.MekmLanguages.TranslateEnum(HDT), ((int)HDT).ToString());
             }
             colHardwareConnection.DataPropertyName = "HardwareConnection";
@@ -711,13 +710,13 @@ namespace SolreVik
                 // even when that column is hidden, since hidden cells keep their bound values.
                 switch ((HardwareConnectionTypes)dgvSummary.Rows[e.RowIndex].Cells[colHardwareConnection.Index].Value)
                 {
-                    case HardwareConnectionTypes.SerialPortDirect:
-                    case HardwareConnectionTypes.GsmModem:
-                    case HardwareConnectionTypes.Ethernet:
-                    case HardwareConnectionTypes.BluetoothRfComm:
-                    case HardwareConnectionTypes.BluetoothSerialPort:
-                    case HardwareConnectionTypes.Umts:
-                    case HardwareConnectionTypes.EvroLinServer:
+                    case HardwareConnectionTypes.SerialPoll:
+                    case HardwareConnectionTypes.Fleet:
+                    case HardwareConnectionTypes.WLAN:
+                    case HardwareConnectionTypes.Bluetooth:
+                    case HardwareConnectionTypes.ModularPro:
+                    case HardwareConnectionTypes.G3:
+                    case HardwareConnectionTypes.EvroLin:
                     case HardwareConnectionTypes.IndoorLocator:
                         e.Value = MekmDriversCommonTranslation.Auto;
                         break;
@@ -741,13 +740,13 @@ namespace SolreVik
                 // IfCondition (true). Other types show Auto or Ask.
                 switch ((HardwareConnectionTypes)dgvSummary.Rows[e.RowIndex].Cells[colHardwareConnection.Index].Value)
                 {
-                    case HardwareConnectionTypes.SerialPortDirect:
-                    case HardwareConnectionTypes.GsmModem:
-                    case HardwareConnectionTypes.Ethernet:
-                    case HardwareConnectionTypes.BluetoothRfComm:
-                    case HardwareConnectionTypes.BluetoothSerialPort:
-                    case HardwareConnectionTypes.Umts:
-                    case HardwareConnectionTypes.EvroLinServer:
+                    case HardwareConnectionTypes.SerialPoll:
+                    case HardwareConnectionTypes.Fleet:
+                    case HardwareConnectionTypes.WLAN:
+                    case HardwareConnectionTypes.Bluetooth:
+                    case HardwareConnectionTypes.ModularPro:
+                    case HardwareConnectionTypes.G3:
+                    case HardwareConnectionTypes.EvroLin:
                     case HardwareConnectionTypes.IndoorLocator:
                         if (e.Value == null || (bool)e.Value != true)
                         {
@@ -780,13 +779,13 @@ namespace SolreVik
                 // Connection types outside the list show an empty cell.
                 switch ((HardwareConnectionTypes)dgvSummary.Rows[e.RowIndex].Cells[colHardwareConnection.Index].Value)
                 {
-                    case HardwareConnectionTypes.SerialPortDirect:
-                    case HardwareConnectionTypes.GsmModem:
-                    case HardwareConnectionTypes.Ethernet:
-                    case HardwareConnectionTypes.BluetoothRfComm:
-                    case HardwareConnectionTypes.BluetoothSerialPort:
-                    case HardwareConnectionTypes.Umts:
-                    case HardwareConnectionTypes.EvroLinServer:
+                    case HardwareConnectionTypes.SerialPoll:
+                    case HardwareConnectionTypes.Fleet:
+                    case HardwareConnectionTypes.WLAN:
+                    case HardwareConnectionTypes.Bluetooth:
+                    case HardwareConnectionTypes.ModularPro:
+                    case HardwareConnectionTypes.G3:
+                    case HardwareConnectionTypes.EvroLin:
                     case HardwareConnectionTypes.IndoorLocator:
                         if (e.Value == null || (long)e.Value == 0)
                         {
@@ -815,18 +814,18 @@ namespace SolreVik
                 {
                     switch ((HardwareConnectionTypes)dgvSummary.Rows[e.RowIndex].Cells[colHardwareConnection.Index].Value)
                     {
-                        case HardwareConnectionTypes.BluetoothRfComm:
-                        case HardwareConnectionTypes.Ethernet:
-                        case HardwareConnectionTypes.GsmModem:
-                        case HardwareConnectionTypes.BluetoothSerialPort:
-                        case HardwareConnectionTypes.Umts:
-                        case HardwareConnectionTypes.EvroLinServer:
+                        case HardwareConnectionTypes.Bluetooth:
+                        case HardwareConnectionTypes.WLAN:
+                        case HardwareConnectionTypes.Fleet:
+                        case HardwareConnectionTypes.ModularPro:
+                        case HardwareConnectionTypes.G3:
+                        case HardwareConnectionTypes.EvroLin:
                         case HardwareConnectionTypes.IndoorLocator:
                             e.Value = MekmDriversCommonTranslation.Invisible;
                             break;
-                        // A direct serial port counts as invisible only when isService is set.
+                        // A serial-poll port counts as invisible only when isService is set.
                         // Otherwise it falls to the stored value below.
-                        case HardwareConnectionTypes.SerialPortDirect when isService:
+                        case HardwareConnectionTypes.SerialPoll when isService:
                             e.Value = MekmDriversCommonTranslation.Invisible;
                             break;
                         default:

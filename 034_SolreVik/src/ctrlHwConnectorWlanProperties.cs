@@ -1,5 +1,5 @@
 using IxleRia.RwDataGridView;
-using IxleRia.RwExplorer;
+using RwExplorer;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -222,7 +222,7 @@ namespace SolreVik
       ImageList.ImageSize = MekmUserSettings.UserSettings.IconSize;
       // Image keys are enum names so the combo items below can reference them by
       // FileDriverType.ToString().
-      ImageList.Images.Add(FileDriverTypes.CreditAgencyFilter.ToString(), DbIcons.MekmManagerIcons.FileDriverFinance);
+      ImageList.Images.Add(FileDriverTypes.FileDriverFinanceImporter.ToString(), DbIcons.MekmManagerIcons.FileDriverFinance);
       ImageList.Images.Add(FileDriverTypes.FileDriverUserImport.ToString(), DbIcons.MekmManagerIcons.FileDriverUserImport);
       ImageList.Images.Add(FileDriverTypes.FileDriverStatImport.ToString(), DbIcons.MekmManagerIcons.FileDriverStatImport);
       ImageList.Images.Add(FileDriverTypes.FileDriverBtrImport.ToString(), DbIcons.MekmManagerIcons.FileDriverBtrImport);
@@ -239,8 +239,8 @@ namespace SolreVik
       this.colHardwareConnection.RwImageCombo.AutoFitImages = false;
       foreach (FileDriverTypes FileDriverType in Enum.GetValues(typeof(FileDriverTypes)))
       {
-        // WeighingmachineImport is never listed in this grid's type column.
-        if (FileDriverType != FileDriverTypes.WeighingmachineImport)
+        // _All (all types together) is never listed in this grid's type column.
+        if (FileDriverType != FileDriverTypes._All)
         {
           this.colHardwareConnection.RwImageCombo.Items.Add((int)FileDriverType, MekmTranslator.MekmLanguages.TranslateEnum(FileDriverType), FileDriverType.ToString());
         }

@@ -236,9 +236,9 @@ namespace SolreVik
 
             // Image keys are the enum names, matching the key given to each combo item below, so
             // each type finds its icon.
-            il.Images.Add(MEKM3.ForwardConnectionTypes.DatabaseActiveSync.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnActiveSync);
-            il.Images.Add(MEKM3.ForwardConnectionTypes.FileTransfer.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnFile);
-            il.Images.Add(MEKM3.ForwardConnectionTypes.MailTransfer.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnMail);
+            il.Images.Add(MEKM3.ForwardConnectionTypes.ForwardToActiveSync.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnActiveSync);
+            il.Images.Add(MEKM3.ForwardConnectionTypes.ForwardToFile.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnFile);
+            il.Images.Add(MEKM3.ForwardConnectionTypes.ForwardToMail.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnMail);
 
             colHardwareConnection = new RwDataGridViewComboBoxColumn(this);
             colHardwareConnection.Name = "HardwareConnection";
@@ -252,9 +252,9 @@ namespace SolreVik
             colHardwareConnection.RwImageCombo.AutoFitImages = false;
             foreach (MEKM3.ForwardConnectionTypes ct in Enum.GetValues(typeof(MEKM3.ForwardConnectionTypes)))
             {
-                // AllUnlimited is not a connection a row can have, so it gets no item.
-                if (ct != MEKM3.ForwardConnectionTypes.AllUnlimited)
-                    colHardwareConnection.RwImageCombo.Items.Add((int)ct, ct.TranslateEnum(), ct.ToString());
+                // _All is not a connection a row can have, so it gets no item.
+                if (ct != MEKM3.ForwardConnectionTypes._All)
+                    colHardwareConnection.RwImageCombo.Items.Add((int)ct, MekmLanguages.TranslateEnum(ct), ct.ToString());
             }
 
             colHardwareConnection.DataPropertyName = "HardwareConnection";
@@ -407,7 +407,7 @@ namespace SolreVik
                     e.Icon = "Closed";
                     return;
                 }
-                e.Text = (Worker != null ? Worker.WorkerState : WorkerStateType.Stopped).TranslateEnum();
+                e.Text = MekmLanguages.TranslateEnum(Worker != null ? Worker.WorkerState : WorkerStateType.Stopped);
                 // A running worker with a restart warning keeps the Running text but gets the
                 // warning icon.
                 if (Worker.WorkerState == WorkerStateType.Running && Worker.WorkerRestartWarning)

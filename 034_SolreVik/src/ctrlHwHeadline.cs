@@ -253,21 +253,21 @@ namespace SolreVik
 			FileDriverTypes FDT = (FileDriverTypes)row.HardwareConnection;
 			switch (FDT)
 			{
-				case FileDriverTypes.x01_Finance:
+				case FileDriverTypes.FileDriverFinanceImporter:
 					if (!AutoSums.Finance.Valid) {AddLicenseText(DatabaseIsOpen) ;}
 					break;
-				case FileDriverTypes.x02_DealerData:
+				case FileDriverTypes.FileDriverUserImport:
 					if (!AutoSums.UserImportDriver.Valid) {AddLicenseText(DatabaseIsOpen) ;}
 
 					break;
-				case FileDriverTypes.x04_Statistics:
+				case FileDriverTypes.FileDriverStatImport:
 					if (!AutoSums.StatImportDriver.Valid) {AddLicenseText(DatabaseIsOpen) ;}
 					break;
 
-				case FileDriverTypes.x08_Btr:
+				case FileDriverTypes.FileDriverBtrImport:
 					if (!AutoSums.BtrImportDriver.Valid) {AddLicenseText(DatabaseIsOpen) ;}
 					break;
-				case FileDriverTypes.x01_Finance | FileDriverTypes.x02_DealerData:
+				case FileDriverTypes.FileDriverFinanceImporter | FileDriverTypes.FileDriverUserImport:
 					break;
 			}
 			this.picConnectorType.Image = MekmManagerIcons.GetFileDriverTypeIcon(row.HardwareConnection).ToBitmap();

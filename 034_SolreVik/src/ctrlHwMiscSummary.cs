@@ -266,9 +266,9 @@ namespace SolreVik
 
             foreach (StdHardwareType item in Enum.GetValues(typeof(StdHardwareType)))
             {
-                // NotActiv is not offered as a connection type. The image list holds keys only for
+                // _All (all types together) is not offered as a connection type. The image list holds keys only for
                 // TransponderReader and CardReader.
-                if (item == StdHardwareType.NotActiv)
+                if (item == StdHardwareType._All)
                     continue;
                 colHardwareConnection.RwImageCombo.Items.Add((int)item, MekmLanguages.TranslateEnum(item), item.ToString());
             }

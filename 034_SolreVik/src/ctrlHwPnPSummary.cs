@@ -220,7 +220,7 @@ namespace SolreVik
 
             // Image keys are enum names. Each combo item below refers to its image by the same
             // string, and its value is the enum cast to int.
-            imageList.Images.Add(StdHardwareType.WorkerStd.ToString(), MEKM3.DbIcons.MekmManagerIcons.TransponderReader);
+            imageList.Images.Add(StdHardwareType.TableReader.ToString(), MEKM3.DbIcons.MekmManagerIcons.TransponderReader);
             imageList.Images.Add(HardwareConnectionTypes.Direct.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnDirect);
             imageList.Images.Add(HardwareConnectionTypes.Infrared.ToString(), MEKM3.DbIcons.MekmManagerIcons.ConnInfrared);
 
@@ -234,7 +234,7 @@ namespace SolreVik
             colHardwareConnection.RwImageCombo.ImageList = imageList;
             colHardwareConnection.RwImageCombo.AutoFitImages = false;
 
-            colHardwareConnection.RwImageCombo.Items.Add((int)StdHardwareType.WorkerStd, MekmTranslator.MekmLanguages.TranslateEnum(StdHardwareType.WorkerStd), StdHardwareType.WorkerStd.ToString());
+            colHardwareConnection.RwImageCombo.Items.Add((int)StdHardwareType.TableReader, MekmTranslator.MekmLanguages.TranslateEnum(StdHardwareType.TableReader), StdHardwareType.TableReader.ToString());
             colHardwareConnection.RwImageCombo.Items.Add((int)HardwareConnectionTypes.Direct, MekmTranslator.MekmLanguages.TranslateEnum(HardwareConnectionTypes.Direct), HardwareConnectionTypes.Direct.ToString());
             colHardwareConnection.RwImageCombo.Items.Add((int)HardwareConnectionTypes.Infrared, MekmTranslator.MekmLanguages.TranslateEnum(HardwareConnectionTypes.Infrared), HardwareConnectionTypes.Infrared.ToString());
 

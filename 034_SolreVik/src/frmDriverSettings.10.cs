@@ -236,7 +236,7 @@ namespace SolreVik
                 // A file driver type not listed here gives a tab control with no pages.
                 switch (fileDriverType)
                 {
-                    case FileDriverTypes.FileDriver_Finance_Export:
+                    case FileDriverTypes.FileDriverFinanceImporter:
                         fileDriverFinanceImport = new ctrlHwFileDriverFinanceImport(FrmHardwareSettings, row);
                         fileDriverFinanceImport.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabFileDriverFinanceImportPage", MekmDriversCommonTranslation.Properties, fileDriverFinanceImport));

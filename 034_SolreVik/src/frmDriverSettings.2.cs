@@ -6,6 +6,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using SingleInstances;
 using System.Drawing;
 using System.Security;
 using System.Security.Principal;
@@ -190,28 +191,28 @@ namespace SolreVik
 			AddDriversIList ( imageList, ConnectionDrivers.WLAN                , DbIcons.MekmManagerIcons.ConnWlan                  , DbIcons.MekmManagerIcons.ConnWlanError );
 			AddDriversIList ( imageList, ConnectionDrivers.G3               , DbIcons.MekmManagerIcons.Conn3G                    , DbIcons.MekmManagerIcons.Conn3GError );
 			AddDriversIList ( imageList, ConnectionDrivers.Bluetooth           , DbIcons.MekmManagerIcons.ConnBluetooth             , DbIcons.MekmManagerIcons.ConnBluetoothError );
-			AddDriversIList ( imageList, ConnectionDrivers.Bluetooth2          , DbIcons.MekmManagerIcons.ConnBluetooth2            , DbIcons.MekmManagerIcons.ConnBluetooth2Error );
+			AddDriversIList ( imageList, ConnectionDrivers.ModularPro          , DbIcons.MekmManagerIcons.ConnBluetooth2            , DbIcons.MekmManagerIcons.ConnBluetooth2Error );
 			AddDriversIList ( imageList, ConnectionDrivers.EvroLin             , DbIcons.MekmManagerIcons.ConnEvroLin               , DbIcons.MekmManagerIcons.ConnEvroLinError );
 			AddDriversIList ( imageList, ConnectionDrivers.IndoorLocator   , DbIcons.MekmManagerIcons.ConnIndoorLocator         , DbIcons.MekmManagerIcons.ConnIndoorLocatorError );
-			AddDriversIList ( imageList, ConnectionDrivers.FileExport          , DbIcons.MekmManagerIcons.ConnFile                  , DbIcons.MekmManagerIcons.ConnFileError );
+			AddDriversIList ( imageList, ConnectionDrivers.ForwardToFile          , DbIcons.MekmManagerIcons.ConnFile                  , DbIcons.MekmManagerIcons.ConnFileError );
 			AddDriversIList ( imageList, ConnectionDrivers.ForwardToMail                , DbIcons.MekmManagerIcons.ConnMail                  , DbIcons.MekmManagerIcons.ConnMailError );
-			AddDriversIList ( imageList, ConnectionDrivers.AS310 | ConnectionDrivers.PaAssist, DbIcons.MekmManagerIcons.ConnActiveSync, DbIcons.MekmManagerIcons.ConnActiveSyncError );
+			AddDriversIList ( imageList, ConnectionDrivers.ForwardToActiveSync, DbIcons.MekmManagerIcons.ConnActiveSync, DbIcons.MekmManagerIcons.ConnActiveSyncError );
 
-			AddDriversIList ( imageList, FileDriverDrivers.Finance                                    , DbIcons.MekmManagerIcons.FileDriverFinance, DbIcons.MekmManagerIcons.FileDriverFinanceError );
-			AddDriversIList ( imageList, FileDriverDrivers.UserImport                                 , DbIcons.MekmManagerIcons.FileDriverUserImport, DbIcons.MekmManagerIcons.FileDriverUserError );
-			AddDriversIList ( imageList, FileDriverDrivers.StatIntervallImport                        , DbIcons.MekmManagerIcons.FileDriverStatImport, DbIcons.MekmManagerIcons.FileDriverStatError );
-			AddDriversIList ( imageList, FileDriverDrivers.BtrAutomatic                               , DbIcons.MekmManagerIcons.FileDriverBtrImport, DbIcons.MekmManagerIcons.FileDriverBtrError );
+			AddDriversIList ( imageList, ConnectionDrivers.FileDriverFinanceImporter                                   , DbIcons.MekmManagerIcons.FileDriverFinance, DbIcons.MekmManagerIcons.FileDriverFinanceError );
+			AddDriversIList ( imageList, ConnectionDrivers.FileDriverUserImporter                                , DbIcons.MekmManagerIcons.FileDriverUserImport, DbIcons.MekmManagerIcons.FileDriverUserError );
+			AddDriversIList ( imageList, ConnectionDrivers.FileDriverStatImporter                        , DbIcons.MekmManagerIcons.FileDriverStatImport, DbIcons.MekmManagerIcons.FileDriverStatError );
+			AddDriversIList ( imageList, ConnectionDrivers.FileDriverBtrImporter                               , DbIcons.MekmManagerIcons.FileDriverBtrImport, DbIcons.MekmManagerIcons.FileDriverBtrError );
 
-			AddDriversIList ( imageList, StdHardwareDrivers.TransponderReader                         , DbIcons.MekmManagerIcons.TransponderReader, DbIcons.MekmManagerIcons.TransponderReaderError );
-			AddDriversIList ( imageList, StdHardwareDrivers.Mailer                                    , DbIcons.MekmManagerIcons.Mailer, DbIcons.MekmManagerIcons.MailerError );
+			AddDriversIList ( imageList, ConnectionDrivers.TableReader                         , DbIcons.MekmManagerIcons.TransponderReader, DbIcons.MekmManagerIcons.TransponderReaderError );
+			AddDriversIList ( imageList, ConnectionDrivers.Mailer                                    , DbIcons.MekmManagerIcons.Mailer, DbIcons.MekmManagerIcons.MailerError );
 
-			AddDriversIList ( imageList, ForwardDrivers.OrderForward                                  , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
-			AddDriversIList ( imageList, ForwardDrivers.OrderImporterForFiles                         , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
-			AddDriversIList ( imageList, ForwardDrivers.TaskSheduler                                  , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
-			AddDriversIList ( imageList, ForwardDrivers.ExportFile                                    , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
-			AddDriversIList ( imageList, ForwardDrivers.DataLogger                                    , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
-			AddDriversIList ( imageList, ForwardDrivers.HardwareService                               , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
-			AddDriversIList ( imageList, ForwardDrivers.UserImporter                                  , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.OrderImporter                                 , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.FinanceCalc                         , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.Sheduler                                  , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.CompressGps                                    , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.StatLog                                    , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.SelroniaGlobal                               , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
+			AddDriversIList ( imageList, ConnectionDrivers.UvvSheduler                                  , DbIcons.MekmManagerIcons.BackTaskRunning, DbIcons.MekmManagerIcons.BackTaskStopped );
 
 			if ( ServiceMode ) { tvConnections.ItemHeight = 26; }
 			else               { tvConnections.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2; }
@@ -229,8 +230,8 @@ namespace SolreVik
 			
 			if ( TableReaderMode )
 			{
-                dtStdHardwareManagers.DefaultView.RowFilter = @"HardwareConnection = " + ((int)StdHardwareDrivers.TransponderReader).ToString();
-                dtPlugAndPlayManagers.DefaultView.RowFilter = @"HardwareConnection = " + ((int)StdHardwareDrivers.TransponderReader).ToString();
+                dtStdHardwareManagers.DefaultView.RowFilter = @"HardwareConnection = " + ((int)ConnectionDrivers.TableReader).ToString();
+                dtPlugAndPlayManagers.DefaultView.RowFilter = @"HardwareConnection = " + ((int)ConnectionDrivers.TableReader).ToString();
 			}
 			else
 			{

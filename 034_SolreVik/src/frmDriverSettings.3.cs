@@ -17,6 +17,7 @@ using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Serialization.Formatters;
 using System.ServiceProcess;
 using System.Windows.Forms;
+using SingleInstances;
 using System.Management;
 using MEKM3;
 using MEKM3.DbIcons;
@@ -216,7 +217,7 @@ namespace SolreVik
 			{
 				if(serviceMode)
 				{
-					DoMEK_Support();
+					DoELRAVIO_Support();
 				}
 			}
 		}
@@ -831,11 +832,11 @@ namespace SolreVik
 								{
 									if (databaseRoot.Nodes.ContainsKey(DriverConfigXml.StatLogTaskGuid.ToString() + ":" + i.ToString()) == true)
 									{
-										RefreshInternalNode(DriverConfigXml.StatLogTaskGuid, i, BackgroundServices.StatLogService);
+										RefreshInternalNode(DriverConfigXml.StatLogTaskGuid, i, BackgroundServices.StatLog);
 									}
 									else
 									{
-										AddInternalNode(DriverConfigXml.StatLogTaskGuid, i, BackgroundServices.StatLogService);
+										AddInternalNode(DriverConfigXml.StatLogTaskGuid, i, BackgroundServices.StatLog);
 									}
 								}
 							}
@@ -849,22 +850,22 @@ namespace SolreVik
 
 							if (databaseRoot.Nodes.ContainsKey(DriverConfigXml.SelroniaWorkerGuid.ToString() + ":" + 0.ToString()) == true)
 							{
-								RefreshInternalNode(DriverConfigXml.SelroniaWorkerGuid, 0, BackgroundServices.SelroniaService);
+								RefreshInternalNode(DriverConfigXml.SelroniaWorkerGuid, 0, BackgroundServices.SelroniaGlobal);
 							}
 							else
 							{
-								AddInternalNode(DriverConfigXml.SelroniaWorkerGuid, 0, BackgroundServices.SelroniaService, true);
+								AddInternalNode(DriverConfigXml.SelroniaWorkerGuid, 0, BackgroundServices.SelroniaGlobal, true);
 							}
 
 							if (AutoSums.Finance.Valid)
 							{
 								if (databaseRoot.Nodes.ContainsKey(DriverConfigXml.FinanceCalcTaskGuid.ToString() + ":" + 0.ToString()) == true)
 								{
-									RefreshInternalNode(DriverConfigXml.FinanceCalcTaskGuid, 0, BackgroundServices.FinanzOnlineService);
+									RefreshInternalNode(DriverConfigXml.FinanceCalcTaskGuid, 0, BackgroundServices.FinanceCalc);
 								}
 								else
 								{
-									AddInternalNode(DriverConfigXml.FinanceCalcTaskGuid, 0, BackgroundServices.FinanzOnlineService, true);
+									AddInternalNode(DriverConfigXml.FinanceCalcTaskGuid, 0, BackgroundServices.FinanceCalc, true);
 								}
 							}
 							else

@@ -21,7 +21,7 @@ using MEKM3;
 using MWControlSuite;
 using ObveNor;
 using IxleRia.SolreLin;
-using IxleRia.RwHexBox;
+using IxleRia.RwHexBoxes;
 using IxleRia.RwImageCombos;
 using IxleRia.RwTools;
 using IxleRia.RwTreeViews;
@@ -75,7 +75,7 @@ namespace SolreVik
                     case ConnectionDrivers.Bluetooth:
                         OnDriverChanged(rowChanged.ManagerID, (ConnectionDrivers)rowChanged.HardwareConnection, rowChanged.Name, BluetoothPostfix(rowChanged));
                         break;
-                    case ConnectionDrivers.UsbSingle:
+                    case ConnectionDrivers.ModularPro:
                         OnDriverChanged(rowChanged.ManagerID, (ConnectionDrivers)rowChanged.HardwareConnection, rowChanged.Name, ModularProPostfix(rowChanged));
                         break;
                     case ConnectionDrivers.WLAN:
@@ -680,29 +680,28 @@ namespace SolreVik
                             // no tag.
                             switch ((ConnectionDrivers)riRow.DriverType)
                             {
-                                case ConnectionDrivers.Usb:
-                                case ConnectionDrivers.RndisUsb:
+                                case ConnectionDrivers.Direct:
+                                case ConnectionDrivers.SerialPoll:
                                 case ConnectionDrivers.WLAN:
                                 case ConnectionDrivers.Bluetooth:
-                                case ConnectionDrivers.UsbSingle:
-                                case ConnectionDrivers.TcpIp:
-                                case ConnectionDrivers.CommPort:
+                                case ConnectionDrivers.ModularPro:
+                                case ConnectionDrivers.G3:
+                                case ConnectionDrivers.Infrared:
                                 case ConnectionDrivers.ForwardToFile:
-                                case ConnectionDrivers.File59:
+                                case ConnectionDrivers.EvroLin:
                                     node.Tag = new ConnectorTagSetting(this, (HardwareConnectionTypes)riRow.DriverType);
                                     break;
-                                case ConnectionDrivers.WlanDevice:
-                                case ConnectionDrivers.TcpIpServer:
-                                case ConnectionDrivers.UsbServer:
+                                case ConnectionDrivers.ForwardToMail:
+                                case ConnectionDrivers.ForwardToActiveSync:
                                     node.Tag = new ForwarderTagSetting(this, (ForwardConnectionTypes)riRow.DriverType);
                                     break;
-                                case ConnectionDrivers.FileExport:
-                                case ConnectionDrivers.FileExportFinance:
-                                case ConnectionDrivers.File59Export:
+                                case ConnectionDrivers.FileDriverFinanceImporter:
+                                case ConnectionDrivers.FileDriverUserImporter:
+                                case ConnectionDrivers.FileDriverStatImporter:
                                     node.Tag = new FileDriverTagSetting(this, (FileDriverTypes)riRow.DriverType);
                                     break;
                                 case ConnectionDrivers.OrderImporter:
-                                case ConnectionDrivers.WeightInterpreter:
+                                case ConnectionDrivers.TableReader:
                                     node.Tag = new StdHardwareTagSettings(this, (StdHardwareType)riRow.DriverType);
                                     break;
                             }
@@ -784,7 +783,7 @@ namespace SolreVik
                     {
                         AddInternalNode(DriverConfigXml.ShedulerGuid,
                                         lp,
-                                        BackgroundServices.Scheduler);
+                                        BackgroundServices.Sheduler);
                     }
 
                     // These workers are listed only when this instance runs them itself, that is
@@ -796,14 +795,14 @@ namespace SolreVik
                         {
                             AddInternalNode(DriverConfigXml.UvvShedulerGuid,
                                             0,
-                                            BackgroundServices.Maintenance);
+                                            BackgroundServices.UvvSheduler);
                         }
 
                         for (int lp = 0; lp < OrderImportTaskCount; lp++)
                         {
                             AddInternalNode(DriverConfigXml.OrderImporterGuid,
                                             lp,
-                                            BackgroundServices.OrderImport);
+                                            BackgroundServices.OrderImporter);
                         }
 
                         if (AutoSums.OnlineStatisticCalc.Valid)
@@ -818,7 +817,7 @@ namespace SolreVik
                         // Selronia and FinanceCalc are hidden while they are not started.
                         AddInternalNode(DriverConfigXml.SelroniaWorkerGuid,
                                         0,
-                                        BackgroundServices.Selronia, true);
+                                        BackgroundServices.SelroniaGlobal, true);
 
 
 

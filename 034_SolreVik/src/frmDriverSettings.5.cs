@@ -8,8 +8,6 @@ using ValsaRa.DataSetDdTableAdapters;
 using MEKM3;
 using MekmTranslator;
 using MEKM3;
-using MEKM3.Background;
-using SolreVik.Mek;
 
 namespace SolreVik
 {
@@ -32,7 +30,7 @@ namespace SolreVik
 					break;
 
 				case ConnectionDrivers.IndoorLocator:
-					btnConnLannezoIndoorLocatorNew.Enabled = false;
+					btnConnMekmIndoorLocatorNew.Enabled = false;
 					break;
 			}
 			string Prefix = "";
@@ -105,7 +103,7 @@ namespace SolreVik
 		TreeNode AddForwarderNode(DataSetDriverConfig.DbForwardManagerRow row)
 		{
 			// Only one ActiveSync forwarder is offered for creation.
-			if (row.HardwareConnection == (int)ForwardConnectionTypes.ActiveSync) {
+			if (row.HardwareConnection == (int)ForwardConnectionTypes.ForwardToActiveSync) {
 				btnConnActiveSyncNew.Enabled = false;
 			}
 			string Prefix = "";
@@ -163,27 +161,24 @@ namespace SolreVik
 
 		/// <summary>
 		/// Adds a file import driver. Each import type that is present turns off its own New
-		/// button, except the server file driver, which has no button here.
+		/// button.
 		/// </summary>
 		TreeNode AddFileDriverNode(DataSetDriverConfig.DbFileManagerRow row)
 		{
 			switch ((FileDriverTypes)row.HardwareConnection) {
-				case FileDriverTypes.FimFileDriver:
+				case FileDriverTypes.FileDriverFinanceImporter:
 					btnFiImportNew.Enabled = false;
 					break;
 
-				case FileDriverTypes.FmiFileDriver:
+				case FileDriverTypes.FileDriverUserImport:
 					btnUserImportNew.Enabled = false;
 					break;
 
-				case FileDriverTypes.FmiHsServerFileDriver:
-					break;
-
-				case FileDriverTypes.FTDriver:
+				case FileDriverTypes.FileDriverStatImport:
 					btnStatImportNew.Enabled = false;
 					break;
 
-				case FileDriverTypes.AccessFileDriver:
+				case FileDriverTypes.FileDriverBtrImport:
 					btnBtrImportNew.Enabled = false;
 					break;
 			}
@@ -399,8 +394,8 @@ namespace SolreVik
 			if (Drivers != null) {
 				IWorkersInterface worker = Drivers.GetWorker(HardwareID);
 				// A driver with no worker counts as stopped and may be deleted. A worker in any
-				// state other than Ok blocks the delete.
-				if (worker != null && worker.WorkerState != WorkerStateType.Ok) {
+				// state other than Stopped blocks the delete.
+				if (worker != null && worker.WorkerState != WorkerStateType.Stopped) {
 					frmInfoBox.ShowDialog(this, this.Text,
 						Translate("CannotRemoveRunningDrivers", "Treiber können nur gelöscht werden, wenn sie beendet sind!") + "\n" +
 						Translate("StoppDriverFirst", "Beenden Sie den Treiber zuerst und versuchen Sie dann erneut ihn zu löschen."), frmInfoBox.InfoIcons.Exclamation);
@@ -593,7 +588,7 @@ namespace SolreVik
 								btnDelete.Enabled = true;
 							}
 						} else if (ID == DriverConfigXml.UvvShedulerGuid) {
-							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.Uvv);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.UvvSheduler);
 							lblBacktTaskHint.Text = Translate("UvvShedulerHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"die mit dem 'Wartungsmodul' eingerichteten\n" +
@@ -601,7 +596,7 @@ namespace SolreVik
 								"die entsprechenden Alarme auszulösen") + "\n\n" +
 								Translate("OughtRunning", "Dieser Treiber sollte ständig laufen.");
 						} else if (ID == DriverConfigXml.StatLogTaskGuid) {
-							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.StatLogger);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.StatLog);
 							lblBacktTaskHint.Text = Translate("StatLogHint",
 								"Dieser Hintergrundtreiber ist dafür zuständig,\n" +
 								"aus den Logbuchdaten statistische Daten zu berechnen\n" +
@@ -621,7 +616,7 @@ namespace SolreVik
 								btnDelete.Enabled = true;
 							}
 						} else if (ID == DriverConfigXml.SelroniaWorkerGuid) {
-							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.RemoteInterfaceCreator);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.SelroniaGlobal);
 							lblBacktTaskHint.Text = Translate("SelroniaWorkerHint",
 								"Dieser Hintergrundtreiber stellt\n" +
 								"Hilfsfunktionen für die Kommunikation\n" +
@@ -630,7 +625,7 @@ namespace SolreVik
 								"Dieser Treiber sollte laufen, wenn\n" +
 								"wenigstens ein Verbindungstreiber läuft.");
 						} else if (ID == DriverConfigXml.FinanceCalcTaskGuid) {
-							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.FinanceCalcWorker);
+							tabBackgroundPage.Text = MekmTranslator.MekmLanguages.TranslateEnum(BackgroundServices.FinanceCalc);
 							lblBacktTaskHint.Text = Translate("FinanceCalcWorkerHint",
 								"Dieser Hintergrundtreiber berechnet\n" +
 								"den Finanzstatus aller Module") + "\n\n" +
@@ -682,17 +677,17 @@ namespace SolreVik
 						if (driversetting == null)
 							throw new Exception("Unknown FolderID");
 						switch ((ConnectionDrivers)driversetting.DriverType) {
-							case ConnectionDrivers.EmbeddedOrderConnector:
-							case ConnectionDrivers.ExternOrderConnector:
-							case ConnectionDrivers.EmbeddedFileDriver:
-							case ConnectionDrivers.ExternFileDriver:
-							case ConnectionDrivers.ExternFileForwarder:
+							case ConnectionDrivers.Direct:
+							case ConnectionDrivers.SerialPoll:
+							case ConnectionDrivers.WLAN:
+							case ConnectionDrivers.Bluetooth:
+							case ConnectionDrivers.ModularPro:
 							case ConnectionDrivers.EvroLin:
 							case ConnectionDrivers.IndoorLocator:
 								((ConnectorTagSetting)SelNode.Tag).ActivatePages(driversetting);
 								break;
 
-							case ConnectionDrivers.MailerDriver:
+							case ConnectionDrivers.TableReader:
 								((StdHardwareTagSettings)SelNode.Tag).ActivatePages(driversetting);
 								break;
 

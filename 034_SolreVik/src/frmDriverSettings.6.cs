@@ -1,12 +1,7 @@
 using ValsaRa;
 using MEKM3;
 using MEKM3;
-using MEKM3.ChargingPoints;
-using MEKM3.Converter;
 using MEKM3.DbIcons;
-using MEKM3.Log;
-using MEKM3.LannezoTools2;
-using MEKM3.TranslationTables;
 using MekmTranslator;
 using System;
 using System.Collections.Generic;
@@ -22,11 +17,11 @@ namespace SolreVik {
 		#region Needful
 		/// <summary>
 		/// The entry is found by hardware address, and the first match wins. Guid.Empty is
-		/// returned, with type Unknown, when no entry matches.
+		/// returned, with type 0, when no entry matches.
 		/// </summary>
 		public Guid RemovePlugAndPlayHardware_ByPlugAndPlay(string Portname, out PlugAndPlayTypes plugAndPlayType) {
 			Guid PlugAndPlayID = Guid.Empty;
-			plugAndPlayType = PlugAndPlayTypes.Unknown;
+			plugAndPlayType = default(PlugAndPlayTypes);
 
 			string HardwareAddress = Portname;
 			DataSetDriverConfig.DbPlugAndPlayManagerRow dbPlugAndPlayRow = null;
@@ -184,12 +179,12 @@ namespace SolreVik {
 			}
 		}
 		private void btnTransponderReaderNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbStdHardwareManagerRow DriverConfigRow = AddStdHardware(StdHardwareType.AnswerSMS);
+			DataSetDriverConfig.DbStdHardwareManagerRow DriverConfigRow = AddStdHardware(StdHardwareType.TableReader);
 			if(DriverConfigRow != null) {
 				TreeNode newNode = this.AddStdHardwareNode(DriverConfigRow);
 				tvConnections.SelectNode(newNode, true);
 				tvConnections.Focus();
-				this.OnDriverChanged(DriverConfigRow.HardwareID, ConnectionDrivers.AnswerSMS, TranslateEnum(ConnectionDrivers.AnswerSMS), DriverConfigRow.HardwareAddress);
+				this.OnDriverChanged(DriverConfigRow.HardwareID, ConnectionDrivers.TableReader, TranslateEnum(ConnectionDrivers.TableReader), DriverConfigRow.HardwareAddress);
 			}
 		}
 
@@ -219,8 +214,8 @@ namespace SolreVik {
 
 			if(Drivers != null) {
 				switch(PlugAndPlayType) {
-					case PlugAndPlayTypes.Cable:
-						// For cable devices, the worker is stopped when cable autostart is off or
+					case PlugAndPlayTypes.Direct:
+						// For direct (cable) devices, the worker is stopped when cable autostart is off or
 						// the config tool is running. The stop runs asynchronously through
 						// BeginInvoke, and the method returns before any start is issued.
 						if(!MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartCable || MekConfigTool.MekConfigToolRunning) {
@@ -236,8 +231,8 @@ namespace SolreVik {
 							return plugID;
 						}
 						break;
-					case PlugAndPlayTypes.AnswerSMS:
-						// With table autostart off, AnswerSMS entries return without a stop call.
+					case PlugAndPlayTypes.TableReader:
+						// With table autostart off, table reader entries return without a stop call.
 						// Only Cable and Infrared issue an explicit stop.
 						if(!MekmGlobalSettings.GlobalSettings.PlugAndPlayAutostartTable) {
 							return plugID;
@@ -322,8 +317,8 @@ namespace SolreVik {
 			switch(ConnectionType) {
 				// TCP client and server connections get the base name without an index, so
 				// repeated adds of these types share one name.
-				case HardwareConnectionTypes.LANNEZO_TCP_Client:
-				case HardwareConnectionTypes.LANNEZO_TCP_Server:
+				case HardwareConnectionTypes.EvroLin:
+				case HardwareConnectionTypes.IndoorLocator:
 					return BaseDriverName;
 			}
 
@@ -345,10 +340,10 @@ namespace SolreVik {
 		}
 		private DataSetDriverConfig.DbOrderManagerRow AddOrderManagerRow(Guid ManagerID, HardwareConnectionTypes ConnectionType) {
 			switch(ConnectionType) {
-				case HardwareConnectionTypes.SerialPort:
-				case HardwareConnectionTypes.BluetoothWlAN:
+				case HardwareConnectionTypes.SerialPoll:
+				case HardwareConnectionTypes.Bluetooth:
 				case HardwareConnectionTypes.ModularPro:
-				case HardwareConnectionTypes.LocalProcess:
+				case HardwareConnectionTypes.Fleet:
 					return this.dtOrderManagers.AddDbOrderManagerRow(
 							ManagerID,
 							false,
@@ -387,7 +382,7 @@ namespace SolreVik {
 							5,
 							6
 							);
-				case HardwareConnectionTypes.Wlan:
+				case HardwareConnectionTypes.WLAN:
 					return this.dtOrderManagers.AddDbOrderManagerRow(
 							ManagerID,
 							false,
@@ -426,7 +421,7 @@ namespace SolreVik {
 							5,
 							6
 						);
-				case HardwareConnectionTypes.LANNEZO_TCP_Client:
+				case HardwareConnectionTypes.EvroLin:
 					return this.dtOrderManagers.AddDbOrderManagerRow(
 							ManagerID,
 							false,
@@ -465,7 +460,7 @@ namespace SolreVik {
 							5,
 							6
 						);
-				case HardwareConnectionTypes.LANNEZO_TCP_Server:
+				case HardwareConnectionTypes.IndoorLocator:
 					return this.dtOrderManagers.AddDbOrderManagerRow(
 							ManagerID,
 							false,
@@ -543,7 +538,7 @@ namespace SolreVik {
 							5,
 							6
 						);
-				case HardwareConnectionTypes.ff485:
+				case HardwareConnectionTypes.Direct:
 				case HardwareConnectionTypes.Infrared:
 					return this.dtOrderManagers.AddDbOrderManagerRow(
 							ManagerID,
@@ -625,7 +620,7 @@ namespace SolreVik {
 			}
 		}
 		private void btnConnDirectNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.ff485);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.Direct);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
@@ -639,11 +634,11 @@ namespace SolreVik {
 			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.Infrared, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
 		}
 		private void btnConnSerialPollNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.SerialPort);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.SerialPoll);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.Serial, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.SerialPoll, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
 		}
 		public static string BluetoothPostfix(DataSetDriverConfig.DbOrderManagerRow row) {
 			// "stickactive" must be tested before "stick", because "stick" is also a prefix of it.
@@ -670,11 +665,11 @@ namespace SolreVik {
 			return MekmDriversCommonTranslation.Passive + " " + row.HardwareAddress;
 		}
 		private void btnConnBluetoothNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.BluetoothWlAN);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.Bluetooth);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.BULUART, DriverConfigRow.Name, BluetoothPostfix(DriverConfigRow));
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.Bluetooth, DriverConfigRow.Name, BluetoothPostfix(DriverConfigRow));
 		}
 		public static string ModularProPostfix(DataSetDriverConfig.DbOrderManagerRow row) {
 			var config = ModularProDriverConfig.Deserialize(row.HardwareConfig);
@@ -699,21 +694,21 @@ namespace SolreVik {
 			return MekmDriversCommonTranslation.Passive;
 		}
 		private void btnConnWlanNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.Wlan);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.WLAN);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.ERZvario, DriverConfigRow.Name, WlanPostfix(DriverConfigRow));
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.WLAN, DriverConfigRow.Name, WlanPostfix(DriverConfigRow));
 		}
 		private void btnConnEvroLinNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.LANNEZO_TCP_Client);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.EvroLin);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
 			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.EvroLin, DriverConfigRow.Name, "");
 		}
 		private void btnConnLannezoIndoorLocatorNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.LANNEZO_TCP_Server);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.IndoorLocator);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
@@ -729,11 +724,11 @@ namespace SolreVik {
 		private void btnConnGsmNew_Click(object sender, EventArgs e) {
 		}
 		private void btnAddFleet_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.LocalProcess);
+			DataSetDriverConfig.DbOrderManagerRow DriverConfigRow = AddOrderManager(HardwareConnectionTypes.Fleet);
 			TreeNode newNode = AddConnectorNode(DriverConfigRow);
 			tvConnections.SelectNode(newNode, true);
 			((ConnectorTagSetting)newNode.Tag).Properties.SetFocusToName();
-			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.LocalProcess, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
+			OnDriverChanged(DriverConfigRow.ManagerID, ConnectionDrivers.Fleet, DriverConfigRow.Name, DriverConfigRow.HardwareAddress);
 		}
 		private void btnAddOrderImportTask_Click(object sender, EventArgs e) {
 			OrderImportTaskCount++;
@@ -741,25 +736,25 @@ namespace SolreVik {
 			ServiceSettings.SaveSettings();
 			// The counter is incremented and saved before the node is added. The new task index is
 			// zero-based, so the first task has count 1 and index 0.
-			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.OrderImporterGuid, OrderImportTaskCount - 1, BackgroundServices.OrderImportTask), true);
+			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.OrderImporterGuid, OrderImportTaskCount - 1, BackgroundServices.OrderImporter), true);
 		}
 		private void btnAddShedulerTask_Click(object sender, EventArgs e) {
 			ShedulerTaskCount++;
 			ServiceSettings.Settings.ShedulerTaskCount = ShedulerTaskCount;
 			ServiceSettings.SaveSettings();
-			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.ShedulerGuid, ShedulerTaskCount - 1, BackgroundServices.SherpaListener), true);
+			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.ShedulerGuid, ShedulerTaskCount - 1, BackgroundServices.Sheduler), true);
 		}
 		private void btnAddStatLogTask_Click(object sender, EventArgs e) {
 			StatLogTaskCount++;
 			ServiceSettings.Settings.StatLogTaskCount = StatLogTaskCount;
 			ServiceSettings.SaveSettings();
-			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.StatLogTaskGuid, StatLogTaskCount - 1, BackgroundServices.StatLogTask), true);
+			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.StatLogTaskGuid, StatLogTaskCount - 1, BackgroundServices.StatLog), true);
 		}
 		private void btnAddCompressGpsTask_Click(object sender, EventArgs e) {
 			CompressGpsTaskCount++;
 			ServiceSettings.Settings.CompressGpsTaskCount = CompressGpsTaskCount;
 			ServiceSettings.SaveSettings();
-			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.CompressGpsTaskGuid, CompressGpsTaskCount - 1, BackgroundServices.CompressGpsTask), true);
+			tvConnections.SelectNode(AddInternalNode(DriverConfigXml.CompressGpsTaskGuid, CompressGpsTaskCount - 1, BackgroundServices.CompressGps), true);
 		}
 		public bool RemoveForwarder(Guid ForwardID, string Name) {
 			if(Drivers != null) {
@@ -788,13 +783,13 @@ namespace SolreVik {
 		public DataSetDriverConfig.DbForwardManagerRow AddForwardManager(ForwardConnectionTypes forwardConnectionType) {
 			Guid forwardGuid;
 			switch(forwardConnectionType) {
-				case ForwardConnectionTypes.File:
+				case ForwardConnectionTypes.ForwardToFile:
 					forwardGuid = DriverConfigXml.ForwardFileGuid;
 					break;
-				case ForwardConnectionTypes.Mail:
+				case ForwardConnectionTypes.ForwardToMail:
 					forwardGuid = DriverConfigXml.ForwardMailGuid;
 					break;
-				case ForwardConnectionTypes.ActiveSync:
+				case ForwardConnectionTypes.ForwardToActiveSync:
 					forwardGuid = DriverConfigXml.ForwardActiveSyncGuid;
 					break;
 				default:
@@ -811,7 +806,7 @@ namespace SolreVik {
 			return DriverConfigRow;
 		}
 		private void btnConnActiveSyncNew_Click(object sender, EventArgs e) {
-			DataSetDriverConfig.DbForwardManagerRow DriverConfigRow = AddForwardManager(ForwardConnectionTypes.ActiveSync);
+			DataSetDriverConfig.DbForwardManagerRow DriverConfigRow = AddForwardManager(ForwardConnectionTypes.ForwardToActiveSync);
 			// A null row means the ActiveSync forwarder already exists. In that case no node is
 			// added.
 			if(DriverConfigRow != null) {

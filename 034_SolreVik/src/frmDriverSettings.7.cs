@@ -10,8 +10,6 @@ using IxleRia.SolreLin;
 using IxleRia.RwTools;
 using IxleRia.RwTreeViews;
 using MEKM3;
-using MEKM3.DatabaseWorkers;
-using MEKM3.Hardware;
 using ValsaRa;
 using MekmTranslator;
 
@@ -26,10 +24,10 @@ namespace SolreVik
 
          switch (fileDriverConnectionType)
          {
-            case MEKM3.FileDriverTypes.Import_EasyAccounting_ImTxt: fileDriverGuid = DriverConfigXml.FileDriverFinanceImportGuid; break;
-            case MEKM3.FileDriverTypes.Import_UserUpdate_ImTxt: fileDriverGuid = DriverConfigXml.FileDriverUserImportGuid; break;
-            case MEKM3.FileDriverTypes.Import_Easykey_Stat_ImTgz: fileDriverGuid = DriverConfigXml.FileDriverStatImportGuid; break;
-            case MEKM3.FileDriverTypes.Import_BTR_Services_Closing:
+            case MEKM3.FileDriverTypes.FileDriverFinanceImporter: fileDriverGuid = DriverConfigXml.FileDriverFinanceImportGuid; break;
+            case MEKM3.FileDriverTypes.FileDriverUserImport: fileDriverGuid = DriverConfigXml.FileDriverUserImportGuid; break;
+            case MEKM3.FileDriverTypes.FileDriverStatImport: fileDriverGuid = DriverConfigXml.FileDriverStatImportGuid; break;
+            case MEKM3.FileDriverTypes.FileDriverBtrImport:
                fileDriverGuid = DriverConfigXml.FileDriverBtrImportGuid;
                break;
             // Unsupported types return null without touching the table or the XML.
@@ -69,7 +67,7 @@ namespace SolreVik
 
       private void btnConnFiImportNew_Click(object sender, EventArgs e)
       {
-         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.Import_EasyAccounting_ImTxt);
+         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.FileDriverFinanceImporter);
          if (row != null)
          {
             TreeNode node = AddFileDriverNode(row);
@@ -80,7 +78,7 @@ namespace SolreVik
 
       private void btnConnUserImportNew_Click(object sender, EventArgs e)
       {
-         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.Import_UserUpdate_ImTxt);
+         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.FileDriverUserImport);
          if (row != null)
          {
             TreeNode node = AddFileDriverNode(row);
@@ -91,7 +89,7 @@ namespace SolreVik
 
       private void btnConnStatImportNew_Click(object sender, EventArgs e)
       {
-         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.Import_Easykey_Stat_ImTgz);
+         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.FileDriverStatImport);
          if (row != null)
          {
             TreeNode node = AddFileDriverNode(row);
@@ -102,7 +100,7 @@ namespace SolreVik
 
       private void btnConnBtrImportNew_Click(object sender, EventArgs e)
       {
-         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.Import_BTR_Services_Closing);
+         DataSetDriverConfig.DbFileManagerRow row = AddFileManager(MEKM3.FileDriverTypes.FileDriverBtrImport);
          if (row != null)
          {
             TreeNode node = AddFileDriverNode(row);
@@ -150,23 +148,23 @@ namespace SolreVik
                // Other types leave the buttons as they are.
                switch (((ConnectorTagSetting)node2Remove.Tag).hardwareConnectionType)
                {
-                  case HardwareConnectionTypes.EvroLinConnectionType: btnConnEvroLinNew.Enabled = true; break;
-                  case HardwareConnectionTypes.MekmIndoorLocator: btnConnMekmIndoorLocatorNew.Enabled = true; break;
+                  case HardwareConnectionTypes.EvroLin: btnConnEvroLinNew.Enabled = true; break;
+                  case HardwareConnectionTypes.IndoorLocator: btnConnMekmIndoorLocatorNew.Enabled = true; break;
                }
                break;
             case forwardersID:
                if (!RemoveForwarder(rowFolderID, node2Remove.Text)) return;
-               if (((ForwarderTagSetting)node2Remove.Tag).forwardConnectionType == MEKM3.ForwardConnectionTypes.ActiveSync)
+               if (((ForwarderTagSetting)node2Remove.Tag).forwardConnectionType == MEKM3.ForwardConnectionTypes.ForwardToActiveSync)
                   btnConnActiveSyncNew.Enabled = true;
                break;
             case fileDriversID:
                if (!RemoveFileDriver(rowFolderID, node2Remove.Text)) return;
                switch (((FileDriverTagSetting)node2Remove.Tag).fileDriverType)
                {
-                  case MEKM3.FileDriverTypes.Import_EasyAccounting_ImTxt: btnFiImportNew.Enabled = true; break;
-                  case MEKM3.FileDriverTypes.Import_UserUpdate_ImTxt: btnUserImportNew.Enabled = true; break;
-                  case MEKM3.FileDriverTypes.Import_Easykey_Stat_ImTgz: btnStatImportNew.Enabled = true; break;
-                  case MEKM3.FileDriverTypes.Import_BTR_Services_Closing: btnBtrImportNew.Enabled = true; break;
+                  case MEKM3.FileDriverTypes.FileDriverFinanceImporter: btnFiImportNew.Enabled = true; break;
+                  case MEKM3.FileDriverTypes.FileDriverUserImport: btnUserImportNew.Enabled = true; break;
+                  case MEKM3.FileDriverTypes.FileDriverStatImport: btnStatImportNew.Enabled = true; break;
+                  case MEKM3.FileDriverTypes.FileDriverBtrImport: btnBtrImportNew.Enabled = true; break;
                }
                break;
             case stdHardwaresID:
@@ -330,10 +328,10 @@ namespace SolreVik
       {
          switch ((HardwareConnectionTypes)row.HardwareConnection)
          {
-            case HardwareConnectionTypes.None:
-            case HardwareConnectionTypes.Cable:
-            case HardwareConnectionTypes.SmsMms:
-            case HardwareConnectionTypes.PdaCom:
+            case HardwareConnectionTypes.Direct:
+            case HardwareConnectionTypes.SerialPoll:
+            case HardwareConnectionTypes.Infrared:
+            case HardwareConnectionTypes.Fleet:
                // For these types an empty address shows as "Name (???)". The default branch shows
                // just "Name" in that case.
                if (row.HardwareAddress.Length == 0)
@@ -342,10 +340,10 @@ namespace SolreVik
             case HardwareConnectionTypes.Bluetooth: return row.Name + " (" + BluetoothPostfix(row) + ")";
             // The parentheses are left off when the postfix is null or empty.
             case HardwareConnectionTypes.ModularPro: string modPostfix = ModularProPostfix(row); return String.IsNullOrEmpty(modPostfix) ? row.Name : row.Name + " (" + modPostfix + ")";
-            case HardwareConnectionTypes.Wlan: return row.Name + " (" + WlanPostfix(row) + ")";
-            case HardwareConnectionTypes.EvroLinConnectionType: return row.Name;
-            case HardwareConnectionTypes.MekmIndoorLocator: return row.Name;
-            case HardwareConnectionTypes.Trigger_Transponder_Stick:
+            case HardwareConnectionTypes.WLAN: return row.Name + " (" + WlanPostfix(row) + ")";
+            case HardwareConnectionTypes.EvroLin: return row.Name;
+            case HardwareConnectionTypes.IndoorLocator: return row.Name;
+            case HardwareConnectionTypes.G3:
                // A config starting with "active" shows the plain name. Anything else gets the
                // translated passive suffix, e.g. "Stick (passive)".
                if (row.HardwareConfig.StartsWith("active"))

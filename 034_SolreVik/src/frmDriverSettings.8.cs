@@ -136,7 +136,7 @@ namespace SolreVik
             // 
             // tvConnections
             // 
-            this.tvConnections.AllowDrag = MWControlSuite.DragDropMode.NoDragDrop;
+            this.tvConnections.AllowDrag = MWControlSuite.DragDropMode.None;
             this.tvConnections.AllowDrop = true;
             this.tvConnections.AllowDropFiles = false;
             this.tvConnections.AllowKeyASelectAll = false;
@@ -151,17 +151,17 @@ namespace SolreVik
             this.tvConnections.DragAndDropGuideBleedMiddleRightToEdge = false;
             this.tvConnections.DragAndDropGuideBleedNoneRightToEdge = false;
             this.tvConnections.DragAndDropGuideBleedTopRightToEdge = false;
-            this.tvConnections.DragAndDropScrollMode = MWControlSuite.ScrollMode.WhenMouseMovesOutside;
+            this.tvConnections.DragAndDropScrollMode = MWControlSuite.ScrollMode.ConstantSpeed;
             this.tvConnections.DropInFreeSpace = true;
             this.tvConnections.ExtendedTemporaryMarkingImage = false;
             this.tvConnections.FullRowSelect = true;
             this.tvConnections.HideSelection = false;
             this.tvConnections.Location = new System.Drawing.Point(0, 31);
-            this.tvConnections.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.RmbBackground;
-            this.tvConnections.MultiSelect = MWControlSuite.TreeViewMultiSelect.SameItemTypes;
+            this.tvConnections.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Right;
+            this.tvConnections.MultiSelect = MWControlSuite.TreeViewMultiSelect.MultiSameLevel;
             this.tvConnections.Name = "tvConnections";
             this.tvConnections.ReadOnly = false;
-            this.tvConnections.RubberbandScrollMode = MWControlSuite.ScrollMode.WhenMouseMovesOutside;
+            this.tvConnections.RubberbandScrollMode = MWControlSuite.ScrollMode.ConstantSpeed;
             this.tvConnections.Size = new System.Drawing.Size(322, 448);
             this.tvConnections.TabIndex = 3;
             this.tvConnections.AfterSelNodeChanged += new MWControlSuite.MWTreeView.MWPropertyEventHandler(this.tvConnections_AfterSelNodeChanged);
@@ -293,7 +293,7 @@ namespace SolreVik
             this.btnConnMekmIndoorLocatorNew.Name = "btnConnMekmIndoorLocatorNew";
             this.btnConnMekmIndoorLocatorNew.Size = new System.Drawing.Size(303, 22);
             this.btnConnMekmIndoorLocatorNew.Text = "IndoorLocator Treiber hinzufügen";
-            this.btnConnMekmIndoorLocatorNew.Click += new System.EventHandler(this.btnConnMekmIndoorLocatorNew_Click);
+            this.btnConnMekmIndoorLocatorNew.Click += new System.EventHandler(this.btnConnLannezoIndoorLocatorNew_Click);
             // 
             // toolStripSeparatorFileDrivers
             // 

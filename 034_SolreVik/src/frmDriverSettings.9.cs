@@ -208,7 +208,7 @@ namespace SolreVik
                 // handling them themselves.
                 properties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 #region special page
-                // At most one type-specific page follows the properties page. GPRS and LAN get no
+                // At most one type-specific page follows the properties page. Fleet and SerialPoll get no
                 // special page here.
                 if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.WLAN)
                 {
@@ -235,7 +235,7 @@ namespace SolreVik
                     g3Properties.TabIndex = 0;
                     g3Properties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.BLUETOOTH)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.Bluetooth)
                 {
                     btProperties = new ctrlHwConnectorBtProperties(FrmHardwareSettings, row);
                     btProperties.Visible = false;
@@ -247,7 +247,7 @@ namespace SolreVik
                     btProperties.TabIndex = 0;
                     btProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.BLUETOOTH_WRITER)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.ModularPro)
                 {
                     modularProProperties = new ctrlHwConnectorModularProProperties(FrmHardwareSettings, row);
                     modularProProperties.Visible = false;
@@ -259,7 +259,7 @@ namespace SolreVik
                     modularProProperties.TabIndex = 0;
                     modularProProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.EVROLIN)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.EvroLin)
                 {
                     evroLinProperties = new ctrlHwConnectorEvroLinProperties(FrmHardwareSettings, row);
                     evroLinProperties.Visible = false;
@@ -271,7 +271,7 @@ namespace SolreVik
                     evroLinProperties.TabIndex = 0;
                     evroLinProperties.CriticalChanged += FrmHardwareSettings.manager_CriticalChanged;
                 }
-                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.LANNEZO_INDOOR_LOCATOR)
+                else if (hardwareConnectionType == MEKM3.HardwareConnectionTypes.IndoorLocator)
                 {
                     lannezoIndoorLocatorProperties = new ctrlHwConnectorLannezoIndoorLocator(FrmHardwareSettings, row);
                     lannezoIndoorLocatorProperties.Visible = false;
@@ -290,13 +290,13 @@ namespace SolreVik
                 // their special page.
                 switch (hardwareConnectionType)
                 {
-                    case MEKM3.HardwareConnectionTypes.GPRS:
+                    case MEKM3.HardwareConnectionTypes.Fleet:
                     case MEKM3.HardwareConnectionTypes.WLAN:
-                    case MEKM3.HardwareConnectionTypes.BLUETOOTH:
-                    case MEKM3.HardwareConnectionTypes.BLUETOOTH_WRITER:
-                    case MEKM3.HardwareConnectionTypes.LAN:
+                    case MEKM3.HardwareConnectionTypes.Bluetooth:
+                    case MEKM3.HardwareConnectionTypes.ModularPro:
+                    case MEKM3.HardwareConnectionTypes.SerialPoll:
                     case MEKM3.HardwareConnectionTypes.G3:
-                    case MEKM3.HardwareConnectionTypes.EVROLIN:
+                    case MEKM3.HardwareConnectionTypes.EvroLin:
                         bool isreaddevice = false;
                         doOrderConditions = new ctrlHwConnectorDoOrderConditions(FrmHardwareSettings, row);
                         doOrderConditions.Visible = false;
@@ -520,7 +520,7 @@ namespace SolreVik
                 // leaves an empty tab control.
                 switch (forwardConnectionType)
                 {
-                    case MEKM3.ForwardConnectionTypes.FILE:
+                    case MEKM3.ForwardConnectionTypes.ForwardToFile:
                         forwarderFile = new ctrlHwForwarderFile(FrmHardwareSettings, row);
                         forwarderFile.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", MekmDriversCommonTranslation.Properties, forwarderFile));
@@ -530,7 +530,7 @@ namespace SolreVik
                         forwarderFile.Size = new System.Drawing.Size(591, 443);
                         forwarderFile.TabIndex = 0;
                         break;
-                    case MEKM3.ForwardConnectionTypes.MAIL:
+                    case MEKM3.ForwardConnectionTypes.ForwardToMail:
                         forwarderMail = new ctrlHwForwarderMail(FrmHardwareSettings, row);
                         forwarderMail.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", MekmDriversCommonTranslation.Properties, forwarderMail));
@@ -540,7 +540,7 @@ namespace SolreVik
                         forwarderMail.Size = new System.Drawing.Size(591, 443);
                         forwarderMail.TabIndex = 0;
                         break;
-                    case MEKM3.ForwardConnectionTypes.ACTIVESYNC:
+                    case MEKM3.ForwardConnectionTypes.ForwardToActiveSync:
                         forwarderActiveSync = new ctrlHwForwarderActiveSync(FrmHardwareSettings, row);
                         forwarderActiveSync.Visible = false;
                         tabControl.TabPages.Add(CreateTab("tabStdHwTableReaderPage", MekmDriversCommonTranslation.Properties, forwarderActiveSync));

@@ -7,6 +7,7 @@ using System.Runtime.Remoting.Channels.Ipc;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
+using SingleInstances;
 using MEKM3;
 using ValsaRa;
 using MEKM3;

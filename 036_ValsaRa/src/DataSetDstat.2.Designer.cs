@@ -12,6 +12,10 @@ namespace ValsaRa {
         ///</summary>
         public partial class StatLog24DataTable : global::System.Data.TypedTableBase<StatLog24Row> {
             
+            public void AddStatLog24Row(StatLog24Row row) {
+                this.Rows.Add(row);
+            }
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public StatLog24Row AddStatLog24Row(int ModulNr, byte ShiftNr, short Date, int PowerOn, byte[] Timestamp, byte Valid, short DateWeek, short DateMonth, byte ShiftStart, byte ShiftEnd, int ShiftTime, int DataTime, byte Overflow, int TimeCorrection, int TimeError, int GarageTime, int OverdueTime, int PowerTime, int CrashRelaisTime, int CrashFlashTime, int CrashPowerOffTime, int UsablePowerTime, int LoginTime, int UsedTime, int Event1Time, int Event1UsedTime, int Event2Time, int Event2UsedTime, int Event1And2Time, int Event1And2UsedTime, int TimeCorrectionCount, int TimeErrorCount, int GarageCount, int OverdueCount, int PowerCount, int PowerFluctuationCount, int PowerErrorCount, int LoginCount, int CrashActiveCount, int CrashPassiveCount, int CrashActive1Count, int CrashActive2Count, int CrashActive3Count, int CrashPassive1Count, int CrashPassive2Count, int CrashPassive3Count, int CrashFlashCount, int CrashRelaisCount, int Event1Count, int Event2Count, int Event1And2Count, int EEPromErrorCount, int ElektrolytLowPowerCount, int ElektrolytLowCount, int ShiftPause, int BlsCount, int ElektrolytLowTime, int ElektrolytLowUsedTime, int ElektrolytLowPowerTime, int ElektrolytLowPowerUsedTime, int BlsTime, int BlsLoginTime, int BlsUsedTime, int BatteryNr, int BatteryChangedCount, byte IsHoliday, byte HasShiftModel) {

@@ -4985,7 +4985,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnTableName;
             private global::System.Data.DataColumn columnTotalRows;
             private global::System.Data.DataColumn columnTotalBytes;
-            private global::System.Data.DataColumn columnBytesForRows;
+            private global::System.Data.DataColumn columnBytes_Estimate;
 
             public StatLogEstimateDataTable()
             {
@@ -5001,7 +5001,7 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn TotalBytesColumn => this.columnTotalBytes;
 
-            public global::System.Data.DataColumn BytesForRowsColumn => this.columnBytesForRows;
+            public global::System.Data.DataColumn Bytes_EstimateColumn => this.columnBytes_Estimate;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -5021,10 +5021,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public StatLogEstimateRow AddStatLogEstimateRow(string TableName, long TotalRows, long TotalBytes, long BytesForRows)
+            public StatLogEstimateRow AddStatLogEstimateRow(string TableName, long TotalRows, long TotalBytes, int Bytes_Estimate)
             {
                 StatLogEstimateRow row = (StatLogEstimateRow)this.NewRow();
-                row.ItemArray = new object[] { TableName, TotalRows, TotalBytes, BytesForRows };
+                row.ItemArray = new object[] { TableName, TotalRows, TotalBytes, Bytes_Estimate };
                 this.Rows.Add(row);
                 return row;
             }
@@ -5051,7 +5051,7 @@ namespace ValsaRa
                 this.columnTableName = base.Columns["TableName"];
                 this.columnTotalRows = base.Columns["TotalRows"];
                 this.columnTotalBytes = base.Columns["TotalBytes"];
-                this.columnBytesForRows = base.Columns["BytesForRows"];
+                this.columnBytes_Estimate = base.Columns["Bytes_Estimate"];
             }
 
             private void InitClass()
@@ -5062,13 +5062,13 @@ namespace ValsaRa
                 base.Columns.Add(this.columnTotalRows);
                 this.columnTotalBytes = new global::System.Data.DataColumn("TotalBytes", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTotalBytes);
-                this.columnBytesForRows = new global::System.Data.DataColumn("BytesForRows", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBytesForRows);
+                this.columnBytes_Estimate = new global::System.Data.DataColumn("Bytes_Estimate", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBytes_Estimate);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnTableName }, true));
                 this.columnTableName.AllowDBNull = false;
                 this.columnTotalRows.AllowDBNull = false;
                 this.columnTotalBytes.AllowDBNull = false;
-                this.columnBytesForRows.AllowDBNull = false;
+                this.columnBytes_Estimate.AllowDBNull = false;
             }
 
             public StatLogEstimateRow NewStatLogEstimateRow()
@@ -5159,10 +5159,10 @@ namespace ValsaRa
                 set { this[this.tableStatLogEstimate.TotalBytesColumn] = value; }
             }
 
-            public long BytesForRows
+            public int Bytes_Estimate
             {
-                get { return (long)this[this.tableStatLogEstimate.BytesForRowsColumn]; }
-                set { this[this.tableStatLogEstimate.BytesForRowsColumn] = value; }
+                get { return (int)this[this.tableStatLogEstimate.Bytes_EstimateColumn]; }
+                set { this[this.tableStatLogEstimate.Bytes_EstimateColumn] = value; }
             }
         }
 
@@ -6115,8 +6115,6 @@ namespace ValsaRa
                 this.columnKpiTotal.AllowDBNull = false;
                 this.columnBlsSeen.AllowDBNull = false;
                 this.columnAvailableData.AllowDBNull = false;
-                this.columnY.AllowDBNull = false;
-                this.columnZ.AllowDBNull = false;
             }
 
             public StatLogCurrentKpiViewRow NewStatLogCurrentKpiViewRow()
@@ -6263,14 +6261,54 @@ namespace ValsaRa
 
             public int Y
             {
-                get { return (int)this[this.tableStatLogCurrentKpiView.YColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableStatLogCurrentKpiView.YColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Y' in table 'StatLogCurrentKpiView' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableStatLogCurrentKpiView.YColumn] = value; }
             }
 
             public int Z
             {
-                get { return (int)this[this.tableStatLogCurrentKpiView.ZColumn]; }
+                get
+                {
+                    try
+                    {
+                        return (int)this[this.tableStatLogCurrentKpiView.ZColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Z' in table 'StatLogCurrentKpiView' is DBNull.", e);
+                    }
+                }
                 set { this[this.tableStatLogCurrentKpiView.ZColumn] = value; }
+            }
+
+            public bool IsYNull()
+            {
+                return this.IsNull(this.tableStatLogCurrentKpiView.YColumn);
+            }
+
+            public void SetYNull()
+            {
+                this[this.tableStatLogCurrentKpiView.YColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsZNull()
+            {
+                return this.IsNull(this.tableStatLogCurrentKpiView.ZColumn);
+            }
+
+            public void SetZNull()
+            {
+                this[this.tableStatLogCurrentKpiView.ZColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -6298,6 +6336,12 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnCS3Mikro;
             private global::System.Data.DataColumn columnCS3Value;
             private global::System.Data.DataColumn columnCS3ValueQV;
+            private global::System.Data.DataColumn columnGarageMode;
+            private global::System.Data.DataColumn columnBtrAlarmState;
+            private global::System.Data.DataColumn columnEffAlarmState;
+            private global::System.Data.DataColumn columnUvvAlarmState;
+            private global::System.Data.DataColumn columnCrashMode;
+            private global::System.Data.DataColumn columnLogRelais;
             private global::System.Data.DataColumn columnTimestamp;
 
             public DxLogDataTable()
@@ -6350,6 +6394,18 @@ namespace ValsaRa
 
             public global::System.Data.DataColumn CS3ValueQVColumn => this.columnCS3ValueQV;
 
+            public global::System.Data.DataColumn GarageModeColumn => this.columnGarageMode;
+
+            public global::System.Data.DataColumn BtrAlarmStateColumn => this.columnBtrAlarmState;
+
+            public global::System.Data.DataColumn EffAlarmStateColumn => this.columnEffAlarmState;
+
+            public global::System.Data.DataColumn UvvAlarmStateColumn => this.columnUvvAlarmState;
+
+            public global::System.Data.DataColumn CrashModeColumn => this.columnCrashMode;
+
+            public global::System.Data.DataColumn LogRelaisColumn => this.columnLogRelais;
+
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             [global::System.ComponentModel.Browsable(false)]
@@ -6370,10 +6426,10 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, byte LogAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.Guid UserID, int OrderID, byte[] RawData, string Comment, string Comment2, string Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, byte[] Timestamp)
+            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, short LogAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.Guid UserID, int OrderID, byte[] RawData, string Comment, string Comment2, byte[] Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, bool GarageMode, byte BtrAlarmState, byte EffAlarmState, byte UvvAlarmState, byte CrashMode, bool LogRelais, byte[] Timestamp)
             {
                 DxLogRow row = (DxLogRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, UserID, OrderID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, Timestamp };
+                row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, UserID, OrderID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, GarageMode, BtrAlarmState, EffAlarmState, UvvAlarmState, CrashMode, LogRelais, Timestamp };
                 this.Rows.Add(row);
                 return row;
             }
@@ -6418,6 +6474,12 @@ namespace ValsaRa
                 this.columnCS3Mikro = base.Columns["CS3Mikro"];
                 this.columnCS3Value = base.Columns["CS3Value"];
                 this.columnCS3ValueQV = base.Columns["CS3ValueQV"];
+                this.columnGarageMode = base.Columns["GarageMode"];
+                this.columnBtrAlarmState = base.Columns["BtrAlarmState"];
+                this.columnEffAlarmState = base.Columns["EffAlarmState"];
+                this.columnUvvAlarmState = base.Columns["UvvAlarmState"];
+                this.columnCrashMode = base.Columns["CrashMode"];
+                this.columnLogRelais = base.Columns["LogRelais"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -6431,7 +6493,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnLogTime);
                 this.columnLogNr = new global::System.Data.DataColumn("LogNr", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogNr);
-                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnLogAction = new global::System.Data.DataColumn("LogAction", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogAction);
                 this.columnLogValue = new global::System.Data.DataColumn("LogValue", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogValue);
@@ -6455,7 +6517,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnComment);
                 this.columnComment2 = new global::System.Data.DataColumn("Comment2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnComment2);
-                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPosition = new global::System.Data.DataColumn("Position", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPosition);
                 this.columnCS3Sensor = new global::System.Data.DataColumn("CS3Sensor", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS3Sensor);
@@ -6465,6 +6527,18 @@ namespace ValsaRa
                 base.Columns.Add(this.columnCS3Value);
                 this.columnCS3ValueQV = new global::System.Data.DataColumn("CS3ValueQV", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS3ValueQV);
+                this.columnGarageMode = new global::System.Data.DataColumn("GarageMode", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGarageMode);
+                this.columnBtrAlarmState = new global::System.Data.DataColumn("BtrAlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBtrAlarmState);
+                this.columnEffAlarmState = new global::System.Data.DataColumn("EffAlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEffAlarmState);
+                this.columnUvvAlarmState = new global::System.Data.DataColumn("UvvAlarmState", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUvvAlarmState);
+                this.columnCrashMode = new global::System.Data.DataColumn("CrashMode", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrashMode);
+                this.columnLogRelais = new global::System.Data.DataColumn("LogRelais", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLogRelais);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID, this.columnMemPos, this.columnLogTime }, true));
@@ -6575,9 +6649,9 @@ namespace ValsaRa
                 set { this[this.tableDxLog.LogNrColumn] = value; }
             }
 
-            public byte LogAction
+            public short LogAction
             {
-                get { return (byte)this[this.tableDxLog.LogActionColumn]; }
+                get { return (short)this[this.tableDxLog.LogActionColumn]; }
                 set { this[this.tableDxLog.LogActionColumn] = value; }
             }
 
@@ -6717,13 +6791,13 @@ namespace ValsaRa
                 set { this[this.tableDxLog.Comment2Column] = value; }
             }
 
-            public string Position
+            public byte[] Position
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableDxLog.PositionColumn];
+                        return (byte[])this[this.tableDxLog.PositionColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -6775,6 +6849,102 @@ namespace ValsaRa
             {
                 get { return (int)this[this.tableDxLog.CS3ValueQVColumn]; }
                 set { this[this.tableDxLog.CS3ValueQVColumn] = value; }
+            }
+
+            public bool GarageMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxLog.GarageModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'GarageMode' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.GarageModeColumn] = value; }
+            }
+
+            public byte BtrAlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.BtrAlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'BtrAlarmState' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.BtrAlarmStateColumn] = value; }
+            }
+
+            public byte EffAlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.EffAlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'EffAlarmState' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.EffAlarmStateColumn] = value; }
+            }
+
+            public byte UvvAlarmState
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.UvvAlarmStateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'UvvAlarmState' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.UvvAlarmStateColumn] = value; }
+            }
+
+            public byte CrashMode
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte)this[this.tableDxLog.CrashModeColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'CrashMode' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.CrashModeColumn] = value; }
+            }
+
+            public bool LogRelais
+            {
+                get
+                {
+                    try
+                    {
+                        return (bool)this[this.tableDxLog.LogRelaisColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LogRelais' in table 'DxLog' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableDxLog.LogRelaisColumn] = value; }
             }
 
             public byte[] Timestamp
@@ -6891,6 +7061,66 @@ namespace ValsaRa
             public void SetCS3MikroNull()
             {
                 this[this.tableDxLog.CS3MikroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsGarageModeNull()
+            {
+                return this.IsNull(this.tableDxLog.GarageModeColumn);
+            }
+
+            public void SetGarageModeNull()
+            {
+                this[this.tableDxLog.GarageModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsBtrAlarmStateNull()
+            {
+                return this.IsNull(this.tableDxLog.BtrAlarmStateColumn);
+            }
+
+            public void SetBtrAlarmStateNull()
+            {
+                this[this.tableDxLog.BtrAlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsEffAlarmStateNull()
+            {
+                return this.IsNull(this.tableDxLog.EffAlarmStateColumn);
+            }
+
+            public void SetEffAlarmStateNull()
+            {
+                this[this.tableDxLog.EffAlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsUvvAlarmStateNull()
+            {
+                return this.IsNull(this.tableDxLog.UvvAlarmStateColumn);
+            }
+
+            public void SetUvvAlarmStateNull()
+            {
+                this[this.tableDxLog.UvvAlarmStateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsCrashModeNull()
+            {
+                return this.IsNull(this.tableDxLog.CrashModeColumn);
+            }
+
+            public void SetCrashModeNull()
+            {
+                this[this.tableDxLog.CrashModeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLogRelaisNull()
+            {
+                return this.IsNull(this.tableDxLog.LogRelaisColumn);
+            }
+
+            public void SetLogRelaisNull()
+            {
+                this[this.tableDxLog.LogRelaisColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsTimestampNull()

@@ -2136,7 +2136,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToTime", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT TOP 1 * FROM StatLogPower WHERE (ModulNr = @ModulNr) AND (PowerOn <= @Time) ORDER BY PowerOn DESC";
+            this._commandCollection[3].CommandText = "SELECT TOP 1 PowerOn FROM StatLogPower WHERE (ModulNr = @ModulNr) AND (PowerOn <= @Time) ORDER BY PowerOn DESC";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -2212,26 +2212,25 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return dataTable;
         }
 
-        public virtual int FillThisPowerOn(DataSetDstat.StatLogPowerDataTable dataTable, int ModulNr, int Time)
+        public virtual int? GetThisPowerOn(int ModulNr, int Time)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
-            this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulNr;
             cmd.Parameters[1].Value = Time;
-            if (this.ClearBeforeFill)
-                dataTable.Clear();
-            return this.Adapter.Fill(dataTable);
-        }
-
-        public virtual DataSetDstat.StatLogPowerDataTable GetThisPowerOn(int ModulNr, int Time)
-        {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
-            this.Adapter.SelectCommand = cmd;
-            cmd.Parameters[0].Value = ModulNr;
-            cmd.Parameters[1].Value = Time;
-            DataSetDstat.StatLogPowerDataTable dataTable = new DataSetDstat.StatLogPowerDataTable();
-            this.Adapter.Fill(dataTable);
-            return dataTable;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
         public virtual int SetInvalidSince(int ModulNr, int Time)
@@ -2465,7 +2464,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToTime", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT TOP 1 * FROM StatLogGarage WHERE (ModulNr = @ModulNr) AND (GarageOn <= @Time) ORDER BY GarageOn DESC";
+            this._commandCollection[3].CommandText = "SELECT TOP 1 GarageOn FROM StatLogGarage WHERE (ModulNr = @ModulNr) AND (GarageOn <= @Time) ORDER BY GarageOn DESC";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -2541,26 +2540,25 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return dataTable;
         }
 
-        public virtual int FillPreviousGarageOn(DataSetDstat.StatLogGarageDataTable dataTable, int ModulNr, int Time)
+        public virtual int? GetPreviousGarageOn(int ModulNr, int Time)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
-            this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulNr;
             cmd.Parameters[1].Value = Time;
-            if (this.ClearBeforeFill)
-                dataTable.Clear();
-            return this.Adapter.Fill(dataTable);
-        }
-
-        public virtual DataSetDstat.StatLogGarageDataTable GetPreviousGarageOn(int ModulNr, int Time)
-        {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
-            this.Adapter.SelectCommand = cmd;
-            cmd.Parameters[0].Value = ModulNr;
-            cmd.Parameters[1].Value = Time;
-            DataSetDstat.StatLogGarageDataTable dataTable = new DataSetDstat.StatLogGarageDataTable();
-            this.Adapter.Fill(dataTable);
-            return dataTable;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            object returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
         public virtual int SetInvalidSince(int ModulNr, int Time)
@@ -3593,7 +3591,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOnBlock", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOnBlock", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "UPDATE StatLogLast SET Changed = GETUTCDATE(), MemPos = @MemPos, LogTime = @LogTime, LogNr = @LogNr, HasEffValue = @HasEffValue, LockBlocksBefore = @LockBlocksBefore, LastSetTime = @LastSetTime, LastGarageOn = @LastGarageOn, LastOverdueBtrOn = @LastOverdueBtrOn, LastOverdueEffOn = @LastOverdueEffOn, LastOverdueUvvOn = @LastOverdueUvvOn, LastPowerOff = @LastPowerOff, LastPowerOn = @LastPowerOn, LastPowerOnBlock = @LastPowerOnBlock, LastCrashRelais = @LastCrashRelais, LastCrashFlash = @LastCrashFlash, LastLogin = @LastLogin, LastLoginUser = @LastLoginUser, LastEvent1On = @LastEvent1On, LastEvent2On = @LastEvent2On, LastEffTime = @LastEffTime, LastEffValue = @LastEffValue, IgnoredLogNr = @IgnoredLogNr, LastElektrolytLow = @LastElektrolytLow, LastElektrolytLowPower = @LastElektrolytLowPower, LastBls = @LastBls, PrevBattery = @PrevBattery, LastAccessPointConnected = @LastAccessPointConnected, LastAccessPointMacNr = @LastAccessPointMacNr, LastGarageOnBlock = @LastGarageOnBlock WHERE (ModulID = @ModulID)";
+            this._commandCollection[3].CommandText = "UPDATE StatLogLast SET Changed = GETUTCDATE(), MemPos = @MemPos, LogTime = @LogTime, LogNr = @LogNr, HasEffValue = @HasEffValue, LockBlocksBefore = @LockBlocksBefore, LastSetTime = @LastSetTime, LastGarageOn = @LastGarageOn, LastOverdueBtrOn = @LastOverdueBtrOn, LastOverdueEffOn = @LastOverdueEffOn, LastOverdueUvvOn = @LastOverdueUvvOn, LastPowerOff = @LastPowerOff, LastPowerOn = @LastPowerOn, LastPowerOnBlock = @LastPowerOnBlock, LastCrashRelais = @LastCrashRelais, LastCrashFlash = @LastCrashFlash, LastLogin = @LastLogin, LastLoginUser = @LastLoginUser, LastEvent1On = @LastEvent1On, LastEvent2On = @LastEvent2On, LastEffTime = @LastEffTime, LastEffValue = @LastEffValue, IgnoredLogNr = @IgnoredLogNr, LastElektrolytLow = @LastElektrolytLow, LastElektrolytLowPower = @LastElektrolytLowPower, LastBls = @LastBls, PrevBattery = @PrevBattery, LastAccessPointConnected = @LastAccessPointConnected, LastAccessPointMacNr = @LastAccessPointMacNr, LastGarageOnBlock = @LastGarageOnBlock WHERE (ModulID = @ModulID) AND (MemPos = @Original_MemPos) AND (LogTime = @Original_LogTime) AND (LogNr = @Original_LogNr)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -3625,6 +3623,9 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastAccessPointMacNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastAccessPointMacNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOnBlock", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOnBlock", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_MemPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Original_MemPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Original_LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Original_LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[4].Connection = this.Connection;
             this._commandCollection[4].CommandText = "UPDATE StatLogLast SET Changed = GETUTCDATE() WHERE (ModulID = @ModulID)";
@@ -3720,7 +3721,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return returnValue;
         }
 
-        public virtual int UpdateLastLog(int MemPos, global::System.DateTime LogTime, long LogNr, bool HasEffValue, int LockBlocksBefore, global::System.Nullable<global::System.DateTime> LastSetTime, global::System.Nullable<global::System.DateTime> LastGarageOn, global::System.Nullable<global::System.DateTime> LastOverdueBtrOn, global::System.Nullable<global::System.DateTime> LastOverdueEffOn, global::System.Nullable<global::System.DateTime> LastOverdueUvvOn, global::System.Nullable<global::System.DateTime> LastPowerOff, global::System.Nullable<global::System.DateTime> LastPowerOn, global::System.Nullable<int> LastPowerOnBlock, global::System.Nullable<global::System.DateTime> LastCrashRelais, global::System.Nullable<global::System.DateTime> LastCrashFlash, global::System.Nullable<global::System.DateTime> LastLogin, global::System.Nullable<int> LastLoginUser, global::System.Nullable<global::System.DateTime> LastEvent1On, global::System.Nullable<global::System.DateTime> LastEvent2On, global::System.Nullable<global::System.DateTime> LastEffTime, global::System.Nullable<int> LastEffValue, global::System.Nullable<long> IgnoredLogNr, global::System.Nullable<global::System.DateTime> LastElektrolytLow, global::System.Nullable<global::System.DateTime> LastElektrolytLowPower, global::System.Nullable<global::System.DateTime> LastBls, int PrevBattery, global::System.Nullable<int> LastAccessPointConnected, global::System.Nullable<int> LastAccessPointMacNr, global::System.Nullable<int> LastGarageOnBlock, global::System.Guid ModulID)
+        public virtual int UpdateLastLog(int MemPos, global::System.DateTime LogTime, long LogNr, bool HasEffValue, int LockBlocksBefore, global::System.Nullable<global::System.DateTime> LastSetTime, global::System.Nullable<global::System.DateTime> LastGarageOn, global::System.Nullable<global::System.DateTime> LastOverdueBtrOn, global::System.Nullable<global::System.DateTime> LastOverdueEffOn, global::System.Nullable<global::System.DateTime> LastOverdueUvvOn, global::System.Nullable<global::System.DateTime> LastPowerOff, global::System.Nullable<global::System.DateTime> LastPowerOn, global::System.Nullable<int> LastPowerOnBlock, global::System.Nullable<global::System.DateTime> LastCrashRelais, global::System.Nullable<global::System.DateTime> LastCrashFlash, global::System.Nullable<global::System.DateTime> LastLogin, global::System.Nullable<int> LastLoginUser, global::System.Nullable<global::System.DateTime> LastEvent1On, global::System.Nullable<global::System.DateTime> LastEvent2On, global::System.Nullable<global::System.DateTime> LastEffTime, global::System.Nullable<int> LastEffValue, global::System.Nullable<long> IgnoredLogNr, global::System.Nullable<global::System.DateTime> LastElektrolytLow, global::System.Nullable<global::System.DateTime> LastElektrolytLowPower, global::System.Nullable<global::System.DateTime> LastBls, int PrevBattery, global::System.Nullable<int> LastAccessPointConnected, global::System.Nullable<int> LastAccessPointMacNr, global::System.Nullable<int> LastGarageOnBlock, global::System.Guid ModulID, int Original_MemPos, global::System.DateTime Original_LogTime, long Original_LogNr)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
             cmd.Parameters[0].Value = MemPos;
@@ -3753,6 +3754,9 @@ namespace ValsaRa.DataSetDstatTableAdapters
             cmd.Parameters[27].Value = LastAccessPointMacNr.HasValue ? (object)LastAccessPointMacNr.Value : global::System.DBNull.Value;
             cmd.Parameters[28].Value = LastGarageOnBlock.HasValue ? (object)LastGarageOnBlock.Value : global::System.DBNull.Value;
             cmd.Parameters[29].Value = ModulID;
+            cmd.Parameters[30].Value = Original_MemPos;
+            cmd.Parameters[31].Value = Original_LogTime;
+            cmd.Parameters[32].Value = Original_LogNr;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -4234,7 +4238,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             tableMapping.ColumnMappings.Add("TableName", "TableName");
             tableMapping.ColumnMappings.Add("TotalRows", "TotalRows");
             tableMapping.ColumnMappings.Add("TotalBytes", "TotalBytes");
-            tableMapping.ColumnMappings.Add("BytesForRows", "BytesForRows");
+            tableMapping.ColumnMappings.Add("Bytes_Estimate", "Bytes_Estimate");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -4249,11 +4253,11 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT TableName, TotalRows, TotalBytes, BytesForRows FROM StatLogEstimate";
+            this._commandCollection[0].CommandText = "SELECT TableName, TotalRows, TotalBytes, Bytes_Estimate FROM StatLogEstimate";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT @TableName AS TableName, ISNULL(SUM(row_count), 0) AS TotalRows, ISNULL(SUM(used_page_count), 0) * 8192 AS TotalBytes, CASE WHEN ISNULL(SUM(row_count), 0) = 0 THEN 0 ELSE ISNULL(SUM(used_page_count), 0) * 8192 * @Rows / SUM(row_count) END AS BytesForRows FROM sys.dm_db_partition_stats WHERE (object_id = OBJECT_ID(@TableName)) AND (index_id < 2)";
+            this._commandCollection[1].CommandText = "SELECT @TableName AS TableName, ISNULL(SUM(row_count), 0) AS TotalRows, ISNULL(SUM(used_page_count), 0) * 8192 AS TotalBytes, CASE WHEN ISNULL(SUM(row_count), 0) = 0 THEN 0 ELSE CAST(ISNULL(SUM(used_page_count), 0) * 8192 * @Rows / SUM(row_count) AS int) END AS Bytes_Estimate FROM sys.dm_db_partition_stats WHERE (object_id = OBJECT_ID(@TableName)) AND (index_id < 2)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Rows", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Rows", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4501,15 +4505,15 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection[1].CommandText = "SELECT MAX(Date) AS Date, SUM(CAST(DataTime AS bigint)) AS DataTime, SUM(CAST(PowerTime AS bigint)) AS PowerTime, SUM(CAST(LoginTime AS bigint)) AS LoginTime, SUM(CAST(UsedTime AS bigint)) AS UsedTime, SUM(CAST(BlsTime AS bigint)) AS BlsTime, SUM(CAST(BlsLoginTime AS bigint)) AS BlsLoginTime, SUM(CAST(BlsUsedTime AS bigint)) AS BlsUsedTime, SUM(CAST(DataTime AS bigint)) AS TotalTime, SUM(CAST(TimeCorrection AS bigint)) AS TimeCorrection, SUM(CAST(TimeError AS bigint)) AS TimeError FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (ShiftNr = 0) AND (Date > @DateMin) AND (Date <= @DateMax)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMin", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMax", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMax", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMin", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMax", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMax", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
             this._commandCollection[2].CommandText = "SELECT MAX(Date) AS Date, SUM(CAST(ShiftTime AS bigint)) AS DataTime, SUM(CAST(PowerTime AS bigint)) AS PowerTime, SUM(CAST(LoginTime AS bigint)) AS LoginTime, SUM(CAST(UsedTime AS bigint)) AS UsedTime, SUM(CAST(BlsTime AS bigint)) AS BlsTime, SUM(CAST(BlsLoginTime AS bigint)) AS BlsLoginTime, SUM(CAST(BlsUsedTime AS bigint)) AS BlsUsedTime, SUM(CAST(ShiftTime AS bigint)) AS TotalTime, SUM(CAST(TimeCorrection AS bigint)) AS TimeCorrection, SUM(CAST(TimeError AS bigint)) AS TimeError FROM StatLog24 WHERE (ModulNr = @ModulNr) AND (ShiftNr > 0) AND (Date > @DateMin) AND (Date <= @DateMax)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulNr", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMin", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMax", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMax", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMin", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateMax", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DateMax", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDstat.StatLogCalcKpiDataTable dataTable)
@@ -4530,7 +4534,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return dataTable;
         }
 
-        public virtual int Fill(DataSetDstat.StatLogCalcKpiDataTable dataTable, int ModulNr, short DateMin, short DateMax)
+        public virtual int Fill(DataSetDstat.StatLogCalcKpiDataTable dataTable, int ModulNr, int DateMin, int DateMax)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
@@ -4542,7 +4546,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return this.Adapter.Fill(dataTable);
         }
 
-        public virtual DataSetDstat.StatLogCalcKpiDataTable GetData(int ModulNr, short DateMin, short DateMax)
+        public virtual DataSetDstat.StatLogCalcKpiDataTable GetData(int ModulNr, int DateMin, int DateMax)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
@@ -4554,7 +4558,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return dataTable;
         }
 
-        public virtual int FillByShifts(DataSetDstat.StatLogCalcKpiDataTable dataTable, int ModulNr, short DateMin, short DateMax)
+        public virtual int FillByShifts(DataSetDstat.StatLogCalcKpiDataTable dataTable, int ModulNr, int DateMin, int DateMax)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
             this.Adapter.SelectCommand = cmd;
@@ -4566,7 +4570,7 @@ namespace ValsaRa.DataSetDstatTableAdapters
             return this.Adapter.Fill(dataTable);
         }
 
-        public virtual DataSetDstat.StatLogCalcKpiDataTable GetDataByShifts(int ModulNr, short DateMin, short DateMax)
+        public virtual DataSetDstat.StatLogCalcKpiDataTable GetDataByShifts(int ModulNr, int DateMin, int DateMax)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
             this.Adapter.SelectCommand = cmd;
@@ -5233,6 +5237,12 @@ namespace ValsaRa.DataSetDstatTableAdapters
             tableMapping.ColumnMappings.Add("CS3Mikro", "CS3Mikro");
             tableMapping.ColumnMappings.Add("CS3Value", "CS3Value");
             tableMapping.ColumnMappings.Add("CS3ValueQV", "CS3ValueQV");
+            tableMapping.ColumnMappings.Add("GarageMode", "GarageMode");
+            tableMapping.ColumnMappings.Add("BtrAlarmState", "BtrAlarmState");
+            tableMapping.ColumnMappings.Add("EffAlarmState", "EffAlarmState");
+            tableMapping.ColumnMappings.Add("UvvAlarmState", "UvvAlarmState");
+            tableMapping.ColumnMappings.Add("CrashMode", "CrashMode");
+            tableMapping.ColumnMappings.Add("LogRelais", "LogRelais");
             tableMapping.ColumnMappings.Add("Timestamp", "Timestamp");
             this._adapter.TableMappings.Add(tableMapping);
         }
@@ -5248,11 +5258,11 @@ namespace ValsaRa.DataSetDstatTableAdapters
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[6];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, UserID, OrderID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, Timestamp FROM DxLog";
+            this._commandCollection[0].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, UserID, OrderID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, GarageMode, BtrAlarmState, EffAlarmState, UvvAlarmState, CrashMode, LogRelais, Timestamp FROM DxLog";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, UserID, OrderID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction IN (@LogAction1, @LogAction2)) ORDER BY LogNr";
+            this._commandCollection[1].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, UserID, OrderID, RawData, Comment, Comment2, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, GarageMode, BtrAlarmState, EffAlarmState, UvvAlarmState, CrashMode, LogRelais, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction IN (@LogAction1, @LogAction2)) ORDER BY LogNr";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

@@ -1188,7 +1188,7 @@ namespace ValsaRa
 		{
 			using (DataSetDstat.ShiftDataTable Shifts = taShifts.GetDataByShiftModelID(ShiftModel))
 			{
-				byte? ShiftStart = Shifts.Count > 0 ? Shifts[0].StartTimeQ : (byte?)null;
+				byte? ShiftStart = Shifts.Count > 0 ? (byte)Shifts[0].StartTimeQ : (byte?)null;
 				// Previous calendar month in local time, moved to the first shift start and
 				// converted to UTC before it becomes a day index.
 				DateTime LastMonth = new DateTime(TimeZone.CurrentTimeZone.ToLocalTime(DateTime.Now).Year, TimeZone.CurrentTimeZone.ToLocalTime(DateTime.Now).Month, 1).AddMonths(-1).AddMinutes(15 * (ShiftStart ?? 0)).ToUniversalTime();

@@ -28,8 +28,8 @@ namespace RenveTix
         private DataSetProfiles.UI_AlarmProfilesDataTable dtAlarmProfiles;
         SoftwareUser actualSoftwareUser;
 
-        private SoftwareUser.ScopeRightNames right = SoftwareUser.ScopeRightNames.CRYPTO_VIEW |
-                                                     SoftwareUser.ScopeRightNames.STUEV;
+        private SoftwareUser.ScopeRightNames right = SoftwareUser.ScopeRightNames.AlarmProfilesView |
+                                                     SoftwareUser.ScopeRightNames.AlarmProfilesView;
 
         private bool noRightsColorForParent;
         private Color noRightsColor = SystemColors.GrayText;
@@ -388,9 +388,9 @@ namespace RenveTix
                 // survived under it. Groups under it are then recorded as null, and profiles
                 // directly under it are skipped in LoadAlarmProfile.
                 if (actualSoftwareUser != null &&
-                    !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CRYPTO_CREATE |
-                                                                  SoftwareUser.ScopeRightNames.STUEV |
-                                                                  SoftwareUser.ScopeRightNames.STUEV_SEND_KEY,
+                    !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmProfilesView |
+                                                                  SoftwareUser.ScopeRightNames.AlarmProfilesView |
+                                                                  SoftwareUser.ScopeRightNames.AlarmProfilesView,
                                                                   te.Guid))
                 {
                     if (node.Nodes.Count == 0 &&

@@ -288,25 +288,25 @@ namespace RenveTix
                 switch (universalTreeViewType)
                 {
                     case UniversalTreeViewTypes.Profile:
-                        dtDeletedElements = deletedItemsTA.GetDataByTable3((int)ClassCodes.Profile, (int)ClassCodes.ProfileGroup, (int)ClassCodes.Scope);
+                        dtDeletedElements = deletedItemsTA.GetDataByTable3((int)MekmDt.Tables.Profiles, (int)MekmDt.Tables.ProfileGroups, (int)MekmDt.Tables.Scopes);
                         break;
                     case UniversalTreeViewTypes.AlarmProfile:
-                        dtDeletedElements = deletedItemsTA.GetDataByTable2((int)ClassCodes.AlarmProfile, (int)ClassCodes.AlarmProfileGroup);
+                        dtDeletedElements = deletedItemsTA.GetDataByTable2((int)MekmDt.Tables.UI_AlarmProfiles, (int)MekmDt.Tables.UI_AlarmProfileGroups);
                         break;
                     case UniversalTreeViewTypes.FiProfile:
-                        dtDeletedElements = deletedItemsTA.GetDataByTable2((int)ClassCodes.FiProfile, (int)ClassCodes.FiProfileGroup);
+                        dtDeletedElements = deletedItemsTA.GetDataByTable2((int)MekmDt.Tables.FiProfile, (int)MekmDt.Tables.FiProfileGroups);
                         break;
                     case UniversalTreeViewTypes.Shift:
-                        dtDeletedElements = deletedItemsTA.GetDataByTable2((int)ClassCodes.ShiftModel, (int)ClassCodes.ShiftModelGroup);
+                        dtDeletedElements = deletedItemsTA.GetDataByTable2((int)MekmDt.Tables.ShiftModels, (int)MekmDt.Tables.ProfileGroups);
                         break;
                     case UniversalTreeViewTypes.SwAdmin:
-                        dtDeletedElements = deletedItemsTA.GetData((int)ClassCodes.SwAdmin);
+                        dtDeletedElements = deletedItemsTA.GetData((int)MekmDt.Tables.SwAdmin);
                         break;
                     case UniversalTreeViewTypes.SwGlobalRight:
-                        dtDeletedElements = deletedItemsTA.GetData((int)ClassCodes.SwGlobalRight);
+                        dtDeletedElements = deletedItemsTA.GetData((int)MekmDt.Tables.DgRightsGlobal);
                         break;
                     case UniversalTreeViewTypes.SwScopeRight:
-                        dtDeletedElements = deletedItemsTA.GetData((int)ClassCodes.SwScopeRight);
+                        dtDeletedElements = deletedItemsTA.GetData((int)MekmDt.Tables.DgRightsScope);
                         break;
                 }
             }

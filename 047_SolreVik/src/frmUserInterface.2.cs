@@ -22,14 +22,14 @@ namespace SolreVik
     {
         private void SetModulStates(ModulHwStateFlags StateBits)
         {
-            this.picModulStateRelais.Visible = ((StateBits & ModulHwStateFlags.Relais) != 0);
-            this.picModulStateRelaisOff.Visible = ((StateBits & ModulHwStateFlags.Relais) == 0);
-            this.picModulStateSeat.Visible = ((StateBits & ModulHwStateFlags.SeatDetect) != 0);
-            this.picModulStateSeatOff.Visible = ((StateBits & ModulHwStateFlags.SeatDetect) == 0);
-            this.picModulStateTeach.Visible = ((StateBits & ModulHwStateFlags.TeachIn) != 0);
+            this.picModulStateRelais.Visible = ((StateBits & ModulHwStateFlags.power_on) != 0);
+            this.picModulStateRelaisOff.Visible = ((StateBits & ModulHwStateFlags.power_on) == 0);
+            this.picModulStateSeat.Visible = ((StateBits & ModulHwStateFlags.present) != 0);
+            this.picModulStateSeatOff.Visible = ((StateBits & ModulHwStateFlags.present) == 0);
+            this.picModulStateTeach.Visible = ((StateBits & ModulHwStateFlags.crash_teach_running) != 0);
             // Teach start and stop buttons are only shown when hasCSIII is set, and only one of
             // them at a time.
-            if (this.hasCSIII && ((StateBits & ModulHwStateFlags.TeachIn) > 0))
+            if (this.hasCSIII && ((StateBits & ModulHwStateFlags.crash_teach_running) > 0))
             {
                 this.btnTeachStart.Visible = false;
                 this.btnTeachStop.Visible = this.hasCSIII;
@@ -41,19 +41,19 @@ namespace SolreVik
             }
             // Crash icons are shown by priority: active alarm, then passive, then last crash. At
             // most one icon is shown.
-            if ((StateBits & ModulHwStateFlags.CrashAlarm) > 0)
+            if ((StateBits & ModulHwStateFlags.crash) > 0)
             {
                 this.picModulStateCrash.Visible = false;
                 this.picModulStateCrashActive.Visible = true;
                 this.picModulStateCrashPassive.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.CrashPassive) > 0)
+            else if ((StateBits & ModulHwStateFlags.crash_passive) > 0)
             {
                 this.picModulStateCrash.Visible = false;
                 this.picModulStateCrashActive.Visible = false;
                 this.picModulStateCrashPassive.Visible = true;
             }
-            else if ((StateBits & ModulHwStateFlags.CrashLast) > 0)
+            else if ((StateBits & ModulHwStateFlags.crash_active) > 0)
             {
                 this.picModulStateCrash.Visible = true;
                 this.picModulStateCrashActive.Visible = false;
@@ -65,14 +65,14 @@ namespace SolreVik
                 this.picModulStateCrashActive.Visible = false;
                 this.picModulStateCrashPassive.Visible = false;
             }
-            this.btnClearCrash.Enabled = (this.allowClearCrash && ((StateBits & ModulHwStateFlags.CrashAllFlags) > 0));
+            this.btnClearCrash.Enabled = (this.allowClearCrash && ((StateBits & (ModulHwStateFlags.crash | ModulHwStateFlags.crash_active | ModulHwStateFlags.crash_passive)) > 0));
             // Tag records whether any crash flag is set, even when clearing is not allowed.
-            this.btnClearCrash.Tag = ((StateBits & ModulHwStateFlags.CrashAllFlags) > 0);
-            this.picModulStateCrashSensorFailure.Visible = ((StateBits & ModulHwStateFlags.CrashSensorFailure) > 0);
-            this.picModulStateGarage.Visible = ((StateBits & ModulHwStateFlags.Garage) != 0);
+            this.btnClearCrash.Tag = ((StateBits & (ModulHwStateFlags.crash | ModulHwStateFlags.crash_active | ModulHwStateFlags.crash_passive)) > 0);
+            this.picModulStateCrashSensorFailure.Visible = ((StateBits & ModulHwStateFlags.crash_sensor_failure) > 0);
+            this.picModulStateGarage.Visible = ((StateBits & ModulHwStateFlags.repair_mode) != 0);
             // The garage button shows the action that toggles the current mode. Tag holds the mode
             // to switch to.
-            if (this.hasGarage && ((StateBits & ModulHwStateFlags.Garage) > 0))
+            if (this.hasGarage && ((StateBits & ModulHwStateFlags.repair_mode) > 0))
             {
                 this.btnGarageOnOff.Image = global::SolreVik.Properties.Resources.OrderGarageOff16;
                 this.btnGarageOnOff.Text = Translate("GarageOff", "Werkstatt-Modus AUS");
@@ -89,19 +89,19 @@ namespace SolreVik
 
             // Battery, charge and inspection icons each show only the highest-priority set flag,
             // checked from top to bottom.
-            if ((StateBits & ModulHwStateFlags.BatteryReader) > 0)
+            if ((StateBits & ModulHwStateFlags.hybrid_bat_error) > 0)
             {
                 this.picModulStateBattReader.Visible = true;
                 this.picModulStateBattery.Visible = false;
                 this.picModulStateBatteryValid.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.BatteryLow) > 0)
+            else if ((StateBits & ModulHwStateFlags.battery_invalid) > 0)
             {
                 this.picModulStateBattReader.Visible = false;
                 this.picModulStateBattery.Visible = true;
                 this.picModulStateBatteryValid.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.BatteryValid) > 0)
+            else if ((StateBits & ModulHwStateFlags.battery_valid) > 0)
             {
                 this.picModulStateBattReader.Visible = false;
                 this.picModulStateBattery.Visible = false;
@@ -114,7 +114,7 @@ namespace SolreVik
                 this.picModulStateBatteryValid.Visible = false;
             }
 
-            if ((StateBits & ModulHwStateFlags.LoadError) > 0)
+            if ((StateBits & ModulHwStateFlags.load_sensor_error) > 0)
             {
                 this.picModulStateLoadError.Visible = true;
                 this.picModulStateLoad.Visible = false;
@@ -122,7 +122,7 @@ namespace SolreVik
                 this.picModulStateLoadBat.Visible = false;
                 this.picModulStateNoLoadBat.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.Load) > 0)
+            else if ((StateBits & ModulHwStateFlags.load_sensor_load) > 0)
             {
                 this.picModulStateLoadError.Visible = false;
                 this.picModulStateLoad.Visible = true;
@@ -130,7 +130,7 @@ namespace SolreVik
                 this.picModulStateLoadBat.Visible = false;
                 this.picModulStateNoLoadBat.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.NoLoad) > 0)
+            else if ((StateBits & ModulHwStateFlags.load_sensor_noload) > 0)
             {
                 this.picModulStateLoadError.Visible = false;
                 this.picModulStateLoad.Visible = false;
@@ -138,7 +138,7 @@ namespace SolreVik
                 this.picModulStateLoadBat.Visible = false;
                 this.picModulStateNoLoadBat.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.LoadBattery) > 0)
+            else if ((StateBits & ModulHwStateFlags.load_sensor_load_bat) > 0)
             {
                 this.picModulStateLoadError.Visible = false;
                 this.picModulStateLoad.Visible = false;
@@ -146,7 +146,7 @@ namespace SolreVik
                 this.picModulStateLoadBat.Visible = true;
                 this.picModulStateNoLoadBat.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.NoLoadBattery) > 0)
+            else if ((StateBits & ModulHwStateFlags.load_sensor_noload_bat) > 0)
             {
                 this.picModulStateLoadError.Visible = false;
                 this.picModulStateLoad.Visible = false;
@@ -163,19 +163,19 @@ namespace SolreVik
                 this.picModulStateNoLoadBat.Visible = false;
             }
 
-            if ((StateBits & ModulHwStateFlags.UvvOverdue) > 0)
+            if ((StateBits & ModulHwStateFlags.time_alarm_overdue) > 0)
             {
                 this.picModulStateUvvOverdue.Visible = true;
                 this.picModulStateUvvAlarm.Visible = false;
                 this.picModulStateUvvWarning.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.UvvAlarm) > 0)
+            else if ((StateBits & ModulHwStateFlags.time_alarm_due) > 0)
             {
                 this.picModulStateUvvOverdue.Visible = false;
                 this.picModulStateUvvAlarm.Visible = true;
                 this.picModulStateUvvWarning.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.UvvWarning) > 0)
+            else if ((StateBits & ModulHwStateFlags.time_alarm_warning) > 0)
             {
                 this.picModulStateUvvOverdue.Visible = false;
                 this.picModulStateUvvAlarm.Visible = false;
@@ -188,19 +188,19 @@ namespace SolreVik
                 this.picModulStateUvvWarning.Visible = false;
             }
 
-            if ((StateBits & ModulHwStateFlags.BtrOverdue) > 0)
+            if ((StateBits & ModulHwStateFlags.used_hours_alarm_overdue) > 0)
             {
                 this.picModulStateBtrOverdue.Visible = true;
                 this.picModulStateBtrAlarm.Visible = false;
                 this.picModulStateBtrWarning.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.BtrAlarm) > 0)
+            else if ((StateBits & ModulHwStateFlags.used_hours_alarm_due) > 0)
             {
                 this.picModulStateBtrOverdue.Visible = false;
                 this.picModulStateBtrAlarm.Visible = true;
                 this.picModulStateBtrWarning.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.BtrWarning) > 0)
+            else if ((StateBits & ModulHwStateFlags.used_hours_alarm_warning) > 0)
             {
                 this.picModulStateBtrOverdue.Visible = false;
                 this.picModulStateBtrAlarm.Visible = false;
@@ -213,19 +213,19 @@ namespace SolreVik
                 this.picModulStateBtrWarning.Visible = false;
             }
 
-            if ((StateBits & ModulHwStateFlags.EffOverdue) > 0)
+            if ((StateBits & ModulHwStateFlags.login_hours_alarm_overdue) > 0)
             {
                 this.picModulStateEffOverdue.Visible = true;
                 this.picModulStateEffAlarm.Visible = false;
                 this.picModulStateEffWarning.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.EffAlarm) > 0)
+            else if ((StateBits & ModulHwStateFlags.login_hours_alarm_due) > 0)
             {
                 this.picModulStateEffOverdue.Visible = false;
                 this.picModulStateEffAlarm.Visible = true;
                 this.picModulStateEffWarning.Visible = false;
             }
-            else if ((StateBits & ModulHwStateFlags.EffWarning) > 0)
+            else if ((StateBits & ModulHwStateFlags.login_hours_alarm_warning) > 0)
             {
                 this.picModulStateEffOverdue.Visible = false;
                 this.picModulStateEffAlarm.Visible = false;
@@ -241,7 +241,7 @@ namespace SolreVik
 
         private void SetClockDiff(System.TimeSpan ClockDiff)
         {
-            this.RunningClockSync = CountRunningOrders((MEKM3.OrderTypes.SyncClock));
+            this.RunningClockSync = CountRunningOrders((MEKM3.OrderTypes.TimeSync));
             string InvalidTimeString;
             long DiffSeconds;
             // TimeSpan.MinValue marks an unknown device clock. long.MinValue is used as a sentinel
@@ -275,7 +275,7 @@ namespace SolreVik
                 }
                 // Only the size of the drift is formatted. The sign is shown by the plus and minus
                 // icons.
-                InvalidTimeString = MEKM3.MekmUserSettings.UserSettings.FormatBtr(Math.Abs(DiffSeconds), BtrFormats.Show_FormatHoursMinSecUnknownDays);
+                InvalidTimeString = MEKM3.MekmUserSettings.UserSettings.FormatBtr(Math.Abs(DiffSeconds), BtrFormats.HoursMinutesSeconds);
             }
             if (this.lblClockDiffValue.Text != InvalidTimeString)
             {
@@ -439,7 +439,7 @@ namespace SolreVik
                     // Only orders that go over a serial or firmware-update link are counted. This
                     // applies either to this window's connection or to the connection chosen for
                     // the row.
-                    if ((this.ConnectionType == ConnectionDrivers.RS232SerialPort) || (this.ConnectionType == MEKM3.ConnectionDrivers.FirmwareUpdate) || (row.SelectedConnection == (int)MEKM3.ConnectionDrivers.FirmwareUpdate) || (row.SelectedConnection == (int)ConnectionDrivers.RS232SerialPort) || (row.SelectedConnection == (int)ConnectionDrivers.USBSerialPort))
+                    if ((this.ConnectionType == ConnectionDrivers.Direct) || (this.ConnectionType == MEKM3.ConnectionDrivers.SerialPoll) || (row.SelectedConnection == (int)MEKM3.ConnectionDrivers.SerialPoll) || (row.SelectedConnection == (int)ConnectionDrivers.Direct))
                     {
                         Sum++;
                     }
@@ -493,7 +493,7 @@ namespace SolreVik
                 this.lblActualBtrValue.Text = (ActualBtrCounter == -1) ? "" : "**:**:**";
                 this.lblActualEffValue.Text = (ActualEffCounter == -1) ? "" : "**:**:**";
             }
-            this.RunningBtr = CountRunningOrders((MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.ReadEff | MEKM3.OrderTypes.WriteBtr | MEKM3.OrderTypes.WriteEff));
+            this.RunningBtr = CountRunningOrders((MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.SetBtr));
             // Yellow means the stored and current counter differ while no counter order is
             // running.
             if (((LastBtrCounter != ActualBtrCounter) && (ActualBtrCounter != -1) && (this.RunningBtr == 0)) || ((LastEffCounter != ActualEffCounter) && (ActualEffCounter != -1) && (this.RunningBtr == 0)))
@@ -519,15 +519,15 @@ namespace SolreVik
         {
             // The top bits of hybridTypeVersionSub hold the hardware type, and the whole value is
             // compared against type-version ranges. Only the F2 range needs firmware F.
-            if ((this.hybridTypeVersionSub >> 16) == (int)MEKM3.HardwareTypes.MEKMTrans3Simulation)
+            if ((this.hybridTypeVersionSub >> 16) == 0x50) // 0x50: simulation
             {
                 return FirmwareTypes.None;
             }
-            else if ((this.hybridTypeVersionSub >= (int)MEKM3.ModulTypeVersions.F1_10) && (this.hybridTypeVersionSub <= (int)MEKM3.ModulTypeVersions.F1_24))
+            else if ((this.hybridTypeVersionSub >= 0x461000 /* F-10 */) && (this.hybridTypeVersionSub <= Firmware.VersionF /* F-24 */))
             {
                 return FirmwareTypes.None;
             }
-            else if ((this.hybridTypeVersionSub >= (int)MEKM3.ModulTypeVersions.F2_GZ) && (this.hybridTypeVersionSub <= (int)MEKM3.ModulTypeVersions.F2_GV))
+            else if ((this.hybridTypeVersionSub >= 0x465000 /* F-50 */) && (this.hybridTypeVersionSub <= Firmware.VersionF70))
             {
                 return FirmwareTypes.FirmwareF;
             }
@@ -571,18 +571,18 @@ namespace SolreVik
                     {
                         // Only orders with an ID above the highest one already loaded are fetched.
                         // The retry after 100 ms covers one transient SQL error.
-                        daOrders = this.Da.taDaOrdersWithState.GetDataByModulIDAndOrderStateAndMaxOrderID(this.modulID, (int)EnumValues.OrderStates.AustragandMe, MaxOrderID);
+                        daOrders = this.Da.taDaOrdersWithState.GetDataByModulIDAndOrderStateAndMaxOrderID(this.modulID, (int)OrderStates.State_WaitForManExecuton, MaxOrderID);
                     }
                     catch (global::System.Data.SqlClient.SqlException)
                     {
                         Thread.Sleep(100);
-                        daOrders = this.Da.taDaOrdersWithState.GetDataByModulIDAndOrderStateAndMaxOrderID(this.modulID, (int)EnumValues.OrderStates.AustragandMe, MaxOrderID);
+                        daOrders = this.Da.taDaOrdersWithState.GetDataByModulIDAndOrderStateAndMaxOrderID(this.modulID, (int)OrderStates.State_WaitForManExecuton, MaxOrderID);
                     }
                     foreach (DataSetDa.DaOrdersWithStateRow RowOrder in daOrders)
                     {
                         // A new clock read or write order makes the worker reconnect and hides
                         // this window. The remaining orders are not imported in that case.
-                        if (((RowOrder.OrderType & ((int)MEKM3.OrderTypes.ReadClock | (int)MEKM3.OrderTypes.WriteClock)) > 0) && (this.dtOrders.FindByOrderID(RowOrder.OrderID) == null))
+                        if (((RowOrder.OrderType & ((int)MEKM3.OrderTypes.TimeSync)) > 0) && (this.dtOrders.FindByOrderID(RowOrder.OrderID) == null))
                         {
                             this.orderWorker.ReconnectModul();
                             this.Hide();
@@ -635,7 +635,7 @@ namespace SolreVik
                         this.picLogRunning.Visible = true;
                         this.btnLogReadNew.Enabled = false;
                     }
-                    if ((CountRunningOrders((MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.ReadEff | MEKM3.OrderTypes.WriteBtr | MEKM3.OrderTypes.WriteEff)) > 0))
+                    if ((CountRunningOrders((MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.SetBtr)) > 0))
                     {
                         this.panelBtrEffValue.BackColor = Color.Transparent;
                         this.picBtrRunning.Visible = true;
@@ -691,7 +691,7 @@ namespace SolreVik
                 {
                     // Outside pre-init mode, pre-init orders are hidden and skipped. They never
                     // count as running or done here.
-                    if (!PreInitMode && ((row.OrderType & ((int)MEKM3.OrderTypes.PreInit)) > 0))
+                    if (!PreInitMode && ((row.OrderType & ((int)MEKM3.OrderTypes.PreModulChange)) > 0))
                     {
                         row.Visible = (byte)0;
                         continue;
@@ -717,12 +717,12 @@ namespace SolreVik
                         {
                             // Error is stored as 103 and done as 102. The other methods here test
                             // these values to tell finished rows from running ones.
-                            if ((int)OrderState == (int)EnumValues.OrderStates.Fehler)
+                            if ((int)OrderState == (int)OrderStates.State_Error)
                             {
                                 row.Progress = (short)103;
                                 ModulID2 = row.ModulID;
                             }
-                            else if ((int)OrderState == (int)EnumValues.OrderStates.Done)
+                            else if ((int)OrderState == (int)OrderStates.State_Finished)
                             {
                                 row.Progress = (short)102;
                                 ModulID2 = row.ModulID;
@@ -730,7 +730,7 @@ namespace SolreVik
                                 {
                                     LogNewDone = true;
                                 }
-                                if ((row.OrderType & (int)(MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.ReadEff | MEKM3.OrderTypes.WriteBtr | MEKM3.OrderTypes.WriteEff)) > 0)
+                                if ((row.OrderType & (int)(MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.SetBtr)) > 0)
                                 {
                                     BtrDone = true;
                                 }
@@ -743,7 +743,7 @@ namespace SolreVik
                         {
                             LogNewRunning = true;
                         }
-                        if ((row.OrderType & (int)(MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.ReadEff | MEKM3.OrderTypes.WriteBtr | MEKM3.OrderTypes.WriteEff)) > 0)
+                        if ((row.OrderType & (int)(MEKM3.OrderTypes.ReadBtr | MEKM3.OrderTypes.SetBtr)) > 0)
                         {
                             BtrRunning = true;
                         }

@@ -36,11 +36,11 @@ namespace SolreVik
                             // upper part, e.g. 0x1203 >> 8 = 0x12. D and D63 pass false/true as
                             // the two firmware flags, F passes true/false, the same pairing
                             // btnFirmwareUpdate_Click builds from optFirmwareF.
-                            ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Hybrid, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, false, true, true, true, ref TotalOrders);
+                            ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Direct, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, false, true, true, true, ref TotalOrders);
                             break;
 
                         case FirmwareTypes.FirmwareF:
-                            ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Hybrid, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, true, false, true, true, ref TotalOrders);
+                            ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Direct, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, true, false, true, true, ref TotalOrders);
                             break;
                     }
                     if (ErrorMessage != "")
@@ -84,7 +84,7 @@ namespace SolreVik
                 }
 
                 string Text = Message == "" ? Translate("OrderStateReady", "Alle Aufträge abgeschlossen.") : Message;
-                if (orderWorker.WorkerType == MEKM3.ConnectionDrivers.Direct || orderWorker.WorkerType == MEKM3.ConnectionDrivers.Inactiv)
+                if (orderWorker.WorkerType == MEKM3.ConnectionDrivers.Direct || orderWorker.WorkerType == MEKM3.ConnectionDrivers._None)
                 {
                     lblOrderState.Text = Text + "\n" + Translate("NoOrdersLine2Direct", "Erstellen Sie jetzt neue Aufträge oder trennen Sie die Verbindung.");
                 }
@@ -236,7 +236,7 @@ namespace SolreVik
                 SetBtr(ModulID, LastBtrCounter, LastEffCounter, BtrCounter, EffCounter);
 
                 // ggf. dgvOrders aktualisieren
-                if (OrderMessage == MEKM3.OrderDoneMessages.CompleteSuccess)
+                if (OrderMessage == MEKM3.OrderDoneMessages.OrderFinishedAndSaved)
                 {
                     // Only a complete success starts the timer here; other results rely on the
                     // row-progress branch above.
@@ -675,7 +675,7 @@ namespace SolreVik
                 int TotalOrders = 0;
                 // The full flag is set when either box is ticked; the memory flag follows
                 // chkProgramMem alone.
-                string ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Hybrid, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, false, false, chkProgramFull.Checked || chkProgramMem.Checked, chkProgramMem.Checked, ref TotalOrders);
+                string ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Direct, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, false, false, chkProgramFull.Checked || chkProgramMem.Checked, chkProgramMem.Checked, ref TotalOrders);
                 if (ErrorMessage != "")
                 {
                     MEKM3.frmInfoBox.ShowDialog(this, this.Text, ErrorMessage);
@@ -701,7 +701,7 @@ namespace SolreVik
                 try
                 {
                     int TotalOrders = 0;
-                    string ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Hybrid, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, optFirmwareF.Checked, !optFirmwareF.Checked, true, true, ref TotalOrders);
+                    string ErrorMessage = InteractiveOrderCreator.Create_Update(MEKM3.ConnectionDrivers.Direct, modulID, hybridTypeVersionSub >> 8, ActualSoftwareUser != null ? ActualSoftwareUser.UserID : Guid.Empty, optFirmwareF.Checked, !optFirmwareF.Checked, true, true, ref TotalOrders);
                     if (ErrorMessage != "")
                     {
                         MEKM3.frmInfoBox.ShowDialog(this, this.Text, ErrorMessage);
@@ -802,7 +802,7 @@ namespace SolreVik
 
             // Rights and counters are only refreshed for Direct or Inactiv workers with a
             // connected module; otherwise every control keeps its state.
-            if (orderWorker.WorkerType == MEKM3.ConnectionDrivers.Direct || orderWorker.WorkerType == MEKM3.ConnectionDrivers.Inactiv)
+            if (orderWorker.WorkerType == MEKM3.ConnectionDrivers.Direct || orderWorker.WorkerType == MEKM3.ConnectionDrivers._None)
             {
                 if (modulID != Guid.Empty)
                 {
@@ -833,13 +833,13 @@ namespace SolreVik
                         }
                         else
                         {
-                            allowTeach = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.CsIII_TeachStart, modulID);
+                            allowTeach = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.ModulesViewCrashRemoteTeach, modulID);
                             allowClearCrash = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterClearCrash, modulID);
                             allowGarage = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterGarage, modulID);
-                            allowSetClock = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.SetClock, modulID);
+                            allowSetClock = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterCreateStateOrder, modulID);
                             allowProgram = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterCreateProgramOrder, modulID);
                             allowReadLog = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.LogView, modulID);
-                            allowUserBtrSet = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.SetClock, modulID);
+                            allowUserBtrSet = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterCreateStateOrder, modulID);
                             allowBtrRead = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.LogView, modulID);
                             allowBtrSet = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.InfocenterSetBtr, modulID);
                             allowViewBtr = ActualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.BtrView, modulID);

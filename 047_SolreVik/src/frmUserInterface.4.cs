@@ -140,7 +140,7 @@ namespace SolreVik
                 Icons.RefreshIcons();
                 picModul.Image = Icons.GetIconFromListOrDB(Da.GetModulIcon(modulID));
 
-                dtOrders = Da.taDaOrdersWithState.GetDataByModulIDAndOrderStateAndMaxOrderID(modulID, (int)EnumValues.OrderStates.AustragandMe, 0);
+                dtOrders = Da.taDaOrdersWithState.GetDataByModulIDAndOrderStateAndMaxOrderID(modulID, (int)OrderStates.State_WaitForManExecuton, 0);
                 dgvOrders.DataSource = dtOrders;
 
                 SetHybridTypeVersion(modulID, e.HybridTypeVersion, e.HybridSubVersion);

@@ -131,14 +131,14 @@ namespace SolreVik
 				DataPropertyName = "Progress",
 				SpecialValues =
 				{
-					{ (int)OrderDoneMessages.Wait, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWait.ToBitmap(), "") },
+					{ (int)OrderDoneMessages.WaitForExecution, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWait.ToBitmap(), "") },
 					{ (int)OrderDoneMessages.ModulCommFailConfig, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulCommFailConfig)) },
 					{ (int)OrderDoneMessages.ModulCommFailData, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulCommFailData)) },
 					{ (int)OrderDoneMessages.NoMsgFlow, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateObsolete.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.NoMsgFlow)) },
 					{ (int)OrderDoneMessages.NoValidHybrid, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.NoValidHybrid)) },
-					{ (int)OrderDoneMessages.ModulNotFound, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulNotFound)) },
+					{ (int)OrderDoneMessages.ModulGone, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulGone)) },
 					{ (int)OrderDoneMessages.DeviceNotFirmware, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateError.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.DeviceNotFirmware)) },
-					{ (int)OrderDoneMessages.OrderOldSameType, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.OrderOldSameType)) },
+					{ (int)OrderDoneMessages.OrderNotExecutableOrStillRunning, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.OrderNotExecutableOrStillRunning)) },
 					{ (int)OrderDoneMessages.ModulNewerVersion, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulNewerVersion)) },
 					{ (int)OrderDoneMessages.ModulNewerSoftware, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulNewerSoftware)) },
 					{ (int)OrderDoneMessages.ModulIsFirmware, new RwDataGridViewProgressSpecialValue(MekmManagerIcons.MessageStateWarning.ToBitmap(), MekmLanguages.TranslateEnum(OrderDoneMessages.ModulIsFirmware)) },

@@ -568,6 +568,17 @@ namespace MWControlSuite
 		}
 
 		/// <summary>
+		/// Sets the text of a TreeNode.
+		/// </summary>
+		public void ChangeText(TreeNode tn, string text)
+		{
+			if (tn != null && tn.Text != text)
+			{
+				tn.Text = text;
+			}
+		}
+
+		/// <summary>
 		/// Sets the image keys of a TreeNode for its normal and its selected state.
 		/// </summary>
 		public void ChangeImageKeys(TreeNode tn, string imageKey, string selectedImageKey)
@@ -584,6 +595,14 @@ namespace MWControlSuite
 			{
 				tn.SelectedImageKey = selectedImageKey;
 			}
+		}
+
+		/// <summary>
+		/// Removes one TreeNode from the tree; a selected one is deselected first.
+		/// </summary>
+		public void RemoveNode(TreeNode tn)
+		{
+			RemoveNodes(new TreeNode[] { tn });
 		}
 
 		/// <summary>

@@ -9,5 +9,6 @@ namespace DravoTec.WinForms.Galleries
         None,
         Rect,
         GanttDefault,
+        Rect_3D2,
     }
 }

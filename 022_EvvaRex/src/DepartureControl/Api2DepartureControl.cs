@@ -95,7 +95,7 @@ namespace EvvaRex.DepartureControl
 						{
 							// A text without settings gets a null settings row, which
 							// DepartureControlText handles as login time 0.
-							results.Add(new DepartureControlText(row, tableTextSettings.FindByTextID(row.ID)));
+							results.Add(new DepartureControlText(row, tableTextSettings.FindByID(row.ID)));
 						}
 					}
 				}

@@ -12,6 +12,14 @@ using System.Windows.Forms;
 
 namespace EvvaRex.Statistics {
     public class Api2Statistics : NancyModule {
+        /// <summary>
+        /// The day number the daily and 15-minute statistics are stored under (days since
+        /// Globals.NullDate, UTC); the power and garage statistics use seconds (TaldaTia.DateToInt).
+        /// </summary>
+        private static short ToDay(DateTime Utc) {
+            return (short)(Utc - Globals.NullDate).TotalDays;
+        }
+
         public Api2Statistics() {
             ModulePath = "statistics";
             this.RequiresHttps();
@@ -149,7 +157,7 @@ namespace EvvaRex.Statistics {
                         List<StatisticsStatLog15> ret = new List<StatisticsStatLog15>();
                         // One range query for all modules is loaded once and handed to every
                         // StatisticsStatLog15, which then picks out the rows for its own ModulNr.
-                        using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByFromTo(filterFromDt, filterToDt)) {
+                        using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByFromTo(ToDay(filterFromDt), ToDay(filterToDt))) {
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)rowView.Row;
 
@@ -256,7 +264,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByModulNrFromTo(modul.ModulNr, filterFromDt, filterToDt)) {
+                                using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByModulNrFromTo(modul.ModulNr, ToDay(filterFromDt), ToDay(filterToDt))) {
                                     ret.Add(link.ModulID, new StatisticsStatLog15(modul.ModulNr, element, taData));
                                 }
                             }
@@ -284,7 +292,7 @@ namespace EvvaRex.Statistics {
                                 };
                             }
 
-                            using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByModulNrFromTo(modul.ModulNr, filterFromDt, filterToDt)) {
+                            using (ValsaRa.DataSetDstat.StatLog15DataTable taData = Api2.Data.Dstat.taStatLog15.GetDataByModulNrFromTo(modul.ModulNr, ToDay(filterFromDt), ToDay(filterToDt))) {
                                 return new StatisticsStatLog15[] {
                                     new StatisticsStatLog15(modul.ModulNr, element, taData)
                                 };
@@ -377,7 +385,7 @@ namespace EvvaRex.Statistics {
                         List<StatisticsStatLog24> ret = new List<StatisticsStatLog24>();
                         // The byte shift is passed straight to the query; how 0 is treated there
                         // is up to the data adapter.
-                        using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByFromTo((byte)shift, filterFromDt, filterToDt)) {
+                        using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByFromTo((byte)shift, ToDay(filterFromDt), ToDay(filterToDt))) {
                             foreach (DataRowView rowView in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)rowView.Row;
 
@@ -455,7 +463,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByModulNrFromTo(modul.ModulNr, (byte)shift, filterFromDt, filterToDt)) {
+                                using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByModulNrFromTo(modul.ModulNr, (byte)shift, ToDay(filterFromDt), ToDay(filterToDt))) {
                                     ret.Add(link.ModulID, new StatisticsStatLog24(modul.ModulNr, element, taData));
                                 }
                             }
@@ -476,7 +484,7 @@ namespace EvvaRex.Statistics {
                                 };
                             }
 
-                            using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByModulNrFromTo(modul.ModulNr, (byte)shift, filterFromDt, filterToDt)) {
+                            using (ValsaRa.DataSetDstat.StatLog24DataTable taData = Api2.Data.Dstat.taStatLog24.GetDataByModulNrFromTo(modul.ModulNr, (byte)shift, ToDay(filterFromDt), ToDay(filterToDt))) {
                                 return new StatisticsStatLog24[] {
                                     new StatisticsStatLog24(modul.ModulNr, element, taData)
                                 };
@@ -559,7 +567,7 @@ namespace EvvaRex.Statistics {
                         // module/user keys for pairs whose module could not be found.
                         Dictionary<UInt64, bool> forbidden = new Dictionary<ulong, bool>();
                         Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
-                        using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo_Sum(filterFromDt, filterToDt) : Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo(filterFromDt, filterToDt))) {
+                        using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt)) : Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo(ToDay(filterFromDt), ToDay(filterToDt)))) {
                             foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                 // This check is done with the row's ModulNr, but line 521 stores
                                 // plain UserNr values in the same dictionary, so a user number can
@@ -690,7 +698,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo_Sum(filterFromDt, filterToDt, modulRow.ModulNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo(filterFromDt, filterToDt, modulRow.ModulNr))) {
+                                using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt), modulRow.ModulNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo(ToDay(filterFromDt), ToDay(filterToDt), modulRow.ModulNr))) {
                                     foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                         if (forbidden.ContainsKey(statRow.UserNr)) {
                                             continue;
@@ -745,7 +753,7 @@ namespace EvvaRex.Statistics {
 
                             Dictionary<int, bool> forbidden = new Dictionary<int, bool>();
                             Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
-                            using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo_Sum(filterFromDt, filterToDt, modulRow.ModulNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo(filterFromDt, filterToDt, modulRow.ModulNr))) {
+                            using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt), modulRow.ModulNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByModulNrFromTo(ToDay(filterFromDt), ToDay(filterToDt), modulRow.ModulNr))) {
                                 foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                     if (forbidden.ContainsKey(statRow.UserNr)) {
                                         continue;
@@ -842,7 +850,7 @@ namespace EvvaRex.Statistics {
 
                         Dictionary<UInt64, bool> forbidden = new Dictionary<ulong, bool>();
                         Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
-                        using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo_Sum(filterFromDt, filterToDt) : Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo(filterFromDt, filterToDt))) {
+                        using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt)) : Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo(ToDay(filterFromDt), ToDay(filterToDt)))) {
                             foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                 if (forbidden.ContainsKey((ulong)statRow.UserNr)) {
                                     continue;
@@ -964,7 +972,7 @@ namespace EvvaRex.Statistics {
                                 // Note the differing argument order between the _Sum and plain
                                 // user queries: range first for _Sum, user number first for the
                                 // other.
-                                using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(filterFromDt, filterToDt, userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, filterFromDt, filterToDt))) {
+                                using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt), userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, ToDay(filterFromDt), ToDay(filterToDt)))) {
                                     foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                         if (forbidden.ContainsKey(statRow.ModulNr)) {
                                             continue;
@@ -1016,7 +1024,7 @@ namespace EvvaRex.Statistics {
 
                             Dictionary<int, bool> forbidden = new Dictionary<int, bool>();
                             Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
-                            using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(filterFromDt, filterToDt, userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, filterFromDt, filterToDt))) {
+                            using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt), userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, ToDay(filterFromDt), ToDay(filterToDt)))) {
                                 foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                     if (forbidden.ContainsKey(statRow.ModulNr)) {
                                         continue;
@@ -1119,7 +1127,7 @@ namespace EvvaRex.Statistics {
                         // although entries are only read from it and never added.
                         Dictionary<int, DataSetDsys.ModulClassesRow> modulClasses = new Dictionary<int, DataSetDsys.ModulClassesRow>();
                         Dictionary<int, Element> modules = new Dictionary<int, Element>();
-                        using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByModulClassFromTo_Sum(filterFromDt, filterToDt) : Api2.Data.Dstat.taStatLogUser24.GetDataByModulClassFromTo(filterFromDt, filterToDt))) {
+                        using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByModulClassFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt)) : Api2.Data.Dstat.taStatLogUser24.GetDataByModulClassFromTo(ToDay(filterFromDt), ToDay(filterToDt)))) {
                             foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                 if (forbidden.ContainsKey((ulong)statRow.UserNr)) {
                                     continue;
@@ -1250,7 +1258,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(filterFromDt, filterToDt, userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, filterFromDt, filterToDt))) {
+                                using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt), userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, ToDay(filterFromDt), ToDay(filterToDt)))) {
                                     foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                         if (forbidden.ContainsKey(statRow.ModulNr)) {
                                             continue;
@@ -1304,7 +1312,7 @@ namespace EvvaRex.Statistics {
                             Dictionary<UInt64, StatisticsStatLogUser24ModulClass> ret = new Dictionary<ulong, StatisticsStatLogUser24ModulClass>();
                             Dictionary<int, DataSetDsys.ModulClassesRow> modulClasses = new Dictionary<int, DataSetDsys.ModulClassesRow>();
                             Dictionary<int, Element> modules = new Dictionary<int, Element>();
-                            using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(filterFromDt, filterToDt, userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, filterFromDt, filterToDt))) {
+                            using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt), userRow.UserNr) : Api2.Data.Dstat.taStatLogUser24.GetDataByUserNrFromTo(userRow.UserNr, ToDay(filterFromDt), ToDay(filterToDt)))) {
                                 foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
                                     if (forbidden.ContainsKey(statRow.ModulNr)) {
                                         continue;
@@ -1414,7 +1422,7 @@ namespace EvvaRex.Statistics {
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.Sort = "Name ASC";
 
                         List<StatisticsStatLogPower> ret = new List<StatisticsStatLogPower>();
-                        using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByFromTo(filterFromDt, filterToDt)) {
+                        using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByFromTo(TaldaTia.DateToInt(filterFromDt), TaldaTia.DateToInt(filterToDt))) {
                             // The loop variable is a module row view despite its name.
                             foreach (DataRowView groupRow in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)groupRow.Row;
@@ -1496,7 +1504,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByModulNrFromTo(modul.ModulNr, filterFromDt, filterToDt)) {
+                                using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByModulNrFromTo(modul.ModulNr, TaldaTia.DateToInt(filterFromDt), TaldaTia.DateToInt(filterToDt))) {
                                     ret.Add(link.ModulID, new StatisticsStatLogPower(rights, languageCode, modul.ModulNr, element, taData));
                                 }
                             }
@@ -1517,7 +1525,7 @@ namespace EvvaRex.Statistics {
                         };
                             }
 
-                            using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByModulNrFromTo(modul.ModulNr, filterFromDt, filterToDt)) {
+                            using (ValsaRa.DataSetDstat.StatLogPowerDataTable taData = Api2.Data.Dstat.taStatLogPower.GetDataByModulNrFromTo(modul.ModulNr, TaldaTia.DateToInt(filterFromDt), TaldaTia.DateToInt(filterToDt))) {
                                 return new StatisticsStatLogPower[] {
                                     new StatisticsStatLogPower(rights, languageCode, modul.ModulNr, element, taData)
                                 };
@@ -1596,7 +1604,7 @@ namespace EvvaRex.Statistics {
                         Api2.Data.Database.dsLannezo3.Modules.DefaultView.Sort = "Name ASC";
 
                         List<StatisticsStatLogGarage> ret = new List<StatisticsStatLogGarage>();
-                        using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByFromTo(filterFromDt, filterToDt)) {
+                        using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByFromTo(TaldaTia.DateToInt(filterFromDt), TaldaTia.DateToInt(filterToDt))) {
                             foreach (DataRowView groupRow in Api2.Data.Database.dsLannezo3.Modules.DefaultView) {
                                 DataSetMekm3.ModulesRow modul = (DataSetMekm3.ModulesRow)groupRow.Row;
 
@@ -1677,7 +1685,7 @@ namespace EvvaRex.Statistics {
                                     continue;
                                 }
 
-                                using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByModulNrFromTo(modul.ModulNr, filterFromDt, filterToDt)) {
+                                using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByModulNrFromTo(modul.ModulNr, TaldaTia.DateToInt(filterFromDt), TaldaTia.DateToInt(filterToDt))) {
                                     ret.Add(link.ModulID, new StatisticsStatLogGarage(rights, languageCode, modul.ModulNr, element, taData));
                                 }
                             }
@@ -1698,7 +1706,7 @@ namespace EvvaRex.Statistics {
                         };
                             }
 
-                            using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByModulNrFromTo(modul.ModulNr, filterFromDt, filterToDt)) {
+                            using (ValsaRa.DataSetDstat.StatLogGarageDataTable taData = Api2.Data.Dstat.taStatLogGarage.GetDataByModulNrFromTo(modul.ModulNr, TaldaTia.DateToInt(filterFromDt), TaldaTia.DateToInt(filterToDt))) {
                                 return new StatisticsStatLogGarage[] {
                                     new StatisticsStatLogGarage(rights, languageCode, modul.ModulNr, element, taData)
                                 };

@@ -103,7 +103,7 @@ namespace EvvaRex.Statistics
 		public readonly StatisticsStatLogGarageData[] data;
 
 
-		public StatisticsStatLogGarage(DataSetDg.DgRightsScopeViewDataTable actualScopeRights, string language, int modulNr, Element module, DataSetDstat.StatLogGarageDataTable dt)
+		public StatisticsStatLogGarage(DataSetDg.DgRightsScopeViewDataTable actualScopeRights, string language, int modulNr, Element module, DataSetDstat.StatLogGarageDataTable dt = null)
 		{
 			this.module = module;
 			// Without rights or a table, data stays null rather than empty, so callers must handle
@@ -132,7 +132,7 @@ namespace EvvaRex.Statistics
 		public readonly StatisticsStatLogPowerData[] data;
 
 
-		public StatisticsStatLogPower(DataSetDg.DgRightsScopeViewDataTable actualScopeRights, string language, int modulNr, Element module, DataSetDstat.StatLogPowerDataTable dt)
+		public StatisticsStatLogPower(DataSetDg.DgRightsScopeViewDataTable actualScopeRights, string language, int modulNr, Element module, DataSetDstat.StatLogPowerDataTable dt = null)
 		{
 			this.module = module;
 			// As with garage logs, data stays null when rights are missing or no table is given.
@@ -156,7 +156,7 @@ namespace EvvaRex.Statistics
 		public readonly StatisticsStatLog24Data[] data;
 
 
-		public StatisticsStatLog24(int modulNr, Element module, DataSetDstat.StatLog24DataTable dt)
+		public StatisticsStatLog24(int modulNr, Element module, DataSetDstat.StatLog24DataTable dt = null)
 		{
 			this.module = module;
 			if (module.viewRight != Element.ViewRightEnum.no && module.dataRight != Element.DataRightEnum.no && dt != null)
@@ -179,7 +179,7 @@ namespace EvvaRex.Statistics
 		public readonly StatisticsStatLog15Data[] data;
 
 
-		public StatisticsStatLog15(int modulNr, Element module, DataSetDstat.StatLog15DataTable dt)
+		public StatisticsStatLog15(int modulNr, Element module, DataSetDstat.StatLog15DataTable dt = null)
 		{
 			this.module = module;
 			if (module.viewRight != Element.ViewRightEnum.no && module.dataRight != Element.DataRightEnum.no && dt != null)

@@ -54,6 +54,105 @@ namespace MEKM3
             }
         }
 
+        public partial class ModulesDataTable
+        {
+            /// <summary>
+            /// Adds a module with all its settings in the order of the table's columns, without the
+            /// number the database gives (ModulNr) and the last profiles (set when it is programmed).
+            /// </summary>
+            public ModulesRow AddModulesRowX(global::System.Guid ModulID, bool Deleted, bool IsValid, global::System.DateTime CreationTime, global::System.Nullable<global::System.DateTime> LastChangeTime, global::System.Guid Icon, string Name, string Address, string Type, string Description, global::System.Guid ModulGroup, int ModulType, int OptionalConnector, global::System.Guid Profile, byte[] Timestamp, string Notes, string M0, string M1, string M2, string M3, string M4, string M5, string M6, string M7, string M8, string M9, string M10, string M11, string M12, string M13, string M14, global::System.Guid AlarmProfileCrash, global::System.Guid AlarmProfileEvent1, global::System.Guid AlarmProfileEvent2, global::System.Guid AlarmProfileRelBtr, global::System.Guid AlarmProfileRelEff, global::System.Guid AlarmProfileHwClock, global::System.Guid AlarmProfileUvv1, global::System.Guid AlarmProfileUvv2, global::System.Guid AlarmProfileUvv3, global::System.Guid AlarmProfileUvv4, global::System.Guid AlarmProfileUvv5, global::System.Guid AlarmProfileUvv6, global::System.Guid AlarmProfileUvv7, global::System.Guid AlarmProfileUvv8, global::System.Guid AlarmProfileUvv9, global::System.Guid AlarmProfileUvv10, bool Locked, string M15, string M16, string M17, string M18, string M19, string M20, string M21, string M22, string M23, string M24, string M25, string M26, string M27, string M28, string M29, string Manufacturer, string Model, string InternalNumber, string SerialNumber, string LiftPole, string ForkRake, string AccessoryEquipment, string TireFront, string TireRear, byte DriveType, global::System.Guid ShiftModel, global::System.Guid ModulClass, global::System.Guid AlarmProfileGarage, global::System.Guid AlarmProfileBatLoad, global::System.Guid AlarmProfileBatChange, global::System.Guid AlarmProfileWorkloadPower, global::System.Guid AlarmProfileWorkloadLogin, global::System.Guid AlarmProfileWorkloadEff, global::System.Nullable<int> SmartLockV2Snr, global::System.Guid FinanceProfile, global::System.Guid ParentScope, global::System.Guid AlarmProfileBtr1, global::System.Guid AlarmProfileBtr2, global::System.Guid AlarmProfileBtr3, global::System.Guid AlarmProfileBtr4, global::System.Guid AlarmProfileBtr5, global::System.Guid AlarmProfileBtr6, global::System.Guid AlarmProfileBtr7, global::System.Guid AlarmProfileBtr8, global::System.Guid AlarmProfileBtr9, global::System.Guid AlarmProfileBtr10, global::System.Guid AlarmProfileGPS, global::System.Guid AlarmProfileState, global::System.Guid AlarmProfileLongPower, global::System.Guid AlarmProfileFinanceMonthBtr, global::System.Guid AlarmProfileFinanceMonthEff, global::System.Guid AlarmProfileFinanceAvgBtr, global::System.Guid AlarmProfileFinanceAvgEff, global::System.Guid AlarmProfileFinanceMonth, global::System.Guid AlarmProfileFinanceTotal, global::System.Guid AlarmProfileFinanceAvg, global::System.Guid DepartureControlList, global::System.Guid AlarmProfileElektrolyt, global::System.Guid AlarmProfileDepartureControl, global::System.Guid CrashProfile, int CrashValue1, int CrashValue2, int CrashValue3, int CrashMicValue1, int CrashMicValue2, int CrashMicValue3, bool VDIMode, global::System.Guid Battery1, global::System.Guid Battery2, global::System.Guid Battery3, long LoadSensor, short LoadSensorThreshold, global::System.Guid AlarmProfileLoadSensorBattery, global::System.Guid AlarmProfileHybridBat, bool Disconnected, global::System.Guid ServicePartner, string M30, string M31, string M32, string M33, string M34, string M35, string M36, string M37, string M38, string M39, string M40, string M41, string M42, string M43, string M44, string M45, string M46, string M47, string M48, string M49, string M50, string M51, string M52, string M53, string M54, string M55, string M56, string M57, string M58, string M59, global::System.Guid KpiProfile, global::System.Guid AlarmProfileUvv11, global::System.Guid AlarmProfileUvv12, global::System.Guid AlarmProfileUvv13, global::System.Guid AlarmProfileUvv14, global::System.Guid AlarmProfileUvv15, global::System.Guid AlarmProfileUvv16, global::System.Guid AlarmProfileUvv17, global::System.Guid AlarmProfileUvv18, global::System.Guid AlarmProfileUvv19, global::System.Guid AlarmProfileUvv20, global::System.Guid KpiLoadType, global::System.Guid KpiLoginType, global::System.Guid AlarmProfileKpiPower, global::System.Guid AlarmProfileKpiLogin, global::System.Guid AlarmProfileKpiUsed, global::System.Guid AlarmProfileKpiBls, global::System.Guid AlarmProfileKpiTotal, global::System.Guid AlarmProfileLongLogin, global::System.Nullable<int> CO2Factor, bool NewUnconfigured, global::System.Nullable<global::System.DateTime> BuiltYear, global::System.Guid AlarmProfileCrashCountI, global::System.Guid AlarmProfileCrashCountII, global::System.Guid AlarmProfileCrashCountIII, global::System.Guid AlarmProfileRelCrashCountI, global::System.Guid AlarmProfileRelCrashCountII, global::System.Guid AlarmProfileRelCrashCountIII)
+            {
+                ModulesRow row = this.NewModulesRow();
+                object[] values = { ModulID, Deleted, IsValid, CreationTime, LastChangeTime, Icon, Name, Address, Type, Description, ModulGroup, ModulType, OptionalConnector, Profile, Timestamp, Notes, M0, M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12, M13, M14, AlarmProfileCrash, AlarmProfileEvent1, AlarmProfileEvent2, AlarmProfileRelBtr, AlarmProfileRelEff, AlarmProfileHwClock, AlarmProfileUvv1, AlarmProfileUvv2, AlarmProfileUvv3, AlarmProfileUvv4, AlarmProfileUvv5, AlarmProfileUvv6, AlarmProfileUvv7, AlarmProfileUvv8, AlarmProfileUvv9, AlarmProfileUvv10, Locked, M15, M16, M17, M18, M19, M20, M21, M22, M23, M24, M25, M26, M27, M28, M29, Manufacturer, Model, InternalNumber, SerialNumber, LiftPole, ForkRake, AccessoryEquipment, TireFront, TireRear, DriveType, ShiftModel, ModulClass, AlarmProfileGarage, AlarmProfileBatLoad, AlarmProfileBatChange, AlarmProfileWorkloadPower, AlarmProfileWorkloadLogin, AlarmProfileWorkloadEff, SmartLockV2Snr, FinanceProfile, ParentScope, AlarmProfileBtr1, AlarmProfileBtr2, AlarmProfileBtr3, AlarmProfileBtr4, AlarmProfileBtr5, AlarmProfileBtr6, AlarmProfileBtr7, AlarmProfileBtr8, AlarmProfileBtr9, AlarmProfileBtr10, AlarmProfileGPS, AlarmProfileState, AlarmProfileLongPower, AlarmProfileFinanceMonthBtr, AlarmProfileFinanceMonthEff, AlarmProfileFinanceAvgBtr, AlarmProfileFinanceAvgEff, AlarmProfileFinanceMonth, AlarmProfileFinanceTotal, AlarmProfileFinanceAvg, DepartureControlList, AlarmProfileElektrolyt, AlarmProfileDepartureControl, CrashProfile, CrashValue1, CrashValue2, CrashValue3, CrashMicValue1, CrashMicValue2, CrashMicValue3, VDIMode, Battery1, Battery2, Battery3, LoadSensor, LoadSensorThreshold, AlarmProfileLoadSensorBattery, AlarmProfileHybridBat, Disconnected, ServicePartner, M30, M31, M32, M33, M34, M35, M36, M37, M38, M39, M40, M41, M42, M43, M44, M45, M46, M47, M48, M49, M50, M51, M52, M53, M54, M55, M56, M57, M58, M59, KpiProfile, AlarmProfileUvv11, AlarmProfileUvv12, AlarmProfileUvv13, AlarmProfileUvv14, AlarmProfileUvv15, AlarmProfileUvv16, AlarmProfileUvv17, AlarmProfileUvv18, AlarmProfileUvv19, AlarmProfileUvv20, KpiLoadType, KpiLoginType, AlarmProfileKpiPower, AlarmProfileKpiLogin, AlarmProfileKpiUsed, AlarmProfileKpiBls, AlarmProfileKpiTotal, AlarmProfileLongLogin, CO2Factor, NewUnconfigured, BuiltYear, AlarmProfileCrashCountI, AlarmProfileCrashCountII, AlarmProfileCrashCountIII, AlarmProfileRelCrashCountI, AlarmProfileRelCrashCountII, AlarmProfileRelCrashCountIII };
+                string[] names = { "ModulID", "Deleted", "IsValid", "CreationTime", "LastChangeTime", "Icon", "Name", "Address", "Type", "Description", "ModulGroup", "ModulType", "OptionalConnector", "Profile", "Timestamp", "Notes", "M0", "M1", "M2", "M3", "M4", "M5", "M6", "M7", "M8", "M9", "M10", "M11", "M12", "M13", "M14", "AlarmProfileCrash", "AlarmProfileEvent1", "AlarmProfileEvent2", "AlarmProfileRelBtr", "AlarmProfileRelEff", "AlarmProfileHwClock", "AlarmProfileUvv1", "AlarmProfileUvv2", "AlarmProfileUvv3", "AlarmProfileUvv4", "AlarmProfileUvv5", "AlarmProfileUvv6", "AlarmProfileUvv7", "AlarmProfileUvv8", "AlarmProfileUvv9", "AlarmProfileUvv10", "Locked", "M15", "M16", "M17", "M18", "M19", "M20", "M21", "M22", "M23", "M24", "M25", "M26", "M27", "M28", "M29", "Manufacturer", "Model", "InternalNumber", "SerialNumber", "LiftPole", "ForkRake", "AccessoryEquipment", "TireFront", "TireRear", "DriveType", "ShiftModel", "ModulClass", "AlarmProfileGarage", "AlarmProfileBatLoad", "AlarmProfileBatChange", "AlarmProfileWorkloadPower", "AlarmProfileWorkloadLogin", "AlarmProfileWorkloadEff", "SmartLockV2Snr", "FinanceProfile", "ParentScope", "AlarmProfileBtr1", "AlarmProfileBtr2", "AlarmProfileBtr3", "AlarmProfileBtr4", "AlarmProfileBtr5", "AlarmProfileBtr6", "AlarmProfileBtr7", "AlarmProfileBtr8", "AlarmProfileBtr9", "AlarmProfileBtr10", "AlarmProfileGPS", "AlarmProfileState", "AlarmProfileLongPower", "AlarmProfileFinanceMonthBtr", "AlarmProfileFinanceMonthEff", "AlarmProfileFinanceAvgBtr", "AlarmProfileFinanceAvgEff", "AlarmProfileFinanceMonth", "AlarmProfileFinanceTotal", "AlarmProfileFinanceAvg", "DepartureControlList", "AlarmProfileElektrolyt", "AlarmProfileDepartureControl", "CrashProfile", "CrashValue1", "CrashValue2", "CrashValue3", "CrashMicValue1", "CrashMicValue2", "CrashMicValue3", "VDIMode", "Battery1", "Battery2", "Battery3", "LoadSensor", "LoadSensorThreshold", "AlarmProfileLoadSensorBattery", "AlarmProfileHybridBat", "Disconnected", "ServicePartner", "M30", "M31", "M32", "M33", "M34", "M35", "M36", "M37", "M38", "M39", "M40", "M41", "M42", "M43", "M44", "M45", "M46", "M47", "M48", "M49", "M50", "M51", "M52", "M53", "M54", "M55", "M56", "M57", "M58", "M59", "KpiProfile", "AlarmProfileUvv11", "AlarmProfileUvv12", "AlarmProfileUvv13", "AlarmProfileUvv14", "AlarmProfileUvv15", "AlarmProfileUvv16", "AlarmProfileUvv17", "AlarmProfileUvv18", "AlarmProfileUvv19", "AlarmProfileUvv20", "KpiLoadType", "KpiLoginType", "AlarmProfileKpiPower", "AlarmProfileKpiLogin", "AlarmProfileKpiUsed", "AlarmProfileKpiBls", "AlarmProfileKpiTotal", "AlarmProfileLongLogin", "CO2Factor", "NewUnconfigured", "BuiltYear", "AlarmProfileCrashCountI", "AlarmProfileCrashCountII", "AlarmProfileCrashCountIII", "AlarmProfileRelCrashCountI", "AlarmProfileRelCrashCountII", "AlarmProfileRelCrashCountIII" };
+                for (int i = 0; i < values.Length; i++)
+                    row[names[i]] = values[i] ?? (object)global::System.DBNull.Value;
+                this.Rows.Add(row);
+                return row;
+            }
+        }
+
+        public partial class nmModulUserDataTable
+        {
+            /// <summary>Gives the user the right to drive the module.</summary>
+            public nmModulUserRow AddnmModulUserRow(Guid ModulID, Guid UserID)
+            {
+                return AddnmModulUserRow(ModulID, UserID, null);
+            }
+        }
+
+        public partial class nmModulUserDeletedDataTable
+        {
+            /// <summary>Notes that the user lost the right to drive the module now.</summary>
+            public nmModulUserDeletedRow AddnmModulUserDeletedRow(Guid ModulID, Guid UserID)
+            {
+                return AddnmModulUserDeletedRow(ModulID, UserID, DateTime.Now);
+            }
+        }
+
+        public partial class nmUserClassDeletedDataTable
+        {
+            /// <summary>Notes that the user was taken out of the module class now.</summary>
+            public nmUserClassDeletedRow AddnmUserClassDeletedRow(Guid UserID, Guid ModulClassID)
+            {
+                return AddnmUserClassDeletedRow(UserID, ModulClassID, DateTime.Now);
+            }
+        }
+
+        public partial class nmModulgroupUsergroupDataTable
+        {
+            /// <summary>Gives the user group (for its users and/or its batteries) the right to drive the modules of the module group.</summary>
+            public nmModulgroupUsergroupRow AddnmModulgroupUsergroupRow(Guid ModulGroupID, Guid UserGroupID, bool ForBatteries, bool ForUsers)
+            {
+                return AddnmModulgroupUsergroupRow(ModulGroupID, UserGroupID, null, ForUsers, ForBatteries);
+            }
+        }
+
+        public partial class ShiftDataTable
+        {
+            /// <summary>Adds a shift of the shift model; the shift is named by its Guid (<see cref="MekmGuids.GuidShiftNrs"/>), which gives its number.</summary>
+            public ShiftRow AddShiftRow(Guid ShiftModelID, Guid ShiftGuid, byte[] Timestamp, Guid Icon, string Name, int StartTimeQ, int EndTimeQ,
+                bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, Guid HolidayList, int PauseTime)
+            {
+                return AddShiftRow(ShiftModelID, MekmGuids.GetShiftNr(ShiftGuid), Timestamp, Icon, Name, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, PauseTime);
+            }
+
+            /// <summary>Adds a shift of the shift model by its number (from 1).</summary>
+            public ShiftRow AddShiftRow(Guid ShiftModelID, byte Nr, byte[] Timestamp, Guid Icon, string Name, int StartTimeQ, int EndTimeQ,
+                bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, Guid HolidayList, int PauseTime)
+            {
+                Guid id = Nr >= 1 && Nr <= MekmGuids.GuidShiftNrs.Length ? MekmGuids.GuidShiftNrs[Nr - 1] : Guid.NewGuid();
+                return AddShiftRow(ShiftModelID, Nr, (short)StartTimeQ, (short)EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, id, Name, (short)PauseTime, Icon);
+            }
+        }
+
+        public partial class ShiftModelsDataTable
+        {
+            /// <summary>Adds a new shift model (valid; its shifts are added after it).</summary>
+            public ShiftModelsRow AddShiftModelsRow(Guid ID, string XmlResult, Guid Icon, string Name, string Description, Guid ParentScope, Guid ParentGroup)
+            {
+                return AddShiftModelsRow(ID, Name, null, ParentGroup, ParentScope, Icon, Description, true, XmlResult);
+            }
+        }
+
+        public partial class HolidayListDataTable
+        {
+            /// <summary>Adds a new holiday list (valid, without holidays yet).</summary>
+            public HolidayListRow AddHolidayListRow(Guid ID, string XmlResult, Guid Icon, string Name, string Description, Guid ParentScope, Guid ParentGroup)
+            {
+                return AddHolidayListRow(ID, Name, null, ParentGroup, ParentScope, Icon, Description, true, XmlResult);
+            }
+        }
+
+        public partial class ProfileGroupsDataTable
+        {
+            /// <summary>Adds a group of device profiles.</summary>
+            public ProfileGroupsRow AddProfileGroupsRow(Guid GroupID, byte[] Timestamp, Guid Icon, string Name, string Description, Guid Parent, bool IsScope, Guid ParentScope)
+            {
+                return AddProfileGroupsRow(GroupID, Name, Timestamp, Parent, ParentScope, Icon, IsScope, Description, 0);
+            }
+        }
+
         public partial class UserNrsDataTable
         {
             /// <summary>The user with this number (the numbers are unique), null when none has it.</summary>
@@ -130,6 +229,23 @@ namespace MEKM3
 
         public partial class ModulLinksDataTable
         {
+            /// <summary>Links the module into the group (in the order the tree and the web API give it).</summary>
+            public ModulLinksRow AddModulLinksRow(Guid ModulID, Guid ModulLinkID, DateTime? DelTime, Guid ModulGroup, bool Deleted, Guid Scope)
+            {
+                ModulLinksRow row = this.NewModulLinksRow();
+                row.ModulLinkID = ModulLinkID;
+                row.ModulID = ModulID;
+                row.ModulGroup = ModulGroup;
+                row.Deleted = Deleted;
+                if (DelTime.HasValue)
+                    row.DelTime = DelTime.Value;
+                else
+                    row.SetDelTimeNull();
+                row.ParentScope = Scope;
+                this.Rows.Add(row);
+                return row;
+            }
+
             /// <summary>The scopes of the groups a module is linked to (links not deleted).</summary>
             public List<Guid> GetScopes(Guid ModulID)
             {
@@ -179,8 +295,141 @@ namespace MEKM3
             }
         }
 
+        public partial class UsersDataTable
+        {
+            /// <summary>More than one user of this type (not deleted) has this first and last name (the shown row is one of them).</summary>
+            public bool IsDoubleFirstnameLastname(UserTypes UserType, string Firstname, string Lastname)
+            {
+                return CountMatching(UserType, r => Same(r.XFirstname, Firstname) && Same(r.XLastname, Lastname)) > 1;
+            }
+
+            /// <summary>More than one user of this type (not deleted) has this last name.</summary>
+            public bool IsDoubleLastname(UserTypes UserType, string Lastname)
+            {
+                return CountMatching(UserType, r => Same(r.XLastname, Lastname)) > 1;
+            }
+
+            /// <summary>More than one user of this type (not deleted) has this personnel number.</summary>
+            public bool IsDoublePkNumber(UserTypes UserType, string PkNumber)
+            {
+                return CountMatching(UserType, r => Same(r.XPkNumber, PkNumber)) > 1;
+            }
+
+            /// <summary>More than one user of this type (not deleted) has this transponder (0: none).</summary>
+            public bool IsDoubleTransponder(UserTypes UserType, long Transponder)
+            {
+                return Transponder != 0 && CountMatching(UserType, r => r.Transponder == Transponder) > 1;
+            }
+
+            private int CountMatching(UserTypes UserType, Func<UsersRow, bool> Match)
+            {
+                int count = 0;
+                foreach (UsersRow row in this)
+                {
+                    if (row.RowState != System.Data.DataRowState.Deleted && !row.IsDeleted && row.UserType == (byte)UserType && Match(row))
+                        count++;
+                }
+                return count;
+            }
+
+            private static bool Same(string a, string b)
+            {
+                return string.Equals((a ?? "").Trim(), (b ?? "").Trim(), StringComparison.CurrentCultureIgnoreCase);
+            }
+        }
+
         public partial class UsersRow
         {
+            /// <summary>
+            /// True when the user meets the extra-field filter: every group (ANDed) has at least one
+            /// item (ORed) that matches. Encrypted fields are compared in plain text, class fields
+            /// against the user's class rows (<paramref name="nmUserClass"/>, null: none).
+            /// </summary>
+            public bool Filter(List<List<FilterItemType>> xFilter, nmUserClassRow[] nmUserClass)
+            {
+                if (xFilter == null)
+                    return true;
+                foreach (List<FilterItemType> group in xFilter)
+                {
+                    if (group == null || group.Count == 0)
+                        continue;
+                    bool any = false;
+                    foreach (FilterItemType item in group)
+                    {
+                        if (Matches(item, nmUserClass))
+                        {
+                            any = true;
+                            break;
+                        }
+                    }
+                    if (!any)
+                        return false;
+                }
+                return true;
+            }
+
+            private bool Matches(FilterItemType item, nmUserClassRow[] nmUserClass)
+            {
+                if (item.ColumnName == "IsSoftwareuser")
+                    return (IsSwUserSoftware || IsSwUserApi) == (item.Value is bool && (bool)item.Value);
+                if (item.UserClassID != Guid.Empty)
+                {
+                    nmUserClassRow classRow = null;
+                    if (nmUserClass != null)
+                    {
+                        foreach (nmUserClassRow r in nmUserClass)
+                        {
+                            if (r.ModulClassID == item.UserClassID)
+                                classRow = r;
+                        }
+                    }
+                    if (item.Value == null)
+                        return (classRow != null) == (item.Condition == ConditionTypes.equals);
+                    string classColumn = item.ColumnName.Substring(item.ColumnName.IndexOf('.') + 1);
+                    return classRow != null && classRow.Table.Columns.Contains(classColumn) && Compare(classRow[classColumn], item.Condition, item.Value);
+                }
+                string column = item.ColumnName.StartsWith("Users.") ? item.ColumnName.Substring("Users.".Length) : item.ColumnName;
+                if (!this.Table.Columns.Contains(column))
+                    return false;
+                object value = item.IsCrypted ? GetX(column) : this[column];
+                return Compare(value, item.Condition, item.Value);
+            }
+
+            private static bool Compare(object Value, ConditionTypes Condition, object Filter)
+            {
+                if (Value is DateTime && Filter is DateTime)
+                {
+                    DateTime v = ((DateTime)Value).Date, f = ((DateTime)Filter).Date;
+                    switch (Condition)
+                    {
+                        case ConditionTypes.smaller: return v < f;
+                        case ConditionTypes.greater: return v > f;
+                        case ConditionTypes.unequals: return v != f;
+                        default: return v == f;
+                    }
+                }
+                if (Filter is Guid)
+                {
+                    Guid v = Value is Guid ? (Guid)Value : Guid.Empty;
+                    return (v == (Guid)Filter) == (Condition != ConditionTypes.unequals);
+                }
+                if (Filter is bool)
+                {
+                    bool v = Value is bool && (bool)Value;
+                    return (v == (bool)Filter) == (Condition != ConditionTypes.unequals);
+                }
+                string text = Value == null || Value is DBNull ? "" : Value.ToString();
+                string filter = Filter == null ? "" : Filter.ToString();
+                switch (Condition)
+                {
+                    case ConditionTypes.beginsWith: return text.StartsWith(filter, StringComparison.CurrentCultureIgnoreCase);
+                    case ConditionTypes.endwith: return text.EndsWith(filter, StringComparison.CurrentCultureIgnoreCase);
+                    case ConditionTypes.contains: return text.IndexOf(filter, StringComparison.CurrentCultureIgnoreCase) >= 0;
+                    case ConditionTypes.unequals: return !string.Equals(text, filter, StringComparison.CurrentCultureIgnoreCase);
+                    default: return string.Equals(text, filter, StringComparison.CurrentCultureIgnoreCase);
+                }
+            }
+
             /// <summary>The software user has a password (clearing it makes him log on without one).</summary>
             public bool HasSwUserPassword
             {
@@ -218,6 +467,35 @@ namespace MEKM3
                         return true;
                 }
                 return false;
+            }
+        }
+
+        public partial class FiProfileGroupsRow
+        {
+            /// <summary>The scope of the group.</summary>
+            public Guid Scope { get { return ParentScope; } }
+        }
+
+        public partial class KpiProfilesRow
+        {
+            /// <summary>The four thresholds of each KPI of the profile (its text "a-b-c-d"); 0 for a part that is missing or no number.</summary>
+            public double[] Powers { get { return Thresholds(Power); } }
+            public double[] Logins { get { return Thresholds(Login); } }
+            public double[] Useds { get { return Thresholds(Used); } }
+            public double[] Blss { get { return Thresholds(Bls); } }
+            public double[] Totals { get { return Thresholds(Total); } }
+
+            private static double[] Thresholds(string Text)
+            {
+                double[] result = new double[4];
+                string[] parts = (Text ?? "").Split('-');
+                for (int i = 0; i < result.Length && i < parts.Length; i++)
+                {
+                    decimal value;
+                    if (decimal.TryParse(parts[i], out value))
+                        result[i] = (double)value;
+                }
+                return result;
             }
         }
 

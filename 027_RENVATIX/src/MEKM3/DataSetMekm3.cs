@@ -10574,7 +10574,7 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public SmsActionsRow AddSmsActionsRow(global::System.Guid ID, string Name, byte[] Timestamp, global::System.Guid Profile, byte EventNumber, int Delay, bool Latched, bool CombinedWithSms6, bool FallingEdge, short StartTime, short EndTime, string Description, string SmsText, string PhoneNumbers, bool SendToBase, byte TextNumber)
+            public SmsActionsRow AddSmsActionsRow(global::System.Guid ID, string Name, byte[] Timestamp, global::System.Guid Profile, short EventNumber, int Delay, bool Latched, bool CombinedWithSms6, bool FallingEdge, global::System.DateTime StartTime, global::System.DateTime EndTime, string Description, string SmsText, string PhoneNumbers, bool SendToBase, short TextNumber)
             {
                 SmsActionsRow row = (SmsActionsRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Name, Timestamp, Profile, EventNumber, Delay, Latched, CombinedWithSms6, FallingEdge, StartTime, EndTime, Description, SmsText, PhoneNumbers, SendToBase, TextNumber };
@@ -10629,7 +10629,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnTimestamp);
                 this.columnProfile = new global::System.Data.DataColumn("Profile", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnProfile);
-                this.columnEventNumber = new global::System.Data.DataColumn("EventNumber", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnEventNumber = new global::System.Data.DataColumn("EventNumber", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEventNumber);
                 this.columnDelay = new global::System.Data.DataColumn("Delay", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDelay);
@@ -10639,9 +10639,9 @@ namespace MEKM3
                 base.Columns.Add(this.columnCombinedWithSms6);
                 this.columnFallingEdge = new global::System.Data.DataColumn("FallingEdge", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFallingEdge);
-                this.columnStartTime = new global::System.Data.DataColumn("StartTime", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnStartTime = new global::System.Data.DataColumn("StartTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnStartTime);
-                this.columnEndTime = new global::System.Data.DataColumn("EndTime", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnEndTime = new global::System.Data.DataColumn("EndTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEndTime);
                 this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDescription);
@@ -10651,7 +10651,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnPhoneNumbers);
                 this.columnSendToBase = new global::System.Data.DataColumn("SendToBase", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSendToBase);
-                this.columnTextNumber = new global::System.Data.DataColumn("TextNumber", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnTextNumber = new global::System.Data.DataColumn("TextNumber", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTextNumber);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
@@ -10784,9 +10784,9 @@ namespace MEKM3
                 set { this[this.tableSmsActions.ProfileColumn] = value; }
             }
 
-            public byte EventNumber
+            public short EventNumber
             {
-                get { return (byte)this[this.tableSmsActions.EventNumberColumn]; }
+                get { return (short)this[this.tableSmsActions.EventNumberColumn]; }
                 set { this[this.tableSmsActions.EventNumberColumn] = value; }
             }
 
@@ -10814,15 +10814,15 @@ namespace MEKM3
                 set { this[this.tableSmsActions.FallingEdgeColumn] = value; }
             }
 
-            public short StartTime
+            public global::System.DateTime StartTime
             {
-                get { return (short)this[this.tableSmsActions.StartTimeColumn]; }
+                get { return (global::System.DateTime)this[this.tableSmsActions.StartTimeColumn]; }
                 set { this[this.tableSmsActions.StartTimeColumn] = value; }
             }
 
-            public short EndTime
+            public global::System.DateTime EndTime
             {
-                get { return (short)this[this.tableSmsActions.EndTimeColumn]; }
+                get { return (global::System.DateTime)this[this.tableSmsActions.EndTimeColumn]; }
                 set { this[this.tableSmsActions.EndTimeColumn] = value; }
             }
 
@@ -10850,9 +10850,9 @@ namespace MEKM3
                 set { this[this.tableSmsActions.SendToBaseColumn] = value; }
             }
 
-            public byte TextNumber
+            public short TextNumber
             {
-                get { return (byte)this[this.tableSmsActions.TextNumberColumn]; }
+                get { return (short)this[this.tableSmsActions.TextNumberColumn]; }
                 set { this[this.tableSmsActions.TextNumberColumn] = value; }
             }
 
@@ -14547,6 +14547,7 @@ namespace MEKM3
             private global::System.Data.DataColumn columnIcon;
             private global::System.Data.DataColumn columnDescription;
             private global::System.Data.DataColumn columnIsValid;
+            private global::System.Data.DataColumn columnXmlResult;
 
             public ShiftModelsDataTable()
             {
@@ -14572,6 +14573,8 @@ namespace MEKM3
 
             public global::System.Data.DataColumn IsValidColumn => this.columnIsValid;
 
+            public global::System.Data.DataColumn XmlResultColumn => this.columnXmlResult;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -14590,10 +14593,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public ShiftModelsRow AddShiftModelsRow(global::System.Guid ID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid)
+            public ShiftModelsRow AddShiftModelsRow(global::System.Guid ID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid, string XmlResult)
             {
                 ShiftModelsRow row = (ShiftModelsRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid };
+                row.ItemArray = new object[] { ID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, XmlResult };
                 this.Rows.Add(row);
                 return row;
             }
@@ -14625,6 +14628,7 @@ namespace MEKM3
                 this.columnIcon = base.Columns["Icon"];
                 this.columnDescription = base.Columns["Description"];
                 this.columnIsValid = base.Columns["IsValid"];
+                this.columnXmlResult = base.Columns["XmlResult"];
             }
 
             private void InitClass()
@@ -14645,6 +14649,8 @@ namespace MEKM3
                 base.Columns.Add(this.columnDescription);
                 this.columnIsValid = new global::System.Data.DataColumn("IsValid", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsValid);
+                this.columnXmlResult = new global::System.Data.DataColumn("XmlResult", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlResult);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -14792,6 +14798,22 @@ namespace MEKM3
                 set { this[this.tableShiftModels.IsValidColumn] = value; }
             }
 
+            public string XmlResult
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableShiftModels.XmlResultColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlResult' in table 'ShiftModels' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableShiftModels.XmlResultColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableShiftModels.TimestampColumn);
@@ -14810,6 +14832,16 @@ namespace MEKM3
             public void SetIconNull()
             {
                 this[this.tableShiftModels.IconColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlResultNull()
+            {
+                return this.IsNull(this.tableShiftModels.XmlResultColumn);
+            }
+
+            public void SetXmlResultNull()
+            {
+                this[this.tableShiftModels.XmlResultColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -15237,6 +15269,7 @@ namespace MEKM3
             private global::System.Data.DataColumn columnIcon;
             private global::System.Data.DataColumn columnDescription;
             private global::System.Data.DataColumn columnIsValid;
+            private global::System.Data.DataColumn columnXmlResult;
 
             public HolidayListDataTable()
             {
@@ -15262,6 +15295,8 @@ namespace MEKM3
 
             public global::System.Data.DataColumn IsValidColumn => this.columnIsValid;
 
+            public global::System.Data.DataColumn XmlResultColumn => this.columnXmlResult;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -15280,10 +15315,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public HolidayListRow AddHolidayListRow(global::System.Guid ID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid)
+            public HolidayListRow AddHolidayListRow(global::System.Guid ID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid, string XmlResult)
             {
                 HolidayListRow row = (HolidayListRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid };
+                row.ItemArray = new object[] { ID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, XmlResult };
                 this.Rows.Add(row);
                 return row;
             }
@@ -15315,6 +15350,7 @@ namespace MEKM3
                 this.columnIcon = base.Columns["Icon"];
                 this.columnDescription = base.Columns["Description"];
                 this.columnIsValid = base.Columns["IsValid"];
+                this.columnXmlResult = base.Columns["XmlResult"];
             }
 
             private void InitClass()
@@ -15335,6 +15371,8 @@ namespace MEKM3
                 base.Columns.Add(this.columnDescription);
                 this.columnIsValid = new global::System.Data.DataColumn("IsValid", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsValid);
+                this.columnXmlResult = new global::System.Data.DataColumn("XmlResult", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXmlResult);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -15482,6 +15520,22 @@ namespace MEKM3
                 set { this[this.tableHolidayList.IsValidColumn] = value; }
             }
 
+            public string XmlResult
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableHolidayList.XmlResultColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'XmlResult' in table 'HolidayList' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableHolidayList.XmlResultColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableHolidayList.TimestampColumn);
@@ -15500,6 +15554,16 @@ namespace MEKM3
             public void SetIconNull()
             {
                 this[this.tableHolidayList.IconColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsXmlResultNull()
+            {
+                return this.IsNull(this.tableHolidayList.XmlResultColumn);
+            }
+
+            public void SetXmlResultNull()
+            {
+                this[this.tableHolidayList.XmlResultColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -17806,15 +17870,18 @@ namespace MEKM3
         /// <summary>The table nmLocationMac.</summary>
         public partial class nmLocationMacDataTable : global::System.Data.TypedTableBase<nmLocationMacRow>
         {
-            private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnLocationID;
+            private global::System.Data.DataColumn columnMacNr;
+            private global::System.Data.DataColumn columnFromDateDay;
+            private global::System.Data.DataColumn columnFromDateSec;
+            private global::System.Data.DataColumn columnToDateDay;
+            private global::System.Data.DataColumn columnToDateSec;
+            private global::System.Data.DataColumn columnTimestamp;
             private global::System.Data.DataColumn columnAdded;
             private global::System.Data.DataColumn columnDeleted;
             private global::System.Data.DataColumn columnDelTime;
-            private global::System.Data.DataColumn columnTimestamp;
-            private global::System.Data.DataColumn columnMacNr;
             private global::System.Data.DataColumn columnFromDate;
-            private global::System.Data.DataColumn columnDay;
+            private global::System.Data.DataColumn columnToDate;
 
             public nmLocationMacDataTable()
             {
@@ -17824,9 +17891,19 @@ namespace MEKM3
                 this.EndInit();
             }
 
-            public global::System.Data.DataColumn IDColumn => this.columnID;
-
             public global::System.Data.DataColumn LocationIDColumn => this.columnLocationID;
+
+            public global::System.Data.DataColumn MacNrColumn => this.columnMacNr;
+
+            public global::System.Data.DataColumn FromDateDayColumn => this.columnFromDateDay;
+
+            public global::System.Data.DataColumn FromDateSecColumn => this.columnFromDateSec;
+
+            public global::System.Data.DataColumn ToDateDayColumn => this.columnToDateDay;
+
+            public global::System.Data.DataColumn ToDateSecColumn => this.columnToDateSec;
+
+            public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
             public global::System.Data.DataColumn AddedColumn => this.columnAdded;
 
@@ -17834,13 +17911,9 @@ namespace MEKM3
 
             public global::System.Data.DataColumn DelTimeColumn => this.columnDelTime;
 
-            public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
-
-            public global::System.Data.DataColumn MacNrColumn => this.columnMacNr;
-
             public global::System.Data.DataColumn FromDateColumn => this.columnFromDate;
 
-            public global::System.Data.DataColumn DayColumn => this.columnDay;
+            public global::System.Data.DataColumn ToDateColumn => this.columnToDate;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -17860,17 +17933,17 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public nmLocationMacRow AddnmLocationMacRow(global::System.Guid ID, global::System.Guid LocationID, global::System.DateTime Added, bool Deleted, global::System.DateTime DelTime, byte[] Timestamp, int MacNr, global::System.DateTime FromDate, global::System.DateTime Day)
+            public nmLocationMacRow AddnmLocationMacRow(global::System.Guid LocationID, int MacNr, short FromDateDay, int FromDateSec, short ToDateDay, int ToDateSec, byte[] Timestamp, global::System.DateTime Added, bool Deleted, global::System.DateTime DelTime, global::System.DateTime FromDate, global::System.DateTime ToDate)
             {
                 nmLocationMacRow row = (nmLocationMacRow)this.NewRow();
-                row.ItemArray = new object[] { ID, LocationID, Added, Deleted, DelTime, Timestamp, MacNr, FromDate, Day };
+                row.ItemArray = new object[] { LocationID, MacNr, FromDateDay, FromDateSec, ToDateDay, ToDateSec, Timestamp, Added, Deleted, DelTime, FromDate, ToDate };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public nmLocationMacRow FindByID(global::System.Guid ID)
+            public nmLocationMacRow FindByLocationIDMacNrFromDateDay(global::System.Guid LocationID, int MacNr, short FromDateDay)
             {
-                return (nmLocationMacRow)this.Rows.Find(new object[] { ID });
+                return (nmLocationMacRow)this.Rows.Find(new object[] { LocationID, MacNr, FromDateDay });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -17887,44 +17960,57 @@ namespace MEKM3
 
             internal void InitVars()
             {
-                this.columnID = base.Columns["ID"];
                 this.columnLocationID = base.Columns["LocationID"];
+                this.columnMacNr = base.Columns["MacNr"];
+                this.columnFromDateDay = base.Columns["FromDateDay"];
+                this.columnFromDateSec = base.Columns["FromDateSec"];
+                this.columnToDateDay = base.Columns["ToDateDay"];
+                this.columnToDateSec = base.Columns["ToDateSec"];
+                this.columnTimestamp = base.Columns["Timestamp"];
                 this.columnAdded = base.Columns["Added"];
                 this.columnDeleted = base.Columns["Deleted"];
                 this.columnDelTime = base.Columns["DelTime"];
-                this.columnTimestamp = base.Columns["Timestamp"];
-                this.columnMacNr = base.Columns["MacNr"];
                 this.columnFromDate = base.Columns["FromDate"];
-                this.columnDay = base.Columns["Day"];
+                this.columnToDate = base.Columns["ToDate"];
             }
 
             private void InitClass()
             {
-                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnID);
                 this.columnLocationID = new global::System.Data.DataColumn("LocationID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLocationID);
+                this.columnMacNr = new global::System.Data.DataColumn("MacNr", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMacNr);
+                this.columnFromDateDay = new global::System.Data.DataColumn("FromDateDay", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFromDateDay);
+                this.columnFromDateSec = new global::System.Data.DataColumn("FromDateSec", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFromDateSec);
+                this.columnToDateDay = new global::System.Data.DataColumn("ToDateDay", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnToDateDay);
+                this.columnToDateSec = new global::System.Data.DataColumn("ToDateSec", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnToDateSec);
+                this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimestamp);
                 this.columnAdded = new global::System.Data.DataColumn("Added", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAdded);
                 this.columnDeleted = new global::System.Data.DataColumn("Deleted", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDeleted);
                 this.columnDelTime = new global::System.Data.DataColumn("DelTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDelTime);
-                this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTimestamp);
-                this.columnMacNr = new global::System.Data.DataColumn("MacNr", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMacNr);
                 this.columnFromDate = new global::System.Data.DataColumn("FromDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFromDate);
-                this.columnDay = new global::System.Data.DataColumn("Day", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDay);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
-                this.columnID.AllowDBNull = false;
+                this.columnToDate = new global::System.Data.DataColumn("ToDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnToDate);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnLocationID, this.columnMacNr, this.columnFromDateDay }, true));
                 this.columnLocationID.AllowDBNull = false;
+                this.columnMacNr.AllowDBNull = false;
+                this.columnFromDateDay.AllowDBNull = false;
+                this.columnFromDateSec.AllowDBNull = false;
+                this.columnToDateDay.AllowDBNull = false;
+                this.columnToDateSec.AllowDBNull = false;
                 this.columnAdded.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;
-                this.columnMacNr.AllowDBNull = false;
                 this.columnFromDate.AllowDBNull = false;
+                this.columnToDate.AllowDBNull = false;
             }
 
             public nmLocationMacRow NewnmLocationMacRow()
@@ -17997,16 +18083,56 @@ namespace MEKM3
                 this.tablenmLocationMac = (nmLocationMacDataTable)this.Table;
             }
 
-            public global::System.Guid ID
-            {
-                get { return (global::System.Guid)this[this.tablenmLocationMac.IDColumn]; }
-                set { this[this.tablenmLocationMac.IDColumn] = value; }
-            }
-
             public global::System.Guid LocationID
             {
                 get { return (global::System.Guid)this[this.tablenmLocationMac.LocationIDColumn]; }
                 set { this[this.tablenmLocationMac.LocationIDColumn] = value; }
+            }
+
+            public int MacNr
+            {
+                get { return (int)this[this.tablenmLocationMac.MacNrColumn]; }
+                set { this[this.tablenmLocationMac.MacNrColumn] = value; }
+            }
+
+            public short FromDateDay
+            {
+                get { return (short)this[this.tablenmLocationMac.FromDateDayColumn]; }
+                set { this[this.tablenmLocationMac.FromDateDayColumn] = value; }
+            }
+
+            public int FromDateSec
+            {
+                get { return (int)this[this.tablenmLocationMac.FromDateSecColumn]; }
+                set { this[this.tablenmLocationMac.FromDateSecColumn] = value; }
+            }
+
+            public short ToDateDay
+            {
+                get { return (short)this[this.tablenmLocationMac.ToDateDayColumn]; }
+                set { this[this.tablenmLocationMac.ToDateDayColumn] = value; }
+            }
+
+            public int ToDateSec
+            {
+                get { return (int)this[this.tablenmLocationMac.ToDateSecColumn]; }
+                set { this[this.tablenmLocationMac.ToDateSecColumn] = value; }
+            }
+
+            public byte[] Timestamp
+            {
+                get
+                {
+                    try
+                    {
+                        return (byte[])this[this.tablenmLocationMac.TimestampColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Timestamp' in table 'nmLocationMac' is DBNull.", e);
+                    }
+                }
+                set { this[this.tablenmLocationMac.TimestampColumn] = value; }
             }
 
             public global::System.DateTime Added
@@ -18037,58 +18163,16 @@ namespace MEKM3
                 set { this[this.tablenmLocationMac.DelTimeColumn] = value; }
             }
 
-            public byte[] Timestamp
-            {
-                get
-                {
-                    try
-                    {
-                        return (byte[])this[this.tablenmLocationMac.TimestampColumn];
-                    }
-                    catch (global::System.InvalidCastException e)
-                    {
-                        throw new global::System.Data.StrongTypingException("The value for column 'Timestamp' in table 'nmLocationMac' is DBNull.", e);
-                    }
-                }
-                set { this[this.tablenmLocationMac.TimestampColumn] = value; }
-            }
-
-            public int MacNr
-            {
-                get { return (int)this[this.tablenmLocationMac.MacNrColumn]; }
-                set { this[this.tablenmLocationMac.MacNrColumn] = value; }
-            }
-
             public global::System.DateTime FromDate
             {
                 get { return (global::System.DateTime)this[this.tablenmLocationMac.FromDateColumn]; }
                 set { this[this.tablenmLocationMac.FromDateColumn] = value; }
             }
 
-            public global::System.DateTime Day
+            public global::System.DateTime ToDate
             {
-                get
-                {
-                    try
-                    {
-                        return (global::System.DateTime)this[this.tablenmLocationMac.DayColumn];
-                    }
-                    catch (global::System.InvalidCastException e)
-                    {
-                        throw new global::System.Data.StrongTypingException("The value for column 'Day' in table 'nmLocationMac' is DBNull.", e);
-                    }
-                }
-                set { this[this.tablenmLocationMac.DayColumn] = value; }
-            }
-
-            public bool IsDelTimeNull()
-            {
-                return this.IsNull(this.tablenmLocationMac.DelTimeColumn);
-            }
-
-            public void SetDelTimeNull()
-            {
-                this[this.tablenmLocationMac.DelTimeColumn] = global::System.Convert.DBNull;
+                get { return (global::System.DateTime)this[this.tablenmLocationMac.ToDateColumn]; }
+                set { this[this.tablenmLocationMac.ToDateColumn] = value; }
             }
 
             public bool IsTimestampNull()
@@ -18101,14 +18185,14 @@ namespace MEKM3
                 this[this.tablenmLocationMac.TimestampColumn] = global::System.Convert.DBNull;
             }
 
-            public bool IsDayNull()
+            public bool IsDelTimeNull()
             {
-                return this.IsNull(this.tablenmLocationMac.DayColumn);
+                return this.IsNull(this.tablenmLocationMac.DelTimeColumn);
             }
 
-            public void SetDayNull()
+            public void SetDelTimeNull()
             {
-                this[this.tablenmLocationMac.DayColumn] = global::System.Convert.DBNull;
+                this[this.tablenmLocationMac.DelTimeColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -266,8 +266,8 @@ namespace RENVATIX
         /// <summary>The table DiColumns.</summary>
         public partial class DiColumnsDataTable : global::System.Data.TypedTableBase<DiColumnsRow>
         {
-            private global::System.Data.DataColumn columnColumn;
-            private global::System.Data.DataColumn columnText;
+            private global::System.Data.DataColumn columnID;
+            private global::System.Data.DataColumn columnName;
 
             public DiColumnsDataTable()
             {
@@ -277,9 +277,9 @@ namespace RENVATIX
                 this.EndInit();
             }
 
-            public global::System.Data.DataColumn ColumnColumn => this.columnColumn;
+            public global::System.Data.DataColumn IDColumn => this.columnID;
 
-            public global::System.Data.DataColumn TextColumn => this.columnText;
+            public global::System.Data.DataColumn NameColumn => this.columnName;
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
@@ -299,17 +299,17 @@ namespace RENVATIX
                 this.Rows.Add(row);
             }
 
-            public DiColumnsRow AddDiColumnsRow(string Column, string Text)
+            public DiColumnsRow AddDiColumnsRow(string ID, string Name)
             {
                 DiColumnsRow row = (DiColumnsRow)this.NewRow();
-                row.ItemArray = new object[] { Column, Text };
+                row.ItemArray = new object[] { ID, Name };
                 this.Rows.Add(row);
                 return row;
             }
 
-            public DiColumnsRow FindByColumn(string Column)
+            public DiColumnsRow FindByID(string ID)
             {
-                return (DiColumnsRow)this.Rows.Find(new object[] { Column });
+                return (DiColumnsRow)this.Rows.Find(new object[] { ID });
             }
 
             public override global::System.Data.DataTable Clone()
@@ -326,19 +326,19 @@ namespace RENVATIX
 
             internal void InitVars()
             {
-                this.columnColumn = base.Columns["Column"];
-                this.columnText = base.Columns["Text"];
+                this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
             }
 
             private void InitClass()
             {
-                this.columnColumn = new global::System.Data.DataColumn("Column", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnColumn);
-                this.columnText = new global::System.Data.DataColumn("Text", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnText);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnColumn }, true));
-                this.columnColumn.AllowDBNull = false;
-                this.columnText.AllowDBNull = false;
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
+                this.columnID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
             }
 
             public DiColumnsRow NewDiColumnsRow()
@@ -411,16 +411,16 @@ namespace RENVATIX
                 this.tableDiColumns = (DiColumnsDataTable)this.Table;
             }
 
-            public string Column
+            public string ID
             {
-                get { return (string)this[this.tableDiColumns.ColumnColumn]; }
-                set { this[this.tableDiColumns.ColumnColumn] = value; }
+                get { return (string)this[this.tableDiColumns.IDColumn]; }
+                set { this[this.tableDiColumns.IDColumn] = value; }
             }
 
-            public string Text
+            public string Name
             {
-                get { return (string)this[this.tableDiColumns.TextColumn]; }
-                set { this[this.tableDiColumns.TextColumn] = value; }
+                get { return (string)this[this.tableDiColumns.NameColumn]; }
+                set { this[this.tableDiColumns.NameColumn] = value; }
             }
         }
 

@@ -666,6 +666,64 @@ namespace MEKM3
             HolidayLists = 127,
             Scope = 128,
             ScopesReadonly = 129,
+            Group = 130,
+            Groups = 131,
+            NmModulesGroups = 132,
+            ZuordnungLetzte = 133,
+            DriveNicht_geloescht = 134,
+            DrivingRights = 135,
+            Drivers = 136,
+            ModulSouStat = 137,
+            ModulGesperrt = 138,
+            DbLocations = 139,
+            DbLocationGroups = 140,
+            DbLocationAccessPoints = 141,
+            AllProfiles = 142,
+            UserProfiles = 143,
+            ProfileUITable = 144,
+            KpiProfileUITable = 145,
+            FiProfileUITable = 146,
+            AllGroups = 147,
+            ShiftModelUITable = 148,
+            ShiftScopeGroupTypes = 149,
+            ProgramShifts = 150,
+            HolidayListAssignments = 151,
+            ScopeUserGroups = 152,
+            ScopeChange = 153,
+            ScopeBinding = 154,
+            NmChargersGroupsModules = 155,
+
+            // Data that this data set does not hold: the sub-databases (Dt, Dg, Dstat, Dfinance,
+            // Doc, Dsys, Icons...) read it from the database each time, so there is nothing to fill.
+            Graph = 200,
+            Statistic = 201,
+            Dt = 202,
+            Trace = 203,
+            Dg = 204,
+            SwUsers = 205,
+            SwRights = 206,
+            SwRightTemplates = 207,
+            SoftwareRights = 208,
+            SwWinLogon = 209,
+            Session = 210,
+            Tables = 211,
+            DsysCard = 212,
+            DsysConfigUI = 213,
+            DocumentsCsv = 214,
+            dxPushCrash = 215,
+            Icons = 216,
+            ModuleTypes = 217,
+            ModulType2Icons = 218,
+            LinkItemTypes = 219,
+            ServiceLavels = 220,
+            FiItemsView = 221,
+            FiInvoiceView = 222,
+        }
+
+        /// <summary>True for the names of <see cref="UITables"/> whose data this data set does not hold.</summary>
+        private static bool HeldElsewhere(UITables UITable)
+        {
+            return (int)UITable >= (int)UITables.Graph;
         }
 
         /// <summary>The table of the data set that a second name of <see cref="UITables"/> stands for.</summary>
@@ -683,7 +741,48 @@ namespace MEKM3
                 case UITables.vModulesWithoutDeleted:
                     return UITables.Modules;
                 case UITables.ModuleGroups:
+                case UITables.Group:
+                case UITables.Groups:
+                case UITables.NmModulesGroups:
                     return UITables.ModulGroups;
+                case UITables.ZuordnungLetzte:
+                case UITables.DriveNicht_geloescht:
+                case UITables.DrivingRights:
+                case UITables.Drivers:
+                    return UITables.nmModulUser;
+                case UITables.ModulSouStat:
+                case UITables.ModulGesperrt:
+                    return UITables.Modules;
+                case UITables.DbLocations:
+                    return UITables.Locations;
+                case UITables.DbLocationGroups:
+                    return UITables.LocationGroups;
+                case UITables.DbLocationAccessPoints:
+                    return UITables.nmLocationMac;
+                case UITables.AllProfiles:
+                case UITables.UserProfiles:
+                case UITables.ProfileUITable:
+                    return UITables.Profiles;
+                case UITables.KpiProfileUITable:
+                    return UITables.KpiProfiles;
+                case UITables.FiProfileUITable:
+                    return UITables.FiProfile;
+                case UITables.AllGroups:
+                    return UITables.FiProfileGroups;
+                case UITables.ShiftModelUITable:
+                case UITables.ShiftScopeGroupTypes:
+                    return UITables.ShiftModels;
+                case UITables.ProgramShifts:
+                    return UITables.Shift;
+                case UITables.HolidayListAssignments:
+                    return UITables.HolidayList;
+                case UITables.ScopeUserGroups:
+                    return UITables.UserGroups;
+                case UITables.ScopeChange:
+                case UITables.ScopeBinding:
+                    return UITables.Scopes;
+                case UITables.NmChargersGroupsModules:
+                    return UITables.nmModulgroupUsergroup;
                 case UITables.User:
                 case UITables.UsersView:
                     return UITables.Users;
@@ -1049,11 +1148,21 @@ namespace MEKM3
         {
             // Throws KeyNotFoundException for tables that InitLannezo3DataSet has not registered,
             // and for all of them before it has run.
+            if (HeldElsewhere(UITable))
+                return false;
             return tableTookens[TableOf(UITable)].Fill(changedSince);
+        }
+
+        /// <summary>Brings the table up to date with the rows changed since its last fill.</summary>
+        public bool FillUITable(UITables UITable)
+        {
+            return FillUITable(UITable, (DateTime?)null);
         }
 
         public virtual bool FillUITable(UITables UITable, ref Byte[] LastLocalTimestamp)
         {
+            if (HeldElsewhere(UITable))
+                return false;
             return tableTookens[TableOf(UITable)].Fill(ref LastLocalTimestamp);
         }
 
@@ -1752,8 +1861,8 @@ namespace MEKM3
                         if (!row.IsSmartLockV2SnrNull() && row.SmartLockV2Snr > 0)
                         {
                             // Devices whose type only may carry the serial are compared against
-                            // the whole listed SmartLockV2 type family, not just their own type.
-                            DataSetMekm3.ModulesRow[] Muls = dsRenvatix.Modules.Select($"SmartLockV2Snr={ row.SmartLockV2Snr.ToString() } AND Deleted='false' AND (ModulType={(int)LannezoModulType.SmartLockV2_Basic} OR ModulType={(int)LannezoModulType.SmartLockV2_BatterieV24} OR ModulType={(int)LannezoModulType.SmartLockV2_BatterieV37} OR ModulType={(int)LannezoModulType.SmartLockV2_AlarmV24V2} OR ModulType={(int)LannezoModulType.SmartLockV2_AlarmV37V2} OR ModulType={(int)LannezoModulType.SmartLockV2_Motor} OR ModulType={(int)LannezoModulType.SmartLockV2_MotorCrash})") as DataSetMekm3.ModulesRow[];
+                            // the whole SmartLockV2 type family (smartlockV2, smartlockV3), not just their own type.
+                            DataSetMekm3.ModulesRow[] Muls = dsRenvatix.Modules.Select($"SmartLockV2Snr={ row.SmartLockV2Snr.ToString() } AND Deleted='false' AND (ModulType={(int)ModulTypes.smartlockV2} OR ModulType={(int)ModulTypes.smartlockV3})") as DataSetMekm3.ModulesRow[];
                             if (Muls.Length > 1)
                                 return false;
                         }

@@ -277,9 +277,9 @@ namespace RENVATIX
         /// </summary>
         private void AddDiColumnsSwModules(DataSetLocal.DiColumnsDataTable dtDiColumns)
         {
-            foreach (LannezoSoftwareModules column in Enum.GetValues(typeof(LannezoSoftwareModules)))
+            foreach (MekmSoftwareModules column in Enum.GetValues(typeof(MekmSoftwareModules)))
             {
-                dtDiColumns.AddDiColumnsRow(column.ToString(), MekmTranslator.MekmLanguages.Translate("Enum\\RENVATIX.LannezoSoftwareModules." + column.ToString(), column.ToString()));
+                dtDiColumns.AddDiColumnsRow(column.ToString(), MekmTranslator.MekmLanguages.Translate("Enum\\MEKM3.MekmSoftwareModules." + column.ToString(), column.ToString()));
             }
         }
 
@@ -328,12 +328,12 @@ namespace RENVATIX
             dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeModularX, MekmLanguages.TranslateEnum(ModulTypes.modularPro), MekmGuids.GuidModulTypeModularX, false);
             dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeFleet, MekmLanguages.TranslateEnum(ModulTypes.Fleet), MekmGuids.GuidModulTypeFleet, false);
             dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidModulTypeFleetCrash, MekmLanguages.TranslateEnum(ModulTypes.fleetCrash), MekmGuids.GuidModulTypeFleetCrash, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeBatLoad, MekmLanguages.TranslateEnum(DriveTypes.Bat_Load), MekmGuids.GuidDriveTypeBatLoad, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeBatChange, MekmLanguages.TranslateEnum(DriveTypes.Bat_Exchange), MekmGuids.GuidDriveTypeBatChange, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeFuel, MekmLanguages.TranslateEnum(DriveTypes.Fuel), MekmGuids.GuidDriveTypeFuel, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeHydrogen, MekmLanguages.TranslateEnum(DriveTypes.Hydrogen), MekmGuids.GuidDriveTypeHydrogen, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeOther, MekmLanguages.TranslateEnum(DriveTypes.Unknown), MekmGuids.GuidDriveTypeOther, false);
-            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorNone, MekmLanguages.TranslateEnum(OptionalConnectorTypes.none), MekmGuids.GuidOptionalConnectorNone, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeBatLoad, MekmLanguages.TranslateEnum(DriveTypes.charge), MekmGuids.GuidDriveTypeBatLoad, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeBatChange, MekmLanguages.TranslateEnum(DriveTypes.exchange), MekmGuids.GuidDriveTypeBatChange, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeFuel, MekmLanguages.TranslateEnum(DriveTypes.fuel), MekmGuids.GuidDriveTypeFuel, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeHydrogen, MekmLanguages.TranslateEnum(DriveTypes.hydrogen), MekmGuids.GuidDriveTypeHydrogen, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidDriveTypeOther, MekmLanguages.TranslateEnum(DriveTypes.other), MekmGuids.GuidDriveTypeOther, false);
+            dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorNone, MekmLanguages.TranslateEnum(OptionalConnectorTypes.None), MekmGuids.GuidOptionalConnectorNone, false);
             dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorBluetooth, MekmLanguages.TranslateEnum(OptionalConnectorTypes.Bluetooth), MekmGuids.GuidOptionalConnectorBluetooth, false);
             dsDi.DiAllElements.AddDiAllElementsRow(MekmGuids.GuidOptionalConnectorWLAN, MekmLanguages.TranslateEnum(OptionalConnectorTypes.WLAN), MekmGuids.GuidOptionalConnectorWLAN, false);
             // Shift entries are named from the shared shift caption plus the numbers 1 to 4.
@@ -710,9 +710,9 @@ namespace RENVATIX
             AddIconToDiAllElements(MekmGuids.GuidSwModules);
             // Software modules add one element each, with a GUID from GetSoftwareModulGuid used as
             // both ID and icon.
-            foreach (LannezoSoftwareModules column in Enum.GetValues(typeof(LannezoSoftwareModules)))
+            foreach (MekmSoftwareModules column in Enum.GetValues(typeof(MekmSoftwareModules)))
             {
-                dsDi.DiAllElements.AddDiAllElementsRow(LannezoSoftwareModulesObject.GetSoftwareModulGuid(column), TransObject.TranslateEnum(column), LannezoSoftwareModulesObject.GetSoftwareModulGuid(column), false);
+                dsDi.DiAllElements.AddDiAllElementsRow(MekmSoftwareModulesObject.GetSoftwareModulGuid(column), TransObject.TranslateEnum(column), MekmSoftwareModulesObject.GetSoftwareModulGuid(column), false);
             }
             AddIconToDiAllElements(MekmGuids.GuidDbBtr);
             AddIconToDiAllElements(MekmGuids.GuidDbGps);

@@ -106,37 +106,35 @@ namespace RENVATIX
                 switch ((HybridProfileTypes)row.ProfileType)
                 {
                     //basic
-                    case HybridProfileTypes.HYBRID_BASIC_PROFILE:
+                    case HybridProfileTypes.basicsmart:
                     //port
-                    case HybridProfileTypes.HYBRID_EXTENDED_PROFILE:
-                    //counterpunkt
-                    case HybridProfileTypes.HYBRID_COUNTER_POINT_PROFILE:
+                    case HybridProfileTypes.hybrid:
                         {
                             return AllowModulProfilesIcons;
                         }
                     //crash/blocked
-                    case HybridProfileTypes.HYBRID_CRASH_PROFILE:
+                    case HybridProfileTypes.CrashPlus:
                     // Both crash variants share the crash-profile flag, so one setting governs all
                     // three crash types.
-                    case HybridProfileTypes.HYBRID_CRASH2R_PROFILE:
-                    case HybridProfileTypes.HYBRID_CRASH2_PROFILE:
+                    case HybridProfileTypes.crashduo:
+                    case HybridProfileTypes.crashremote:
                         {
                             return AllowCrashProfilesIcons;
                         }
                     //kpi
-                    case HybridProfileTypes.HYBRID_KPI_PROFILE:
+                    case HybridProfileTypes.kpi:
                         {
                             return AllowKpiProfilesIcons;
                         }
                     //finance
-                    case HybridProfileTypes.HYBRID_FI_PROFILE:
+                    case HybridProfileTypes.finance:
                         {
                             return AllowFinanceProfilesIcons;
                         }
                     //shiftmodel/holiday
-                    case HybridProfileTypes.HYBRID_SHIFT_MODEL_PROFILE:
+                    case HybridProfileTypes.shiftmodel:
                     // Holiday lists have no flag of their own and follow the shift-model setting.
-                    case HybridProfileTypes.HYBRID_HOLIDAY_LIST_PROFILE:
+                    case HybridProfileTypes.holidaylist:
                         {
                             return AllowShiftmodelIcons;
                         }
@@ -184,46 +182,44 @@ namespace RENVATIX
             // so a default icon is always resolved by type.
             switch ((HybridProfileTypes)row.ProfileType)
             {
-                case HybridProfileTypes.HYBRID_CRASH_PROFILE:
+                case HybridProfileTypes.CrashPlus:
                     {
                         return MekmGuids.GuidProfileCrashIcon;
                     }
-                case HybridProfileTypes.HYBRID_CRASH2_PROFILE:
+                case HybridProfileTypes.crashremote:
                     {
                         return MekmGuids.GuidProfileCrash2RC3Icon;
                     }
-                case HybridProfileTypes.HYBRID_CRASH2R_PROFILE:
+                case HybridProfileTypes.crashduo:
                     {
                         return MekmGuids.GuidProfileCrash2RIcon;
                     }
-                case HybridProfileTypes.HYBRID_SMART_LOCK_PROFILE:
+                case HybridProfileTypes.smartlock:
                     {
                         return MekmGuids.GuidProfileSmartLockIcon;
                     }
-                case HybridProfileTypes.HYBRID_BASIC_PROFILE:
-                // Counter-point profiles share the basic icon, while extended profiles have no
-                // case and get Guid.Empty.
-                case HybridProfileTypes.HYBRID_COUNTER_POINT_PROFILE:
+                case HybridProfileTypes.basicsmart:
+                // Extended (hybrid) profiles have no case and get Guid.Empty.
                     {
                         return MekmGuids.GuidProfileBasicIcon;
                     }
-                case HybridProfileTypes.HYBRID_OPERATOR_PROFILE:
+                case HybridProfileTypes.modularPro:
                     {
                         return MekmGuids.GuidProfileModularProIcon;
                     }
-                case HybridProfileTypes.HYBRID_KPI_PROFILE:
+                case HybridProfileTypes.kpi:
                     {
                         return MekmGuids.GuidKpiProfileIcon;
                     }
-                case HybridProfileTypes.HYBRID_FI_PROFILE:
+                case HybridProfileTypes.finance:
                     {
                         return MekmGuids.GuidFinanceProfileIcon;
                     }
-                case HybridProfileTypes.HYBRID_SHIFT_MODEL_PROFILE:
+                case HybridProfileTypes.shiftmodel:
                     {
                         return MekmGuids.GuidShiftModelIcon;
                     }
-                case HybridProfileTypes.HYBRID_HOLIDAY_LIST_PROFILE:
+                case HybridProfileTypes.holidaylist:
                     {
                         return MekmGuids.GuidHolidayListIcon;
                     }

@@ -63,7 +63,7 @@ namespace RENVATIX
                 // when the module profile defines its own icons.
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.NoAlarm:
+                    case DbAlarmLevel.Reset_NoAlarm:
                         {
                             return this.GetEvent1OffName(OwnerID, out icon);
                         }
@@ -79,7 +79,7 @@ namespace RENVATIX
                             return this.GetEvent1OnName(OwnerID, out icon);
                         }
 
-                    case DbAlarmLevel.Critical:
+                    case DbAlarmLevel.Overdue:
                         {
                             icon = MekmGuids.GuidAlarmProfileEventIcon;
                             return CommonTranslations.Event + " 1 " + CommonTranslations.Critical;
@@ -96,7 +96,7 @@ namespace RENVATIX
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.NoAlarm:
+                    case DbAlarmLevel.Reset_NoAlarm:
                         {
                             return this.GetEvent2OffName(OwnerID, out icon);
                         }
@@ -112,7 +112,7 @@ namespace RENVATIX
                             return this.GetEvent2OnName(OwnerID, out icon);
                         }
 
-                    case DbAlarmLevel.Critical:
+                    case DbAlarmLevel.Overdue:
                         {
                             icon = MekmGuids.GuidAlarmProfileEvent2Icon;
                             return CommonTranslations.Event + " 2 " + CommonTranslations.Critical;
@@ -129,7 +129,7 @@ namespace RENVATIX
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.NoAlarm:
+                    case DbAlarmLevel.Reset_NoAlarm:
                         {
                             icon = MekmGuids.GuidAlarmProfileGarageOffIcon;
                             return CommonTranslations.GarageMode + " " + CommonTranslations.Off;
@@ -147,7 +147,7 @@ namespace RENVATIX
                             return CommonTranslations.GarageMode + " " + CommonTranslations.On;
                         }
 
-                    case DbAlarmLevel.Critical:
+                    case DbAlarmLevel.Overdue:
                         {
                             icon = MekmGuids.GuidAlarmProfileGarageIcon;
                             return CommonTranslations.GarageMode + " " + CommonTranslations.Critical;
@@ -166,7 +166,7 @@ namespace RENVATIX
                 // returns the plain crash name with the active icon.
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.NoAlarm:
+                    case DbAlarmLevel.Reset_NoAlarm:
                         {
                             icon = MekmGuids.GuidCrashResetIcon;
                             return CommonTranslations.CrashReset;
@@ -195,7 +195,7 @@ namespace RENVATIX
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.NoAlarm:
+                    case DbAlarmLevel.Reset_NoAlarm:
                         {
                             icon = MekmGuids.GuidCrashResetIcon;
                             return CommonTranslations.CrashReset;
@@ -213,7 +213,7 @@ namespace RENVATIX
                             return CommonTranslations.CrashActive + @" II";
                         }
 
-                    case DbAlarmLevel.Critical:
+                    case DbAlarmLevel.Overdue:
                         {
                             icon = MekmGuids.GuidCrashActiveIII_Icon;
                             return CommonTranslations.CrashActive + @" III";
@@ -230,7 +230,7 @@ namespace RENVATIX
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.NoAlarm:
+                    case DbAlarmLevel.Reset_NoAlarm:
                         {
                             icon = MekmGuids.GuidCrashResetIcon;
                             return CommonTranslations.CrashReset;
@@ -248,7 +248,7 @@ namespace RENVATIX
                             return CommonTranslations.CrashPassive + @" II";
                         }
 
-                    case DbAlarmLevel.Critical:
+                    case DbAlarmLevel.Overdue:
                         {
                             icon = MekmGuids.GuidCrashPassiveIII_Icon;
                             return CommonTranslations.CrashPassive + @" III";
@@ -567,14 +567,14 @@ namespace RENVATIX
 
 
         /// <summary>
-        /// This is the only suffix builder that handles DbAlarmLevel.Changed. Any level not listed
+        /// This is the only suffix builder that handles DbAlarmLevel.LimitChanged. Any level not listed
         /// here adds no suffix, so the name is returned bare.
         /// </summary>
         private string ResetWarningDueOverdueLimitchange(DbAlarmLevel AlarmLevel)
         {
             switch (AlarmLevel)
             {
-                case DbAlarmLevel.NoAlarm:
+                case DbAlarmLevel.Reset_NoAlarm:
                     {
                         return " (" + CommonTranslations.AlarmReset + ")";
                     }
@@ -589,12 +589,12 @@ namespace RENVATIX
                         return " (" + CommonTranslations.Due + ")";
                     }
 
-                case DbAlarmLevel.Critical:
+                case DbAlarmLevel.Overdue:
                     {
                         return " (" + CommonTranslations.Overdue + ")";
                     }
 
-                case DbAlarmLevel.Changed:
+                case DbAlarmLevel.LimitChanged:
                     {
                         return " (" + CommonTranslations.AlarmLimitChange + ")";
                     }
@@ -614,7 +614,7 @@ namespace RENVATIX
         {
             switch (AlarmLevel)
             {
-                case DbAlarmLevel.NoAlarm:
+                case DbAlarmLevel.Reset_NoAlarm:
                     {
                         return " (" + CommonTranslations.OK + ")";
                     }
@@ -629,7 +629,7 @@ namespace RENVATIX
                         return " (" + CommonTranslations.Alarm + ")";
                     }
 
-                case DbAlarmLevel.Critical:
+                case DbAlarmLevel.Overdue:
                     {
                         return " (" + CommonTranslations.Critical + ")";
                     }

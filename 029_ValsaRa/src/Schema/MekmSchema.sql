@@ -538,18 +538,18 @@ CREATE TABLE [dbo].[SmsActions] (
     [Name] nvarchar(500) NOT NULL,
     [Timestamp] rowversion,
     [Profile] uniqueidentifier NULL,
-    [EventNumber] tinyint NOT NULL,
+    [EventNumber] smallint NOT NULL,
     [Delay] int NOT NULL,
     [Latched] bit NOT NULL,
     [CombinedWithSms6] bit NOT NULL,
     [FallingEdge] bit NOT NULL,
-    [StartTime] smallint NOT NULL,
-    [EndTime] smallint NOT NULL,
+    [StartTime] datetime NOT NULL,
+    [EndTime] datetime NOT NULL,
     [Description] nvarchar(max) NOT NULL,
     [SmsText] nvarchar(max) NOT NULL,
     [PhoneNumbers] nvarchar(max) NOT NULL,
     [SendToBase] bit NOT NULL,
-    [TextNumber] tinyint NOT NULL,
+    [TextNumber] smallint NOT NULL,
     CONSTRAINT [PK_SmsActions] PRIMARY KEY ([ID])
 )
 GO
@@ -708,6 +708,7 @@ CREATE TABLE [dbo].[ShiftModels] (
     [Icon] uniqueidentifier NULL,
     [Description] nvarchar(max) NOT NULL,
     [IsValid] bit NOT NULL,
+    [XmlResult] nvarchar(500) NULL,
     CONSTRAINT [PK_ShiftModels] PRIMARY KEY ([ID])
 )
 GO
@@ -743,6 +744,7 @@ CREATE TABLE [dbo].[HolidayList] (
     [Icon] uniqueidentifier NULL,
     [Description] nvarchar(max) NOT NULL,
     [IsValid] bit NOT NULL,
+    [XmlResult] nvarchar(500) NULL,
     CONSTRAINT [PK_HolidayList] PRIMARY KEY ([ID])
 )
 GO
@@ -849,16 +851,19 @@ CREATE TABLE [dbo].[LocationGroups] (
 GO
 
 CREATE TABLE [dbo].[nmLocationMac] (
-    [ID] uniqueidentifier NOT NULL,
     [LocationID] uniqueidentifier NOT NULL,
+    [MacNr] int NOT NULL,
+    [FromDateDay] smallint NOT NULL,
+    [FromDateSec] int NOT NULL,
+    [ToDateDay] smallint NOT NULL,
+    [ToDateSec] int NOT NULL,
+    [Timestamp] rowversion,
     [Added] datetime NOT NULL,
     [Deleted] bit NOT NULL,
     [DelTime] datetime NULL,
-    [Timestamp] rowversion,
-    [MacNr] int NOT NULL,
     [FromDate] datetime NOT NULL,
-    [Day] datetime NULL,
-    CONSTRAINT [PK_nmLocationMac] PRIMARY KEY ([ID])
+    [ToDate] datetime NOT NULL,
+    CONSTRAINT [PK_nmLocationMac] PRIMARY KEY ([LocationID], [MacNr], [FromDateDay])
 )
 GO
 
@@ -887,6 +892,9 @@ CREATE TABLE [dbo].[DgSwAdmin] (
     [SwWinCrypt] nvarchar(500) NULL,
     [AllowEmailReset] bit NOT NULL,
     [EmailValid] bit NOT NULL,
+    [Visible] bit NULL,
+    [LastLogin] datetime NULL,
+    [DeletedDate] datetime NULL,
     CONSTRAINT [PK_DgSwAdmin] PRIMARY KEY ([SwAdminID])
 )
 GO
@@ -1684,21 +1692,6 @@ CREATE TABLE [dbo].[DxUsersState] (
 )
 GO
 
-CREATE TABLE [dbo].[DxBtr] (
-    [ModulID] uniqueidentifier NOT NULL,
-    [BtrTime] datetime NOT NULL,
-    [RuntimeCounter] bigint NOT NULL,
-    [EffectiveCounter] bigint NOT NULL,
-    [State] tinyint NOT NULL,
-    [RelRuntime] bigint NOT NULL,
-    [RelEffective] bigint NOT NULL,
-    [Type] tinyint NOT NULL,
-    [OrderID] int NULL,
-    [Timestamp] rowversion,
-    CONSTRAINT [PK_DxBtr] PRIMARY KEY ([ModulID], [BtrTime])
-)
-GO
-
 CREATE TABLE [dbo].[ModulClasses] (
     [ID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
@@ -2149,7 +2142,7 @@ CREATE TABLE [dbo].[DxLog] (
     [LogTime] datetime NOT NULL,
     [LogNr] bigint NOT NULL,
     [OrderID] int NULL,
-    [LogAction] tinyint NOT NULL,
+    [LogAction] smallint NOT NULL,
     [LogSubAction] tinyint NULL,
     [LogValue] bigint NOT NULL,
     [Consistent] bit NOT NULL,
@@ -2162,16 +2155,21 @@ CREATE TABLE [dbo].[DxLog] (
     [RawData] varbinary(max) NULL,
     [Comment] nvarchar(max) NULL,
     [Comment2] nvarchar(max) NULL,
-    [Position] nvarchar(500) NULL,
+    [Position] varbinary(max) NULL,
     [CS3Sensor] tinyint NULL,
     [CS3Mikro] tinyint NULL,
     [CS3Value] int NOT NULL,
     [CS3ValueQV] int NOT NULL,
-    [Timestamp] rowversion,
-    [GarageMode] tinyint NULL,
+    [GarageMode] bit NULL,
     [BtrAlarmState] tinyint NULL,
     [EffAlarmState] tinyint NULL,
     [UvvAlarmState] tinyint NULL,
+    [CrashMode] tinyint NULL,
+    [LogRelais] bit NULL,
+    [Timestamp] rowversion,
+    [CS3Count] tinyint NULL,
+    [CSDate] datetime NULL,
+    [NonStandardParameters] nvarchar(500) NULL,
     CONSTRAINT [PK_DxLog] PRIMARY KEY ([ModulID], [MemPos], [LogTime])
 )
 GO
@@ -2483,7 +2481,7 @@ CREATE TABLE [dbo].[StatLogEstimate] (
     [TableName] nvarchar(500) NOT NULL,
     [TotalRows] bigint NOT NULL,
     [TotalBytes] bigint NOT NULL,
-    [BytesForRows] bigint NOT NULL,
+    [Bytes_Estimate] int NOT NULL,
     CONSTRAINT [PK_StatLogEstimate] PRIMARY KEY ([TableName])
 )
 GO
@@ -2551,6 +2549,44 @@ CREATE TABLE [dbo].[FiImportFilters] (
     [AllowManualImport] bit NOT NULL,
     [AllowAutoImport] bit NOT NULL,
     [ActualRead] datetime NULL,
+    [Separator] nvarchar(500) NOT NULL,
+    [Quotes] nvarchar(500) NOT NULL,
+    [DecimalSeparator] nvarchar(500) NULL,
+    [UseColumnNames] bit NOT NULL,
+    [ColumnsList] nvarchar(500) NOT NULL,
+    [CodePage] int NOT NULL,
+    [Precompiler] nvarchar(500) NOT NULL,
+    [FileFilter] nvarchar(500) NOT NULL,
+    [IdCaseSensitive] bit NOT NULL,
+    [MekmIdField] nvarchar(500) NOT NULL,
+    [ImportIdField] nvarchar(500) NOT NULL,
+    [UnknownIdUseFixedScope] bit NOT NULL,
+    [UnknownIdFixedScope] uniqueidentifier NOT NULL,
+    [UnknownIdImportField] nvarchar(500) NOT NULL,
+    [InvoiceDateFormat] int NOT NULL,
+    [ImportInvoiceNameField] nvarchar(500) NOT NULL,
+    [FixedInvoiceName] nvarchar(500) NOT NULL,
+    [ImportInvoiceNrField] nvarchar(500) NOT NULL,
+    [ImportInvoiceDateField] nvarchar(500) NOT NULL,
+    [ImportAmountFiled] nvarchar(500) NOT NULL,
+    [ImportFactorField] nvarchar(500) NOT NULL,
+    [FixedFactor] int NOT NULL,
+    [ImportSupplyAmountField] nvarchar(500) NOT NULL,
+    [ImportSupplyTypeField] nvarchar(500) NOT NULL,
+    [FixedSupplyType] int NOT NULL,
+    [SupplyMapping] nvarchar(500) NOT NULL,
+    [ImportCostTypeField] nvarchar(500) NOT NULL,
+    [FixedCostType] int NOT NULL,
+    [CostTypeMapping] nvarchar(500) NOT NULL,
+    [ImportDescriptionField] nvarchar(500) NOT NULL,
+    [FixedDescription] nvarchar(500) NOT NULL,
+    [ImportCompanyField] nvarchar(500) NOT NULL,
+    [FixedCompany] nvarchar(500) NOT NULL,
+    [ImportPersonNameField] nvarchar(500) NOT NULL,
+    [FixedPersonName] nvarchar(500) NOT NULL,
+    [ImportDoNotInvoiceField] nvarchar(500) NOT NULL,
+    [FixedDoNotInvoice] bit NOT NULL,
+    [DoNotInvoiceMapping] nvarchar(500) NOT NULL,
     [Timestamp] rowversion,
     CONSTRAINT [PK_FiImportFilters] PRIMARY KEY ([ID])
 )
@@ -2674,6 +2710,7 @@ CREATE TABLE [dbo].[KpiLoadTypes] (
     [ID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
     [Icon] uniqueidentifier NOT NULL,
+    [Z] float NOT NULL,
     CONSTRAINT [PK_KpiLoadTypes] PRIMARY KEY ([ID])
 )
 GO
@@ -2682,6 +2719,7 @@ CREATE TABLE [dbo].[KpiLoginTypes] (
     [ID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
     [Icon] uniqueidentifier NOT NULL,
+    [Y] int NOT NULL,
     CONSTRAINT [PK_KpiLoginTypes] PRIMARY KEY ([ID])
 )
 GO
@@ -2699,30 +2737,30 @@ CREATE TABLE [dbo].[DsysLogin] (
 GO
 
 CREATE TABLE [dbo].[DtTraceSteps] (
-    [StepID] uniqueidentifier NOT NULL,
-    [StepTime] datetime NOT NULL,
-    [StepNr] int NOT NULL,
-    [UserID] uniqueidentifier NOT NULL,
+    [ID] uniqueidentifier NOT NULL,
+    [TimeStamp] datetime NOT NULL,
+    [SubTime] int NOT NULL,
+    [ActualUser] uniqueidentifier NOT NULL,
     [Action] smallint NOT NULL,
     [TableNr] smallint NOT NULL,
-    [Computer] nvarchar(500) NULL,
-    CONSTRAINT [PK_DtTraceSteps] PRIMARY KEY ([StepID])
+    [ActualPC] nvarchar(500) NULL,
+    CONSTRAINT [PK_DtTraceSteps] PRIMARY KEY ([ID])
 )
 GO
 
 CREATE TABLE [dbo].[DtTraceLog] (
-    [StepID] uniqueidentifier NOT NULL,
-    [TraceID] int NOT NULL,
-    [ElementID] uniqueidentifier NOT NULL,
-    [Element2] uniqueidentifier NOT NULL,
-    [Element3] uniqueidentifier NOT NULL,
+    [ID] uniqueidentifier NOT NULL,
+    [Step] int NOT NULL,
+    [RowID] uniqueidentifier NOT NULL,
+    [RowID2] uniqueidentifier NOT NULL,
+    [RowID3] uniqueidentifier NOT NULL,
     [ColumnNr] int NOT NULL,
     [ColumnName] nvarchar(500) NOT NULL,
     [OldValue] sql_variant NULL,
     [NewValue] sql_variant NULL,
     [Hidden] bit NOT NULL,
     [Confidential] bit NOT NULL,
-    CONSTRAINT [PK_DtTraceLog] PRIMARY KEY ([StepID], [TraceID])
+    CONSTRAINT [PK_DtTraceLog] PRIMARY KEY ([ID], [Step])
 )
 GO
 
@@ -2818,6 +2856,30 @@ CREATE TABLE [dbo].[DxLogImages] (
 )
 GO
 
+CREATE TABLE [dbo].[DxBtr] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [BtrTime] datetime NOT NULL,
+    [Type] tinyint NOT NULL,
+    [RuntimeCounter] bigint NOT NULL,
+    [EffectiveCounter] bigint NOT NULL,
+    [OrderID] int NULL,
+    [RelRuntime] bigint NULL,
+    [RelEffective] bigint NULL,
+    [Btr1] bigint NULL,
+    [Eff1] bigint NULL,
+    [Btr2] bigint NULL,
+    [Eff2] bigint NULL,
+    [Btr3] bigint NULL,
+    [Eff3] bigint NULL,
+    [Btr4] bigint NULL,
+    [Eff4] bigint NULL,
+    [Btr5] bigint NULL,
+    [Eff5] bigint NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DxBtr] PRIMARY KEY ([ModulID], [BtrTime], [Type])
+)
+GO
+
 CREATE TABLE [dbo].[DxModulRtc] (
     [ModulID] uniqueidentifier NOT NULL,
     [Btr1] bigint NULL,
@@ -2887,6 +2949,149 @@ CREATE TABLE [dbo].[DxMirrorCells] (
     [OrderID] int NULL,
     [UpdateNr] int NULL,
     CONSTRAINT [PK_DxMirrorCells] PRIMARY KEY ([ModulID], [CellNr])
+)
+GO
+
+CREATE TABLE [dbo].[DxMirrorModulSettings] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [UserCount] int NULL,
+    [LogCount] int NULL,
+    [MasterCount] int NULL,
+    [CriticalUpdateNr] int NULL,
+    [CalcCriticalConfig] bit NOT NULL,
+    [PassiveCrash] bit NULL,
+    [UseClock] bit NULL,
+    [LockWithCrash] bit NULL,
+    [LoginWithoutSeat] bit NULL,
+    [RelaisMode] int NULL,
+    [RelaisTime] int NULL,
+    [DM_T1] int NULL,
+    [DM_T2] int NULL,
+    [DM_T3] int NULL,
+    [DM_T4] int NULL,
+    [DM_T5] int NULL,
+    [Ev1LogMode] tinyint NULL,
+    [Ev1HystOn] tinyint NULL,
+    [Ev1HystOff] tinyint NULL,
+    [Ev2LogMode] tinyint NULL,
+    [Ev2HystOn] tinyint NULL,
+    [Ev2HystOff] tinyint NULL,
+    [R2ActiveFlash] bit NULL,
+    [R2ActiveRelais] bit NULL,
+    [R2PassiveFlash] bit NULL,
+    [R2PassiveRelais] bit NULL,
+    [UseBatteryLog] bit NULL,
+    [UseBatteryRelease] bit NULL,
+    [SmartLockV2Cfg] tinyint NULL,
+    [CrashCV1] tinyint NULL,
+    [CrashCV2] tinyint NULL,
+    [CrashCV3] tinyint NULL,
+    [DM_T7] int NULL,
+    [DM_T8] int NULL,
+    [DM_T9] int NULL,
+    [UseSleepMode] bit NULL,
+    [GPSTick] int NULL,
+    [Heartbeat] int NULL,
+    [VDIMode] bit NULL,
+    [VDISeat] tinyint NULL,
+    [Battery1] bigint NULL,
+    [Battery2] bigint NULL,
+    [Battery3] bigint NULL,
+    [LoadSensor] bigint NULL,
+    [LoadSensorThreshold] smallint NULL,
+    [EventD5] tinyint NULL,
+    [MEK_KonfigByte1] tinyint NULL,
+    [EvUsedLogMode] tinyint NULL,
+    [DM_T6] int NULL,
+    [ConfigUpdateNr] int NULL,
+    [CalcConfig] bit NOT NULL,
+    [CS_SetText] nvarchar(500) NULL,
+    [CS_Para1] nvarchar(500) NULL,
+    [CS_Para2] nvarchar(500) NULL,
+    [ConfigCsUpdateNr] int NULL,
+    [CalcConfigCs] bit NOT NULL,
+    [DepartureControl] nvarchar(500) NULL,
+    [DepartureControlUpdateNr] int NULL,
+    [CalcDepartureControl] bit NOT NULL,
+    [GsmPhoneHome] nvarchar(500) NULL,
+    [GsmPermissions] nvarchar(500) NULL,
+    [GsmCallHome] bit NULL,
+    [GsmSmsHome] nvarchar(500) NULL,
+    [GsmUpdateNr] int NULL,
+    [CalcGsmConfig] bit NOT NULL,
+    [UvvWarning] datetime NULL,
+    [UvvAlarm] datetime NULL,
+    [UvvOverdue] datetime NULL,
+    [BtrWarning] bigint NULL,
+    [BtrAlarm] bigint NULL,
+    [BtrOverdue] bigint NULL,
+    [EffWarning] bigint NULL,
+    [EffAlarm] bigint NULL,
+    [EffOverdue] bigint NULL,
+    [AlarmUpdateNr] int NULL,
+    [CalcConfigAlarm] bit NOT NULL,
+    CONSTRAINT [PK_DxMirrorModulSettings] PRIMARY KEY ([ModulID])
+)
+GO
+
+CREATE TABLE [dbo].[DxLogTemp] (
+    [ID] int IDENTITY(1, 1) NOT NULL,
+    [ModulID] uniqueidentifier NOT NULL,
+    [MemPos] int NULL,
+    [LogTime] datetime NOT NULL,
+    [MessageTimeUtc] datetime NULL,
+    [Image1] varbinary(max) NULL,
+    [Image2] varbinary(max) NULL,
+    [Image3] varbinary(max) NULL,
+    [Image4] varbinary(max) NULL,
+    [Image5] varbinary(max) NULL,
+    [Caption1] nvarchar(500) NULL,
+    [Caption2] nvarchar(500) NULL,
+    [Caption3] nvarchar(500) NULL,
+    [Caption4] nvarchar(500) NULL,
+    [Caption5] nvarchar(500) NULL,
+    [Comment] nvarchar(max) NULL,
+    [Comment2] nvarchar(max) NULL,
+    CONSTRAINT [PK_DxLogTemp] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DxModulRtcHist] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [HistTime] datetime NOT NULL,
+    [Btr1] bigint NULL,
+    [Eff1] bigint NULL,
+    [Time1] datetime NULL,
+    [Btr2] bigint NULL,
+    [Eff2] bigint NULL,
+    [Time2] datetime NULL,
+    [Btr3] bigint NULL,
+    [Eff3] bigint NULL,
+    [Time3] datetime NULL,
+    [Btr4] bigint NULL,
+    [Eff4] bigint NULL,
+    [Time4] datetime NULL,
+    [Btr5] bigint NULL,
+    [Eff5] bigint NULL,
+    [Time5] datetime NULL,
+    CONSTRAINT [PK_DxModulRtcHist] PRIMARY KEY ([ModulID], [HistTime])
+)
+GO
+
+CREATE TABLE [dbo].[DxUnknownModules] (
+    [SerialNumber] int NOT NULL,
+    [HybridType] int NULL,
+    [LastSeen] datetime NULL,
+    CONSTRAINT [PK_DxUnknownModules] PRIMARY KEY ([SerialNumber])
+)
+GO
+
+CREATE TABLE [dbo].[DxMirrorModularProTable] (
+    [ModulID] uniqueidentifier NOT NULL,
+    [TableVersion] tinyint NOT NULL,
+    [Config] nvarchar(500) NULL,
+    [Transponder] nvarchar(500) NULL,
+    CONSTRAINT [PK_DxMirrorModularProTable] PRIMARY KEY ([ModulID])
 )
 GO
 
@@ -3016,8 +3221,8 @@ CREATE TABLE [dbo].[DdConnections] (
 GO
 
 CREATE VIEW [dbo].[DtTraceStepsLog] AS
-SELECT s.StepID, s.StepTime, s.StepNr, s.UserID, s.Action, s.TableNr, l.TraceID, l.ElementID, l.ColumnNr, l.ColumnName, l.OldValue, l.NewValue
-FROM dbo.DtTraceSteps s INNER JOIN dbo.DtTraceLog l ON l.StepID = s.StepID
+SELECT s.ID AS StepID, s.[TimeStamp] AS StepTime, s.SubTime AS StepNr, s.ActualUser AS UserID, s.Action, s.TableNr, l.Step AS TraceID, l.RowID AS ElementID, l.ColumnNr, l.ColumnName, l.OldValue, l.NewValue
+FROM dbo.DtTraceSteps s INNER JOIN dbo.DtTraceLog l ON l.ID = s.ID
 GO
 
 CREATE VIEW [dbo].[DsysDepartureControlNmTextnumbers] AS

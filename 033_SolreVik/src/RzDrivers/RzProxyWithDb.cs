@@ -89,6 +89,85 @@ namespace RzDrivers
         #endregion Members
 
         #region Constructor
+        /// <summary>
+        /// Takes the connection the driver reported ready: its version block (type, version,
+        /// hybrid ID, serial number, data base ID, update number) and its connection info
+        /// (network address, access point, signal strength, GPS) and finds the module in the
+        /// database, by serial number for a SmartLock V2 or by the hybrid ID. Renewed is set when
+        /// the worker builds the proxy again for the same connection: the connection is then
+        /// already registered in the driver states.
+        /// </summary>
+        public RzProxyWithDb(MekmOrderWorkerInterface Worker, MEKM3.Remote.Client.MekmTcpNotifyClient MekmNotifyClient, DebugWriter debugWriter, string DatabaseName, string ConnectionString, ValsaRa.MekmDerror.ErrorLogSources ErrorSource, string FullName, Guid WorkerID, MEKM3.ConnectionDrivers WorkerType, Guid WorkerTypeGuid, MEKM3.ConnectionDrivers AllowedConnections, PollingConfigType PollingConfig, string MachineName, MekmConnectionReadyEventArgs e, bool Renewed)
+        {
+            this.Worker = Worker;
+            this.MekmNotifyClient = MekmNotifyClient;
+            this.debugWriter = debugWriter;
+            this.DatabaseName = DatabaseName;
+            this.ConnectionString = ConnectionString;
+            this.ErrorSource = ErrorSource;
+            this.FullName = FullName;
+            this.WorkerID = WorkerID;
+            this.WorkerType = WorkerType;
+            this.WorkerTypeGuid = WorkerTypeGuid;
+            this.AllowedConnections = AllowedConnections;
+            this.PollingConfig = PollingConfig;
+
+            this.Proxy = e.Connection;
+            JsonDefines.MEKMConnectionInfo Info = Proxy.ConnectionInfo;
+            if (Info != null)
+            {
+                // The machine name (machine and worker) stands for the connection where the worker
+                // gives one.
+                this.ConnectionAddress = new ModuleAddress(Info.NetworkAdress, MachineName ?? Info.NetworkAdressFriendlyName);
+                this.ConnectionAddressString = Info.NetworkAdress ?? string.Empty;
+                this.ConnectionFriendlyName = MachineName ?? Info.NetworkAdressFriendlyName ?? string.Empty;
+                this.ConnectionMacAddress = Info.AccessPointMacAddress;
+                this.LastSignalStrength = Info.CurrentSignalStrength;
+                this.ModuleSupportsGpsLog = Info.SupportsGps;
+                long Mac;
+                if (!string.IsNullOrWhiteSpace(Info.AccessPointMacAddress) && long.TryParse(Info.AccessPointMacAddress.Replace(":", "").Replace("-", ""), System.Globalization.NumberStyles.HexNumber, null, out Mac))
+                    this.currentAccessPointMacAddress = Mac;
+            }
+            else
+            {
+                this.ConnectionAddressString = string.Empty;
+                this.ConnectionFriendlyName = MachineName ?? string.Empty;
+            }
+            JsonDefines.MEKMModulVersion Version = Proxy.Version;
+            if (Version != null)
+            {
+                this.HybridType = Version.HardwareType;
+                this.HybridVersion = Version.HardwareVersion;
+                this.hybridAddress = Version.PseudoHybridId;
+                this.HwId = Version.PseudoHybridId > 0 ? Version.PseudoHybridId : 0;
+                this.databaseID = Version.PseudoDatabaseId;
+                this.UpdateNr = Version.PseudoUpdateNr;
+                if (Version.PseudoSerialNumber != 0)
+                    this.smartLockV2Snr = Version.PseudoSerialNumber;
+            }
+
+            if (debugWriter != null)
+                debugWriter.WriteLine("RzProxyWithDb: <constructor> -> new Connection...");
+            this.Connection = MEKM3.SqlEx.NewSqlConnection(ConnectionString);
+            this.Da = new ValsaRa.MekmDa(Connection);
+            this.DsysConfig = new ValsaRa.MekmDsysConfig(Connection);
+            this.Dx = new ValsaRa.MekmDx(Connection);
+            this.Dsys = new ValsaRa.MekmDsys(Connection);
+            this.Dd = new ValsaRa.MekmDd(Connection);
+            this.DbAlarm = new ValsaRa.ValsaRaAlarm_T(this.MekmNotifyClient, this.Connection, new object());
+            this.polling = new MekmPolling(Dx, Da, Dsys, PollingConfig, new ValsaRa.MekmAutoOrderCreator(ConnectionString, MekmNotifyClient, WorkerTypeGuid), WorkerType, AllowedConnections, debugWriter, FullName);
+
+            if (smartLockV2Snr != null && smartLockV2Snr.Value != 0)
+                LoadModulIdAndNameBySmartLockV2Snr(smartLockV2Snr.Value, HybridType);
+            else
+                LoadModulIdAndNameByHybridId();
+            if (!Renewed)
+                Dd.SetConnecting(WorkerID, ConnectionAddressString, modulID);
+
+            Proxy.Error += new EventHandler<DriverErrorEventArgs>(Proxy_Error);
+            Proxy.ModuleLost += new EventHandler(Proxy_ModuleLost);
+            Proxy.OrderProgress += new EventHandler<OrderProgressEventArgs>(Proxy_OrderProgress);
+        }
         #endregion Constructor
         public void Dispose()
         {
@@ -223,7 +302,7 @@ namespace RzDrivers
         public int GetSmartLockV2FirmwareOrder(MEKM3.ModulTypes ModulType)
         {
             // SmartLockV2Snr.Value throws when the snr is null, so callers must have one.
-            object initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.Waiting, (int)OrderStates.Locked, (int)OrderStates.Running, (int)OrderStates.Interrupted, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.FW_UpdateWithoutConfig, SmartLockV2Snr.Value, (int)ModulType);
+            object initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.FW_UpdateWithoutConfig, SmartLockV2Snr.Value, (int)ModulType);
             // A usable result needs an order, its module id and its update number. If any is
             // missing the method returns 0 and the module id is left unchanged.
             if (initOrderID != null && initOrderID.GetType() != typeof(DBNull))
@@ -352,7 +431,7 @@ namespace RzDrivers
             if (this.debugWriter != null && hybridLastLogEntry != null)
                 this.debugWriter.WriteLine("SelroniaProxyWithDb.RePollingLog: hybridLastLogEntry.LastLogPos = " + hybridLastLogEntry.LastLogPos.ToString() + " lastHybridID=" + hybridLastLogEntry.LastHybrid.ToString("X4"));
             actualOrderConditions = GetOrderConditions(moduleStatus, hybridLastLogEntry);
-            MEKM3.ModulSignalStateTypes modulSignalState = MEKM3.ModulSignalStateTypes.Unknown;
+            MEKM3.ModulSignalStateTypes modulSignalState = MEKM3.ModulSignalStateTypes.NoSignal;
             long timeDiff;
             // A FormatException from the module time is passed to polling as long.MinValue.
             try
@@ -423,9 +502,9 @@ namespace RzDrivers
                 // With no module id the type is always Unknown and no database query is made.
                 if (ModulID == Guid.Empty)
                 {
-                    return MEKM3.ModulTypes.Unknown;
+                    return MEKM3.ModulTypes._None;
                 }
-                if (modulType == ModulTypes.Unknown)
+                if (modulType == ModulTypes._None)
                 {
                     modulType = Dx.GetModulType(ModulID);
                 }
@@ -551,7 +630,7 @@ namespace RzDrivers
             // Lookup order: first current hybrid id with the current database id, then the
             // pre-init database id, then the old pre-init ids. Each match sets a different
             // pre-init flag.
-            object ModulID = Dx.taDxModulesState.GetModulIdByHybridIdAndActualDbID(hybridAddress, databaseID, (byte)ValsaRa.MekmDd.DdConnectionStates.InitError, (byte)ValsaRa.MekmDd.DdConnectionStates.BootloaderMode);
+            object ModulID = Dx.taDxModulesState.GetModulIdByHybridIdAndActualDbID(hybridAddress, databaseID, (int)ModulTypes.NoEasyKey, (int)ModulTypes.EasyKeyOffline);
             if (ModulID != null && ModulID.GetType() == typeof(Guid))
             {
                 modulID = (Guid)ModulID;
@@ -568,7 +647,7 @@ namespace RzDrivers
             }
             else
             {
-                ModulID = Dx.taDxModulesState.GetModulIDByHybridIDAndPreInitDbID(hybridAddress, (byte)ValsaRa.MekmDd.DdConnectionStates.InitError, (byte)ValsaRa.MekmDd.DdConnectionStates.BootloaderMode, databaseID);
+                ModulID = Dx.taDxModulesState.GetModulIDByHybridIDAndPreInitDbID(hybridAddress, (int)ModulTypes.NoEasyKey, (int)ModulTypes.EasyKeyOffline, databaseID);
                 if (ModulID != null && ModulID.GetType() == typeof(Guid))
                 {
                     modulID = (Guid)ModulID;
@@ -576,7 +655,7 @@ namespace RzDrivers
                 }
                 else
                 {
-                    ModulID = Dx.taDxModulesState.GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(hybridAddress, (byte)ValsaRa.MekmDd.DdConnectionStates.InitError, (byte)ValsaRa.MekmDd.DdConnectionStates.BootloaderMode, databaseID);
+                    ModulID = Dx.taDxModulesState.GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(hybridAddress, (int)ModulTypes.NoEasyKey, (int)ModulTypes.EasyKeyOffline, databaseID);
                     if (ModulID != null && ModulID.GetType() == typeof(Guid))
                     {
                         modulID = (Guid)ModulID;
@@ -609,10 +688,10 @@ namespace RzDrivers
                     switch (HybridType)
                     {
                         case 50:
-                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.Waiting, (int)OrderStates.Locked, (int)OrderStates.Running, (int)OrderStates.Interrupted, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, SmartLockV2Snr.Value, 9);
+                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, SmartLockV2Snr.Value, 9);
                             break;
                         case 51:
-                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.Waiting, (int)OrderStates.Locked, (int)OrderStates.Running, (int)OrderStates.Interrupted, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, SmartLockV2Snr.Value, 10);
+                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, SmartLockV2Snr.Value, 10);
                             break;
                     }
                 }
@@ -620,7 +699,7 @@ namespace RzDrivers
                 {
                     // The old hybrid id is looked up negated, so the query expects it stored as a
                     // negative value.
-                    initOrderID = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderStates.Waiting, (int)OrderStates.Locked, (int)OrderStates.Running, (int)OrderStates.Interrupted, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, -1 * hybridAddress);
+                    initOrderID = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, -1 * hybridAddress);
                 }
 
                 if (initOrderID != null && initOrderID.GetType() != typeof(DBNull))
@@ -701,12 +780,12 @@ namespace RzDrivers
                 CurrentOrderIDObject = Da.taDaOrders.GetNextPossibleOrderWithPriorityAndNolock(
                     ModulID,
                     (int)AllowedConnections,
-                    (int)(WorkerType | ConnectionDrivers.Background),
+                    (int)(WorkerType | ConnectionDrivers.Auto),
                     hybridAddress,
-                    (int)OrderStates.Waiting,
-                    (int)OrderStates.Locked,
-                    (int)OrderStates.Running,
-                    (int)OrderStates.Interrupted,
+                    (int)OrderStates.State_WaitForAutoExecution,
+                    (int)OrderStates.State_Transfering,
+                    (int)OrderStates.State_Executing,
+                    (int)OrderStates.State_WaitForCondition,
                     (int)(OrderTypes.TestCrashRePush | OrderTypes.PreInit),
                     (int)OrderTypes.DisplayTime,
                     (int)OrderTypes.PreInit_ReadOldLog
@@ -747,13 +826,13 @@ namespace RzDrivers
                         ModulID,
                         NextOrderID,
                         (int)AllowedConnections,
-                        (int)(WorkerType | ConnectionDrivers.Background),
+                        (int)(WorkerType | ConnectionDrivers.Auto),
                         (byte)(this.ActualPriority),
                         hybridAddress,
-                        (int)OrderStates.Waiting,
-                        (int)OrderStates.Locked,
-                        (int)OrderStates.Running,
-                        (int)OrderStates.Interrupted,
+                        (int)OrderStates.State_WaitForAutoExecution,
+                        (int)OrderStates.State_Transfering,
+                        (int)OrderStates.State_Executing,
+                        (int)OrderStates.State_WaitForCondition,
                         (int)(OrderTypes.TestCrashRePush | OrderTypes.PreInit),
                         (int)OrderTypes.DisplayTime,
                         (int)OrderTypes.PreInit_ReadOldLog
@@ -770,13 +849,13 @@ namespace RzDrivers
                                 // search with new prio from first position
                                 0,
                                 (int)AllowedConnections,
-                                (int)(WorkerType | ConnectionDrivers.Background),
+                                (int)(WorkerType | ConnectionDrivers.Auto),
                                 (byte)(this.ActualPriority),
                                 hybridAddress,
-                                (int)OrderStates.Waiting,
-                                (int)OrderStates.Locked,
-                                (int)OrderStates.Running,
-                                (int)OrderStates.Interrupted,
+                                (int)OrderStates.State_WaitForAutoExecution,
+                                (int)OrderStates.State_Transfering,
+                                (int)OrderStates.State_Executing,
+                                (int)OrderStates.State_WaitForCondition,
                                 (int)(OrderTypes.TestCrashRePush | OrderTypes.PreInit),
                                 (int)OrderTypes.DisplayTime,
                                 (int)OrderTypes.PreInit_ReadOldLog
@@ -837,10 +916,10 @@ namespace RzDrivers
 
                 switch (currentOrderState)
                 {
-                    case OrderStates.Waiting:
-                    case OrderStates.Locked:
-                    case OrderStates.Running:
-                    case OrderStates.Interrupted:
+                    case OrderStates.State_WaitForAutoExecution:
+                    case OrderStates.State_Transfering:
+                    case OrderStates.State_Executing:
+                    case OrderStates.State_WaitForCondition:
                     case OrderStates.Done:
                     case OrderStates.Paused:
                     case OrderStates.NeedsNewInit:
@@ -876,11 +955,11 @@ namespace RzDrivers
         {
             return Da.taDaOrders.CountByModulIDAndOrderStates4WithNoLock(modulID,
                 (int)AllowedConnections,
-                (int)(WorkerType | ConnectionDrivers.Background),
-                (int)OrderStates.Waiting,
-                (int)OrderStates.Locked,
-                (int)OrderStates.Running,
-                (int)OrderStates.Interrupted).GetValueOrDefault() > 0;
+                (int)(WorkerType | ConnectionDrivers.Auto),
+                (int)OrderStates.State_WaitForAutoExecution,
+                (int)OrderStates.State_Transfering,
+                (int)OrderStates.State_Executing,
+                (int)OrderStates.State_WaitForCondition).GetValueOrDefault() > 0;
         }
 
         private MEKM3.ModulStateTypes GetModulState(ModuleStatus moduleStatus)
@@ -895,11 +974,11 @@ namespace RzDrivers
             }
             else if (moduleStatus.IsLoggedOn)
             {
-                return MEKM3.ModulStateTypes.Connected;
+                return MEKM3.ModulStateTypes.LogOn;
             }
             else
             {
-                return MEKM3.ModulStateTypes.Unknown;
+                return MEKM3.ModulStateTypes.StateUnknown;
             }
         }
 
@@ -919,17 +998,17 @@ namespace RzDrivers
             {
                 if (moduleStatus.IsSeated)
                 {
-                    actualOrderConditions |= DoOrderConditions.Seated;
+                    actualOrderConditions |= DoOrderConditions.LogInAndSeat;
                 }
                 else
                 {
                     // noch immer relevant zur unterscheidung, ob ein noch zu lesendes Event ggf. ResetEvent ist.
-                    actualOrderConditions |= DoOrderConditions.Untightened;
+                    actualOrderConditions |= DoOrderConditions.LogInNotSeat;
                 }
             }
             else
             {
-                actualOrderConditions |= DoOrderConditions.NotConnected;
+                actualOrderConditions |= DoOrderConditions.LogOffUser;
             }
             // LockLog is set when the last hybrid log entry was a locking operation.
             if (hybridLogEntry != null && hybridLogEntry.LastHybrid == (int)LogHandlingHybridOperation.HYC_LOCKING)
@@ -961,8 +1040,8 @@ namespace RzDrivers
         object syncGlobalOrderErrorText = new object();
         string globalOrderErrorText;
         long? lastTimeDiff;
-        ModulTypes modulType = MEKM3.ModulTypes.Unknown;
-        MEKM3.OrderStates prevOrderState = MEKM3.OrderStates.Waiting;
+        ModulTypes modulType = MEKM3.ModulTypes._None;
+        MEKM3.OrderStates prevOrderState = MEKM3.OrderStates.State_WaitForAutoExecution;
 
 
         DateTime NextSetLastDriverStateRefreshValidTime = System.DateTime.Now;
@@ -1003,6 +1082,23 @@ namespace RzDrivers
         private void Proxy_ModuleLost(object sender, EventArgs e)
         {
         }
+
+        /// <summary>
+        /// Passes the progress of the running order on, once per changed percent, with the share
+        /// done in this connection (without the steps resumed from an earlier one).
+        /// </summary>
+        private void Proxy_OrderProgress(object sender, OrderProgressEventArgs e)
+        {
+            if (e.StepsTotal <= 0)
+                return;
+            int Percent = e.PercentDone;
+            if (Percent == oldpercent)
+                return;
+            oldpercent = Percent;
+            int StepsHere = e.StepsTotal - e.StepsResumed;
+            int ThisConnectionReallyPercent = StepsHere > 0 ? (e.StepsCompleted - e.StepsResumed) * 100 / StepsHere : Percent;
+            OnProgress(new MekmOrderWorkerProgressEventArgs(Worker, modulID, e.OrderId, Percent, ThisConnectionReallyPercent));
+        }
         private void Proxy_Error(object sender, DriverErrorEventArgs e)
         {
             string ErrorText = MekmLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
@@ -1010,20 +1106,20 @@ namespace RzDrivers
             MEKM3.WorkerMessageType type = MEKM3.WorkerMessageType.Error;
             switch (e.ErrorLevel)
             {
-                case DriverErrorEventArgs.DriverErrorLevel.Error:
+                case DriverErrorEventArgs.DriverErrorLevel.ERROR:
                     type = MEKM3.WorkerMessageType.Error;
                     break;
-                case DriverErrorEventArgs.DriverErrorLevel.Failure:
+                case DriverErrorEventArgs.DriverErrorLevel.FAILURE:
                     type = MEKM3.WorkerMessageType.Error;
                     break;
-                case DriverErrorEventArgs.DriverErrorLevel.Info:
+                case DriverErrorEventArgs.DriverErrorLevel.MESSAGE:
                     type = MEKM3.WorkerMessageType.Info;
                     break;
             }
 
             // While the per-module read-error counter increments, the message is suppressed.
             // Without a module id it is always reported.
-            if (e.ErrorType == DriverErrorEventArgs.DriverErrorType.HybridIdWithoutInitWithRelais)
+            if (e.ErrorType == DriverErrorEventArgs.DriverErrorType.HybridEepromStructureWrongWithRelais)
             {
                 if (this.modulID != Guid.Empty)
                 {
@@ -1034,7 +1130,7 @@ namespace RzDrivers
                     }
                 }
             }
-            else if (e.ErrorType == DriverErrorEventArgs.DriverErrorType.HybridIdWithoutInitWithoutRelais)
+            else if (e.ErrorType == DriverErrorEventArgs.DriverErrorType.HybridEepromStructureWrongWithoutRelais)
             {
                 if (this.modulID != Guid.Empty)
                 {
@@ -1048,8 +1144,8 @@ namespace RzDrivers
 
             switch (e.ErrorLevel)
             {
-                case DriverErrorEventArgs.DriverErrorLevel.Error:
-                case DriverErrorEventArgs.DriverErrorLevel.Failure:
+                case DriverErrorEventArgs.DriverErrorLevel.ERROR:
+                case DriverErrorEventArgs.DriverErrorLevel.FAILURE:
                     // Error and failure levels store the text as the global order error. Info
                     // messages never do.
                     lock (syncGlobalOrderErrorText)

@@ -62,8 +62,8 @@ namespace MEKM3
 			this.iconInfoNo.yHotspot = (uint)MoveCursor.HotSpot.Y;
 
 			Size CursorSize;
-			int BitmapWidth = (int)(bmp.Width * IxleRia.SolreLin.RwDpi.ScaleX);
-			int BitmapHeight = (int)(bmp.Height * IxleRia.SolreLin.RwDpi.ScaleY);
+			int BitmapWidth = (int)(bmp.Width * IxleRia.RwTreeViews.RwDpi.ScaleX);
+			int BitmapHeight = (int)(bmp.Height * IxleRia.RwTreeViews.RwDpi.ScaleY);
 			double ScaleDPI;
 			int NoPosX = 16;
 			int NoPosY = 24;
@@ -73,7 +73,7 @@ namespace MEKM3
 			// GetDpiForWindow returns 0 on failure, and 0 or 96 falls back to the RwDpi scale. At
 			// 144 DPI the scale is 1.5, giving NoPosX 24, NoPosY 32 and NoScale 24.
 			if (Dpi == 0 || Dpi == 96)
-				ScaleDPI = (IxleRia.SolreLin.RwDpi.ScaleX * IxleRia.SolreLin.RwDpi.ScaleY);
+				ScaleDPI = (IxleRia.RwTreeViews.RwDpi.ScaleX * IxleRia.RwTreeViews.RwDpi.ScaleY);
 			else
 			{
 				ScaleDPI = Dpi / 96d;

@@ -123,7 +123,7 @@ namespace MEKM3
                 mayDelete = actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighDelete, userRows.Scopes);
                 mayEdit = actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighEdit, userRows.Scopes);
                 mayMove = actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighMove, userRows.Scopes);
-                mayImport = actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.UsrImport);
+                mayImport = actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ImportElements);
             }
 
             // Every node name carries a type prefix in its first character, so Substring(0, 1)
@@ -567,7 +567,7 @@ namespace MEKM3
             foreach (DataSetDx.UserLinkDrivingRightsRow row in dt.Rows)
             {
                 if (actualSoftwareUser == null ||
-                    actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.FtrRightsSw, row.ModulID))
+                    actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.UsersEditDrivingRights, row.ModulID))
                 {
                     ClipboardDrivingList.Add(row.ModulID);
                     count++;

@@ -12,7 +12,7 @@ using SysaVo.WinForms.Data;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineModulStatisticCrashCountVergleich : InitTransModul
+    public partial class ctrlOnlineModulStatisticCrashCountVergleich : InitTransModul, IStatisticInterface
     {
         byte[] MaxTimestamp = new byte[8];
         DataSetDstatView.StatLog24CountDataTable dtStatLog24Count = new DataSetDstatView.StatLog24CountDataTable();
@@ -482,6 +482,22 @@ namespace MEKM3
         {
         }
 
+        /// <summary>
+        /// The tip of a bar names the row and the series with its value (a count, or crashes per 100
+        /// hours in the relative view). Outside a bar there is no tip.
+        /// </summary>
+        private void chart_GetTip(object sender, DravoTec.WinForms.GetTipEventArgs e)
+        {
+            if (e.Series >= 0 && e.Point >= 0 && e.Point < dtStatLog24Count.DefaultView.Count)
+            {
+                string Name = dtStatLog24Count.DefaultView[e.Point].Row["ModulName"].ToString();
+                string CrashType = ZoomChart.chart.Series[e.Series].Bindings.Y.DisplayName;
+                double Value = ZoomChart.chart.Data[e.Series, e.Point];
+                e.Text = string.Format("{0}<br/><b>{1}: {2}</b>", Name, CrashType, Value.ToString("0.##"));
+            }
+            else e.Text = "";
+        }
+
         private void chart_GetPointLabel(object sender, DravoTec.WinForms.PointLabelEventArgs e)
         {
         }
@@ -804,7 +820,7 @@ namespace MEKM3
 
                 // The per-module scope right is checked only when MayView is not MaxViewNothing.
                 // In that case RefreshData(bool) clears the table anyway.
-                if (statToolBar.MayView != ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.Statistik_Benutzerstatistiken_Modul_Benutzertätigkeiten, row.ModulID))
+                if (statToolBar.MayView != ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, row.ModulID))
                     continue;
 
                 ModulNrs.Add(row.ModulNr);
@@ -895,6 +911,26 @@ namespace MEKM3
                 if (recursionAdjustAxisY > 0)
                     recursionAdjustAxisY--;
             }
+        }
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
         }
 
         private void tmrRefresh_Tick(object sender, EventArgs e)
@@ -1023,7 +1059,7 @@ namespace MEKM3
             if (!Activated) return;
             // The rights state is re-evaluated only on a full reload. Timestamp-driven refreshes
             // keep the last state.
-            if (ReloadAll) NoRights = statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing ? InitTrans.NoRightTypes.NoRights : InitTrans.NoRightTypes.NoRightsPartly;
+            if (ReloadAll) NoRights = statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing ? InitTrans.NoRightTypes.NoRights : InitTrans.NoRightTypes.OK;
 
             // Without view rights the table is emptied and nothing is queried.
             if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing)

@@ -62,6 +62,57 @@ namespace MEKM3
 			abort = true;
 		}
 
+		/// <summary>
+		/// Marks the entries of one module that a module wrote with its clock reset to 01.01.2000
+		/// after the battery ran empty: they get the correction mode BatteryEmpty, so the log view
+		/// offers them for correction. Entries already marked or corrected stay as they are.
+		/// </summary>
+		private void DoModul(int i)
+		{
+			ModulID = Modules[i];
+			name = Dx.GetModulName(ModulID);
+			long logCount = Dx.CountLogByModulID(ModulID);
+			LogCheckProgress.DoModul(Modules.Length, i, name, (int)Math.Min(logCount, int.MaxValue));
+			// Another program holds the mirror while it reads or programs the module; wait for it.
+			while (!Dx.Mirror.LockMirror(ModulID))
+			{
+				if (abort) return;
+				LogCheckProgress.DoLocked();
+				Thread.Sleep(1000);
+			}
+			try
+			{
+				bool changed = false;
+				int done = 0;
+				long lastLogNr = -1;
+				DateTime resetDayEnd = Globals.NullDate.AddDays(1);
+				while (!abort && Dx.taDxLog.FillByNext1000HybridOnly(dtLog, ModulID, lastLogNr) > 0)
+				{
+					long pageLast = lastLogNr;
+					foreach (DataSetDx.DxLogRow row in dtLog.Rows)
+					{
+						if (row.LogNr > pageLast) pageLast = row.LogNr;
+						if (row.LogTime >= Globals.NullDate && row.LogTime < resetDayEnd && row.CorrectionMode == (byte)LogCorrectionModes._OK)
+						{
+							if (Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionModes.BatteryEmpty, ModulID, row.MemPos, row.LogTime) > 0)
+								changed = true;
+						}
+					}
+					done += dtLog.Count;
+					LogCheckProgress.DoLog(done);
+					Dx.Mirror.RefreshLock(ModulID);
+					if (pageLast <= lastLogNr) break;
+					lastLogNr = pageLast;
+				}
+				if (changed)
+					ModulesChanged++;
+			}
+			finally
+			{
+				Dx.Mirror.UnlockMirror(ModulID);
+			}
+		}
+
 		private void DoCheck(object state)
 		{
 			for (int i=0;i<Modules.Length;i++)

@@ -94,11 +94,9 @@ namespace MEKM3
                 // bound to no tree.
                 case TreeTypes.None:
                     throw new Exception("TreeType not assigned");
-                // These types have no navigation tree of their own. Nothing is subscribed, and the
-                // data loads once with the current software user.
-                case TreeTypes.Finance:
-                case TreeTypes.Statistic:
-                case TreeTypes.Shifts:
+                // Types without a navigation tree of their own (finance, statistic, shifts) end
+                // here. Nothing is subscribed, and the data loads once with the current software
+                // user.
                 default:
                     base.Init(Database, softwareUser);
                     RefreshDataInternal(SoftwareUser.ActualSoftwareUser, true);

@@ -94,7 +94,7 @@ namespace MEKM3
 			Dx = new MekmDx(Connection, false);
 			// Raised command timeout because the bulk log queries run across a whole module.
 			Dx.Timeout = 240;
-			Du = new MekmDu(Connection, MekmNotifyClient);
+			Du = new MekmDu(Connection);
 			using (MekmDsys mds = new MekmDsys(Connection, true))
 			{
 				DsysMaxMasterCount = mds.MaxMasterCount;
@@ -140,6 +140,84 @@ namespace MEKM3
 			// finishes.
 			ctrlModulLog.logCheck = null;
 			LogCheckProgress.DoDone(ModulesChanged);
+		}
+
+		/// <summary>
+		/// Checks one module under its mirror lock: collects the log blocks and repairs them pass by
+		/// pass while blocks still get joined, then runs the plausibility stage. A module counts as
+		/// changed when either stage wrote a row; errors go to the repair list.
+		/// </summary>
+		private void DoModul(int i)
+		{
+			ModulID = Modules[i];
+			name = Dx.GetModulName(ModulID);
+			long logCount = Dx.CountLogByModulID(ModulID);
+			LogCheckProgress.DoModul(Modules.Length, i, name, (int)Math.Min(logCount, int.MaxValue));
+			// Another program holds the mirror while it reads or programs the module; wait for it.
+			while (!Dx.Mirror.LockMirror(ModulID))
+			{
+				if (abort) return;
+				LogCheckProgress.DoLocked();
+				System.Threading.Thread.Sleep(1000);
+			}
+			try
+			{
+				lastMasterCell = LastMasterCellFromDsys;
+				DataSetDx.DxModulesStateRow rowState = Dx.GetModulStateRow(ModulID);
+				DataSetDx.ProfilesRow rowPro = Dx.GetProfileRow(ModulID);
+				// Same rule as the driver: these hybrid types and versions switch the crash contact
+				// on a second relay, unless the profile locks the module with the crash.
+				is2RelaisMode = (rowState != null) && !rowState.IsHybridTypeNull() && !rowState.IsHybridVersionNull()
+					&& ((rowState.HybridType == 0x31) || (rowState.HybridType == 0x32) || (rowState.HybridType == 0x33) || (rowState.HybridType == 0x50) || (rowState.HybridType >= 0x45)
+						|| ((rowState.HybridVersion >= 0x59) && (rowState.HybridVersion < 0x80)) || (rowState.HybridVersion >= 0x90))
+					&& ((rowPro == null) || !rowPro.LockWithCrash);
+
+				// The marks set by earlier runs, so that a mark found again is not counted twice.
+				dtCorrections = new DataSetDx.DxLogDataTable();
+				DataSetDx.DxLogDataTable page = new DataSetDx.DxLogDataTable();
+				long lastLogNr = -1;
+				while (Dx.taDxLog.FillByNext1000HybridOnly(page, ModulID, lastLogNr) > 0)
+				{
+					long pageLast = lastLogNr;
+					foreach (DataSetDx.DxLogRow row in page.Rows)
+					{
+						if (row.CorrectionMode >= (int)LogCorrectionModes._Errors && dtCorrections.FindByModulIDMemPosLogTime(row.ModulID, row.MemPos, row.LogTime) == null)
+							dtCorrections.ImportRow(row);
+						if (row.LogNr > pageLast) pageLast = row.LogNr;
+					}
+					if (pageLast <= lastLogNr) break;
+					lastLogNr = pageLast;
+				}
+
+				bool changed = false;
+				bool BlocksConnected = true;
+				while (BlocksConnected && !abort)
+				{
+					Blockss.Clear();
+					Blocks = null;
+					lastBlockID = -1;
+					lastID = -1;
+					batPrev = null;
+					batLast = null;
+					SearchErrorBlocks();
+					if (!CorrectErrorBlocks(ref BlocksConnected)) break;
+					changed = true;
+				}
+				if (!abort)
+				{
+					ResolveTransponderUser = true;
+					if (Check2()) changed = true;
+				}
+				if (changed) ModulesChanged++;
+			}
+			catch (Exception ex)
+			{
+				RepaireErrors.Add(new repairerror(name, ModulID, ex));
+			}
+			finally
+			{
+				Dx.Mirror.UnlockMirror(ModulID);
+			}
 		}
 
 		/// <summary>
@@ -614,14 +692,14 @@ namespace MEKM3
 						else if ((((start.firstrow.MemPos == 5456) || (start.firstrow.MemPos == -4)) && (start.firstrow.LogTime >= lastEnd.lastrow.LogTime) &&
 							(start.firstrow.OrderID == lastEnd.lastrow.OrderID) && (start.firstrow.OrderID > 0)))
 						{
-							MarkRow(start.firstrow, LogCorrectionModes.InconsistentTimeSequence);
+							MarkRow(start.firstrow, LogCorrectionModes.MayBeConsistent);
 							Block_TL2_StateLog_Dec_2022++;
 						}
 						else if (((start.firstrow.MemPos + 1 == lastEnd.lastrow.MemPos) && (start.firstrow.LogTime >= lastEnd.lastrow.LogTime)
 							&& (start.firstrow.LogTime < lastEnd.lastrow.LogTime.AddSeconds(maxSecondsBetweenTwoConsistentEntries * 5))
 							))
 						{
-							MarkRow(start.firstrow, LogCorrectionModes.InconsistentTimeSequence);
+							MarkRow(start.firstrow, LogCorrectionModes.MayBeConsistent);
 							Block_TL2_StateLog_Dec_2022++;
 						}
 					}
@@ -656,7 +734,7 @@ namespace MEKM3
 							{
 								if (SetInconsistent(lastEnd.lastrow, start.firstrow))
 								{
-									MarkRow(start.firstrow, LogCorrectionModes.InconsistentTimeSequence);
+									MarkRow(start.firstrow, LogCorrectionModes.MayBeConsistent);
 									Block_TL2_StateLog_Dec_2022++;
 								}
 							}
@@ -675,7 +753,7 @@ namespace MEKM3
 									{
 										if (start.firstrow.LogTime < lastEnd.lastrow.LogTime.AddSeconds(maxSecondsBetweenTwoConsistentEntries * 10))
 										{
-											MarkRow(start.firstrow, LogCorrectionModes.InconsistentTimeSequence);
+											MarkRow(start.firstrow, LogCorrectionModes.MayBeConsistent);
 											Block_TL2_StateLog_Dec_2022++;
 										}
 									}
@@ -1686,7 +1764,7 @@ namespace MEKM3
 		private bool Check2()
 		{
 			actualLogCount = 10;
-			int count = Dx.CountLogByModulID(ModulID);
+			int count = (int)Dx.CountLogByModulID(ModulID);
 			int sizeX = 5455; //BIG_LOGSIZE
 			int ModulTypeVersion = 0;
 			try
@@ -1849,7 +1927,7 @@ namespace MEKM3
 					{
 						if ((next.LogTime <= row.LogTime.AddSeconds(1)) && (next.UserID == MekmGuids.Guid0815Transponder) && (row.UserID == MekmGuids.GuidPc))
 						{
-							SetCorrectedUser(row, MekmGuids.Guid0815Transponder, LogCorrectionModes.UserSetFromNextEntry);
+							SetCorrectedUser(row, MekmGuids.Guid0815Transponder, LogCorrectionModes._CorrectedMekmMonteurGarageUserID);
 						}
 					}
 				}
@@ -2080,7 +2158,7 @@ namespace MEKM3
 							SetCorrectedDurationWithEff(row, -2, null,-2);
 						else
 							SetCorrectedDuration(row, -2, null);
-						SetCorrectedAction(row, LogActions.PowerOn, LogCorrectionModes.ActionSetF15PowerOnMissed);
+						SetCorrectedAction(row, LogActions.PowerOn, LogCorrectionModes._CorrectedPowerOnRestart);
 						break;
 					}
 					CheckDuration(ref lastPowerOff, row);
@@ -2184,24 +2262,24 @@ namespace MEKM3
 				case LogActions.Unknown:
 					if (expectLogOn && !expectResetCrash)
 					{
-						SetCorrectedAction(row, LogActions.LogOn, LogCorrectionModes.ActionSetFromPlausibility);
+						SetCorrectedAction(row, LogActions.LogOn, LogCorrectionModes._CorrectedUnknownEntry);
 						CheckPlausibillityLogOn(row, prev);
 					}
 					else if (!expectLogOn && expectResetCrash)
 					{
-						SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes.ActionSetFromPlausibility);
+						SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes._CorrectedUnknownEntry);
 						CheckPlausibillityResetCrash(row);
 					}
 					else if (expectLogOn && expectResetCrash)
 					{
 						if ((lastLogOff != null) && (lastActiveCrash == null) && (lastPassiveCrash == null))
 						{
-							SetCorrectedAction(row, LogActions.LogOn, LogCorrectionModes.ActionSetFromPlausibility);
+							SetCorrectedAction(row, LogActions.LogOn, LogCorrectionModes._CorrectedUnknownEntry);
 							CheckPlausibillityLogOn(row, prev);
 						}
 						else if ((lastLogOff == null) && ((lastActiveCrash != null) || (lastPassiveCrash != null)))
 						{
-							SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes.ActionSetFromPlausibility);
+							SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes._CorrectedUnknownEntry);
 							CheckPlausibillityResetCrash(row);
 						}
 					}
@@ -2641,7 +2719,7 @@ namespace MEKM3
 				lastActiveCrashFollowingLogOn = null;
 			}
 			else if ((prev != null) && expectResetCrash && (prev.LogAction == (byte)LogActions.LogOn) && Dx.GetUserIsMaster(prev.UserID))
-				MarkRow(prev, LogCorrectionModes.MaxBeResetCrashEmptyInconsistent);
+				MarkRow(prev, LogCorrectionModes.ResetCrash);
 			else
 				MarkRowUnplausible(row);
 
@@ -3117,36 +3195,36 @@ namespace MEKM3
 		{
 			switch (row.LogCorrectionMode)
 			{
-				case LogCorrectionModes.SingleDateWrongInconsistent:
-					if (Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionModes.ConsistentAndTimeSequenceWrong, ModulID, row.MemPos, row.LogTime) > 0)
+				case LogCorrectionModes.SingleDateWrong:
+					if (Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionModes.TimeWarp, ModulID, row.MemPos, row.LogTime) > 0)
 					{
 						DataSetDx.DxLogRow instrow = dtCorrections.FindByModulIDMemPosLogTime(ModulID, row.MemPos, row.LogTime);
 						// dtCorrections holds marks from before this run; an error is counted only
 						// if the row did not already carry the same mark.
-						if ((instrow == null) || (instrow.CorrectionMode != (int)LogCorrectionModes.ConsistentAndTimeSequenceWrong))
-							IncMarkedErrors(LogCorrectionModes.SingleDateWrongInconsistent);
+						if ((instrow == null) || (instrow.CorrectionMode != (int)LogCorrectionModes.TimeWarp))
+							IncMarkedErrors(LogCorrectionModes.SingleDateWrong);
 						Check2ChangeCount++;
 					}
-                    row.LogCorrectionMode = LogCorrectionModes.ConsistentAndTimeSequenceWrong;
+                    row.LogCorrectionMode = LogCorrectionModes.TimeWarp;
                     break;
-				case LogCorrectionModes.SingleDateWrong:
-				case LogCorrectionModes.BatteryEmptyInconsistent:
+				case LogCorrectionModes.UnexpectedEntry:
+				case LogCorrectionModes.BatteryEmpty:
 					if (SetInconsistent(row.prev, row))
 					{
 						Dx.taDxLog.SetCorrectionMode(0, ModulID, row.MemPos, row.LogTime);
-						row.LogCorrectionMode = LogCorrectionModes.None;
+						row.LogCorrectionMode = LogCorrectionModes._OK;
 						totalErrorsDone++;
 					}
 					break;
 				default:
-					if (Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionModes.ConsistentAndDateTimeWrong, ModulID, row.MemPos, row.LogTime) > 0)
+					if (Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionModes.UnexpectedEntryAndDate, ModulID, row.MemPos, row.LogTime) > 0)
 					{
 						DataSetDx.DxLogRow inssrow = dtCorrections.FindByModulIDMemPosLogTime(ModulID, row.MemPos, row.LogTime);
-						if ((inssrow == null) || ((inssrow.CorrectionMode != (int)LogCorrectionModes.ConsistentAndDateTimeWrong) && (inssrow.CorrectionMode!= (int)LogCorrectionModes.ConsistentAndTimeSequenceWrong)))
-							IncMarkedErrors(LogCorrectionModes.ConsistentAndDateTimeWrong);
+						if ((inssrow == null) || ((inssrow.CorrectionMode != (int)LogCorrectionModes.UnexpectedEntryAndDate) && (inssrow.CorrectionMode!= (int)LogCorrectionModes.TimeWarp)))
+							IncMarkedErrors(LogCorrectionModes.UnexpectedEntryAndDate);
 						Check2ChangeCount++;
 					}
-					row.LogCorrectionMode = LogCorrectionModes.ConsistentAndDateTimeWrong;
+					row.LogCorrectionMode = LogCorrectionModes.UnexpectedEntryAndDate;
 					break;
 			}
 		}
@@ -3156,7 +3234,7 @@ namespace MEKM3
 			if (Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionMode, ModulID, row.MemPos, row.LogTime) > 0)
 			{
 				// A battery mark is counted only for undated rows.
-				if ((LogCorrectionMode != LogCorrectionModes.BatteryEmptyInconsistent) || (row.LogTime == Globals.NullDate))
+				if ((LogCorrectionMode != LogCorrectionModes.BatteryEmpty) || (row.LogTime == Globals.NullDate))
 				{
 					DataSetDx.DxLogRow corrRow = dtCorrections.FindByModulIDMemPosLogTime(ModulID, row.MemPos, row.LogTime);
 					if (corrRow == null)
@@ -3165,8 +3243,8 @@ namespace MEKM3
 					{
 						// Moving a row from a sequence error to a date error is not counted a
 						// second time.
-						if (!((corrRow.CorrectionMode == (int)LogCorrectionModes.ConsistentAndTimeSequenceWrong) &&
-							((LogCorrectionMode == LogCorrectionModes.ConsistentAndDateTimeWrong) || (LogCorrectionMode == LogCorrectionModes.SingleDateWrongInconsistent))))
+						if (!((corrRow.CorrectionMode == (int)LogCorrectionModes.TimeWarp) &&
+							((LogCorrectionMode == LogCorrectionModes.UnexpectedEntryAndDate) || (LogCorrectionMode == LogCorrectionModes.SingleDateWrong))))
 							IncMarkedErrors(LogCorrectionMode);
 					}
 				}
@@ -3179,21 +3257,21 @@ namespace MEKM3
 		{
 			switch (LogCorrectionMode)
 			{
-				case LogCorrectionModes.ConsistentAndTimeSequenceWrong:
-				case LogCorrectionModes.ConsistentAndDateTimeWrong:
-				case LogCorrectionModes.SingleDateWrong:
+				case LogCorrectionModes.TimeWarp:
+				case LogCorrectionModes.UnexpectedEntryAndDate:
+				case LogCorrectionModes.UnexpectedEntry:
 					totalErrorsNotCorrectable++;
 					break;
-				case LogCorrectionModes.InconsistentTimeSequence:
+				case LogCorrectionModes.MayBeConsistent:
 					totalErrorsMaybeConsistent++;
 					break;
-				case LogCorrectionModes.SingleDateWrongInconsistent:
+				case LogCorrectionModes.SingleDateWrong:
 					totalErrorsSingleDateWrong++;
 					break;
-				case LogCorrectionModes.BatteryEmptyInconsistent:
+				case LogCorrectionModes.BatteryEmpty:
 					totalErrorsBatteryEmpty++;
 					break;
-				case LogCorrectionModes.MaxBeResetCrashEmptyInconsistent:
+				case LogCorrectionModes.ResetCrash:
 					totalErrorsMaxBeResetCrashEmpty++;
 					break;
 			}
@@ -3215,7 +3293,7 @@ namespace MEKM3
 					Dx.taDxLog.Transaction = Transaction;
 					if (next != null)
 					{
-						if (Dx.taDxLog.GetCorrectionMode(ModulID, next.MemPos, next.LogTime) == (byte)LogCorrectionModes.ManualConsistent)
+						if ((Dx.taDxLog.GetCorrectionMode(ModulID, next.MemPos, next.LogTime) as byte?) == (byte)LogCorrectionModes.SetConsistentManually)
 						{
 							if (row != null)
 							{
@@ -3277,7 +3355,7 @@ namespace MEKM3
 
 					Dx.taDxLog.Transaction = Transaction;
 
-					if (Dx.taDxLog.GetCorrectionMode(ModulID, next.MemPos, next.LogTime) == (byte)LogCorrectionModes.ManualInconsistent)
+					if ((Dx.taDxLog.GetCorrectionMode(ModulID, next.MemPos, next.LogTime) as byte?) == (byte)LogCorrectionModes.SetInconsistentManually)
 					{
 						if ((!row.LastConsistent)||(next.Consistent))
 						{
@@ -3292,7 +3370,7 @@ namespace MEKM3
 					{
 						Dx.taDxLog.SetLastConsistent(false, ModulID, row.MemPos, row.LogTime);
 						Dx.taDxLog.SetConsistent(true, ModulID, next.MemPos, next.LogTime);
-						Dx.taDxLog.SetCorrectionMode((byte)(LogCorrectionModes.ConsistentAndTimeSequenceCorrect), ModulID, next.MemPos, next.LogTime);
+						Dx.taDxLog.SetCorrectionMode((byte)(LogCorrectionModes._CorrectedMayBeConsistent), ModulID, next.MemPos, next.LogTime);
 						totalErrorsDone++;
 						Check2ChangeCount++;
 					}
@@ -3357,7 +3435,7 @@ namespace MEKM3
 					return false;
 				}
 				batLast = next;
-				MarkRow(next, LogCorrectionModes.BatteryEmptyInconsistent);
+				MarkRow(next, LogCorrectionModes.BatteryEmpty);
 				return true;
 			}
 			if (!CheckConsistent(row, next, next2))
@@ -3377,12 +3455,12 @@ namespace MEKM3
 				// order.
 				if (next2.LogTime >= row.LogTime)
 				{
-					int? singleMarCount = Dx.taDxLog.CountCounterparts(ModulID, next.LogTime, next.LogAction);
+					int? singleMarCount = Dx.taDxLog.CountCounterparts(ModulID, next.LogTime, (byte)next.LogAction);
 					int singleMarCountBorder = 1;
 					if ((singleMarCount > singleMarCountBorder) && (singleMarCount != null))
-						MarkRow(next, LogCorrectionModes.ConsistentAndTimeSequenceWrong); //single doppelt mit unterschiedlicher Logreihenfolge
+						MarkRow(next, LogCorrectionModes.TimeWarp); //single doppelt mit unterschiedlicher Logreihenfolge
 					else
-						MarkRow(next, LogCorrectionModes.SingleDateWrongInconsistent); //single kommt vor und nach
+						MarkRow(next, LogCorrectionModes.SingleDateWrong); //single kommt vor und nach
 					return true;
 				}
 				else if (next.LogTime >= row.LogTime)
@@ -3401,7 +3479,7 @@ namespace MEKM3
 						{
 							batPrev = row;
 							batLast = next;
-							MarkRow(next, LogCorrectionModes.BatteryEmptyInconsistent);
+							MarkRow(next, LogCorrectionModes.BatteryEmpty);
 							return false;
 						}
 					}
@@ -3409,7 +3487,7 @@ namespace MEKM3
 					{
 						return true;
 					}
-					MarkRow(next, LogCorrectionModes.SingleDateWrong);
+					MarkRow(next, LogCorrectionModes.UnexpectedEntry);
 					return true;
 				}
 			}
@@ -3422,12 +3500,12 @@ namespace MEKM3
 
 				if (next2.LogTime >= row.LogTime)
 				{
-					int? singleMarCount = Dx.taDxLog.CountCounterparts(ModulID, next.LogTime, next.LogAction);
+					int? singleMarCount = Dx.taDxLog.CountCounterparts(ModulID, next.LogTime, (byte)next.LogAction);
 					int singleMarCountBorder = 1;
 					if ((singleMarCount > singleMarCountBorder) && (singleMarCount != null))
-						MarkRow(next, LogCorrectionModes.ConsistentAndTimeSequenceWrong); //single doppelt mit unterschiedlicher Logreihenfolge
+						MarkRow(next, LogCorrectionModes.TimeWarp); //single doppelt mit unterschiedlicher Logreihenfolge
 					else
-						MarkRow(next, LogCorrectionModes.SingleDateWrongInconsistent); //single kommt vor und nach
+						MarkRow(next, LogCorrectionModes.SingleDateWrong); //single kommt vor und nach
 					return true;
 				}
 				else if (next.LogTime >= row.LogTime)
@@ -3440,7 +3518,7 @@ namespace MEKM3
 					{
 						return true;
 					}
-					MarkRow(next, LogCorrectionModes.SingleDateWrong);
+					MarkRow(next, LogCorrectionModes.UnexpectedEntry);
 					return true;
 				}
 			}
@@ -3454,7 +3532,7 @@ namespace MEKM3
 				{
 					return true;
 				}
-				MarkRow(next, LogCorrectionModes.SingleDateWrong);
+				MarkRow(next, LogCorrectionModes.UnexpectedEntry);
 				return true;
 			}
 			return false;
@@ -3506,20 +3584,20 @@ namespace MEKM3
 					}
 					if (IsTimeSequential(row, next) && (next.LogTime < row.LogTime.AddSeconds(maxSecondsBetweenTwoConsistentEntries * 5)))
 					{
-						MarkRow(next, LogCorrectionModes.InconsistentTimeSequence);
+						MarkRow(next, LogCorrectionModes.MayBeConsistent);
 					}
 					else if (next.LogTime > row.LogTime)
 					{
 						if ((next2 != null) && (mayConsistent(next, next2)))
 							if ((next2.LogTime < next.LogTime) && (next2.LogTime >= row.LogTime))
-								MarkRow(next, LogCorrectionModes.InconsistentTimeSequence);
+								MarkRow(next, LogCorrectionModes.MayBeConsistent);
 					}
 					else if ((row.prev != null) && (mayConsistent(row.prev,row)))
 					{
 						if (next.LogTime >= row.prev.LogTime)
 						{
 							if (next.LogTime < row.prev.LogTime.AddHours(48))
-								MarkRow(next, LogCorrectionModes.InconsistentTimeSequence);
+								MarkRow(next, LogCorrectionModes.MayBeConsistent);
 						}
 					}
 				}
@@ -3544,13 +3622,13 @@ namespace MEKM3
 					{
 						if ((next.MemPos + 1 == row.MemPos)&&(IsTimeSequential(row, next)))
 							if (next.LogTime < row.LogTime.AddSeconds(maxSecondsBetweenTwoConsistentEntries * 10))
-								MarkRow(next, LogCorrectionModes.InconsistentTimeSequence);
+								MarkRow(next, LogCorrectionModes.MayBeConsistent);
 					}
 					else
 					{
 						if ((next.MemPos + 1 == row.MemPos) && (IsTimeSequential(row, next)))
 							if (next.LogTime < row.LogTime.AddSeconds(maxSecondsBetweenTwoConsistentEntries * 5))
-								MarkRow(next, LogCorrectionModes.InconsistentTimeSequence);
+								MarkRow(next, LogCorrectionModes.MayBeConsistent);
 					}
 				}
 				return false;
@@ -3615,17 +3693,17 @@ namespace MEKM3
 							// empty value.
 							if ((row.RawData.Length > ByteNr6) && ((row.RawData[ByteNr6] & 0x50) == 0x50) && (row.RawData[ByteNr6] != 0xFF))
 							{
-								SetCorrectedAction(row, LogActions.PowerOnPF469, LogCorrectionModes.ActionSetPowerOn);
+								SetCorrectedAction(row, LogActions.PowerOnPF469, LogCorrectionModes._CorrectedUnexpectedEntry);
 							}
 							break;
 						case LogActions.PowerOnF15:
 							if ((row.RawData.Length > ByteNr6) && ((row.RawData[ByteNr6] & 0x50) == 0x50) && (row.RawData[ByteNr6] != 0xFF))
 							{
-								SetCorrectedAction(row, LogActions.PowerOnPF469, LogCorrectionModes.ActionSetPowerOn);
+								SetCorrectedAction(row, LogActions.PowerOnPF469, LogCorrectionModes._CorrectedUnexpectedEntry);
 							}
 							else if ((row.RawData.Length > ByteNr6) && ((row.RawData[ByteNr6] & 0x10) == 0x10) && (row.RawData[ByteNr6] != 0xFF))
 							{
-								SetCorrectedAction(row, LogActions.PowerOn, LogCorrectionModes.ActionSetPowerOn);
+								SetCorrectedAction(row, LogActions.PowerOn, LogCorrectionModes._CorrectedUnexpectedEntry);
 							}
 							break;
 						case LogActions.LogOn:
@@ -3644,12 +3722,12 @@ namespace MEKM3
 									Guid? userGuid = Guid.Empty;
 									Guid userID = Du.GetUserID(transponder, row.LogTime, ref userGuid);
 									if (userID != row.UserID)
-										SetCorrectedUser(row, userID, LogCorrectionModes.UserSetFromTransponder);
+										SetCorrectedUser(row, userID, LogCorrectionModes._CorrectedUserID);
 								}
 							}
 							if ((row.RawData.Length > ByteNr6) && ((row.RawData[ByteNr6] & 0x20) == 0x20) && (row.RawData[ByteNr6] != 0xFF))
 							{
-								SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes.ActionSetResetCrash);
+								SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes._CorrectedResetCrash);
 							}
 							break;
 						case LogActions.LogOff:
@@ -3665,19 +3743,19 @@ namespace MEKM3
 								// log-off.
 								if ((row.RawData[lastbyte] & 1) == 1)
 								{
-									SetCorrectedAction(row, LogActions.LogOn, LogCorrectionModes.ActionSetLogOn);
+									SetCorrectedAction(row, LogActions.LogOn, LogCorrectionModes._CorrectedPowerOffMissing_ChangeToLogOff);
 								}
 								if (transponder > 512)
 								{
 									Guid? userGuid = Guid.Empty;
 									Guid userID = Du.GetUserID(transponder, row.LogTime, ref userGuid);
 									if (userID != row.UserID)
-										SetCorrectedUser(row, userID, LogCorrectionModes.UserSetFromTransponder);
+										SetCorrectedUser(row, userID, LogCorrectionModes._CorrectedUserID);
 								}
 							}
 							if ((row.RawData.Length > ByteNr6) && ((row.RawData[ByteNr6] & 0x20) == 0x20) && (row.RawData[ByteNr6] != 0xFF))
 							{
-								SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes.ActionSetResetCrash);
+								SetCorrectedAction(row, LogActions.ResetCrashAlarm, LogCorrectionModes._CorrectedResetCrash);
 							}
 							break;
 						case LogActions.SpecialEntry:
@@ -3723,7 +3801,7 @@ namespace MEKM3
 						break;
 				}
 				SetCorrectedDuration(row, -2, null);
-				SetCorrectedAction(row, action, LogCorrectionModes.ActionSetSpecial);
+				SetCorrectedAction(row, action, LogCorrectionModes._CorrectedSpecialTransponder);
 			}
 		}
 
@@ -3741,12 +3819,12 @@ namespace MEKM3
 					DateTime toTime = MekmHybrid.Hybrid.UnPackDateTime(row.RawData, 12);
 					int duration = (int)((toTime.Ticks - fromTime.Ticks) / TimeSpan.TicksPerSecond);
 					SetCorrectedDuration(row, duration, null);
-					SetCorrectedAction(row, action, LogCorrectionModes.ActionSetSpecial);
+					SetCorrectedAction(row, action, LogCorrectionModes._CorrectedSpecialTransponder);
 				}
 				else if (action != LogActions.SpecialEntry)
 				{
 					SetCorrectedDuration(row, -2, null);
-					SetCorrectedAction(row, action, LogCorrectionModes.ActionSetSpecial);
+					SetCorrectedAction(row, action, LogCorrectionModes._CorrectedSpecialTransponder);
 				}
 			}
 		}

@@ -18,6 +18,12 @@ namespace MEKM3
     /// </summary>
     public class Mekm3Sql : Mekm3DataSet
     {
+        /// <summary>Every translated object has its own PreTranslate (the translator calls it by name).</summary>
+        public static new void PreTranslate()
+        {
+            TranslateTransObject(typeof(Mekm3Sql));
+        }
+
         #region LoadStep
         public class LoadStepEventArgs : EventArgs
         {
@@ -213,6 +219,90 @@ namespace MEKM3
             Icons = new MekmIcons(Owner, IconHeight, Connection, MekmIcons.IconTypes.All);
             old?.Dispose();
         }
+
+        #region New users
+        /// <summary>
+        /// Writes a new user, battery or software operator (the database gives its number) with
+        /// the keys of its personal data and the default expiration dates, and links it into the
+        /// group; a battery is identified by its MAC address. Gives back the new link, null when
+        /// the row could not be written.
+        /// </summary>
+        public DataSetMekm3.UserLinksRow AddNewUser(Guid UserID, UserTypes UserType, Guid Icon, Guid GroupID, Guid Scope, long BatteryMacAddress, string PkNumber)
+        {
+            FillUITable(UITables.Users, Globals.NullDate);
+            DataSetMekm3.UsersRow row = dsMekm3.Users.NewUsersRow();
+            row.UserID = UserID;
+            row.UserType = (byte)UserType;
+            row.IsUser = UserType == UserTypes.User;
+            row.IsBattery = UserType == UserTypes.Battery;
+            row.IsSwUserSoftware = UserType == UserTypes.SwUser;
+            row.Icon = Icon;
+            row.UserGroup = GroupID;
+            row.ParentScope = Scope;
+            row.CreationTime = DateTime.Now;
+            using (ElviLix.MekmCrypt crypt1 = new ElviLix.MekmCrypt(true))
+            using (ElviLix.MekmCrypt crypt2 = new ElviLix.MekmCrypt(true))
+            {
+                row.key1 = crypt1.Key;
+                row.key2 = crypt2.Key;
+            }
+            if (UserType == UserTypes.Battery && BatteryMacAddress > 0)
+                row.Transponder = BatteryMacAddress;
+            if (!string.IsNullOrEmpty(PkNumber))
+                row.XPkNumber = PkNumber;
+            var exp = MekmDatabaseSettings.DatabaseSettins.ExpirationDate;
+            for (int i = 0; i < exp.AlarmName.Length; i++)
+            {
+                row.SetAlarmProfileExpiration(i, exp.DefaultAlarmProfile[i]);
+                row.SetExpirationDate(i, exp.GetNewDefaultExpirationDate(i));
+            }
+            dsMekm3.Users.AddUsersRow(row);
+            Update(UITables.Users, true);
+            FillUITable(UITables.Users, Globals.NullDate);
+            if (dsMekm3.Users.FindByUserID(UserID) == null)
+                return null;
+
+            FillUITable(UITables.UserLinks, Globals.NullDate);
+            DataSetMekm3.UserLinksRow link = dsMekm3.UserLinks.AddUserLinksRow(UserID, Guid.NewGuid(), null, GroupID, false, Scope,
+                UserType == UserTypes.Battery, UserType == UserTypes.User, UserType == UserTypes.SwUser);
+            Update(UITables.UserLinks);
+            return link;
+        }
+
+        /// <summary>
+        /// Copies a user as a software operator of his own (same name, transponder and password) at
+        /// the top of the operators tree; false when the user is not found.
+        /// </summary>
+        public bool CopyUserAsSwUser(Guid UserID, Guid NewUserID, Guid NewLinkID)
+        {
+            FillUITable(UITables.Users, Globals.NullDate);
+            DataSetMekm3.UsersRow source = dsMekm3.Users.FindByUserID(UserID);
+            if (source == null || source.IsDeleted)
+                return false;
+            DataSetMekm3.UsersRow row = dsMekm3.Users.NewUsersRow();
+            foreach (DataColumn c in dsMekm3.Users.Columns)
+            {
+                if (!c.AutoIncrement && !c.ReadOnly && c.ColumnName != "Timestamp")
+                    row[c] = source[c];
+            }
+            row.UserID = NewUserID;
+            row.UserType = (byte)UserTypes.SwUser;
+            row.IsUser = false;
+            row.IsBattery = false;
+            row.IsSwUserSoftware = true;
+            row.UserGroup = Guid.Empty;
+            row.CreationTime = DateTime.Now;
+            dsMekm3.Users.AddUsersRow(row);
+            Update(UITables.Users, true);
+            if (source.HasPassword)
+                DsysPassword.CopyPassword(UserID, NewUserID, false, MekmDt.ActualUser);
+
+            FillUITable(UITables.UserLinks, Globals.NullDate);
+            dsMekm3.UserLinks.AddUserLinksRow(NewUserID, NewLinkID, null, Guid.Empty, false, row.ParentScope, false, false, true);
+            Update(UITables.UserLinks);
+            return true;
+        }
+        #endregion
 
         #region Look-ups in the data set
         /// <summary>The shifts of a shift model, in their order.</summary>

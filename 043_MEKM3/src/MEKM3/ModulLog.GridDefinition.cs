@@ -446,20 +446,20 @@ namespace MEKM3
             colUserID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colUserID.DataTableExternal_XDefault = MekmTranslator.CommonTranslations.Dataprotection;
             // Service mode takes precedence over the configured HideUserID setting. Otherwise
-            // neverhide shows the value, always0000 hides it, and any other value falls back to
-            // LocalAdmin, including values not named in the enum.
+            // neverhide shows the value, always0000 shows only the ID, and any other value hides it
+            // (AllowNothing), including values not named in the enum.
             if (ServiceMode.Active)
                 colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             else switch ((ValsaRa.LogProhibitionTypes)logProhibitions.HideUserID)
                 {
                     case ValsaRa.LogProhibitionTypes.neverhide:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AlwaysOn;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                         break;
                     case ValsaRa.LogProhibitionTypes.always0000:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AlwaysOff;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                         break;
                     default:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.LocalAdmin;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                         break;
                 }
             // User lookups go through the X-prefixed fields. The icon key is built from XIcon plus
@@ -517,13 +517,13 @@ namespace MEKM3
                 else switch ((ValsaRa.LogProhibitionTypes)logProhibitions.HidePkNumber)
                     {
                         case ValsaRa.LogProhibitionTypes.neverhide:
-                            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AlwaysOn;
+                            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                             break;
                         case ValsaRa.LogProhibitionTypes.always0000:
-                            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AlwaysOff;
+                            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                             break;
                         default:
-                            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.LocalAdmin;
+                            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                             break;
                     }
                 colPkNumber.DataTableExternal_PropertyName_Text = "XPkNumber";

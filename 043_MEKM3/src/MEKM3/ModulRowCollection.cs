@@ -420,7 +420,7 @@ namespace MEKM3
 					if (row.IsSmartLockV2SnrNull() || row.SmartLockV2Snr == 0)
 					{
 						ModulTypes modulType = (ModulTypes)row.ModulType;
-						if (modulType == ModulTypes.OptimaPlus || modulType == ModulTypes.SprinterPlus)
+						if (modulType == ModulTypes.smartlockV2 || modulType == ModulTypes.smartlockV3)
 							return true;
 					}
 				return false;
@@ -957,25 +957,13 @@ namespace MEKM3
 		{
 			get
 			{
-				// The result is true only when every selected row has one of the listed types. An
+				// The result is true only when every selected row is a hybrid module. An
 				// empty collection also gives true.
 				foreach (DataSetMekm3.ModulesRow row in Rows.Values)
 				{
-					switch ((ModulTypes)row.ModulType)
-					{
-						case ModulTypes.CPU_Optima:
-						case ModulTypes.CPU_OptimaMulti:
-						case ModulTypes.CPU_OptimaSBE:
-						case ModulTypes.CPU_Sprinter:
-						case ModulTypes.CPU_SprinterMulti:
-						case ModulTypes.CPU_SprinterSBE:
-						case ModulTypes.DCU:
-						case ModulTypes.RKUM:
-						case ModulTypes.Container:
-							continue;
-						default:
-							return false;
-					}
+					// VDI is a function of the hybrid modules (the VDI tab of the hybrid profile).
+					if (MekmTypes.GetHybridProfileTypes(row.ModulType) != HybridProfileTypes.hybrid)
+						return false;
 				}
 				return true;
 			}
@@ -1236,9 +1224,9 @@ namespace MEKM3
 
 			foreach (DataSetMekm3.ModulesRow row in Rows.Values)
 			{
-				// Rows whose type does not use the UserSettings crash profile type are left out of
+				// Rows whose type does not use the crash-remote profile type (thresholds taught per module) are left out of
 				// both the statistics and the setter.
-				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.UserSettings)
+				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.crashremote)
 				{
 					var val = (int)row["CrashValue" + index];
 					if (val < min) min = val;
@@ -1250,7 +1238,7 @@ namespace MEKM3
 
 			if (count == 0) return null;
 			// The average uses integer division of the long total. For example, values 3 and 4
-			// give 7 / 2 = 3. Null means no selected row uses the UserSettings crash profile type,
+			// give 7 / 2 = 3. Null means no selected row uses the crash-remote profile type,
 			// so there is nothing to show.
 			return new RwStatisticValue(min, max, total / count);
 		}
@@ -1261,7 +1249,7 @@ namespace MEKM3
 
 			foreach (DataSetMekm3.ModulesRow row in Rows.Values)
 			{
-				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.UserSettings)
+				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.crashremote)
 				{
 					row["CrashValue" + index] = value;
 					SetModulChangedX(row);
@@ -1282,7 +1270,7 @@ namespace MEKM3
 
 			foreach (DataSetMekm3.ModulesRow row in Rows.Values)
 			{
-				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.UserSettings)
+				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.crashremote)
 				{
 					var val = (int)row["CrashMicValue" + index];
 					if (val < min) min = val;
@@ -1302,7 +1290,7 @@ namespace MEKM3
 
 			foreach (DataSetMekm3.ModulesRow row in Rows.Values)
 			{
-				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.UserSettings)
+				if (MekmTypes.GetCrashProfileTypes(row.ModulType) == HybridProfileTypes.crashremote)
 				{
 					row["CrashMicValue" + index] = value;
 					SetModulChangedX(row);

@@ -209,6 +209,56 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// Calculates one inspection channel of a module with the alarm profile assigned to it, as
+        /// the alarm service does: the alarm begins AlarmParam1 minutes after the inspection date,
+        /// the warning WarningParam1 days before and overdue OverdueParam1 days after it. Only the
+        /// levels used in the hardware are stored. Without a named channel, a profile or a date
+        /// (2000 or earlier counts as unset) the stored state is removed. SetDirty, or
+        /// SetImmediately, marks the module for programming.
+        /// </summary>
+        public static void CalcByModul(Mekm3Sql Database, DataSetMekm3.ModulesRow Module, Byte Uvv, DateTime? AlarmDate, bool SetDirty = true, bool SetImmediately = false)
+        {
+            if (Uvv >= MekmDatabaseSettings.UvvAlarmCount)
+            {
+                throw new ArgumentOutOfRangeException(nameof(Uvv));
+            }
+            Guid AlarmProfileID = Module.GetAlarmProfileUvv(Uvv);
+            DataSetMekm3.UI_AlarmProfilesRow UI_AlarmProfile = AlarmProfileID == Guid.Empty ? null : Database.dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(AlarmProfileID);
+            if (UI_AlarmProfile == null || AlarmDate == null || AlarmDate.Value.Year <= 2000
+                || string.IsNullOrEmpty(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[Uvv]))
+            {
+                Database.Dx.taDxModulesStateUvvCalc.DeleteByModulAndChannel(Module.ModulID, Uvv);
+            }
+            else
+            {
+                DateTime AlarmBegin = AlarmDate.Value.AddMinutes(UI_AlarmProfile.AlarmParam1);
+                DateTime? UvvWarningDate = null, UvvAlarmDate = null, UvvOverdueDate = null;
+                if (UI_AlarmProfile.WarningUse && UI_AlarmProfile.WarningUseInHW)
+                {
+                    UvvWarningDate = AlarmBegin.AddDays(-1 * UI_AlarmProfile.WarningParam1);
+                }
+                if (UI_AlarmProfile.AlarmUseInHW)
+                {
+                    UvvAlarmDate = AlarmBegin;
+                }
+                if (UI_AlarmProfile.OverdueUse && UI_AlarmProfile.OverdueUseInHW)
+                {
+                    UvvOverdueDate = AlarmBegin.AddDays(UI_AlarmProfile.OverdueParam1);
+                }
+                // Update first; when no row matched, insert, so each module and channel keeps at
+                // most one row.
+                if (Database.Dx.taDxModulesStateUvvCalc.SetData(UvvAlarmDate, UvvWarningDate, UvvOverdueDate, Module.ModulID, Uvv) == 0)
+                {
+                    Database.Dx.taDxModulesStateUvvCalc.Insert(Module.ModulID, Uvv, UvvAlarmDate, UvvWarningDate, UvvOverdueDate);
+                }
+            }
+            if (SetDirty || SetImmediately)
+            {
+                Database.DxCenterView.taDxModulesStateProg.SetDirtyByModulID(Module.ModulID);
+            }
+        }
+
+        /// <summary>
         /// Will calculate the UVV alarm state of a module and set make a entry in DxModkulesStateUvvCalc afterwards.
         /// </summary>
         /// <param name="ModulID"></param>

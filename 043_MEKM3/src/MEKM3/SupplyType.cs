@@ -1,4 +1,4 @@
-using ValsaRaAlarm;
+using ValsaRa;
 
 namespace MEKM3
 {

@@ -45,8 +45,7 @@ namespace MEKM3
             this.Type = Type;
         }
         /// <summary>
-        /// Type stores the raw profile type. SortType maps that type onto the tree's sort order,
-        /// and profile types not listed in the switch sort as -1.
+        /// Type stores the raw profile type. SortType maps that type onto the tree's sort order.
         /// </summary>
         public TreeNodeEx(Guid Scope, TreeNode node, Guid Guid, HybridProfileTypes ProfileType)
         {
@@ -56,43 +55,10 @@ namespace MEKM3
             this.LinkGuid = Guid.Empty;
             this.Type = (int)ProfileType;
 
-            switch (ProfileType)
-            {
-                case HybridProfileTypes.Zaehler:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexMeter;
-                    break;
-                case HybridProfileTypes.Kanaele:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexChannel;
-                    break;
-                case HybridProfileTypes.Schieber:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexSlider;
-                    break;
-                case HybridProfileTypes.Ventil:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexValve;
-                    break;
-                case HybridProfileTypes.Modul:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexModul;
-                    break;
-                case HybridProfileTypes.Signaleingang:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexExternalInput;
-                    break;
-
-                case HybridProfileTypes.Datenfernuebertragung:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexDfue;
-                    break;
-                case HybridProfileTypes.DFUeGroup:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexDfueGroup;
-                    break;
-                case HybridProfileTypes.Rechenkanal:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexCalculationChannel;
-                    break;
-                case HybridProfileTypes.Rechenkanalgruppe:
-                    this.SortType = (int)TreeViewMekmSortMode.imageIndexCalculationChannelGroup;
-                    break;
-                default:
-                    this.SortType = -1;
-                    break;
-            }
+            // Profiles sort by their type first, in the order of the profile type values
+            // (crash, basic smart, smart lock, hybrid, modular, crash duo/remote, KPI, finance,
+            // shift model, holiday list); "none" sorts as -1.
+            this.SortType = ProfileType == HybridProfileTypes.none ? -1 : (int)ProfileType;
         }
     }
 }

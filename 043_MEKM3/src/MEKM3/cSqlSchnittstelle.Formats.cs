@@ -125,11 +125,11 @@ namespace MEKM3 {
                     case "DbBtrAlarmValue10":
                         try {
                             // Values that are whole multiples of 3600 use the short format, so
-                            // 7200 is short but 7201 uses FourHex. The cast requires a boxed long.
+                            // 7200 is short but 7201 uses hours and minutes. The cast requires a boxed long.
                             if ((long)e.Value % 3600 == 0) {
-                                e.Value = UserSettings.FormatBtr((long)e.Value, BtrFormats.VeryShort);
+                                e.Value = UserSettings.FormatBtr((long)e.Value, BtrFormats.Hours);
                             } else {
-                                e.Value = UserSettings.FormatBtr((long)e.Value, BtrFormats.FourHex);
+                                e.Value = UserSettings.FormatBtr((long)e.Value, BtrFormats.HoursMinutes);
                             }
 
                             e.FormattingApplied = true;
@@ -213,13 +213,13 @@ namespace MEKM3 {
                         // The stored level is parsed through its text, so byte, int or string
                         // values all work. Values outside the enum show "?".
                         switch ((DbAlarmLevel)byte.Parse(e.Value.ToString())) {
-                            case DbAlarmLevel.None:
+                            case DbAlarmLevel.Reset_NoAlarm:
                                 e.Value = CommonTranslations.ResetNoAlarm;
                                 break;
                             case DbAlarmLevel.Warning:
                                 e.Value = CommonTranslations.Warning;
                                 break;
-                            case DbAlarmLevel.Due:
+                            case DbAlarmLevel.Alarm:
                                 e.Value = CommonTranslations.Due;
                                 break;
                             case DbAlarmLevel.Overdue:
@@ -459,10 +459,10 @@ namespace MEKM3 {
                     case "ProfitTypeLoginHour":
                     case "ProfitTypeUsedHour":
                         {
-                            if (e.Value.GetType() != typeof(int)) break;
-                            // The stored int is a cost-type ID. When it is not found in the loaded
+                            if (e.Value.GetType() != typeof(Guid)) break;
+                            // The stored Guid is a cost-type ID. When it is not found in the loaded
                             // cost types, the ID itself stays visible.
-                            DataSetDsys.FiCostTypesRow currentRow = Database.DsysConfig.FinanceCostTypes.FindByID((int)e.Value);
+                            DataSetDsys.FiCostTypesRow currentRow = Database.DsysConfig.FinanceCostTypes.FindByID((Guid)e.Value);
                             if (currentRow != null) {
                                 // Names with the "##CostType." prefix are translation keys. The
                                 // 11-character prefix is cut off to make the fallback text, so

@@ -81,10 +81,10 @@ namespace MEKM3
                     num3.SaveSetValueBetweenMinMax( 0 );
                     num4.SaveSetValueBetweenMinMax( 0 );
 
-                    unit1.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
-                    unit2.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
-                    unit3.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
-                    unit4.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+                    unit1.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
+                    unit2.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
+                    unit3.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
+                    unit4.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
 
                     groupProfile.Enabled = false;
                 }

@@ -236,6 +236,23 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// After a change of the limits, the operating-hour alarms of the modules using the profile
+        /// are tested again with the recalculated limits, and the other programs are notified. The
+        /// flag is cleared first, so closing and deactivating test only once.
+        /// </summary>
+        private void RecalcAlarm()
+        {
+            if (!changed || ProfileID == Guid.Empty) return;
+            changed = false;
+
+            foreach (ValsaRa.DataSetDx.ModulesRow dr in Database.Dx.taModules.GetDataByAlarmProfile(ProfileID).Rows)
+            {
+                Database.DbAlarm.GetDbAlarmCache(dr.ModulID).TestBtrAndHwStateAlarms(false, true);
+            }
+            Database.DbAlarm.SetNotify();   // andere Programm benachrichtigen
+        }
+
+        /// <summary>
         /// Grenzneuberechnungskommando
         /// </summary>
         void LimitChanged()

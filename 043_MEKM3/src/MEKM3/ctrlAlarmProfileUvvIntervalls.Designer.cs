@@ -178,7 +178,7 @@ namespace MEKM3
             // unit4
             // 
             this.unit4.AutoSizeing = true;
-            this.unit4.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Tage;
+            this.unit4.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit4.FormattingEnabled = true;
             this.unit4.Location = new System.Drawing.Point(236, 107);
@@ -371,7 +371,7 @@ namespace MEKM3
             // unit1
             // 
             this.unit1.AutoSizeing = true;
-            this.unit1.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Tage;
+            this.unit1.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit1.FormattingEnabled = true;
             this.unit1.Location = new System.Drawing.Point(236, 26);
@@ -384,7 +384,7 @@ namespace MEKM3
             // unit2
             // 
             this.unit2.AutoSizeing = true;
-            this.unit2.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Tage;
+            this.unit2.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit2.FormattingEnabled = true;
             this.unit2.Location = new System.Drawing.Point(236, 53);
@@ -397,7 +397,7 @@ namespace MEKM3
             // unit3
             // 
             this.unit3.AutoSizeing = true;
-            this.unit3.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Tage;
+            this.unit3.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.unit3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.unit3.FormattingEnabled = true;
             this.unit3.Location = new System.Drawing.Point(236, 80);

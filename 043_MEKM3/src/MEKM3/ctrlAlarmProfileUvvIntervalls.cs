@@ -83,10 +83,10 @@ namespace MEKM3
                     num2.SaveSetValueBetweenMinMax(0);
                     num3.SaveSetValueBetweenMinMax(0);
                     num4.SaveSetValueBetweenMinMax(0);
-                    unit1.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Monate;
-                    unit2.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Monate;
-                    unit3.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Monate;
-                    unit4.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Monate;
+                    unit1.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
+                    unit2.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
+                    unit3.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
+                    unit4.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
                     groupProfile.Enabled = false;
                     return;
                 }

@@ -109,7 +109,7 @@ namespace MEKM3
 						if(row.CrashProfile != Guid.Empty)
 						{
 							DataSetMekm3.ProfilesRow profile = Database.dsMekm3.Profiles.FindByProfileID(row.CrashProfile);
-							if(profile != null && profile.ProfileType == ProfileType.Crash)
+							if(profile != null && profile.ProfileType == (byte)HybridProfileTypes.CrashPlus)
 							{
 								crashProfilesLegacy++;
 								try

@@ -107,7 +107,7 @@ namespace MEKM3
                 {
                     if (!row.Deleted)
                     {
-                        ValsaRa.DataSetDsys.DsysDepartureControlTextSettingsRow setting = dt.FindByTextID(row.ID);
+                        ValsaRa.DataSetDsys.DsysDepartureControlTextSettingsRow setting = dt.FindByID(row.ID);
                         // Without a settings row the grid shows no release, and the object falls
                         // back to release off with 30 seconds.
                         dgvData.Rows.Add(row.Name, row.Vital, new DepartureControlText(row, setting), row.TextNr, setting?.Login == true ? (setting?.LoginTime ?? 0) : 0);

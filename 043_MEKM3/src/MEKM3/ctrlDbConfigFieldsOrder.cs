@@ -178,9 +178,9 @@ namespace MEKM3
 			{
 				switch (extraFieldSort)
 				{
-					case ctrlDbConfigFieldsPage.ExtraFieldSort.ExtraUserFields: Database.DsysConfig.SetParamValue("UXPageCount", VisiblePagesCount, false); break;
-					case ctrlDbConfigFieldsPage.ExtraFieldSort.ExtraModulFielsd: Database.DsysConfig.SetParamValue("MXPageCount", VisiblePagesCount, false); break;
-					case ctrlDbConfigFieldsPage.ExtraFieldSort.ExtraBatteryFields: Database.DsysConfig.SetParamValue("BXPageCount", VisiblePagesCount, false); break;
+					case ctrlDbConfigFieldsPage.ExtraFieldSort.ExtraUserFields: Database.DsysConfig.SetParamValue("UXPageCount", VisiblePagesCount.ToString(), false); break;
+					case ctrlDbConfigFieldsPage.ExtraFieldSort.ExtraModulFielsd: Database.DsysConfig.SetParamValue("MXPageCount", VisiblePagesCount.ToString(), false); break;
+					case ctrlDbConfigFieldsPage.ExtraFieldSort.ExtraBatteryFields: Database.DsysConfig.SetParamValue("BXPageCount", VisiblePagesCount.ToString(), false); break;
 					default: throw new ArgumentException("Unknown ExtraFieldSort");
 				}
 				// After saving, the count comparison yields no change until the pages are edited

@@ -398,7 +398,7 @@ namespace MEKM3
                         {
                             // Only fields store a row number. Header positions live only in the
                             // groups string.
-                            Database.DsysConfig.SetParamValue(GetParamName_RowNum(id), row.Index, false);
+                            Database.DsysConfig.SetParamValue(GetParamName_RowNum(id), row.Index.ToString(), false);
                             row.Cells[colExtraPageOriginalNum.Index].Value = row.Index;
                         }
                         changeCount++;
@@ -408,7 +408,7 @@ namespace MEKM3
                     // AddExtraField. A field with no stored page is treated as being on page 1.
                     if (Database.DsysConfig.GetParamValueInt(GetParamName_Page(id), (id is string ? 1 : 1)) != page)
                     {
-                        if (Step != null) Database.DsysConfig.SetParamValue(GetParamName_Page(id), page, false);
+                        if (Step != null) Database.DsysConfig.SetParamValue(GetParamName_Page(id), page.ToString(), false);
                         changeCount++;
                     }
 

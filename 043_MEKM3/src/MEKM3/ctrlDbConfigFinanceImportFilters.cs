@@ -197,7 +197,7 @@ namespace MEKM3
                 // stored, so it gets no deletion entry.
                 if (DelRow != null)
                 {
-                    Database.Dt.taDeletedElements.Insert(DelRow.ID, DelRow.Name, DelRow.Icon, (short)DbObjectType.FiImportFilter, Guid.Empty);
+                    Database.Dt.taDeletedElements.Insert(DelRow.ID, DelRow.Name, DelRow.Icon, (short)MekmDt.Tables.FiImportFilters, Guid.Empty);
 
                     // A step is created lazily, so a kind with no entries writes no step. Each
                     // created step takes the next SubTime, and rI numbers the entries within that
@@ -205,7 +205,8 @@ namespace MEKM3
                     if (Pkey == null)
                     {
                         Pkey = Guid.NewGuid();
-                        Database.Dt.InsertStep(Pkey.Value, TimeStamp, SubTime++, MekmDt.ActualUser, (byte)ResultType.Deleted, (short)DbObjectType.FiImportFilter);
+                        // Step action codes as the other configuration pages write them: 1 added, 2 deleted, 3 changed.
+                        Database.Dt.InsertStep(Pkey.Value, TimeStamp, SubTime++, MekmDt.ActualUser, 2, (short)MekmDt.Tables.FiImportFilters);
                     }
 
                     Database.Dt.taTraceLog.Insert(Pkey.Value, rI++, DelRow.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "", false, false);
@@ -222,7 +223,7 @@ namespace MEKM3
                     if (Pkey == null)
                     {
                         Pkey = Guid.NewGuid();
-                        Database.Dt.InsertStep(Pkey.Value, TimeStamp, SubTime++, MekmDt.ActualUser, (byte)ResultType.Insert, (short)DbObjectType.FiImportFilter);
+                        Database.Dt.InsertStep(Pkey.Value, TimeStamp, SubTime++, MekmDt.ActualUser, 1, (short)MekmDt.Tables.FiImportFilters);
                     }
 
                     Database.Dt.taTraceLog.Insert(Pkey.Value, rI++, NewRow.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "", false, false);
@@ -256,7 +257,7 @@ namespace MEKM3
                         if (Pkey == null)
                         {
                             Pkey = Guid.NewGuid();
-                            Database.Dt.InsertStep(Pkey.Value, TimeStamp, SubTime++, MekmDt.ActualUser, (byte)ResultType.Update, (short)DbObjectType.FiImportFilter);
+                            Database.Dt.InsertStep(Pkey.Value, TimeStamp, SubTime++, MekmDt.ActualUser, 3, (short)MekmDt.Tables.FiImportFilters);
                         }
 
                         if (UpdRow.Icon != OrgRow.Icon) Database.Dt.taTraceLog.Insert(Pkey.Value, rI++, UpdRow.ID, Guid.Empty, Guid.Empty, (int)MekmDt.TrOffset.Content + dtImportFilters.Columns["Icon"].Ordinal, "FiImportFilters.Icon", OrgRow.Icon, UpdRow.Icon, false, false);

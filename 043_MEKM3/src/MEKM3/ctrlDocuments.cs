@@ -403,11 +403,11 @@ namespace MEKM3
             this.LoadAdmins(true);
             if(this.dtDocumentsList != null)
                 this.Doc.UnCryptDocumentsList(this.dtDocumentsList);
-            this.colElementID.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+            this.colElementID.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
             if(this.colOwner != null)
-                this.colOwner.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+                this.colOwner.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
             if (this.colDelUser != null) {
-                this.colDelUser.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+                this.colDelUser.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
             }
 
             this.dgvDocuments.InvalidateColumn(this.colElementID.Index);
@@ -552,10 +552,10 @@ namespace MEKM3
                         }
                         foreach (ValsaRa.DataSetDg.DgSwAdminRow o in this.Database.Dg.GetSwAdminDataTable(true).Rows)
                         {
-                            this.colOwner.DataListInternalAdd(o.SwAdminID, o.XName, o.XIcon);
+                            this.colOwner.DataListInternalAdd(o.SwAdminID, o.XName, o.XIcon.ToString());
                             if (this.colDelUser != null)
                             {
-                                this.colDelUser.DataListInternalAdd(o.SwAdminID, o.XName, o.XIcon);
+                                this.colDelUser.DataListInternalAdd(o.SwAdminID, o.XName, o.XIcon.ToString());
                             }
                         }
 
@@ -612,7 +612,7 @@ namespace MEKM3
                     this.colElementID.DataTableExternal = this.Database == null ? null : this.Database.dsMekm3.Users;
                     this.colElementID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                     this.colElementID.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                    this.colElementID.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+                    this.colElementID.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
                     this.colElementID.DataTableExternal_PropertyName_Text = UserSortMode;
                     this.colElementID.DataTableExternal_PropertyName_Icon = "XIcon";
                     this.colElementID.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -630,7 +630,7 @@ namespace MEKM3
                     this.colElementID.DataTableExternal = this.Database == null ? null : this.Database.dsMekm3.Users;
                     this.colElementID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                     this.colElementID.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                    this.colElementID.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+                    this.colElementID.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
                     this.colElementID.DataTableExternal_PropertyName_Text = UserSortMode;
                     this.colElementID.DataTableExternal_PropertyName_Icon = "XIcon";
                     this.colElementID.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -662,7 +662,6 @@ namespace MEKM3
                     this.IDColumnName = "ElementName";
                     break;
                 case TreeTypes.None:
-                case TreeTypes.Group:
                     throw new ArgumentException("TreeType not set");
                 default:
                     throw new ArgumentException("Unknown TreeType");
@@ -705,7 +704,7 @@ namespace MEKM3
                 this.colOwner.DataTableExternal_PropertyName_Text = UserSortMode;
                 this.colOwner.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                 this.colOwner.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                this.colOwner.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+                this.colOwner.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
                 this.colOwner.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
                 this.colOwner.DataTableExternal_PropertyName_IconPrefixKey = "IsValid";
                 this.colOwner.DataTableExternal_PropertyName_IconSuffixTrueValue = "M";
@@ -822,7 +821,7 @@ namespace MEKM3
                     this.colDelUser.DataTableExternal_PropertyName_Text = UserSortMode;
                     this.colDelUser.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                     this.colDelUser.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                    this.colDelUser.LogProhibition = (ServiceMode.Active ? XViewTypes.LogFalseErrMessageTrue : XViewTypes.Normal);
+                    this.colDelUser.LogProhibition = (ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll);
                     this.colDelUser.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
                     this.colDelUser.DataTableExternal_PropertyName_IconPrefixKey = "IsValid";
                     this.colDelUser.DataTableExternal_PropertyName_IconSuffixTrueValue = "M";
@@ -1691,24 +1690,24 @@ namespace MEKM3
                 if (!args.Done) {
                     switch (this.TreeType) {
                         case TreeTypes.ModulesTree:
-                            MEKM3.Main.Goto(ctrlMain.MainTrees.Modules,ID,ctrlMain.SubTabs.Properties);
+                            Main.Goto(ctrlMain.MainTrees.Modules,ID,ctrlMain.SubTabs.Properties);
                             break;
 
                         case TreeTypes.UsersTree:
-                            MEKM3.Main.Goto(ctrlMain.MainTrees.Users, ID, ctrlMain.SubTabs.Properties);
+                            Main.Goto(ctrlMain.MainTrees.Users, ID, ctrlMain.SubTabs.Properties);
                             break;
 
                         case TreeTypes.SwUsersTree:
-                            MEKM3.Main.Goto(ctrlMain.MainTrees.SwRights, ID, ctrlMain.SubTabs.Properties);
+                            Main.Goto(ctrlMain.MainTrees.SwRights, ID, ctrlMain.SubTabs.Properties);
                             break;
 
 
                         case TreeTypes.BatteryTree:
-                            MEKM3.Main.Goto(ctrlMain.MainTrees.Batteries,ID,ctrlMain.SubTabs.Properties);
+                            Main.Goto(ctrlMain.MainTrees.Batteries,ID,ctrlMain.SubTabs.Properties);
                             break;
                         // Invoice documents lead to the invoice tab of the modules tree.
                         case TreeTypes.Invoice:
-                            MEKM3.Main.Goto(ctrlMain.MainTrees.Modules, ID, ctrlMain.SubTabs.Invoice);
+                            Main.Goto(ctrlMain.MainTrees.Modules, ID, ctrlMain.SubTabs.Invoice);
                             break;
                     }
                 }

@@ -1,8 +1,7 @@
 using MekmTranslator;
 using IxleRia.SolreLin;
 using IxleRia.JaltaTec;
-using IxleRia.RwParameters;
-using IxleRia.RwTreeView;
+using IxleRia.RwTreeViews;
 using System;
 using System.ComponentModel;
 using System.Drawing;

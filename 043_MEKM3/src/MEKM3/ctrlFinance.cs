@@ -237,7 +237,7 @@ namespace MEKM3
         /// </summary>
         protected override void InitDispose()
         {
-            this.ServiceMode.ActiveChanged -= new System.EventHandler(this.ServiceMode_ActiveChanged);
+            ServiceMode.ActiveChanged -= new System.EventHandler(this.ServiceMode_ActiveChanged);
 
             if (fiFinanceTask != null)
             {
@@ -364,12 +364,12 @@ namespace MEKM3
             }
             if (colCreator != null)
             {
-                colCreator.LogProhibition = ServiceMode.Active ? XViewTypes.Unknown | XViewTypes.UnknownLK : XViewTypes.None;
+                colCreator.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 dgvDataInvoice.InvalidateColumn(colCreator.Index);
             }
             if (colLastChanger != null)
             {
-                colLastChanger.LogProhibition = ServiceMode.Active ? XViewTypes.Unknown | XViewTypes.UnknownLK : XViewTypes.None;
+                colLastChanger.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 dgvDataInvoice.InvalidateColumn(colLastChanger.Index);
             }
         }
@@ -489,7 +489,7 @@ namespace MEKM3
                 colCreator.DataTableExternal = (Database != null ? Database.dsMekm3.Users : null);
                 colCreator.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                 colCreator.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                colCreator.LogProhibition = ServiceMode.Active ? XViewTypes.Unknown | XViewTypes.UnknownLK : XViewTypes.None;
+                colCreator.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 colCreator.DataTableExternal_PropertyName_Icon = "XIcon";
                 colCreator.DataTableExternal_PropertyName_Text = "XName";
                 colCreator.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -520,7 +520,7 @@ namespace MEKM3
                 colLastChanger.DataTableExternal = (Database != null ? Database.dsMekm3.Users : null);
                 colLastChanger.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                 colLastChanger.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                colLastChanger.LogProhibition = ServiceMode.Active ? XViewTypes.Unknown | XViewTypes.UnknownLK : XViewTypes.None;
+                colLastChanger.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 colLastChanger.DataTableExternal_PropertyName_Icon = "XIcon";
                 colLastChanger.DataTableExternal_PropertyName_Text = "XName";
                 colLastChanger.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -727,14 +727,14 @@ namespace MEKM3
                 }
                 else if (e.ColumnIndex == colPeriod.Index)
                 {
-                    // Period is a month count unless it equals one of the two AccountRuleType
-                    // values. Whole years are shown as years: 12 gives 1 year, 36 gives 3 years,
-                    // and 18 stays 18 months.
+                    // Period is a month count unless it is 0 (rent, a monthly flat rate) or 1
+                    // (directly), as the invoice editor stores them. Whole years are shown as
+                    // years: 12 gives 1 year, 36 gives 3 years, and 18 stays 18 months.
                     switch (col_id)
                     {
-                        case (int)AccountRuleType.MonthlyFlatRate:
+                        case 0:
                             e.Value = CommonTranslations.Rent; break;
-                        case (int)AccountRuleType.Directly:
+                        case 1:
                             e.Value = CommonTranslations.Directly; break;
                         default:
                             if (col_id % 12 == 0)
@@ -807,8 +807,8 @@ namespace MEKM3
                         this.SwAdmins = Database.Dg.GetSwAdminDataTable(true);
                         foreach (DataSetDg.DgSwAdminRow AdminRow in SwAdmins.Rows)
                         {
-                            colCreator.DataListInternalAdd(AdminRow.SwAdminID, AdminRow.XName, AdminRow.XIcon);
-                            colLastChanger.DataListInternalAdd(AdminRow.SwAdminID, AdminRow.XName, AdminRow.XIcon);
+                            colCreator.DataListInternalAdd(AdminRow.SwAdminID, AdminRow.XName, AdminRow.XIcon.ToString());
+                            colLastChanger.DataListInternalAdd(AdminRow.SwAdminID, AdminRow.XName, AdminRow.XIcon.ToString());
                         }
                         // A column not yet added to the grid has Index -1 and is not invalidated.
                         if (colCreator.Index >= 0)
@@ -1503,7 +1503,7 @@ namespace MEKM3
                 if (importFilter.AllowManualImport && importFilter.IsValid)
                 {
                     btnImport.Visible = true;
-                    if (importFilter.AllowManualRangesAll || actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.WriteAccount, importFilter.AllowManualRange))
+                    if (importFilter.AllowManualRangesAll || actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceAddEdit, importFilter.AllowManualRange))
                     {
                         ToolStripMenuItem adminOption = new ToolStripMenuItem(importFilter.Name, Database.Icons.iListIcons.Images[importFilter.Icon.ToString()], new EventHandler(btnImport_Click));
                         adminOption.Tag = importFilter;
@@ -1995,7 +1995,7 @@ namespace MEKM3
                     mayViewPart = true;
                 else
                     mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceView, SelectedModulScopes);
-                mayAdd = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.WriteAccount, SelectedModulScopes);
+                mayAdd = actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.InvoiceAddEdit, SelectedModulScopes);
             }
             tbMenue.Enabled = mayViewPart;
             btnNew.Enabled = mayAdd;

@@ -309,8 +309,8 @@ namespace MEKM3
 						this.SwAdmins = Database.Dg.GetSwAdminDataTable(true);
 						foreach (DataSetDg.DgSwAdminRow swAdminRow in SwAdmins.Rows)
 						{
-							this.colCreator.DataListInternalAdd(swAdminRow.SwAdminID, swAdminRow.XName, swAdminRow.XIcon);
-							this.colLastChanger.DataListInternalAdd(swAdminRow.SwAdminID, swAdminRow.XName, swAdminRow.XIcon);
+							this.colCreator.DataListInternalAdd(swAdminRow.SwAdminID, swAdminRow.XName, swAdminRow.XIcon.ToString());
+							this.colLastChanger.DataListInternalAdd(swAdminRow.SwAdminID, swAdminRow.XName, swAdminRow.XIcon.ToString());
 						}
 					}
 				}

@@ -1438,7 +1438,7 @@ namespace MEKM3
 					this.btnImport.Visible = true;
 					// With no user set yet, every importable filter is listed. Rights are applied
 					// when SetSoftwareRights reloads the buttons.
-					if( filterRow.AllowManualRangesAll || this.actualSoftwareUser == null || this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.UpdateDigitalInvoices, filterRow.AllowManualRange ) )
+					if( filterRow.AllowManualRangesAll || this.actualSoftwareUser == null || this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.InvoiceAddEdit, filterRow.AllowManualRange ) )
 					{
 						var menuItem = new ToolStripMenuItem( filterRow.Name, (Image)Database.Icons.iListIcons.Images[filterRow.Icon.ToString()], new EventHandler( btnImport_Click ) );
 						menuItem.Tag = filterRow;
@@ -1564,7 +1564,7 @@ namespace MEKM3
 					this.mayViewPart = this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.InvoiceView, this.SelectedModulScopes );
 				}
 
-				this.mayAdd = this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.UpdateDigitalInvoices, this.SelectedModulScopes );
+				this.mayAdd = this.actualSoftwareUser.HasScopeRightForOneScope( ValsaRa.SoftwareUser.ScopeRightNames.InvoiceAddEdit, this.SelectedModulScopes );
 			}
 
 			// The toolbar follows the partial-view right. New-invoice and import follow the add

@@ -226,12 +226,12 @@ namespace MEKM3
             if (dtDocumentsList!=null) Doc.UnCryptDocumentsList(dtDocumentsList);
             if (colDelUser != null)
             {
-                colDelUser.LogProhibition = ServiceMode.Active ? XViewTypes.Protected : XViewTypes.None;
+                colDelUser.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 dgvDocuments.InvalidateColumn(colDelUser.Index);
             }
             if (colOwner != null)
             {
-                colOwner.LogProhibition = ServiceMode.Active ? XViewTypes.Protected : XViewTypes.None;
+                colOwner.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 dgvDocuments.InvalidateColumn(colOwner.Index);
             }
 
@@ -504,7 +504,7 @@ namespace MEKM3
                 colOwner.DataTableExternal_PropertyName_Text = "XName";
                 colOwner.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                 colOwner.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                colOwner.LogProhibition = ServiceMode.Active ? XViewTypes.Protected : XViewTypes.None;
+                colOwner.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 colOwner.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
                 colOwner.DataTableExternal_PropertyName_IconPrefixKey = "IsValid";
                 colOwner.DataTableExternal_PropertyName_IconSuffixTrueValue = "M";
@@ -518,7 +518,7 @@ namespace MEKM3
                 {
                     foreach (DataSetDg.DgSwAdminRow r in SwAdmins.Rows)
                     {
-                        colOwner.DataListInternalAdd(r.SwAdminID, r.XName, r.XIcon);
+                        colOwner.DataListInternalAdd(r.SwAdminID, r.XName, r.XIcon.ToString());
                     }
                 }
                 colOwner.DataPropertyName = "Owner";
@@ -562,7 +562,7 @@ namespace MEKM3
                 colDelUser.DataTableExternal_PropertyName_Text = "XName";
                 colDelUser.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
                 colDelUser.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-                colDelUser.LogProhibition = ServiceMode.Active ? XViewTypes.Protected : XViewTypes.None;
+                colDelUser.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowAll;
                 colDelUser.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
                 colDelUser.DataTableExternal_PropertyName_IconPrefixKey = "IsValid";
                 colDelUser.DataTableExternal_PropertyName_IconSuffixTrueValue = "M";
@@ -574,7 +574,7 @@ namespace MEKM3
                 {
                     foreach (DataSetDg.DgSwAdminRow r in SwAdmins.Rows)
                     {
-                        colDelUser.DataListInternalAdd(r.SwAdminID, r.XName, r.XIcon);
+                        colDelUser.DataListInternalAdd(r.SwAdminID, r.XName, r.XIcon.ToString());
                     }
                 }
                 colDelUser.DataPropertyName = "DelUser";

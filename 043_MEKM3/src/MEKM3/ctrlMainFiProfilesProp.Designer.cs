@@ -56,7 +56,7 @@ namespace MEKM3
             this.picFilter = new System.Windows.Forms.PictureBox();
             this.FiProfileProperties = new MEKM3.ctrlFiProfileProperties();
             this.tabGroup = new System.Windows.Forms.TabPage();
-            this.FiProfileGroupProperties = new MEKM3.ctrlFiProfileGroupProperties();
+            this.FiProfileGroupProperties = new MEKM3.ctrlProfileGroupProperties();
             this.tabSettings = new System.Windows.Forms.TabPage();
             this.FiProfileSettings = new MEKM3.ctrlFiProfileSettings();
             this.tabTraceLog = new System.Windows.Forms.TabPage();
@@ -549,7 +549,7 @@ namespace MEKM3
         private System.Windows.Forms.GroupBox groupMultiSelect;
         private System.Windows.Forms.Label lblMultiSelect;
         private ctrlFiProfileProperties FiProfileProperties;
-        private ctrlFiProfileGroupProperties FiProfileGroupProperties;
+        private ctrlProfileGroupProperties FiProfileGroupProperties;
         private System.Windows.Forms.TabPage tabTraceLog;
         private ctrlTraceLog TraceLog;
         private ctrlFiProfileSettings FiProfileSettings;

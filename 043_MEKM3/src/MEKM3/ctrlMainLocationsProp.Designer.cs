@@ -405,7 +405,7 @@ namespace MEKM3
             this.TraceLog.Size = new System.Drawing.Size(811, 578);
             this.TraceLog.SuspendDrawingWhileDeactivated = true;
             this.TraceLog.TabIndex = 1;
-            this.TraceLog.TreeType = MekmTools.TreeTypes.TraceLog;
+            this.TraceLog.TreeType = TreeTypes.LocationsTree;
             this.TraceLog.Visible = false;
             // 
             // ctrlMainLocationsProp

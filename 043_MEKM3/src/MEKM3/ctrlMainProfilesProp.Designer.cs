@@ -70,7 +70,7 @@ namespace MEKM3 {
             this.tabCrash2R = new System.Windows.Forms.TabPage();
             this.ProfileCrash2R = new MEKM3.ctrlProfileCrash2R();
             this.tabCrash2RC3 = new System.Windows.Forms.TabPage();
-            this.ProfileCrash2RC3 = new MEKM3.ctrlProfileCrash2RC3();
+            this.ProfileCrash2RC3 = new MEKM3.ctrlProfileCrashModularPlus();
             this.tabCrashCS3Mek = new System.Windows.Forms.TabPage();
             this.ctrlProfileCrashModularPlus1 = new MEKM3.ctrlProfileCrashModularPlus();
             this.tabPhone = new System.Windows.Forms.TabPage();
@@ -1074,7 +1074,7 @@ namespace MEKM3 {
         private System.Windows.Forms.TabPage tabCrash2R;
         private ctrlProfileCrash2R ProfileCrash2R;
         private System.Windows.Forms.TabPage tabCrash2RC3;
-        private ctrlProfileCrash2RC3 ProfileCrash2RC3;
+        private ctrlProfileCrashModularPlus ProfileCrash2RC3;
         private System.Windows.Forms.TabPage tabCrashCS3Mek;
         private ctrlProfileCrashModularPlus ctrlProfileCrashModularPlus1;
         private System.Windows.Forms.TabPage tabPhone;

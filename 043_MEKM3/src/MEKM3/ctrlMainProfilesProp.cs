@@ -221,7 +221,7 @@ namespace MEKM3 {
                         tableNoRights.Visible = !mayView;
                         // The module filter buttons are hidden for holiday lists and whenever the
                         // user may not view.
-                        groupGotoFilter.Visible = mayView ? SelectedProfileType != HybridProfileTypes.HolidayList : false;
+                        groupGotoFilter.Visible = mayView ? SelectedProfileType != HybridProfileTypes.holidaylist : false;
 
                         // tabProfile stays at index 0; the visible pages of the profile type are
                         // placed from index 1 on.
@@ -234,7 +234,7 @@ namespace MEKM3 {
                             ProfileTabs.TabPages.Add(Tabs["tabProfile"]);
                         }
                         switch (SelectedProfileType) {
-                            case HybridProfileTypes.Haibrit: {
+                            case HybridProfileTypes.smartlock: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", mayView);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -253,7 +253,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.KeyProfileISK: {
+                            case HybridProfileTypes.basicsmart: {
                                     if (GlobalVersion.LightMode) {
                                         ShowTab(ref PageNr, "tabMem", false);
                                     } else {
@@ -275,7 +275,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.ProfileISK: {
+                            case HybridProfileTypes.hybrid: {
                                     if (GlobalVersion.LightMode) {
                                         ShowTab(ref PageNr, "tabMem", false);
                                     } else {
@@ -300,7 +300,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.ProfileDK: {
+                            case HybridProfileTypes.modularPro: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", mayView);
                                     ShowTab(ref PageNr, "tabEvents", mayView);
@@ -318,7 +318,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.CrashProfile2RISK: {
+                            case HybridProfileTypes.CrashPlus: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -339,7 +339,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.CrashProfileMekm0080832R3: {
+                            case HybridProfileTypes.crashduo: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -357,7 +357,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.CrashProfileMekm0080843: {
+                            case HybridProfileTypes.crashremote: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabVDI", false);
@@ -375,7 +375,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.KpiProfile: {
+                            case HybridProfileTypes.kpi: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -393,7 +393,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.FinanceProfile: {
+                            case HybridProfileTypes.finance: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -411,7 +411,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.ShiftModel: {
+                            case HybridProfileTypes.shiftmodel: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -429,7 +429,7 @@ namespace MEKM3 {
                                     ShowTab(ref PageNr, "tabHolidayList", false);
                                     break;
                                 }
-                            case HybridProfileTypes.HolidayList: {
+                            case HybridProfileTypes.holidaylist: {
                                     ShowTab(ref PageNr, "tabMem", false);
                                     ShowTab(ref PageNr, "tabLogin", false);
                                     ShowTab(ref PageNr, "tabEvents", false);
@@ -560,15 +560,15 @@ namespace MEKM3 {
 
             if (SelectedProfileRow != null) {
                 switch (SelectedProfileType) {
-                    case HybridProfileTypes.KeyProfileISK:
-                    case HybridProfileTypes.Haibrit:
-                    case HybridProfileTypes.ProfileISK:
-                    case HybridProfileTypes.ProfileDK: {
+                    case HybridProfileTypes.basicsmart:
+                    case HybridProfileTypes.smartlock:
+                    case HybridProfileTypes.hybrid:
+                    case HybridProfileTypes.modularPro: {
                             Main.Goto(ctrlMain.MainTrees.Modules, $"Profile='{SelectedProfileRow.ProfileID}'", subTab);
                             break;
                         }
-                    case HybridProfileTypes.CrashProfileMekm0080832R3:
-                    case HybridProfileTypes.CrashProfileMekm0080843: {
+                    case HybridProfileTypes.crashduo:
+                    case HybridProfileTypes.crashremote: {
                             Main.Goto(ctrlMain.MainTrees.Modules, $"CrashProfile='{SelectedProfileRow.ProfileID}'", subTab);
                             break;
                         }

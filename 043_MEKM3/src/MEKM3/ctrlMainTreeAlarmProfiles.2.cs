@@ -343,7 +343,7 @@ namespace MEKM3
             // The new folder goes under the current activeGroupID and activeScopeID, so it lands
             // next to or inside whatever was selected last.
             DataSetMekm3.UI_AlarmProfileGroupsRow newRow = Database.dsMekm3.UI_AlarmProfileGroups.AddUI_AlarmProfileGroupsRow(newUI_SoftwareGroupID, null, MekmGuids.GuidAlarmGroupIcon, 
-                                                                                            newName, "", activeGroupID, false, activeScopeID);
+                                                                                            newName, "", false, activeScopeID, activeGroupID);
             TreeNode tnNew = AddAlarmProfileToTreeView(newRow);
             // SetChanged is called after the node exists, so a refresh it may start finds the node
             // already in the tree.

@@ -799,7 +799,7 @@ namespace MEKM3
                 TreeNodeEx nodeEx = (TreeNodeEx)node.Tag;
                 if (actualSoftwareUser != null)
                 {
-                    if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_SupportingGroups, nodeEx.Guid))
+                    if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, nodeEx.Guid))
                     {
                         if (node.Nodes.Count == 0 && node.Name[0] == 'R')
                         {
@@ -1540,7 +1540,7 @@ namespace MEKM3
             {
                 // Checks run in this order and each one cancels: no view right on the node's
                 // scope, the root node, a scope node, a running refresh.
-                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_SupportingGroups, FindScope(e.Node)))
+                if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, FindScope(e.Node)))
                 {
                     e.Cancel = true;
                     return;
@@ -1959,7 +1959,7 @@ namespace MEKM3
             }
             else
             {
-                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_SupportingGroups, selectedScope);
+                mayView = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, selectedScope);
                 mayAdd = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, selectedScope);
                 mayDelete = mayView && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, selectedScope);
             }
@@ -1977,7 +1977,7 @@ namespace MEKM3
             }
             else
             {
-                AdjustSubNodes(tvProfiles.Nodes[0], actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_SupportingGroups, Guid.Empty));
+                AdjustSubNodes(tvProfiles.Nodes[0], actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, Guid.Empty));
             }
         }
 
@@ -2007,7 +2007,7 @@ namespace MEKM3
                 else if (node.Name[0] == 'R')
                 {
                     TreeNodeEx nodeEx = (TreeNodeEx)node.Tag;
-                    AdjustSubNodes(node, actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CEW_SupportingGroups, nodeEx.Guid));
+                    AdjustSubNodes(node, actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, nodeEx.Guid));
                 }
                 else if (node.Name[0] == 'G')
                 {

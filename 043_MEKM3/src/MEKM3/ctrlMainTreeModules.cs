@@ -3154,7 +3154,7 @@ namespace MEKM3
                         Database.dsMekm3.ModulLinks.Select("ModulID = '" + modulID.ToString() + "' AND Deleted='false'");
                     // Copying needs the normal modul right in at least one selected scope.
                     mnuCopyDrivingRights.Enabled = actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(
-                        ValsaRa.SoftwareUser.ScopeRightNames.ModuleNormalRights, SelectedModulRows.Scopes);
+                        ValsaRa.SoftwareUser.ScopeRightNames.ModulesEditDrivingRights, SelectedModulRows.Scopes);
                     mnuGotoOriginal.DropDownItems.Clear();
                     if (row == null)
                     {
@@ -3219,7 +3219,7 @@ namespace MEKM3
                 // something was copied.
                 mnuPasteDriving.Enabled = (ClipboardModulName != null) &&
                         (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(
-                            ValsaRa.SoftwareUser.ScopeRightNames.ModuleNormalRights, SelectedModulRows.Scopes));
+                            ValsaRa.SoftwareUser.ScopeRightNames.ModulesEditDrivingRights, SelectedModulRows.Scopes));
                 // For non-admins, the rights in all selected scopes override the states set above.
                 if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin)
                 {

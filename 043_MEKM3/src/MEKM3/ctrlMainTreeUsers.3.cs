@@ -353,7 +353,7 @@ namespace MEKM3
                 {
                     if (UserType == UserTypes.User)
                         mnuCopyDrivingRights.Enabled = actualSoftwareUser is null ||
-                            actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ManageDrivingScopes,
+                            actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.UsersEditDrivingRights,
                             SelectedUserRows.Scopes);
                     else
                         mnuCopyDrivingRights.Enabled = true;
@@ -494,7 +494,7 @@ namespace MEKM3
                 if (UserType == UserTypes.User)
                     mnuPasteDriving.Enabled = ClipboardUserName != null &&
                         (actualSoftwareUser is null || actualSoftwareUser.HasScopeRightForOneScope(
-                            SoftwareUser.ScopeRightNames.ManageDrivingScopes, SelectedUserRows.Scopes));
+                            SoftwareUser.ScopeRightNames.UsersEditDrivingRights, SelectedUserRows.Scopes));
                 else
                     mnuPasteDriving.Enabled = (ClipboardNmGlobal?.Count ?? 0) + (ClipboardNmScope?.Count ?? 0) > 0;
 
@@ -532,19 +532,19 @@ namespace MEKM3
                     {
                         case UserTypes.User:
                             mnuExport.Enabled = actualSoftwareUser is null || actualSoftwareUser.HasScopeRightForOneScope(
-                                SoftwareUser.ScopeRightNames.ExportUser,
+                                SoftwareUser.ScopeRightNames.UsersExport,
                                 userRows.Scopes);
                             break;
 
                         case UserTypes.Battery:
                             mnuExport.Enabled = actualSoftwareUser is null || actualSoftwareUser.HasScopeRightForOneScope(
-                                SoftwareUser.ScopeRightNames.ManageBatteries,
+                                SoftwareUser.ScopeRightNames.BatteryExport,
                                 userRows.Scopes);
                             break;
 
                         case UserTypes.SwUser:
                             mnuExport.Enabled = actualSoftwareUser is null || actualSoftwareUser.HasScopeRightForOneScope(
-                                SoftwareUser.ScopeRightNames.ExportUser,
+                                SoftwareUser.ScopeRightNames.UsersExport,
                                 userRows.Scopes);
                             break;
 

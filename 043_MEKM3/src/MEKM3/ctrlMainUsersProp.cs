@@ -1427,7 +1427,7 @@ namespace MEKM3
             this.Documents.Size = new System.Drawing.Size(873, 650);
             this.Documents.SuspendDrawingWhileDeactivated = true;
             this.Documents.TabIndex = 0;
-            this.Documents.TreeType = MEKM3.TreeTypes.Offline;
+            this.Documents.TreeType = MEKM3.TreeTypes.None;
             this.Documents.Visible = false;
             // 
             // tabSwRightsPage

@@ -660,20 +660,19 @@ namespace MEKM3
             {
                 switch ((BtrStateTypes)e.Value)
                 {
-                    case BtrStateTypes.Normal: e.Value = "BTR"; break;         // normaler Betriebsstunden-Eintrag 
-                    case BtrStateTypes.User1: e.Value = "BTR"; break;
-                    case BtrStateTypes.UserSet1: e.Value = "Set UserBTR"; break;
-                    case BtrStateTypes.SetUser1: e.Value = "Set UserBTR"; break;
-                    case BtrStateTypes.Set: e.Value = "SET"; break;
-                    case BtrStateTypes.Off: e.Value = "OFF"; break;
-                    case BtrStateTypes.On: e.Value = "ON"; break;
-                    case BtrStateTypes.Cyclic: e.Value = "Cyclic"; break;
-                    case BtrStateTypes.Unknown: e.Value = "BTR-X"; break;      // unbekannter Stand
-                    case BtrStateTypes.OffNull: e.Value = "OFF-0"; break;
-                    case BtrStateTypes.OffUnknown: e.Value = "OFF-X"; break;
-                    case BtrStateTypes.OnUnknown: e.Value = "ON-X"; break;
-                    case BtrStateTypes.CyclicNull: e.Value = "Cyclic-0"; break;
-                    case BtrStateTypes.CounterRelativ: e.Value = "Relativ"; break;
+                    case BtrStateTypes.BtrNewValue: e.Value = "BTR"; break;         // normaler Betriebsstunden-Eintrag 
+                    case BtrStateTypes.BtrNewValue3: e.Value = "BTR"; break;
+                    case BtrStateTypes.BtrValueSetRel: e.Value = "Set UserBTR"; break;
+                    case BtrStateTypes.SetBtr: e.Value = "SET"; break;
+                    case BtrStateTypes.BtrValuePowerOff: e.Value = "OFF"; break;
+                    case BtrStateTypes.BtrValuePowerOn: e.Value = "ON"; break;
+                    case BtrStateTypes.BtrValueCyclic: e.Value = "Cyclic"; break;
+                    case BtrStateTypes.BtrOldValue: e.Value = "BTR-X"; break;      // unbekannter Stand
+                    case BtrStateTypes.BtrValuePowerOffBeforeMidnight: e.Value = "OFF-0"; break;
+                    case BtrStateTypes.BtrValueManualPowerOff: e.Value = "OFF-X"; break;
+                    case BtrStateTypes.BtrValueManualPowerOn: e.Value = "ON-X"; break;
+                    case BtrStateTypes.BtrValueCyclicMidnight: e.Value = "Cyclic-0"; break;
+                    case BtrStateTypes.FirstRelative: e.Value = "Relativ"; break;
                     default: e.Value = e.Value.ToString(); break;
                 }
                 e.FormattingApplied = true;
@@ -772,7 +771,7 @@ namespace MEKM3
                     // Stat codes from 30 up are shown as signed differences. Zero is grey "±", and
                     // non-zero values are bold with "+" or "-".
                     BtrStateTypes BtrType = (BtrStateTypes)dgv.Rows[e.RowIndex].Cells[colStat.Index].Value;
-                    if (BtrType == BtrStateTypes.Set)
+                    if (BtrType == BtrStateTypes.SetBtr)
                     {
                         e.CellStyle.Font = boldFont;
                     }

@@ -622,49 +622,46 @@ namespace MEKM3
 
         switch ((BtrStateTypes)e.Value)
         {
-          case BtrStateTypes.BtrMan:
+          case BtrStateTypes.BtrNewValue:
             e.Value = "BTR";
             break;
-          case BtrStateTypes.BtrAuto:
+          case BtrStateTypes.BtrNewValue3:
             e.Value = "BTR";
             break;
 
-          case BtrStateTypes.UserBtrMan:
-            e.Value = "Set UserBTR";
-            break;
-          case BtrStateTypes.UserBtrAuto:
+          case BtrStateTypes.BtrValueSetRel:
             e.Value = "Set UserBTR";
             break;
 
-          case BtrStateTypes.UserBtrMan0:
+          case BtrStateTypes.SetBtr:
             e.Value = "SET";
             break;
-          case BtrStateTypes.RelayOff:
+          case BtrStateTypes.BtrValuePowerOff:
             e.Value = "OFF";
             break;
-          case BtrStateTypes.RelayOn:
+          case BtrStateTypes.BtrValuePowerOn:
             e.Value = "ON";
             break;
-          case BtrStateTypes.RelayCycle:
+          case BtrStateTypes.BtrValueCyclic:
             e.Value = "Cyclic";
             break;
 
-          case BtrStateTypes.BtrAutoSec:
+          case BtrStateTypes.BtrOldValue:
             e.Value = "BTR-X";
             break;
-          case BtrStateTypes.RelayOff0:
+          case BtrStateTypes.BtrValuePowerOffBeforeMidnight:
             e.Value = "OFF-0";
             break;
-          case BtrStateTypes.RelayOffSec:
+          case BtrStateTypes.BtrValueManualPowerOff:
             e.Value = "OFF-X";
             break;
-          case BtrStateTypes.RelayOnSec:
+          case BtrStateTypes.BtrValueManualPowerOn:
             e.Value = "ON-X";
             break;
-          case BtrStateTypes.RelayCycle0:
+          case BtrStateTypes.BtrValueCyclicMidnight:
             e.Value = "Cyclic-0";
             break;
-          case BtrStateTypes.RelayRelativ:
+          case BtrStateTypes.FirstRelative:
             e.Value = "Relativ";
             break;
 

@@ -28,7 +28,7 @@ namespace MEKM3
             {
                 // Outside admin mode the selection colours equal the normal colours, so a selected
                 // row looks the same as any other row.
-                LocalAdminMode = GlobalSettings.IsAdminMode();
+                LocalAdminMode = MekmGlobalSettings.GlobalSettings.IsAdminMode();
 
                 if (!LocalAdminMode)
                 {
@@ -143,20 +143,20 @@ namespace MEKM3
                 // For any unlisted tree type both headers are left empty.
                 switch (this.TreeType)
                 {
-                    case TreeTypes.Settings_Modules:
+                    case TreeTypes.ModulesTree:
                         colOwnerID.HeaderText = CommonTranslations.Modul;
                         colAlarmBeginTime.HeaderText =
                             Translate("colAlarmBeginTime_Modul", "Ursache seit\n(Modulzeit)");
                         break;
-                    case TreeTypes.SettingsUsers_User:
+                    case TreeTypes.UsersTree:
                         colOwnerID.HeaderText = CommonTranslations.User;
                         colAlarmBeginTime.HeaderText = Translate("colAlarmBeginTime_User", "Ursache seit");
                         break;
-                    case TreeTypes.SettingsUsers_Battery:
+                    case TreeTypes.BatteryTree:
                         colOwnerID.HeaderText = CommonTranslations.Battery;
                         colAlarmBeginTime.HeaderText = Translate("colAlarmBeginTime_Battery", "Ursache seit");
                         break;
-                    case TreeTypes.SettingsSwUsers_User:
+                    case TreeTypes.SwUsersTree:
                         colOwnerID.HeaderText = CommonTranslations.Softwareusers;
                         colAlarmBeginTime.HeaderText = Translate("colAlarmBeginTime_User", "Ursache seit");
                         break;
@@ -178,16 +178,16 @@ namespace MEKM3
                 // and keep the auto-sized widths.
                 switch (this.TreeType)
                 {
-                    case TreeTypes.Settings_Modules:
+                    case TreeTypes.ModulesTree:
                         MekmUserSettings.UserSettings.RestoreDataGridView(dgvData, "ModulesAlarmCenter");
                         break;
-                    case TreeTypes.SettingsUsers_User:
+                    case TreeTypes.UsersTree:
                         MekmUserSettings.UserSettings.RestoreDataGridView(dgvData, "UsersAlarmCenter");
                         break;
-                    case TreeTypes.SettingsUsers_Battery:
+                    case TreeTypes.BatteryTree:
                         MekmUserSettings.UserSettings.RestoreDataGridView(dgvData, "BatteryAlarmCenter");
                         break;
-                    case TreeTypes.SettingsSwUsers_User:
+                    case TreeTypes.SwUsersTree:
                         MekmUserSettings.UserSettings.RestoreDataGridView(dgvData, "SwUsersAlarmCenter");
                         break;
 
@@ -333,8 +333,8 @@ namespace MEKM3
         /// <summary>
         /// Works out how the causer and owner columns may be shown. Service mode always anonymises
         /// the owner and at least anonymises the causer. A non-empty log token reveals both
-        /// columns. Otherwise the stored prohibition decides, and any unknown value falls back to
-        /// Anonym.
+        /// columns. Otherwise the stored prohibition decides, and any unknown value hides the
+        /// causer (AllowNothing).
         /// </summary>
         public void SetAnonymDataTables()
         {
@@ -343,19 +343,19 @@ namespace MEKM3
                 switch ((LogProhibitionTypes)this.logProhibitions.HideAlarmCauser)
                 {
                     case LogProhibitionTypes.Visible:
-                        colCauser.LogProhibition = XViewTypes.Anonym;
+                        colCauser.LogProhibition = XViewTypes.ServiceMode;
                         break;
                     case LogProhibitionTypes.PasswordProtected:
-                        colCauser.LogProhibition = XViewTypes.Anonym_Pwd;
+                        colCauser.LogProhibition = XViewTypes.ServiceModeID;
                         break;
                     // Unknown prohibition values in service mode are handled like
                     // PasswordProtected.
                     default:
-                        colCauser.LogProhibition = XViewTypes.Anonym_Pwd;
+                        colCauser.LogProhibition = XViewTypes.ServiceModeID;
                         break;
                 }
 
-                colOwnerID.LogProhibition = XViewTypes.Anonym;
+                colOwnerID.LogProhibition = XViewTypes.ServiceMode;
             }
             else if (this.LogToken != Guid.Empty)
             {
@@ -367,17 +367,17 @@ namespace MEKM3
                 switch ((LogProhibitionTypes)this.logProhibitions.HideAlarmCauser)
                 {
                     case LogProhibitionTypes.Visible:
-                        colCauser.LogProhibition = XViewTypes.Normal;
+                        colCauser.LogProhibition = XViewTypes.AllowAll;
                         break;
                     case LogProhibitionTypes.PasswordProtected:
-                        colCauser.LogProhibition = XViewTypes.Pwd;
+                        colCauser.LogProhibition = XViewTypes.AllowIDOnly;
                         break;
                     default:
-                        colCauser.LogProhibition = XViewTypes.Anonym;
+                        colCauser.LogProhibition = XViewTypes.AllowNothing;
                         break;
                 }
 
-               colOwnerID.LogProhibition = XViewTypes.Normal;
+               colOwnerID.LogProhibition = XViewTypes.AllowAll;
             }
 
             // Forced reload so the causer column picks up the admin table under the new view

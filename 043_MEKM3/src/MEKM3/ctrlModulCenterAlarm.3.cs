@@ -49,13 +49,13 @@ namespace MEKM3
                         if (ServiceMode.Active)
                             colOwnerID.LogProhibition = XViewTypes.ServiceMode;
                         else
-                            colOwnerID.LogProhibition = XViewTypes.Nothing;
+                            colOwnerID.LogProhibition = XViewTypes.AllowAll;
                         colOwnerID.DataTableExternal_PropertyName_IconSuffixTrueValue = "M";
                         colOwnerID.DataTableExternal_PropertyName_IconSuffixKey = "IsMaster";
                         colOwnerID.DataTableExternal_PropertyName_IconSuffix2TrueValue = "W";
                         colOwnerID.DataTableExternal_PropertyName_IconSuffix2Key = "IsGarage";
                         break;
-                    case TreeTypes.Customer:
+                    case TreeTypes.BatteryTree:
                         colOwnerID.DataTableExternal_PropertyName_Text = "Lastname";
                         colOwnerID.DataTableExternal_PropertyName_Icon = "Icon";
                         colOwnerID.DataTableExternal = Database?.dsMekm3.Users;
@@ -203,14 +203,14 @@ namespace MEKM3
             {
                 switch (logProhibitions.HideAlarmCauser)
                 {
-                    case (byte)LogProhibitionTypes.Anonymized:
-                        colCauser.LogProhibition = XViewTypes.Anonymized;
+                    case LogProhibitionTypes.Anonymized:
+                        colCauser.LogProhibition = XViewTypes.AllowIDOnly;
                         break;
-                    case (byte)LogProhibitionTypes.None:
-                        colCauser.LogProhibition = XViewTypes.Nothing;
+                    case LogProhibitionTypes.None:
+                        colCauser.LogProhibition = XViewTypes.AllowAll;
                         break;
                     default:
-                        colCauser.LogProhibition = XViewTypes.DataProtection;
+                        colCauser.LogProhibition = XViewTypes.AllowNothing;
                         break;
                 }
             }
@@ -520,7 +520,7 @@ namespace MEKM3
                 case TreeTypes.UsersTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "UsersAlarmCenter");
                     break;
-                case TreeTypes.Customer:
+                case TreeTypes.BatteryTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "BatteryAlarmCenter");
                     break;
                 case TreeTypes.SwUsersTree:
@@ -542,7 +542,7 @@ namespace MEKM3
                 case TreeTypes.UsersTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "UsersAlarmCenter");
                     break;
-                case TreeTypes.Customer:
+                case TreeTypes.BatteryTree:
                     MekmUserSettings.UserSettings.SaveDataGridView(dgvData, "BatteryAlarmCenter");
                     break;
                 case TreeTypes.SwUsersTree:

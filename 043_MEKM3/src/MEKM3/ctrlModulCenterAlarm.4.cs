@@ -151,7 +151,7 @@ namespace MEKM3
                 {
                     // The causer is replaced only when the prohibition is set to 1, no LogToken is
                     // set, and the cell holds a value. Empty and DBNull cells are left unchanged.
-                    if (logProhibitions.HideAlarmCauser == 1 && this.LogToken == Guid.Empty && e.Value != null && e.Value.GetType() != typeof(DBNull))
+                    if ((int)logProhibitions.HideAlarmCauser == 1 && this.LogToken == Guid.Empty && e.Value != null && e.Value.GetType() != typeof(DBNull))
                     {
                         e.Value = MekmGuids.GuidDataprotectionIcon;
                         e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -169,7 +169,7 @@ namespace MEKM3
 
                 if (mayView == true)
                 {   //------------------------------------
-                    if (logProhibitions.HideAlarmCauser == 1 && this.LogToken == Guid.Empty && e.Value != null && e.Value.GetType() != typeof(DBNull))
+                    if ((int)logProhibitions.HideAlarmCauser == 1 && this.LogToken == Guid.Empty && e.Value != null && e.Value.GetType() != typeof(DBNull))
                     {
                         e.Value = MekmGuids.GuidDataprotectionIcon;
                         e.CellStyle.ForeColor = SystemColors.GrayText;
@@ -259,10 +259,10 @@ namespace MEKM3
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.Inaktiv:
-                    case DbAlarmLevel.Limit:
+                    case DbAlarmLevel.Inactive:
+                    case DbAlarmLevel.LimitChanged:
                         if (actualSoftwareUser.HasScopeRightForOneScope(
-                            SoftwareUser.ScopeRightNames.Modulverwaltung_MitarbeiterSchichtBearbeitungFachfremd,
+                            SoftwareUser.ScopeRightNames.AlarmCenterViewResetCauser,
                             GetScopes(Owner, AlarmGroup)) == true)
                         {
                             return true;
@@ -275,7 +275,7 @@ namespace MEKM3
             else if (AlarmGroup == DbAlarmGroup.Event1 || AlarmGroup == DbAlarmGroup.Event2 || AlarmGroup == DbAlarmGroup.Elektrolyt || AlarmGroup == DbAlarmGroup.DepartureControl)
             {
                 if (actualSoftwareUser.HasScopeRightForOneScope(
-                    SoftwareUser.ScopeRightNames.Modulverwaltung_MitarbeiterSchichtLogin,
+                    SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser,
                     GetScopes(Owner, AlarmGroup)) == true)
                 {
                     return true;
@@ -286,10 +286,10 @@ namespace MEKM3
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.Inaktiv:
-                    case DbAlarmLevel.Limit:
+                    case DbAlarmLevel.Inactive:
+                    case DbAlarmLevel.LimitChanged:
                         if (actualSoftwareUser.HasScopeRightForOneScope(
-                            SoftwareUser.ScopeRightNames.Modulverwaltung_MitarbeiterSchichtBearbeitungFachfremd,
+                            SoftwareUser.ScopeRightNames.AlarmCenterViewResetCauser,
                             GetScopes(Owner, AlarmGroup)) == true)
                         {
                             return true;
@@ -297,7 +297,7 @@ namespace MEKM3
                         break;
                     default:
                         if (actualSoftwareUser.HasScopeRightForOneScope(
-                            SoftwareUser.ScopeRightNames.Modulverwaltung_MitarbeiterSchichtLogin,
+                            SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser,
                             GetScopes(Owner, AlarmGroup)) == true)
                         {
                             return true;
@@ -310,10 +310,10 @@ namespace MEKM3
             {
                 switch (AlarmLevel)
                 {
-                    case DbAlarmLevel.Inaktiv:
-                    case DbAlarmLevel.Limit:
+                    case DbAlarmLevel.Inactive:
+                    case DbAlarmLevel.LimitChanged:
                         if (actualSoftwareUser.HasScopeRightForOneScope(
-                            SoftwareUser.ScopeRightNames.Modulverwaltung_MitarbeiterSchichtBearbeitungFachfremd,
+                            SoftwareUser.ScopeRightNames.AlarmCenterViewResetCauser,
                             GetScopes(Owner, AlarmGroup)) == true)
                         {
                             return true;
@@ -373,7 +373,7 @@ namespace MEKM3
                     {   //############################################################
                         switch (lAlarmLevel)
                         {
-                            case DbAlarmLevel.Inaktiv:
+                            case DbAlarmLevel.Inactive:
                                 if (lLimit0 == 0 || lLimit1 == 0)
                                 {
                                     e.Value = "";
@@ -388,7 +388,7 @@ namespace MEKM3
                                 }
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.UntereGrenze:
+                            case DbAlarmLevel.Warning:
                                 // Unlike the inactive case, there is no zero check here. Double
                                 // division does not throw, so lLimit1 = 0 yields a non-numeric
                                 // text rather than an exception.
@@ -396,7 +396,7 @@ namespace MEKM3
                                 e.Value = "< " + MekmUserSettings.UserSettings.FormatBtr(lLimit0) + " / " + lLimit1.ToString() + " " + CommonTranslations.Days + " (" + Percentage1.ToString("0.0") + "%)";
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.Ausstehend:
+                            case DbAlarmLevel.Alarm:
                                 double Percentage2 = ((double)lLimit0 / (double)(lLimit1 * 864));
                                 e.Value = "> " + MekmUserSettings.UserSettings.FormatBtr(lLimit0) + " / " + lLimit1.ToString() + " " + CommonTranslations.Days + " (" + Percentage2.ToString("0.0") + "%)";
                                 e.FormattingApplied = true;
@@ -447,23 +447,23 @@ namespace MEKM3
                     {   //############################################################
                         switch (lAlarmLevel)
                         {
-                            case DbAlarmLevel.UntereGrenze:
+                            case DbAlarmLevel.Warning:
                                 // Btr limits are stored in whole hours. Multiplying by 3600L
                                 // widens to long before the multiplication, so large hour counts
                                 // cannot overflow int. For example, 5 becomes 18000.
                                 e.Value = MekmUserSettings.UserSettings.FormatBtr(lLimit0 * 3600L) + " - " + lLimit1.ToString() + " " + CommonTranslations.Hours;
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.Ausstehend:
+                            case DbAlarmLevel.Alarm:
                                 e.Value = MekmUserSettings.UserSettings.FormatBtr(lLimit0 * 3600L);
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.ObereGrenze:
+                            case DbAlarmLevel.Overdue:
                                 e.Value = MekmUserSettings.UserSettings.FormatBtr(lLimit0 * 3600L) + " + " + lLimit1.ToString() + " " + CommonTranslations.Hours;
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.Inaktiv:
-                            case DbAlarmLevel.Limit:
+                            case DbAlarmLevel.Inactive:
+                            case DbAlarmLevel.LimitChanged:
                                 // If both halves are zero the cell stays blank. If only one is
                                 // zero, that side reads as inactive.
                                 if (lLimit0 == 0 && lLimit1 == 0)
@@ -540,25 +540,22 @@ namespace MEKM3
                         // grid shows the raw value for them.
                         switch (lAlarmLevel)
                         {
-                            case DbAlarmLevel.Limit:
-                            case DbAlarmLevel.UntereGrenzeUndLimit:
-                            case DbAlarmLevel.ObereGrenzeUndLimit:
-                            case DbAlarmLevel.GrenzeUndLimit:
-                            case DbAlarmLevel.NONE:
+                            case DbAlarmLevel.LimitChanged:
+                            case DbAlarmLevel.Reset_NoAlarm:
                                 break;
-                            case DbAlarmLevel.Inaktiv:
+                            case DbAlarmLevel.Inactive:
                                 e.Value = lLimit0 == 0 ? "" : MekmUserSettings.UserSettings.FormatBtr(lLimit0);
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.UntereGrenze:
+                            case DbAlarmLevel.Warning:
                                 e.Value = MekmUserSettings.UserSettings.FormatBtr(lLimit0) + " - " + FormatTimeMMSS(lLimit1);
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.Ausstehend:
+                            case DbAlarmLevel.Alarm:
                                 e.Value = MekmUserSettings.UserSettings.FormatBtr(lLimit0);
                                 e.FormattingApplied = true;
                                 break;
-                            case DbAlarmLevel.ObereGrenze:
+                            case DbAlarmLevel.Overdue:
                                 e.Value = MekmUserSettings.UserSettings.FormatBtr(lLimit0) + " + " + FormatTimeMMSS(lLimit1);
                                 e.FormattingApplied = true;
                                 break;
@@ -573,16 +570,16 @@ namespace MEKM3
                         DateTime dt = Globals.NullDate.AddMinutes(lLimit0);
                         switch (lAlarmLevel)
                         {
-                            case DbAlarmLevel.UntereGrenze:
+                            case DbAlarmLevel.Warning:
                                 // Integer division turns minutes into whole days and drops the
                                 // remainder. For example, 4320 gives 3 and 2000 gives 1.
                                 int Tage = lLimit1 / 1440;
                                 e.Value = dt.ToShortDateString() + " - " + Tage.ToString() + " " + CommonTranslations.Days;
                                 break;
-                            case DbAlarmLevel.Ausstehend:
+                            case DbAlarmLevel.Alarm:
                                 e.Value = dt.ToShortDateString();
                                 break;
-                            case DbAlarmLevel.ObereGrenze:
+                            case DbAlarmLevel.Overdue:
                                 int Tage1 = lLimit1 / 1440;
                                 e.Value = dt.ToShortDateString() + " + " + Tage1.ToString() + " " + CommonTranslations.Days;
                                 break;

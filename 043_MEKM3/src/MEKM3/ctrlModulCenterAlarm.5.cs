@@ -302,7 +302,7 @@ namespace MEKM3
                         break;
                     }
                 //Inaktiv beendet
-                case DbAlarmLevel.Expired:
+                case DbAlarmLevel.Reset_NoAlarm:
                     {
                         BackColor = MekmColors.AlarmInactive;
                         break;

@@ -23,6 +23,24 @@ namespace MEKM3
     {
         #region Basic Control Logic
 
+        /// <summary>
+        /// A change of the alarm tables or of the modules starts tmrRefresh on the UI thread. The notify client calls from its own thread;
+        /// several notifications give one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Exists(t => t == MEKM3.Remote.Client.MekmTableChangeFlags.TablePopupAlarm || t == MEKM3.Remote.Client.MekmTableChangeFlags.TablePopupAlarmInit || t == MEKM3.Remote.Client.MekmTableChangeFlags.TablePopupStatusAlarm || t == MEKM3.Remote.Client.MekmTableChangeFlags.taDbAlarm_T_Outdated || t == MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
+
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
             try

@@ -20,11 +20,11 @@ namespace MEKM3
         /// </summary>
         private void SetToolStripButtonBtr(ToolStripButton btn, int btr)
         {
-            if (BtrAlarm.Active[btr])
+            if (MekmDatabaseSettings.DatabaseSettins.BtrAlarm.Active[btr])
             {
-                btn.Image = Database.Icons.GetIconFromListOrDB(BtrAlarm.IconID[btr]);
+                btn.Image = Database.Icons.GetIconFromListOrDB(MekmDatabaseSettings.DatabaseSettins.BtrAlarm.IconID[btr]);
                 btn.Visible = true;
-                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, BtrAlarm.AlarmName[btr]);
+                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[btr]);
 
             }
             else
@@ -52,11 +52,11 @@ namespace MEKM3
         /// </summary>
         private void SetToolStripButtonUvv(ToolStripButton btn, int uvv)
         {
-            if (UvvAlarm.AlarmName[uvv] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[uvv] != "")
             {
-                btn.Image = Database.Icons.GetIconFromListOrDB(UvvAlarm.IconID[uvv]);
+                btn.Image = Database.Icons.GetIconFromListOrDB(MekmDatabaseSettings.DatabaseSettins.UvvAlarm.IconID[uvv]);
                 btn.Visible = true;
-                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, UvvAlarm.AlarmName[uvv]);
+                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[uvv]);
             }
             else
             {
@@ -79,11 +79,11 @@ namespace MEKM3
         /// </summary>
         private void SetToolStripButtonExpiration(ToolStripButton btn, int nr)
         {
-            if (ExpirationDate.AlarmName[nr] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[nr] != "")
             {
-                btn.Image = Database.Icons.GetIconFromListOrDB(ExpirationDate.IconID[nr]);
+                btn.Image = Database.Icons.GetIconFromListOrDB(MekmDatabaseSettings.DatabaseSettins.ExpirationDate.IconID[nr]);
                 btn.Visible = true;
-                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, ExpirationDate.AlarmName[nr]);
+                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[nr]);
             }
             else
             {
@@ -107,11 +107,11 @@ namespace MEKM3
         /// </summary>
         private void SetToolStripButtonBatExpiration(ToolStripButton btn, int nr)
         {
-            if (BatteryExpirationDate.AlarmName[nr] != "")
+            if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[nr] != "")
             {
-                btn.Image = Database.Icons.GetIconFromListOrDB(BatteryExpirationDate.IconID[nr]);
+                btn.Image = Database.Icons.GetIconFromListOrDB(MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.IconID[nr]);
                 btn.Visible = true;
-                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, BatteryExpirationDate.AlarmName[nr]);
+                btn.ToolTipText = string.Format(CommonTranslations.ToggleView, MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[nr]);
             }
             else
             {
@@ -486,13 +486,13 @@ namespace MEKM3
                 if (!initializing)
                 {
                     // The reload is skipped during initialisation, which loads the data itself.
-                    RefreshData(true);
+                    RefreshData(true, false);
                 }
                 dgvData.Focus();
             }
             else if (!initializing)
             {
-                RefreshData(true);
+                RefreshData(true, false);
             }
             ViewHistoryTools();
         }
@@ -515,7 +515,7 @@ namespace MEKM3
                     ctrlCenterAlarm_FilterEnd = this.FilterEnd;
 
                     toolLabelFilterRange.Text = frm.RangeString;
-                    RefreshData(true);
+                    RefreshData(true, false);
                 }
             }
         }
@@ -554,7 +554,7 @@ namespace MEKM3
                     break;
             }
             CalcEndFilter();
-            RefreshData(true);
+            RefreshData(true, false);
             toolBtnNext.Enabled = true;
             toolBtnLast.Enabled = true;
         }
@@ -577,7 +577,7 @@ namespace MEKM3
                     break;
             }
             CalcEndFilter();
-            RefreshData(true);
+            RefreshData(true, false);
             toolBtnNext.Enabled = true;
             toolBtnLast.Enabled = true;
         }
@@ -592,7 +592,7 @@ namespace MEKM3
             {
                 FilterStart = FilterEnd;
                 CalcEndFilter();
-                RefreshData(true);
+                RefreshData(true, false);
             }
         }
 
@@ -614,7 +614,7 @@ namespace MEKM3
                 toolBtnFirst.Enabled = false;
             }
             ViewHistoryTools();
-            RefreshData(true);
+            RefreshData(true, false);
 
         }
 
@@ -632,7 +632,7 @@ namespace MEKM3
                         {
                             FilterStart = frm.Date;
                             CalcEndFilter();
-                            RefreshData(true);
+                            RefreshData(true, false);
                         }
                     }
                     break;
@@ -832,7 +832,7 @@ namespace MEKM3
             tbFilter.Visible = btnSetFilter.Checked;
             SetAlarmLevelsFilter();
             SetAlarmGroupsFilter();
-            RefreshData(true);
+            RefreshData(true, false);
         }
 
         /// <summary>
@@ -881,23 +881,23 @@ namespace MEKM3
             alarmLevelsFilter.Clear();
             if (!btnFilterWarning.Checked)
             {
-                alarmLevelsFilter.Add((byte)AlarmType.warning);
+                alarmLevelsFilter.Add((byte)DbAlarmLevel.Warning);
             }
             if (!btnFilterAlarm.Checked)
             {
-                alarmLevelsFilter.Add((byte)AlarmType.alarm);
+                alarmLevelsFilter.Add((byte)DbAlarmLevel.Alarm);
             }
             if (!btnFilterOverdue.Checked)
             {
-                alarmLevelsFilter.Add((byte)AlarmType.overdue);
+                alarmLevelsFilter.Add((byte)DbAlarmLevel.Overdue);
             }
             if (!btnFilterReset.Checked)
             {
-                alarmLevelsFilter.Add((byte)AlarmType.reset_);
+                alarmLevelsFilter.Add((byte)DbAlarmLevel.Reset_NoAlarm);
             }
             if (!btnFilterChangeLimit.Checked)
             {
-                alarmLevelsFilter.Add((byte)AlarmType.changeLimit);
+                alarmLevelsFilter.Add((byte)DbAlarmLevel.LimitChanged);
             }
         }
 
@@ -907,7 +907,7 @@ namespace MEKM3
             if (!supressFilterRefresh)
             {
                 SetAlarmLevelsFilter();
-                RefreshData(true);
+                RefreshData(true, false);
             }
         }
 
@@ -929,7 +929,7 @@ namespace MEKM3
                     btnFilterReset.Checked = !(btnFilterReset == sender);
                     btnFilterChangeLimit.Checked = !(btnFilterChangeLimit == sender);
                     SetAlarmLevelsFilter();
-                    RefreshData(true);
+                    RefreshData(true, false);
                 }
                 finally
                 {

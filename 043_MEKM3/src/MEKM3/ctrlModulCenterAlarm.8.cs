@@ -27,7 +27,7 @@ namespace MEKM3
             {
                 switch (TreeType)
                 {
-                    case TreeTypes.Alarm:
+                    case TreeTypes.ModulesTree:
                         // btnFilterCrash is toggled even when hidden, and its new state becomes
                         // the target for every other button. For example, if it was checked, one
                         // click unchecks it and every visible group button in this view.
@@ -164,7 +164,7 @@ namespace MEKM3
                         if (btnFilterLoadSensorBatteryCapacity.Visible) 
                             btnFilterLoadSensorBatteryCapacity.Checked = btnFilterCrash.Checked;
                         break;
-                    case TreeTypes.ExpertReport:
+                    case TreeTypes.UsersTree:
                         // The target is the inverse of the first visible expiration button,
                         // checked in order 1 to 5. With 1 hidden, 2 visible and checked, and 3
                         // visible and unchecked, the target is false, so both 2 and 3 end up
@@ -195,7 +195,7 @@ namespace MEKM3
                         if (btnFilterExpiration5.Visible)
                             btnFilterExpiration5.Checked = valuei;
                         break;
-                    case TreeTypes.ExpertAlarm:
+                    case TreeTypes.BatteryTree:
                         // Same rule as the expert report view, but the battery electrolyte button
                         // comes first when deciding the target.
                         bool valuea = false;
@@ -227,7 +227,7 @@ namespace MEKM3
                         break;
                     // The hybrid view uses the same five expiration buttons as the expert report
                     // view, so both views share their checked state.
-                    case TreeTypes.ExpertHybrid:
+                    case TreeTypes.SwUsersTree:
                         bool valueh = false;
                         if (btnFilterExpiration1.Visible)
                             valueh = !btnFilterExpiration1.Checked;
@@ -276,7 +276,7 @@ namespace MEKM3
             alarmGroupsFilter.Clear();
             switch (TreeType)
             {
-                case TreeTypes.Alarm:
+                case TreeTypes.ModulesTree:
                     // One crash button stands for three groups. Unchecking it excludes all three.
                     if (!btnFilterCrash.Checked)
                     {
@@ -366,14 +366,14 @@ namespace MEKM3
                     break;
                 // The expert report and hybrid views map the same five buttons to the same five
                 // groups.
-                case TreeTypes.ExpertReport:
+                case TreeTypes.UsersTree:
                     if (!btnFilterExpiration1.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration1);
                     if (!btnFilterExpiration2.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration2);
                     if (!btnFilterExpiration3.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration3);
                     if (!btnFilterExpiration4.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration4);
                     if (!btnFilterExpiration5.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration5);
                     break;
-                case TreeTypes.ExpertAlarm:
+                case TreeTypes.BatteryTree:
                     if (!btnFilterBatElektrolyt.Checked) alarmGroupsFilter.Add(DbAlarmGroup.BatElektrolyt);
                     if (!btnFilterBatExpiration1.Checked) alarmGroupsFilter.Add(DbAlarmGroup.BatExpiration1);
                     if (!btnFilterBatExpiration2.Checked) alarmGroupsFilter.Add(DbAlarmGroup.BatExpiration2);
@@ -381,7 +381,7 @@ namespace MEKM3
                     if (!btnFilterBatExpiration4.Checked) alarmGroupsFilter.Add(DbAlarmGroup.BatExpiration4);
                     if (!btnFilterBatExpiration5.Checked) alarmGroupsFilter.Add(DbAlarmGroup.BatExpiration5);
                     break;
-                case TreeTypes.ExpertHybrid:
+                case TreeTypes.SwUsersTree:
                     if (!btnFilterExpiration1.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration1);
                     if (!btnFilterExpiration2.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration2);
                     if (!btnFilterExpiration3.Checked) alarmGroupsFilter.Add(DbAlarmGroup.Expiration3);

@@ -99,8 +99,8 @@ namespace MEKM3 {
                 if (this.actualSoftwareUser!=null && this.actualSoftwareUser.IsAdmin==false 
                     && (
                         this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterView, this.SelectedScopes)==false
-                        || this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Export_Alarmzentrale, this.SelectedScopes) == false
-                        || this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.HideAlarmCauser, this.SelectedScopes) == false
+                        || this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesExport, this.SelectedScopes) == false
+                        || this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser, this.SelectedScopes) == false
                         )
                     ) {
 
@@ -114,10 +114,10 @@ namespace MEKM3 {
                         Nachtext.AppendLine(Translate("ListPartlyRights", "Folgende Rechte sind nicht oder nicht für ALLE Bereiche gegeben:"));
                         if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterView, this.SelectedScopes) == false)
                             Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.AlarmCenterView) + "</i></b>");
-                        if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Export_Alarmzentrale, this.SelectedScopes) == false)
-                            Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.Export_Alarmzentrale) + "</i></b>");
-                        if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.HideAlarmCauser, this.SelectedScopes) == false)
-                            Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.HideAlarmCauser) + "</i></b>");
+                        if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesExport, this.SelectedScopes) == false)
+                            Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.ModulesExport) + "</i></b>");
+                        if (this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser, this.SelectedScopes) == false)
+                            Nachtext.AppendLine("   <b>* <i>" + TranslateEnum(SoftwareUser.ScopeRightNames.AlarmCenterViewAlarmCauser) + "</i></b>");
 
                         
                         Nachtext.AppendLine();
@@ -159,7 +159,7 @@ namespace MEKM3 {
             //Excel-Datei erstellen
             using (frmCenterAlarmExportToExcel frmexp = new frmCenterAlarmExportToExcel(this.Database, this.session,
                 !this.toolCmbHistTimeVisible, this.FilterStart, this.FilterEnd,
-                this, this.AlarmGroupsFilter, this.AlarmLevelsFilter, this.OrderBy, this.dgvData, this.TreeType, this.LogToken==Guid.Empty? this.logProhibitions.HideAlarmCauser:(byte)0))
+                this, this.AlarmGroupsFilter, this.AlarmLevelsFilter, this.OrderBy, this.dgvData, this.TreeType, this.LogToken==Guid.Empty? (byte)this.logProhibitions.HideAlarmCauser:(byte)0))
                 frmexp.ShowDialog();
 
         }

@@ -449,7 +449,7 @@ namespace MEKM3
             case SoftwareUser.ScopeRightNames.InfocenterLastUserView:
             {
                 // Only the value 1 hides the data. Any other value falls through to OK.
-                if(logProhibitions.HideInfoLastUser==1)
+                if((int)logProhibitions.HideInfoLastUser==1)
                 {
                     return HasRightTypes.Dataprotection;
                 }
@@ -457,7 +457,7 @@ namespace MEKM3
             }
             case SoftwareUser.ScopeRightNames.InfocenterLastCrashCauserView:
             {
-                if(logProhibitions.HideInfoLastCrash==1)
+                if((int)logProhibitions.HideInfoLastCrash==1)
                 {
                     return HasRightTypes.Dataprotection;
                 }
@@ -465,7 +465,7 @@ namespace MEKM3
             }
             case SoftwareUser.ScopeRightNames.InfocenterLastResetterView:
             {
-                if(logProhibitions.HideInfoLastCrashReset==1)
+                if((int)logProhibitions.HideInfoLastCrashReset==1)
                 {
                     return HasRightTypes.Dataprotection;
                 }

@@ -348,7 +348,7 @@ namespace MEKM3
                     {
                         if (dxCenterRow.Disconnected)
                         {
-                            hwIcons |= ModulHwStateFlags.HardwareDisconnected;
+                            hwIcons |= ModulHwStateFlags.disconnected;
                         }
                         if (dxCenterRow.Locked)
                         {
@@ -442,7 +442,7 @@ namespace MEKM3
                         }
                         if (!dxCenterRow.IsHW_RepairModeNull() && dxCenterRow.HW_RepairMode)
                         {
-                            hwIcons |= ModulHwStateFlags.RepairMode;
+                            hwIcons |= ModulHwStateFlags.repair_mode;
                         }
                         if (!dxCenterRow.IsHW_BatteryStateNull())
                         {
@@ -509,37 +509,37 @@ namespace MEKM3
                         {
                             if ((dxCenterRow.HW_UvvState & 4) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.UvvOverdue;
+                                hwIcons |= ModulHwStateFlags.time_alarm_overdue;
                             }
                             else if ((dxCenterRow.HW_UvvState & 2) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.UvvDue;
+                                hwIcons |= ModulHwStateFlags.time_alarm_due;
                             }
                             else if ((dxCenterRow.HW_UvvState & 1) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.UvvWarning;
+                                hwIcons |= ModulHwStateFlags.time_alarm_warning;
                             }
                         }
                         if (!dxCenterRow.IsHW_ActivePassiveNull())
                         {
                             if (dxCenterRow.HW_ActivePassive == 1)
                             {
-                                hwIcons |= ModulHwStateFlags.ActiveMode;
+                                hwIcons |= ModulHwStateFlags.active;
                             }
                             else if (dxCenterRow.HW_ActivePassive == 2)
                             {
-                                hwIcons |= ModulHwStateFlags.PassiveMode;
+                                hwIcons |= ModulHwStateFlags.passive;
                             }
                         }
                         if (!dxCenterRow.IsHW_VDINull())
                         {
                             if (dxCenterRow.HW_VDI == 1)
                             {
-                                hwIcons |= ModulHwStateFlags.VDI_On;
+                                hwIcons |= ModulHwStateFlags.vdi_license_active;
                             }
                             else if (dxCenterRow.HW_VDI == 2)
                             {
-                                hwIcons |= ModulHwStateFlags.VDI_Off;
+                                hwIcons |= ModulHwStateFlags.vdi_license_inactive;
                             }
                         }
                         // For values in this inclusive range, the VDI flag is forced to Off after
@@ -550,16 +550,16 @@ namespace MEKM3
                             && dxCenterRow.HybridTypeVersionSub <= 3407871L) // EasyCode ProII or ProIV
                         {
                             // remove VDI_On, add VDI_Off
-                            hwIcons &= ~ModulHwStateFlags.VDI_On;
-                            hwIcons |= ModulHwStateFlags.VDI_Off;
+                            hwIcons &= ~ModulHwStateFlags.vdi_license_active;
+                            hwIcons |= ModulHwStateFlags.vdi_license_inactive;
                         }
                         if (!dxCenterRow.IsHybridBatAlarmStateNull() && dxCenterRow.HybridBatAlarmState > 0)
                         {
-                            hwIcons |= ModulHwStateFlags.HybridBatAlarm;
+                            hwIcons |= ModulHwStateFlags.hybrid_bat_error;
                         }
                         if (!dxCenterRow.IsCrashSensorErrorNull() && dxCenterRow.CrashSensorError)
                         {
-                            hwIcons |= ModulHwStateFlags.CrashSensorError;
+                            hwIcons |= ModulHwStateFlags.crash_sensor_failure;
                         }
                         // The teach-in flag is only shown for module types whose properties
                         // include CS III.
@@ -567,7 +567,7 @@ namespace MEKM3
                             && !dxCenterRow.IsCS_TeachRunningNull()
                             && dxCenterRow.CS_TeachRunning)
                         {
-                            hwIcons |= ModulHwStateFlags.CSIIITeachInMode;
+                            hwIcons |= ModulHwStateFlags.crash_teach_running;
                         }
 
                         // Docking
@@ -1812,11 +1812,11 @@ namespace MEKM3
                         decimalsPlaces = Math.Abs(decimalsPlaces);
                         if (ticks < 0)
                         {
-                            e.Value = "- " + MekmUserSettings.UserSettings.FormatBtr(ticks * -1, MekmUserSettings.BtrFormats.MillisecondsLong) + "," + decimalsPlaces.ToString();
+                            e.Value = "- " + MekmUserSettings.UserSettings.FormatBtr(ticks * -1, MekmUserSettings.BtrFormats.HoursMinutesSeconds) + "," + decimalsPlaces.ToString();
                         }
                         else
                         {
-                            e.Value = "+ " + MekmUserSettings.UserSettings.FormatBtr(ticks, MekmUserSettings.BtrFormats.MillisecondsLong) + "," + decimalsPlaces.ToString();
+                            e.Value = "+ " + MekmUserSettings.UserSettings.FormatBtr(ticks, MekmUserSettings.BtrFormats.HoursMinutesSeconds) + "," + decimalsPlaces.ToString();
                         }
                     }
                     else
@@ -1842,11 +1842,11 @@ namespace MEKM3
                         int value = (int)e.Value;
                         if (value < 0)
                         {
-                            e.Value = "+/- " + MekmUserSettings.UserSettings.FormatBtr(value * -1, MekmUserSettings.BtrFormats.MillisecondsLong);
+                            e.Value = "+/- " + MekmUserSettings.UserSettings.FormatBtr(value * -1, MekmUserSettings.BtrFormats.HoursMinutesSeconds);
                         }
                         else
                         {
-                            e.Value = "+/- " + MekmUserSettings.UserSettings.FormatBtr(value, MekmUserSettings.BtrFormats.MillisecondsLong);
+                            e.Value = "+/- " + MekmUserSettings.UserSettings.FormatBtr(value, MekmUserSettings.BtrFormats.HoursMinutesSeconds);
                         }
                         // The limit is shown as a ± band, with its sign dropped either way, and
                         // coloured by the clock alarm state.

@@ -225,11 +225,11 @@ namespace MEKM3
             };
             // The list keys are the enum values cast to byte, so they must match the byte stored
             // in "DriveType".
-            colDriveType.DataListInternalAdd((byte)DriveTypes.Other, TranslateEnum(DriveTypes.Other), MekmGuids.GuidDriveTypeOther.ToString());
-            colDriveType.DataListInternalAdd((byte)DriveTypes.BatLoad_Nicdad, TranslateEnum(DriveTypes.BatLoad_Nicdad), MekmGuids.GuidDriveTypeBatLoad.ToString());
-            colDriveType.DataListInternalAdd((byte)DriveTypes.BatChange_Nicdad, TranslateEnum(DriveTypes.BatChange_Nicdad), MekmGuids.GuidDriveTypeBatChange.ToString());
-            colDriveType.DataListInternalAdd((byte)DriveTypes.Fuel, TranslateEnum(DriveTypes.Fuel), MekmGuids.GuidDriveTypeFuel.ToString());
-            colDriveType.DataListInternalAdd((byte)DriveTypes.Hydorgen, TranslateEnum(DriveTypes.Hydorgen), MekmGuids.GuidDriveTypeHydrogen.ToString());
+            colDriveType.DataListInternalAdd((byte)DriveTypes.other, TranslateEnum(DriveTypes.other), MekmGuids.GuidDriveTypeOther.ToString());
+            colDriveType.DataListInternalAdd((byte)DriveTypes.charge, TranslateEnum(DriveTypes.charge), MekmGuids.GuidDriveTypeBatLoad.ToString());
+            colDriveType.DataListInternalAdd((byte)DriveTypes.exchange, TranslateEnum(DriveTypes.exchange), MekmGuids.GuidDriveTypeBatChange.ToString());
+            colDriveType.DataListInternalAdd((byte)DriveTypes.fuel, TranslateEnum(DriveTypes.fuel), MekmGuids.GuidDriveTypeFuel.ToString());
+            colDriveType.DataListInternalAdd((byte)DriveTypes.hydrogen, TranslateEnum(DriveTypes.hydrogen), MekmGuids.GuidDriveTypeHydrogen.ToString());
             // Values outside the five listed drive types fall back to the unknown icon with no
             // text.
             colDriveType.DataErrorText = "";
@@ -1078,8 +1078,8 @@ namespace MEKM3
             // Guid.Empty shows neither text nor icon. The two fixed Guids below show the
             // missing-battery and read-error texts instead of a lookup result.
             colBatteryID.DataListInternalAdd(Guid.Empty, "", "");
-            colBatteryID.DataListInternalAdd(MekmGuids.GuidBatMissing, TranslateEnum(LogActions.BatteriewechselFehltUnvollständig), MekmGuids.GuidBatMissing.ToString());
-            colBatteryID.DataListInternalAdd(MekmGuids.GuidBatReaderError, TranslateEnum(LogActions.BatterielesefehlerUnvollständig), MekmGuids.GuidBatReaderError.ToString());
+            colBatteryID.DataListInternalAdd(MekmGuids.GuidBatMissing, TranslateEnum(LogActions.BatteriewechselFehltUnvollst), MekmGuids.GuidBatMissing.ToString());
+            colBatteryID.DataListInternalAdd(MekmGuids.GuidBatReaderError, TranslateEnum(LogActions.BatterielesefehlerUnvollst), MekmGuids.GuidBatReaderError.ToString());
             // A battery id missing from Users is looked up in the unknown-batteries table next. An
             // id found in neither shows the unknown battery text and icon.
             dgvData.Columns.Add(colBatteryID);
@@ -1134,13 +1134,13 @@ namespace MEKM3
             colLastUserID.DataListInternalAdd(MekmGuids.GuidDataprotectionIcon, CommonTranslations.Dataprotection, MekmGuids.GuidDataprotectionIcon.ToString());
             //-------------------------------------------------------------------------------------------
             if (ServiceMode.Active)
-                colLastUserID.LogProhibition = XViewTypes.Hidden;
+                colLastUserID.LogProhibition = XViewTypes.ServiceMode;
             else if (logProhibitions.HideInfoLastUser == LogProhibitionTypes.Normal)
-                colLastUserID.LogProhibition = XViewTypes.Visible;
+                colLastUserID.LogProhibition = XViewTypes.AllowAll;
             else if (logProhibitions.HideInfoLastUser == LogProhibitionTypes.NotVisible)
-                colLastUserID.LogProhibition = XViewTypes.NotVisible;
+                colLastUserID.LogProhibition = XViewTypes.AllowNothing;
             else
-                colLastUserID.LogProhibition = XViewTypes.Prebit;
+                colLastUserID.LogProhibition = XViewTypes.AllowIDOnly;
             //-------------------------------------------------------------------------------------------
             //-------------------------------------------------------------------------------------------
             dgvData.Columns.Add(colLastUserID);
@@ -1203,13 +1203,13 @@ namespace MEKM3
             colLastCrashCauser.DataListInternalAdd(MekmGuids.GuidDataprotectionIcon, CommonTranslations.Dataprotection, MekmGuids.GuidDataprotectionIcon.ToString());
             //-------------------------------------------------------------------------------------------
             if (ServiceMode.Active)
-                colLastCrashCauser.LogProhibition = XViewTypes.Hidden;
+                colLastCrashCauser.LogProhibition = XViewTypes.ServiceMode;
             else if (logProhibitions.HideInfoLastCrash == LogProhibitionTypes.Normal)
-                colLastCrashCauser.LogProhibition = XViewTypes.Visible;
+                colLastCrashCauser.LogProhibition = XViewTypes.AllowAll;
             else if (logProhibitions.HideInfoLastCrash == LogProhibitionTypes.NotVisible)
-                colLastCrashCauser.LogProhibition = XViewTypes.NotVisible;
+                colLastCrashCauser.LogProhibition = XViewTypes.AllowNothing;
             else
-                colLastCrashCauser.LogProhibition = XViewTypes.Prebit;
+                colLastCrashCauser.LogProhibition = XViewTypes.AllowIDOnly;
             //-------------------------------------------------------------------------------------------
             //-------------------------------------------------------------------------------------------
             dgvData.Columns.Add(colLastCrashCauser);

@@ -541,7 +541,7 @@ namespace MEKM3
             else
               mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InfocenterView, SelectedModulRows.Scopes);
             break;
-          case TreeTypes.TreeTypeModulGroup:
+          case TreeTypes.LocationsTree:
             mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InfocenterView);
             break;
           default:

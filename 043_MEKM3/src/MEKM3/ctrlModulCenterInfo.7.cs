@@ -246,7 +246,7 @@ namespace MEKM3
         /// <summary>
         /// Precedence: light mode changes nothing. Service mode hides both columns fully, even
         /// after a login. A login token shows both. Otherwise the stored per-column setting
-        /// decides, and any value other than Visible or Hidden gives XViewTypes.Text.
+        /// decides, and any value other than Visible or Hidden shows only the ID (XViewTypes.AllowIDOnly).
         /// </summary>
         public void SetAnonymDataTables()
         {
@@ -254,27 +254,27 @@ namespace MEKM3
             {
                 if (ServiceMode.Active)
                 {
-                    colLastUserID.LogProhibition = XViewTypes.AllTypes;
-                    colLastCrashCauser.LogProhibition = XViewTypes.AllTypes;
+                    colLastUserID.LogProhibition = XViewTypes.AllowNothing;
+                    colLastCrashCauser.LogProhibition = XViewTypes.AllowNothing;
                 }
                 else if (LogToken != System.Guid.Empty)
                 {
-                    colLastUserID.LogProhibition = XViewTypes.None;
-                    colLastCrashCauser.LogProhibition = XViewTypes.None;
+                    colLastUserID.LogProhibition = XViewTypes.AllowAll;
+                    colLastCrashCauser.LogProhibition = XViewTypes.AllowAll;
                 }
                 else
                 {
                     switch ((ValsaRa.LogProhibitionTypes)logProhibitions.HideInfoLastUser)
                     {
-                        case ValsaRa.LogProhibitionTypes.Visible: colLastUserID.LogProhibition = XViewTypes.None; break;
-                        case ValsaRa.LogProhibitionTypes.Hidden: colLastUserID.LogProhibition = XViewTypes.AllTypes; break;
-                        default: colLastUserID.LogProhibition = XViewTypes.Text; break;
+                        case ValsaRa.LogProhibitionTypes.Visible: colLastUserID.LogProhibition = XViewTypes.AllowAll; break;
+                        case ValsaRa.LogProhibitionTypes.Hidden: colLastUserID.LogProhibition = XViewTypes.AllowNothing; break;
+                        default: colLastUserID.LogProhibition = XViewTypes.AllowIDOnly; break;
                     }
                     switch ((ValsaRa.LogProhibitionTypes)logProhibitions.HideInfoLastCrash)
                     {
-                        case ValsaRa.LogProhibitionTypes.Visible: colLastCrashCauser.LogProhibition = XViewTypes.None; break;
-                        case ValsaRa.LogProhibitionTypes.Hidden: colLastCrashCauser.LogProhibition = XViewTypes.AllTypes; break;
-                        default: colLastCrashCauser.LogProhibition = XViewTypes.Text; break;
+                        case ValsaRa.LogProhibitionTypes.Visible: colLastCrashCauser.LogProhibition = XViewTypes.AllowAll; break;
+                        case ValsaRa.LogProhibitionTypes.Hidden: colLastCrashCauser.LogProhibition = XViewTypes.AllowNothing; break;
+                        default: colLastCrashCauser.LogProhibition = XViewTypes.AllowIDOnly; break;
                     }
                 }
                 // Repaints both columns so the new prohibition takes effect on cells already

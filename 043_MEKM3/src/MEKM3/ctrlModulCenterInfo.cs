@@ -525,6 +525,24 @@ namespace MEKM3
         #endregion tmrFillDateGrid_Tick
 
         #region tmrRefreshData_Tick
+        /// <summary>
+        /// A change of the module states, modules or orders starts tmrRefreshData on the UI thread. The notify client calls from its own thread;
+        /// several notifications give one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Exists(t => t == MEKM3.Remote.Client.MekmTableChangeFlags.DxModulesState || t == MEKM3.Remote.Client.MekmTableChangeFlags.DxModulesStateT1 || t == MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul || t == MEKM3.Remote.Client.MekmTableChangeFlags.Orders))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefreshData.Start();
+            });
+        }
+
         private void tmrRefreshData_Tick(object sender, EventArgs e)
         {
             // The timer is stopped so that a slow reload cannot overlap the next tick.
@@ -696,8 +714,8 @@ namespace MEKM3
 
         public string GetHwStateNames(ModulHwStateFlags HwState)
         {
-            if (HwState == ModulHwStateFlags.none)
-                return TranslateEnum(ModulHwStateFlags.none);
+            if (HwState == ModulHwStateFlags.unknown)
+                return TranslateEnum(ModulHwStateFlags.unknown);
             StringBuilder s = new StringBuilder();
 
             // Flags are listed in the column's sort order, one per line. Flags missing from that

@@ -308,15 +308,15 @@ namespace MEKM3
             // below so the new setting shows at once.
             if (ServiceMode.Active)
             {
-                colServicePartner.LogProhibition = XViewTypes.All;
-                colSwUser.LogProhibition = XViewTypes.All;
-                colCanceledBy.LogProhibition = XViewTypes.All;
+                colServicePartner.LogProhibition = XViewTypes.ServiceMode;
+                colSwUser.LogProhibition = XViewTypes.ServiceMode;
+                colCanceledBy.LogProhibition = XViewTypes.ServiceMode;
             }
             else
             {
-                colServicePartner.LogProhibition = XViewTypes.None;
-                colSwUser.LogProhibition = XViewTypes.None;
-                colCanceledBy.LogProhibition = XViewTypes.None;
+                colServicePartner.LogProhibition = XViewTypes.AllowAll;
+                colSwUser.LogProhibition = XViewTypes.AllowAll;
+                colCanceledBy.LogProhibition = XViewTypes.AllowAll;
             }
 
             dgvData.InvalidateColumn(colServicePartner.Index);
@@ -382,7 +382,7 @@ namespace MEKM3
             colModulID.DataTableExternal_PropertyName_Icon = "Icon";
             colModulID.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
             colModulID.DataTableExternal_PropertyName_IconPrefixKey = "IsValid";
-            colModulID.DataPropertyName = DataSetMekm3.cModulID;
+            colModulID.DataPropertyName = "ModulID";
             dgvData.Columns.Add(colModulID);
 
             colNr = new DataGridViewTextBoxColumn();
@@ -425,9 +425,9 @@ namespace MEKM3
             colSwUser.DataTableExternal = Database?.dsMekm3?.Users;
             colSwUser.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             if (ServiceMode.Active)
-                colSwUser.LogProhibition = XViewTypes.All;
+                colSwUser.LogProhibition = XViewTypes.ServiceMode;
             else
-                colSwUser.LogProhibition = XViewTypes.None;
+                colSwUser.LogProhibition = XViewTypes.AllowAll;
             colSwUser.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             colSwUser.DataTableExternal_PropertyName_Icon = "XIcon";
             colSwUser.DataTableExternal_PropertyName_Text = "XName";
@@ -501,9 +501,9 @@ namespace MEKM3
             colServicePartner.DataTableExternal_XIconDefault = MekmGuids.GuidServicePartner.ToString();
             colServicePartner.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
-                colServicePartner.LogProhibition = XViewTypes.All;
+                colServicePartner.LogProhibition = XViewTypes.ServiceMode;
             else
-                colServicePartner.LogProhibition = XViewTypes.None;
+                colServicePartner.LogProhibition = XViewTypes.AllowAll;
             colServicePartner.DataTableExternal_PropertyName_Text = "XName";
             colServicePartner.DataTableExternal_PropertyName_Icon = "XIcon";
             // An empty partner ID shows blank text with the unknown icon.
@@ -572,9 +572,9 @@ namespace MEKM3
             colWorkStartBy.DataTableExternal = Database?.dsMekm3?.Users;
             colWorkStartBy.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             if (ServiceMode.Active)
-                colWorkStartBy.LogProhibition = XViewTypes.All;
+                colWorkStartBy.LogProhibition = XViewTypes.ServiceMode;
             else
-                colWorkStartBy.LogProhibition = XViewTypes.None;
+                colWorkStartBy.LogProhibition = XViewTypes.AllowAll;
             colWorkStartBy.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             colWorkStartBy.DataTableExternal_PropertyName_Icon = "XIcon";
             colWorkStartBy.DataTableExternal_PropertyName_Text = "XName";
@@ -595,9 +595,9 @@ namespace MEKM3
             colWorkEndBy.DataTableExternal = Database?.dsMekm3?.Users;
             colWorkEndBy.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             if (ServiceMode.Active)
-                colWorkEndBy.LogProhibition = XViewTypes.All;
+                colWorkEndBy.LogProhibition = XViewTypes.ServiceMode;
             else
-                colWorkEndBy.LogProhibition = XViewTypes.None;
+                colWorkEndBy.LogProhibition = XViewTypes.AllowAll;
             colWorkEndBy.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             colWorkEndBy.DataTableExternal_PropertyName_Icon = "XIcon";
             colWorkEndBy.DataTableExternal_PropertyName_Text = "XName";
@@ -618,9 +618,9 @@ namespace MEKM3
             colCompletedBy.DataTableExternal = Database?.dsMekm3?.Users;
             colCompletedBy.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             if (ServiceMode.Active)
-                colCompletedBy.LogProhibition = XViewTypes.All;
+                colCompletedBy.LogProhibition = XViewTypes.ServiceMode;
             else
-                colCompletedBy.LogProhibition = XViewTypes.None;
+                colCompletedBy.LogProhibition = XViewTypes.AllowAll;
             colCompletedBy.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             colCompletedBy.DataTableExternal_PropertyName_Icon = "XIcon";
             colCompletedBy.DataTableExternal_PropertyName_Text = "XName";
@@ -641,9 +641,9 @@ namespace MEKM3
             colCanceledBy.DataTableExternal = Database?.dsMekm3?.Users;
             colCanceledBy.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             if (ServiceMode.Active)
-                colCanceledBy.LogProhibition = XViewTypes.All;
+                colCanceledBy.LogProhibition = XViewTypes.ServiceMode;
             else
-                colCanceledBy.LogProhibition = XViewTypes.None;
+                colCanceledBy.LogProhibition = XViewTypes.AllowAll;
             colCanceledBy.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             colCanceledBy.DataTableExternal_PropertyName_Icon = "XIcon";
             colCanceledBy.DataTableExternal_PropertyName_Text = "XName";
@@ -1460,6 +1460,22 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// Any refresh notice starts tmrRefresh on the UI thread (the service calls have no change flag of their own). The notify client calls from its own thread;
+        /// several notifications give one refresh.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
+
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
             // A tick that arrives after the control has been disposed is ignored.
@@ -1492,7 +1508,7 @@ namespace MEKM3
                         this.btnDelete.Enabled = false;
                     }
                     if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, this.SelectedModulScopes) ||
-                                                                                    actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, this.SelectedModulScopes))
+                                                                                    actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, this.SelectedModulScopes))
                     {
                         this.btnComplete.Enabled = true;
                     }
@@ -1865,9 +1881,9 @@ namespace MEKM3
                             CompleteServiceCall(OrderGuid);
                         break;
                     case ServiceCallStatesEnum.Finished:
-                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, ModulID))
+                        if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                         {
-                            frmInfoBoxRtf.ShowDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("RightMissing", "Sie haben nicht das erforderliche Bedienrecht {0}"), "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.CloseServiceCallByCust) + "</b></i>'"));
+                            frmInfoBoxRtf.ShowDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("RightMissing", "Sie haben nicht das erforderliche Bedienrecht {0}"), "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete) + "</b></i>'"));
                             return;
                         }
                         if (frmQuestionBox.ShowYesCancelDialog(this, btnComplete.ToolTipText, string.Format(base.Translate("CompleteServiceCall", "Service-Call Auftrag {0} jetzt abschließen?"), Nr.ToString("00000"))) == DialogResult.Yes)
@@ -1905,7 +1921,7 @@ namespace MEKM3
                             break;
                         case ServiceCallStatesEnum.Finished:
                             // schließen wie gefordert cust
-                            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, ModulID) &&
+                            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID) &&
                                                                                             !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                             {
                                 RightMissingCust++;
@@ -1926,7 +1942,7 @@ namespace MEKM3
                 }
                 if (RightMissingCust > 0)
                 {
-                    Question = string.Format(base.Translate("NotAllRightsContinue", "Für mindestens einen der ausgewählten Service-Call Aufträge fehlt das Bedienrecht {1}!\n\nWollen Sie mit den übrigen Service-Call Aufträgen fortfahren?"), RightMissingCust, "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.CloseServiceCallByCust) + "</b></i>'");
+                    Question = string.Format(base.Translate("NotAllRightsContinue", "Für mindestens einen der ausgewählten Service-Call Aufträge fehlt das Bedienrecht {1}!\n\nWollen Sie mit den übrigen Service-Call Aufträgen fortfahren?"), RightMissingCust, "'<i><b>" + TranslateEnum(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete) + "</b></i>'");
                     if (frmQuestionBoxRtf.ShowYesCancelDialog(this, btnComplete.ToolTipText, Question) != DialogResult.Yes) return;
                 }
                 if (odCount + opCount == 0)
@@ -1974,7 +1990,7 @@ namespace MEKM3
                             break;
                         case ServiceCallStatesEnum.Finished:
                             // schließen wie gefordert cust
-                            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.CloseServiceCallByCust, ModulID) &&
+                            if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID) &&
                                                                                             !actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ServiceCallCenterComplete, ModulID))
                             {
                                 continue;

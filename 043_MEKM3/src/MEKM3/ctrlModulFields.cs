@@ -388,7 +388,7 @@ namespace MEKM3
                     }
                     else
                     {
-                        RwImageCombos.RwImageCombo cmb = new RwImageCombos.RwImageCombo();
+                        IxleRia.RwImageCombos.RwImageCombo cmb = new IxleRia.RwImageCombos.RwImageCombo();
                         cmb.Dock = DockStyle.Fill;
                         // The list is closed, so only listed entries or the placeholder can be
                         // selected.
@@ -578,10 +578,10 @@ namespace MEKM3
                             (ctrl as ctrlDatabaseComboText).SelectedValue = "";
                             (ctrl as ctrlDatabaseComboText).Enabled = false;
                         }
-                        else if (ctrl is RwImageCombos.RwImageCombo)
+                        else if (ctrl is IxleRia.RwImageCombos.RwImageCombo)
                         {
-                            (ctrl as RwImageCombos.RwImageCombo).SelectedIndex = -1;
-                            (ctrl as RwImageCombos.RwImageCombo).Enabled = false;
+                            (ctrl as IxleRia.RwImageCombos.RwImageCombo).SelectedIndex = -1;
+                            (ctrl as IxleRia.RwImageCombos.RwImageCombo).Enabled = false;
                         }
                         else
                         {
@@ -647,9 +647,9 @@ namespace MEKM3
                             }
                             dcmb.Enabled = true;
                         }
-                        else if (ctrl is RwImageCombos.RwImageCombo)
+                        else if (ctrl is IxleRia.RwImageCombos.RwImageCombo)
                         {
-                            RwImageCombos.RwImageCombo cmb = ctrl as RwImageCombos.RwImageCombo;
+                            IxleRia.RwImageCombos.RwImageCombo cmb = ctrl as IxleRia.RwImageCombos.RwImageCombo;
                             nameCounter = (int)cmb.Tag;
                             // Any previous selection is cleared before a new one is chosen.
                             cmb.SelectedIndex = -1;
@@ -810,7 +810,7 @@ namespace MEKM3
         void cmb_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Updating) { return; }
-            RwImageCombos.RwImageCombo cmb = sender as RwImageCombos.RwImageCombo;
+            IxleRia.RwImageCombos.RwImageCombo cmb = sender as IxleRia.RwImageCombos.RwImageCombo;
             // Clearing the selection or picking the placeholder stores nothing.
             if ((cmb.SelectedIndex != -1) && (cmb.SelectedItem != extraItems[(int)cmb.Tag]))
             {

@@ -168,10 +168,19 @@ namespace MEKM3
 			base.Translate("DeleteSubDrivingRights", "Sollen diese überflüssigen Berechtigungen jetzt automatich entfernt werden?");
 		}
 
+		/// <summary>
+		/// Sets the date of last change of the selected modules and reports the change, as the
+		/// users' group rights page does for its users.
+		/// </summary>
+		internal void SetModulChanged()
+		{
+			SetChanged(false);
+		}
+
 		protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
 		{
 			InitializeComponent();
-			Translate(bAll: true);
+			Translate(true);
 			try
 			{
 				FontBold = new Font(tvGroups.Font, FontStyle.Bold);
@@ -1202,7 +1211,7 @@ namespace MEKM3
 			}
 			else if (BatteryMode)
 			{
-				isEditEnabled = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ScopeModulGroupEditBatteryConfig, SelectedModulRows.Scopes) && !MekmGlobalSettings.GlobalSettings.ctrlModulGroupRights_ReadOnly;
+				isEditEnabled = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesEditBatteryRights, SelectedModulRows.Scopes) && !MekmGlobalSettings.GlobalSettings.ctrlModulGroupRights_ReadOnly;
 			}
 			else
 			{

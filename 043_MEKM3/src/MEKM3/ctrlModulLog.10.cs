@@ -41,7 +41,7 @@ namespace MEKM3
                         // assigned when the ID is not a known user.
                         if ((((Mekm3DataSet)Database).dsMekm3.Users.FindByUserID(contextMenueRow.UserID) == null)
                             && ((contextMenueUnknownBatRow = Database.DxCenterView.dtUnknownBatteries.FindByID(contextMenueRow.UserID)) != null)
-                            && (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.IdentifyBatterieUpgradePackage, FormattingScopeIDs) == false))
+                            && (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogBatteryView, FormattingScopeIDs) == HasRightTypes.OK))
                         {
                             contextMenueRowLogTime = contextMenueRow.LogTime;
                             contectMenueRowModulID = contextMenueRow.ModulID;

@@ -828,7 +828,7 @@ namespace MEKM3
       {
         case SoftwareUser.ScopeRightNames.LogTimeView:
           //setzt nur das Panel und einige Spalten im DGV "gastmodus"
-          if (this.logProhibitions.HideLogTime == 1)
+          if ((int)this.logProhibitions.HideLogTime == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -838,7 +838,7 @@ namespace MEKM3
           }
 
         case SoftwareUser.ScopeRightNames.LogActionView:
-          if (this.logProhibitions.HideLogAction == 1)
+          if ((int)this.logProhibitions.HideLogAction == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -848,7 +848,7 @@ namespace MEKM3
           }
 
         case SoftwareUser.ScopeRightNames.LogDurationView:
-          if (this.logProhibitions.HideDuration == 1)
+          if ((int)this.logProhibitions.HideDuration == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -858,7 +858,7 @@ namespace MEKM3
           }
           
         case SoftwareUser.ScopeRightNames.LogUserView:
-          if (this.logProhibitions.HideUserID == 1)
+          if ((int)this.logProhibitions.HideUserID == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -868,21 +868,7 @@ namespace MEKM3
           }
           
         case SoftwareUser.ScopeRightNames.LogPKView:
-          if (this.logProhibitions.HidePkNumber == 1)
-          {
-            return HasRightTypes.Dataprotection;
-          }
-          else
-          {
-            return HasRightTypes.OK;
-          }
-
-        //bei 100% logprohibitionis = 0
-        //bei 50%  logprohibitions hat den Inhalt 1
-        //  1 wenn der kunde hide comment eingestellt hat
-        //bei 0%   logprohibitions hat den Inhalt 4
-        case SoftwareUser.ScopeRightNames.ViewColumnComment:
-          if (this.logProhibitions.HideComment == 4)
+          if ((int)this.logProhibitions.HidePkNumber == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -892,7 +878,7 @@ namespace MEKM3
           }
 
         case SoftwareUser.ScopeRightNames.LogCommentView:
-          if (this.logProhibitions.HideComment == 1)
+          if ((int)this.logProhibitions.HideComment == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -902,7 +888,7 @@ namespace MEKM3
           }
 
         case SoftwareUser.ScopeRightNames.LogCommentEdit:
-          if (this.logProhibitions.HideComment == 1)
+          if ((int)this.logProhibitions.HideComment == 1)
           {
             return HasRightTypes.Dataprotection;
           }
@@ -938,22 +924,19 @@ namespace MEKM3
       switch (ScopeRight)
       {
         case SoftwareUser.ScopeRightNames.LogTimeView:
-          return this.logProhibitions.HideLogTime == 0;
+          return (int)this.logProhibitions.HideLogTime == 0;
         case SoftwareUser.ScopeRightNames.LogActionView:
-          return this.logProhibitions.HideLogAction == 0;
+          return (int)this.logProhibitions.HideLogAction == 0;
         case SoftwareUser.ScopeRightNames.LogDurationView:
-          return this.logProhibitions.HideDuration == 0;
+          return (int)this.logProhibitions.HideDuration == 0;
         case SoftwareUser.ScopeRightNames.LogUserView:
-          return this.logProhibitions.HideUserID == 0;
+          return (int)this.logProhibitions.HideUserID == 0;
         case SoftwareUser.ScopeRightNames.LogPKView:
-          return this.logProhibitions.HidePkNumber == 0;
-        case SoftwareUser.ScopeRightNames.ViewColumnComment:
-          // Once past the rights and token checks, view-name mode never grants the comment column.
-          return false;
+          return (int)this.logProhibitions.HidePkNumber == 0;
         case SoftwareUser.ScopeRightNames.LogCommentView:
-          return this.logProhibitions.HideComment == 0;
+          return (int)this.logProhibitions.HideComment == 0;
         case SoftwareUser.ScopeRightNames.LogCommentEdit:
-          return this.logProhibitions.HideComment == 0;
+          return (int)this.logProhibitions.HideComment == 0;
         default:
           return true;
       }

@@ -104,7 +104,7 @@ namespace MEKM3
         // exactly.
         if ((DateTime)e.Value == Globals.NullDate) { // NullDate
           if (tbLogCheck.Visible) {
-            if (lastLogCorrectionMode == LogCorrectionModes.nOkRepairMemoryAddr_Plus1) {
+            if (lastLogCorrectionMode == LogCorrectionModes.BatteryEmpty) {
               // The NullDate itself is printed, without local conversion, so the user can see
               // which entry can be repaired.
               e.Value = ((DateTime)e.Value).ToShortDateString() + " " + ((DateTime)e.Value).ToLongTimeString();
@@ -115,7 +115,7 @@ namespace MEKM3
               // double-click the cell to start correction.
               r.Cells[colLogTime.Index].Tag = lastLogCorrectionMode;
               r.Cells[colLogTime.Index].ToolTipText = TranslateEnum(lastLogCorrectionMode) + "\n" + Translate("DoubleclickRepair", "Doppelklicken Sie auf diese Zelle um den Korrekturmodus zu starten");
-            } else if (lastLogCorrectionMode == LogCorrectionModes.OkRepaired) { // repariert
+            } else if (lastLogCorrectionMode == LogCorrectionModes._CorrectedBatteryEmpty) { // repariert
               e.Value = "";
 
               e.CellStyle.BackColor = correctionModeCorrectedBackColor;
@@ -147,15 +147,15 @@ namespace MEKM3
         // wins. An entry with an adjustable mode gets the "X" colour even if it was also inserted
         // or had inconsistencies removed.
         if (tbLogCheck.Visible) { // korrigierter log
-          if (lastLogCorrectionMode == LogCorrectionModes.nOkRepairMemoryAddr_Plus1 || // plus 1 ms
-            lastLogCorrectionMode == LogCorrectionModes.nOkRepairMemoryAddr_PlusX ||
-            lastLogCorrectionMode == LogCorrectionModes.OkInsert_Plus1) {
+          if (lastLogCorrectionMode == LogCorrectionModes.TimeWarp || // plus 1 ms
+            lastLogCorrectionMode == LogCorrectionModes.UnexpectedEntryAndDate ||
+            lastLogCorrectionMode == LogCorrectionModes._CorrectedDurationMayBeWrong) {
             r.Cells[colLogTime.Index].ToolTipText = TranslateEnum(lastLogCorrectionMode);
             r.Cells[colLogTime.Index].Tag = lastLogCorrectionMode;
             e.CellStyle.BackColor = correctionModeXBackColor;
             e.CellStyle.SelectionBackColor = correctionModeXSelectionBackColor;
-          } else if (lastLogCorrectionMode == LogCorrectionModes.nOkRepair ||
-           lastLogCorrectionMode == LogCorrectionModes.nOkVerifyZeroTime) { // Korrektur möglich
+          } else if (lastLogCorrectionMode == LogCorrectionModes.SingleDateWrong ||
+           lastLogCorrectionMode == LogCorrectionModes.BatteryEmpty) { // Korrektur möglich
             r.Cells[colLogTime.Index].ToolTipText = TranslateEnum(lastLogCorrectionMode) + "\n" +
               Translate("DoubleclickRepair", "Doppelklicken Sie auf diese Zelle um den Korrekturmodus zu starten");
             r.Cells[colLogTime.Index].Tag = lastLogCorrectionMode;
@@ -169,12 +169,12 @@ namespace MEKM3
             e.CellStyle.BackColor = correctionModeCorrectedBackColor;
             e.CellStyle.SelectionBackColor = correctionModeCorrectedSelectionBackColor;
             r.Cells[colLogTime.Index].ToolTipText = Translate("CorrectedInserted", "Der Eintrag wurde eingefügt");
-          } else if (dt.Millisecond == 1 || lastLogCorrectionMode == LogCorrectionModes.OkRepaired ||
-            lastLogCorrectionMode == LogCorrectionModes.OkRepair ||
-            lastLogCorrectionMode == LogCorrectionModes.OkRepairMemoryAddr ||
-            lastLogCorrectionMode == LogCorrectionModes.nOkRepairMemoryAddr ||
-            lastLogCorrectionMode == LogCorrectionModes.OkRepairedMemoryAddr ||
-            lastLogCorrectionMode == LogCorrectionModes.OkRepairedZeroTime) {// korrigiert (1 ms)
+          } else if (dt.Millisecond == 1 || lastLogCorrectionMode == LogCorrectionModes._CorrectedSingleDateWrong ||
+            lastLogCorrectionMode == LogCorrectionModes._CorrectedTimeWarp ||
+            lastLogCorrectionMode == LogCorrectionModes._CorrectedUnexpectedEntryAndDate ||
+            lastLogCorrectionMode == LogCorrectionModes._CorrectedBatteryEmpty ||
+            lastLogCorrectionMode == LogCorrectionModes._CorrectedSetConsistentManually ||
+            lastLogCorrectionMode == LogCorrectionModes._CorrectedSetInconsistentManually) {// korrigiert (1 ms)
             e.CellStyle.BackColor = correctionModeCorrectedBackColor;
             e.CellStyle.SelectionBackColor = correctionModeCorrectedSelectionBackColor;
             r.Cells[colLogTime.Index].ToolTipText = Translate("Corrected", "Der Eintrag wurde korrigiert");
@@ -199,13 +199,13 @@ namespace MEKM3
             case HasRightTypes.NoSwRight: {
                 // When the right is missing, the action is swapped for a placeholder action code,
                 // so the cell shows that code instead of the real action.
-                e.Value = (Byte)LogActions.NonSoftwareActionLogic;
+                e.Value = (int)LogActions.NonSoftwareActionLogic;
                 e.CellStyle.ForeColor = SystemColors.GrayText;
                 e.CellStyle.SelectionForeColor = SystemColors.GrayText;
                 break;
               }
             case HasRightTypes.Dataprotection: {
-                e.Value = (Byte)LogActions.NonDataprotection;
+                e.Value = (int)LogActions.NonDataprotection;
                 e.CellStyle.ForeColor = SystemColors.GrayText;
                 e.CellStyle.SelectionForeColor = SystemColors.GrayText;
                 break;
@@ -214,15 +214,15 @@ namespace MEKM3
               if (tbLogCheck.Visible) { // korrigierter log
                 // Same priority order as the time column, but it checks the action-related
                 // correction modes.
-                if (lastLogCorrectionMode == LogCorrectionModes.nOkRepairMemoryAddr_MinusX ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkRepairMemoryAddr_PlusX) { // addr +/- x
+                if (lastLogCorrectionMode == LogCorrectionModes.UnexpectedEntry ||
+                  lastLogCorrectionMode == LogCorrectionModes.UnexpectedEntryAndDate) { // addr +/- x
                   r.Cells[colLogAction.Index].ToolTipText = TranslateEnum(lastLogCorrectionMode);
                   r.Cells[colLogAction.Index].Tag = lastLogCorrectionMode;
                   e.CellStyle.BackColor = correctionModeXBackColor;
                   e.CellStyle.SelectionBackColor = correctionModeXSelectionBackColor;
-                } else if (lastLogCorrectionMode == LogCorrectionModes.nOkRepairAction ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkRepair ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkVendorTypeAlarm) { // checkfähige Korrektur möglich
+                } else if (lastLogCorrectionMode == LogCorrectionModes.PowerOffMissing ||
+                  lastLogCorrectionMode == LogCorrectionModes.SingleDateWrong ||
+                  lastLogCorrectionMode == LogCorrectionModes.MayBeConsistent) { // checkfähige Korrektur möglich
                   r.Cells[colLogAction.Index].ToolTipText = TranslateEnum(lastLogCorrectionMode) + "\n" +
                     Translate("DoubleclickRepair", "Doppelklicken Sie auf diese Zelle um den Korrekturmodus zu starten");
                   r.Cells[colLogAction.Index].Tag = lastLogCorrectionMode;
@@ -236,14 +236,14 @@ namespace MEKM3
                   e.CellStyle.BackColor = correctionModeCorrectedBackColor;
                   e.CellStyle.SelectionBackColor = correctionModeCorrectedSelectionBackColor;
                   r.Cells[colLogAction.Index].ToolTipText = Translate("CorrectedInserted", "Der Eintrag wurde eingefügt");
-                } else if (lastLogCorrectionMode == LogCorrectionModes.OkPossibleRepair ||
-                  lastLogCorrectionMode == LogCorrectionModes.OkRepair ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkFctNrChanged ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkFctNrChanged_Alarm ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkFctNrChanged_DchgAreaDetected ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkFctNrChanged_MuedetZero ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkFctNrChanged_CrcIsOk ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkFctNrChanged_CrcIsNotOk) { // bereits korrigiert
+                } else if (lastLogCorrectionMode == LogCorrectionModes._CorrectedMayBeConsistent ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedTimeWarp ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedUnexpectedEntry ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedResetCrash ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedPowerOffMissing_ChangeToLogOff ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedPowerOffMissing_PowerOffInserted ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedPowerOffMissing_ChangedToRestart ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedUnknownEntry) { // bereits korrigiert
                   e.CellStyle.BackColor = correctionModeCorrectedBackColor;
                   e.CellStyle.SelectionBackColor = correctionModeCorrectedSelectionBackColor;
                   r.Cells[colLogAction.Index].ToolTipText = Translate("Corrected", "Der Eintrag wurde korrigiert");
@@ -273,7 +273,7 @@ namespace MEKM3
         }
 
         switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
-          case HasRightTypes.HasRight:
+          case HasRightTypes.OK:
             // The Int16 is read as unsigned, so a stored -1 shows as 65535. The level dots from
             // FormatLevel go in front, for example level 2 and size 40 give "●● 40".
             e.Value = FormatLevel(r.Cells[colCrashLevel.Index].Value) + ((UInt16)(Int16)e.Value).ToString();
@@ -297,7 +297,7 @@ namespace MEKM3
         }
 
         switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
-          case HasRightTypes.HasRight:
+          case HasRightTypes.OK:
             e.Value = FormatLevel(r.Cells[colMicLevel.Index].Value) + ((UInt16)(Int16)e.Value).ToString();
             e.FormattingApplied = true;
             break;
@@ -347,7 +347,7 @@ namespace MEKM3
             // not LogDuration.
             case LogActions.AccessChangingOffline: {
                 switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
-                  case HasRightTypes.HasRight:
+                  case HasRightTypes.OK:
                     e.Value = e.Value.ToString() + " ms";
                     e.FormattingApplied = true;
                     break;
@@ -445,8 +445,8 @@ namespace MEKM3
                   r.Cells[colDuration.Index].ToolTipText = Translate("CorrectedInserted", "Der Eintrag wurde eingefügt");
                 }
 
-                if (lastLogCorrectionMode == LogCorrectionModes.OkCorrectionDurationEffInvalid ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkDurationOutOfRange) { // bereits korrigiert
+                if (lastLogCorrectionMode == LogCorrectionModes._CorrectedDurationEffMayBeWrong ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedDurationMayBeWrong) { // bereits korrigiert
                   e.CellStyle.BackColor = correctionModeCorrectedBackColor;
                   e.CellStyle.SelectionBackColor = correctionModeCorrectedSelectionBackColor;
                   r.Cells[colDuration.Index].ToolTipText = Translate("Corrected", "Der Eintrag wurde korrigiert");
@@ -571,8 +571,8 @@ namespace MEKM3
               }
 
               if (tbLogCheck.Visible) { // korrigierter log
-                if (lastLogCorrectionMode == LogCorrectionModes.nOkDurationOutOfRange ||
-                  lastLogCorrectionMode == LogCorrectionModes.nOkVendorSyncDurationEffInvalid) { // bereits korrigiert
+                if (lastLogCorrectionMode == LogCorrectionModes._CorrectedDurationMayBeWrong ||
+                  lastLogCorrectionMode == LogCorrectionModes._CorrectedDurationAndEffMayBeWrong) { // bereits korrigiert
                   e.CellStyle.BackColor = correctionModeCorrectedBackColor;
                   e.CellStyle.SelectionBackColor = correctionModeCorrectedSelectionBackColor;
                   r.Cells[colDurationEff.Index].ToolTipText = Translate("Corrected", "Der Eintrag wurde korrigiert");
@@ -663,7 +663,7 @@ namespace MEKM3
         if (e.Value != null && e.Value.GetType() == typeof(Byte) && (Byte)e.Value != 0) {
           // A non-zero image count is replaced by 255 when the user lacks the export right. A
           // count of 0 is left as it is.
-          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogExport, FormattingScopeIDs) != HasRightTypes.HasRight) {
+          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogExport, FormattingScopeIDs) != HasRightTypes.OK) {
             e.Value = (Byte)255;
             e.FormattingApplied = true;
           }
@@ -696,7 +696,7 @@ namespace MEKM3
 
           // Reading comments needs LogComment, and editing needs LogChangedComment as well.
           // Without it the text is shown grey and read-only.
-          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogCommentEdit, FormattingScopeIDs) == HasRightTypes.HasRight) {
+          if (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogCommentEdit, FormattingScopeIDs) == HasRightTypes.OK) {
             e.CellStyle.ForeColor = SystemColors.WindowText;
             e.CellStyle.SelectionForeColor = SystemColors.WindowText;
             __cell.ReadOnly = false;

@@ -131,7 +131,7 @@ namespace MEKM3
                 // to the session; LegacyNoEasyKey modules are always left out.
                 foreach (DataSetMekm3.ModulesRow modulRow in SelectedModulRows)
                 {
-                    if (modulRow.ModulType != (byte)ModulTypes.LegacyNoEasyKey)
+                    if (modulRow.ModulType != (byte)ModulTypes.NoEasyKey)
                     {
                         if (mayViewAll || actualSoftwareUser.HasScopeRightForModul(ValsaRa.SoftwareUser.ScopeRightNames.LogView, modulRow.ModulID))
                             session.AddItemID(modulRow.ModulID);

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using ValsaRa;
 using static ValsaRa.DataSetDlLogView;
-using static ValsaRa.DataSetSignals;
-using static ValsaRa.DataSetVariant;
 using static ValsaRa.SoftwareUser;
 using MEKM3;
 using MekmSession;
@@ -190,9 +188,9 @@ namespace MEKM3 {
                if (!row.IsImageCountNull()) {
                   if (row.ImageCount > 0) {
                      var ClickRow = dgvData.Rows[e.RowIndex];
-                     // The image dialog opens only when HasAnyRight returns false for the module's
+                     // The image dialog opens only when HasAnyRight returns OK for the module's
                      // scopes.
-                     if (HasAnyRight(ScopeRightNames.I_Download_Logs_Charts_and_Documents | ScopeRightNames.I_View_Storage_Data_Charts_Files, SelectedModulRows.GetScopeListByModulID(row.ModulID))==false) {
+                     if (HasAnyRight(ScopeRightNames.LogExport, SelectedModulRows.GetScopeListByModulID(row.ModulID))==HasRightTypes.OK) {
                         RwDataGridViewImageTextListCell<Guid> ModulCell = ClickRow.Cells[colModulID.Index] as RwDataGridViewImageTextListCell<Guid>;
                         RwDataGridViewImageTextListCell<int> LogActionCell = ClickRow.Cells[colLogAction.Index] as RwDataGridViewImageTextListCell<int>;
                         // The cells are cast with "as". The image dialog reads the formatted image

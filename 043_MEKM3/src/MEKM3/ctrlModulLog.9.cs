@@ -103,10 +103,10 @@ namespace MEKM3
             // An Unfinished run ends at a row without a log time. The remembered mode is moved to
             // nonignorable there, so a following Unfinished or informed row is reported again
             // rather than skipped as part of the same run.
-            if ((LogCorrectionModes)searchLogCorrectionMode == LogCorrectionModes.Unfinished &&
+            if ((LogCorrectionModes)searchLogCorrectionMode == LogCorrectionModes._Correctable &&
                 localDlLogViewRow.LogTime == Globals.NullDate)
             {
-                searchLogCorrectionMode = LogCorrectionModes.nonignorable;
+                searchLogCorrectionMode = LogCorrectionModes._Errors;
             }
 
             // A null correction mode counts as 0.
@@ -118,12 +118,12 @@ namespace MEKM3
             // strictly above Unfinished. Neither category hits when the row's mode equals the mode
             // remembered from the previous row, so a run of equal modes yields only its first row.
             if (((SearchCorrectionMode & SearchCorrectionModeEnum.inconsistent) > 0 && !localDlLogViewRow.Consistent)
-                || ((SearchCorrectionMode & SearchCorrectionModeEnum.nonignorable) > 0
-                    && actLogCorrectionMode > LogCorrectionModes.NonCorrected
-                    && actLogCorrectionMode < LogCorrectionModes.Unfinished
+                || ((SearchCorrectionMode & SearchCorrectionModeEnum.not_correctables) > 0
+                    && actLogCorrectionMode > LogCorrectionModes._Errors
+                    && actLogCorrectionMode < LogCorrectionModes._Correctable
                     && actLogCorrectionMode != searchLogCorrectionMode)
-                || ((SearchCorrectionMode & SearchCorrectionModeEnum.informed) > 0
-                    && actLogCorrectionMode > LogCorrectionModes.Unfinished
+                || ((SearchCorrectionMode & SearchCorrectionModeEnum.correctables) > 0
+                    && actLogCorrectionMode > LogCorrectionModes._Correctable
                     && actLogCorrectionMode != searchLogCorrectionMode)
                     )
             {
@@ -237,7 +237,7 @@ namespace MEKM3
                 while (true)
                 {
                     SearchResults searchResults = PreloadSearchInconsistent(SearchCorrectionMode, true);
-                    if (searchResults == SearchResults.dialogReady)
+                    if (searchResults == SearchResults.continueSearch)
                     {
                         searchResults = frmLogSearchNextInconsistent.Show(this,
                             SearchCorrectionMode, true);
@@ -328,7 +328,7 @@ namespace MEKM3
                 while (true)
                 {
                     SearchResults searchResults = PreloadSearchInconsistent(SearchCorrectionMode, false);
-                    if (searchResults == SearchResults.dialogReady)
+                    if (searchResults == SearchResults.continueSearch)
                     {
                         searchResults = frmLogSearchNextInconsistent.Show(this,
                             SearchCorrectionMode, false);
@@ -662,28 +662,28 @@ namespace MEKM3
         {
             if (ServiceMode.Active == true)
             {
-                colUserID.LogProhibition = XViewTypes.invisible;
-                if (colPkNumber != null) colPkNumber.LogProhibition = XViewTypes.invisible;
+                colUserID.LogProhibition = XViewTypes.ServiceMode;
+                if (colPkNumber != null) colPkNumber.LogProhibition = XViewTypes.ServiceMode;
             }
             else
             {
                 if (LogToken != Guid.Empty)
                 {
-                    colUserID.LogProhibition = XViewTypes.visible;
-                    if (colPkNumber != null) colPkNumber.LogProhibition = XViewTypes.visible;
+                    colUserID.LogProhibition = XViewTypes.AllowAll;
+                    if (colPkNumber != null) colPkNumber.LogProhibition = XViewTypes.AllowAll;
                 }
                 else
                 {
                     switch ((LogProhibitionTypes)this.logProhibitions.HideUserID)
                     {
                         case LogProhibitionTypes.disable:
-                            colUserID.LogProhibition = XViewTypes.visible;
+                            colUserID.LogProhibition = XViewTypes.AllowAll;
                             break;
                         case LogProhibitionTypes.readOnly:
-                            colUserID.LogProhibition = XViewTypes.readonly_;
+                            colUserID.LogProhibition = XViewTypes.AllowIDOnly;
                             break;
                         default:
-                            colUserID.LogProhibition = XViewTypes.anonym;
+                            colUserID.LogProhibition = XViewTypes.AllowNothing;
                             break;
                     }
 
@@ -692,13 +692,13 @@ namespace MEKM3
                         switch ((LogProhibitionTypes)this.logProhibitions.HidePkNumber)
                         {
                             case LogProhibitionTypes.disable:
-                                colPkNumber.LogProhibition = XViewTypes.visible;
+                                colPkNumber.LogProhibition = XViewTypes.AllowAll;
                                 break;
                             case LogProhibitionTypes.readOnly:
-                                colPkNumber.LogProhibition = XViewTypes.readonly_;
+                                colPkNumber.LogProhibition = XViewTypes.AllowIDOnly;
                                 break;
                             default:
-                                colPkNumber.LogProhibition = XViewTypes.anonym;
+                                colPkNumber.LogProhibition = XViewTypes.AllowNothing;
                                 break;
                         }
                     }

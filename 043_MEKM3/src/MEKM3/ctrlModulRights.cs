@@ -779,12 +779,12 @@ namespace MEKM3
 					continue;
                 if (this.BatteryMode)
                     {
-                    if (UsersRow.UserType != (int)UserType.Battery)
+                    if (UsersRow.UserType != (int)UserTypes.Battery)
                         continue;
                     }
                 else
                     {
-                    if (UsersRow.UserType != (int)UserType.Person)
+                    if (UsersRow.UserType != (int)UserTypes.User)
                         continue;
                     }
 					

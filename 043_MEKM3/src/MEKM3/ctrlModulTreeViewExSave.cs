@@ -267,6 +267,27 @@ namespace MEKM3
             RefreshDataInternal(false, true);
         }
 
+        /// <summary>
+        /// A change of modules, module groups or module links, reported by the notify client on
+        /// its own thread, reloads the tree on the UI thread.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null
+                && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul)
+                && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModulGroup)
+                && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModulLink))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed && database != null) RefreshData();
+            });
+        }
+
         TreeNode FindNodeRecursiveByID(TreeNode node, Guid id)
         {
             TreeNodeEx nodeEx = node.Tag as TreeNodeEx;

@@ -118,6 +118,19 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// Marks the selected modules as changed and for programming, so the new thresholds are
+        /// written into the modules.
+        /// </summary>
+        private void setChanged()
+        {
+            SetChanged(false);
+            foreach (DataSetMekm3.ModulesRow row in SelectedModulRows)
+            {
+                Database.DxCenterView.taDxModulesStateProg.SetDirtyByModulID(row.ModulID);
+            }
+        }
+
+        /// <summary>
         /// Writes the level 1 vibration threshold to every selected module row, then marks the
         /// settings as changed.
         /// </summary>
@@ -238,7 +251,7 @@ namespace MEKM3
                 Guid[] profileIDs = SelectedModulRows.CrashProfiles;
                 foreach (Guid profileID in profileIDs)
                 {
-                    Mekm3DataSet.ProfilesRow row = Database.dsMekm3.Profiles.FindByProfileID(profileID);
+                    DataSetMekm3.ProfilesRow row = Database.dsMekm3.Profiles.FindByProfileID(profileID);
                     // CS_Para1 holds ';'-separated "key:value" pairs. Only the first "S" entry
                     // counts. It is a hex byte, and bit 0x08 means the mic is on: "S:0C" means on,
                     // "S:04" means off. A missing or unreadable entry counts as on.

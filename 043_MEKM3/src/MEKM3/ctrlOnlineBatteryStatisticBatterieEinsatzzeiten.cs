@@ -19,7 +19,7 @@ using MekmDriversDataSet;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineBatteryStatisticBatterieEinsatzzeiten : InitTransUser
+    public partial class ctrlOnlineBatteryStatisticBatterieEinsatzzeiten : InitTransUser, IStatisticInterface
     {
         private bool Updating = false;
         private List<int> BatteryNrs = new List<int>();
@@ -258,21 +258,21 @@ namespace MEKM3
                     // group so the bars underneath stay visible.
                     AdjustVolume();
 
-                    serieNoDataPowerOff.Serie.Color = ValsaRa.MekmColors.PowerOff;
+                    serieNoDataPowerOff.Serie.Color = MekmColors.PowerOff;
                     serieNoDataPowerOff.Serie.FillMode = DravoTec.WinForms.FillMode.Pattern;
                     serieNoDataPowerOff.Serie.Pattern = System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal;
 
-                    serieGarage.Serie.Color = ValsaRa.MekmColors.Garage;
+                    serieGarage.Serie.Color = MekmColors.Garage;
 
-                    seriePowerOn.Serie.Color = ValsaRa.MekmColors.PowerOn;
+                    seriePowerOn.Serie.Color = MekmColors.PowerOn;
 
-                    serieUsed.Serie.Color = ValsaRa.MekmColors.Effective;
+                    serieUsed.Serie.Color = MekmColors.Effective;
 
-                    serieBLSUsed.Serie.Color = ValsaRa.MekmColors.BLSEffective;
+                    serieBLSUsed.Serie.Color = MekmColors.BLSEffective;
 
-                    serieELS.Serie.Color = ValsaRa.MekmColors.ELS;
+                    serieELS.Serie.Color = MekmColors.ELS;
 
-                    serieELSPower.Serie.Color = ValsaRa.MekmColors.ELSPower;
+                    serieELSPower.Serie.Color = MekmColors.ELSPower;
 
                     serieTimeCorrection.Serie.Color = System.Drawing.Color.White;
                     serieTimeCorrection.Serie.FillMode = DravoTec.WinForms.FillMode.Pattern;
@@ -979,8 +979,8 @@ namespace MEKM3
                 int[] RadzitText;
                 switch (UserSettings.btrFormat)
                 {
-                    case BtrFormats.HourMinute10:
-                    case BtrFormats.HourMinute60:  // BtrSchichtzeit
+                    case BtrFormats.HoursMinutes:
+                    case BtrFormats.HoursMinutesSeconds:  // BtrSchichtzeit
                         // Entries are seconds: whole seconds, minutes and hours for the
                         // hour:minute formats.
                         RadzitText = new int[] { 2, 5, 10, 15, 20, 30, 60, 120, 300, 600, 900, 1200, 1800, 3600,
@@ -1008,8 +1008,8 @@ namespace MEKM3
                         }
                         switch (UserSettings.btrFormat)
                         {
-                            case BtrFormats.HourMinute10:
-                            case BtrFormats.HourMinute60:  // BtrSchichtzeit
+                            case BtrFormats.HoursMinutes:
+                            case BtrFormats.HoursMinutesSeconds:  // BtrSchichtzeit
                                 AxisYFixedFormat = null;
                                 break;
                             default:
@@ -1056,6 +1056,26 @@ namespace MEKM3
         }
 
         private int errorcount;
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
 
         /// <summary>
         /// The timer is stopped first so each tick causes one incremental refresh. A tick arriving

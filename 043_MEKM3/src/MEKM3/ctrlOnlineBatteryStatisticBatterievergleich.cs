@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineBatteryStatisticBatterievergleich : InitTransUser
+    public partial class ctrlOnlineBatteryStatisticBatterievergleich : InitTransUser, IStatisticInterface
     {
         public ctrlOnlineBatteryStatisticBatterievergleich()
         {
@@ -199,7 +199,7 @@ namespace MEKM3
                     AdjustVolume();
 
                     serieNoDataPowerOff.Serie.Color = MekmColors.PowerOff;
-                    serieNoDataPowerOff.Serie.FillMode = FillMode.Pattern;
+                    serieNoDataPowerOff.Serie.FillMode = DravoTec.WinForms.FillMode.Pattern;
                     serieNoDataPowerOff.Serie.Pattern = HatchStyle.BackwardDiagonal;
                     serieGarage.Serie.Color = MekmColors.Garage;
                     seriePowerOn.Serie.Color = MekmColors.PowerOn;
@@ -208,13 +208,13 @@ namespace MEKM3
                     serieELS.Serie.Color = MekmColors.ELS;
                     serieELSPower.Serie.Color = MekmColors.ELSPower;
                     serieTimeCorrection.Serie.Color = Color.White;
-                    serieTimeCorrection.Serie.FillMode = FillMode.Pattern;
+                    serieTimeCorrection.Serie.FillMode = DravoTec.WinForms.FillMode.Pattern;
                     serieTimeCorrection.Serie.Pattern = HatchStyle.DiagonalCross;
                     serieTimeCorrection.Serie.Border.Style = DashStyle.Solid;
                     serieTimeCorrection.Serie.Border.Color = Color.Gray;
                     serieTimeCorrection.Serie.Border.Visible = true;
                     serieTimeError.Serie.Color = Color.Red;
-                    serieTimeError.Serie.FillMode = FillMode.Pattern;
+                    serieTimeError.Serie.FillMode = DravoTec.WinForms.FillMode.Pattern;
                     serieTimeError.Serie.Pattern = HatchStyle.DiagonalCross;
                     // TimeError is shown only to local admins. RefreshData keeps this in step when
                     // the mode changes.
@@ -691,7 +691,7 @@ namespace MEKM3
             colBatteryID.ReadOnly = true;
             colBatteryID.ImageList = Database == null ? null : (Database).Icons.iListIcons;
             colBatteryID.DataTableExternal = Database == null ? null : ((Mekm3DataSet)Database).dsMekm3.Users;
-            colBatteryID.LogProhibition = XViewTypes._0Standard;
+            colBatteryID.LogProhibition = XViewTypes.AllowAll;
             colBatteryID.DataTableExternal_PropertyName_Icon = "Icon";
             colBatteryID.DataTableExternal_PropertyName_Text = "Lastname";
             colBatteryID.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -952,8 +952,8 @@ namespace MEKM3
                     // the first step larger than TimeAfterSec wins.
                     switch (MekmUserSettings.UserSettings.btrFormat)
                     {
-                        case MekmUserSettings.BtrFormats.Ct:
-                        case MekmUserSettings.BtrFormats.CtTenth:
+                        case MekmUserSettings.BtrFormats.HoursMinutes:
+                        case MekmUserSettings.BtrFormats.HoursMinutesSeconds:
                             Steps = new int[] { 2, 5, 10, 15, 20, 30, 60, 120, 300, 600, 900, 1200, 1800, 3600, 7200, 18000, 36000, 72000, 180000, 360000, 720000, 1800000, 3600000, 7200000, 18000000, 36000000, 72000000, 180000000, 360000000 };
                             break;
                         default:
@@ -970,8 +970,8 @@ namespace MEKM3
                             }
                             switch (MekmUserSettings.UserSettings.btrFormat)
                             {
-                                case MekmUserSettings.BtrFormats.Ct:
-                                case MekmUserSettings.BtrFormats.CtTenth:
+                                case MekmUserSettings.BtrFormats.HoursMinutes:
+                                case MekmUserSettings.BtrFormats.HoursMinutesSeconds:
                                     AxisYFixedFormat = null;
                                     break;
                                 default:
@@ -1016,6 +1016,26 @@ namespace MEKM3
                     recursionAdjustAxisY--;
                 }
             }
+        }
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
         }
 
         private void tmrRefresh_Tick(object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace MEKM3 {
     using MekmSession;
     using MEKM3;
 
-    public partial class ctrlOnlineLocationStatisticCrashCountVergleich: InitTransLocation {
+    public partial class ctrlOnlineLocationStatisticCrashCountVergleich: InitTransLocation, IStatisticInterface {
 
         #region fields
         //---------------------------
@@ -459,6 +459,22 @@ namespace MEKM3 {
         private void chart_GetAxisLabel(object sender, DravoTec.WinForms.AxisLabelEventArgs e) {
         }
 
+        /// <summary>
+        /// The tip of a bar names the row and the series with its value (a count, or crashes per 100
+        /// hours in the relative view). Outside a bar there is no tip.
+        /// </summary>
+        private void chart_GetTip(object sender, DravoTec.WinForms.GetTipEventArgs e)
+        {
+            if (e.Series >= 0 && e.Point >= 0 && e.Point < this.dtStatLog24Count.DefaultView.Count)
+            {
+                string Name = this.dtStatLog24Count.DefaultView[e.Point].Row["Name"].ToString();
+                string CrashType = ZoomChart.chart.Series[e.Series].Bindings.Y.DisplayName;
+                double Value = ZoomChart.chart.Data[e.Series, e.Point];
+                e.Text = string.Format("{0}<br/><b>{1}: {2}</b>", Name, CrashType, Value.ToString("0.##"));
+            }
+            else e.Text = "";
+        }
+
         private void chart_GetPointLabel(object sender, DravoTec.WinForms.PointLabelEventArgs e) {
         }
 
@@ -744,6 +760,26 @@ namespace MEKM3 {
         }
 
         /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
+
+        /// <summary>
         /// tmrRefresh has a 1 ms interval and is stopped first, so each start leads to exactly one
         /// refresh. A tick that arrives after disposal is ignored.
         /// </summary>
@@ -874,7 +910,7 @@ namespace MEKM3 {
                 return;
             } // END IF
             if (ReloadAll) {
-                this.NoRights = (this.statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing) ? NoRightTypes.NoViewStatEdvUsers : NoRightTypes.None;
+                this.NoRights = (this.statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing) ? NoRightTypes.NoRights : NoRightTypes.OK;
             } // END IF
             // Without view rights the table is emptied, so neither the grid nor the chart shows
             // stale rows. NoRights is updated only on a full reload.

@@ -14,7 +14,7 @@ using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineModulStatisticBatterieEinsatzzeiten : InitTransModul
+    public partial class ctrlOnlineModulStatisticBatterieEinsatzzeiten : InitTransModul, IStatisticInterface
     {
         /// <summary>
         /// The designer parts are built here only for pre-translation or design mode. At run time
@@ -629,20 +629,20 @@ namespace MEKM3
         {
             if (ServiceMode.Active)
             {
-                colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XNo;
+                colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
                 switch (statToolBar.GetLoginRight)
                 {
                     case LogProhibitionTypes.Visible:
-                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XView;
+                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                         break;
                     case LogProhibitionTypes.PartlyVisible:
-                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XPartlyView;
+                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                         break;
                     default:
-                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XDataprotection;
+                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                         break;
                 }
 
@@ -1004,7 +1004,7 @@ namespace MEKM3
 
             if (ServiceMode.Active)
             {
-                colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XNo;
+                colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
@@ -1013,13 +1013,13 @@ namespace MEKM3
                 switch (statToolBar?.GetLoginRight ?? LogProhibitionTypes.FullProhibited)
                 {
                     case LogProhibitionTypes.Visible:
-                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XView;
+                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                         break;
                     case LogProhibitionTypes.PartlyVisible:
-                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XPartlyView;
+                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                         break;
                     default:
-                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XDataprotection;
+                        colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                         break;
                 }
 
@@ -1188,7 +1188,7 @@ namespace MEKM3
             // empty.
             foreach (DataSetMekm3.ModulesRow mr in SelectedModulRows)
             {
-                if ((statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAllModulBatteries) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, mr.ModulID)))
+                if ((statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MayViewAll) || (actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, mr.ModulID)))
                 {
                     ModulSession.AddItemNr(mr.ModulNr);
                 }
@@ -1309,7 +1309,7 @@ namespace MEKM3
                 // labels.
                 raster++; //Rundungsfehler, sonst vielleicht schon ok
 
-                bool timeFormat = (UserSettings.btrFormat == BtrFormats.FormatHMS) || (UserSettings.btrFormat == BtrFormats.FormatHM);
+                bool timeFormat = (UserSettings.btrFormat == BtrFormats.HoursMinutesSeconds) || (UserSettings.btrFormat == BtrFormats.HoursMinutes);
                 int[] steps;
                 if (timeFormat)
                 {
@@ -1403,6 +1403,26 @@ namespace MEKM3
 
         bool SaveForceReload = false;
         int errorcount = 0;
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
 
         /// <summary>
         /// One-shot: the timer is stopped before refreshing. A refresh after the control was
@@ -1657,20 +1677,20 @@ namespace MEKM3
 
                         if (ServiceMode.Active)
                         {
-                            colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XNo;
+                            colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
                         }
                         else
                         {
                             switch (statToolBar.GetLoginRight)
                             {
                                 case LogProhibitionTypes.Visible:
-                                    colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XView;
+                                    colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                                     break;
                                 case LogProhibitionTypes.PartlyVisible:
-                                    colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XPartlyView;
+                                    colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                                     break;
                                 default:
-                                    colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XDataprotection;
+                                    colBatteryID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                                     break;
                             }
 
@@ -1717,7 +1737,7 @@ namespace MEKM3
                     }
                     catch (Exception e1)
                     {
-                        frmErrorBox.ShowDialog(this, MekmErrors.ErrorNums.SqlConnection, "Mobile Easykey Manager", e1);
+                        frmErrorBox.ShowDialog(this, ErrorNums.SqlConnection, "Mobile Easykey Manager", e1);
                         // errorcount survives across calls and is reset only after a successful
                         // load. The first failure retries (0 to 1), the second retries (1 to 2),
                         // and the third stops. That makes at most three attempts, each showing the

@@ -27,7 +27,7 @@ using MekmModulTreeView;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineModulStatisticBenutzerEinsatzzeiten : InitTransModul
+    public partial class ctrlOnlineModulStatisticBenutzerEinsatzzeiten : InitTransModul, IStatisticInterface
     {
         private byte[] MaxTimestamp = new byte[8];
         private SessionNr ModulSession;
@@ -69,7 +69,7 @@ namespace MEKM3
         /// </summary>
         public ctrlOnlineModulStatisticBenutzerEinsatzzeiten()
         {
-            if (MekmTranslator.MekmLanguages.PreTranslateAll || InitTransModul.IsDesignMode)
+            if (MekmTranslator.MekmLanguages.PreTranslateAll || IsDesignMode)
             {
                 InitializeComponent();
                 if (MekmTranslator.MekmLanguages.PreTranslateAll)
@@ -604,22 +604,22 @@ namespace MEKM3
 
             if (ServiceMode.Active)
             {
-                colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Highlighted;
+                colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
                 switch (statToolBar.GetLoginRight)
                 {
                     case LogProhibitionTypes.Allowed:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Normal;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                         break;
 
                     case LogProhibitionTypes.Partly:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Partly;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                         break;
 
                     default:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Blocked;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                         break;
                 }
             }
@@ -969,20 +969,20 @@ namespace MEKM3
             colUserID.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Highlighted;
+                colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
                 switch(statToolBar?.GetLoginRight ?? LogProhibitionTypes.Prohibited)
                 {
                     case LogProhibitionTypes.Allowed:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Normal;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                         break;
                     case LogProhibitionTypes.Partly:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Partly;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                         break;
                     default:
-                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Blocked;
+                        colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                         break;
                 }
             }
@@ -1154,7 +1154,7 @@ namespace MEKM3
             // working times, go into the session the queries filter on.
             foreach (DataSetMekm3.ModulesRow m in SelectedModulRows)
             {
-                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAll || 
+                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MayViewAll || 
                     actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, m.ModulID))
                 {
                     ModulSession.AddItemNr(m.ModulNr);
@@ -1268,7 +1268,7 @@ namespace MEKM3
                 long unitDiff = AxisRangeDiff / ypixels;
                 unitDiff += 1;
                 int[] axisUnitDiffs;
-                if(MekmUserSettings.UserSettings.btrFormat == BtrFormats.DDdHHhMMmSSs_HHhMMmSSs_MMmSSs_SSs_CC || MekmUserSettings.UserSettings.btrFormat == BtrFormats.DecimalHours)
+                if(MekmUserSettings.UserSettings.btrFormat == BtrFormats.HoursMinutesSeconds || MekmUserSettings.UserSettings.btrFormat == BtrFormats.HoursMinutes)
                 {
                     // Steps for the time formats; every entry is a whole number of seconds.
                     axisUnitDiffs = new int[] { 2, 5, 10, 15, 20, 30, 60, 120, 300, 600, 900, 1200, 1800, 3600, 7200, 18000, 36000, 
@@ -1290,7 +1290,7 @@ namespace MEKM3
                         {
                             ZoomChart.chart.AxisY.Step = unitDiffValue;
                         }
-                        if (MekmUserSettings.UserSettings.btrFormat == BtrFormats.DDdHHhMMmSSs_HHhMMmSSs_MMmSSs_SSs_CC || MekmUserSettings.UserSettings.btrFormat == BtrFormats.DecimalHours)
+                        if (MekmUserSettings.UserSettings.btrFormat == BtrFormats.HoursMinutesSeconds || MekmUserSettings.UserSettings.btrFormat == BtrFormats.HoursMinutes)
                         {
                             AxisYFixedFormat = null;
                         }
@@ -1338,6 +1338,26 @@ namespace MEKM3
 
         public IxleRia.RwDataGridView.RwDataGridView dgvData;
         private Timer tmrRefresh;
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
 
         /// <summary>
         /// The timer may still tick after the control is disposed; that case is ignored.
@@ -1611,20 +1631,20 @@ namespace MEKM3
                         // ServiceMode_ActiveChanged; keep the three in step.
                         if (ServiceMode.Active)
                         {
-                            colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Highlighted;
+                            colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
                         }
                         else
                         {
                             switch (statToolBar.GetLoginRight)
                             {
                                 case LogProhibitionTypes.Allowed:
-                                    colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Normal;
+                                    colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
                                     break;
                                 case LogProhibitionTypes.Partly:
-                                    colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Partly;
+                                    colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowIDOnly;
                                     break;
                                 default:
-                                    colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.Blocked;
+                                    colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowNothing;
                                     break;
                             }
                         }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MEKM3
 {
-	public class ctrlOnlineModulStatisticCrashValues: InitTransModul
+	public class ctrlOnlineModulStatisticCrashValues: InitTransModul, IStatisticInterface
 	{
 		private FlowLayoutPanel flowLayoutPanel1;
 		private RwInvisibleTabControl InvisibleTabControl;

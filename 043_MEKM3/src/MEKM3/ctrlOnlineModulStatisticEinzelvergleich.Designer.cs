@@ -864,5 +864,68 @@ namespace MEKM3 {
 
         }
         #endregion
+
+        private System.Windows.Forms.Timer tmrRefresh;
+        private System.Windows.Forms.ImageList imageListStatus;
+        private System.Windows.Forms.Timer tmrAdjustLegend;
+        private System.Windows.Forms.Timer tmrZoom;
+        private System.Windows.Forms.Timer tmrZoomNum;
+        private System.Windows.Forms.Timer tmrRefreshCharts;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Timer tmrLoadCharts;
+        private System.Windows.Forms.Timer tmrInitReload;
+        private System.Windows.Forms.Timer tmrReloadAll;
+        private System.Windows.Forms.Timer tmrResumeAfterTimeout;
+        private System.Windows.Forms.Timer tmrRefreshNeededBlink;
+        private IxleRia.SolreLin.RwToolTip toolTipTotal;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private IxleRia.SolreLin.RwDoubleBufferedPanel doubleBufferedPanel;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.Label lblChartName;
+        private System.Windows.Forms.Panel panelLegend;
+        private DravoTec.WinForms.Chart chartLegend;
+        private IxleRia.SolreLin.RwToolStrip toolExtraBar;
+        private System.Windows.Forms.ToolStripButton btnExtraCrashRelais;
+        private System.Windows.Forms.ToolStripButton btnExtraEvent1;
+        private System.Windows.Forms.ToolStripButton btnExtraEvent2;
+        private System.Windows.Forms.Panel panelAxisY;
+        private IxleRia.SolreLin.RwDoubleBufferedPanel panelModulNames;
+        private System.Windows.Forms.Panel panelCanvas;
+        private System.Windows.Forms.VScrollBar vScrollBar1;
+        private System.Windows.Forms.Panel panelHScrollBar1;
+        private System.Windows.Forms.HScrollBar hScrollBar1;
+        private System.Windows.Forms.Panel panelCharts;
+        private System.Windows.Forms.Panel panelAxisX;
+        private System.Windows.Forms.PictureBox picLabelX;
+        private System.Windows.Forms.Label lblKPI;
+        private System.Windows.Forms.Panel panelAxisY2;
+        private System.Windows.Forms.Panel panelKPI;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private System.Windows.Forms.Label toolLblSelectModul;
+        private IxleRia.RwDataGridView.RwDataGridView dgvData;
+        private IxleRia.SolreLin.ctrlDropDownAutoSize toolCmbSelectModul;
+        private System.Windows.Forms.PictureBox picRefreshDtAll;
+        private IxleRia.SolreLin.RwToolStrip tbZoom;
+        private System.Windows.Forms.ToolStripButton btnZoomVertical;
+        private IxleRia.SolreLin.RwToolStripCheckBox chkVerticalAuto;
+        private IxleRia.SolreLin.RwToolStripNumericUpDown numPixelVertical;
+        private System.Windows.Forms.ToolStripLabel lblPixelPerUnitVertical;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorVertical;
+        private System.Windows.Forms.ToolStripButton btnZoomVertical100;
+        private System.Windows.Forms.ToolStripButton btnZoomVerticalIn;
+        private System.Windows.Forms.ToolStripButton btnZoomVerticalOut;
+        private IxleRia.SolreLin.RwToolStripNumericUpDown numZoomVertical;
+        private System.Windows.Forms.ToolStripLabel lblPercentV;
+        private System.Windows.Forms.ToolStripButton btnZoomHorizontal;
+        private IxleRia.SolreLin.RwToolStripCheckBox chkHorizontalAuto;
+        private IxleRia.SolreLin.RwToolStripNumericUpDown numPixelHorizontal;
+        private System.Windows.Forms.ToolStripLabel lblPixelPerUnitHorizontal;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorHorizontal;
+        private System.Windows.Forms.ToolStripButton btnZoomHorizontal100;
+        private System.Windows.Forms.ToolStripButton btnZoomHorizontalIn;
+        private System.Windows.Forms.ToolStripButton btnZoomHorizontalOut;
+        private IxleRia.SolreLin.RwToolStripNumericUpDown numZoomHorizontal;
+        private System.Windows.Forms.ToolStripLabel lblPercentH;
+        private System.Windows.Forms.Timer tmrMouseWheeleReentrance;
     }
 }

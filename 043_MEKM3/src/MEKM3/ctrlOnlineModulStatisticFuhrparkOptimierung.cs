@@ -6,7 +6,7 @@ namespace MEKM3
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class ctrlOnlineModulStatisticFuhrparkOptimierung : InitTransModul
+    public partial class ctrlOnlineModulStatisticFuhrparkOptimierung : InitTransModul, IStatisticInterface
     {
         private long nextRefresh;
         private bool Updating;

@@ -649,7 +649,7 @@ namespace MEKM3
             foreach (DataSetMekm3.ModulesRow r in SelectedModulRows)
             {
                 if (r.ModulType != 255 &&
-                    (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAll ||
+                    (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MayViewAll ||
                      actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, r.ModulID)))
                 {
                     ModulNrs.Add(r.ModulNr);
@@ -703,6 +703,26 @@ namespace MEKM3
             if (statToolBar.ToolItemShift4Selected)
                 t += Database.CalcTotalShiftTime(ShiftModel[3], statToolBar.RangeFrom, statToolBar.RangeTo);
             return t;
+        }
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
         }
 
         private void tmrRefresh_Tick(object sender, EventArgs e)
@@ -835,7 +855,7 @@ namespace MEKM3
 
             // NoRights is re-evaluated only on a full reload.
             if (ReloadAll)
-                NoRights = statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing ? InitTrans.NoRightTypes.NoReadRights : InitTrans.NoRightTypes.None;
+                NoRights = statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing ? InitTrans.NoRightTypes.NoRights : InitTrans.NoRightTypes.OK;
 
             if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing)
             {

@@ -17,7 +17,7 @@ using static MEKM3.MekmColors;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineModulStatisticModulvergleich : InitTransModul
+    public partial class ctrlOnlineModulStatisticModulvergleich : InitTransModul, IStatisticInterface
     {
         /// <summary>
         /// Blocks RefreshData and the view-type handler while Init is building controls.
@@ -1038,7 +1038,7 @@ namespace MEKM3
             col.Visible = Visible;
             col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             col.ImageList = null;
-            col.DisplayStyle = RwDataGridViewImageSignalLightColumn.DisplayStyleTypes.IconSignalOnly;
+            col.DisplayStyle = RwDataGridViewImageSignalLightColumn.DisplayStyleTypes.ImageOnly;
             col.DataPropertyName = DataPropertyName;
             col.ValuePropertyName = ValuePropertyName;
             col.WarningPropertyName = WarningPropertyName;
@@ -1551,7 +1551,7 @@ namespace MEKM3
             {
                 // BLS modules are never part of this comparison. The per-module right check is
                 // skipped when MayView is 0.
-                if (modul.ModulType != MekmDevices.MekmModulTypes.BLS)
+                if (modul.ModulType != (int)ModulTypes.NoEasyKey)
                 {
                     if ((statToolBar.MayView == 0) || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, modul.ModulID))
                     {
@@ -1684,7 +1684,7 @@ namespace MEKM3
                             // Ticks are 100 ns, so dividing by 10^7 gives seconds.
                             TotalShiftTime += (int)((end.Ticks - beg.Ticks) / (long)10000000);
                             TotalShiftTime -= (sm.PauseTime * 60);
-                            beforeEnd = sm.EndTimeQ;
+                            beforeEnd = (byte)sm.EndTimeQ;
                         }
                     }
                 }
@@ -1879,7 +1879,7 @@ namespace MEKM3
                         long step = range / maxText;
                         step += 1;
                         int[] skalen;
-                        if (MekmUserSettings.UserSettings.btrFormat == BtrFormats.Dynamic || MekmUserSettings.UserSettings.btrFormat == BtrFormats.Sec)
+                        if (MekmUserSettings.UserSettings.btrFormat == BtrFormats.HoursMinutesSeconds || MekmUserSettings.UserSettings.btrFormat == BtrFormats.HoursMinutes)
                         {
                             // Sekunden, 10Sekunden, 15 Sekunden, 20 Sekunden, 30 Sekunden 
                             // Minute, 2 Minuten, 5 Minuten, 10 Minutendl, 15 Minuten, 20 Minuten, 30 Minuten,
@@ -1906,7 +1906,7 @@ namespace MEKM3
                                 {
                                     zoomchart.chart.AxisY.Step = s;
                                 }
-                                if (MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.Dynamic || MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.Sec)
+                                if (MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.HoursMinutesSeconds || MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.HoursMinutes)
                                 {
                                     AxisYFixedFormat = null;
                                 }
@@ -1957,6 +1957,26 @@ namespace MEKM3
                     recursionAdjustAxisY--;
                 }
             }
+        }
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
         }
 
         /// <summary>
@@ -2164,7 +2184,7 @@ namespace MEKM3
             if (ReloadAll)
             {
                 // The no-rights state is recalculated only on full reloads.
-                NoRights = (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing) ? NoRightTypes.ScopeMayView : NoRightTypes.None;
+                NoRights = (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing) ? NoRightTypes.NoRights : NoRightTypes.OK;
             }
             if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing)
             {
@@ -2366,7 +2386,7 @@ namespace MEKM3
         private void StatToolBar_ExportExcel(object sender, EventArgs e)
         {
             if (!Activated) { return; }
-            dgvData.ExportToExcel(adjustFontSizeTo8pt: false);
+            dgvData.ExportToExcel();
         }
 
         ViewType SelectedViewType { get { return (ViewType)cmbViewType?.SelectedItem; } }

@@ -24,7 +24,7 @@ using System.Data.SqlClient;
 namespace MEKM3
 {
 
-    public partial class ctrlOnlineModulStatisticModulvergleichCO2 : InitTransModul
+    public partial class ctrlOnlineModulStatisticModulvergleichCO2 : InitTransModul, IStatisticInterface
     {
         /// <summary>
         /// Individual takes the shift from the toolbar; the other values pin shift 1 to 4.
@@ -1319,7 +1319,7 @@ namespace MEKM3
             ShiftModelIDs.Clear();
             foreach (DataSetMekm3.ModulesRow Row in SelectedModulRows)
             {
-                if (Row.ModulType != (byte)ModulData.ModulTypes.Hygienemanagement)
+                if (Row.ModulType != (int)ModulTypes.NoEasyKey)
                 {
                     if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing || actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, Row.ModulID))
                     {
@@ -1370,6 +1370,26 @@ namespace MEKM3
         private void tmrAxis_Tick(object sender, EventArgs e)
         {
             tmrAxis.Stop();
+        }
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
         }
 
         /// <summary>
@@ -1585,7 +1605,7 @@ namespace MEKM3
             }
             if (ReloadAll)
             {
-                NoRights = statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing ? NoRightTypes.NoRightsForViewing : NoRightTypes.Right;
+                NoRights = statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing ? NoRightTypes.NoRights : NoRightTypes.OK;
             }
             if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing)
             {

@@ -15,7 +15,7 @@ namespace MEKM3
     /// Switches between the general overview (tab 0) and the 24-hour dials (tab 1). Only the
     /// controls on the shown tab are activated and refreshed.
     /// </summary>
-    public class ctrlOnlineModulStatisticOverview : InitTransModul
+    public class ctrlOnlineModulStatisticOverview : InitTransModul, IStatisticInterface
     {
         private ctrlOnlineStatisticToolBar statToolBar;
         public ctrlOnlineStatisticToolBar StatToolBar

@@ -102,10 +102,10 @@ namespace MEKM3
 
             foreach (DataSetMekm3.ModulesRow r_Modul in SelectedModulRows)
             {
-                if (r_Modul.ModulType == MekmModulType.MachineAuto) continue;
+                if (r_Modul.ModulType == (int)ModulTypes.NoEasyKey) continue;
                 // In the "Mine" view, modules the user has no statistic scope right for are left
                 // out.
-                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.MayView_D.Mine && actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, r_Modul.ModulID) == false) continue;
+                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MayViewPart && actualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, r_Modul.ModulID) == false) continue;
                 Database.Dx.taDxNmSessionInt.Insert(Session, r_Modul.ModulNr);
             }
             Database.DstatView.taStatLog15Overview24.Fill(dtStatLog15Overview24, Session, statToolBar.RangeFrom_dq, statToolBar.RangeTo_dq);

@@ -273,7 +273,7 @@ namespace MEKM3
                                dr.IsUvvAlarmStateNull()
                                ) continue;
 
-                                Garage = dr.GarageMode;
+                                Garage = dr.GarageMode != 0;
                                 BtrAlarm = dr.BtrAlarmState >= 4;
                                 LogAlarm = dr.EffAlarmState >= 4;
                                 UvvAlarm = dr.UvvAlarmState >= 4;

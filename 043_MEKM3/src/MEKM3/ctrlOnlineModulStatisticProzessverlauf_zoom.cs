@@ -398,7 +398,7 @@ namespace MEKM3
                     ende = Globals.NullDate.AddMinutes(15 * dq2);
                 }
             }
-            else if (StatToolBar.SelectedTimeType == TimeTypes.Day && StatToolBar.ToolItemSelectedShift != 0)
+            else if (StatToolBar.SelectedTimeType == TimeTypes.OneDay && StatToolBar.ToolItemSelectedShift != 0)
             {
                 dq1 = StatToolBar.RangeFrom_dq_Daily(0, GetShiftStartQ(StatToolBar.ToolItemSelectedShift));
                 dq2 = StatToolBar.RangeFrom_dq_Daily(0, GetShiftEndQ(StatToolBar.ToolItemSelectedShift));

@@ -210,16 +210,16 @@ namespace MEKM3
                 toolHistNum.AcceptEdit();
                 switch (toolCmbHistTime.SelectedValue)
                 {
-                    case MekmUserSettingsEnum.TimeTypes.XDays:
+                    case TimeTypes.XDays:
                         UserSettings.StatRangeNum_Days = (int)toolHistNum.Value;
                         break;
-                    case MekmUserSettingsEnum.TimeTypes.XWeeks:
+                    case TimeTypes.XWeeks:
                         UserSettings.StatRangeNum_Weeks = (int)toolHistNum.Value;
                         break;
-                    case MekmUserSettingsEnum.TimeTypes.XMonth:
+                    case TimeTypes.XMonth:
                         UserSettings.StatRangeNum_Months = (int)toolHistNum.Value;
                         break;
-                    case MekmUserSettingsEnum.TimeTypes.XYears:
+                    case TimeTypes.XYears:
                         UserSettings.StatRangeNum_Years = (int)toolHistNum.Value;
                         break;
                 }
@@ -237,16 +237,16 @@ namespace MEKM3
             // their settings unchanged.
             switch (toolCmbHistTime.SelectedValue)
             {
-                case MekmUserSettingsEnum.TimeTypes.XDays:
+                case TimeTypes.XDays:
                     UserSettings.StatRangeNum_Days = (int)toolHistNum.Value;
                     break;
-                case MekmUserSettingsEnum.TimeTypes.XWeeks:
+                case TimeTypes.XWeeks:
                     UserSettings.StatRangeNum_Weeks = (int)toolHistNum.Value;
                     break;
-                case MekmUserSettingsEnum.TimeTypes.XMonth:
+                case TimeTypes.XMonth:
                     UserSettings.StatRangeNum_Months = (int)toolHistNum.Value;
                     break;
-                case MekmUserSettingsEnum.TimeTypes.XYears:
+                case TimeTypes.XYears:
                     UserSettings.StatRangeNum_Years = (int)toolHistNum.Value;
                     break;
             }

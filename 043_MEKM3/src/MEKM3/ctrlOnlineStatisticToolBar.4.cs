@@ -30,7 +30,7 @@ namespace MEKM3
                 case TimeTypes.OneWeek:
                 case TimeTypes.XDays:
                 case TimeTypes.WeekDaily:
-                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayMode) != 0)
+                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day) != 0)
                     {
                         rangeFrom = d.Date;
                         rangeTo = rangeFrom.AddDays(1);
@@ -40,7 +40,7 @@ namespace MEKM3
 
                 case TimeTypes.OneMonth:
                 case TimeTypes.XWeeks:
-                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayMode) != 0)
+                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day) != 0)
                     {
                         rangeFrom = d.Date;
                         while (rangeFrom.DayOfWeek != DayOfWeek.Monday) rangeFrom = rangeFrom.AddDays(-1);
@@ -183,7 +183,7 @@ namespace MEKM3
                 case TimeTypes.OneYear:     format = "y"; break;
                 case TimeTypes.XYears:      format = "y"; break;
                 case TimeTypes.FromTo:      
-                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayMode) == 0)
+                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day) == 0)
                     {   
                         format = "m";
                     }
@@ -231,7 +231,7 @@ namespace MEKM3
                 case TimeTypes.OneYear:     format = "y"; break;
                 case TimeTypes.XYears:      format = "y"; break;
                 case TimeTypes.FromTo:      
-                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayMode) == 0)
+                    if ((TimeTypeMode & ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day) == 0)
                     {   
                         format = "m";
                     }

@@ -207,14 +207,14 @@ namespace MEKM3
 		protected override void PreTranslate()
         {
             base.PreTranslate();
-            Translate(nameof(NoBatteryRight), "Sie haben nicht das Recht, Statistiken für alle ausgewählten Batterien zu sehen!");
-            Translate(nameof(NoModulRight), "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
-            Translate(nameof(NoUserRight), "Sie haben nicht das Recht, Statistiken für alle alle ausgewählten Benutzer zu sehen!");
-            Translate(nameof(Password2Wrong), "Falsches Passwort 2");
-            Translate(nameof(PasswordWrong), "Falsches Passwort");
-            Translate(nameof(ShofShiftXOnly), "Nur {0} anzeigen");
-            Translate(nameof(ShowShiftX), "{0} anzeigen / nicht anzeigen");
-            Translate(nameof(ShowShiftXX), "alle Schichten anzeigen");
+            Translate("NoBatteryRight", "Sie haben nicht das Recht, Statistiken für alle ausgewählten Batterien zu sehen!");
+            Translate("NoModulRight", "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
+            Translate("NoUserRight", "Sie haben nicht das Recht, Statistiken für alle alle ausgewählten Benutzer zu sehen!");
+            Translate("Password2Wrong", "Falsches Passwort 2");
+            Translate("PasswordWrong", "Falsches Passwort");
+            Translate("ShofShiftXOnly", "Nur {0} anzeigen");
+            Translate("ShowShiftX", "{0} anzeigen / nicht anzeigen");
+            Translate("ShowShiftXX", "alle Schichten anzeigen");
         }
 
         #endregion
@@ -232,16 +232,16 @@ namespace MEKM3
                 switch (treeType)
                 {
                     case TreeTypes.ModulesTree:
-                        lblOnlyPartlyRights.Text = Translate(nameof(NoModulRight), "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
+                        lblOnlyPartlyRights.Text = Translate("NoModulRight", "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
                         break;
                     case TreeTypes.UsersTree:
-                        lblOnlyPartlyRights.Text = Translate(nameof(NoUserRight), "Sie haben nicht das Recht, Statistiken für alle alle ausgewählten Benutzer zu sehen!");
+                        lblOnlyPartlyRights.Text = Translate("NoUserRight", "Sie haben nicht das Recht, Statistiken für alle alle ausgewählten Benutzer zu sehen!");
                         break;
                     case TreeTypes.BatteryTree:
-                        lblOnlyPartlyRights.Text = Translate(nameof(NoBatteryRight), "Sie haben nicht das Recht, Statistiken für alle ausgewählten Batterien zu sehen!");
+                        lblOnlyPartlyRights.Text = Translate("NoBatteryRight", "Sie haben nicht das Recht, Statistiken für alle ausgewählten Batterien zu sehen!");
                         break;
                     default:
-                        lblOnlyPartlyRights.Text = Translate(nameof(NoModulRight), "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
+                        lblOnlyPartlyRights.Text = Translate("NoModulRight", "Sie haben nicht das Recht, Statistiken für alle ausgewählten Module zu sehen!");
                         break;
                 }
             }
@@ -504,12 +504,12 @@ namespace MEKM3
                     case TimeTypes.XYears:
                         return $"{rangeFrom.Year.ToString()} - {lastTo.Year.ToString()}" + s;
                     case TimeTypes.FromTo:
-                        if ((TimeTypeMode & (ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayOnly | ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.MonthOnly)) != 0)
+                        if ((TimeTypeMode & (ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day | ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Month)) != 0)
                             return $"{CommonTranslations.GetDayOfWeekShortName(rangeFrom.DayOfWeek)}, {rangeFrom.ToShortDateString()} - {CommonTranslations.GetDayOfWeekShortName(lastTo.DayOfWeek)}, {lastTo.ToShortDateString()}" + s;
                         else
                             return $"{rangeFrom.ToString("MMM yyyy")} - {lastTo.ToString("MMM yyyy")}" + s;
                     case TimeTypes.All:
-                        if ((TimeTypeMode & (ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayOnly | ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.MonthOnly)) != 0)
+                        if ((TimeTypeMode & (ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day | ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Month)) != 0)
                             return $"{CommonTranslations.GetDayOfWeekShortName(rangeFrom.DayOfWeek)}, {rangeFrom.ToShortDateString()} - {CommonTranslations.GetDayOfWeekShortName(lastTo.DayOfWeek)}, {lastTo.ToShortDateString()}" + s;
                         else
                             return $"{rangeFrom.ToString("MMM yyyy")} - {lastTo.ToString("MMM yyyy")}" + s;
@@ -651,7 +651,7 @@ namespace MEKM3
             var e = new GetMinMaxEventArgs(DateTime.UtcNow);
             if (GetMaxDate != null)
                 GetMaxDate(this, e);
-            if ((TimeTypeMode & (ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.DayOnly | ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.MonthOnly)) == 0)
+            if ((TimeTypeMode & (ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Day | ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes.Month)) == 0)
                 return e.MinMaxDate.ToLocalTime().Date.AddMonths(1);
             else
                 return e.MinMaxDate.ToLocalTime().Date.AddDays(1);

@@ -14,7 +14,7 @@ using static ValsaRa.SoftwareUser.ScopeRightNames;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineUserStatisticBenutzervergleich : InitTransUser
+    public partial class ctrlOnlineUserStatisticBenutzervergleich : InitTransUser, IStatisticInterface
     {
         private Boolean Updating;
         private IxleRia.RwDataGridView.RwDataGridViewImageTextListColumn<Guid> colUserID;
@@ -346,10 +346,10 @@ namespace MEKM3
                     serieTimeError.Volume = 25;
 
 
-                    serieGarage.Color = ValsaRa.MekmColors.Garage;
-                    serieLogin.Color = ValsaRa.MekmColors.LogOn;
-                    serieUsed.Color = ValsaRa.MekmColors.Effective;
-                    serieCrash.Color = ValsaRa.MekmColors.CrashRelais;
+                    serieGarage.Color = MekmColors.Garage;
+                    serieLogin.Color = MekmColors.LogOn;
+                    serieUsed.Color = MekmColors.Effective;
+                    serieCrash.Color = MekmColors.CrashRelais;
 
                     serieTimeCorrection.Color = Color.White;
                     serieTimeCorrection.FillMode = DravoTec.WinForms.FillMode.Pattern;
@@ -812,7 +812,7 @@ namespace MEKM3
             colUserID.DataTableExternal = Database == null ? null : Database.dsMekm3.Users;
             colUserID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colUserID.DataTableExternal_XDefault = MekmTranslator.CommonTranslations.Dataprotection;
-            colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ViewNoRights;
+            colUserID.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             colUserID.DataTableExternal_PropertyName_Icon = "XIcon";
             colUserID.DataTableExternal_PropertyName_Text = "XName";
             colUserID.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -844,7 +844,7 @@ namespace MEKM3
             colPkNumber.DataTableExternal = Database == null ? null : Database.dsMekm3.Users;
             colPkNumber.DataTableExternal_XIconDefault = null;
             colPkNumber.DataTableExternal_XDefault = MekmTranslator.CommonTranslations.Dataprotection;
-            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ViewNoRights;
+            colPkNumber.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             colPkNumber.DataTableExternal_PropertyName_Text = "XPkNumber";
             colPkNumber.DataPropertyName = "UserID";
             colPkNumber.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -1014,8 +1014,8 @@ namespace MEKM3
             Database.Dx.taDxNmSessionInt.ClearSession(Session);
             foreach (DataSetMekm3.UsersRow ur in SelectedUserRows)
             {
-                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MaxViewAll ||
-                    actualSoftwareUser.HasScopeRightForUser(HasStatisticsRightForOneUser, ur.UserID)
+                if (statToolBar.MayView == ctrlOnlineStatisticToolBar.ViewTypes.MayViewAll ||
+                    actualSoftwareUser.HasScopeRightForUser(ValsaRa.SoftwareUser.ScopeRightNames.StatisticForUsers, ur.UserID)
                     )
                 {
                     UserNrs.Add(ur.UserNr);
@@ -1101,14 +1101,14 @@ namespace MEKM3
                     // For the _3_2s formats the steps start at 2 s. The other formats show hours,
                     // and their smallest step is 36 s, which is 0.01 h. If no step is larger than
                     // a, Step falls back to 0, which is automatic.
-                    foreach (Int32 step in (MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats._3_2s || MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats._3_2sH)
+                    foreach (Int32 step in (MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.HoursMinutesSeconds || MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.HoursMinutes)
                             ? new[] { 2, 5, 10, 15, 20, 30, 60, 120, 300, 600, 900, 1200, 1800, 3600, 7200, 18000, 36000, 72000, 180000, 360000, 720000, 1800000, 3600000, 7200000, 18000000, 36000000, 72000000, 180000000, 360000000 }
                             : new[] { 36, 72, 180, 360, 720, 1800, 3600, 7200, 18000, 36000, 72000, 180000, 360000, 720000, 1800000, 3600000, 7200000, 18000000, 36000000, 72000000, 180000000, 360000000 })
                         if (a < step)
                         {
                             if (ZoomChart.chart.AxisY.Step != (double)step) ZoomChart.chart.AxisY.Step = (double)step;
 
-                            if ((MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats._3_2s || MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats._3_2sH)) AxisYFixedFormat = null;
+                            if ((MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.HoursMinutesSeconds || MekmUserSettings.UserSettings.btrFormat == MekmUserSettings.BtrFormats.HoursMinutes)) AxisYFixedFormat = null;
                             else if (step <= 180) AxisYFixedFormat = "0.00";
                             else if (step <= 1800) AxisYFixedFormat = "0.0";
                             else AxisYFixedFormat = "0";
@@ -1127,6 +1127,26 @@ namespace MEKM3
                 if (recursionAdjustAxisY > 0) recursionAdjustAxisY--;
             }
 
+        }
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ using MekmDriversDataSet;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineUserStatisticCrashCountVergleich : InitTransUser
+    public partial class ctrlOnlineUserStatisticCrashCountVergleich : InitTransUser, IStatisticInterface
     {
         private bool Updating =false;
         public IxleRia.RwDataGridView.RwDataGridView dgvData;
@@ -394,6 +394,22 @@ namespace MEKM3
         {
         }
 
+        /// <summary>
+        /// The tip of a bar names the row and the series with its value (a count, or crashes per 100
+        /// hours in the relative view). Outside a bar there is no tip.
+        /// </summary>
+        private void chart_GetTip(object sender, DravoTec.WinForms.GetTipEventArgs e)
+        {
+            if (e.Series >= 0 && e.Point >= 0 && e.Point < dtStatLog24UserCrashCountCompare.DefaultView.Count)
+            {
+                string Name = dtStatLog24UserCrashCountCompare.DefaultView[e.Point].Row["Name"].ToString();
+                string CrashType = ZoomChart.chart.Series[e.Series].Bindings.Y.DisplayName;
+                double Value = ZoomChart.chart.Data[e.Series, e.Point];
+                e.Text = string.Format("{0}<br/><b>{1}: {2}</b>", Name, CrashType, Value.ToString("0.##"));
+            }
+            else e.Text = "";
+        }
+
         private void chart_GetPointLabel(object sender, PointLabelEventArgs e)
         {
         }
@@ -552,7 +568,7 @@ namespace MEKM3
             colUserID.DataTableExternal = Database == null ? null : Database.dsMekm3.Users;
             colUserID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colUserID.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-            colUserID.LogProhibition = XViewTypes.None;
+            colUserID.LogProhibition = XViewTypes.AllowAll;
             colUserID.DataTableExternal_PropertyName_Icon = "XIcon";
             colUserID.DataTableExternal_PropertyName_Text = "XName";
             colUserID.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -576,7 +592,7 @@ namespace MEKM3
             colPkNumber.DataTableExternal = Database == null ? null : Database.dsMekm3.Users;
             colPkNumber.DataTableExternal_XIconDefault = null;
             colPkNumber.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
-            colPkNumber.LogProhibition = XViewTypes.None;
+            colPkNumber.LogProhibition = XViewTypes.AllowAll;
             colPkNumber.DataTableExternal_PropertyName_Text = "XPkNumber";
             colPkNumber.DataPropertyName = "UserID";
             colPkNumber.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -719,6 +735,26 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
+
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
             try
@@ -854,7 +890,7 @@ namespace MEKM3
                     // A result that is not a byte array, such as DBNull, becomes null through
                     // "as". TimestampChanged treats null as changed, so such a range is refilled
                     // on every refresh.
-                    MaxTimestamp = Database.DstatView.taStatLog24UserCrashCountCompare.GetMaxTimestampBySession(statToolBar.RangeFromDays(), statToolBar.RangeToDays(), Session) as Byte[];
+                    MaxTimestamp = Database.DstatView.taStatLog24UserCrashCountCompare.GetMaxTimestampBySession(statToolBar.RangeFromDays(0), statToolBar.RangeToDays(0), Session) as Byte[];
                 }
                 catch (System.Data.SqlClient.SqlException) { ReloadAll = true; }
 
@@ -876,7 +912,7 @@ namespace MEKM3
                         // RangeToDays.
                         statToolBar.CalcRange();
 
-                        Database.DstatView.taStatLog24UserCrashCountCompare.FillBySession(dtStatLog24UserCrashCountCompare, Session, (int)statToolBar.RangeFromDays(), (int)statToolBar.RangeToDays());
+                        Database.DstatView.taStatLog24UserCrashCountCompare.FillBySession(dtStatLog24UserCrashCountCompare, Session, (int)statToolBar.RangeFromDays(0), (int)statToolBar.RangeToDays(0));
                         foreach (DataSetDstatView.StatLog24UserCrashCountCompareRow sr in dtStatLog24UserCrashCountCompare)
                         {
                             // Without MekmCrypt.K nothing is decrypted. The name becomes "User"

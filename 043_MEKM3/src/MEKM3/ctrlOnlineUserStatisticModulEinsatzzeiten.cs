@@ -19,7 +19,7 @@ using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace MEKM3
 {
-    public partial class ctrlOnlineUserStatisticModulEinsatzzeiten : InitTransUser
+    public partial class ctrlOnlineUserStatisticModulEinsatzzeiten : InitTransUser, IStatisticInterface
     {
         private SessionNr UserSession;
         private SessionNr ModulSession;
@@ -441,13 +441,13 @@ namespace MEKM3
                     this.serieLogin.Color = MekmColors.LogOn;
                     this.serieUsed.Color = MekmColors.Effective;
                     this.serieTimeCorrection.Color = Color.White;
-                    this.serieTimeCorrection.FillMode = FillMode.Pattern;
+                    this.serieTimeCorrection.FillMode = DravoTec.WinForms.FillMode.Pattern;
                     this.serieTimeCorrection.Pattern = HatchStyle.DiagonalCross;
                     this.serieTimeCorrection.Border.Style = DashStyle.Solid;
                     this.serieTimeCorrection.Border.Color = Color.Gray;
                     this.serieTimeCorrection.Border.Visible = true;
                     this.serieTimeError.Color = Color.Red;
-                    this.serieTimeError.FillMode = FillMode.Pattern;
+                    this.serieTimeError.FillMode = DravoTec.WinForms.FillMode.Pattern;
                     this.serieTimeError.Pattern = HatchStyle.DiagonalCross;
 
                     // The time error series is shown only in local admin mode. RefreshData keeps
@@ -1229,8 +1229,8 @@ namespace MEKM3
                 int[] steps;
                 switch (MekmUserSettings.UserSettings.btrFormat)
                 {
-                    case BtrFormats.btrWithSec:
-                    case BtrFormats.btrH1min:
+                    case MekmUserSettings.BtrFormats.HoursMinutesSeconds:
+                    case MekmUserSettings.BtrFormats.HoursMinutes:
                         steps = new int[] { 2, 5, 10, 15, 20, 30, 60, 120, 300, 600, 900, 1200, 1800, 3600, 7200, 18000, 36000, 72000, 180000, 360000, 720000, 1800000, 3600000, 7200000, 18000000, 36000000, 72000000, 180000000, 360000000 };
                         break;
                     default:
@@ -1250,8 +1250,8 @@ namespace MEKM3
 
                         switch (MekmUserSettings.UserSettings.btrFormat)
                         {
-                            case BtrFormats.btrWithSec:
-                            case BtrFormats.btrH1min:
+                            case MekmUserSettings.BtrFormats.HoursMinutesSeconds:
+                            case MekmUserSettings.BtrFormats.HoursMinutes:
                                 this.AxisYFixedFormat = null;
                                 break;
                             default:
@@ -1300,6 +1300,26 @@ namespace MEKM3
         #region dataChanged
         int errorcount;
         #endregion
+
+        /// <summary>
+        /// A change of the data the statistic shows (DxLog, Log, ChangedModul, ChangedUser,
+        /// ChangedShift) starts tmrRefresh on the UI thread; the notify client calls from its own
+        /// thread. Several notifications give one refresh, and RefreshData(false) reloads only what
+        /// changed.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MEKM3.Remote.Client.MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MEKM3.Remote.Client.MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (e.ChangedTables != null && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.DxLog) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.Log) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedModul) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedUser) && !e.ChangedTables.Contains(MEKM3.Remote.Client.MekmTableChangeFlags.ChangedShift))
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefresh.Start();
+            });
+        }
 
         private void tmrRefresh_Tick(object sender, EventArgs e)
         {
@@ -1467,7 +1487,7 @@ namespace MEKM3
                     this.dtStatLog24User_ModulWorkingTime.Clear();
                     return;
                 }
-                if (this.ServiceMode.Active)
+                if (ServiceMode.Active)
                 {
                     base.NoRights = InitTrans.NoRightTypes.ServiceMode;
                     this.dtStatLog24User_ModulWorkingTime.Clear();

@@ -500,7 +500,7 @@ namespace MEKM3
                                 // Visibility is only ever switched on here, and only with the
                                 // FunctionTest right. Enabled is set regardless, so the button's
                                 // state is current whenever it is shown.
-                                if (actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.FunctionTest))
+                                if (actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.Crashwertfindung))
                                 {
                                     this.btnPasteCrashTool.Visible = true;
                                 }
@@ -579,7 +579,7 @@ namespace MEKM3
 
             // The clipboard timer only runs for users with the FunctionTest right. The immediate
             // tick sets the button state now instead of after the first interval.
-            if (softwareUser?.HasGlobalRight(SoftwareUser.GlobalRightNames.FunctionTest) == true)
+            if (softwareUser?.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung) == true)
             {
                 this.tmrClipboard_Tick(null, null);
                 this.tmrClipboard.Start();

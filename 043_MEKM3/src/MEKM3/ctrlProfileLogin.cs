@@ -119,12 +119,12 @@ namespace MEKM3
                 {
                     // RelaisMode 1 is bistable; every other value shows as monostable. The group
                     // stays visible for monostable, but a bistable profile hides it from
-                    // non-admins and on smart_lock_4 and swd3.
+                    // non-admins and on smartlock and basicsmart.
                     if (SelectedProfileRow.RelaisMode == 1)
                     {
                         optBistable.Checked = true;
                         optMonostable.Checked = false;
-                        groupMono_Bi_Stabil.Visible = MekmGlobalSettings.GlobalSettings.IsAdminMode() && (SelectedProfileType != HybridProfileTypes.smart_lock_4 && SelectedProfileType != HybridProfileTypes.swd3);
+                        groupMono_Bi_Stabil.Visible = MekmGlobalSettings.GlobalSettings.IsAdminMode() && (SelectedProfileType != HybridProfileTypes.smartlock && SelectedProfileType != HybridProfileTypes.basicsmart);
                     }
                     else
                     {
@@ -135,17 +135,17 @@ namespace MEKM3
                     }
 
                     // setze extra Überschrift nur für den SwipeAndDrive3.
-                    if (SelectedProfileType == HybridProfileTypes.swd3)
+                    if (SelectedProfileType == HybridProfileTypes.basicsmart)
                     {
                         groupSmartLockSeatContactConfiguration.Text = Translate("SeatConfig", "Anwesenheitserkennung") + ":";
                         groupBoxSmartLockSleepMode.Text = Translate("SleepMode", "Sleep-Mode") + ":";
                     }
 
 
-                    groupSmartLockSeatContactConfiguration.Visible = SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3;
-                    groupBoxSmartLockSleepMode.Visible = SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3;
+                    groupSmartLockSeatContactConfiguration.Visible = SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart;
+                    groupBoxSmartLockSleepMode.Visible = SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart;
 
-                    if (SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3)
+                    if (SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart)
                     {
                         switch (SelectedProfileRow.SmartLockV2Cfg)
                         {
@@ -190,17 +190,17 @@ namespace MEKM3
                         }
                         else
                         {
-                            groupBattery.Visible = Database.AutoSums.Battery.Valid && (SelectedProfileType == HybridProfileTypes.smart_lock_3 || 
-                                                                                       SelectedProfileType == HybridProfileTypes.smart_lock_4 ||  
-                                                                                       SelectedProfileType == HybridProfileTypes.swd3);
+                            groupBattery.Visible = Database.AutoSums.Battery.Valid && (SelectedProfileType == HybridProfileTypes.hybrid || 
+                                                                                       SelectedProfileType == HybridProfileTypes.smartlock ||  
+                                                                                       SelectedProfileType == HybridProfileTypes.basicsmart);
                         }
 
 
-                        if (SelectedProfileType == HybridProfileTypes.smart_lock_4)
+                        if (SelectedProfileType == HybridProfileTypes.smartlock)
                         {
                             groupBattery.Text = Translate("ELS_SmartLock", "Elektrolytsensor / Batterieerkennung:    (nur smart lock 2 ab Version X und smart lock 3 ab Version Y)");
                         }
-                        else if (SelectedProfileType == HybridProfileTypes.smart_lock_3)
+                        else if (SelectedProfileType == HybridProfileTypes.hybrid)
                         {
                             groupBattery.Text = Translate("ELS_Hybrid", "Elektrolytsensor / Batterieerkennung:    (nur modular plus und V6 Module ab Version F-50)");
                         }
@@ -216,7 +216,7 @@ namespace MEKM3
                     // On smart_lock_4 and swd3 with internal seat detection, non-admins may not
                     // clear login without seat once it is set.
                     if (SelectedProfileRow.LoginWithoutSeat &&
-                       ((SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3) && SelectedProfileRow.SmartLockV2Cfg == 1 && !LocalAdminMode)
+                       ((SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart) && SelectedProfileRow.SmartLockV2Cfg == 1 && !LocalAdminMode)
                      )
                     {
                         lblLoginWithoutSeat.Enabled = chkLoginWithoutSeat.Enabled = false;
@@ -228,7 +228,7 @@ namespace MEKM3
 
                     chkLoginWithoutSeat.Checked = SelectedProfileRow.LoginWithoutSeat;
 
-                    if (GlobalSettings.UseProfileStartDelay)
+                    if (MekmGlobalSettings.GlobalSettings.UseProfileStartDelay)
                     {
                         lblStartDelay.Visible = numStartDelay.Visible = lblStartDelayUnit.Visible = true;
                         numStartDelay.SaveSetValueBetweenMinMax(SelectedProfileRow.DM_T4);
@@ -241,7 +241,7 @@ namespace MEKM3
                         lblStartDelay.Visible = numStartDelay.Visible = lblStartDelayUnit.Visible = false;
                     }
 
-                    if (SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3)
+                    if (SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart)
                     {
                         chkStopDelayAfterSeat.Visible = true;
                         dtpStopDelayAfterSeat.MinDate = new DateTime(2000, 1, 1, 0, 0, 0);
@@ -334,7 +334,7 @@ namespace MEKM3
                     // Battery release counts only while logging is on.
                     chkUseBatteryRelease.Checked = SelectedProfileRow.UseBatteryRelease && SelectedProfileRow.UseBatteryLog;
 
-                    if (SelectedProfileType == HybridProfileTypes.smart_lock_3)
+                    if (SelectedProfileType == HybridProfileTypes.hybrid)
                     {
                         chkElektrolytLED.Visible = true;
                         // Bit 0 of EventD5 drives the electrolyte LED option.
@@ -530,7 +530,7 @@ namespace MEKM3
         {
             // The checkbox is only shown for these types, so clicking the label toggles it only
             // there.
-            if (SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3)
+            if (SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart)
             {
                 chkStopDelayAfterSeat.Checked = !chkStopDelayAfterSeat.Checked;
             }
@@ -560,7 +560,7 @@ namespace MEKM3
                     {
                         SelectedProfileRow.SmartLockV2Cfg = 1;
 
-                        if (SelectedProfileType == HybridProfileTypes.smart_lock_4 || SelectedProfileType == HybridProfileTypes.swd3)
+                        if (SelectedProfileType == HybridProfileTypes.smartlock || SelectedProfileType == HybridProfileTypes.basicsmart)
                         {
                             if (!LocalAdminMode)
                             {

@@ -271,7 +271,7 @@ namespace MEKM3
 					chkSunday.Checked = shifts[i].Sunday;
 					Database.FillUITable(Mekm3DataSet.UITables.HolidayList);
 					tvHolidays.LoadData(Database.dsMekm3.ScopesReadonly.Select("IsShiftScope='true'"), Database.dsMekm3.HolidayList.Rows,
-						true, "<< " + CommonTranslations.NoHolidayList + " >>", true, CommonTranslations.NewHollidayList, actualSoftwareUser, SoftwareUser.ScopeRightNames.Read, SoftwareUser.ScopeRightNames.Create);
+						true, "<< " + CommonTranslations.NoHolidayList + " >>", true, CommonTranslations.NewHollidayList, actualSoftwareUser, SoftwareUser.ScopeRightNames.ShiftModelsView, SoftwareUser.ScopeRightNames.ShiftModelsAdd);
 					// If setting the scope or the stored list throws, the combo shows no list.
 					try
 					{

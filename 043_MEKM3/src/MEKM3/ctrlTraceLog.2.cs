@@ -24,7 +24,7 @@ namespace MEKM3 {
         return;
 
       SetSoftwareRights(softwareUser);
-      if (TreeType == TreeTypes.GlobalSw) {
+      if (TreeType == TreeTypes.UsersTree) {
         // A null software user is treated as having admin rights here, in line with SetFilter,
         // which hides nothing from a null user only when IsAdmin applies.
         btnSearchGlobalRight.Visible = btnSearchScopeRight.Visible = (softwareUser == null) || softwareUser.IsAdmin;
@@ -51,23 +51,23 @@ namespace MEKM3 {
             case TreeTypes.ModulesTree:
               FillSession(session, actualSoftwareUser, default(SoftwareUser.ScopeRightNames), true, true);
               break;
-            case TreeTypes.GlobalSw:
-              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.EditRight, true, true);
+            case TreeTypes.UsersTree:
+              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.SoftwareUsersEdit, true, true);
               break;
             case TreeTypes.LocationsTree:
-              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.Full, true, true);
+              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.LocationsView, true, true);
               break;
             case TreeTypes.BatteryTree:
               FillSession(session, actualSoftwareUser, (SoftwareUser.ScopeRightNames)52, true, true);
               break;
             case TreeTypes.ProfilesTree:
-              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.ExecuteRight, true, true);
+              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.ProfilesEdit, true, true);
               break;
             case TreeTypes.AlarmProfilesTree:
               FillSession(session, actualSoftwareUser, (SoftwareUser.ScopeRightNames)69, true, true);
               break;
-            case TreeTypes.Settings:
-              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.EditRight, true, true);
+            case TreeTypes.SwUsersTree:
+              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.SoftwareUsersEdit, true, true);
               break;
           }
           SetFilter();
@@ -130,7 +130,7 @@ namespace MEKM3 {
           case TreeTypes.ModulesTree:
             count = DtStepsView.FillByModulSession(dtSteps, session);
             break;
-          case TreeTypes.GlobalSw:
+          case TreeTypes.UsersTree:
             count = DtStepsView.FillByUserSession(dtSteps, session);
             break;
           case TreeTypes.LocationsTree:
@@ -140,12 +140,12 @@ namespace MEKM3 {
             count = DtStepsView.FillByBatterySession(dtSteps, session);
             break;
           case TreeTypes.ProfilesTree:
-            count = DtStepsView.FillByProfileSession(dtSteps, session, actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ExecuteRight, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ExecuteRight, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ViewRight, SelectedScopes));
+            count = DtStepsView.FillByProfileSession(dtSteps, session, actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesView, SelectedScopes));
             break;
           case TreeTypes.AlarmProfilesTree:
             count = DtStepsView.FillByAlarmProfileSession(dtSteps, session);
             break;
-          case TreeTypes.Settings:
+          case TreeTypes.SwUsersTree:
             if (RootGuid == MekmGuids.GuidSwSettings) {
               count = DtStepsView.FillBySwSettings(dtSteps);
             } else if (RootGuid == MekmGuids.GuidSwAdmin) {
@@ -176,8 +176,8 @@ namespace MEKM3 {
           case TreeTypes.BackupExportLog:
             count = DtStepsView.FillByBackupExport(dtSteps);
             break;
-          case TreeTypes.VoiceNetwork:
-          case TreeTypes.SmsNetwork:
+          case TreeTypes.SingleTrainingEvent:
+          case TreeTypes.SingleTrainingEventPdfForm:
             count = DtStepsView.FillBySingleElement(dtSteps, singleElementID);
             break;
           case TreeTypes.TrainingEventPdfForms:
@@ -225,7 +225,7 @@ namespace MEKM3 {
     /// a null user. Every other view gets an empty filter, which shows all rows.
     /// </summary>
     private void SetFilter() {
-      if (TreeType == MekmData.TreeTypes.GlobalSw) {
+      if (TreeType == TreeTypes.UsersTree) {
         if ((actualSoftwareUser == null) || (!actualSoftwareUser.IsAdmin)) {
           dtSteps.DefaultView.RowFilter = "TableNr <> " + 201;
           return;

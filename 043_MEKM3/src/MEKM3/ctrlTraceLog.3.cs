@@ -28,7 +28,7 @@ namespace MEKM3
 		{
 			// Only in the scope settings view are root and branch settings rows shown under the
 			// default-rights caption.
-			if (TreeType == TreeTypes.SwSettings && RootGuid == MekmGuids.GuidScope)
+			if (TreeType == TreeTypes.SwUsersTree && RootGuid == MekmGuids.GuidScope)
 			{
 				try
 				{
@@ -221,7 +221,7 @@ namespace MEKM3
 
 				switch (TreeType)
 				{
-					case TreeTypes.BatteryTest:
+					case TreeTypes.BatteryTree:
 						DtLogView.FillBySessionID(dtLog, ActualStepID, session.SessionID);
 						foreach (DtTraceLogRow row in dtLog)
 						{
@@ -235,20 +235,20 @@ namespace MEKM3
 									row.ColumnName = "Battery" + row.ColumnName.Substring("User".Length);
 						}
 						break;
-					case TreeTypes.SwSettings:
+					case TreeTypes.SwUsersTree:
 						if (RootGuid == MekmGuids.GuidSwSettings || session.RootSelected)
 							DtLogView.Fill(dtLog, ActualStepID);
 						else
 							DtLogView.FillBySessionID(dtLog, ActualStepID, session.SessionID);
 						break;
-					case TreeTypes.Calendar:
-					case TreeTypes.CalendarHoliday:
-					case TreeTypes.CalendarShift:
+					case TreeTypes.DBSettings:
+					case TreeTypes.Sheduler:
+					case TreeTypes.Login:
 					case TreeTypes.UsersTree:
-					case TreeTypes.UserGroups:
-					case TreeTypes.UserGroup:
+					case TreeTypes.ConfidentialLog:
+					case TreeTypes.BackupExportLog:
 					case TreeTypes.ModulesTree:
-					case TreeTypes.ModulClass:
+					case TreeTypes.TrainingEventPdfForms:
 						DtLogView.Fill(dtLog, ActualStepID);
 						break;
 					default:

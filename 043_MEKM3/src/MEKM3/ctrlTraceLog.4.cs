@@ -470,11 +470,11 @@ namespace MEKM3
             // In service mode, user names are withheld completely in this column.
             if (ServiceMode.Active)
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.COMPLETE;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.NONE;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
 
             colLogID1.DataTableExternal_PropertyName_Icon = "XIcon";
@@ -540,11 +540,11 @@ namespace MEKM3
             colLogOldImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.COMPLETE;
+                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.NONE;
+                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
 
             colLogOldImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
@@ -586,11 +586,11 @@ namespace MEKM3
             colLogNewImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.COMPLETE;
+                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.NONE;
+                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
 
             colLogNewImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
@@ -665,11 +665,11 @@ namespace MEKM3
             colLogID1.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.COMPLETE;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.NONE;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
 
             colLogID1.DataTableExternal_PropertyName_Icon = "XIcon";
@@ -702,11 +702,11 @@ namespace MEKM3
             colLogID2.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.COMPLETE;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.NONE;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
 
             colLogID2.DataTableExternal_PropertyName_Icon = "XIcon";

@@ -52,11 +52,11 @@ namespace MEKM3
             // the layout is built again.
             if (ServiceMode.Active)
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             // These property names must exist in the lookup tables. Flags pick the icon letters:
             // "X" when IsValid is false, "M" when IsMaster is true, "W" when IsGarage is true, and
@@ -95,11 +95,11 @@ namespace MEKM3
             colLogID2.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             colLogID2.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID2.DataTableExternal_PropertyName_Text = "XName";
@@ -173,11 +173,11 @@ namespace MEKM3
             colLogID1.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogID1.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             colLogID1.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID1.DataTableExternal_PropertyName_Text = "XName";
@@ -209,11 +209,11 @@ namespace MEKM3
             colLogID2.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             colLogID2.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID2.DataTableExternal_PropertyName_Text = "XName";
@@ -302,11 +302,11 @@ namespace MEKM3
             colLogID2.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogID2.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             colLogID2.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID2.DataTableExternal_PropertyName_Text = "XName";
@@ -369,11 +369,11 @@ namespace MEKM3
             colLogOldImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             colLogOldImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogOldImageValue.DataTableExternal_PropertyName_Text = "XName";
@@ -414,11 +414,11 @@ namespace MEKM3
             colLogNewImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
             if (ServiceMode.Active)
             {
-                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.All;
+                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             }
             else
             {
-                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.None;
+                colLogNewImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.AllowAll;
             }
             colLogNewImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogNewImageValue.DataTableExternal_PropertyName_Text = "XName";

@@ -102,13 +102,13 @@ namespace MEKM3
             colLogOldImageValue.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colLogOldImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
-            // Person names stay hidden unless service mode is on, so outside it the column gets
-            // IntroductionProhibited. This is read once while the columns are built. A change of
+            // In service mode person names are withheld (ServiceMode); outside it they are shown
+            // (AllowAll). This is read once while the columns are built. A change of
             // service mode only shows after the next rebuild.
             if (ServiceMode.Active)
-                colLogOldImageValue.LogProhibition = XViewTypes.AccessPermitted;
+                colLogOldImageValue.LogProhibition = XViewTypes.ServiceMode;
             else
-                colLogOldImageValue.LogProhibition = XViewTypes.IntroductionProhibited;
+                colLogOldImageValue.LogProhibition = XViewTypes.AllowAll;
 
 
             // User rows are shown from XIcon and XName. The icon key is varied by flags: "X" when
@@ -155,9 +155,9 @@ namespace MEKM3
             colLogNewImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
             if (ServiceMode.Active)
-                colLogNewImageValue.LogProhibition = XViewTypes.AccessPermitted;
+                colLogNewImageValue.LogProhibition = XViewTypes.ServiceMode;
             else
-                colLogNewImageValue.LogProhibition = XViewTypes.IntroductionProhibited;
+                colLogNewImageValue.LogProhibition = XViewTypes.AllowAll;
 
             colLogNewImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogNewImageValue.DataTableExternal_PropertyName_Text = "XName";
@@ -240,9 +240,9 @@ namespace MEKM3
 
             // Same rule as the value columns: person names are shown only in service mode.
             if (ServiceMode.Active)
-                colLogID2.LogProhibition = XViewTypes.AccessPermitted;
+                colLogID2.LogProhibition = XViewTypes.ServiceMode;
             else
-                colLogID2.LogProhibition = XViewTypes.IntroductionProhibited;
+                colLogID2.LogProhibition = XViewTypes.AllowAll;
 
             colLogID2.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID2.DataTableExternal_PropertyName_Text = "XName";
@@ -295,9 +295,9 @@ namespace MEKM3
             colLogID1.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
             if (ServiceMode.Active)
-                colLogID1.LogProhibition = XViewTypes.AccessPermitted;
+                colLogID1.LogProhibition = XViewTypes.ServiceMode;
             else
-                colLogID1.LogProhibition = XViewTypes.IntroductionProhibited;
+                colLogID1.LogProhibition = XViewTypes.AllowAll;
 
             colLogID1.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID1.DataTableExternal_PropertyName_Text = "XName";
@@ -372,9 +372,9 @@ namespace MEKM3
                 colLogOldImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
                 if (ServiceMode.Active)
-                    colLogOldImageValue.LogProhibition = XViewTypes.AccessPermitted;
+                    colLogOldImageValue.LogProhibition = XViewTypes.ServiceMode;
                 else
-                    colLogOldImageValue.LogProhibition = XViewTypes.IntroductionProhibited;
+                    colLogOldImageValue.LogProhibition = XViewTypes.AllowAll;
 
                 colLogOldImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
                 colLogOldImageValue.DataTableExternal_PropertyName_Text = "XName";
@@ -412,9 +412,9 @@ namespace MEKM3
                 colLogNewImageValue.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
                 if (ServiceMode.Active)
-                    colLogNewImageValue.LogProhibition = XViewTypes.AccessPermitted;
+                    colLogNewImageValue.LogProhibition = XViewTypes.ServiceMode;
                 else
-                    colLogNewImageValue.LogProhibition = XViewTypes.IntroductionProhibited;
+                    colLogNewImageValue.LogProhibition = XViewTypes.AllowAll;
 
                 colLogNewImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
                 colLogNewImageValue.DataTableExternal_PropertyName_Text = "XName";

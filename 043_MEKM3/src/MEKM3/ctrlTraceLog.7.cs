@@ -31,9 +31,9 @@ namespace MEKM3
             // In service mode the column's LogProhibition covers both the character and the image
             // view.
             if (ServiceMode.Active)
-                colLogID1.LogProhibition = XViewTypes.XCharColumn | XViewTypes.XImageColumn;
+                colLogID1.LogProhibition = XViewTypes.ServiceMode;
             else
-                colLogID1.LogProhibition = XViewTypes.None;
+                colLogID1.LogProhibition = XViewTypes.AllowAll;
             colLogID1.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogID1.DataTableExternal_PropertyName_Text = "XName";
             // Marker letters and the IsValid, IsMaster and IsGarage fields the column uses to vary
@@ -87,9 +87,9 @@ namespace MEKM3
             colLogOldImageValue.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colLogOldImageValue.DataTableExternal_XDefault = MekmTranslator.CommonTranslations.Dataprotection;            
             if (ServiceMode.Active)
-                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.XCharColumn | IxleRia.RwDataGridView.XViewTypes.XImageColumn;
+                colLogOldImageValue.LogProhibition = IxleRia.RwDataGridView.XViewTypes.ServiceMode;
             else
-                colLogOldImageValue.LogProhibition = XViewTypes.None;
+                colLogOldImageValue.LogProhibition = XViewTypes.AllowAll;
             colLogOldImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogOldImageValue.DataTableExternal_PropertyName_Text = "XName";
             colLogOldImageValue.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -121,9 +121,9 @@ namespace MEKM3
             colLogNewImageValue.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colLogNewImageValue.DataTableExternal_XDefault = MekmTranslator.CommonTranslations.Dataprotection;            
             if (ServiceMode.Active)
-                colLogNewImageValue.LogProhibition = XViewTypes.XCharColumn | XViewTypes.XImageColumn;
+                colLogNewImageValue.LogProhibition = XViewTypes.ServiceMode;
             else
-                colLogNewImageValue.LogProhibition = XViewTypes.None;
+                colLogNewImageValue.LogProhibition = XViewTypes.AllowAll;
             colLogNewImageValue.DataTableExternal_PropertyName_Icon = "XIcon";
             colLogNewImageValue.DataTableExternal_PropertyName_Text = "XName";
             colLogNewImageValue.DataTableExternal_PropertyName_IconPrefixFalseValue = "X";
@@ -197,29 +197,29 @@ namespace MEKM3
             {
                 if (treeTypeScopeRight.HasValue)
                 {
-                    if (this.TreeType == TreeTypes.SelectUserForm)
+                    if (this.TreeType == TreeTypes.SingleTrainingEvent)
                     {
                         // In SelectUserForm only the single scope singleScopeID is checked, so
                         // "all" and "part" are the same.
                         mayViewAll = mayViewPart = actualSoftwareUser.HasScopeRightForOneScope(treeTypeScopeRight.Value, singleScopeID);
                     }
-                    else if (this.TreeType == TreeTypes.MasterSWDatenform)
+                    else if (this.TreeType == TreeTypes.DBSettings)
                     {
                         // In MasterSWDatenform any one of the three scope rights held for all
                         // selected scopes grants full view.
                         mayViewAll = actualSoftwareUser.HasScopeRightForAllScopes
                         (
-                            SoftwareUser.ScopeRightNames.BhBackup, this.SelectedScopes
+                            SoftwareUser.ScopeRightNames.BtrExport, this.SelectedScopes
                         )
                         ||
                         actualSoftwareUser.HasScopeRightForAllScopes
                         (
-                            SoftwareUser.ScopeRightNames.DatabaseList, this.SelectedScopes
+                            SoftwareUser.ScopeRightNames.ModulesExport, this.SelectedScopes
                         )
                         ||
                         actualSoftwareUser.HasScopeRightForAllScopes
                         (
-                            SoftwareUser.ScopeRightNames.ServicePartners, this.SelectedScopes
+                            SoftwareUser.ScopeRightNames.ServiceCallCenterView, this.SelectedScopes
                         );
                         
                         // Partial view needs full view, or any of the same three rights as the
@@ -227,17 +227,17 @@ namespace MEKM3
                         mayViewPart = mayViewAll ||
                         actualSoftwareUser.HasScopeRightForOneScope
                         (
-                            SoftwareUser.ScopeRightNames.BhBackup, this.SelectedScopes
+                            SoftwareUser.ScopeRightNames.BtrExport, this.SelectedScopes
                         )
                         ||
                         actualSoftwareUser.HasScopeRightForOneScope
                         (
-                            SoftwareUser.ScopeRightNames.DatabaseList, this.SelectedScopes
+                            SoftwareUser.ScopeRightNames.ModulesExport, this.SelectedScopes
                         )
                         ||
                         actualSoftwareUser.HasScopeRightForOneScope
                         (
-                            SoftwareUser.ScopeRightNames.ServicePartners, this.SelectedScopes
+                            SoftwareUser.ScopeRightNames.ServiceCallCenterView, this.SelectedScopes
                         );
                     }
                     else

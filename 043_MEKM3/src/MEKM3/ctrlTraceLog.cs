@@ -20,7 +20,7 @@ namespace MEKM3
     public partial class ctrlTraceLog : MEKM3.InitTransMulti
     {
         private Guid ActualStepID = Guid.Empty;
-        private ValsaRa.SoftwareUser.ScopeRightNames? treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.dummy0;
+        private ValsaRa.SoftwareUser.ScopeRightNames? treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ModulesView;
         private ValsaRa.DataSetDt.DtTraceStepsDataTable dtSteps = new ValsaRa.DataSetDt.DtTraceStepsDataTable();
         private DataSetDt.DtTraceLogDataTable dtLog = new ValsaRa.DataSetDt.DtTraceLogDataTable();
         private System.Windows.Forms.DataGridViewTextBoxColumn colID;
@@ -261,14 +261,14 @@ namespace MEKM3
                 switch (TreeType)
                 {
                     // Page 1 - Device-Administration
-                    case TreeTypes.DeviceAdministration:
+                    case TreeTypes.ModulesTree:
                         treeTypeGlobalRight = null;
                         // Device administration uses the dummy0 scope right, which matches the
                         // field's initial value.
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.dummy0;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ModulesView;
                         break;
                     // Page 2 - Device-Profile
-                    case TreeTypes.DeviceProfiles:
+                    case TreeTypes.ProfilesTree:
                         treeTypeGlobalRight = null;
                         treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ProfilesView;
 
@@ -279,9 +279,9 @@ namespace MEKM3
                         btnSearchShift.Visible = false;
                         break;
                     // Page 3 - Device-Administration-Profile
-                    case TreeTypes.DeviceAdministrationProfiles:
+                    case TreeTypes.Invoice:
                         treeTypeGlobalRight = null;
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.DeviceAdministrationProfileView;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.InvoiceProfilesView;
 
                         btnSearchModule.Visible = false;
                         btnSearchBattery.Visible = false;
@@ -291,7 +291,7 @@ namespace MEKM3
                         btnSearchShift.Visible = false;
                         break;
                     // Page 4 - Device-Device-Management
-                    case TreeTypes.DeviceDeviceManagement:
+                    case TreeTypes.LocationsTree:
                         treeTypeGlobalRight = null;
                         treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ModulesView;
 
@@ -301,7 +301,7 @@ namespace MEKM3
                         btnSearchShift.Visible = false;
                         break;
                     // Page 5 - Device-Alarm-Management
-                    case TreeTypes.DeviceAlarmManagement:
+                    case TreeTypes.AlarmProfilesTree:
                         treeTypeGlobalRight = null;
                         treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.AlarmProfilesView;
 
@@ -313,9 +313,9 @@ namespace MEKM3
                         btnSearchShift.Visible = false;
                         break;
                     // Page 6 - Device-Dataprotection
-                    case TreeTypes.DeviceDataprotection:
+                    case TreeTypes.ConfidentialLog:
                         treeTypeGlobalRight = null;
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.DeviceDataprotectionView;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.LogUserView;
 
                         btnSearchModule.Visible = false;
                         btnSearchBattery.Visible = false;
@@ -325,7 +325,7 @@ namespace MEKM3
                         btnSearchShift.Visible = false;
                         break;
                     // Page 7 - user administration
-                    case TreeTypes.UserAdministration:
+                    case TreeTypes.SwRightsTree:
                         treeTypeGlobalRight = null;
                         treeTypeScopeRight = null;
 
@@ -340,9 +340,9 @@ namespace MEKM3
                         btnSearchGlobalRight.Visible = true;
                         btnSearchScopeRight.Visible = true;
                         break;
-                    case TreeTypes.UserManagement:
+                    case TreeTypes.SwUsersTree:
                     case TreeTypes.UsersTree:
-                    case TreeTypes.UsersGroups:
+                    case TreeTypes.BatteryTree:
                     case TreeTypes.Sheduler:
                         treeTypeGlobalRight = null;
                         treeTypeScopeRight = null;
@@ -361,9 +361,9 @@ namespace MEKM3
                         break;
 
                         // Page 11 - Modul-Status-Liste
-                    case TreeTypes.DeviceLifeMemory:
+                    case TreeTypes.BackupExportLog:
                         treeTypeGlobalRight = null;
-                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.DeviceLifeMemoryView;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ModulesView;
 
                         btnViewDeletedOnly.Visible = false;
                         toolStripSeparator1.Visible = false;
@@ -377,8 +377,8 @@ namespace MEKM3
                         break;
 
                     // Page 12 - Mekm3Config
-                    case TreeTypes.MekmSystem:
-                    case TreeTypes.MekmServices:
+                    case TreeTypes.DBSettings:
+                    case TreeTypes.Login:
                         // The system and services sections are guarded by a global right instead
                         // of a scope right.
                         treeTypeGlobalRight = ValsaRa.SoftwareUser.GlobalRightNames.ServiceWindowView;
@@ -427,46 +427,46 @@ namespace MEKM3
             {
                 if (colUser != null)
                 {
-                    colUser.LogProhibition = XViewTypes.NotVisible;
+                    colUser.LogProhibition = XViewTypes.ServiceMode;
                 }
                 if (colLogID1 != null)
                 {
-                    colLogID1.LogProhibition = XViewTypes.NotVisible;
+                    colLogID1.LogProhibition = XViewTypes.ServiceMode;
                 }
                 if (colLogID2 != null)
                 {
-                    colLogID2.LogProhibition = XViewTypes.NotVisible;
+                    colLogID2.LogProhibition = XViewTypes.ServiceMode;
                 }
                 if (colLogOldImageValue != null)
                 {
-                    colLogOldImageValue.LogProhibition = XViewTypes.NotVisible;
+                    colLogOldImageValue.LogProhibition = XViewTypes.ServiceMode;
                 }
                 if (colLogNewImageValue != null)
                 {
-                    colLogNewImageValue.LogProhibition = XViewTypes.NotVisible;
+                    colLogNewImageValue.LogProhibition = XViewTypes.ServiceMode;
                 }
             }
             else
             {
                 if (colUser != null)
                 {
-                    colUser.LogProhibition = XViewTypes.Ok;
+                    colUser.LogProhibition = XViewTypes.AllowAll;
                 }
                 if (colLogID1 != null)
                 {
-                    colLogID1.LogProhibition = XViewTypes.Ok;
+                    colLogID1.LogProhibition = XViewTypes.AllowAll;
                 }
                 if (colLogID2 != null)
                 {
-                    colLogID2.LogProhibition = XViewTypes.Ok;
+                    colLogID2.LogProhibition = XViewTypes.AllowAll;
                 }
                 if (colLogOldImageValue != null)
                 {
-                    colLogOldImageValue.LogProhibition = XViewTypes.Ok;
+                    colLogOldImageValue.LogProhibition = XViewTypes.AllowAll;
                 }
                 if (colLogNewImageValue != null)
                 {
-                    colLogNewImageValue.LogProhibition = XViewTypes.Ok;
+                    colLogNewImageValue.LogProhibition = XViewTypes.AllowAll;
                 }
             }
             // Changing LogProhibition does not repaint the cells by itself, so both grids are
@@ -567,10 +567,10 @@ namespace MEKM3
                 // ServiceMode_ActiveChanged keeps it in step.
                 if (ServiceMode.Active)
                 {
-                    colUser.LogProhibition = XViewTypes.NotVisible;
+                    colUser.LogProhibition = XViewTypes.ServiceMode;
                 }
                 else
-                    colUser.LogProhibition = XViewTypes.Ok;
+                    colUser.LogProhibition = XViewTypes.AllowAll;
                 colUser.DataTableExternal_PropertyName_Icon = "XIcon";
                 colUser.DataTableExternal_PropertyName_Text = "XName";
                 // The icon key is assembled from the row's IsValid, IsMaster and IsGarage flags
@@ -639,7 +639,7 @@ namespace MEKM3
 
             // In user administration, a table number with no match is shown as empty instead of as
             // an error value.
-            if (TreeType == TreeTypes.UserAdministration)
+            if (TreeType == TreeTypes.SwRightsTree)
             {
                 colTableName.ShowErrorValue = IxleRia.RwDataGridView.RwDataGridViewComboBoxErrorValueTypes.ShowDefaultValue;
             }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System;
 using System.Windows.Forms;
-using IxleRia.RwFunctions;
 using MekmTranslator;
 using IxleRia.RwTreeViews;
 using MEKM3;
@@ -53,7 +52,7 @@ namespace MEKM3
             Translate(true);
             lblDays.Text = lblDays2.Text = CommonTranslations.Daysn;
             lblNoExpirationType.Text = CommonTranslations.TrainingEventNoExpirationDateType;
-            UserSettings.UserSettings.RestoreSplitter(this.splitContainer1, "TrainingEventParticipantsSplitter");
+            MekmUserSettings.UserSettings.RestoreSplitter(this.splitContainer1, "TrainingEventParticipantsSplitter");
             // Set only after the restore, so that SplitterMoved does not save the layout while it
             // is being restored.
             this.splitterInitialized = true;
@@ -107,11 +106,11 @@ namespace MEKM3
 
                 // Initialized is still false here, so setting these checkboxes does not run their
                 // CheckedChanged handlers or refresh the tree.
-                numAutoFilterDays.SaveSetValueBetweenMinMax((long)UserSettings.UserSettings.TrainingEventsAutoFilterDays);
-                chkAutoFilter.Checked = UserSettings.UserSettings.TrainingEventsAutoFilter;
-                numLastLoginFilterDays.SaveSetValueBetweenMinMax((long)UserSettings.UserSettings.TrainingEventsAutoFilterListDays);
-                chkLastLoginFilter.Checked = UserSettings.UserSettings.TrainingEventsAutoFilterList;
-                chkHideParticipants.Checked = UserSettings.UserSettings.TrainingEventsHideParticipants;
+                numAutoFilterDays.SaveSetValueBetweenMinMax((long)MekmUserSettings.UserSettings.TrainingEventsAutoFilterDays);
+                chkAutoFilter.Checked = MekmUserSettings.UserSettings.TrainingEventsAutoFilter;
+                numLastLoginFilterDays.SaveSetValueBetweenMinMax((long)MekmUserSettings.UserSettings.TrainingEventsAutoFilterListDays);
+                chkLastLoginFilter.Checked = MekmUserSettings.UserSettings.TrainingEventsAutoFilterList;
+                chkHideParticipants.Checked = MekmUserSettings.UserSettings.TrainingEventsHideParticipants;
 
                 ParticipantsList.Init(Database, TrainingEventRow, dtParticipants, dtParticipantsNm, softwareUser);
 
@@ -203,7 +202,7 @@ namespace MEKM3
                     logintime = vorher;
                 }
                 using (System.Data.DataTable dt = new System.Data.DataTable())
-                using (SqlCommand myCommand = new SqlCommand("SELECT UserID, MAX(LogTime) AS MaxLogTime FROM DxLog WHERE (LogAction = " + ((int)ValsaRa.DataSetConfig.LogActions.Login).ToString() + ") GROUP BY UserID", Database.Connection))
+                using (SqlCommand myCommand = new SqlCommand("SELECT UserID, MAX(LogTime) AS MaxLogTime FROM DxLog WHERE (LogAction = " + ((int)LogActions.Login).ToString() + ") GROUP BY UserID", Database.Connection))
                 {
                     using (SqlDataAdapter myData = new SqlDataAdapter(myCommand))
                     {
@@ -261,7 +260,7 @@ namespace MEKM3
         private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
         {
             if (this.splitterInitialized)
-                UserSettings.UserSettings.SaveSplitter(this.splitContainer1, "TrainingEventParticipantsSplitter");
+                MekmUserSettings.UserSettings.SaveSplitter(this.splitContainer1, "TrainingEventParticipantsSplitter");
         }
 
         private void splitContainer1_MouseEnter(object sender, EventArgs e)
@@ -291,7 +290,7 @@ namespace MEKM3
         {
             if (!Initialized)
                 return;
-            UserSettings.UserSettings.TrainingEventsAutoFilter = chkAutoFilter.Checked;
+            MekmUserSettings.UserSettings.TrainingEventsAutoFilter = chkAutoFilter.Checked;
             // The two filters exclude each other. Unchecking the other box raises its own handler,
             // which keeps the user setting in step.
             if (chkAutoFilter.Checked && chkLastLoginFilter.Checked)
@@ -310,7 +309,7 @@ namespace MEKM3
             if (!Initialized)
                 return;
             // The cast drops any fraction. The control's maximum is 999.
-            UserSettings.UserSettings.TrainingEventsAutoFilterDays = (int)numAutoFilterDays.Value;
+            MekmUserSettings.UserSettings.TrainingEventsAutoFilterDays = (int)numAutoFilterDays.Value;
             if (this.chkAutoFilter.Checked)
                 this.tvUsers.Filter(GetAutoFilter());
             this.RefreshData();
@@ -320,7 +319,7 @@ namespace MEKM3
         {
             if (!Initialized)
                 return;
-            UserSettings.UserSettings.TrainingEventsAutoFilterList = chkLastLoginFilter.Checked;
+            MekmUserSettings.UserSettings.TrainingEventsAutoFilterList = chkLastLoginFilter.Checked;
             if (chkAutoFilter.Checked && chkLastLoginFilter.Checked)
                 chkAutoFilter.Checked = false;
             if (noFilterChangedRefresh)
@@ -336,7 +335,7 @@ namespace MEKM3
         {
             if (!Initialized)
                 return;
-            UserSettings.UserSettings.TrainingEventsAutoFilterListDays = (int)numLastLoginFilterDays.Value;
+            MekmUserSettings.UserSettings.TrainingEventsAutoFilterListDays = (int)numLastLoginFilterDays.Value;
             if (this.chkLastLoginFilter.Checked)
                 this.tvUsers.Filter(GetAutoFilterList());
             this.RefreshData();
@@ -346,7 +345,7 @@ namespace MEKM3
         {
             if (!Initialized)
                 return;
-            UserSettings.UserSettings.TrainingEventsHideParticipants = chkHideParticipants.Checked;
+            MekmUserSettings.UserSettings.TrainingEventsHideParticipants = chkHideParticipants.Checked;
             RefreshData();
         }
 

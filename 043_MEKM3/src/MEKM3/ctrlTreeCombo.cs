@@ -180,7 +180,7 @@ namespace MEKM3
         {
             // This overload passes no user, no create-new entry, NoAccess as scope right and
             // Addition as add right.
-            this.frmTree.LoadData(null, Groups, Elements, AddSelectNothing, AddSelectNothingText, false, "", ValsaRa.SoftwareUser.ScopeRightNames.NoAccess, ValsaRa.SoftwareUser.ScopeRightNames.Addition);
+            this.frmTree.LoadData(null, Groups, Elements, AddSelectNothing, AddSelectNothingText, false, "", ValsaRa.SoftwareUser.ScopeRightNames.ModulesView, ValsaRa.SoftwareUser.ScopeRightNames.ModulesAdd);
         }
 
         /// <summary>

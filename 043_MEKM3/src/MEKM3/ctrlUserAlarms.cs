@@ -367,13 +367,13 @@ namespace MEKM3
 
             if (UserType == UserTypes.Battery)
             {
-                AlarmProfileGroups = Database.dsMekm3.UI_AlarmProfiles.Select(string.Format("AlarmSort = {0}", (int)AlarmProfileSort.BatteryExpirationDate));
-                newItemAlarmTextw = string.Format(CommonTranslations.NewAlarmProfile, TranslateEnum(AlarmProfileSort.BatteryExpirationDate));
+                AlarmProfileGroups = Database.dsMekm3.UI_AlarmProfiles.Select(string.Format("AlarmSort = {0}", (int)AlarmProfileSort.BatExpiration));
+                newItemAlarmTextw = string.Format(CommonTranslations.NewAlarmProfile, TranslateEnum(AlarmProfileSort.BatExpiration));
             }
             else
             {
-                AlarmProfileGroups = Database.dsMekm3.UI_AlarmProfiles.Select(string.Format("AlarmSort = {0}", (int)AlarmProfileSort.ExpirationDate));
-                newItemAlarmTextw = string.Format(CommonTranslations.NewAlarmProfile, TranslateEnum(AlarmProfileSort.ExpirationDate));
+                AlarmProfileGroups = Database.dsMekm3.UI_AlarmProfiles.Select(string.Format("AlarmSort = {0}", (int)AlarmProfileSort.Expiration));
+                newItemAlarmTextw = string.Format(CommonTranslations.NewAlarmProfile, TranslateEnum(AlarmProfileSort.Expiration));
             }
 
 
@@ -883,7 +883,7 @@ namespace MEKM3
             if (UserType == UserTypes.Battery)
             {
                 activeProfiles = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditAlarmProfilAlarmBatteries, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEdit, SelectedUserRows.Scopes);
 
                 mayEditAlarm[0] = softwareUser == null || softwareUser.IsAdmin ||
                     softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditExpiration1, SelectedUserRows.Scopes);
@@ -903,7 +903,7 @@ namespace MEKM3
             else
             {
                 activeProfiles = softwareUser == null || softwareUser.IsAdmin ||
-                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.EditAlarmProfilAlarmUsers, SelectedUserRows.Scopes);
+                    softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEdit, SelectedUserRows.Scopes);
 
                 mayEditAlarm[0] = softwareUser == null || softwareUser.IsAdmin ||
                     softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditExpiration1, SelectedUserRows.Scopes);

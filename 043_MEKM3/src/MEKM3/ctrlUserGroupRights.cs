@@ -73,7 +73,7 @@ namespace MEKM3
         private const int StateDisabledSubInheritedChecked = FirstDisabledState + 7;
 
         // Actual selected SoftwareUserRights
-        private SoftwareUser.ScopeRightNames RightName = SoftwareUser.ScopeRightNames.SupervisorsDriveModules;
+        private SoftwareUser.ScopeRightNames RightName = SoftwareUser.ScopeRightNames.UsersEditDrivingRights;
         private MekmDt.Tables nmTable = MekmDt.Tables.nmSupervisorsModuls;
         private readonly Color NodeColorRed = Color.Red;
         /// <summary>
@@ -212,13 +212,13 @@ namespace MEKM3
                 if (this.UserType == UserTypes.Battery)
                 {
                     // Châriging station modules
-                    this.RightName = SoftwareUser.ScopeRightNames.ChargersDriveModules;
+                    this.RightName = SoftwareUser.ScopeRightNames.BatteryEditDrivingRights;
                     this.nmTable = MekmDt.Tables.nmChargersModules;
                 }
                 else
                 {
                     // Yser modules
-                    this.RightName = SoftwareUser.ScopeRightNames.SupervisorsDriveModules;
+                    this.RightName = SoftwareUser.ScopeRightNames.UsersEditDrivingRights;
                     this.nmTable = MekmDt.Tables.nmSupervisorsModuls;
                 }
 
@@ -863,7 +863,7 @@ namespace MEKM3
                             // If the parent was never loaded, the node is dropped unless the
                             // operator is an admin or holds administration rights for all scopes.
                             // In that case it stays under the root.
-                            if (this.actualSoftwareUser != null && !this.actualSoftwareUser.IsAdmin && !this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.MekmAdministration))
+                            if (this.actualSoftwareUser != null && !this.actualSoftwareUser.IsAdmin && !this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesView))
                             {
                                 // no access to scope
                                 childnode.Remove();
@@ -914,7 +914,7 @@ namespace MEKM3
                     this.RemoveScopes(node.Nodes[i], GroupNodesQuickSearch);
                 }
 
-                if (this.actualSoftwareUser != null && !this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.MekmAdministration, (Guid)node.Tag))
+                if (this.actualSoftwareUser != null && !this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesView, (Guid)node.Tag))
                 {
                     // No access to scope
                     if (node.Nodes.Count == 0 && node.Name[0] == 'R')
@@ -1272,11 +1272,11 @@ namespace MEKM3
 
             if (this.UserType == UserTypes.Battery)
             {
-                this.isEditEnabled = this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ChargersDriveModulesAdministration, this.SelectedUserRows.Scopes);
+                this.isEditEnabled = this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.BatteryEditDrivingRights, this.SelectedUserRows.Scopes);
             }
             else
             {
-                this.isEditEnabled = this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.SupervisorsDriveModulesAdministration, this.SelectedUserRows.Scopes);
+                this.isEditEnabled = this.actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditDrivingRights, this.SelectedUserRows.Scopes);
             }
         }
 

@@ -830,6 +830,75 @@ namespace MEKM3
         }
 
 
+        /// <summary>
+        /// Grants the selected users or batteries the modules below the given nodes, as
+        /// ctrlModulRights does from the module side. A granted user is no longer new and
+        /// unconfigured.
+        /// </summary>
+        private void DoAddNode_Click_Drop(List<MWTreeNodeWrapper> nodes)
+        {
+            if (!SecurityCheck())
+                return;
+            if (nodes.Count == 0)
+                return;
+            try
+            {
+                frmMain.FrmMainInstance.Cursor = Cursors.WaitCursor;
+
+                HashSet<Guid> ids = GetSelectedModulIDs(nodes);
+
+                using (Step = Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.TsAdd, MekmDt.Tables.Unknown))
+                    frmRightsProgress.AddUserModul(this, Database, Step, SelectedUserRows.UserIDs, ids);
+                // Only group nodes without modules leave the set empty; the marks then stay.
+                if (ids.Count > 0 && SelectedUserRows.NewUnconfigured_IsAny)
+                {
+                    SelectedUserRows.NewUnconfigured_IsAny = false;
+                }
+
+                SetUserChanged();
+
+                if (this.DataAdded != null)
+                {
+                    this.DataAdded(this, new EventArgs());
+                }
+            }
+            finally
+            {
+                frmMain.FrmMainInstance.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Revokes the modules below the given nodes from the selected users or batteries; every
+        /// open user rights panel is reloaded so all of them show the removal.
+        /// </summary>
+        private void DoRemoveNode_Click_Drop(List<MWTreeNodeWrapper> nodes)
+        {
+            if (!SecurityCheck())
+                return;
+            if (nodes.Count == 0)
+                return;
+            try
+            {
+                frmMain.FrmMainInstance.Cursor = Cursors.WaitCursor;
+
+                using (Step = Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.TsRemove, MekmDt.Tables.Unknown))
+                    frmRightsProgress.RemoveUserModul(this, Database, Step, SelectedUserRows.UserIDs, GetSelectedModulIDs(nodes));
+                foreach (var ControlDate in InitTrans.ActiveInitTransControls)
+                {
+                    if (ControlDate.Key is ctrlUserRights)
+                    {
+                        ((ctrlUserRights)ControlDate.Key).ReLoadGroupsAndModules();
+                    }
+                }
+                SetUserChanged();
+            }
+            finally
+            {
+                frmMain.FrmMainInstance.Cursor = Cursors.Default;
+            }
+        }
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
             var Nodes = new List<MWTreeNodeWrapper>();

@@ -896,6 +896,23 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// Sets the date of last change of the selected software users and reports the change,
+        /// as the other rights pages do.
+        /// </summary>
+        internal void SetUserChanged()
+        {
+            if (this.SelectedUserRows != null)
+            {
+                foreach (DataSetMekm3.UsersRow usersRow in this.SelectedUserRows.Rows.Values)
+                {
+                    usersRow.LastChangeTime = DateTime.Now;
+                }
+            }
+
+            this.SetChanged(false, false, false);
+        }
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
             List<MWTreeNodeWrapper> nodes = new List<MWTreeNodeWrapper>();
@@ -1265,7 +1282,7 @@ namespace MEKM3
             // 
             // tvUserMembers
             // 
-            this.tvUserMembers.AllowDrag = MWControlSuite.DragDropMode.Multi;
+            this.tvUserMembers.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
             this.tvUserMembers.AllowDrop = true;
             this.tvUserMembers.AllowKeyASelectAll = false;
             this.tvUserMembers.AllowKeyEscapeDeselectAll = false;
@@ -1294,7 +1311,7 @@ namespace MEKM3
             this.tvUserMembers.Name = "tvUserMembers";
             this.tvUserMembers.ReadOnly = false;
             this.tableLayoutPanel3.SetRowSpan(this.tvUserMembers, 4);
-            this.tvUserMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.Full;
+            this.tvUserMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvUserMembers.Size = new System.Drawing.Size(122, 105);
             this.tvUserMembers.TabIndex = 2;
             this.tvUserMembers.DragComplete += new MWControlSuite.MWTreeView.RWDragCompleteEventHandler(this.tv_DragComplete);
@@ -1336,7 +1353,7 @@ namespace MEKM3
             // 
             // tvUserNotMembers
             // 
-            this.tvUserNotMembers.AllowDrag = MWControlSuite.DragDropMode.Multi;
+            this.tvUserNotMembers.AllowDrag = MWControlSuite.DragDropMode.Copy | MWControlSuite.DragDropMode.Move;
             this.tvUserNotMembers.AllowDrop = true;
             this.tvUserNotMembers.AllowKeyASelectAll = false;
             this.tvUserNotMembers.AllowKeyEscapeDeselectAll = false;
@@ -1365,7 +1382,7 @@ namespace MEKM3
             this.tvUserNotMembers.Name = "tvUserNotMembers";
             this.tvUserNotMembers.ReadOnly = false;
             this.tableLayoutPanel3.SetRowSpan(this.tvUserNotMembers, 4);
-            this.tvUserNotMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.Full;
+            this.tvUserNotMembers.RubberbandScrollMode = MWControlSuite.ScrollMode.VariableSpeed;
             this.tvUserNotMembers.Size = new System.Drawing.Size(123, 105);
             this.tvUserNotMembers.TabIndex = 6;
             this.tvUserNotMembers.DragComplete += new MWControlSuite.MWTreeView.RWDragCompleteEventHandler(this.tv_DragComplete);

@@ -8,9 +8,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 
 using MEKM3.Properties;
-using MekmData;
-using MekmData.DataAndIntegritySet;
-using MekmData.DataAndIntegritySetTableAdapters;
 using ValsaRa;
 
 using AlroLor;
@@ -72,7 +69,7 @@ namespace MEKM3
 
       // With no logged-in user the rights check is skipped and adding documents stays enabled.
       if(SoftwareUser.ActualSoftwareUser==null ||
-        SoftwareUser.ActualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.AlarmSettings, ModulID))
+        SoftwareUser.ActualSoftwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.ModulesDocumentsAddEdit, ModulID))
       {
         btnAddDocument.Enabled=true;
         picNoRight.Visible=false;
@@ -199,7 +196,7 @@ namespace MEKM3
 
         // The alarm type configured for this channel selects the counter: cumulative operating
         // hours use LastBtrCounter, any other type uses LastEffCounter. A null column reads as 0.
-        if(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[BtrChannel] == (int)ValsaRa.DbBetriebsstundenAlarmArt.CumulativeOperatingHours)
+        if(ValsaRa.MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmType[BtrChannel] == 0) // 0 runtime, 1 effective
         {
           if (this.ModulStateRow.IsLastBtrCounterNull() == false)
             return this.ModulStateRow.LastBtrCounter;
@@ -304,7 +301,7 @@ namespace MEKM3
         {
           this.ActualAlarmValue = 0;
           this.lblAlarmValue.Text = MekmTranslator.CommonTranslations.Inactive;
-          this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmInactive;
+          this.lblAlarmValue.BackColor = MekmColors.AlarmInactive;
           this.DeactivateAlarm = true;
           this.numNewAlarmValue.Visible = false;
           this.lblNewAlarmValueMinSec.Visible = false;
@@ -338,16 +335,16 @@ namespace MEKM3
           switch (this.AlarmSignaled)
           {
             case ValsaRa.DbAlarmLevel.Warning:
-              this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmWarning;
+              this.lblAlarmValue.BackColor = MekmColors.AlarmWarning;
               break;
             case ValsaRa.DbAlarmLevel.Alarm:
-              this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmDue;
+              this.lblAlarmValue.BackColor = MekmColors.AlarmDue;
               break;
             case ValsaRa.DbAlarmLevel.Overdue:
-              this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOverdue;
+              this.lblAlarmValue.BackColor = MekmColors.AlarmOverdue;
               break;
             default:
-              this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOkGreen;
+              this.lblAlarmValue.BackColor = MekmColors.AlarmOkGreen;
               break;
           }
         }
@@ -443,22 +440,22 @@ namespace MEKM3
     /// </summary>
     private void tmrBlink_Tick(object sender, EventArgs e)
     {
-      if(this.lblAlarmValue.BackColor == ValsaRa.MekmColors.AlarmOverdue)
+      if(this.lblAlarmValue.BackColor == MekmColors.AlarmOverdue)
       {
-        this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOverdueBlink;
+        this.lblAlarmValue.BackColor = MekmColors.AlarmOverdueBlink;
       }
-      else if(this.lblAlarmValue.BackColor == ValsaRa.MekmColors.AlarmOverdueBlink)
+      else if(this.lblAlarmValue.BackColor == MekmColors.AlarmOverdueBlink)
       {
-        this.lblAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOverdue;
+        this.lblAlarmValue.BackColor = MekmColors.AlarmOverdue;
       }
 
-      if(this.panelNewAlarmValue.BackColor == ValsaRa.MekmColors.AlarmOverdue)
+      if(this.panelNewAlarmValue.BackColor == MekmColors.AlarmOverdue)
       {
-        this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOverdueBlink;
+        this.panelNewAlarmValue.BackColor = MekmColors.AlarmOverdueBlink;
       }
-      else if(this.panelNewAlarmValue.BackColor == ValsaRa.MekmColors.AlarmOverdueBlink)
+      else if(this.panelNewAlarmValue.BackColor == MekmColors.AlarmOverdueBlink)
       {
-        this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOverdue;
+        this.panelNewAlarmValue.BackColor = MekmColors.AlarmOverdue;
       }
     }
 
@@ -496,7 +493,7 @@ namespace MEKM3
     {
       if (this.DeactivateAlarm == true)
       {
-        this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmInactive;
+        this.panelNewAlarmValue.BackColor = MekmColors.AlarmInactive;
       }
       else
       {
@@ -510,19 +507,19 @@ namespace MEKM3
         // of 1060 h is Overdue, 1020 h is Due, 950 h is Warning and 850 h is green.
         if (this.AlarmProfileRow.OverdueUse && ((newAlarmSeconds + this.AlarmProfileRow.OverdueParam1) * 3600) <= this.ActualCounterSeconds)
         {
-          this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOverdue;
+          this.panelNewAlarmValue.BackColor = MekmColors.AlarmOverdue;
         }
         else if (newAlarmSeconds * 3600 <= this.ActualCounterSeconds)
         {
-          this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmDue;
+          this.panelNewAlarmValue.BackColor = MekmColors.AlarmDue;
         }
         else if (this.AlarmProfileRow.WarningUse && ((newAlarmSeconds - this.AlarmProfileRow.WarningParam1) * 3600) <= this.ActualCounterSeconds)
         {
-          this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmWarning;
+          this.panelNewAlarmValue.BackColor = MekmColors.AlarmWarning;
         }
         else
         {
-          this.panelNewAlarmValue.BackColor = ValsaRa.MekmColors.AlarmOkGreen;
+          this.panelNewAlarmValue.BackColor = MekmColors.AlarmOkGreen;
         }
       }
 
@@ -648,6 +645,20 @@ namespace MEKM3
     {
       // Clicking the inactive marker reactivates the alarm at the current counter.
       this.lblActualCounterValue_Click(null, null);
+    }
+
+    /// <summary>
+    /// Stores the documents added in this dialog with the module and closes with OK. The caller
+    /// recalculates the alarm from NewAlarmValue.
+    /// </summary>
+    private void btnOK_Click(object sender, EventArgs e)
+    {
+        foreach (frmDocument doc in AddedDocuments)
+        {
+            Database.Doc.AddDocument(TreeTypes.ModulesTree, ModulID, doc.DocumentName, doc.DocumentType, doc.Description,
+                doc.CompressedDocument, doc.FileSize, doc.FileSizeCompressed, MekmDt.ActualUser);
+        }
+        DialogResult = DialogResult.OK;
     }
 
     private void btnAddDocument_Click(object sender, EventArgs e)

@@ -374,11 +374,11 @@ namespace MEKM3
             {
                 case TreeTypes.ModulesTree:
                     return this.Database.dsMekm3.Modules.FindByModulID(id).Name;
-                case TreeTypes.UserDataMemory1:
+                case TreeTypes.UsersTree:
                     return this.Database.dsMekm3.Users.FindByUserID(id).XName;
-                case TreeTypes.UserDataMemory2:
+                case TreeTypes.BatteryTree:
                     return this.Database.dsMekm3.Users.FindByUserID(id).XName;
-                case TreeTypes.Driver:
+                case TreeTypes.SwUsersTree:
                     return this.Database.dsMekm3.Users.FindByUserID(id).XName;
                 default:
                     return "";
@@ -572,17 +572,17 @@ namespace MEKM3
                 {
                     switch (AlarmLevel)
                     {
-                        case DbAlarmLevel.Low1:
+                        case DbAlarmLevel.Warning:
                             // Part1 is multiplied by 3600 before FormatBtr, while Part2 is printed
                             // as a plain count of hours. Part1 = 100 and Part2 = 5 give
                             // FormatBtr(360000) followed by "- 5" hours.
                             return MekmUserSettings.UserSettings.FormatBtr(Part1 * 3600) + " - " + Part2.ToString() + " " + MekmTranslator.CommonTranslations.Hours;
-                        case DbAlarmLevel.Low2:
+                        case DbAlarmLevel.Alarm:
                             return MekmUserSettings.UserSettings.FormatBtr(Part1 * 3600);
-                        case DbAlarmLevel.Low3:
+                        case DbAlarmLevel.Overdue:
                             return MekmUserSettings.UserSettings.FormatBtr(Part1 * 3600) + " + " + Part2.ToString() + " " + MekmTranslator.CommonTranslations.Hours;
-                        case DbAlarmLevel.Active:
-                        case DbAlarmLevel.Passive:
+                        case DbAlarmLevel.LimitChanged:
+                        case DbAlarmLevel.Inactive:
                             // A zero half means that threshold is off and shows the inactive text.
                             string btr1 = (Part1 == 0) ? MekmTranslator.CommonTranslations.Inactive : MekmUserSettings.UserSettings.FormatBtr(Part1 * 3600);
                             string btr2 = (Part2 == 0) ? MekmTranslator.CommonTranslations.Inactive : MekmUserSettings.UserSettings.FormatBtr(Part2 * 3600);
@@ -605,15 +605,15 @@ namespace MEKM3
                 {
                     switch (AlarmLevel)
                     {
-                        case DbAlarmLevel.Passive:
+                        case DbAlarmLevel.Inactive:
                             return MekmUserSettings.UserSettings.FormatBtr(Part1);
-                        case DbAlarmLevel.Low1:
+                        case DbAlarmLevel.Warning:
                             // Part2 is formatted by ctrlCenterAlarm.FormatTimeMMSS, Part1 by
                             // FormatBtr.
                             return MekmUserSettings.UserSettings.FormatBtr(Part1) + " - " + this.ctrlCenterAlarm.FormatTimeMMSS(Part2);
-                        case DbAlarmLevel.Low2:
+                        case DbAlarmLevel.Alarm:
                             return MekmUserSettings.UserSettings.FormatBtr(Part1);
-                        case DbAlarmLevel.Low3:
+                        case DbAlarmLevel.Overdue:
                             return MekmUserSettings.UserSettings.FormatBtr(Part1) + " + " + this.ctrlCenterAlarm.FormatTimeMMSS(Part2);
                         default:
                             return "";
@@ -628,14 +628,14 @@ namespace MEKM3
                     DateTime limitDate = defaultDate.AddMinutes(Part1);
                     switch (AlarmLevel)
                     {
-                        case DbAlarmLevel.Passive:
+                        case DbAlarmLevel.Inactive:
                             return limitDate.ToShortDateString();
-                        case DbAlarmLevel.Low1:
+                        case DbAlarmLevel.Warning:
                             int days = Part2 / 1440;
                             return limitDate.ToShortDateString() + " - " + days.ToString() + " " + CommonTranslations.Days;
-                        case DbAlarmLevel.Low2:
+                        case DbAlarmLevel.Alarm:
                             return limitDate.ToShortDateString();
-                        case DbAlarmLevel.Low3:
+                        case DbAlarmLevel.Overdue:
                             int days2 = Part2 / 1440;
                             return limitDate.ToShortDateString() + " + " + days2.ToString() + " " + CommonTranslations.Days;
                         default:
@@ -655,14 +655,14 @@ namespace MEKM3
                     DateTime limitDate = defaultDate.AddMinutes(Part1);
                     switch (AlarmLevel)
                     {
-                        case DbAlarmLevel.Passive:
+                        case DbAlarmLevel.Inactive:
                             return limitDate.ToShortDateString();
-                        case DbAlarmLevel.Low1:
+                        case DbAlarmLevel.Warning:
                             int days = Part2 / 1440;
                             return limitDate.ToShortDateString() + " - " + days.ToString() + " " + CommonTranslations.Days;
-                        case DbAlarmLevel.Low2:
+                        case DbAlarmLevel.Alarm:
                             return limitDate.ToShortDateString();
-                        case DbAlarmLevel.Low3:
+                        case DbAlarmLevel.Overdue:
                             int days2 = Part2 / 1440;
                             return limitDate.ToShortDateString() + " + " + days2.ToString() + " " + CommonTranslations.Days;
                         default:
@@ -680,14 +680,14 @@ namespace MEKM3
                     DateTime limitDate = defaultDate.AddMinutes(Part1);
                     switch (AlarmLevel)
                     {
-                        case DbAlarmLevel.Passive:
+                        case DbAlarmLevel.Inactive:
                             return limitDate.ToShortDateString();
-                        case DbAlarmLevel.Low1:
+                        case DbAlarmLevel.Warning:
                             int days = Part2 / 1440;
                             return limitDate.ToShortDateString() + " - " + days.ToString() + " " + CommonTranslations.Days;
-                        case DbAlarmLevel.Low2:
+                        case DbAlarmLevel.Alarm:
                             return limitDate.ToShortDateString();
-                        case DbAlarmLevel.Low3:
+                        case DbAlarmLevel.Overdue:
                             int days2 = Part2 / 1440;
                             return limitDate.ToShortDateString() + " + " + days2.ToString() + " " + CommonTranslations.Days;
                         default:

@@ -388,7 +388,7 @@ namespace MEKM3
                 }
 
                 Cursor = Cursors.WaitCursor;
-                using (System.Data.SqlClient.SqlConnection cn = MekmData.SqlEx.NewSqlConnection(Database.SqlConnectionString))
+                using (System.Data.SqlClient.SqlConnection cn = SqlEx.NewSqlConnection(Database.SqlConnectionString))
                 {
                     using (taServiceCallView = ValsaRa.MekmDxServiceCall.GetNewDxServiceCallViewTableAdapter(cn))
                     {

@@ -28,7 +28,7 @@ namespace MEKM3 {
       SetTextAndIconGuid (next, "UserID", lblUser2, picUser2);
       SetText            (next, "PkNumber", lblPK2);
 
-      if (LogCorrectionMode==LogCorrectionModes.Reconnect) {
+      if (LogCorrectionMode==LogCorrectionModes.PowerOffMissing) {
         // The insert row is hidden when PrevLogNr1Exists is true. Outside Reconnect mode it keeps
         // its designer visibility.
         tableInsertPower.Visible = !PrevLogNr1Exists;

@@ -108,7 +108,7 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// Only CommunicationCenter hides Back and centres on the parent. For the other types, Back
+        /// Only CommCenter hides Back and centres on the parent. For the other types, Back
         /// stays visible and closes the dialog with DialogResult.Retry.
         /// </summary>
         public frmCreateSelectDestinationMail(Mekm3Sql Database, CenterTypes CenterType)
@@ -132,28 +132,28 @@ namespace MEKM3
                         "Testfahrt starten"
                     );
                     break;
-                case CenterTypes.Update:
+                case CenterTypes.ProgramCenter:
                     Icon = RessourceIcons.ProgramCenter;
                     Text = MekmTranslator.MekmLanguages.Translate(
                         "MEKM3.frmCreate*\\@ModulUpdate",
                         "Modul-Update"
                     );
                     break;
-                case CenterTypes.ModuleState:
+                case CenterTypes.StateCenter:
                     Icon = RessourceIcons.StateCenter;
                     Text = MekmTranslator.MekmLanguages.Translate(
                         "MEKM3.frmCreate*\\@Modulstate",
                         "Modulstatus"
                     );
                     break;
-                case CenterTypes.ReadModuleInformation:
+                case CenterTypes.InfoCenter:
                     Icon = RessourceIcons.InformationCenter;
                     Text = MekmTranslator.MekmLanguages.Translate(
                         "MEKM3.frmCreate*\\@InfoRead",
                         "Informationen auslesen"
                     );
                     break;
-                case CenterTypes.CommunicationCenter:
+                case CenterTypes.CommCenter:
                     Icon = RessourceIcons.CommunicationCenter;
                     Text = MekmLanguages.Translate(
                         "MEKM3.frmCreate*\\@CommCenter",
@@ -165,7 +165,7 @@ namespace MEKM3
                     break;
             }
 
-            // This runs for every type after the switch, so CommunicationCenter also gets the Next
+            // This runs for every type after the switch, so CommCenter also gets the Next
             // image next to its "OK" text.
             txtMail.Text = MekmUserSettings.UserSettings.LastOrderMailAddress;
             btnBack.Image = NorbeVex.ToolIcons.Prev.ToBitmap();
@@ -185,11 +185,11 @@ namespace MEKM3
 
         public void SetHeadline(int ModulesNeedUpdate)
         {
-            // A negative count hides the headline but the label text is still set. Only Update
+            // A negative count hides the headline but the label text is still set. Only ProgramCenter
             // gets the update wording; for example, 3 gives "Update für 3 Module". Every other
             // type gets the action wording.
             groupHeadline.Visible = (ModulesNeedUpdate >= 0);
-            if (CenterType == CenterTypes.Update)
+            if (CenterType == CenterTypes.ProgramCenter)
             {
                 lblHeadline.Text = string.Format(
                     MekmTranslator.MekmLanguages.Translate(
@@ -345,7 +345,7 @@ namespace MEKM3
                             AutoSelectNewRows = true;
                             try
                             {
-                                dtEmailAdresses.AddDaEmailAdressesRow(dlg.EmailName, dlg.EmailAddress);
+                                dtEmailAdresses.AddDaEmailAdressesRow(dlg.EmailName, dlg.EmailAddress, false);
                             }
                             finally { AutoSelectNewRows = false; }
                             break; // success

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MekmData;
 using ValsaRa;
 using AlroLor;
 using MEKM3;
@@ -14,7 +13,6 @@ using MEKM3;
 using MekmTranslator;
 using MEKM3;
 
-using IxleRia.Core.GlobalException;
 using IxleRia.RwDataGridView;
 using static ValsaRa.MekmDd;
 using IxleRia.SolreLin;

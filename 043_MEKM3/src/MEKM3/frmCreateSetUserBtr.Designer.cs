@@ -3,7 +3,7 @@ namespace MEKM3
 	using System;
 	using System.Windows.Forms;
 
-	using RwForms;
+	using IxleRia.SolreLin;
 
 	partial class frmCreateSetUserBtr
 	{

@@ -9,7 +9,7 @@ namespace MEKM3
 
 	using MekmTranslator;
 
-	using RwForms;
+	using IxleRia.SolreLin;
 
 	public partial class frmCreateSetUserBtr : TransForm
 	{

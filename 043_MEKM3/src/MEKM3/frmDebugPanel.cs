@@ -111,22 +111,15 @@ namespace MEKM3
             this.ConnectionType = ConnectionType;
             Text = Translate("DriverMonitoring", "Treiberüberwachung") + " - " + Name;
 
-            // The filter button applies only to LAN, WLAN and the Bluetooth drivers. For other
+            // The filter button applies only to the WLAN and Bluetooth drivers. For other
             // types it is hidden along with its separator.
             switch (ConnectionType)
             {
-                case ConnectionDrivers.Lan:
                 case ConnectionDrivers.WLAN:
                     btnMacFilter.ToolTipText = Translate("FilterWlanTooltip", "Unbekannte Geräte anzeigen/verbergen");
                     break;
 
                 case ConnectionDrivers.Bluetooth:
-                    btnMacFilter.ToolTipText = Translate("FilterBluetoothTooltip", "Fremde Geräte anzeigen/verbergen");
-                    break;
-
-                // GATT uses the Bluetooth tooltip, but btnMacFilter_CheckedChanged filters it like
-                // LAN/WLAN, by ModulID.
-                case ConnectionDrivers.BluetoothGattClient:
                     btnMacFilter.ToolTipText = Translate("FilterBluetoothTooltip", "Fremde Geräte anzeigen/verbergen");
                     break;
 
@@ -177,6 +170,22 @@ namespace MEKM3
 
             // Layout restore waits for Shown so the grid already has displayed cells to size from.
             this.Shown += new EventHandler(frmDebugPanel_Shown);
+        }
+
+        /// <summary>
+        /// A change reported by the notify client (on its own thread) starts the incremental
+        /// refill of the panel on the UI thread; several notifications give one refill.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefreshData.Enabled = true;
+            });
         }
 
         private void frmDebugPanel_Disposed(object sender, EventArgs e)
@@ -448,8 +457,6 @@ namespace MEKM3
             switch (ConnectionType)
             {
                 case ConnectionDrivers.WLAN:
-                case ConnectionDrivers.Lan:
-                case ConnectionDrivers.BluetoothGattClient:
                     // Checked hides rows without a module. Unchecked clears the filter. Either way
                     // the data is reloaded.
                     if (!btnMacFilter.Checked)

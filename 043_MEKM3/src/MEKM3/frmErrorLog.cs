@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using MEKM3.Remote.Client;
 using ValsaRa;
 using MekmTranslator;
-using ValsaRa.MekmSqlTools;
-using MekmTypes.LogFile;
-using ReportFX.Template;
 using MEKM3;
 using MEKM3;
 using NorbeVex;
@@ -135,6 +132,22 @@ namespace MEKM3
             dtErrorLog.DefaultView.Sort = "ErrorTime DESC";
 
             Cursor = Cursors.WaitCursor;
+        }
+
+        /// <summary>
+        /// A change reported by the notify client (on its own thread) starts the incremental
+        /// refresh on the UI thread; while batches are loading the refresh returns at once.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefreshData.Start();
+            });
         }
 
         private void frmErrorLog_Disposed(object sender, EventArgs e)

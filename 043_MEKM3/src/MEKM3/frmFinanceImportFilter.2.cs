@@ -59,7 +59,7 @@ namespace MEKM3
 				cmbTreeManualImportRange.RootIcon = MekmGuids.GuidModulGroupIcon.ToString();
 				cmbTreeManualImportRange.ElementIDName = "ModulID";
 				cmbTreeManualImportRange.ElementParentName = "ModulGroup";
-				cmbTreeManualImportRange.LoadData(Database.dsMekm3.ModulGroups, null);
+				cmbTreeManualImportRange.LoadData(Database.dsMekm3.ModulGroups, null, false, "");
 				cmbTreeManualImportRange.SelectedID = Guid.Empty;
 				cmbTreeFixedRange.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
 				cmbTreeFixedRange.ImageList = Database.Icons.iListIcons;
@@ -69,7 +69,7 @@ namespace MEKM3
 				cmbTreeFixedRange.RootIcon = MekmGuids.GuidModulGroupIcon.ToString();
 				cmbTreeFixedRange.ElementIDName = "ModulID";
 				cmbTreeFixedRange.ElementParentName = "ModulGroup";
-				cmbTreeFixedRange.LoadData(Database.dsMekm3.ModulGroups, null);
+				cmbTreeFixedRange.LoadData(Database.dsMekm3.ModulGroups, null, false, "");
 				cmbTreeFixedRange.SelectedID = Guid.Empty;
 				NotAssigned = "<< " + Translate("NotAssigned", "nicht zugeordnet") + " >>";
 				ConstValue = Translate("ConstValue", "Konstanter Wert") + " -->";

@@ -6,7 +6,6 @@ using MekmTranslator;
 using MEKM3;
 using static ValsaRa.DataSetDsys;
 using ValsaRa;
-using static ValsaRa.DataSetPdkVollversion;
 
 namespace MEKM3
 {

@@ -31,6 +31,12 @@ namespace MEKM3
         private String NotAssigned;
         private string ConstValue;
         private string TodayValue;
+        // Characters not allowed in a file name (the filter name is also a folder name); built
+        // once by the first dialog.
+        private static System.Collections.Generic.List<char> InvalidPathFileChars;
+        private static System.Text.RegularExpressions.Regex InvalidPathCharRegex;
+        /// <summary>The printable ones of those characters, spaced, for the help text.</summary>
+        private static string InvalidPathFileCharsExampleString => string.Join(" ", InvalidPathFileChars.FindAll(c => c >= ' '));
         /// <summary>
         /// The field name is spelled as it stands; the help text for quoting explains when a quote
         /// character is needed at all.
@@ -229,65 +235,64 @@ namespace MEKM3
         {
             InitializeComponent();
             Translate();
-            // Each call registers the German default text under the member's name. nameof produces
-            // the key string, so renaming a member also changes the key its translations are
-            // stored under.
-            Translate(nameof(AndAssignDoNotInvoice), "Geben Sie dann zu jedem Werten an, ob Rechnungen mit diesem Wert bei der Finanz-Berechnung ignoriert werden sollen (Ja) oder in die Finanz-Berechnung eingehen sollen (Nein).");
-            Translate(nameof(AndAssignSupplyType), "Weisen Sie den Werten dann den jeweiligen Betriebsstoff zu.");
-            Translate(nameof(AutoValue), "Automatisch");
-            Translate(nameof(Column), "Spalte");
+            // Each call registers the German default text under its key; the handlers ask for the
+            // same keys when they show the texts.
+            Translate("AndAssignDoNotInvoice", "Geben Sie dann zu jedem Werten an, ob Rechnungen mit diesem Wert bei der Finanz-Berechnung ignoriert werden sollen (Ja) oder in die Finanz-Berechnung eingehen sollen (Nein).");
+            Translate("AndAssignSupplyType", "Weisen Sie den Werten dann den jeweiligen Betriebsstoff zu.");
+            Translate("AutoValue", "Automatisch");
+            Translate("Column", "Spalte");
             // ConstValue, NotAssigned and TodayValue are plain string fields keyed the same way as
             // the other texts. Their names are the keys, so keep them in step with any stored
             // translations.
-            Translate(nameof(ConstValue), "Konstanter Wert");
-            Translate(nameof(FilterNotComplete), "Die Einstellungen sind nicht vollständig!");
-            Translate(nameof(FinanceImportPrecompilerError), "Fehler im Precompiler");
-            Translate(nameof(FinanceImportPrecompilerNotFound), "Precompiler wurde nicht gefunden!");
-            Translate(nameof(FromDBConfig), "Aus Datenbankkonfiguration");
+            Translate("ConstValue", "Konstanter Wert");
+            Translate("FilterNotComplete", "Die Einstellungen sind nicht vollständig!");
+            Translate("FinanceImportPrecompilerError", "Fehler im Precompiler");
+            Translate("FinanceImportPrecompilerNotFound", "Precompiler wurde nicht gefunden!");
+            Translate("FromDBConfig", "Aus Datenbankkonfiguration");
             // The "\n" breaks in this text are placed by hand to shape the tooltip, including the
             // hyphenated word split. Translations need their own breaks.
-            Translate(nameof(HelpDemoFile), "Mit Hilfe dieser Datei kann die Struktur der zu importie-\nrenden Dateien teilweise automatisch erfasst werden.\n\nDiese Datei wird nicht importiert! Sie dient nur der Anzeige\nund der bequemeren Eingabe des Filters.");
-            Translate(nameof(Identity), "Rechnungszuordnung");
-            Translate(nameof(InvalidCharsExample), "Ungültige Zeichen sind z.B.:");
+            Translate("HelpDemoFile", "Mit Hilfe dieser Datei kann die Struktur der zu importie-\nrenden Dateien teilweise automatisch erfasst werden.\n\nDiese Datei wird nicht importiert! Sie dient nur der Anzeige\nund der bequemeren Eingabe des Filters.");
+            Translate("Identity", "Rechnungszuordnung");
+            Translate("InvalidCharsExample", "Ungültige Zeichen sind z.B.:");
             // The {0} placeholder here must also survive translation for the same reason.
-            Translate(nameof(MappingHint), "Listen Sie hier alle möglichen Werte aus den zu importierenden Dateien auf, die in der Spalte {0} vorkommen können.");
-            Translate(nameof(NoPrecompiler), "<< keinen Precompiler verwenden >>");
-            Translate(nameof(NotAssigned), "nicht zugeordnet");
-            Translate(nameof(SupplyAmount), "Menge");
-            Translate(nameof(TodayValue), "Heute");
+            Translate("MappingHint", "Listen Sie hier alle möglichen Werte aus den zu importierenden Dateien auf, die in der Spalte {0} vorkommen können.");
+            Translate("NoPrecompiler", "<< keinen Precompiler verwenden >>");
+            Translate("NotAssigned", "nicht zugeordnet");
+            Translate("SupplyAmount", "Menge");
+            Translate("TodayValue", "Heute");
             // This message and the help texts below use \r\n line breaks and inline <b>/<i> tags.
             // Translations should keep the same markup so the text renders the same way.
-            Translate(nameof(FilterNotValid), "Die Einstellungen werden gespeichert, der Import-Filter\r\nist jedoch <b>nicht gültig</b> und kann erst verwendet werden,\r\nwenn die Einstellungen vervollständigt wurden.");
+            Translate("FilterNotValid", "Die Einstellungen werden gespeichert, der Import-Filter\r\nist jedoch <b>nicht gültig</b> und kann erst verwendet werden,\r\nwenn die Einstellungen vervollständigt wurden.");
             // This text contains a {0} placeholder, which a formatting call fills in. A
             // translation that drops it loses the inserted value, and a stray extra {1} would make
             // String.Format throw.
-            Translate(nameof(HelpCodePage), "Über die Codierung wird das Format festgelegt in dem z.B. Umlaute in einer Datei gespeichert werden. Ist die falsche Codierung eingestellt, werden einige Zeichen eventuell nicht korrekt dargestellt bzw. importiert!\r\nSie können eine der vorgegebenen Codierungen aus der Auswahl-Liste verwenden oder Sie wählen <b><i>{0}</i></b> aus und geben die gewünschte CodePage direkt als 3 bis 5-stellige Nummer ein.\r\nEine Liste möglicher CodePages finden Sie z.B. unter");
-            Translate(nameof(HelpFileNameFilter), "Über den Dateinamen kann vorgegeben werden, welche Dateien mit diesem Filter importiert werden können.\r\nSie können das Symbol * als Platzhalter für beliebige Zeichen verwenden. Wenn Sie beispielsweise <i>Rechnung*.txt</i> eingeben, können nur Dateien die mit <i>Rechnung</i> beginnen und mit <i>.txt</i> enden, importiert werden. Also z.B. <i>Rechnung1.txt</i> oder <i>Rechnung Firma xy.txt</i> nicht jedoch <i>Firma xy Rechnung.txt</i>.\r\nDer Platzhalter *.* steht dabei für alle Dateien.\r\n<b>Dateien, die nicht diesem Schema entsprechen, können nicht importiert werden!</b>");
+            Translate("HelpCodePage", "Über die Codierung wird das Format festgelegt in dem z.B. Umlaute in einer Datei gespeichert werden. Ist die falsche Codierung eingestellt, werden einige Zeichen eventuell nicht korrekt dargestellt bzw. importiert!\r\nSie können eine der vorgegebenen Codierungen aus der Auswahl-Liste verwenden oder Sie wählen <b><i>{0}</i></b> aus und geben die gewünschte CodePage direkt als 3 bis 5-stellige Nummer ein.\r\nEine Liste möglicher CodePages finden Sie z.B. unter");
+            Translate("HelpFileNameFilter", "Über den Dateinamen kann vorgegeben werden, welche Dateien mit diesem Filter importiert werden können.\r\nSie können das Symbol * als Platzhalter für beliebige Zeichen verwenden. Wenn Sie beispielsweise <i>Rechnung*.txt</i> eingeben, können nur Dateien die mit <i>Rechnung</i> beginnen und mit <i>.txt</i> enden, importiert werden. Also z.B. <i>Rechnung1.txt</i> oder <i>Rechnung Firma xy.txt</i> nicht jedoch <i>Firma xy Rechnung.txt</i>.\r\nDer Platzhalter *.* steht dabei für alle Dateien.\r\n<b>Dateien, die nicht diesem Schema entsprechen, können nicht importiert werden!</b>");
             // This text and HelpVarScope describe the fallback order a user relies on: module
             // first, then a scope read from the file, then the fixed scope, or else the invoice is
             // rejected. Keep them consistent with each other.
-            Translate(nameof(HelpIdentity), "Jede Rechnung muss eindeutig einem Modul (oder bei Verwendung von Bedienrechten einem Bereich) zugeordnet werden.\r\nKann die importierte Rechnung nicht eindeutig einem Modul zugeordnet werden (oder ist <i><< nicht zugeordnet >></i> ausgewählt), wird sie statt dessen einem Bereich zugeordnet.");
-            Translate(nameof(HelpImportIDColumn), "Wählen Sie hier das Feld aus der zu importierenden Datei aus,\r\nwelches eine Identifikation des Moduls ermöglicht.");
-            Translate(nameof(HelpInvoiceDate), "Wird das Rechnungsdatum aus der Import-Datei übernommen, muss zusätzlich angegeben werden, in welcher Reihenfolge die Datums-Teile Tag, Monat und Jahr vorliegen.\r\nJedes nicht numerische Zeichen (z.B. Bindestrich, Schrägstrich, Punkt, Kommma, Doppelpunkt oder auch ein Leerzeichen) wird als Trennzeichen interpretiert.\r\nWird kein Trennzeichen verwendet, müssen Tag und Monat 2-stellig und das Jahr entweder zwei oder 4-stellig sein.\r\nMit der Einstellung <i>Heute</i> wird das Datum zum Zeitpunkt des Imports als Rechnungsdatum verwendet.");
-            Translate(nameof(HelpInvoiceDate), "Wird das Rechnungsdatum aus der Import-Datei übernommen, muss zusätzlich angegeben werden, in welcher Reihenfolge die Datums-Teile Tag, Monat und Jahr vorliegen.\r\nJedes nicht numerische Zeichen (z.B. Bindestrich, Schrägstrich, Punkt, Kommma, Doppelpunkt oder auch ein Leerzeichen) wird als Trennzeichen interpretiert.\r\nWird kein Trennzeichen verwendet, müssen Tag und Monat 2-stellig und das Jahr entweder zwei oder 4-stellig sein.\r\nMit der Einstellung <i>Heute</i> wird das Datum zum Zeitpunkt des Imports als Rechnungsdatum verwendet.");
-            Translate(nameof(HelpInvoiceName), "Der Rechnungs-Name kann entweder ein konstanter Wert oder ein importiertes Feld sein.\r\nAlternativ kann der Rechnungsname mit der Einstellung <i>Automatisch</i> aus dem 'Rechnungssteller (Firma)' + 'Rechnungs-Nummer' gebildet werden.");
+            Translate("HelpIdentity", "Jede Rechnung muss eindeutig einem Modul (oder bei Verwendung von Bedienrechten einem Bereich) zugeordnet werden.\r\nKann die importierte Rechnung nicht eindeutig einem Modul zugeordnet werden (oder ist <i><< nicht zugeordnet >></i> ausgewählt), wird sie statt dessen einem Bereich zugeordnet.");
+            Translate("HelpImportIDColumn", "Wählen Sie hier das Feld aus der zu importierenden Datei aus,\r\nwelches eine Identifikation des Moduls ermöglicht.");
+            Translate("HelpInvoiceDate", "Wird das Rechnungsdatum aus der Import-Datei übernommen, muss zusätzlich angegeben werden, in welcher Reihenfolge die Datums-Teile Tag, Monat und Jahr vorliegen.\r\nJedes nicht numerische Zeichen (z.B. Bindestrich, Schrägstrich, Punkt, Kommma, Doppelpunkt oder auch ein Leerzeichen) wird als Trennzeichen interpretiert.\r\nWird kein Trennzeichen verwendet, müssen Tag und Monat 2-stellig und das Jahr entweder zwei oder 4-stellig sein.\r\nMit der Einstellung <i>Heute</i> wird das Datum zum Zeitpunkt des Imports als Rechnungsdatum verwendet.");
+            Translate("HelpInvoiceDate", "Wird das Rechnungsdatum aus der Import-Datei übernommen, muss zusätzlich angegeben werden, in welcher Reihenfolge die Datums-Teile Tag, Monat und Jahr vorliegen.\r\nJedes nicht numerische Zeichen (z.B. Bindestrich, Schrägstrich, Punkt, Kommma, Doppelpunkt oder auch ein Leerzeichen) wird als Trennzeichen interpretiert.\r\nWird kein Trennzeichen verwendet, müssen Tag und Monat 2-stellig und das Jahr entweder zwei oder 4-stellig sein.\r\nMit der Einstellung <i>Heute</i> wird das Datum zum Zeitpunkt des Imports als Rechnungsdatum verwendet.");
+            Translate("HelpInvoiceName", "Der Rechnungs-Name kann entweder ein konstanter Wert oder ein importiertes Feld sein.\r\nAlternativ kann der Rechnungsname mit der Einstellung <i>Automatisch</i> aus dem 'Rechnungssteller (Firma)' + 'Rechnungs-Nummer' gebildet werden.");
             // The text promises that company plus invoice number together detect duplicates, and
             // that "Automatic" turns this check off. Wording changes should keep that rule intact.
-            Translate(nameof(HelpInvoiceNumber), "Mit Hilfe der Rechnungsnummer kann ein versehentlicher doppelter Import einer Rechnung verhindert werden.\r\nWenn Firmenname (Rechnungssteller Firma) und Rechnungsnummer mit einer bereits existierenden Rechnung übereinstimmen, wird diese Rechnung <b>nicht</b> importiert!\r\nWird keine Rechnungsnummer angegeben (Einstellung <i>Automatisch</i>), wird automatisch eine interne Rechnungsnummer vergeben. <b>Eine Überprüfung auf Duplizität ist damit jedoch nicht möglich.</b>");
-            Translate(nameof(HelpInvoicingCompany), "Die Angabe eines Firmennamens ist zwingend erforderlich.\r\nDer Firmenname kann aus der Import-Datei übernommen werden (z.B. wenn die Import-Datei Rechnungen unterschiedlicher Firmen enthält) oder als <i>Konstanter Wert</i> eingetragen werden.\r\nDer Import-Filter ist nur gültig, wenn entweder ein Feld aus der Import-Datei oder ein konstanter Wert eingegeben ist.");
-            Translate(nameof(HelpMekmIDColumn), "Wählen Sie hier das Feld aus der MEKM Datenbank aus,\r\nwelches dem Identifikationsfeld aus der zu importierenden\r\nDatei entspricht.");
+            Translate("HelpInvoiceNumber", "Mit Hilfe der Rechnungsnummer kann ein versehentlicher doppelter Import einer Rechnung verhindert werden.\r\nWenn Firmenname (Rechnungssteller Firma) und Rechnungsnummer mit einer bereits existierenden Rechnung übereinstimmen, wird diese Rechnung <b>nicht</b> importiert!\r\nWird keine Rechnungsnummer angegeben (Einstellung <i>Automatisch</i>), wird automatisch eine interne Rechnungsnummer vergeben. <b>Eine Überprüfung auf Duplizität ist damit jedoch nicht möglich.</b>");
+            Translate("HelpInvoicingCompany", "Die Angabe eines Firmennamens ist zwingend erforderlich.\r\nDer Firmenname kann aus der Import-Datei übernommen werden (z.B. wenn die Import-Datei Rechnungen unterschiedlicher Firmen enthält) oder als <i>Konstanter Wert</i> eingetragen werden.\r\nDer Import-Filter ist nur gültig, wenn entweder ein Feld aus der Import-Datei oder ein konstanter Wert eingegeben ist.");
+            Translate("HelpMekmIDColumn", "Wählen Sie hier das Feld aus der MEKM Datenbank aus,\r\nwelches dem Identifikationsfeld aus der zu importierenden\r\nDatei entspricht.");
             // The text tells users that the filter name also serves as a directory name.
             // Characters invalid in paths therefore cannot be typed into txtName.
-            Translate(nameof(HelpName), "Der Name des Import-Filters wird beim automatischen Import (über einen Rechnungs-Import-Treiber) auch als Verzeichnisname verwendet. Der Name darf daher einige Zeichen nicht enthalten.\r\nZeichen die nicht verwendet weden dürfen können nicht eingegeben werden.");
+            Translate("HelpName", "Der Name des Import-Filters wird beim automatischen Import (über einen Rechnungs-Import-Treiber) auch als Verzeichnisname verwendet. Der Name darf daher einige Zeichen nicht enthalten.\r\nZeichen die nicht verwendet weden dürfen können nicht eingegeben werden.");
             // This text has a {0} placeholder for the precompiler folder. As with the other
             // placeholders, a translation must keep it.
-            Translate(nameof(HelpPrecompiler), "Wenn die zu importierenden Dateien nicht in einem reinen tabellarischen Format vorliegen, können die Dateien mit einem <i>Precompiler</i> genannten Programm vor-formatiert werden.\r\n<b>Für bereits in reiner tabellarischer Form vorliegende Dateien ist ein <i>Precompiler</i> in der Regel nicht erforderlich.</b>\r\nDieser <i>Precompiler</i> wird individuell für das gewünschte Format programmiert.\r\nDem <i>Precompiler</i> (in der Regel ein Konsolenprogramm) wird die zu importierende Datei als Kommandozeilenparameter übergeben. Hier können nun beliebige individuelle Formatierungen durchgeführt werden. Die endgültigen, tabellarischen Daten werden dann vom <i>Precompiler</i> über die Standard-Ausgabe ausgegeben.\r\nDie Programmdateien der <i>Precompiler</i> müssen dazu im Programmverzeichnis des <i>Mobile Obdario Manager</i> oder <i> Mobile Obdario Service</i> im Unterordner 'Precompiler' ({0}) liegen.\r\nFür weitere Informationen oder ein Angebot für eine individuelle Programmierung wenden Sie sich bitte an den HelpDesk: <b>mailto:helpdesk@support.example</b>.");
-            Translate(nameof(HelpQuoting), "Ein <i>Texterkennungszeichen</i>  ist erforderlich, wenn das <i>Trennzeichen</i> auch innerhalb eines Wertes vorkommen kann.\r\nKommt z.B. der Wert <i>27,13 EUR</i>  in einer Datei vor, die mit einem Komma als Trennzeichen arbeitet, dann muss dieser Wert von <i>Texterkennungszeichen</i>  eingefasst sein (z.B. in der Form <i>'27,13 EUR'</i> ), damit das Komma in diesem Wert nicht fälschlicherweise als <i>Trennzeichen</i>  interpretiert wird.");
-            Translate(nameof(HelpScope), "Dieser Import-Filter kann nur dann für einen manuellen Rechnungsimport verwendet werden, wenn der aktuelle Softwarebenutzer das Recht <i>Rechnungen hinzufügen/ändern</i> für den hier angegebenen Bereich hat.\r\nDiese Einstellung ist nur von Bedeutung, wenn die Bedienrechte aktiviert sind.");
+            Translate("HelpPrecompiler", "Wenn die zu importierenden Dateien nicht in einem reinen tabellarischen Format vorliegen, können die Dateien mit einem <i>Precompiler</i> genannten Programm vor-formatiert werden.\r\n<b>Für bereits in reiner tabellarischer Form vorliegende Dateien ist ein <i>Precompiler</i> in der Regel nicht erforderlich.</b>\r\nDieser <i>Precompiler</i> wird individuell für das gewünschte Format programmiert.\r\nDem <i>Precompiler</i> (in der Regel ein Konsolenprogramm) wird die zu importierende Datei als Kommandozeilenparameter übergeben. Hier können nun beliebige individuelle Formatierungen durchgeführt werden. Die endgültigen, tabellarischen Daten werden dann vom <i>Precompiler</i> über die Standard-Ausgabe ausgegeben.\r\nDie Programmdateien der <i>Precompiler</i> müssen dazu im Programmverzeichnis des <i>Mobile Obdario Manager</i> oder <i> Mobile Obdario Service</i> im Unterordner 'Precompiler' ({0}) liegen.\r\nFür weitere Informationen oder ein Angebot für eine individuelle Programmierung wenden Sie sich bitte an den HelpDesk: <b>mailto:helpdesk@support.example</b>.");
+            Translate("HelpQuoting", "Ein <i>Texterkennungszeichen</i>  ist erforderlich, wenn das <i>Trennzeichen</i> auch innerhalb eines Wertes vorkommen kann.\r\nKommt z.B. der Wert <i>27,13 EUR</i>  in einer Datei vor, die mit einem Komma als Trennzeichen arbeitet, dann muss dieser Wert von <i>Texterkennungszeichen</i>  eingefasst sein (z.B. in der Form <i>'27,13 EUR'</i> ), damit das Komma in diesem Wert nicht fälschlicherweise als <i>Trennzeichen</i>  interpretiert wird.");
+            Translate("HelpScope", "Dieser Import-Filter kann nur dann für einen manuellen Rechnungsimport verwendet werden, wenn der aktuelle Softwarebenutzer das Recht <i>Rechnungen hinzufügen/ändern</i> für den hier angegebenen Bereich hat.\r\nDiese Einstellung ist nur von Bedeutung, wenn die Bedienrechte aktiviert sind.");
             // This text states the rule that the invoice amount and the conversion factor are
             // mutually exclusive, so one of them must be left "not assigned".
-            Translate(nameof(HelpSupply), "Bei der Verwendung von Betriebsstoffen wird die Eingabe bzw. der Import einer Betriebsstoff-Menge (z.B. Liter Diesel) erwartet.\r\nZusätzlich werden jedoch auch die Kosten erfasst.\r\nJe nach den in der Import-Datei vorhandenen Daten kann entweder der Gesamtbetrag <b>oder</b> ein Umrechnungsfaktor verwendet werden.\r\nDer Umrechnungsfaktor kann aus der Datei importiert, fest vorgegeben (<i>Konstanter Wert</i>) oder aus der Datenbankkonfiguration übernommen werden (<i>Aus Datenbankkonfiguration</i>).\r\n<b>Rechnungsbetrag und Umrechnungsfaktor dürfen nicht gleichzeitig verwendet werden. Einer der beiden Werte muss auf <i>nicht zugeordnet</i> stehen!</b>");
-            Translate(nameof(HelpVarScope), "Enthält die zu importierende Datei den Namen eines Bereichs, können Rechnungen (die keinem Modul zugewiesen werden konnten) statt dessen diesem Bereich zugeordnet werden.\r\nKann der Bereich aus der importierten Datei jedoch keinem Bereich in der Datenbank zugeordnet werden (oder ist <i><< nicht zugeordnet >></i> ausgewählt), wird die Rechnung entweder dem unten stehenden festen Bereich zugeordnet oder es wird eine Fehlermeldung generiert und diese Rechnung wird nicht importiert.");
+            Translate("HelpSupply", "Bei der Verwendung von Betriebsstoffen wird die Eingabe bzw. der Import einer Betriebsstoff-Menge (z.B. Liter Diesel) erwartet.\r\nZusätzlich werden jedoch auch die Kosten erfasst.\r\nJe nach den in der Import-Datei vorhandenen Daten kann entweder der Gesamtbetrag <b>oder</b> ein Umrechnungsfaktor verwendet werden.\r\nDer Umrechnungsfaktor kann aus der Datei importiert, fest vorgegeben (<i>Konstanter Wert</i>) oder aus der Datenbankkonfiguration übernommen werden (<i>Aus Datenbankkonfiguration</i>).\r\n<b>Rechnungsbetrag und Umrechnungsfaktor dürfen nicht gleichzeitig verwendet werden. Einer der beiden Werte muss auf <i>nicht zugeordnet</i> stehen!</b>");
+            Translate("HelpVarScope", "Enthält die zu importierende Datei den Namen eines Bereichs, können Rechnungen (die keinem Modul zugewiesen werden konnten) statt dessen diesem Bereich zugeordnet werden.\r\nKann der Bereich aus der importierten Datei jedoch keinem Bereich in der Datenbank zugeordnet werden (oder ist <i><< nicht zugeordnet >></i> ausgewählt), wird die Rechnung entweder dem unten stehenden festen Bereich zugeordnet oder es wird eine Fehlermeldung generiert und diese Rechnung wird nicht importiert.");
         }
 
         /// <summary>

@@ -777,7 +777,7 @@ namespace MEKM3
 						{
 							if (cmb != null && cmb.Enabled && cmb.SelectedIndex != 0)
 							{
-								if ((softwareUser == null) || (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModuleAllocation, IntoScopeID)))
+								if ((softwareUser == null) || (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesAdd, IntoScopeID)))
 								{
 									TabControlColumns.SelectedTab = tabPageMod;
 									btnNext.Enabled = true;
@@ -821,7 +821,7 @@ namespace MEKM3
 						{
 							if (cmb != null && cmb.Enabled && cmb.SelectedIndex != 0)
 							{
-								if ((softwareUser == null) || (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.TransX, IntoScopeID)))
+								if ((softwareUser == null) || (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEditTransponder, IntoScopeID)))
 								{
 									TabControlColumns.SelectedTab = tabPageTransp;
 									btnNext.Enabled = true;
@@ -867,7 +867,7 @@ namespace MEKM3
 						{
 							if (cmb != null && cmb.Enabled && cmb.SelectedIndex != 0)
 							{
-								if ((softwareUser == null) || (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UserChange, IntoScopeID)))
+								if ((softwareUser == null) || (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersEdit, IntoScopeID)))
 								{
 									TabControlColumns.SelectedTab = tabPageUser;
 									btnNext.Enabled = true;

@@ -46,7 +46,7 @@ namespace MEKM3
 
             // The API configuration entry is only enabled outside service mode. When no user is
             // logged in, no right is checked at all.
-            mnuEvroLinConfig.Enabled = !ServiceMode.Active && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.EvroLinConfiguration));
+            mnuEvroLinConfig.Enabled = !ServiceMode.Active && (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.GlobalsettingsEdit));
 
             // The menu icon and the text of the simulation entry always show the mode that the
             // next click will switch to, along with the delay in seconds.

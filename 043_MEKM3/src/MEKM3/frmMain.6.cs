@@ -294,8 +294,8 @@ namespace MEKM3
             mnuSoftwareModules.Enabled = !GlobalVersion.LightMode && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SoftwaremodulesView);
             mnuConfigDB.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.DbConfigView);
             mnuTraceLog.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HistoryWindowView);
-            mnuSelroniaPanel.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.SettingsRsetita);
-            mnuEvroLinConfig.Enabled = !ServiceMode.Active && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.EvroLin);
+            mnuSelroniaPanel.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.HardwaresettingsView);
+            mnuEvroLinConfig.Enabled = !ServiceMode.Active && softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.GlobalsettingsEdit);
             mnuSheduler.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ShedulerView);
             mnuService.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ServiceWindowView);
             mnuStatisticActivate.Enabled = mnuStatisticConfig.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.StatisticConfig);
@@ -304,16 +304,16 @@ namespace MEKM3
             mnuCrashTool.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung);
             mnuMekConfigTool.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ConfigTool);
 
-            mnuImport.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements) && (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.Create, Guid.Empty) || softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.CreateEasyimport, Guid.Empty));
-            mnuExport.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.Export) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CreatePersonimport) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.ExportCsv);
+            mnuImport.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements) && (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesAdd, Guid.Empty) || softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersAdd, Guid.Empty));
+            mnuExport.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.ModulesExport) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.UsersExport) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.BatteryExport);
 
-            mnuCommunicatorImportFiles.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorBlacklist)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorCategoryTable)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorExtendedText)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorExternalArticle)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorWhitelist)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorPcOnly)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.DevicesCommunicatorPdAllowed);
+            mnuCommunicatorImportFiles.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
+                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
+                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
+                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
+                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
+                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
+                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit);
             mnuCommunicatorExportIcons.Enabled = mnuCommunicatorImportFiles.Enabled;
 
             MainWindow1.SetSoftwareRights(softwareUser);

@@ -226,7 +226,7 @@ namespace MEKM3
             tvcmbModulesOrScope.ImageList = Database.Icons.iListIcons;
             tvcmbModulesOrScope.DefaultGroups = SelectedGroups;
             tvcmbModulesOrScope.LoadData(actualSoftwareUser, Database.dsMekm3.ModulGroups, Database.dsMekm3.Modules, Database.dsMekm3.ModulLinks, true, CommonTranslations.Modules,
-                                      MekmGuids.GuidModulGroupIcon, false, "", ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ReportScope_Other);
+                                      MekmGuids.GuidModulGroupIcon, false, "", ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ModulesView | ValsaRa.SoftwareUser.ScopeRightNames.ModulesView);
 
             tvcmbModules.ItemHeight = UserSettings.IconHeight + tvcmbModules.Margin.Vertical + 2;
             tvcmbModules.LinkIDName = "ModulLinkID";

@@ -154,8 +154,8 @@ namespace MEKM3
                 database.dsMekm3.ProfileGroups,
                 database.dsMekm3.Profiles.Select("ProfileType = " + ((int)ProfileType).ToString()),
                 false, "", false, "", ActualSoftwareUser,
-                ValsaRa.SoftwareUser.ScopeRightNames.ScopeRight4Use,
-                ValsaRa.SoftwareUser.ScopeRightNames.ScopeRight3Edit);
+                ValsaRa.SoftwareUser.ScopeRightNames.ProfilesView,
+                ValsaRa.SoftwareUser.ScopeRightNames.ProfilesEdit);
 
             // If the module row is not found or the selection fails, the combo starts with nothing
             // selected.
@@ -182,8 +182,8 @@ namespace MEKM3
             tvcmbGroups.LoadData(
                 tvGroups, null,
                 false, "", false, "", ActualSoftwareUser,
-                ValsaRa.SoftwareUser.ScopeRightNames.ScopeRight3Edit,
-                ValsaRa.SoftwareUser.ScopeRightNames.ScopeRight3Edit);
+                ValsaRa.SoftwareUser.ScopeRightNames.ProfilesEdit,
+                ValsaRa.SoftwareUser.ScopeRightNames.ProfilesEdit);
 
             // Preselects the first scope. An empty or null scope list falls back to the root
             // entry.

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
 using static ValsaRa.MekmDt;
-using ValsaRa.PsMekm3;
 using MWControlSuite;
-using MWControlSuite.MWTreeListInternal;
 
 namespace MEKM3
 {

@@ -198,27 +198,27 @@ namespace MEKM3
 		{
 			if (ServiceMode.Active)
 			{
-				colUserID.LogProhibition = XViewTypes.ErrorIcon;
-				colPkNumber.LogProhibition = XViewTypes.ErrorIcon;
+				colUserID.LogProhibition = XViewTypes.AllowIDOnly;
+				colPkNumber.LogProhibition = XViewTypes.AllowIDOnly;
 			}
 			else if (ModulLog.LogToken != Guid.Empty)
 			{
-				colUserID.LogProhibition = XViewTypes.NeverHide;
-				colPkNumber.LogProhibition = XViewTypes.NeverHide;
+				colUserID.LogProhibition = XViewTypes.AllowAll;
+				colPkNumber.LogProhibition = XViewTypes.AllowAll;
 			}
 			else
 			{
 				switch ((LogProhibitionTypes)ModulLog.LogProhibitions.HideUserID)
 				{
-					case LogProhibitionTypes.NeverHide: colUserID.LogProhibition = XViewTypes.NeverHide; break;
-					case LogProhibitionTypes.HideVia0815Transponder: colUserID.LogProhibition = XViewTypes.ErrorIcon; break;
-					default: colUserID.LogProhibition = XViewTypes.HideAlways; break;
+					case LogProhibitionTypes.NeverHide: colUserID.LogProhibition = XViewTypes.AllowAll; break;
+					case LogProhibitionTypes.HideVia0815Transponder: colUserID.LogProhibition = XViewTypes.AllowIDOnly; break;
+					default: colUserID.LogProhibition = XViewTypes.AllowNothing; break;
 				}
 				switch ((LogProhibitionTypes)ModulLog.LogProhibitions.HidePkNumber)
 				{
-					case LogProhibitionTypes.NeverHide: colPkNumber.LogProhibition = XViewTypes.NeverHide; break;
-					case LogProhibitionTypes.HideVia0815Transponder: colPkNumber.LogProhibition = XViewTypes.ErrorIcon; break;
-					default: colPkNumber.LogProhibition = XViewTypes.HideAlways; break;
+					case LogProhibitionTypes.NeverHide: colPkNumber.LogProhibition = XViewTypes.AllowAll; break;
+					case LogProhibitionTypes.HideVia0815Transponder: colPkNumber.LogProhibition = XViewTypes.AllowIDOnly; break;
+					default: colPkNumber.LogProhibition = XViewTypes.AllowNothing; break;
 				}
 			}
 			dgvData.InvalidateColumn(colUserID.Index);
@@ -422,16 +422,16 @@ namespace MEKM3
 			colUserID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
 			colUserID.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 			if (ServiceMode.Active)
-				colUserID.LogProhibition = XViewTypes.ErrorIcon;
+				colUserID.LogProhibition = XViewTypes.AllowIDOnly;
 			else if (ModulLog == null)
-				colUserID.LogProhibition = XViewTypes.HideAlways;
+				colUserID.LogProhibition = XViewTypes.AllowNothing;
 			else if (ModulLog.LogToken != Guid.Empty)
-				colUserID.LogProhibition = XViewTypes.NeverHide;
+				colUserID.LogProhibition = XViewTypes.AllowAll;
 			else switch ((LogProhibitionTypes)ModulLog.LogProhibitions.HideUserID)
 					{
-						case LogProhibitionTypes.NeverHide: colUserID.LogProhibition = XViewTypes.NeverHide; break;
-						case LogProhibitionTypes.HideVia0815Transponder: colUserID.LogProhibition = XViewTypes.ErrorIcon; break;
-						default: colUserID.LogProhibition = XViewTypes.HideAlways; break;
+						case LogProhibitionTypes.NeverHide: colUserID.LogProhibition = XViewTypes.AllowAll; break;
+						case LogProhibitionTypes.HideVia0815Transponder: colUserID.LogProhibition = XViewTypes.AllowIDOnly; break;
+						default: colUserID.LogProhibition = XViewTypes.AllowNothing; break;
 					}
 			colUserID.DataTableExternal_PropertyName_Icon = "XIcon";
 			colUserID.DataTableExternal_PropertyName_Text = "XName";
@@ -466,16 +466,16 @@ namespace MEKM3
 				colPkNumber.DataTableExternal_XIconDefault = null;
 				colPkNumber.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 				if (ServiceMode.Active)
-					colPkNumber.LogProhibition = XViewTypes.ErrorIcon;
+					colPkNumber.LogProhibition = XViewTypes.AllowIDOnly;
 				else if (ModulLog == null)
-					colPkNumber.LogProhibition = XViewTypes.HideAlways;
+					colPkNumber.LogProhibition = XViewTypes.AllowNothing;
 				else if (ModulLog.LogToken != Guid.Empty)
-					colPkNumber.LogProhibition = XViewTypes.NeverHide;
+					colPkNumber.LogProhibition = XViewTypes.AllowAll;
 				else switch ((LogProhibitionTypes)ModulLog.LogProhibitions.HidePkNumber)
 						{
-							case LogProhibitionTypes.NeverHide: colPkNumber.LogProhibition = XViewTypes.NeverHide; break;
-							case LogProhibitionTypes.HideVia0815Transponder: colPkNumber.LogProhibition = XViewTypes.ErrorIcon; break;
-							default: colPkNumber.LogProhibition = XViewTypes.HideAlways; break;
+							case LogProhibitionTypes.NeverHide: colPkNumber.LogProhibition = XViewTypes.AllowAll; break;
+							case LogProhibitionTypes.HideVia0815Transponder: colPkNumber.LogProhibition = XViewTypes.AllowIDOnly; break;
+							default: colPkNumber.LogProhibition = XViewTypes.AllowNothing; break;
 						}
 				colPkNumber.DataTableExternal_PropertyName_Text = "XPkNumber";
 				// This column is bound to UserID as well, showing the user's XPkNumber text.
@@ -605,7 +605,7 @@ namespace MEKM3
 				// it must be set here before any HasAnyRight call below.
 				if (!CachedScopes.TryGetValue(ModulID, out FormattingScopeIDs))
 				{
-					FormattingScopeIDs = Database.Dg.GetScopesFromModulID(ModulID);
+					FormattingScopeIDs = System.Linq.Enumerable.ToArray(Database.Dg.GetScopesFromModulID(ModulID));
 					CachedScopes.Add(ModulID, FormattingScopeIDs);
 				}
 			}
@@ -692,7 +692,7 @@ namespace MEKM3
 				}
 				else
 				{
-					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
+					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.OK)
 						e.Value = FormatLevel(row.Cells[colCrashLevel.Index].Value) + (ushort)(short)e.Value;
 					else
 						e.Value = "";
@@ -708,7 +708,7 @@ namespace MEKM3
 				}
 				else
 				{
-					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
+					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.OK)
 						e.Value = FormatLevel(row.Cells[colMicLevel.Index].Value) + (ushort)(short)e.Value;
 					else
 						e.Value = "";
@@ -738,7 +738,7 @@ namespace MEKM3
 						case LogActions.CS3RepeatingCrash:
 						case LogActions.CS3RepeatingOffsetRecalculation:
 						case LogActions.CS3RepeatingOffsetReset:
-							if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.HasSwRight)
+							if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) == ctrlModulLog.HasRightTypes.OK)
 								e.Value = e.Value.ToString() + " ms";
 							else
 								e.Value = "";
@@ -846,7 +846,7 @@ namespace MEKM3
 			{
 				// A non-zero image count without the full right is replaced by 255. AddColumns
 				// registers entries only for 0 to 5.
-				if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionContents, FormattingScopeIDs) != ctrlModulLog.HasRightTypes.HasSwRight)
+				if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs) != ctrlModulLog.HasRightTypes.OK)
 				{
 					e.Value = (byte)255;
 					e.FormattingApplied = true;
@@ -859,7 +859,7 @@ namespace MEKM3
 
 				// Without the right, the text is replaced and formatting stops here. Non-blank
 				// visible text raises the banner.
-				switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionAdditionalLogText, FormattingScopeIDs))
+				switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs))
 				{
 					case ctrlModulLog.HasRightTypes.NoSwRight:
 						e.Value = CommonTranslations.DisplayLocked;
@@ -920,7 +920,7 @@ namespace MEKM3
 					DataGridViewRow ViewRow = dgvData.Rows[e.RowIndex];
 					// Scopes are fetched directly here, not from CachedScopes. The images open
 					// only with the full ViewLogActionContents right.
-					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.ViewLogActionContents, Database.Dg.GetScopesFromModulID(row.ModulID)) == ctrlModulLog.HasRightTypes.HasSwRight)
+					if (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, Database.Dg.GetScopesFromModulID(row.ModulID)) == ctrlModulLog.HasRightTypes.OK)
 					{
 						RwDataGridViewImageTextListCell<Guid> colModulIDCell = ViewRow.Cells[colModulID.Index] as RwDataGridViewImageTextListCell<Guid>;
 						RwDataGridViewImageTextListCell<int> colLogActionCell = ViewRow.Cells[colLogAction.Index] as RwDataGridViewImageTextListCell<int>;

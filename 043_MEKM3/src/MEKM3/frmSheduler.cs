@@ -1675,7 +1675,7 @@ namespace MEKM3
             if (mdInfo != null)
             {
                 // A module can yield several scopes, which is why the method returns an array.
-                return Database.Dg.GetScopesFromModulID(mdInfo.ModulID);
+                return Database.Dg.GetScopesFromModulID(mdInfo.ModulID).ToArray();
             }
             DataSetMekm3.ModulLinksRow mlInfo = Database.dsMekm3.ModulLinks.FindByModulLinkID(ModulOrLinkOrGroupID);
             if (mlInfo != null)

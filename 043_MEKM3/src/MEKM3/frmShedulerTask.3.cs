@@ -179,15 +179,15 @@ namespace MEKM3
 			else if (activePage == Page2f_Statistic) { SetValuesPage2F(); }
 			else if (activePage == Page3_Time)
 			{
-				// Only these five actions with a file destination get the backup-drive check. If
+				// Only these five actions with a file destination (BackupDest 0) get the backup-drive check. If
 				// the warning returns true, the wizard steps back one page and Page3_Time is never
 				// shown or initialised.
 				if ((
-						(ActionType == MekmDs.ActionTypes.DoExportDb && configExportLog.BackupDest == ExportDest.File) ||
-						(ActionType == MekmDs.ActionTypes.DoAnonymizLog && configExportLog.BackupDest == ExportDest.File) ||
-						(ActionType == MekmDs.ActionTypes.DoAnonymizeModulAlarms && configExportLog.BackupDest == ExportDest.File) ||
-						(ActionType == MekmDs.ActionTypes.DoAnonymizeUserAlarms && configExportLog.BackupDest == ExportDest.File) ||
-						(ActionType == MekmDs.ActionTypes.DoDelLog && configExportLog.BackupDest == ExportDest.File)
+						(ActionType == MekmDs.ActionTypes.DoExportDb && configExportLog.BackupDest == 0) ||
+						(ActionType == MekmDs.ActionTypes.DoAnonymizLog && configExportLog.BackupDest == 0) ||
+						(ActionType == MekmDs.ActionTypes.DoAnonymizeModulAlarms && configExportLog.BackupDest == 0) ||
+						(ActionType == MekmDs.ActionTypes.DoAnonymizeUserAlarms && configExportLog.BackupDest == 0) ||
+						(ActionType == MekmDs.ActionTypes.DoDelLog && configExportLog.BackupDest == 0)
 					)
 					&& frmDbBackupDriveWarning.Warning(this, Database.Smo, Path.Combine(ExportDirectory.ExportPath, "dummy.valsara")))
 				{
@@ -406,21 +406,21 @@ namespace MEKM3
 
 				switch (ActionType)
 				{
-					case MekmDs.ActionTypes.DoLogBtr: ModulTreeView.ModulRight = ScopeRightNames.CollectorBattery; break;
-					case MekmDs.ActionTypes.DoRealtimecounter: ModulTreeView.ModulRight = ScopeRightNames.CollectorBattery; break;
-					case MekmDs.ActionTypes.DoUpdateFull: ModulTreeView.ModulRight = ScopeRightNames.CollectorData; break;
-					case MekmDs.ActionTypes.DoUpdatequick: ModulTreeView.ModulRight = ScopeRightNames.CollectorData; break;
-					case MekmDs.ActionTypes.DoTimesync: ModulTreeView.ModulRight = ScopeRightNames.CollectorSettings; break;
+					case MekmDs.ActionTypes.DoLogBtr: ModulTreeView.ModulRight = ScopeRightNames.BtrView; break;
+					case MekmDs.ActionTypes.DoRealtimecounter: ModulTreeView.ModulRight = ScopeRightNames.BtrView; break;
+					case MekmDs.ActionTypes.DoUpdateFull: ModulTreeView.ModulRight = ScopeRightNames.LogView; break;
+					case MekmDs.ActionTypes.DoUpdatequick: ModulTreeView.ModulRight = ScopeRightNames.LogView; break;
+					case MekmDs.ActionTypes.DoTimesync: ModulTreeView.ModulRight = ScopeRightNames.InfocenterCreateProgramOrder; break;
 
                     case MekmDs.ActionTypes.DoExportLog: ModulTreeView.ModulRight = ScopeRightNames.LogExport; break;
 					case MekmDs.ActionTypes.DoDelLog: ModulTreeView.ModulRight = ScopeRightNames.LogDelete; break;
 					case MekmDs.ActionTypes.DoAnonymizLog: ModulTreeView.ModulRight = ScopeRightNames.LogDelete; break;
-					case MekmDs.ActionTypes.DoExportBtr: ModulTreeView.ModulRight = ScopeRightNames.None; break;
-					case MekmDs.ActionTypes.DoAnonymizeModulAlarms: ModulTreeView.ModulRight = ScopeRightNames.DelLogAlarm; break;
-					case MekmDs.ActionTypes.DoAnonymizeUserAlarms: ModulTreeView.ModulRight = ScopeRightNames.DelLogAlarm; break;
+					case MekmDs.ActionTypes.DoExportBtr: ModulTreeView.ModulRight = ScopeRightNames.BtrExport; break;
+					case MekmDs.ActionTypes.DoAnonymizeModulAlarms: ModulTreeView.ModulRight = ScopeRightNames.LogDelete; break;
+					case MekmDs.ActionTypes.DoAnonymizeUserAlarms: ModulTreeView.ModulRight = ScopeRightNames.LogDelete; break;
 					case MekmDs.ActionTypes.DoReport: ModulTreeView.ModulRight = ScopeRightNames.ReportsView; break;
 					case MekmDs.ActionTypes.DoStatisticFiAccounting: ModulTreeView.ModulRight = ScopeRightNames.StatisticView; break;
-					default: ModulTreeView.ModulRight = ScopeRightNames.None; break;
+					default: ModulTreeView.ModulRight = ScopeRightNames.ModulesView; break;
 				}
 
 				ModulTreeView.Database = Database;
@@ -505,11 +505,11 @@ namespace MEKM3
 				}
 				else if(ActionType == MekmDs.ActionTypes.DoAnonymizeUserAlarms)
 				{
-					UserTreeView.LoadTreeView("tvSelectUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, ScopeRightNames.DelLogAlarm, actualSoftwareUser);
+					UserTreeView.LoadTreeView("tvSelectUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, ScopeRightNames.LogDelete, actualSoftwareUser);
 				}
 				else
 				{
-					UserTreeView.LoadTreeView("tvSelectUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, ScopeRightNames.UserSettings, actualSoftwareUser);
+					UserTreeView.LoadTreeView("tvSelectUser", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, ScopeRightNames.UsersView, actualSoftwareUser);
 				}
 
 				if (UserTreeView.MultiSelect == MWControlSuite.TreeViewMultiSelect.Multi)
@@ -572,6 +572,41 @@ namespace MEKM3
 		private void batteryTreeView1_SelectionChanged(object sender, EventArgs e)
 		{
 			btnNext.Enabled = batteryTreeView1.HasUserRightForAllSelectedNodes();
+		}
+
+		/// <summary>
+		/// The device profiles (basic smart, smart lock, hybrid and modular); the crash, KPI and
+		/// finance profiles have pages of their own.
+		/// </summary>
+		void InitPage1E()
+		{
+			if (!initPage1E)
+			{
+				initPage1E = true;
+
+				tvProfiles.NoRightsColor = Color.Red;
+				tvProfiles.NoRightsColorForParent = true;
+
+				tvProfiles.LoadTreeView("tvReportProfilesHybrid", Database.Connection, Database.Icons, ScopeRightNames.ReportsForProfiles, actualSoftwareUser, new HybridProfileTypes[]
+				{
+					HybridProfileTypes.basicsmart,
+					HybridProfileTypes.smartlock,
+					HybridProfileTypes.hybrid,
+					HybridProfileTypes.modularPro
+				});
+
+				if (presetNodes?.Count > 0)
+				{
+					tvProfiles.SelectNodes(presetNodes.Dequeue());
+				}
+				else
+				{
+					tvProfiles.SelectRootNode();
+				}
+
+				UsedTables.Add(tvProfiles);
+				UsedDataTypes.Add(MEKMReport2.ReportDataTypes.Profile);
+			}
 		}
 
 		private void tvProfiles_SelectionChanged(object sender, EventArgs e)

@@ -357,7 +357,7 @@ namespace MEKM3
             if (initPage2C) return;
             initPage2C = true;
 
-            cmbExportRangeType.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Monate;
+            cmbExportRangeType.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
         }
 
         private void PresetValuesPage2C(ValsaRa.ConfigExportLogBtr configExportLog, string ComputerName)

@@ -315,7 +315,7 @@ namespace MEKM3
             // disposed as soon as they are decrypted.
             using (ElviLix.MekmCrypt mekmCrypt = new ElviLix.MekmCrypt(shedulerConfigType.Key1))
             {
-                txtReportEmailAddresses.Text = mekmCrypt.DecryptEmail(shedulerConfigType.EmailAddresses);
+                txtReportEmailAddresses.Text = mekmCrypt.DecryptEmail(shedulerConfigType.EmailAddresses, ServiceMode.Active);
             }
             txtReportsMailSubject.Text = shedulerConfigType.EmailSubject;
 

@@ -812,7 +812,7 @@ namespace MEKM3
             ModulTreeView.HideSelection = false;
             ModulTreeView.ItemHeight = 26;
             ModulTreeView.Location = new System.Drawing.Point(6, 60);
-            ModulTreeView.ModulRight = ValsaRa.SoftwareUser.ScopeRightNames.none;
+            ModulTreeView.ModulRight = ValsaRa.SoftwareUser.ScopeRightNames.ModulesView;
             ModulTreeView.MouseClearSelNodes = MWControlSuite.MouseClearSelNodes.Bottom | MWControlSuite.MouseClearSelNodes.Left | MWControlSuite.MouseClearSelNodes.Right;
             ModulTreeView.MultiSelect = MWControlSuite.TreeViewMultiSelect.Multi;
             ModulTreeView.Name = "ModulTreeView";

@@ -191,11 +191,11 @@ namespace MEKM3
 
 			if (ServiceMode.Active)
 			{
-				colUser.LogProhibition = XViewTypes.SearchForward | XViewTypes.SearchFilter;
+				colUser.LogProhibition = XViewTypes.ServiceMode;
 			}
 			else
 			{
-				colUser.LogProhibition = XViewTypes.Na;
+				colUser.LogProhibition = XViewTypes.AllowAll;
 			}
 
 			LoadAdmins(true);
@@ -962,11 +962,11 @@ namespace MEKM3
 
 				if (ServiceMode.Active)
 				{
-					colUser.LogProhibition = XViewTypes.SearchForward | XViewTypes.SearchFilter;
+					colUser.LogProhibition = XViewTypes.ServiceMode;
 				}
 				else
 				{
-					colUser.LogProhibition = XViewTypes.Na;
+					colUser.LogProhibition = XViewTypes.AllowAll;
 				}
 
 				colUser.DataTableExternal_PropertyName_Icon = "XIcon";
@@ -1093,7 +1093,7 @@ namespace MEKM3
 
 				foreach (DataSetDg.DgSwAdminRow row in Database.Dg.GetSwAdminDataTable(true).Rows)
 				{
-					colUser.DataListInternalAdd(row.SwAdminID, row.XName, row.XIcon);
+					colUser.DataListInternalAdd(row.SwAdminID, row.XName, row.XIcon.ToString());
 				}
 
 				if (colUser.Index >= 0)

@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ValsaRa;
-using MekmData;
 using MEKM3;
-using MekmDfinance;
-using MekmTool;
 using static ValsaRa.MekmDt;
 using static ValsaRa.MekmDsys;
 using System.Reflection;
@@ -249,13 +246,13 @@ namespace MEKM3
 
             // With no current software user, the right counts as held. Both log delete boxes start
             // disabled in the designer and are enabled only here.
-            if (ValsaRa.SoftwareUser.ActualSoftwareUser == null || ValsaRa.SoftwareUser.ActualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.StatLog_MinimumAge_UserTableLog))
+            if (ValsaRa.SoftwareUser.ActualSoftwareUser == null || ValsaRa.SoftwareUser.ActualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.LogDelete))
             {
                 picLockedDeleteLog.Visible = false;
                 chkLog.Enabled = true;
             }
 
-            if (ValsaRa.SoftwareUser.ActualSoftwareUser == null || ValsaRa.SoftwareUser.ActualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.StatLog_MinimumAge_UserTableBtr))
+            if (ValsaRa.SoftwareUser.ActualSoftwareUser == null || ValsaRa.SoftwareUser.ActualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.BtrDelete))
             {
                 picLockedDeleteBtr.Visible = false;
                 chkBtr.Enabled = true;
@@ -263,7 +260,7 @@ namespace MEKM3
 
 
             // Saving requires the edit right, and the lock icon shows when it is missing.
-            if (ValsaRa.SoftwareUser.ActualSoftwareUser == null || ValsaRa.SoftwareUser.ActualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.StatLog_Edit))
+            if (ValsaRa.SoftwareUser.ActualSoftwareUser == null || ValsaRa.SoftwareUser.ActualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.StatisticRecalc))
             {
                 btnOK.Enabled = true;
                 picLocked.Visible = false;

@@ -108,7 +108,7 @@ namespace MEKM3
                     // Deleted entries are allowed for the module and user-type trees only. The
                     // profile, shift and rights trees load without this.
                     this.ModulTreeView1.AllowShowDeleted();
-                    this.ModulTreeView1.LoadTreeView("tvTraceLogSearchModul", Database.Connection, Database.Icons, SoftwareUser.ScopeRightNames.none, ActualSoftwareUser);
+                    this.ModulTreeView1.LoadTreeView("tvTraceLogSearchModul", Database.Connection, Database.Icons, SoftwareUser.ScopeRightNames.ModulesView, ActualSoftwareUser);
                     this.tv = ModulTreeView1.tv;
                     this.tabHelper.SelectedTab = this.tabPageModule;
                     break;

@@ -1,6 +1,5 @@
 using ValsaRa;
 using static MEKM3.MekmUserSettings;
-using MEKM3.Diverse;
 using NorbeVex;
 using ToolIcons = NorbeVex.ToolIcons;
 using MekmTranslator;
@@ -267,7 +266,7 @@ namespace MEKM3
                 else
                 {
                     TraceLog.TreeType = TreeTypes.SingleTrainingEventPdfForm;
-                    TraceLog.SetSingleElement(TrainingEventPdfForm.PdfFormID);
+                    TraceLog.SetSingleElement(TrainingEventPdfForm.PdfFormID, Guid.Empty);
                 }
 
                 TraceLog.Activate(database, actualSoftwareUser);

@@ -81,7 +81,7 @@ namespace MEKM3 {
         /// </summary>
         private void ServiceMode_ActiveChanged(object sender, EventArgs e) {
             if (ServiceMode.Active) {
-                colUserID.LogProhibition = XViewTypes.DisplayLocked | XViewTypes.ListText;
+                colUserID.LogProhibition = XViewTypes.ServiceMode;
             }else {
                 colUserID.LogProhibition = default(XViewTypes);
             }
@@ -181,7 +181,7 @@ namespace MEKM3 {
                 // Otherwise the existing entries stay as they are.
                 colUserID.DataListInternal.Clear();
                 foreach (DataSetDg.DgSwAdminRow row in Database.Dg.GetSwAdminDataTable(true).Rows) {
-                    colUserID.DataListInternalAdd(row.SwAdminID, row.XName, row.XIcon);
+                    colUserID.DataListInternalAdd(row.SwAdminID, row.XName, row.XIcon.ToString());
                 }
             }
         }
@@ -280,7 +280,7 @@ namespace MEKM3 {
             colUserID.DataTableExternal_XIconDefault = MekmGuids.GuidUserAnonymIcon.ToString();
             colUserID.DataTableExternal_XDefault = MekmTranslator.CommonTranslations.Dataprotection;
             if (ServiceMode.Active) {
-                colUserID.LogProhibition = XViewTypes.DisplayLocked | XViewTypes.ListText;
+                colUserID.LogProhibition = XViewTypes.ServiceMode;
             } else {
                 colUserID.LogProhibition = default(XViewTypes);
             }

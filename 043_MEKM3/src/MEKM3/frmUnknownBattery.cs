@@ -1,5 +1,4 @@
-using Mekm.GlobalException;
-using MekmBackgroundGlobals;
+using MekmGlobalException;
 using ValsaRa;
 using MekmDriversDataSet;
 using MekmTranslator;
@@ -160,6 +159,33 @@ namespace MEKM3
                 return;
             }
             base.DialogResult = DialogResult.Cancel;
+            base.Close();
+        }
+
+        /// <summary>
+        /// The unknown battery is the selected battery: its MAC address becomes that battery's
+        /// transponder (with a history entry), and the unknown entry is deleted.
+        /// </summary>
+        private void btnThisBattery_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                DataSetMekm3.UsersRow row = this.Database.dsMekm3.Users.FindByUserID(this.batteryID.Value);
+                if (row == null)
+                    return;
+                this.Database.Du.SetTransponderHist(row.UserID, row.UserType, row.Transponder.ToString("X10"), this.MacAddress.ToString("X10"));
+                row.Transponder = this.MacAddress;
+                this.Database.Update(Mekm3DataSet.UITables.Users);
+                this.Database.DxCenterView.taUnknownBatteries.DeleteByID(this.ActualBatteryID);
+                this.Main.Goto(ctrlMain.MainTrees.Batteries, row.UserID, ctrlMain.SubTabs.Properties, true);
+            }
+            catch (Exception ex)
+            {
+                frmErrorBox.ShowDialog(this, ErrorNums.btnNewCategory_Click, this.btnThisBattery.Text, ex);
+                return;
+            }
+            base.DialogResult = DialogResult.OK;
             base.Close();
         }
 

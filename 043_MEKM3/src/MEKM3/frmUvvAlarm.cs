@@ -216,13 +216,13 @@ namespace MEKM3
                 case 1:
                     switch (unit)
                     {
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day:
                             return CommonTranslations.OneDay;
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Weeks:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week:
                             return CommonTranslations.OneWeek;
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month:
                             return CommonTranslations.OneMonth;
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Years:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Year:
                             return CommonTranslations.OneYear;
                     };
                     break;
@@ -230,13 +230,13 @@ namespace MEKM3
                 default:
                     switch (unit)
                     {
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day:
                             return intervall.ToString() + " " + CommonTranslations.Days;
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Weeks:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week:
                             return intervall.ToString() + " " + CommonTranslations.Weeks;
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month:
                             return intervall.ToString() + " " + CommonTranslations.Months;
-                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Years:
+                        case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Year:
                             return intervall.ToString() + " " + CommonTranslations.Years;
                     };
                     break;
@@ -254,13 +254,13 @@ namespace MEKM3
         {
             switch (unit)
             {
-                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days:
+                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day:
                     return DateTime.Now.Date.AddDays(intervall);
-                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Weeks:
+                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week:
                     return DateTime.Now.Date.AddDays(intervall * 7);
-                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months:
+                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month:
                     return DateTime.Now.Date.AddMonths(intervall);
-                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Years:
+                case (byte)ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Year:
                     return DateTime.Now.Date.AddYears(intervall);
             };
             return DateTime.Now.Date;
@@ -449,7 +449,7 @@ namespace MEKM3
                         = Math.Min(Math.Max(value, 0), this.numIndividualIntervall.Maximum);
                     // Set while the flag is on, so IndividualIntervall_ValueChanged returns early
                     // instead of recomputing the date.
-                    this.cmbIndividualUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months;
+                    this.cmbIndividualUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
                 }
                 else
                 {
@@ -458,7 +458,7 @@ namespace MEKM3
                     int value = (int)((this.dtpNewAlarmValue.Value.Ticks - actualday.Ticks) / (10000000L * 60L * 60L * 24L));
                     this.numIndividualIntervall.Value
                         = Math.Min(Math.Max(value, 0), this.numIndividualIntervall.Maximum);
-                    this.cmbIndividualUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+                    this.cmbIndividualUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
                 };
             }
             finally
@@ -529,16 +529,16 @@ namespace MEKM3
                 // Years has no case here. The unit box is built with ShowYear = false.
                 switch (this.cmbIndividualUnit.CheckState)
                 {
-                    case (ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days):
+                    case (ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day):
                         // Like the preset buttons, the individual interval counts from today.
                         this.dtpNewAlarmValue.SetValueBetweenMinMax(
                             DateTime.Now.Date.AddDays((int)this.numIndividualIntervall.Value), false);
                         break;
-                    case (ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Weeks):
+                    case (ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week):
                         this.dtpNewAlarmValue.SetValueBetweenMinMax(
                             DateTime.Now.Date.AddDays(7 * (int)this.numIndividualIntervall.Value), false);
                         break;
-                    case (ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Months):
+                    case (ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month):
                         this.dtpNewAlarmValue.SetValueBetweenMinMax(
                             DateTime.Now.Date.AddMonths((int)this.numIndividualIntervall.Value), false);
                         break;
@@ -576,6 +576,20 @@ namespace MEKM3
             this.dtpNewAlarmValue.Value = this.ActualAlarmValue;
             this.SetAlarmColor();
 
+        }
+
+        /// <summary>
+        /// Stores the documents added in this dialog with the module and closes with OK. The
+        /// caller recalculates the alarm from NewAlarmDate.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            foreach (frmDocument doc in this.AddedDocuments)
+            {
+                this.Database.Doc.AddDocument(TreeTypes.ModulesTree, this.ModulID, doc.DocumentName, doc.DocumentType, doc.Description,
+                    doc.CompressedDocument, doc.FileSize, doc.FileSizeCompressed, MekmDt.ActualUser);
+            }
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnAddDocument_Click(object sender, EventArgs e)
@@ -964,7 +978,7 @@ namespace MEKM3
             // cmbIndividualUnit
             // 
             this.cmbIndividualUnit.AutoSizeing = true;
-            this.cmbIndividualUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Days;
+            this.cmbIndividualUnit.CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Day;
             this.cmbIndividualUnit.Dock = DockStyle.Fill;
             this.cmbIndividualUnit.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbIndividualUnit.FormattingEnabled = true;

@@ -114,6 +114,24 @@ namespace MekmSession
             AddItemNrs(found);
         }
 
+        /// <summary>
+        /// Adds the numbers of the modules whose parent scope is ScopeID.
+        /// </summary>
+        public void AddModulsFromThisScopeOnly(Guid ScopeID)
+        {
+            List<int> found = new List<int>();
+            SessionDb.Run(connection, cmd =>
+            {
+                cmd.CommandText = "SELECT ModulNr FROM Modules WHERE ParentScope = @ScopeID";
+                cmd.Parameters.Add("@ScopeID", SqlDbType.UniqueIdentifier).Value = ScopeID;
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read()) found.Add(reader.GetInt32(0));
+                }
+            });
+            AddItemNrs(found);
+        }
+
         public void ClearSession()
         {
             if (registered)

@@ -19,8 +19,8 @@ namespace MEKM3
             // park, controller and external types pass with no check.
             switch ((HybridProfileTypes)row.ProfileType)
             {
-                case HybridProfileTypes.CarParkProfile:
-                case HybridProfileTypes.CarParkProfileEx1:
+                case HybridProfileTypes.basicsmart:
+                case HybridProfileTypes.smartlock:
                     // A car park profile is rejected only when both the user count and the log
                     // count are zero or less; one positive count is enough.
                     if (row.UserCount <= 0 && row.LogCount <= 0) return false;
@@ -28,14 +28,14 @@ namespace MEKM3
                     if (row.RelaisMode == 0 && row.RelaisTime <= 0) return false;
                     return true;
 
-                case HybridProfileTypes.CarParkProfileEx2:
-                case HybridProfileTypes.CarParkProfileEx3:
-                case HybridProfileTypes.ControllerProfile:
-                case HybridProfileTypes.ExternalProfile:
+                case HybridProfileTypes.hybrid:
+                case HybridProfileTypes.modularPro:
+                case HybridProfileTypes.crashduo:
+                case HybridProfileTypes.crashremote:
                     return true;
 
                 // OWS must be valid
-                case HybridProfileTypes.Controller_WS1000:
+                case HybridProfileTypes.CrashPlus:
                     // Both CS parameters must be non-empty; a null value is not caught by this
                     // comparison.
                     if (row.CS_Para1 == "" || row.CS_Para2 == "") return false;

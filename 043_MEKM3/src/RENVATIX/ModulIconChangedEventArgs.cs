@@ -3,7 +3,6 @@ using System;
 using ValsaRa;
 using static ValsaRa.MekmDg;
 using Microsoft.Win32;
-using Rw;
 using MekmTranslator;
 
 

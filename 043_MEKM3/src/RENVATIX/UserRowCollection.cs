@@ -2,6 +2,7 @@ using MEKM3;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using RENVATIX;
 
 namespace MEKM3
 {
@@ -1373,10 +1374,10 @@ namespace MEKM3
                 // A row counts as checked only when it is a Web user type and the flag is set. The
                 // setter writes the flag whatever the type, so a non-Web row can still show
                 // Unchecked afterwards.
-                var c = this.FirstRow.UserType == (byte)UserTypes.Web && this.FirstRow.IsSwUserSoftware;
+                var c = this.FirstRow.UserType == (byte)UserTypes.SwUser && this.FirstRow.IsSwUserSoftware;
                 foreach (var r in this.Rows.Values)
                 {
-                    bool v = r.UserType == (byte)UserTypes.Web && r.IsSwUserSoftware;
+                    bool v = r.UserType == (byte)UserTypes.SwUser && r.IsSwUserSoftware;
                     if (c != v)
                     {
                         return CheckState.Indeterminate;
@@ -1409,10 +1410,10 @@ namespace MEKM3
                 {
                     return CheckState.Indeterminate;
                 }
-                var c = this.FirstRow.UserType == (byte)UserTypes.Web && this.FirstRow.IsSwUserApi;
+                var c = this.FirstRow.UserType == (byte)UserTypes.SwUser && this.FirstRow.IsSwUserApi;
                 foreach (var r in this.Rows.Values)
                 {
-                    bool v = r.UserType == (byte)UserTypes.Web && r.IsSwUserApi;
+                    bool v = r.UserType == (byte)UserTypes.SwUser && r.IsSwUserApi;
                     if (c != v)
                     {
                         return CheckState.Indeterminate;
@@ -1849,11 +1850,11 @@ namespace MEKM3
                 {
                     if (r.Transponder == 0)
                     {
-                        // A missing transponder is flagged only for Normal and Master user types.
+                        // A missing transponder is flagged only for Normal and Battery user types.
                         // Other types may have none.
                         UserTypes UserType = (UserTypes)r.UserType;
                         if (UserType == UserTypes.User ||
-                            UserType == UserTypes.Master)
+                            UserType == UserTypes.Battery)
                         {
                             return true;
                         }
@@ -1935,7 +1936,8 @@ namespace MEKM3
                 {
                     foreach (var r in this.Rows.Values)
                     {
-                        r.XU[index] = value;
+                        var xu = r.XU;
+                        xu[index] = value;
                     }
                 }
             }

@@ -14,6 +14,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using static ValsaRa.DataSetDsys;
+using RENVATIX;
 
 namespace MEKM3
 {
@@ -441,16 +442,16 @@ namespace MEKM3
                     // A partner added and deleted before saving has no entry in
                     // dtServicePartnersOriginalValues, so it gets no deleted-element record and no
                     // trace line.
-                    Database.Dt.taDeletedElements.Insert(ServPart.ID, ServPart.Name, ServPart.Icon, (short)ActionTables.ServicePartners, Guid.Empty);
+                    Database.Dt.taDeletedElements.Insert(ServPart.ID, ServPart.Name, ServPart.Icon, (short)MekmDt.Tables.DsysServicePartner, Guid.Empty);
                     // There is at most one step per action kind, created at its first row. The
                     // code passes 2 here, 1 for additions and 3 for modifications, and LogOrder
                     // restarts at 0 for each step.
                     if (StepGuid == null)
                     {
                         StepGuid = Guid.NewGuid();
-                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 2, (short)ActionTables.ServicePartners);
+                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 2, (short)MekmDt.Tables.DsysServicePartner);
                     }
-                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, ServPart.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "");
+                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, ServPart.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "", false, false);
                 }
             }
 
@@ -467,24 +468,24 @@ namespace MEKM3
                     if (StepGuid == null)
                     {
                         StepGuid = Guid.NewGuid();
-                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 1, (short)ActionTables.ServicePartners);
+                        Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 1, (short)MekmDt.Tables.DsysServicePartner);
                     }
 
-                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "");
-                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Name"].Ordinal, "ServicePartners.Name", "", Row.Name);
-                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Email"].Ordinal, "ServicePartners.Email", "", Row.Email);
+                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, 0, "ID", "", "", false, false);
+                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Name"].Ordinal, "ServicePartners.Name", "", Row.Name, false, false);
+                    Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Email"].Ordinal, "ServicePartners.Email", "", Row.Email, false, false);
 
                     if (Row.Address != "")
                     {
-                        Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Address"].Ordinal, "ServicePartners.Address", "", Row.Address);
+                        Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Address"].Ordinal, "ServicePartners.Address", "", Row.Address, false, false);
                     }
                     if (Row.Phone != "")
                     {
-                        Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Phone"].Ordinal, "ServicePartners.Phone", "", Row.Phone);
+                        Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Phone"].Ordinal, "ServicePartners.Phone", "", Row.Phone, false, false);
                     }
                     if (Row.Description != "")
                     {
-                        Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Description"].Ordinal, "ServicePartners.Description", "", Row.Description);
+                        Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, dtServicePartners.Columns["Description"].Ordinal, "ServicePartners.Description", "", Row.Description, false, false);
                     }
                 }
             }
@@ -510,18 +511,18 @@ namespace MEKM3
                         if (StepGuid == null)
                         {
                             StepGuid = Guid.NewGuid();
-                            Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 3, (short)ActionTables.ServicePartners);
+                            Database.Dt.InsertStep(StepGuid.Value, DataBaseNow, StepCount++, MekmDt.ActualUser, 3, (short)MekmDt.Tables.DsysServicePartner);
                         }
 
                         // The column id puts the table code above the low 8 bits. With a
                         // hypothetical ServicePartners value of 5 and an Icon ordinal of 3, it is
                         // 5 × 256 + 3 = 1283.
-                        if (Row.Icon != Original.Icon) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)ActionTables.ServicePartners << 8) + dtServicePartners.Columns["Icon"].Ordinal, "ModulClasses.Icon", Original.Icon, Row.Icon);
-                        if (Row.Name != Original.Name) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)ActionTables.ServicePartners << 8) + dtServicePartners.Columns["Name"].Ordinal, "ModulClasses.Name", Original.Name, Row.Name);
-                        if (Row.Address != Original.Address) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)ActionTables.ServicePartners << 8) + dtServicePartners.Columns["Address"].Ordinal, "ModulClasses.Address", Original.Address, Row.Address);
-                        if (Row.Email != Original.Email) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)ActionTables.ServicePartners << 8) + dtServicePartners.Columns["Email"].Ordinal, "ModulClasses.Email", Original.Email, Row.Email);
-                        if (Row.Phone != Original.Phone) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)ActionTables.ServicePartners << 8) + dtServicePartners.Columns["Phone"].Ordinal, "ModulClasses.Phone", Original.Phone, Row.Phone);
-                        if (Row.Description != Original.Description) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)ActionTables.ServicePartners << 8) + dtServicePartners.Columns["Description"].Ordinal, "ModulClasses.Description", Original.Description, Row.Description);
+                        if (Row.Icon != Original.Icon) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)MekmDt.Tables.DsysServicePartner << 8) + dtServicePartners.Columns["Icon"].Ordinal, "ModulClasses.Icon", Original.Icon, Row.Icon, false, false);
+                        if (Row.Name != Original.Name) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)MekmDt.Tables.DsysServicePartner << 8) + dtServicePartners.Columns["Name"].Ordinal, "ModulClasses.Name", Original.Name, Row.Name, false, false);
+                        if (Row.Address != Original.Address) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)MekmDt.Tables.DsysServicePartner << 8) + dtServicePartners.Columns["Address"].Ordinal, "ModulClasses.Address", Original.Address, Row.Address, false, false);
+                        if (Row.Email != Original.Email) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)MekmDt.Tables.DsysServicePartner << 8) + dtServicePartners.Columns["Email"].Ordinal, "ModulClasses.Email", Original.Email, Row.Email, false, false);
+                        if (Row.Phone != Original.Phone) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)MekmDt.Tables.DsysServicePartner << 8) + dtServicePartners.Columns["Phone"].Ordinal, "ModulClasses.Phone", Original.Phone, Row.Phone, false, false);
+                        if (Row.Description != Original.Description) Database.Dt.taTraceLog.Insert(StepGuid.Value, LogOrder++, Row.ID, Guid.Empty, Guid.Empty, ((int)MekmDt.Tables.DsysServicePartner << 8) + dtServicePartners.Columns["Description"].Ordinal, "ModulClasses.Description", Original.Description, Row.Description, false, false);
                     }
                 }
             }

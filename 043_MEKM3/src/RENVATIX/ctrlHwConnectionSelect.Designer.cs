@@ -1,3 +1,5 @@
+using MEKM3;
+
 namespace RENVATIX
 {
     partial class ctrlHwConnectionSelect
@@ -17,13 +19,13 @@ namespace RENVATIX
         {
             this.tableConnection = new System.Windows.Forms.TableLayoutPanel();
             this.panelInfrared = new System.Windows.Forms.Panel();
-            this.optInfrared = new RENVATIX.ctrlPictureRadioButton();
-            this.optActiveSync = new RENVATIX.ctrlPictureRadioButton();
-            this.optDirect = new RENVATIX.ctrlPictureRadioButton();
-            this.optGSM = new RENVATIX.ctrlPictureRadioButton();
-            this.optSMS = new RENVATIX.ctrlPictureRadioButton();
-            this.optFile = new RENVATIX.ctrlPictureRadioButton();
-            this.optMail = new RENVATIX.ctrlPictureRadioButton();
+            this.optInfrared = new MEKM3.ctrlPictureRadioButton();
+            this.optActiveSync = new MEKM3.ctrlPictureRadioButton();
+            this.optDirect = new MEKM3.ctrlPictureRadioButton();
+            this.optGSM = new MEKM3.ctrlPictureRadioButton();
+            this.optSMS = new MEKM3.ctrlPictureRadioButton();
+            this.optFile = new MEKM3.ctrlPictureRadioButton();
+            this.optMail = new MEKM3.ctrlPictureRadioButton();
             this.panelGSM = new System.Windows.Forms.Panel();
             this.panelSMS = new System.Windows.Forms.Panel();
             this.panelFile = new System.Windows.Forms.Panel();
@@ -31,7 +33,7 @@ namespace RENVATIX
             this.panelActiveSync = new System.Windows.Forms.Panel();
             this.panelAuto = new System.Windows.Forms.Panel();
             this.panelDirect = new System.Windows.Forms.Panel();
-            this.optAuto = new RENVATIX.ctrlPictureRadioButton();
+            this.optAuto = new MEKM3.ctrlPictureRadioButton();
             this.panelHelp = new System.Windows.Forms.Panel();
             this.panelHelpInner = new System.Windows.Forms.Panel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();

@@ -3,7 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MekmTranslator;
-using RENVATIX.DbIcons;
+using MEKM3;
+using MEKM3.DbIcons;
 
 namespace RENVATIX
 {
@@ -47,16 +48,16 @@ namespace RENVATIX
                 optActiveSync.Text = CommonTranslations.ConnectionActiveSync;
 
                 // Tags verknüpfen
-                optAuto.Tag = ConnectionDrivers.Automatisch;
-                optDirect.Tag = ConnectionDrivers.Cable;
+                optAuto.Tag = ConnectionDrivers.Auto;
+                optDirect.Tag = ConnectionDrivers.Direct;
                 optInfrared.Tag = ConnectionDrivers.Infrared;
-                optFile.Tag = ConnectionDrivers.File;
+                optFile.Tag = ConnectionDrivers.ForwardToFile;
                 // A zero tag shares no bit with PossibleConnections, so EnableRbtn never enables
                 // GSM or SMS.
                 optGSM.Tag = 0;
-                optMail.Tag = ConnectionDrivers.Mail;
+                optMail.Tag = ConnectionDrivers.ForwardToMail;
                 optSMS.Tag = 0;
-                optActiveSync.Tag = ConnectionDrivers.ActiveSync;
+                optActiveSync.Tag = ConnectionDrivers.ForwardToActiveSync;
 
                 optAuto.Image = MekmManagerIcons.ConnAuto.ToBitmap();
                 optDirect.Image = MekmManagerIcons.ConnDirect.ToBitmap();
@@ -200,7 +201,7 @@ namespace RENVATIX
         {
             switch (Connection)
             {
-                case ConnectionDrivers.Cable:
+                case ConnectionDrivers.Direct:
                     optDirect.Visible = false;
                     panelDirect.Visible = false;
                     break;
@@ -208,22 +209,22 @@ namespace RENVATIX
                     optInfrared.Visible = false;
                     panelInfrared.Visible = false;
                     break;
-                case ConnectionDrivers.File:
+                case ConnectionDrivers.ForwardToFile:
                     // Datei
                     optFile.Visible = false;
                     panelFile.Visible = false;
                     break;
-                case ConnectionDrivers.Mail:
+                case ConnectionDrivers.ForwardToMail:
                     // E-Mail
                     optMail.Visible = false;
                     panelMail.Visible = false;
                     break;
-                case ConnectionDrivers.ActiveSync:
+                case ConnectionDrivers.ForwardToActiveSync:
                     // ActiveSync
                     optActiveSync.Visible = false;
                     panelActiveSync.Visible = false;
                     break;
-                case ConnectionDrivers.Automatisch:
+                case ConnectionDrivers.Auto:
                     // Auto
                     optAuto.Visible = false;
                     panelAuto.Visible = false;
@@ -235,7 +236,7 @@ namespace RENVATIX
         {
             switch (Connection)
             {
-                case ConnectionDrivers.Cable:
+                case ConnectionDrivers.Direct:
                     optDirect.Visible = true;
                     panelDirect.Visible = true;
                     break;
@@ -243,22 +244,22 @@ namespace RENVATIX
                     optInfrared.Visible = true;
                     panelInfrared.Visible = true;
                     break;
-                case ConnectionDrivers.File:
+                case ConnectionDrivers.ForwardToFile:
                     // Datei
                     optFile.Visible = true;
                     panelFile.Visible = true;
                     break;
-                case ConnectionDrivers.Mail:
+                case ConnectionDrivers.ForwardToMail:
                     // E-Mail
                     optMail.Visible = true;
                     panelMail.Visible = true;
                     break;
-                case ConnectionDrivers.ActiveSync:
+                case ConnectionDrivers.ForwardToActiveSync:
                     // ActiveSync
                     optActiveSync.Visible = true;
                     panelActiveSync.Visible = true;
                     break;
-                case ConnectionDrivers.Automatisch:
+                case ConnectionDrivers.Auto:
                     // Auto
                     optAuto.Visible = true;
                     panelAuto.Visible = true;
@@ -273,7 +274,7 @@ namespace RENVATIX
         {
             // Automatisch is always allowed, so optAuto is enabled whenever there is no
             // Modultausch.
-            this.PossibleConnections = PossibleConnections | ConnectionDrivers.Automatisch;
+            this.PossibleConnections = PossibleConnections | ConnectionDrivers.Auto;
 
             if (ModulesNeedUpdate == 0)
             {
@@ -327,19 +328,19 @@ namespace RENVATIX
                     // The checks run in this order. With GSM, SMS or nothing checked, the result
                     // falls through to Cable.
                     ConnectionDrivers Connection = 0;
-                    if (optAuto.Checked) { Connection = ConnectionDrivers.Automatisch; }
-                    else if (optActiveSync.Checked) { Connection = ConnectionDrivers.ActiveSync; }
-                    else if (optFile.Checked) { Connection = ConnectionDrivers.File; }
-                    else if (optMail.Checked) { Connection = ConnectionDrivers.Mail; }
+                    if (optAuto.Checked) { Connection = ConnectionDrivers.Auto; }
+                    else if (optActiveSync.Checked) { Connection = ConnectionDrivers.ForwardToActiveSync; }
+                    else if (optFile.Checked) { Connection = ConnectionDrivers.ForwardToFile; }
+                    else if (optMail.Checked) { Connection = ConnectionDrivers.ForwardToMail; }
                     else if (optInfrared.Checked) { Connection = ConnectionDrivers.Infrared; }
-                    else { Connection = ConnectionDrivers.Cable; }
+                    else { Connection = ConnectionDrivers.Direct; }
 
                     // Use only valid options!
                     if ((Connection & AutoSums.ValidConnections) == 0)
                     {
                         // A route missing from AutoSums.ValidConnections is reported as
                         // Automatisch.
-                        return ConnectionDrivers.Automatisch;
+                        return ConnectionDrivers.Auto;
                     }
                     else
                     {
@@ -364,7 +365,7 @@ namespace RENVATIX
 
                 // Automatisch is handled before AutoSums is touched, so it works before
                 // SetAutoSum. Any other value needs AutoSums to be set.
-                if (value == ConnectionDrivers.Automatisch)
+                if (value == ConnectionDrivers.Auto)
                 {
                     optAuto.Checked = true;
                 }
@@ -374,10 +375,10 @@ namespace RENVATIX
                     // single routes below, selects optAuto.
                     switch(value & AutoSums.ValidConnections)
                     {
-                        case ConnectionDrivers.Automatisch:
+                        case ConnectionDrivers.Auto:
                             optAuto.Checked = true;
                             break;
-                        case ConnectionDrivers.Cable: 
+                        case ConnectionDrivers.Direct: 
                             optDirect.Checked = true; 
                             break;
         
@@ -385,15 +386,15 @@ namespace RENVATIX
                             optInfrared.Checked = true;
                             break;
 
-                        case ConnectionDrivers.File: 
+                        case ConnectionDrivers.ForwardToFile: 
                             optFile.Checked = true; 
                             break;
 
-                        case ConnectionDrivers.Mail: 
+                        case ConnectionDrivers.ForwardToMail: 
                             optMail.Checked = true; 
                             break;
 
-                        case ConnectionDrivers.ActiveSync:
+                        case ConnectionDrivers.ForwardToActiveSync:
                             optActiveSync.Checked = true;
                             break;
 

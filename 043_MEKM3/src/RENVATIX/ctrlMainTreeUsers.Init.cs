@@ -115,11 +115,11 @@ namespace MEKM3
                         Text = CommonTranslations.Users;
                         guidElement = MekmGuids.GuidUserIcon;
                         guidGroup = MekmGuids.GuidUserGroupIcon;
-                        ScopeRighView = SoftwareUser.ScopeRightNames.UserView;
-                        ScopeRighAdd = SoftwareUser.ScopeRightNames.UserAdd;
-                        ScopeRighDelete = SoftwareUser.ScopeRightNames.UserDelete;
-                        ScopeRighEdit = SoftwareUser.ScopeRightNames.UserUpdate;
-                        ScopeRighMove = SoftwareUser.ScopeRightNames.UserMove;
+                        ScopeRighView = SoftwareUser.ScopeRightNames.UsersView;
+                        ScopeRighAdd = SoftwareUser.ScopeRightNames.UsersAdd;
+                        ScopeRighDelete = SoftwareUser.ScopeRightNames.UsersDelete;
+                        ScopeRighEdit = SoftwareUser.ScopeRightNames.UsersEdit;
+                        ScopeRighMove = SoftwareUser.ScopeRightNames.UsersMove;
                         break;
                     case UserTypes.Battery:
                         Text = CommonTranslations.Batteries;
@@ -128,7 +128,7 @@ namespace MEKM3
                         ScopeRighView = SoftwareUser.ScopeRightNames.BatteryView;
                         ScopeRighAdd = SoftwareUser.ScopeRightNames.BatteryAdd;
                         ScopeRighDelete = SoftwareUser.ScopeRightNames.BatteryDelete;
-                        ScopeRighEdit = SoftwareUser.ScopeRightNames.BatteryUpdate;
+                        ScopeRighEdit = SoftwareUser.ScopeRightNames.BatteryEdit;
                         ScopeRighMove = SoftwareUser.ScopeRightNames.BatteryMove;
                         break;
                     case UserTypes.SwUser:
@@ -137,11 +137,11 @@ namespace MEKM3
                         guidGroup = MekmGuids.GuidSwUsersGroupIcon;
                         // Software operators use the same scope rights as users; there are no
                         // separate SwUser right names.
-                        ScopeRighView = SoftwareUser.ScopeRightNames.UserView;
-                        ScopeRighAdd = SoftwareUser.ScopeRightNames.UserAdd;
-                        ScopeRighDelete = SoftwareUser.ScopeRightNames.UserDelete;
-                        ScopeRighEdit = SoftwareUser.ScopeRightNames.UserUpdate;
-                        ScopeRighMove = SoftwareUser.ScopeRightNames.UserMove;
+                        ScopeRighView = SoftwareUser.ScopeRightNames.UsersView;
+                        ScopeRighAdd = SoftwareUser.ScopeRightNames.UsersAdd;
+                        ScopeRighDelete = SoftwareUser.ScopeRightNames.UsersDelete;
+                        ScopeRighEdit = SoftwareUser.ScopeRightNames.UsersEdit;
+                        ScopeRighMove = SoftwareUser.ScopeRightNames.UsersMove;
                         break;
                 }
             }
@@ -606,7 +606,7 @@ namespace MEKM3
                             {
                                 // Error in Timeline -> Parent ist Kind
                                 Database.Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, MekmDerror.ErrorLogSources.MainForm,
-                                    AlroLor.SourceCompanyTypes.SELRONIA, "Benutzergruppen: Zirkuläre Referenz", $"Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) kann nicht in Gruppe '{tNode.Text}' ({((TreeNodeEx)tNode.Tag).Guid}) verschoben werden!", "{9D63D5CB-8383-4C69-A233-867D20F091E0}");
+                                    AlroLor.SourceCompanyTypes.SELRONIA, "Benutzergruppen: Zirkuläre Referenz", $"Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) kann nicht in Gruppe '{tNode.Text}' ({((TreeNodeEx)tNode.Tag).Guid}) verschoben werden!", "{9D63D5CB-8383-4C69-A233-867D20F091E0}", null, null);
                                 // Parent is cleared in the data row itself, so the group stays at
                                 // the root. The check below then skips the move.
                                 ugRow.Parent = Guid.Empty;  // Befreie die Gruppe wieder
@@ -625,7 +625,7 @@ namespace MEKM3
                     else if(actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighView))
                     {
                         Database.Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.System, actualSoftwareUser == null ? Guid.Empty : actualSoftwareUser.UserID, nodeGroupGuid, MekmDerror.ErrorLogSources.MainForm,
-                            AlroLor.SourceCompanyTypes.SELRONIA, "Benutzergruppe Parent nicht gefunden", $"Die Parent-Gruppe ({ugRow.Parent}) von Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) konnte nicht gefunden werden!", "{4BBD36EC-9D0F-4D14-A5DF-94178C748B29}");
+                            AlroLor.SourceCompanyTypes.SELRONIA, "Benutzergruppe Parent nicht gefunden", $"Die Parent-Gruppe ({ugRow.Parent}) von Benutzergruppe '{ugRow.Name}' ({nodeGroupGuid}) konnte nicht gefunden werden!", "{4BBD36EC-9D0F-4D14-A5DF-94178C748B29}", null, null);
                     }
                     else
                         node.Remove();

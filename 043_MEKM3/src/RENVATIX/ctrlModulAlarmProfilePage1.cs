@@ -163,7 +163,7 @@ namespace MEKM3
             {
                 // The Btr and Uvv rows are switched on for mixed boxes first, so that the per-type
                 // loop below can still disable the ones a type cannot support.
-                if (modultypes.Contains(ModulTypes.MixedBox) || modultypes.Contains(ModulTypes.MixedBoxEn9))
+                if (modultypes.Contains(ModulTypes.EasyKeyOffline) || modultypes.Contains(ModulTypes.NoEasyKey))
                 {
                     foreach (var item in _btr.Keys)
                     {

@@ -27,7 +27,7 @@ namespace MEKM3
         protected void SetToolStripIcons()
         {
             // einheitliche Darstellung von ToolStrip
-            tbMenue.Renderer = new LannezoToolStripReender();
+            tbMenue.Renderer = new MekmToolStripReender();
             // The icon size comes from the user settings. It is applied to each toolbar
             // separately, here and for tbDataprotection and tbFilter, so that they all scale the
             // same way.
@@ -146,9 +146,9 @@ namespace MEKM3
 
             btnFilterAllGroup.Image = NorbeVex.ToolIcons.DeleteAll.ToBitmap();
 
-            // Only Balisett trees use the crash, KPI, workload, battery-load, GPS and similar
+            // Only Module trees use the crash, KPI, workload, battery-load, GPS and similar
             // filters. For every other tree type, the else branch hides all of these buttons.
-            if (TreeType == TreeTypes.Balisett)
+            if (TreeType == TreeTypes.ModulesTree)
             {
                 btnFilterCrash.Image = MekmStdIcons.AlarmCrashActive.ToBitmap();
                 btnFilterCrash.ToolTipText = String.Format(CommonTranslations.ToggleView,
@@ -346,8 +346,8 @@ namespace MEKM3
                 {
                     // In each case, a Set... helper gives a button its icon and tooltip by
                     // zero-based slot, and every button group that does not fit the tree type is
-                    // hidden. Balisett trees use the Btr slots 0 to 9 and the Uvv slots 0 to 19.
-                    case TreeTypes.Balisett:
+                    // hidden. Module trees use the Btr slots 0 to 9 and the Uvv slots 0 to 19.
+                    case TreeTypes.ModulesTree:
                         {
                             // Filter => Balise/Sensor
                             SetToolStripButtonBtr(btnFilterBtr1, 0);
@@ -399,9 +399,9 @@ namespace MEKM3
                             btnFilterBatExpiration5.Visible = false;
                         }
                         break;
-                    // Sensor trees show only the five Expiration buttons (slots 0 to 4) from these
+                    // User trees show only the five Expiration buttons (slots 0 to 4) from these
                     // groups. The Btr, Uvv and battery buttons are hidden.
-                    case TreeTypes.Sensor:
+                    case TreeTypes.UsersTree:
                         {
                             // Filter => Balise/Sensor
                             btnFilterBtr1.Visible = false;
@@ -415,7 +415,7 @@ namespace MEKM3
                             btnFilterBtr9.Visible = false;
                             btnFilterBtr10.Visible = false;
 
-                            // For Sensor and BikeSharing trees, all twenty Uvv buttons are set to
+                            // For user and software-user trees, all twenty Uvv buttons are set to
                             // checked before they are hidden. Code that reads their Checked state
                             // therefore sees every Uvv filter as set, even though the user cannot
                             // change them.
@@ -528,7 +528,7 @@ namespace MEKM3
                                 CommonTranslations.Elektrolyt);
 
                             // The battery expiration buttons use zero-based slots 0 to 4, the same
-                            // as the Expiration buttons on Sensor trees.
+                            // as the Expiration buttons on user trees.
                             SetToolStripButtonBatExpiration(btnFilterBatExpiration1, 0);
                             SetToolStripButtonBatExpiration(btnFilterBatExpiration2, 1);
                             SetToolStripButtonBatExpiration(btnFilterBatExpiration3, 2);
@@ -536,8 +536,8 @@ namespace MEKM3
                             SetToolStripButtonBatExpiration(btnFilterBatExpiration5, 4);
                         }
                         break;
-                    // BikeSharing trees are set up exactly like Sensor trees.
-                    case TreeTypes.BikeSharing:
+                    // Software-user trees are set up exactly like user trees.
+                    case TreeTypes.SwRightsTree:
                         {
                             // Filter => Balise/Sensor
                             btnFilterBtr1.Visible = false;
@@ -551,7 +551,7 @@ namespace MEKM3
                             btnFilterBtr9.Visible = false;
                             btnFilterBtr10.Visible = false;
 
-                            // This is the same rule as for Sensor trees: the Uvv buttons are
+                            // This is the same rule as for user trees: the Uvv buttons are
                             // checked first and then hidden, so their filter state stays fixed at
                             // checked.
                             btnFilterUvv1.Checked = true;

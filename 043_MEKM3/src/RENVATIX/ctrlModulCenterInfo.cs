@@ -498,7 +498,7 @@ namespace MEKM3
         /// use. It takes the admin flag from the global settings.
         /// </summary>
         public ctrlModulCenterInfo()
-            : this(GlobalSettings.IsAdminMode())
+            : this(MekmGlobalSettings.GlobalSettings.IsAdminMode())
         {
         }
 

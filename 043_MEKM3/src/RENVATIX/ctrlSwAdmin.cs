@@ -132,6 +132,14 @@ namespace MEKM3
 		{
 			if (ActualSwWinLogonChanged != null) ActualSwWinLogonChanged(this, EventArgs.Empty);
 		}
+		protected virtual void OnActualTransponderChanged()
+		{
+			if (ActualTransponderChanged != null) ActualTransponderChanged(this, EventArgs.Empty);
+		}
+		protected virtual void OnActualPasswordChanged()
+		{
+			if (ActualPasswordChanged != null) ActualPasswordChanged(this, EventArgs.Empty);
+		}
 		#region Translations
 
 		protected override void PreTranslate()
@@ -285,7 +293,7 @@ namespace MEKM3
 				txtEmail.Tag = actualRow.Table.TableName + ".Email";
 				// The box never holds the password. Ten asterisks only mark that one exists, and
 				// every length check in this class counts them as a set password.
-				txtPassword.Text = actualRow.HasPassword == 0 ? "" : "**********";
+				txtPassword.Text = actualRow.HasPassword == false ? "" : "**********";
 				// Assigning a Text equal to the current one raises no TextChanged, so the handler
 				// is called directly when the box is empty. The same applies to the transponder
 				// and Windows name below.
@@ -637,7 +645,7 @@ namespace MEKM3
 			// As in SetNewTransponder, the trace must run before actualRow.Transponder is
 			// overwritten. Tag holds the number stored by TransponderChanged or
 			// MayDuplicateTransponder.
-			Step.AddManualTraceForce((string)txtTransponder.Tag, actualRow.SwAdminID, actualRow.IsTransponderNull() ? 0 : actualRow.Transponder, Transponder);
+			Step.AddManualTrace((string)txtTransponder.Tag, actualRow.SwAdminID, actualRow.IsTransponderNull() ? 0 : actualRow.Transponder, Transponder);
 			actualRow.Transponder = Transponder;
 			txtTransponder.Text = Transponder.ToString("X").PadLeft(10, '0');
 			OnActualTransponderChanged();
@@ -731,7 +739,7 @@ namespace MEKM3
 				// The trace reads actualRow.Transponder before the next line overwrites it, so it
 				// logs the old value; keep this order. The history call above passes null as the
 				// old value when none was set, and "0000000000" for a removal.
-				Step.AddManualTraceForce((string)txtTransponder.Tag, actualRow.SwAdminID, actualRow.IsTransponderNull() ? 0 : actualRow.Transponder, NewTransponder);
+				Step.AddManualTrace((string)txtTransponder.Tag, actualRow.SwAdminID, actualRow.IsTransponderNull() ? 0 : actualRow.Transponder, NewTransponder);
 				actualRow.Transponder = NewTransponder;
 				btnUseTransponder.Visible = false;
 				if (NewTransponder > 0)
@@ -846,6 +854,49 @@ namespace MEKM3
 				Step.AddManualTrace(Columns.SwAdmin_ForceChangePassword.ToString(), actualRow.SwAdminID, actualRow.ForceChangePassword, chkForceChangePassword.Checked);
                 actualRow.ForceChangePassword = chkForceChangePassword.Checked;
             }
+		}
+
+		private void txtName_EditEnd(object sender, CancelEventArgs e)
+		{
+			if (!initializing)
+			{
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				// As with the Windows name, the trace gets the stored (encrypted) values.
+				string Was = actualRow.Name;
+				actualRow.XName = txtName.Text;
+				Step.AddManualTrace((string)txtName.Tag, actualRow.SwAdminID, Was, actualRow.Name);
+				database.Dg.SetAdminName(actualRow.SwAdminID, actualRow.Name);
+				OnCriticalTreeNodeChanged(null, txtName.Text);
+				MarkLabels();
+			}
+		}
+
+		private void txtEmail_EditEnd(object sender, CancelEventArgs e)
+		{
+			if (!initializing)
+			{
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				string Was = actualRow.IsEmailNull() ? "" : actualRow.Email;
+				actualRow.XEmail = txtEmail.Text;
+				// The validity is stored with the address, so that service mode (which cannot
+				// decrypt it) still knows whether a reset mail can be sent.
+				actualRow.XEmailValid = PhpMail.IsEmailValid(txtEmail.Text);
+				Step.AddManualTrace((string)txtEmail.Tag, actualRow.SwAdminID, Was, actualRow.Email);
+				database.Dg.SetAdminEmail(actualRow.SwAdminID, actualRow.Email, actualRow.XEmailValid);
+				MarkLabels();
+			}
+		}
+
+		private void chkPasswordReset_CheckedChanged(object sender, EventArgs e)
+		{
+			if (!initializing)
+			{
+				if (Step == null) Step = Database.Dt.AddManualStep(MekmDt.ActualUser, TraceActions.Update, Tables.SwAdmin);
+				Step.AddManualTrace((string)chkPasswordReset.Tag, actualRow.SwAdminID, actualRow.XAllowEmailReset, chkPasswordReset.Checked);
+				actualRow.XAllowEmailReset = chkPasswordReset.Checked;
+				database.Dg.SetAdminAllowEmailReset(actualRow.SwAdminID, chkPasswordReset.Checked);
+				MarkLabels();
+			}
 		}
 
 		private void btnLockedUntil_Click(object sender, EventArgs e)

@@ -794,7 +794,7 @@ namespace MEKM3
                                         // the cases below.
                                         switch ((AlarmProfileSort)(((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort ?? 0))
                                         {
-                                            case AlarmProfileSort.CrashAlarm:
+                                            case AlarmProfileSort.Crashalarm:
                                                 {
                                                     // Bit 0 chooses between active crashes only (0) and
                                                     // active plus passive crashes (1).
@@ -802,7 +802,7 @@ namespace MEKM3
                                                     e.FormattingApplied = true;
                                                     break;
                                                 }
-                                            case AlarmProfileSort.CountAlarm:
+                                            case AlarmProfileSort.CrashCount:
                                                 {
                                                     // For count alarms, the bits above bit 0 hold the
                                                     // reference value. Example: configHex = 7 means
@@ -830,7 +830,7 @@ namespace MEKM3
                                         // Param2 is labeled only for count-alarm profiles. For
                                         // every other sort, the value keeps its default
                                         // formatting.
-                                        if (((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort == (int)LannezoTools.AlarmProfileSort.CountAlarm)
+                                        if (((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort == (int)AlarmProfileSort.CrashCount)
                                         {
                                             // Bit 0 = 0 means the threshold is automatic.
                                             // Otherwise the remaining bits hold a threshold in
@@ -866,10 +866,10 @@ namespace MEKM3
                                     case "Lastname":
                                     case "Firstname":
                                         row = ((Mekm3DataSet)Database).dsRenvatix.Users.FindByUserID((Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value);
-                                        // Only configuration and logon users have encrypted name
+                                        // Only users and software users have encrypted name
                                         // fields. For other user types, the value is shown as
                                         // stored.
-                                        if (row?.UserType == (int)LannezoTools.UserTypes.UserTypeConfiguration || row?.UserType == (int)LannezoTools.UserTypes.UserTypeLannezoLogon)
+                                        if (row?.UserType == (int)UserTypes.User || row?.UserType == (int)UserTypes.SwUser)
                                         {
                                             // row is not null here, because the UserType
                                             // comparison above needs a row to be true. The ?? true
@@ -945,7 +945,7 @@ namespace MEKM3
                                     case "U28":
                                     case "U29":
                                         row = ((Mekm3DataSet)Database).dsRenvatix.Users.FindByUserID((Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value);
-                                        if (row?.UserType == (int)LannezoTools.UserTypes.UserTypeConfiguration || row?.UserType == (int)LannezoTools.UserTypes.UserTypeLannezoLogon)
+                                        if (row?.UserType == (int)UserTypes.User || row?.UserType == (int)UserTypes.SwUser)
                                         {
                                             if (row == null || row.Iskey2Null())
                                             {

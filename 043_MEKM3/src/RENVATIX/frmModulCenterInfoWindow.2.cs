@@ -25,9 +25,9 @@ namespace MEKM3
                     return Resources.ModulTypeBasicSmart16;
                 case ModulTypes.smartlock:
                     return Resources.ModulTypeSmartLock16;
-                case ModulTypes.BasicCrash2R:
+                case ModulTypes.CrashPlus2R:
                     return Resources.ModulTypeCrash2R16;
-                case ModulTypes.BasicCrash2RC3:
+                case ModulTypes.CrashPlus2RC3:
                     return Resources.ModulTypeCrash2RC316;
                 case ModulTypes.modularPlusBasic:
                     return Resources.ModulTypeModularPlusBasic16;
@@ -45,7 +45,7 @@ namespace MEKM3
                     return Resources.ModulTypeNoEasyKey16;
                 case ModulTypes.CUmodule:
                     return Resources.ModulTypeNoEasyKey16;
-                case ModulTypes.EasyKey:
+                case ModulTypes.EasyKeyOffline:
                     return Resources.ModulTypeEasyKeyOffline16;
                 case ModulTypes.NoEasyKey:
                     return Resources.ModulTypeNoEasyKey16;

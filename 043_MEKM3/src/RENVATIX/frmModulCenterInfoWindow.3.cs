@@ -331,7 +331,7 @@ namespace MEKM3
                     return MekmGuids.GuidModulTypeFleetCrash;
                 case ModulTypes.Fleet:
                     return MekmGuids.GuidModulTypeFleet;
-                case ModulTypes.EasyKey:
+                case ModulTypes.EasyKeyOffline:
                     return MekmGuids.GuidModulTypeEasyKeyOffline;
                 case ModulTypes.NoEasyKey:
                     return MekmGuids.GuidModulTypeNoEasyKey;
@@ -800,7 +800,7 @@ namespace MEKM3
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
                                     orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
                                 break;
-                            case ModulTypes.EasyKey: case ModulTypes.NoEasyKey:
+                            case ModulTypes.EasyKeyOffline: case ModulTypes.NoEasyKey:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcGsmChanged(ModulID) > 0)
                                     orders |= OrderTypes.Avisot2;
                                 break;

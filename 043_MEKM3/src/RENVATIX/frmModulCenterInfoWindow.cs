@@ -86,16 +86,16 @@ namespace MEKM3 {
 
 				// Images are added under these key names, so anything looking up connection icons
 				// must use the same keys.
-				iListConnection.Images.Add("ConnAuto.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnAuto48);
-				iListConnection.Images.Add("ConnDirect.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnDirect48);
-				iListConnection.Images.Add("ConnInfrared.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnInfrared48);
-				iListConnection.Images.Add("ConnFile.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnFile48);
-				iListConnection.Images.Add("ConnMail.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnMail48);
-				iListConnection.Images.Add("ConnUsb.ico", RENVATIX.DbIcons.MekmManagerIcons.USB48);
-				iListConnection.Images.Add("ConnBluetooth.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnBluetooth);
-				iListConnection.Images.Add("ConnBluetooth2.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnBluetooth2);
-				iListConnection.Images.Add("ConnEvroLin.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnEvroLin);
-				iListConnection.Images.Add("ConnIndoorLocator.ico", RENVATIX.DbIcons.MekmManagerIcons.ConnIndoorLocator);
+				iListConnection.Images.Add("ConnAuto.ico", MEKM3.DbIcons.MekmManagerIcons.ConnAuto48);
+				iListConnection.Images.Add("ConnDirect.ico", MEKM3.DbIcons.MekmManagerIcons.ConnDirect48);
+				iListConnection.Images.Add("ConnInfrared.ico", MEKM3.DbIcons.MekmManagerIcons.ConnInfrared48);
+				iListConnection.Images.Add("ConnFile.ico", MEKM3.DbIcons.MekmManagerIcons.ConnFile48);
+				iListConnection.Images.Add("ConnMail.ico", MEKM3.DbIcons.MekmManagerIcons.ConnMail48);
+				iListConnection.Images.Add("ConnUsb.ico", MEKM3.DbIcons.MekmManagerIcons.USB48);
+				iListConnection.Images.Add("ConnBluetooth.ico", MEKM3.DbIcons.MekmManagerIcons.ConnBluetooth);
+				iListConnection.Images.Add("ConnBluetooth2.ico", MEKM3.DbIcons.MekmManagerIcons.ConnBluetooth2);
+				iListConnection.Images.Add("ConnEvroLin.ico", MEKM3.DbIcons.MekmManagerIcons.ConnEvroLin);
+				iListConnection.Images.Add("ConnIndoorLocator.ico", MEKM3.DbIcons.MekmManagerIcons.ConnIndoorLocator);
 
 				// In light mode, a hidden row is marked with Tag = false so that FixTable
 				// collapses it to zero height. Table columns 1, 4, 5 and 6 are set to zero width

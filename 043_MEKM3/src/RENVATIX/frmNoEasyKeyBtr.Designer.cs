@@ -447,7 +447,7 @@ namespace RENVATIX
       // picNoRight
       // 
       this.picNoRight.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.picNoRight.Image = global::RENVATIX.Properties.Resources.SwLoginLocked16;
+      this.picNoRight.Image = global::SolreVik.Properties.Resources.SwLoginLocked16;
       this.picNoRight.Location = new System.Drawing.Point(0, 8);
       this.picNoRight.Margin = new System.Windows.Forms.Padding(0);
       this.picNoRight.Name = "picNoRight";

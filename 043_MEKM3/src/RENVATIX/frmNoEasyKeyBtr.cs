@@ -3,24 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ValsaRa;
-using IxleRia.Rects;
 using System.Runtime.Remoting;
 using MEKM3;
 using MekmTranslator;
 using IxleRia.SolreLin;
-using LannezoSqlForms;
-using LibLannezoErrorCodes;
-using IxleRia.Graphic;
 using System.Drawing.Drawing2D;
-using LannezoHybrid;
-using LannezoUserSettingsForms;
-using LannezoDrivers;
-using LannezoDriversInterface;
-using LannezoSvg;
-using LannezoPdf;
 using System.Security.Policy;
-using LibLannezoHybrid;
-using LibLannezoAccessMail;
 using MEKM3;
 
 namespace RENVATIX

@@ -36,7 +36,7 @@ namespace SingleInstances
     }
 
     [Serializable]
-    internal class SingleInstance : MarshalByRefObject, IDisposable
+    public class SingleInstance : MarshalByRefObject, IDisposable
     {
         private string m_UniqueIdentifier;
         private IpcServerChannel m_IpcChannel;

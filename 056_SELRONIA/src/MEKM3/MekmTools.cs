@@ -6,7 +6,7 @@ namespace MEKM3
 {
 	public static class MekmTools
 	{
-		public static String GetExceptionMessage(Exception ex)
+		public static String GetExceptionMessage(this Exception ex)
 		{
 			return GetExceptionMessage(ex, "\n");
 		}

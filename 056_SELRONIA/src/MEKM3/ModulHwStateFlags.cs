@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 
 namespace MEKM3
 {
@@ -61,48 +60,6 @@ namespace MEKM3
         disconnected = 0x40000000000u,
         manually_locked = 0x80000000000u,
         easykey_offline = 0x100000000000u,
-        crash_sensor_failure = 0x200000000000u,
-
-        // Namen der Aufrufer (Treiber, Modul-Info, Web-API) für dieselben Bits
-        [Description("unknown")] None = unknown,
-        [Description("unknown")] NONE = unknown,
-        [Description("unknown")] none = unknown,
-        [Description("unknown")] Unknown = unknown,
-        [Description("login")] IsLoggedOn = login,
-        [Description("logoff")] IsLoggedOff = logoff,
-        [Description("crash_teach_running")] IsTeaching = crash_teach_running,
-        [Description("crash_teach_running")] TeachIn = crash_teach_running,
-        [Description("crash_teach_running")] CSTeach = crash_teach_running,
-        [Description("crash_teach_running")] CSIIITeachInMode = crash_teach_running,
-        [Description("crash_teach_running")] CSIII_TEACH_RUNNING = crash_teach_running,
-        [Description("crash")] CrashAlarm = crash,
-        [Description("crash_passive")] CrashPassive = crash_passive,
-        [Description("battery_valid")] BatteryValid = battery_valid,
-        [Description("repair_mode")] RepairMode = repair_mode,
-        [Description("time_alarm_warning")] UvvWarning = time_alarm_warning,
-        [Description("time_alarm_due")] UvvAlarm = time_alarm_due,
-        [Description("time_alarm_due")] UvvDue = time_alarm_due,
-        [Description("time_alarm_overdue")] UvvOverdue = time_alarm_overdue,
-        [Description("passive")] Passive = passive,
-        [Description("passive")] PassiveMode = passive,
-        [Description("active")] Active = active,
-        [Description("active")] ActiveMode = active,
-        [Description("vdi_license_inactive")] VDI_Off = vdi_license_inactive,
-        [Description("vdi_license_active")] VDI_On = vdi_license_active,
-        [Description("load_sensor_load")] Load = load_sensor_load,
-        [Description("load_sensor_load")] LOAD_SENSOR_STATE_ONLOAD = load_sensor_load,
-        [Description("load_sensor_noload")] NoLoad = load_sensor_noload,
-        [Description("load_sensor_noload")] LOAD_SENSOR_STATE_OFFLOAD = load_sensor_noload,
-        [Description("load_sensor_load_bat")] LoadBattery = load_sensor_load_bat,
-        [Description("load_sensor_load_bat")] LOAD_SENSOR_STATE_BATTERY_ONLOAD = load_sensor_load_bat,
-        [Description("load_sensor_noload_bat")] NoLoadBattery = load_sensor_noload_bat,
-        [Description("load_sensor_noload_bat")] LOAD_SENSOR_STATE_BATTERY_OFFLOAD = load_sensor_noload_bat,
-        [Description("load_sensor_error")] LoadError = load_sensor_error,
-        [Description("hybrid_bat_error")] HybridBatAlarm = hybrid_bat_error,
-        [Description("disconnected")] HardwareDisconnected = disconnected,
-        [Description("manually_locked")] Locked = manually_locked,
-        [Description("crash_sensor_failure")] CrashSensorFailure = crash_sensor_failure,
-        [Description("crash_sensor_failure")] CrashSensorError = crash_sensor_failure,
-        [Description("crash_sensor_failure")] DefectiveCrashSensor = crash_sensor_failure
+        crash_sensor_failure = 0x200000000000u
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 
 namespace MEKM3
 {
@@ -21,11 +20,6 @@ namespace MEKM3
         Event1 = 0x100,
         Event2 = 0x200,
         EverOpenedWithCorrectKey = 0x400,
-        Passive = 0x800,
-
-        // Namen der Treiber für "kein Signal"
-        [Description("NoSignal")] None = NoSignal,
-        [Description("NoSignal")] Empty = NoSignal,
-        [Description("NoSignal")] Unknown = NoSignal
+        Passive = 0x800
     }
 }

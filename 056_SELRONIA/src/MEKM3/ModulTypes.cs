@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace MEKM3
 {
 	/// <summary>
@@ -26,13 +24,6 @@ namespace MEKM3
 
 		FleetCompatibility = 100,
         EasyKeyOffline = 254,
-        NoEasyKey = 255,
-
-		// Namen der Aufrufer für dieselben Typen
-		[Description("_None")] Unknown = _None,
-		[Description("CrashPlus2R")] BasicCrash2R = CrashPlus2R,
-		[Description("CrashPlus2RC3")] BasicCrash2RC3 = CrashPlus2RC3,
-		[Description("EasyKeyOffline")] EasyKey = EasyKeyOffline,
-		[Description("NoEasyKey")] LegacyNoEasyKey = NoEasyKey
+        NoEasyKey = 255
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 
 namespace MEKM3
 {
@@ -43,13 +42,6 @@ namespace MEKM3
 		ReadLogSetTimeAndSysinfoNoConfirm = 107,// wie 106, aber ohne Bestätigung des Moduls
 		DoneOrderOfEquil = 108,					// durch einen gleichen Befehl mit ausgeführt
 		DoneErrorEquilOrder = 109,				// gleicher Befehl mit Fehler beendet
-		NewNotOfEquilOrder = 110,				// neuer Befehl, nicht vom gleichen Befehl erledigt
-
-		// Namen der Aufrufer (Treiber, frmUserInterface)
-		[Description("WaitForExecution")] Wait = WaitForExecution,
-		[Description("OrderNotExecutableOrStillRunning")] OrderOldSameType = OrderNotExecutableOrStillRunning,
-		[Description("OrderFinishedAndSaved")] CompleteSuccess = OrderFinishedAndSaved,
-		[Description("ModulGone")] ModulNotFound = ModulGone,
-		[Description("ModulGone")] DisconnectedFromModul = ModulGone
+		NewNotOfEquilOrder = 110				// neuer Befehl, nicht vom gleichen Befehl erledigt
 	}
 }

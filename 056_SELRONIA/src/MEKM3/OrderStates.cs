@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 
 namespace MEKM3
 {
@@ -44,25 +43,5 @@ namespace MEKM3
 		State_VirtualizeRequestReceived = 16384,
 		State_WaitForVirtualizeResponse = 32768,
 		State_VirtualizeResponseReceived = 65536,
-
-		// Namen der Treiber (SelroniaProxyWithDb, RzProxyWithDb)
-		[Description("State_Deleted")] RESET = State_Deleted,
-		[Description("State_Creating")] CREATED = State_Creating,
-		[Description("State_WaitForAutoExecution")] WORKER = State_WaitForAutoExecution,
-		[Description("State_Transfering")] WORKER_LOCKED = State_Transfering,
-		[Description("State_Executing")] EXECUTIVE = State_Executing,
-		[Description("State_WaitForDependingOrder")] WAIT4_PREINIT_OLD = State_WaitForDependingOrder,
-		[Description("State_WaitForCondition")] WAIT4_INTERNAL_INIT = State_WaitForCondition,
-		[Description("State_VirtualizeRequestReceived")] VIRTUALIZE_REQUEST_RECEIVED = State_VirtualizeRequestReceived,
-		[Description("State_WaitForVirtualizeResponse")] WAIT4_VIRTUALIZE_RESPONSE = State_WaitForVirtualizeResponse,
-		[Description("State_VirtualizeResponseReceived")] VIRTUALIZE_RESPONSE_RECEIVED = State_VirtualizeResponseReceived,
-		[Description("State_Finished")] DONE_OK = State_Finished,
-		[Description("State_Error")] DONE_ERROR = State_Error,
-		[Description("State_Obsolete")] DONE_CANCELED = State_Obsolete,
-		[Description("State_Timeout")] DONE_TIMEOUT = State_Timeout,
-		[Description("State_WaitForAutoExecution")] Waiting = State_WaitForAutoExecution,
-		[Description("State_Transfering")] Locked = State_Transfering,
-		[Description("State_Executing")] Running = State_Executing,
-		[Description("State_WaitForCondition")] Interrupted = State_WaitForCondition,
     }
 }

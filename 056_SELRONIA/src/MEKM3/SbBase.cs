@@ -418,10 +418,7 @@ namespace MEKM3 {
 		/// <summary> 
 		/// Alle Treiber
 		/// </summary>
-		_All = _AllDrivers | _AllStd | _AllBackgroundServices | _AllFile,
-
-		// Name der Aufrufer (MekmInternalWorkerFinanceCalc) für denselben Treiber
-		[System.ComponentModel.Description("FinanceCalc")] FINANCE = FinanceCalc
+		_All = _AllDrivers | _AllStd | _AllBackgroundServices | _AllFile
 	}
 
 	/// <summary>
@@ -533,7 +530,47 @@ namespace MEKM3 {
 		/// <summary>
 		/// Alle Bedingungen möglich
 		/// </summary>
-		All = 0xFF
+		All = 0xFF,
+		/// <summary>
+		/// Manipulation am Modul gemeldet (bit 2, inside All, no checkbox in 034).
+		/// Read: MekmPolling.DoPolling (LastLogCondition skips the AutoReadLogPause wait). Set by no caller yet.
+		/// </summary>
+		Manipulated = 0x02,
+		/// <summary>
+		/// Master-Modul gemeldet (bit 64, inside All, no checkbox in 034).
+		/// Read: MekmPolling.DoPolling (LastLogCondition skips the AutoReadLogPause wait). Set by no caller yet.
+		/// </summary>
+		MasterModul = 0x40,
+		/// <summary>
+		/// Option of the Auto*Conditions: the user polling is not stopped when no condition matches.
+		/// Read: MekmPolling.DoPolling (AutoReadBtr/AutoReadLog/AutoUpdateConditions, LastLogCondition for the state order).
+		/// </summary>
+		NotStopUserPolling = 0x100,
+		/// <summary>
+		/// Option of the Auto*Conditions: a missing order signals Manipulated | MasterModul to the module.
+		/// Read: MekmPolling.DoPolling.
+		/// </summary>
+		ManipulationMask = 0x200,
+		/// <summary>
+		/// Option of the Auto*Conditions: a missing order signals Manipulated to the module.
+		/// Read: MekmPolling.DoPolling.
+		/// </summary>
+		NeedUpdateMask = 0x400,
+		/// <summary>
+		/// Modul ist über eine SSL-Verbindung angebunden: orders are picked for the worker's own connection driver.
+		/// Read: SelroniaProxyWithDb (GetNextPossibleOrder...). Set by no caller yet.
+		/// </summary>
+		SslConnection = 0x800,
+		/// <summary>
+		/// Letzter Logeintrag von einem Service-Transponder (transponder number 3).
+		/// Set: SelroniaProxyWithDb.GetOrderConditions.
+		/// </summary>
+		ServiceTransponder = 0x1000,
+		/// <summary>
+		/// Letzter Logeintrag war ein Verriegelungsvorgang (HYC_LOCKING).
+		/// Set: RzProxyWithDb.GetOrderConditions.
+		/// </summary>
+		LockLog = 0x2000
 
 	}
 
@@ -2433,6 +2470,11 @@ namespace MEKM3 {
 		PowerOn_ModulXchange = 0x0201,
 		PowerOn_2000 = 0x0301,
 		PowerOff_Sleep = 0x0102,
+		// Key-switch actions (0x30A..0x30D) carry their sub-action above the action's 12 bits.
+		OnKey_2_999 = 0x2030D,
+		OnKey_3_999 = 0x3030D,
+		OnKey_4_999 = 0x4030D,
+		OffKey_user_reset_0 = 0x1030A,
 	}
 
 	/// <summary>

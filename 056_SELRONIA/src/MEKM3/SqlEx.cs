@@ -15,5 +15,10 @@ namespace MEKM3 {
 			}
 			return new SqlConnection(connectionString);
 		}
+
+		/// <summary>The calling source file (to give <see cref="NewSqlConnection"/> the file of the caller's caller).</summary>
+		public static string CallerInfo([CallerFilePath] string file = "") {
+			return file;
+		}
 	}
 }

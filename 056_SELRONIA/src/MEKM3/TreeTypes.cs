@@ -2,7 +2,7 @@ namespace MEKM3
 {
     /// <summary>
     /// ModulesTree 1 to AlarmProfilesTree 5, then SwRightsTree 8, SwUsersTree 9 and LocationsTree
-    /// 10; 6 and 7 are unused. Values from 101 name other views.
+    /// 10; Shifts is 6 and 7 is unused. Values from 101 name other views.
     /// </summary>
     public enum TreeTypes
     {
@@ -12,6 +12,7 @@ namespace MEKM3
         BatteryTree,
         ProfilesTree,
         AlarmProfilesTree,
+        Shifts = 6,         // Schichten (= DocumentTypes.ShiftsTree); caller: ctrlMainShiftsProp (TraceLog)
         SwRightsTree = 8,
         SwUsersTree,
         LocationsTree,

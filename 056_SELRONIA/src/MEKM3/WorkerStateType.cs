@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace MEKM3
 {
     /// <summary>
@@ -21,14 +19,6 @@ namespace MEKM3
         DisabledHardwareReaderDuringStart,
         Listening,
         Connecting,
-        ConState_SuspendSwitchToDifferendPC,
-
-        // Namen der Treiber und Einstellungsseiten
-        [Description("Stopped")] Ok = Stopped,
-        [Description("Running")] Active = Running,
-        [Description("Starting")] OUGHT_RUNNING = Starting,
-        [Description("Starting")] WorkerShouldRunning = Starting,
-        [Description("Stopping")] Suspended = Stopping,
-        [Description("Disabled")] DisabledHardwareReader = Disabled
+        ConState_SuspendSwitchToDifferendPC
     }
 }

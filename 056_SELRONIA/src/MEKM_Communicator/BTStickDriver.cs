@@ -225,7 +225,7 @@ namespace MEKM_Communicator
             {
                 e.Proxy.Error += new EventHandler<DriverErrorEventArgs>(SelroniaDriver_Error);
                 e.Proxy.ModuleLost += new EventHandler(Proxy_ModuleLost);
-                e.Proxy.OrderProgress += new EventHandler<SELRONIA.Easykey.NetManager.Orders.OrderProgressEventArgs>(Proxy_OrderProgress);
+                e.Proxy.OrderProgress += new EventHandler<SELRONIA.Easykey.NetManager.OrderProgressEventArgs>(Proxy_OrderProgress);
 
                 reconnect = false;
                 bool reconnectRequested = false;
@@ -270,7 +270,7 @@ namespace MEKM_Communicator
             }
         }
 
-        void Proxy_OrderProgress(object sender, SELRONIA.Easykey.NetManager.Orders.OrderProgressEventArgs e)
+        void Proxy_OrderProgress(object sender, SELRONIA.Easykey.NetManager.OrderProgressEventArgs e)
         {
         }
 

@@ -88,6 +88,11 @@ namespace MEKM_Communicator
                 Columns.Add(new DataColumn(name, type));
             }
 
+            public int Count
+            {
+                get { return Rows.Count; }
+            }
+
             public DcOrdersRow this[int index]
             {
                 get { return (DcOrdersRow)Rows[index]; }
@@ -182,7 +187,7 @@ namespace MEKM_Communicator
                 TableName = "ExistingModules";
                 Columns.Add(new DataColumn("ModulID", typeof(Guid)));
                 Columns.Add(new DataColumn("GroupID", typeof(Guid)));
-                Columns.Add(new DataColumn("ModulName", typeof(string)));
+                Columns.Add(new DataColumn("Name", typeof(string)));
                 Columns.Add(new DataColumn("GroupName", typeof(string)));
                 Columns.Add(new DataColumn("HybridID", typeof(int)));
                 Columns.Add(new DataColumn("ActualDbID", typeof(int)));
@@ -194,10 +199,10 @@ namespace MEKM_Communicator
                 get { return (ExistingModulesRow)Rows[index]; }
             }
 
-            public ExistingModulesRow AddExistingModulesRow(Guid ModulID, Guid GroupID, string ModulName, string GroupName, int HybridID, int ActualDbID)
+            public ExistingModulesRow AddExistingModulesRow(Guid ModulID, Guid GroupID, string Name, string GroupName, int HybridID, int ActualDbID)
             {
                 ExistingModulesRow row = (ExistingModulesRow)NewRow();
-                row.ItemArray = new object[] { ModulID, GroupID, ModulName, GroupName, HybridID, ActualDbID };
+                row.ItemArray = new object[] { ModulID, GroupID, Name, GroupName, HybridID, ActualDbID };
                 Rows.Add(row);
                 return row;
             }
@@ -231,7 +236,7 @@ namespace MEKM_Communicator
 
             public Guid ModulID { get { return (Guid)this["ModulID"]; } set { this["ModulID"] = value; } }
             public Guid GroupID { get { return (Guid)this["GroupID"]; } set { this["GroupID"] = value; } }
-            public string ModulName { get { return (string)this["ModulName"]; } set { this["ModulName"] = value; } }
+            public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
             public string GroupName { get { return (string)this["GroupName"]; } set { this["GroupName"] = value; } }
             public int HybridID { get { return (int)this["HybridID"]; } set { this["HybridID"] = value; } }
             public int ActualDbID { get { return (int)this["ActualDbID"]; } set { this["ActualDbID"] = value; } }

@@ -1814,7 +1814,7 @@ namespace MEKM_Communicator
 
       private void mnuAbout_Click(object sender, EventArgs e)
       {
-         using (frmAbout frmAbout = new frmAbout(false))
+         using (MEKM3.frmAbout frmAbout = new MEKM3.frmAbout(false))
          {
             frmAbout.ShowDialog(this);
          }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MEKM_Communicator.Properties;
+using SELRONIA.Easykey.NetManager;
 using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Orders;
 using SELRONIA.Easykey.Hybrid;
@@ -489,7 +490,7 @@ namespace MEKM_Communicator
 
                     try
                     {
-                        dcOrderRow.OrderState = (ushort) OrderStates.Executing;
+                        dcOrderRow.OrderState = (int)OrderStates.State_Executing;
                         dcOrderRow.ExecutionStartTime = DateTime.Now;
 
                         // Attached per attempt and detached in the matching finally, so a repeated
@@ -580,14 +581,14 @@ namespace MEKM_Communicator
                                 if (orderResult.Success)
                                 {
                                     dcOrderRow.ExecutionFinishTime = DateTime.Now;
-                                    dcOrderRow.OrderState = (ushort) OrderStates.Ready;
+                                    dcOrderRow.OrderState = (int)OrderStates.State_Executed;
 
                                     // The module's answer, not the local file, is the source of
                                     // the reported order. Address and database id of the module
                                     // are taken from it as well.
                                     using (DaOrder daOrder = new DaOrder(orderResult.DataXml, false))
                                     {
-                                        daOrder.DaOrders[0].OrderState = (ushort)OrderStates.Ready;
+                                        daOrder.DaOrders[0].OrderState = (int)OrderStates.State_Executed;
                                         daOrder.DaOrders[0].ExecutionStartTime = dcOrderRow.ExecutionStartTime;
                                         daOrder.DaOrders[0].ExecutionFinishTime = dcOrderRow.ExecutionFinishTime;
 
@@ -718,7 +719,7 @@ namespace MEKM_Communicator
                     if (!blAktiv)
                     {
                         dcOrderRow.ExecutionStartTime = Globals.NullDate;
-                        dcOrderRow.OrderState = (ushort) OrderStates.Error;
+                        dcOrderRow.OrderState = (int)OrderStates.State_Error;
                     }
                 }
             } while (true);

@@ -48,6 +48,8 @@ namespace MEKM_Communicator.Properties {
         internal static Bitmap Icon48Gray { get { return GetBlank("Icon48Gray", 48); } }
         internal static Bitmap Language { get { return GetBlank("Language", 16); } }
         internal static Bitmap mnuInfo { get { return GetBlank("mnuInfo", 16); } }
+        internal static Bitmap Radiobox { get { return GetBlank("Radiobox", 16); } }
+        internal static Bitmap RadioboxChecked { get { return GetBlank("RadioboxChecked", 16); } }
         internal static Bitmap ShowColumns { get { return GetBlank("ShowColumns", 16); } }
         internal static Bitmap usb { get { return GetBlank("usb", 16); } }
 
