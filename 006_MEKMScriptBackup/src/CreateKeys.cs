@@ -36,7 +36,8 @@ namespace _MEKMScriptBackup
                 using (SqlCommand cmd = new SqlCommand("ALTER DATABASE " + db + " ADD FILEGROUP XKEY", Connection))
                     await cmd.ExecuteNonQueryAsync().ConfigureAwait(true);
                 using (SqlCommand cmd = new SqlCommand(
-                    "DECLARE @sql nvarchar(max) = N'ALTER DATABASE " + db.Replace("'", "''") + " ADD FILE (NAME = ' + QUOTENAME(@name) + N', FILENAME = ' + QUOTENAME(@file, '''') + N') TO FILEGROUP XKEY'; EXEC (@sql)",
+                    // The file name is quoted on the server (N'...' with its quotes doubled).
+                    "DECLARE @sql nvarchar(max) = N'ALTER DATABASE " + db.Replace("'", "''") + " ADD FILE (NAME = ' + QUOTENAME(@name) + N', FILENAME = N' + CHAR(39) + REPLACE(@file, CHAR(39), CHAR(39) + CHAR(39)) + CHAR(39) + N') TO FILEGROUP XKEY'; EXEC (@sql)",
                     Connection))
                 {
                     cmd.Parameters.AddWithValue("@name", DatabaseName + "_XKEY");

@@ -393,7 +393,7 @@ namespace EvvaRex
 
         public SettingsShift(MEKM3.DataSetMekm3.ShiftRow row)
         {
-            number = MEKM3.MekmGuids.GetShiftNr(row.Nr);
+            number = row.Nr;
             name = row.Name;
             begin = FormatQTime(row.StartTimeQ);
             end = FormatQTime(row.EndTimeQ);

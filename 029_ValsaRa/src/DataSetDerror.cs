@@ -67,6 +67,7 @@ namespace ValsaRa
             private global::System.Data.DataColumn columnSolution;
             private global::System.Data.DataColumn columnCreated;
             private global::System.Data.DataColumn columnTimestamp;
+            private global::System.Data.DataColumn columnComputer;
 
             public DerrorErrorLogDataTable()
             {
@@ -97,6 +98,7 @@ namespace ValsaRa
             public global::System.Data.DataColumn SolutionColumn => this.columnSolution;
 
             public global::System.Data.DataColumn CreatedColumn => this.columnCreated;
+            public global::System.Data.DataColumn ComputerColumn => this.columnComputer;
 
             public global::System.Data.DataColumn TimestampColumn => this.columnTimestamp;
 
@@ -156,6 +158,7 @@ namespace ValsaRa
                 this.columnHash = base.Columns["Hash"];
                 this.columnSolution = base.Columns["Solution"];
                 this.columnCreated = base.Columns["Created"];
+                this.columnComputer = base.Columns["Computer"];
                 this.columnTimestamp = base.Columns["Timestamp"];
             }
 
@@ -185,6 +188,14 @@ namespace ValsaRa
                 base.Columns.Add(this.columnCreated);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
+                this.columnComputer = new global::System.Data.DataColumn("Computer", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnComputer);
+                // The names the error log list binds and sorts by.
+                base.Columns.Add(new global::System.Data.DataColumn("ErrorTime", typeof(global::System.DateTime), "Created", global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("ErrorModul", typeof(global::System.Guid), "ModulID", global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("ErrorSource", typeof(int), "Source", global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("ErrorText", typeof(string), "Message", global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("StackTrace", typeof(string), "Details", global::System.Data.MappingType.Element));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnID.AutoIncrement = true;

@@ -316,9 +316,9 @@ namespace ValsaRa
                 base.Columns.Add(this.columnDocumentID);
                 this.columnInvoiced = new global::System.Data.DataColumn("Invoiced", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnInvoiced);
-                this.columnUnassignedModulID = new global::System.Data.DataColumn("UnassignedModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                this.columnUnassignedModulID = new global::System.Data.DataColumn("UnassignedModulID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnassignedModulID);
-                this.columnUnassignedScopeID = new global::System.Data.DataColumn("UnassignedScopeID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                this.columnUnassignedScopeID = new global::System.Data.DataColumn("UnassignedScopeID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnassignedScopeID);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
@@ -680,13 +680,13 @@ namespace ValsaRa
                 set { this[this.tableFiInvoice.InvoicedColumn] = value; }
             }
 
-            public global::System.Guid UnassignedModulID
+            public string UnassignedModulID
             {
                 get
                 {
                     try
                     {
-                        return (global::System.Guid)this[this.tableFiInvoice.UnassignedModulIDColumn];
+                        return (string)this[this.tableFiInvoice.UnassignedModulIDColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -696,13 +696,13 @@ namespace ValsaRa
                 set { this[this.tableFiInvoice.UnassignedModulIDColumn] = value; }
             }
 
-            public global::System.Guid UnassignedScopeID
+            public string UnassignedScopeID
             {
                 get
                 {
                     try
                     {
-                        return (global::System.Guid)this[this.tableFiInvoice.UnassignedScopeIDColumn];
+                        return (string)this[this.tableFiInvoice.UnassignedScopeIDColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -950,7 +950,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public FiInvoiceViewRow AddFiInvoiceViewRow(global::System.Guid ID, byte[] Timestamp, bool IsDeleted, global::System.Guid ModulID, global::System.DateTime CreationTime, global::System.Guid Creator, global::System.DateTime LastChangeTime, global::System.Guid LastChanger, int Nr, global::System.DateTime InvoiceDate, string InvoiceName, string InvoiceDescription, string InvoicingPerson, string InvoicingCompany, string InvoiceNumber, int SplittNr, bool IsSplitted, global::System.Guid SplittedFrom, global::System.Guid CreditFrom, int CostType, bool DoNotInvoice, int Period, int Amount, int MonthlyRate, global::System.DateTime ValueDate, global::System.DateTime CalculatedTill, global::System.DateTime DeactivatedFrom, int AltAmount, int AltAmountType, string Notes, global::System.Guid DocumentID, bool Invoiced, global::System.Guid UnassignedModulID, global::System.Guid UnassignedScopeID, string Name, int ModulType, global::System.Guid FinanceProfile, global::System.Guid Icon, bool IsValid)
+            public FiInvoiceViewRow AddFiInvoiceViewRow(global::System.Guid ID, byte[] Timestamp, bool IsDeleted, global::System.Guid ModulID, global::System.DateTime CreationTime, global::System.Guid Creator, global::System.DateTime LastChangeTime, global::System.Guid LastChanger, int Nr, global::System.DateTime InvoiceDate, string InvoiceName, string InvoiceDescription, string InvoicingPerson, string InvoicingCompany, string InvoiceNumber, int SplittNr, bool IsSplitted, global::System.Guid SplittedFrom, global::System.Guid CreditFrom, int CostType, bool DoNotInvoice, int Period, int Amount, int MonthlyRate, global::System.DateTime ValueDate, global::System.DateTime CalculatedTill, global::System.DateTime DeactivatedFrom, int AltAmount, int AltAmountType, string Notes, global::System.Guid DocumentID, bool Invoiced, string UnassignedModulID, string UnassignedScopeID, string Name, int ModulType, global::System.Guid FinanceProfile, global::System.Guid Icon, bool IsValid)
             {
                 FiInvoiceViewRow row = (FiInvoiceViewRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Timestamp, IsDeleted, ModulID, CreationTime, Creator, LastChangeTime, LastChanger, Nr, InvoiceDate, InvoiceName, InvoiceDescription, InvoicingPerson, InvoicingCompany, InvoiceNumber, SplittNr, IsSplitted, SplittedFrom, CreditFrom, CostType, DoNotInvoice, Period, Amount, MonthlyRate, ValueDate, CalculatedTill, DeactivatedFrom, AltAmount, AltAmountType, Notes, DocumentID, Invoiced, UnassignedModulID, UnassignedScopeID, Name, ModulType, FinanceProfile, Icon, IsValid };
@@ -1084,9 +1084,9 @@ namespace ValsaRa
                 base.Columns.Add(this.columnDocumentID);
                 this.columnInvoiced = new global::System.Data.DataColumn("Invoiced", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnInvoiced);
-                this.columnUnassignedModulID = new global::System.Data.DataColumn("UnassignedModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                this.columnUnassignedModulID = new global::System.Data.DataColumn("UnassignedModulID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnassignedModulID);
-                this.columnUnassignedScopeID = new global::System.Data.DataColumn("UnassignedScopeID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                this.columnUnassignedScopeID = new global::System.Data.DataColumn("UnassignedScopeID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnassignedScopeID);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
@@ -1458,13 +1458,13 @@ namespace ValsaRa
                 set { this[this.tableFiInvoiceView.InvoicedColumn] = value; }
             }
 
-            public global::System.Guid UnassignedModulID
+            public string UnassignedModulID
             {
                 get
                 {
                     try
                     {
-                        return (global::System.Guid)this[this.tableFiInvoiceView.UnassignedModulIDColumn];
+                        return (string)this[this.tableFiInvoiceView.UnassignedModulIDColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -1474,13 +1474,13 @@ namespace ValsaRa
                 set { this[this.tableFiInvoiceView.UnassignedModulIDColumn] = value; }
             }
 
-            public global::System.Guid UnassignedScopeID
+            public string UnassignedScopeID
             {
                 get
                 {
                     try
                     {
-                        return (global::System.Guid)this[this.tableFiInvoiceView.UnassignedScopeIDColumn];
+                        return (string)this[this.tableFiInvoiceView.UnassignedScopeIDColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {

@@ -32,6 +32,24 @@ namespace ValsaRa
             }
         }
 
+        public partial class ModulClassesDataTable
+        {
+            /// <summary>
+            /// Adds a module class with the next free number; its default date is packed as the
+            /// class settings give it (days since 2000, or kind * 0x10000 + amount for "today +").
+            /// </summary>
+            public ModulClassesRow AddModulClassesRow(System.Guid ID, byte[] Timestamp, System.Guid Icon, string Name, string Description, int DefaultDate)
+            {
+                int nr = 0;
+                foreach (ModulClassesRow row in this)
+                {
+                    if (row.RowState != System.Data.DataRowState.Deleted && row.Nr > nr)
+                        nr = row.Nr;
+                }
+                return AddModulClassesRow(ID, nr + 1, Name, Icon, Description, DefaultDate, Timestamp);
+            }
+        }
+
         public partial class FiImportFiltersRow
         {
             /// <summary>The ID of the import filter.</summary>

@@ -809,7 +809,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public ModulClassesRow AddModulClassesRow(global::System.Guid ID, int Nr, string Name, global::System.Guid Icon, string Description, global::System.DateTime DefaultDate, byte[] Timestamp)
+            public ModulClassesRow AddModulClassesRow(global::System.Guid ID, int Nr, string Name, global::System.Guid Icon, string Description, int DefaultDate, byte[] Timestamp)
             {
                 ModulClassesRow row = (ModulClassesRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Nr, Name, Icon, Description, DefaultDate, Timestamp };
@@ -857,7 +857,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnIcon);
                 this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDescription);
-                this.columnDefaultDate = new global::System.Data.DataColumn("DefaultDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnDefaultDate = new global::System.Data.DataColumn("DefaultDate", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDefaultDate);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
@@ -867,6 +867,7 @@ namespace ValsaRa
                 this.columnName.AllowDBNull = false;
                 this.columnIcon.AllowDBNull = false;
                 this.columnDescription.AllowDBNull = false;
+                this.columnDefaultDate.AllowDBNull = false;
             }
 
             public ModulClassesRow NewModulClassesRow()
@@ -969,19 +970,9 @@ namespace ValsaRa
                 set { this[this.tableModulClasses.DescriptionColumn] = value; }
             }
 
-            public global::System.DateTime DefaultDate
+            public int DefaultDate
             {
-                get
-                {
-                    try
-                    {
-                        return (global::System.DateTime)this[this.tableModulClasses.DefaultDateColumn];
-                    }
-                    catch (global::System.InvalidCastException e)
-                    {
-                        throw new global::System.Data.StrongTypingException("The value for column 'DefaultDate' in table 'ModulClasses' is DBNull.", e);
-                    }
-                }
+                get { return (int)this[this.tableModulClasses.DefaultDateColumn]; }
                 set { this[this.tableModulClasses.DefaultDateColumn] = value; }
             }
 
@@ -999,16 +990,6 @@ namespace ValsaRa
                     }
                 }
                 set { this[this.tableModulClasses.TimestampColumn] = value; }
-            }
-
-            public bool IsDefaultDateNull()
-            {
-                return this.IsNull(this.tableModulClasses.DefaultDateColumn);
-            }
-
-            public void SetDefaultDateNull()
-            {
-                this[this.tableModulClasses.DefaultDateColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsTimestampNull()
@@ -1199,7 +1180,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public FiImportFiltersRow AddFiImportFiltersRow(global::System.Guid ID, string Name, global::System.Guid Icon, string Description, bool IsValid, bool AllowManualRange, bool AllowManualRangesAll, bool AllowManualImport, bool AllowAutoImport, global::System.DateTime ActualRead, string Separator, string Quotes, string DecimalSeparator, bool UseColumnNames, string ColumnsList, int CodePage, string Precompiler, string FileFilter, bool IdCaseSensitive, string MekmIdField, string ImportIdField, bool UnknownIdUseFixedScope, global::System.Guid UnknownIdFixedScope, string UnknownIdImportField, int InvoiceDateFormat, string ImportInvoiceNameField, string FixedInvoiceName, string ImportInvoiceNrField, string ImportInvoiceDateField, string ImportAmountFiled, string ImportFactorField, int FixedFactor, string ImportSupplyAmountField, string ImportSupplyTypeField, int FixedSupplyType, string SupplyMapping, string ImportCostTypeField, int FixedCostType, string CostTypeMapping, string ImportDescriptionField, string FixedDescription, string ImportCompanyField, string FixedCompany, string ImportPersonNameField, string FixedPersonName, string ImportDoNotInvoiceField, bool FixedDoNotInvoice, string DoNotInvoiceMapping, byte[] Timestamp)
+            public FiImportFiltersRow AddFiImportFiltersRow(global::System.Guid ID, string Name, global::System.Guid Icon, string Description, bool IsValid, global::System.Guid AllowManualRange, bool AllowManualRangesAll, bool AllowManualImport, bool AllowAutoImport, global::System.DateTime ActualRead, string Separator, string Quotes, string DecimalSeparator, bool UseColumnNames, string ColumnsList, int CodePage, string Precompiler, string FileFilter, bool IdCaseSensitive, string MekmIdField, string ImportIdField, bool UnknownIdUseFixedScope, global::System.Guid UnknownIdFixedScope, string UnknownIdImportField, int InvoiceDateFormat, string ImportInvoiceNameField, string FixedInvoiceName, string ImportInvoiceNrField, string ImportInvoiceDateField, string ImportAmountFiled, string ImportFactorField, int FixedFactor, string ImportSupplyAmountField, string ImportSupplyTypeField, int FixedSupplyType, string SupplyMapping, string ImportCostTypeField, int FixedCostType, string CostTypeMapping, string ImportDescriptionField, string FixedDescription, string ImportCompanyField, string FixedCompany, string ImportPersonNameField, string FixedPersonName, string ImportDoNotInvoiceField, bool FixedDoNotInvoice, string DoNotInvoiceMapping, byte[] Timestamp)
             {
                 FiImportFiltersRow row = (FiImportFiltersRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Name, Icon, Description, IsValid, AllowManualRange, AllowManualRangesAll, AllowManualImport, AllowAutoImport, ActualRead, Separator, Quotes, DecimalSeparator, UseColumnNames, ColumnsList, CodePage, Precompiler, FileFilter, IdCaseSensitive, MekmIdField, ImportIdField, UnknownIdUseFixedScope, UnknownIdFixedScope, UnknownIdImportField, InvoiceDateFormat, ImportInvoiceNameField, FixedInvoiceName, ImportInvoiceNrField, ImportInvoiceDateField, ImportAmountFiled, ImportFactorField, FixedFactor, ImportSupplyAmountField, ImportSupplyTypeField, FixedSupplyType, SupplyMapping, ImportCostTypeField, FixedCostType, CostTypeMapping, ImportDescriptionField, FixedDescription, ImportCompanyField, FixedCompany, ImportPersonNameField, FixedPersonName, ImportDoNotInvoiceField, FixedDoNotInvoice, DoNotInvoiceMapping, Timestamp };
@@ -1289,7 +1270,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnDescription);
                 this.columnIsValid = new global::System.Data.DataColumn("IsValid", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsValid);
-                this.columnAllowManualRange = new global::System.Data.DataColumn("AllowManualRange", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnAllowManualRange = new global::System.Data.DataColumn("AllowManualRange", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAllowManualRange);
                 this.columnAllowManualRangesAll = new global::System.Data.DataColumn("AllowManualRangesAll", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAllowManualRangesAll);
@@ -1526,9 +1507,9 @@ namespace ValsaRa
                 set { this[this.tableFiImportFilters.IsValidColumn] = value; }
             }
 
-            public bool AllowManualRange
+            public global::System.Guid AllowManualRange
             {
-                get { return (bool)this[this.tableFiImportFilters.AllowManualRangeColumn]; }
+                get { return (global::System.Guid)this[this.tableFiImportFilters.AllowManualRangeColumn]; }
                 set { this[this.tableFiImportFilters.AllowManualRangeColumn] = value; }
             }
 
@@ -1893,7 +1874,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public FiCostTypesRow AddFiCostTypesRow(global::System.Guid ID, string Name, byte Type, byte[] Timestamp)
+            public FiCostTypesRow AddFiCostTypesRow(int ID, string Name, byte Type, byte[] Timestamp)
             {
                 FiCostTypesRow row = (FiCostTypesRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Name, Type, Timestamp };
@@ -1901,7 +1882,7 @@ namespace ValsaRa
                 return row;
             }
 
-            public FiCostTypesRow FindByID(global::System.Guid ID)
+            public FiCostTypesRow FindByID(int ID)
             {
                 return (FiCostTypesRow)this.Rows.Find(new object[] { ID });
             }
@@ -1928,7 +1909,7 @@ namespace ValsaRa
 
             private void InitClass()
             {
-                this.columnID = new global::System.Data.DataColumn("ID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
@@ -2012,9 +1993,9 @@ namespace ValsaRa
                 this.tableFiCostTypes = (FiCostTypesDataTable)this.Table;
             }
 
-            public global::System.Guid ID
+            public int ID
             {
-                get { return (global::System.Guid)this[this.tableFiCostTypes.IDColumn]; }
+                get { return (int)this[this.tableFiCostTypes.IDColumn]; }
                 set { this[this.tableFiCostTypes.IDColumn] = value; }
             }
 

@@ -487,15 +487,15 @@ namespace ValsaRa.DataSetDtTableAdapters
             return dataTable;
         }
 
-        public virtual int Insert(global::System.Guid ID, int Step, global::System.Guid RowID, global::System.Guid RowID2, global::System.Guid RowID3, int ColumnNr, string ColumnName, object OldValue, object NewValue, bool Hidden, bool Confidential)
+        public virtual int Insert(global::System.Guid ID, int Step, global::System.Guid? RowID, global::System.Guid? RowID2, global::System.Guid? RowID3, int? ColumnNr, string ColumnName, object OldValue, object NewValue, bool Hidden, bool Confidential)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             cmd.Parameters[0].Value = ID;
             cmd.Parameters[1].Value = Step;
-            cmd.Parameters[2].Value = RowID;
-            cmd.Parameters[3].Value = RowID2;
-            cmd.Parameters[4].Value = RowID3;
-            cmd.Parameters[5].Value = ColumnNr;
+            cmd.Parameters[2].Value = RowID ?? global::System.Guid.Empty; // the trace log keeps no null element (Guid.Empty: none)
+            cmd.Parameters[3].Value = RowID2 ?? global::System.Guid.Empty; // the trace log keeps no null element (Guid.Empty: none)
+            cmd.Parameters[4].Value = RowID3 ?? global::System.Guid.Empty; // the trace log keeps no null element (Guid.Empty: none)
+            cmd.Parameters[5].Value = ColumnNr ?? 0;
             cmd.Parameters[6].Value = ColumnName != null ? (object)ColumnName : global::System.DBNull.Value;
             cmd.Parameters[7].Value = OldValue != null ? (object)OldValue : global::System.DBNull.Value;
             cmd.Parameters[8].Value = NewValue != null ? (object)NewValue : global::System.DBNull.Value;

@@ -12653,7 +12653,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, short LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Timestamp, byte[] Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, byte CS3Count, global::System.DateTime CSDate, bool LogRelais, byte CrashMode, byte BtrAlarmState, byte EffAlarmState, byte UvvAlarmState, bool GarageMode, string NonStandardParameters)
+            public DxLogRow AddDxLogRow(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, int OrderID, short LogAction, byte LogSubAction, long LogValue, bool Consistent, bool LastConsistent, byte CorrectionMode, int Duration, int DurationEff, global::System.DateTime EndTime, global::System.Guid UserID, byte[] RawData, string Comment, string Comment2, byte[] Timestamp, byte[] Position, byte CS3Sensor, byte CS3Mikro, int CS3Value, int CS3ValueQV, byte CS3Count, int CSDate, bool LogRelais, byte CrashMode, byte BtrAlarmState, byte EffAlarmState, byte UvvAlarmState, bool GarageMode, string NonStandardParameters)
             {
                 DxLogRow row = (DxLogRow)this.NewRow();
                 row.ItemArray = new object[] { ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Count, CSDate, LogRelais, CrashMode, BtrAlarmState, EffAlarmState, UvvAlarmState, GarageMode, NonStandardParameters };
@@ -12767,7 +12767,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnCS3ValueQV);
                 this.columnCS3Count = new global::System.Data.DataColumn("CS3Count", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCS3Count);
-                this.columnCSDate = new global::System.Data.DataColumn("CSDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnCSDate = new global::System.Data.DataColumn("CSDate", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSDate);
                 this.columnLogRelais = new global::System.Data.DataColumn("LogRelais", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLogRelais);
@@ -13175,13 +13175,13 @@ namespace ValsaRa
                 set { this[this.tableDxLog.CS3CountColumn] = value; }
             }
 
-            public global::System.DateTime CSDate
+            public int CSDate
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[this.tableDxLog.CSDateColumn];
+                        return (int)this[this.tableDxLog.CSDateColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {

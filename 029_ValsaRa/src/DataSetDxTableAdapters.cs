@@ -318,7 +318,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[55];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[56];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState";
@@ -377,184 +377,192 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "UPDATE DxModulesState SET PreInitSetBtr = @BtrCounter - ISNULL(PreInitBtr, 0), PreInitSetEff = @EffCounter - ISNULL(PreInitEff, 0) WHERE (ModulID = @ModulID)";
+            this._commandCollection[2].CommandText = "UPDATE DxModulesState SET State = @State, LastStatusTime = GETUTCDATE(), TlockInShiplan = @TlockInShiplan, ContactState = @ContactState, VeloState = @VeloState, AutomowerState = @AutomowerState, AutoLockState = @AutoLockState, GerminatorState = @GerminatorState, SmartTerraState = @SmartTerraState, SmartBoxState = @SmartBoxState, AutoLockBikeE2State = @AutoLockBikeE2State, GpsModulAlarm = @GpsModulAlarm WHERE (ModulID = @ModulID)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@BtrCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "BtrCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EffCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EffCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TlockInShiplan", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TlockInShiplan", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ContactState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ContactState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VeloState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VeloState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AutomowerState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AutomowerState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AutoLockState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AutoLockState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GerminatorState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GerminatorState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartTerraState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartTerraState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SmartBoxState", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SmartBoxState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@AutoLockBikeE2State", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "AutoLockBikeE2State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GpsModulAlarm", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GpsModulAlarm", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "UPDATE s SET RelBtrLimit = CASE WHEN pb.AlarmUse = 1 THEN (CAST(pb.AlarmParam1 AS bigint) * 4294967296) + CAST(pb.AlarmParam2 AS bigint) * 3600 END, RelBtrLimit2 = CASE WHEN pb.WarningUse = 1 THEN (CAST(pb.AlarmParam1 AS bigint) * 4294967296) + CAST(pb.WarningParam2 AS bigint) * 3600 END, RelEffLimit = CASE WHEN pe.AlarmUse = 1 THEN (CAST(pe.AlarmParam1 AS bigint) * 4294967296) + CAST(pe.AlarmParam2 AS bigint) * 3600 END, RelEffLimit2 = CASE WHEN pe.WarningUse = 1 THEN (CAST(pe.AlarmParam1 AS bigint) * 4294967296) + CAST(pe.WarningParam2 AS bigint) * 3600 END FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID LEFT OUTER JOIN UI_AlarmProfiles pb ON pb.AlarmProfileID = m.AlarmProfileRelBtr LEFT OUTER JOIN UI_AlarmProfiles pe ON pe.AlarmProfileID = m.AlarmProfileRelEff WHERE (m.Deleted = 0) ;";
+            this._commandCollection[3].CommandText = "UPDATE DxModulesState SET PreInitSetBtr = @BtrCounter - ISNULL(PreInitBtr, 0), PreInitSetEff = @EffCounter - ISNULL(PreInitEff, 0) WHERE (ModulID = @ModulID)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@BtrCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "BtrCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EffCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EffCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "UPDATE s SET HwClockLimit = CASE WHEN p.AlarmUse = 1 THEN p.AlarmParam1 END FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID LEFT OUTER JOIN UI_AlarmProfiles p ON p.AlarmProfileID = m.AlarmProfileHwClock WHERE (m.Deleted = 0) ;";
+            this._commandCollection[4].CommandText = "UPDATE s SET RelBtrLimit = CASE WHEN pb.AlarmUse = 1 THEN (CAST(pb.AlarmParam1 AS bigint) * 4294967296) + CAST(pb.AlarmParam2 AS bigint) * 3600 END, RelBtrLimit2 = CASE WHEN pb.WarningUse = 1 THEN (CAST(pb.AlarmParam1 AS bigint) * 4294967296) + CAST(pb.WarningParam2 AS bigint) * 3600 END, RelEffLimit = CASE WHEN pe.AlarmUse = 1 THEN (CAST(pe.AlarmParam1 AS bigint) * 4294967296) + CAST(pe.AlarmParam2 AS bigint) * 3600 END, RelEffLimit2 = CASE WHEN pe.WarningUse = 1 THEN (CAST(pe.AlarmParam1 AS bigint) * 4294967296) + CAST(pe.WarningParam2 AS bigint) * 3600 END FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID LEFT OUTER JOIN UI_AlarmProfiles pb ON pb.AlarmProfileID = m.AlarmProfileRelBtr LEFT OUTER JOIN UI_AlarmProfiles pe ON pe.AlarmProfileID = m.AlarmProfileRelEff WHERE (m.Deleted = 0) ;";
             this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[5] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState WHERE (ModulID = @ModulID)";
+            this._commandCollection[5].CommandText = "UPDATE s SET HwClockLimit = CASE WHEN p.AlarmUse = 1 THEN p.AlarmParam1 END FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID LEFT OUTER JOIN UI_AlarmProfiles p ON p.AlarmProfileID = m.AlarmProfileHwClock WHERE (m.Deleted = 0) ;";
             this._commandCollection[5].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[6] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[6].Connection = this.Connection;
-            this._commandCollection[6].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState WHERE (CS_TeachRunning = 1) ;";
+            this._commandCollection[6].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState WHERE (ModulID = @ModulID)";
             this._commandCollection[6].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[6].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[7] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[7].Connection = this.Connection;
-            this._commandCollection[7].CommandText = "SELECT COUNT(*) FROM DxModulesState WHERE (ModulID = @ModulID)";
+            this._commandCollection[7].CommandText = "SELECT ModulID, TimeStamp, State, HybridID, HybridType, HybridVersion, HybridMemSize, DeviceType, DeviceVersion, LastLogTime, LastLogEntryTime, LastLogEntryValue, LastLogEntryPosition, LastBtrTime, LastStatusTime, LastPositionTime, LastDockTime, LastBtrCounter, LastEffCounter, LastPosition, LastDock, Docked, LastRunningUpdate, LastFinishedUpdate, HybridTimeDiff, LastBtrLogEntryTime, LastBtrLogEntryValue, LastBtrLogEntryPosition, LastStateLogEntryTime, LastStateLogEntryValue, LastStateLogEntryPosition, ActualDbID, OldActualDbID, RelBtrAlarmTime, RelEffAlarmTime, RelBtrAlarmState, RelEffAlarmState, HybridEEPromReadError, HybridWatchDogError, HybridReadErrorWithRelais, HybridReadErrorWithoutRelais, Event1AlarmTime, Event2AlarmTime, Event1AlarmState, Event2AlarmState, HwClockAlarmTime, HwClockAlarmState, CrashAlarmTime, CrashAlarmState, LastRelBtr, LastRelEff, RelBtrLimit, RelEffLimit, HwClockLimit, LastFullLogEntryTime, LastFullLogEntryValue, LastFullLogEntryPosition, LastFullLogCsEntryTime, CS_TeachRunning, CS_TeachStartTime, CS_LastTeachDate, CS_LastTeachProfile, CS_LastMessageDate, CS_LastMessage, DeviceVersionLong, HW_RepairMode, HW_BatteryState, HW_UvvState, HW_BtrAlarmState, HW_EffAlarmState, HW_State, HW_StateD2, HW_StateD6, HW_StateD7, LastDriver, LastDriverPosition, LastDriverValidDate, LastDriverValid, LastPositionX, LastIPAddress, RunningProgCount, RunningInfoCount, LastProgOrderTime, LastInfoOrderTime, LastPowerOn, LastBattery, LastPowerOffDuration, LastUser, LastUserLogin, LastUserLogoff, LastCrash, LastCrashCauser, LastCrashPosition, LastCrashLevel, LastCrashStrength, LastCrashDuration, LastCrashMicLevel, LastCrashMicStrength, LastCrashAction, LastCrashReset, LastCrashResetCauser, LastGarageOn, LastGarageOnCauser, LastGarageOff, LastGarageOffCauser, LastBatteryInvalid, GarageAlarmTime, GarageAlarmState, BatLoadAlarmTime, BatLoadAlarmState, BatChangeAlarmTime, BatChangeAlarmState, WorkloadPowerAlarmTime, WorkloadPowerAlarmState, WorkloadLoginAlarmTime, WorkloadLoginAlarmState, WorkloadEffAlarmTime, WorkloadEffAlarmState, LastBatteryOffDuration, LastWorkloadPower, LastWorkloadLogin, LastWorkloadEff, LastSignalStrength, Date2010Count, LastDate2012Count, FutureDateCount, LastFutureDateCount, PastDateCount, LastPastDateCount, GPSAlarmTime, GPSAlarmState, StateAlarmTime, StateAlarmState, LongPowerAlarmTime, LongPowerAlarmState, SelroniaDeviceType, LastFriendlyName, ElektrolytAlarmTime, ElektrolytAlarmState, DepartureControlAlarmTime, DepartureControlAlarmState, LastMacAddress, HW_ActivePassive, HW_VDI, LastCrashPositionX, LastDiagnosisTime, LastDiagnosisState, LastAccessPointMac, LoadSensorBatteryCapacity, LoadSensorBytteryCapacityAlarmTime, LoadSensorBytteryCapacityAlarmState, PreInitDbID, PreInitBtr, PreInitEff, PreInitFirstLogTime, PreInitFirstLogValue, PreInitFirstLogPos, PreInitOldHybridID, PreInitOldDbID, PreInitOldLastLogTime, PreInitOldLastLogValue, PreInitOldLastLogPos, PreInitFirstPowerOn, PreInitFirstPowerOnPos, PreInitSetBtr, PreInitSetEff, HybridBatUtcDate, HybridBatType, HybridBatAlarmTime, HybridBatAlarmState, CrashSensorError, RelBtrLimit2, RelEffLimit2, LongLoginAlarmTime, LongLoginAlarmState, ElsBlsChanged, DepartureControlChanged, LastHybridTime, LastLogin, LastMonthUsedQuality, LastMonthUsedEx, MonthBeforeLastUsedQuality, MonthBeforeLastUsedEx, ManagerId, ModularProPassword, HybridSubVersion, HwSerialNumber FROM DxModulesState WHERE (CS_TeachRunning = 1) ;";
             this._commandCollection[7].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[7].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[8] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[8].Connection = this.Connection;
-            this._commandCollection[8].CommandText = "INSERT INTO DxModulesState (ModulID, DeviceVersion, State) VALUES (@ModulID, @DeviceVersion, @State)";
+            this._commandCollection[8].CommandText = "SELECT COUNT(*) FROM DxModulesState WHERE (ModulID = @ModulID)";
             this._commandCollection[8].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeviceVersion", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeviceVersion", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[8].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[9] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[9].Connection = this.Connection;
-            this._commandCollection[9].CommandText = "UPDATE DxModulesState SET LastLogEntryTime = NULL, LastLogEntryValue = 0, LastLogEntryPosition = 0 WHERE (ModulID = @ModulID)";
+            this._commandCollection[9].CommandText = "INSERT INTO DxModulesState (ModulID, DeviceVersion, State) VALUES (@ModulID, @DeviceVersion, @State)";
             this._commandCollection[9].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DeviceVersion", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DeviceVersion", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[9].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@State", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "State", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[10] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[10].Connection = this.Connection;
-            this._commandCollection[10].CommandText = "UPDATE DxModulesState SET LastRunningUpdate = 0 WHERE (ModulID = @ModulID)";
+            this._commandCollection[10].CommandText = "UPDATE DxModulesState SET LastLogEntryTime = NULL, LastLogEntryValue = 0, LastLogEntryPosition = 0 WHERE (ModulID = @ModulID)";
             this._commandCollection[10].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[10].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[11].Connection = this.Connection;
-            this._commandCollection[11].CommandText = "UPDATE DxModulesState SET HybridEEPromReadError = 0, HybridWatchDogError = 0, HybridReadErrorWithRelais = 0, HybridReadErrorWithoutRelais = 0 WHERE (ModulID = @ModulID)";
+            this._commandCollection[11].CommandText = "UPDATE DxModulesState SET LastRunningUpdate = 0 WHERE (ModulID = @ModulID)";
             this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[12].Connection = this.Connection;
-            this._commandCollection[12].CommandText = "UPDATE DxModulesState SET HybridReadErrorWithRelais = HybridReadErrorWithRelais + 1 WHERE (ModulID = @ModulID)";
+            this._commandCollection[12].CommandText = "UPDATE DxModulesState SET HybridEEPromReadError = 0, HybridWatchDogError = 0, HybridReadErrorWithRelais = 0, HybridReadErrorWithoutRelais = 0 WHERE (ModulID = @ModulID)";
             this._commandCollection[12].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[13].Connection = this.Connection;
-            this._commandCollection[13].CommandText = "UPDATE DxModulesState SET HybridReadErrorWithoutRelais = HybridReadErrorWithoutRelais + 1 WHERE (ModulID = @ModulID)";
+            this._commandCollection[13].CommandText = "UPDATE DxModulesState SET HybridReadErrorWithRelais = HybridReadErrorWithRelais + 1 WHERE (ModulID = @ModulID)";
             this._commandCollection[13].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[14].Connection = this.Connection;
-            this._commandCollection[14].CommandText = "UPDATE DxModulesState SET LastFinishedUpdate = @LastFinishedUpdate WHERE (ModulID = @ModulID)";
+            this._commandCollection[14].CommandText = "UPDATE DxModulesState SET HybridReadErrorWithoutRelais = HybridReadErrorWithoutRelais + 1 WHERE (ModulID = @ModulID)";
             this._commandCollection[14].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastFinishedUpdate", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastFinishedUpdate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[15].Connection = this.Connection;
-            this._commandCollection[15].CommandText = "UPDATE DxModulesState SET ActualDbID = @ActualDbID WHERE (ModulID = @ModulID)";
+            this._commandCollection[15].CommandText = "UPDATE DxModulesState SET LastFinishedUpdate = @LastFinishedUpdate WHERE (ModulID = @ModulID)";
             this._commandCollection[15].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastFinishedUpdate", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastFinishedUpdate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[16] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[16].Connection = this.Connection;
-            this._commandCollection[16].CommandText = "UPDATE DxModulesState SET LastPositionX = @LastPositionX, LastPositionTime = GETUTCDATE() WHERE (ModulID = @ModulID)";
+            this._commandCollection[16].CommandText = "UPDATE DxModulesState SET ActualDbID = @ActualDbID WHERE (ModulID = @ModulID)";
             this._commandCollection[16].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionX", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionX", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[17].Connection = this.Connection;
-            this._commandCollection[17].CommandText = "UPDATE DxModulesState SET LastFriendlyName = @LastFriendlyName WHERE (ModulID = @ModulID)";
+            this._commandCollection[17].CommandText = "UPDATE DxModulesState SET LastPositionX = @LastPositionX, LastPositionTime = GETUTCDATE() WHERE (ModulID = @ModulID)";
             this._commandCollection[17].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastFriendlyName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastFriendlyName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionX", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionX", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[18].Connection = this.Connection;
-            this._commandCollection[18].CommandText = "UPDATE DxModulesState SET LastMacAddress = @LastMacAddress WHERE (ModulID = @ModulID)";
+            this._commandCollection[18].CommandText = "UPDATE DxModulesState SET LastFriendlyName = @LastFriendlyName WHERE (ModulID = @ModulID)";
             this._commandCollection[18].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastMacAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastMacAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastFriendlyName", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastFriendlyName", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[19].Connection = this.Connection;
-            this._commandCollection[19].CommandText = "UPDATE DxModulesState SET LastAccessPointMac = @LastAccessPointMac WHERE (ModulID = @ModulID)";
+            this._commandCollection[19].CommandText = "UPDATE DxModulesState SET LastMacAddress = @LastMacAddress WHERE (ModulID = @ModulID)";
             this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastAccessPointMac", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastAccessPointMac", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastMacAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastMacAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[20] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[20].Connection = this.Connection;
-            this._commandCollection[20].CommandText = "UPDATE DxModulesState SET LastUser = @LastUser, LastUserLogin = @LastUserLogin WHERE (ModulID = @ModulID)";
+            this._commandCollection[20].CommandText = "UPDATE DxModulesState SET LastAccessPointMac = @LastAccessPointMac WHERE (ModulID = @ModulID)";
             this._commandCollection[20].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUser", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUserLogin", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUserLogin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastAccessPointMac", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastAccessPointMac", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[20].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[21] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[21].Connection = this.Connection;
-            this._commandCollection[21].CommandText = "UPDATE DxModulesState SET LastUserLogoff = @LastUserLogoff WHERE (ModulID = @ModulID)";
+            this._commandCollection[21].CommandText = "UPDATE DxModulesState SET LastUser = @LastUser, LastUserLogin = @LastUserLogin WHERE (ModulID = @ModulID)";
             this._commandCollection[21].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUserLogoff", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUserLogoff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUser", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUserLogin", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUserLogin", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[21].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[22] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[22].Connection = this.Connection;
-            this._commandCollection[22].CommandText = "UPDATE DxModulesState SET LastGarageOn = @LastGarageOn, LastGarageOnCauser = @Causer WHERE (ModulID = @ModulID)";
+            this._commandCollection[22].CommandText = "UPDATE DxModulesState SET LastUserLogoff = @LastUserLogoff WHERE (ModulID = @ModulID)";
             this._commandCollection[22].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOn", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastUserLogoff", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastUserLogoff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[22].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[23].Connection = this.Connection;
-            this._commandCollection[23].CommandText = "UPDATE DxModulesState SET LastGarageOff = @LastGarageOff, LastGarageOffCauser = @Causer WHERE (ModulID = @ModulID)";
+            this._commandCollection[23].CommandText = "UPDATE DxModulesState SET LastGarageOn = @LastGarageOn, LastGarageOnCauser = @Causer WHERE (ModulID = @ModulID)";
             this._commandCollection[23].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOff", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOn", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[23].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[24].Connection = this.Connection;
-            this._commandCollection[24].CommandText = "UPDATE DxModulesState SET LastCrashReset = @LastCrashReset, LastCrashResetCauser = @Causer WHERE (ModulID = @ModulID)";
+            this._commandCollection[24].CommandText = "UPDATE DxModulesState SET LastGarageOff = @LastGarageOff, LastGarageOffCauser = @Causer WHERE (ModulID = @ModulID)";
             this._commandCollection[24].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashReset", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastGarageOff", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastGarageOff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[24].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[25] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[25].Connection = this.Connection;
-            this._commandCollection[25].CommandText = "UPDATE DxModulesState SET LastBatteryInvalid = @LastBatteryInvalid WHERE (ModulID = @ModulID) AND (LastPowerOn <= @RowDate OR LastPowerOn IS NULL)";
+            this._commandCollection[25].CommandText = "UPDATE DxModulesState SET LastCrashReset = @LastCrashReset, LastCrashResetCauser = @Causer WHERE (ModulID = @ModulID)";
             this._commandCollection[25].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBatteryInvalid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBatteryInvalid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashReset", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashReset", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Causer", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Causer", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[25].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RowDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RowDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[26].Connection = this.Connection;
-            this._commandCollection[26].CommandText = "UPDATE DxModulesState SET LastBattery = @LastBattery WHERE (ModulID = @ModulID) AND (LastPowerOn <= @RowDate OR LastPowerOn IS NULL)";
+            this._commandCollection[26].CommandText = "UPDATE DxModulesState SET LastBatteryInvalid = @LastBatteryInvalid WHERE (ModulID = @ModulID) AND (LastPowerOn <= @RowDate OR LastPowerOn IS NULL)";
             this._commandCollection[26].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBattery", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBattery", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBatteryInvalid", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBatteryInvalid", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[26].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RowDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RowDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[27] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[27].Connection = this.Connection;
-            this._commandCollection[27].CommandText = "UPDATE DxModulesState SET HybridBatUtcDate = @HybridBatUtcDate, HybridBatType = @HybridBatType WHERE (ModulID = @ModulID)";
+            this._commandCollection[27].CommandText = "UPDATE DxModulesState SET LastBattery = @LastBattery WHERE (ModulID = @ModulID) AND (LastPowerOn <= @RowDate OR LastPowerOn IS NULL)";
             this._commandCollection[27].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridBatUtcDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridBatUtcDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridBatType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridBatType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBattery", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBattery", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[27].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RowDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RowDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[28] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[28].Connection = this.Connection;
-            this._commandCollection[28].CommandText = "UPDATE DxModulesState SET DepartureControlChanged = @Changed WHERE (ModulID = @ModulID)";
+            this._commandCollection[28].CommandText = "UPDATE DxModulesState SET HybridBatUtcDate = @HybridBatUtcDate, HybridBatType = @HybridBatType WHERE (ModulID = @ModulID)";
             this._commandCollection[28].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Changed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Changed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridBatUtcDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridBatUtcDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridBatType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridBatType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[28].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[29] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[29].Connection = this.Connection;
-            this._commandCollection[29].CommandText = "UPDATE DxModulesState SET ElsBlsChanged = @Changed WHERE (ModulID = @ModulID)";
+            this._commandCollection[29].CommandText = "UPDATE DxModulesState SET DepartureControlChanged = @Changed WHERE (ModulID = @ModulID)";
             this._commandCollection[29].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Changed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Changed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[30] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[30].Connection = this.Connection;
-            this._commandCollection[30].CommandText = "SELECT ModularProPassword FROM DxModulesState WHERE (ModulID = @ModulID)";
+            this._commandCollection[30].CommandText = "UPDATE DxModulesState SET ElsBlsChanged = @Changed WHERE (ModulID = @ModulID)";
             this._commandCollection[30].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Changed", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Changed", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[31] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[31].Connection = this.Connection;
-            this._commandCollection[31].CommandText = "UPDATE DxModulesState SET LastBtrLogEntryTime = @Time, LastBtrLogEntryValue = @Value, LastBtrLogEntryPosition = @Position WHERE (ModulID = @ModulID)";
+            this._commandCollection[31].CommandText = "SELECT ModularProPassword FROM DxModulesState WHERE (ModulID = @ModulID)";
             this._commandCollection[31].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Position", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Position", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[32] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[32].Connection = this.Connection;
-            this._commandCollection[32].CommandText = "UPDATE DxModulesState SET LastStateLogEntryTime = @Time, LastStateLogEntryValue = @Value, LastStateLogEntryPosition = @Position WHERE (ModulID = @ModulID)";
+            this._commandCollection[32].CommandText = "UPDATE DxModulesState SET LastBtrLogEntryTime = @Time, LastBtrLogEntryValue = @Value, LastBtrLogEntryPosition = @Position WHERE (ModulID = @ModulID)";
             this._commandCollection[32].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -562,174 +570,182 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[33] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[33].Connection = this.Connection;
-            this._commandCollection[33].CommandText = "UPDATE DxModulesState SET LastPowerOn = @LastPowerOn, LastPowerOffDuration = @LastPowerOffDuration WHERE (ModulID = @ModulID)";
+            this._commandCollection[33].CommandText = "UPDATE DxModulesState SET LastStateLogEntryTime = @Time, LastStateLogEntryValue = @Value, LastStateLogEntryPosition = @Position WHERE (ModulID = @ModulID)";
             this._commandCollection[33].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPowerOn", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPowerOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPowerOffDuration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPowerOffDuration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Time", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Time", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Value", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Position", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Position", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[34] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[34].Connection = this.Connection;
-            this._commandCollection[34].CommandText = "UPDATE DxModulesState SET LastIPAddress = @LastIPAddress, LastSignalStrength = @LastSignalStrength WHERE (ModulID = @ModulID)";
+            this._commandCollection[34].CommandText = "UPDATE DxModulesState SET LastPowerOn = @LastPowerOn, LastPowerOffDuration = @LastPowerOffDuration WHERE (ModulID = @ModulID)";
             this._commandCollection[34].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastIPAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastIPAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPowerOn", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPowerOn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPowerOffDuration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPowerOffDuration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastSignalStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastSignalStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[35] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[35].Connection = this.Connection;
-            this._commandCollection[35].CommandText = "UPDATE DxModulesState SET LastPositionX = @LastPositionX, LastPositionTime = GETUTCDATE() WHERE (ModulID = @ModulID)";
+            this._commandCollection[35].CommandText = "UPDATE DxModulesState SET LastIPAddress = @LastIPAddress, LastSignalStrength = @LastSignalStrength WHERE (ModulID = @ModulID)";
             this._commandCollection[35].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionX", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionX", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastIPAddress", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastIPAddress", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[35].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastSignalStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastSignalStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[36] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[36].Connection = this.Connection;
-            this._commandCollection[36].CommandText = "UPDATE DxModulesState SET LastPositionTime = @LastPositionTime, LastPosition = @LastPosition WHERE (ModulID = @ModulID)";
+            this._commandCollection[36].CommandText = "UPDATE DxModulesState SET LastPositionX = @LastPositionX, LastPositionTime = GETUTCDATE() WHERE (ModulID = @ModulID)";
             this._commandCollection[36].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionX", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionX", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[36].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[37] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[37].Connection = this.Connection;
-            this._commandCollection[37].CommandText = "UPDATE DxModulesState SET LastBtrTime = @LastBtrTime, LastBtrCounter = @LastBtrCounter, LastEffCounter = @LastEffCounter WHERE (ModulID = @ModulID)";
+            this._commandCollection[37].CommandText = "UPDATE DxModulesState SET LastPositionTime = @LastPositionTime, LastPosition = @LastPosition WHERE (ModulID = @ModulID)";
             this._commandCollection[37].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBtrTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBtrTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBtrCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBtrCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastEffCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastEffCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPositionTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPositionTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[37].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[38] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[38].Connection = this.Connection;
-            this._commandCollection[38].CommandText = "UPDATE DxModulesState SET LastCrash = @LastCrash, LastCrashAction = @LastCrashAction, LastCrashCauser = @LastCrashCauser, LastCrashPosition = @LastCrashPosition, LastCrashLevel = @LastCrashLevel, LastCrashStrength = @LastCrashStrength, LastCrashMicLevel = @LastCrashMicLevel, LastCrashMicStrength = @LastCrashMicStrength, LastCrashDuration = @LastCrashDuration WHERE (ModulID = @ModulID)";
+            this._commandCollection[38].CommandText = "UPDATE DxModulesState SET LastBtrTime = @LastBtrTime, LastBtrCounter = @LastBtrCounter, LastEffCounter = @LastEffCounter WHERE (ModulID = @ModulID)";
             this._commandCollection[38].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrash", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashCauser", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashCauser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashMicLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashMicLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashMicStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashMicStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashDuration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashDuration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBtrTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBtrTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastBtrCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastBtrCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastEffCounter", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastEffCounter", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[38].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[39] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[39].Connection = this.Connection;
-            this._commandCollection[39].CommandText = "UPDATE DxModulesStateProg SET Dirty = Dirty + 1 WHERE (ModulID = @ModulID)";
+            this._commandCollection[39].CommandText = "UPDATE DxModulesState SET LastCrash = @LastCrash, LastCrashAction = @LastCrashAction, LastCrashCauser = @LastCrashCauser, LastCrashPositionX = @LastCrashPosition, LastCrashLevel = @LastCrashLevel, LastCrashStrength = @LastCrashStrength, LastCrashMicLevel = @LastCrashMicLevel, LastCrashMicStrength = @LastCrashMicStrength, LastCrashDuration = @LastCrashDuration WHERE (ModulID = @ModulID)";
             this._commandCollection[39].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrash", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrash", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashCauser", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashCauser", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashPosition", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashMicLevel", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashMicLevel", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashMicStrength", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashMicStrength", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastCrashDuration", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastCrashDuration", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[39].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[40] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[40].Connection = this.Connection;
-            this._commandCollection[40].CommandText = "UPDATE DxModulesState SET RunningProgCount = (SELECT COUNT(*) FROM DaOrders o WHERE (o.ModulID = @ModulID) AND ((o.OrderGroup & @OrderGroup) <> 0) AND (o.OrderFinishTime IS NULL) AND ((o.OrderState & @StateMask) = 0)), LastProgOrderTime = @LastProgOrderTime WHERE (ModulID = @ModulID)";
+            this._commandCollection[40].CommandText = "UPDATE DxModulesStateProg SET Dirty = Dirty + 1 WHERE (ModulID = @ModulID)";
             this._commandCollection[40].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastProgOrderTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastProgOrderTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderGroup", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[40].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StateMask", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StateMask", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[41] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[41].Connection = this.Connection;
-            this._commandCollection[41].CommandText = "UPDATE DxModulesState SET RunningInfoCount = (SELECT COUNT(*) FROM DaOrders o WHERE (o.ModulID = @ModulID) AND ((o.OrderGroup & @OrderGroup) <> 0) AND (o.OrderFinishTime IS NULL) AND ((o.OrderState & @StateMask) = 0) AND (o.OrderIn = @OrderIn)), LastInfoOrderTime = @LastInfoOrderTime WHERE (ModulID = @ModulID)";
+            this._commandCollection[41].CommandText = "UPDATE DxModulesState SET RunningProgCount = (SELECT COUNT(*) FROM DaOrders o WHERE (o.ModulID = @ModulID) AND ((o.OrderGroup & @OrderGroup) <> 0) AND (o.OrderFinishTime IS NULL) AND ((o.OrderState & @StateMask) = 0)), LastProgOrderTime = @LastProgOrderTime WHERE (ModulID = @ModulID)";
             this._commandCollection[41].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastInfoOrderTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastInfoOrderTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastProgOrderTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastProgOrderTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderGroup", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StateMask", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StateMask", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[41].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderIn", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderIn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[42] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[42].Connection = this.Connection;
-            this._commandCollection[42].CommandText = "UPDATE DxModulesState SET HybridID = @OldHybridID WHERE (ModulID = @ModulID) AND (HybridID = @HybridID) AND (ActualDbID = @DatabaseID)";
+            this._commandCollection[42].CommandText = "UPDATE DxModulesState SET RunningInfoCount = (SELECT COUNT(*) FROM DaOrders o WHERE (o.ModulID = @ModulID) AND ((o.OrderGroup & @OrderGroup) <> 0) AND (o.OrderFinishTime IS NULL) AND ((o.OrderState & @StateMask) = 0) AND (o.OrderIn = @OrderIn)), LastInfoOrderTime = @LastInfoOrderTime WHERE (ModulID = @ModulID)";
             this._commandCollection[42].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OldHybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OldHybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastInfoOrderTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastInfoOrderTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DatabaseID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DatabaseID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderGroup", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderGroup", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StateMask", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StateMask", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderIn", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderIn", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[43] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[43].Connection = this.Connection;
-            this._commandCollection[43].CommandText = "UPDATE s SET DepartureControlChanged = @DepartureControlChanged FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.ModulType IN (@ModulType1, @ModulType2))";
+            this._commandCollection[43].CommandText = "UPDATE DxModulesState SET HybridID = @OldHybridID WHERE (ModulID = @ModulID) AND (HybridID = @HybridID) AND (ActualDbID = @DatabaseID)";
             this._commandCollection[43].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DepartureControlChanged", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DepartureControlChanged", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OldHybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OldHybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DatabaseID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DatabaseID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[44] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[44].Connection = this.Connection;
-            this._commandCollection[44].CommandText = "UPDATE DxModulesState SET ManagerId = @ManagerId, ModularProPassword = @ModularProPassword WHERE (ModulID = @ModulID)";
+            this._commandCollection[44].CommandText = "UPDATE s SET DepartureControlChanged = @DepartureControlChanged FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.ModulType IN (@ModulType1, @ModulType2))";
             this._commandCollection[44].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ManagerId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ManagerId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModularProPassword", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModularProPassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DepartureControlChanged", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DepartureControlChanged", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[45] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[45].Connection = this.Connection;
-            this._commandCollection[45].CommandText = "UPDATE DxModulesState SET LastDiagnosisTime = @LastDiagnosisTime, LastDiagnosisState = @LastDiagnosisState WHERE (ModulID = @ModulID)";
+            this._commandCollection[45].CommandText = "UPDATE DxModulesState SET ManagerId = @ManagerId, ModularProPassword = @ModularProPassword WHERE (ModulID = @ModulID)";
             this._commandCollection[45].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDiagnosisTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDiagnosisTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDiagnosisState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDiagnosisState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ManagerId", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ManagerId", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModularProPassword", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModularProPassword", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[46] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[46].Connection = this.Connection;
-            this._commandCollection[46].CommandText = "SELECT COUNT(*) FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridType = @HybridType) AND (s.HybridVersion >= @VersionFrom) AND (s.HybridVersion <= @VersionTo) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2))";
+            this._commandCollection[46].CommandText = "UPDATE DxModulesState SET LastDiagnosisTime = @LastDiagnosisTime, LastDiagnosisState = @LastDiagnosisState WHERE (ModulID = @ModulID)";
             this._commandCollection[46].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionFrom", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionFrom", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionTo", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionTo", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDiagnosisTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDiagnosisTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDiagnosisState", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDiagnosisState", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[46].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[47] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[47].Connection = this.Connection;
-            this._commandCollection[47].CommandText = "UPDATE DxModulesState SET PreInitDbID = @PreInitDbID, PreInitBtr = @PreInitBtr, PreInitEff = @PreInitEff, PreInitFirstLogTime = @PreInitFirstLogTime, PreInitFirstLogValue = @PreInitFirstLogValue, PreInitFirstLogPos = @PreInitFirstLogPos WHERE (ModulID = @ModulID)";
+            this._commandCollection[47].CommandText = "SELECT COUNT(*) FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridType = @HybridType) AND (s.HybridVersion >= @VersionFrom) AND (s.HybridVersion <= @VersionTo) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2))";
             this._commandCollection[47].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitBtr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitBtr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitEff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridType", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionFrom", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionFrom", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@VersionTo", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "VersionTo", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[47].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[48] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[48].Connection = this.Connection;
-            this._commandCollection[48].CommandText = "UPDATE DxModulesState SET PreInitOldHybridID = NULL, PreInitOldDbID = NULL, PreInitOldLastLogTime = NULL, PreInitOldLastLogValue = NULL, PreInitOldLastLogPos = NULL WHERE (ModulID = @ModulID)";
+            this._commandCollection[48].CommandText = "UPDATE DxModulesState SET PreInitDbID = @PreInitDbID, PreInitBtr = @PreInitBtr, PreInitEff = @PreInitEff, PreInitFirstLogTime = @PreInitFirstLogTime, PreInitFirstLogValue = @PreInitFirstLogValue, PreInitFirstLogPos = @PreInitFirstLogPos WHERE (ModulID = @ModulID)";
             this._commandCollection[48].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitBtr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitBtr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitEff", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitEff", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogValue", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogValue", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitFirstLogPos", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitFirstLogPos", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[48].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[49] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[49].Connection = this.Connection;
-            this._commandCollection[49].CommandText = "UPDATE DxModulesState SET LastDriver = @LastDriver, LastDriverPosition = @LastDriverPosition, LastDriverValid = 1, LastDriverValidDate = DATEADD(second, @ValidSeconds, GETUTCDATE()) WHERE (ModulID = @ModulID)";
+            this._commandCollection[49].CommandText = "UPDATE DxModulesState SET PreInitOldHybridID = NULL, PreInitOldDbID = NULL, PreInitOldLastLogTime = NULL, PreInitOldLastLogValue = NULL, PreInitOldLastLogPos = NULL WHERE (ModulID = @ModulID)";
             this._commandCollection[49].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriver", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriver", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriverPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriverPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidSeconds", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidSeconds", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[49].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[50] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[50].Connection = this.Connection;
-            this._commandCollection[50].CommandText = "UPDATE DxModulesState SET LastDriverValid = 1, LastDriverValidDate = DATEADD(second, @ValidSeconds, GETUTCDATE()) WHERE (ModulID = @ModulID) AND (LastDriver = @LastDriver)";
+            this._commandCollection[50].CommandText = "UPDATE DxModulesState SET LastDriver = @LastDriver, LastDriverPosition = @LastDriverPosition, LastDriverValid = 1, LastDriverValidDate = DATEADD(second, @ValidSeconds, GETUTCDATE()) WHERE (ModulID = @ModulID)";
             this._commandCollection[50].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriver", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriver", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriverPosition", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriverPosition", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidSeconds", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidSeconds", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[50].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriver", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriver", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[51] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[51].Connection = this.Connection;
-            this._commandCollection[51].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID = @HybridID) AND (s.ActualDbID = @ActualDbID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2))";
+            this._commandCollection[51].CommandText = "UPDATE DxModulesState SET LastDriverValid = 1, LastDriverValidDate = DATEADD(second, @ValidSeconds, GETUTCDATE()) WHERE (ModulID = @ModulID) AND (LastDriver = @LastDriver)";
             this._commandCollection[51].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ValidSeconds", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ValidSeconds", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[51].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastDriver", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LastDriver", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[52] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[52].Connection = this.Connection;
-            this._commandCollection[52].CommandText = "SELECT COUNT(*) FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.PreInitOldHybridID = @HybridID) AND (s.PreInitOldDbID = @DbID)";
+            this._commandCollection[52].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID = @HybridID) AND (s.ActualDbID = @ActualDbID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2))";
             this._commandCollection[52].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[52].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[52].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[52].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ActualDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ActualDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[52].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[52].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[53] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[53].Connection = this.Connection;
-            this._commandCollection[53].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID = @HybridID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2)) AND (s.PreInitDbID = @PreInitDbID)";
+            this._commandCollection[53].CommandText = "SELECT COUNT(*) FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.PreInitOldHybridID = @HybridID) AND (s.PreInitOldDbID = @DbID)";
             this._commandCollection[53].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[53].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[53].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[53].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[53].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[53].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "DbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[54] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[54].Connection = this.Connection;
-            this._commandCollection[54].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.PreInitOldHybridID = @PreInitOldHybridID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2)) AND (s.PreInitOldDbID = @PreInitOldDbID)";
+            this._commandCollection[54].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.HybridID = @HybridID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2)) AND (s.PreInitDbID = @PreInitDbID)";
             this._commandCollection[54].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[54].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitOldHybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitOldHybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[54].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@HybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "HybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[54].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[54].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[54].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitOldDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitOldDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[54].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[55] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[55].Connection = this.Connection;
+            this._commandCollection[55].CommandText = "SELECT TOP 1 s.ModulID FROM DxModulesState s INNER JOIN Modules m ON m.ModulID = s.ModulID WHERE (m.Deleted = 0) AND (s.PreInitOldHybridID = @PreInitOldHybridID) AND (m.ModulType NOT IN (@ExcludedModulType1, @ExcludedModulType2)) AND (s.PreInitOldDbID = @PreInitOldDbID)";
+            this._commandCollection[55].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[55].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitOldHybridID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitOldHybridID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[55].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType1", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[55].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ExcludedModulType2", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ExcludedModulType2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[55].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@PreInitOldDbID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "PreInitOldDbID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDx.DxModulesStateDataTable dataTable)
@@ -817,9 +833,40 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int CalcPreInitSetBtr(long BtrCounter, long EffCounter, global::System.Guid ModulID)
+        public virtual int SetStateAndTime(int State, global::System.Nullable<bool> TlockInShiplan, global::System.Nullable<byte> ContactState, global::System.Nullable<byte> VeloState, global::System.Nullable<byte> AutomowerState, global::System.Nullable<byte> AutoLockState, global::System.Nullable<byte> GerminatorState, global::System.Nullable<byte> SmartTerraState, global::System.Nullable<byte> SmartBoxState, global::System.Nullable<byte> AutoLockBikeE2State, global::System.Nullable<byte> GpsModulAlarm, global::System.Guid ModulID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = State;
+            cmd.Parameters[1].Value = TlockInShiplan.HasValue ? (object)TlockInShiplan.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = ContactState.HasValue ? (object)ContactState.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = VeloState.HasValue ? (object)VeloState.Value : global::System.DBNull.Value;
+            cmd.Parameters[4].Value = AutomowerState.HasValue ? (object)AutomowerState.Value : global::System.DBNull.Value;
+            cmd.Parameters[5].Value = AutoLockState.HasValue ? (object)AutoLockState.Value : global::System.DBNull.Value;
+            cmd.Parameters[6].Value = GerminatorState.HasValue ? (object)GerminatorState.Value : global::System.DBNull.Value;
+            cmd.Parameters[7].Value = SmartTerraState.HasValue ? (object)SmartTerraState.Value : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = SmartBoxState.HasValue ? (object)SmartBoxState.Value : global::System.DBNull.Value;
+            cmd.Parameters[9].Value = AutoLockBikeE2State.HasValue ? (object)AutoLockBikeE2State.Value : global::System.DBNull.Value;
+            cmd.Parameters[10].Value = GpsModulAlarm.HasValue ? (object)GpsModulAlarm.Value : global::System.DBNull.Value;
+            cmd.Parameters[11].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int CalcPreInitSetBtr(long BtrCounter, long EffCounter, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
             cmd.Parameters[0].Value = BtrCounter;
             cmd.Parameters[1].Value = EffCounter;
             cmd.Parameters[2].Value = ModulID;
@@ -841,7 +888,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int CalcRelLimitsForAllModules()
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -860,7 +907,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int CalcHwClockLimitForAllModules()
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();
@@ -879,7 +926,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int FillByModulID(DataSetDx.DxModulesStateDataTable dataTable, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             if (this.ClearBeforeFill)
@@ -889,7 +936,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual DataSetDx.DxModulesStateDataTable GetDataByModulID(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[5];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
             this.Adapter.SelectCommand = cmd;
             cmd.Parameters[0].Value = ModulID;
             DataSetDx.DxModulesStateDataTable dataTable = new DataSetDx.DxModulesStateDataTable();
@@ -899,7 +946,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int FillByTeachValues(DataSetDx.DxModulesStateDataTable dataTable)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
             this.Adapter.SelectCommand = cmd;
             if (this.ClearBeforeFill)
                 dataTable.Clear();
@@ -908,7 +955,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual DataSetDx.DxModulesStateDataTable GetDataByTeachValues()
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[6];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
             this.Adapter.SelectCommand = cmd;
             DataSetDx.DxModulesStateDataTable dataTable = new DataSetDx.DxModulesStateDataTable();
             this.Adapter.Fill(dataTable);
@@ -917,7 +964,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? CountByModulID(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -937,7 +984,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int InsertNewModulState(global::System.Guid ModulID, string DeviceVersion, int State)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[8];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
             cmd.Parameters[0].Value = ModulID;
             cmd.Parameters[1].Value = DeviceVersion != null ? (object)DeviceVersion : global::System.DBNull.Value;
             cmd.Parameters[2].Value = State;
@@ -959,7 +1006,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int ClearLastLogEntry(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[9];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -979,7 +1026,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int ClearRunningUpdate(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[10];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -999,7 +1046,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int ClearHybridErrorCounters(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1019,7 +1066,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int IncHybridReadErrorWithRelais(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1039,7 +1086,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int IncHybridReadErrorWithoutRelais(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1059,7 +1106,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastFinishedUpdateNr(int LastFinishedUpdate, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
             cmd.Parameters[0].Value = LastFinishedUpdate;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1080,7 +1127,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetActualDbID(int ActualDbID, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
             cmd.Parameters[0].Value = ActualDbID;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1101,7 +1148,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastPositionX(string LastPositionX, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
             cmd.Parameters[0].Value = LastPositionX != null ? (object)LastPositionX : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1122,7 +1169,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastFriendlyName(string LastFriendlyName, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
             cmd.Parameters[0].Value = LastFriendlyName != null ? (object)LastFriendlyName : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1143,7 +1190,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastMacAddress(string LastMacAddress, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
             cmd.Parameters[0].Value = LastMacAddress != null ? (object)LastMacAddress : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1162,10 +1209,10 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetLastAccessPointMac(long LastAccessPointMac, global::System.Guid ModulID)
+        public virtual int SetLastAccessPointMac(global::System.Nullable<long> LastAccessPointMac, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
-            cmd.Parameters[0].Value = LastAccessPointMac;
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[20];
+            cmd.Parameters[0].Value = LastAccessPointMac.HasValue ? (object)LastAccessPointMac.Value : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1185,7 +1232,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastUserLogin(global::System.Guid LastUser, global::System.DateTime LastUserLogin, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[20];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[21];
             cmd.Parameters[0].Value = LastUser;
             cmd.Parameters[1].Value = LastUserLogin;
             cmd.Parameters[2].Value = ModulID;
@@ -1207,7 +1254,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastUserLogoff(global::System.DateTime LastUserLogoff, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[21];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[22];
             cmd.Parameters[0].Value = LastUserLogoff;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1228,7 +1275,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastGarageOn(global::System.DateTime LastGarageOn, global::System.Guid Causer, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[22];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[23];
             cmd.Parameters[0].Value = LastGarageOn;
             cmd.Parameters[1].Value = Causer;
             cmd.Parameters[2].Value = ModulID;
@@ -1250,7 +1297,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastGarageOff(global::System.DateTime LastGarageOff, global::System.Guid Causer, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[23];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[24];
             cmd.Parameters[0].Value = LastGarageOff;
             cmd.Parameters[1].Value = Causer;
             cmd.Parameters[2].Value = ModulID;
@@ -1272,7 +1319,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastCrashReset(global::System.DateTime LastCrashReset, global::System.Guid Causer, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[24];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[25];
             cmd.Parameters[0].Value = LastCrashReset;
             cmd.Parameters[1].Value = Causer;
             cmd.Parameters[2].Value = ModulID;
@@ -1294,7 +1341,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastBatteryInvalid(bool LastBatteryInvalid, global::System.Guid ModulID, global::System.DateTime RowDate)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[25];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[26];
             cmd.Parameters[0].Value = LastBatteryInvalid;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = RowDate;
@@ -1316,7 +1363,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastBattery(global::System.Guid LastBattery, global::System.Guid ModulID, global::System.DateTime RowDate)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[26];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[27];
             cmd.Parameters[0].Value = LastBattery;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = RowDate;
@@ -1338,7 +1385,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetHybridBatUtcDate(global::System.DateTime HybridBatUtcDate, byte HybridBatType, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[27];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[28];
             cmd.Parameters[0].Value = HybridBatUtcDate;
             cmd.Parameters[1].Value = HybridBatType;
             cmd.Parameters[2].Value = ModulID;
@@ -1360,7 +1407,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetDepartureControlChanged(bool Changed, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[28];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[29];
             cmd.Parameters[0].Value = Changed;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1381,7 +1428,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetElsBlsChanged(bool Changed, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[29];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[30];
             cmd.Parameters[0].Value = Changed;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1402,7 +1449,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual string GetModularProPassword(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[30];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[31];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1421,29 +1468,6 @@ namespace ValsaRa.DataSetDxTableAdapters
         }
 
         public virtual int SetLastBtrLogEntry(global::System.DateTime Time, global::System.Nullable<long> Value, global::System.Nullable<int> Position, global::System.Guid ModulID)
-        {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[31];
-            cmd.Parameters[0].Value = Time;
-            cmd.Parameters[1].Value = Value.HasValue ? (object)Value.Value : global::System.DBNull.Value;
-            cmd.Parameters[2].Value = Position.HasValue ? (object)Position.Value : global::System.DBNull.Value;
-            cmd.Parameters[3].Value = ModulID;
-            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
-            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
-                cmd.Connection.Open();
-            int returnValue;
-            try
-            {
-                returnValue = cmd.ExecuteNonQuery();
-            }
-            finally
-            {
-                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
-                    cmd.Connection.Close();
-            }
-            return returnValue;
-        }
-
-        public virtual int SetLastStateLogEntry(global::System.DateTime Time, global::System.Nullable<long> Value, global::System.Nullable<int> Position, global::System.Guid ModulID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[32];
             cmd.Parameters[0].Value = Time;
@@ -1466,9 +1490,32 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetLastPowerOn(global::System.DateTime LastPowerOn, global::System.Nullable<int> LastPowerOffDuration, global::System.Guid ModulID)
+        public virtual int SetLastStateLogEntry(global::System.DateTime Time, global::System.Nullable<long> Value, global::System.Nullable<int> Position, global::System.Guid ModulID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[33];
+            cmd.Parameters[0].Value = Time;
+            cmd.Parameters[1].Value = Value.HasValue ? (object)Value.Value : global::System.DBNull.Value;
+            cmd.Parameters[2].Value = Position.HasValue ? (object)Position.Value : global::System.DBNull.Value;
+            cmd.Parameters[3].Value = ModulID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int SetLastPowerOn(global::System.DateTime LastPowerOn, global::System.Nullable<int> LastPowerOffDuration, global::System.Guid ModulID)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
             cmd.Parameters[0].Value = LastPowerOn;
             cmd.Parameters[1].Value = LastPowerOffDuration.HasValue ? (object)LastPowerOffDuration.Value : global::System.DBNull.Value;
             cmd.Parameters[2].Value = ModulID;
@@ -1490,7 +1537,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastIPAddressAndSignalStrength(string LastIPAddress, global::System.Guid ModulID, global::System.Nullable<int> LastSignalStrength)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[35];
             cmd.Parameters[0].Value = LastIPAddress != null ? (object)LastIPAddress : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = LastSignalStrength.HasValue ? (object)LastSignalStrength.Value : global::System.DBNull.Value;
@@ -1512,7 +1559,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastPositionX_SaveIndoorLocator(string LastPositionX, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[35];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[36];
             cmd.Parameters[0].Value = LastPositionX != null ? (object)LastPositionX : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1533,7 +1580,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int UpdateLastPosition(global::System.DateTime LastPositionTime, string LastPosition, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[36];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[37];
             cmd.Parameters[0].Value = LastPositionTime;
             cmd.Parameters[1].Value = LastPosition != null ? (object)LastPosition : global::System.DBNull.Value;
             cmd.Parameters[2].Value = ModulID;
@@ -1555,7 +1602,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int UpdateLastBTR(global::System.DateTime LastBtrTime, global::System.Nullable<long> LastBtrCounter, global::System.Nullable<long> LastEffCounter, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[37];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[38];
             cmd.Parameters[0].Value = LastBtrTime;
             cmd.Parameters[1].Value = LastBtrCounter.HasValue ? (object)LastBtrCounter.Value : global::System.DBNull.Value;
             cmd.Parameters[2].Value = LastEffCounter.HasValue ? (object)LastEffCounter.Value : global::System.DBNull.Value;
@@ -1576,9 +1623,9 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetLastCrash(global::System.DateTime LastCrash, global::System.Nullable<byte> LastCrashAction, global::System.Nullable<global::System.Guid> LastCrashCauser, string LastCrashPosition, global::System.Nullable<byte> LastCrashLevel, global::System.Nullable<int> LastCrashStrength, global::System.Nullable<byte> LastCrashMicLevel, global::System.Nullable<int> LastCrashMicStrength, global::System.Nullable<int> LastCrashDuration, global::System.Guid ModulID)
+        public virtual int SetLastCrash(global::System.DateTime LastCrash, global::System.Nullable<byte> LastCrashAction, global::System.Nullable<global::System.Guid> LastCrashCauser, byte[] LastCrashPosition, global::System.Nullable<byte> LastCrashLevel, global::System.Nullable<int> LastCrashStrength, global::System.Nullable<byte> LastCrashMicLevel, global::System.Nullable<int> LastCrashMicStrength, global::System.Nullable<int> LastCrashDuration, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[38];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[39];
             cmd.Parameters[0].Value = LastCrash;
             cmd.Parameters[1].Value = LastCrashAction.HasValue ? (object)LastCrashAction.Value : global::System.DBNull.Value;
             cmd.Parameters[2].Value = LastCrashCauser.HasValue ? (object)LastCrashCauser.Value : global::System.DBNull.Value;
@@ -1607,7 +1654,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetProgStateDirtyByModulID(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[39];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[40];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1627,7 +1674,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetRunningProgCount_LastProgOrderTime_ByModulID(global::System.DateTime LastProgOrderTime, global::System.Guid ModulID, int OrderGroup, int StateMask)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[40];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[41];
             cmd.Parameters[0].Value = LastProgOrderTime;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = OrderGroup;
@@ -1650,7 +1697,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetRunningInfoCount_LastInfoOrderTime_ByModulID(global::System.DateTime LastInfoOrderTime, global::System.Guid ModulID, int OrderGroup, int StateMask, int OrderIn)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[41];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[42];
             cmd.Parameters[0].Value = LastInfoOrderTime;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = OrderGroup;
@@ -1674,7 +1721,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int UpdateHybridIDUndo(global::System.Nullable<int> OldHybridID, global::System.Guid ModulID, int HybridID, int DatabaseID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[42];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[43];
             cmd.Parameters[0].Value = OldHybridID.HasValue ? (object)OldHybridID.Value : global::System.DBNull.Value;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = HybridID;
@@ -1697,7 +1744,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetDepartureControlChanged_All(bool DepartureControlChanged, int ModulType1, int ModulType2)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[43];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[44];
             cmd.Parameters[0].Value = DepartureControlChanged;
             cmd.Parameters[1].Value = ModulType1;
             cmd.Parameters[2].Value = ModulType2;
@@ -1719,7 +1766,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetManagagerId(global::System.Guid ManagerId, string ModularProPassword, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[44];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[45];
             cmd.Parameters[0].Value = ManagerId;
             cmd.Parameters[1].Value = ModularProPassword != null ? (object)ModularProPassword : global::System.DBNull.Value;
             cmd.Parameters[2].Value = ModulID;
@@ -1741,7 +1788,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastDiagnosis(global::System.DateTime LastDiagnosisTime, int LastDiagnosisState, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[45];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[46];
             cmd.Parameters[0].Value = LastDiagnosisTime;
             cmd.Parameters[1].Value = LastDiagnosisState;
             cmd.Parameters[2].Value = ModulID;
@@ -1763,7 +1810,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object CountHybridVersionBetween(int HybridType, int VersionFrom, int VersionTo, int ExcludedModulType1, int ExcludedModulType2)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[46];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[47];
             cmd.Parameters[0].Value = HybridType;
             cmd.Parameters[1].Value = VersionFrom;
             cmd.Parameters[2].Value = VersionTo;
@@ -1787,7 +1834,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetPreInitValues(int PreInitDbID, long PreInitBtr, long PreInitEff, global::System.DateTime PreInitFirstLogTime, long PreInitFirstLogValue, int PreInitFirstLogPos, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[47];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[48];
             cmd.Parameters[0].Value = PreInitDbID;
             cmd.Parameters[1].Value = PreInitBtr;
             cmd.Parameters[2].Value = PreInitEff;
@@ -1813,7 +1860,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int ClearPreInitOldValues(global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[48];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[49];
             cmd.Parameters[0].Value = ModulID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
@@ -1833,7 +1880,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastDriverStateOn(global::System.Guid LastDriver, string LastDriverPosition, int ValidSeconds, global::System.Guid ModulID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[49];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[50];
             cmd.Parameters[0].Value = LastDriver;
             cmd.Parameters[1].Value = LastDriverPosition != null ? (object)LastDriverPosition : global::System.DBNull.Value;
             cmd.Parameters[2].Value = ValidSeconds;
@@ -1856,7 +1903,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int SetLastDriverStateRefreshValidTime(int ValidSeconds, global::System.Guid ModulID, global::System.Guid LastDriver)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[50];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[51];
             cmd.Parameters[0].Value = ValidSeconds;
             cmd.Parameters[1].Value = ModulID;
             cmd.Parameters[2].Value = LastDriver;
@@ -1878,7 +1925,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetModulIdByHybridIdAndActualDbID(int HybridID, int ActualDbID, int ExcludedModulType1, int ExcludedModulType2)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[51];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[52];
             cmd.Parameters[0].Value = HybridID;
             cmd.Parameters[1].Value = ActualDbID;
             cmd.Parameters[2].Value = ExcludedModulType1;
@@ -1901,7 +1948,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual int? IsOldPreInitModulBeforeChange(int HybridID, int DbID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[52];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[53];
             cmd.Parameters[0].Value = HybridID;
             cmd.Parameters[1].Value = DbID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
@@ -1922,7 +1969,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetModulIDByHybridIDAndPreInitDbID(int HybridID, int ExcludedModulType1, int ExcludedModulType2, int PreInitDbID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[53];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[54];
             cmd.Parameters[0].Value = HybridID;
             cmd.Parameters[1].Value = ExcludedModulType1;
             cmd.Parameters[2].Value = ExcludedModulType2;
@@ -1945,7 +1992,7 @@ namespace ValsaRa.DataSetDxTableAdapters
 
         public virtual object GetModulIDByPreInitOldHybridIDAndPreInitOldDbID(int PreInitOldHybridID, int ExcludedModulType1, int ExcludedModulType2, int PreInitOldDbID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[54];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[55];
             cmd.Parameters[0].Value = PreInitOldHybridID;
             cmd.Parameters[1].Value = ExcludedModulType1;
             cmd.Parameters[2].Value = ExcludedModulType2;
@@ -4480,7 +4527,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@RawData", global::System.Data.SqlDbType.VarBinary, 0, global::System.Data.ParameterDirection.Input, 0, 0, "RawData", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogRelais", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogRelais", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CrashMode", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CrashMode", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CSDate", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CSDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CSDate", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CSDate", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Value", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Value", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3ValueQV", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3ValueQV", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CS3Count", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CS3Count", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4568,7 +4615,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[11].Connection = this.Connection;
             this._commandCollection[11].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[11].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[11].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4577,7 +4624,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[12].CommandText = "SELECT COUNT(*) FROM DxLog WHERE (ModulID = @ModulID) AND (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[12].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[12].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4585,7 +4632,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[13].Connection = this.Connection;
             this._commandCollection[13].CommandText = "SELECT COUNT(*) FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
             this._commandCollection[13].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[13].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4595,7 +4642,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[14].CommandText = "UPDATE DxLog SET Comment = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[14].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[14].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4605,7 +4652,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[15].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[15].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4614,7 +4661,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[16].CommandText = "UPDATE l SET Comment = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
             this._commandCollection[16].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[16].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4624,7 +4671,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[17].CommandText = "UPDATE DxLog SET Comment2 = @Comment WHERE (LogAction = @LogAction) AND (UserID = @UserID) AND (LogTime >= @StartTime) AND (LogTime < @EndTime)";
             this._commandCollection[17].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[17].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4634,7 +4681,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[18].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4643,7 +4690,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[19].CommandText = "UPDATE l SET Comment2 = @Comment FROM DxLog l INNER JOIN Modules m ON m.ModulID = l.ModulID INNER JOIN DxNmSessionInt s ON s.Nr = m.ModulNr WHERE (l.LogAction = @LogAction) AND (l.UserID = @UserID) AND (l.LogTime >= @StartTime) AND (l.LogTime < @EndTime) AND (s.SessionID = @SessionID)";
             this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Comment", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Comment", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@UserID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "UserID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StartTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "StartTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@EndTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "EndTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -4766,7 +4813,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[34].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogTime", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogTime", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[34].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[35] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[35].Connection = this.Connection;
             this._commandCollection[35].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Count, CSDate, LogRelais, CrashMode, BtrAlarmState, EffAlarmState, UvvAlarmState, GarageMode, NonStandardParameters FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr = @LogNr)";
@@ -4822,21 +4869,21 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[42].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[42].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[43] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[43].Connection = this.Connection;
             this._commandCollection[43].CommandText = "SELECT MAX(LogNr) FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr < @LogNr) AND (LogAction IN (@LogAction1, @LogAction2, @LogAction3, @LogAction4, @LogAction5))";
             this._commandCollection[43].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction5", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction3", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction3", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction4", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction4", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[43].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction5", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction5", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[44] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[44].Connection = this.Connection;
             this._commandCollection[44].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Count, CSDate, LogRelais, CrashMode, BtrAlarmState, EffAlarmState, UvvAlarmState, GarageMode, NonStandardParameters FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction = @LogAction1) ORDER BY LogNr";
@@ -4844,7 +4891,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[44].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[45] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[45].Connection = this.Connection;
             this._commandCollection[45].CommandText = "SELECT ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp, Position, CS3Sensor, CS3Mikro, CS3Value, CS3ValueQV, CS3Count, CSDate, LogRelais, CrashMode, BtrAlarmState, EffAlarmState, UvvAlarmState, GarageMode, NonStandardParameters FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @FromLogNr) AND (LogNr < @ToLogNr) AND (LogAction IN (@LogAction1, @LogAction2)) ORDER BY LogNr";
@@ -4852,8 +4899,8 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@FromLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FromLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ToLogNr", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ToLogNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction1", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[45].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction2", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[46] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[46].Connection = this.Connection;
             this._commandCollection[46].CommandText = "SELECT TOP 1000 ModulID, MemPos, LogTime, LogNr, OrderID, LogAction, LogSubAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, DurationEff, EndTime, UserID, RawData, Comment, Comment2, Timestamp FROM DxLog WHERE (ModulID = @ModulID) AND (LogNr > @LogNr) AND (MemPos >= 0) ORDER BY LogNr";
@@ -4885,7 +4932,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return dataTable;
         }
 
-        public virtual int InsertNew(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, bool Consistent, bool LastConsistent, short LogAction, global::System.Nullable<byte> LogSubAction, global::System.Nullable<int> Duration, global::System.Guid UserID, byte[] RawData, global::System.Nullable<bool> LogRelais, global::System.Nullable<byte> CrashMode, global::System.Nullable<global::System.DateTime> CSDate, global::System.Nullable<int> CS3Value, global::System.Nullable<int> CS3ValueQV, global::System.Nullable<byte> CS3Count, global::System.Nullable<int> OrderID, string NonStandardParameters, global::System.Nullable<byte> BtrAlarmState, global::System.Nullable<byte> EffAlarmState, global::System.Nullable<byte> UvvAlarmState, global::System.Nullable<bool> GarageMode, global::System.Nullable<int> DurationEff, global::System.Nullable<byte> CS3Mikro, global::System.Nullable<byte> CS3Sensor, string Comment, byte[] Position)
+        public virtual int InsertNew(global::System.Guid ModulID, int MemPos, global::System.DateTime LogTime, long LogNr, bool Consistent, bool LastConsistent, short LogAction, global::System.Nullable<byte> LogSubAction, global::System.Nullable<int> Duration, global::System.Guid UserID, byte[] RawData, global::System.Nullable<bool> LogRelais, global::System.Nullable<byte> CrashMode, global::System.Nullable<int> CSDate, global::System.Nullable<int> CS3Value, global::System.Nullable<int> CS3ValueQV, global::System.Nullable<byte> CS3Count, global::System.Nullable<int> OrderID, string NonStandardParameters, global::System.Nullable<byte> BtrAlarmState, global::System.Nullable<byte> EffAlarmState, global::System.Nullable<byte> UvvAlarmState, global::System.Nullable<bool> GarageMode, global::System.Nullable<int> DurationEff, global::System.Nullable<byte> CS3Mikro, global::System.Nullable<byte> CS3Sensor, string Comment, byte[] Position)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             cmd.Parameters[0].Value = ModulID;
@@ -5116,7 +5163,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int? CountUserEntriesBetween_ByAllModules(byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        public virtual int? CountUserEntriesBetween_ByAllModules(short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[11];
             cmd.Parameters[0].Value = LogAction;
@@ -5139,7 +5186,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
-        public virtual int? CountUserEntriesBetween_ByModulID(global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        public virtual int? CountUserEntriesBetween_ByModulID(global::System.Guid ModulID, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[12];
             cmd.Parameters[0].Value = ModulID;
@@ -5163,7 +5210,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
-        public virtual int? CountUserEntriesBetween_BySession(byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
+        public virtual int? CountUserEntriesBetween_BySession(short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[13];
             cmd.Parameters[0].Value = LogAction;
@@ -5187,7 +5234,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
-        public virtual int SetMultipleComment1_ByAllModules(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        public virtual int SetMultipleComment1_ByAllModules(string Comment, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[14];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
@@ -5211,7 +5258,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetMultipleComment1_ByModulID(string Comment, global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        public virtual int SetMultipleComment1_ByModulID(string Comment, global::System.Guid ModulID, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[15];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
@@ -5236,7 +5283,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetMultipleComment1_BySessionID(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
+        public virtual int SetMultipleComment1_BySessionID(string Comment, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[16];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
@@ -5261,7 +5308,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetMultipleComment2_ByAllModules(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        public virtual int SetMultipleComment2_ByAllModules(string Comment, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[17];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
@@ -5285,7 +5332,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetMultipleComment2_ByModulID(string Comment, global::System.Guid ModulID, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
+        public virtual int SetMultipleComment2_ByModulID(string Comment, global::System.Guid ModulID, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[18];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
@@ -5310,7 +5357,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int SetMultipleComment2_BySessionID(string Comment, byte LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
+        public virtual int SetMultipleComment2_BySessionID(string Comment, short LogAction, global::System.Guid UserID, global::System.DateTime StartTime, global::System.DateTime EndTime, global::System.Guid SessionID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[19];
             cmd.Parameters[0].Value = Comment != null ? (object)Comment : global::System.DBNull.Value;
@@ -5657,7 +5704,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return (returnValue == null || returnValue is global::System.DBNull) ? default(int?) : (int?)returnValue;
         }
 
-        public virtual int? CountCounterparts(global::System.Guid ModulID, global::System.DateTime LogTime, byte LogAction)
+        public virtual int? CountCounterparts(global::System.Guid ModulID, global::System.DateTime LogTime, short LogAction)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[34];
             cmd.Parameters[0].Value = ModulID;
@@ -5803,7 +5850,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual object GetLogNrFromLastLogAction4(global::System.Guid ModulID, long LogNr, byte LogAction1, byte LogAction2, byte LogAction3, byte LogAction4)
+        public virtual object GetLogNrFromLastLogAction4(global::System.Guid ModulID, long LogNr, short LogAction1, short LogAction2, short LogAction3, short LogAction4)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[42];
             cmd.Parameters[0].Value = ModulID;
@@ -5828,7 +5875,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual object GetLogNrFromLastLogAction5(global::System.Guid ModulID, long LogNr, byte LogAction1, byte LogAction2, byte LogAction3, byte LogAction4, byte LogAction5)
+        public virtual object GetLogNrFromLastLogAction5(global::System.Guid ModulID, long LogNr, short LogAction1, short LogAction2, short LogAction3, short LogAction4, short LogAction5)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[43];
             cmd.Parameters[0].Value = ModulID;
@@ -5854,7 +5901,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction1(global::System.Guid ModulID, long FromLogNr, long ToLogNr, byte LogAction1)
+        public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction1(global::System.Guid ModulID, long FromLogNr, long ToLogNr, short LogAction1)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[44];
             this.Adapter.SelectCommand = cmd;
@@ -5867,7 +5914,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return dataTable;
         }
 
-        public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction2(global::System.Guid ModulID, long FromLogNr, long ToLogNr, byte LogAction1, byte LogAction2)
+        public virtual DataSetDx.DxLogDataTable GetDataBetweenByLogAction2(global::System.Guid ModulID, long FromLogNr, long ToLogNr, short LogAction1, short LogAction2)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[45];
             this.Adapter.SelectCommand = cmd;
@@ -6054,7 +6101,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@From", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "From", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LogAction", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "LogAction", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@To", global::System.Data.SqlDbType.DateTime, 0, global::System.Data.ParameterDirection.Input, 0, 0, "To", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
@@ -6076,7 +6123,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return dataTable;
         }
 
-        public virtual int FillBetween(DataSetDx.DxLogLiteDataTable dataTable, global::System.Guid ModulID, global::System.DateTime From, byte LogAction, global::System.DateTime To)
+        public virtual int FillBetween(DataSetDx.DxLogLiteDataTable dataTable, global::System.Guid ModulID, global::System.DateTime From, short LogAction, global::System.DateTime To)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
@@ -6089,7 +6136,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return this.Adapter.Fill(dataTable);
         }
 
-        public virtual DataSetDx.DxLogLiteDataTable GetData(global::System.Guid ModulID, global::System.DateTime From, byte LogAction, global::System.DateTime To)
+        public virtual DataSetDx.DxLogLiteDataTable GetData(global::System.Guid ModulID, global::System.DateTime From, short LogAction, global::System.DateTime To)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[1];
             this.Adapter.SelectCommand = cmd;
@@ -6703,7 +6750,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             return returnValue;
         }
 
-        public virtual int InsertRelAllBtrs(global::System.Guid ModulID, int OrderID, byte Type, global::System.DateTime BtrTime, long RelRuntime, long RelEffective, byte Type1, long RelBtr1, long RelEff1, byte Type2, long RelBtr2, long RelEff2, byte Type3, long RelBtr3, long RelEff3, byte Type4, long RelBtr4, long RelEff4, byte Type5, long RelBtr5, long RelEff5)
+        public virtual int InsertRelAllBtrs(global::System.Guid ModulID, int OrderID, byte Type, global::System.DateTime BtrTime, long RelRuntime, long RelEffective, byte Type1, global::System.Nullable<long> RelBtr1, global::System.Nullable<long> RelEff1, byte Type2, global::System.Nullable<long> RelBtr2, global::System.Nullable<long> RelEff2, byte Type3, global::System.Nullable<long> RelBtr3, global::System.Nullable<long> RelEff3, byte Type4, global::System.Nullable<long> RelBtr4, global::System.Nullable<long> RelEff4, byte Type5, global::System.Nullable<long> RelBtr5, global::System.Nullable<long> RelEff5)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[7];
             cmd.Parameters[0].Value = ModulID;
@@ -6713,20 +6760,20 @@ namespace ValsaRa.DataSetDxTableAdapters
             cmd.Parameters[4].Value = RelRuntime;
             cmd.Parameters[5].Value = RelEffective;
             cmd.Parameters[6].Value = Type1;
-            cmd.Parameters[7].Value = RelBtr1;
-            cmd.Parameters[8].Value = RelEff1;
+            cmd.Parameters[7].Value = RelBtr1.HasValue ? (object)RelBtr1.Value : global::System.DBNull.Value;
+            cmd.Parameters[8].Value = RelEff1.HasValue ? (object)RelEff1.Value : global::System.DBNull.Value;
             cmd.Parameters[9].Value = Type2;
-            cmd.Parameters[10].Value = RelBtr2;
-            cmd.Parameters[11].Value = RelEff2;
+            cmd.Parameters[10].Value = RelBtr2.HasValue ? (object)RelBtr2.Value : global::System.DBNull.Value;
+            cmd.Parameters[11].Value = RelEff2.HasValue ? (object)RelEff2.Value : global::System.DBNull.Value;
             cmd.Parameters[12].Value = Type3;
-            cmd.Parameters[13].Value = RelBtr3;
-            cmd.Parameters[14].Value = RelEff3;
+            cmd.Parameters[13].Value = RelBtr3.HasValue ? (object)RelBtr3.Value : global::System.DBNull.Value;
+            cmd.Parameters[14].Value = RelEff3.HasValue ? (object)RelEff3.Value : global::System.DBNull.Value;
             cmd.Parameters[15].Value = Type4;
-            cmd.Parameters[16].Value = RelBtr4;
-            cmd.Parameters[17].Value = RelEff4;
+            cmd.Parameters[16].Value = RelBtr4.HasValue ? (object)RelBtr4.Value : global::System.DBNull.Value;
+            cmd.Parameters[17].Value = RelEff4.HasValue ? (object)RelEff4.Value : global::System.DBNull.Value;
             cmd.Parameters[18].Value = Type5;
-            cmd.Parameters[19].Value = RelBtr5;
-            cmd.Parameters[20].Value = RelEff5;
+            cmd.Parameters[19].Value = RelBtr5.HasValue ? (object)RelBtr5.Value : global::System.DBNull.Value;
+            cmd.Parameters[20].Value = RelEff5.HasValue ? (object)RelEff5.Value : global::System.DBNull.Value;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
                 cmd.Connection.Open();

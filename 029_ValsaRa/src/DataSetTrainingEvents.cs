@@ -183,7 +183,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public TrainingEventsViewRow AddTrainingEventsViewRow(global::System.Guid TrainingEventID, string Name, global::System.DateTime TrainingEventDate, byte ExpirationType, global::System.DateTime ExpirationDate, global::System.DateTime NewExpirationDate, global::System.Guid ParentScope, global::System.Guid Icon, bool Deleted, global::System.Guid PdfFormID, string TrainerName, string TrainerTitle, string TrainerMail, string TrainerPhone, string TrainingEventLocation, int ParticipantsTotal, int ParticipantsTotalCheckedIn, int ParticipantsTotalCheckedOut, int ParticipantsSelected, int ParticipantsSelectedCheckedIn, int ParticipantsSelectedCheckedOut, int SortDummy, byte[] Timestamp)
+            public TrainingEventsViewRow AddTrainingEventsViewRow(global::System.Guid TrainingEventID, string Name, global::System.DateTime TrainingEventDate, global::System.Guid ExpirationType, global::System.DateTime ExpirationDate, global::System.DateTime NewExpirationDate, global::System.Guid ParentScope, global::System.Guid Icon, bool Deleted, global::System.Guid PdfFormID, string TrainerName, string TrainerTitle, string TrainerMail, string TrainerPhone, string TrainingEventLocation, int ParticipantsTotal, int ParticipantsTotalCheckedIn, int ParticipantsTotalCheckedOut, int ParticipantsSelected, int ParticipantsSelectedCheckedIn, int ParticipantsSelectedCheckedOut, string SortDummy, byte[] Timestamp)
             {
                 TrainingEventsViewRow row = (TrainingEventsViewRow)this.NewRow();
                 row.ItemArray = new object[] { TrainingEventID, Name, TrainingEventDate, ExpirationType, ExpirationDate, NewExpirationDate, ParentScope, Icon, Deleted, PdfFormID, TrainerName, TrainerTitle, TrainerMail, TrainerPhone, TrainingEventLocation, ParticipantsTotal, ParticipantsTotalCheckedIn, ParticipantsTotalCheckedOut, ParticipantsSelected, ParticipantsSelectedCheckedIn, ParticipantsSelectedCheckedOut, SortDummy, Timestamp };
@@ -243,7 +243,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnName);
                 this.columnTrainingEventDate = new global::System.Data.DataColumn("TrainingEventDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTrainingEventDate);
-                this.columnExpirationType = new global::System.Data.DataColumn("ExpirationType", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnExpirationType = new global::System.Data.DataColumn("ExpirationType", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnExpirationType);
                 this.columnExpirationDate = new global::System.Data.DataColumn("ExpirationDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnExpirationDate);
@@ -279,7 +279,7 @@ namespace ValsaRa
                 base.Columns.Add(this.columnParticipantsSelectedCheckedIn);
                 this.columnParticipantsSelectedCheckedOut = new global::System.Data.DataColumn("ParticipantsSelectedCheckedOut", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnParticipantsSelectedCheckedOut);
-                this.columnSortDummy = new global::System.Data.DataColumn("SortDummy", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSortDummy = new global::System.Data.DataColumn("SortDummy", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSortDummy);
                 this.columnTimestamp = new global::System.Data.DataColumn("Timestamp", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTimestamp);
@@ -387,9 +387,9 @@ namespace ValsaRa
                 set { this[this.tableTrainingEventsView.TrainingEventDateColumn] = value; }
             }
 
-            public byte ExpirationType
+            public global::System.Guid ExpirationType
             {
-                get { return (byte)this[this.tableTrainingEventsView.ExpirationTypeColumn]; }
+                get { return (global::System.Guid)this[this.tableTrainingEventsView.ExpirationTypeColumn]; }
                 set { this[this.tableTrainingEventsView.ExpirationTypeColumn] = value; }
             }
 
@@ -585,9 +585,9 @@ namespace ValsaRa
                 set { this[this.tableTrainingEventsView.ParticipantsSelectedCheckedOutColumn] = value; }
             }
 
-            public int SortDummy
+            public string SortDummy
             {
-                get { return (int)this[this.tableTrainingEventsView.SortDummyColumn]; }
+                get { return (string)this[this.tableTrainingEventsView.SortDummyColumn]; }
                 set { this[this.tableTrainingEventsView.SortDummyColumn] = value; }
             }
 

@@ -126,7 +126,7 @@ namespace ValsaRa
         internal void AddUpdate(int OrderID, int UpdateNr, int NeedUpdateNr)
         {
             DataSetDa.DaUpdateDataTable dt = new DataSetDa.DaUpdateDataTable();
-            dt.AddDaUpdateRow(OrderID, UpdateNr, NeedUpdateNr, false, 0, 0, 0, "");
+            dt.AddDaUpdateRow(OrderID, UpdateNr, NeedUpdateNr, false, 0, 0, 0, 0);
             Da.taUpdate.Update(dt);
         }
 

@@ -219,6 +219,12 @@ namespace ValsaRa
                 return ExpirationType >= 1 && ExpirationType <= ExpirationAlarmCount ? ExpirationType - 1 : -1;
             }
 
+            /// <summary>The index of the expiration date whose alarm group is the given expiration type, or -1 (e.g. a module class).</summary>
+            public int AlarmID(Guid ExpirationType)
+            {
+                return Array.IndexOf(AlarmGuid, ExpirationType);
+            }
+
             /// <summary>Today plus the default period of the expiration date.</summary>
             public DateTime GetNewDefaultExpirationDate(int Index)
             {

@@ -63,6 +63,18 @@ namespace ValsaRa
             return Execute(() => taDocuments.DeleteAllDocuments(User, ParentID, (byte)ParentType));
         }
 
+        /// <summary>Marks all documents of the element deleted and traces each of them in the step.</summary>
+        public int DeleteAllDocuments(MekmDt.ManualStep Step, Guid ParentID, DocumentTypes ParentType, Guid User)
+        {
+            if (Step != null)
+            {
+                DataSetDocuments.DocumentsListDataTable docs = Execute(() => taDocumentsList.GetDataByParentID(ParentID, (byte)ParentType, false));
+                foreach (DataSetDocuments.DocumentsListRow row in docs)
+                    Step.AddManualTrace("Deleted", row.DocumentID, false, true);
+            }
+            return DeleteAllDocuments(ParentID, ParentType, User);
+        }
+
         public int CountDocuments(Guid ParentID, TreeTypes ParentType)
         {
             return Execute(() => taDocuments.CountByParent(ParentID, (byte)ParentType) ?? 0);

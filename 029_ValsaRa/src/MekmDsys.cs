@@ -45,6 +45,9 @@ namespace ValsaRa
 
         public int MaxMasterCount { get { return constParam.Count > 0 ? constParam[0].MaxMasterCount : 0; } }
 
+        /// <summary>The key of the database as stored in it (DsysKey.KeyCode; null when none is stored).</summary>
+        public byte[] Key { get { return taDsysConstParam.GetKey(); } }
+
         /// <summary>The server's local time.</summary>
         public DateTime GetServerDate()
         {

@@ -243,6 +243,15 @@ namespace ValsaRa
             SetParamValue(Name, Value ? "1" : "0", Refresh);
         }
 
+        /// <summary>Stores a parameter of any type: yes/no as "1"/"0", other values as their invariant text.</summary>
+        public void SetParamValue(string Name, object Value, bool Refresh)
+        {
+            if (Value is bool)
+                SetParamValue(Name, (bool)Value, Refresh);
+            else
+                SetParamValue(Name, Value == null ? null : System.Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture), Refresh);
+        }
+
         public void SetParamValue(string Name, string Value, bool Refresh = false)
         {
             taDsysConfig.SetValue(Value ?? "", Name);

@@ -449,6 +449,18 @@ namespace ValsaRa
                 entries.Add(new object[] { ElementID, 0, "", OldValue, NewValue, ElementID2 });
             }
 
+            /// <summary>An entry about the link of two elements, without a column and values.</summary>
+            public void AddManualTrace(Guid ElementID, Guid ElementID2)
+            {
+                entries.Add(new object[] { ElementID, 0, "", null, null, ElementID2 });
+            }
+
+            /// <summary>An entry about the link of two elements that was made (true) or removed (false).</summary>
+            public void AddManualTrace(Guid ElementID, Guid ElementID2, bool Linked)
+            {
+                entries.Add(new object[] { ElementID, 0, "", !Linked, Linked, ElementID2 });
+            }
+
             /// <summary>An entry about three elements (e.g. a right, its user and the scope it is given for), without a column.</summary>
             public void AddManualTrace3(Guid ElementID, Guid ElementID2, Guid ElementID3)
             {
@@ -465,6 +477,13 @@ namespace ValsaRa
             public void AddManualBulkTrace(IEnumerable<object[]> Entries)
             {
                 entries.AddRange(Entries);
+            }
+
+            /// <summary>Link entries of pairs of elements (e.g. user and module).</summary>
+            public void AddManualBulkTrace(IEnumerable<Guid[]> Pairs)
+            {
+                foreach (Guid[] p in Pairs)
+                    entries.Add(new object[] { p[0], 0, "", null, null, p.Length > 1 ? p[1] : Guid.Empty });
             }
 
             public void Dispose()

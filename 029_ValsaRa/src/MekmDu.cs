@@ -38,6 +38,7 @@ namespace ValsaRa
             return ReadMac(AccessPoint);
         }
 
+        /// <summary>A MAC address or transponder given as hexadecimal text (with or without separators); null when empty or unreadable.</summary>
         private long? ReadMac(string Mac)
         {
             if (string.IsNullOrWhiteSpace(Mac))
@@ -46,7 +47,7 @@ namespace ValsaRa
             long value;
             if (hex.Length <= 16 && long.TryParse(hex, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out value))
                 return value;
-            ErrorMessage?.Invoke(this, new MekmDerror.LannezoExceptionEventArgs(MekmDx.ErrorLogTypes.Warning, "Unreadable MAC address: " + Mac, null, null));
+            ErrorMessage?.Invoke(this, new MekmDerror.LannezoExceptionEventArgs(MekmDx.ErrorLogTypes.Warning, "Unreadable address or transponder: " + Mac, null, null));
             return null;
         }
 
@@ -95,6 +96,13 @@ namespace ValsaRa
             }
             if (MekmNotifyClient != null)
                 MekmNotifyClient.SetNotify(new System.Collections.Generic.List<MEKM3.Remote.Client.MekmTableChangeFlags> { MEKM3.Remote.Client.MekmTableChangeFlags.Users });
+        }
+
+        /// <summary>The user who held the transponder (given as hexadecimal text) at that time; Guid.Empty when none did or the text is empty.</summary>
+        public Guid GetUserID(string Transponder, DateTime Time)
+        {
+            long? transponder = ReadMac(Transponder);
+            return transponder == null ? Guid.Empty : GetUserID(transponder.Value, Time);
         }
 
         /// <summary>The user who held the transponder at that time; Guid.Empty when none did.</summary>

@@ -196,7 +196,7 @@ namespace ValsaRa
                 for (int i = 0; i < LogActions.Length; i++)
                 {
                     actions += (i == 0 ? "" : ", ") + "@A" + i;
-                    cmd.Parameters.Add("@A" + i, SqlDbType.TinyInt).Value = (byte)LogActions[i];
+                    cmd.Parameters.Add("@A" + i, SqlDbType.SmallInt).Value = (short)LogActions[i];
                 }
                 string cols = "";
                 foreach (DataColumn c in dt.Columns)
@@ -253,10 +253,11 @@ namespace ValsaRa
             return row == null ? "" : row.Name;
         }
 
-        public int GetModulType(Guid ModulID)
+        /// <summary>The type of the module; _None when the module is not in the database.</summary>
+        public MEKM3.ModulTypes GetModulType(Guid ModulID)
         {
             DataSetDx.ModulesRow row = GetModulesRow(ModulID);
-            return row == null ? -1 : row.ModulType;
+            return row == null ? MEKM3.ModulTypes._None : (MEKM3.ModulTypes)row.ModulType;
         }
 
         /// <summary>The hybrid type and version stored for the module; -1 for each value the database does not hold.</summary>

@@ -135,5 +135,16 @@ namespace ValsaRa
                 get { return IsSwWinDomainNameNull() ? "" : MekmRowCrypt.DecryptInServiceMode(Key2, SwWinDomainName); }
             }
         }
+
+        public partial class ScopesDataTable
+        {
+            /// <summary>Adds a scope row in the order the software-rights tree gives it (its pseudo scope of the scope rights);
+            /// the scope list holds only ScopeID, Parent, Icon and Name, the further values of that order are not columns of it.</summary>
+            public ScopesRow AddScopesRow(System.Guid ScopeID, byte[] Timestamp, System.Guid Icon, string Name, string Description, System.Guid Parent,
+                bool Flag1, bool Flag2, bool Flag3, bool Flag4, bool Flag5, bool Flag6, bool Flag7, bool Flag8, bool Flag9)
+            {
+                return AddScopesRow(ScopeID, Parent, Icon, Name);
+            }
+        }
     }
 }

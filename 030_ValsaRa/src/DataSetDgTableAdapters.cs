@@ -2875,7 +2875,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         private void InitCommandCollection()
         {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[4];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ScopeID, Parent, Icon, Name FROM Scopes";
@@ -2888,17 +2888,23 @@ namespace ValsaRa.DataSetDgTableAdapters
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "INSERT INTO Scopes (ScopeID, Name, Icon, Parent, ParentScope, Description, IsScope, IsModulScope, IsUserScope, IsBatteryScope, IsProfileScope, IsAlarmProfileScope, IsShiftScope) VALUES (@ScopeID, @Name, @Icon, @Parent, @Parent, N'', 1, 1, 1, 1, 1, 1, 1)";
+            this._commandCollection[2].CommandText = "UPDATE Scopes SET Name = @Name WHERE (ScopeID = @ScopeID)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Parent", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Parent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "DECLARE @Parent uniqueidentifier; SELECT @Parent = Parent FROM Scopes WHERE (ScopeID = @ScopeID); IF @Parent IS NOT NULL BEGIN UPDATE Modules SET ParentScope = @Parent WHERE (ParentScope = @ScopeID); UPDATE Users SET ParentScope = @Parent WHERE (ParentScope = @ScopeID) END; DELETE FROM DgNmScope WHERE (ScopeID = @ScopeID); DELETE FROM Scopes WHERE (ScopeID = @ScopeID) AND NOT EXISTS (SELECT * FROM Scopes c WHERE (c.Parent = @ScopeID))";
+            this._commandCollection[3].CommandText = "INSERT INTO Scopes (ScopeID, Name, Icon, Parent, ParentScope, Description, IsScope, IsModulScope, IsUserScope, IsBatteryScope, IsProfileScope, IsAlarmProfileScope, IsShiftScope) VALUES (@ScopeID, @Name, @Icon, @Parent, @Parent, N'', 1, 1, 1, 1, 1, 1, 1)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Parent", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Parent", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Name", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Name", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Icon", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Icon", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[4].Connection = this.Connection;
+            this._commandCollection[4].CommandText = "DECLARE @Parent uniqueidentifier; SELECT @Parent = Parent FROM Scopes WHERE (ScopeID = @ScopeID); IF @Parent IS NOT NULL BEGIN UPDATE Modules SET ParentScope = @Parent WHERE (ParentScope = @ScopeID); UPDATE Users SET ParentScope = @Parent WHERE (ParentScope = @ScopeID) END; DELETE FROM DgNmScope WHERE (ScopeID = @ScopeID); DELETE FROM Scopes WHERE (ScopeID = @ScopeID) AND NOT EXISTS (SELECT * FROM Scopes c WHERE (c.Parent = @ScopeID))";
+            this._commandCollection[4].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[4].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ScopeID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ScopeID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
         public virtual int Fill(DataSetDg.ScopesDataTable dataTable)
@@ -2940,9 +2946,30 @@ namespace ValsaRa.DataSetDgTableAdapters
             return returnValue;
         }
 
-        public virtual int AddScope(global::System.Guid ScopeID, global::System.Guid Parent, string Name, global::System.Guid Icon)
+        public virtual int SetName(string Name, global::System.Guid ScopeID)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[2];
+            cmd.Parameters[0].Value = Name != null ? (object)Name : global::System.DBNull.Value;
+            cmd.Parameters[1].Value = ScopeID;
+            global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
+            if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            int returnValue;
+            try
+            {
+                returnValue = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (previousConnectionState == global::System.Data.ConnectionState.Closed)
+                    cmd.Connection.Close();
+            }
+            return returnValue;
+        }
+
+        public virtual int AddScope(global::System.Guid ScopeID, global::System.Guid Parent, string Name, global::System.Guid Icon)
+        {
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
             cmd.Parameters[0].Value = ScopeID;
             cmd.Parameters[1].Value = Parent;
             cmd.Parameters[2].Value = Name != null ? (object)Name : global::System.DBNull.Value;
@@ -2965,7 +2992,7 @@ namespace ValsaRa.DataSetDgTableAdapters
 
         public virtual int DeleteScope(global::System.Guid ScopeID)
         {
-            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
+            global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[4];
             cmd.Parameters[0].Value = ScopeID;
             global::System.Data.ConnectionState previousConnectionState = cmd.Connection.State;
             if ((cmd.Connection.State & global::System.Data.ConnectionState.Open) != global::System.Data.ConnectionState.Open)

@@ -431,6 +431,11 @@ namespace ValsaRa
             return Execute(() => taScopes.SetParent(Parent, ScopeID));
         }
 
+        public int SetScopeName(Guid ScopeID, string Name)
+        {
+            return Execute(() => taScopes.SetName(Name, ScopeID));
+        }
+
         /// <summary>A new scope below the parent scope (for all kinds of elements).</summary>
         public int AddScope(Guid ScopeID, Guid Parent, string Name, Guid Icon)
         {

@@ -3416,7 +3416,7 @@ namespace SolreVik
             return null;
         }
 
-        private int InsertNewDxLog(Guid ModulID, DaMixedLogRow row, long LogNr, bool Consistent, bool LastConsistent, byte LogAction, LogSubActions? LogSubAction, int? Duration,
+        private int InsertNewDxLog(Guid ModulID, DaMixedLogRow row, long LogNr, bool Consistent, bool LastConsistent, short LogAction, LogSubActions? LogSubAction, int? Duration,
             Guid UserID, bool? LogRelais, bool? IsFlashLamp, bool? IsCrashRelais, int OrderID, byte? BtrAlarmState, byte? EffAlarmState, byte? UvvAlarmState, bool? GarageMode, bool expectEffDuration, byte[] Position)
         {
             string NonStandardParameters = null;
@@ -3742,6 +3742,364 @@ namespace SolreVik
             DDocuments.AddDocument(TreeTypes.ModulesTree, daOrderRow.ModulID, filename, "diagnosis", "", compressed, uncompressed, compressed.Length, MekmGuids.GuidMekm);
 
             Dx.taDxModulesState.SetLastDiagnosis(daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime, (daReportRow.IsReportStateNull() ? -1 : daReportRow.ReportState), daOrderRow.ModulID);
+        }
+
+        /// <summary>
+        /// Imports the log entries the order read (DaLog, with the crash-sensor entries of the
+        /// order packed in by PackLog) into DxLog, the oldest first (the order numbers its entries
+        /// downwards, the newest has the lowest number). The entries go on the chain of the entry
+        /// the read started after (DaReadLog.LastLogEntry*) with the next log numbers; without that
+        /// entry, or where another entry already holds the number, a new chain starts
+        /// (MakeNewPlausibleLogNr, not consistent). An entry already in DxLog (same memory position
+        /// and time) is not written again. With Overwrite (factory reset of a module prepared for
+        /// the exchange) the preliminary entry at a log number with the same memory position is
+        /// replaced by the entry read now, with its current date. Each entry written gets its action
+        /// and user and ends the durations and module states before it
+        /// (SetLastDurationAndLastState); entries not older than the module's last known entry and
+        /// with a plausible date raise their crash, event and departure control alarms. The newest
+        /// entry read becomes the module's last log entry. BtrOrUpdate is set when entries were
+        /// written.
+        /// </summary>
+        protected virtual void SaveLog(ref bool BtrOrUpdate, bool Overwrite)
+        {
+            using (DaLogDataTable daLog = Da.taLog.GetDataByOrderID(daOrderRow.OrderID))
+            using (DaMixedLogDataTable daLogTable = new DaMixedLogDataTable())
+            {
+                foreach (DaLogRow logrow in daLog)
+                {
+                    // The crash sensor values as LastCrashValues reads them: CSValue and
+                    // CSClassMikro of the microphone, CSValueQV and CSClassSensor of the sensor.
+                    DaMixedLogRow mixed = daLogTable.AddDaMixedLogRow(logrow.LogNr, logrow.MemPos, logrow.LogDate, logrow.LogValue, (logrow.IsLogRawNull() ? Raw0 : logrow.LogRaw), 0,
+                        (logrow.IsCSClassNull() ? (byte)0 : logrow.CSClass),
+                        (logrow.IsCSValueMikroNull() ? 0 : logrow.CSValueMikro),
+                        (logrow.IsCSValueSensorNull() ? 0 : logrow.CSValueSensor),
+                        (logrow.IsCSDurationSensorNull() ? (logrow.IsCSDurationMikroNull() ? 0 : logrow.CSDurationMikro) : logrow.CSDurationSensor),
+                        "", 0,
+                        (logrow.IsCSClassMikroNull() ? (byte)0 : logrow.CSClassMikro),
+                        (logrow.IsCSClassSensorNull() ? (byte)0 : logrow.CSClassSensor),
+                        Globals.NullDate);
+                    mixed.SetOriginalLogDateNull();
+                    mixed.CSDate = 0;
+                }
+                if (daLogTable.Count == 0)
+                    return;
+
+                daLogTable.DefaultView.Sort = "LogNr DESC, LogDate";
+                // The newest entry of the module memory (before the crash-sensor entries join).
+                DaMixedLogRow newest = (DaMixedLogRow)daLogTable.DefaultView[daLogTable.DefaultView.Count - 1].Row;
+                PackLog(daLogTable);
+
+                List<DaMixedLogRow> rows = new List<DaMixedLogRow>();
+                foreach (DataRowView view in daLogTable.DefaultView)
+                    rows.Add((DaMixedLogRow)view.Row);
+
+                DateTime lastKnownTime = (dxOldModulStateRow == null || dxOldModulStateRow.IsLastLogEntryTimeNull()) ? Globals.NullDate : dxOldModulStateRow.LastLogEntryTime;
+                bool isPreInitFirstReadLog = dxOldModulStateRow != null && !dxOldModulStateRow.IsPreInitFirstLogTimeNull();
+
+                DxLogRow prevDxLog = (daReadLogRow == null) ? null : Dx.GetDxLogRow(ModulID, daReadLogRow.LastLogEntryPosition, daReadLogRow.LastLogEntryTime);
+                long LogNr;
+                bool consistent;
+                ActualCrashStateType ActualCrashState;
+                Guid ActualUser;
+                DateTime prevLogTime;
+                ResetConsistent();
+                if (prevDxLog != null)
+                {
+                    LogNr = prevDxLog.LogNr + 1;
+                    consistent = true;
+                    CalculateOldLastStates(LogNr);
+                    ActualCrashState = ActualCrashStateType.Unknown;
+                    ActualUser = SearchUserBackInLog(LogNr);
+                    prevLogTime = prevDxLog.LogTime;
+                }
+                else
+                {
+                    LogNr = MakeNewPlausibleLogNr(rows[0].LogDate, (rows.Count > 1 ? rows[1].LogDate : Globals.NullDate), (rows.Count > 2 ? rows[2].LogDate : Globals.NullDate));
+                    consistent = false;
+                    ActualCrashState = TryCalculateCrashStateFromNextTwoEntries(daLogTable);
+                    ActualUser = Guid.Empty;
+                    prevLogTime = Globals.NullDate;
+                }
+
+                LastCrashValues LastCrashValue = null;
+                DaMixedLogRow lastWritten = null;
+                bool recalc = false;
+                int CrashPushAdded = 0;
+
+                for (int i = 0; i < rows.Count; i++)
+                {
+                    DaMixedLogRow row = rows[i];
+                    DaMixedLogRow next = (i + 1 < rows.Count ? rows[i + 1] : null);
+
+                    // An entry imported before keeps its number; the chain goes on after it, and
+                    // the states are read back from the log before the next entry is written.
+                    DxLogRow oldDxLog = Dx.GetDxLogRow(ModulID, row.MemPos, row.LogDate);
+                    if (oldDxLog != null)
+                    {
+                        LogNr = oldDxLog.LogNr + 1;
+                        consistent = true;
+                        prevLogTime = row.LogDate;
+                        recalc = true;
+                        continue;
+                    }
+
+                    DxLogRow atLogNr = Dx.GetDxLogRowHybridOnly(ModulID, LogNr);
+                    if (atLogNr != null)
+                    {
+                        if (Overwrite && atLogNr.MemPos == row.MemPos)
+                        {
+                            // The preliminary entry gives way to the one with the current date.
+                            Dx.taDxLog.DeleteWithLogNr(ModulID, atLogNr.MemPos, atLogNr.LogTime, atLogNr.LogNr);
+                        }
+                        else
+                        {
+                            // Another entry holds this number: the read does not continue that
+                            // chain, so the chain written so far ends here and a new one starts.
+                            if (lastWritten != null)
+                                Dx.taDxLog.SetLastConsistent(true, ModulID, lastWritten.MemPos, lastWritten.LogDate);
+                            DateTime next2 = (i + 2 < rows.Count ? rows[i + 2].LogDate : Globals.NullDate);
+                            LogNr = MakeNewPlausibleLogNr(row.LogDate, (next == null ? Globals.NullDate : next.LogDate), next2);
+                            consistent = false;
+                            ResetConsistent();
+                            ActualCrashState = ActualCrashStateType.Unknown;
+                            ActualUser = Guid.Empty;
+                            prevLogTime = Globals.NullDate;
+                            recalc = false;
+                        }
+                    }
+
+                    if (recalc)
+                    {
+                        ResetConsistent();
+                        CalculateOldLastStates(LogNr);
+                        ActualUser = SearchUserBackInLog(LogNr);
+                        recalc = false;
+                    }
+
+                    byte[] raw = (row.IsLogRawNull() ? Raw0 : row.LogRaw);
+                    // Entries of 16 bytes or more carry the bytes 6 and 7 at 10 and 11 (see Hybrid.GetSpecialAction).
+                    int B6 = (raw.Length >= 16 ? 10 : 6);
+                    int B7 = B6 + 1;
+
+                    // Values up to 0x1FF are the special entries of the module, the others transponders.
+                    Guid UserID = Guid.Empty;
+                    if (row.LogValue > 0x1FF)
+                    {
+                        UserID = Du.GetUserID(row.LogValue, row.LogDate);
+                        if (UserID == Guid.Empty)
+                            UserID = UnknownUser;
+                    }
+
+                    LogSubActions? SubAction = null;
+                    LogActions Action = GetAction(ref SubAction, ref ActualCrashState, consistent, LogNr, row.LogValue, raw, UserID, ActualUser, UnknownUser, B6, B7, ref isPreInitFirstReadLog);
+                    Guid Causer = (UserID != Guid.Empty ? UserID : ActualUser);
+
+                    bool expectEffDuration = (Action == LogActions.PowerEntry || Action == LogActions.LockLatched || Action == LogActions.LockAuth
+                        || Action == LogActions.ElektrolytOn || Action == LogActions.LoadSensorOn || Action == LogActions.LoadSensorOff);
+                    InsertNewDxLog(ModulID, row, LogNr, consistent, false, (short)Action, SubAction, null, Causer, null, null, null, daOrderRow.OrderID,
+                        null, null, null, null, expectEffDuration, null);
+                    lastWritten = row;
+                    BtrOrUpdate = true;
+
+                    TestDateConsistentResults dateState = TestDateConsistent(ModulID, prevLogTime, row);
+                    bool isNew = !Overwrite && row.LogDate >= lastKnownTime && dateState != TestDateConsistentResults.Date2010 && dateState != TestDateConsistentResults.Feature;
+
+                    switch (Action)
+                    {
+                        case LogActions.Crash:
+                        case LogActions.CrashAuth:
+                        case LogActions.CrashAs:
+                        case LogActions.CrashAuthAs:
+                        case LogActions.PassiveCrash:
+                        case LogActions.PassiveCrashAuth:
+                        case LogActions.PassiveCrashAs:
+                        case LogActions.PassiveCrashAuthAs:
+                            LastCrashValue = new LastCrashValues(Action, Causer, row, null);
+                            break;
+                    }
+
+                    SetLastDurationAndLastState((isNew ? (Guid?)ModulID : null), Causer, LogNr, Action, row, next, ref LastCrashValue);
+
+                    if (isNew)
+                    {
+                        int? CS3ValueQVLevel = (row.IsCSClassSensorNull() ? (int?)null : row.CSClassSensor);
+                        int? CS3ValueQV = (row.IsCSValueQVNull() ? (int?)null : row.CSValueQV);
+                        int? CS3ValueLevel = (row.IsCSClassMikroNull() ? (int?)null : row.CSClassMikro);
+                        int? CS3Value = (row.IsCSValueNull() ? (int?)null : row.CSValue);
+                        int? CS3Duration = (row.IsCSDurationNull() ? (int?)null : row.CSDuration);
+                        OnModulPushCrash(daStateRow.HybridType, daStateRow.HybridVersion, ref CrashPushAdded, Action, row.LogDate, row.MemPos, Causer, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, null);
+                        OnModulAddAlarmCrash(Action, row.LogDate, row.MemPos, Causer, CS3ValueQVLevel, CS3ValueQV, CS3ValueLevel, CS3Value, CS3Duration, null);
+                        OnModulAddAlarmEvent(Action, row.LogDate, Causer);
+                        OnModulUseAlarmEvent(Action);
+
+                        switch (Action)
+                        {
+                            case LogActions.DepartureControl_ProtocolStored:
+                            case LogActions.DepartureControl_ProtocolStored_DriveOffScreen:
+                            case LogActions.DepartureControl_ProtocolStored_DriveOnScreen:
+                                // The answers stand in the entries before the stored protocol.
+                                Dictionary<int, int> Questions = new Dictionary<int, int>();
+                                DepartureControlState State = GetDepartureControlState(LogNr, Questions);
+                                if (State != DepartureControlState.Unknown)
+                                    OnModulAddDepartureAlarm(State, row.LogDate, SearchDepartureControlUserBackInLog(LogNr), 0, Questions);
+                                break;
+                        }
+                    }
+
+                    // The logged-on user as SearchUserBackInLog finds it.
+                    switch (Action)
+                    {
+                        case LogActions.PowerEntry:
+                        case LogActions.PowerExit:
+                        case LogActions.Init:
+                        case LogActions.LockAuthStart:
+                        case LogActions.SeatExit:
+                        case LogActions.PassiveCrash:
+                        case LogActions.LockAuthSuccessAs:
+                        case LogActions.LockAuthFailAs:
+                            ActualUser = Guid.Empty;
+                            break;
+                        case LogActions.LockAuth:
+                        case LogActions.Crash:
+                        case LogActions.CrashAs:
+                        case LogActions.CrashAuthAs:
+                        case LogActions.CrashReleaseAs:
+                        case LogActions.CrashAuth:
+                            ActualUser = Causer;
+                            break;
+                    }
+
+                    prevLogTime = row.LogDate;
+                    consistent = true;
+                    LogNr++;
+                }
+
+                // The newest entry read is where the next read of the module goes on.
+                if (newest.LogDate >= lastKnownTime)
+                {
+                    UpdateDxModulesState("LastLogEntryTime = @Time, LastLogEntryValue = @Value, LastLogEntryPosition = @Position, LastFullLogEntryTime = @Time, LastFullLogEntryValue = @Value, LastFullLogEntryPosition = @Position, LastLogTime = @Now",
+                        new SqlParameter("@Time", newest.LogDate), new SqlParameter("@Value", newest.LogValue), new SqlParameter("@Position", newest.MemPos),
+                        new SqlParameter("@Now", daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs an UPDATE of the module's DxModulesState row on the connection (and in the running
+        /// transaction) of Dx, for the columns the state table adapter has no query for (the last
+        /// log entry read, the hybrid status, the CS III teaching, the WLAN firmware). Null values
+        /// are written as NULL. Returns the number of rows changed.
+        /// </summary>
+        private int UpdateDxModulesState(string SetColumns, params SqlParameter[] Parameters)
+        {
+            using (SqlCommand cmd = new SqlCommand("UPDATE DxModulesState SET " + SetColumns + " WHERE (ModulID = @ModulID)", Dx.Connection, Dx.Transaction))
+            {
+                foreach (SqlParameter Parameter in Parameters)
+                {
+                    if (Parameter.Value == null)
+                        Parameter.Value = DBNull.Value;
+                    cmd.Parameters.Add(Parameter);
+                }
+                cmd.Parameters.Add("@ModulID", SqlDbType.UniqueIdentifier).Value = ModulID;
+                bool opened = (Dx.Connection.State == ConnectionState.Closed);
+                if (opened)
+                    Dx.Connection.Open();
+                try
+                {
+                    return cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    if (opened)
+                        Dx.Connection.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The CS III teaching of the module started: the state shows it as running from the time
+        /// the order was done.
+        /// </summary>
+        protected virtual void SaveTeachStart()
+        {
+            UpdateDxModulesState("CS_TeachRunning = 1, CS_TeachStartTime = @Time",
+                new SqlParameter("@Time", daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime));
+        }
+
+        /// <summary>
+        /// The CS III teaching of the module ended: the state keeps the time and the profile the
+        /// module learned (as the module reported it after the order).
+        /// </summary>
+        protected virtual void SaveTeachStop()
+        {
+            UpdateDxModulesState("CS_TeachRunning = 0, CS_LastTeachDate = @Time, CS_LastTeachProfile = ISNULL(@Profile, CS_LastTeachProfile)",
+                new SqlParameter("@Time", daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime),
+                new SqlParameter("@Profile", SqlDbType.NVarChar, -1) { Value = (daStateRow.IsCSIII_ProfileNull() ? null : daStateRow.CSIII_Profile) });
+        }
+
+        /// <summary>
+        /// The firmware of the WLAN part was written alone: the module's device version is the one
+        /// it reported after the update, and no update is running any more.
+        /// </summary>
+        protected virtual void SaveFirmwareF_WLAN()
+        {
+            UpdateDxModulesState("DeviceVersion = ISNULL(@DeviceVersion, DeviceVersion), DeviceVersionLong = ISNULL(@DeviceVersionLong, DeviceVersionLong)",
+                new SqlParameter("@DeviceVersion", SqlDbType.NVarChar, -1) { Value = daStateRow.DeviceVersion },
+                new SqlParameter("@DeviceVersionLong", SqlDbType.NVarChar, -1) { Value = (daStateRow.IsDeviceVersionLongNull() ? null : daStateRow.DeviceVersionLong) });
+            Dx.taDxModulesState.ClearRunningUpdate(ModulID);
+        }
+
+        /// <summary>
+        /// Writes the state the module reported after the order (DaState) to DxModulesState: the
+        /// module state (teaching, crash, logged on or OK from the hybrid state after the order),
+        /// type, version and memory, the module clock and its difference to the PC, and the
+        /// hardware state bytes. Returns true when the row was updated; any error gives false.
+        /// </summary>
+        protected virtual bool SaveStatus()
+        {
+            try
+            {
+                // The hybrid state after the order: 1 active crash, 2 logged on, 4 passive crash.
+                ModulStateTypes State;
+                if (!daStateRow.IsCSIII_TeachRunningNull() && daStateRow.CSIII_TeachRunning)
+                    State = ModulStateTypes.TeachRunning;
+                else if ((daStateRow.HybridStateAfter & 0x04) != 0)
+                    State = ModulStateTypes.CrashPassive;
+                else if ((daStateRow.HybridStateAfter & 0x01) != 0)
+                    State = ModulStateTypes.CrashActive;
+                else if ((daStateRow.HybridStateAfter & 0x02) != 0)
+                    State = ModulStateTypes.LogOn;
+                else
+                    State = ModulStateTypes.OK;
+
+                return UpdateDxModulesState("State = @State, LastStatusTime = @StatusTime, HybridType = @HybridType, HybridVersion = @HybridVersion, HybridMemSize = @HybridMemSize, " +
+                    "LastHybridTime = @HybridTime, HybridTimeDiff = @HybridTimeDiff, HW_RepairMode = @RepairMode, HW_BatteryState = @BatteryState, HW_UvvState = @UvvState, " +
+                    "HW_BtrAlarmState = @BtrAlarmState, HW_EffAlarmState = @EffAlarmState, HW_State = @HWStateD0, HW_StateD2 = @HWStateD2, HW_StateD6 = @HWStateD6, HW_StateD7 = @HWStateD7, " +
+                    "HW_ActivePassive = @ActivePassive, HW_VDI = @VDI, CS_LastMessage = ISNULL(@CSMessage, CS_LastMessage)",
+                    new SqlParameter("@State", (int)State),
+                    new SqlParameter("@StatusTime", daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime),
+                    new SqlParameter("@HybridType", daStateRow.HybridType),
+                    new SqlParameter("@HybridVersion", daStateRow.HybridVersion),
+                    new SqlParameter("@HybridMemSize", daStateRow.HybridMemSize),
+                    new SqlParameter("@HybridTime", daStateRow.HybridTime),
+                    new SqlParameter("@HybridTimeDiff", (daStateRow.HybridTime - daStateRow.PcTime).Ticks),
+                    new SqlParameter("@RepairMode", SqlDbType.Bit) { Value = (daStateRow.IsRepairModeNull() ? (object)null : daStateRow.RepairMode) },
+                    new SqlParameter("@BatteryState", SqlDbType.TinyInt) { Value = (daStateRow.IsBatteryStateNull() ? (object)null : daStateRow.BatteryState) },
+                    new SqlParameter("@UvvState", SqlDbType.TinyInt) { Value = (daStateRow.IsUvvStateNull() ? (object)null : daStateRow.UvvState) },
+                    new SqlParameter("@BtrAlarmState", SqlDbType.TinyInt) { Value = (daStateRow.IsBtrAlarmStateNull() ? (object)null : daStateRow.BtrAlarmState) },
+                    new SqlParameter("@EffAlarmState", SqlDbType.TinyInt) { Value = (daStateRow.IsEffAlarmStateNull() ? (object)null : daStateRow.EffAlarmState) },
+                    new SqlParameter("@HWStateD0", SqlDbType.TinyInt) { Value = (daStateRow.IsHWStateD0Null() ? (object)null : daStateRow.HWStateD0) },
+                    new SqlParameter("@HWStateD2", SqlDbType.TinyInt) { Value = (daStateRow.IsHWStateD2Null() ? (object)null : daStateRow.HWStateD2) },
+                    new SqlParameter("@HWStateD6", SqlDbType.TinyInt) { Value = (daStateRow.IsHWStateD6Null() ? (object)null : daStateRow.HWStateD6) },
+                    new SqlParameter("@HWStateD7", SqlDbType.TinyInt) { Value = (daStateRow.IsHWStateD7Null() ? (object)null : daStateRow.HWStateD7) },
+                    new SqlParameter("@ActivePassive", SqlDbType.TinyInt) { Value = daStateRow.ActivePassive },
+                    new SqlParameter("@VDI", SqlDbType.TinyInt) { Value = (daStateRow.VDIMode ? (byte)1 : (byte)0) },
+                    new SqlParameter("@CSMessage", SqlDbType.NVarChar, -1) { Value = (daStateRow.IsCSIII_MessageNull() ? null : daStateRow.CSIII_Message) }) > 0;
+            }
+            catch (Exception)
+            {
+            }
+            return false;
         }
 
         protected virtual void SaveInit()

@@ -157,25 +157,25 @@ namespace SolreVik
                         // The check runs from the strongest completion bit to the weakest:
                         // Executed first, then TransferToModulStarted, then
                         // TransferToModulFinishedOk.
-                        if ((this.daOrderRow.OrderType & (int)MEKM3.OrderTypes.Grouped) == 0)
+                        if ((this.daOrderRow.OrderType & (int)MEKM3.OrderTypes.PreModulChange) == 0)
                         {
-                            if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.Executed)) != 0)
+                            if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes._Init)) != 0)
                             { Da.SetAllOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID); Dx.taDxModulesState.ClearHybridErrorCounters(ModulID); }
                             else
-                                if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.TransferToModulStarted)) != 0)
+                                if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.CellsFull)) != 0)
                             {
                                 // Older orders become obsolete only when their state is within the
                                 // bits given here. The mirror tables are emptied only if that call
                                 // reports success.
-                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (MEKM3.OrderTypes)(daOrderRow.OrderDone | (int)MEKM3.OrderTypes.TransferToModulFinishedOk | (int)MEKM3.OrderTypes.TransferToModulFailure)))
+                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (MEKM3.OrderTypes)(daOrderRow.OrderDone | (int)MEKM3.OrderTypes.CellsQuick | (int)MEKM3.OrderTypes.CellsDiff)))
                                 {
                                     DeleteAllMirror(daOrderRow.OrderID, daOrderRow.ModulID);
                                 }
                             }
                             else
-                                    if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.TransferToModulFinishedOk)) != 0)
+                                    if ((daOrderRow.OrderDone & (int)(MEKM3.OrderTypes.CellsQuick)) != 0)
                             {
-                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (MEKM3.OrderTypes)(daOrderRow.OrderDone | (int)MEKM3.OrderTypes.TransferToModulFailure)))
+                                if (Da.SetOldOrdersObsolete(daOrderRow.ModulID, daOrderRow.OrderID, (MEKM3.OrderTypes)(daOrderRow.OrderDone | (int)MEKM3.OrderTypes.CellsDiff)))
                                 {
                                     DeleteAllMirror(daOrderRow.OrderID, daOrderRow.ModulID);
                                 }
@@ -192,14 +192,14 @@ namespace SolreVik
                         Da.SetOrderFinished(ModulID, OrderID, (daOrderRow.OrderDone & 65535) != 0);
 
                         #region Protokollsetzen
-                        if ((daOrderRow.OrderType & (int)MEKM3.OrderTypes.Grouped) == 0)
+                        if ((daOrderRow.OrderType & (int)MEKM3.OrderTypes.PreModulChange) == 0)
                         {
                             if ((daOrderRow.OrderDone & 65535) != 0 ||
-                                (daOrderRow.OrderDone & (int)MEKM3.OrderTypes.Executed) != 0)
+                                (daOrderRow.OrderDone & (int)MEKM3.OrderTypes._Init) != 0)
                             {
                                 // The log cell count is refreshed here only when none of the bits
                                 // masked by 224 are set and the order carried log data.
-                                if ((daOrderRow.OrderDone & 224) == 0 && ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.LogData) != 0))
+                                if ((daOrderRow.OrderDone & 224) == 0 && ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.ReadLog) != 0))
                                 {
                                     int cellcount = Da.taLog.GetCellCount(OrderID) ?? 0;
                                     Da.taDaOrders.SetCellCount(cellcount, OrderID);
@@ -216,7 +216,7 @@ namespace SolreVik
                             }
                             else
                             {
-                                if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.LogData) != 0)
+                                if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.ReadLog) != 0)
                                 {
                                     int cellcount = Da.taLog.GetCellCount(OrderID) ?? 0;
                                     Da.taDaOrders.SetCellCount(cellcount, OrderID);
@@ -342,7 +342,7 @@ namespace SolreVik
                         // The module's program state is marked dirty when the order row could not
                         // be loaded or when the order carries program or executed bits. This makes
                         // the module get reprogrammed.
-                        if (daOrderRow == null || (daOrderRow.OrderType & 65535) != 0 || (daOrderRow.OrderType & (int)MEKM3.OrderTypes.Executed) != 0)
+                        if (daOrderRow == null || (daOrderRow.OrderType & 65535) != 0 || (daOrderRow.OrderType & (int)MEKM3.OrderTypes._Init) != 0)
                             Dx.taDxModulesState.SetProgStateDirtyByModulID(ModulID);
 
                     }
@@ -431,7 +431,7 @@ namespace SolreVik
 
             // Grouped orders are rejected here. This also throws for every grouped order that
             // reaches Import.
-            if ((daOrderRow.OrderType & (int)(MEKM3.OrderTypes.Grouped)) != 0)
+            if ((daOrderRow.OrderType & (int)(MEKM3.OrderTypes.PreModulChange)) != 0)
             {
                 throw new NotImplementedException("Modultausch vorbereiten ist noch nicht implementiert");
             }
@@ -441,7 +441,7 @@ namespace SolreVik
             }
             // Runtimes are written when the order set them or when it requested a runtime reset. A
             // true result signals the runtime update to listeners.
-            if (setruntime != null || (daOrderRow.OrderDone & (int)MEKM3.OrderTypes.ResetRuntime) != 0)
+            if (setruntime != null || (daOrderRow.OrderDone & (int)MEKM3.OrderTypes.SetBtr) != 0)
             {
                 readLogDone = SaveBTR();
             }
@@ -453,7 +453,7 @@ namespace SolreVik
                 SaveConfigGsm();
                 SaveConfigAlarm();
             }
-            else if ((daOrderRow.OrderType & (Int32)(MEKM3.OrderTypes.ConfigData)) != 0)
+            else if ((daOrderRow.OrderType & (Int32)(MEKM3.OrderTypes.Config)) != 0)
             {
                 Dx.taDxMirrorModulSettings.ClearCalcConfig(daOrderRow.ModulID);
             }
@@ -463,9 +463,9 @@ namespace SolreVik
             if (transponder != null) SaveUpdate();
             // The WLAN firmware result is saved only when the order type is exactly that update
             // and the done bits confirm it.
-            if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.UpdateFWWLANOk) != 0 && daOrderRow.OrderType == (int)MEKM3.OrderTypes.UpdateFWWLANOk) SaveFirmwareF_WLAN();
+            if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.FirmwareF) != 0 && daOrderRow.OrderType == (int)MEKM3.OrderTypes.FirmwareF) SaveFirmwareF_WLAN();
 
-            if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.DiagnosticOrder) != 0) SaveDiagnostic();
+            if ((daOrderRow.OrderDone & (int)MEKM3.OrderTypes.Diagnostic) != 0) SaveDiagnostic();
 
             // SaveStatus always runs last, so it can use everything the steps above stored.
             levelChanged = SaveStatus();
@@ -764,12 +764,12 @@ namespace SolreVik
 
                 DateTime returnTime = daOrderRow.IsExecutionFinishTimeNull() ? DateTime.Now : daOrderRow.ExecutionFinishTime;
 
-                // A crash with no transponder is classed as a burglary. A crash with a transponder
-                // is classed as a crash. Without a crash, the state is Blocked if someone is
-                // logged in and Open otherwise.
-                MEKM3.ModulStateTypes c2Type = state.IsCrash ? (string.IsNullOrWhiteSpace(state.LastCrashTransponder) ? MEKM3.ModulStateTypes.Burglary : MEKM3.ModulStateTypes.Crash)
+                // A crash with no transponder is classed as passive (burglary). A crash with a
+                // transponder is classed as active. Without a crash, the state is LogOn if someone
+                // is logged in and OK otherwise.
+                MEKM3.ModulStateTypes c2Type = state.IsCrash ? (string.IsNullOrWhiteSpace(state.LastCrashTransponder) ? MEKM3.ModulStateTypes.CrashPassive : MEKM3.ModulStateTypes.CrashActive)
 
-                : (state.IsLogin ? MEKM3.ModulStateTypes.Blocked : MEKM3.ModulStateTypes.Open);
+                : (state.IsLogin ? MEKM3.ModulStateTypes.LogOn : MEKM3.ModulStateTypes.OK);
                 byte batteryState = 0;
                 // The authorization and defect bits are set only when ELS battery use is enabled.
                 // Bits 4 and 8 also require battery authorization to be enabled.

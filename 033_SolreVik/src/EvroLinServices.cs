@@ -155,7 +155,7 @@ namespace SolreVik
             // need a fresh Start.
             this.validAdmins = Dg.GetSwAdminDataTableValidOnly();
 
-            using (MekmDsysPassword MekmDsysPasswordSys = new MekmDsysPassword(ConnectionString))
+            using (MekmDsysPassword MekmDsysPasswordSys = new MekmDsysPassword(this.Connection))
             {
                this.logProhibitions = MekmDsysPasswordSys.GetLogProhibitions();
             }
@@ -223,7 +223,7 @@ namespace SolreVik
             }
             if (this.AutoOrderCreator != null)
             {
-               ((MekmOrderCreator)this.AutoOrderCreator).Dispose();
+               this.AutoOrderCreator.Dispose();
                this.AutoOrderCreator = null;
             }
             if (this.DbAlarm != null)
@@ -320,7 +320,7 @@ namespace SolreVik
             {
                if (SwUserID == Guid.Empty)
                {
-                  result = SoftwareUser.GetDefaultUser(Dg);
+                  result = SoftwareUser.GetDefaultUser(Dg, null);
                }
                else
                {
@@ -337,7 +337,7 @@ namespace SolreVik
                      ValsaRa.DataSetDg.UsersRow userRow = Dg.GetValidSwUserRow(SwUserID);
                      if (userRow == null)
                      {
-                        result = SoftwareUser.GetDefaultUser(Dg);
+                        result = SoftwareUser.GetDefaultUser(Dg, null);
                      }
                      else
                      {
@@ -393,8 +393,9 @@ namespace SolreVik
                // the transponder.
                Guid result = currentMekmUserId;
 
-               Guid userId = Du.GetUserBatteryID(transponderId, UserTypes.User, UserTypes.TypePasscard, eventTime,
-                  out bool? isPasscard);
+               Guid userId = Du.GetUserID(transponderId, eventTime ?? DateTime.UtcNow);
+               // This version keeps no passcards: every transponder belongs to a user.
+               bool? isPasscard = false;
                // A null result means no user matched. This differs from the NotFound user returned
                // for invalid ids.
                if (userId == Guid.Empty)
@@ -578,7 +579,7 @@ namespace SolreVik
                   {
                      if (state.Count > 0)
                      {
-                        for (var i = 0; i < (int)AlarmProfileTypes.BtrAlarmMax; i++)
+                        for (var i = 0; i < MekmDatabaseSettings.BtrAlarmCount; i++)
                         {
                            // A slot is reported only when it is switched on globally and the
                            // module has a profile assigned to it.
@@ -638,7 +639,7 @@ namespace SolreVik
                   {
                      if (state.Count > 0)
                      {
-                        for (var i = 0; i < (int)AlarmProfileTypes.UvvAlarmMax; i++)
+                        for (var i = 0; i < MekmDatabaseSettings.UvvAlarmCount; i++)
                         {
                            // A time alarm slot counts as configured when it has a name and the
                            // module has a profile for it.
@@ -697,7 +698,7 @@ namespace SolreVik
          try
          {
             int i;
-            if (!UseMaintenance || MEKM3.GlobalVersion.LightMode || !int.TryParse(alarmId, out i) || i < 0 || i >= (int)AlarmProfileTypes.BtrAlarmMax || MekmDatabaseSettings.DatabaseSettins.BtrAlarm.Active[i] != true)
+            if (!UseMaintenance || MEKM3.GlobalVersion.LightMode || !int.TryParse(alarmId, out i) || i < 0 || i >= MekmDatabaseSettings.BtrAlarmCount || MekmDatabaseSettings.DatabaseSettins.BtrAlarm.Active[i] != true)
             {
                throw new EvroLinArgumentOutOfRangeException(nameof(alarmId));
             }
@@ -766,7 +767,7 @@ namespace SolreVik
          try
          {
             int i;
-            if (!UseMaintenance || !int.TryParse(alarmId, out i) || i < 0 || i >= (int)AlarmProfileTypes.UvvAlarmMax || MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i] == "")
+            if (!UseMaintenance || !int.TryParse(alarmId, out i) || i < 0 || i >= MekmDatabaseSettings.UvvAlarmCount || MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[i] == "")
             {
                throw new EvroLinArgumentOutOfRangeException(nameof(alarmId));
             }
@@ -828,74 +829,74 @@ namespace SolreVik
       {
          var result = new List<Order.TypesEnum>();
 
-         if ((types & OrderTypes.ToolRestartApplication) > 0)
+         if ((types & OrderTypes.FirstInit) > 0)
          {
-            result.Add(Order.TypesEnum.RestartApplication);
+            result.Add(Order.TypesEnum.FirstInit);
          }
 
-         if ((types & OrderTypes.Identification) > 0)
+         if ((types & OrderTypes.ModulChange) > 0)
          {
-            result.Add(Order.TypesEnum.System);
+            result.Add(Order.TypesEnum.ModuleChange);
          }
 
-         if ((types & OrderTypes.SendServiceLog) > 0)
+         if ((types & OrderTypes.ChangeLogSize) > 0)
          {
-            result.Add(Order.TypesEnum.UploadServiceLog);
+            result.Add(Order.TypesEnum.PartitionEeprom);
          }
 
-         if ((types & OrderTypes.SendTechSearchLog) > 0)
+         if ((types & OrderTypes.Config) > 0)
          {
-            result.Add(Order.TypesEnum.SearchBluetoothDevices);
+            result.Add(Order.TypesEnum.Config);
          }
 
-         if ((types & OrderTypes.ToolUpdateApplication) > 0)
+         if ((types & OrderTypes.CellsFull) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateSoftware);
+            result.Add(Order.TypesEnum.CellsFull);
          }
 
-         if ((types & OrderTypes.UpdateCarouselArabicFlags) > 0)
+         if ((types & OrderTypes.CellsQuick) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateArabicSign);
+            result.Add(Order.TypesEnum.CellsQuick);
          }
 
-         if ((types & OrderTypes.ReadLogEEP) > 0)
+         if ((types & OrderTypes.CellsDiff) > 0)
          {
-            result.Add(Order.TypesEnum.ReadRemoteOfflineLog);
+            result.Add(Order.TypesEnum.CellsDiff);
          }
 
-         if ((types & OrderTypes.SetNewPassword) > 0)
+         if ((types & OrderTypes.ConfigCS) > 0)
          {
-            result.Add(Order.TypesEnum.SetNewPassword);
+            result.Add(Order.TypesEnum.ConfigCs);
          }
 
-         if ((types & OrderTypes.UpdateCarouselFonts) > 0)
+         if ((types & OrderTypes.ConfigAlarm) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateFonts);
+            result.Add(Order.TypesEnum.ConfigAlarm);
          }
 
-         if ((types & OrderTypes.UpdateCarouselServices) > 0)
+         if ((types & OrderTypes.DepartureControl) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateServices);
+            result.Add(Order.TypesEnum.DepartureControl);
          }
 
-         if ((types & OrderTypes.Update) > 0)
+         if ((types & OrderTypes.FirmwareD) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateFirmware);
+            result.Add(Order.TypesEnum.FlashHybridD);
          }
 
-         if ((types & OrderTypes.UpdateBTRBatteryProfiles) > 0)
+         if ((types & OrderTypes.FirmwareF) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateBatteryProfiles);
+            result.Add(Order.TypesEnum.FlashHybridFOrSmartLock);
          }
 
-         if ((types & OrderTypes.UpdateUVVBatteryProfiles) > 0)
+         if ((types & OrderTypes.GetStatus) > 0)
          {
-            result.Add(Order.TypesEnum.UpdateProfiles);
+            result.Add(Order.TypesEnum.GetStatus);
          }
 
-         if ((types & OrderTypes.ClearProfileCachesUvv) > 0)
+         if ((types & OrderTypes.ClearCrash) > 0)
          {
-            result.Add(Order.TypesEnum.ClearProfileCachesUvv);
+            result.Add(Order.TypesEnum.ClearCrash);
          }
 
          if ((types & OrderTypes.TimeSync) > 0)
@@ -903,36 +904,39 @@ namespace SolreVik
             result.Add(Order.TypesEnum.TimeSync);
          }
 
-         if ((types & OrderTypes.ClearProfileCachesFlt) > 0)
+         if ((types & OrderTypes.SetBtr) > 0)
          {
-            result.Add(Order.TypesEnum.ClearProfileCachesFlt);
+            result.Add(Order.TypesEnum.SetBtr);
          }
 
-         if ((types & OrderTypes.ReadLogBTR) > 0)
+         if ((types & OrderTypes.ReadLog) > 0)
          {
-            result.Add(Order.TypesEnum.ReadOperatingHoursLog);
+            result.Add(Order.TypesEnum.ReadLog);
          }
 
-         if ((types & OrderTypes.ReadAdditionalLogDataBTR) > 0)
+         if ((types & OrderTypes.ReadBtr) > 0)
          {
-            result.Add(Order.TypesEnum.ReadLogData);
+            result.Add(Order.TypesEnum.ReadBtr);
          }
 
-         if ((types & OrderTypes.ClearProfileCachesBtr) > 0)
+         if ((types & OrderTypes.CSIIITeachStart) > 0)
          {
-            result.Add(Order.TypesEnum.ClearProfileCachesBtr);
+            result.Add(Order.TypesEnum.CsIIITeachStart);
          }
-         if ((types & OrderTypes.ClearProfileCachesSys) > 0)
+
+         if ((types & OrderTypes.CSIIITeachStop) > 0)
          {
-            result.Add(Order.TypesEnum.ClearProfileCachesSys);
+            result.Add(Order.TypesEnum.CsIIITeachStop);
          }
-         if ((types & OrderTypes.ClearProfileCachesRfj) > 0)
+
+         if ((types & OrderTypes.SetRepairMode) > 0)
          {
-            result.Add(Order.TypesEnum.ClearProfileCachesRfj);
+            result.Add(Order.TypesEnum.SetRepairMode);
          }
-         if ((types & OrderTypes.ClearProfileCachesRfsd) > 0)
+
+         if ((types & OrderTypes.ClearRepairMode) > 0)
          {
-            result.Add(Order.TypesEnum.ClearProfileCachesRfsd);
+            result.Add(Order.TypesEnum.ClearRepairMode);
          }
 
          return result;
@@ -940,26 +944,28 @@ namespace SolreVik
 
       /// <summary>
       /// Maps the database order state to the API status. Retryable waits and errors count as
-      /// NEW, a locked battery counts as PROCESSING, and hard failures count as ERROR. Any state
+      /// NEW, a transfer or execution under way counts as PROCESSING, and an obsolete or
+      /// timed-out order counts as ERROR. Any state
       /// not listed is reported as SUCCESS.
       /// </summary>
       private static Order.StatusEnum GetOrderStatus(OrderStates state)
       {
          switch (state)
          {
-            case OrderStates.Waiting_Connected:
-            case OrderStates.Waiting_AuthReply:
-            case OrderStates.Waiting_Job:
-            case OrderStates.Waiting_OldManual:
-            case OrderStates.Error_MasterPassword:
-            case OrderStates.Error:
+            case OrderStates.State_Creating:
+            case OrderStates.State_Modifying:
+            case OrderStates.State_WaitForTransfer:
+            case OrderStates.State_WaitForManExecuton:
+            case OrderStates.State_WaitForAutoExecution:
+            case OrderStates.State_WaitForDependingOrder:
+            case OrderStates.State_WaitForCondition:
+            case OrderStates.State_Error:
                return Order.StatusEnum.NEW;
-            case OrderStates.Error_BatteryLocked:
+            case OrderStates.State_Transfering:
+            case OrderStates.State_Executing:
                return Order.StatusEnum.PROCESSING;
-            case OrderStates.Error_Blocked_Battery:
-            case OrderStates.Error_LicenceKey:
-            case OrderStates.ErrorPasswordInvalid:
-            case OrderStates.ErrorRfjMeterNotPresent:
+            case OrderStates.State_Obsolete:
+            case OrderStates.State_Timeout:
                return Order.StatusEnum.ERROR;
             default:
                return Order.StatusEnum.SUCCESS;
@@ -977,7 +983,7 @@ namespace SolreVik
                // Only orders in the listed waiting and error states are fetched. Finished orders
                // do not show up as pending jobs.
                using (DataSetEvroLin.DaOrdersDataTable state =
-                  taOrders.GetDataByModuleAndOrderState(moduleId, (int)OrderStates.Waiting_Connected, (int)OrderStates.Waiting_AuthReply, (int)OrderStates.Waiting_Job, (int)OrderStates.Waiting_OldManual, (int)OrderStates.Error, (int)OrderStates.Error_MasterPassword, (int)OrderStates.Error_BatteryLocked, (int)OrderStates.Error_Blocked_Battery, Globals.MaxDate))
+                  taOrders.GetDataByModuleAndOrderState(moduleId, (int)OrderStates.State_WaitForTransfer, (int)OrderStates.State_Transfering, (int)OrderStates.State_WaitForManExecuton, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Executing, (int)OrderStates.State_Error, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, Globals.MaxDate))
                {
                   foreach (var row in state)
                   {
@@ -1011,8 +1017,8 @@ namespace SolreVik
             var orderType = orderTypes.First();
             switch (orderType)
             {
-               case Order.TypesEnum.UpdateFirmware: // 4
-               case Order.TypesEnum.UpdateSoftware: // 11
+               case Order.TypesEnum.FlashHybridD: // 10
+               case Order.TypesEnum.FlashHybridFOrSmartLock: // 11
                   // A null software user skips the rights check entirely. Only a resolved user
                   // that lacks the scope right is refused.
                   if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterCreateProgramOrder, moduleId))
@@ -1021,8 +1027,8 @@ namespace SolreVik
                   }
                   break;
 
-               case Order.TypesEnum.ReadOperatingHoursLog: // 16
-               case Order.TypesEnum.ReadLogData: // 17
+               case Order.TypesEnum.ReadLog: // 16
+               case Order.TypesEnum.ReadBtr: // 17
                   if (!(su is null) && !su.HasScopeRightForModul(SoftwareUser.ScopeRightNames.InfocenterCreateInfoOrder, moduleId))
                   {
                      throw new EvroLinUnauthorizedAccessException();
@@ -1057,18 +1063,18 @@ namespace SolreVik
 
                   switch (orderType)
                   {
-                     case Order.TypesEnum.UpdateFirmware: // 4
+                     case Order.TypesEnum.FlashHybridD: // 10
                         var moduleStateRow = Dx.GetModulStateRow(moduleId);
                         // The combined version puts the hybrid type in the high byte: type 3 with
                         // version 7 gives (3 << 8) + 7 = 775.
                         AutoOrderCreator.CreateAutoUpdateOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, (moduleStateRow.HybridType << 8) + moduleStateRow.HybridVersion, ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, null, moduleStateRow, false, false, false, true, false, true, false, ref id, false);
                         break;
 
-                     case Order.TypesEnum.ReadOperatingHoursLog: // 16
+                     case Order.TypesEnum.ReadLog: // 16
                         AutoOrderCreator.CreateAutoReadLogBtrOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, null, null, DateTime.Now, ConfigReadLogBtr.ReadNewLog, ref id, false);
                         break;
 
-                     case Order.TypesEnum.ReadLogData: // 17
+                     case Order.TypesEnum.ReadBtr: // 17
                         AutoOrderCreator.CreateAutoReadLogBtrOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.EvroLin, ConnectionDrivers.EvroLin, null, null, DateTime.Now, ConfigReadLogBtr.ReadNewBtr, ref id, false);
                         break;
 
@@ -1076,7 +1082,7 @@ namespace SolreVik
                         AutoOrderCreator.CreateAutoTimeSyncOrder(ref needExportOrder, int.MaxValue, Guid.Empty, moduleId, ConnectionDrivers.EvroLin, null, null, MekmDa.PriorityTypes.Normal, ref id, false);
                         break;
 
-                     case Order.TypesEnum.UpdateSoftware: // 11
+                     case Order.TypesEnum.FlashHybridFOrSmartLock: // 11
                         var moduleRow = Dx.GetModulStateRow(moduleId);
                         id = AutoOrderCreator.CreateAutoFWOrder(moduleId, (moduleRow.HybridType << 8) + moduleRow.HybridVersion, ConnectionDrivers.EvroLin, null, moduleRow, true, false, false);
                         break;

@@ -58,7 +58,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         this.DxModulStateRow = DxModulStateRow;
         this.orderRow = orderRow;
         //für Readlog
-        if ((orderRow.OrderType & (int)OrderTypes.OrderTypeReadLog) > 0)
+        if ((orderRow.OrderType & (int)OrderTypes.ReadLog) > 0)
             readLogRow = c.Da.GetReadLogRow(orderRow.OrderID);
         else
             readLogRow = null;
@@ -70,7 +70,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         orderTypes = (OrderTypes)orderRow.OrderType;
 
         totalSteps = files.Count + 1;
-        if ((orderRow.OrderType & (int)OrderTypes.OrderTypeReadLog) > 0)
+        if ((orderRow.OrderType & (int)OrderTypes.ReadLog) > 0)
             totalSteps++;
 
         if (driverConfig.UseDebugMode)
@@ -79,6 +79,47 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
 
     public void Dispose()
     {
+    }
+
+    /// <summary>
+    /// Runs the order on the connected module: takes it into the executing state (unless another
+    /// connection has it), sends and fetches its files (executeOrder) and leaves it executed for
+    /// the import, or in error with the module's answer. A lost module puts the order back into
+    /// the state it had, so it runs on the next connection.
+    /// </summary>
+    public OrderDoneMessages Execute(ref FileProtocolJson.Ident ident, ref byte[] cryptedIdent)
+    {
+        prevOrderState = (OrderStates)orderRow.OrderState;
+        if (prevOrderState != OrderStates.State_Executing && c.Da.taDaOrders.UpdateOrderState((int)OrderStates.State_Executing, orderRow.OrderID, (int)prevOrderState) <= 0)
+            return OrderDoneMessages.OrderNotExecutableOrStillRunning;
+        superDebug?.Write(null, null);
+
+        ResultsMessage res;
+        try
+        {
+            res = executeOrder(ref ident, ref cryptedIdent);
+        }
+        catch
+        {
+            ResetExecutingOrder(orderRow.OrderID);
+            throw;
+        }
+
+        if (res.result == MekmOrderWorkerModularProProtocol.Results.CONNECTION_LOST)
+        {
+            ResetExecutingOrder(orderRow.OrderID);
+            return OrderDoneMessages.ModulGone;
+        }
+        if (res.IsError)
+        {
+            c.Da.taDaOrders.SetErrorCode(orderRow.OrderID, (int)res.result, res.error499);
+            c.Da.SetOrderError(orderRow.OrderID);
+            c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.eUnknownModulError, WorkerMessageType.Error,
+                ValsaRa.MekmDerror.ErrorLogSources.EL_XModularProConnection, c.FullName, orderRow.ModulID, SourceCompanyTypes.SELRONIA, res.error!));
+            return OrderDoneMessages.OrderError;
+        }
+        c.Da.taDaOrders.UpdateOrderState((int)OrderStates.State_Executed, orderRow.OrderID, (int)OrderStates.State_Executing);
+        return OrderDoneMessages.OrderDone;
     }
 
     private void OnProgress(int percent)
@@ -90,10 +131,10 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
     private ResultsMessage executeOrder(ref FileProtocolJson.Ident ident, ref byte[] cryptedIdent)
     {
         ResultsMessage res;
-        if ((orderTypes & (OrderTypes.OrderTypeInit | OrderTypes.OrderTypeIdent)) == 0) //Ident nur senden wenn keine Init oder Ident im Auftrag enthalten ist
+        if ((orderTypes & (OrderTypes._Init | OrderTypes.DetectHardwareType)) == 0) //Ident nur senden wenn keine Init oder Ident im Auftrag enthalten ist
         {
             // setIdent
-            if ((orderTypes & OrderTypes.OrderTypeSetTime) > 0) //  Zeit stellen wurde im Arbeitsauftrag angefordert, da kann man auch gleich den Ident setzen; schadet aber auch nicht, wenn ID hier auch immer mitgesendet wird
+            if ((orderTypes & OrderTypes.TimeSync) > 0) //  Zeit stellen wurde im Arbeitsauftrag angefordert, da kann man auch gleich den Ident setzen; schadet aber auch nicht, wenn ID hier auch immer mitgesendet wird
             {
                 var offset = (ident.PcTime.Ticks - ident.ModuleTime.Ticks) / TimeSpan.TicksPerMillisecond;
                 res = SendTime(-1 * offset);
@@ -154,7 +195,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                         c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                             ErrorNums.eUnknownModulError,
                             WorkerMessageType.Error,
-                            (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
+                            ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
                             c.FullName,
                             orderRow.ModulID,
                             AlroLor.SourceCompanyTypes.SELRONIA,
@@ -171,7 +212,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
             return res;
 
         // Readlog
-        if ((orderRow.OrderType & (int)OrderTypes.OrderTypeReadLog) > 0)
+        if ((orderRow.OrderType & (int)OrderTypes.ReadLog) > 0)
         {
             if (ReadLogRow.ReadToTime != Globals.NullDate)
             {
@@ -337,7 +378,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                     c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.eModulDelayedWithCommand,
                         WorkerMessageType.Warning,
-                        (int)ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
+                        ValsaRa.MekmDerror.ErrorLogSources.elsIOError,
                         c.FullName,
                         orderRow.ModulID,
                         SourceCompanyTypes.SELRONIA,
@@ -431,33 +472,34 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
         switch (Path.GetFileNameWithoutExtension(filename.ToLower()))
         {
             case "settime":
-                done = OrderTypes.OrderTypeSetTime;
+                done = OrderTypes.TimeSync;
                 break;
             case "init":
-                done = (orderRow.OrderType & (int)OrderTypes.OrderFeaturePrepaid) > 0 ? OrderTypes.OrderFeaturePrepaid : OrderTypes.OrderTypeInit;
+                done = OrderTypes._Init; // this version has no prepaid feature bit: an init is always the init chain
                 break;
             case "state":
-                done = OrderTypes.OrderTypeState;
+                done = OrderTypes.GetStatus;
                 break;
             case "setruntime":
-                done = OrderTypes.OrderTypeSetOperatingTime;
+                done = OrderTypes.SetBtr;
                 break;
             case "clearcrash":
-                done = OrderTypes.OrderTypeAlarmReset;
+                done = OrderTypes.ClearCrash;
                 break;
             case "setgarage":
-                done = (orderRow.OrderType & (int)OrderTypes.OrderTypeGetGarage) > 0 ? OrderTypes.OrderTypeGetGarage : OrderTypes.OrderTypeSetGarage;
+                done = (orderRow.OrderType & (int)OrderTypes.ClearRepairMode) > 0 ? OrderTypes.ClearRepairMode : OrderTypes.SetRepairMode;
                 break;
             case "config":
-                done = OrderTypes.OrderTypeTariffParameters;
+                done = OrderTypes.Config;
                 break;
             case "transponder":
-                done = OrderTypes.OrderTypeTransponder;
+                done = OrderTypes.CellsFull;
                 break;
             default:
                 if (Path.GetFileNameWithoutExtension(filename.ToLower()).StartsWith("readlog"))
                 {
-                    done = OrderTypes.OrderTypeReadLog;
+                    done = OrderTypes.ReadLog;
+                    break;
                 }
                 return;
         }
@@ -466,7 +508,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
 
     protected void ResetExecutingOrder(int OrderID)
     {
-        c.Da.taDaOrders.UpdateOrderState((int)prevOrderState, OrderID, (int)OrderStates.vehstNotActiv);
+        c.Da.taDaOrders.UpdateOrderState((int)prevOrderState, OrderID, (int)OrderStates.State_Executing);
     }
 
     MEKM3.OrderStates prevOrderState;
@@ -571,7 +613,7 @@ public class LannezoOrderWorkerModularProOrder : IDisposable
                 this.c.OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(
                         ErrorNums.eDiskAccessError,
                         WorkerMessageType.Warning,
-                        (int)ValsaRa.MekmDerror.ErrorLogSources.elsCryptingError,
+                        ValsaRa.MekmDerror.ErrorLogSources.elsCryptingError,
                         this.c.FullName,
                         orderRow.ModulID,
                         SourceCompanyTypes.SELRONIA,

@@ -701,6 +701,11 @@ namespace SolreVik
             NAK = 21,
             FNO = 22,
             NAKLOGIN = 23,// 0x17
+            // The module's answers "file closed" and "configuration refused", which the order
+            // counts as done. The frame parser here does not pass them on as a status byte, so
+            // with it they do not occur; the values follow NAKLOGIN.
+            NAKCLOSED = 24,// 0x18
+            NAKCONFIG = 25,// 0x19
             CONNECTION_LOST = 0x51,
             JSON_ERROR = 129,//0x81
         }

@@ -264,8 +264,8 @@ namespace SolreVik
 
 		private ModulHwStateFlags GetHwState(DataSetDriverHelper.DxModulesStateRow row)
 		{
-			// Unknown is the starting value. Every other flag is ORed onto it, so a null row
-			// returns exactly Unknown.
+			// unknown is the starting value. Every other flag is ORed onto it, so a null row
+			// returns exactly unknown.
 			ModulHwStateFlags modulHwStateFlags = ModulHwStateFlags.unknown;
 			if (row == null)
 			{
@@ -275,11 +275,11 @@ namespace SolreVik
 			{
 				if (row.LastDriverValid)
 				{
-					modulHwStateFlags |= ModulHwStateFlags.ModulOnline;
+					modulHwStateFlags |= ModulHwStateFlags.unknown;
 				}
 				else
 				{
-					modulHwStateFlags |= ModulHwStateFlags.ModulOffline;
+					modulHwStateFlags |= ModulHwStateFlags.disconnected;
 				}
 				if (row.IsHW_StateNull())
 				{
@@ -289,49 +289,49 @@ namespace SolreVik
 				{
 					if ((row.HW_State & 4) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.Homologated;
+						modulHwStateFlags |= ModulHwStateFlags.battery_valid;
 					}
 					else
 					{
-						modulHwStateFlags |= ModulHwStateFlags.NotHomologated;
+						modulHwStateFlags |= ModulHwStateFlags.battery_invalid;
 					}
-					// Bit 0x20 means "not encrypted". A clear bit sets Encrypted.
+					// Bit 0x20 means a board (PCB) error. A clear bit sets nothing.
 					if ((row.HW_State & 0x20) == 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.Encrypted;
+						modulHwStateFlags |= ModulHwStateFlags.unknown;
 					}
 					else
 					{
-						modulHwStateFlags |= ModulHwStateFlags.NotEncrypted;
+						modulHwStateFlags |= ModulHwStateFlags.PCB_Error;
 					}
-					// The ultrasonic D2 state is read only while HW_State bit 0x40 is clear.
+					// The EasyKey D2 state is read only while HW_State bit 0x40 is clear.
 					if ((row.HW_State & 0x40) == 0)
 					{
 						if (row.IsHW_StateD2Null())
 						{
-							modulHwStateFlags |= ModulHwStateFlags.UltrasonicD2Unknown;
+							modulHwStateFlags |= ModulHwStateFlags.unknown;
 						}
 						else if ((row.HW_StateD2 & 0x40) > 0)
 						{
-							modulHwStateFlags |= ModulHwStateFlags.UltrasonicD2Scaling;
+							modulHwStateFlags |= ModulHwStateFlags.Easykey_RTCerror;
 						}
 						else if ((row.HW_StateD2 & 0x20) > 0)
 						{
-							modulHwStateFlags |= ModulHwStateFlags.UltrasonicD2Scaled;
+							modulHwStateFlags |= ModulHwStateFlags.Easykey_unknown;
 						}
 						else
 						{
-							modulHwStateFlags |= ModulHwStateFlags.UltrasonicD2Unknown;
+							modulHwStateFlags |= ModulHwStateFlags.unknown;
 						}
 					}
 				}
-				// D7 bit 1 means the sensor is present. Bit 2 (accumulator) takes priority over
-				// the temperature-sensor variants, and bit 4 selects "replaced" over "mounted".
+				// D7 bit 1 means the load sensor is present. Bit 2 (not connected) takes priority
+				// over the load variants, and bit 4 selects load over no load.
 				if (!row.IsHW_StateD7Null() && (row.HW_StateD7 & 1) > 0)
 				{
 					if ((row.HW_StateD7 & 2) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.AccumulatorD7;
+						modulHwStateFlags |= ModulHwStateFlags.load_sensor_error;
 					}
 					else
 					{
@@ -342,20 +342,20 @@ namespace SolreVik
 						{
 							if (flag)
 							{
-								modulHwStateFlags |= ModulHwStateFlags.TempSensorReplacedLowBattery;
+								modulHwStateFlags |= ModulHwStateFlags.load_sensor_load_bat;
 							}
 							else
 							{
-								modulHwStateFlags |= ModulHwStateFlags.TempSensorReplaced;
+								modulHwStateFlags |= ModulHwStateFlags.load_sensor_load;
 							}
 						}
 						else if (flag)
 						{
-							modulHwStateFlags |= ModulHwStateFlags.TempSensorMountedLowBattery;
+							modulHwStateFlags |= ModulHwStateFlags.load_sensor_noload_bat;
 						}
 						else
 						{
-							modulHwStateFlags |= ModulHwStateFlags.TempSensorMounted;
+							modulHwStateFlags |= ModulHwStateFlags.load_sensor_noload;
 						}
 					}
 				}
@@ -365,86 +365,86 @@ namespace SolreVik
 				}
 				if (!row.IsHW_BatteryStateNull())
 				{
-					// The low two bits select the battery mode. Mode 1 can only report BatteryLow;
-					// modes with bit 2 set also report Ok or Ok_GD, and bit 8 (low) wins over
-					// both.
+					// The low two bits select the battery mode. Mode 1 can only report a failure;
+					// modes with bit 2 set also report a valid battery, and bit 8 (failure) wins
+					// over it.
 					if ((row.HW_BatteryState & 3) == 1)
 					{
 						if ((row.HW_BatteryState & 8) > 0)
 						{
-							modulHwStateFlags |= ModulHwStateFlags.BatteryLow;
+							modulHwStateFlags |= ModulHwStateFlags.els_failure;
 						}
 					}
 					else if ((row.HW_BatteryState & 2) > 0)
 					{
 						if ((row.HW_BatteryState & 8) > 0)
 						{
-							modulHwStateFlags |= ModulHwStateFlags.BatteryLow;
+							modulHwStateFlags |= ModulHwStateFlags.els_failure;
 						}
 						else if ((row.HW_BatteryState & 4) == 0)
 						{
-							modulHwStateFlags |= ModulHwStateFlags.BatteryOk;
+							modulHwStateFlags |= ModulHwStateFlags.battery_valid;
 						}
 						else
 						{
-							modulHwStateFlags |= ModulHwStateFlags.BatteryOk_GD;
+							modulHwStateFlags |= ModulHwStateFlags.battery_valid;
 						}
 					}
 				}
 				if (!row.IsHW_BtrAlarmStateNull())
 				{
-					// For each alarm the priority is active (4), then rising (2), then falling
-					// (1). Only one flag per alarm is set.
+					// For each alarm the priority is overdue (4), then due (2), then warning (1).
+					// Only one flag per alarm is set.
 					if ((row.HW_BtrAlarmState & 4) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.BtrAlarm;
+						modulHwStateFlags |= ModulHwStateFlags.login_hours_alarm_overdue;
 					}
 					else if ((row.HW_BtrAlarmState & 2) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.BtrAlarm_Rise;
+						modulHwStateFlags |= ModulHwStateFlags.login_hours_alarm_due;
 					}
 					else if ((row.HW_BtrAlarmState & 1) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.BtrAlarm_Fall;
+						modulHwStateFlags |= ModulHwStateFlags.login_hours_alarm_warning;
 					}
 				}
 				if (!row.IsHW_EffAlarmStateNull())
 				{
 					if ((row.HW_EffAlarmState & 4) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.EffAlarm;
+						modulHwStateFlags |= ModulHwStateFlags.used_hours_alarm_overdue;
 					}
 					else if ((row.HW_EffAlarmState & 2) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.EffAlarm_Rise;
+						modulHwStateFlags |= ModulHwStateFlags.used_hours_alarm_due;
 					}
 					else if ((row.HW_EffAlarmState & 1) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.EffAlarm_Fall;
+						modulHwStateFlags |= ModulHwStateFlags.used_hours_alarm_warning;
 					}
 				}
 				if (!row.IsHW_UvvStateNull())
 				{
 					if ((row.HW_UvvState & 4) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.time_alarm_due;
+						modulHwStateFlags |= ModulHwStateFlags.time_alarm_overdue;
 					}
 					else if ((row.HW_UvvState & 2) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.UvvAlarm_Rise;
+						modulHwStateFlags |= ModulHwStateFlags.time_alarm_due;
 					}
 					else if ((row.HW_UvvState & 1) > 0)
 					{
-						modulHwStateFlags |= ModulHwStateFlags.UvvAlarm_Fall;
+						modulHwStateFlags |= ModulHwStateFlags.time_alarm_warning;
 					}
 				}
 				if (GlobalModulTypes.GetPossibleProperties(row.ModulType).HasCSIII && !row.IsCS_TeachRunningNull() && row.CS_TeachRunning)
 				{
-					modulHwStateFlags |= ModulHwStateFlags.ReadingInstruction;
+					modulHwStateFlags |= ModulHwStateFlags.crash_teach_running;
 				}
 				if (!row.IsDockedNull() && row.Docked > 0)
 				{
-					modulHwStateFlags |= ModulHwStateFlags.UnderUsb;
+					modulHwStateFlags |= ModulHwStateFlags.Docking;
 				}
 			}
 			return modulHwStateFlags;
@@ -466,8 +466,8 @@ namespace SolreVik
 				"Unknown"
 				};
 			}
-			// The flags enum is split into one icon name per set flag. For example "ModulOnline,
-			// Encrypted" becomes ["ModulOnline", "Encrypted"].
+			// The flags enum is split into one icon name per set flag. For example "repair_mode,
+			// battery_valid" becomes ["repair_mode", "battery_valid"].
 			return hwState.ToString().Split(new char[3]
 			{
 			'|',

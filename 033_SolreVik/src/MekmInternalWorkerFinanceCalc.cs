@@ -36,7 +36,7 @@ namespace SolreVik
         protected System.Threading.Thread WorkerThread;
         protected SqlConnection Connection;
         protected MekmTcpNotifyClient MekmNotifyClient;
-        protected MekmDfinanceCalc DfinanceCalc;
+        protected MekmDfinance DfinanceCalc;
         protected ValsaRaAlarm_T DbAlarm;
         protected MekmDerror Derror;
         protected MekmDsysConfig DsysConfig;

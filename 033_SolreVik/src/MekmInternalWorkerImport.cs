@@ -252,17 +252,19 @@ namespace SolreVik
                     // Dictionary.Add throws on a duplicate key, so each module type may be mapped
                     // only once across both blocks; such a throw lands in the catch below and
                     // stops the worker.
-                    Drivers.Add(ModulTypes.IndoorTransponder, driver);
-                    Drivers.Add(ModulTypes.IndoorKeycontainer, driver);
-                    Drivers.Add(ModulTypes.IndoorSmartA, driver);
-                    Drivers.Add(ModulTypes.Master, driver);
-                    Drivers.Add(ModulTypes.IndoorOutdoor, driver);
-                    Drivers.Add(ModulTypes.IndoorB, driver);
-                    Drivers.Add(ModulTypes.MaintenanceBoard, driver);
-                    Drivers.Add(ModulTypes.CaptainO2, driver);
-                    Drivers.Add(ModulTypes.SimpleIndoorKeyCab, driver);
-                    Drivers.Add(ModulTypes.IndoorLocator, driver);
-                    Drivers.Add(ModulTypes.DepartureControl, driver);
+                    Drivers.Add(ModulTypes.Basic, driver);
+                    Drivers.Add(ModulTypes.CrashPlus, driver);
+                    Drivers.Add(ModulTypes.Fleet, driver);
+                    Drivers.Add(ModulTypes.BasicSmart3, driver);
+                    Drivers.Add(ModulTypes.CrashPlus2R, driver);
+                    Drivers.Add(ModulTypes.CrashPlus2RC3, driver);
+                    Drivers.Add(ModulTypes.smartlock, driver);
+                    Drivers.Add(ModulTypes.smartlockV2, driver);
+                    Drivers.Add(ModulTypes.smartlockV3, driver);
+                    Drivers.Add(ModulTypes.modularPlusBasic, driver);
+                    Drivers.Add(ModulTypes.modularPlusCrash, driver);
+                    Drivers.Add(ModulTypes.fleetCrash, driver);
+                    Drivers.Add(ModulTypes.FleetCompatibility, driver);
                 }
 
                 {   //BasicSmartAWithPro
@@ -282,7 +284,7 @@ namespace SolreVik
                     driver.ModulPowerOffDurationAlarmAlarmEvent += DbDriverInterface_ModulPowerOffDurationAlarmAlarmEvent;
                     driver.ModulLongPowerEvent += DbDriverInterface_ModulLongPowerEvent;
                     driver.ModulLongLoginEvent += DbDriverInterface_ModulLongLoginEvent;
-                    Drivers.Add(ModulTypes.BasicSmartAWithPro, driver);
+                    Drivers.Add(ModulTypes.modularPro, driver);
                 }
 
                 MekmNotifyClient.Notify += MekmNotifyClient_Notify;
@@ -440,9 +442,9 @@ namespace SolreVik
                     Guid.NewGuid(),
                     stat,
                     dev,
-                    e.CS3ValueQVLevel,
+                    (byte?)e.CS3ValueQVLevel,
                     e.CS3ValueQV,
-                    e.CS3ValueLevel,
+                    (byte?)e.CS3ValueLevel,
                     e.CS3Value,
                     e.CS3Duration);
             }
@@ -537,7 +539,7 @@ namespace SolreVik
                     e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Reset_NoAlarm, e.LogTime, e.Causer ?? Guid.Empty);
                     break;
                 case LogActions.EV_ElektrolytPlus:
-                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.GreenPlus, e.LogTime, e.Causer ?? Guid.Empty);
+                    e.Used = DbAlarmCache.AddElektrolytAlarm(DbAlarmLevel.Ok, e.LogTime, e.Causer ?? Guid.Empty);
                     break;
                 case LogActions.EV_BatIncreasedLoad:
                     e.Used = DbAlarmCache.AddLoadSensorBatFailureAlarm(e.LogTime);
@@ -673,7 +675,7 @@ namespace SolreVik
                                 // Only modules with orders in one of the three exported states are
                                 // listed; a module imported successfully should drop out of this
                                 // list on the next pass.
-                                DaMain.taOrders_Modules.FillModulIDBy3OrderStates(dt, (int)MEKM3.OrderState.ExportedOrUpdated, (int)MEKM3.OrderState.ExportedByAutoCom, (int)MEKM3.OrderState.ExportedByZeroCom);
+                                DaMain.taOrders_Modules.FillModulIDBy3OrderStates(dt, (int)MEKM3.OrderStates.State_Executed, (int)MEKM3.OrderStates.State_ExecutedAndSentBack, (int)MEKM3.OrderStates.State_ExecutedAndSaved);
                                 TableChangeFlags.Clear();
                                 for (int i = 0; i < dt.Rows.Count; i++)
                                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Threading;
 using ValsaRa;
 using FenneRix;
@@ -645,5 +646,599 @@ namespace SolreVik
                     return null;
             }
         }
+
+        /// <summary>Start of the worker: tasks due before it may be old backup tasks (see IgnorFirstOldBackupTask).</summary>
+        private DateTime WorkerStartTime = DateTime.Now;
+
+        /// <summary>A task another computer updated within this many seconds counts as running there (as the task list shows it).</summary>
+        private const int RunningTaskSeconds = 120;
+
+        /// <summary>
+        /// Runs in the scheduler thread: when tasks are due and the task thread is idle, it wakes the
+        /// task thread, and it sets NextTriggerIn to the wait until the next trigger (at most a minute).
+        /// While the driver service runs the tasks for this database, the program's own scheduler
+        /// leaves them to it. True when the task thread works (the next look is then a minute later,
+        /// or earlier when the task thread is done and sets NextTriggerChangedEvent).
+        /// </summary>
+        private bool DoActions()
+        {
+            if (!IsService)
+            {
+                try
+                {
+                    if (DSysService.IsMekmServiceRunning())
+                    {
+                        NextTriggerIn = 60000;
+                        return false;
+                    }
+                }
+                catch
+                {
+                    // no service manager: the service does not run
+                }
+            }
+
+            bool Working = ActionRunning;
+            if (!Working && GetDueTasks(DsSheduler).Count > 0)
+            {
+                ActionRunning = true;
+                ShedulerTaskChangedEvent.Set();
+                Working = true;
+            }
+
+            NextTriggerIn = GetNextTriggerSpanMs(DsSheduler, ComputerName, Environment.MachineName);
+            if (NextTriggerIn < 0 || NextTriggerIn > 60000)
+            {
+                NextTriggerIn = 60000;
+            }
+            else if (!Working && NextTriggerIn <= 2000)
+            {
+                // The task that is due runs on another computer now: look again in 30 s.
+                NextTriggerIn = 30000;
+            }
+            return Working;
+        }
+
+        /// <summary>
+        /// The tasks of this computer (or of none) whose next trigger has come and which no other
+        /// computer runs now, the oldest trigger first.
+        /// </summary>
+        private List<DataSetDs.DsTasksRow> GetDueTasks(MekmDs Ds)
+        {
+            List<DataSetDs.DsTasksRow> Due = new List<DataSetDs.DsTasksRow>();
+            DataSetDs.DsTasksDataTable dt;
+            try
+            {
+                dt = Ds.taDsTasks.GetData();
+            }
+            catch (Exception)
+            {
+                return Due;
+            }
+
+            DateTime Now = DateTime.Now;
+            foreach (DataSetDs.DsTasksRow row in dt)
+            {
+                if (row.IsNextTriggerNull() || row.NextTrigger > Now)
+                    continue;
+                if (!row.IsComputerNameNull() && !string.IsNullOrWhiteSpace(row.ComputerName)
+                    && !string.Equals(row.ComputerName, ComputerName, StringComparison.OrdinalIgnoreCase)
+                    && !string.Equals(row.ComputerName, Environment.MachineName, StringComparison.OrdinalIgnoreCase))
+                    continue;
+                if (!row.IsLastUpdateNull() && (Now - row.LastUpdate).TotalSeconds < RunningTaskSeconds)
+                    continue;
+                Due.Add(row);
+            }
+            Due.Sort((a, b) => a.NextTrigger.CompareTo(b.NextTrigger));
+            return Due;
+        }
+
+        /// <summary>
+        /// The task thread: wakes when the scheduler thread finds due tasks (or every minute), runs
+        /// each due task and writes its last run, result message and next trigger. Ends on the
+        /// worker's stop.
+        /// </summary>
+        private void ShedulerTasksThreadMain()
+        {
+            bool FirstPass = true;
+            WorkerStartTime = DateTime.Now;
+            try
+            {
+                while (!ExitThreadFlag)
+                {
+                    ShedulerTaskChangedEvent.WaitOne(60000);
+                    if (ExitThreadFlag)
+                        break;
+                    if (SuspendFlag)
+                    {
+                        ActionRunning = false;
+                        continue;
+                    }
+
+                    ActionRunning = true;
+                    try
+                    {
+                        foreach (DataSetDs.DsTasksRow Task in GetDueTasks(DsShedulerTask))
+                        {
+                            if (ExitThreadFlag || SuspendFlag)
+                                break;
+                            RunTask(Task, FirstPass);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        if (!ExitThreadFlag)
+                        {
+                            OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.DriverError98_SQLError,
+                                                                            WorkerMessageType.Error,
+                                                                            MekmDerror.ErrorLogSources.ShedulerDriver,
+                                                                            FullName,
+                                                                            Guid.Empty,
+                                                                            AlroLor.SourceCompanyTypes.SELRONIA,
+                                                                            ex.Message,
+                                                                            ex));
+                        }
+                    }
+                    finally
+                    {
+                        FirstPass = false;
+                        ActionRunning = false;
+                    }
+                    // The scheduler thread reads the next trigger again.
+                    NextTriggerChangedEvent.Set();
+                }
+            }
+            catch (ThreadAbortException)
+            {
+            }
+            finally
+            {
+                ActionRunning = false;
+            }
+        }
+
+        /// <summary>
+        /// Claims the task (another computer that reads it at the same time then leaves it), runs
+        /// its action and writes the result. A backup task missed while the program was off is
+        /// not run late on the first pass when IgnorFirstOldBackupTask is set: it only gets its
+        /// next trigger.
+        /// </summary>
+        private void RunTask(DataSetDs.DsTasksRow Task, bool FirstPass)
+        {
+            DateTime OldTrigger = Task.NextTrigger;
+            DateTime Now = DateTime.Now;
+            if (!ClaimTask(Task.ID, Now))
+                return;
+
+            MekmDs.ActionTypes ActionType = (MekmDs.ActionTypes)Task.ActionType;
+            DateTime? Next = CalcNextTrigger(OldTrigger, (MekmDs.TriggerTypes)Task.TriggerType, Task.TriggerValue, Now);
+
+            if (FirstPass && IgnorFirstOldBackupTask && OldTrigger < WorkerStartTime && IsBackupAction(ActionType))
+            {
+                FinishTask(Task.ID, null, Next, Task.TryCount, Task.IsMessageNull() ? null : Task.Message);
+                return;
+            }
+
+            string Message;
+            try
+            {
+                Message = RunAction(Task, ActionType);
+            }
+            catch (Exception ex)
+            {
+                Message = "!" + ex.Message;
+            }
+
+            if (IsTaskAborted(Task.ID))
+            {
+                Message = "!" + MekmLanguages.Translate("MekmInternalWorkerSheduler_Aborted", "Die Aktion wurde abgebrochen.");
+            }
+
+            bool Failed = Message.StartsWith("!");
+            if (Message.Length > 255)
+            {
+                Message = Message.Substring(0, 255);
+            }
+            FinishTask(Task.ID, Now, Next, Failed ? Task.TryCount + 1 : 0, Message);
+        }
+
+        private static bool IsBackupAction(MekmDs.ActionTypes ActionType)
+        {
+            string Name = ActionType.ToString();
+            return Name.StartsWith("Backup") || Name.StartsWith("LogbookBackup");
+        }
+
+        /// <summary>
+        /// The action of one task, by its type. The result is the message of the task: empty or a
+        /// text when it went well, a text beginning with "!" when it failed.
+        /// </summary>
+        private string RunAction(DataSetDs.DsTasksRow Task, MekmDs.ActionTypes ActionType)
+        {
+            string ActionParam = Task.IsActionParamNull() ? "" : Task.ActionParam;
+            switch (ActionType)
+            {
+                case MekmDs.ActionTypes.DoTimesync:
+                case MekmDs.ActionTypes.DoUpdateFull:
+                case MekmDs.ActionTypes.DoUpdatequick:
+                case MekmDs.ActionTypes.ModulReadLogBtr:
+                case MekmDs.ActionTypes.DoLogBtr:
+                case MekmDs.ActionTypes.ReadLog:
+                case MekmDs.ActionTypes.ReadLogFromDevice:
+                case MekmDs.ActionTypes.ReadBtr:
+                case MekmDs.ActionTypes.ReadBtrFromDevice:
+                case MekmDs.ActionTypes.ModulSetUserBtr:
+                case MekmDs.ActionTypes.SetUserBtr:
+                case MekmDs.ActionTypes.DoRealtimecounter:
+                    return CreateOrders(Task, ActionType, ActionParam);
+
+                case MekmDs.ActionTypes.DoExportLog:
+                case MekmDs.ActionTypes.DbExportLog:
+                case MekmDs.ActionTypes.ExportLogToCsv:
+                case MekmDs.ActionTypes.ExportLogFileCsvMrg:
+                    return ExportLogToCsv(Task, ActionParam, false);
+
+                case MekmDs.ActionTypes.ExportLogFileCsvRaw:
+                    return ExportLogToCsv(Task, ActionParam, true);
+
+                case MekmDs.ActionTypes.None:
+                case MekmDs.ActionTypes.Ready:
+                    return "";
+
+                default:
+                    // The action's engine is not part of this program: the task reports it.
+                    return "!" + MekmLanguages.TranslateEnum(ActionType) + ": "
+                        + MekmLanguages.Translate("MekmInternalWorkerSheduler_NoEngine", "Diese Aktion kann dieses Programm nicht ausführen.");
+            }
+        }
+
+        /// <summary>
+        /// Writes the order of the action for every module of the task (the drivers carry them out);
+        /// the message counts the orders written.
+        /// </summary>
+        private string CreateOrders(DataSetDs.DsTasksRow Task, MekmDs.ActionTypes ActionType, string ActionParam)
+        {
+            List<Guid> Modules = GetTaskModules(Task);
+            int Orders = 0;
+            int Failed = 0;
+            MekmOrderCreatorInteractive Interactive = null;
+
+            using (MekmDx Dx = new MekmDx(ConnectionShedulerTask, false))
+            {
+                for (int i = 0; i < Modules.Count; i++)
+                {
+                    if (ExitThreadFlag)
+                        break;
+                    if (!SetTaskProgress(Task.ID, Modules.Count == 0 ? 0 : i * 100 / Modules.Count))
+                        break;
+
+                    Guid ModulID = Modules[i];
+                    DataSetDx.ModulesRow dxModul = Dx.GetModulesRow(ModulID);
+                    if (dxModul == null || dxModul.Deleted || !dxModul.IsValid)
+                        continue;
+                    DataSetDx.DxModulesStateRow dxState = Dx.GetModulStateRow(ModulID);
+                    int HybridType = -1;
+                    int HybridVersion = -1;
+                    Dx.GetHybridTypeAndVersion(ModulID, ref HybridType, ref HybridVersion);
+                    int HybridTypeVersion = HybridType < 0 ? 0 : (HybridType << 8) + Math.Max(HybridVersion, 0);
+
+                    bool NeedsFW = false;
+                    int OrderID = 0;
+                    bool Done = false;
+                    switch (ActionType)
+                    {
+                        case MekmDs.ActionTypes.DoTimesync:
+                            Done = AutoOrderCreator.CreateAutoTimeSyncOrder(ref NeedsFW, 1, Guid.Empty, ModulID, ConnectionDrivers._None,
+                                dxModul, dxState, MekmDa.PriorityTypes.Normal, ref OrderID, false);
+                            break;
+
+                        case MekmDs.ActionTypes.DoUpdateFull:
+                            Done = AutoOrderCreator.CreateAutoUpdateOrder(ref NeedsFW, 1, Guid.Empty, ModulID, HybridTypeVersion, ConnectionDrivers._None,
+                                ConnectionDrivers._None, dxModul, dxState, false, false, false, true, true, true, true, ref OrderID, false);
+                            break;
+
+                        case MekmDs.ActionTypes.DoUpdatequick:
+                            // Only the modules whose settings changed since their last programming.
+                            if (!AutoOrderCreator.NeedAutoUpdate(ModulID, HybridTypeVersion, dxModul))
+                                continue;
+                            Done = AutoOrderCreator.CreateAutoUpdateOrder(ref NeedsFW, 1, Guid.Empty, ModulID, HybridTypeVersion, ConnectionDrivers._None,
+                                ConnectionDrivers._None, dxModul, dxState, false, false, false, false, false, false, true, ref OrderID, false);
+                            break;
+
+                        case MekmDs.ActionTypes.ModulSetUserBtr:
+                        case MekmDs.ActionTypes.SetUserBtr:
+                        case MekmDs.ActionTypes.DoRealtimecounter:
+                            if (Interactive == null)
+                                Interactive = new MekmOrderCreatorInteractive(null, ConnectionShedulerTask, MekmNotifyClient);
+                            Done = Interactive.Create_SetUserBtr(ModulID, Guid.Empty, new ConfigSetUserBtr(ActionParam)) == "";
+                            break;
+
+                        default:
+                            ConfigReadLogBtr Settings = new ConfigReadLogBtr(ActionParam);
+                            if (ActionType == MekmDs.ActionTypes.ReadLog || ActionType == MekmDs.ActionTypes.ReadLogFromDevice)
+                                Settings.ReadLogBtrType = ConfigReadLogBtr.ReadLogBtrTypes.OnlyLog;
+                            else if (ActionType == MekmDs.ActionTypes.ReadBtr || ActionType == MekmDs.ActionTypes.ReadBtrFromDevice)
+                                Settings.ReadLogBtrType = ConfigReadLogBtr.ReadLogBtrTypes.OnlyBtr;
+                            Done = AutoOrderCreator.CreateAutoReadLogBtrOrder(ref NeedsFW, 1, Guid.Empty, ModulID, ConnectionDrivers._None,
+                                ConnectionDrivers._None, dxModul, dxState, DateTime.Now, Settings, ref OrderID, false) != 0;
+                            break;
+                    }
+
+                    if (Done)
+                        Orders++;
+                    else
+                        Failed++;
+                }
+            }
+
+            string Message = MekmLanguages.Translate("MekmInternalWorkerSheduler_OrdersCreated", "Aufträge angelegt: ") + Orders.ToString();
+            if (Failed > 0)
+            {
+                // A module that already has an open order of the kind gets no second one.
+                Message += ", " + MekmLanguages.Translate("MekmInternalWorkerSheduler_OrdersNotCreated", "nicht angelegt: ") + Failed.ToString();
+            }
+            return Message;
+        }
+
+        /// <summary>
+        /// The modules of a task: those selected in its element list, else its module, the modules
+        /// of its group, or all modules when it names none.
+        /// </summary>
+        private List<Guid> GetTaskModules(DataSetDs.DsTasksRow Task)
+        {
+            string Selected = Task.IsNull("SelectedNodes1") ? null : (string)Task["SelectedNodes1"];
+            List<Guid> IDs = GetElements(Selected, ReportDataTypes.Modules);
+            if (IDs != null)
+                return IDs;
+
+            IDs = new List<Guid>();
+            Guid ID = Task.IsModulOrGroupIDNull() ? Guid.Empty : Task.ModulOrGroupID;
+            using (MekmDx Dx = new MekmDx(ConnectionShedulerTask, false))
+            {
+                if (ID == Guid.Empty)
+                {
+                    foreach (DataSetDx.ModulesRow row in Dx.taModules.GetData())
+                        IDs.Add(row.ModulID);
+                }
+                else if (Dx.GetModulesRow(ID) != null)
+                {
+                    IDs.Add(ID);
+                }
+                else
+                {
+                    foreach (DataSetDs.GroupIDRow gRow in DsShedulerTask.taGroupID.GetModulesByGroupID(ID))
+                        IDs.Add(gRow.ID);
+                }
+            }
+            return IDs;
+        }
+
+        /// <summary>
+        /// The next trigger after Now in the task's repetition, at the time of day of the last
+        /// trigger; null for a task that does not repeat (it then runs no more).
+        /// </summary>
+        private static DateTime? CalcNextTrigger(DateTime Last, MekmDs.TriggerTypes TriggerType, long TriggerValue, DateTime Now)
+        {
+            TimeSpan Step;
+            switch (TriggerType)
+            {
+                case MekmDs.TriggerTypes.minutes:
+                    Step = TimeSpan.FromMinutes(TriggerValue);
+                    break;
+                case MekmDs.TriggerTypes.hours:
+                    Step = TimeSpan.FromHours(TriggerValue);
+                    break;
+                case MekmDs.TriggerTypes.days:
+                    Step = TimeSpan.FromDays(TriggerValue);
+                    break;
+
+                case MekmDs.TriggerTypes.weekday:
+                    if ((TriggerValue & 127) == 0)
+                        return null;
+                    DateTime Day = Now.Date.Add(Last.TimeOfDay);
+                    for (int i = 0; i < 8; i++, Day = Day.AddDays(1))
+                    {
+                        long Flag = Day.DayOfWeek == DayOfWeek.Sunday ? (long)MekmDs.TriggerWeekDays.sunday : 1L << ((int)Day.DayOfWeek - 1);
+                        if (Day > Now && (TriggerValue & Flag) != 0)
+                            return Day;
+                    }
+                    return null;
+
+                case MekmDs.TriggerTypes.monthday:
+                case MekmDs.TriggerTypes.lastDayOfMonth:
+                    DateTime Month = new DateTime(Now.Year, Now.Month, 1);
+                    for (int i = 0; i < 2; i++, Month = Month.AddMonths(1))
+                    {
+                        int Days = DateTime.DaysInMonth(Month.Year, Month.Month);
+                        int DayNr = TriggerType == MekmDs.TriggerTypes.lastDayOfMonth ? Days : (int)Math.Max(1, Math.Min(Days, TriggerValue));
+                        DateTime Candidate = Month.AddDays(DayNr - 1).Add(Last.TimeOfDay);
+                        if (Candidate > Now)
+                            return Candidate;
+                    }
+                    return null;
+
+                default:
+                    return null;
+            }
+
+            if (Step <= TimeSpan.Zero)
+                return null;
+            if (Last > Now)
+                return Last;
+            long Steps = (Now - Last).Ticks / Step.Ticks + 1;
+            return Last.AddTicks(Steps * Step.Ticks);
+        }
+
+        /// <summary>
+        /// Exports the log of the task's modules into a CSV file in the task's export directory
+        /// (the log export of the program, with the data protection of the database), keeps the
+        /// configured number of files and starts the configured program afterwards.
+        /// </summary>
+        private string ExportLogToCsv(DataSetDs.DsTasksRow Task, string ActionParam, bool ViewRaw)
+        {
+            ConfigExportLogBtr Config = new ConfigExportLogBtr(ActionParam);
+            string Separator;
+            switch (Config.ExportType)
+            {
+                case ConfigExportLogBtr.ExportTypes.CsvTab:
+                    Separator = "\t";
+                    break;
+                case ConfigExportLogBtr.ExportTypes.CsvSemikolon:
+                    Separator = ";";
+                    break;
+                case ConfigExportLogBtr.ExportTypes.CsvKomma:
+                    Separator = ",";
+                    break;
+                default:
+                    // The Excel export opens Excel on the desktop; a scheduled task has none.
+                    return "!" + MekmLanguages.TranslateEnum(Config.ExportType) + ": "
+                        + MekmLanguages.Translate("MekmInternalWorkerSheduler_NoEngine", "Diese Aktion kann dieses Programm nicht ausführen.");
+            }
+            if (string.IsNullOrWhiteSpace(Config.ExportPath))
+                return "!" + MekmLanguages.Translate("MekmInternalWorkerSheduler_NoExportPath", "Kein Exportverzeichnis angegeben.");
+
+            DateTime EndTime = DateTime.Now;
+            DateTime StartTime = Globals.NullDate;
+            if (Config.ExportAmountType == ConfigExportLogBtr.ExportAmountTypes.ExportLast)
+            {
+                switch (Config.IntervalType)
+                {
+                    case ConfigExportLogBtr.IntervalTypes.Weeks:
+                        StartTime = EndTime.AddDays(-7 * Config.IntervalCount);
+                        break;
+                    case ConfigExportLogBtr.IntervalTypes.Months:
+                        StartTime = EndTime.AddMonths(-Config.IntervalCount);
+                        break;
+                    default:
+                        StartTime = EndTime.AddDays(-Config.IntervalCount);
+                        break;
+                }
+            }
+
+            Directory.CreateDirectory(Config.ExportPath);
+            string FileName = Path.Combine(Config.ExportPath, "Log_" + EndTime.ToString("yyyyMMdd_HHmmss") + ".csv");
+            Guid TaskID = Task.ID;
+
+            LogProhibitions Prohibitions;
+            using (MekmDsysPassword DsysPassword = new MekmDsysPassword(ConnectionShedulerTask))
+            {
+                Prohibitions = DsysPassword.GetLogProhibitions();
+            }
+
+            using (Session session = new Session(ConnectionShedulerTask))
+            using (MEKMAutoLogExportToExcel Export = new MEKMAutoLogExportToExcel(ConnectionShedulerTask, null, Prohibitions))
+            {
+                session.AddItemIDs(GetTaskModules(Task));
+                if (session.Count == 0)
+                    return MekmLanguages.Translate("MekmInternalWorkerSheduler_NoModules", "Keine Module.");
+
+                int LastPercent = -1;
+                Export.ProgressExport += (s, e) =>
+                {
+                    int Percent = e.Max == 0 ? 0 : e.Value * 99 / e.Max;
+                    if (Percent != LastPercent)
+                    {
+                        LastPercent = Percent;
+                        if (ExitThreadFlag || !SetTaskProgress(TaskID, Percent))
+                            Export.Abort();
+                    }
+                };
+                try
+                {
+                    Export.StartExportToCsv(session, StartTime, EndTime, ref FileName, null, null, true, Separator, Config.TimeType, ViewRaw);
+                }
+                catch (MekmAutoErrorAbortException)
+                {
+                    try { File.Delete(FileName); } catch { }
+                    throw;
+                }
+            }
+
+            if (Config.UseFileCount && Config.FileCount > 0)
+            {
+                List<FileInfo> Files = new List<FileInfo>(new DirectoryInfo(Config.ExportPath).GetFiles("Log_*.csv"));
+                Files.Sort((a, b) => b.LastWriteTime.CompareTo(a.LastWriteTime));
+                for (int i = Config.FileCount; i < Files.Count; i++)
+                {
+                    try { Files[i].Delete(); } catch { }
+                }
+            }
+
+            if (!string.IsNullOrWhiteSpace(Config.ExecuteProgramname))
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(Config.ExecuteProgramname);
+                }
+                catch (Exception ex)
+                {
+                    return "!" + FileName + " - " + Config.ExecuteProgramname + ": " + ex.Message;
+                }
+            }
+            return FileName;
+        }
+
+        #region DsTasks: the run state of a task
+
+        private int ExecuteTaskCommand(string Sql, params SqlParameter[] Parameters)
+        {
+            using (SqlCommand cmd = new SqlCommand(Sql, ConnectionShedulerTask))
+            {
+                cmd.Parameters.AddRange(Parameters);
+                bool Opened = false;
+                if (ConnectionShedulerTask.State == System.Data.ConnectionState.Closed)
+                {
+                    ConnectionShedulerTask.Open();
+                    Opened = true;
+                }
+                try
+                {
+                    return cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    if (Opened)
+                        ConnectionShedulerTask.Close();
+                }
+            }
+        }
+
+        /// <summary>Marks the task as running here; false when another computer took or ran it meanwhile (its next trigger then lies after Now).</summary>
+        private bool ClaimTask(Guid ID, DateTime Now)
+        {
+            return ExecuteTaskCommand("UPDATE DsTasks SET LastUpdate = GETDATE(), PercentDone = 0 "
+                + "WHERE (ID = @ID) AND (NextTrigger <= @Now) AND ((LastUpdate IS NULL) OR (DATEDIFF(second, LastUpdate, GETDATE()) >= @RunningSeconds))",
+                new SqlParameter("@ID", ID),
+                new SqlParameter("@Now", System.Data.SqlDbType.DateTime) { Value = Now },
+                new SqlParameter("@RunningSeconds", RunningTaskSeconds)) == 1;
+        }
+
+        /// <summary>Writes the progress (and that the task still runs); false when the task was aborted in the task list.</summary>
+        private bool SetTaskProgress(Guid ID, int PercentDone)
+        {
+            return ExecuteTaskCommand("UPDATE DsTasks SET LastUpdate = GETDATE(), PercentDone = @PercentDone WHERE (ID = @ID) AND (PercentDone >= 0)",
+                new SqlParameter("@ID", ID),
+                new SqlParameter("@PercentDone", PercentDone)) == 1;
+        }
+
+        /// <summary>Whether the task list marked the task for abort (PercentDone -10 and below).</summary>
+        private bool IsTaskAborted(Guid ID)
+        {
+            return ExecuteTaskCommand("UPDATE DsTasks SET LastUpdate = GETDATE() WHERE (ID = @ID) AND (PercentDone <= -10)",
+                new SqlParameter("@ID", ID)) == 1;
+        }
+
+        /// <summary>Writes the last run (null: unchanged), the next trigger (null: none), the failed tries and the message; the task runs no more.</summary>
+        private void FinishTask(Guid ID, DateTime? LastTrigger, DateTime? NextTrigger, int TryCount, string Message)
+        {
+            ExecuteTaskCommand("UPDATE DsTasks SET LastTrigger = ISNULL(@LastTrigger, LastTrigger), NextTrigger = @NextTrigger, LastUpdate = NULL, "
+                + "PercentDone = NULL, TryCount = @TryCount, Message = @Message WHERE (ID = @ID)",
+                new SqlParameter("@ID", ID),
+                new SqlParameter("@LastTrigger", System.Data.SqlDbType.DateTime) { Value = (object)LastTrigger ?? DBNull.Value },
+                new SqlParameter("@NextTrigger", System.Data.SqlDbType.DateTime) { Value = (object)NextTrigger ?? DBNull.Value },
+                new SqlParameter("@TryCount", TryCount),
+                new SqlParameter("@Message", System.Data.SqlDbType.NVarChar, -1) { Value = (object)Message ?? DBNull.Value });
+        }
+
+        #endregion
     }
 }

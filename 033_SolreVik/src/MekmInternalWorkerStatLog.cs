@@ -292,7 +292,7 @@ namespace SolreVik
                 // later writes do not pick it up.
                 Derror.Transaction = e.Trans;
                 Derror.AddAutoActionLog(MekmDx.ErrorLogTypes.Warning, Guid.Empty, e.ModulID, MekmDerror.ErrorLogSources.MEKM_STAT_DRIVER,
-                    AlroLor.SourceCompanyTypes.SELRONIA, e.Warning, e.Detail);
+                    AlroLor.SourceCompanyTypes.SELRONIA, e.Warning, e.Detail, null, null, null);
             }
             finally
             {

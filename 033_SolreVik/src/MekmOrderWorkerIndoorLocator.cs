@@ -465,13 +465,13 @@ namespace SolreVik
                 dtDxModulesState.Clear();
                 taDxModulesState.Fill(dtDxModulesState);
 
-                // Has one slot per row; POS app modules and rows with no HybridID are left null
-                // and skipped when sending.
+                // Has one slot per row; modules without a device of their own (NoEasyKey,
+                // EasyKeyOffline) and rows with no HybridID are left null and skipped when sending.
                 hwStateModul = new HwStateModul[dtDxModulesState.Count];
                 int i = 0;
                 foreach (var row in dtDxModulesState)
                 {
-                    if (row.ModulType != (Byte)GlobalModulTypes.ModulTypes.APP_DIRECT_POS && row.ModulType != (Byte)GlobalModulTypes.ModulTypes.APP_ONLINE_POS && !row.IsHybridIDNull())
+                    if (row.ModulType != (Byte)ModulTypes.NoEasyKey && row.ModulType != (Byte)ModulTypes.EasyKeyOffline && !row.IsHybridIDNull())
                     {
                         #region check modul states
                         hwStateModul[i] = new HwStateModul(
@@ -513,7 +513,7 @@ namespace SolreVik
                 int i = 0;
                 foreach (var row in dtDxModulesState)
                 {
-                    if (row.ModulType != (Byte)GlobalModulTypes.ModulTypes.APP_DIRECT_POS && row.ModulType != (Byte)GlobalModulTypes.ModulTypes.APP_ONLINE_POS && !row.IsHybridIDNull())
+                    if (row.ModulType != (Byte)ModulTypes.NoEasyKey && row.ModulType != (Byte)ModulTypes.EasyKeyOffline && !row.IsHybridIDNull())
                     {
                         #region check modul states
                         hwStateModul[i] = new HwStateModul(
@@ -592,11 +592,11 @@ namespace SolreVik
                 #region check online
                 if (row.LastDriverValid)
                 {
-                    state |= ModulHwStateFlags.ONLINE;
+                    state |= ModulHwStateFlags.unknown;
                 }
                 else
                 {
-                    state |= ModulHwStateFlags.OFFLINE;
+                    state |= ModulHwStateFlags.disconnected;
                 }
                 #endregion
 
@@ -610,22 +610,22 @@ namespace SolreVik
                     #region check CS present
                     if ((row.HW_State & 4) > 0)
                     {
-                        state |= ModulHwStateFlags.CS_PRESENT;
+                        state |= ModulHwStateFlags.battery_valid;
                     }
                     else
                     {
-                        state |= ModulHwStateFlags.CS_NOT_PRESENT;
+                        state |= ModulHwStateFlags.battery_invalid;
                     }
                     #endregion
 
                     #region check CS3
                     if ((row.HW_State & 32) == 0)
                     {
-                        state |= ModulHwStateFlags.CS_II;
+                        state |= ModulHwStateFlags.unknown;
                     }
                     else
                     {
-                        state |= ModulHwStateFlags.CS_III;
+                        state |= ModulHwStateFlags.PCB_Error;
                     }
                     #endregion
 
@@ -637,19 +637,19 @@ namespace SolreVik
                     {
                         if (row.IsHW_StateD2Null())
                         {
-                            state |= ModulHwStateFlags.CS_STATE_UNKNOWN;
+                            state |= ModulHwStateFlags.unknown;
                         }
                         else if (((row.HW_StateD2) & 64) > 0)
                         {
-                            state |= ModulHwStateFlags.CS_STATE_OPENED;
+                            state |= ModulHwStateFlags.Easykey_RTCerror;
                         }
                         else if (((row.HW_StateD2) & 32) > 0)
                         {
-                            state |= ModulHwStateFlags.CS_STATE_CLOSED;
+                            state |= ModulHwStateFlags.Easykey_unknown;
                         }
                         else
                         {
-                            state |= ModulHwStateFlags.CS_STATE_UNKNOWN;
+                            state |= ModulHwStateFlags.unknown;
                         }
                     }
 
@@ -663,7 +663,7 @@ namespace SolreVik
                 {
                     if ((row.HW_StateD7 & 2) > 0)
                     {
-                        state |= ModulHwStateFlags.LOAD_SENSOR_STATE_UNKNOWN;
+                        state |= ModulHwStateFlags.load_sensor_error;
                     }
                     else
                     {
@@ -707,7 +707,7 @@ namespace SolreVik
                 #region no service required if cabinet is in repair mode
                 if ((!row.IsHW_RepairModeNull() && row.HW_RepairMode))
                 {
-                    state |= ModulHwStateFlags.CONTINUE_OPERATION_ONLY;
+                    state |= ModulHwStateFlags.repair_mode;
                 }
                 #endregion
 
@@ -721,22 +721,22 @@ namespace SolreVik
                     {
                         if ((row.HW_BatteryState & 8) > 0)
                         {
-                            state |= ModulHwStateFlags.BATTERIE_SERVICE_REQUIRED;
+                            state |= ModulHwStateFlags.els_failure;
                         }
                     }
                     else if ((row.HW_BatteryState & 2) > 0) // if (V2 Battery)
                     {
                         if ((row.HW_BatteryState & 8) > 0)
                         {
-                            state |= ModulHwStateFlags.BATTERIE_SERVICE_REQUIRED;
+                            state |= ModulHwStateFlags.els_failure;
                         }
                         else if ((row.HW_BatteryState & 4) == 0)
                         {
-                            state |= ModulHwStateFlags.BATTERIE_NOT_PRESENT;
+                            state |= ModulHwStateFlags.battery_valid;
                         }
                         else
                         {
-                            state |= ModulHwStateFlags.BATTERIE_PRESENT;
+                            state |= ModulHwStateFlags.battery_valid;
                         }
                     }
                 }
@@ -749,15 +749,15 @@ namespace SolreVik
                     // eff and uvv blocks below work the same way.
                     if ((row.HW_BtrAlarmState & 4) > 0)
                     {
-                        state |= ModulHwStateFlags.BATTERIE_ALARM_LOW;
+                        state |= ModulHwStateFlags.login_hours_alarm_overdue;
                     }
                     else if ((row.HW_BtrAlarmState & 2) > 0)
                     {
-                        state |= ModulHwStateFlags.BATTERIE_ALARM_HIGH;
+                        state |= ModulHwStateFlags.login_hours_alarm_due;
                     }
                     else if ((row.HW_BtrAlarmState & 1) > 0)
                     {
-                        state |= ModulHwStateFlags.BATTERIE_ALARM_NONE;
+                        state |= ModulHwStateFlags.login_hours_alarm_warning;
                     }
                 }
                 #endregion
@@ -767,15 +767,15 @@ namespace SolreVik
                 {
                     if ((row.HW_EffAlarmState & 4) > 0)
                     {
-                        state |= ModulHwStateFlags.EFF_ALARM_LOW;
+                        state |= ModulHwStateFlags.used_hours_alarm_overdue;
                     }
                     else if ((row.HW_EffAlarmState & 2) > 0)
                     {
-                        state |= ModulHwStateFlags.EFF_ALARM_HIGH;
+                        state |= ModulHwStateFlags.used_hours_alarm_due;
                     }
                     else if ((row.HW_EffAlarmState & 1) > 0)
                     {
-                        state |= ModulHwStateFlags.EFF_ALARM_NONE;
+                        state |= ModulHwStateFlags.used_hours_alarm_warning;
                     }
                 }
                 #endregion
@@ -785,15 +785,15 @@ namespace SolreVik
                 {
                     if ((row.HW_UvvState & 4) > 0)
                     {
-                        state |= ModulHwStateFlags.UVV_ALARM_LOW;
+                        state |= ModulHwStateFlags.time_alarm_overdue;
                     }
                     else if ((row.HW_UvvState & 2) > 0)
                     {
-                        state |= ModulHwStateFlags.UVV_ALARM_HIGH;
+                        state |= ModulHwStateFlags.time_alarm_due;
                     }
                     else if ((row.HW_UvvState & 1) > 0)
                     {
-                        state |= ModulHwStateFlags.UVV_ALARM_NONE;
+                        state |= ModulHwStateFlags.time_alarm_warning;
                     }
                 }
                 #endregion
@@ -808,7 +808,7 @@ namespace SolreVik
                 #region docked
                 if (!row.IsDockedNull() && row.Docked > 0) //0=keine Außendocking-Box, 1=Außendocking-Box mit Schrank verbunden (oder im gleichen Netz).                  
                 {
-                    state |= ModulHwStateFlags.DOCKED;
+                    state |= ModulHwStateFlags.Docking;
                 }
                 #endregion
             }

@@ -62,6 +62,7 @@ namespace SolreVik
 			this.WorkerTypeGuid = WorkerTypeGuid;
 			driverConfig = ModularProDriverConfig.Deserialize(HardwareConfig);
 			this.DatabaseName = DatabaseName;
+			this.ReturnAddress = ReturnAddress;
 			this.ErrorSource = MekmDerror.ErrorLogSources.ModularProDriverLogSource;
 
 			// register worker
@@ -320,7 +321,7 @@ namespace SolreVik
 							{
 								using (var btConn = new BluetoothClient())
 								{
-									btConn.Connect(new BluetoothEndPoint(adBlue, MekmOrderWorkerModularProProtocol.BluetoothServiceMekm));
+									btConn.Connect(new BluetoothEndPoint(adBlue, MekmOrderWorkerModularProProtocol.BluetoothServiceLannezo));
 									sock = btConn.Client;
 									DebugWriterPro connectionDebugWriter = null;
 									if (debugWriterPro != null)
@@ -562,8 +563,8 @@ namespace SolreVik
 				tcp_listener = null;
 			}
 
-			// With no active connection threads the worker is killed at once; otherwise,
-			// presumably, the last connection triggers it.
+			// With no active connection threads the worker is killed at once; otherwise the
+			// last connection that ends triggers it (KillWhenLastConnectionEnded).
 			using (var autoLock = t_Sync.Lock("Modular Pro count Connection"))
 			{
 				if ((_runningBluetoothThreads.Count + _runningIpThreads.Count) <= 0)

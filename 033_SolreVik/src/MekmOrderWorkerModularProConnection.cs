@@ -20,7 +20,7 @@ using MEKM3;
 
 namespace SolreVik
 {
-	public class MekmOrderWorkerModularProConnection : MekmOrderWorkerModularProProtocol
+	public partial class MekmOrderWorkerModularProConnection : MekmOrderWorkerModularProProtocol
 	{
 		internal readonly string sAddress;
 		internal readonly AddressFamily addressFamily;

@@ -236,7 +236,7 @@ namespace SolreVik
                 {
                     case MEKM3.ConnectionDrivers.Direct:
                     case MEKM3.ConnectionDrivers.SerialPoll:
-                    case MEKM3.ConnectionDrivers.StandAlone:
+                    case MEKM3.ConnectionDrivers.Infrared:
                         // Prefix test on the upper-cased names, e.g. machine PC-1 also matches a
                         // full name starting with PC-10.
                         if (this.FullName.ToUpper().StartsWith(System.Environment.MachineName.ToUpper()))    // evl. PC- macht probleme mit PC-1 und PC-10 Namen
@@ -255,11 +255,11 @@ namespace SolreVik
                 }
 
                 // Offline or maintenance connections are released at once, except for USB, RS232
-                // and StandAlone.
+                // and the infrared cable (the local interfaces).
                 if ((srcWlanDb.Disconnected || WorkerMaintenance) &&
                     WorkerType != ConnectionDrivers.Direct &&
                     WorkerType != ConnectionDrivers.SerialPoll &&
-                    WorkerType != ConnectionDrivers.StandAlone)
+                    WorkerType != ConnectionDrivers.Infrared)
                 {
                     ModulDisconnect(srcWlanDb, MEKM3.ModulSignalStateTypes.Passive, DisconnectReasons.ModulDisconnectedOffline);
                 }

@@ -574,7 +574,7 @@ namespace SolreVik
        }
        public int GetSmartLockV2FirmwareOrder(ModulTypes ModulType)
        {
-         object o = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.RELAIS, SmartLockV2Snr.Value, (int)ModulType);
+         object o = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Firmware, SmartLockV2Snr.Value, (int)ModulType);
          if (o != null && o.GetType() != typeof(DBNull))
          {
            int OrderID = (int)o;
@@ -666,7 +666,7 @@ namespace SolreVik
                // A missing CS sub-module is expected for PreInit modules, so it is not flagged for
                // them.
                if(!(IsPreInit || IsPreInitOriginalBeforeXchange))
-                 modulStateBits |= ModulHwStateFlags.HasNoCsIII;
+                 modulStateBits |= ModulHwStateFlags.crash_sensor_failure;
              }
            }
            StateBytes = Proxy.ReadExtendedState();
@@ -678,28 +678,31 @@ namespace SolreVik
              else
                modulStateBits |= ModulHwStateFlags.logoff;
              if((StateBytes[0] & 0x20) == 0)
-               modulStateBits |= ModulHwStateFlags.IsInModulHalter;
+               modulStateBits |= ModulHwStateFlags.present;
              else
-               modulStateBits |= ModulHwStateFlags.IsNotInModulHalter;
+               modulStateBits |= ModulHwStateFlags.absent;
              if((StateBytes[0] & 0x040) == 0)
              {
                if(StateBytes.Length > 2)
                {
                  if((StateBytes[2] & 0x040) > 0)
-                   modulStateBits |= ModulHwStateFlags.IsInGpsCableCradle;
+                   modulStateBits |= ModulHwStateFlags.Docking;
                  else if((StateBytes[2] & 0x020) > 0)
-                   modulStateBits |= ModulHwStateFlags.IsInAlarmClockCradle;
+                   modulStateBits |= ModulHwStateFlags.Docking;
                  else
-                   modulStateBits |= ModulHwStateFlags.IsInPowerCradle;
+                   modulStateBits |= ModulHwStateFlags.Docking;
                }
                else
-               modulStateBits |= ModulHwStateFlags.IsInPowerCradle;
+               modulStateBits |= ModulHwStateFlags.Docking;
              }
              // Gpsmodul
              // ------
+             // The GPS, gateway and display-battery states have no flag of their own here:
+             // they add unknown (no bit), as MekmDataProvider.GetHwState does for such states.
+             // The module battery shows as battery_valid (green) or battery_invalid (red).
              if(StateBytes.Length > 5 && (StateBytes[5] & 0x01) > 0)
              {
-               modulStateBits |= ModulHwStateFlags.IsGpsModulInWakeUpState;
+               modulStateBits |= ModulHwStateFlags.unknown;
              }
              // Byte 7 bit 0 means GPS module data is present. Bit 1 marks a receive-buffer
              // overrun. Otherwise bit 2 gives on-board or not, and byte 1 is compared with the
@@ -707,23 +710,23 @@ namespace SolreVik
              if(StateBytes.Length > 7 && (StateBytes[7] & 0x01) > 0)
              {
                if((StateBytes[7] & 0x02) > 0)
-                 modulStateBits |= ModulHwStateFlags.ModulHwStateIsGpsModulRxBufferOverrunException;
+                 modulStateBits |= ModulHwStateFlags.load_sensor_error;
                else
                {
                  bool BatteryWeak = StateBytes[1] < MekmDatabaseSettings.DatabaseSettins.Settings.LoadSensorBatteryCapacityThreshold;
                  if((StateBytes[7] & 0x04) > 0)
                  {
                    if(BatteryWeak)
-                     modulStateBits |= ModulHwStateFlags.ModulHwState10IStandingOnBoardWeakBattery;
+                     modulStateBits |= ModulHwStateFlags.load_sensor_load_bat;
                    else
-                     modulStateBits |= ModulHwStateFlags.ModulHwState10IStandingOnBoard;
+                     modulStateBits |= ModulHwStateFlags.load_sensor_load;
                  }
                  else
                  {
                    if(BatteryWeak)
-                     modulStateBits |= ModulHwStateFlags.ModulHwState00INotOnBoardWeakBattery;
+                     modulStateBits |= ModulHwStateFlags.load_sensor_noload_bat;
                    else
-                     modulStateBits |= ModulHwStateFlags.ModulHwState00INotStandingOnBoard;
+                     modulStateBits |= ModulHwStateFlags.load_sensor_noload;
                  }
                }
              }
@@ -738,7 +741,7 @@ namespace SolreVik
                  // GW erkannt         
                  if((StateBytes[8] & 0x08) > 0)
                  {
-                   modulStateBits |= ModulHwStateFlags.GatewayActiveInGatewayDoesNotLockLocks;
+                   modulStateBits |= ModulHwStateFlags.unknown;
                  }
                }
                else if((StateBytes[8] & 0x02) > 0) // als Object angemeldet
@@ -746,14 +749,14 @@ namespace SolreVik
                  // GW emp funden bzw Gw Map erkannt
                  if((StateBytes[8] & 0x08) > 0)
                  {
-                   modulStateBits |= ModulHwStateFlags.GatewayActiveInGatewayDoesNotLockLocks;
+                   modulStateBits |= ModulHwStateFlags.unknown;
                  }
                  else
                  {
                    if((StateBytes[8] & 0x04) == 0)
-                     modulStateBits |= ModulHwStateFlags.GatewayTransmitterStateLockActiveNoGatewayFoundError;
+                     modulStateBits |= ModulHwStateFlags.unknown;
                    else
-                     modulStateBits |= ModulHwStateFlags.GatewayTransmitterStateLockActiveGatewayFound;
+                     modulStateBits |= ModulHwStateFlags.unknown;
                  }
                }
              }
@@ -765,22 +768,22 @@ namespace SolreVik
                // Per display byte, green wins over yellow and yellow over red, so only one icon
                // flag is set.
                if((StateBytes[9] & 0x04) > 0)
-                 modulStateBits |= ModulHwStateFlags.GraphicDisplayIconGreen;
+                 modulStateBits |= ModulHwStateFlags.unknown;
                else if((StateBytes[9] & 0x02) > 0)
-                 modulStateBits |= ModulHwStateFlags.GraphicDisplayIconYellow;
+                 modulStateBits |= ModulHwStateFlags.unknown;
                else if((StateBytes[9] & 0x01) > 0)
-                 modulStateBits |= ModulHwStateFlags.GraphicDisplayIconRed;
+                 modulStateBits |= ModulHwStateFlags.unknown;
              }
              // Tlock WebServer Akkugstatus Display
              // ------
              if(StateBytes.Length > 10)
              {
                if((StateBytes[10] & 0x04) > 0)
-                 modulStateBits |= ModulHwStateFlags.GatewayDisplayIconGreen;
+                 modulStateBits |= ModulHwStateFlags.unknown;
                else if((StateBytes[10] & 0x02) > 0)
-                 modulStateBits |= ModulHwStateFlags.GatewayDisplayIconYellow;
+                 modulStateBits |= ModulHwStateFlags.unknown;
                else if((StateBytes[10] & 0x01) > 0)
-                 modulStateBits |= ModulHwStateFlags.GatewayDisplayIconRed;
+                 modulStateBits |= ModulHwStateFlags.unknown;
              }
 
              // Tlock Akkugstatus Module
@@ -788,11 +791,11 @@ namespace SolreVik
              if(StateBytes.Length > 11)
              {
                if((StateBytes[11] & 0x04) > 0)
-                 modulStateBits |= ModulHwStateFlags.ModulIconGreen;
+                 modulStateBits |= ModulHwStateFlags.battery_valid;
                else if((StateBytes[11] & 0x02) > 0)
-                 modulStateBits |= ModulHwStateFlags.ModulIconYellow;
+                 modulStateBits |= ModulHwStateFlags.unknown;
                else if((StateBytes[11] & 0x01) > 0)
-                 modulStateBits |= ModulHwStateFlags.ModulIconRed;
+                 modulStateBits |= ModulHwStateFlags.battery_invalid;
              }
            }
            else
@@ -803,11 +806,11 @@ namespace SolreVik
              else
                modulStateBits |= ModulHwStateFlags.logoff;
              if(tmpModuleStatus.IsSeated)
-               modulStateBits |= ModulHwStateFlags.IsInModulHalter;
+               modulStateBits |= ModulHwStateFlags.present;
              else
-               modulStateBits |= ModulHwStateFlags.IsNotInModulHalter;
+               modulStateBits |= ModulHwStateFlags.absent;
              if(tmpModuleStatus.IsCrash)
-               modulStateBits |= ModulHwStateFlags.IsInPowerCradle;
+               modulStateBits |= ModulHwStateFlags.Docking;
            }
          }
          return modulStateBits;
@@ -1000,27 +1003,25 @@ namespace SolreVik
 
            if(modulType == ModulTypes._None)
            {
-             modulType = Dx.GetModulType(ModulID);
+             modulType = (ModulTypes)Dx.GetModulType(ModulID);
            }
-           // PreInit modules cannot be SSL types, so an SSL type becomes SSL2. Virtual, gateway
-           // and manual types throw. Any other type becomes CSIII.
+           // In PreInit a lock type becomes smartlock; modules without an Easykey of their own
+           // throw. Any other type becomes the default CrashPlus2RC3.
            if(PreInitOrderID != 0 || IsPreInitOriginalAfterXchange)
            {
              switch(modulType)
              {
                // Keine PreInits möglich, daher muss es ein Default-Modul gewesen sein
-               case ModulTypes.SSL2:
-               case ModulTypes.SSL3:
-               case ModulTypes.SSL5:
-                 modulType = ModulTypes.SSL2;
+               case ModulTypes.smartlock:
+               case ModulTypes.smartlockV2:
+               case ModulTypes.smartlockV3:
+                 modulType = ModulTypes.smartlock;
                  break;
-               case ModulTypes.VIRTUELL1:
-               case ModulTypes.VIRTUELL2:
                case ModulTypes.EasyKeyOffline:
                case ModulTypes.NoEasyKey:
                  throw new NotSupportedException();
                default:
-                 modulType = ModulTypes.CSIII; // Default (wird von ValsaRaAlarm auch so angenommen)
+                 modulType = ModulTypes.CrashPlus2RC3; // Default
                  break;
              }
            }
@@ -1200,7 +1201,8 @@ namespace SolreVik
          if(ModulID == Guid.Empty)
          {
            object ret = null;
-           // A serial number, when present, selects the init query by hybrid type. Type 70 is
+           // A serial number, when present, selects the init query by hybrid type (50
+           // smartlockV2 and 51 smartlockV3, as RzProxyWithDb queries them). Type 70 is
            // searched only from version 80 on. Any other type falls back to the old-address
            // search.
            if (SmartLockV2Snr != null && SmartLockV2Snr.Value != 0)
@@ -1208,17 +1210,17 @@ namespace SolreVik
              switch (HybridType)
              {
                case 50:
-               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.CSIII);
+               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, SmartLockV2Snr.Value, (int)ModulTypes.smartlockV2);
                break;
                case 51:
-               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.TLOCK2);
+               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, SmartLockV2Snr.Value, (int)ModulTypes.smartlockV3);
                break;
                case 70:
                if (HybridVersion >= 80)
-                 ret = Da.taDaOrders.GetInitOrderBySmartLockV2SnrModultyp7((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.CSIII, (int)ModulTypes.TLOCK2, (int)ModulTypes.TLOCK3, (int)ModulTypes.TLOCK5, (int)ModulTypes.SSL2, (int)ModulTypes.SSL3, (int)ModulTypes.SSL5);
+                 ret = Da.taDaOrders.GetInitOrderBySmartLockV2SnrModultyp7((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, SmartLockV2Snr.Value, (int)ModulTypes.CrashPlus2RC3, (int)ModulTypes.smartlock, (int)ModulTypes.smartlockV2, (int)ModulTypes.smartlockV3, (int)ModulTypes.smartlock, (int)ModulTypes.smartlockV2, (int)ModulTypes.smartlockV3);
                break;
                case 80:
-               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, SmartLockV2Snr.Value, (int)ModulTypes.ELK3_MIFARE);
+               ret = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, SmartLockV2Snr.Value, (int)ModulTypes.BasicSmart3);
                break;
                default:
                  break;
@@ -1227,7 +1229,7 @@ namespace SolreVik
            if (ret == null)
            { // Suche vorhandene Initialisierung auch nach alter HybridID (negativ)
              // Earlier initialisations are stored under the negated hybrid address.
-             ret = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderGroupTypes.MODULLOCK, (int)OrderGroupTypes.TOOLLOCK, (int)OrderGroupTypes.PROGRAMMING, (int)OrderGroupTypes.CMASK, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.INITMODUL, -1 * hybridAddress);
+             ret = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, -1 * hybridAddress);
            }
            if (ret != null && ret.GetType() != typeof(DBNull))
            {
@@ -1263,21 +1265,21 @@ namespace SolreVik
        }
        bool InitOrderExisits()
        {
-         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)(OrderGroupTypes.PROGRAMMING | OrderGroupTypes.CMASK), 0, (int)OrderTypes.INITMODUL);
+         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)OrderGroupTypes.Update, 0, (int)OrderTypes._Init);
          if(result == null || result.GetType() == typeof(DBNull))
            return false;
          return true;
        }
        bool ConfigOrderExisits()
        {
-         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)(OrderGroupTypes.PROGRAMMING | OrderGroupTypes.CMASK), 0, (int)OrderTypes.CONFIGURE);
+         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)OrderGroupTypes.Update, 0, (int)OrderTypes.Config);
          if(result == null || result.GetType() == typeof(DBNull))
            return false;
          return true;
        }
        bool ConfigAlarmOrderExisits()
        {
-         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)(OrderGroupTypes.PROGRAMMING | OrderGroupTypes.CMASK), 0, (int)OrderTypes.ALARM_CONFIGURE);
+         object result = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(modulID, (int)OrderGroupTypes.Update, 0, (int)OrderTypes.ConfigAlarm);
          if(result == null || result.GetType() == typeof(DBNull))
            return false;
          return true;
@@ -1297,7 +1299,7 @@ namespace SolreVik
            // First call only: this query picks the highest-priority pending order and seeds
            // ActualPriority from its row. Later calls skip this and continue at the priority kept
            // from the previous call.
-           o = Da.taDaOrders.GetNextPossibleOrderWithPriorityAndNolock(modulID, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
+           o = Da.taDaOrders.GetNextPossibleOrderWithPriorityAndNolock(modulID, (int)AllowedConnections, (int)((actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
            if(o == null || o.GetType() == typeof(DBNull))
              return 0;
            NextModulOrderID = (int)o;
@@ -1316,9 +1318,9 @@ namespace SolreVik
            if(NextModulOrderID == 0)
            {
              // Looks for the next order after RetVal within the current priority. The connection
-             // type passed is the worker's own type for VIRTUELL workers or SSL connections, and
-             // QUARZ otherwise.
-             o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, RetVal, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), (byte)ActualPriority, hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
+             // type passed is the worker's own type for SSL connections, and Auto otherwise
+             // (there is no virtual driver here).
+             o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, RetVal, (int)AllowedConnections, (int)((actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), (byte)ActualPriority, hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
              if(o == null || o.GetType() == typeof(DBNull))
              {
                // When the current priority has nothing left, the priority steps down one level at
@@ -1327,7 +1329,7 @@ namespace SolreVik
                do
                {
                  ActualPriority--;
-                 o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, 0, (int)AllowedConnections, (int)(WorkerType == ConnectionDrivers.VIRTUELL || (actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), (byte)ActualPriority, hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
+                 o = Da.taDaOrders.GetNextPossibleOrderWithNolock(modulID, 0, (int)AllowedConnections, (int)((actualOrderConditions & DoOrderConditions.SslConnection) != 0 ? WorkerType : ConnectionDrivers.Auto), (byte)ActualPriority, hybridAddress, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_WaitForDependingOrder, (int)OrderStates.State_WaitForCondition, (int)OrderStates.State_VirtualizeResponseReceived, (int)OrderStates.State_VirtualizeRequestReceived, (int)OrderStates.State_WaitForVirtualizeResponse);
                }
                while(ActualPriority > MekmDa.PriorityTypes.UNDEF && (o == null || o.GetType() == typeof(DBNull)));
                if(o == null || o.GetType() == typeof(DBNull))
@@ -1348,46 +1350,28 @@ namespace SolreVik
            OrderTypes OrderType = (OrderTypes)DaOrdersDataTable[0].OrderType;
 
            // UpdateFw muss manuell gestartet werden
-           if((OrderType & OrderTypes.UPDATEFW) != 0)
+           if((OrderType & OrderTypes._Firmware) != 0)
            {
              NextModulOrderID = 0;
              continue;
            }
-           // GateWayTypen und Relais sind bei manchen Treibern nicht möglich
-           switch(WorkerType)
-           {
-             case ConnectionDrivers.IROUTER:
-             case ConnectionDrivers.MINIBOX:
-             case ConnectionDrivers.VIRTUELL:
-             case ConnectionDrivers.MSL_CONNECT:
-               break;
-             default:
-               if(OrderType == OrderTypes.RELAIS)
-               {
-                 NextModulOrderID = 0;
-                 continue;
-               }
-               break;
-           }
+           // (The relay orders that only gateway drivers may run have no order type and no
+           // driver here, so no order is held back for the driver.)
            OrderState = (OrderStates)DaOrdersDataTable[0].OrderState;
            switch(OrderState)
            {
              case OrderStates.State_Creating:
-               // An INITMODUL order is held back while teaching is the only non-battery state bit.
+               // An init order is held back while teaching is the only non-battery state bit.
                // Battery bits are masked out so a battery icon flag does not hide the teaching
                // state.
-               if((OrderType == OrderTypes.INITMODUL) && ((modulStateBits & ~ModulHwStateFlags.BatteryStatusAnyFlag) == ModulHwStateFlags.crash_teach_running))
+               if((OrderType == OrderTypes._Init) && ((modulStateBits & ~(ModulHwStateFlags.battery_valid | ModulHwStateFlags.battery_invalid)) == ModulHwStateFlags.crash_teach_running))
                {
                  NextModulOrderID = 0;
                  continue;
                }
                break;
              case OrderStates.State_Executing:
-               if((OrderType & OrderTypes.BLINKER) > 0)
-               {
-                 NextModulOrderID = 0;
-                 continue;
-               }
+               // (Blink orders, skipped here while executing, have no order type here.)
                // An EXECUTIVE order is treated as stale once its state is older than 20 seconds.
                // It is reset to the previously seen state and the search moves on. A newer one may
                // belong to another thread, so the method returns 0 and waits for the next round.

@@ -5596,7 +5596,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public StatLog24BatteryBTRRow AddStatLog24BatteryBTRRow(global::System.Guid BatteryID, string Name, int Days, global::System.DateTime MinDate, global::System.DateTime MaxDate, int UsedTime, double UsedTimeRel)
+            public StatLog24BatteryBTRRow AddStatLog24BatteryBTRRow(global::System.Guid BatteryID, string Name, int Days, int MinDate, int MaxDate, int UsedTime, double UsedTimeRel)
             {
                 StatLog24BatteryBTRRow row = (StatLog24BatteryBTRRow)this.NewRow();
                 row.ItemArray = new object[] { BatteryID, Name, Days, MinDate, MaxDate, UsedTime, UsedTimeRel };
@@ -5640,9 +5640,9 @@ namespace ValsaRa
                 base.Columns.Add(this.columnName);
                 this.columnDays = new global::System.Data.DataColumn("Days", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDays);
-                this.columnMinDate = new global::System.Data.DataColumn("MinDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnMinDate = new global::System.Data.DataColumn("MinDate", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMinDate);
-                this.columnMaxDate = new global::System.Data.DataColumn("MaxDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnMaxDate = new global::System.Data.DataColumn("MaxDate", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMaxDate);
                 this.columnUsedTime = new global::System.Data.DataColumn("UsedTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUsedTime);
@@ -5743,13 +5743,13 @@ namespace ValsaRa
                 set { this[this.tableStatLog24BatteryBTR.DaysColumn] = value; }
             }
 
-            public global::System.DateTime MinDate
+            public int MinDate
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[this.tableStatLog24BatteryBTR.MinDateColumn];
+                        return (int)this[this.tableStatLog24BatteryBTR.MinDateColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -5759,13 +5759,13 @@ namespace ValsaRa
                 set { this[this.tableStatLog24BatteryBTR.MinDateColumn] = value; }
             }
 
-            public global::System.DateTime MaxDate
+            public int MaxDate
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[this.tableStatLog24BatteryBTR.MaxDateColumn];
+                        return (int)this[this.tableStatLog24BatteryBTR.MaxDateColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {

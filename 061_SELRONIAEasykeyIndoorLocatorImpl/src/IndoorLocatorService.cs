@@ -175,9 +175,11 @@ namespace SELRONIA.Easykey.IndoorLocator.Impl
             }
 
             SaveModuleStatus(newStatus);
-            var imageName = _model.ReportVehicleStatus(VehicleStatus.FromModuleStatusEvent(newStatus), newStatus.DriverId);
+            // The model (built from 007) places the vehicle in its lists by the configured Wi-Fi
+            // position strategy; it chooses no image, so the name stays empty.
+            _model.ReportVehicleStatus(VehicleStatus.FromModuleStatusEvent(newStatus, _model.GlobalConfig.WifiPositionStrategy));
             SendModuleStatusEvent(newStatus);
-            return imageName;
+            return "";
         }
 
         /// <summary>

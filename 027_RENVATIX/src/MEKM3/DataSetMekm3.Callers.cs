@@ -117,12 +117,18 @@ namespace MEKM3
                 return AddShiftRow(ShiftModelID, MekmGuids.GetShiftNr(ShiftGuid), Timestamp, Icon, Name, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, PauseTime);
             }
 
+            /// <summary>Finds the shift of the shift model by its Guid (<see cref="MekmGuids.GuidShiftNrs"/>), which gives its number.</summary>
+            public ShiftRow FindByShiftModelIDNr(Guid ShiftModelID, Guid ShiftGuid)
+            {
+                return FindByShiftModelIDNr(ShiftModelID, MekmGuids.GetShiftNr(ShiftGuid));
+            }
+
             /// <summary>Adds a shift of the shift model by its number (from 1).</summary>
             public ShiftRow AddShiftRow(Guid ShiftModelID, byte Nr, byte[] Timestamp, Guid Icon, string Name, int StartTimeQ, int EndTimeQ,
                 bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, Guid HolidayList, int PauseTime)
             {
                 Guid id = Nr >= 1 && Nr <= MekmGuids.GuidShiftNrs.Length ? MekmGuids.GuidShiftNrs[Nr - 1] : Guid.NewGuid();
-                return AddShiftRow(ShiftModelID, Nr, (short)StartTimeQ, (short)EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, id, Name, (short)PauseTime, Icon);
+                return AddShiftRow(ShiftModelID, Nr, (short)StartTimeQ, (short)EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, id, Name, PauseTime, Icon);
             }
         }
 
@@ -150,6 +156,60 @@ namespace MEKM3
             public ProfileGroupsRow AddProfileGroupsRow(Guid GroupID, byte[] Timestamp, Guid Icon, string Name, string Description, Guid Parent, bool IsScope, Guid ParentScope)
             {
                 return AddProfileGroupsRow(GroupID, Name, Timestamp, Parent, ParentScope, Icon, IsScope, Description, 0);
+            }
+        }
+
+        public partial class FiProfileGroupsDataTable
+        {
+            /// <summary>Adds a group of finance profiles.</summary>
+            public FiProfileGroupsRow AddFiProfileGroupsRow(Guid GroupID, byte[] Timestamp, Guid Icon, string Name, string Description, Guid Parent, bool IsScope, Guid ParentScope)
+            {
+                return AddFiProfileGroupsRow(GroupID, Name, Timestamp, Parent, ParentScope, Icon, IsScope, Description);
+            }
+        }
+
+        public partial class FiProfileDataTable
+        {
+            /// <summary>Adds a finance profile (in the order the new and copied profiles give it); finance profiles keep no XML, so XmlResult/XmlModified/XmlRead are not stored.</summary>
+            public FiProfileRow AddFiProfileRow(Guid ProfileID, string XmlResult, DateTime XmlModified, DateTime XmlRead, Guid Icon, string Name, string Description, Guid ParentGroup, Guid ParentScope,
+                bool UseCostPerLoginHour, bool UseCostPerUsedHour, bool UseProfitPerLoginHour, bool UseProfitPerUsedHour,
+                decimal CostPerLoginHour, decimal CostPerUsedHour, decimal ProfitPerLoginHour, decimal ProfitPerUsedHour,
+                int CostTypeLoginHour, int CostTypeUsedHour, int ProfitTypeLoginHour, int ProfitTypeUsedHour)
+            {
+                return AddFiProfileRow(ProfileID, Name, null, ParentGroup, ParentScope, Icon, Description, true, 0,
+                    UseCostPerLoginHour, UseCostPerUsedHour, UseProfitPerLoginHour, UseProfitPerUsedHour,
+                    CostPerLoginHour, CostPerUsedHour, ProfitPerLoginHour, ProfitPerUsedHour,
+                    CostTypeLoginHour, CostTypeUsedHour, ProfitTypeLoginHour, ProfitTypeUsedHour);
+            }
+        }
+
+        public partial class LocationGroupsDataTable
+        {
+            /// <summary>Adds a group of locations (in the order the location tree gives it); location groups keep no description.</summary>
+            public LocationGroupsRow AddLocationGroupsRow(Guid GroupID, byte[] Timestamp, Guid Icon, string Name, string Description, Guid Parent, bool IsScope, Guid ParentScope, bool Deleted, DateTime DelTime)
+            {
+                return AddLocationGroupsRow(GroupID, Name, Deleted, DelTime, Timestamp, Parent, ParentScope, Icon, IsScope, true);
+            }
+        }
+
+        public partial class LocationsDataTable
+        {
+            /// <summary>Adds a location (in the order the location tree and the access-point entry give it).</summary>
+            public LocationsRow AddLocationsRow(Guid LocationID, byte[] Timestamp, Guid ParentScope, Guid ParentGroup, bool Deleted, bool IsValid, DateTime CreationTime, DateTime LastChangeTime,
+                Guid Icon, string Name, string Description, string Notes)
+            {
+                LocationsRow row = AddLocationsRow(LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DateTime.MinValue, Notes);
+                row.SetDelTimeNull();
+                return row;
+            }
+        }
+
+        public partial class nmUserClassDataTable
+        {
+            /// <summary>Gives the user the module class until ValidUntil (no alarm state yet).</summary>
+            public nmUserClassRow AddnmUserClassRow(Guid UserID, Guid ModulClassID, byte[] Timestamp, Guid AlarmProfile, DateTime ValidUntil)
+            {
+                return AddnmUserClassRow(UserID, ModulClassID, Timestamp, AlarmProfile, ValidUntil, 0, 0);
             }
         }
 

@@ -10143,7 +10143,7 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public FiProfileRow AddFiProfileRow(global::System.Guid ProfileID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid, byte ProfileType, bool UseCostPerLoginHour, bool UseCostPerUsedHour, bool UseProfitPerLoginHour, bool UseProfitPerUsedHour, decimal CostPerLoginHour, decimal CostPerUsedHour, decimal ProfitPerLoginHour, decimal ProfitPerUsedHour, byte CostTypeLoginHour, byte CostTypeUsedHour, byte ProfitTypeLoginHour, byte ProfitTypeUsedHour)
+            public FiProfileRow AddFiProfileRow(global::System.Guid ProfileID, string Name, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, string Description, bool IsValid, byte ProfileType, bool UseCostPerLoginHour, bool UseCostPerUsedHour, bool UseProfitPerLoginHour, bool UseProfitPerUsedHour, decimal CostPerLoginHour, decimal CostPerUsedHour, decimal ProfitPerLoginHour, decimal ProfitPerUsedHour, int CostTypeLoginHour, int CostTypeUsedHour, int ProfitTypeLoginHour, int ProfitTypeUsedHour)
             {
                 FiProfileRow row = (FiProfileRow)this.NewRow();
                 row.ItemArray = new object[] { ProfileID, Name, Timestamp, ParentGroup, ParentScope, Icon, Description, IsValid, ProfileType, UseCostPerLoginHour, UseCostPerUsedHour, UseProfitPerLoginHour, UseProfitPerUsedHour, CostPerLoginHour, CostPerUsedHour, ProfitPerLoginHour, ProfitPerUsedHour, CostTypeLoginHour, CostTypeUsedHour, ProfitTypeLoginHour, ProfitTypeUsedHour };
@@ -10229,13 +10229,13 @@ namespace MEKM3
                 base.Columns.Add(this.columnProfitPerLoginHour);
                 this.columnProfitPerUsedHour = new global::System.Data.DataColumn("ProfitPerUsedHour", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnProfitPerUsedHour);
-                this.columnCostTypeLoginHour = new global::System.Data.DataColumn("CostTypeLoginHour", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnCostTypeLoginHour = new global::System.Data.DataColumn("CostTypeLoginHour", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCostTypeLoginHour);
-                this.columnCostTypeUsedHour = new global::System.Data.DataColumn("CostTypeUsedHour", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnCostTypeUsedHour = new global::System.Data.DataColumn("CostTypeUsedHour", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCostTypeUsedHour);
-                this.columnProfitTypeLoginHour = new global::System.Data.DataColumn("ProfitTypeLoginHour", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnProfitTypeLoginHour = new global::System.Data.DataColumn("ProfitTypeLoginHour", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnProfitTypeLoginHour);
-                this.columnProfitTypeUsedHour = new global::System.Data.DataColumn("ProfitTypeUsedHour", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnProfitTypeUsedHour = new global::System.Data.DataColumn("ProfitTypeUsedHour", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnProfitTypeUsedHour);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnProfileID }, true));
                 this.columnProfileID.AllowDBNull = false;
@@ -10451,27 +10451,27 @@ namespace MEKM3
                 set { this[this.tableFiProfile.ProfitPerUsedHourColumn] = value; }
             }
 
-            public byte CostTypeLoginHour
+            public int CostTypeLoginHour
             {
-                get { return (byte)this[this.tableFiProfile.CostTypeLoginHourColumn]; }
+                get { return (int)this[this.tableFiProfile.CostTypeLoginHourColumn]; }
                 set { this[this.tableFiProfile.CostTypeLoginHourColumn] = value; }
             }
 
-            public byte CostTypeUsedHour
+            public int CostTypeUsedHour
             {
-                get { return (byte)this[this.tableFiProfile.CostTypeUsedHourColumn]; }
+                get { return (int)this[this.tableFiProfile.CostTypeUsedHourColumn]; }
                 set { this[this.tableFiProfile.CostTypeUsedHourColumn] = value; }
             }
 
-            public byte ProfitTypeLoginHour
+            public int ProfitTypeLoginHour
             {
-                get { return (byte)this[this.tableFiProfile.ProfitTypeLoginHourColumn]; }
+                get { return (int)this[this.tableFiProfile.ProfitTypeLoginHourColumn]; }
                 set { this[this.tableFiProfile.ProfitTypeLoginHourColumn] = value; }
             }
 
-            public byte ProfitTypeUsedHour
+            public int ProfitTypeUsedHour
             {
-                get { return (byte)this[this.tableFiProfile.ProfitTypeUsedHourColumn]; }
+                get { return (int)this[this.tableFiProfile.ProfitTypeUsedHourColumn]; }
                 set { this[this.tableFiProfile.ProfitTypeUsedHourColumn] = value; }
             }
 
@@ -10977,6 +10977,7 @@ namespace MEKM3
             private global::System.Data.DataColumn columnAllowEmailReset;
             private global::System.Data.DataColumn columnEmailValid;
             private global::System.Data.DataColumn columnHasPassword;
+            private global::System.Data.DataColumn columnNotes;
 
             public UsersDataTable()
             {
@@ -11180,6 +11181,8 @@ namespace MEKM3
 
             public global::System.Data.DataColumn HasPasswordColumn => this.columnHasPassword;
 
+            public global::System.Data.DataColumn NotesColumn => this.columnNotes;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -11198,10 +11201,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public UsersRow AddUsersRow(global::System.Guid UserID, string Lastname, string Firstname, bool Locked, bool IsUser, bool IsGarage, bool IsBattery, global::System.DateTime ExpirationDate, byte[] Timestamp, bool IsDeleted, byte UserType, global::System.Guid Icon, global::System.Guid UserGroup, global::System.Guid ParentScope, string Transponder1, string Transponder2, bool IsMaster, bool IsSwUserApi, bool IsSwUserSoftware, bool IsValid, global::System.DateTime DeletionTime, byte Language, global::System.DateTime CreationTime, global::System.DateTime LastChangeTime, bool IsLowSpeed, string SwWinLogonName, string SwWinDomainName, string SwWinCrypt, global::System.DateTime SwLoginLockedUntil, bool SwForceChangePassword, global::System.DateTime SwLoginCreatePasswordDate, bool SwHideBackupWarning, bool SwDisableAutoLogout, bool NewUnconfigured, global::System.Guid ServicePartner, global::System.DateTime ExpirationDate1, global::System.Guid AlarmProfileExpiration1, byte ExpirationParam2_1, global::System.DateTime ExpirationDate2, global::System.Guid AlarmProfileExpiration2, byte ExpirationParam2_2, global::System.DateTime ExpirationDate3, global::System.Guid AlarmProfileExpiration3, byte ExpirationParam2_3, global::System.DateTime ExpirationDate4, global::System.Guid AlarmProfileExpiration4, byte ExpirationParam2_4, global::System.DateTime ExpirationDate5, global::System.Guid AlarmProfileExpiration5, byte ExpirationParam2_5, long Transponder, byte[] key1, byte[] key2, string PkNumber, string Department, string Company, string Description, string Description2, string Email, string Phone, string MobilePhone, string U0, string U1, string U2, string U3, string U4, string U5, string U6, string U7, string U8, string U9, string U10, string U11, string U12, string U13, string U14, string U15, string U16, string U17, string U18, string U19, string U20, string U21, string U22, string U23, string U24, string U25, string U26, string U27, string U28, string U29, global::System.Guid AlarmProfileElektrolyt, global::System.DateTime TransponderChangedUtc, bool AllowEmailReset, bool EmailValid, bool HasPassword)
+            public UsersRow AddUsersRow(global::System.Guid UserID, string Lastname, string Firstname, bool Locked, bool IsUser, bool IsGarage, bool IsBattery, global::System.DateTime ExpirationDate, byte[] Timestamp, bool IsDeleted, byte UserType, global::System.Guid Icon, global::System.Guid UserGroup, global::System.Guid ParentScope, string Transponder1, string Transponder2, bool IsMaster, bool IsSwUserApi, bool IsSwUserSoftware, bool IsValid, global::System.DateTime DeletionTime, byte Language, global::System.DateTime CreationTime, global::System.DateTime LastChangeTime, bool IsLowSpeed, string SwWinLogonName, string SwWinDomainName, string SwWinCrypt, global::System.DateTime SwLoginLockedUntil, bool SwForceChangePassword, global::System.DateTime SwLoginCreatePasswordDate, bool SwHideBackupWarning, bool SwDisableAutoLogout, bool NewUnconfigured, global::System.Guid ServicePartner, global::System.DateTime ExpirationDate1, global::System.Guid AlarmProfileExpiration1, byte ExpirationParam2_1, global::System.DateTime ExpirationDate2, global::System.Guid AlarmProfileExpiration2, byte ExpirationParam2_2, global::System.DateTime ExpirationDate3, global::System.Guid AlarmProfileExpiration3, byte ExpirationParam2_3, global::System.DateTime ExpirationDate4, global::System.Guid AlarmProfileExpiration4, byte ExpirationParam2_4, global::System.DateTime ExpirationDate5, global::System.Guid AlarmProfileExpiration5, byte ExpirationParam2_5, long Transponder, byte[] key1, byte[] key2, string PkNumber, string Department, string Company, string Description, string Description2, string Email, string Phone, string MobilePhone, string U0, string U1, string U2, string U3, string U4, string U5, string U6, string U7, string U8, string U9, string U10, string U11, string U12, string U13, string U14, string U15, string U16, string U17, string U18, string U19, string U20, string U21, string U22, string U23, string U24, string U25, string U26, string U27, string U28, string U29, global::System.Guid AlarmProfileElektrolyt, global::System.DateTime TransponderChangedUtc, bool AllowEmailReset, bool EmailValid, bool HasPassword, string Notes)
             {
                 UsersRow row = (UsersRow)this.NewRow();
-                row.ItemArray = new object[] { UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, null, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword };
+                row.ItemArray = new object[] { UserID, Lastname, Firstname, Locked, IsUser, IsGarage, IsBattery, ExpirationDate, Timestamp, null, IsDeleted, UserType, Icon, UserGroup, ParentScope, Transponder1, Transponder2, IsMaster, IsSwUserApi, IsSwUserSoftware, IsValid, DeletionTime, Language, CreationTime, LastChangeTime, IsLowSpeed, SwWinLogonName, SwWinDomainName, SwWinCrypt, SwLoginLockedUntil, SwForceChangePassword, SwLoginCreatePasswordDate, SwHideBackupWarning, SwDisableAutoLogout, NewUnconfigured, ServicePartner, ExpirationDate1, AlarmProfileExpiration1, ExpirationParam2_1, ExpirationDate2, AlarmProfileExpiration2, ExpirationParam2_2, ExpirationDate3, AlarmProfileExpiration3, ExpirationParam2_3, ExpirationDate4, AlarmProfileExpiration4, ExpirationParam2_4, ExpirationDate5, AlarmProfileExpiration5, ExpirationParam2_5, Transponder, key1, key2, PkNumber, Department, Company, Description, Description2, Email, Phone, MobilePhone, U0, U1, U2, U3, U4, U5, U6, U7, U8, U9, U10, U11, U12, U13, U14, U15, U16, U17, U18, U19, U20, U21, U22, U23, U24, U25, U26, U27, U28, U29, AlarmProfileElektrolyt, TransponderChangedUtc, AllowEmailReset, EmailValid, HasPassword, Notes };
                 this.Rows.Add(row);
                 return row;
             }
@@ -11322,6 +11325,7 @@ namespace MEKM3
                 this.columnAllowEmailReset = base.Columns["AllowEmailReset"];
                 this.columnEmailValid = base.Columns["EmailValid"];
                 this.columnHasPassword = base.Columns["HasPassword"];
+                this.columnNotes = base.Columns["Notes"];
             }
 
             private void InitClass()
@@ -11520,6 +11524,8 @@ namespace MEKM3
                 base.Columns.Add(this.columnEmailValid);
                 this.columnHasPassword = new global::System.Data.DataColumn("HasPassword", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHasPassword);
+                this.columnNotes = new global::System.Data.DataColumn("Notes", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNotes);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnUserID }, true));
                 this.columnUserID.AllowDBNull = false;
                 this.columnLastname.AllowDBNull = false;
@@ -12806,6 +12812,22 @@ namespace MEKM3
                 set { this[this.tableUsers.HasPasswordColumn] = value; }
             }
 
+            public string Notes
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableUsers.NotesColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Notes' in table 'Users' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableUsers.NotesColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableUsers.TimestampColumn);
@@ -13394,6 +13416,16 @@ namespace MEKM3
             public void SetTransponderChangedUtcNull()
             {
                 this[this.tableUsers.TransponderChangedUtcColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsNotesNull()
+            {
+                return this.IsNull(this.tableUsers.NotesColumn);
+            }
+
+            public void SetNotesNull()
+            {
+                this[this.tableUsers.NotesColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -14926,7 +14958,7 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public ShiftRow AddShiftRow(global::System.Guid ShiftModelID, byte Nr, short StartTimeQ, short EndTimeQ, bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, global::System.Guid HolidayList, byte[] Timestamp, global::System.Guid ID, string Name, short PauseTime, global::System.Guid Icon)
+            public ShiftRow AddShiftRow(global::System.Guid ShiftModelID, byte Nr, short StartTimeQ, short EndTimeQ, bool Monday, bool Tuesday, bool Wednesday, bool Thursday, bool Friday, bool Saturday, bool Sunday, global::System.Guid HolidayList, byte[] Timestamp, global::System.Guid ID, string Name, int PauseTime, global::System.Guid Icon)
             {
                 ShiftRow row = (ShiftRow)this.NewRow();
                 row.ItemArray = new object[] { ShiftModelID, Nr, StartTimeQ, EndTimeQ, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, HolidayList, Timestamp, ID, Name, PauseTime, Icon };
@@ -15004,7 +15036,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnID);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnPauseTime = new global::System.Data.DataColumn("PauseTime", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnPauseTime = new global::System.Data.DataColumn("PauseTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPauseTime);
                 this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIcon);
@@ -15205,9 +15237,9 @@ namespace MEKM3
                 set { this[this.tableShift.NameColumn] = value; }
             }
 
-            public short PauseTime
+            public int PauseTime
             {
-                get { return (short)this[this.tableShift.PauseTimeColumn]; }
+                get { return (int)this[this.tableShift.PauseTimeColumn]; }
                 set { this[this.tableShift.PauseTimeColumn] = value; }
             }
 
@@ -16695,6 +16727,9 @@ namespace MEKM3
             private global::System.Data.DataColumn columnTrainerTitle;
             private global::System.Data.DataColumn columnTrainerMail;
             private global::System.Data.DataColumn columnTrainerPhone;
+            private global::System.Data.DataColumn columnNewExpirationDate;
+            private global::System.Data.DataColumn columnPdfFormID;
+            private global::System.Data.DataColumn columnLocation;
 
             public TrainingEventsDataTable()
             {
@@ -16734,6 +16769,12 @@ namespace MEKM3
 
             public global::System.Data.DataColumn TrainerPhoneColumn => this.columnTrainerPhone;
 
+            public global::System.Data.DataColumn NewExpirationDateColumn => this.columnNewExpirationDate;
+
+            public global::System.Data.DataColumn PdfFormIDColumn => this.columnPdfFormID;
+
+            public global::System.Data.DataColumn LocationColumn => this.columnLocation;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -16752,10 +16793,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public TrainingEventsRow AddTrainingEventsRow(global::System.Guid TrainingEventID, bool Deleted, byte[] Timestamp, global::System.Guid UserID, string Name, global::System.DateTime TrainingEventDate, byte ExpirationType, global::System.DateTime ExpirationDate, global::System.DateTime TrainerLastChange, global::System.Guid Icon, global::System.Guid ParentScope, string TrainerName, string TrainerTitle, string TrainerMail, string TrainerPhone)
+            public TrainingEventsRow AddTrainingEventsRow(global::System.Guid TrainingEventID, bool Deleted, byte[] Timestamp, global::System.Guid UserID, string Name, global::System.DateTime TrainingEventDate, global::System.Guid ExpirationType, global::System.DateTime ExpirationDate, global::System.DateTime TrainerLastChange, global::System.Guid Icon, global::System.Guid ParentScope, string TrainerName, string TrainerTitle, string TrainerMail, string TrainerPhone, global::System.DateTime NewExpirationDate, global::System.Guid PdfFormID, string Location)
             {
                 TrainingEventsRow row = (TrainingEventsRow)this.NewRow();
-                row.ItemArray = new object[] { TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone };
+                row.ItemArray = new object[] { TrainingEventID, Deleted, Timestamp, UserID, Name, TrainingEventDate, ExpirationType, ExpirationDate, TrainerLastChange, Icon, ParentScope, TrainerName, TrainerTitle, TrainerMail, TrainerPhone, NewExpirationDate, PdfFormID, Location };
                 this.Rows.Add(row);
                 return row;
             }
@@ -16794,6 +16835,9 @@ namespace MEKM3
                 this.columnTrainerTitle = base.Columns["TrainerTitle"];
                 this.columnTrainerMail = base.Columns["TrainerMail"];
                 this.columnTrainerPhone = base.Columns["TrainerPhone"];
+                this.columnNewExpirationDate = base.Columns["NewExpirationDate"];
+                this.columnPdfFormID = base.Columns["PdfFormID"];
+                this.columnLocation = base.Columns["Location"];
             }
 
             private void InitClass()
@@ -16810,7 +16854,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnName);
                 this.columnTrainingEventDate = new global::System.Data.DataColumn("TrainingEventDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTrainingEventDate);
-                this.columnExpirationType = new global::System.Data.DataColumn("ExpirationType", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnExpirationType = new global::System.Data.DataColumn("ExpirationType", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnExpirationType);
                 this.columnExpirationDate = new global::System.Data.DataColumn("ExpirationDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnExpirationDate);
@@ -16828,6 +16872,12 @@ namespace MEKM3
                 base.Columns.Add(this.columnTrainerMail);
                 this.columnTrainerPhone = new global::System.Data.DataColumn("TrainerPhone", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTrainerPhone);
+                this.columnNewExpirationDate = new global::System.Data.DataColumn("NewExpirationDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNewExpirationDate);
+                this.columnPdfFormID = new global::System.Data.DataColumn("PdfFormID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPdfFormID);
+                this.columnLocation = new global::System.Data.DataColumn("Location", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLocation);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnTrainingEventID }, true));
                 this.columnTrainingEventID.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;
@@ -16954,9 +17004,9 @@ namespace MEKM3
                 set { this[this.tableTrainingEvents.TrainingEventDateColumn] = value; }
             }
 
-            public byte ExpirationType
+            public global::System.Guid ExpirationType
             {
-                get { return (byte)this[this.tableTrainingEvents.ExpirationTypeColumn]; }
+                get { return (global::System.Guid)this[this.tableTrainingEvents.ExpirationTypeColumn]; }
                 set { this[this.tableTrainingEvents.ExpirationTypeColumn] = value; }
             }
 
@@ -17078,6 +17128,54 @@ namespace MEKM3
                 set { this[this.tableTrainingEvents.TrainerPhoneColumn] = value; }
             }
 
+            public global::System.DateTime NewExpirationDate
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.DateTime)this[this.tableTrainingEvents.NewExpirationDateColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'NewExpirationDate' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.NewExpirationDateColumn] = value; }
+            }
+
+            public global::System.Guid PdfFormID
+            {
+                get
+                {
+                    try
+                    {
+                        return (global::System.Guid)this[this.tableTrainingEvents.PdfFormIDColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'PdfFormID' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.PdfFormIDColumn] = value; }
+            }
+
+            public string Location
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableTrainingEvents.LocationColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Location' in table 'TrainingEvents' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTrainingEvents.LocationColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableTrainingEvents.TimestampColumn);
@@ -17157,6 +17255,36 @@ namespace MEKM3
             {
                 this[this.tableTrainingEvents.TrainerPhoneColumn] = global::System.Convert.DBNull;
             }
+
+            public bool IsNewExpirationDateNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.NewExpirationDateColumn);
+            }
+
+            public void SetNewExpirationDateNull()
+            {
+                this[this.tableTrainingEvents.NewExpirationDateColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsPdfFormIDNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.PdfFormIDColumn);
+            }
+
+            public void SetPdfFormIDNull()
+            {
+                this[this.tableTrainingEvents.PdfFormIDColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLocationNull()
+            {
+                return this.IsNull(this.tableTrainingEvents.LocationColumn);
+            }
+
+            public void SetLocationNull()
+            {
+                this[this.tableTrainingEvents.LocationColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>The table Locations.</summary>
@@ -17174,6 +17302,7 @@ namespace MEKM3
             private global::System.Data.DataColumn columnCreationTime;
             private global::System.Data.DataColumn columnLastChangeTime;
             private global::System.Data.DataColumn columnDelTime;
+            private global::System.Data.DataColumn columnNotes;
 
             public LocationsDataTable()
             {
@@ -17207,6 +17336,8 @@ namespace MEKM3
 
             public global::System.Data.DataColumn DelTimeColumn => this.columnDelTime;
 
+            public global::System.Data.DataColumn NotesColumn => this.columnNotes;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -17225,10 +17356,10 @@ namespace MEKM3
                 this.Rows.Add(row);
             }
 
-            public LocationsRow AddLocationsRow(global::System.Guid LocationID, string Name, bool Deleted, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, bool IsValid, string Description, global::System.DateTime CreationTime, global::System.DateTime LastChangeTime, global::System.DateTime DelTime)
+            public LocationsRow AddLocationsRow(global::System.Guid LocationID, string Name, bool Deleted, byte[] Timestamp, global::System.Guid ParentGroup, global::System.Guid ParentScope, global::System.Guid Icon, bool IsValid, string Description, global::System.DateTime CreationTime, global::System.DateTime LastChangeTime, global::System.DateTime DelTime, string Notes)
             {
                 LocationsRow row = (LocationsRow)this.NewRow();
-                row.ItemArray = new object[] { LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DelTime };
+                row.ItemArray = new object[] { LocationID, Name, Deleted, Timestamp, ParentGroup, ParentScope, Icon, IsValid, Description, CreationTime, LastChangeTime, DelTime, Notes };
                 this.Rows.Add(row);
                 return row;
             }
@@ -17264,6 +17395,7 @@ namespace MEKM3
                 this.columnCreationTime = base.Columns["CreationTime"];
                 this.columnLastChangeTime = base.Columns["LastChangeTime"];
                 this.columnDelTime = base.Columns["DelTime"];
+                this.columnNotes = base.Columns["Notes"];
             }
 
             private void InitClass()
@@ -17292,6 +17424,8 @@ namespace MEKM3
                 base.Columns.Add(this.columnLastChangeTime);
                 this.columnDelTime = new global::System.Data.DataColumn("DelTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDelTime);
+                this.columnNotes = new global::System.Data.DataColumn("Notes", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNotes);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnLocationID }, true));
                 this.columnLocationID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -17485,6 +17619,22 @@ namespace MEKM3
                 set { this[this.tableLocations.DelTimeColumn] = value; }
             }
 
+            public string Notes
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableLocations.NotesColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'Notes' in table 'Locations' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableLocations.NotesColumn] = value; }
+            }
+
             public bool IsTimestampNull()
             {
                 return this.IsNull(this.tableLocations.TimestampColumn);
@@ -17523,6 +17673,16 @@ namespace MEKM3
             public void SetDelTimeNull()
             {
                 this[this.tableLocations.DelTimeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsNotesNull()
+            {
+                return this.IsNull(this.tableLocations.NotesColumn);
+            }
+
+            public void SetNotesNull()
+            {
+                this[this.tableLocations.NotesColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -279,14 +279,14 @@ namespace RENVATIX.DataSetLocalTableAdapters
             this._commandCollection[28].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[29] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[29].Connection = this.Connection;
-            this._commandCollection[29].CommandText = "SELECT IconID AS ID, Name, IconID AS Icon, CAST(0 AS bit) AS Deleted FROM Icons WHERE (Category IN (@Category1, @Category2)) AND (Timestamp > @Timestamp)";
+            this._commandCollection[29].CommandText = "SELECT IconID AS ID, ISNULL(Name, N'') AS Name, IconID AS Icon, CAST(0 AS bit) AS Deleted FROM Icons WHERE (Category IN (@Category1, @Category2)) AND (Timestamp > @Timestamp)";
             this._commandCollection[29].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Category1", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Category1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Category2", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Category2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[29].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[30] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[30].Connection = this.Connection;
-            this._commandCollection[30].CommandText = "SELECT IconID AS ID, Name, IconID AS Icon, CAST(0 AS bit) AS Deleted FROM IconsX WHERE (Category IN (@Category1, @Category2)) AND (Timestamp > @Timestamp)";
+            this._commandCollection[30].CommandText = "SELECT IconID AS ID, ISNULL(Name, N'') AS Name, IconID AS Icon, CAST(0 AS bit) AS Deleted FROM IconsX WHERE (Category IN (@Category1, @Category2)) AND (Timestamp > @Timestamp)";
             this._commandCollection[30].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Category1", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Category1", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[30].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Category2", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Category2", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

@@ -525,10 +525,10 @@ CREATE TABLE [dbo].[FiProfile] (
     [CostPerUsedHour] decimal(18, 4) NOT NULL,
     [ProfitPerLoginHour] decimal(18, 4) NOT NULL,
     [ProfitPerUsedHour] decimal(18, 4) NOT NULL,
-    [CostTypeLoginHour] tinyint NOT NULL,
-    [CostTypeUsedHour] tinyint NOT NULL,
-    [ProfitTypeLoginHour] tinyint NOT NULL,
-    [ProfitTypeUsedHour] tinyint NOT NULL,
+    [CostTypeLoginHour] int NOT NULL,
+    [CostTypeUsedHour] int NOT NULL,
+    [ProfitTypeLoginHour] int NOT NULL,
+    [ProfitTypeUsedHour] int NOT NULL,
     CONSTRAINT [PK_FiProfile] PRIMARY KEY ([ProfileID])
 )
 GO
@@ -652,6 +652,7 @@ CREATE TABLE [dbo].[Users] (
     [AllowEmailReset] bit NOT NULL,
     [EmailValid] bit NOT NULL,
     [HasPassword] bit NOT NULL,
+    [Notes] nvarchar(max) NULL,
     [SwLoginTryCount] int NOT NULL,
     CONSTRAINT [PK_Users] PRIMARY KEY ([UserID])
 )
@@ -729,7 +730,7 @@ CREATE TABLE [dbo].[Shift] (
     [Timestamp] rowversion,
     [ID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
-    [PauseTime] smallint NOT NULL,
+    [PauseTime] int NOT NULL,
     [Icon] uniqueidentifier NULL,
     CONSTRAINT [PK_Shift] PRIMARY KEY ([ShiftModelID], [Nr])
 )
@@ -805,7 +806,7 @@ CREATE TABLE [dbo].[TrainingEvents] (
     [UserID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
     [TrainingEventDate] datetime NOT NULL,
-    [ExpirationType] tinyint NOT NULL,
+    [ExpirationType] uniqueidentifier NOT NULL,
     [ExpirationDate] datetime NULL,
     [TrainerLastChange] datetime NULL,
     [Icon] uniqueidentifier NULL,
@@ -814,6 +815,9 @@ CREATE TABLE [dbo].[TrainingEvents] (
     [TrainerTitle] nvarchar(500) NULL,
     [TrainerMail] nvarchar(500) NULL,
     [TrainerPhone] nvarchar(500) NULL,
+    [NewExpirationDate] datetime NULL,
+    [PdfFormID] uniqueidentifier NULL,
+    [Location] nvarchar(500) NULL,
     CONSTRAINT [PK_TrainingEvents] PRIMARY KEY ([TrainingEventID])
 )
 GO
@@ -831,6 +835,7 @@ CREATE TABLE [dbo].[Locations] (
     [CreationTime] datetime NOT NULL,
     [LastChangeTime] datetime NULL,
     [DelTime] datetime NULL,
+    [Notes] nvarchar(max) NULL,
     CONSTRAINT [PK_Locations] PRIMARY KEY ([LocationID])
 )
 GO
@@ -972,7 +977,7 @@ CREATE TABLE [dbo].[DaState] (
     [ActivePassive] tinyint NOT NULL,
     [HybridMemSize] int NOT NULL,
     [HybridVersion] int NOT NULL,
-    [UvvAlarm] datetime NULL,
+    [UvvAlarm] bit NULL,
     [Position] nvarchar(500) NULL,
     [SetBtr1] bigint NOT NULL,
     [SetBtr2] bigint NOT NULL,
@@ -995,8 +1000,8 @@ CREATE TABLE [dbo].[DaUpdate] (
     [Done] bit NOT NULL,
     [Timing] int NOT NULL,
     [MasterCount] int NOT NULL,
-    [DepartureControlCount] int NOT NULL,
-    [Languages] nvarchar(500) NULL,
+    [DepartureControlCount] tinyint NOT NULL,
+    [Languages] int NULL,
     CONSTRAINT [PK_DaUpdate] PRIMARY KEY ([OrderID])
 )
 GO
@@ -1143,8 +1148,8 @@ CREATE TABLE [dbo].[DaCsProfile] (
     [OrderID] int NOT NULL,
     [ProfileNr] int NOT NULL,
     [SetText] nvarchar(500) NOT NULL,
-    [Para1] int NOT NULL,
-    [Para2] int NOT NULL,
+    [Para1] nvarchar(500) NOT NULL,
+    [Para2] nvarchar(500) NOT NULL,
     CONSTRAINT [PK_DaCsProfile] PRIMARY KEY ([OrderID], [ProfileNr])
 )
 GO
@@ -1156,14 +1161,14 @@ CREATE TABLE [dbo].[DaDepartureControl] (
     [Text2] nvarchar(max) NOT NULL,
     [Text3] nvarchar(max) NOT NULL,
     [Text4] nvarchar(max) NOT NULL,
-    [Positiv1] bit NOT NULL,
-    [Positiv2] bit NOT NULL,
-    [Positiv3] bit NOT NULL,
-    [Positiv4] bit NOT NULL,
-    [Negativ1] bit NOT NULL,
-    [Negativ2] bit NOT NULL,
-    [Negativ3] bit NOT NULL,
-    [Negativ4] bit NOT NULL,
+    [Positiv1] nvarchar(500) NOT NULL,
+    [Positiv2] nvarchar(500) NOT NULL,
+    [Positiv3] nvarchar(500) NOT NULL,
+    [Positiv4] nvarchar(500) NOT NULL,
+    [Negativ1] nvarchar(500) NOT NULL,
+    [Negativ2] nvarchar(500) NOT NULL,
+    [Negativ3] nvarchar(500) NOT NULL,
+    [Negativ4] nvarchar(500) NOT NULL,
     [Vital] bit NOT NULL,
     [ButtonOrder] tinyint NOT NULL,
     [Login] tinyint NOT NULL,
@@ -1698,7 +1703,7 @@ CREATE TABLE [dbo].[ModulClasses] (
     [Icon] uniqueidentifier NOT NULL,
     [Nr] int NOT NULL,
     [Description] nvarchar(max) NOT NULL,
-    [DefaultDate] datetime NULL,
+    [DefaultDate] int NOT NULL,
     [Timestamp] rowversion,
     CONSTRAINT [PK_ModulClasses] PRIMARY KEY ([ID])
 )
@@ -1863,8 +1868,8 @@ CREATE TABLE [dbo].[FiInvoice] (
     [Notes] nvarchar(max) NULL,
     [DocumentID] uniqueidentifier NULL,
     [Invoiced] bit NOT NULL,
-    [UnassignedModulID] uniqueidentifier NULL,
-    [UnassignedScopeID] uniqueidentifier NULL,
+    [UnassignedModulID] nvarchar(500) NULL,
+    [UnassignedScopeID] nvarchar(500) NULL,
     CONSTRAINT [PK_FiInvoice] PRIMARY KEY ([ID])
 )
 GO
@@ -2168,7 +2173,7 @@ CREATE TABLE [dbo].[DxLog] (
     [LogRelais] bit NULL,
     [Timestamp] rowversion,
     [CS3Count] tinyint NULL,
-    [CSDate] datetime NULL,
+    [CSDate] int NULL,
     [NonStandardParameters] nvarchar(500) NULL,
     CONSTRAINT [PK_DxLog] PRIMARY KEY ([ModulID], [MemPos], [LogTime])
 )
@@ -2544,7 +2549,7 @@ CREATE TABLE [dbo].[FiImportFilters] (
     [Icon] uniqueidentifier NOT NULL,
     [Description] nvarchar(max) NOT NULL,
     [IsValid] bit NOT NULL,
-    [AllowManualRange] bit NOT NULL,
+    [AllowManualRange] uniqueidentifier NOT NULL,
     [AllowManualRangesAll] bit NOT NULL,
     [AllowManualImport] bit NOT NULL,
     [AllowAutoImport] bit NOT NULL,
@@ -2593,7 +2598,7 @@ CREATE TABLE [dbo].[FiImportFilters] (
 GO
 
 CREATE TABLE [dbo].[FiCostTypes] (
-    [ID] uniqueidentifier NOT NULL,
+    [ID] int NOT NULL,
     [Name] nvarchar(500) NOT NULL,
     [Type] tinyint NOT NULL,
     [Timestamp] rowversion,
@@ -3179,6 +3184,56 @@ CREATE TABLE [dbo].[TrainingEventPdfForms] (
 )
 GO
 
+-- Columns and tables that no typed table of the program carries, but its SQL reads or writes.
+-- The extended state bytes of a module (written with its state by the Selronia proxy, DxModulesState SetStateAndTime).
+ALTER TABLE [dbo].[DxModulesState] ADD [TlockInShiplan] bit NULL, [ContactState] tinyint NULL, [VeloState] tinyint NULL, [AutomowerState] tinyint NULL,
+    [AutoLockState] tinyint NULL, [GerminatorState] tinyint NULL, [SmartTerraState] tinyint NULL, [SmartBoxState] tinyint NULL,
+    [AutoLockBikeE2State] tinyint NULL, [GpsModulAlarm] tinyint NULL
+GO
+
+-- The state of each user counter of an operating-hours entry (written by the clean-up of the operating hours).
+ALTER TABLE [dbo].[DxBtr] ADD [State] tinyint NULL, [Btr1Stat] tinyint NULL, [Btr2Stat] tinyint NULL, [Btr3Stat] tinyint NULL, [Btr4Stat] tinyint NULL, [Btr5Stat] tinyint NULL
+GO
+
+-- The computer an error was logged on, and the names the error log list binds.
+ALTER TABLE [dbo].[DerrorErrorLog] ADD [Computer] nvarchar(500) NULL CONSTRAINT [DF_DerrorErrorLog_Computer] DEFAULT (HOST_NAME())
+GO
+
+-- The event arguments of an alarm (read by the alarm centre) and the change stamp of the alarm log.
+ALTER TABLE [dbo].[DbAlarmLog] ADD [BinData] nvarchar(max) NULL, [Timestamp] rowversion
+GO
+
+-- Named icons by category (the element names of the trace read them).
+ALTER TABLE [dbo].[Icons] ADD [Name] nvarchar(500) NULL, [Category] bigint NULL
+GO
+
+CREATE TABLE [dbo].[IconsX] (
+    [IconID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NULL,
+    [Category] bigint NULL,
+    [Icon] varbinary(max) NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_IconsX] PRIMARY KEY ([IconID])
+)
+GO
+
+-- The key of the database (one row; the script backup restores it, MekmDsys.Key reads it).
+CREATE TABLE [dbo].[DsysKey] (
+    [KeyCode] varbinary(max) NOT NULL
+)
+GO
+
+-- The stored reports of the report module (the report tree lists them, Ds.GetReportData reads the definition).
+CREATE TABLE [dbo].[DrReports] (
+    [ReportID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(500) NOT NULL,
+    [ReportType] int NOT NULL,
+    [ReportData] nvarchar(max) NULL,
+    [Timestamp] rowversion,
+    CONSTRAINT [PK_DrReports] PRIMARY KEY ([ReportID])
+)
+GO
+
 CREATE TABLE [dbo].[UnknownBatteries] (
     [BatteryID] uniqueidentifier NOT NULL,
     [Name] nvarchar(500) NOT NULL,
@@ -3317,10 +3372,6 @@ CREATE TABLE [dbo].[DxLogMinLogTime] (
 GO
 
 -- The training events: the PDF form and trainer of an event, its participants.
-ALTER TABLE [dbo].[TrainingEvents] ADD [NewExpirationDate] datetime NULL, [PdfFormID] uniqueidentifier NULL, [TrainerName] nvarchar(500) NULL, [TrainerTitle] nvarchar(500) NULL,
-    [TrainerMail] nvarchar(500) NULL, [TrainerPhone] nvarchar(500) NULL, [Location] nvarchar(500) NULL
-GO
-
 CREATE TABLE [dbo].[nmTrainingeventUser] (
     [TrainingEventID] uniqueidentifier NOT NULL,
     [UserID] uniqueidentifier NOT NULL,
@@ -3932,4 +3983,13 @@ CREATE TABLE [dbo].[DsysPasswordHistory] (
 )
 GO
 CREATE INDEX [IX_DsysPasswordHistory_AccountID] ON [dbo].[DsysPasswordHistory] ([AccountID], [ID])
+GO
+
+-- The alarm log with the first e-mail of each alarm (its state and address), read by the alarm log list.
+CREATE VIEW [dbo].[DbAlarmLogView] AS
+SELECT l.[AlarmID], l.[OwnerID], l.[AlarmGroup], l.[AlarmLevel], l.[Icon], l.[AlarmBeginTime], l.[AlarmTime], l.[AlarmResetTime],
+       l.[AlarmCount], l.[AlarmTrigger], l.[AlarmLimit], l.[Causer], l.[AlarmProfileID], l.[AlarmText], l.[EventState], l.[Popup],
+       l.[AlarmEmailText], l.[BinData], e.[State], e.[EmailAddress] AS [EmailAdresses], l.[Timestamp]
+FROM dbo.DbAlarmLog l
+OUTER APPLY (SELECT TOP (1) x.[State], x.[EmailAddress] FROM dbo.DbAlarmEmail x WHERE (x.AlarmID = l.AlarmID) ORDER BY x.Created) e
 GO

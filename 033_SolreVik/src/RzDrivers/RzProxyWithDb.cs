@@ -302,7 +302,7 @@ namespace RzDrivers
         public int GetSmartLockV2FirmwareOrder(MEKM3.ModulTypes ModulType)
         {
             // SmartLockV2Snr.Value throws when the snr is null, so callers must have one.
-            object initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.FW_UpdateWithoutConfig, SmartLockV2Snr.Value, (int)ModulType);
+            object initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Firmware, SmartLockV2Snr.Value, (int)ModulType);
             // A usable result needs an order, its module id and its update number. If any is
             // missing the method returns 0 and the module id is left unchanged.
             if (initOrderID != null && initOrderID.GetType() != typeof(DBNull))
@@ -506,40 +506,22 @@ namespace RzDrivers
                 }
                 if (modulType == ModulTypes._None)
                 {
-                    modulType = Dx.GetModulType(ModulID);
+                    modulType = (ModulTypes)Dx.GetModulType(ModulID);
                 }
-                // In pre-init states the cached type is overwritten: GR families become GR_Modul,
-                // GR lock and plug types throw NotSupportedException, and all others become BLQ7.
+                // In pre-init states the cached type is overwritten: the lock types (which have
+                // no pre-init) throw NotSupportedException, all others become the default module
+                // type CrashPlus2RC3.
                 if ((PreInitOrderID != 0) || (IsPreInitOriginalAfterXchange))
                 {
                     ModulTypes ModulTypePreWas = modulType;
                     switch (ModulTypePreWas)
                     {
-                        case ModulTypes.GR_Connection:
-                        case ModulTypes.GR_Modul:
-                        case ModulTypes.GR_Nabe:
-                        case ModulTypes.GR_GSM_Modul:
-                            modulType = ModulTypes.GR_Modul;
-                            break;
-                        case ModulTypes.GR_SmartLockV2_up:
-                        case ModulTypes.GR_SmartLockV2_down:
-                        case ModulTypes.GR_PowerPlug1:
-                        case ModulTypes.GR_PowerPlug2:
-                        case ModulTypes.GR_PowerPlug_Unknown:
-                        case ModulTypes.GR_DummyDeviceType:
-                        case ModulTypes.GR_Unknown:
+                        case ModulTypes.smartlock:
+                        case ModulTypes.smartlockV2:
+                        case ModulTypes.smartlockV3:
                             throw new NotSupportedException();
-                        case ModulTypes.BLQMAX:
-                        case ModulTypes.BLQ2:
-                        case ModulTypes.BLQ4:
-                        case ModulTypes.BLQ4b:
-                        case ModulTypes.BLQ7:
-                        case ModulTypes.BLQMAXmini:
-                        case ModulTypes.BLQ10:
-                            modulType = ModulTypes.BLQ7;
-                            break;
                         default:
-                            modulType = ModulTypes.BLQ7;
+                            modulType = ModulTypes.CrashPlus2RC3;
                             break;
                     }
                 }
@@ -688,10 +670,10 @@ namespace RzDrivers
                     switch (HybridType)
                     {
                         case 50:
-                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, SmartLockV2Snr.Value, 9);
+                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, SmartLockV2Snr.Value, 9);
                             break;
                         case 51:
-                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, SmartLockV2Snr.Value, 10);
+                            initOrderID = Da.taDaOrders.GetInitOrderBySmartLockV2Snr((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, SmartLockV2Snr.Value, 10);
                             break;
                     }
                 }
@@ -699,7 +681,7 @@ namespace RzDrivers
                 {
                     // The old hybrid id is looked up negated, so the query expects it stored as a
                     // negative value.
-                    initOrderID = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes.Init, -1 * hybridAddress);
+                    initOrderID = Da.taDaOrders.GetInitOrderByOldHybridID((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, (int)OrderStates.State_Executing, (int)OrderStates.State_WaitForCondition, (int)AllowedConnections, (int)WorkerType, (int)OrderTypes._Init, -1 * hybridAddress);
                 }
 
                 if (initOrderID != null && initOrderID.GetType() != typeof(DBNull))
@@ -738,7 +720,7 @@ namespace RzDrivers
         {
             // The same mask value is passed by all three existence checks.
             const int OrderType = 134217728;
-            object initOrderID = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(ModulID, OrderType, 0, (int)MEKM3.OrderTypes.Init);
+            object initOrderID = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(ModulID, OrderType, 0, (int)MEKM3.OrderTypes._Init);
             if (initOrderID == null || initOrderID.GetType() == typeof(DBNull))
             {
                 return false;
@@ -748,7 +730,7 @@ namespace RzDrivers
         private bool ConfigOrderExisits()
         {
             const int OrderType = 134217728;
-            object ConfigOrderID = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(ModulID, OrderType, 0, (int)MEKM3.OrderTypes.ConfigGPSdisabled);
+            object ConfigOrderID = Da.taDaOrders.GetRunningOrderByModulIDAndOrderType(ModulID, OrderType, 0, (int)MEKM3.OrderTypes.Config);
             if (ConfigOrderID == null || ConfigOrderID.GetType() == typeof(DBNull))
             {
                 return false;
@@ -786,9 +768,9 @@ namespace RzDrivers
                     (int)OrderStates.State_Transfering,
                     (int)OrderStates.State_Executing,
                     (int)OrderStates.State_WaitForCondition,
-                    (int)(OrderTypes.TestCrashRePush | OrderTypes.PreInit),
-                    (int)OrderTypes.DisplayTime,
-                    (int)OrderTypes.PreInit_ReadOldLog
+                    (int)OrderStates.State_VirtualizeResponseReceived,
+                    (int)OrderStates.State_VirtualizeRequestReceived,
+                    (int)OrderStates.State_WaitForVirtualizeResponse
                     );
                 if (CurrentOrderIDObject == null || CurrentOrderIDObject.GetType() == typeof(DBNull))
                 {
@@ -812,13 +794,13 @@ namespace RzDrivers
             }
 
             // Loops until an order in an accepted state is found or a query returns nothing.
-            // DisplayTime orders, orders already taken (empty row set) and PreInit orders on
-            // non-GSM drivers are skipped by clearing CurrentOrderID and querying again after
+            // Orders already taken (empty row set) and orders before a module change on
+            // drivers other than 3G are skipped by clearing CurrentOrderID and querying again after
             // NextOrderID.
             do
             {
                 // order found
-                OrderStates currentOrderState = OrderStates.None;
+                OrderStates currentOrderState = OrderStates.State_Deleted;
 
                 if (CurrentOrderID == 0)//keine Order vorhanden gefunden
                 {
@@ -833,9 +815,9 @@ namespace RzDrivers
                         (int)OrderStates.State_Transfering,
                         (int)OrderStates.State_Executing,
                         (int)OrderStates.State_WaitForCondition,
-                        (int)(OrderTypes.TestCrashRePush | OrderTypes.PreInit),
-                        (int)OrderTypes.DisplayTime,
-                        (int)OrderTypes.PreInit_ReadOldLog
+                        (int)OrderStates.State_VirtualizeResponseReceived,
+                        (int)OrderStates.State_VirtualizeRequestReceived,
+                        (int)OrderStates.State_WaitForVirtualizeResponse
                         );
                     if (CurrentOrderIDObject == null || CurrentOrderIDObject.GetType() == typeof(DBNull))
                     {
@@ -856,9 +838,9 @@ namespace RzDrivers
                                 (int)OrderStates.State_Transfering,
                                 (int)OrderStates.State_Executing,
                                 (int)OrderStates.State_WaitForCondition,
-                                (int)(OrderTypes.TestCrashRePush | OrderTypes.PreInit),
-                                (int)OrderTypes.DisplayTime,
-                                (int)OrderTypes.PreInit_ReadOldLog
+                                (int)OrderStates.State_VirtualizeResponseReceived,
+                                (int)OrderStates.State_VirtualizeRequestReceived,
+                                (int)OrderStates.State_WaitForVirtualizeResponse
                                 );
                             if (CurrentOrderIDObject != null && CurrentOrderIDObject.GetType() != typeof(DBNull))
                             {
@@ -885,26 +867,17 @@ namespace RzDrivers
 
                 OrderTypes orderType = (OrderTypes)DaOrdersTable[0].OrderType;
 
-                // only DisplayTimeOrder, no info, no log-reading
-                // No Polling, only start DisplayTime, finished/deleted by sucessfull DisplayOrder
-                if ((orderType & OrderTypes.DisplayTime) > 0)
-                {
-                    CurrentOrderID = 0;
-                    continue;
-                }
-
                 // for some drivers read pseudo hybrid logs
                 switch (WorkerType)
                 {
-                    case ConnectionDrivers.GSM_cst_59254:
-                    case ConnectionDrivers.GSM_CoilConnect:
-                    case ConnectionDrivers.GSM_Centrum:
+                    case ConnectionDrivers.G3:
                         break;
-                    // Only the three GSM drivers may run PreInit orders. Every other driver skips
+                    // Only the mobile-network (3G) driver may run the orders before a module
+                    // change (PreModulChange, also with ReadLog/ReadBtr). Every other driver skips
                     // them.
                     default:
                         // no PreInitOrder, if not PreInit hardware
-                        if (orderType == OrderTypes.PreInit || orderType == OrderTypes.PreInit_ReadOldLog)
+                        if ((orderType & OrderTypes.PreModulChange) != 0)
                         {
                             CurrentOrderID = 0;
                             continue;
@@ -920,10 +893,9 @@ namespace RzDrivers
                     case OrderStates.State_Transfering:
                     case OrderStates.State_Executing:
                     case OrderStates.State_WaitForCondition:
-                    case OrderStates.Done:
-                    case OrderStates.Paused:
-                    case OrderStates.NeedsNewInit:
-                    case OrderStates.Deleted:
+                    case OrderStates.State_VirtualizeResponseReceived:
+                    case OrderStates.State_VirtualizeRequestReceived:
+                    case OrderStates.State_WaitForVirtualizeResponse:
                         // Any other state keeps the loop going with the same CurrentOrderID, which
                         // requeries the same row.
                         return NextOrderID;
@@ -1010,11 +982,8 @@ namespace RzDrivers
             {
                 actualOrderConditions |= DoOrderConditions.LogOffUser;
             }
-            // LockLog is set when the last hybrid log entry was a locking operation.
-            if (hybridLogEntry != null && hybridLogEntry.LastHybrid == (int)LogHandlingHybridOperation.HYC_LOCKING)
-            {
-                actualOrderConditions |= DoOrderConditions.LockLog;
-            }
+            // (LockLog, for a last log entry that was a locking operation, is not set: the
+            // RzLogEntry holds only the log position and the hybrid id, no operation.)
             return actualOrderConditions;
         }
 

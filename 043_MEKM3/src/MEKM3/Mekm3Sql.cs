@@ -16,7 +16,7 @@ namespace MEKM3
     /// and every sub-database (configuration, trace, statistics, alarms, documents ...) on one
     /// connection string, kept in step with the other programs by the notify client.
     /// </summary>
-    public class Mekm3Sql : Mekm3DataSet
+    public partial class Mekm3Sql : Mekm3DataSet
     {
         /// <summary>Every translated object has its own PreTranslate (the translator calls it by name).</summary>
         public static new void PreTranslate()

@@ -459,10 +459,10 @@ namespace MEKM3 {
                     case "ProfitTypeLoginHour":
                     case "ProfitTypeUsedHour":
                         {
-                            if (e.Value.GetType() != typeof(Guid)) break;
-                            // The stored Guid is a cost-type ID. When it is not found in the loaded
+                            if (e.Value.GetType() != typeof(int)) break;
+                            // The stored int is a cost-type ID. When it is not found in the loaded
                             // cost types, the ID itself stays visible.
-                            DataSetDsys.FiCostTypesRow currentRow = Database.DsysConfig.FinanceCostTypes.FindByID((Guid)e.Value);
+                            DataSetDsys.FiCostTypesRow currentRow = Database.DsysConfig.FinanceCostTypes.FindByID((int)e.Value);
                             if (currentRow != null) {
                                 // Names with the "##CostType." prefix are translation keys. The
                                 // 11-character prefix is cut off to make the fallback text, so

@@ -301,7 +301,14 @@ namespace MEKM3
                 // The row is added to the table before the dialog opens so the dialog edits the
                 // live row. On cancel it is removed outright, so it leaves no change and no log
                 // entry.
-                FiImportFiltersRow NewImportFilter = dtImportFilters.AddFiImportFiltersRow(NewID, null, GetNewImportFilterName(), MekmGuids.GuidFiImportFilterIcon, "", true, true, true, Guid.Empty, "*.*", "", "", (int)ImportFiter.Encoding.UTF8, true, "", "\"", "Name", "", true, false, Guid.Empty, "", "", "", "", "", "", "", 0, " <1>", "", "", "", "", 0, "", "", " <2>", (int)ImportFiter.Priority.Low, "", DbConfigFinance.GetFirstCostType(), "", false, "X", "X", "X", false, false, DecimalSeparator);
+                FiImportFiltersRow NewImportFilter = dtImportFilters.AddFiImportFiltersRow(ID: NewID, Name: GetNewImportFilterName(), Icon: MekmGuids.GuidFiImportFilterIcon, Description: "", IsValid: true,
+                    AllowManualRange: Guid.Empty, AllowManualRangesAll: true, AllowManualImport: true, AllowAutoImport: true, ActualRead: DateTime.Now, Separator: ";", Quotes: "\"", DecimalSeparator: DecimalSeparator,
+                    UseColumnNames: true, ColumnsList: "", CodePage: System.Text.Encoding.UTF8.CodePage, Precompiler: "", FileFilter: "*.*", IdCaseSensitive: true, MekmIdField: "Name", ImportIdField: "",
+                    UnknownIdUseFixedScope: false, UnknownIdFixedScope: Guid.Empty, UnknownIdImportField: "", InvoiceDateFormat: 0, ImportInvoiceNameField: "", FixedInvoiceName: "", ImportInvoiceNrField: "",
+                    ImportInvoiceDateField: "", ImportAmountFiled: "", ImportFactorField: "", FixedFactor: 10, ImportSupplyAmountField: "", ImportSupplyTypeField: "", FixedSupplyType: 0, SupplyMapping: "",
+                    ImportCostTypeField: "", FixedCostType: DbConfigFinance.GetFirstCostType(), CostTypeMapping: "", ImportDescriptionField: "", FixedDescription: "", ImportCompanyField: "", FixedCompany: "",
+                    ImportPersonNameField: "", FixedPersonName: "", ImportDoNotInvoiceField: "", FixedDoNotInvoice: false, DoNotInvoiceMapping: "", Timestamp: null);
+                NewImportFilter.SetActualReadNull();
 
                 using (frmFinanceImportFilter frm = new frmFinanceImportFilter(Database, Icons, DbConfigFinance, NewImportFilter, true))
                 {

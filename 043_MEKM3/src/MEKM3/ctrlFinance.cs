@@ -1515,6 +1515,40 @@ namespace MEKM3
             btnImport.Enabled = mayAdd && btnImport.DropDownItems.Count > 0;
         }
 
+        /// <summary>
+        /// Manual import: a file of the clicked filter's name pattern is imported with that filter
+        /// (Mekm3Sql.ImportFinanceFile); the result is shown and the list read again.
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            ValsaRa.DataSetDsys.FiImportFiltersRow filter = (sender as ToolStripItem)?.Tag as ValsaRa.DataSetDsys.FiImportFiltersRow;
+            if (filter == null) return;
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                // Only files matching the filter's name pattern may be imported with it.
+                string mask = string.IsNullOrWhiteSpace(filter.FileFilter) ? "*.*" : filter.FileFilter;
+                ofd.Filter = filter.Name + " (" + mask + ")|" + mask;
+                ofd.Title = filter.Name;
+                if (ofd.ShowDialog(this) != DialogResult.OK) return;
+                Cursor cur = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+                Mekm3Sql.FinanceImportResult result;
+                try
+                {
+                    result = Database.ImportFinanceFile(filter, ofd.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Cursor.Current = cur;
+                    frmErrorBox.ShowDialog(this, ErrorNums.FinanceImportFileReadError, filter.Name, ex);
+                    return;
+                }
+                Cursor.Current = cur;
+                frmInfoBox.ShowDialog(this, filter.Name, string.Format(Translate("FinanceImportResult", "{0} Rechnungen importiert\n{1} bereits vorhanden\n{2} nicht importiert"), result.Imported, result.Duplicates, result.NotImported));
+                RefreshData(true);
+            }
+        }
+
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             RefreshData(true);

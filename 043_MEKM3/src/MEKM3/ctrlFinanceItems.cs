@@ -1172,7 +1172,7 @@ namespace MEKM3
             btnImport.Enabled = mayAdd && btnImport.DropDownItems.Count > 0;
         }
 
-        // Generischer ReadModul-Click. Erzeugt einfach einen Thread und lässt sich bis zum Ende laufen. Im Thread werden die Daten geladen und in die DB synchronisiert.
+        // Import-Click: the chosen file is imported with the filter of the menu entry; afterwards the view reloads.
         private void btnImport_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = sender as ToolStripMenuItem;
@@ -1183,22 +1183,40 @@ namespace MEKM3
             if (FilterRow == null)
                 return;
 
-            // EditModul dimmen.
-            using(Mekm3Sql processDb = new Mekm3Sql(this.FindForm(), Database.SqlConnectionString))
+            ImportFinanceFile(this, Database, FilterRow);
+            RefreshData(true);
+        }
+
+        /// <summary>
+        /// Asks for a file matching the filter's file filter and imports its invoices; the result
+        /// (imported, duplicates, not imported) or the error is shown. Shared by the finance views.
+        /// </summary>
+        internal static void ImportFinanceFile(Control owner, Mekm3Sql database, ValsaRa.DataSetDsys.FiImportFiltersRow filterRow)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                // The process scope is ended by the using block before the wait cursor is set.
-                using (processDb.BeginProcess(this.FindForm(), AccessTableConstants.FiItems))
+                dlg.Title = filterRow.Name;
+                dlg.Filter = filterRow.Name + " (" + filterRow.FileFilter + ")|" + filterRow.FileFilter;
+                if (dlg.ShowDialog(owner) != DialogResult.OK)
+                    return;
+
+                Cursor cursor = owner.Cursor;
+                owner.Cursor = Cursors.WaitCursor;
+                try
                 {
-                    Mekm3Sql.InvoiceReadAllFilterAll.InvoiceReadAll(processDb, FilterRow);
-
-                    // Timestamp um ein milisec vordatieren sonst kommen die zuletzt eingetragenen nochmal.
-                    processDb.DsysConfig.FinanceImportFiltersTableAdapter.UpdateAcutalReadWithoutTimestamp(DateTime.Now.AddMilliseconds(-1), FilterRow.ImportFilterID);
-
-                    // Es reicht wenn wir das Ereignis lokal weitergeben.
-                    FiOwnChanged(null, null);
-                    MemoryHandle.UiTableChanged(Mekm_Mdi.MdiWindowParent, new MemoryHandleEventArgs(MemoryHandle.UITables.ScopesReadonly, MemoryHandle.Operation.ReloadAllData, null, FilterRow.AllowManualRange)); // Reload Tab with Scope
+                    Mekm3Sql.FinanceImportResult result = database.ImportFinanceFile(filterRow, dlg.FileName);
+                    frmInfoBox.ShowDialog(owner, filterRow.Name,
+                        string.Format(MekmTranslator.MekmLanguages.Translate("ctrlFinanceItems.ImportResult", "Importiert: {0}\nDoppelt: {1}\nNicht importiert: {2}"), result.Imported, result.Duplicates, result.NotImported),
+                        frmInfoBox.InfoIcons.Information);
                 }
-                this.Cursor = Cursors.WaitCursor;
+                catch (Exception ex)
+                {
+                    frmErrorBox.ShowDialog(owner, ErrorNums.FinanceImportFileReadError, filterRow.Name, ex);
+                }
+                finally
+                {
+                    owner.Cursor = cursor;
+                }
             }
         }
 

@@ -770,12 +770,12 @@ namespace MEKM3
 				{
 					case ValsaRa.DbAlarmLevel.Warning: // Gelb
 						e.CellStyle.Tag = false;
-						e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmWarning;
+						e.CellStyle.BackColor = MEKM3.MekmColors.AlarmWarning;
 						e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
 						break;
 					case ValsaRa.DbAlarmLevel.Alarm: // Orange
 						e.CellStyle.Tag = false;
-						e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmDue;
+						e.CellStyle.BackColor = MEKM3.MekmColors.AlarmDue;
 						e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
 						break;
 					// An overdue cell alternates between two colours on each BlinkState toggle. It
@@ -783,9 +783,9 @@ namespace MEKM3
 					// skips the removal below. Only this level sets Tag to true.
 					case ValsaRa.DbAlarmLevel.Overdue: // Rot blinkend
 						if( this.BlinkState )
-							e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmOverdueBlink;
+							e.CellStyle.BackColor = MEKM3.MekmColors.AlarmOverdueBlink;
 						else
-							e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmOverdue;
+							e.CellStyle.BackColor = MEKM3.MekmColors.AlarmOverdue;
 						e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
 						e.CellStyle.Tag = true;
 						if( !this.BlinkCells.Contains( cell ) )
@@ -795,7 +795,7 @@ namespace MEKM3
 						return;
 					default: // Grün
 						e.CellStyle.Tag = false;
-						e.CellStyle.BackColor = ValsaRa.MekmColors.AlarmOkGreen;
+						e.CellStyle.BackColor = MEKM3.MekmColors.AlarmOkGreen;
 						e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
 						break;
 				}
@@ -1142,6 +1142,40 @@ namespace MEKM3
 			});
 		}
 
+		/// <summary>
+		/// Manual import: a file of the clicked filter's name pattern is imported with that filter
+		/// (Mekm3Sql.ImportFinanceFile); the result is shown and the list read again.
+		/// </summary>
+		private void btnImport_Click(object sender, EventArgs e)
+		{
+			ValsaRa.DataSetDsys.FiImportFiltersRow filter = (sender as ToolStripItem)?.Tag as ValsaRa.DataSetDsys.FiImportFiltersRow;
+			if (filter == null) return;
+			using (System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog())
+			{
+				// Only files matching the filter's name pattern may be imported with it.
+				string mask = string.IsNullOrWhiteSpace(filter.FileFilter) ? "*.*" : filter.FileFilter;
+				ofd.Filter = filter.Name + " (" + mask + ")|" + mask;
+				ofd.Title = filter.Name;
+				if (ofd.ShowDialog(this) != DialogResult.OK) return;
+				Cursor cur = Cursor.Current;
+				Cursor.Current = Cursors.WaitCursor;
+				Mekm3Sql.FinanceImportResult result;
+				try
+				{
+					result = Database.ImportFinanceFile(filter, ofd.FileName);
+				}
+				catch (Exception ex)
+				{
+					Cursor.Current = cur;
+					frmErrorBox.ShowDialog(this, ErrorNums.FinanceImportFileReadError, filter.Name, ex);
+					return;
+				}
+				Cursor.Current = cur;
+				frmInfoBox.ShowDialog(this, filter.Name, string.Format(Translate("FinanceImportResult", "{0} Rechnungen importiert\n{1} bereits vorhanden\n{2} nicht importiert"), result.Imported, result.Duplicates, result.NotImported));
+				RefreshData(true);
+			}
+		}
+
 		private void btnRefresh_Click( object sender, EventArgs e )
 		{
 			RefreshData( true );
@@ -1337,9 +1371,9 @@ namespace MEKM3
 			btnNew.Text = btnNew.ToolTipText = CommonTranslations.NewInvoice;
 			btnEdit.Text = btnEdit.ToolTipText = CommonTranslations.EditInvoice;
 
-			this.SetButtonImages( this.btnShowSplitOriginal, ValsaRa.MekmColors.FinanceColorIsSplitted );
-			this.SetButtonImages( this.btnShowDoNotInvoice, ValsaRa.MekmColors.FinanceColorDoNotInvoice );
-			this.SetButtonImages( this.btnShowDeleted, ValsaRa.MekmColors.FinanceColorDeleted );
+			this.SetButtonImages( this.btnShowSplitOriginal, MEKM3.MekmColors.FinanceColorIsSplitted );
+			this.SetButtonImages( this.btnShowDoNotInvoice, MEKM3.MekmColors.FinanceColorDoNotInvoice );
+			this.SetButtonImages( this.btnShowDeleted, MEKM3.MekmColors.FinanceColorDeleted );
 
 			btnInvoice.Image = NorbeVex.ToolIcons.FiInvoice.ToBitmap();
 			btnItems.Image = NorbeVex.ToolIcons.FiItems.ToBitmap();

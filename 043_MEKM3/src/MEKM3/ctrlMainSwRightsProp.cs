@@ -945,6 +945,24 @@ namespace MEKM3
 
     }
 
+    /// <summary>
+    /// A login, logout or password rule was saved (and LoginParam reset) by one of the settings
+    /// pages; the pages that show values following these rules are shown again.
+    /// </summary>
+    private void RightSettings_ParamsChanged(object sender, EventArgs e)
+    {
+      RefreshDataInternal(null, true);
+    }
+
+    /// <summary>
+    /// The allowed e-mail addresses were saved; the user pages that offer e-mail reset are shown
+    /// again.
+    /// </summary>
+    private void EmailPermissions_ParamsChanged(object sender, EventArgs e)
+    {
+      RefreshDataInternal(null, true);
+    }
+
     #endregion
 
     #region Funktionen des Tab-Controls

@@ -692,14 +692,14 @@ namespace MEKM3
             Guid newUI_AlarmProfileID = Guid.NewGuid();
 
             string newName = GetNewAlarmProfileName(Translate("AlarmProfileCrashCount", "Crash-Anzahl-Alarm Profil"));
-            // The crash count defaults put the warning at 50 and the alarm at 100, both for the
-            // same FaultClass_1 value, so the warning fires first.
+            // The crash count defaults put the warning at 50 and the alarm at 100, both over the
+            // same one day, so the warning fires first.
             DataSetMekm3.UI_AlarmProfilesRow newRow = AddUI_AlarmProfilesRow(newUI_AlarmProfileID, null, /*AlarmSort:*/ (byte)AlarmProfileSort.CrashCount, MekmGuids.GuidAlarmProfileCrashCountIcon,
                                                                             newName, "", false, false, false, false, "", "", "", "", false, false,             //5
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                        //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                        //22
                                                                             /*AlarmUseEmail*/ 0,
-                                                                            CommonTranslations.Alarm_CrashCountAlarmDefaultText, "", (int)DataTable_CrashCount_Increment.FaultClass_1, 100,   //26
+                                                                            CommonTranslations.Alarm_CrashCountAlarmDefaultText, "", /*Param1, days:*/ 1, 100,   //26
                                                                             /*ResetUsePopup*/ false,                                                       //27
                                                                             /*ResetUseEmail*/ 0,
                                                                             CommonTranslations.Alarm_CrashCountResetDefaultText, "", 0, 0,     //32
@@ -709,7 +709,7 @@ namespace MEKM3
                                                                             /*WarningUse*/ true,                                                           //39
                                                                             /*WarningUsePopup*/ true,                                                      //40
                                                                             /*WarningUseEmail*/ 0,
-                                                                            CommonTranslations.Alarm_CrashCountWarningDefaultText, "", (int)DataTable_CrashCount_Increment.FaultClass_1, 50,    //45
+                                                                            CommonTranslations.Alarm_CrashCountWarningDefaultText, "", /*Param1, days:*/ 1, 50,    //45
                                                                             /*OverdueUse*/ false,                                                      //46
                                                                             /*OverdueUsePopup*/ false,                                                 //47
                                                                             /*OverdueUseEmail*/ 0,
@@ -748,7 +748,7 @@ namespace MEKM3
                                                                             0, 0, 0, 0, 0, 0, 0, 0,                                                        //13, 21
                                                                             /*AlarmUsePopup*/ true,                                                        //22
                                                                             /*AlarmUseEmail*/ 0,
-                                                                            CommonTranslations.Alarm_RelCrashCountAlarmDefaultText, "", (int)DataTable_CrashCount_Increment.FaultClass_1, 10,    //26
+                                                                            CommonTranslations.Alarm_RelCrashCountAlarmDefaultText, "", /*Param1, days:*/ 1, 10,    //26
                                                                             /*ResetUsePopup*/ false,                                                       //27
                                                                             /*ResetUseEmail*/ 0,
                                                                             CommonTranslations.Alarm_RelCrashCountResetDefaultText, "", 0, 0,      //32
@@ -758,7 +758,7 @@ namespace MEKM3
                                                                             /*WarningUse*/ true,                                                           //39
                                                                             /*WarningUsePopup*/ true,                                                      //40
                                                                             /*WarningUseEmail*/ 0,
-                                                                            CommonTranslations.Alarm_RelCrashCountWarningDefaultText, "", (int)DataTable_CrashCount_Increment.FaultClass_1, 20,   //45
+                                                                            CommonTranslations.Alarm_RelCrashCountWarningDefaultText, "", /*Param1, days:*/ 1, 20,   //45
                                                                             /*OverdueUse*/ false,                                                      //46
                                                                             /*OverdueUsePopup*/ false,                                                 //47
                                                                             /*OverdueUseEmail*/ 0,

@@ -1883,7 +1883,7 @@ namespace MEKM3
         private void btnNewFolder_Click(object sender, EventArgs e)
         {
             // The auto-sum check can block creating groups.
-            if (!Database.AutoSums.TestAutoSum(this, MekmSoftwareModules.MKPW6211_ModulTreeMo_btnCreateFolder))
+            if (!Database.AutoSums.TestAutoSum(this, MekmSoftwareModules.MG1_ModulGroups))
                 return;
 
             Main.Goto(ctrlMain.MainTrees.Modules, ctrlMain.SubTabs.Properties);

@@ -1089,7 +1089,7 @@ namespace MEKM3
         private void btnNewFolder_Click(object sender, EventArgs e)
         {
             // Nothing is created when TestAutoSum rejects this module.
-            if (!Database.AutoSums.TestAutoSum(this, MekmSoftwareModules.SWT_USERSANDBATTERIES))
+            if (!Database.AutoSums.TestAutoSum(this, MekmSoftwareModules.BG1_UserGroups))
             {
                 return;
             }

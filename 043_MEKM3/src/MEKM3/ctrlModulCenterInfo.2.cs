@@ -35,7 +35,7 @@ namespace MEKM3
 
             // Battery alarms need the module check to pass. UVV alarms below are also allowed in
             // LightMode, and the hybrid battery age needs neither.
-            if(Database.AutoSums.TestAutoSum(this,MekmSoftwareModules.Informationszentrale))
+            if(Database.AutoSums.TestAutoSum(this,MekmSoftwareModules.MA1_Maintenance))
             {
                 // Ten battery channels. Unused channels hold null columns. The dialogs take
                 // 1-based channel numbers, so index 0 becomes channel 1.
@@ -115,7 +115,7 @@ namespace MEKM3
 
             if(GlobalVersion.LightMode || 
                 Database.AutoSums.TestAutoSum(this,
-                MekmSoftwareModules.Informationszentrale))
+                MekmSoftwareModules.MA1_Maintenance))
             {
                 // UVV
                 for(int uvvchannel=0;uvvchannel<20;uvvchannel++)
@@ -322,8 +322,8 @@ namespace MEKM3
                     ModulTypes ModulType=(ModulTypes)(dtData.FindByModulID(ModulID)?.ModulType??(Int32)0);
                     
                     // Matrix modules get no hardware-state tooltip.
-                    if((/*-1 MatrixA WC*/ModulType==ModulTypes.Matrix_Base_32) ||
-                        (/*-2 MatrixA EC */ModulType==ModulTypes.Matrix_Base_64))
+                    if((/*-1 MatrixA WC*/ModulType==ModulTypes.Different) ||
+                        (/*-2 MatrixA EC */ModulType==ModulTypes.Different))
                     {
                         return;
                     }
@@ -374,8 +374,8 @@ namespace MEKM3
 
 
                     ModulTypes ModulType=(ModulTypes)ModulRow.ModulType;
-                    if((/*-1 MatrixA WC*/ModulType==ModulTypes.Matrix_Base_32) ||
-                        (/*-2 MatrixA EC */ModulType==ModulTypes.Matrix_Base_64))
+                    if((/*-1 MatrixA WC*/ModulType==ModulTypes.Different) ||
+                        (/*-2 MatrixA EC */ModulType==ModulTypes.Different))
                     {
                         return;
                     }

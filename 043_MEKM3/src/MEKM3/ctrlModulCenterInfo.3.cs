@@ -162,16 +162,16 @@ namespace MEKM3
                             if (updatable)
                             {
                                 // Only states outside the listed ones show the firmware icon and
-                                // text. The listed states, including the "unknown" ones, clear any
-                                // icon left from an earlier paint.
+                                // text. The listed states (up to date, impossible, locked, no
+                                // EasyKey) clear any icon left from an earlier paint.
                                 switch ((UpdateStates)dxCenterRow.UpdateState)
                                 {
-                                    case UpdateStates.noupdate:
-                                    case UpdateStates.hybrid_up_to_date:
-                                    case UpdateStates.hybrid_version_problem:
-                                    case UpdateStates.hybrid_interruption:
-                                    case UpdateStates.hybrid_update_unknown:
-                                    case UpdateStates.visualservice_unknown:
+                                    case UpdateStates.UpdateOK:
+                                    case UpdateStates.UpdateOK_WLAN:
+                                    case UpdateStates.UpdateImpossible:
+                                    case UpdateStates.locked:
+                                    case UpdateStates.NoEasyKey:
+                                    case UpdateStates.UpdateOK_ButLocked:
                                         cell.ManualIcon = null;
                                         cell.ManualText = null;
                                         break;
@@ -335,14 +335,14 @@ namespace MEKM3
 
                     // Updated for flaw 4079 and for the new bit ModulHWStateFlags.CSIIITeachInMode.
 
-                    ModulHwStateFlags hwIcons = ModulHwStateFlags.NoIcon;
+                    ModulHwStateFlags hwIcons = ModulHwStateFlags.unknown;
 
-                    // Null, DBNull or a missing row yields NoIcon. Otherwise the flags are
+                    // Null, DBNull or a missing row yields unknown (no bit). Otherwise the flags are
                     // combined bit by bit, and the result is written as the decimal string of the
                     // UInt64 mask for the icon cell to decode.
                     if (dxCenterRow == null || e.Value == null || e.Value.GetType() == typeof(System.DBNull))
                     {
-                        hwIcons = ModulHwStateFlags.NoIcon;
+                        hwIcons = ModulHwStateFlags.unknown;
                     }
                     else
                     {
@@ -352,27 +352,27 @@ namespace MEKM3
                         }
                         if (dxCenterRow.Locked)
                         {
-                            hwIcons |= ModulHwStateFlags.APMalfunction_ApOffline;
+                            hwIcons |= ModulHwStateFlags.manually_locked;
                         }
                         if (dxCenterRow.IsHW_StateNull())
                         {
-                            hwIcons |= ModulHwStateFlags.NoIcon;
+                            hwIcons |= ModulHwStateFlags.unknown;
                         }
                         else
                         {
                             // Batteriestatus HW_State&4
                             if ((dxCenterRow.HW_State & 0x04) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.Battery_Normal;
+                                hwIcons |= ModulHwStateFlags.battery_valid;
                             }
                             else
                             {
-                                hwIcons |= ModulHwStateFlags.Battery_Low;
+                                hwIcons |= ModulHwStateFlags.battery_invalid;
                             }
                             // PCB
                             if ((dxCenterRow.HW_State & 0x20) == 0)
                             {
-                                hwIcons |= ModulHwStateFlags.PCB_OK;
+                                hwIcons |= ModulHwStateFlags.unknown;
                             }
                             else
                             {
@@ -387,7 +387,7 @@ namespace MEKM3
 
                                 if (dxCenterRow.IsHW_StateD2Null())
                                 {
-                                    hwIcons |= ModulHwStateFlags.Easykey_OK;
+                                    hwIcons |= ModulHwStateFlags.unknown;
                                 }
                                 else if ((dxCenterRow.HW_StateD2 & 0x40) > 0)
                                 {
@@ -399,7 +399,7 @@ namespace MEKM3
                                 }
                                 else
                                 {
-                                    hwIcons |= ModulHwStateFlags.Easykey_OK;
+                                    hwIcons |= ModulHwStateFlags.unknown;
                                 }
                             }
                         }
@@ -410,7 +410,7 @@ namespace MEKM3
                         {
                             if ((dxCenterRow.HW_StateD7 & 0x02) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.LoadsensorNotConnected;
+                                hwIcons |= ModulHwStateFlags.load_sensor_error;
                             }
                             else
                             {
@@ -420,22 +420,22 @@ namespace MEKM3
                                 {
                                     if (b)
                                     {
-                                        hwIcons |= ModulHwStateFlags.LoadsensorWeak_Charging;
+                                        hwIcons |= ModulHwStateFlags.load_sensor_load_bat;
                                     }
                                     else
                                     {
-                                        hwIcons |= ModulHwStateFlags.LoadsensorWeak_NotCharging;
+                                        hwIcons |= ModulHwStateFlags.load_sensor_load;
                                     }
                                 }
                                 else
                                 {
                                     if (b)
                                     {
-                                        hwIcons |= ModulHwStateFlags.LoadsensorFull_Charging;
+                                        hwIcons |= ModulHwStateFlags.load_sensor_noload_bat;
                                     }
                                     else
                                     {
-                                        hwIcons |= ModulHwStateFlags.LoadsensorFull_NotCharging;
+                                        hwIcons |= ModulHwStateFlags.load_sensor_noload;
                                     }
                                 }
                             }
@@ -453,22 +453,22 @@ namespace MEKM3
                             {
                                 if ((dxCenterRow.HW_BatteryState & 8) > 0)
                                 {
-                                    hwIcons |= ModulHwStateFlags.BatteryShutdown;
+                                    hwIcons |= ModulHwStateFlags.els_failure;
                                 }
                             }
                             else if ((dxCenterRow.HW_BatteryState & 2) > 0)
                             {
                                 if ((dxCenterRow.HW_BatteryState & 8) > 0)
                                 {
-                                    hwIcons |= ModulHwStateFlags.BatteryShutdown;
+                                    hwIcons |= ModulHwStateFlags.els_failure;
                                 }
                                 else if ((dxCenterRow.HW_BatteryState & 4) == 0)
                                 {
-                                    hwIcons |= ModulHwStateFlags.BatteryCharging;
+                                    hwIcons |= ModulHwStateFlags.battery_valid;
                                 }
                                 else
                                 {
-                                    hwIcons |= ModulHwStateFlags.BatteryEndTraining;
+                                    hwIcons |= ModulHwStateFlags.battery_valid;
                                 }
                             }
                         }
@@ -479,30 +479,30 @@ namespace MEKM3
                             // and Uvv below.
                             if ((dxCenterRow.HW_BtrAlarmState & 4) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.BtrOverdue;
+                                hwIcons |= ModulHwStateFlags.login_hours_alarm_overdue;
                             }
                             else if ((dxCenterRow.HW_BtrAlarmState & 2) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.BtrDue;
+                                hwIcons |= ModulHwStateFlags.login_hours_alarm_due;
                             }
                             else if ((dxCenterRow.HW_BtrAlarmState & 1) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.BtrWarning;
+                                hwIcons |= ModulHwStateFlags.login_hours_alarm_warning;
                             }
                         }
                         if (!dxCenterRow.IsHW_EffAlarmStateNull())
                         {
                             if ((dxCenterRow.HW_EffAlarmState & 4) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.EffOverdue;
+                                hwIcons |= ModulHwStateFlags.used_hours_alarm_overdue;
                             }
                             else if ((dxCenterRow.HW_EffAlarmState & 2) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.EffDue;
+                                hwIcons |= ModulHwStateFlags.used_hours_alarm_due;
                             }
                             else if ((dxCenterRow.HW_EffAlarmState & 1) > 0)
                             {
-                                hwIcons |= ModulHwStateFlags.EffWarning;
+                                hwIcons |= ModulHwStateFlags.used_hours_alarm_warning;
                             }
                         }
                         if (!dxCenterRow.IsHW_UvvStateNull())
@@ -672,9 +672,9 @@ namespace MEKM3
                 {
                     switch ((ModulTypes)dxCenterRow.ModulType)
                     {
-                        case ModulTypes.SmartCardAccessPoint: // SmartLockS, SmartCardAccessPoint and Disc don't support SmartLockV2Snr.
-                        case ModulTypes.SmartLockS:
-                        case ModulTypes.Disc:
+                        case ModulTypes.EasyKeyOffline: // smartlock (v1), offline and no-EasyKey modules have no SmartLockV2Snr.
+                        case ModulTypes.smartlock:
+                        case ModulTypes.NoEasyKey:
                             return;
                         default: // ModulTypes.RFID:
                             // The three module types above return before any formatting, so the

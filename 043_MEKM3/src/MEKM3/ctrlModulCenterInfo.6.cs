@@ -147,9 +147,9 @@ namespace MEKM3
     /// <returns>Anzahl Speicherkäale für Log</returns>
     int GetLogMemCount(ref int MemCount, DataSetDx.DxModulesStateRow ModulStateRow, DataSetMekm3.ProfilesRow ProfileRow, int MemCountMaster)
     {
-      // CountryThermolink always reports 65532 log channels. A smaller MemCount is forced to 0
+      // Type P (CountryThermolink) always reports 65532 log channels. A smaller MemCount is forced to 0
       // through the ref parameter, e.g. MemCount 1000 becomes 0 and the result is 65532.
-      if (ModulStateRow != null && ModulStateRow.HybridType == (int)TabConfigByte.HybridTypes.CountryThermolink)
+      if (ModulStateRow != null && ModulStateRow.HybridType == X.P)
       {
         if (MemCount < 65532)
           MemCount = 0;
@@ -165,7 +165,7 @@ namespace MEKM3
 
     int GetRunningLogCount(Guid ModulID)
     {
-      object o = Database.Da.taDaOrders.GetRunningCountByOrderGroup(ModulID, (int)DaProt.OrderCommand.DownloadLog, (int)DaProt.OrderFlag.Running);
+      object o = Database.Da.taDaOrders.GetRunningCountByOrderGroup(ModulID, (int)OrderTypes.ReadLog, (int)OrderStates._AllRunningStates);
       // The scalar query yields null or DBNull when there is nothing to count; both become 0.
       if (o == null || (o.GetType() == typeof(System.DBNull))) return 0;
       return (int)o;
@@ -173,7 +173,7 @@ namespace MEKM3
 
     int GetRunningStateCount(Guid ModulID)
     {
-      object o = Database.Da.taDaOrders.GetRunningCountByOrderGroup(ModulID, (int)DaProt.OrderCommand.DownloadState, (int)DaProt.OrderFlag.Running);
+      object o = Database.Da.taDaOrders.GetRunningCountByOrderGroup(ModulID, (int)OrderTypes.GetStatus, (int)OrderStates._AllRunningStates);
       if (o == null || (o.GetType() == typeof(System.DBNull))) return 0;
       return (int)o;
     }

@@ -105,6 +105,75 @@ namespace MEKM3
             return Result;
         }
 
+        /// <summary>
+        /// Worker thread: waits until modules are queued, then recalculates the program state of
+        /// each one (the same calculation the drivers run), which stores the result and clears
+        /// the dirty marker, so the next refresh of the info centre shows it. Errors go to the
+        /// ThreadException event on the parent's thread; the module is dropped from the queue
+        /// either way.
+        /// </summary>
+        private void BackgroundThreadMain()
+        {
+            SolreVik.CalcProgStateBack calc = null;
+            try
+            {
+                while (!this.ExitThread)
+                {
+                    this.BackgroundStart.WaitOne();
+                    while (!this.ExitThread)
+                    {
+                        Guid ModulID;
+                        lock (this.SyncList)
+                        {
+                            if (this.ModulesToUpdate.Count == 0)
+                                break;
+                            ModulID = this.ModulesToUpdate.Peek();
+                        }
+                        try
+                        {
+                            if (calc == null)
+                                calc = new SolreVik.CalcProgStateBack(this.ConnectionString);
+                            calc.CalcNeedUpdate(ModulID);
+                        }
+                        catch (ThreadAbortException)
+                        {
+                            throw;
+                        }
+                        catch (Exception ex)
+                        {
+                            OnThreadException(ex);
+                            calc?.Dispose();
+                            calc = null;
+                        }
+                        lock (this.SyncList)
+                        {
+                            if (this.ModulesToUpdate.Count > 0 && this.ModulesToUpdate.Peek() == ModulID)
+                                this.ModulesToUpdate.Dequeue();
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                calc?.Dispose();
+            }
+        }
+
+        private void OnThreadException(Exception ex)
+        {
+            System.EventHandler<ThreadExceptionEventArgs> handler = this.ThreadException;
+            if (handler == null)
+                return;
+            try
+            {
+                if (this.Parent != null && this.Parent.IsHandleCreated && !this.Parent.IsDisposed)
+                    this.Parent.BeginInvoke((MethodInvoker)delegate { handler(this, new ThreadExceptionEventArgs(ex)); });
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         private enum ProfileStates
         {
             ProfileNew = 0,

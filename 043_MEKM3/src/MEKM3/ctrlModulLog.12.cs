@@ -707,7 +707,8 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// Removes the person (UserID) from the loaded log entries older than a chosen day.
+        /// Removes the person (UserID) from the log entries of the shown modules older than a
+        /// chosen day; the log is read page by page (1000 entries) in LogNr order.
         /// </summary>
         private void btnAnonymizate_Click(object sender, EventArgs e)
         {
@@ -718,19 +719,10 @@ namespace MEKM3
             {
                 if (f.ShowDialog(this) != DialogResult.OK) return;
                 DateTime timeUtc = f.DeleteTime.ToUniversalTime();
-
-                List<DlLogViewRow> rows = new List<DlLogViewRow>();
-                foreach (DlLogViewRow row in dtLog)
-                    if (row.LogTime < timeUtc && row.UserID != Guid.Empty)
-                        rows.Add(row);
-                if (rows.Count == 0)
-                {
-                    frmInfoBox.ShowDialog(caption, Translate("NoDataFound", "Im angegebenen Bereich sind\nkeine Daten vorhanden."));
-                    return;
-                }
-                if (frmQuestionBox.ShowYesNoDialog(caption, String.Format(Translate("AnonymizeLogQuestion", "{0} Logbuch-Einträge anonymisieren?"), rows.Count)) != DialogResult.Yes)
+                if (frmQuestionBox.ShowYesNoDialog(caption, String.Format(Translate("AnonymizeLogQuestion", "Alle Logbuch-Einträge vor dem {0}\naus {1} Modulen anonymisieren?"), f.DeleteTime.ToShortDateString(), session.IDs.Count)) != DialogResult.Yes)
                     return;
 
+                int count = 0;
                 Cursor = Cursors.WaitCursor;
                 try
                 {
@@ -740,33 +732,65 @@ namespace MEKM3
                             step.AddManualTrace(MekmDt.Columns.ModulID, mid, "", timeUtc);
                         step.AddManualTrace(MekmDt.Columns.ComputerName, Guid.Empty, "", SystemInformation.ComputerName + @"\" + SystemInformation.UserName);
                     }
-                    foreach (DlLogViewRow row in rows)
-                        Database.Dx.taDxLog.SetUserID(Guid.Empty, row.ModulID, row.MemPos, row.LogTime);
+                    DataSetDx.DxLogDataTable page = new DataSetDx.DxLogDataTable();
+                    foreach (Guid mid in session.IDs)
+                    {
+                        long lastLogNr = -1;
+                        while (Database.Dx.taDxLog.FillByNext1000HybridOnly(page, mid, lastLogNr) > 0)
+                        {
+                            long pageLast = lastLogNr;
+                            foreach (DataSetDx.DxLogRow r in page)
+                            {
+                                if (r.LogNr > pageLast) pageLast = r.LogNr;
+                                if (r.LogTime < timeUtc && !r.IsNull("UserID") && r.UserID != Guid.Empty)
+                                    count += Database.Dx.taDxLog.SetUserID(Guid.Empty, r.ModulID, r.MemPos, r.LogTime);
+                            }
+                            if (pageLast <= lastLogNr) break;
+                            lastLogNr = pageLast;
+                        }
+                    }
                 }
                 catch (Exception ex)
                 {
-                    frmErrorBox.ShowDialog(this, ErrorNums.SqlDelete, Globals.MekmLongTitle, ex.Message, ex);
+                    frmErrorBox.ShowDialog(this, ErrorNums.SqlWriteError, Globals.MekmLongTitle, ex.Message, ex);
                 }
                 finally
                 {
                     Cursor = Cursors.Default;
                 }
+                frmInfoBox.ShowDialog(caption, String.Format(Translate("AnonymizedLog", "{0} Logbuch-Einträge wurden anonymisiert."), count));
                 RefreshData(true);
             }
         }
 
         /// <summary>
-        /// Deletes the loaded log entries dated after now (crash remote units with a wrong clock).
+        /// Deletes the log entries of the shown modules dated after now (crash remote units with a
+        /// wrong clock).
         /// </summary>
         private void btnDeleteCrashRemoteFutureData_Click(object sender, EventArgs e)
         {
             string caption = Translate("DeleteFutureLog", "Lösche Crash-Zukunfts-Daten");
             if (!CheckMayCorrectLog(caption)) return;
             DateTime nowUtc = DateTime.UtcNow;
-            List<DlLogViewRow> rows = new List<DlLogViewRow>();
-            foreach (DlLogViewRow row in dtLog)
-                if (row.LogTime > nowUtc)
-                    rows.Add(row);
+            // The whole log of the shown modules is read page by page (1000 entries, LogNr order).
+            List<DataSetDx.DxLogRow> rows = new List<DataSetDx.DxLogRow>();
+            foreach (Guid mid in session.IDs)
+            {
+                long lastLogNr = -1;
+                DataSetDx.DxLogDataTable page = new DataSetDx.DxLogDataTable();
+                while (Database.Dx.taDxLog.FillByNext1000HybridOnly(page, mid, lastLogNr) > 0)
+                {
+                    long pageLast = lastLogNr;
+                    foreach (DataSetDx.DxLogRow r in page)
+                    {
+                        if (r.LogNr > pageLast) pageLast = r.LogNr;
+                        if (r.LogTime > nowUtc) rows.Add(r);
+                    }
+                    if (pageLast <= lastLogNr) break;
+                    lastLogNr = pageLast;
+                    page = new DataSetDx.DxLogDataTable();
+                }
+            }
             if (rows.Count == 0)
             {
                 frmInfoBox.ShowDialog(caption, Translate("NoDataFound", "Im angegebenen Bereich sind\nkeine Daten vorhanden."));
@@ -776,13 +800,13 @@ namespace MEKM3
                 return;
             using (var step = Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.Delete, MekmDt.Tables.DlLogView))
             {
-                foreach (DlLogViewRow row in rows)
+                foreach (DataSetDx.DxLogRow row in rows)
                     step.AddManualTrace(MekmDt.Columns.DlLogView_LogTime, row.ModulID, "", row.LogTime);
                 step.AddManualTrace(MekmDt.Columns.ComputerName, Guid.Empty, "", SystemInformation.ComputerName + @"\" + SystemInformation.UserName);
             }
             try
             {
-                foreach (DlLogViewRow row in rows)
+                foreach (DataSetDx.DxLogRow row in rows)
                     Database.Dx.taDxLog.DeleteWithLogNr(row.ModulID, row.MemPos, row.LogTime, row.LogNr);
             }
             catch (Exception ex)
@@ -810,9 +834,18 @@ namespace MEKM3
             DlLogViewRow row = (DlLogViewRow)dtLog.DefaultView[e.RowIndex].Row;
             DataGridViewRow prev = dgvData.Rows[Math.Min(e.RowIndex + 1, dgvData.RowCount - 1)];
             DataGridViewRow next = dgvData.Rows[e.RowIndex];
-            using (frmCorrectionSetInconsistent frm = new frmCorrectionSetInconsistent(prev, next))
+            try
             {
-                if (frm.ShowDialog(this) != DialogResult.OK) return;
+                using (frmCorrectionSetInconsistent frm = new frmCorrectionSetInconsistent(prev, next))
+                {
+                    if (frm.ShowDialog(this) != DialogResult.OK) return;
+                }
+            }
+            catch (ArgumentException ex)
+            {
+                // A column the dialog shows (e.g. PkNumber) is switched off in the settings.
+                frmErrorBox.ShowDialog(this, ErrorNums.SqlWriteError, Globals.MekmLongTitle, ex.Message, ex);
+                return;
             }
             using (var step = Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.Change, MekmDt.Tables.DlLogView))
             {

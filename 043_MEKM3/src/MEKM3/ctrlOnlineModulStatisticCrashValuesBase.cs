@@ -74,6 +74,8 @@ namespace MEKM3
                 zoomchart.chart.AxisY.LabelsFormat.Decimals = 0;
                 statToolBar.RangeChanged += statToolBar_RangeChanged;
                 statToolBar.RefreshData += statToolBar_RefreshData;
+                // The first activation ran before the chart existed.
+                statToolBar.SetActiveChart(zoomchart, this, false);
                 base.Init(Database, softwareUser);
             }
             finally

@@ -328,6 +328,10 @@ namespace MEKM3
                 // Sets the series of the first view and loads the stored visibility.
                 cmbParam.SelectedIndex = 0;
 
+                // The first activation ran before the grid and legend existed.
+                statToolBar.AddToolStripMenueItems(dgvData);
+                statToolBar.AddChartSeriesToolStripMenueItems(chartLegend);
+
                 base.Init(Database, softwareUser);
             }
             finally

@@ -221,6 +221,10 @@ namespace MEKM3
                 statToolBar.SelectedShiftChanged += statToolBar_SelectedShiftChanged;
                 statToolBar.Zoom += statToolBar_Zoom;
 
+                // The first activation ran before the grid and legend existed.
+                statToolBar.AddToolStripMenueItems(dgvData);
+                statToolBar.AddChartSeriesToolStripMenueItems(chartLegend);
+
                 base.Init(Database, softwareUser);
             }
             finally

@@ -91,6 +91,8 @@ namespace MEKM3
                 statToolBar.RangeChanged += statToolBar_RangeChanged;
                 statToolBar.RefreshData += statToolBar_RefreshData;
 
+                // The first activation ran before the chart existed.
+                statToolBar.SetActiveChart(zoomchart, this, false);
                 base.Init(Database, softwareUser);
             }
             finally

@@ -42,6 +42,7 @@ namespace MEKM3
             Translate("Overview24", "24 Stunden");
             Translate("ProcessHistory", "Prozessverlauf");
             Translate("ModulCompare", "Modulvergleich");
+            Translate("SingleCompare", "Einzelvergleich");
             Translate("ModulCompareCO2", "CO2-Vergleich");
             Translate("Kpi", "KPI");
             Translate("CrashValues", "Crashwerte");
@@ -66,6 +67,8 @@ namespace MEKM3
                 statToolBar = new ctrlOnlineStatisticToolBar();
                 statToolBar.Name = "statToolBar";
                 statToolBar.Dock = DockStyle.Top;
+                statToolBar.TreeType = TreeType;
+                statToolBar.SetLogin(Database);
 
                 switch (TreeType)
                 {
@@ -86,6 +89,7 @@ namespace MEKM3
                         AddPage("tabOverview24", Translate("Overview24", "24 Stunden"), new ctrlOnlineModulStatisticOverview24());
                         AddPage("tabProcessHistory", Translate("ProcessHistory", "Prozessverlauf"), new ctrlOnlineModulStatisticProzessverlauf());
                         AddPage("tabModulCompare", Translate("ModulCompare", "Modulvergleich"), new ctrlOnlineModulStatisticModulvergleich());
+                        AddPage("tabSingleCompare", Translate("SingleCompare", "Einzelvergleich"), new ctrlOnlineModulStatisticEinzelvergleich());
                         AddPage("tabModulCompareCO2", Translate("ModulCompareCO2", "CO2-Vergleich"), new ctrlOnlineModulStatisticModulvergleichCO2());
                         AddPage("tabKpi", Translate("Kpi", "KPI"), new ctrlOnlineModulStatisticKpi());
                         AddPage("tabCrashValues", Translate("CrashValues", "Crashwerte"), new ctrlOnlineModulStatisticCrashValues());
@@ -105,6 +109,11 @@ namespace MEKM3
             {
                 ResumeLayout(true);
             }
+
+            // Hooked before the first statistic is activated, so the view right is set before
+            // the statistics (which follow the same tree) refresh.
+            HookTreeSelection();
+            SetMayView(softwareUser);
 
             string saved = SavedSubTab;
             foreach (TabPage page in tabStatistic.TabPages)
@@ -233,6 +242,7 @@ namespace MEKM3
             {
                 return;
             }
+            SetMayView(softwareUser);
             foreach (Control c in tabStatistic.SelectedTab.Controls)
             {
                 if (c is InitTrans initTrans && initTrans.Activated)
@@ -240,6 +250,92 @@ namespace MEKM3
                     initTrans.RefreshData(softwareUser, ForceReload);
                 }
             }
+        }
+
+        /// <summary>
+        /// The tree whose selection the statistics show raises SelectionChanged before the
+        /// statistics refresh, so the tool bar's view right is current for them.
+        /// </summary>
+        private void HookTreeSelection()
+        {
+            switch (TreeType)
+            {
+                case TreeTypes.UsersTree:
+                    if (Main.GetMainTreeUser != null) Main.GetMainTreeUser.SelectionChanged += Tree_SelectionChanged;
+                    break;
+                case TreeTypes.BatteryTree:
+                    if (Main.GetMainTreeBattery != null) Main.GetMainTreeBattery.SelectionChanged += Tree_SelectionChanged;
+                    break;
+                case TreeTypes.LocationsTree:
+                    if (Main.GetMainTreeLocations != null) Main.GetMainTreeLocations.SelectionChanged += Tree_SelectionChanged;
+                    break;
+                default:
+                    if (Main.GetMainTreeModule != null) Main.GetMainTreeModule.SelectionChanged += Tree_SelectionChanged;
+                    break;
+            }
+        }
+
+        private void Tree_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
+        {
+            SetMayView(SoftwareUser.ActualSoftwareUser);
+        }
+
+        /// <summary>
+        /// What the user may see of the selection: all of it, a part (the statistics leave out
+        /// the items without the statistic right of their scope) or nothing.
+        /// </summary>
+        private void SetMayView(SoftwareUser softwareUser)
+        {
+            if (statToolBar == null)
+            {
+                return;
+            }
+            int all = 0;
+            int allowed = 0;
+            if (softwareUser != null && !softwareUser.IsAdmin)
+            {
+                switch (TreeType)
+                {
+                    case TreeTypes.UsersTree:
+                    case TreeTypes.BatteryTree:
+                        ctrlMainTreeUsers users = TreeType == TreeTypes.UsersTree ? Main.GetMainTreeUser : Main.GetMainTreeBattery;
+                        SoftwareUser.ScopeRightNames userRight = TreeType == TreeTypes.UsersTree ? SoftwareUser.ScopeRightNames.StatisticForUsers : SoftwareUser.ScopeRightNames.StatisticForBatteries;
+                        if (users?.SelectedUserRows != null)
+                        {
+                            foreach (DataSetMekm3.UsersRow u in users.SelectedUserRows)
+                            {
+                                all++;
+                                if (softwareUser.HasScopeRightForUser(userRight, u.UserID)) allowed++;
+                            }
+                        }
+                        break;
+                    case TreeTypes.LocationsTree:
+                        ctrlMainTreeLocations locations = Main.GetMainTreeLocations;
+                        if (locations?.SelectedLocationRows != null)
+                        {
+                            foreach (DataSetMekm3.LocationsRow l in locations.SelectedLocationRows)
+                            {
+                                all++;
+                                if (softwareUser.HasScopeRightForLocation(SoftwareUser.ScopeRightNames.StatisticForLocations, l.LocationID)) allowed++;
+                            }
+                        }
+                        break;
+                    default:
+                        ctrlMainTreeModules modules = Main.GetMainTreeModule;
+                        if (modules?.SelectedModulRows != null)
+                        {
+                            foreach (DataSetMekm3.ModulesRow m in modules.SelectedModulRows)
+                            {
+                                all++;
+                                if (softwareUser.HasScopeRightForModul(SoftwareUser.ScopeRightNames.StatisticForModules, m.ModulID)) allowed++;
+                            }
+                        }
+                        break;
+                }
+            }
+            statToolBar.MayView = allowed == all ? ctrlOnlineStatisticToolBar.ViewTypes.MayViewAll
+                : allowed == 0 ? ctrlOnlineStatisticToolBar.ViewTypes.MaxViewNothing
+                : ctrlOnlineStatisticToolBar.ViewTypes.MayViewPart;
         }
     }
 }

@@ -1267,6 +1267,39 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// Deletes the single selected event after asking: the row of TrainingEvents is flagged
+        /// Deleted (the table keeps deleted rows), an open window of the event is closed, and the
+        /// list is read again.
+        /// </summary>
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvData.SelectedRows.Count != 1) return;
+            Guid ID = (Guid)dgvData.SelectedRows[0].Cells[colTrainingEventID.Index].Value;
+            try
+            {
+                Database.FillUITable(Mekm3DataSet.UITables.TrainingEvents, Globals.NullDate);
+                DataSetMekm3.TrainingEventsRow row = Database.dsMekm3.TrainingEvents.FindByTrainingEventID(ID);
+                if (row == null || row.Deleted) return;
+
+                if (frmQuestionBoxRtf.ShowYesNoDialog(this, CommonTranslations.DeleteTrainingEvent,
+                    string.Format(Translate("DeleteTrainingsEvent", "Dei Schulung <i><b>{0}</b></i>\njetzt löschen?"), row.Name)) != DialogResult.Yes)
+                    return;
+
+                frmTrainingEvent train;
+                if (runningTrainingEventWindows.TryGetValue(ID, out train))
+                    train.Close();
+
+                row.Deleted = true;
+                Database.Update(Mekm3DataSet.UITables.TrainingEvents);
+                RefreshData(true);
+            }
+            catch (Exception ex)
+            {
+                frmErrorBox.ShowDialog(this, ErrorNums.ErrorDeleteObj, CommonTranslations.DeleteTrainingEvent, ex);
+            }
+        }
+
         private void btnSelectAll_Click(object sender, EventArgs e)
         {
         }

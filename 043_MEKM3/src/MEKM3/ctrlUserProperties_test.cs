@@ -1942,7 +1942,7 @@ auf die Schaltfläche 'Transponder austauschen'."),
                 // Lastname, everyone else by XName.
                 switch (drs[0].UserType)
                 {
-                    case (int)UserEntryTypes.Software:
+                    case (int)UserTypes.SwUser:
                         this.toolTipManually.ToolTipTitle = this.Translate("SwTransponderAlreadySetToTitle",
                                             "Der Transponder ist bereits einem Softwarebediener zugeordnet!");
                         ShowManualToolTip(string.Format(
@@ -1955,7 +1955,7 @@ Bitte verwenden Sie einen anderen Transponder."),
                                            panelForToolTip);
                         break;
 
-                    case (int)UserEntryTypes.Battery:
+                    case (int)UserTypes.Battery:
                         this.toolTipManually.ToolTipTitle = this.Translate("BatTransponderAlreadySetToTitle",
                                             "Die MAC-Adresse ist bereits einer Batterie zugeordnet!");
                         ShowManualToolTip(string.Format(
@@ -2009,11 +2009,11 @@ Bitte verwenden Sie einen anderen Transponder."),
                     {
                         switch (drs[0].UserType)
                         {
-                            case (int)UserEntryTypes.Software:
+                            case (int)UserTypes.SwUser:
                                 actualUsedString += "\n   " + CommonTranslations.Softwareusers + ": " + drs[0].XName;
                                 break;
 
-                            case (int)UserEntryTypes.Battery:
+                            case (int)UserTypes.Battery:
                                 actualUsedString += "\n   " + CommonTranslations.Battery + ": " + drs[0].Lastname;
                                 break;
 
@@ -2075,12 +2075,12 @@ um diesen Transponder trotzdem zu benutzen.");
                     {
                         switch (drs[i].UserType)
                         {
-                            case (int)UserEntryTypes.Software:
+                            case (int)UserTypes.SwUser:
                                 deleteUsedString += "\n" + string.Format(this.Translate("TransponderAlreadyUsedRow", "{0} - gelöscht am: {1}"),
                                             CommonTranslations.Softwareusers + ": " + drs[i].XName,
                                             drs[i].DeletionTime.ToShortDateString());
                                 break;
-                            case (int)UserEntryTypes.Battery:
+                            case (int)UserTypes.Battery:
                                 deleteUsedString += "\n" + string.Format(this.Translate("TransponderAlreadyUsedRow", "{0} - gelöscht am: {1}"),
                                             CommonTranslations.Battery + ": " + drs[i].Lastname,
                                             drs[i].DeletionTime.ToShortDateString());

@@ -86,8 +86,8 @@ namespace MEKM3
 
         private void SetTextAndIconByte(DataGridViewRow row, string colname, Label label, PictureBox pictureBox)
         {
-            // The column's cell type must use byte as its type argument, or this cast throws.
-            RwDataGridViewImageTextListCell<byte> cell = (RwDataGridViewImageTextListCell<byte>)row.Cells[colname];
+            // The column's cell type must use int (the log view's action column) as its type argument, or this cast throws.
+            RwDataGridViewImageTextListCell<int> cell = (RwDataGridViewImageTextListCell<int>)row.Cells[colname];
             label.Text = cell.FormattedValue.ToString();
             pictureBox.Image = cell.FormattedImage;
         }

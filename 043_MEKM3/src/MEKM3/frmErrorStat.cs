@@ -8,9 +8,9 @@ using IxleRia.RwDataGridView;
 using IxleRia.SolreLin;
 
 using MEKM3.Remote;
+using MEKM3.Remote.Client;
 
 using MekmTranslator;
-using MekmType;
 using ValsaRa;
 
 namespace MEKM3
@@ -158,6 +158,22 @@ namespace MEKM3
                 dgvErrorStat.Sort(colErrorTimeLast, System.ComponentModel.ListSortDirection.Descending);
 
             Cursor = Cursors.WaitCursor;
+        }
+
+        /// <summary>
+        /// A change reported by the notify client (on its own thread) starts the refresh on the UI
+        /// thread.
+        /// </summary>
+        private void MekmNotifyClient_Notify(object sender, MekmTcpNotifyClientEventArgs e)
+        {
+            if (e.RefreshMode != MekmTcpNotifyClientRefreshMode.Refresh)
+                return;
+            if (IsDisposed || !IsHandleCreated)
+                return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed) tmrRefreshData.Start();
+            });
         }
 
         /// <summary>
@@ -864,7 +880,7 @@ namespace MEKM3
                         // Stored only when a solution text came back. The refresh then loads the
                         // stored solution into the row, while the modal dialog below is still
                         // open.
-                        Database.Derror.AddSelroniaHashAndSolution(Hash, answer);
+                        Database.Derror.AddSelroniaHashAndSolution(Hash, answer2);
                         tmrRefreshData.Start();
 
                         using (frmErrorApiSolvedBoxRtf frmErrorApiSolvedBox = new frmErrorApiSolvedBoxRtf(Error, answer2))
@@ -894,7 +910,7 @@ namespace MEKM3
 
                     try
                     {
-                        answer = AlroLor.MekmErrorApi.ReportError(info, Error, 1, (AlroLor.ApiErrorTypes)type, (AlroLor.SourceCompanyTypes)sourcetype, ver1, ver2, ver3, AlroLor.MekmErrorApi.ActualReporterName, AlroLor.MekmErrorApi.ActualReporterEmail, MekmGlobalSettings.AutoSendErrorMailTypes.SolutionKnown);
+                        answer = AlroLor.MekmErrorApi.ReportError(info, Error, 1, (AlroLor.ApiErrorTypes)type, (AlroLor.SourceCompanyTypes)sourcetype, ver1, ver2, ver3, AlroLor.MekmErrorApi.ActualReporterName, AlroLor.MekmErrorApi.ActualReporterEmail, MekmGlobalSettings.AutoSendErrorMailTypes.YesDefault);
                     }
                     catch (Exception err)
                     {
@@ -906,7 +922,7 @@ namespace MEKM3
                     string Hash = row.Cells[this.colHash.Index].Value.ToString();
                     // Unlike the SelroniaHash branch, the answer is stored whether or not it contains a
                     // solution text.
-                    Database.Derror.AddSelroniaHashAndSolution(Hash, answer);
+                    Database.Derror.AddSelroniaHashAndSolution(Hash, MekmLanguages.LanguageID == "de" ? answer[1] : answer[2]);
                     tmrRefreshData.Start();
 
                     Cursor.Current = Cursors.Default;

@@ -21,6 +21,8 @@ namespace MEKM3
 
 	public partial class frmGlobalSettings : TransForm, SoftwareRightsAdjustable
 	{
+		// First 8 bytes of the proxy password key; a placeholder, as frmMain's HttpProxyKeyPlaceholder.
+		private static readonly byte[] longkey = BitConverter.GetBytes(0L);
 
 		void ServiceMode_ActiveChanged(object sender, EventArgs e)
 		{
@@ -86,7 +88,7 @@ namespace MEKM3
 		{
 			get
 			{
-				// Order matters. Auto counts only together with Yes. Undefined is returned when no
+				// Order matters. Auto counts only together with Yes. NotDefined is returned when no
 				// option is checked.
 				if (optSendErrorNo.Checked)
 				{
@@ -94,18 +96,18 @@ namespace MEKM3
 				}
 				else if (optSendErrorAnonym.Checked)
 				{
-					return MekmGlobalSettings.AutoSendErrorMailTypes.Yes_Anounym;
+					return MekmGlobalSettings.AutoSendErrorMailTypes.Anonym;
 				}
 				else if (optSendErrorYes.Checked && optSendErrorAuto.Checked)
 				{
-					return MekmGlobalSettings.AutoSendErrorMailTypes.Yes_Auto;
+					return MekmGlobalSettings.AutoSendErrorMailTypes.YesAuto;
 				}
 				else if (optSendErrorYes.Checked)
 				{
-					return MekmGlobalSettings.AutoSendErrorMailTypes.Yes_WithDialog;
+					return MekmGlobalSettings.AutoSendErrorMailTypes.YesDefault;
 				}
 
-				return MekmGlobalSettings.AutoSendErrorMailTypes.Undefined;
+				return MekmGlobalSettings.AutoSendErrorMailTypes.NotDefined;
 			}
 		}
 
@@ -210,9 +212,9 @@ namespace MEKM3
 			#region Logbook
 
 			if (optReadLogWithCriticalUpdate_Always.Checked)
-				settings.ReadLogWithCriticalUpdate = MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.Always;
+				settings.ReadLogWithCriticalUpdate = MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.always;
 			else
-				settings.ReadLogWithCriticalUpdate = MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.Abort;
+				settings.ReadLogWithCriticalUpdate = MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.ask;
 
 			#endregion
 
@@ -220,10 +222,10 @@ namespace MEKM3
 			settings.AutoSendErrorName = txtSendErrorName.Text;
 			settings.AutoSendErrorEmail = txtSendErrorEmail.Text;
 
-			// LightMode never stores Yes_Auto; it is downgraded to showing the dialog.
-			if (GlobalVersion.LightMode && settings.AutoSendError == MekmGlobalSettings.AutoSendErrorMailTypes.Yes_Auto)
+			// LightMode never stores YesAuto; it is downgraded to showing the dialog.
+			if (GlobalVersion.LightMode && settings.AutoSendError == MekmGlobalSettings.AutoSendErrorMailTypes.YesAuto)
 			{
-				settings.AutoSendError = MekmGlobalSettings.AutoSendErrorMailTypes.Yes_WithDialog;
+				settings.AutoSendError = MekmGlobalSettings.AutoSendErrorMailTypes.YesDefault;
 			}
 
 			// OEM builds keep these two flags under separate keys. The once-a-week flag is shared.

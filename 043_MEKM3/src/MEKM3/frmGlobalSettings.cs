@@ -455,10 +455,10 @@ namespace MEKM3
             #endregion Tabs
 
             #region Errors
-            optReadLogWithCriticalUpdate_Always.Checked = settings.ReadLogWithCriticalUpdate == MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.ReadAuto;
-            // Every value other than ReadAuto shows as Ask, so exactly one option is always
+            optReadLogWithCriticalUpdate_Always.Checked = settings.ReadLogWithCriticalUpdate == MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.always;
+            // Every value other than always shows as Ask, so exactly one option is always
             // checked.
-            optReadLogWithCriticalUpdate_Ask.Checked = settings.ReadLogWithCriticalUpdate != MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.ReadAuto;
+            optReadLogWithCriticalUpdate_Ask.Checked = settings.ReadLogWithCriticalUpdate != MekmGlobalSettings.ReadLogWithCriticalUpdateEnum.always;
             #endregion
 
             #region Update
@@ -589,18 +589,18 @@ namespace MEKM3
 
             switch (settings.AutoSendError)
             {
-                case MekmGlobalSettings.AutoSendErrorMailTypes.Asked:
+                case MekmGlobalSettings.AutoSendErrorMailTypes.No:
                     optSendErrorNo.Checked = true;
                     break;
                 case MekmGlobalSettings.AutoSendErrorMailTypes.Anonym:
                     optSendErrorAnonym.Checked = true;
                     break;
-                case MekmGlobalSettings.AutoSendErrorMailTypes.Auto:
+                case MekmGlobalSettings.AutoSendErrorMailTypes.YesAuto:
                     optSendErrorYes.Checked = true;
                     // Auto and Yes both check Yes and differ only in the sub-option below it.
                     optSendErrorAuto.Checked = true;
                     break;
-                case MekmGlobalSettings.AutoSendErrorMailTypes.Yes:
+                case MekmGlobalSettings.AutoSendErrorMailTypes.YesDefault:
                     optSendErrorYes.Checked = true;
                     optSendErrorDefault.Checked = true;
                     break;

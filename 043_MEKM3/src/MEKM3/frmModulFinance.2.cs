@@ -590,7 +590,7 @@ namespace MEKM3
 		{
 			// Divides by 100 and formats as currency with nfi. The finance currency sign or the
 			// alternative unit's name is then appended.
-			if(cmbAltAmountUnit.SelectedUnit == MekmTools.MekmAltUnitBController.AltUnits.FinanceCurrency)
+			if(cmbAltAmountUnit.SelectedUnit == ctrlModulFinanceAltUnitDropDown.AltUnitTypes.Original_EUR)
 				return ((double)amount / 100D).ToString("C", nfi) + MekmDatabaseSettings.FinanceCurrencySign;
 			else
 				return ((double)amount / 100D).ToString("C", nfi) + cmbAltAmountUnit.SelectedUnitName + " " + cmbAltAmountUnit.SelectedName;

@@ -385,7 +385,8 @@ namespace MEKM3
 			if (creditFromRow.Period <= 0)
 			{
 				string s = creditFromRow.Period.ToString();
-				switch ((CmbPeriodValues)creditFromRow.Period)
+				// The stored periods -3 to 0 are the combo entries 0 to 3 (FullService to Rent).
+				switch ((CmbPeriodValues)(creditFromRow.Period + 3))
 				{
 					case CmbPeriodValues.FullService:
 						s = CommonTranslations.FullService;

@@ -13,7 +13,7 @@ using static ValsaRa.MekmDsys;
 using System.Linq;
 using System.Data;
 using ElviLix;
-using static ValsaRa.DataSetDoc;
+using static ValsaRa.DataSetDfinance;
 
 namespace MEKM3
 {

@@ -429,6 +429,67 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// Sets the month from which the module's finance state is calculated. Months count from
+        /// Globals.NullDate (January 2000 is 1); the end month is cleared so the finance
+        /// calculation runs again from the new start.
+        /// </summary>
+        private void btnChangeCalcFrom_Click(object sender, EventArgs e)
+        {
+            if (CenterInfoRow == null) return;
+
+            DateTime start = CenterInfoRow.IsStartMonthNull() ? DateTime.Today : Globals.NullDate.AddMonths(CenterInfoRow.StartMonth - 1);
+            using (Form dlg = new Form())
+            using (DateTimePicker dtp = new DateTimePicker())
+            using (Button ok = new Button())
+            using (Button cancel = new Button())
+            {
+                dtp.Format = DateTimePickerFormat.Custom;
+                dtp.CustomFormat = "MMMM yyyy";
+                dtp.ShowUpDown = true;
+                dtp.MinDate = Globals.NullDate;
+                dtp.Value = start < Globals.NullDate ? Globals.NullDate : start;
+                dtp.SetBounds(12, 12, 180, 20);
+                ok.Text = CommonTranslations.OK;
+                ok.DialogResult = DialogResult.OK;
+                ok.SetBounds(12, 44, 88, 25);
+                cancel.Text = CommonTranslations.Cancel;
+                cancel.DialogResult = DialogResult.Cancel;
+                cancel.SetBounds(104, 44, 88, 25);
+                dlg.Text = Translate("FinanceStartDate", "Finanzstatus Startdatum");
+                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dlg.MaximizeBox = dlg.MinimizeBox = dlg.ShowInTaskbar = false;
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                dlg.ClientSize = new Size(204, 81);
+                dlg.Controls.AddRange(new Control[] { dtp, ok, cancel });
+                dlg.AcceptButton = ok;
+                dlg.CancelButton = cancel;
+                if (dlg.ShowDialog(this) != DialogResult.OK) return;
+
+                short startMonth = (short)((dtp.Value.Year - Globals.NullDate.Year) * 12 + dtp.Value.Month);
+                using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+                    "UPDATE dbo.DxModulesStateFinance SET StartMonth = @StartMonth, TillMonth = NULL WHERE ModulID = @ModulID", Database.Connection))
+                {
+                    cmd.Parameters.AddWithValue("@StartMonth", startMonth);
+                    cmd.Parameters.AddWithValue("@ModulID", CenterInfoRow.ModulID);
+                    System.Data.ConnectionState oldState = Database.Connection.State;
+                    // Opened only when closed, and closed again only then.
+                    if ((oldState & System.Data.ConnectionState.Open) != System.Data.ConnectionState.Open) Database.Connection.Open();
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        if ((oldState & System.Data.ConnectionState.Open) != System.Data.ConnectionState.Open) Database.Connection.Close();
+                    }
+                }
+                lblCalcFromValue.Text = dtp.Value.ToString("MMMM yyyy");
+                lblCalcToValue.Text = "";
+                lblCalcRunningHint.Visible = true;
+            }
+        }
+
         private void picSnapshot_Click(object sender, EventArgs e)
         {
             using (Bitmap LagebildBitmap = new Bitmap(tableLayoutPanel1.Width, tableLayoutPanel1.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))

@@ -443,31 +443,29 @@ namespace MEKM3
 
                 switch (orderState)
                 {
-                    case OrderStates.None:
+                    case OrderStates.State_Deleted:
                         return;
 
-                    case OrderStates.Confirmed_ByClient:
-                    case OrderStates.Confirmed_ByClientMaintenance:
+                    case OrderStates.State_Transfering:
+                    case OrderStates.State_Executing:
                         return;
 
-                    case OrderStates.CanThinkOfTryAnnulByClient:
-                    case OrderStates.ConfirmedAlarm:
-                    case OrderStates.ConfirmedSetupSU:
-                    case OrderStates.ConfirmedConfigUpdate:
-                    case OrderStates.ConfirmedAlarmConfigUpdate:
-                    case OrderStates.ConfirmedChargeControlConfigUpdate:
+                    case OrderStates.State_Creating:
+                    case OrderStates.State_Modifying:
+                    case OrderStates.State_WaitForTransfer:
+                    case OrderStates.State_FileTransfered:
+                    case OrderStates.State_MailTransfered:
+                    case OrderStates.State_WaitForManExecuton:
+                    case OrderStates.State_WaitForAutoExecution:
+                    case OrderStates.State_WaitForDependingOrder:
+                    case OrderStates.State_WaitForCondition:
                         if (DeleteOrder(OrderID, ModulID, orderState)) return; else continue; // continue sorgt dafür, dass wg. race conditions 10 mal nachgeprüft wird, ob tatsächlich ein anderer Zustand vorliegt
 
-                    case OrderStates.ConfirmedByModul:
-                    case OrderStates.Finished_Ok:
-                    case OrderStates.Finished_UpdateSettingsAndReset:
-                    case OrderStates.Finished_UpdateHardwareAndReset:
+                    case OrderStates.State_Executed:
+                    case OrderStates.State_ExecutedAndSentBack:
+                    case OrderStates.State_ExecutedAndSaved:
                         if (DeleteOrder(OrderID, ModulID, orderState)) return; else continue; // continue sorgt dafür, dass wg. race conditions 10 mal nachgeprüft wird, ob tatsächlich ein anderer Zustand vorliegt
 
-                    case OrderStates.ConfirmedAlarmConfirm:
-                    case OrderStates.ConfirmedAlarmDepartureControl:
-                    case OrderStates.ConfirmedAlarmReset:
-                    case OrderStates.ConfirmedAlarmGatewayDetectionModeOff:
                     default:
                         return;
                 }
@@ -487,7 +485,7 @@ namespace MEKM3
                     {
                         Database.Da.Transaction = trans;
                         Database.Dx.Transaction = trans;
-                        if (Database.Da.taDaOrders.UpdateOrderState((int)OrderStates.Deleted_UserCancel, OrderID, (int)OldOrderState) != 0)
+                        if (Database.Da.taDaOrders.UpdateOrderState((int)OrderStates.State_Deleted, OrderID, (int)OldOrderState) != 0)
                         {
                             this.deletedOrdersCount++;
 
@@ -575,7 +573,7 @@ namespace MEKM3
             int result = 0;
             subdelcount = 0;
 
-            int orders_cnt = (int)Database.Da.taDaOrders.CountByModulIDAndAllRunningOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates.Deleted_MaxCode);
+            int orders_cnt = (int)Database.Da.taDaOrders.CountByModulIDAndAllRunningOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates._LastRunningState);
             if (orders_cnt > 0)
             {
                 if (!dontAskDeleteOrders)
@@ -722,7 +720,7 @@ namespace MEKM3
 
                 using (var step = this.Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.Delete, ValsaRa.MekmDt.Tables.DnDocumentLinks))
                 {
-                    Database.Doc.DeleteAllDocuments(step, NodeEx.Guid, DocumentTypes.Module, ValsaRa.MekmDt.ActualUser);
+                    Database.Doc.DeleteAllDocuments(step, NodeEx.Guid, DocumentTypes.ModulesTree, ValsaRa.MekmDt.ActualUser);
                     Database.Dfinance.DeleteAllInvoicedAndDocumentsByModulID(step, Database.Doc, Database.Dt, this.progressBar2, NodeEx.Guid, ValsaRa.MekmDt.ActualUser);
                 }
 
@@ -774,13 +772,13 @@ namespace MEKM3
                     Database.DGps.Delete(NodeEx.Guid, modulNr);
                     Database.Dstat.DeleteModulStatistics(this.progressBar2, NodeEx.Guid, modulNr);
 
-                    foreach (MekmDataSetDa.DataSetDa.DaOrdersRow row in Database.Da.taDaOrders.GetDataByModulIDAndOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates.Deleted_MaxCode))
+                    foreach (MekmDataSetDa.DataSetDa.DaOrdersRow row in Database.Da.taDaOrders.GetDataByModulIDAndOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates._LastRunningState))
                     {
                         TryDeleteOrder(row.OrderID, NodeEx.Guid);
                         progressBar2.PerformStep();
                     }
 
-                    if ((int)Database.Da.taDaOrders.CountByModulIDAndAllRunningOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates.Deleted_MaxCode) > 0)
+                    if ((int)Database.Da.taDaOrders.CountByModulIDAndAllRunningOrderStates(NodeEx.Guid, (int)MsgCmdCodes.Setup, (int)OrderStates._LastRunningState) > 0)
                     {
                         result = 2; // Nicht alle Aufträge konnten gelöscht werden
                     }
@@ -1029,7 +1027,7 @@ namespace MEKM3
 
             }
 
-            Database.Doc.DeleteAllDocuments(((TreeNodeEx)node.Tag).Guid, DocumentTypes.Module, ValsaRa.MekmDt.ActualUser);
+            Database.Doc.DeleteAllDocuments(((TreeNodeEx)node.Tag).Guid, DocumentTypes.ModulesTree, ValsaRa.MekmDt.ActualUser);
 
             DataSetMekm3.ModulGroupsRow groupRow = Database.dsMekm3.ModulGroups.FindByGroupID(((TreeNodeEx)node.Tag).Guid);
             if (groupRow != null)

@@ -189,7 +189,7 @@ namespace MEKM3
 						(ActionType == MekmDs.ActionTypes.DoAnonymizeUserAlarms && configExportLog.BackupDest == 0) ||
 						(ActionType == MekmDs.ActionTypes.DoDelLog && configExportLog.BackupDest == 0)
 					)
-					&& frmDbBackupDriveWarning.Warning(this, Database.Smo, Path.Combine(ExportDirectory.ExportPath, "dummy.valsara")))
+					&& frmDbBackupDriveWarning.Warning(this, Database, Path.Combine(ExportDirectory.ExportPath, "dummy.valsara")))
 				{
 					// btnBack_Click decrements PageNum, which undoes the increment above. It also
 					// restores the button state for the current page, so the wizard stays where it

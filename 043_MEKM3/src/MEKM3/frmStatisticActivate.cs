@@ -541,6 +541,68 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// Writes every changed setting under its control's name in one trace step, switches the
+        /// statistics on if they were off, and reloads the retention settings.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The step is written (on Dispose) only when something was changed.
+                ManualStep Step = Database.Dt.AddManualStep(TraceActions.Change, Tables.DbConfig);
+                int changes = 0;
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLog15);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLog15);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLog15);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLog24);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLog24);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLog24);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLogUser24);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogUser24);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLogUser24);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLogAccessPoint24);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogAccessPoint24);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLogAccessPoint24);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLogAccessPoint);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogAccessPoint);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLogAccessPoint);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLogPower);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogPower);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLogPower);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLogGarage);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogGarage);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLogGarage);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkStatLogLogoff);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogLogoff);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitStatLogLogoff);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numStatLogLogoffRangeMinutes);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkLog);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numLog);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitLog);
+                changes += WriteChk(Step, Columns.DsysconfigAutodelete, chkBtr);
+                changes += WriteNum(Step, Columns.DsysconfigAutodeleteTime, numBtr);
+                changes += WriteUnit(Step, Columns.DsysconfigAutodeleteTimeext, unitBtr);
+                if (!IsStatLogActivated)
+                {
+                    Step.AddManualTrace("StatisticActivated", Guid.Empty, false, true);
+                    Database.DsysConfig.SetParamValue("StatisticActivated", "1", false);
+                    changes++;
+                }
+                if (changes > 0)
+                    Step.Dispose();
+
+                ValsaRa.MekmDatabaseSettings.UpdateStatisticAutoDeleteData(Database.DsysConfig);
+
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                frmErrorBox.ShowDialog(this, ErrorNums.MessageStandard, Text, ex);
+            }
+        }
+
+        /// <summary>
         /// Retention value and unit, plus the logoff threshold, can only be edited while their
         /// auto-delete box is ticked. Ticking a box also switches that row between "Max" and
         /// per-year, so sizes are recalculated.

@@ -20,35 +20,31 @@ namespace MEKM3
             switch (ModulType)
             {
                 case ModulTypes.Basic:
-                    return Resources.ModulTypeBasic16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeBasic.ToString());
                 case ModulTypes.BasicSmart3:
-                    return Resources.ModulTypeBasicSmart16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeBasicSmart3.ToString());
                 case ModulTypes.smartlock:
-                    return Resources.ModulTypeSmartLock16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeSmartLock.ToString());
                 case ModulTypes.CrashPlus2R:
-                    return Resources.ModulTypeCrash2R16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeCrash2R.ToString());
                 case ModulTypes.CrashPlus2RC3:
-                    return Resources.ModulTypeCrash2RC316;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeCrash2RC3.ToString());
                 case ModulTypes.modularPlusBasic:
-                    return Resources.ModulTypeModularPlusBasic16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeModularPlusBasic.ToString());
                 case ModulTypes.modularPlusCrash:
-                    return Resources.ModulTypeModularPlusCrash16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeModularPlusCrash.ToString());
                 case ModulTypes.fleetCrash:
-                    return Resources.ModulTypeFleetCrash16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeFleetCrash.ToString());
                 case ModulTypes.smartlockV2:
-                    return Resources.ModulTypeSmartLockV2_16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeSmartLockV2.ToString());
                 case ModulTypes.smartlockV3:
-                    return Resources.ModulTypeSmartLockV3_16;
-                case ModulTypes.ModularPlusHybridModule:
-                    return Resources.ModulTypeModularPlusCrash16;
-                case ModulTypes.HybridModule:
-                    return Resources.ModulTypeNoEasyKey16;
-                case ModulTypes.CUmodule:
-                    return Resources.ModulTypeNoEasyKey16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeSmartLockV3.ToString());
+                case ModulTypes.modularPro:
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeModularPlusCrash.ToString());
                 case ModulTypes.EasyKeyOffline:
-                    return Resources.ModulTypeEasyKeyOffline16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeEasyKeyOffline.ToString());
                 case ModulTypes.NoEasyKey:
-                    return Resources.ModulTypeNoEasyKey16;
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeNoEasyKey.ToString());
 
                 default:
                     return null;
@@ -59,38 +55,38 @@ namespace MEKM3
         {
             switch (UpdateState)
             {
-                case UpdateStates.Impossible:
-                    return Resources.UpdateImpossible16;
+                case UpdateStates.UpdateImpossible:
+                    return NorbeVex.ToolIcons.UpdateImpossible.ToBitmap();
 
-                case UpdateStates.OK:
-                    return Resources.UpdateOK16;
+                case UpdateStates.UpdateOK:
+                    return NorbeVex.ToolIcons.UpdateOK.ToBitmap();
 
-                case UpdateStates.Unconfirmed:
-                    return Resources.UpdateUnconfirmed16;
+                case UpdateStates.UpdateUnconfirmed:
+                    return NorbeVex.ToolIcons.UpdateUnconfirmed.ToBitmap();
 
-                case UpdateStates.DifferentVersion:
-                    return Resources.UpdateDiff16;
+                case UpdateStates.UpdateDiff:
+                    return NorbeVex.ToolIcons.UpdateDiff.ToBitmap();
 
-                case UpdateStates.FullUpdate:
-                    return Resources.UpdateFull16;
+                case UpdateStates.UpdateFull:
+                    return NorbeVex.ToolIcons.UpdateFull.ToBitmap();
 
-                case UpdateStates.Init:
-                    return Resources.UpdateInit16;
+                case UpdateStates.UpdateInit:
+                    return NorbeVex.ToolIcons.UpdateInit.ToBitmap();
 
-                case UpdateStates.AutoInit:
-                    return Resources.UpdateAutoInit16;
+                case UpdateStates.UpdateAutoInit:
+                    return NorbeVex.ToolIcons.UpdateAutoInit.ToBitmap();
 
-                case UpdateStates.OK_ButLocked:
-                    return Resources.UpdateOK_ButLocked16;
+                case UpdateStates.UpdateOK_ButLocked:
+                    return NorbeVex.ToolIcons.UpdateOK_ButLocked.ToBitmap();
 
-                case UpdateStates.OK_WLAN:
-                    return Resources.UpdateOK_WLAN16;
+                case UpdateStates.UpdateOK_WLAN:
+                    return NorbeVex.ToolIcons.UpdateOK_WLAN.ToBitmap();
 
-                case UpdateStates.InitRunning:
-                    return Resources.UpdateInitRunning16;
+                case UpdateStates.UpdateInitRunning:
+                    return NorbeVex.ToolIcons.UpdateInitRunning.ToBitmap();
 
-                case UpdateStates.ModulXchangeRunning:
-                    return Resources.UpdateModulXchangeRunning16;
+                case UpdateStates.UpdateModultauschRunning:
+                    return NorbeVex.ToolIcons.ModulXchangeRunning.ToBitmap();
                 default:
                     break;
             }
@@ -203,7 +199,7 @@ namespace MEKM3
                 }
 
                 // A module with no reported hybrid type needs the memory update option unless it
-                // is one of the SmartLock types or ModularPlusHybridModule.
+                // is one of the SmartLock types or modularPro.
                 if (row.IsHybridTypeVersionSubNull())
                 {
                     switch ((ModulTypes)row.ModulType)
@@ -211,7 +207,7 @@ namespace MEKM3
                         case ModulTypes.smartlock:
                         case ModulTypes.smartlockV2:
                         case ModulTypes.smartlockV3:
-                        case ModulTypes.ModularPlusHybridModule:
+                        case ModulTypes.modularPro:
                             break;
                         default:
                             needHybridType68 = true;
@@ -730,18 +726,18 @@ namespace MEKM3
             {
                 if (invalid)
                 {
-                    lbl.Image = Resources.StateNoBatteryError16;
+                    lbl.Image = MEKM3.DbIcons.MekmManagerIcons.ModulHwStateBatteryFailure.ToBitmap();
                 }
                 else
                 {
-                    lbl.Image = Resources.StateNoBattery16;
+                    lbl.Image = MEKM3.DbIcons.MekmManagerIcons.ModulHwStateBatteryInvalid.ToBitmap();
                 }
 
                 lbl.Text = Space16 + Translate("BatMissing", "keine Batterie");
             }
             else if (UserID.Value == MekmGuids.GuidBatReaderError)
             {
-                lbl.Image = Resources.Error16;
+                lbl.Image = MEKM3.DbIcons.MekmManagerIcons.MessageStateError.ToBitmap();
                 lbl.Text = Space16 + Translate("BatReaderError", "Batterieleser defekt!");
             }
             else

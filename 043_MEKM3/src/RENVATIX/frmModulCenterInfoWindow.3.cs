@@ -298,8 +298,9 @@ namespace MEKM3
         #endregion SetValue
 
         /// <summary>
-        /// Maps a module type to its type Guid. Any type without a case here, FleetGsm for example,
-        /// gives Guid.Empty. ModulType must be a boxed value that can be unboxed to ModulTypes.
+        /// Maps a module type to its type Guid. Any type without a case here, FleetCompatibility
+        /// for example, gives Guid.Empty. ModulType must be a boxed value that can be unboxed to
+        /// ModulTypes.
         /// </summary>
         public Guid GetModulTypeGuid(object ModulType)
         {
@@ -312,10 +313,9 @@ namespace MEKM3
 				case ModulTypes.smartlockV3:
 					return MekmGuids.GuidModulTypeSmartLockV3;
 				case ModulTypes.BasicSmart3:
-                    // BasicSmart maps to the "3" Guid, and SmartPass maps to the plain basic Guid.
-                    // These pairings are not one-to-one by name.
+                    // BasicSmart3 maps to the "3" Guid, and Basic maps to the plain basic Guid.
                     return MekmGuids.GuidModulTypeBasicSmart3;
-                case ModulTypes.SmartPass:
+                case ModulTypes.Basic:
                     return MekmGuids.GuidModulTypeBasic;
                 case ModulTypes.CrashPlus2R:
                     return MekmGuids.GuidModulTypeCrash2R;
@@ -461,7 +461,7 @@ namespace MEKM3
                 // which is below every firmware threshold.
                 int vers = row.IsHybridTypeVersionSubNull() ? 0 : row.HybridTypeVersionSub;
                 // Modules that are already updated are kept apart as invalid and get no orders.
-                if (state == UpdateStates.Updated)
+                if (state == UpdateStates.UpdateImpossible)
                 {
                     ModulesInvalid.Add(ModulID);
                     continue;
@@ -473,66 +473,66 @@ namespace MEKM3
                 if (Database.Dx.taDxModulesState.CountByModulID(ModulID) == 0)
                 {
                     // Init state
-                    orders |= OrderTypes.FSgsm | OrderTypes.FSuser | OrderTypes.FSstm | OrderTypes.FSold;
+                    orders |= OrderTypes.ConfigGsm | OrderTypes.CellsFull | OrderTypes.Config;
                     // ConfigPM is never part of an init write. Only the firmware D path sets it.
-                    orders &= ~OrderTypes.ConfigPM;
+                    orders &= ~OrderTypes.FirmwareD;
                     // HW version for early shutdown (customer-specific code)
                     if (Database.AutoSums.DevEnv.Valid)
-                        orders |= OrderTypes.HwFromAutoSums;
+                        orders |= OrderTypes.DetectHardwareType;
                     switch (modulType)
                     {
                         case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
-                            orders |= OrderTypes.Sl;
+                            orders |= OrderTypes.ConfigAlarm;
                             break;
                         case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
-                            orders |= OrderTypes.Crash;
+                            orders |= OrderTypes.ConfigCS;
                             break;
                         case ModulTypes.modularPlusBasic:
-                            orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                            orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                             break;
                         case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                            orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                            orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                             break;
                         case ModulTypes.fleetCrash:
                             break;
                         case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
-                            orders |= OrderTypes.Avisot2;
+                            orders |= OrderTypes.ConfigGsm;
                             break;
                     }
 					// SakfwLed is cleared here so that only its dedicated command can set it.
-					orders &= ~OrderTypes.SakfwLed;  // Bug fix 10003: OrderTypes.SakfwLed wird nur über entsprechenden Befehl gesetzt!
-					orders |= OrderTypes.LogValues;
+					orders &= ~OrderTypes.Diagnostic;  // Bug fix 10003: OrderTypes.Diagnostic wird nur über entsprechenden Befehl gesetzt!
+					orders |= OrderTypes.ReadLog;
                     // 1 means a full write and 2 means a partial write. These values are passed on
                     // through the Keys to the runtime counter dialog.
-                    ModulesToInit.Add(ModulID, 1);    // Full write, prefer log reading
+                    ModulesToInit.Add(ModulID, (OrderTypes)1);    // Full write, prefer log reading
                 }
                 else if (optUpdateModultausch.Checked)
                 {
                     // Modultausch
-                    orders |= OrderTypes.FSgsm | OrderTypes.FSuser | OrderTypes.FSstm | OrderTypes.Values;
-                    orders &= ~OrderTypes.ConfigPM;
+                    orders |= OrderTypes.ConfigGsm | OrderTypes.CellsFull | OrderTypes.Config | OrderTypes.SetBtr;
+                    orders &= ~OrderTypes.FirmwareD;
                     // HW version for early shutdown (customer slecific code)
                     if (Database.AutoSums.DevEnv.Valid)
-                        orders |= OrderTypes.HwFromAutoSums;
+                        orders |= OrderTypes.DetectHardwareType;
                     switch (modulType)
                     {
                         case ModulTypes.smartlock:
                         case ModulTypes.smartlockV2: case ModulTypes.smartlockV3: 
-                            orders |= OrderTypes.Sl;
+                            orders |= OrderTypes.ConfigAlarm;
                             break;
                         case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
-                            orders |= OrderTypes.Crash;
+                            orders |= OrderTypes.ConfigCS;
                             break;
                         case ModulTypes.modularPlusBasic:
-                            orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                            orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                             break;
                         case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                            orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                            orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                             break;
                         case ModulTypes.fleetCrash:
                             break;
                         case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
-                            orders |= OrderTypes.Avisot2;
+                            orders |= OrderTypes.ConfigGsm;
                             break;
                     }
                     // HW repair mode keeps the old RtcRunning order. In every other case
@@ -541,53 +541,53 @@ namespace MEKM3
                     if (!row.IsHW_RepairModeNull() && row.HW_RepairMode == true)
                     {
                         // HW-Repair-Mode
-                        orders &= ~OrderTypes.RtcRunningNew;
-                        orders |= OrderTypes.RtcRunning;
+                        orders &= ~OrderTypes.TimeSync;
+                        orders |= OrderTypes.TimeSync;
                     }
                     else
                     {
-                        orders &= ~OrderTypes.RtcRunning;
-                        orders |= OrderTypes.RtcRunningNew;
+                        orders &= ~OrderTypes.TimeSync;
+                        orders |= OrderTypes.TimeSync;
                     }
                     // A module swap keeps the module in the update list too: btnUpdate_Click loads
                     // the preset counters from ModulesToUpdate.Keys. It is added there only when a
                     // later branch runs, and this branch never adds it, so those Keys come from
                     // ModulesToUpdate as built by the other paths.
-                    ModulesToInit.Add(ModulID, 2);    // Part write, ignore log, needs preset btr
+                    ModulesToInit.Add(ModulID, (OrderTypes)2);    // Part write, ignore log, needs preset btr
                 }
-                else if (state == UpdateStates.MustInitializedFull ||
-                    state == UpdateStates.MustInitializedPart)
+                else if (state == UpdateStates.UpdateInit ||
+                    state == UpdateStates.UpdateAutoInit)
                 {
                     // Never configured:
-                    orders |= OrderTypes.FSgsm | OrderTypes.FSuser | OrderTypes.FSstm | OrderTypes.FSold;
-                    orders &= ~OrderTypes.ConfigPM;
+                    orders |= OrderTypes.ConfigGsm | OrderTypes.CellsFull | OrderTypes.Config;
+                    orders &= ~OrderTypes.FirmwareD;
                     // HW version for early shutdown (customer-specific code)
                     if (Database.AutoSums.DevEnv.Valid)
-                        orders |= OrderTypes.HwFromAutoSums;
+                        orders |= OrderTypes.DetectHardwareType;
                     switch (modulType)
                     {
                         case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
-                            orders |= OrderTypes.Sl;
+                            orders |= OrderTypes.ConfigAlarm;
                             break;
                         case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
-                            orders |= OrderTypes.Crash;
+                            orders |= OrderTypes.ConfigCS;
                             break;
                         case ModulTypes.modularPlusBasic:
-                            orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                            orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                             break;
                         case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                            orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                            orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                             break;
                         case ModulTypes.fleetCrash:
                             break;
                         case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
-                            orders |= OrderTypes.Avisot2;
+                            orders |= OrderTypes.ConfigGsm;
                             break;
                     }
-                    orders &= ~OrderTypes.OnlyUpdateOrderValue;
-					orders &= ~OrderTypes.SakfwLed;  // Bug fix 10003: OrderTypes.SakfwLed wird nur über entsprechenden Befehl gesetzt!
-					orders |= OrderTypes.RtcRunningNew;
-                    ModulesToInit.Add(ModulID, 1);    // Full write, ignore log, preset or default btr
+                    orders &= ~OrderTypes.CellsDiff;
+					orders &= ~OrderTypes.Diagnostic;  // Bug fix 10003: OrderTypes.Diagnostic wird nur über entsprechenden Befehl gesetzt!
+					orders |= OrderTypes.TimeSync;
+                    ModulesToInit.Add(ModulID, (OrderTypes)1);    // Full write, ignore log, preset or default btr
                 }
                 else
                 {
@@ -603,19 +603,19 @@ namespace MEKM3
                                 // version D_new_lower itself, and versions from D_new up are all
                                 // skipped. Every skip is counted and then reported to the user
                                 // before the update.
-                                if (vers >= Firmware.VersionE && vers <= Firmware.VersionE_new)
+                                if (vers >= Firmware.VersionF50 && vers <= Firmware.VersionF70)
                                 {
                                     skippedModules++;
                                     continue;
                                 }
-                                else if (vers < Firmware.VersionD_lower)
+                                else if (vers < Firmware.VersionD_old)
                                 {
                                     skippedModules++;
                                     continue;
                                 }
-                                else if (vers >= Firmware.VersionD_new_lower)
+                                else if (vers >= Firmware.VersionD_new)
                                 {   // V2.4 oder 2.5
-                                    if (vers == Firmware.VersionD_new_lower)
+                                    if (vers == Firmware.VersionD_new)
                                     {   // V2.4 kann nicht erzeugt werden!
                                         skippedModules++;
                                         continue;
@@ -632,17 +632,17 @@ namespace MEKM3
                                 // For firmware F, only versions above D_new_lower and below
                                 // VersionF are accepted, and only when Hybrid_F_Allowed agrees for
                                 // that version and device.
-                                if (vers >= Firmware.VersionE && vers <= Firmware.VersionE_new)
+                                if (vers >= Firmware.VersionF50 && vers <= Firmware.VersionF70)
                                 {
                                     skippedModules++;
                                     continue;
                                 }
-                                else if (vers < Firmware.VersionD_lower)
+                                else if (vers < Firmware.VersionD_old)
                                 {
                                     skippedModules++;
                                     continue;
                                 }
-                                else if (vers <= Firmware.VersionD_new_lower)
+                                else if (vers <= Firmware.VersionD_new)
                                 {   // V2.0-V2.4
                                     skippedModules++;
                                     continue;
@@ -662,111 +662,111 @@ namespace MEKM3
                                 }
 							}
 						}
-                        orders |= OrderTypes.FSgsm | OrderTypes.FSuser | OrderTypes.FSstm | OrderTypes.FSold;
-                        orders &= ~OrderTypes.OnlyUpdateOrderValue;
-                        if (optUpdateFirmwareD.Checked) orders |= OrderTypes.ConfigPM;
+                        orders |= OrderTypes.ConfigGsm | OrderTypes.CellsFull | OrderTypes.Config;
+                        orders &= ~OrderTypes.CellsDiff;
+                        if (optUpdateFirmwareD.Checked) orders |= OrderTypes.FirmwareD;
                         else
                         {
-                            orders |= OrderTypes.ConfigPMF;
+                            orders |= OrderTypes.FirmwareF;
                             if (!row.IsHW_RepairModeNull() && row.HW_RepairMode == true)
                             {
                                 // HW-Repair-Mode
-                                orders &= ~OrderTypes.RtcRunningNew;
-                                orders |= OrderTypes.RtcRunning;
+                                orders &= ~OrderTypes.TimeSync;
+                                orders |= OrderTypes.TimeSync;
                             }
                             else
                             {
-                                orders &= ~OrderTypes.RtcRunning;
-                                orders |= OrderTypes.RtcRunningNew;
+                                orders &= ~OrderTypes.TimeSync;
+                                orders |= OrderTypes.TimeSync;
                             }
                         }
                         switch (modulType)
                         {
                             case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
-                                orders |= OrderTypes.Sl;
+                                orders |= OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
-                                orders |= OrderTypes.Crash;
+                                orders |= OrderTypes.ConfigCS;
                                 break;
                             case ModulTypes.modularPlusBasic:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                                 break;
                             case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
-                                orders |= OrderTypes.Avisot2;
+                                orders |= OrderTypes.ConfigGsm;
                                 break;
                         }
                         // Counts modules with memory sizing whose firmware config changes, so the
                         // count can be used as a warning.
-                        if (Firmware.GetHasMemSize(vers >> 8)) CriticalConfigChanged++;
+                        if (GlobalDeviceProperties.GetHasMemSize(vers >> 8)) CriticalConfigChanged++;
                     }    // optUpdateFirmware...            
                     else if (optUpdateMem.Checked)
                     {
-                        orders |= OrderTypes.FSgsm | OrderTypes.FSstm;
-                        orders &= ~OrderTypes.OnlyUpdateOrderValue;
+                        orders |= OrderTypes.ConfigGsm | OrderTypes.Config;
+                        orders &= ~OrderTypes.CellsDiff;
                         switch (modulType)
                         {
                             case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
-                                orders |= OrderTypes.Sl;
+                                orders |= OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
-                                orders |= OrderTypes.Crash;
+                                orders |= OrderTypes.ConfigCS;
                                 break;
                             case ModulTypes.modularPlusBasic:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                                 break;
                             case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
-                                orders |= OrderTypes.Avisot2;
+                                orders |= OrderTypes.ConfigGsm;
                                 break;
                         }
                         // For a memory update, a module with memory sizing always needs its memory
                         // count recalculated.
-                        if (Firmware.GetHasMemSize(vers >> 8))
+                        if (GlobalDeviceProperties.GetHasMemSize(vers >> 8))
                         {
                             // Mem_Count ist noch nicht gesetzt, bzw. muss Config_PM gesetzt werden ist, muss auch Mem_Count neu berechnet werden
-                            orders |= OrderTypes.CalcMem;
+                            orders |= OrderTypes.ChangeLogSize;
                             CriticalConfigChanged++;
                         }
                     }    // optUpdateMem
                     else if (optUpdateFull.Checked)
                     {
-                        orders |= OrderTypes.FSgsm | OrderTypes.FSstm;
-                        orders &= ~OrderTypes.OnlyUpdateOrderValue;
+                        orders |= OrderTypes.ConfigGsm | OrderTypes.Config;
+                        orders &= ~OrderTypes.CellsDiff;
                         switch (modulType)
                         {
                             case ModulTypes.smartlock: case ModulTypes.smartlockV2: case ModulTypes.smartlockV3:
-                                orders |= OrderTypes.Sl;
+                                orders |= OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.CrashPlus2R: case ModulTypes.CrashPlus2RC3:
-                                orders |= OrderTypes.Crash;
+                                orders |= OrderTypes.ConfigCS;
                                 break;
                             case ModulTypes.modularPlusBasic:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                                 break;
                             case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.fleetCrash:
                                 break;
                             case ModulTypes.Fleet: case ModulTypes.NoEasyKey:
-                                orders |= OrderTypes.Avisot2;
+                                orders |= OrderTypes.ConfigGsm;
                                 break;
                         }
-                        if (Firmware.GetHasMemSize(vers >> 8))
+                        if (GlobalDeviceProperties.GetHasMemSize(vers >> 8))
                         {
                             // Mem_Count ist noch nicht gesetzt
                             if (Database.Dx.taDxMirrorModulSettings.IsMirrorMemChanged(ModulID).Value > 0)
                             {
-                                orders |= OrderTypes.CalcMem;
+                                orders |= OrderTypes.ChangeLogSize;
                                 CriticalConfigChanged++;
                             }
                         }
@@ -778,19 +778,19 @@ namespace MEKM3
                         // Auto mode starts from the orders the database says are still pending. A
                         // null value means the data is still loading.
                         orders |= (OrderTypes)row.NeedUpdateOrder;
-                        if (Firmware.GetHasMemSize(vers >> 8))
+                        if (GlobalDeviceProperties.GetHasMemSize(vers >> 8))
                         {
                             // Mem_Count ist noch nicht gesetzt
                             if (Database.Dx.taDxMirrorModulSettings.IsCalcMemChanged(ModulID).Value > 0)
                             {
-                                orders |= OrderTypes.RtcRunningNew;
+                                orders |= OrderTypes.TimeSync;
                             }
                         }
                         // A memory recalculation also forces the log values and the current values
                         // to be written.
-                        if ((orders & OrderTypes.CalcMem) > 0)
+                        if ((orders & OrderTypes.ChangeLogSize) > 0)
                         {
-                            orders |= OrderTypes.LogValues | OrderTypes.Values;
+                            orders |= OrderTypes.ReadLog | OrderTypes.SetBtr;
                             CriticalConfigChanged++;
                         }
                         // Check PM modes
@@ -798,19 +798,19 @@ namespace MEKM3
                         {
                             case ModulTypes.modularPlusBasic:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
-                                    orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                                    orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                                 break;
                             case ModulTypes.EasyKeyOffline: case ModulTypes.NoEasyKey:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcGsmChanged(ModulID) > 0)
-                                    orders |= OrderTypes.Avisot2;
+                                    orders |= OrderTypes.ConfigGsm;
                                 break;
                             case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
-                                    orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                                    orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.CrashPlus2R:
                                 if (Database.Dx.taDxMirrorModulSettings.IsCalcDepartureControlChanged(ModulID) > 0)
-                                    orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;  // Smart
+                                    orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;  // Smart
                                 DataSetDx.ProfilesRow profile = Database.Dx.GetProfileRow(ModulID);
                                 if (profile != null)
                                 {
@@ -821,7 +821,7 @@ namespace MEKM3
                                         Database.Dx.CalcEffectiveCsParams(ModulID, ref para1, ref para2, ref setText);
 
                                     if (Database.Dx.taDxMirrorModulSettings.IsCalcConfigCSChanged(ModulID, para1, para2) > 0)
-                                        orders |= OrderTypes.CrashScw;
+                                        orders |= OrderTypes.ConfigCS;
                                 }
                                 break;
                             case ModulTypes.BasicSmart3:
@@ -829,14 +829,14 @@ namespace MEKM3
                         }
                         // Write new config
                         //  always write logs on update
-                        if (row.State >= (int)(LannezoControlStates.LogRestarted))
+                        if (row.State >= (int)(ModulStateTypes.NoEasyKey))
                         {
                             //last state is not initialized (read hw, reset config) => rewrite all
-                            orders &= ~OrderTypes.OnlyUpdateOrderValue;
-                            orders |= OrderTypes.LogValues;
+                            orders &= ~OrderTypes.CellsDiff;
+                            orders |= OrderTypes.ReadLog;
                         }
-                        else if (!row.IsDiffUpdateCellCountNull() && row.DiffUpdateCellCount > 0 && (orders & OrderTypes.LogValues) == 0)
-                            orders |= OrderTypes.OnlyUpdateOrderValue;
+                        else if (!row.IsDiffUpdateCellCountNull() && row.DiffUpdateCellCount > 0 && (orders & OrderTypes.ReadLog) == 0)
+                            orders |= OrderTypes.CellsDiff;
                     }    // optUpdateAuto
 
                     // Modules that end with no orders are left out, so the Update button stays
@@ -885,7 +885,7 @@ namespace MEKM3
         /// </summary>
         private string GetDestination()
         {
-            if (SelectedConnection == ConnectionDrivers.Off)
+            if (SelectedConnection == ConnectionDrivers._None)
             {
                 if (txtDirectory.Text == "" || !Directory.Exists(txtDirectory.Text))
                 {
@@ -925,9 +925,9 @@ namespace MEKM3
             {
                 SetInitBtr = new frmCreateSetBtr();
                 if (optUpdateModultausch.Checked)
-                    SetInitBtr.LoadData(Database, ModulesToUpdate.Keys, RuntimeCounterValuesType.SetBtrTypes.presetBtr);
+                    SetInitBtr.LoadData(Database, ModulesToUpdate.Keys, RuntimeCounterValuesType.SetBtrTypes.ChangeModul);
                 else
-                    SetInitBtr.LoadData(Database, ModulesToInit.Keys, RuntimeCounterValuesType.SetBtrTypes.initializing);
+                    SetInitBtr.LoadData(Database, ModulesToInit.Keys, RuntimeCounterValuesType.SetBtrTypes.NewModul);
                 // Centres the dialog on this window but keeps it on the screen when this window
                 // sits near the top or left edge.
                 SetInitBtr.Top = this.Top + (this.Height -SetInitBtr.Height) / 2;
@@ -951,7 +951,7 @@ namespace MEKM3
                         return;
                 }
             }
-            else if (SelectedConnection == ConnectionDrivers.Off)
+            else if (SelectedConnection == ConnectionDrivers._None)
             {
                 // Bug fix 10003: Restore indicator allways for Hybrid PM driver
                 // Firmware < 2.5 => keine Besonderheiten
@@ -966,35 +966,35 @@ namespace MEKM3
                         || row.HybridTypeVersionSub == 0x461800
                         || row.HybridTypeVersionSub == 0x461900)
                     {
-                        OrderTypes orders = OrderTypes.FSgsm | OrderTypes.FSuser | OrderTypes.FSstm | OrderTypes.FSold | OrderTypes.ConfigPMF;
+                        OrderTypes orders = OrderTypes.ConfigGsm | OrderTypes.CellsFull | OrderTypes.Config | OrderTypes.FirmwareF;
                             // Config_PM sowieso fest gesetzt und singlephase Update selektiert
-                        orders &= ~OrderTypes.OnlyUpdateOrderValue;
+                        orders &= ~OrderTypes.CellsDiff;
                         if (!row.IsHW_RepairModeNull() && row.HW_RepairMode == true)
                         {
                             // HW-Repair-Mode:
-                            orders &= ~OrderTypes.RtcRunningNew;
-                            orders |= OrderTypes.RtcRunning;
+                            orders &= ~OrderTypes.TimeSync;
+                            orders |= OrderTypes.TimeSync;
                         }
                         else
                         {
-                            orders &= ~OrderTypes.RtcRunning;
-                            orders |= OrderTypes.RtcRunningNew;
+                            orders &= ~OrderTypes.TimeSync;
+                            orders |= OrderTypes.TimeSync;
                         }
                         switch ((ModulTypes)row.ModulType)
                         {
                             case ModulTypes.CrashPlus2RC3:
-                                orders |= OrderTypes.Crash;
+                                orders |= OrderTypes.ConfigCS;
                                 break;
                             case ModulTypes.modularPlusBasic:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick;
                                 break;
                             case ModulTypes.modularPlusCrash: case ModulTypes.modularPro:
-                                orders |= OrderTypes.DepartureControl | OrderTypes.Vcan | OrderTypes.CrashScw | OrderTypes.CrashScwExt;
+                                orders |= OrderTypes.DepartureControl | OrderTypes.CellsQuick | OrderTypes.ConfigCS | OrderTypes.ConfigAlarm;
                                 break;
                             case ModulTypes.fleetCrash:
                                 break;
-                            case ModulTypes.Fleet: case ModulTypes.FleetGsm:
-                                orders |= OrderTypes.Avisot2;
+                            case ModulTypes.Fleet: case ModulTypes.FleetCompatibility:
+                                orders |= OrderTypes.ConfigGsm;
                                 break;
                         }
                         ModulesToUpdate[row.ModulID] = orders;

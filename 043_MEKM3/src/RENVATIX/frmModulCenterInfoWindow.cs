@@ -518,7 +518,7 @@ namespace MEKM3 {
 				if(ViewLastUser != ViewModes.NoSwRight) {
 					// HideInfo* values map as follows: 0 shows everything, 1 is data protection,
 					// and any other value, including negatives, shows the ID only.
-					switch(logProhibitions.HideInfoLastUser) {
+					switch((int)logProhibitions.HideInfoLastUser) {
 						case 0:
 							ViewLastUser = ViewModes.OK;
 							break;
@@ -532,7 +532,7 @@ namespace MEKM3 {
 				}
 
 				if(ViewLastCrashCauser != ViewModes.NoSwRight) {
-					switch(logProhibitions.HideInfoLastCrash) {
+					switch((int)logProhibitions.HideInfoLastCrash) {
 						case 0:
 							ViewLastCrashCauser = ViewModes.OK;
 							break;
@@ -546,7 +546,7 @@ namespace MEKM3 {
 				}
 
 				if(ViewLastCrashResetter != ViewModes.NoSwRight) {
-					switch(logProhibitions.HideInfoLastCrashReset) {
+					switch((int)logProhibitions.HideInfoLastCrashReset) {
 						case 0:
 							ViewLastCrashResetter = ViewModes.OK;
 							break;
@@ -560,7 +560,7 @@ namespace MEKM3 {
 				}
 
 				if(ViewLastGarageUser != ViewModes.NoSwRight) {
-					switch(logProhibitions.HideInfoLastGarage) {
+					switch((int)logProhibitions.HideInfoLastGarage) {
 						case 0:
 							ViewLastGarageUser = ViewModes.OK;
 							break;

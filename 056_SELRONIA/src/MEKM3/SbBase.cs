@@ -568,7 +568,8 @@ namespace MEKM3 {
 		ServiceTransponder = 0x1000,
 		/// <summary>
 		/// Letzter Logeintrag war ein Verriegelungsvorgang (HYC_LOCKING).
-		/// Set: RzProxyWithDb.GetOrderConditions.
+		/// Set by no caller yet: RzProxyWithDb would need the operation of the last log entry,
+		/// which RzLogEntry does not hold.
 		/// </summary>
 		LockLog = 0x2000
 

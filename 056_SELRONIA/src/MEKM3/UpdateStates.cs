@@ -1,7 +1,7 @@
 namespace MEKM3
 {
 	/// <summary>
-	/// Leading zeros are plain decimal. Implicit members continue from 5 to 10.
+	/// Leading zeros are plain decimal. Implicit members continue from 5 to 10; ProgMalfunction and its variants are 11 to 13.
 	/// </summary>
 	public enum UpdateStates
 	{
@@ -17,6 +17,10 @@ namespace MEKM3
 		UpdateOK_ButLocked,
 		UpdateOK_WLAN,
         UpdateInitRunning,
-		UpdateModultauschRunning
+		UpdateModultauschRunning,
+		// Programmierfehler (Varianten teilen Text und Icon von ProgMalfunction); caller: ctrlModulCenterInfo.5 (colUpdateState)
+		ProgMalfunction = 11,
+		ProgMalfunctionSerienning = 12,
+		ProgMalfunctionSerienLocked = 13
 	}
 }

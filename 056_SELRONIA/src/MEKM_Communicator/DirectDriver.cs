@@ -9,14 +9,8 @@ using Microsoft.Win32;
 
 using SELRONIA.Easykey.NetManager.Driver;
 using SELRONIA.Easykey.NetManager.Orders;
-using SELRONIA.Easykey.NetManager.KeyLists;
-using SELRONIA.Easykey.NetManager.Reports;
-using SELRONIA.Easykey.NetManager.NetControl;
-using SELRONIA.Easykey.NetManager.Configuration;
-using SELRONIA.Easykey.NetManager.Configuration.SmartLocks;
-using SELRONIA.Easykey.NetManager.Configuration.BottomUnits;
+using SELRONIA.Easykey.NetManager;
 using SELRONIA.Easykey.NetManager.HybridTypeStrategy.Impl;
-using SELRONIA.Easykey.NetManager.Info;
 using SELRONIA.Easykey.CrashRemote;
 using SELRONIA.Easykey.Hybrid;
 using MekmTranslator;
@@ -202,7 +196,7 @@ namespace MEKM_Communicator
             String msg = MekmLanguages.TranslateEnum(e.ErrorType, DriverErrorEventArgs.GetMessage(e.ErrorType));
             // The translated text may contain format placeholders filled from e.Param.
             msg = String.Format(msg, e.Param);
-            if (e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.INFO ||
+            if (e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.MESSAGE ||
                 e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.WARNING)
             {
                 this.OnDriverMessage(msg);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MekmTranslator;
 
@@ -48,10 +49,29 @@ namespace MEKM_Communicator
             txtMacFilter.Text = settings.BluetoothMacFilter;
         }
 
+        /// <summary>
+        /// One entry of the MAC filter: the start of a Bluetooth address in hex digits without
+        /// separators (1 to 12 digits), e.g. "000195".
+        /// </summary>
+        public static bool IsMacFilterValid(string MacFilter)
+        {
+            return MacFilter != null && Regex.IsMatch(MacFilter, "^[0-9A-Fa-f]{1,12}$");
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
+            string filter = txtMacFilter.Text.Replace(" ", "");
+            foreach (string entry in filter.Split(','))
+            {
+                if (!IsMacFilterValid(entry))
+                {
+                    MessageBox.Show(this, Translate("MacFilterInvalid", "Ungültiger Eintrag im MAC-Filter:") + " \"" + entry + "\"", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtMacFilter.Focus();
+                    return;
+                }
+            }
             settings.AutoOrderBT = !chkAskForBluetoothOrders.Checked;
-            settings.BluetoothMacFilter = txtMacFilter.Text.Replace(" ", "");
+            settings.BluetoothMacFilter = filter;
             // The settings are saved before being reloaded, as frmConfigComPort does.
             settings.SaveSettings();
             CommanderGlobalSettings.InitSettings();

@@ -531,22 +531,22 @@ namespace MEKM_Communicator
                                     default:
                                         switch (modulType)
                                         {
-                                            case (byte)ModulIcons.InventoryModul:
+                                            case (byte)X.D:
                                                 break;
-                                            case (byte)ModulIcons.SmartLock1:
+                                            case (byte)X.SL1:
                                                 Proxy.LoadFirmwareSmartLockV1(Firmware.GetFirmwareSL1());
                                                 break;
-                                            case (byte)ModulIcons.SmartLock2:
+                                            case (byte)X.SL2:
                                                 Proxy.LoadFirmwareAtMega1284(Firmware.GetFirmwareSL2());
                                                 break;
-                                            case (byte)ModulIcons.SmartLock3:
+                                            case (byte)X.SL3:
                                                 Proxy.LoadFirmwareAtMega1284(Firmware.GetFirmwareSL3());
                                                 break;
-                                            case (byte)ModulIcons.EnterFrame:
-                                            case (byte)ModulIcons.EnterConsole:
+                                            case (byte)X.E:
+                                            case (byte)X.P:
                                                 Proxy.LoadFirmwareF(Firmware.GetFirmwareF());
                                                 break;
-                                            case (byte)ModulIcons.TableLogging:
+                                            case (byte)X.F:
                                                 // Version thresholds are checked from highest to
                                                 // lowest. For example, 0x62 loads F50, 0x70 and
                                                 // above load F70, and anything below 0x50 loads F.
@@ -616,8 +616,8 @@ namespace MEKM_Communicator
 
                                     // The same applies to SmartLock 2 and 3 over Bluetooth after a
                                     // firmware order.
-                                    if (BluetoothDriver != null && (modulType == (byte) ModulIcons.SmartLock2
-                                             || modulType == (byte) ModulIcons.SmartLock3)
+                                    if (BluetoothDriver != null && (modulType == (byte)X.SL2
+                                             || modulType == (byte)X.SL3)
                                         && (dcOrderRow.OrderType & 0x8000) > 0)
                                     {
                                         Reconnect = true;

@@ -26,6 +26,8 @@ namespace MekmDataSetDa
         private DaOrders_ModulesDataTable tableDaOrders_Modules;
         private ModulesDataTable tableModules;
         private ModulLinksDataTable tableModulLinks;
+        private DsysConstParamDataTable tableDsysConstParam;
+        private ExistingModulesDataTable tableExistingModules;
 
         public DataSetDa()
         {
@@ -103,6 +105,12 @@ namespace MekmDataSetDa
         [global::System.ComponentModel.Browsable(false)]
         public ModulLinksDataTable ModulLinks => this.tableModulLinks;
 
+        [global::System.ComponentModel.Browsable(false)]
+        public DsysConstParamDataTable DsysConstParam => this.tableDsysConstParam;
+
+        [global::System.ComponentModel.Browsable(false)]
+        public ExistingModulesDataTable ExistingModules => this.tableExistingModules;
+
         public override global::System.Data.DataSet Clone()
         {
             DataSetDa cln = (DataSetDa)base.Clone();
@@ -158,6 +166,10 @@ namespace MekmDataSetDa
             if (this.tableModules != null) this.tableModules.InitVars();
             this.tableModulLinks = (ModulLinksDataTable)base.Tables["ModulLinks"];
             if (this.tableModulLinks != null) this.tableModulLinks.InitVars();
+            this.tableDsysConstParam = (DsysConstParamDataTable)base.Tables["DsysConstParam"];
+            if (this.tableDsysConstParam != null) this.tableDsysConstParam.InitVars();
+            this.tableExistingModules = (ExistingModulesDataTable)base.Tables["ExistingModules"];
+            if (this.tableExistingModules != null) this.tableExistingModules.InitVars();
         }
 
         private void InitClass()
@@ -210,6 +222,10 @@ namespace MekmDataSetDa
             base.Tables.Add(this.tableModules);
             this.tableModulLinks = new ModulLinksDataTable();
             base.Tables.Add(this.tableModulLinks);
+            this.tableDsysConstParam = new DsysConstParamDataTable();
+            base.Tables.Add(this.tableDsysConstParam);
+            this.tableExistingModules = new ExistingModulesDataTable();
+            base.Tables.Add(this.tableExistingModules);
         }
 
         /// <summary>The table DaOrders.</summary>
@@ -1108,7 +1124,7 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public DaStateRow AddDaStateRow(int OrderID, bool Done, int HybridID, int OldHybridID, int DatabaseID, int HybridType, string DeviceVersion, string DeviceVersionLong, long RuntimeCounter, long EffectiveCounter, global::System.DateTime HybridTime, global::System.DateTime PcTime, global::System.DateTime HybridTimeBeforeTimeSync, global::System.DateTime TimeSyncTime, int HybridStateBefore, int HybridStateAfter, int HybridStateFlags, byte HWStateD0, byte HWStateD1, byte HWStateD2, byte HWStateD6, byte HWStateD7, bool RepairMode, byte BatteryState, byte UvvState, byte BtrAlarmState, byte EffAlarmState, string CSIII_Profile, string CSIII_Message, bool CSIII_TeachRunning, bool VDILicense, bool VDIMode, byte ActivePassive, int HybridMemSize, int HybridVersion, global::System.DateTime UvvAlarm, string Position, long SetBtr1, long SetBtr2, long SetBtr3, long SetBtr4, long SetBtr5, long SetEff1, long SetEff2, long SetEff3, long SetEff4, long SetEff5)
+            public DaStateRow AddDaStateRow(int OrderID, bool Done, int HybridID, int OldHybridID, int DatabaseID, int HybridType, string DeviceVersion, string DeviceVersionLong, long RuntimeCounter, long EffectiveCounter, global::System.DateTime HybridTime, global::System.DateTime PcTime, global::System.DateTime HybridTimeBeforeTimeSync, global::System.DateTime TimeSyncTime, int HybridStateBefore, int HybridStateAfter, int HybridStateFlags, byte HWStateD0, byte HWStateD1, byte HWStateD2, byte HWStateD6, byte HWStateD7, bool RepairMode, byte BatteryState, byte UvvState, byte BtrAlarmState, byte EffAlarmState, string CSIII_Profile, string CSIII_Message, bool CSIII_TeachRunning, bool VDILicense, bool VDIMode, byte ActivePassive, int HybridMemSize, int HybridVersion, bool UvvAlarm, string Position, long SetBtr1, long SetBtr2, long SetBtr3, long SetBtr4, long SetBtr5, long SetEff1, long SetEff2, long SetEff3, long SetEff4, long SetEff5)
             {
                 DaStateRow row = (DaStateRow)this.NewRow();
                 row.ItemArray = new object[] { OrderID, Done, HybridID, OldHybridID, DatabaseID, HybridType, DeviceVersion, DeviceVersionLong, RuntimeCounter, EffectiveCounter, HybridTime, PcTime, HybridTimeBeforeTimeSync, TimeSyncTime, HybridStateBefore, HybridStateAfter, HybridStateFlags, HWStateD0, HWStateD1, HWStateD2, HWStateD6, HWStateD7, RepairMode, BatteryState, UvvState, BtrAlarmState, EffAlarmState, CSIII_Profile, CSIII_Message, CSIII_TeachRunning, VDILicense, VDIMode, ActivePassive, HybridMemSize, HybridVersion, UvvAlarm, Position, SetBtr1, SetBtr2, SetBtr3, SetBtr4, SetBtr5, SetEff1, SetEff2, SetEff3, SetEff4, SetEff5 };
@@ -1256,7 +1272,7 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnHybridMemSize);
                 this.columnHybridVersion = new global::System.Data.DataColumn("HybridVersion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHybridVersion);
-                this.columnUvvAlarm = new global::System.Data.DataColumn("UvvAlarm", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnUvvAlarm = new global::System.Data.DataColumn("UvvAlarm", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUvvAlarm);
                 this.columnPosition = new global::System.Data.DataColumn("Position", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPosition);
@@ -1743,13 +1759,13 @@ namespace MekmDataSetDa
                 set { this[this.tableDaState.HybridVersionColumn] = value; }
             }
 
-            public global::System.DateTime UvvAlarm
+            public bool UvvAlarm
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[this.tableDaState.UvvAlarmColumn];
+                        return (bool)this[this.tableDaState.UvvAlarmColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -2060,7 +2076,7 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public DaUpdateRow AddDaUpdateRow(int OrderID, int UpdateNr, int NeedUpdateNr, bool Done, int Timing, int MasterCount, int DepartureControlCount, string Languages)
+            public DaUpdateRow AddDaUpdateRow(int OrderID, int UpdateNr, int NeedUpdateNr, bool Done, int Timing, int MasterCount, byte DepartureControlCount, int Languages)
             {
                 DaUpdateRow row = (DaUpdateRow)this.NewRow();
                 row.ItemArray = new object[] { OrderID, UpdateNr, NeedUpdateNr, Done, Timing, MasterCount, DepartureControlCount, Languages };
@@ -2111,9 +2127,9 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnTiming);
                 this.columnMasterCount = new global::System.Data.DataColumn("MasterCount", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMasterCount);
-                this.columnDepartureControlCount = new global::System.Data.DataColumn("DepartureControlCount", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnDepartureControlCount = new global::System.Data.DataColumn("DepartureControlCount", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDepartureControlCount);
-                this.columnLanguages = new global::System.Data.DataColumn("Languages", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnLanguages = new global::System.Data.DataColumn("Languages", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLanguages);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnOrderID }, true));
                 this.columnOrderID.AllowDBNull = false;
@@ -2231,19 +2247,19 @@ namespace MekmDataSetDa
                 set { this[this.tableDaUpdate.MasterCountColumn] = value; }
             }
 
-            public int DepartureControlCount
+            public byte DepartureControlCount
             {
-                get { return (int)this[this.tableDaUpdate.DepartureControlCountColumn]; }
+                get { return (byte)this[this.tableDaUpdate.DepartureControlCountColumn]; }
                 set { this[this.tableDaUpdate.DepartureControlCountColumn] = value; }
             }
 
-            public string Languages
+            public int Languages
             {
                 get
                 {
                     try
                     {
-                        return (string)this[this.tableDaUpdate.LanguagesColumn];
+                        return (int)this[this.tableDaUpdate.LanguagesColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -5132,7 +5148,7 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnCSClassSensor);
                 this.columnOriginalLogDate = new global::System.Data.DataColumn("OriginalLogDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOriginalLogDate);
-                this.columnCSDate = new global::System.Data.DataColumn("CSDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnCSDate = new global::System.Data.DataColumn("CSDate", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSDate);
                 this.columnLogNr.AllowDBNull = false;
                 this.columnMemPos.AllowDBNull = false;
@@ -5383,13 +5399,13 @@ namespace MekmDataSetDa
                 set { this[this.tableDaMixedLog.OriginalLogDateColumn] = value; }
             }
 
-            public global::System.DateTime CSDate
+            public int CSDate
             {
                 get
                 {
                     try
                     {
-                        return (global::System.DateTime)this[this.tableDaMixedLog.CSDateColumn];
+                        return (int)this[this.tableDaMixedLog.CSDateColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {
@@ -5850,7 +5866,7 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public DaPackedCsLogRow AddDaPackedCsLogRow(global::System.DateTime CSDate, byte CSClass, byte CSClassMikro, byte CSClassSensor, int CSValue, int CSValueQV, int CSDuration, string CSDetails, int CSCount)
+            public DaPackedCsLogRow AddDaPackedCsLogRow(global::System.DateTime CSDate, int CSClass, byte CSClassMikro, byte CSClassSensor, int CSValue, int CSValueQV, int CSDuration, string CSDetails, int CSCount)
             {
                 DaPackedCsLogRow row = (DaPackedCsLogRow)this.NewRow();
                 row.ItemArray = new object[] { CSDate, CSClass, CSClassMikro, CSClassSensor, CSValue, CSValueQV, CSDuration, CSDetails, CSCount };
@@ -5887,7 +5903,7 @@ namespace MekmDataSetDa
             {
                 this.columnCSDate = new global::System.Data.DataColumn("CSDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSDate);
-                this.columnCSClass = new global::System.Data.DataColumn("CSClass", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnCSClass = new global::System.Data.DataColumn("CSClass", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSClass);
                 this.columnCSClassMikro = new global::System.Data.DataColumn("CSClassMikro", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCSClassMikro);
@@ -5988,9 +6004,9 @@ namespace MekmDataSetDa
                 set { this[this.tableDaPackedCsLog.CSDateColumn] = value; }
             }
 
-            public byte CSClass
+            public int CSClass
             {
-                get { return (byte)this[this.tableDaPackedCsLog.CSClassColumn]; }
+                get { return (int)this[this.tableDaPackedCsLog.CSClassColumn]; }
                 set { this[this.tableDaPackedCsLog.CSClassColumn] = value; }
             }
 
@@ -6122,7 +6138,7 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public DaCsProfileRow AddDaCsProfileRow(int OrderID, int ProfileNr, string SetText, int Para1, int Para2)
+            public DaCsProfileRow AddDaCsProfileRow(int OrderID, int ProfileNr, string SetText, string Para1, string Para2)
             {
                 DaCsProfileRow row = (DaCsProfileRow)this.NewRow();
                 row.ItemArray = new object[] { OrderID, ProfileNr, SetText, Para1, Para2 };
@@ -6164,9 +6180,9 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnProfileNr);
                 this.columnSetText = new global::System.Data.DataColumn("SetText", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSetText);
-                this.columnPara1 = new global::System.Data.DataColumn("Para1", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnPara1 = new global::System.Data.DataColumn("Para1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPara1);
-                this.columnPara2 = new global::System.Data.DataColumn("Para2", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnPara2 = new global::System.Data.DataColumn("Para2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPara2);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnOrderID, this.columnProfileNr }, true));
                 this.columnOrderID.AllowDBNull = false;
@@ -6264,15 +6280,15 @@ namespace MekmDataSetDa
                 set { this[this.tableDaCsProfile.SetTextColumn] = value; }
             }
 
-            public int Para1
+            public string Para1
             {
-                get { return (int)this[this.tableDaCsProfile.Para1Column]; }
+                get { return (string)this[this.tableDaCsProfile.Para1Column]; }
                 set { this[this.tableDaCsProfile.Para1Column] = value; }
             }
 
-            public int Para2
+            public string Para2
             {
-                get { return (int)this[this.tableDaCsProfile.Para2Column]; }
+                get { return (string)this[this.tableDaCsProfile.Para2Column]; }
                 set { this[this.tableDaCsProfile.Para2Column] = value; }
             }
         }
@@ -6358,7 +6374,7 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public DaDepartureControlRow AddDaDepartureControlRow(int OrderID, int TextNr, string Text1, string Text2, string Text3, string Text4, bool Positiv1, bool Positiv2, bool Positiv3, bool Positiv4, bool Negativ1, bool Negativ2, bool Negativ3, bool Negativ4, bool Vital, byte ButtonOrder, byte Login)
+            public DaDepartureControlRow AddDaDepartureControlRow(int OrderID, int TextNr, string Text1, string Text2, string Text3, string Text4, string Positiv1, string Positiv2, string Positiv3, string Positiv4, string Negativ1, string Negativ2, string Negativ3, string Negativ4, bool Vital, byte ButtonOrder, byte Login)
             {
                 DaDepartureControlRow row = (DaDepartureControlRow)this.NewRow();
                 row.ItemArray = new object[] { OrderID, TextNr, Text1, Text2, Text3, Text4, Positiv1, Positiv2, Positiv3, Positiv4, Negativ1, Negativ2, Negativ3, Negativ4, Vital, ButtonOrder, Login };
@@ -6418,21 +6434,21 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnText3);
                 this.columnText4 = new global::System.Data.DataColumn("Text4", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnText4);
-                this.columnPositiv1 = new global::System.Data.DataColumn("Positiv1", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnPositiv1 = new global::System.Data.DataColumn("Positiv1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPositiv1);
-                this.columnPositiv2 = new global::System.Data.DataColumn("Positiv2", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnPositiv2 = new global::System.Data.DataColumn("Positiv2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPositiv2);
-                this.columnPositiv3 = new global::System.Data.DataColumn("Positiv3", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnPositiv3 = new global::System.Data.DataColumn("Positiv3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPositiv3);
-                this.columnPositiv4 = new global::System.Data.DataColumn("Positiv4", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnPositiv4 = new global::System.Data.DataColumn("Positiv4", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPositiv4);
-                this.columnNegativ1 = new global::System.Data.DataColumn("Negativ1", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnNegativ1 = new global::System.Data.DataColumn("Negativ1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNegativ1);
-                this.columnNegativ2 = new global::System.Data.DataColumn("Negativ2", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnNegativ2 = new global::System.Data.DataColumn("Negativ2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNegativ2);
-                this.columnNegativ3 = new global::System.Data.DataColumn("Negativ3", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnNegativ3 = new global::System.Data.DataColumn("Negativ3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNegativ3);
-                this.columnNegativ4 = new global::System.Data.DataColumn("Negativ4", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnNegativ4 = new global::System.Data.DataColumn("Negativ4", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNegativ4);
                 this.columnVital = new global::System.Data.DataColumn("Vital", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVital);
@@ -6566,51 +6582,51 @@ namespace MekmDataSetDa
                 set { this[this.tableDaDepartureControl.Text4Column] = value; }
             }
 
-            public bool Positiv1
+            public string Positiv1
             {
-                get { return (bool)this[this.tableDaDepartureControl.Positiv1Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Positiv1Column]; }
                 set { this[this.tableDaDepartureControl.Positiv1Column] = value; }
             }
 
-            public bool Positiv2
+            public string Positiv2
             {
-                get { return (bool)this[this.tableDaDepartureControl.Positiv2Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Positiv2Column]; }
                 set { this[this.tableDaDepartureControl.Positiv2Column] = value; }
             }
 
-            public bool Positiv3
+            public string Positiv3
             {
-                get { return (bool)this[this.tableDaDepartureControl.Positiv3Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Positiv3Column]; }
                 set { this[this.tableDaDepartureControl.Positiv3Column] = value; }
             }
 
-            public bool Positiv4
+            public string Positiv4
             {
-                get { return (bool)this[this.tableDaDepartureControl.Positiv4Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Positiv4Column]; }
                 set { this[this.tableDaDepartureControl.Positiv4Column] = value; }
             }
 
-            public bool Negativ1
+            public string Negativ1
             {
-                get { return (bool)this[this.tableDaDepartureControl.Negativ1Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Negativ1Column]; }
                 set { this[this.tableDaDepartureControl.Negativ1Column] = value; }
             }
 
-            public bool Negativ2
+            public string Negativ2
             {
-                get { return (bool)this[this.tableDaDepartureControl.Negativ2Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Negativ2Column]; }
                 set { this[this.tableDaDepartureControl.Negativ2Column] = value; }
             }
 
-            public bool Negativ3
+            public string Negativ3
             {
-                get { return (bool)this[this.tableDaDepartureControl.Negativ3Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Negativ3Column]; }
                 set { this[this.tableDaDepartureControl.Negativ3Column] = value; }
             }
 
-            public bool Negativ4
+            public string Negativ4
             {
-                get { return (bool)this[this.tableDaDepartureControl.Negativ4Column]; }
+                get { return (string)this[this.tableDaDepartureControl.Negativ4Column]; }
                 set { this[this.tableDaDepartureControl.Negativ4Column] = value; }
             }
 
@@ -8784,6 +8800,7 @@ namespace MekmDataSetDa
             private global::System.Data.DataColumn columnDeleted;
             private global::System.Data.DataColumn columnSmartLockV2Snr;
             private global::System.Data.DataColumn columnDescription;
+            private global::System.Data.DataColumn columnLastIPAddress;
 
             public ModulesDataTable()
             {
@@ -8809,6 +8826,8 @@ namespace MekmDataSetDa
 
             public global::System.Data.DataColumn DescriptionColumn => this.columnDescription;
 
+            public global::System.Data.DataColumn LastIPAddressColumn => this.columnLastIPAddress;
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
 
@@ -8827,10 +8846,10 @@ namespace MekmDataSetDa
                 this.Rows.Add(row);
             }
 
-            public ModulesRow AddModulesRow(global::System.Guid ModulID, string Name, int ModulType, global::System.Guid Icon, bool IsValid, bool Deleted, int SmartLockV2Snr, string Description)
+            public ModulesRow AddModulesRow(global::System.Guid ModulID, string Name, int ModulType, global::System.Guid Icon, bool IsValid, bool Deleted, int SmartLockV2Snr, string Description, string LastIPAddress)
             {
                 ModulesRow row = (ModulesRow)this.NewRow();
-                row.ItemArray = new object[] { ModulID, Name, ModulType, Icon, IsValid, Deleted, SmartLockV2Snr, Description };
+                row.ItemArray = new object[] { ModulID, Name, ModulType, Icon, IsValid, Deleted, SmartLockV2Snr, Description, LastIPAddress };
                 this.Rows.Add(row);
                 return row;
             }
@@ -8862,6 +8881,7 @@ namespace MekmDataSetDa
                 this.columnDeleted = base.Columns["Deleted"];
                 this.columnSmartLockV2Snr = base.Columns["SmartLockV2Snr"];
                 this.columnDescription = base.Columns["Description"];
+                this.columnLastIPAddress = base.Columns["LastIPAddress"];
             }
 
             private void InitClass()
@@ -8882,6 +8902,8 @@ namespace MekmDataSetDa
                 base.Columns.Add(this.columnSmartLockV2Snr);
                 this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDescription);
+                this.columnLastIPAddress = new global::System.Data.DataColumn("LastIPAddress", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLastIPAddress);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -9029,6 +9051,22 @@ namespace MekmDataSetDa
                 set { this[this.tableModules.DescriptionColumn] = value; }
             }
 
+            public string LastIPAddress
+            {
+                get
+                {
+                    try
+                    {
+                        return (string)this[this.tableModules.LastIPAddressColumn];
+                    }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("The value for column 'LastIPAddress' in table 'Modules' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableModules.LastIPAddressColumn] = value; }
+            }
+
             public bool IsIconNull()
             {
                 return this.IsNull(this.tableModules.IconColumn);
@@ -9047,6 +9085,16 @@ namespace MekmDataSetDa
             public void SetSmartLockV2SnrNull()
             {
                 this[this.tableModules.SmartLockV2SnrColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsLastIPAddressNull()
+            {
+                return this.IsNull(this.tableModules.LastIPAddressColumn);
+            }
+
+            public void SetLastIPAddressNull()
+            {
+                this[this.tableModules.LastIPAddressColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -9221,6 +9269,380 @@ namespace MekmDataSetDa
             {
                 get { return (bool)this[this.tableModulLinks.DeletedColumn]; }
                 set { this[this.tableModulLinks.DeletedColumn] = value; }
+            }
+        }
+
+        /// <summary>The table DsysConstParam.</summary>
+        public partial class DsysConstParamDataTable : global::System.Data.TypedTableBase<DsysConstParamRow>
+        {
+            private global::System.Data.DataColumn columnDBID;
+            private global::System.Data.DataColumn columnDatabaseName;
+
+            public DsysConstParamDataTable()
+            {
+                this.TableName = "DsysConstParam";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn DBIDColumn => this.columnDBID;
+
+            public global::System.Data.DataColumn DatabaseNameColumn => this.columnDatabaseName;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public DsysConstParamRow this[int index] => (DsysConstParamRow)this.Rows[index];
+
+            public event DsysConstParamRowChangeEventHandler DsysConstParamRowChanging;
+
+            public event DsysConstParamRowChangeEventHandler DsysConstParamRowChanged;
+
+            public event DsysConstParamRowChangeEventHandler DsysConstParamRowDeleting;
+
+            public event DsysConstParamRowChangeEventHandler DsysConstParamRowDeleted;
+
+            public void AddDsysConstParamRow(DsysConstParamRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public DsysConstParamRow AddDsysConstParamRow(int DBID, string DatabaseName)
+            {
+                DsysConstParamRow row = (DsysConstParamRow)this.NewRow();
+                row.ItemArray = new object[] { DBID, DatabaseName };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public DsysConstParamRow FindByDBID(int DBID)
+            {
+                return (DsysConstParamRow)this.Rows.Find(new object[] { DBID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                DsysConstParamDataTable cln = (DsysConstParamDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new DsysConstParamDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnDBID = base.Columns["DBID"];
+                this.columnDatabaseName = base.Columns["DatabaseName"];
+            }
+
+            private void InitClass()
+            {
+                this.columnDBID = new global::System.Data.DataColumn("DBID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDBID);
+                this.columnDatabaseName = new global::System.Data.DataColumn("DatabaseName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDatabaseName);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnDBID }, true));
+                this.columnDBID.AllowDBNull = false;
+                this.columnDatabaseName.AllowDBNull = false;
+            }
+
+            public DsysConstParamRow NewDsysConstParamRow()
+            {
+                return (DsysConstParamRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new DsysConstParamRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(DsysConstParamRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.DsysConstParamRowChanged?.Invoke(this, new DsysConstParamRowChangeEvent((DsysConstParamRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.DsysConstParamRowChanging?.Invoke(this, new DsysConstParamRowChangeEvent((DsysConstParamRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.DsysConstParamRowDeleted?.Invoke(this, new DsysConstParamRowChangeEvent((DsysConstParamRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.DsysConstParamRowDeleting?.Invoke(this, new DsysConstParamRowChangeEvent((DsysConstParamRow)e.Row, e.Action));
+            }
+
+            public void RemoveDsysConstParamRow(DsysConstParamRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void DsysConstParamRowChangeEventHandler(object sender, DsysConstParamRowChangeEvent e);
+
+        public class DsysConstParamRowChangeEvent : global::System.EventArgs
+        {
+            public DsysConstParamRowChangeEvent(DsysConstParamRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public DsysConstParamRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of DsysConstParam.</summary>
+        public partial class DsysConstParamRow : global::System.Data.DataRow
+        {
+            private DsysConstParamDataTable tableDsysConstParam;
+
+            internal DsysConstParamRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableDsysConstParam = (DsysConstParamDataTable)this.Table;
+            }
+
+            public int DBID
+            {
+                get { return (int)this[this.tableDsysConstParam.DBIDColumn]; }
+                set { this[this.tableDsysConstParam.DBIDColumn] = value; }
+            }
+
+            public string DatabaseName
+            {
+                get { return (string)this[this.tableDsysConstParam.DatabaseNameColumn]; }
+                set { this[this.tableDsysConstParam.DatabaseNameColumn] = value; }
+            }
+        }
+
+        /// <summary>The table ExistingModules.</summary>
+        public partial class ExistingModulesDataTable : global::System.Data.TypedTableBase<ExistingModulesRow>
+        {
+            private global::System.Data.DataColumn columnModulID;
+            private global::System.Data.DataColumn columnGroupID;
+            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnGroupName;
+            private global::System.Data.DataColumn columnHybridID;
+            private global::System.Data.DataColumn columnActualDbID;
+
+            public ExistingModulesDataTable()
+            {
+                this.TableName = "ExistingModules";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn ModulIDColumn => this.columnModulID;
+
+            public global::System.Data.DataColumn GroupIDColumn => this.columnGroupID;
+
+            public global::System.Data.DataColumn NameColumn => this.columnName;
+
+            public global::System.Data.DataColumn GroupNameColumn => this.columnGroupName;
+
+            public global::System.Data.DataColumn HybridIDColumn => this.columnHybridID;
+
+            public global::System.Data.DataColumn ActualDbIDColumn => this.columnActualDbID;
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count => this.Rows.Count;
+
+            public ExistingModulesRow this[int index] => (ExistingModulesRow)this.Rows[index];
+
+            public event ExistingModulesRowChangeEventHandler ExistingModulesRowChanging;
+
+            public event ExistingModulesRowChangeEventHandler ExistingModulesRowChanged;
+
+            public event ExistingModulesRowChangeEventHandler ExistingModulesRowDeleting;
+
+            public event ExistingModulesRowChangeEventHandler ExistingModulesRowDeleted;
+
+            public void AddExistingModulesRow(ExistingModulesRow row)
+            {
+                this.Rows.Add(row);
+            }
+
+            public ExistingModulesRow AddExistingModulesRow(global::System.Guid ModulID, global::System.Guid GroupID, string Name, string GroupName, int HybridID, int ActualDbID)
+            {
+                ExistingModulesRow row = (ExistingModulesRow)this.NewRow();
+                row.ItemArray = new object[] { ModulID, GroupID, Name, GroupName, HybridID, ActualDbID };
+                this.Rows.Add(row);
+                return row;
+            }
+
+            public ExistingModulesRow FindByModulID(global::System.Guid ModulID)
+            {
+                return (ExistingModulesRow)this.Rows.Find(new object[] { ModulID });
+            }
+
+            public override global::System.Data.DataTable Clone()
+            {
+                ExistingModulesDataTable cln = (ExistingModulesDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new ExistingModulesDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnModulID = base.Columns["ModulID"];
+                this.columnGroupID = base.Columns["GroupID"];
+                this.columnName = base.Columns["Name"];
+                this.columnGroupName = base.Columns["GroupName"];
+                this.columnHybridID = base.Columns["HybridID"];
+                this.columnActualDbID = base.Columns["ActualDbID"];
+            }
+
+            private void InitClass()
+            {
+                this.columnModulID = new global::System.Data.DataColumn("ModulID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModulID);
+                this.columnGroupID = new global::System.Data.DataColumn("GroupID", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGroupID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnGroupName = new global::System.Data.DataColumn("GroupName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGroupName);
+                this.columnHybridID = new global::System.Data.DataColumn("HybridID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHybridID);
+                this.columnActualDbID = new global::System.Data.DataColumn("ActualDbID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnActualDbID);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
+                this.columnModulID.AllowDBNull = false;
+                this.columnGroupID.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
+                this.columnGroupName.AllowDBNull = false;
+                this.columnHybridID.AllowDBNull = false;
+                this.columnActualDbID.AllowDBNull = false;
+            }
+
+            public ExistingModulesRow NewExistingModulesRow()
+            {
+                return (ExistingModulesRow)this.NewRow();
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new ExistingModulesRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(ExistingModulesRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanged(e);
+                this.ExistingModulesRowChanged?.Invoke(this, new ExistingModulesRowChangeEvent((ExistingModulesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowChanging(e);
+                this.ExistingModulesRowChanging?.Invoke(this, new ExistingModulesRowChangeEvent((ExistingModulesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                this.ExistingModulesRowDeleted?.Invoke(this, new ExistingModulesRowChangeEvent((ExistingModulesRow)e.Row, e.Action));
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleting(e);
+                this.ExistingModulesRowDeleting?.Invoke(this, new ExistingModulesRowChangeEvent((ExistingModulesRow)e.Row, e.Action));
+            }
+
+            public void RemoveExistingModulesRow(ExistingModulesRow row)
+            {
+                this.Rows.Remove(row);
+            }
+        }
+
+        public delegate void ExistingModulesRowChangeEventHandler(object sender, ExistingModulesRowChangeEvent e);
+
+        public class ExistingModulesRowChangeEvent : global::System.EventArgs
+        {
+            public ExistingModulesRowChangeEvent(ExistingModulesRow row, global::System.Data.DataRowAction action)
+            {
+                this.Row = row;
+                this.Action = action;
+            }
+
+            public ExistingModulesRow Row { get; }
+
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>A row of ExistingModules.</summary>
+        public partial class ExistingModulesRow : global::System.Data.DataRow
+        {
+            private ExistingModulesDataTable tableExistingModules;
+
+            internal ExistingModulesRow(global::System.Data.DataRowBuilder rb) : base(rb)
+            {
+                this.tableExistingModules = (ExistingModulesDataTable)this.Table;
+            }
+
+            public global::System.Guid ModulID
+            {
+                get { return (global::System.Guid)this[this.tableExistingModules.ModulIDColumn]; }
+                set { this[this.tableExistingModules.ModulIDColumn] = value; }
+            }
+
+            public global::System.Guid GroupID
+            {
+                get { return (global::System.Guid)this[this.tableExistingModules.GroupIDColumn]; }
+                set { this[this.tableExistingModules.GroupIDColumn] = value; }
+            }
+
+            public string Name
+            {
+                get { return (string)this[this.tableExistingModules.NameColumn]; }
+                set { this[this.tableExistingModules.NameColumn] = value; }
+            }
+
+            public string GroupName
+            {
+                get { return (string)this[this.tableExistingModules.GroupNameColumn]; }
+                set { this[this.tableExistingModules.GroupNameColumn] = value; }
+            }
+
+            public int HybridID
+            {
+                get { return (int)this[this.tableExistingModules.HybridIDColumn]; }
+                set { this[this.tableExistingModules.HybridIDColumn] = value; }
+            }
+
+            public int ActualDbID
+            {
+                get { return (int)this[this.tableExistingModules.ActualDbIDColumn]; }
+                set { this[this.tableExistingModules.ActualDbIDColumn] = value; }
             }
         }
 

@@ -121,10 +121,16 @@ namespace IxleRia.RwDataGridView
         {
           Image ThisToolBarImage;
           UInt64 bitValue = 0;
-          if (o.GetType() == typeof(System.String)) UInt64.TryParse((string)o, out bitValue);
+          bool parsed = true;
+          if (o.GetType() == typeof(System.String)) parsed = UInt64.TryParse((string)o, out bitValue);
           else bitValue = Convert.ToUInt64(o);
 
-          if (bitValue == 0)
+          RwDataGridViewImageFieldColumn ErrorColumn = OwningColumn as RwDataGridViewImageFieldColumn;
+          if (!parsed && ErrorColumn != null && !string.IsNullOrEmpty(ErrorColumn.DataErrorIcon) && imageList.Images.ContainsKey(ErrorColumn.DataErrorIcon))
+          {
+            graphics.DrawImage(imageList.Images[ErrorColumn.DataErrorIcon], offsetX, offsetY, ImageSize.Width, ImageSize.Height);
+          }
+          else if (bitValue == 0)
           {
             if (ImageValue0 != null) graphics.DrawImage(ImageValue0, offsetX, offsetY, ImageSize.Width, ImageSize.Height);
           }
@@ -197,6 +203,12 @@ namespace IxleRia.RwDataGridView
     /// Optional. When it is null or empty, images are drawn from the lowest bit up.
     /// </summary>
     public UInt64[] SortOrderList;
+    /// <summary>
+    /// For a value that is not a bit field (a text that does not parse): the image under the key
+    /// DataErrorIcon from the image list is drawn; DataErrorText is the text for such a value.
+    /// </summary>
+    public string DataErrorText;
+    public string DataErrorIcon = "";
     public RwDataGridViewImageFieldColumn() {
       CellTemplate = new RwDataGridViewImageFieldCell();
     }
