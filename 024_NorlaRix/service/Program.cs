@@ -123,7 +123,15 @@ namespace NorlaRix
             // The screens pass callbacks (MarshalByRefObject) and receive events: full type filter.
             BinaryServerFormatterSinkProvider serverProvider = new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full };
             channel = new IpcChannel(props, new BinaryClientFormatterSinkProvider(), serverProvider);
-            ChannelServices.RegisterChannel(channel, true);
+            try
+            {
+                ChannelServices.RegisterChannel(channel, true);
+            }
+            catch (RemotingException)
+            {
+                // Mono's IPC channel is not securable.
+                ChannelServices.RegisterChannel(channel, false);
+            }
             RemotingServices.Marshal(backgroundService, "MekmServices", typeof(IDriversInterface));
             logger.WriteLn("ipc://" + channelName + "/MekmServices");
 

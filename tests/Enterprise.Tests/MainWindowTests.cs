@@ -1,0 +1,56 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using static MEKM3.Mekm_Enums;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class MainWindowTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Pump(int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void MainWindowStartsWithoutDatabaseAndDispatchesItsMenu()
+        {
+            Assert.NotNull(TestFolders.Root);
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain.Splash = new Form();
+                using (frmMain main = new frmMain())
+                {
+                    Assert.False(frmMain.ProgramExit);
+                    main.Show();
+                    Pump(3000);
+
+                    // The start assigns the entries of the main menu their commands.
+                    Assert.Equal(eMainMenuTags.Backup, Field<ToolStripItem>(main, "mnuBackup").Tag);
+                    Assert.Equal(eMainMenuTags.Close, Field<ToolStripItem>(main, "mnuClose").Tag);
+                    // With no database opened before, the start asks for one (server and database).
+                    Assert.Equal(new[] { "frmOpenDB" }, dialogs.Closed.Select(d => d.Split(':')[0]));
+
+                    // Cancelled, the window offers to open one: its button asks again.
+                    Field<ToolStripItem>(main, "mnxOpen").PerformClick();
+                    Pump(500);
+                    Assert.Equal(new[] { "frmOpenDB", "frmOpenDB" }, dialogs.Closed.Select(d => d.Split(':')[0]));
+                }
+            }
+        }
+    }
+}
