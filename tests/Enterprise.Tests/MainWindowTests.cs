@@ -49,6 +49,13 @@ namespace Enterprise.Tests
                     Field<ToolStripItem>(main, "mnxOpen").PerformClick();
                     Pump(500);
                     Assert.Equal(new[] { "frmOpenDB", "frmOpenDB" }, dialogs.Closed.Select(d => d.Split(':')[0]));
+
+                    // The menu reaches the window its command names.
+                    Field<ToolStripItem>(main, "mnuAbout").PerformClick();
+                    Pump(500);
+                    Field<ToolStripItem>(main, "mnuGlobalSettings").PerformClick();
+                    Pump(500);
+                    Assert.Equal(new[] { "frmOpenDB", "frmOpenDB", "frmAbout", "frmGlobalSettings" }, dialogs.Closed.Select(d => d.Split(':')[0]));
                 }
             }
         }

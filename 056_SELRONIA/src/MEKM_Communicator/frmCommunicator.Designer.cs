@@ -371,12 +371,20 @@ namespace MEKM_Communicator
 
          MekmTranslator.TransObject.TranslateTransObject(typeof(IxleRia.RwDataGridView.RwDataGridViewText));
 
-         singleInstance = new SingleInstances.SingleInstance(this);
-         if (!singleInstance.IsFirstInstance)
+         try
+         {
+            singleInstance = new SingleInstances.SingleInstance(this);
+         }
+         catch (System.Runtime.Remoting.RemotingException)
+         {
+            // Mono: the IPC channel cannot be secured; the program runs without the single-instance check.
+         }
+         if (singleInstance != null && !singleInstance.IsFirstInstance)
          {
             return;
          }
-         singleInstance.NewInstanceCall += new EventHandler<SingleInstances.SingleInstanceCommandlineEventArgs>(singleInstance_NewInstanceCall);
+         if (singleInstance != null)
+            singleInstance.NewInstanceCall += new EventHandler<SingleInstances.SingleInstanceCommandlineEventArgs>(singleInstance_NewInstanceCall);
 
          catchGlobalException = new MekmGlobalException.CatchGlobalException("Mobile Easykey Communicator 2025", "2025.0 SR2 (0922)", Translate("ExitText", "Das Programm muss wegen des folgenden Fehlers beendet werden:"), Translate("ExitProg", "Programm beenden"), false);
 
@@ -621,7 +629,8 @@ namespace MEKM_Communicator
       {
          tmrBluetoothSearch.Stop();
 
-         singleInstance.Dispose();
+         if (singleInstance != null)
+            singleInstance.Dispose();
 
          try
          {
