@@ -22,6 +22,7 @@ namespace Enterprise.Tests
         {
             Assert.NotNull(TestFolders.Root);
             string config = Path.Combine(TestFolders.User, "config");
+            File.Delete(config);   // other tests may have run the program's windows before
             using (var dialogs = new DialogGuard())
             using (var main = new Form())
             {

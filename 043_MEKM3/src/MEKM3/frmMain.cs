@@ -362,9 +362,10 @@ public partial class frmMain
 			{
 				singleInstance = new SingleInstances.SingleInstance(this, Splash);
 			}
-			catch (System.Runtime.Remoting.RemotingException)
+			catch (Exception ex) when (ex is System.Runtime.Remoting.RemotingException || ex is InvalidOperationException)
 			{
-				// Mono: the IPC channel cannot be secured; go on as with "-multi".
+				// Mono: the IPC channel cannot be secured, or the socket of an ended instance is
+				// still there; go on as with "-multi".
 				useSingleInstance = false;
 			}
 		}

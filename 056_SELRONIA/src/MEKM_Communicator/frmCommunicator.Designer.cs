@@ -375,9 +375,10 @@ namespace MEKM_Communicator
          {
             singleInstance = new SingleInstances.SingleInstance(this);
          }
-         catch (System.Runtime.Remoting.RemotingException)
+         catch (Exception ex) when (ex is System.Runtime.Remoting.RemotingException || ex is InvalidOperationException)
          {
-            // Mono: the IPC channel cannot be secured; the program runs without the single-instance check.
+            // Mono: the IPC channel cannot be secured, or the socket of an ended instance is still
+            // there; the program runs without the single-instance check.
          }
          if (singleInstance != null && !singleInstance.IsFirstInstance)
          {

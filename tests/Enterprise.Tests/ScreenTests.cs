@@ -1,0 +1,268 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using MEKM3;
+using FenneRix;
+using VelvaRa;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The screens' own computations, driven from typed DataSet rows or stored parameters in memory
+    /// (there is no SQL server here).
+    /// </summary>
+    public class ScreenTests
+    {
+        [Fact]
+        public void ScheduledStatisticCoversThePeriodBeforeTheTrigger()
+        {
+            // The parameters as the scheduler task stores them (frmShedulerTask reads them the same way).
+            ShedulerStatistisParams months = ShedulerStatistics.GetParamsFromJson(
+                "{\"ShedulerStatisticType\":1,\"Width\":640,\"Height\":480,\"IntervalType\":2,\"IntervalCount\":2," +
+                "\"LanguageSuffix\":\"de\",\"ShortDatePattern\":\"dd.MM.yyyy\",\"ShortTimePattern\":\"HH:mm\"," +
+                "\"Columns\":[{\"HeaderText\":\"Modul\",\"DataPropertyName\":\"Name\",\"VirtualDataPropertyName\":\"colName\"}]}");
+            Assert.Equal(ShedulerStatisticIntervalTypes.Month, months.IntervalType);
+            Assert.Equal("colName", months.Columns.Single().VirtualDataPropertyName);
+
+            DateTime from, to;
+            // Run on 5 March, one period back, two months: January and February.
+            months.CalcFromTo(new DateTime(2024, 3, 5, 6, 0, 0), 1, out from, out to);
+            Assert.Equal(new DateTime(2024, 1, 1), from);
+            Assert.Equal(new DateTime(2024, 2, 29), to);
+
+            // Weeks end on Sunday: run on Wednesday 16 Dec 2026, the previous week is Mon 7 - Sun 13.
+            ShedulerStatistisParams week = ShedulerStatistics.GetParamsFromJson("{\"IntervalType\":1,\"IntervalCount\":1,\"LanguageSuffix\":\"de\"}");
+            week.CalcFromTo(new DateTime(2026, 12, 16, 8, 30, 0), 1, out from, out to);
+            Assert.Equal(new DateTime(2026, 12, 7), from);
+            Assert.Equal(new DateTime(2026, 12, 13), to);
+
+            // Days: three days up to the day before the trigger.
+            ShedulerStatistisParams days = ShedulerStatistics.GetParamsFromJson("{\"IntervalType\":0,\"IntervalCount\":3,\"LanguageSuffix\":\"de\"}");
+            days.CalcFromTo(new DateTime(2026, 12, 10, 23, 0, 0), 1, out from, out to);
+            Assert.Equal(new DateTime(2026, 12, 7), from);
+            Assert.Equal(new DateTime(2026, 12, 9), to);
+
+            // Years: the running year and the one before; the caption names both years.
+            ShedulerStatistisParams years = ShedulerStatistics.GetParamsFromJson("{\"IntervalType\":3,\"IntervalCount\":2,\"LanguageSuffix\":\"de\"}");
+            years.CalcFromTo(new DateTime(2026, 6, 1), 0, out from, out to);
+            Assert.Equal(new DateTime(2025, 1, 1), from);
+            Assert.Equal(new DateTime(2026, 12, 31), to);
+            Assert.Equal("2025 - 2026", years.FormatDate(from, to));
+        }
+
+        [Fact]
+        public void HolidayListDialogReadsDatesAndNamesFromThePastedText()
+        {
+            using (var guard = new DialogGuard())
+            {
+                var form = new frmHollidaysAdd();
+                Field<ComboBox>(form, "cmbFormat").SelectedIndex = 0; // day.month.year name
+                Field<TextBox>(form, "txtHolidays").Text =
+                    "01.01.2027 Neujahr\r\n25.12.2027 1. Weihnachtstag\r\n\r\n3.10.27; Tag der Deutschen Einheit\r\n24122027\tHeiligabend\r\n01.01.2027 doppelt";
+                form.Show();
+                Field<Button>(form, "btnOK").PerformClick();
+                // The repeated date is reported (the user is asked whether to take the others) and the first name kept.
+                Assert.Single(guard.Closed);
+                Assert.Equal(new Dictionary<DateTime, string>
+                {
+                    { new DateTime(2027, 1, 1), "Neujahr" },
+                    { new DateTime(2027, 12, 25), "1. Weihnachtstag" },
+                    { new DateTime(2027, 10, 3), "Tag der Deutschen Einheit" },
+                    { new DateTime(2027, 12, 24), "Heiligabend" },
+                }.OrderBy(p => p.Key), form.Holidays.OrderBy(p => p.Key));
+                form.Dispose();
+
+                // Month/day/year: without errors the dialog closes with OK.
+                form = new frmHollidaysAdd();
+                Field<ComboBox>(form, "cmbFormat").SelectedIndex = 1;
+                Field<TextBox>(form, "txtHolidays").Text = "7/4/2027 Independence Day\n12/25/27 Christmas";
+                form.Show();
+                Field<Button>(form, "btnOK").PerformClick();
+                Assert.Single(guard.Closed);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("Independence Day", form.Holidays[new DateTime(2027, 7, 4)]);
+                Assert.Equal("Christmas", form.Holidays[new DateTime(2027, 12, 25)]);
+                Assert.Equal(2, form.Holidays.Count);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DrivingRightsOfGroupsResolveToModuleUserPairs()
+        {
+            Guid mg1 = Guid.NewGuid(), mg1a = Guid.NewGuid(), mg2 = Guid.NewGuid(), ug1 = Guid.NewGuid(), ug1a = Guid.NewGuid();
+            Guid m1 = Guid.NewGuid(), m2 = Guid.NewGuid(), m3 = Guid.NewGuid(), mGone = Guid.NewGuid();
+            Guid u1 = Guid.NewGuid(), u2 = Guid.NewGuid(), b1 = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            ds.ModulGroups.AddModulGroupsRow(mg1, Guid.Empty, "Halle", "", Guid.Empty, new byte[8], false, Guid.Empty);
+            ds.ModulGroups.AddModulGroupsRow(mg1a, Guid.Empty, "Halle Süd", "", mg1, new byte[8], false, Guid.Empty);
+            ds.ModulGroups.AddModulGroupsRow(mg2, Guid.Empty, "Hof", "", Guid.Empty, new byte[8], false, Guid.Empty);
+            ds.UserGroups.AddUserGroupsRow(ug1, Guid.Empty, "Fahrer", "", Guid.Empty, new byte[8], false, false, true, Guid.Empty, false);
+            ds.UserGroups.AddUserGroupsRow(ug1a, Guid.Empty, "Nachtfahrer", "", ug1, new byte[8], false, true, true, Guid.Empty, false);
+            ds.ModulLinks.AddModulLinksRow(Guid.NewGuid(), m1, mg1, false, DateTime.MinValue, new byte[8], Guid.Empty);
+            ds.ModulLinks.AddModulLinksRow(Guid.NewGuid(), m2, mg1a, false, DateTime.MinValue, new byte[8], Guid.Empty);
+            ds.ModulLinks.AddModulLinksRow(Guid.NewGuid(), m3, mg2, false, DateTime.MinValue, new byte[8], Guid.Empty);
+            ds.ModulLinks.AddModulLinksRow(Guid.NewGuid(), mGone, mg1a, true, DateTime.Now, new byte[8], Guid.Empty);
+            ds.UserLinks.AddUserLinksRow(Guid.NewGuid(), u1, ug1, false, DateTime.MinValue, new byte[8], Guid.Empty, false, true, false);
+            ds.UserLinks.AddUserLinksRow(Guid.NewGuid(), u2, ug1a, false, DateTime.MinValue, new byte[8], Guid.Empty, false, true, false);
+            ds.UserLinks.AddUserLinksRow(Guid.NewGuid(), b1, ug1a, false, DateTime.MinValue, new byte[8], Guid.Empty, true, false, false);
+            // Drivers of the hall (with its sub-group) for users only; the south hall also for batteries.
+            ds.nmModulgroupUsergroup.AddnmModulgroupUsergroupRow(mg1, ug1, new byte[8], true, false);
+            ds.nmModulgroupUsergroup.AddnmModulgroupUsergroupRow(mg1a, ug1a, new byte[8], true, true);
+            var removed = ds.nmModulgroupUsergroup.AddnmModulgroupUsergroupRow(mg2, ug1, new byte[8], true, true);
+            ds.AcceptChanges();
+            removed.Delete();
+
+            int steps = 0;
+            var pairs = frmDbConfigDrivingRightType_CalcNmGroupResolve.ResolveGroupRights(ds, () => { steps++; return false; });
+            Assert.Equal(3, steps);
+            var expected = new[]
+            {
+                new KeyValuePair<Guid, Guid>(m1, u1), new KeyValuePair<Guid, Guid>(m1, u2),
+                new KeyValuePair<Guid, Guid>(m2, u1), new KeyValuePair<Guid, Guid>(m2, u2),
+                new KeyValuePair<Guid, Guid>(m2, b1),
+            };
+            Assert.Equal(expected.OrderBy(p => p.Key).ThenBy(p => p.Value), pairs.OrderBy(p => p.Key).ThenBy(p => p.Value));
+
+            // The progress window's abort stops the work without a result.
+            Assert.Null(frmDbConfigDrivingRightType_CalcNmGroupResolve.ResolveGroupRights(ds, () => true));
+        }
+
+        [Fact]
+        public void SmsActionEditorKeepsOnlyTheOptionsOfTheEventAndGivesTheDeviceEventNumber()
+        {
+            var ds = new DataSetMekm3();
+            var row = ds.SmsActions.AddSmsActionsRow(Guid.NewGuid(), "Kanal 4", new byte[8], Guid.Empty, (short)SmsActionTypes.SmsChannel4, 5, false, false, true,
+                new DateTime(2000, 1, 1, 6, 0, 0), new DateTime(2000, 1, 1, 22, 0, 0), "", "", "", false, 0);
+
+            // As the profile's SMS action list opens the editor for a row.
+            using (var dialog = new frmProfileSmsActionEdit(null, null, Guid.Empty, row.EventNumber, row.FallingEdge, row.Delay, row.CombinedWithSms6, row.Latched, row.StartTime, row.EndTime))
+            {
+                dialog.icmbAction.SelectedValue = row.EventNumber;
+                Assert.True(dialog.FallingEdge);
+                Assert.Equal(5, dialog.Delay);
+                Assert.Equal(new DateTime(2000, 1, 1, 22, 0, 0), dialog.ToTime);
+                Assert.True(Field<Button>(dialog, "btnOK").Enabled);
+                Assert.Equal(47, GlobalSmsActionTypes.GetSmsActionEventNumber(row)); // channel 4, delayed, falling edge
+
+                // A crash event has neither edge nor delay: the set values no longer count.
+                dialog.icmbAction.SelectedValue = (short)SmsActionTypes.CrashActive;
+                Assert.False(dialog.FallingEdge);
+                Assert.Equal(0, dialog.Delay);
+                row.EventNumber = (short)dialog.icmbAction.SelectedValue;
+                row.FallingEdge = dialog.FallingEdge;
+                row.Delay = dialog.Delay;
+                Assert.Equal(3, GlobalSmsActionTypes.GetSmsActionEventNumber(row));
+            }
+
+            // Latched channel 1 without delay, and a crash with a delay the device cannot do.
+            row.EventNumber = (short)SmsActionTypes.SmsChannel1;
+            row.Latched = true;
+            Assert.Equal(58, GlobalSmsActionTypes.GetSmsActionEventNumber(row));
+            row.FallingEdge = true;
+            Assert.Equal(-1, GlobalSmsActionTypes.GetSmsActionEventNumber(row));
+            row.EventNumber = (short)SmsActionTypes.CrashPassive;
+            row.FallingEdge = false;
+            row.Latched = false;
+            row.Delay = 10;
+            Assert.Equal(-1, GlobalSmsActionTypes.GetSmsActionEventNumber(row));
+
+            // The device's number read back.
+            SmsActionTypes type; bool falling, sms6, latched; int delay;
+            GlobalSmsActionTypes.GetSmsActionConfigFromEventNr(47, out type, out falling, out delay, out sms6, out latched);
+            Assert.Equal(SmsActionTypes.SmsChannel4, type);
+            Assert.True(falling);
+            Assert.Equal(5, delay);
+            Assert.False(sms6);
+            Assert.False(latched);
+        }
+
+        [Fact]
+        public void AlarmProfileTreeOrdersProfilesByAlarmKindThenName()
+        {
+            Guid plant = Guid.NewGuid(), uvvGroup = Guid.NewGuid();
+            Guid btrZ = Guid.NewGuid(), btrM = Guid.NewGuid(), uvvA = Guid.NewGuid(), inGroup = Guid.NewGuid(), inPlant = Guid.NewGuid();
+            var ds = new RenveTix.DataSetProfiles();
+            // The group comes before its scope: it is moved under the scope afterwards.
+            ds.UI_AlarmProfileGroups.AddUI_AlarmProfileGroupsRow(uvvGroup, "Prüfungen", Guid.Empty, plant, plant, false);
+            ds.UI_AlarmProfileGroups.AddUI_AlarmProfileGroupsRow(plant, "Werk", Guid.Empty, Guid.Empty, Guid.Empty, true);
+            ds.UI_AlarmProfiles.AddUI_AlarmProfilesRow(uvvA, "A Prüfung", Guid.Empty, 3, Guid.Empty, Guid.Empty);
+            ds.UI_AlarmProfiles.AddUI_AlarmProfilesRow(btrZ, "Z Wartung", Guid.Empty, 1, Guid.Empty, Guid.Empty);
+            ds.UI_AlarmProfiles.AddUI_AlarmProfilesRow(btrM, "M Wartung", Guid.Empty, 1, Guid.Empty, Guid.Empty);
+            ds.UI_AlarmProfiles.AddUI_AlarmProfilesRow(inGroup, "Jährlich", Guid.Empty, 3, uvvGroup, Guid.Empty);
+            ds.UI_AlarmProfiles.AddUI_AlarmProfilesRow(inPlant, "Halbjährlich", Guid.Empty, 3, plant, Guid.Empty);
+
+            using (var tree = new RenveTix.AlarmProfileTreeView())
+            {
+                // What LoadTreeView does with the two tables it reads.
+                int count = (int)typeof(RenveTix.AlarmProfileTreeView).GetMethod("LoadAlarmProfiles", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { ds.UI_AlarmProfileGroups, ds.UI_AlarmProfiles });
+                tree.tv.Sort();
+                Assert.Equal(5, count);
+
+                var root = tree.tv.Nodes[0];
+                // Scope first, then the operating-hours profiles (kind 1) by name, then the inspection profile (kind 3).
+                Assert.Equal(new[] { "R:" + plant, "X:" + btrM, "X:" + btrZ, "X:" + uvvA }, root.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                var plantNode = root.Nodes[0];
+                Assert.Equal(new[] { "G:" + uvvGroup, "X:" + inPlant }, plantNode.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                // A profile in a group belongs to the group's scope.
+                Assert.Equal(plant, ((RenveTix.TreeNodeEx)plantNode.Nodes[0].Nodes[0].Tag).Scope);
+
+                // Selecting the scope selects the profiles below it.
+                tree.SelectNodes(new[] { "R:" + plant });
+                Assert.Equal(new[] { inGroup, inPlant }.OrderBy(g => g), tree.GetSelectedProfiles().OrderBy(g => g));
+                Assert.False(tree.IsAllProfilesSelected());
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void ShiftTreeSortsShiftModelsAndHolidayListsUnderTheirScopes()
+        {
+            Guid plant = Guid.NewGuid(), hall = Guid.NewGuid();
+            Guid early = Guid.NewGuid(), late = Guid.NewGuid(), night = Guid.NewGuid(), holidays = Guid.NewGuid();
+            var ds = new DataSetShift();
+            // The sub-scope comes before its parent: the tree moves it under the parent afterwards.
+            ds.Scopes.AddScopesRow(hall, "Halle 2", Guid.Empty, plant, plant);
+            ds.Scopes.AddScopesRow(plant, "Werk", Guid.Empty, Guid.Empty, Guid.Empty);
+            ds.ShiftModels.AddShiftModelsRow(late, "Spätschicht", Guid.Empty, Guid.Empty, hall, true);
+            ds.ShiftModels.AddShiftModelsRow(early, "Frühschicht", Guid.Empty, Guid.Empty, hall, true);
+            ds.ShiftModels.AddShiftModelsRow(night, "Nachtschicht", Guid.Empty, Guid.Empty, Guid.Empty, true);
+            ds.HolidayList.AddHolidayListRow(holidays, "Feiertage", Guid.Empty, Guid.Empty, plant, true);
+
+            using (var tree = new ShiftTreeView())
+            {
+                // What LoadTreeView does after reading the three tables.
+                int count = (int)typeof(ShiftTreeView).GetMethod("LoadItems", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { ds.Scopes, ds.ShiftModels, ds.HolidayList });
+                Assert.Equal(4, count);
+
+                // Selecting the hall selects its two shift models, not the others.
+                tree.SelectNodes(new[] { "R:" + hall });
+                Assert.Equal(new[] { early, late }.OrderBy(g => g), tree.GetSelectedElements().OrderBy(g => g));
+                Assert.False(tree.IsAllElementsSelected());
+                Assert.Equal(new[] { "R:" + hall }, tree.GetSelectedIDs());
+
+                // The plant holds the hall (scopes first) and then its holiday list; the hall its models by name.
+                var tv = (System.Windows.Forms.TreeView)typeof(ShiftTreeView).GetField("tvItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+                var root = tv.Nodes[0];
+                Assert.Equal(new[] { "R:" + plant, "X:" + night }, root.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Name));
+                var plantNode = root.Nodes[0];
+                Assert.Equal(new[] { "R:" + hall, "H:" + holidays }, plantNode.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Name));
+                Assert.Equal(new[] { "Frühschicht", "Spätschicht" }, plantNode.Nodes[0].Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text));
+
+                // The whole tree selects every shift model and holiday list.
+                tree.SelectRootNode();
+                Assert.True(tree.IsAllElementsSelected());
+                Assert.Equal(4, tree.GetSelectedCount());
+            }
+        }
+    }
+}
