@@ -56,6 +56,13 @@ namespace Enterprise.Tests
                     Field<ToolStripItem>(main, "mnuGlobalSettings").PerformClick();
                     Pump(500);
                     Assert.Equal(new[] { "frmOpenDB", "frmOpenDB", "frmAbout", "frmGlobalSettings" }, dialogs.Closed.Select(d => d.Split(':')[0]));
+
+                    // A server that does not answer: the open ends in the program's own message, the window stays closed.
+                    int before = dialogs.Closed.Count;
+                    object opened = main.GetType().GetMethod("OpenDatabase", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(main, new object[] { "localhost", "127.0.0.1,1", "mekmWerk", false });
+                    Assert.Equal(false, opened);
+                    Assert.Equal(new[] { "frmErrorBox" }, dialogs.Closed.Skip(before).Select(d => d.Split(':')[0]));
                 }
             }
         }
