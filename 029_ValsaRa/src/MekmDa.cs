@@ -255,6 +255,24 @@ namespace ValsaRa
             taDaOrders.SetObsolete((int)MEKM3.OrderTypes._Update, ModulID, OrderID, -1);
         }
 
+        /// <summary>Writes the tables of an order (with the module's answer merged in) back to the database.</summary>
+        public void UpdateOrderTables(DataSetDa Order)
+        {
+            taDaState.Update(Order);
+            taUpdate.Update(Order);
+            taDaCells.Update(Order);
+            taReadLog.Update(Order);
+            taDaSetBtr.Update(Order);
+            taDaConfigurations.Update(Order);
+            taLog.Update(Order);
+            taDaCsLog.Update(Order);
+            taDaCsProfiles.Update(Order);
+            taDaDepartureControl.Update(Order);
+            taDaError.Update(Order);
+            taDaFiles.Update(Order);
+            taDaReport.Update(Order);
+        }
+
         /// <summary>The order ended with an error.</summary>
         public void SetOrderError(int OrderID)
         {

@@ -180,19 +180,7 @@ namespace RzDrivers
                     Answer.ReadXml(Reader);
                 }
                 Order.Merge(Answer);
-                Da.taDaState.Update(Order);
-                Da.taUpdate.Update(Order);
-                Da.taDaCells.Update(Order);
-                Da.taReadLog.Update(Order);
-                Da.taDaSetBtr.Update(Order);
-                Da.taDaConfigurations.Update(Order);
-                Da.taLog.Update(Order);
-                Da.taDaCsLog.Update(Order);
-                Da.taDaCsProfiles.Update(Order);
-                Da.taDaDepartureControl.Update(Order);
-                Da.taDaError.Update(Order);
-                Da.taDaFiles.Update(Order);
-                Da.taDaReport.Update(Order);
+                Da.UpdateOrderTables(Order);
                 DataWritten = true;
             }
 

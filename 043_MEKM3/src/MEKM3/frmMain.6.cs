@@ -307,13 +307,8 @@ namespace MEKM3
             mnuImport.Enabled = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements) && (softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesAdd, Guid.Empty) || softwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.UsersAdd, Guid.Empty));
             mnuExport.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.ModulesExport) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.UsersExport) || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.BatteryExport);
 
-            mnuCommunicatorImportFiles.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit)
-                                              || softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit);
+            // The Communicator's import rights of another version are all the communication centre's edit right here.
+            mnuCommunicatorImportFiles.Enabled = softwareUser.HasAnyScopeRight(SoftwareUser.ScopeRightNames.CommcenterEdit);
             mnuCommunicatorExportIcons.Enabled = mnuCommunicatorImportFiles.Enabled;
 
             MainWindow1.SetSoftwareRights(softwareUser);
