@@ -113,7 +113,9 @@ namespace SolreVik
             if (!invoice.IsDeactivatedFromNull())
             {
                 last = FinanceMonth(invoice.DeactivatedFrom);
-                if (invoice.DeactivatedFrom.Day == 1) last--;
+                // Deactivated from the 1st: that month no longer counts, except a fixed period's
+                // own end (value date + Period - 1, as the invoice window sets it), its last paid month.
+                if (invoice.DeactivatedFrom.Day == 1 && !(invoice.Period >= 2 && invoice.DeactivatedFrom == invoice.ValueDate.AddMonths(invoice.Period - 1))) last--;
             }
             if (invoice.Period == (int)DataSetDfinance.PeriodValue.RunningInvoiced || invoice.Period == (int)DataSetDfinance.PeriodValue.RunningReceived)
             {

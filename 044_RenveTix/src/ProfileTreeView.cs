@@ -436,12 +436,12 @@ namespace RenveTix
                     {
                         if (GroupNodesQuickSearch.TryGetValue(ui.row.Parent, out ParentNode))
                         {
+                            // A group found above its new parent would close a loop: it stays where it is.
                             TreeNode TopNode = ParentNode;
-                            while (TopNode != null)
-                            {
-                                if (TopNode != ui.node)
-                                    TopNode = TopNode.Parent;
-                            }
+                            while (TopNode != null && TopNode != ui.node)
+                                TopNode = TopNode.Parent;
+                            if (TopNode != null)
+                                continue;
                             ui.node.Remove();
                             if (ParentNode != null)
                                 ParentNode.Nodes.Add(ui.node);

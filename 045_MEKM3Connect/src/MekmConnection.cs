@@ -66,9 +66,16 @@ namespace MEKM3.Connect
 			byte[] surplus = new byte[256];
 			int extra = 0;
 			int n;
-			while ((n = Read(surplus, 0, surplus.Length, 10)) > 0)
+			try
 			{
-				extra += n;
+				while ((n = Read(surplus, 0, surplus.Length, 10)) > 0)
+				{
+					extra += n;
+				}
+			}
+			catch (MekmConnectionLostException)
+			{
+				// The peer closed after its response: the response read stands.
 			}
 			return extra;
 		}

@@ -107,7 +107,17 @@ namespace LansaTra
             }
             else if (_Stream != null)
             {
-
+                try
+                {
+                    _Stream.Write(bytes, 0, bytes.Length);
+                    _Stream.Flush();
+                    int read = _Stream.Read(recieve, 0, recieve.Length);
+                    return Encoding.ASCII.GetString(recieve, 0, read);
+                }
+                catch (Exception e)
+                {
+                    throw ThrowException(e.Message);
+                }
             }
 
             return "";

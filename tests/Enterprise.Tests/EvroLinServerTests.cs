@@ -22,8 +22,9 @@ namespace Enterprise.Tests
     /// <summary>
     /// The EvroLin server as 033 MekmOrderWorkerSelroniaEvroLin starts it (EvroLinServer.Start on the
     /// configured port, after the services are registered), on a free loopback port. The apps are
-    /// kept in memory in place of the SQL table; 033 EvroLinServices (the MEKM services) is not in
-    /// the build yet, so those modules get no service and their routes are not called here.
+    /// kept in memory in place of the SQL table; 033 EvroLinServices (the MEKM services) opens the
+    /// database at its start, which no server here answers, so those modules get no service and
+    /// their routes are not called here.
     /// </summary>
     public class EvroLinServerTests
     {

@@ -55,7 +55,27 @@ namespace Enterprise.Tests
                     Pump(500);
                     Field<ToolStripItem>(main, "mnuGlobalSettings").PerformClick();
                     Pump(500);
-                    Assert.Equal(new[] { "frmOpenDB", "frmOpenDB", "frmAbout", "frmGlobalSettings" }, dialogs.Closed.Select(d => d.Split(':')[0]));
+                    Field<ToolStripItem>(main, "mnuSupportMail").PerformClick();
+                    Pump(500);
+                    Assert.Equal(new[] { "frmOpenDB", "frmOpenDB", "frmAbout", "frmGlobalSettings", "frmMailHelpdesk" }, dialogs.Closed.Select(d => d.Split(':')[0]));
+
+                    // The View menu: the tool bar toggles, the operating-hours format and the icon size are kept in the user settings.
+                    MekmUserSettings settings = MekmUserSettings.UserSettings;
+                    bool toolbar = settings.ViewToolbar2;
+                    Field<ToolStripItem>(main, "mnuToolbar").PerformClick();
+                    Assert.Equal(!toolbar, settings.ViewToolbar2);
+                    Assert.Equal(!toolbar, Field<Control>(main, "toolTopLeft").Visible);
+                    Field<ToolStripItem>(main, "mnuToolbar").PerformClick();
+                    Field<ToolStripItem>(main, "mnuBtrFormatHoursMinutes").PerformClick();
+                    Assert.Equal(MekmUserSettings.BtrFormats.HoursMinutes, settings.btrFormat);
+                    Field<ToolStripItem>(main, "mnuIconSize32").PerformClick();
+                    Assert.Equal(MekmUserSettings.IconSizeTypes.Icon32, settings.IconSizeTypeDpiAware);
+                    Assert.Equal(32, RessourceIcons.IconHeight);
+                    Assert.Equal(1.2, MekmTranslator.MekmLanguages.FontFactor);
+                    Assert.Equal(130, Field<ToolStripItem>(main, "progressDbLoading").Width);
+                    Field<ToolStripItem>(main, "mnuIconSize16").PerformClick();
+                    Assert.Equal(16, RessourceIcons.IconHeight);
+                    Field<ToolStripItem>(main, "mnuBtrFormatAuto").PerformClick();
 
                     // A server that does not answer: the open ends in the program's own message, the window stays closed.
                     int before = dialogs.Closed.Count;

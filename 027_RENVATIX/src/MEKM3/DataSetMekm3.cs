@@ -11568,6 +11568,14 @@ namespace MEKM3
                 this.columnAllowEmailReset.AllowDBNull = false;
                 this.columnEmailValid.AllowDBNull = false;
                 this.columnHasPassword.AllowDBNull = false;
+                // The flags a new user starts without (the user import and the tree's new user leave them unset).
+                this.columnIsSwUserApi.DefaultValue = false;
+                this.columnIsSwUserSoftware.DefaultValue = false;
+                this.columnSwForceChangePassword.DefaultValue = false;
+                this.columnSwHideBackupWarning.DefaultValue = false;
+                this.columnSwDisableAutoLogout.DefaultValue = false;
+                this.columnNewUnconfigured.DefaultValue = false;
+                this.columnHasPassword.DefaultValue = false;
             }
 
             public UsersRow NewUsersRow()

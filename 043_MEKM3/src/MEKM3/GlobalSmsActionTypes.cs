@@ -531,6 +531,8 @@ namespace MEKM3
                     HasDelay = true;
                     break;
             }
+            // SMS channel 6 may be combined where a delayed variant with it exists.
+            HasCombineSms6 = HasDelayCombine || HasDelayCombineLatched;
         }
     }
 }

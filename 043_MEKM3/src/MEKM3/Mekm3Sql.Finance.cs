@@ -44,26 +44,31 @@ namespace MEKM3
             foreach (DataRow line in table.Rows)
             {
                 string company = Value(line, Filter.ImportCompanyField, Filter.FixedCompany);
-                string number = Value(line, Filter.ImportInvoiceNrField, "");
-                DateTime? invoiceDate = ParseDate(Value(line, Filter.ImportInvoiceDateField, ""), Filter.InvoiceDateFormat);
+                // No number column ("Automatisch"): an internal number, import time and sequence; no duplicate check then.
+                string number = Filter.ImportInvoiceNrField == "" ? now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + "-" + (result.Imported + 1).ToString() : Value(line, Filter.ImportInvoiceNrField, "");
+                // No date column ("Heute"): the day of the import.
+                DateTime? invoiceDate = Filter.ImportInvoiceDateField == "" ? DateTime.Today : ParseDate(Value(line, Filter.ImportInvoiceDateField, ""), Filter.InvoiceDateFormat);
                 string id = Value(line, Filter.ImportIdField, "");
                 if (company == "" || number == "" || invoiceDate == null || id == "")
                 {
                     result.NotImported++;
                     continue;
                 }
-                if (!known.Add(company + "\n" + number) || InvoiceExists(company, number))
+                if (Filter.ImportInvoiceNrField != "" && (!known.Add(company + "\n" + number) || InvoiceExists(company, number)))
                 {
                     result.Duplicates++;
                     continue;
                 }
 
-                // Supply type: a column mapped to the alternative units, else the fixed type.
+                // Supply type: a column mapped to the alternative units, else the fixed type; a
+                // value mapped to "-1" is not imported (error).
                 int supplyType = Filter.FixedSupplyType;
                 if (Filter.ImportSupplyTypeField != "")
                 {
                     int mapped;
-                    if (int.TryParse(Map(Filter.SupplyMapping, Value(line, Filter.ImportSupplyTypeField, "")), out mapped)) supplyType = mapped;
+                    string key = Map(Filter.SupplyMapping, Value(line, Filter.ImportSupplyTypeField, ""));
+                    if (key == "-1") { result.NotImported++; continue; }
+                    if (int.TryParse(key, out mapped)) supplyType = mapped;
                 }
 
                 int amount, altAmount;
@@ -92,12 +97,18 @@ namespace MEKM3
                 if (Filter.ImportCostTypeField != "")
                 {
                     int mapped;
-                    if (int.TryParse(Map(Filter.CostTypeMapping, Value(line, Filter.ImportCostTypeField, "")), out mapped)) costType = mapped;
+                    string key = Map(Filter.CostTypeMapping, Value(line, Filter.ImportCostTypeField, ""));
+                    if (key == "-1") { result.NotImported++; continue; }
+                    if (int.TryParse(key, out mapped)) costType = mapped;
                 }
 
                 bool doNotInvoice = Filter.FixedDoNotInvoice;
                 if (Filter.ImportDoNotInvoiceField != "")
-                    doNotInvoice = Map(Filter.DoNotInvoiceMapping, Value(line, Filter.ImportDoNotInvoiceField, "")) == "1";
+                {
+                    string key = Map(Filter.DoNotInvoiceMapping, Value(line, Filter.ImportDoNotInvoiceField, ""));
+                    if (key == "-1") { result.NotImported++; continue; }
+                    doNotInvoice = key == "1";
+                }
 
                 string unassignedScope = null;
                 Guid modulID = FindModulID(modules, Filter, id);
@@ -320,10 +331,21 @@ namespace MEKM3
             return ParseDecimal(Value(line, Filter.ImportFactorField, ""), Filter);
         }
 
-        /// <summary>The date in the filter's order of day, month and year (0 DMY, 1 MDY, 2 YMD).</summary>
+        /// <summary>
+        /// The date in the filter's order of day, month and year (0 DMY, 1 MDY, 2 YMD); every
+        /// non-digit separates, without one day and month have 2 digits, the year 2 or 4.
+        /// </summary>
         private static DateTime? ParseDate(string text, int order)
         {
-            string[] parts = text.Split(new[] { '.', '/', '-', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = System.Text.RegularExpressions.Regex.Split(text, @"\D+");
+            parts = Array.FindAll(parts, p => p != "");
+            if (parts.Length == 1 && (parts[0].Length == 6 || parts[0].Length == 8))
+            {
+                // The year first (YMD) or last, day and month 2 digits each.
+                string d = parts[0];
+                int y = d.Length - 4;
+                parts = order == 2 ? new[] { d.Substring(0, y), d.Substring(y, 2), d.Substring(y + 2) } : new[] { d.Substring(0, 2), d.Substring(2, 2), d.Substring(4) };
+            }
             if (parts.Length < 3) return null;
             int a, b, c;
             if (!int.TryParse(parts[0], out a) || !int.TryParse(parts[1], out b) || !int.TryParse(parts[2], out c)) return null;

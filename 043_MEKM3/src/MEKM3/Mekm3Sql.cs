@@ -245,11 +245,18 @@ namespace MEKM3
             {
                 row.key1 = crypt1.Key;
                 row.key2 = crypt2.Key;
+                // The names and the number are stored encrypted with the row's keys, as the user import does.
+                row.Firstname = row.Lastname = crypt1.Encrypt("", true);
+                if (!string.IsNullOrEmpty(PkNumber))
+                    row.PkNumber = crypt2.Encrypt(PkNumber, true);
             }
-            if (UserType == UserTypes.Battery && BatteryMacAddress > 0)
-                row.Transponder = BatteryMacAddress;
-            if (!string.IsNullOrEmpty(PkNumber))
-                row.XPkNumber = PkNumber;
+            // The columns that may not be empty, as the user import fills them.
+            row.Locked = row.IsGarage = row.IsDeleted = row.IsMaster = row.IsLowSpeed = row.AllowEmailReset = false;
+            row.IsValid = row.EmailValid = true;
+            row.ServicePartner = Guid.Empty;
+            row.ExpirationDate = Globals.MaxDate;
+            row.ExpirationParam2_1 = row.ExpirationParam2_2 = row.ExpirationParam2_3 = row.ExpirationParam2_4 = row.ExpirationParam2_5 = 3;
+            row.Transponder = UserType == UserTypes.Battery && BatteryMacAddress > 0 ? BatteryMacAddress : 0;
             var exp = MekmDatabaseSettings.DatabaseSettins.ExpirationDate;
             for (int i = 0; i < exp.AlarmName.Length; i++)
             {

@@ -214,7 +214,7 @@ namespace MEKM3
 					break;
 				case 'G':
 					if (!groupIDs.ContainsKey(((TreeNodeEx)node.Tag).Guid))
-						groupIDs.Add(((TreeNodeEx)node.Tag).Guid, Scope);
+						groupIDs.Add(((TreeNodeEx)node.Tag).Guid, ScopeID);
 
 					// Children of a group keep the scope of the enclosing scope node.
 					foreach (TreeNode subnode in node.Nodes)

@@ -372,7 +372,7 @@ namespace MEKM3 {
                                 e.Value = Translate("InclusiveYesterday", "bis einschließlich Gestern");
                                 break;
                             default:
-                                e.Value = string.Format(Translate("InclusiveYesterday", "bis vor {0} Tagen"), e.Value.ToString());
+                                e.Value = string.Format(Translate("InclusiveXDays", "bis vor {0} Tagen"), e.Value.ToString());
                                 break;
                         }
 

@@ -1113,7 +1113,6 @@ namespace MEKM3
                 Description = OriginalDescription = row.Description;
                 DesiredQuestionsPerDepartureControl = OriginalDesiredQuestionsPerDepartureControl = row.DesiredQuestionsPerDepartureControl;
                 OriginalQuestionsPerDepartureControl = row.QuestionsPerDepartureControl;
-                CalcQuestionsPerDepartureControl();
                 DM_T10 = OriginalDM_T10 = row.DM_T10;
                 MEK_KonfigByte1 = OriginalMEK_KonfigByte1 = row.MEK_KonfigByte1;
 
@@ -1123,6 +1122,8 @@ namespace MEKM3
                     Texts.Add(textRow.TextID, textRow.TextID);
                     OriginalTexts.Add(textRow.TextID, textRow.TextID);
                 }
+                // From the triggers and texts set above.
+                CalcQuestionsPerDepartureControl();
             }
 
             /// <summary>

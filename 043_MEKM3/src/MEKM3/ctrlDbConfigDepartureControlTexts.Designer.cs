@@ -138,6 +138,7 @@ namespace MEKM3
                 string res = parts[i++];
                 if (res.StartsWith("\""))
                 {
+                    sb.Clear();
                     res = res.Substring(1);
                     while (true)
                     {

@@ -377,10 +377,13 @@ namespace MEKM3
 
         private void dgvData_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono clears the grid's selection while the page is disposed: the editor is gone then.
+            if (Disposing) return;
             // Suppresses the change handlers while the editor is filled from the selection, so
             // loading a text never marks it as changed.
             initializing = true;
-            if (dgvData.SelectedRows.Count <= 0)
+            // Mono selects a row it adds before its values are set: it counts as no selection then.
+            if (dgvData.SelectedRows.Count <= 0 || !(dgvData.SelectedRows[0].Cells[2].Value is DepartureControlText))
             {
                 panel1.Enabled = tableLayoutPanel3.Enabled = false;
                 SelectedID = Guid.Empty;

@@ -29,7 +29,7 @@ namespace MEKM3
         private Dictionary<string, int> demoValues = new Dictionary<string, int>();
 
         private string mappingName = "Values";
-        private Dictionary<int, DataGridViewRow> DeletedRows = new Dictionary<int, DataGridViewRow>();
+        private SortedDictionary<int, DataGridViewRow> DeletedRows = new SortedDictionary<int, DataGridViewRow>(); // ascending, so Ctrl+Z inserts each row back at its index
         #endregion
 
         #region - Loader -

@@ -1013,10 +1013,12 @@ namespace MEKM3
                 if (!row.IsScope)
                 {
                     var parentRow = Database.dsMekm3.ModulGroups.FindByGroupID(row.Parent);
-                    // Stops at a scope or at a missing parent row, where parentRow becomes null.
-                    while (parentRow?.IsScope == false)
+                    // Stops at a scope or at a missing parent row, where parentRow becomes null, or
+                    // when the chain comes back to a group (a circle, broken later in LoadModulGroups).
+                    var seen = new HashSet<Guid> { row.GroupID };
+                    while (parentRow?.IsScope == false && seen.Add(parentRow.GroupID))
                         parentRow = Database.dsMekm3.ModulGroups.FindByGroupID(parentRow.Parent);
-                    Guid newScopeParent = parentRow?.GroupID ?? Guid.Empty;
+                    Guid newScopeParent = parentRow?.IsScope == true ? parentRow.GroupID : Guid.Empty;
                     if (row.ParentScope != newScopeParent)
                     {
                         changed = true;

@@ -722,12 +722,14 @@ namespace MEKM3
 				if (GroupNodesQuickSearch.TryGetValue(userGroupsRow.Parent, out var value2))
 				{
 					System.Windows.Forms.TreeNode treeNode2 = value2;
-					while (treeNode2 != null)
+					while (treeNode2 != null && treeNode2 != treeNode)
 					{
-						if (treeNode2 != treeNode)
-						{
-							treeNode2 = treeNode2.Parent;
-						}
+						treeNode2 = treeNode2.Parent;
+					}
+					// A parent inside the node's own subtree (a circular reference): it stays at the root.
+					if (treeNode2 == treeNode)
+					{
+						continue;
 					}
 					treeNode.Remove();
 					if (value2 != null)

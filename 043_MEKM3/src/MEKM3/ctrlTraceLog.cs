@@ -165,7 +165,7 @@ namespace MEKM3
             Translate("CSIII_Para2_MG", "Mikrofonverstärkung");
             Translate("InclusiveToday", "bis einschließlich Heute");
             Translate("InclusiveYesterday", "bis einschließlich Gestern");
-            Translate("InclusiveYesterday", "bis vor {0} Tagen");
+            Translate("InclusiveXDays", "bis vor {0} Tagen");
         }
         #region Single Element Log
         public Guid SingleElementID

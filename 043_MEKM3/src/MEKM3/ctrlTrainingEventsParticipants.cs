@@ -85,7 +85,7 @@ namespace MEKM3
                         // AlarmProfileExpiration1 and ExpirationDate1. The {0} placeholder is left
                         // for GetAutoFilter to fill with the cutoff date.
                         this.FilterFormat = "((AlarmProfileExpiration" + strAlarmId
-                            + " <> '00000000-0000-0000-0000-0000' AND ExpirationDate" + strAlarmId
+                            + " <> '00000000-0000-0000-0000-000000000000' AND ExpirationDate" + strAlarmId
                             + " < '{0}'))";
                     }
                     else
@@ -145,7 +145,7 @@ namespace MEKM3
                     name = MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[alarmID];
                     string strAlarmId = (alarmID + 1).ToString();
                     this.FilterFormat = "((AlarmProfileExpiration" + strAlarmId
-                        + " <> '00000000-0000-0000-0000-0000' AND ExpirationDate" + strAlarmId
+                        + " <> '00000000-0000-0000-0000-000000000000' AND ExpirationDate" + strAlarmId
                         + " < '{0}'))";
                 }
                 else

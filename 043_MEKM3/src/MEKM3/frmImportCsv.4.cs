@@ -533,8 +533,8 @@ namespace MEKM3
 			var value = obj.ToString().ToLower().Trim();
 			if(string.IsNullOrWhiteSpace(value))return null;
 			// Only the first space-separated token counts, and a comma becomes the decimal point.
-			// The value is then scaled by 100 and truncated, so "1,25 kg" gives 125. Zero or
-			// negative values give null.
+			// The value is then scaled by 100 and truncated (in decimal, so "1,15" gives 115, not
+			// 114.99..), so "1,25 kg" gives 125. Zero or negative values give null.
 			value = value.Split(' ')[0].Replace(',','.');
 			try {
 				var flValue = double.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
@@ -542,7 +542,7 @@ namespace MEKM3
 				if (flValue <= 0) {
 					return null;
 				} else {
-				return (int)(flValue * 100);
+				return (int)((decimal)flValue * 100);
 				} 
 			} catch  {
 				return null;

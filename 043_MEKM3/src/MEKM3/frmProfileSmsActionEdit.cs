@@ -73,7 +73,7 @@ namespace MEKM3
             object value = icmbAction.SelectedValue;
             PossibleSmsActionProperties possible = GlobalSmsActionTypes.GetPossibleProperties(value == null ? 0 : (int)(short)value);
             chkFallingEdge.Enabled = possible.HasFallingEdgeEvent;
-            numDelay.Enabled = possible.HasDelay;
+            numDelay.Enabled = possible.HasDelay || possible.HasDelayCombine;
             chkCombineWithSms6.Enabled = possible.HasCombineSms6;
             chkLatched.Enabled = possible.HasLatched;
             btnOK.Enabled = value != null && possible.IsValid;

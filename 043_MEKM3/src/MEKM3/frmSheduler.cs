@@ -807,8 +807,8 @@ namespace MEKM3
                     e.CellStyle.SelectionBackColor = dgvSheduler.DefaultCellStyle.SelectionBackColor;
 
                     // Line breaks are turned into spaces so the message stays on one row, e.g.
-                    // "a\nb" becomes "a b".
-                    e.Value = e.Value.ToString().Replace("\n", "\r\n").Replace("\r\n", " ");
+                    // "a\nb" and "a\r\nb" become "a b".
+                    e.Value = e.Value.ToString().Replace("\r\n", "\n").Replace("\n", " ");
                     
                 }
 

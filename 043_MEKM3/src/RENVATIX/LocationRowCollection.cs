@@ -237,7 +237,7 @@ namespace MEKM3
             {
                 if (!this.groupIDs.ContainsKey(((TreeNodeEx)node.Tag).Guid))
                 {
-                    this.groupIDs.Add(((TreeNodeEx)node.Tag).Guid, Scope);
+                    this.groupIDs.Add(((TreeNodeEx)node.Tag).Guid, ScopeID);
                 }
                 foreach (TreeNode subnode in node.Nodes)
                 {

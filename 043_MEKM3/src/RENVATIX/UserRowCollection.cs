@@ -301,11 +301,9 @@ namespace MEKM3
             {
                 if (!this.groupIDs.ContainsKey(((TreeNodeEx)node.Tag).Guid))
                 {
-                    // A 'G' group is stored against the Scope property. That property reads the
-                    // Links collected so far, not the ScopeID parameter; it returns Guid.Empty
-                    // while no link is loaded and GuidDifferentSettings once links from different
-                    // scopes are mixed.
-                    this.groupIDs.Add(((TreeNodeEx)node.Tag).Guid, Scope);
+                    // A 'G' group is stored against its enclosing scope (the sessions check the
+                    // operator's rights on it).
+                    this.groupIDs.Add(((TreeNodeEx)node.Tag).Guid, ScopeID);
                 }
 
                 foreach (TreeNode n in node.Nodes)

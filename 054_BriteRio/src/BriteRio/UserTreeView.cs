@@ -362,8 +362,9 @@ namespace BriteRio
 
         private string UserText(DataRow row)
         {
-            string first = row["Firstname"] as string ?? "";
-            string last = row["Lastname"] as string ?? "";
+            // The names are stored encrypted with the row's key1.
+            string first = MekmRowCrypt.Decrypt(row["key1"] as byte[], row["Firstname"] as string);
+            string last = MekmRowCrypt.Decrypt(row["key1"] as byte[], row["Lastname"] as string);
             return (lastnameFirstname ? last + " " + first : first + " " + last).Trim();
         }
 
@@ -422,6 +423,8 @@ namespace BriteRio
                     if ((bool)link["Deleted"] && !showDeleted) continue;
                     DataRow row;
                     if (!users.TryGetValue((Guid)link["UserID"], out row)) continue;
+                    // The link into the element's own group is the element itself.
+                    if ((Guid)link["UserGroup"] == (Guid)row["UserGroup"]) continue;
                     Guid linkID = (Guid)link["UserLinkID"];
                     AddElement("X:" + ((Guid)link["UserID"]).ToString(), linkID, (Guid)link["UserID"], (Guid)link["UserGroup"], row);
                 }

@@ -1,0 +1,244 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using ValsaRa;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Finance screens (invoice split and deactivation, import filters, cost types), driven from
+    /// their typed rows in memory (there is no SQL server here).
+    /// </summary>
+    public class FinanceCentreScreenTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        private static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Any).SetValue(owner, value);
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethods(Any).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+        }
+
+        private static DataSetDfinance.FiInvoiceRow Invoice(DataSetDfinance.FiInvoiceDataTable dt, int amount, int period)
+        {
+            var row = dt.AddFiInvoiceRow(Guid.NewGuid(), null, false, Guid.NewGuid(), DateTime.UtcNow, Guid.Empty, DateTime.UtcNow, Guid.Empty, 0,
+                new DateTime(2026, 3, 10), "Wartung", "", "", "Firma", "R-1", 0, false, Guid.Empty, Guid.Empty, 2, false, period, amount, amount / period,
+                new DateTime(2026, 4, 1), Globals.NullDate, Globals.NullDate, amount, 0, null, null, false);
+            row.SetSplittedFromNull();
+            row.SetCreditFromNull();
+            row.SetCalculatedTillNull();
+            row.SetDeactivatedFromNull();
+            return row;
+        }
+
+        [Fact]
+        public void InvoiceSplitSharesTheAmountAndThePartsKeepTheRest()
+        {
+            Assert.NotNull(TestFolders.Root);
+            using (new DialogGuard())
+            using (var form = new frmModulFinance())
+            {
+                var dt = Field<DataSetDfinance.FiInvoiceDataTable>(form, "dtFiInvoice");
+                var original = Invoice(dt, 100000, 12);
+                Set(form, "financeRow", original);
+                Set(form, "editRow", original);
+
+                // "in 3 parts" on the original: it is no longer invoiced itself, the first part keeps the remainder.
+                Call(form, "Split", 3);
+                Assert.True(original.IsSplitted);
+                Assert.True(original.DoNotInvoice);
+                var parts = dt.Where(r => r.SplittNr > 0).OrderBy(r => r.SplittNr).ToList();
+                Assert.Equal(new[] { 1, 2, 3 }, parts.Select(r => r.SplittNr));
+                Assert.Equal(new[] { 33334, 33333, 33333 }, parts.Select(r => r.Amount));
+                Assert.All(parts, r => Assert.Equal(original.ID, r.SplittedFrom));
+                Assert.Equal(4, Field<DataGridView>(form, "dgvInvoices").RowCount);
+                // What a part may still take: the original less the other parts.
+                Assert.Equal(33334, form.GetFitSplitAmount(parts[0]));
+
+                // A part split again in two keeps the larger half; the new part is numbered after the others.
+                Set(form, "editRow", parts[2]);
+                Call(form, "Split", 2);
+                var added = dt.Single(r => r.SplittNr == 4);
+                Assert.Equal(16667, parts[2].Amount);
+                Assert.Equal(16666, added.Amount);
+                Assert.Equal(original.ID, added.SplittedFrom);
+                Assert.Equal(100000, dt.Where(r => r.SplittNr > 0).Sum(r => r.Amount));
+            }
+        }
+
+        [Fact]
+        public void InvoiceCreditCoversWhatIsStillOpen()
+        {
+            Assert.NotNull(TestFolders.Root);
+            using (var guard = new DialogGuard())
+            using (var form = new frmModulFinance())
+            {
+                var dt = Field<DataSetDfinance.FiInvoiceDataTable>(form, "dtFiInvoice");
+                var invoice = Invoice(dt, 120000, 12);
+                // The period lists as the invoice window's constructor fills them.
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbPeriod").ItemsAdd("Full service", "MBV", "Leasing", "Miete", "Direkt", "Abschreibung");
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbPeriodUnit").ItemsAdd("Monat", "Jahr");
+                Set(form, "financeRow", invoice);
+                Set(form, "editRow", invoice);
+
+                // The first credit negates the whole invoice; the invoice's monthly rate falls to nothing.
+                Call(form, "AddCredit", invoice);
+                var first = dt.Single(r => !r.IsCreditFromNull());
+                Assert.Equal(-120000, first.Amount);
+                Assert.Equal(invoice.ID, first.SplittedFrom);
+                Assert.Equal(0, invoice.MonthlyRate);
+
+                // Reduced to 300.00, the next credit takes the 900.00 still open.
+                first.Amount = first.AltAmount = -30000;
+                Call(form, "AddCredit", invoice);
+                var second = dt.Single(r => r.SplittNr == -2);
+                Assert.Equal(-90000, second.Amount);
+                Assert.Equal(30000, form.GetFitCreditAmount(first)); // what the first credit may still be raised to
+                // The new credit stands right below the invoice it credits.
+                Assert.Equal(new[] { invoice.ID, second.ID, first.ID }, Field<DataGridView>(form, "dgvInvoices").Rows.Cast<DataGridViewRow>().Select(r => (Guid)r.Cells[3].Value));
+                Assert.Empty(guard.Closed);
+
+                // Raised beyond the invoice, the first credit is told so and takes only what the others leave.
+                Set(form, "editRow", first);
+                Assert.False((bool)Call(form, "SetAmount", 50000));
+                Assert.Single(guard.Closed);
+                Assert.Equal(-30000, first.Amount);
+            }
+        }
+
+        [Fact]
+        public void DeactivationMonthStaysWithinTheBookedPeriod()
+        {
+            // As the invoice's "deactivate" button sets it up: invoice of 10 March, 12 months booked.
+            using (var dialog = new frmModulFinanceDeactivate())
+            {
+                Assert.Null(dialog.DeactivateDate); // running
+                dialog.DeactivateDate = new DateTime(2026, 1, 20);
+                dialog.FirstDate = new DateTime(2026, 4, 1);
+                dialog.LastDate = dialog.FirstDate.AddMonths(12);
+                Assert.Equal(new DateTime(2026, 4, 1), dialog.DeactivateDate);
+
+                dialog.DeactivateDate = new DateTime(2026, 9, 17);
+                Assert.Equal(new DateTime(2026, 9, 1), dialog.DeactivateDate);
+                dialog.DeactivateDate = new DateTime(2028, 5, 1);
+                Assert.Equal(new DateTime(2027, 4, 1), dialog.DeactivateDate);
+
+                dialog.DeactivateDate = null;
+                Assert.Null(dialog.DeactivateDate);
+            }
+        }
+
+        [Fact]
+        public void ImportFilterReadsTheColumnsOfTheExampleFile()
+        {
+            string file = Path.Combine(TestFolders.Root, "rechnungen.csv");
+            File.WriteAllText(file, "Firma;Betrag;Betrag;Text\r\nA;10,50;1;\"Öl; Filter\"\r\nB;7;2;x;Rest\r\n");
+            var ds = new DataSetDsys();
+            var row = ds.FiImportFilters.NewFiImportFiltersRow();
+            row.ColumnsList = "";
+            using (new DialogGuard())
+            using (var form = new frmFinanceImportFilter())
+            {
+                Set(form, "row", row);
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbEncoding").ItemsAdd(Field<object[]>(form, "EncodingList"));
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbEncoding").SelectedIndex = 0;
+                Set(form, "separator", new[] { ";" });
+                Field<Label>(form, "lblFilename").Text = file;
+
+                var table = (DataTable)Call(form, "Csv2DataTable");
+                // The header names the columns (a repeated name gets its position); a longer line adds a column.
+                Assert.Equal(new[] { "Firma", "Betrag", "Betrag (Spalte 3)", "Text", "Spalte 5" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(2, table.Rows.Count);
+                Assert.Equal("Öl; Filter", table.Rows[0]["Text"]);
+                Assert.Equal("Rest", table.Rows[1]["Spalte 5"]);
+                // The column list is kept in the filter for when the example file is gone.
+                Assert.Equal("Firma\tBetrag\tBetrag (Spalte 3)\tText\tSpalte 5", row.ColumnsList);
+                Field<Label>(form, "lblFilename").Text = "";
+                Assert.Equal(5, ((DataTable)Call(form, "Csv2DataTable")).Columns.Count);
+            }
+        }
+
+        [Fact]
+        public void ImportValueMappingKeepsItsListAndRestoresDeletedRows()
+        {
+            using (var form = new Form())
+            {
+                var mapping = new ctrlFinanceImportFilterMapping();
+                form.Controls.Add(mapping);
+                form.Show();
+                mapping.ClearMappedKeyValues();
+                mapping.AddMappedKeyValue(new IxleRia.SolreLin.KeyValue<string, string>("1", "Diesel"), new IxleRia.SolreLin.KeyValue<string, string>("3", "Strom"));
+
+                // As the filter stores it: case flag, default, then one import text and its value a line.
+                mapping.MappingList = "X\t3\nDiesel\t1\nSTROM\t3\nGas";
+                Assert.Equal("X\t3\nDiesel\t1\nSTROM\t3\nGas\t3", mapping.MappingList);
+
+                var grid = Field<DataGridView>(mapping, "dgvData");
+                // Two rows deleted (chosen from the bottom up) come back in their places with Ctrl+Z.
+                grid.ClearSelection();
+                grid.Rows[2].Selected = true;
+                grid.Rows[0].Selected = true;
+                Call(mapping, "btnDelete_Click", null, EventArgs.Empty);
+                Assert.Equal("X\t3\nSTROM\t3", mapping.MappingList);
+                Call(mapping, "dgvData_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.Z));
+                Assert.Equal("X\t3\nDiesel\t1\nSTROM\t3\nGas\t3", mapping.MappingList);
+            }
+        }
+
+        [Fact]
+        public void NewCostTypeGetsTheNextFreeNumber()
+        {
+            var costTypes = new DataSetDsys().FiCostTypes;
+            costTypes.AddFiCostTypesRow(1, "##CostType.Wartung", 2, null);
+            costTypes.AddFiCostTypesRow(7, "Reifen", 2, null);
+            costTypes.AcceptChanges();
+            costTypes.FindByID(7).Delete(); // deleted but not yet saved: its number stays taken
+
+            using (var dialog = new frmDbConfigAddCostType(costTypes, 1))
+            {
+                dialog.Show();
+                Field<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.None, dialog.DialogResult); // no name, no row
+                Field<TextBox>(dialog, "txtName").Text = "  Miete ";
+                Field<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            var added = costTypes.FindByID(8);
+            Assert.Equal("Miete", added.Name);
+            Assert.Equal(1, added.Type);
+        }
+
+        [Fact]
+        public void FinanceCalculationCountsEveryMonthOfAFixedPeriod()
+        {
+            // 1000.00 over 12 months from 1 April; the finance worker's monthly items of the invoice.
+            var invoice = Invoice(new DataSetDfinance.FiInvoiceDataTable(), 100000, 12);
+            var items = typeof(SolreVik.MekmInternalWorkerFinanceCalc).GetMethod("InvoiceItems", BindingFlags.Static | BindingFlags.NonPublic);
+            Func<long[]> amounts = () => ((System.Collections.IEnumerable)items.Invoke(null, new object[] { invoice, (short)400 })).Cast<object>()
+                .Select(i => (long)i.GetType().GetField("Amount").GetValue(i)).ToArray();
+
+            // "Deactivated from" as the invoice window sets it, the last paid month: it carries the rest.
+            invoice.DeactivatedFrom = invoice.ValueDate.AddMonths(11);
+            Assert.Equal(12, amounts().Length);
+            Assert.Equal(8337, amounts()[11]);
+            Assert.Equal(100000, amounts().Sum());
+            // Stopped early with "deactivate from 1 September": April to August only.
+            invoice.DeactivatedFrom = new DateTime(2026, 9, 1);
+            Assert.Equal(5, amounts().Length);
+        }
+    }
+}

@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The import of modules and users from CSV/XML files and the departure-control pages of the
+    /// database configuration, driven from files and rows in memory (there is no SQL server here).
+    /// </summary>
+    public class ImportConfigScreenTests
+    {
+        [Fact]
+        public void CsvImportSplitsTheFileByTheChosenSeparatorAndQuote()
+        {
+            string file = Path.Combine(TestFolders.Root, "import.csv");
+            File.WriteAllText(file, "Name;Adresse;Name\r\n\"Stapler; links\";00A1;x\r\nHubwagen;00A2\r\n'B';00A3;y;Rest\r\n");
+            using (var form = new frmImportCsv())
+            {
+                // What the separator option (semicolon) and the double quote set before ReLoadTable reads the file.
+                SetField(form, "separator", new[] { ";" });
+                var table = (DataTable)Call(form, "Csv2DataTable", file);
+                // A repeated header gets its position, a longer row a numbered column.
+                Assert.Equal(new[] { "Name", "Adresse", "Name (Spalte 3)", "Spalte 4" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new object[] { "Stapler; links", "00A1", "x", DBNull.Value }, table.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "Hubwagen", "00A2", DBNull.Value, DBNull.Value }, table.Rows[1].ItemArray);
+                Assert.Equal("'B'", table.Rows[2][0]);
+
+                // Single quotes and no header line: the columns are numbered, the header becomes a row.
+                SetField(form, "Quote", "'");
+                SetField(form, "columnNamesInFirstLine", false);
+                table = (DataTable)Call(form, "Csv2DataTable", file);
+                Assert.Equal(4, table.Rows.Count);
+                Assert.Equal("Spalte 1", table.Columns[0].ColumnName);
+                Assert.Equal(new object[] { "\"Stapler", " links\"", "00A1", "x" }, table.Rows[1].ItemArray);
+                Assert.Equal("B", table.Rows[3][0]);
+            }
+        }
+
+        [Fact]
+        public void CsvImportConvertsTheTextsOfTheFileIntoFieldValues()
+        {
+            using (var form = new frmImportCsv())
+            using (var order = new IxleRia.SolreLin.ctrlDropDownAutoSize())
+            {
+                // Numbers are clamped to the column's range, text that is none gives 0.
+                Assert.Equal(255L, Call(form, "number", "300", 0L, 255L));
+                Assert.Equal(0L, Call(form, "number", "zwölf", 1L, 9L));
+                Assert.Equal(0x1FL, Call(form, "hex_long", "1f"));
+                Assert.Equal(new[] { true, true, false }, new[] { " Ja", "TRUE", "nein" }.Select(v => (bool)Call(form, "boolValue", v)));
+                // The CO2 factor is kept in hundredths: "1,15 kg" is 115.
+                Assert.Equal(115, Call(form, "co2Factor", "1,15 kg"));
+                Assert.Equal(125, Call(form, "co2Factor", "1.257"));
+                Assert.Null(Call(form, "co2Factor", "0"));
+
+                // Expiration dates in the order chosen for their column; two-digit years are 20xx.
+                order.Items.AddRange(new object[] { "T-M-J", "M-T-J", "J-M-T" });
+                order.SelectedIndex = 0;
+                Assert.Equal(new DateTime(2027, 4, 7), Call(form, "ParseDate", "7.4.27", order));
+                order.SelectedIndex = 1;
+                Assert.Equal(new DateTime(2027, 4, 7), Call(form, "ParseDate", "04/07/2027 10:30", order));
+                order.SelectedIndex = 2;
+                Assert.Equal(new DateTime(2027, 4, 7), Call(form, "ParseDate", "2027-04-07", order));
+                Assert.Equal(Globals.DisabledDate, Call(form, "ParseDate", "2027-13-07", order));
+            }
+        }
+
+        [Fact]
+        public void XmlImportShowsTheModulesOfTheExportFileWithoutTheirReferences()
+        {
+            string file = Path.Combine(TestFolders.Root, "modules.xml");
+            using (var export = new DataSetExportMekm3Modules())
+            {
+                // As the module export writes it: modules, their identifiers, the configuration.
+                foreach (string name in new[] { "Stapler 1", "Stapler 2" })
+                {
+                    var row = export.Modules.NewModulesRow();
+                    FillRequired(row);
+                    row.ModulID = Guid.NewGuid();
+                    row.Name = name;
+                    row.Type = "Linde";
+                    row.ModulGroup = Guid.NewGuid();
+                    row.Profile = Guid.NewGuid();
+                    export.Modules.AddModulesRow(row);
+                    var state = export.DxModulesState.NewDxModulesStateRow();
+                    FillRequired(state);
+                    state["ModulID"] = row.ModulID;
+                    export.DxModulesState.AddDxModulesStateRow(state);
+                }
+                export.WriteXml(file);
+                export.DxModulesState.Clear();
+                export.WriteXml(file + ".noid");
+                export.Modules.Clear();
+                export.WriteXml(file + ".empty");
+            }
+            File.WriteAllText(file + ".broken", "<DataSetExportMekm3Modules><Modules>");
+
+            using (var guard = new DialogGuard())
+            {
+                using (var form = new frmImportXml(null, null, file))
+                {
+                    form.Show();
+                    Assert.Empty(guard.Closed);
+                    var grid = Field<DataGridView>(form, "dgvXmlFile");
+                    Assert.Equal(new[] { "Stapler 1", "Stapler 2" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+                    Assert.Equal(new[] { "Name", "ModulID", "Type", "Description", "" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+                    // No group, profile or scope of the other database comes along.
+                    var modules = Field<DataSetExportMekm3Modules>(form, "dsModules").Modules;
+                    Assert.All(modules, m => { Assert.Equal(Guid.Empty, m.ModulGroup); Assert.Equal(Guid.Empty, m.Profile); });
+                    // Without extra fields in the file the wizard starts on the selection page.
+                    Assert.True(Field<Button>(form, "btnImport").Visible);
+                    Assert.False(Field<Button>(form, "btnNext").Visible);
+                    Assert.False((bool)Field<object>(form, "Abort"));
+                }
+                // Modules without identifiers load with a hint; an empty or broken file is refused.
+                using (var form = new frmImportXml(null, null, file + ".noid"))
+                    Assert.False((bool)Field<object>(form, "Abort"));
+                Assert.Single(guard.Closed);
+                using (var form = new frmImportXml(null, null, file + ".empty"))
+                    Assert.True((bool)Field<object>(form, "Abort"));
+                using (var form = new frmImportXml(null, null, file + ".broken"))
+                    Assert.True((bool)Field<object>(form, "Abort"));
+                Assert.Equal(3, guard.Closed.Count);
+            }
+        }
+
+        [Fact]
+        public void DepartureControlTextsImportFromCsvAndExportTheSameFile()
+        {
+            string head = "Name;Vital;Freigabe;Order;Text1;P1;N1;Text2;P2;N2;Text3;P3;N3;Text4;P4;N4";
+            string file = Path.Combine(TestFolders.Root, "texts-in.csv"), nl = Environment.NewLine;
+            // Quoted fields hold the separator and a line break; the release of 20 s is on, "Nein" is off.
+            File.WriteAllText(file, head + nl +
+                "\"Bremse; Hupe\";True;20;NP;\"Bremse" + nl + "ok?\";Ja;Nein;Brakes?;Yes;No;;;;;;" + nl +
+                "Gabel;False;Nein;rnd;Gabel ok?;Ja;\"Nein; x\";;;;;;;;;" + nl);
+            string exported = Path.Combine(TestFolders.Root, "texts-out.csv");
+
+            using (var answers = new DialogAnswers(file, exported))
+            using (var page = new ctrlDbConfigDepartureControlTexts())
+            {
+                // The answer orders Init offers (it reads the texts of the database, too).
+                ((ComboBox)Field<Control>(page, "cmbOrder")).Items.AddRange(new object[] { "NP", "PN", "rnd" });
+                Call(page, "btnImport_Click", null, EventArgs.Empty);
+                Assert.Single(answers.Questions);
+                var grid = Field<DataGridView>(page, "dgvData");
+                var texts = grid.Rows.Cast<DataGridViewRow>().Select(r => (ctrlDbConfigDepartureControlTexts.DepartureControlText)r.Cells[2].Value).ToList();
+                Assert.Equal(new[] { "Bremse; Hupe", "Gabel" }, texts.Select(t => t.Name));
+                Assert.Equal(new[] { 20, 0 }, texts.Select(t => t.Login));
+                Assert.Equal(new byte[] { 0, 2 }, texts.Select(t => t.Order));
+                Assert.Equal("Bremse" + nl + "ok?", texts[0].Text[0]);
+                Assert.Equal("Brakes?", texts[0].Text[1]);
+                Assert.Equal("Nein; x", texts[1].Negativ[0]);
+                Assert.Equal(2, page.ChangeCount);
+
+                // Not asked to open the folder of the export.
+                answers.Answer = DialogResult.No;
+                Call(page, "btnExport_Click", null, EventArgs.Empty);
+                Assert.Equal(File.ReadAllText(file), File.ReadAllText(exported));
+            }
+
+            // A file of another format is refused with an error.
+            File.WriteAllText(file, "Name,Text\r\nx,y\r\n");
+            using (var answers = new DialogAnswers(file))
+            using (var page = new ctrlDbConfigDepartureControlTexts())
+            {
+                Call(page, "btnImport_Click", null, EventArgs.Empty);
+                Assert.Single(answers.Closed);
+                Assert.Equal(0, page.ChangeCount);
+            }
+        }
+
+        [Fact]
+        public void DepartureControlListExportWritesTheQuestionsOfTheCheckedListsInTheCheckedLanguages()
+        {
+            var brake = new ctrlDbConfigDepartureControlTexts.DepartureControlText("Bremse");
+            brake.Text[1] = "Brakes?";
+            var fork = new ctrlDbConfigDepartureControlTexts.DepartureControlText("Gabel; Kette") { Order = 1, Vital = false, login = true, loginTime = 15 };
+            var gone = new ctrlDbConfigDepartureControlTexts.DepartureControlText("Alt") { Deleted = true };
+            var texts = new[] { brake, fork, gone }.ToDictionary(t => t.ID);
+            var hall = new ctrlDbConfigDepartureControlLists.DepartureControlList("Halle");
+            foreach (var t in texts.Values) hall.Texts.Add(t.ID, t.ID);
+            var yard = new ctrlDbConfigDepartureControlLists.DepartureControlList("Hof");
+            yard.Texts.Add(brake.ID, brake.ID);
+            string file = Path.Combine(TestFolders.Root, "lists.csv");
+
+            using (var answers = new DialogAnswers(file) { Answer = DialogResult.No })
+            using (var form = new frmDbConfigExportDepartureControlLists(new[] { "Deutsch", "English", "", "" }, texts, hall, new List<ctrlDbConfigDepartureControlLists.DepartureControlList> { hall, yard }))
+            {
+                // The selected list and every language are checked at the start.
+                Assert.Equal(new object[] { hall }, Field<CheckedListBox>(form, "lstLists").CheckedItems.Cast<object>());
+                Field<CheckedListBox>(form, "lstLanguages").SetItemChecked(0, false);
+                form.Show();
+                Field<Button>(form, "btnExport").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[]
+            {
+                "List;Description;QuestionsPerDepartureControl;DM_T10;MEK_KonfigByte1;Name;Vital;Freigabe;Order;Text2;P2;N2",
+                "Halle;;4;600;103;Bremse;True;Nein;rnd;Brakes?;;",
+                "Halle;;4;600;103;\"Gabel; Kette\";False;15;PN;;;",
+            }, File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void DepartureControlListAsksAtMostItsQuestionsAndSavesOnlyWhatChanged()
+        {
+            // A list as the lists page reads it: 4 questions wanted, three texts assigned, triggers on.
+            var ds = new ValsaRa.DataSetDsys();
+            Guid id = Guid.NewGuid();
+            var row = ds.DsysDepartureControlList.AddDsysDepartureControlListRow(id, "Halle", Guid.Empty, "", 3, "", 600, 0x67, 4, new byte[8]);
+            var nm = Enumerable.Range(0, 3).Select(i => ds.DsysDepartureControlNm.AddDsysDepartureControlNmRow(id, Guid.NewGuid())).ToArray();
+            var list = new ctrlDbConfigDepartureControlLists.DepartureControlList(row, nm);
+            Assert.Equal(3, list.QuestionsPerDepartureControl);
+            Assert.False(list.IsListChanged());
+            Assert.False(list.IsNmChanged());
+
+            // Enough texts: the wanted number; no trigger (only enabled bits): no check at all.
+            list.Texts.Add(Guid.NewGuid(), Guid.Empty);
+            Assert.True(list.CalcQuestionsPerDepartureControl());
+            Assert.Equal(4, list.QuestionsPerDepartureControl);
+            Assert.True(list.IsNmChanged());
+            list.MEK_KonfigByte1 = 0x03;
+            Assert.False(list.CalcQuestionsPerDepartureControl());
+            Assert.Equal(0, list.QuestionsPerDepartureControl);
+            Assert.True(list.IsListChanged());
+
+            // Same number of texts, one exchanged: the assignment changed.
+            list.Texts.Remove(nm[0].TextID);
+            list.Texts.Remove(list.Texts.Keys.Last());
+            list.Texts.Add(Guid.NewGuid(), Guid.Empty);
+            Assert.Equal(3, list.Texts.Count);
+            Assert.True(list.IsNmChanged());
+        }
+
+        /// <summary>Sets the columns a database row always has to the empty values of their types.</summary>
+        private static void FillRequired(DataRow row)
+        {
+            foreach (DataColumn c in row.Table.Columns)
+            {
+                if (c.AllowDBNull || !row.IsNull(c)) continue;
+                if (c.DataType == typeof(string)) row[c] = "";
+                else if (c.DataType == typeof(Guid)) row[c] = Guid.Empty;
+                else if (c.DataType == typeof(DateTime)) row[c] = new DateTime(2000, 1, 1);
+                else if (c.DataType == typeof(byte[])) row[c] = new byte[8];
+                else row[c] = Convert.ChangeType(0, c.DataType);
+            }
+        }
+
+        /// <summary>
+        /// Answers the modal windows that open while it lives: a file dialog gets the next file
+        /// name and is confirmed, a question is answered with Answer, any other window is closed.
+        /// </summary>
+        private sealed class DialogAnswers : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 200 };
+            private readonly Queue<string> files;
+            private readonly HashSet<Form> answered = new HashSet<Form>();
+            public readonly List<string> Questions = new List<string>();
+            public readonly List<string> Closed = new List<string>();
+            public DialogResult Answer = DialogResult.Yes;
+
+            public DialogAnswers(params string[] files)
+            {
+                // The program's file dialogs start in the folder of the last import/export.
+                MekmUserSettings.UserSettings.LastDepartureControlImportExportDirectory = TestFolders.Root;
+                this.files = new Queue<string>(files);
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
+                        if (dialog != null && this.files.Count > 0)
+                        {
+                            if (!answered.Add(f)) continue;
+                            Field<ComboBox>(dialog, "fileNameComboBox").Text = this.files.Dequeue();
+                            // Clicked after this tick, so that a window it opens is answered too.
+                            var button = Field<Button>(dialog, "openSaveButton");
+                            f.BeginInvoke((Action)(() => button.PerformClick()));
+                        }
+                        else if (f is frmQuestionBox) { Questions.Add(f.Text); f.DialogResult = Answer; }
+                        else { Closed.Add(f.GetType().Name + ": " + f.Text); f.Close(); }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        private static void SetField(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+}

@@ -1,0 +1,373 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using MEKM3;
+using ValsaRa;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The module tree and the module property pages, computing from DataSetMekm3 filled in memory
+    /// (there is no SQL server here).
+    /// </summary>
+    public class ModuleScreenTests : IDisposable
+    {
+        // The opened database and its settings are static: each test leaves them as it found them.
+        private static readonly PropertyInfo[] statics = { typeof(Mekm3Sql).GetProperty("Database"),
+            typeof(MekmDatabaseSettings).GetProperty("DatabaseSettins"), typeof(MekmDatabaseSettings).GetProperty("DsysConfig") };
+        private readonly object[] saved = statics.Select(p => p.GetValue(null)).ToArray();
+        public void Dispose() { for (int i = 0; i < statics.Length; i++) statics[i].SetValue(null, saved[i]); }
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static FieldInfo FindField(Type type, string name) =>
+            type.GetField(name, Any | BindingFlags.DeclaredOnly) ?? FindField(type.BaseType ?? throw new MissingFieldException(name), name);
+
+        private static T Field<T>(object owner, string name) => (T)FindField(owner.GetType(), name).GetValue(owner);
+        private static void SetField(object owner, string name, object value) => FindField(owner.GetType(), name).SetValue(owner, value);
+        private static object Call(object owner, string name, params object[] args) =>
+            owner.GetType().GetMethods(Any).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+
+        // An opened database as far as the screens read it: its data set and its settings (config parameters).
+        private static Mekm3Sql Database(DataSetMekm3 ds, params string[] config)
+        {
+            var cfg = (MekmDsysConfig)FormatterServices.GetUninitializedObject(typeof(MekmDsysConfig));
+            var dsys = new DataSetDsys();
+            for (int i = 0; i < config.Length; i += 2)
+                dsys.DsysConfig.AddDsysConfigRow(config[i], config[i + 1], new byte[8]);
+            SetField(cfg, "ds", dsys);
+            SetField(cfg, "fixedParams", new Dictionary<string, string>());
+            MekmDatabaseSettings.SetDatabaseSettings(cfg);
+            var db = (Mekm3Sql)FormatterServices.GetUninitializedObject(typeof(Mekm3Sql));
+            db.dsRenvatix = ds;
+            typeof(Mekm3Sql).GetProperty("Database").SetValue(null, db);
+            return db;
+        }
+
+        private static T Defaults<T>(T row) where T : DataRow
+        {
+            foreach (DataColumn c in row.Table.Columns)
+                if (!c.AllowDBNull || c.DataType == typeof(string))
+                    row[c] = c.DataType == typeof(string) ? "" : c.DataType == typeof(Guid) ? Guid.Empty : c.DataType == typeof(DateTime) ? (object)Globals.NullDate
+                        : c.DataType == typeof(byte[]) ? new byte[8] : Convert.ChangeType(0, c.DataType);
+            return row;
+        }
+
+        private static void Group(DataSetMekm3 ds, Guid id, string name, Guid parent, Guid scope = default(Guid), bool isScope = false) =>
+            ds.ModulGroups.AddModulGroupsRow(id, Guid.Empty, name, "", parent, new byte[8], isScope, scope);
+
+        // A module row as a new module gets it: every required column at its empty value.
+        private static DataSetMekm3.ModulesRow Modul(DataSetMekm3 ds, Guid id, string name, ModulTypes type, Action<DataSetMekm3.ModulesRow> set = null)
+        {
+            var row = Defaults(ds.Modules.NewModulesRow());
+            row.ModulID = id; row.Name = name; row.ModulType = (int)type; row.Icon = MekmGuids.GuidModulIcon; row.CreationTime = DateTime.Now;
+            set?.Invoke(row);
+            ds.Modules.AddModulesRow(row);
+            return row;
+        }
+
+        // The module tree as RefreshData rebuilds it: groups, the filtered modules, their links.
+        private static ctrlMainTreeModules Tree(Mekm3Sql db, string filter = "")
+        {
+            var tree = new ctrlMainTreeModules();
+            Call(tree, "InitializeComponent");
+            SetField(tree, "Database", db);
+            SetField(tree, "Filter", filter);
+            var tv = Field<TreeView>(tree, "tvModules");
+            tv.Nodes.Add("0:" + Guid.Empty, "Module").Tag = new TreeNodeEx(Guid.Empty, tv.Nodes[0], Guid.Empty);
+            Call(tree, "LoadModules");
+            Call(tree, "LoadModulGroups");
+            Assert.Equal(false, Call(tree, "LoadModulLinks"));
+            return tree;
+        }
+
+        private static string[] Names(TreeNode node) => node.Nodes.Cast<TreeNode>().Select(n => n.Name.Substring(0, 2) + n.Text).OrderBy(s => s).ToArray();
+
+        [Fact]
+        public void ModuleTreeHangsLinksUnderGroupsAndTheSelectionEditsItsModulesAsOne()
+        {
+            Guid plant = Guid.NewGuid(), hall = Guid.NewGuid(), dock = Guid.NewGuid(), yard = Guid.NewGuid();
+            Guid m1 = Guid.NewGuid(), m2 = Guid.NewGuid(), m3 = Guid.NewGuid(), l1 = Guid.NewGuid(), l1b = Guid.NewGuid(), l2 = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            // The sub-group comes before its parent: it is moved under it afterwards.
+            Group(ds, dock, "Rampe", hall, plant); Group(ds, plant, "Werk", Guid.Empty, isScope: true); Group(ds, hall, "Halle", plant, plant);
+            Group(ds, yard, "Hof", Guid.Empty);
+            // Two groups naming each other as parent (moved at the same time from two places).
+            Guid c1 = Guid.NewGuid(), c2 = Guid.NewGuid();
+            Group(ds, c1, "Kreis 1", c2); Group(ds, c2, "Kreis 2", c1);
+            Modul(ds, m1, "Stapler 1", ModulTypes.NoEasyKey, r => r.Manufacturer = "Linde");
+            Modul(ds, m2, "Stapler 2", ModulTypes.EasyKeyOffline, r => { r.Manufacturer = "Jungheinrich"; r.Disconnected = true; });
+            Modul(ds, m3, "Verschrottet", ModulTypes.NoEasyKey, r => r.Deleted = true);
+            ds.ModulLinks.AddModulLinksRow(l1, m1, dock, false, Globals.NullDate, new byte[8], plant);
+            ds.ModulLinks.AddModulLinksRow(l1b, m1, yard, false, Globals.NullDate, new byte[8], Guid.Empty);
+            ds.ModulLinks.AddModulLinksRow(l2, m2, hall, false, Globals.NullDate, new byte[8], plant);
+            ds.ModulLinks.AddModulLinksRow(Guid.NewGuid(), m3, hall, false, Globals.NullDate, new byte[8], plant);
+            ds.AcceptChanges();
+            Mekm3Sql db = Database(ds);
+            using (var tree = Tree(db))
+            {
+                var root = Field<TreeView>(tree, "tvModules").Nodes[0];
+                Assert.Equal(new[] { "G:Hof", "G:Kreis 1", "R:Werk" }, Names(root));
+                // The circle is broken at the root.
+                Assert.Equal(new[] { "G:Kreis 2" }, Names(root.Nodes["G:" + c1]));
+                Assert.Equal(Guid.Empty, ds.ModulGroups.FindByGroupID(c1).Parent);
+                TreeNode plantNode = root.Nodes["R:" + plant], hallNode = plantNode.Nodes["G:" + hall], dockNode = hallNode.Nodes["G:" + dock];
+                Assert.Equal(new[] { "G:Rampe", "L:Stapler 2" }, Names(hallNode));
+                Assert.Equal(new[] { "L:Stapler 1" }, Names(dockNode));
+                // A module in two groups shows its link mark; a disconnected one is invalid, and so are the groups above it.
+                Assert.Equal(MekmGuids.GuidModulIcon + "L", dockNode.Nodes[0].ImageKey);
+                Assert.StartsWith("X", hallNode.Nodes["L:" + l2].ImageKey);
+                Assert.StartsWith("X", plantNode.ImageKey);
+                Assert.False(ds.Modules.FindByModulID(m2).IsValid);
+
+                // Selecting the plant: its modules, groups and scope, edited as one.
+                using (var rows = new ModulRowCollection(db))
+                {
+                    rows.Fill(plantNode);
+                    Assert.Equal(new[] { m1, m2 }.OrderBy(g => g), rows.ModulIDs.OrderBy(g => g));
+                    // Each group with the scope it lies in (the session's rights are checked by it).
+                    Assert.Equal(new[] { plant, plant, plant }, new[] { plant, hall, dock }.Select(g => rows.GroupIDs[g]));
+                    Assert.Equal(plant, rows.Scope);
+                    Assert.Equal(-1, rows.ModulType);
+                    Assert.Null(rows.Manufacturer);
+                    Assert.Equal(CheckState.Indeterminate, rows.Disconnected);
+                    Assert.False(rows.RowsChanged());
+                    rows.Manufacturer = "Still";
+                    rows.Locked = CheckState.Checked;   // neither type has users: nothing to lock
+                    rows.M[3] = "K100";
+                    Assert.Equal(new[] { "Still", "Still" }, ds.Modules.Where(r => !r.Deleted).Select(r => r.Manufacturer));
+                    Assert.Equal(CheckState.Unchecked, rows.Locked);
+                    Assert.Equal("K100", rows.M[3]);
+                    Assert.True(rows.RowsChanged());
+
+                    // The whole tree: the module of two links counts once, each link is kept.
+                    rows.Fill(root);
+                    Assert.Equal(new[] { 2, 3 }, new[] { rows.Count, rows.ModulAndLinkIDs.Count });
+                    Assert.Equal(new[] { Guid.Empty, plant }.OrderBy(g => g), rows.GetScopeListByModulID(m1).OrderBy(g => g));
+                    Assert.Equal(MekmGuids.GuidDifferentSettings, rows.Scope);
+                }
+            }
+        }
+
+        [Fact]
+        public void GroupRightsPageShowsDirectInheritedAndSubGroupRightsOfEachUserGroup()
+        {
+            Guid hall = Guid.NewGuid(), south = Guid.NewGuid(), dock = Guid.NewGuid();
+            Guid drivers = Guid.NewGuid(), night = Guid.NewGuid(), cleaners = Guid.NewGuid(), guests = Guid.NewGuid(), x = Guid.NewGuid(), y = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            Group(ds, hall, "Halle", Guid.Empty); Group(ds, south, "Halle Süd", hall); Group(ds, dock, "Rampe", south);
+            Action<Guid, string, Guid, bool> users = (id, name, parent, batteries) =>
+                ds.UserGroups.AddUserGroupsRow(id, Guid.Empty, name, "", parent, new byte[8], false, batteries, !batteries, Guid.Empty, false);
+            users(drivers, "Fahrer", Guid.Empty, false); users(night, "Nachtfahrer", drivers, false); users(cleaners, "Reinigung", Guid.Empty, false);
+            users(guests, "Gäste", Guid.Empty, false); users(Guid.NewGuid(), "Akkus", Guid.Empty, true);
+            users(x, "X", y, false); users(y, "Y", x, false);   // two groups naming each other as parent
+            Action<Guid, Guid, bool> right = (modules, group, forUsers) => ds.nmModulgroupUsergroup.AddnmModulgroupUsergroupRow(modules, group, new byte[8], forUsers, !forUsers);
+            right(south, drivers, true); right(hall, drivers, true); right(hall, cleaners, true); right(dock, guests, true);
+            right(south, guests, false);   // batteries only
+            right(Guid.Empty, x, true);    // on all modules
+
+            using (var page = new ctrlModulGroupRights())
+            {
+                // The page with the south hall selected (as RefreshData sets it).
+                Call(page, "InitializeComponent");
+                SetField(page, "Database", Database(ds));
+                SetField(page, "FontBold", Control.DefaultFont); SetField(page, "FontRegular", Control.DefaultFont);
+                SetField(page, "modulGroupID", (Guid?)south); SetField(page, "modulGroupRow", ds.ModulGroups.FindByGroupID(south));
+                Field<List<Guid>>(page, "subGroupIDs").Add(dock);
+                Call(page, "LoadUserGroups");
+
+                TreeNode root = Field<TreeView>(page, "tvGroups").Nodes[0];
+                Func<TreeNode, string, int> state = (parent, key) => parent.Nodes[key].StateImageIndex;
+                Assert.Equal(1, state(root, "G:" + drivers));            // granted here
+                Assert.Equal(10, state(root, drivers + "+"));            // and inherited from the hall
+                Assert.Equal(11, state(root.Nodes["G:" + drivers], "G:" + night));   // below a granted group
+                Assert.Equal(10, state(root, "G:" + cleaners));          // inherited only
+                Assert.Equal(3, state(root, "G:" + guests));             // granted on a sub-group only
+                Assert.Equal(10, state(root, "G:" + x));                 // granted on all modules
+                Assert.Equal(12, state(root.Nodes["G:" + x], "G:" + y)); // the circle stays below the root
+                Assert.Equal(2, root.StateImageIndex);
+                Assert.Equal(5, root.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void TreeFilterOnExtraFieldsKeepsOnlyTheMatchingModulesAndTheirGroups()
+        {
+            Guid g1 = Guid.NewGuid(), g2 = Guid.NewGuid(), g3 = Guid.NewGuid();
+            Guid m1 = Guid.NewGuid(), m2 = Guid.NewGuid(), m3 = Guid.NewGuid(), m4 = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            Group(ds, g1, "A", Guid.Empty); Group(ds, g2, "B", Guid.Empty); Group(ds, g3, "C", Guid.Empty);
+            Modul(ds, m1, "Stapler 1*", ModulTypes.NoEasyKey, r => { r["M3"] = "100"; r["M4"] = "Halle [A]"; });
+            Modul(ds, m2, "Stapler 2", ModulTypes.NoEasyKey, r => { r["M3"] = "200"; r["M4"] = "Hof"; });
+            Modul(ds, m3, "Stapler 3", ModulTypes.NoEasyKey, r => r["M4"] = "Halle B");
+            Modul(ds, m4, "Stapler 14", ModulTypes.NoEasyKey, r => { r["M3"] = "100"; r["M4"] = "Hof"; });
+            foreach (var link in new[] { Tuple.Create(m1, g1), Tuple.Create(m3, g2), Tuple.Create(m2, g3), Tuple.Create(m4, g3) })
+                ds.ModulLinks.AddModulLinksRow(Guid.NewGuid(), link.Item1, link.Item2, false, Globals.NullDate, new byte[8], Guid.Empty);
+            ds.AcceptChanges();
+            // Extra field 3 has a list of values, field 4 is free text.
+            Mekm3Sql db = Database(ds, "M3", "Kostenstelle", "M3Values", "100\r\n200", "M4", "Standort");
+            string filter;
+            using (var dialog = new frmFilterModulExtraFields(null, ds.Modules, ds.Profiles, ds.FiProfile, ds.UI_AlarmProfiles, ds.ShiftModels, null,
+                MekmDatabaseSettings.DatabaseSettins.ModulExtraFields))
+            {
+                var lines = Field<System.Collections.IList>(dialog, "rows");
+                Action<int, string, int, string> set = (connector, field, condition, value) =>
+                {
+                    if (lines.Count > 0) Call(dialog, "AddRow");
+                    object line = lines[lines.Count - 1];
+                    Func<string, Control> part = n => (Control)line.GetType().GetField(n).GetValue(line);
+                    var fields = (ComboBox)part("Field");
+                    fields.SelectedItem = fields.Items.Cast<object>().Single(o => o.ToString() == field);
+                    ((ComboBox)part("Connector")).SelectedIndex = connector;
+                    ((ComboBox)part("Condition")).SelectedIndex = condition;
+                    if (part("Value") is ComboBox values) values.SelectedItem = values.Items.Cast<object>().Single(o => o.ToString() == value);
+                    else part("Value").Text = value;
+                };
+                // (Standort begins with "Halle" and Kostenstelle is not 100) or the name contains "1*" (the star taken as it is).
+                set(0, "Standort", 2, "Halle");
+                set(0, "Kostenstelle", 1, "100");
+                set(1, MekmTranslator.CommonTranslations.Name, 4, "1*");
+                filter = dialog.Filter;
+            }
+            using (var tree = Tree(db, filter))
+            {
+                Assert.Equal(new[] { m1, m3 }.OrderBy(g => g), Field<Dictionary<Guid, DataSetMekm3.ModulesRow>>(tree, "FilteredModulRows").Keys.OrderBy(g => g));
+                var root = Field<TreeView>(tree, "tvModules").Nodes[0];
+                Call(tree, "RemoveEmptyGroups", root.Nodes);
+                Assert.Equal(new[] { "G:A", "G:B" }, Names(root));
+                Assert.Equal(new[] { "L:Stapler 1*" }, Names(root.Nodes[0]));
+            }
+        }
+
+        [Fact]
+        public void LogExportGivesEachEntryItsValuesAndTheOffTimeUntilTheNextEntryOfItsModule()
+        {
+            Guid m1 = Guid.NewGuid(), m2 = Guid.NewGuid(), user = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            Modul(ds, m1, "Stapler 1", ModulTypes.NoEasyKey);
+            Modul(ds, m2, "Stapler 2", ModulTypes.NoEasyKey);
+            Database(ds);
+            var log = new DataSetDlLogView.DlLogViewDataTable();
+            Func<Guid, int, int?, string, DataSetDlLogView.DlLogViewRow> entry = (modul, minute, duration, comment) =>
+            {
+                var row = Defaults(log.NewDlLogViewRow());
+                row.ModulID = modul; row.LogAction = (short)LogActions.PowerOn; row.UserID = user; row.Comment = comment;
+                row.LogTime = new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Local).AddMinutes(minute).ToUniversalTime();
+                if (duration.HasValue) { row.Duration = duration.Value; row.EndTime = row.LogTime.AddSeconds(duration.Value); }
+                log.AddDlLogViewRow(row);
+                return row;
+            };
+            // Oldest first, as the export loads them.
+            var rows = new List<DataSetDlLogView.DlLogViewRow> { entry(m1, 0, 3661, "Tür; \"offen\""), entry(m2, 30, null, ""), entry(m1, 120, 60, "") };
+            var hide = (LogProhibitions)FormatterServices.GetUninitializedObject(typeof(LogProhibitions));
+            using (var export = new MEKMAutoLogExportToExcel(new System.Data.SqlClient.SqlConnection(), null, hide))
+            {
+                var next = (DataSetDlLogView.DlLogViewRow[])Call(export, "NextOfModul", rows);
+                Assert.Equal(new[] { rows[2], null, null }, next);
+                Func<int, bool, ConfigExportLogBtr.TimeExportTypes, bool, object[]> values = (i, offTime, type, excel) =>
+                    (object[])Call(export, "Values", rows[i], next[i], false, offTime, type, excel);
+
+                // Excel: the time as a date, the durations as h:mm:ss, the off time 10:00 - 09:01:01.
+                Assert.Equal(new object[] { "Stapler 1", new DateTime(2026, 3, 2, 8, 0, 0), MekmTranslator.MekmLanguages.TranslateEnum(LogActions.PowerOn),
+                    "1:01:01", user.ToString(), "Tür; \"offen\"", "", "0:58:59" }, values(0, true, ConfigExportLogBtr.TimeExportTypes.Format_HHMMSS, true));
+                Assert.Equal("", values(1, true, ConfigExportLogBtr.TimeExportTypes.Format_HHMMSS, true)[7]);
+
+                // CSV: seconds or minutes as chosen; a field holding the separator or a quote is quoted.
+                Func<object[], string> csv = v => string.Join(";", v.Select(o => (string)Call(export, "CsvField", o, ";")));
+                string line = csv(values(0, false, ConfigExportLogBtr.TimeExportTypes.Format_Seconds, false));
+                Assert.StartsWith("Stapler 1;" + rows[0].LogTime.ToLocalTime().ToShortDateString() + " ", line);
+                Assert.EndsWith(";3661;" + user + ";\"Tür; \"\"offen\"\"\";", line);
+                Assert.Equal("1", values(2, false, ConfigExportLogBtr.TimeExportTypes.Format_Minutes, false)[3]);
+
+                // Hidden user and comments stay empty.
+                hide.HideUserID = hide.HideComment = LogProhibitionTypes.PasswordProtected;
+                Assert.EndsWith(";3661;;;", csv(values(0, false, ConfigExportLogBtr.TimeExportTypes.Format_Seconds, false)));
+                Assert.Equal(7, ((List<string>)Call(export, "Headers", false, false)).Count);
+            }
+        }
+
+        [Fact]
+        public void LogDateRangeShowsTheLastDayIncludedAndRefusesAnEndBeforeTheStart()
+        {
+            // The log's filter runs to an exclusive end; the dialog shows the last day included.
+            using (var dialog = new frmLogDateRangeFilter(new DateTime(2026, 3, 2, 14, 0, 0), new DateTime(2026, 3, 10)))
+            {
+                Assert.Equal(new[] { new DateTime(2026, 3, 2), new DateTime(2026, 3, 9) }, new[] { dialog.StartTime, dialog.EndTime });
+                dialog.Show();
+                Field<DateTimePicker>(dialog, "dtpTo").Value = new DateTime(2026, 3, 1);
+                Field<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Field<DateTimePicker>(dialog, "dtpTo").Value = new DateTime(2026, 3, 2);
+                Field<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            // No start and an open end: today.
+            using (var dialog = new frmLogDateRangeFilter(Globals.NullDate.AddDays(-1), Globals.MaxDate))
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today }, new[] { dialog.StartTime, dialog.EndTime });
+        }
+
+        [Fact]
+        public void LogCheckLinksEachEntryToTheEntryThatFollowsItInTheModulesMemory()
+        {
+            // The check as DoModul sets it up, with the module's master cells ending at 102.
+            var check = (LogCheck)FormatterServices.GetUninitializedObject(typeof(LogCheck));
+            SetField(check, "lastMasterCell", 102);
+            Type rowType = typeof(LogCheck).GetNestedType("logrow", BindingFlags.NonPublic);
+            Func<int, long, int, object> entry = (memPos, logNr, minute) => Activator.CreateInstance(rowType, memPos,
+                new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Local).AddMinutes(minute).ToUniversalTime(), 0L, logNr, 0, true,
+                (int)LogActions.PowerOn, null, null, Guid.Empty, true, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16 });
+            Func<object[], object[], object[]> link = (nexts, next2s) =>
+            {
+                Func<object[], object> list = rows => typeof(Enumerable).GetMethod("ToList").MakeGenericMethod(rowType)
+                    .Invoke(null, new[] { typeof(Enumerable).GetMethod("Cast").MakeGenericMethod(rowType).Invoke(null, new object[] { rows }) });
+                Call(check, "SetNextRows", null, list(nexts), list(next2s));
+                return nexts.Select(r => rowType.GetField("next").GetValue(r)).ToArray();
+            };
+
+            // Two copies of entry 10: each goes on at the memory cell below it, the closest in time first.
+            object a = entry(500, 10, 0), b = entry(300, 10, 60), c = entry(299, 11, 90), d = entry(499, 11, 5);
+            Assert.Equal(new[] { d, c }, link(new[] { a, b }, new[] { c, d }));
+            // The memory wrapped round: a higher cell, later in time, still follows.
+            object wrapped = entry(5400, 21, 10);
+            Assert.Equal(new[] { wrapped }, link(new[] { entry(103, 20, 0) }, new[] { wrapped }));
+            // Outside the master cells an entry earlier in time does not; inside them the time does not count.
+            Assert.Equal(new object[] { null }, link(new[] { entry(600, 30, 60) }, new[] { entry(599, 31, 0) }));
+            object master = entry(49, 41, 0);
+            Assert.Equal(new[] { master }, link(new[] { entry(50, 40, 60) }, new[] { master }));
+            // A number left out breaks the chain.
+            Assert.Equal(new object[] { null }, link(new[] { entry(700, 50, 0) }, new[] { entry(699, 52, 1) }));
+        }
+
+        [Fact]
+        public void FieldsPageRefusesAnExtraFieldValueAnotherModuleHolds()
+        {
+            Guid m1 = Guid.NewGuid(), m2 = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            Modul(ds, m1, "Stapler 1", ModulTypes.NoEasyKey, r => { r["M5"] = "AB12"; r["M6"] = "Ab12"; });
+            Modul(ds, m2, "Stapler 2", ModulTypes.NoEasyKey);
+            // Field 5 unique ignoring case, field 6 unique as written, field 7 free.
+            Mekm3Sql db = Database(ds, "M5", "Inventar", "M5Unique", "1", "M6", "Fahrgestell", "M6Unique", "2", "M7", "Notiz");
+            using (var tree = new ctrlMainTreeModules())
+            using (var page = new ctrlModulFields())
+            using (var rows = new ModulRowCollection(db))
+            {
+                SetField(tree, "modulRows", rows); SetField(page, "mainTreeModules", tree); SetField(page, "Database", db);
+                Func<Guid[], int, string, bool> test = (selected, field, text) =>
+                {
+                    rows.Clear();
+                    foreach (Guid id in selected)
+                        rows.AddNodeAndSubNodes(new TreeNode { Name = "L:" + id, Tag = new TreeNodeEx(Guid.Empty, null, id, Guid.NewGuid()) }, Guid.Empty);
+                    return (bool)Call(page, "TestID", field, text);
+                };
+                Assert.Equal(new[] { false, true, false, true }, new[] { test(new[] { m2 }, 5, " ab12 "), test(new[] { m2 }, 6, "ab12"), test(new[] { m2 }, 6, "Ab12 "), test(new[] { m2 }, 7, "AB12") });
+                // The module's own value, an empty value and several modules at once are not checked.
+                Assert.Equal(new[] { true, true, true }, new[] { test(new[] { m1 }, 5, "ab12"), test(new[] { m2 }, 5, "  "), test(new[] { m1, m2 }, 5, "AB12") });
+            }
+        }
+    }
+}

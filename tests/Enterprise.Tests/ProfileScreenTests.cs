@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Device profiles and locations: the screens' own computations, driven from typed DataSet rows,
+    /// typed text or files in memory (there is no SQL server here).
+    /// </summary>
+    public class ProfileScreenTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void SmsActionEditorCombinesDelayedChannelsWithSmsChannel6()
+        {
+            DateTime t = new DateTime(2000, 1, 1);
+            // Channel 2, delayed and released only by SMS channel 6: the device's event 42.
+            var row = new DataSetMekm3().SmsActions.AddSmsActionsRow(Guid.NewGuid(), "Kanal 2", new byte[8], Guid.Empty, (short)SmsActionTypes.SmsChannel2, 20, false, true, false, t, t, "", "", "", false, 0);
+            using (var dialog = new frmProfileSmsActionEdit(null, null, Guid.Empty, row.EventNumber, row.FallingEdge, row.Delay, row.CombinedWithSms6, row.Latched, row.StartTime, row.EndTime))
+            {
+                dialog.icmbAction.SelectedValue = row.EventNumber;
+                Assert.True(dialog.CombineWithSms6);
+                Assert.Equal(20, dialog.Delay);
+                Assert.Equal(42, GlobalSmsActionTypes.GetSmsActionEventNumber(row));
+
+                // Channel 3 latched: what the profile's SMS action list writes back after OK.
+                dialog.icmbAction.SelectedValue = (short)SmsActionTypes.SmsChannel3;
+                Field<CheckBox>(dialog, "chkLatched").Checked = true;
+                row.EventNumber = (short)dialog.icmbAction.SelectedValue;
+                row.Delay = dialog.Delay;
+                row.CombinedWithSms6 = dialog.CombineWithSms6;
+                row.Latched = dialog.Latched;
+                Assert.Equal(54, GlobalSmsActionTypes.GetSmsActionEventNumber(row));
+
+                // Channel 6 has a delay but no variant combined with itself.
+                dialog.icmbAction.SelectedValue = (short)SmsActionTypes.SmsChannel6;
+                Assert.False(dialog.CombineWithSms6);
+                Assert.Equal(20, dialog.Delay);
+            }
+        }
+
+        [Fact]
+        public void AccessPointAndMacEntryTakeTwelveHexDigitsAndRefuseTheFirstBadLine()
+        {
+            using (var form = new frmEnterAccessPoints())
+            {
+                Field<TextBox>(form, "txtAccessPoints").Text = "00:1A:2B:3C:4D:5E Lager Nord\r\n001a2b3c4d5f\r\n\r\n00-1A-2B-3C-4D-60;Tor 3\r\n";
+                form.Show();
+                Field<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                // A line without a name is named after its address.
+                Assert.Equal(new[]
+                {
+                    new KeyValuePair<long, string>(0x001A2B3C4D5E, "Lager Nord"),
+                    new KeyValuePair<long, string>(0x001A2B3C4D5F, "00:1A:2B:3C:4D:5F"),
+                    new KeyValuePair<long, string>(0x001A2B3C4D60, "Tor 3"),
+                }, Field<List<KeyValuePair<long, string>>>(form, "entries"));
+            }
+            using (var form = new frmEnterAccessPoints())
+            {
+                TextBox text = Field<TextBox>(form, "txtAccessPoints");
+                text.Text = "001A2B3C4D5E\r\nZZ:11 Halle\r\n001A2B3C4D5F";
+                form.Show();
+                Field<Button>(form, "btnOK").PerformClick();
+                // The dialog stays open with the bad line marked and nothing taken.
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                Assert.Equal(14, text.SelectionStart);
+                Assert.Equal("ZZ:11 Halle".Length, text.SelectionLength);
+                Assert.Empty(Field<List<KeyValuePair<long, string>>>(form, "entries"));
+            }
+            using (var form = new frmEnterMac())
+            {
+                form.MacAddressString = "1A2B3C4D5E";
+                form.Show();
+                Field<Button>(form, "btnOK").PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                form.MacAddressString = "1A-2B-3C-4D-5E-6F";
+                Field<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("1A:2B:3C:4D:5E:6F", form.MacAddressString);
+            }
+        }
+
+        [Fact]
+        public void Crash2ImportReadsDescriptionSettingsAndTeachValuesFromTheFile()
+        {
+            string full = Path.Combine(TestFolders.Root, "crash2_full.txt");
+            File.WriteAllLines(full, new[] { "; Crash 2", "SetText:P:0;Stapler_Halle_3", "SetPara1:P:1;0A0B0C", "SetPara2:P:2;112233" });
+            string teachOnly = Path.Combine(TestFolders.Root, "crash2_teach.txt");
+            File.WriteAllLines(teachOnly, new[] { "SetPara2:P:2;445566" });
+            string broken = Path.Combine(TestFolders.Root, "crash2_broken.txt");
+            File.WriteAllLines(broken, new[] { "SetText:Stapler", "SetPara1:X:1;0A" });
+
+            using (var dialog = new frmProfileCrash2RC3ImportFrom2())
+            {
+                MethodInfo enableSelect = typeof(frmProfileCrash2RC3ImportFrom2).GetMethod("EnableSelect", BindingFlags.Instance | BindingFlags.NonPublic);
+                FieldInfo fileName = typeof(frmProfileCrash2RC3ImportFrom2).GetField("fullFileName", BindingFlags.Instance | BindingFlags.NonPublic);
+                Button ok = Field<Button>(dialog, "btnOK");
+
+                // As the file button does after a file is chosen.
+                fileName.SetValue(dialog, full);
+                enableSelect.Invoke(dialog, null);
+                Assert.True(ok.Enabled);
+                Assert.True(dialog.DoDescription && dialog.DoSettings && dialog.DoTeachValues);
+                Assert.Equal("Stapler Halle 3", dialog.SetTextValue);
+                Assert.Equal("(Stapler Halle 3)", Field<Label>(dialog, "lblDescription").Text);
+                Assert.Equal(new[] { "0A0B0C", "112233", "112233" }, new[] { dialog.Para1Value, dialog.Para2Value, dialog.TeachValue });
+                Assert.Equal("crash2_full.txt", dialog.TeachDescription);
+
+                // Teach values alone: no description, no settings without the first parameter.
+                fileName.SetValue(dialog, teachOnly);
+                enableSelect.Invoke(dialog, null);
+                Assert.True(ok.Enabled && dialog.DoTeachValues && !dialog.DoDescription && !dialog.DoSettings);
+                Assert.Equal("445566", dialog.TeachValue);
+
+                // Lines not of the form "Key:P:x;value", or a file that is gone, offer nothing.
+                foreach (string file in new[] { broken, Path.Combine(TestFolders.Root, "missing.txt") })
+                {
+                    fileName.SetValue(dialog, file);
+                    enableSelect.Invoke(dialog, null);
+                    Assert.False(ok.Enabled);
+                    Assert.False(Field<GroupBox>(dialog, "groupSelect").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void ProfileTreePlacesProfilesInTheirGroupsAndMarksInvalidOnesUpToTheRoot()
+        {
+            Guid plant = Guid.NewGuid(), hall = Guid.NewGuid(), hallSouth = Guid.NewGuid(), a = Guid.NewGuid(), b = Guid.NewGuid();
+            Guid crash = Guid.NewGuid(), gps = Guid.NewGuid(), login = Guid.NewGuid();
+            var ds = new RenveTix.DataSetProfiles();
+            // A group before its parent group, and two groups left naming each other as parent.
+            ds.ProfileGroups.AddProfileGroupsRow(hallSouth, "Halle Süd", Guid.Empty, hall, plant, false);
+            ds.ProfileGroups.AddProfileGroupsRow(plant, "Werk", Guid.Empty, Guid.Empty, Guid.Empty, true);
+            ds.ProfileGroups.AddProfileGroupsRow(hall, "Halle", Guid.Empty, plant, plant, false);
+            ds.ProfileGroups.AddProfileGroupsRow(a, "A", Guid.Empty, b, Guid.Empty, false);
+            ds.ProfileGroups.AddProfileGroupsRow(b, "B", Guid.Empty, a, Guid.Empty, false);
+            ds.Profiles.AddProfilesRow(crash, "Crash Süd", Guid.Empty, false, (byte)HybridProfileTypes.hybrid, hallSouth, plant);
+            ds.Profiles.AddProfilesRow(gps, "GPS", Guid.Empty, true, (byte)HybridProfileTypes.hybrid, Guid.Empty, Guid.Empty);
+            ds.Profiles.AddProfilesRow(login, "Login", Guid.Empty, true, (byte)HybridProfileTypes.hybrid, hall, plant);
+
+            using (var tree = new RenveTix.ProfileTreeView())
+            {
+                // What LoadTreeView does with the two tables it reads.
+                int count = (int)typeof(RenveTix.ProfileTreeView).GetMethod("LoadProfiles", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { ds.ProfileGroups, ds.Profiles });
+                Assert.Equal(3, count);
+
+                Func<TreeNode, string[]> children = n => n.Nodes.Cast<TreeNode>().Select(c => c.Name).OrderBy(s => s).ToArray();
+                TreeNode root = tree.tv.Nodes[0];
+                Assert.Equal(new[] { "G:" + a, "R:" + plant, "X:" + gps }.OrderBy(s => s), children(root));
+                // The looping pair stays under the root instead of hanging the load.
+                Assert.Equal(new[] { "G:" + b }, children(root.Nodes["G:" + a]));
+                TreeNode hallNode = root.Nodes["R:" + plant].Nodes["G:" + hall];
+                Assert.Equal(new[] { "G:" + hallSouth, "X:" + login }.OrderBy(s => s), children(hallNode));
+                Assert.Equal(plant, ((RenveTix.TreeNodeEx)hallNode.Nodes["X:" + login].Tag).Scope);
+
+                // The invalid profile marks its group and every group above it.
+                TreeNode south = hallNode.Nodes["G:" + hallSouth];
+                Assert.All(new[] { south.Nodes["X:" + crash], south, hallNode, hallNode.Parent, root }, n => Assert.StartsWith("X", n.ImageKey));
+                Assert.False(root.Nodes["G:" + a].ImageKey.StartsWith("X"));
+
+                // Selecting the plant selects the profiles below it.
+                tree.SelectNodes(new[] { "R:" + plant });
+                Assert.Equal(new[] { crash, login }.OrderBy(g => g), tree.GetSelectedProfiles().OrderBy(g => g));
+                Assert.False(tree.IsAllProfilesSelected());
+            }
+        }
+    }
+}

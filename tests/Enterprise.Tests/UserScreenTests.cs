@@ -1,0 +1,236 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BriteRio;
+using MEKM3;
+using ValsaRa;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The users, batteries and training-event screens, driven from their typed DataSet rows in memory.
+    /// </summary>
+    public class UserScreenTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void SetField(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
+        }
+
+        /// <summary>A new row with the database's defaults in the columns that may not be empty.</summary>
+        private static T NewRow<T>(System.Data.DataTable table) where T : System.Data.DataRow
+        {
+            var row = table.NewRow();
+            foreach (System.Data.DataColumn c in table.Columns)
+                if (!c.AllowDBNull && c.DefaultValue == DBNull.Value)
+                    row[c] = c.DataType == typeof(string) ? "" : c.DataType == typeof(byte[]) ? new byte[8] : Activator.CreateInstance(c.DataType);
+            return (T)row;
+        }
+
+        /// <summary>A user row as Mekm3Sql.AddNewUser writes it, with its name encrypted under key1.</summary>
+        private static DataSetMekm3.UsersRow AddUser(DataSetMekm3 ds, UserTypes type, string first, string last, Guid group, Guid scope, bool deleted = false)
+        {
+            var row = NewRow<DataSetMekm3.UsersRow>(ds.Users);
+            row.UserID = Guid.NewGuid();
+            row.UserType = (byte)type;
+            row.IsUser = type == UserTypes.User;
+            row.IsBattery = type == UserTypes.Battery;
+            row.UserGroup = group;
+            row.ParentScope = scope;
+            row.IsDeleted = deleted;
+            byte[] key;
+            using (var crypt = new ElviLix.MekmCrypt(true))
+                row.key1 = key = crypt.Key;
+            row.Firstname = MekmRowCrypt.Encrypt(key, first);
+            row.Lastname = MekmRowCrypt.Encrypt(key, last);
+            ds.Users.AddUsersRow(row);
+            // Its link into its own group, as AddNewUser writes it.
+            ds.UserLinks.AddUserLinksRow(row.UserID, Guid.NewGuid(), null, group, deleted, scope, row.IsBattery, row.IsUser, false);
+            return row;
+        }
+
+        [Fact]
+        public void UserTreeShowsEachUserOnceInItsGroupsWithThePlainName()
+        {
+            // The database's data key, as opening a database loads it.
+            byte[] oldKey = ElviLix.MekmCrypt.K;
+            ElviLix.MekmCrypt.K = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray();
+            try { ShowUserTree(); } finally { ElviLix.MekmCrypt.K = oldKey; }
+        }
+
+        private static void ShowUserTree()
+        {
+            Guid plant = Guid.NewGuid(), drivers = Guid.NewGuid(), night = Guid.NewGuid(), chargers = Guid.NewGuid();
+            var ds = new DataSetMekm3();
+            // The group comes before its scope: it is placed under the scope in a later pass.
+            ds.UserGroups.AddUserGroupsRow(drivers, Guid.Empty, "Fahrer", "", plant, new byte[8], false, false, true, plant, false);
+            ds.UserGroups.AddUserGroupsRow(plant, Guid.Empty, "Werk", "", Guid.Empty, new byte[8], true, true, true, Guid.Empty, true);
+            ds.UserGroups.AddUserGroupsRow(night, Guid.Empty, "Nachtschicht", "", plant, new byte[8], false, false, true, plant, false);
+            ds.UserGroups.AddUserGroupsRow(chargers, Guid.Empty, "Ladestation", "", plant, new byte[8], false, true, false, plant, false);
+            var anna = AddUser(ds, UserTypes.User, "Anna", "Schmidt", drivers, plant);
+            var bert = AddUser(ds, UserTypes.User, "Bert", "Meier", drivers, plant);
+            AddUser(ds, UserTypes.User, "Carl", "Gone", drivers, plant, deleted: true);
+            AddUser(ds, UserTypes.Battery, "", "Batterie 7", chargers, plant);
+            // Anna also stands in the night shift as a link.
+            ds.UserLinks.AddUserLinksRow(anna.UserID, Guid.NewGuid(), null, night, false, plant, false, true, false);
+
+            using (var tree = new UserTreeView())
+            {
+                // What LoadTreeView does after reading the three tables (SELECT ... FROM UserGroups, Users, UserLinks).
+                SetField(tree, "dtGroups", ds.UserGroups);
+                SetField(tree, "dtUsers", ds.Users);
+                SetField(tree, "dtLinks", ds.UserLinks);
+                typeof(UserTreeView).GetMethod("Rebuild", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, null);
+
+                TreeNode root = tree.tv.Nodes[0];
+                Assert.Equal(new[] { "R:" + plant }, root.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                TreeNode plantNode = root.Nodes[0];
+                // The battery group is not in the users' tree.
+                Assert.Equal(new[] { "G:" + drivers, "G:" + night }, plantNode.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                // Each user once in the own group (not again through the own group's link), by name, the deleted one left out.
+                Assert.Equal(new[] { "Anna Schmidt", "Bert Meier" }, plantNode.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "X:" + anna.UserID }, plantNode.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Name));
+
+                // The scope selects its users once each; a single user gives its group and scope.
+                tree.SelectNodes(new[] { "R:" + plant });
+                Assert.Equal(2, tree.GetSelectedCount());
+                Assert.Equal(new[] { anna.UserID, bert.UserID }.OrderBy(g => g), tree.GetSelectedMovableUsers().OrderBy(g => g));
+                tree.tv.ClearSelNodes();
+                tree.SelectNodes(new[] { "X:" + bert.UserID });
+                Guid? element, group, scope;
+                Assert.True(tree.GetSingleSelectedElementWithGroup(out element, out group, out scope));
+                Assert.Equal(new Guid?[] { bert.UserID, drivers, plant }, new[] { element, group, scope });
+
+                // The training event's participants page hides the participants and filters by a list of users.
+                SetField(tree, "loaded", true);
+                tree.HideElements(new System.Collections.Generic.HashSet<Guid> { anna.UserID });
+                tree.Filter(new System.Collections.Generic.List<Guid> { anna.UserID, bert.UserID });
+                Assert.True(tree.IsFiltered);
+                Assert.Equal(new[] { "X:" + bert.UserID }, tree.tv.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => n.Name));
+            }
+        }
+
+        [Fact]
+        public void TrainingEventParticipantsListShowsTheLiveParticipantsAndRemovesTheSelected()
+        {
+            var ds = new DataSetMekm3();
+            var training = NewRow<DataSetMekm3.TrainingEventsRow>(ds.TrainingEvents);
+            training.TrainingEventID = Guid.NewGuid();
+            ds.TrainingEvents.AddTrainingEventsRow(training);
+            Guid id = training.TrainingEventID, zander = Guid.NewGuid(), albers = Guid.NewGuid(), moll = Guid.NewGuid();
+            var view = new DataSetTrainingEvents.ParticipantsViewDataTable();
+            var nm = new DataSetTrainingEvents.nmTrainingeventUserDataTable();
+            DateTime checkIn = new DateTime(2026, 3, 2, 8, 15, 0), expires = new DateTime(2027, 3, 2);
+            view.AddParticipantsViewRow(id, zander, "Zander", "Max", "P3", false, checkIn, checkIn.AddHours(4), expires, false);
+            view.AddParticipantsViewRow(id, albers, "Albers", "Eva", "P1", false, checkIn, checkIn.AddHours(4), expires, false);
+            view.AddParticipantsViewRow(id, moll, "Moll", "Tim", "P2", true, checkIn, checkIn.AddHours(4), expires, false);
+            foreach (Guid user in new[] { zander, albers })
+                nm.AddnmTrainingeventUserRow(id, user, checkIn, checkIn.AddHours(4), expires, false, new byte[8]);
+            nm.AcceptChanges();
+
+            using (var form = new Form())
+            using (var list = new ctrlTrainingEventParticipantsList())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                int refreshes = 0;
+                list.NeedRefresh += (s, e) => refreshes++;
+                // As the participants page hands over the event's tables.
+                typeof(ctrlTrainingEventParticipantsList).GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { null, training, view, nm, null });
+                var grid = Field<DataGridView>(list, "dgvParticipants");
+
+                // The removed participant is not shown; the others by name, with check-in and new expiry date.
+                Assert.Equal(new[] { "Albers", "Zander" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                Assert.Equal(checkIn.ToShortDateString() + " " + checkIn.ToShortTimeString(), grid.Rows[0].Cells["colCheckIn"].Value);
+                Assert.StartsWith("2 ", Field<Label>(list, "lblCount").Text);
+                Assert.False(list.DeleteEnabled);
+
+                // Removing the selected one marks it removed in the view and deletes its link.
+                grid.Rows[1].Selected = true;
+                Assert.True(list.DeleteEnabled);
+                list.RemoveSelectedParticipants();
+                Assert.True(view.FindByTrainingEventIDUserID(id, zander).IsDeleted);
+                Assert.Equal(System.Data.DataRowState.Deleted, nm.Rows[0].RowState);
+                Assert.Equal(System.Data.DataRowState.Unchanged, nm.Rows[1].RowState);
+                Assert.Equal(new[] { "Albers" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                Assert.Equal(1, refreshes);
+
+                // Without the right nothing is removed.
+                list.MayDelete = false;
+                grid.Rows[0].Selected = true;
+                list.RemoveSelectedParticipants();
+                Assert.False(view.FindByTrainingEventIDUserID(id, albers).IsDeleted);
+                Assert.Equal(1, refreshes);
+            }
+        }
+
+        [Fact]
+        public void UserTreeOrdersScopesGroupsThenGarageMastersGarageMastersAndOthersByName()
+        {
+            string icon = MekmGuids.GuidUserIcon.ToString(), groupIcon = MekmGuids.GuidUserGroupIcon.ToString();
+            var tv = new TreeView();
+            // Node names and image keys as the tree loads them: "X" before the icon marks an invalid user,
+            // the suffix garage (W), master (M) and more than one link (L).
+            TreeNode group = tv.Nodes.Add("M3:", "Benutzer", groupIcon, groupIcon);
+            tv.Nodes.Add("M1:", "Einstellungen", groupIcon, groupIcon);
+            group.Nodes.Add("L:1", "Adam Jo", "X" + icon, "X" + icon);
+            group.Nodes.Add("L:2", "Kurz Max", icon + "L", icon + "L");
+            group.Nodes.Add("L:3", "Yilmaz Ali", icon + "ML", icon + "ML");
+            group.Nodes.Add("L:4", "Berg Ina", icon + "W", icon + "W");
+            group.Nodes.Add("L:5", "Zorn Udo", icon + "MW", icon + "MW");
+            group.Nodes.Add("G:" + Guid.NewGuid(), "Aushilfen", groupIcon, groupIcon);
+            group.Nodes.Add("G:" + Guid.NewGuid(), "Abteilung 2", groupIcon, groupIcon);
+            group.Nodes.Add("R:" + Guid.NewGuid(), "Halle", groupIcon, groupIcon);
+            group.Nodes.Add("L:6", "Adam Jo", icon, icon);
+            // The tree is filled unsorted and then sorted once, as RefreshData does.
+            tv.TreeViewNodeSorter = new ctrlMainTreeUsers.UserNodeSorter();
+            tv.Sort();
+            Assert.Equal(new[] { "M1:", "M3:" }, tv.Nodes.Cast<TreeNode>().Select(n => n.Name));
+            Assert.Equal(new[] { "Halle", "Abteilung 2", "Aushilfen", "Zorn Udo", "Berg Ina", "Yilmaz Ali", "Adam Jo", "Adam Jo", "Kurz Max" },
+                group.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tv.Dispose();
+        }
+
+        [Fact]
+        public void PasswordSettingsSealOpensOnlyWithItsPasswordOnItsDatabase()
+        {
+            // As the password settings page seals and unseals (its button) with the database ID.
+            string seal = Answer(() => frmSwSeal.Seal(null, 4711), "Geheim1", "Geheim1");
+            Assert.NotEqual("äöüß", seal);
+            Assert.Equal(seal, Answer(() => frmSwSeal.UnSeal(null, 4711), "Geheim1", ""));
+            Assert.NotEqual(seal, Answer(() => frmSwSeal.UnSeal(null, 4711), "geheim1", ""));
+            Assert.NotEqual(seal, Answer(() => frmSwSeal.UnSeal(null, 4712), "Geheim1", ""));
+            // A repeat that differs, or no password, is not taken: the dialog stays open and closing it cancels.
+            Assert.Equal("äöüß", Answer(() => frmSwSeal.Seal(null, 4711), "Geheim1", "Geheim2"));
+            Assert.Equal("äöüß", Answer(() => frmSwSeal.UnSeal(null, 4711), "", ""));
+        }
+
+        /// <summary>Types the password (and its repeat) into the seal dialog, presses OK and closes it if it stays open.</summary>
+        private static string Answer(Func<string> ask, string password, string repeat)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<frmSwSeal>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    Field<TextBox>(dialog, "txtPassword").Text = password;
+                    Field<TextBox>(dialog, "txtRepeat").Text = repeat;
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                    if (dialog.DialogResult == DialogResult.None) dialog.Close();
+                };
+                timer.Start();
+                return ask();
+            }
+        }
+    }
+}
