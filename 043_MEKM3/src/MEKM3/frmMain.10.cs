@@ -1184,7 +1184,8 @@ namespace MEKM3
                         f = new frmSheduler(Mekm3Database);
                     break;
                 case "frmDriverSettings":
-                    f = new SolreVik.frmDriverSettings();
+                    f = new SolreVik.frmDriverSettings(Text, SolreVik.DriverConfigXml.ConfigDir, false, "", false, false, backgroundService,
+                        Mekm3Database == null ? null : new MekmDsysService(Mekm3Database.SqlConnectionString), Mekm3Database?.Dd, ftdi, ActualAutoSums);
                     break;
                 case "frmDbConfig":
                     if (Mekm3Database != null)

@@ -167,7 +167,7 @@ namespace SELRONIA.Easykey.CrashRemote.CrashRemote
                             result.MaxClass = max;
                             int maxSensorClass = 0;
                             // Sensor is the highest class among SUM, X, Y and Z only, leaving out
-                            // MIC and VIB. For example "231450" gives Sensor 3 and MaxClass 5.
+                            // MIC and VIB. For example "231450" gives Sensor 4 and MaxClass 5.
                             for (var i = 0; i <= 3; i++)
                             {
                                 var s = value[i];

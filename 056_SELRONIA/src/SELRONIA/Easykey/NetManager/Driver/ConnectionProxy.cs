@@ -293,7 +293,9 @@ namespace SELRONIA.Easykey.NetManager.Driver
             }
 
             var lowerLogBoundary = memoryPartition.LowerLogBound;
-            var newestLogEntryPos = memoryPartition.NewestLogEntryPos;
+            // The written range ends at the newest entry only while an upward (flash) log has not
+            // wrapped; a downward (EEPROM) or wrapped log is written up to the upper bound.
+            var upperLogBoundary = memoryPartition.NewestLogEntryPos;
 
             var logUpperBorderEntry = Connection.Capabilities.UsesLargeMemory() ? Connection.ReadLogEntryFromFlash(memoryPartition.UpperLogBound, true, false) : Connection.ReadLogEntryFromEEProm(memoryPartition.UpperLogBound);
             int totalNumberOfLogEntries;
@@ -314,12 +316,14 @@ namespace SELRONIA.Easykey.NetManager.Driver
                     // 0x00F0 gives 16 entries.
                     totalNumberOfLogEntries = memoryPartition.UpperLogBound - memoryPartition.NewestLogEntryPos;
                     lowerLogBoundary = memoryPartition.NewestLogEntryPos;
+                    upperLogBoundary = memoryPartition.UpperLogBound;
                 }
             }
             else
             {
                 // Full buffer: both bounds are inclusive, e.g. 0x0010 to 0x001F gives 16.
                 totalNumberOfLogEntries = (memoryPartition.UpperLogBound - memoryPartition.LowerLogBound + 1);
+                upperLogBoundary = memoryPartition.UpperLogBound;
             }
 
             var newLogEntries = totalNumberOfLogEntries;
@@ -328,12 +332,12 @@ namespace SELRONIA.Easykey.NetManager.Driver
             {
                 Log.Debug("No last known log pos");
             }
-            else if (lastKnownLogPos < lowerLogBoundary || lastKnownLogPos > newestLogEntryPos)
+            else if (lastKnownLogPos < lowerLogBoundary || lastKnownLogPos > upperLogBoundary)
             {
                 Log.InfoFormat("Last known log entry at pos {0:X4} outside current log range of {1:X4}-{2:X4}",
                                lastKnownLogPos.Value,
                                lowerLogBoundary,
-                               newestLogEntryPos);
+                               upperLogBoundary);
             }
             else
             {
@@ -491,13 +495,13 @@ namespace SELRONIA.Easykey.NetManager.Driver
                     ShouldUseStagedHybridFlashing = ShouldUseStagedHybridFlashing,
                     TerminateAfterFlash = TerminateAfterFlash
                 };
-                // If setup fails, _currentOrder stays non-null, and every later ExecuteOrder then
-                // reports that another order is running.
                 _currentOrder.InitFromDataSet(taltarelOrder);
             }
             catch (Exception e)
             {
                 Log.Error("Error creating order", e);
+                // A refused order does not block the next one.
+                _currentOrder = null;
                 throw;
             }
 

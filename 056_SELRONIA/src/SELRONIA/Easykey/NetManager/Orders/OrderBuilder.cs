@@ -55,6 +55,9 @@ namespace SELRONIA.Easykey.NetManager.Orders
             DataSetDa.DaReadLogRow readLogRow = _dataSet.DaReadLog.Count > 0 ? _dataSet.DaReadLog[0] : null;
             int orderId = orderRow.OrderID;
             OrderTypes orderType = OrderType;
+            bool hasCs3 = !orderRow.IsCSIIINull() && orderRow.CSIII;
+            // With a crash remote the logbook read takes the clock sync and the crash remote log along.
+            bool cs3ReadLog = hasCs3 && orderType.HasFlag(OrderTypes.ReadLog) && readLogRow != null;
 
             List<OrderPart> parts = new List<OrderPart>();
 
@@ -68,6 +71,11 @@ namespace SELRONIA.Easykey.NetManager.Orders
             if (stateRow != null)
             {
                 parts.Add(new GetStatus(StatusTargetField.BeforeOrder, stateRow));
+                if (hasCs3)
+                {
+                    parts.Add(new GetCs3Version(stateRow));
+                    parts.Add(new GetCs3Status(stateRow));
+                }
             }
 
             bool isFirstInitOrModuleChange = orderType.HasFlag(OrderTypes.FirstInit) || orderType.HasFlag(OrderTypes.ModuleChange);
@@ -77,15 +85,32 @@ namespace SELRONIA.Easykey.NetManager.Orders
                 parts.Add(new ResetHybrid());
                 parts.Add(new WritePredefinedTransponders());
                 parts.Add(new WriteMekmCrashMaster());
+                if (stateRow != null)
+                {
+                    // The module takes the address and database id of the init order.
+                    parts.Add(new SetModuleAddress((uint)stateRow.HybridID));
+                    if (updateRow != null)
+                    {
+                        parts.Add(new InitMekmIdentTransponder(updateRow, stateRow.DatabaseID));
+                    }
+                }
             }
             if (orderType.HasFlag(OrderTypes.PartitionEeprom) && configRow != null && updateRow != null)
             {
                 parts.Add(new PartitionEeprom(orderId, configRow, updateRow, _dataSet.DaLog, orderType.HasFlag(OrderTypes.FirstInit)));
             }
-            if (orderType.HasFlag(OrderTypes.SetBtr) && _dataSet.DaSetBtr.Count > 0)
+            if ((orderType.HasFlag(OrderTypes.SetBtr) || isFirstInitOrModuleChange) && _dataSet.DaSetBtr.Count > 0)
             {
                 DataSetDa.DaSetBtrRow setBtrRow = _dataSet.DaSetBtr[0];
-                parts.Add(new SetBtr(setBtrRow.SetRuntimeCounter, setBtrRow.SetEffectiveCounter));
+                // A SetBtr order moves the counters by the differences; an init order sets them.
+                if (orderType.HasFlag(OrderTypes.SetBtr))
+                {
+                    parts.Add(new ShiftBtr(setBtrRow.SetRuntimeCounter, setBtrRow.SetEffectiveCounter));
+                }
+                else
+                {
+                    parts.Add(new SetBtr(setBtrRow.SetRuntimeCounter, setBtrRow.SetEffectiveCounter));
+                }
             }
             if (orderType.HasFlag(OrderTypes.ReadBtr) && stateRow != null)
             {
@@ -104,9 +129,17 @@ namespace SELRONIA.Easykey.NetManager.Orders
                 }
                 parts.Add(new SetReadLogDoneFlag());
             }
-            if (orderType.HasFlag(OrderTypes.TimeSync) && stateRow != null)
+            if ((orderType.HasFlag(OrderTypes.TimeSync) || cs3ReadLog) && stateRow != null)
             {
-                parts.Add(new SyncTime(stateRow, false));
+                parts.Add(new SyncTime(stateRow, cs3ReadLog));
+                if (hasCs3)
+                {
+                    parts.Add(new SyncCs3Time());
+                }
+                if (cs3ReadLog)
+                {
+                    parts.Add(new ReadCs3Log(orderId, _dataSet.DaLog, _dataSet.DaCsLog));
+                }
             }
             if (orderType.HasFlag(OrderTypes.ClearCrash))
             {
@@ -131,6 +164,15 @@ namespace SELRONIA.Easykey.NetManager.Orders
             if (orderType.HasFlag(OrderTypes.Config) && updateRow != null && configRow != null && stateRow != null)
             {
                 parts.Add(new WriteConfig(updateRow, configRow, stateRow));
+                if (IsSmartLock && !configRow.IsSmartLockV2CfgNull())
+                {
+                    parts.Add(new WriteSmartLockV2Config(configRow.SmartLockV2Cfg, configRow.IsUseSleepModeNull() || configRow.UseSleepMode,
+                        configRow.IsActivePassiveNull() ? (byte)0 : configRow.ActivePassive));
+                }
+                if (IsMekHybrid && !configRow.IsMEK_KonfigByte1Null())
+                {
+                    parts.Add(new WriteModPlusConfigByte1(configRow));
+                }
             }
             if (orderType.HasFlag(OrderTypes.ConfigAlarm) && configRow != null)
             {

@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using IxleRia.RwHexBoxes;
+using MEKM3;
+using SolreVik;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The driver configuration: the driver settings window with its pages and the files of
+    /// DriverConfigXml, the IP address dialog, and TimeSync's clock offset.
+    /// </summary>
+    public class DriverSettingsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        // Enters an address range a.b.c.d-d2 into the address dialog.
+        private static void EnterRange(frmAddIpAddress dialog, params int[] parts)
+        {
+            Field<RadioButton>(dialog, "optRange").Checked = true;
+            for (int i = 0; i < parts.Length; i++)
+                Field<RwNumBox>(dialog, "numBox" + new[] { "A", "B", "C", "D", "D2" }[i]).Value = parts[i];
+        }
+
+        // The window as the main window opens it (its menu "configure hardware", without a database:
+        // no background service) on the program's folder of the driver files.
+        private static frmDriverSettings OpenSettings()
+        {
+            var form = new frmDriverSettings("Mobile Easykey Manager", DriverConfigXml.ConfigDir, false, "", false, false, null, null, null, null, new MekmAutoSums());
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // The connector's WLAN tab, chosen as the user does.
+        private static ctrlHwConnectorWlanProperties ShowWlanPage(Form form)
+        {
+            var tab = (TabPage)form.Controls.Find("tabWlanProperties", true).Single();
+            ((TabControl)tab.Parent).SelectedTab = tab;
+            Application.DoEvents();
+            return tab.Controls.OfType<ctrlHwConnectorWlanProperties>().Single();
+        }
+
+        [Fact]
+        public void DriverSettingsSaveANewWlanConnectorWithItsAddressRangeAndReadItBack()
+        {
+            // The program's own folder of the driver files: the common application folder (here below TestFolders.Root).
+            Assert.NotNull(TestFolders.Root);
+            DriverConfigXml.ConfigDir = null;
+            Assert.StartsWith(TestFolders.Common, DriverConfigXml.ConfigDir);
+            var closed = new System.Collections.Generic.List<string>();
+            // Fills the address dialog with the range 10.1.2.20-30 and takes it; closes any other box.
+            var dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+            dialogs.Tick += (s, e) =>
+            {
+                foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var dialog = modal as frmAddIpAddress;
+                    if (dialog == null)
+                    {
+                        closed.Add(modal.GetType().Name);
+                        modal.Close();
+                        continue;
+                    }
+                    EnterRange(dialog, 10, 1, 2, 20, 30);
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                }
+            };
+            dialogs.Start();
+            var form = OpenSettings();
+            Field<ToolStripMenuItem>(form, "btnConnWlanNew").PerformClick();
+            var page = ShowWlanPage(form);
+            Field<RadioButton>(page, "optWlanPassiveIP").Checked = true;
+            Field<Button>(page, "btnAddAddress").PerformClick();
+            // A file driver: one of each kind, under the fixed ID of its kind.
+            Field<ToolStripMenuItem>(form, "btnBtrImportNew").PerformClick();
+            Field<ToolStripMenuItem>(form, "btnBtrImportNew").PerformClick();
+            Assert.Equal(DriverConfigXml.FileDriverBtrImportGuid, DriverConfigXml.LoadFileDriverXml().Single().FileDriverID);
+            form.Close();
+
+            // The file holds what the page showed.
+            var row = DriverConfigXml.LoadConnectionsXml().Single();
+            Assert.Equal((int)HardwareConnectionTypes.WLAN, row.HardwareConnection);
+            Assert.StartsWith("passive,", row.HardwareConfig);
+            Assert.EndsWith(";10.1.2.20-30;*", row.HardwareConfig);
+
+            // Opened again, the window shows the connector and, on its page, the address.
+            form = OpenSettings();
+            var tree = Field<MWControlSuite.MWTreeView>(form, "tvConnections");
+            tree.SelectSingleNode(tree.Nodes.Find(row.ManagerID.ToString(), true).Single(), true);
+            page = ShowWlanPage(form);
+            Assert.True(Field<RadioButton>(page, "optWlanPassiveIP").Checked);
+            Assert.Equal("10.1.2.20-30", Field<DataGridView>(page, "dgvIpAdresses").Rows[0].Cells[0].Value);
+            form.Close();
+            Assert.Empty(closed);
+            dialogs.Dispose();
+        }
+
+        [Fact]
+        public void AddressDialogTakesARangeOnlyWhenItEndsAboveItsStartAndRemembersTheNetwork()
+        {
+            // The folder as the settings window sets it; the dialog keeps the last network there.
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "drivers"));
+            using (var dialog = new frmAddIpAddress(false))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                var ok = Field<Button>(dialog, "btnOK");
+                EnterRange(dialog, 192, 168, 5, 30, 30);
+                Assert.False(ok.Enabled);
+                EnterRange(dialog, 192, 168, 5, 30, 31);
+                Assert.True(ok.Enabled);
+                Assert.Equal("192.168.5.30-31", dialog.AddressConfig);
+                ok.PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            // Editing: a stored range comes back into the boxes; an unreadable address starts from the last network.
+            using (var dialog = new frmAddIpAddress(false, "10.0.0.7-9"))
+                Assert.Equal("10.0.0.7-9", dialog.AddressConfig);
+            using (var dialog = new frmAddIpAddress(false, "10.0.0.300"))
+                Assert.Equal("192.168.5.0", dialog.AddressConfig);
+            // A host name is taken only when one is typed.
+            using (var dialog = new frmAddIpAddress(true))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Assert.False(Field<Button>(dialog, "btnOK").Enabled);
+                Field<TextBox>(dialog, "txtHostname").Text = "plant-a";
+                Assert.True(Field<Button>(dialog, "btnOK").Enabled);
+                Assert.Equal("plant-a", dialog.AddressConfig);
+            }
+        }
+
+        [Fact]
+        public void TimeSyncGivesTheOffsetOfTheServerClockFromItsReplyAndHalfTheRoundTrip()
+        {
+            // A loopback NTP server whose clock runs 90.5 s ahead (transmit time at bytes 40-47).
+            using (var server = new UdpClient(new IPEndPoint(IPAddress.Loopback, 123)))
+            {
+                TimeSpan ahead = TimeSpan.Zero;
+                var thread = new Thread(() =>
+                {
+                    IPEndPoint client = null;
+                    server.Receive(ref client);
+                    byte[] reply = new byte[48];
+                    DateTime now = DateTime.UtcNow;
+                    DateTime serverTime = new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerSecond).AddSeconds(90.5);
+                    uint seconds = (uint)((serverTime - new DateTime(1900, 1, 1)).Ticks / TimeSpan.TicksPerSecond);
+                    for (int i = 0; i < 4; i++)
+                        reply[40 + i] = (byte)(seconds >> (24 - 8 * i)); // seconds, big-endian
+                    reply[44] = 0x80; // + 0.5 s
+                    ahead = serverTime - now;
+                    server.Send(reply, reply.Length, client);
+                });
+                thread.Start();
+                long diff = TimeSync.GetNetworkTimeDiffTicks("127.0.0.1");
+                thread.Join();
+                Assert.InRange(diff, (ahead - TimeSpan.FromMilliseconds(200)).Ticks, (ahead + TimeSpan.FromMilliseconds(200)).Ticks);
+            }
+        }
+    }
+}
