@@ -139,7 +139,7 @@ namespace MEKM3
             this.dgvOldAccessPoints.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvOldAccessPoints.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvOldAccessPoints.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            try { this.dgvOldAccessPoints.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvOldAccessPoints.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
             this.dgvOldAccessPoints.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvOldAccessPoints.ColumnHeadersVisible = false;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

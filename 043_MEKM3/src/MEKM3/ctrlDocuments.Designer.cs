@@ -250,7 +250,7 @@ namespace MEKM3
             this.dgvDocuments.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvDocuments.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvDocuments.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            try { this.dgvDocuments.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvDocuments.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
             this.dgvDocuments.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.tableLayoutPanel1.SetColumnSpan(this.dgvDocuments, 2);
             this.dgvDocuments.Dock = System.Windows.Forms.DockStyle.Fill;

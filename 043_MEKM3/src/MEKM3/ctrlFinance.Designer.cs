@@ -552,7 +552,7 @@ namespace MEKM3
             this.dgvDataInvoice.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvDataInvoice.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvDataInvoice.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            try { this.dgvDataInvoice.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvDataInvoice.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
             this.dgvDataInvoice.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;

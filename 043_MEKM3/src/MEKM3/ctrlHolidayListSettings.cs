@@ -400,7 +400,7 @@ namespace MEKM3
             this.dgvHolidays.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvHolidays.BackgroundColor = SystemColors.Window;
             this.dgvHolidays.BorderStyle = BorderStyle.None;
-            try { this.dgvHolidays.CellBorderStyle = DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvHolidays.CellBorderStyle = DataGridViewCellBorderStyle.Custom;
             this.dgvHolidays.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvHolidays.Columns.AddRange(new DataGridViewColumn[] { this.colDate, this.colName, this.colDummy });
             defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;

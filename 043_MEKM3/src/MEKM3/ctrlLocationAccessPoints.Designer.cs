@@ -58,7 +58,7 @@ namespace MEKM3
             this.dgvAccessPoints.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvAccessPoints.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvAccessPoints.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            try { this.dgvAccessPoints.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvAccessPoints.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
             this.dgvAccessPoints.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvAccessPoints.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvAccessPoints.Location = new System.Drawing.Point(0, 0);

@@ -356,7 +356,7 @@ namespace MEKM3
       this.dgvData.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
       this.dgvData.BackgroundColor = SystemColors.Window;
       this.dgvData.BorderStyle = BorderStyle.None;
-      try { this.dgvData.CellBorderStyle = DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+      this.dgvData.CellBorderStyle = DataGridViewCellBorderStyle.Custom;
       this.dgvData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
       this.dgvData.Dock = DockStyle.Fill;
       this.dgvData.Location = new Point(0, 0);

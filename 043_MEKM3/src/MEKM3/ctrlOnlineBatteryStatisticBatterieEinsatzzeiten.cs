@@ -1533,7 +1533,7 @@ namespace MEKM3
             this.dgvData.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvData.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvData.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            try { this.dgvData.CellBorderStyle = DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvData.CellBorderStyle = DataGridViewCellBorderStyle.Custom;
             this.dgvData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;

@@ -1922,7 +1922,7 @@ namespace MEKM3
             dgvData.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dgvData.BackgroundColor = SystemColors.Window;
             dgvData.BorderStyle = BorderStyle.None;
-            try { dgvData.CellBorderStyle = DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            dgvData.CellBorderStyle = DataGridViewCellBorderStyle.Custom;
             dgvData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Window;

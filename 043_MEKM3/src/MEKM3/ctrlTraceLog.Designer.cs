@@ -244,7 +244,7 @@ namespace MEKM3
                 this.dgvTraceSteps.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
                 this.dgvTraceSteps.BackgroundColor = System.Drawing.SystemColors.Window;
                 this.dgvTraceSteps.BorderStyle = System.Windows.Forms.BorderStyle.None;
-                try { this.dgvTraceSteps.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+                this.dgvTraceSteps.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
                 this.dgvTraceSteps.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
                 this.dgvTraceSteps.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.dgvTraceSteps.Location = new System.Drawing.Point(0, 21);
@@ -352,7 +352,7 @@ namespace MEKM3
                 this.dgvTraceLog.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
                 this.dgvTraceLog.BackgroundColor = System.Drawing.SystemColors.Window;
                 this.dgvTraceLog.BorderStyle = System.Windows.Forms.BorderStyle.None;
-                try { this.dgvTraceLog.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+                this.dgvTraceLog.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
                 this.dgvTraceLog.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
                 this.dgvTraceLog.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.dgvTraceLog.Location = new System.Drawing.Point(0, 22);

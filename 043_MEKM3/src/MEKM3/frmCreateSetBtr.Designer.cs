@@ -131,7 +131,7 @@ namespace MEKM3
       this.dgvModules.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
       this.dgvModules.BackgroundColor = System.Drawing.SystemColors.Window;
       this.dgvModules.BorderStyle = System.Windows.Forms.BorderStyle.None;
-      try { this.dgvModules.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+      this.dgvModules.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
       this.dgvModules.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
       this.dgvModules.ColumnHeadersVisible = false;
       this.dgvModules.Dock = System.Windows.Forms.DockStyle.Fill;

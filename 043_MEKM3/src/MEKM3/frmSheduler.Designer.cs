@@ -147,7 +147,7 @@ namespace MEKM3
             this.dgvSheduler.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvSheduler.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvSheduler.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            try { this.dgvSheduler.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvSheduler.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.Custom;
             this.dgvSheduler.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;

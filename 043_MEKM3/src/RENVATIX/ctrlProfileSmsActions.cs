@@ -736,7 +736,7 @@ namespace MEKM3
             this.dgvSmsActions.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvSmsActions.BackgroundColor = SystemColors.Window;
             this.dgvSmsActions.BorderStyle = BorderStyle.None;
-            try { this.dgvSmsActions.CellBorderStyle = DataGridViewCellBorderStyle.Custom; } catch (System.ArgumentException) { } // Mono refuses Custom (on .NET the grid's custom cell borders already read as Custom)
+            this.dgvSmsActions.CellBorderStyle = DataGridViewCellBorderStyle.Custom;
             this.dgvSmsActions.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvSmsActions.Dock = DockStyle.Fill;
             this.dgvSmsActions.Location = new Point(0, 0);

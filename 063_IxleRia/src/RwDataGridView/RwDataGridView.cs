@@ -114,6 +114,21 @@ namespace IxleRia.RwDataGridView
 
         #region OverrideFunctions
         /// <summary>
+        /// The designers write Custom for this grid's own borders (set in the constructor). Custom
+        /// cannot be set: .NET takes it only where the grid already reads Custom, Mono never; it
+        /// leaves the borders as they are.
+        /// </summary>
+        public new DataGridViewCellBorderStyle CellBorderStyle
+        {
+            get { return base.CellBorderStyle; }
+            set
+            {
+                if (value != DataGridViewCellBorderStyle.Custom)
+                    base.CellBorderStyle = value;
+            }
+        }
+
+        /// <summary>
         /// The borders are forced back to None each time the cell border style changes, so a reset
         /// of AdvancedCellBorderStyle never shows cell lines.
         /// </summary>
