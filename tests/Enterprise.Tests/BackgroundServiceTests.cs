@@ -13,6 +13,7 @@ using MEKM3.Remote.Client;
 using NorlaRix;
 using SolreVik;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -22,11 +23,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class BackgroundServiceTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void BackgroundServiceStartsTheSavedConnectorAndTheInternalWorkersReportsTheMissingDatabaseAndStopsThemOverIpc()
         {

@@ -14,6 +14,7 @@ using SELRONIA.Easykey.IndoorLocator.Impl;
 using SELRONIA.Easykey.IndoorLocator.Impl.Model;
 using SELRONIA.Easykey.IndoorLocator.Impl.Repository;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -296,15 +297,6 @@ namespace Enterprise.Tests
                 }
             }
             public void Delete(IndoorLocatorVehiclePositionEntity entity) { lock (Rows) Rows.Remove(entity); }
-        }
-
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         private static byte[] MqttString(string value)

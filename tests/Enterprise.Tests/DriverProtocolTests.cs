@@ -16,6 +16,7 @@ using MEKM3.Connect;
 using MekmDataSetDa;
 using SolreVik;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -26,21 +27,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class DriverProtocolTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         private static byte[] ReadExactly(Stream stream, int count)
         {
             var data = new byte[count];

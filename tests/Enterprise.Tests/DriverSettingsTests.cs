@@ -10,6 +10,7 @@ using IxleRia.RwHexBoxes;
 using MEKM3;
 using SolreVik;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -19,11 +20,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class DriverSettingsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         // Enters an address range a.b.c.d-d2 into the address dialog.
         private static void EnterRange(frmAddIpAddress dialog, params int[] parts)
         {

@@ -16,6 +16,7 @@ using EvroLin.EvroLin.Services;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -36,15 +37,6 @@ namespace Enterprise.Tests
             public void Delete(AppEntity existingApp) { Apps.Remove(existingApp); }
             public IEnumerable<AppEntity> FindAll() { return Apps.ToList(); }
             public AppEntity FindByImei(string imei) { return Apps.FirstOrDefault(a => a.Imei == imei); }
-        }
-
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         private static HttpStatusCode Send(HttpClient client, HttpMethod method, string path, string imei = null, string json = null)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MEKM3;
 using ValsaRa;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -16,23 +17,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class FinanceCentreScreenTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        private static void Set(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, Any).SetValue(owner, value);
-        }
-
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethods(Any).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
-        }
-
         private static DataSetDfinance.FiInvoiceRow Invoice(DataSetDfinance.FiInvoiceDataTable dt, int amount, int period)
         {
             var row = dt.AddFiInvoiceRow(Guid.NewGuid(), null, false, Guid.NewGuid(), DateTime.UtcNow, Guid.Empty, DateTime.UtcNow, Guid.Empty, 0,
@@ -54,8 +38,8 @@ namespace Enterprise.Tests
             {
                 var dt = Field<DataSetDfinance.FiInvoiceDataTable>(form, "dtFiInvoice");
                 var original = Invoice(dt, 100000, 12);
-                Set(form, "financeRow", original);
-                Set(form, "editRow", original);
+                SetField(form, "financeRow", original);
+                SetField(form, "editRow", original);
 
                 // "in 3 parts" on the original: it is no longer invoiced itself, the first part keeps the remainder.
                 Call(form, "Split", 3);
@@ -70,7 +54,7 @@ namespace Enterprise.Tests
                 Assert.Equal(33334, form.GetFitSplitAmount(parts[0]));
 
                 // A part split again in two keeps the larger half; the new part is numbered after the others.
-                Set(form, "editRow", parts[2]);
+                SetField(form, "editRow", parts[2]);
                 Call(form, "Split", 2);
                 var added = dt.Single(r => r.SplittNr == 4);
                 Assert.Equal(16667, parts[2].Amount);
@@ -92,8 +76,8 @@ namespace Enterprise.Tests
                 // The period lists as the invoice window's constructor fills them.
                 Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbPeriod").ItemsAdd("Full service", "MBV", "Leasing", "Miete", "Direkt", "Abschreibung");
                 Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbPeriodUnit").ItemsAdd("Monat", "Jahr");
-                Set(form, "financeRow", invoice);
-                Set(form, "editRow", invoice);
+                SetField(form, "financeRow", invoice);
+                SetField(form, "editRow", invoice);
 
                 // The first credit negates the whole invoice; the invoice's monthly rate falls to nothing.
                 Call(form, "AddCredit", invoice);
@@ -113,7 +97,7 @@ namespace Enterprise.Tests
                 Assert.Empty(guard.Closed);
 
                 // Raised beyond the invoice, the first credit is told so and takes only what the others leave.
-                Set(form, "editRow", first);
+                SetField(form, "editRow", first);
                 Assert.False((bool)Call(form, "SetAmount", 50000));
                 Assert.Single(guard.Closed);
                 Assert.Equal(-30000, first.Amount);
@@ -153,10 +137,10 @@ namespace Enterprise.Tests
             using (new DialogGuard())
             using (var form = new frmFinanceImportFilter())
             {
-                Set(form, "row", row);
+                SetField(form, "row", row);
                 Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbEncoding").ItemsAdd(Field<object[]>(form, "EncodingList"));
                 Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbEncoding").SelectedIndex = 0;
-                Set(form, "separator", new[] { ";" });
+                SetField(form, "separator", new[] { ";" });
                 Field<Label>(form, "lblFilename").Text = file;
 
                 var table = (DataTable)Call(form, "Csv2DataTable");

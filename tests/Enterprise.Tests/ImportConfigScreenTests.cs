@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using MEKM3;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -297,24 +298,5 @@ namespace Enterprise.Tests
             }
         }
 
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
-        private static void SetField(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
     }
 }

@@ -6,16 +6,12 @@ using System.Windows.Forms;
 using MEKM3;
 using static MEKM3.Mekm_Enums;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
     public class MainWindowTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private static void Pump(int milliseconds)
         {
             Stopwatch watch = Stopwatch.StartNew();

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using MEKM3;
 using ValsaRa;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -22,16 +23,6 @@ namespace Enterprise.Tests
             typeof(MekmDatabaseSettings).GetProperty("DatabaseSettins"), typeof(MekmDatabaseSettings).GetProperty("DsysConfig") };
         private readonly object[] saved = statics.Select(p => p.GetValue(null)).ToArray();
         public void Dispose() { for (int i = 0; i < statics.Length; i++) statics[i].SetValue(null, saved[i]); }
-
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static FieldInfo FindField(Type type, string name) =>
-            type.GetField(name, Any | BindingFlags.DeclaredOnly) ?? FindField(type.BaseType ?? throw new MissingFieldException(name), name);
-
-        private static T Field<T>(object owner, string name) => (T)FindField(owner.GetType(), name).GetValue(owner);
-        private static void SetField(object owner, string name, object value) => FindField(owner.GetType(), name).SetValue(owner, value);
-        private static object Call(object owner, string name, params object[] args) =>
-            owner.GetType().GetMethods(Any).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
 
         // An opened database as far as the screens read it: its data set and its settings (config parameters).
         private static Mekm3Sql Database(DataSetMekm3 ds, params string[] config)

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using MEKM3;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -15,11 +16,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class ProfileScreenTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void SmsActionEditorCombinesDelayedChannelsWithSmsChannel6()
         {

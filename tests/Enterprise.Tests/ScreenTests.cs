@@ -7,6 +7,7 @@ using MEKM3;
 using FenneRix;
 using VelvaRa;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -216,11 +217,6 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { inGroup, inPlant }.OrderBy(g => g), tree.GetSelectedProfiles().OrderBy(g => g));
                 Assert.False(tree.IsAllProfilesSelected());
             }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using MEKM3;
 using MekmTranslator;
 using ValsaRa;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -196,9 +197,5 @@ namespace Enterprise.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
     }
 }

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using MEKM3;
 using Xunit;
@@ -74,6 +77,34 @@ namespace Enterprise.Tests
         {
             timer.Stop();
             timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// What the tests reach inside the program's screens and workers: fields (also of a base class),
+    /// methods by name and argument count, and a free loopback port for a test's own peer.
+    /// </summary>
+    internal static class TestReflection
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static FieldInfo FindField(Type type, string name) =>
+            type.GetField(name, Any | BindingFlags.DeclaredOnly) ?? FindField(type.BaseType ?? throw new MissingFieldException(name), name);
+
+        public static T Field<T>(object owner, string name) => (T)FindField(owner.GetType(), name).GetValue(owner);
+
+        public static void SetField(object owner, string name, object value) => FindField(owner.GetType(), name).SetValue(owner, value);
+
+        public static object Call(object owner, string name, params object[] args) =>
+            owner.GetType().GetMethods(Any).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+
+        public static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
     }
 }

@@ -6,6 +6,7 @@ using BriteRio;
 using MEKM3;
 using ValsaRa;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -14,16 +15,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class UserScreenTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void SetField(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
-        }
-
         /// <summary>A new row with the database's defaults in the columns that may not be empty.</summary>
         private static T NewRow<T>(System.Data.DataTable table) where T : System.Data.DataRow
         {

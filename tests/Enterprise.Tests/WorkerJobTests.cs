@@ -7,16 +7,12 @@ using MEKM3;
 using NorlaRix;
 using SolreVik;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
     public class WorkerJobTests
     {
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         /// <summary>
         /// The BTR file worker takes its settings from the driver configuration (StartWorker; without a
         /// database the start stops with its own error after the settings and folders are set), then
