@@ -255,6 +255,22 @@ namespace ValsaRa
             taDaOrders.SetObsolete((int)MEKM3.OrderTypes._Update, ModulID, OrderID, -1);
         }
 
+        /// <summary>Reads the tables of an order (state, update, cells, read log, counters, configuration,
+        /// crash profiles, departure control, files) into Order beside its DaOrders row, unchanged.</summary>
+        public void FillOrderTables(DataSetDa Order, int OrderID)
+        {
+            Order.Merge(taDaState.GetDataByOrderID(OrderID));
+            Order.Merge(taUpdate.GetDataByOrderID(OrderID));
+            Order.Merge(taDaCells.GetDataByOrderID(OrderID));
+            Order.Merge(taReadLog.GetDataByOrderID(OrderID));
+            Order.Merge(taDaSetBtr.GetDataByOrderID(OrderID));
+            Order.Merge(taDaConfigurations.GetDataByOrderID(OrderID));
+            Order.Merge(taDaCsProfiles.GetDataByOrderID(OrderID));
+            Order.Merge(taDaDepartureControl.GetDataByOrderID(OrderID));
+            Order.Merge(taDaFiles.GetDataByOrderID(OrderID));
+            Order.AcceptChanges();
+        }
+
         /// <summary>Writes the tables of an order (with the module's answer merged in) back to the database.</summary>
         public void UpdateOrderTables(DataSetDa Order)
         {

@@ -51,16 +51,7 @@ namespace SolreVik {
                     // An order no longer in the database (deleted meanwhile) has nothing to take
                     // the answer; the file is dropped.
                     if (Order.DaOrders.Count > 0) {
-                        Order.Merge(Da.taDaState.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taUpdate.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taDaCells.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taReadLog.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taDaSetBtr.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taDaConfigurations.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taDaCsProfiles.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taDaDepartureControl.GetDataByOrderID(OrderID));
-                        Order.Merge(Da.taDaFiles.GetDataByOrderID(OrderID));
-                        Order.AcceptChanges();
+                        Da.FillOrderTables(Order, OrderID);
 
                         Order.Merge(answer);
                         Da.UpdateOrderTables(Order);

@@ -141,16 +141,7 @@ namespace RzDrivers
                 return OrderDoneMessages.OrderNotExecutableOrStillRunning;
             LastExecutedOrderWasReadLog = (Order.DaOrders[0].OrderType & (int)OrderTypes.ReadLog) != 0;
 
-            Order.Merge(Da.taDaState.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taUpdate.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taDaCells.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taReadLog.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taDaSetBtr.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taDaConfigurations.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taDaCsProfiles.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taDaDepartureControl.GetDataByOrderID(OrderID));
-            Order.Merge(Da.taDaFiles.GetDataByOrderID(OrderID));
-            Order.AcceptChanges();
+            Da.FillOrderTables(Order, OrderID);
 
             oldpercent = 0;
             OrderResult Result;
