@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -80,6 +81,27 @@ namespace Enterprise.Tests
                     Assert.Equal(false, opened);
                     Assert.Equal(new[] { "frmErrorBox" }, dialogs.Closed.Skip(before).Select(d => d.Split(':')[0]));
                 }
+            }
+        }
+
+        [Fact]
+        public void ErrorBoxIsAsWideAsItsTextNeedsAndShowsItWhole()
+        {
+            const string text = "Die Verbindung zum Server 127.0.0.1,1 konnte nicht hergestellt werden: Connection refused. " +
+                "Prüfen Sie den Servernamen, die Instanz und ob der Server Verbindungen über TCP/IP annimmt.";
+            using (frmErrorBox box = frmErrorBox.Show(null, ErrorNums.SqlError, "Datenbank öffnen", text))
+            {
+                Pump(300);
+                Label label = Field<Label>(box, "lblText");
+                Assert.Equal(text, label.Text);
+                // The text wrapped at the label's maximum width fits the label ...
+                Size needed = TextRenderer.MeasureText(text, label.Font, new Size(label.MaximumSize.Width - label.Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.NoPadding);
+                Assert.True(label.Width - label.Padding.Horizontal >= needed.Width && label.Height - label.Padding.Vertical >= needed.Height,
+                    "label " + label.Size + ", text " + needed);
+                // ... and the label, its table, the group box and the outer table lie whole within their parents.
+                for (Control c = label; c != box; c = c.Parent)
+                    Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), c.Name + " " + c.Bounds + " in " + c.Parent.Name + " " + c.Parent.ClientRectangle);
+                box.Close();
             }
         }
     }

@@ -62,6 +62,13 @@ namespace MEKM3
             btnSave.Text = MekmTranslator.CommonTranslations.ErrorDetail + "...";
             // Save stays hidden without details.
             btnSave.Visible = longText != "";
+            // Mono wraps no AutoSize label at its MaximumSize, sizes an AutoSize group box by the
+            // bounds its docked content has (not by what that needs) and widens no table column for a
+            // control spanning columns: the text, its box and the table get the size Windows computes.
+            lblText.MinimumSize = lblText.GetPreferredSize(new Size(lblText.MaximumSize.Width, 0));
+            groupBox1.AutoSize = false;
+            groupBox1.MinimumSize = groupBox1.Size = tableLayoutPanel2.GetPreferredSize(Size.Empty) + groupBox1.Size - groupBox1.DisplayRectangle.Size;
+            tableLayoutPanel1.MinimumSize = groupBox1.MinimumSize + groupBox1.Margin.Size;
         }
 
         private static string Translate(string Name, string Text)

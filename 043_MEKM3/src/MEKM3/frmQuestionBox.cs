@@ -225,6 +225,10 @@ namespace MEKM3
 
         private void frmQuestionBox_Load(object sender, EventArgs e)
         {
+            // Mono sizes an AutoSize group box by the bounds its docked content has, not by what that
+            // needs: the box gets the size of its content, as Windows computes it.
+            groupBox1.AutoSize = false;
+            groupBox1.Size = tableLayoutPanel2.GetPreferredSize(Size.Empty) + groupBox1.Size - groupBox1.DisplayRectangle.Size;
             if (this.CenterParent == null)
                 return;
             this.StartPosition = FormStartPosition.Manual;
