@@ -354,7 +354,18 @@ namespace _MEKMScriptBackup
                                     // The SMO server is built from the data source name alone, not
                                     // from SqlConnectionString. The database is then looked up by
                                     // the connection's database name.
-                                    this.smoServer = new Server(this.Connection.DataSource);
+                                    try
+                                    {
+                                        this.smoServer = new Server(this.Connection.DataSource);
+                                    }
+                                    catch (TypeInitializationException ex)
+                                    {
+                                        // Mono: SMO's client (Microsoft.Data.SqlClient) calls Windows (kernel32)
+                                        // and does not start; the backup ends with the error, as a failed object below.
+                                        frmErrorBox.ShowDialog((Control)this, ErrorNums.Unknown, this.Text, ex);
+                                        this.Abort = true;
+                                        return;
+                                    }
                                     // Each short delay yields to the message loop between slow SMO
                                     // calls so the form stays responsive.
                                     await Task.Delay(1);

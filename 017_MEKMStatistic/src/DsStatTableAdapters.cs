@@ -136,22 +136,26 @@ namespace MEKMStatistic.DsStatTableAdapters
     }
 
     /// <summary>
-    /// Where the consistency of a module's log changes: the first entry of every run of consistent
-    /// or inconsistent entries. An entry written before the module had a valid clock (before
-    /// 2000) comes without its time, which GetLogTime then looks up.
+    /// The chains of a module's log (LogCheck): a chain starts at an entry not consistent with the
+    /// one before it (DxLog.Consistent 0) or at the module's first entry, and ends at an entry
+    /// marked as a chain's end (DxLog.LastConsistent 1) or at the module's last entry. A start
+    /// comes as Consistent false, an end as Consistent true: the data lies from a start to its end.
+    /// An entry written before the module had a valid clock (before 2000) comes without its time,
+    /// which GetLogTime then looks up.
     /// </summary>
     public class DstatDataConsistentTableAdapter : DsStatTableAdapterBase
     {
         private static readonly DateTime ValidFrom = new DateTime(2000, 1, 1);
 
+        private const string Chains = "FROM DxLog l INNER JOIN (SELECT ModulID, MIN(LogNr) AS FirstNr, MAX(LogNr) AS LastNr FROM DxLog GROUP BY ModulID) m ON m.ModulID = l.ModulID WHERE ";
+
         public int FillWithoutLogTime(DsStat.DstatDataConsistentDataTable dataTable)
         {
             return FillTable(dataTable,
-                "SELECT l.ModulID, l.LogNr, CASE WHEN l.LogTime < @ValidFrom THEN NULL ELSE l.LogTime END AS LogTime, l.Consistent " +
-                "FROM (SELECT ModulID, LogNr, LogTime, Consistent, " +
-                "LAG(Consistent) OVER (PARTITION BY ModulID ORDER BY LogNr, LogTime) AS PrevConsistent FROM DxLog) l " +
-                "WHERE l.PrevConsistent IS NULL OR l.PrevConsistent <> l.Consistent " +
-                "ORDER BY l.ModulID, l.LogNr",
+                "SELECT x.ModulID, x.LogNr, CASE WHEN x.LogTime < @ValidFrom THEN NULL ELSE x.LogTime END AS LogTime, x.Consistent FROM (" +
+                "SELECT l.ModulID, l.LogNr, l.LogTime, CAST(0 AS bit) AS Consistent " + Chains + "l.Consistent = 0 OR l.LogNr = m.FirstNr " +
+                "UNION ALL SELECT l.ModulID, l.LogNr, l.LogTime, CAST(1 AS bit) AS Consistent " + Chains + "l.LastConsistent = 1 OR l.LogNr = m.LastNr) x " +
+                "ORDER BY x.ModulID, x.LogNr, x.Consistent",
                 P("@ValidFrom", ValidFrom));
         }
 

@@ -124,6 +124,7 @@ namespace MEKMStatistic
                         numDiff.Value = curDiff;
                     }
                     catch { }
+                    SwitchPage(tabModulesTime);
                     break;
                 case "tabModulesTime":
                     StatisticUserSettings.LastUnit = cmbUnit.SelectedIndex;
@@ -678,13 +679,17 @@ namespace MEKMStatistic
                                     }
                                     else
                                     {
-                                        lastIndex = dgvDataBlocks.Rows.Add(new object[] 
+                                        // The row gets its values before it is added: Mono adds the
+                                        // row given as values first, and selects it, then sets them.
+                                        DataGridViewRow block = new DataGridViewRow();
+                                        block.CreateCells(dgvDataBlocks, new object[] 
                                         { 
                                                 rowLast.LogTime.ToLocalTime(), 
                                                 row.LogTime.ToLocalTime(),
                                                 cnt,
                                                 cnt
                                         });
+                                        lastIndex = dgvDataBlocks.Rows.Add(block);
                                     }
                                     if (cnt > MaxCount) MaxCount = cnt;
                                 }

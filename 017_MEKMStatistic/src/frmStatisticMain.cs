@@ -518,6 +518,7 @@ namespace MEKMStatistic
             // A tab item size of 0 by 1 hides the tab headers; the pages are reached only through
             // the Back and Next buttons.
             tabControl1.ItemSize = new Size(0, 1);
+            FitGroupBoxes(this);
 
             // The item order sets the meaning of cmbUnit.SelectedIndex: 0 days, 1 weeks, 2 month,
             // then the single day, week, month and year units at 3 to 6.
@@ -547,6 +548,23 @@ namespace MEKMStatistic
             if ((ModifierKeys & (Keys.Shift | Keys.Control)) == (Keys.Shift | Keys.Control))
             {
                 flowLayoutTimeout.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// Mono sizes an AutoSize group box by the bounds its docked content has, not by what that
+        /// needs: each such box (the inner ones first) gets the size of its content, as Windows computes it.
+        /// </summary>
+        private static void FitGroupBoxes(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                FitGroupBoxes(c);
+                if (c is GroupBox && c.AutoSize && c.Controls.Count == 1)
+                {
+                    c.AutoSize = false;
+                    c.Size = c.Controls[0].GetPreferredSize(Size.Empty) + c.Size - c.DisplayRectangle.Size;
+                }
             }
         }
 

@@ -52,8 +52,9 @@ namespace EvvaRex
                 if (dgUser == null)
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.login_failed).ToJsonResponse();
 
-                // The lock is compared with the server clock, as at the program's own login.
-                if (dgUser.SwLoginLockedUntil > Api2.Data.Database.Dsys.GetServerDate())
+                // The lock is compared with the server clock, as at the program's own login; a
+                // user who was never locked has none.
+                if (!dgUser.IsSwLoginLockedUntilNull() && dgUser.SwLoginLockedUntil > Api2.Data.Database.Dsys.GetServerDate())
                     return new Api2Response(languageCode, Api2Response.ErrorCodes.login_failed, "Ihr Zugang ist gesperrt!", "Your access is locked!").ToJsonResponse();
 
                 // A user with a password logs in only with his current password.

@@ -91,11 +91,15 @@ namespace NorlaRix
                 connectionString = MekmSqlSettings.GetSqlConnectionString(settings.ServerName, "mekm" + settings.DbName);
                 try
                 {
+                    // The database's settings (alarms, auto delete, GPS ...) and the key of its personal data stay read for the workers, as in the program.
+                    MekmDsysConfig dsysConfig = new MekmDsysConfig(0, SqlEx.NewSqlConnection(connectionString));
+                    MekmDatabaseSettings.SetDatabaseSettings(dsysConfig);
                     using (var connection = SqlEx.NewSqlConnection(connectionString))
-                    using (var dsysConfig = new MekmDsysConfig(0, connection))
+                    using (var dsys = new MekmDsys(connection, false))
                     {
-                        autoSums = new MekmAutoSums(dsysConfig.GetParamValueStringLive("SoftwareModules", ""), true);
+                        dsys.SetCryptKey();
                     }
+                    autoSums = new MekmAutoSums(dsysConfig.GetParamValueStringLive("SoftwareModules", ""), true);
                     notifyClient = new MekmTcpNotifyClient(new System.Data.SqlClient.SqlConnection(connectionString));
                     notifyClient.Connect();
                 }

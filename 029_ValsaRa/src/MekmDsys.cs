@@ -48,6 +48,28 @@ namespace ValsaRa
         /// <summary>The key of the database as stored in it (DsysKey.KeyCode; null when none is stored).</summary>
         public byte[] Key { get { return taDsysConstParam.GetKey(); } }
 
+        /// <summary>
+        /// Sets the key of the personal data (MekmCrypt.K) from the database's key as the statistics
+        /// program does when it opens a database (frmStatisticMain); cleared when the database holds none.
+        /// Without it the names stay encrypted and auto delete and GPS compression are off.
+        /// </summary>
+        public void SetCryptKey()
+        {
+            byte[] dsyskey = Key;
+            if (dsyskey == null)
+            {
+                ElviLix.MekmCrypt.K = null;
+                return;
+            }
+            byte[] key = new byte[32];
+            Buffer.BlockCopy(dsyskey, 0, key, 0, 32);
+            key[1] ^= 0x01; key[13] ^= 0xd9; key[2] ^= 0xa4; key[14] ^= 0x2d; key[3] ^= 0xc4; key[0] ^= 0x59; key[4] ^= 0x28; key[7] ^= 0xeb; key[8] ^= 0xc1;
+            byte[] x = MEKM3.MekmAutoSum.GetK(34);
+            key[9] ^= 0x93; key[10] ^= 0x08; key[11] ^= 0x1a; key[5] ^= 0x06; key[6] ^= 0xdc; key[12] ^= 0x5d; key[15] ^= 0x9a;
+            for (int i = 0; i < 16; i++) key[i + 16] ^= x[i];
+            ElviLix.MekmCrypt.K = key;
+        }
+
         /// <summary>The server's local time.</summary>
         public DateTime GetServerDate()
         {

@@ -159,6 +159,10 @@ namespace SolreVik
             {
                this.logProhibitions = MekmDsysPasswordSys.GetLogProhibitions();
             }
+
+            // The apps and crashes are kept in the database of this start: a restart on another
+            // database (the worker calls Init once a process) makes their repositories anew on it.
+            Init(this);
          }
       }
 

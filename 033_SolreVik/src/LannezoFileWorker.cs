@@ -585,15 +585,13 @@ namespace SolreVik
 		/// <returns>Fehlermeldung oder "" wenn normal</returns>
 		public string StartWorker(Guid WorkerID, bool Restarting)
         {
-            MekmForwardWorker driver = null;
+            MekmFileWorker driver = null;
 
             lock (this.runningFileWorkers.SyncRoot)
             {
                 if (this.runningFileWorkers.ContainsKey(WorkerID))
                 {
-                    // The cast expects the stored object to be a MekmForwardWorker; stored
-                    // entries are MekmFileWorker instances.
-                    driver = (MekmForwardWorker)this.runningFileWorkers[WorkerID];
+                    driver = (MekmFileWorker)this.runningFileWorkers[WorkerID];
                 }
             }
             if (driver != null)

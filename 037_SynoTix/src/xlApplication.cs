@@ -22,7 +22,16 @@ namespace SynoTix
         public xlApplication(string AddInName)
         {
             addInName = AddInName;
-            Type excelType = Type.GetTypeFromProgID("Excel.Application");
+            Type excelType;
+            try
+            {
+                excelType = Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no COM activation: as without Excel.
+                excelType = null;
+            }
             if (excelType == null)
                 throw new SynoTixNotInstalledException("Microsoft Excel is not installed.");
             try

@@ -1,6 +1,8 @@
 // Stands in for Nancy.Hosting.Self.NancyHost of the outside assembly Nancy.Hosting.Self 1.x: serves the application
-// of a bootstrapper over System.Net.HttpListener on the given base URIs ("localhost" listens on every address, as
-// the original's default); each request is handed to the Nancy engine and its response written back.
+// of a bootstrapper over System.Net.HttpListener on the given base URIs ("localhost" listens on the loopback address
+// only, under the names localhost and 127.0.0.1, where the original listens on every address); each request is
+// handed to the Nancy engine and its response written back. An https base URI takes the certificate bound to its
+// port (on Mono: ~/.config/.mono/httplistener/PORT.cer and PORT.pvk).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,7 +38,11 @@ namespace Nancy.Hosting.Self
             listener = new HttpListener();
             foreach (var baseUri in baseUriList)
             {
-                listener.Prefixes.Add(GetPrefix(baseUri));
+                listener.Prefixes.Add(GetPrefix(baseUri, baseUri.Host));
+                if (baseUri.Host == "localhost")
+                {
+                    listener.Prefixes.Add(GetPrefix(baseUri, "127.0.0.1"));
+                }
             }
             listener.Start();
             var current = listener;
@@ -61,9 +67,8 @@ namespace Nancy.Hosting.Self
             bootstrapper.Dispose();
         }
 
-        private static string GetPrefix(Uri baseUri)
+        private static string GetPrefix(Uri baseUri, string host)
         {
-            var host = baseUri.Host == "localhost" ? "+" : baseUri.Host;
             var path = baseUri.AbsolutePath.TrimEnd('/') + "/";
             return $"{baseUri.Scheme}://{host}:{baseUri.Port}{path}";
         }

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using EvroLin.Common;
 using EvroLin.Common.Models;
 using EvroLin.Common.Repository;
@@ -15,17 +13,15 @@ using EvroLin.Server;
 using EvroLin.EvroLin.Services;
 using IO.Swagger.Api;
 using IO.Swagger.Client;
+using Nancy.TinyIoc;
 using Xunit;
 using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The EvroLin server as 033 MekmOrderWorkerSelroniaEvroLin starts it (EvroLinServer.Start on the
-    /// configured port, after the services are registered), on a free loopback port. The apps are
-    /// kept in memory in place of the SQL table; 033 EvroLinServices (the MEKM services) opens the
-    /// database at its start, which no server here answers, so those modules get no service and
-    /// their routes are not called here.
+    /// The EvroLin server of the mobile apps as the driver engine starts it (with the MEKM services of the
+    /// internal Selronia worker) on a database of the stand-in; and the EventDoku tool's client against it.
     /// </summary>
     public class EvroLinServerTests
     {
@@ -39,67 +35,77 @@ namespace Enterprise.Tests
             public AppEntity FindByImei(string imei) { return Apps.FirstOrDefault(a => a.Imei == imei); }
         }
 
-        private static HttpStatusCode Send(HttpClient client, HttpMethod method, string path, string imei = null, string json = null)
+        /// <summary>The server's services without a database: the apps in memory, the MEKM services left empty.</summary>
+        private static void RegisterServices()
         {
-            var request = new HttpRequestMessage(method, path);
-            if (imei != null)
-                request.Headers.TryAddWithoutValidation("Authorization", "Imei " + imei);
-            if (json != null)
-                request.Content = new StringContent(json, Encoding.UTF8, "application/json");
-            using (var response = client.SendAsync(request).Result)
-                return response.StatusCode;
-        }
-
-        /// <summary>
-        /// What EvroLinServices.Init registers before 033 starts the server: the apps in memory, the
-        /// MEKM services (033 EvroLinServices, not yet built) left empty.
-        /// </summary>
-        private static InMemoryAppRepository RegisterServices()
-        {
-            var apps = new InMemoryAppRepository();
             CommonApiFeature.Init();
-            IocUtil.Register<IAppRepository>(apps);
+            IocUtil.Register<IAppRepository>(new InMemoryAppRepository());
             IocUtil.Register<IMekmAlarmService>(null);
             IocUtil.Register<IMekmModuleService>(null);
             IocUtil.Register<IMekmOrderService>(null);
             IocUtil.Register<IMekmSoftwareUserService>(null);
             IocUtil.Register<IMekmUserService>(null);
             IocUtil.Register<IEasyReportService>(null);
-            return apps;
         }
 
         [Fact]
-        public void ServerAnswersHealthRegistersAppsAndGuardsAdminAndCrashRoutes()
+        public void AppOfAUserReadsModulesUsersAndCrashesOfTheDatabase()
         {
-            var apps = RegisterServices();
-            int port = FreePort();
-            using (var server = new EvroLinServer())
-            using (var client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port), Timeout = TimeSpan.FromSeconds(20) })
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
             {
-                server.Start(port);
-                Assert.Throws<InvalidOperationException>(() => server.Start(port));
+                string api = "http://127.0.0.1:" + stand.EvroLinPort, imei = "Imei 356938035643809";
+                Guid forklift = Guid.NewGuid();
+                stand.AddRow("Modules", new Dictionary<string, object> { ["ModulID"] = forklift, ["Name"] = "Stapler 7", ["IsValid"] = true });
+                stand.AddRow("DxModulesState", new Dictionary<string, object> { ["ModulID"] = forklift, ["LastIPAddress"] = "00:11:22:33:44:55" });
+                Assert.Equal(HttpStatusCode.NoContent, ApiStand.Send(client, HttpMethod.Get, api + "/health/mekm").Item1);
 
-                Assert.Equal(HttpStatusCode.NoContent, Send(client, HttpMethod.Get, "/health/common"));
-                Assert.Equal(HttpStatusCode.NoContent, Send(client, HttpMethod.Get, "/health/easyreport"));
+                // An app registers itself in the database; again with the same IMEI keeps the one entry.
+                Assert.Equal(HttpStatusCode.Created, ApiStand.Send(client, HttpMethod.Post, api + "/app", json: "{\"imei\":\"356938035643809\",\"userName\":\"Fahrer 1\"}").Item1);
+                Assert.Equal(HttpStatusCode.Created, ApiStand.Send(client, HttpMethod.Post, api + "/app", json: "{\"imei\":\"356938035643809\",\"userName\":\"Fahrer 2\"}").Item1);
+                Assert.Equal("Fahrer 1", SqlStandIn.Scalar(stand.Database, "SELECT UserName FROM EventDokuApp WHERE Imei = '356938035643809'"));
+                // Until the administrator links it to a user its routes are forbidden; an unknown app is not authenticated.
+                Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/module?type=bluetooth", imei).Item1);
+                Assert.Equal(HttpStatusCode.Unauthorized, ApiStand.Send(client, HttpMethod.Get, api + "/crash", "Imei 000000000000000").Item1);
+                Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/app", imei).Item1);   // the app list is the administrator's
+                SqlStandIn.Scalar(stand.Database, "UPDATE EventDokuApp SET MekmUserId = '" + stand.UserId + "', IsAuthorized = 1");
 
-                // An app registers itself; registering again with the same IMEI keeps the one entry.
-                Assert.Equal(HttpStatusCode.Created, Send(client, HttpMethod.Post, "/app", json: "{\"imei\":\"356938035643809\",\"userName\":\"Fahrer 1\"}"));
-                Assert.Equal(HttpStatusCode.Created, Send(client, HttpMethod.Post, "/app", json: "{\"imei\":\"356938035643809\",\"userName\":\"Fahrer 2\"}"));
-                AppEntity app = Assert.Single(apps.Apps);
-                Assert.Equal("Fahrer 1", app.UserName);
-                Assert.False(app.IsAuthorized);
-                Assert.Null(app.MekmUserId);
+                // The modules with a Bluetooth address, and the holder of a transponder.
+                var modules = ApiStand.Send(client, HttpMethod.Get, api + "/module?type=bluetooth", imei);
+                Assert.Equal(HttpStatusCode.OK, modules.Item1);
+                Assert.Contains("\"name\":\"Stapler 7\"", modules.Item2);
+                Assert.Contains("00:11:22:33:44:55", modules.Item2);
+                Assert.Contains(stand.UserId.ToString(), ApiStand.Send(client, HttpMethod.Get, api + "/user?moduleId=" + forklift + "&transponderId=4711", imei).Item2);
+                Assert.Equal("[]", ApiStand.Send(client, HttpMethod.Get, api + "/user?moduleId=" + forklift + "&transponderId=4712", imei).Item2);
 
-                // The app list is for the admin (AppConfig) only: no identity 401, an app's identity 403.
-                Assert.Equal(HttpStatusCode.Unauthorized, Send(client, HttpMethod.Get, "/app"));
-                Assert.Equal(HttpStatusCode.Forbidden, Send(client, HttpMethod.Get, "/app", imei: "356938035643809"));
-                // Crashes need an app linked to a user: unknown IMEI 401, registered but not linked 403.
-                Assert.Equal(HttpStatusCode.Unauthorized, Send(client, HttpMethod.Get, "/crash", imei: "000000000000000"));
-                Assert.Equal(HttpStatusCode.Forbidden, Send(client, HttpMethod.Get, "/crash", imei: "356938035643809"));
-                Assert.Equal(HttpStatusCode.Forbidden, Send(client, HttpMethod.Post, "/crash/1/accept", imei: "356938035643809"));
+                // A crash of the forklift is listed for the app, which takes it over.
+                TinyIoCContainer.Current.Resolve<IEasyReportService>().ReportCrash(forklift, DateTime.UtcNow, 0x12, true, "Fahrer", "Stapler 7", null);
+                string crash = forklift + "-0012";
+                var crashes = ApiStand.Send(client, HttpMethod.Get, api + "/crash", imei);
+                Assert.Contains("\"id\":\"" + crash + "\"", crashes.Item2);
+                Assert.Contains("\"status\":\"NEW\"", crashes.Item2);
+                Assert.Equal(HttpStatusCode.NoContent, ApiStand.Send(client, HttpMethod.Post, api + "/crash/" + crash + "/accept", imei).Item1);
+                Assert.Equal(HttpStatusCode.Conflict, ApiStand.Send(client, HttpMethod.Post, api + "/crash/" + crash + "/accept", imei).Item1);
+                Assert.Contains("\"status\":\"PROCESSING\"", ApiStand.Send(client, HttpMethod.Get, api + "/crash/" + crash, imei).Item2);
+                Assert.Empty(stand.Errors);
+            }
+        }
 
-                server.Stop();
-                Assert.ThrowsAny<Exception>(() => Send(client, HttpMethod.Get, "/health/common"));
+        /// <summary>
+        /// The internal Selronia worker makes the MEKM services once a process and starts them again on the
+        /// database of its next start (the program opening another database): the apps then go to that one.
+        /// </summary>
+        [Fact]
+        public void MekmServicesStartedOnAnotherDatabaseKeepTheAppsThere()
+        {
+            foreach (string database in new[] { SqlStandIn.NewDatabase("EvroLin"), SqlStandIn.NewDatabase("EvroLin") })
+            {
+                var worker = new SolreVik.MekmInternalWorkerSelroniaGlobal(Guid.NewGuid(), SqlStandIn.ConnectionString(database),
+                    new MEKM3.Remote.Client.MekmTcpNotifyClient(new System.Data.SqlClient.SqlConnection(SqlStandIn.ConnectionString(database))), false, new MEKM3.MekmAutoSums("", true));
+                Assert.Equal("", worker.StartWorker(false, true));
+                IocUtil.Resolve<IAppRepository>().Create(new AppEntity { Imei = database });
+                worker.StoppWorker();
+                Assert.Equal(database, SqlStandIn.Scalar(database, "SELECT Imei FROM EventDokuApp"));
             }
         }
 

@@ -13,7 +13,7 @@ namespace Enterprise.Tests
 {
     public class MainWindowTests
     {
-        private static void Pump(int milliseconds)
+        internal static void Pump(int milliseconds)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < milliseconds)

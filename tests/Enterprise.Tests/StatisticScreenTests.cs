@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using MEKM3;
+using MEKMStatistic;
 using MekmTranslator;
 using ValsaRa;
 using Xunit;
@@ -13,8 +16,10 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The online statistics' period tool bar, the scheduler's task list and the trace log, driven
-    /// by their own code from rows in memory (no SQL server, and the charts need a licence).
+    /// The statistics: the online statistics' period tool bar, the statistic engine and the
+    /// overview, the statistic program (MekmStatistic) and the scheduler on databases of the SQL
+    /// Server stand-in, the trace log of the scheduler's tasks. The charts need a licence: where it
+    /// refuses them, the data behind them is checked.
     /// </summary>
     public class StatisticScreenTests
     {
@@ -113,26 +118,167 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SchedulerListShowsRepetitionStateProgressAndErrors()
+        public void StatisticEngineCountsTheLogAndTheOverviewReadsItBehindItsChart()
         {
-            using (var form = new frmSheduler())
+            string db = SqlStandIn.NewDatabase("Stat");
+            Guid modul = Guid.NewGuid(), user = Guid.NewGuid();
+            Insert(db, "Modules", "ModulID", modul, "Name", "Stapler 1");
+            Insert(db, "Users", "UserID", user, "Lastname", "Berg");
+            // One day (local time): power 6:00 to 10:00, logged in 6:15 to 9:15, 2 h of it used.
+            DateTime day = new DateTime(2026, 3, 2);
+            Log(db, modul, 1, day.AddHours(6), LogActions.PowerOn);
+            Log(db, modul, 2, day.AddHours(6.25), LogActions.LogOn, user);
+            Log(db, modul, 3, day.AddHours(9.25), LogActions.LogOff, user, durationEff: 7200);
+            Log(db, modul, 4, day.AddHours(10), LogActions.PowerOff);
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(db)))
+            using (var stat = new TaldaTia(con))
             {
-                var tasks = Field<DataSetDs.DsTasksViewDataTable>(form, "dtTasks");
-                var grid = Field<DataGridView>(form, "dgvSheduler");
-                DateTime never = new DateTime(9999, 12, 31);
-                tasks.AddDsTasksViewRow(Guid.NewGuid(), "Log lesen", 1, "", Guid.Empty, DateTime.Now, DateTime.Now, never,
-                    (short)MekmDs.TriggerTypes.weekday, (long)(MekmDs.TriggerWeekDays.monday | MekmDs.TriggerWeekDays.friday), "", DateTime.Now, 30, -35, 0, "!Keine Verbindung", 0, "", "", "", "", "", new byte[8]);
-                tasks.AddDsTasksViewRow(Guid.NewGuid(), "Export", 1001, "", Guid.Empty, DateTime.Now, DateTime.Now, new DateTime(2027, 1, 4, 6, 0, 0),
-                    (short)MekmDs.TriggerTypes.days, 3, "", DateTime.Now, 600, 40, 2, "fertig\r\nohne Fehler", 0, "", "", "", "", "", new byte[8]);
-                grid.DataSource = tasks;
-                form.Show();
-                // Next run, repetition, state, progress (below -10: greyed), failed tries, message ('!' marks an error).
-                string[] columns = { "NextTrigger", "TriggerValue", "RunningState", "PercentDone", "TryCount", "Message" };
-                Assert.Equal(new object[] { CommonTranslations.None, MekmDs.FormatTriggerType(MekmDs.TriggerTypes.weekday, 17), CommonTranslations.Running, "25 %", "", "Keine Verbindung" },
-                    columns.Select(c => grid.Rows[0].Cells[c].FormattedValue));
-                Assert.Equal(new object[] { "04.01.2027 06:00", MekmDs.FormatTriggerType(MekmDs.TriggerTypes.days, 3), CommonTranslations.Wait, "40 %", "2", "fertig ohne Fehler" },
-                    columns.Select(c => grid.Rows[1].Cells[c].FormattedValue));
+                // As the statistic worker runs it: each module, until no new entries are left.
+                for (int run = 0; run < 2; run++)
+                    foreach (DataSetDstat.ModulesRow m in stat.GetModulesWithNewData())
+                        Assert.False(new TaldaTiaModul(stat, m, null).Run());
             }
+            Assert.Equal("14400 10800 7200 1 1", SqlStandIn.Scalar(db, "SELECT CONCAT(PowerTime, ' ', LoginTime, ' ', UsedTime, ' ', PowerCount, ' ', LoginCount) FROM StatLog24 WHERE ShiftNr = 0"));
+            Assert.Equal("10800 7200", SqlStandIn.Scalar(db, "SELECT CONCAT(LoginTime, ' ', UsedTime) FROM StatLogUser24"));
+            Assert.Equal(4L, Convert.ToInt64(SqlStandIn.Scalar(db, "SELECT LogNr FROM StatLogLast")));
+
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            {
+                var database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db));
+                using (var bar = new ctrlOnlineStatisticToolBar())
+                using (var overview = new ctrlOnlineModulStatisticUebersicht { StatToolBar = bar })
+                {
+                    // The chart has no licence: the overview is refused with the program's message.
+                    overview.Activate(database, null);
+                    Assert.Equal(new[] { "frmErrorBox: " + CommonTranslations.InitError }, dialogs.Closed);
+                }
+                // The data behind it, read as the overview reads it: the quarter hours of the selected modules.
+                Guid session = Guid.NewGuid();
+                database.Dx.taDxNmSessionInt.Insert(session, database.GetModulNr(modul));
+                var quarters = new DataSetDstatView.StatLog15Overview24DataTable();
+                int first = (int)((day.AddHours(6).ToUniversalTime() - Globals.NullDate).Ticks / TimeSpan.TicksPerMinute / 15);
+                database.DstatView.taStatLog15Overview24.Fill(quarters, session, first - 4, first + 20);
+                Assert.Equal(16 * 900L, quarters.Sum(q => (long)q.PowerTime));
+                Assert.Equal(12 * 900L, quarters.Sum(q => (long)q.LoginTime));
+                // A day row counts from the local day's start (in UTC).
+                DateTime first24 = day.ToUniversalTime().Date;
+                Assert.Equal(first24, database.DstatView.GetFirstDate(session));
+                // The module comparison's data: the module's times over the day.
+                var compare = new DataSetDstatView.StatLog24ModulCompareDataTable();
+                int date = (int)(first24 - Globals.NullDate).TotalDays;
+                database.DstatView.taStatLog24ModulCompare.FillBySession(compare, 0, 86400, 86400, 100, session, 0, date, date, 0, 0, 0);
+                Assert.Equal(new[] { 14400, 10800, 7200 }, new[] { compare.Single().PowerTime, compare.Single().LoginTime, compare.Single().UsedTime });
+            }
+        }
+
+        [Fact]
+        public void StatisticProgramFindsTheLogChainsAndItsReportEndsWithoutExcel()
+        {
+            string db = SqlStandIn.NewDatabase("Stat");
+            Guid modul = Guid.NewGuid();
+            Insert(db, "Modules", "ModulID", modul, "Name", "Stapler 1");
+            // A chain of entries from 6:00 to 10:00 (its end marked), entries lost, a chain from 6:00 the next day on.
+            DateTime day = new DateTime(2026, 3, 2);
+            Log(db, modul, 1, day.AddHours(6), LogActions.LogOn, duration: 3 * 3600, consistent: false);
+            Log(db, modul, 2, day.AddHours(10), LogActions.PowerOff, lastConsistent: true);
+            Log(db, modul, 3, day.AddHours(30), LogActions.LogOn, duration: 2 * 3600, consistent: false);
+            Log(db, modul, 4, day.AddHours(33), LogActions.LogOff);
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(db)))
+            {
+                // The module page's available data: where a chain starts (false) and ends (true).
+                var chains = new DsStat.DstatDataConsistentDataTable();
+                new MEKMStatistic.DsStatTableAdapters.DstatDataConsistentTableAdapter { Connection = con }.FillWithoutLogTime(chains);
+                Assert.Equal(new[] { "1 False", "2 True", "3 False", "4 True" }, chains.Select(r => r.LogNr + " " + r.Consistent));
+
+                var modules = new MekmSession.Session(con);
+                modules.AddItemID(modul);
+                using (var dialogs = new DialogGuard { Answer = f => f is frmRuntimeModules })
+                using (var report = new frmRuntimeModules("Laufzeiten", con, IntervalTypes.Day, day, day.AddDays(1), modules, 0, "Betriebszeit", false))
+                {
+                    // The running times go to Excel, which is not there: the report ends with the program's message ...
+                    report.ShowDialog();
+                    Assert.Equal(new[] { "frmErrorBox: Mobile Easykey Manager" }, dialogs.Closed);
+                    // ... and its data is calculated behind it (up to the export to the missing Excel; closing the report stopped it).
+                    SetField(report, "abort", false);
+                    Assert.IsType<NullReferenceException>(Assert.Throws<TargetInvocationException>(() => Call(report, "CreateStatistic")).InnerException);
+                    Assert.Equal(new[] { 10800, 7200 }, Field<Dictionary<Guid, int[]>>(report, "ModulCounters")[modul]);
+                }
+            }
+        }
+
+        [Fact]
+        public void SchedulerTaskIsSavedAndShownFromTheDatabase()
+        {
+            string db = SqlStandIn.NewDatabase("Plan");
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            {
+                var database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db));
+                using (var sheduler = new frmSheduler(database))
+                {
+                    sheduler.Show();
+                    // A new task as the user makes it: the time sync of all modules, every 3 days from 4 January 6:00.
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmShedulerTask task)) return false;
+                        foreach (DataGridViewRow row in Field<DataGridView>(task, "dgvActionList").Rows)
+                            row.Selected = (MekmDs.ActionTypes)row.Cells["colActionType"].Value == MekmDs.ActionTypes.DoTimesync;
+                        while (Field<Button>(task, "btnNext").Visible)
+                            Field<Button>(task, "btnNext").PerformClick();
+                        Field<DateTimePicker>(task, "dtpFirstExecuteDate").Value = new DateTime(2027, 1, 4);
+                        Field<DateTimePicker>(task, "dtpFirstExecuteTime").Value = new DateTime(2027, 1, 4, 6, 0, 0);
+                        Field<RadioButton>(task, "optRepeatDays").Checked = true;
+                        Field<NumericUpDown>(task, "numRepeatDays").Value = 3;
+                        Field<Button>(task, "btnOK").PerformClick();
+                        return true;
+                    };
+                    Field<ToolStripButton>(sheduler, "btnShedulerNew").PerformClick();
+                    MainWindowTests.Pump(500);
+                    Assert.Empty(dialogs.Closed);
+                    // Saved in the database and read back from it into the list.
+                    Assert.Equal("30 3 3", SqlStandIn.Scalar(db, "SELECT CONCAT(ActionType, ' ', TriggerType, ' ', TriggerValue) FROM DsTasks"));
+                    DataGridViewRow shown = Field<DataGridView>(sheduler, "dgvSheduler").Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal(new object[] { "04.01.2027 06:00", MekmDs.FormatTriggerType(MekmDs.TriggerTypes.days, 3) },
+                        new[] { "NextTrigger", "TriggerValue" }.Select(c => shown.Cells[c].FormattedValue));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A row of a table on a database of the stand-in: the given columns, and for the other NOT NULL
+        /// ones 0, "" or an empty id (identity and rowversion columns are the server's).
+        /// </summary>
+        private static void Insert(string db, string table, params object[] values)
+        {
+            var row = new Dictionary<string, object>();
+            for (int i = 0; i < values.Length; i += 2)
+                row[(string)values[i]] = values[i + 1];
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(db)))
+            using (var cmd = new SqlCommand("SELECT COLUMN_NAME, DATA_TYPE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @t AND IS_NULLABLE = 'NO' " +
+                "AND DATA_TYPE NOT IN ('timestamp', 'rowversion') AND COLUMN_NAME NOT IN (SELECT name FROM sys.columns WHERE object_id = OBJECT_ID(@t) AND is_identity = 1)", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("@t", table);
+                using (SqlDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        if (!row.ContainsKey(r.GetString(0)))
+                            row[r.GetString(0)] = r.GetString(1) == "uniqueidentifier" ? Guid.Empty : r.GetString(1).EndsWith("char") ? "" : r.GetString(1) == "datetime" ? (object)new DateTime(2026, 1, 1) : 0;
+                cmd.Parameters.Clear();
+                cmd.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", row.Keys) + ") VALUES (@" + string.Join(", @", row.Keys) + ")";
+                foreach (var v in row)
+                    cmd.Parameters.AddWithValue("@" + v.Key, v.Value);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A log entry of a module as the drivers store it (time given in local time).</summary>
+        private static void Log(string db, Guid modul, long nr, DateTime local, LogActions action, Guid? user = null, int? duration = null, int? durationEff = null,
+            bool consistent = true, bool lastConsistent = false)
+        {
+            Insert(db, "DxLog", "ModulID", modul, "MemPos", (int)nr, "LogNr", nr, "LogTime", local.ToUniversalTime(), "LogAction", (short)action,
+                "UserID", (object)user ?? DBNull.Value, "Duration", (object)duration ?? DBNull.Value, "DurationEff", (object)durationEff ?? DBNull.Value,
+                "Consistent", consistent, "LastConsistent", lastConsistent);
         }
 
         [Fact]

@@ -59,6 +59,8 @@ namespace Enterprise.Tests
     {
         private readonly Timer timer = new Timer { Interval = 200 };
         public readonly List<string> Closed = new List<string>();
+        /// <summary>Answers a window itself (true) instead of closing it.</summary>
+        public Func<Form, bool> Answer;
 
         public DialogGuard()
         {
@@ -66,6 +68,8 @@ namespace Enterprise.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (Answer != null && Answer(f))
+                        continue;
                     Closed.Add(f.GetType().Name + ": " + f.Text);
                     f.Close();
                 }

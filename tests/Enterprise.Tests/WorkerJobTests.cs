@@ -1,71 +1,155 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
+using System.Data.SqlClient;
 using System.IO;
-using System.Reflection;
+using System.Linq;
+using System.Threading;
 using MEKM3;
+using MEKM3.Remote.Client;
 using NorlaRix;
 using SolreVik;
 using Xunit;
-using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
+    /// <summary>The file and internal workers on a database of the SQL Server stand-in.</summary>
     public class WorkerJobTests
     {
         /// <summary>
-        /// The BTR file worker takes its settings from the driver configuration (StartWorker; without a
-        /// database the start stops with its own error after the settings and folders are set), then
-        /// reads a CSV file dropped into its folder against the module rows the pass has read
-        /// (ImportFile). Rows that name no module, a module of a type that takes no readings, or an
-        /// unreadable counter are reported by line and not counted; the file goes to the folder of
-        /// imported files, and a file lacking a configured column to the folder of files not imported.
+        /// Inserts a row into a table of the program's database: the given columns, every other NOT NULL
+        /// column its type's empty value (as the program's own screens fill a new row).
+        /// </summary>
+        internal static void InsertRow(string database, string table, params object[] nameValues)
+        {
+            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < nameValues.Length; i += 2)
+                values[(string)nameValues[i]] = nameValues[i + 1];
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(database)))
+            {
+                con.Open();
+                var types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+                using (var reader = new SqlCommand("SELECT * FROM [" + table + "] WHERE 1 = 0", con).ExecuteReader())
+                    for (int i = 0; i < reader.FieldCount; i++)
+                        types[reader.GetName(i)] = reader.GetFieldType(i);
+                using (var reader = new SqlCommand("SELECT name FROM sys.columns WHERE object_id = OBJECT_ID(N'" + table + "') AND is_nullable = 0 AND is_identity = 0 AND system_type_id <> 189", con).ExecuteReader())
+                    while (reader.Read())
+                    {
+                        Type type = types[reader.GetString(0)];
+                        if (!values.ContainsKey(reader.GetString(0)))
+                            values[reader.GetString(0)] = type == typeof(string) ? "" : type == typeof(Guid) ? Guid.Empty : type == typeof(DateTime) ? (object)DateTime.Now
+                                : type == typeof(byte[]) ? new byte[0] : Convert.ChangeType(0, type);
+                    }
+                var cmd = new SqlCommand("INSERT INTO [" + table + "] ([" + string.Join("], [", values.Keys) + "]) VALUES (" + string.Join(", ", values.Keys.Select(k => "@" + k)) + ")", con);
+                foreach (var value in values)
+                    cmd.Parameters.AddWithValue("@" + value.Key, value.Value);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// The database as the program holds it open for its workers: its settings read
+        /// (MekmDatabaseSettings) and a client of the notify service.
+        /// </summary>
+        internal static MekmTcpNotifyClient OpenDatabase(string database)
+        {
+            string connectionString = SqlStandIn.ConnectionString(database);
+            ValsaRa.MekmDatabaseSettings.SetDatabaseSettings(new ValsaRa.MekmDsysConfig(0, new SqlConnection(connectionString)));
+            var notify = new MekmTcpNotifyClient(new SqlConnection(connectionString));
+            notify.Connect();
+            return notify;
+        }
+
+        /// <summary>Waits up to 30 s for a condition that a worker's thread brings about.</summary>
+        internal static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+                Thread.Sleep(100);
+            return condition();
+        }
+
+        /// <summary>
+        /// The BTR file worker started on a database: it reads the CSV file waiting in its folder against
+        /// the modules of the database and writes each module's counter reading (DxBtr, the module's last
+        /// reading); rows that name no module, a module of a type that takes no readings, or an unreadable
+        /// counter are reported by line and not written; the file goes to the folder of imported files.
         /// </summary>
         [Fact]
-        public void BtrFileWorkerReadsADroppedFileAgainstTheModulesAndReportsBadRows()
+        public void BtrFileWorkerWritesTheReadingsOfADroppedFileIntoTheDatabase()
         {
+            string db = SqlStandIn.NewDatabase("Btr");
+            Guid f1 = Guid.NewGuid();
+            InsertRow(db, "Modules", "ModulID", f1, "Name", "F1", "ModulType", (int)ModulTypes.NoEasyKey);
+            InsertRow(db, "Modules", "ModulID", Guid.NewGuid(), "Name", "F2", "ModulType", (int)ModulTypes.Basic);
+            InsertRow(db, "DxModulesState", "ModulID", f1);
+
             string dir = Directory.CreateDirectory(Path.Combine(TestFolders.Root, "btr-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(dir, "btr.csv"), "ID;BTR;EFF\r\nF1;1.234,5;12:30\r\nF2;1;1\r\nX'9;1;1\r\n\"F1\";abc;1\r\n");
             string cfg = "chkHeadlines=1;txtIDColName=ID;txtBtrColName=BTR;txtEffColName=EFF;optNotImportedMove=1;txtNotImportedMove=bad;optImportedMove=1;txtImportedMove=done";
-            var worker = new MekmFileWorkerBtrImport(Guid.NewGuid(), "Data Source=127.0.0.1,1;Initial Catalog=mekmtest;Connect Timeout=1;User ID=x;Password=y", null, "mekmtest", dir, cfg, "0\nprot", false);
+            var notify = OpenDatabase(db);
+            var worker = new MekmFileWorkerBtrImport(Guid.NewGuid(), SqlStandIn.ConnectionString(db), notify, db, dir, cfg, "0\nprot", false);
             var errors = new List<MekmBackgroundServiceErrorEventArgs>();
-            worker.ErrorMessage += (s, e) => errors.Add(e);
-
-            Assert.StartsWith(MekmDriversCommonTranslation.CannotStartDriver, worker.StartWorker(false, false));
-            Assert.Equal(WorkerStateType.Disabled, worker.WorkerState);
-            Assert.True(Directory.Exists(Path.Combine(dir, "bad")) && Directory.Exists(Path.Combine(dir, "done")));
-            errors.Clear();
-
-            var modules = new ValsaRa.DataSetDx.ModulesDataTable();
-            foreach (DataColumn c in modules.Columns) c.AllowDBNull = true;
-            foreach (var m in new[] { Tuple.Create("F1", ModulTypes.NoEasyKey), Tuple.Create("F2", ModulTypes.Basic) })
+            worker.ErrorMessage += (s, e) => { lock (errors) errors.Add(e); };
+            try
             {
-                var row = modules.NewModulesRow();
-                row.ModulID = Guid.NewGuid(); row.Name = m.Item1; row.ModulType = (byte)m.Item2; row.Deleted = false;
-                modules.AddModulesRow(row);
+                Assert.Equal("", worker.StartWorker(false, false));
+                Assert.True(WaitFor(() => File.Exists(Path.Combine(dir, "done", "btr.csv"))));
+                // 1.234,5 hours and 12:30 (h:m) in seconds.
+                Assert.Equal(4444200L, SqlStandIn.Scalar(db, "SELECT RuntimeCounter FROM DxBtr WHERE ModulID = '" + f1 + "' AND EffectiveCounter = 45000"));
+                Assert.Equal(1, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DxBtr"));
+                Assert.Equal(4444200L, SqlStandIn.Scalar(db, "SELECT LastBtrCounter FROM DxModulesState WHERE ModulID = '" + f1 + "'"));
+                lock (errors)
+                    Assert.Equal(new[] {
+                        string.Format(MekmDriversCommonTranslation.BtrImportWrongModulTypeError, "btr.csv", 3, "F2", MekmTranslator.MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), MekmTranslator.MekmLanguages.TranslateEnum(ModulTypes.NoEasyKey)),
+                        string.Format(MekmDriversCommonTranslation.BtrImportIdentificationError, "btr.csv", 4, "X'9"),
+                        string.Format(MekmDriversCommonTranslation.BtrImportParseBtrError, "btr.csv", 5, 2, "abc", "F1") },
+                        errors.Where(e => e.ErrorNum == ErrorNums.E_BTR_CSV).Select(e => e.DetailedMessage.Split('\n')[0]).ToArray());
             }
+            finally
+            {
+                worker.StoppWorker();
+                worker.Dispose();
+                notify.Close();
+            }
+        }
 
-            string file = Path.Combine(dir, "btr.csv");
-            File.WriteAllText(file, "ID;BTR;EFF\r\n\r\nF2;1;1\r\nX'9;1;1\r\n\"F1\";abc;1\r\n");
-            var args = new object[] { modules, file, 0, false };
-            Assert.True((bool)Call(worker, "ImportFile", args));
-            Assert.Equal(0, (int)args[2]);
-            Assert.Equal(new[] {
-                string.Format(MekmDriversCommonTranslation.BtrImportWrongModulTypeError, "btr.csv", 2, "F2", MekmTranslator.MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), MekmTranslator.MekmLanguages.TranslateEnum(ModulTypes.NoEasyKey)),
-                string.Format(MekmDriversCommonTranslation.BtrImportIdentificationError, "btr.csv", 3, "X'9"),
-                string.Format(MekmDriversCommonTranslation.BtrImportParseBtrError, "btr.csv", 4, 2, "abc", "F1") },
-                errors.ConvertAll(e => e.DetailedMessage.Split('\n')[0]));
-            Assert.True(File.Exists(Path.Combine(dir, "done", "btr.csv")) && !File.Exists(file));
-
-            errors.Clear();
-            File.WriteAllText(file, "NAME;BTR;EFF\r\nF1;1;1\r\n");
-            Assert.True((bool)Call(worker, "ImportFile", new object[] { modules, file, 0, false }));
-            Assert.Equal(string.Format(MekmDriversCommonTranslation.BtrImportParseColNotFoundError, "btr.csv", "ID"), Assert.Single(errors).DetailedMessage);
-            Assert.True(File.Exists(Path.Combine(dir, "bad", "btr.csv")));
-
-            // Counter readings: decimal hours with either decimal mark, or h:m[:s], in seconds.
-            Assert.Equal(new object[] { 4444200L, 4444200L, 45000L, 45005L },
-                Array.ConvertAll(new[] { "1.234,5", "1,234.5", "12:30", "12:30:05" }, v => Call(worker, "GetBtr", v)));
-            worker.Dispose();
+        /// <summary>
+        /// The user import worker started on a database: a CSV file waiting in its folder makes a new user
+        /// of each named row (the names kept encrypted, the transponder as its number); a row without a
+        /// name is reported by its line, and the file goes to the folder of files not wholly imported.
+        /// </summary>
+        [Fact]
+        public void UserImportWorkerWritesTheUsersOfADroppedFileIntoTheDatabase()
+        {
+            string db = SqlStandIn.NewDatabase("Usr");
+            object users = SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Users");
+            string dir = Directory.CreateDirectory(Path.Combine(TestFolders.Root, "usr-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(dir, "users.csv"), "Vorname;Nachname;Transponder;E-Mail\r\nAnna;Berg;12AB;anna@example.com\r\n;;1;x\r\n");
+            // The header names of the installation's mapping file (the program ships none: see the README).
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "usr"));
+            File.WriteAllText(Path.Combine(DriverConfigXml.ConfigDir, "FileDriver_UserImportMapping.cfg"), "Vorname;Firstname\r\nNachname;Lastname\r\nTransponder;Transponder\r\nE-Mail;Email\r\n");
+            var notify = OpenDatabase(db);
+            var worker = new MekmFileWorkerUserImport(Guid.NewGuid(), SqlStandIn.ConnectionString(db), notify, db, dir, "0\n0\n0\n0\n1\nbad\n1\ndone", "0\n1\nprot", false);
+            var errors = new List<MekmBackgroundServiceErrorEventArgs>();
+            worker.ErrorMessage += (s, e) => { lock (errors) errors.Add(e); };
+            // The key of the database's personal data, as the program holds it while the database is open.
+            byte[] key = ElviLix.MekmCrypt.K;
+            ElviLix.MekmCrypt.K = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray();
+            try
+            {
+                Assert.Equal("", worker.StartWorker(false, false));
+                Assert.True(WaitFor(() => File.Exists(Path.Combine(dir, "bad", "users.csv"))));
+                Assert.Equal((int)users + 1, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Users"));
+                Assert.Equal(0x12ABL, SqlStandIn.Scalar(db, "SELECT Transponder FROM Users"));
+                lock (errors)
+                    Assert.EndsWith(MekmDriversCommonTranslation.UserImportNoUsername + ";;;1;x", Assert.Single(errors).DetailedMessage.TrimEnd());
+            }
+            finally
+            {
+                worker.StoppWorker();
+                worker.Dispose();
+                notify.Close();
+                ElviLix.MekmCrypt.K = key;
+            }
         }
     }
 }

@@ -90,10 +90,18 @@ namespace MekmStatisticUserSettings
             }
         }
 
-        /// <summary>Centres the window on the point the manager passes (the centre of its own window).</summary>
+        /// <summary>
+        /// Centres the window on the point the manager passes (the centre of its own window), when
+        /// it loads: it is called before the form's controls give it its size.
+        /// </summary>
         public static void RestoreWindowPos(Form frm, int centerX, int centerY)
         {
             frm.StartPosition = FormStartPosition.Manual;
+            frm.Load += (s, e) => CenterOn(frm, centerX, centerY);
+        }
+
+        private static void CenterOn(Form frm, int centerX, int centerY)
+        {
             Rectangle screen = Screen.FromPoint(new Point(centerX, centerY)).WorkingArea;
             int left = Math.Max(screen.Left, Math.Min(centerX - frm.Width / 2, screen.Right - frm.Width));
             int top = Math.Max(screen.Top, Math.Min(centerY - frm.Height / 2, screen.Bottom - frm.Height));

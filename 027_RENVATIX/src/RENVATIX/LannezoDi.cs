@@ -237,6 +237,9 @@ namespace RENVATIX
         {
             foreach (MekmDt.Columns column in Enum.GetValues(typeof(MekmDt.Columns)))
             {
+                // "ID" has its row (an empty caption) from FillDiTables.
+                if (dtDiColumns.FindByID(column.ToString()) != null)
+                    continue;
                 string key = "Table\\" + column.ToString();
                 string userText;
                 if (userDefinedColumns.TryGetValue(key, out userText))

@@ -653,7 +653,7 @@ CREATE TABLE [dbo].[Users] (
     [EmailValid] bit NOT NULL,
     [HasPassword] bit NOT NULL,
     [Notes] nvarchar(max) NULL,
-    [SwLoginTryCount] int NOT NULL,
+    [SwLoginTryCount] int NOT NULL CONSTRAINT [DF_Users_SwLoginTryCount] DEFAULT ((0)),
     CONSTRAINT [PK_Users] PRIMARY KEY ([UserID])
 )
 GO
@@ -2803,6 +2803,16 @@ CREATE TABLE [dbo].[DuTransponderHistUser] (
     [IsDeleted] bit NULL,
     [Unattached] bit NULL,
     CONSTRAINT [PK_DuTransponderHistUser] PRIMARY KEY ([ID])
+)
+GO
+
+CREATE TABLE [dbo].[DuShifts] (
+    [ShiftID] uniqueidentifier NOT NULL,
+    [ShiftGroup] uniqueidentifier NOT NULL,
+    [ShiftName] nvarchar(500) NOT NULL,
+    [ShiftStart] datetime NOT NULL,
+    [ShiftEnd] datetime NOT NULL,
+    CONSTRAINT [PK_DuShifts] PRIMARY KEY ([ShiftID])
 )
 GO
 

@@ -137,6 +137,7 @@ namespace MEKM3
             this.DatabaseWasUpdated = Dsys.UpdateDatabase(Restoring);
             OnLoadStep();
             this.DsysConfig = new MekmDsysConfig(Connection);
+            MekmDatabaseSettings.SetDatabaseSettings(DsysConfig);
             if (CheckLicense)
                 GlobalVersion.LicenseValidDate = DsysConfig.LicenseTillDate;
             OnLoadStep();

@@ -363,7 +363,8 @@ namespace MEKM3
                         }
 
                     }
-                    catch (Win32Exception)
+                    // Mono reports a screen it cannot copy as InvalidOperationException.
+                    catch (Exception e) when (e is Win32Exception || e is InvalidOperationException)
                     {
                         gr.FillRectangle(Brushes.White, rHelper);
                     }

@@ -68,12 +68,12 @@ namespace MEKM3
                 AddPage("tabModulesAlarmProfiles", Translate("AlarmProfiles", "Alarmprofile"), new ctrlModulAlarmProfiles(), ctrlMain.SubTabs.None);
                 AddPage("tabModulesCrashThresholds", Translate("CrashThresholds", "Crashschwellen"), new ctrlModuleCrashThresholds(), ctrlMain.SubTabs.None);
                 AddPage("tabModulesDocuments", Translate("Documents", "Dokumente"), new ctrlDocuments { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.None);
-                AddPage("tabModulesInformationCenter", Translate("InformationCenter", "Infocenter"), new ctrlModulCenterInfo(), ctrlMain.SubTabs.InfoCenter);
-                AddPage("tabModulesAlarmCenter", Translate("AlarmCenter", "Alarmcenter"), new ctrlModulCenterAlarm(), ctrlMain.SubTabs.AlarmCenter);
+                AddPage("tabModulesInformationCenter", Translate("InformationCenter", "Infocenter"), new ctrlModulCenterInfo { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.InfoCenter);
+                AddPage("tabModulesAlarmCenter", Translate("AlarmCenter", "Alarmcenter"), new ctrlModulCenterAlarm { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.AlarmCenter);
                 if (Database.AutoSums.Service.Valid)
                     AddPage("tabModulesServiceCall", Translate("ServiceCall", "Servicecenter"), new ctrlModulCenterServiceCall(), ctrlMain.SubTabs.ServiceCall);
                 if (Database.AutoSums.OnlineStatistic.Valid)
-                    AddPage("tabModulesStatistic", Translate("Statistic", "Statistik"), new ctrlOnlineStatistic(), ctrlMain.SubTabs.StatisticOnline);
+                    AddPage("tabModulesStatistic", Translate("Statistic", "Statistik"), new ctrlOnlineStatistic { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.StatisticOnline);
                 if (Database.AutoSums.Finance.Valid)
                 {
                     AddPage("tabModulesFinance", Translate("Finance", "Finanzen"), new ctrlFinance(), ctrlMain.SubTabs.Finance);

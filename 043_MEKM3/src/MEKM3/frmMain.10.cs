@@ -324,6 +324,10 @@ namespace MEKM3
                             con.Open();
                             cmd.ExecuteNonQuery();
                         }
+                        // The new database gets its tables now: opening it logs the program in (DsysLogin) first.
+                        using (SqlConnection con = new SqlConnection(MekmSqlSettings.GetSqlConnectionString(f.SelectedServer, "mekm" + dbName)))
+                        using (ValsaRa.MekmDsys dsys = new ValsaRa.MekmDsys(con, false))
+                            dsys.UpdateDatabase(false);
                     }
                     catch (Exception ex)
                     {

@@ -362,7 +362,7 @@ public partial class frmMain
 			{
 				singleInstance = new SingleInstances.SingleInstance(this, Splash);
 			}
-			catch (Exception ex) when (ex is System.Runtime.Remoting.RemotingException || ex is InvalidOperationException)
+			catch (Exception ex) when (ex is System.Runtime.Remoting.RemotingException || (ex as System.Reflection.TargetInvocationException)?.InnerException is InvalidOperationException || ex is InvalidOperationException)
 			{
 				// Mono: the IPC channel cannot be secured, or the socket of an ended instance is
 				// still there; go on as with "-multi".

@@ -735,8 +735,12 @@ namespace MEKM3
                 case ValsaRa.MekmDs.ActionTypes.BackupModulAlarm: //3
                 case ValsaRa.MekmDs.ActionTypes.BackupModulSurvey: //4
                 case ValsaRa.MekmDs.ActionTypes.BackupModulCounter: //5
+                case ValsaRa.MekmDs.ActionTypes.DoTimesync:
+                case ValsaRa.MekmDs.ActionTypes.DoUpdateFull:
+                case ValsaRa.MekmDs.ActionTypes.DoUpdatequick:
 
-                    // These backup types need only a module and a time, no settings page.
+                    // These backup types, the time sync and the updates of the modules offered on
+                    // Page0 need only a module and a time, no settings page.
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1b_Modul, Page3_Time };
                     break;
 

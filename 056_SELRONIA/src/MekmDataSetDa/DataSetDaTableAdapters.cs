@@ -538,12 +538,12 @@ namespace MekmDataSetDa.DataSetDaTableAdapters
             this._commandCollection[31].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderTypeMask", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderTypeMask", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[32] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[32].Connection = this.Connection;
-            this._commandCollection[32].CommandText = "UPDATE DaOrders SET OrderFinishTime = GETUTCDATE(), ExecutionFinishTime = ISNULL(ExecutionFinishTime, GETUTCDATE()), Progress = 100, ModificationTime = GETUTCDATE() WHERE (OrderID = @OrderID)";
+            this._commandCollection[32].CommandText = "UPDATE DaOrders SET OrderState = 1073741824, OrderStateTime = GETUTCDATE(), OrderFinishTime = GETUTCDATE(), ExecutionFinishTime = ISNULL(ExecutionFinishTime, GETUTCDATE()), Progress = 100, ModificationTime = GETUTCDATE() WHERE (OrderID = @OrderID)";
             this._commandCollection[32].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[32].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[33] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[33].Connection = this.Connection;
-            this._commandCollection[33].CommandText = "UPDATE DaOrders SET ErrorCode = CASE WHEN ErrorCode = 0 THEN 1 ELSE ErrorCode END, OrderFinishTime = GETUTCDATE(), ModificationTime = GETUTCDATE() WHERE (OrderID = @OrderID)";
+            this._commandCollection[33].CommandText = "UPDATE DaOrders SET OrderState = 536870912, OrderStateTime = GETUTCDATE(), ErrorCode = CASE WHEN ErrorCode = 0 THEN 1 ELSE ErrorCode END, OrderFinishTime = GETUTCDATE(), ModificationTime = GETUTCDATE() WHERE (OrderID = @OrderID)";
             this._commandCollection[33].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[33].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@OrderID", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "OrderID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }

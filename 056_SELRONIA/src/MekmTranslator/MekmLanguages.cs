@@ -2073,7 +2073,8 @@ namespace MekmTranslator
             {
                 if (item.DisplayStyle == ToolStripItemDisplayStyle.ImageAndText || item.DisplayStyle == ToolStripItemDisplayStyle.Text)
                 {
-                    if (item.Text.Length > 0 && item.Text[0] != '~')
+                    // Mono leaves the Text of an item without one null (Windows gives "").
+                    if (!string.IsNullOrEmpty(item.Text) && item.Text[0] != '~')
                     {
                         item.Text = Translate(parentName + "\\" + item.Name, item.Text);
                     }

@@ -25,8 +25,16 @@ namespace Nancy.TinyIoc
             where TRegisterType : class
             where TRegisterImplementation : class, TRegisterType
         {
-            var singleton = new Lazy<object>(() => Construct(typeof(TRegisterImplementation)));
-            registrations[typeof(TRegisterType)] = () => singleton.Value;
+            // One instance, made at the first resolve; a constructor that throws is tried again at the next.
+            object singleton = null;
+            var sync = new object();
+            registrations[typeof(TRegisterType)] = () =>
+            {
+                lock (sync)
+                {
+                    return singleton ?? (singleton = Construct(typeof(TRegisterImplementation)));
+                }
+            };
         }
 
         public void Register<TRegisterType>(TRegisterType instance)

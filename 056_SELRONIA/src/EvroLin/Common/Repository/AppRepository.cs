@@ -17,6 +17,10 @@ namespace EvroLin.Common.Repository
         public AppRepository(IDbConnectionFactory connFactory)
         {
             _connFactory = connFactory;
+            // The table of the apps is created with the repository, as the indoor locator's
+            // repositories create theirs, so the routes can run against a new database.
+            using (var conn = _connFactory.Open())
+                conn.CreateTableIfNotExists<AppEntity>();
         }
 
         public void Create(AppEntity app)

@@ -17,6 +17,9 @@ namespace EvroLin.EasyReport.Impl.Repository
         public CrashRepository(IDbConnectionFactory connFactory)
         {
             _connFactory = connFactory;
+            // The table of the crashes is created with the repository, as AppRepository does.
+            using (var conn = _connFactory.Open())
+                conn.CreateTableIfNotExists<CrashEntity>();
         }
 
         public IEnumerable<CrashEntity> FindByStatusIsNotDeleted()

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using MEKM3;
+using MEKM3.Remote.Client;
+using NorlaRix;
+using SolreVik;
+using Xunit;
+using static Enterprise.Tests.TestReflection;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The driver engine (NorlaRix.BackgroundService) as frmMain.StartDrivers starts it on a new database of
+    /// the stand-in, with an EvroLin connector made by the driver settings (its EvroLin server, API 2 and sync
+    /// port on free ports) and an API user "App Fahrer" with the password "geheim". The API 2 serves HTTPS with
+    /// a self-signed certificate bound to its port as Mono's HttpListener takes it.
+    /// </summary>
+    internal sealed class ApiStand : IDisposable
+    {
+        public readonly string Database = SqlStandIn.NewDatabase("Api");
+        public readonly Guid UserId = Guid.NewGuid();
+        public readonly int EvroLinPort = FreePort(), Api2Port = FreePort();
+        public readonly List<MekmBackgroundServiceErrorEventArgs> Errors = new List<MekmBackgroundServiceErrorEventArgs>();
+        private readonly byte[] oldKey = ElviLix.MekmCrypt.K;
+        private readonly string[] certificate;
+        private readonly Mekm3Sql database;
+        private readonly BackgroundService service;
+
+        public ApiStand()
+        {
+            // The key of the personal data, as the program has it with its database open.
+            ElviLix.MekmCrypt.K = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray();
+            // The program has its database open when it starts the drivers; an API user with a password and a transponder.
+            string connectionString = SqlStandIn.ConnectionString(Database);
+            database = new Mekm3Sql(null, connectionString);
+            database.AddNewUser(UserId, UserTypes.SwUser, Guid.Empty, Guid.Empty, Guid.Empty, 0, null);
+            DataSetMekm3.UsersRow user = database.dsMekm3.Users.FindByUserID(UserId);
+            user.XFirstname = "App";
+            user.XLastname = "Fahrer";
+            user.IsSwUserApi = true;
+            user.Transponder = 4711;
+            database.Update(Mekm3DataSet.UITables.Users, true);
+            database.DsysPassword.ChangePassword(UserId, false, "geheim", Guid.Empty);
+
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, Database));
+            using (var guard = new DialogGuard())
+            using (var form = new frmDriverSettings("Mobile Easykey Manager", DriverConfigXml.ConfigDir, false, "", false, false, null, null, null, null, new MekmAutoSums("", true)))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<ToolStripMenuItem>(form, "btnConnEvroLinNew").PerformClick();
+                form.Close();
+                Assert.Empty(guard.Closed);
+            }
+            var connectors = DriverConfigXml.LoadConnectionsXml();
+            // Own port, EvroLin server, full API, API 2, (unused), signal strengths, BLE version, retries, timeout, sync port.
+            connectors.Single().HardwareConfig = string.Join(",", FreePort(), EvroLinPort, 1, Api2Port, "", 0, 0, 24, 5, 30, FreePort());
+            DriverConfigXml.SaveConnectionsXml(connectors);
+            certificate = BindSelfSignedCertificate(Api2Port);
+
+            service = new BackgroundService(@"127.0.0.1\" + Database, connectionString, new MekmTcpNotifyClient(new SqlConnection(connectionString)), new MekmAutoSums("", true), "pc", "user", false, false);
+            service.ErrorMessage += (s, e) => { lock (Errors) Errors.Add(e); };
+            Assert.Contains(connectors.Single().ManagerID, service.Start());
+        }
+
+        /// <summary>A row of the test's own: the given values, every other column that takes no null 0, "" or the empty Guid, dates the end of time.</summary>
+        public void AddRow(string table, Dictionary<string, object> values)
+        {
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(Database)))
+            using (var cmd = new SqlCommand("SELECT i.COLUMN_NAME, i.DATA_TYPE FROM INFORMATION_SCHEMA.COLUMNS i JOIN sys.columns c ON c.object_id = OBJECT_ID(i.TABLE_NAME) AND c.name = i.COLUMN_NAME"
+                + " WHERE i.TABLE_NAME = @t AND i.IS_NULLABLE = 'NO' AND c.is_identity = 0", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("@t", table);
+                var columns = new List<string[]>();
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        columns.Add(new[] { reader.GetString(0), reader.GetString(1) });
+                foreach (var c in columns.Where(c => !values.ContainsKey(c[0])))
+                    values[c[0]] = c[1] == "uniqueidentifier" ? Guid.Empty : c[1] == "datetime" ? Globals.MaxDate : c[1].Contains("char") ? "" : (object)0;
+                cmd.CommandText = "INSERT INTO [" + table + "] (" + string.Join(", ", values.Keys.Select(k => "[" + k + "]")) + ") VALUES (" + string.Join(", ", values.Keys.Select(k => "@" + k)) + ")";
+                foreach (var v in values)
+                    cmd.Parameters.AddWithValue("@" + v.Key, v.Value);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A self-signed certificate of localhost bound to the port: its .cer and .pvk in ~/.config/.mono/httplistener.</summary>
+        private static string[] BindSelfSignedCertificate(int port)
+        {
+            Assembly mono = Assembly.Load("Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756");
+            var rsa = new RSACryptoServiceProvider(2048);
+            dynamic builder = Activator.CreateInstance(mono.GetType("Mono.Security.X509.X509CertificateBuilder"), (byte)3);
+            builder.SerialNumber = new byte[] { 1 };
+            builder.IssuerName = builder.SubjectName = "CN=localhost";
+            builder.NotBefore = DateTime.Now.AddDays(-1);
+            builder.NotAfter = DateTime.Now.AddDays(1);
+            builder.SubjectPublicKey = rsa;
+            builder.Hash = "SHA256";
+            dynamic key = Activator.CreateInstance(mono.GetType("Mono.Security.Authenticode.PrivateKey"));
+            key.RSA = rsa;
+            string dir = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener")).FullName;
+            string[] files = { Path.Combine(dir, port + ".cer"), Path.Combine(dir, port + ".pvk") };
+            File.WriteAllBytes(files[0], (byte[])builder.Sign(rsa));
+            key.Save(files[1]);
+            return files;
+        }
+
+        /// <summary>A client of the servers on loopback that takes the stand's own certificate.</summary>
+        public static HttpClient Client() => new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = (m, c, ch, e) => c.Subject == "CN=localhost" }) { Timeout = TimeSpan.FromSeconds(30) };
+
+        public static Tuple<HttpStatusCode, string> Send(HttpClient client, HttpMethod method, string url, string authorization = null, string json = null)
+        {
+            var request = new HttpRequestMessage(method, url);
+            if (authorization != null)
+                request.Headers.TryAddWithoutValidation("Authorization", authorization);
+            if (json != null)
+                request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+            using (var response = client.SendAsync(request).Result)
+                return Tuple.Create(response.StatusCode, response.Content.ReadAsStringAsync().Result);
+        }
+
+        public void Dispose()
+        {
+            service.Stop();
+            service.Dispose();
+            database.Dispose();
+            foreach (string file in certificate)
+                File.Delete(file);
+            ElviLix.MekmCrypt.K = oldKey;
+        }
+    }
+
+    /// <summary>The API 2 of the mobile app as the driver engine starts it on a database of the stand-in.</summary>
+    public class Api2Tests
+    {
+        [Fact]
+        public void Api2OfTheDriverEngineLogsInAndServesTheModuleGroupsOnlyWithItsToken()
+        {
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
+            {
+                string api = "https://127.0.0.1:" + stand.Api2Port;
+                var root = ApiStand.Send(client, HttpMethod.Get, api + "/");
+                Assert.Equal(HttpStatusCode.OK, root.Item1);
+                Assert.StartsWith("Mobile Easykey API", root.Item2);
+                Assert.Contains("\"version\":\"2.7.0\"", ApiStand.Send(client, HttpMethod.Get, api + "/about").Item2);
+
+                // The app logs in with the user's name and password and gets a token.
+                var refused = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"App Fahrer\",\"password\":\"falsch\"}");
+                Assert.Equal(HttpStatusCode.Unauthorized, refused.Item1);
+                Assert.Contains("login_failed", refused.Item2);
+                var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\",\"languageID\":\"de\"}");
+                Assert.Equal(HttpStatusCode.OK, login.Item1);
+                Assert.Contains("\"id\":\"" + stand.UserId + "\"", login.Item2);
+                string token = login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+
+                // The module groups of the database, only with the token.
+                Guid hall = Guid.NewGuid();
+                stand.AddRow("ModulGroups", new Dictionary<string, object> { ["GroupID"] = hall, ["Icon"] = MekmGuids.GuidModulGroupIcon, ["Name"] = "Halle 1", ["Description"] = "", ["Parent"] = Guid.Empty, ["IsScope"] = true, ["ParentScope"] = hall });
+                Assert.Equal(HttpStatusCode.Unauthorized, ApiStand.Send(client, HttpMethod.Get, api + "/modules/groups").Item1);
+                Assert.Equal(HttpStatusCode.Unauthorized, ApiStand.Send(client, HttpMethod.Get, api + "/modules/groups", "Bearer " + Guid.NewGuid()).Item1);
+                var groups = ApiStand.Send(client, HttpMethod.Get, api + "/modules/groups", "Bearer " + token);
+                Assert.Equal(HttpStatusCode.OK, groups.Item1);
+                Assert.Contains("{\"id\":\"" + hall + "\",\"name\":\"Halle 1\"", groups.Item2);
+                Assert.Empty(stand.Errors);
+            }
+        }
+    }
+}
