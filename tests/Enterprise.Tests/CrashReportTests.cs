@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -35,11 +36,10 @@ namespace Enterprise.Tests
                 Assert.StartsWith(nameof(frmCatchGlobalException) + ":", Assert.Single(dialogs.Closed));
             }
 
-            string report = File.ReadAllText(Assert.Single(Directory.GetFiles(errorDir, "*.cerr")));
-            Assert.Contains("Database: srv\\MEKM/mekmWerk", report);
-            Assert.Contains("==========", report);
-            Assert.DoesNotContain("Modul 4711 antwortet nicht", report);
-            Assert.DoesNotContain("InvalidOperationException", report);
+            // (A worker thread of an earlier test may have left a report of its own beside it.)
+            string[] reports = Directory.GetFiles(errorDir, "*.cerr").Select(File.ReadAllText).ToArray();
+            Assert.Contains(reports, r => r.Contains("Database: srv\\MEKM/mekmWerk") && r.Contains("=========="));
+            Assert.DoesNotContain(reports, r => r.Contains("Modul 4711 antwortet nicht") || r.Contains("InvalidOperationException"));
         }
     }
 }

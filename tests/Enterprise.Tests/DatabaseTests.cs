@@ -1,3 +1,4 @@
+using System.Reflection;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,6 +33,8 @@ namespace Enterprise.Tests
             using (var dialogs = new DialogGuard())
             {
                 frmMain.Splash = new Form();
+                // One main window a process: the service trigger of an earlier window of this test run goes.
+                typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 using (frmMain main = new frmMain())
                 {
                     main.Show();

@@ -30,6 +30,8 @@ namespace Enterprise.Tests
             using (var dialogs = new DialogGuard())
             {
                 frmMain.Splash = new Form();
+                // One main window a process: the service trigger of an earlier window of this test run goes.
+                typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 using (frmMain main = new frmMain())
                 {
                     Assert.False(frmMain.ProgramExit);
