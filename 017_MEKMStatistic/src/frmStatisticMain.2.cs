@@ -84,43 +84,7 @@ namespace MEKMStatistic
                     // Database settings are set only after dsysConfig is loaded and before any
                     // page init uses them.
                     MekmDatabaseSettings.SetDatabaseSettings(dsysConfig);
-                    byte[] key = new byte[32];
-                    byte[] dsyskey = dsys.Key;
-                    // With no key stored, MekmCrypt.K is cleared, so a key left from an earlier
-                    // load is not kept.
-                    if (dsyskey == null) ElviLix.MekmCrypt.K = null;
-                    else
-                    {
-                        // The stored key must hold at least 32 bytes, or BlockCopy throws. The
-                        // outer catch then reports a load error and closes the module. The working
-                        // key is built in a separate buffer, so the array returned by dsys.Key is
-                        // not changed here.
-                        Buffer.BlockCopy(dsyskey, 0, key, 0, 32);
-                        // Each byte of the first half is XORed once with a fixed value. The
-                        // indices are all distinct, so the order of these lines does not change
-                        // the result.
-                        key[1] ^= 0x01;
-                        key[13] ^= 0xd9;
-                        key[2] ^= 0xa4;
-                        key[14] ^= 0x2d;
-                        key[3] ^= 0xc4;
-                        key[0] ^= 0x59;
-                        key[4] ^= 0x28;
-                        key[7] ^= 0xeb;
-                        key[8] ^= 0xc1;
-                        // GetK must return at least 16 bytes, because the loop below reads x[0] to
-                        // x[15] into the second half of the key.
-                        byte[] x = MekmAutoSum.GetK(34);
-                        key[9] ^= 0x93;
-                        key[10] ^= 0x08;
-                        key[11] ^= 0x1a;
-                        key[5] ^= 0x06;
-                        key[6] ^= 0xdc;
-                        key[12] ^= 0x5d;
-                        key[15] ^= 0x9a;
-                        for (int i = 0; i < 16; i++) key[i + 16] ^= x[i];
-                        MekmCrypt.K = key;
-                    }
+                    dsys.SetCryptKey();
                 }
                 if (actualSoftwareUser != null)
                 {
