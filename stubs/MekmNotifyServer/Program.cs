@@ -27,7 +27,7 @@ namespace MekmNotifyServer
         private static int Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 47110;
-            TcpListener listener = new TcpListener(IPAddress.Any, port);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("MekmNotifyServer listening on port " + port);
             while (true)

@@ -115,8 +115,8 @@ namespace Enterprise.Tests
             SqlStandIn.Scalar(name, "INSERT INTO DsysConfig (ID, ParamValue) VALUES (N'Kunde', N'Werk 2')");
             MekmUserSettings.UserSettings.LastBackupPath = TestFolders.Root;
             string zip;
-            // As frmMain's backup: the destination (the proposed file, confirmed), then the running backup.
-            using (var dialogs = new DialogGuard { Answer = f => f is frmBackupDestination && Click(f, "btnOK") })
+            // As frmMain's backup: the destination (the proposed file, confirmed), then the running backup (left to end).
+            using (var dialogs = new DialogGuard { Answer = f => f is frmBackupRunning || f is frmBackupDestination && Click(f, "btnOK") })
             using (frmBackupRunning running = new frmBackupRunning(null, server, name))
             using (frmBackupDestination destination = new frmBackupDestination(null))
             {

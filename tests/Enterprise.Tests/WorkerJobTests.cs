@@ -123,10 +123,9 @@ namespace Enterprise.Tests
             string db = SqlStandIn.NewDatabase("Usr");
             object users = SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Users");
             string dir = Directory.CreateDirectory(Path.Combine(TestFolders.Root, "usr-" + Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(dir, "users.csv"), "Vorname;Nachname;Transponder;E-Mail\r\nAnna;Berg;12AB;anna@example.com\r\n;;1;x\r\n");
-            // The header names of the installation's mapping file (the program ships none: see the README).
+            File.WriteAllText(Path.Combine(dir, "users.csv"), "Firstname;Lastname;Transponder;Email\r\nAnna;Berg;12AB;anna@example.com\r\n;;1;x\r\n");
+            // The header names of the mapping file that the worker writes on its first start (the program's own).
             DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "usr"));
-            File.WriteAllText(Path.Combine(DriverConfigXml.ConfigDir, "FileDriver_UserImportMapping.cfg"), "Vorname;Firstname\r\nNachname;Lastname\r\nTransponder;Transponder\r\nE-Mail;Email\r\n");
             var notify = OpenDatabase(db);
             var worker = new MekmFileWorkerUserImport(Guid.NewGuid(), SqlStandIn.ConnectionString(db), notify, db, dir, "0\n0\n0\n0\n1\nbad\n1\ndone", "0\n1\nprot", false);
             var errors = new List<MekmBackgroundServiceErrorEventArgs>();

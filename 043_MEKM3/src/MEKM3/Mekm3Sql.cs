@@ -135,6 +135,7 @@ namespace MEKM3
             OnLoadStep();
             this.Dsys = new MekmDsys(Connection);
             this.DatabaseWasUpdated = Dsys.UpdateDatabase(Restoring);
+            Dsys.SetCryptKey();
             OnLoadStep();
             this.DsysConfig = new MekmDsysConfig(Connection);
             MekmDatabaseSettings.SetDatabaseSettings(DsysConfig);
