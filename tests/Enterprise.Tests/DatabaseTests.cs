@@ -25,6 +25,26 @@ namespace Enterprise.Tests
             return true;
         };
 
+        /// <summary>
+        /// MEKM3's main window as a user opens it: started, then "Datenbank öffnen" on a new database of the
+        /// stand-in (its SQL name in <paramref name="database"/>). One main window a test; close it at the end.
+        /// </summary>
+        internal static frmMain OpenMainWindow(DialogGuard dialogs, string prefix, out string database)
+        {
+            database = SqlStandIn.NewDatabase(prefix);
+            frmMain.Splash = new Form();
+            typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            frmMain main = new frmMain();
+            main.Show();
+            MainWindowTests.Pump(2000);
+            dialogs.Answer = OpenDb(SqlStandIn.Server, database.Substring(4));
+            Field<ToolStripItem>(main, "mnxOpen").PerformClick();
+            MainWindowTests.Pump(2000);
+            dialogs.Answer = null;
+            Assert.Equal(database, Mekm3Sql.Database.DatabaseName);
+            return main;
+        }
+
         [Fact]
         public void NewDatabaseIsCreatedOpenedAndKeepsWhatTheProgramWrites()
         {
@@ -53,6 +73,9 @@ namespace Enterprise.Tests
                     Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
                     Assert.Equal(1, SqlStandIn.Scalar("mekm" + name, "SELECT COUNT(*) FROM Modules WHERE Deleted = 0"));
+                    // Its pages fill the module window (the view's layout runs again after its start).
+                    Control modulWindow = Field<Control>(main.MainWindow1, "MainModulWindow1");
+                    Assert.Equal(modulWindow.ClientSize, modulWindow.Controls[0].Size);
                     // The program is closed (its drivers end with it).
                     main.Close();
                     MainWindowTests.Pump(1000);
@@ -64,6 +87,58 @@ namespace Enterprise.Tests
                     Assert.Single(db.dsMekm3.Modules.Where(m => !m.Deleted));
                 }
             }
+        }
+
+        /// <summary>
+        /// Two programs change the same module group: the second one's stale Timestamp is refused (its row
+        /// gets the concurrency error), the program merges its own change into the row as it is now, and
+        /// the first one's change stays.
+        /// </summary>
+        [Fact]
+        public void StaleTimestampIsRefusedAndTheFirstChangeStays()
+        {
+            string db = SqlStandIn.NewDatabase("Stale");
+            Guid id = Guid.NewGuid();
+            using (Form owner = new Form())
+            using (Mekm3Sql first = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                first.dsMekm3.ModulGroups.AddModulGroupsRow(id, MekmGuids.GuidModulGroupIcon, "Halle", "", Guid.Empty, null, false, Guid.Empty);
+                first.Update(Mekm3DataSet.UITables.ModulGroups);
+                using (Mekm3Sql second = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                {
+                    first.dsMekm3.ModulGroups.FindByGroupID(id).Name = "Halle 1";
+                    first.Update(Mekm3DataSet.UITables.ModulGroups);
+                    second.dsMekm3.ModulGroups.FindByGroupID(id).Description = "Nord";
+                    second.Update(Mekm3DataSet.UITables.ModulGroups);
+                }
+            }
+            Assert.Equal("Halle 1|Nord", SqlStandIn.Scalar(db, "SELECT Name + '|' + Description FROM ModulGroups WHERE GroupID = '" + id + "'"));
+        }
+
+        /// <summary>
+        /// Saving the driving-rights type writes the settings and alters the rights view and function in one
+        /// transaction; a statement that fails rolls it back (the schema has neither the view nor the
+        /// function): the setting keeps its value and no view is left behind.
+        /// </summary>
+        [Fact]
+        public void RolledBackTransactionLeavesNothing()
+        {
+            string db = SqlStandIn.NewDatabase("Rollback");
+            using (var dialogs = new DialogGuard())
+            using (Form owner = new Form())
+            using (Mekm3Sql database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            using (ctrlDbConfigDrivingRightType page = new ctrlDbConfigDrivingRightType())
+            {
+                owner.Controls.Add(page);
+                page.ShowData(database, null);
+                Field<RadioButton>(page, "optGroup").Checked = true;
+                bool restart = false;
+                using (ValsaRa.MekmDt.ManualStep step = database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.Change, ValsaRa.MekmDt.Tables.DbConfig))
+                    Assert.Equal(0, page.WriteData(step, ref restart));
+                Assert.Contains("frmErrorBox", dialogs.Closed.Select(d => d.Split(':')[0]));
+            }
+            Assert.Equal(0, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DsysConfig WHERE ID = 'DrivingRightsByGroups' AND ParamValue = '1'"));
+            Assert.IsType<DBNull>(SqlStandIn.Scalar(db, "SELECT OBJECT_ID('nmModulUserWithoutClassView')"));
         }
     }
 }

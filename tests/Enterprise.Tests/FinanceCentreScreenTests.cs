@@ -12,8 +12,8 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Finance screens (invoice split and deactivation, import filters, cost types), driven from
-    /// their typed rows in memory (there is no SQL server here).
+    /// Finance screens (invoice split and deactivation, import filters, cost types): the cost types on a
+    /// database of the SQL Server stand-in, the others driven from their typed rows in memory.
     /// </summary>
     public class FinanceCentreScreenTests
     {
@@ -184,26 +184,55 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void NewCostTypeGetsTheNextFreeNumber()
+        public void CostTypeAddedBehindTheFinanceUnlockIsSaved()
         {
-            var costTypes = new DataSetDsys().FiCostTypes;
-            costTypes.AddFiCostTypesRow(1, "##CostType.Wartung", 2, null);
-            costTypes.AddFiCostTypesRow(7, "Reifen", 2, null);
-            costTypes.AcceptChanges();
-            costTypes.FindByID(7).Delete(); // deleted but not yet saved: its number stays taken
-
-            using (var dialog = new frmDbConfigAddCostType(costTypes, 1))
+            string db;
+            using (var dialogs = new DialogGuard())
             {
-                dialog.Show();
-                Field<Button>(dialog, "btnOK").PerformClick();
-                Assert.Equal(DialogResult.None, dialog.DialogResult); // no name, no row
-                Field<TextBox>(dialog, "txtName").Text = "  Miete ";
-                Field<Button>(dialog, "btnOK").PerformClick();
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Finance", out db);
+                // Without the finance unlock code the finance tree and the configuration's finance page stay hidden.
+                Assert.False(Mekm3Sql.Database.AutoSums.Finance.Valid);
+                Assert.DoesNotContain(Field<TabPage>(main.MainWindow1, "tabFinanceProfilesTree"), Field<TabControl>(main.MainWindow1, "tabTrees").TabPages.Cast<TabPage>());
+
+                // The page as the database configuration adds it once the code lets it through: a cost type added, then OK.
+                using (var config = new Form())
+                {
+                    var page = new ctrlDbConfigFinance { Dock = DockStyle.Fill };
+                    config.Controls.Add(page);
+                    config.Show();
+                    page.ShowData(Mekm3Sql.Database);
+                    var answered = new System.Collections.Generic.HashSet<Form>();
+                    dialogs.Answer = f =>
+                    {
+                        if (!answered.Add(f))
+                            return true;
+                        if (!(f is frmDbConfigAddCostType add))
+                            return false;
+                        Field<TextBox>(add, "txtName").Text = " Miete ";
+                        add.BeginInvoke((Action)(() => Field<Button>(add, "btnOK").PerformClick()));
+                        return true;
+                    };
+                    Call(page, "btnAdd_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    using (MekmDt.ManualStep step = Mekm3Sql.Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.Change, MekmDt.Tables.DbConfig))
+                        Assert.Equal(1, page.WriteData(step));
+                    Mekm3Sql.Database.Update();
+                }
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
             }
-            var added = costTypes.FindByID(8);
-            Assert.Equal("Miete", added.Name);
-            Assert.Equal(1, added.Type);
+            // Read back through the configuration's table adapter of a second opening.
+            using (Form owner = new Form())
+            using (Mekm3Sql again = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                var costTypes = new DataSetDsys().FiCostTypes;
+                again.DsysConfig.FinanceCostTypeTableAdapter.Fill(costTypes);
+                var added = costTypes.Single(r => r.Name == "Miete");
+                Assert.Equal(2, added.Type);
+                Assert.Equal(costTypes.Where(r => r != added).Select(r => r.ID).DefaultIfEmpty(0).Max() + 1, added.ID);
+            }
         }
 
         [Fact]

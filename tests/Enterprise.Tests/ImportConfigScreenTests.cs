@@ -132,83 +132,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void DepartureControlTextsImportFromCsvAndExportTheSameFile()
-        {
-            string head = "Name;Vital;Freigabe;Order;Text1;P1;N1;Text2;P2;N2;Text3;P3;N3;Text4;P4;N4";
-            string file = Path.Combine(TestFolders.Root, "texts-in.csv"), nl = Environment.NewLine;
-            // Quoted fields hold the separator and a line break; the release of 20 s is on, "Nein" is off.
-            File.WriteAllText(file, head + nl +
-                "\"Bremse; Hupe\";True;20;NP;\"Bremse" + nl + "ok?\";Ja;Nein;Brakes?;Yes;No;;;;;;" + nl +
-                "Gabel;False;Nein;rnd;Gabel ok?;Ja;\"Nein; x\";;;;;;;;;" + nl);
-            string exported = Path.Combine(TestFolders.Root, "texts-out.csv");
-
-            using (var answers = new DialogAnswers(file, exported))
-            using (var page = new ctrlDbConfigDepartureControlTexts())
-            {
-                // The answer orders Init offers (it reads the texts of the database, too).
-                ((ComboBox)Field<Control>(page, "cmbOrder")).Items.AddRange(new object[] { "NP", "PN", "rnd" });
-                Call(page, "btnImport_Click", null, EventArgs.Empty);
-                Assert.Single(answers.Questions);
-                var grid = Field<DataGridView>(page, "dgvData");
-                var texts = grid.Rows.Cast<DataGridViewRow>().Select(r => (ctrlDbConfigDepartureControlTexts.DepartureControlText)r.Cells[2].Value).ToList();
-                Assert.Equal(new[] { "Bremse; Hupe", "Gabel" }, texts.Select(t => t.Name));
-                Assert.Equal(new[] { 20, 0 }, texts.Select(t => t.Login));
-                Assert.Equal(new byte[] { 0, 2 }, texts.Select(t => t.Order));
-                Assert.Equal("Bremse" + nl + "ok?", texts[0].Text[0]);
-                Assert.Equal("Brakes?", texts[0].Text[1]);
-                Assert.Equal("Nein; x", texts[1].Negativ[0]);
-                Assert.Equal(2, page.ChangeCount);
-
-                // Not asked to open the folder of the export.
-                answers.Answer = DialogResult.No;
-                Call(page, "btnExport_Click", null, EventArgs.Empty);
-                Assert.Equal(File.ReadAllText(file), File.ReadAllText(exported));
-            }
-
-            // A file of another format is refused with an error.
-            File.WriteAllText(file, "Name,Text\r\nx,y\r\n");
-            using (var answers = new DialogAnswers(file))
-            using (var page = new ctrlDbConfigDepartureControlTexts())
-            {
-                Call(page, "btnImport_Click", null, EventArgs.Empty);
-                Assert.Single(answers.Closed);
-                Assert.Equal(0, page.ChangeCount);
-            }
-        }
-
-        [Fact]
-        public void DepartureControlListExportWritesTheQuestionsOfTheCheckedListsInTheCheckedLanguages()
-        {
-            var brake = new ctrlDbConfigDepartureControlTexts.DepartureControlText("Bremse");
-            brake.Text[1] = "Brakes?";
-            var fork = new ctrlDbConfigDepartureControlTexts.DepartureControlText("Gabel; Kette") { Order = 1, Vital = false, login = true, loginTime = 15 };
-            var gone = new ctrlDbConfigDepartureControlTexts.DepartureControlText("Alt") { Deleted = true };
-            var texts = new[] { brake, fork, gone }.ToDictionary(t => t.ID);
-            var hall = new ctrlDbConfigDepartureControlLists.DepartureControlList("Halle");
-            foreach (var t in texts.Values) hall.Texts.Add(t.ID, t.ID);
-            var yard = new ctrlDbConfigDepartureControlLists.DepartureControlList("Hof");
-            yard.Texts.Add(brake.ID, brake.ID);
-            string file = Path.Combine(TestFolders.Root, "lists.csv");
-
-            using (var answers = new DialogAnswers(file) { Answer = DialogResult.No })
-            using (var form = new frmDbConfigExportDepartureControlLists(new[] { "Deutsch", "English", "", "" }, texts, hall, new List<ctrlDbConfigDepartureControlLists.DepartureControlList> { hall, yard }))
-            {
-                // The selected list and every language are checked at the start.
-                Assert.Equal(new object[] { hall }, Field<CheckedListBox>(form, "lstLists").CheckedItems.Cast<object>());
-                Field<CheckedListBox>(form, "lstLanguages").SetItemChecked(0, false);
-                form.Show();
-                Field<Button>(form, "btnExport").PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-            }
-            Assert.Equal(new[]
-            {
-                "List;Description;QuestionsPerDepartureControl;DM_T10;MEK_KonfigByte1;Name;Vital;Freigabe;Order;Text2;P2;N2",
-                "Halle;;4;600;103;Bremse;True;Nein;rnd;Brakes?;;",
-                "Halle;;4;600;103;\"Gabel; Kette\";False;15;PN;;;",
-            }, File.ReadAllLines(file));
-        }
-
-        [Fact]
         public void DepartureControlListAsksAtMostItsQuestionsAndSavesOnlyWhatChanged()
         {
             // A list as the lists page reads it: 4 questions wanted, three texts assigned, triggers on.
@@ -250,51 +173,6 @@ namespace Enterprise.Tests
                 else if (c.DataType == typeof(DateTime)) row[c] = new DateTime(2000, 1, 1);
                 else if (c.DataType == typeof(byte[])) row[c] = new byte[8];
                 else row[c] = Convert.ChangeType(0, c.DataType);
-            }
-        }
-
-        /// <summary>
-        /// Answers the modal windows that open while it lives: a file dialog gets the next file
-        /// name and is confirmed, a question is answered with Answer, any other window is closed.
-        /// </summary>
-        private sealed class DialogAnswers : IDisposable
-        {
-            private readonly Timer timer = new Timer { Interval = 200 };
-            private readonly Queue<string> files;
-            private readonly HashSet<Form> answered = new HashSet<Form>();
-            public readonly List<string> Questions = new List<string>();
-            public readonly List<string> Closed = new List<string>();
-            public DialogResult Answer = DialogResult.Yes;
-
-            public DialogAnswers(params string[] files)
-            {
-                // The program's file dialogs start in the folder of the last import/export.
-                MekmUserSettings.UserSettings.LastDepartureControlImportExportDirectory = TestFolders.Root;
-                this.files = new Queue<string>(files);
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FileDialog;
-                        if (dialog != null && this.files.Count > 0)
-                        {
-                            if (!answered.Add(f)) continue;
-                            Field<ComboBox>(dialog, "fileNameComboBox").Text = this.files.Dequeue();
-                            // Clicked after this tick, so that a window it opens is answered too.
-                            var button = Field<Button>(dialog, "openSaveButton");
-                            f.BeginInvoke((Action)(() => button.PerformClick()));
-                        }
-                        else if (f is frmQuestionBox) { Questions.Add(f.Text); f.DialogResult = Answer; }
-                        else { Closed.Add(f.GetType().Name + ": " + f.Text); f.Close(); }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
             }
         }
 

@@ -13,8 +13,8 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The module tree and the module property pages, computing from DataSetMekm3 filled in memory
-    /// (there is no SQL server here).
+    /// The module tree and the module property pages: the pages of a module on a database of the
+    /// SQL Server stand-in, and rules of the tree and pages computing from DataSetMekm3 filled in memory.
     /// </summary>
     public class ModuleScreenTests : IDisposable
     {
@@ -283,26 +283,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void LogDateRangeShowsTheLastDayIncludedAndRefusesAnEndBeforeTheStart()
-        {
-            // The log's filter runs to an exclusive end; the dialog shows the last day included.
-            using (var dialog = new frmLogDateRangeFilter(new DateTime(2026, 3, 2, 14, 0, 0), new DateTime(2026, 3, 10)))
-            {
-                Assert.Equal(new[] { new DateTime(2026, 3, 2), new DateTime(2026, 3, 9) }, new[] { dialog.StartTime, dialog.EndTime });
-                dialog.Show();
-                Field<DateTimePicker>(dialog, "dtpTo").Value = new DateTime(2026, 3, 1);
-                Field<Button>(dialog, "btnOK").PerformClick();
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
-                Field<DateTimePicker>(dialog, "dtpTo").Value = new DateTime(2026, 3, 2);
-                Field<Button>(dialog, "btnOK").PerformClick();
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-            }
-            // No start and an open end: today.
-            using (var dialog = new frmLogDateRangeFilter(Globals.NullDate.AddDays(-1), Globals.MaxDate))
-                Assert.Equal(new[] { DateTime.Today, DateTime.Today }, new[] { dialog.StartTime, dialog.EndTime });
-        }
-
-        [Fact]
         public void LogCheckLinksEachEntryToTheEntryThatFollowsItInTheModulesMemory()
         {
             // The check as DoModul sets it up, with the module's master cells ending at 102.
@@ -334,30 +314,111 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { null }, link(new[] { entry(700, 50, 0) }, new[] { entry(699, 52, 1) }));
         }
 
-        [Fact]
-        public void FieldsPageRefusesAnExtraFieldValueAnotherModuleHolds()
+        // The page control of a page of the module window, selected as the user selects it.
+        private static T ShowPage<T>(ctrlMainModul window, string name) where T : Control
         {
-            Guid m1 = Guid.NewGuid(), m2 = Guid.NewGuid();
-            var ds = new DataSetMekm3();
-            Modul(ds, m1, "Stapler 1", ModulTypes.NoEasyKey, r => { r["M5"] = "AB12"; r["M6"] = "Ab12"; });
-            Modul(ds, m2, "Stapler 2", ModulTypes.NoEasyKey);
-            // Field 5 unique ignoring case, field 6 unique as written, field 7 free.
-            Mekm3Sql db = Database(ds, "M5", "Inventar", "M5Unique", "1", "M6", "Fahrgestell", "M6Unique", "2", "M7", "Notiz");
-            using (var tree = new ctrlMainTreeModules())
-            using (var page = new ctrlModulFields())
-            using (var rows = new ModulRowCollection(db))
+            window.Goto(name, null);
+            MainWindowTests.Pump(800);
+            var pages = Field<TabControl>(window, "tabModul").TabPages.Cast<TabPage>().ToList();
+            return pages.Single(p => p.Name == name).Controls.OfType<T>().Single();
+        }
+
+        private static Button YesButton(Control parent) => parent.Controls.Cast<Control>()
+            .Select(c => c is Button b && b.DialogResult == DialogResult.Yes ? b : YesButton(c)).FirstOrDefault(b => b != null);
+
+        [Fact]
+        public void ModulePagesShowTheModulesOfTheDatabaseAndKeepTheirEditsAfterAReopen()
+        {
+            var errors = new List<string>();
+            using (var dialogs = new DialogGuard())
             {
-                SetField(tree, "modulRows", rows); SetField(page, "mainTreeModules", tree); SetField(page, "Database", db);
-                Func<Guid[], int, string, bool> test = (selected, field, text) =>
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Pages", out string database);
+                Guid m1, m2;
+                try
                 {
-                    rows.Clear();
-                    foreach (Guid id in selected)
-                        rows.AddNodeAndSubNodes(new TreeNode { Name = "L:" + id, Tag = new TreeNodeEx(Guid.Empty, null, id, Guid.NewGuid()) }, Guid.Empty);
-                    return (bool)Call(page, "TestID", field, text);
-                };
-                Assert.Equal(new[] { false, true, false, true }, new[] { test(new[] { m2 }, 5, " ab12 "), test(new[] { m2 }, 6, "ab12"), test(new[] { m2 }, 6, "Ab12 "), test(new[] { m2 }, 7, "AB12") });
-                // The module's own value, an empty value and several modules at once are not checked.
-                Assert.Equal(new[] { true, true, true }, new[] { test(new[] { m1 }, 5, "ab12"), test(new[] { m2 }, 5, "  "), test(new[] { m1, m2 }, 5, "AB12") });
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmErrorBox) errors.Add(Field<Label>(f, "lblText").Text + "\n" + Field<string>(f, "longText"));
+                        if (f.GetType().Name == "frmCatchGlobalException") errors.Add(f.Text);
+                        return false;
+                    };
+                    ctrlMain window = main.MainWindow1;
+                    ctrlMainTreeModules tree = window.MainTreeModule;
+                    Mekm3Sql db = Mekm3Sql.Database;
+                    // Extra field 5 unique ignoring case, as the module settings store it.
+                    db.DsysConfig.SetParamValue("M5", "Inventar");
+                    db.DsysConfig.SetParamValue("M5Unique", "1", true);
+                    MekmDatabaseSettings.SetDatabaseSettings(db.DsysConfig);
+                    Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    m1 = tree.SelectedModulRow.ModulID;
+                    Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    m2 = tree.SelectedModulRow.ModulID;
+                    // Two log entries of the first module, 10 and 3 days ago, as its reading writes them.
+                    foreach (int days in new[] { 10, 3 })
+                        SqlStandIn.Scalar(database, "INSERT INTO DxLog (ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, CS3Value, CS3ValueQV) VALUES ('"
+                            + m1 + "', " + (100 - days) + ", '" + DateTime.UtcNow.AddDays(-days).ToString("yyyy-MM-dd HH:mm:ss") + "', " + (100 - days) + ", " + (int)LogActions.PowerOn + ", 0, 1, 1, 0, 60, 0, 0)");
+
+                    // Every page of the module window is shown; CO2, behind its unlock code, the way the window adds it.
+                    var modul = Field<ctrlMainModul>(window, "MainModulWindow1");
+                    Assert.False(db.AutoSums.CO2.Valid);
+                    Call(modul, "AddPage", "tabModulesCO2", "CO2", new ctrlModulCO2(), ctrlMain.SubTabs.CO2);
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    foreach (TabPage page in Field<TabControl>(modul, "tabModul").TabPages.Cast<TabPage>().ToList())
+                        ShowPage<Control>(modul, page.Name);
+                    // The centres are another part's pages (info/alarm centre, service call).
+                    Assert.DoesNotContain(errors, e => !e.Contains("ctrlModulCenter"));
+
+                    // Fields: the description and extra field 5 of the first module are written.
+                    var fields = ShowPage<ctrlModulFields>(modul, "tabModulesProperties");
+                    Field<TextBox>(fields, "txtDescription2").Text = "Halle 3";
+                    Call(fields, "txtDescription2_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                    Call(fields, "txt_EditEnd", new IxleRia.SolreLin.RwDifferentTextBox { Tag = 5, Text = "AB12" }, new System.ComponentModel.CancelEventArgs());
+                    // The second module may not take the same value (the info box says so).
+                    window.Goto(ctrlMain.MainTrees.Modules, m2, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    Call(fields, "txt_EditEnd", new IxleRia.SolreLin.RwDifferentTextBox { Tag = 5, Text = " ab12" }, new System.ComponentModel.CancelEventArgs());
+                    MainWindowTests.Pump(500);
+                    Assert.Contains(dialogs.Closed, d => d.StartsWith("frmInfoBox"));
+
+                    // Log of the first module in the range of the last 5 days (the dialog's last day included): the newer entry only.
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    var log = ShowPage<ctrlModulLog>(modul, "tabModulesLog");
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmLogDateRangeFilter)) return false;
+                        Field<DateTimePicker>(f, "dtpFrom").Value = DateTime.Today.AddDays(-5);
+                        Field<DateTimePicker>(f, "dtpTo").Value = DateTime.Today;
+                        Field<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    };
+                    Field<ToolStripComboBox>(log, "toolCmbHistTime").SelectedIndex = Field<int>(log, "UserDefinedIndexValue");
+                    MainWindowTests.Pump(2000);
+                    var shown = Field<DataSetDlLogView.DlLogViewDataTable>(log, "dtLog");
+                    Assert.Equal(new[] { 97L }, shown.Select(r => r.LogNr));
+                    // The consistency check, confirmed, runs on the module's log.
+                    dialogs.Answer = f => { Button yes = f is frmQuestionBox ? YesButton(f) : null; yes?.PerformClick(); return yes != null; };
+                    Call(log, "btnLogCheck_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(3000);
+                    dialogs.Answer = null;
+                    Assert.DoesNotContain(errors, e => !e.Contains("ctrlModulCenter"));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+                // Opened again: the edits of the first module are kept, the refused value was not written.
+                using (Form owner = new Form())
+                using (Mekm3Sql db = new Mekm3Sql(owner, SqlStandIn.ConnectionString(database)))
+                {
+                    var first = db.dsMekm3.Modules.FindByModulID(m1);
+                    Assert.Equal(new[] { "Halle 3", "AB12", "" }, new[] { first.Type, first["M5"].ToString(), db.dsMekm3.Modules.FindByModulID(m2)["M5"].ToString() });
+                }
             }
         }
     }

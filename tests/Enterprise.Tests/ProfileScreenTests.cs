@@ -11,8 +11,8 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Device profiles and locations: the screens' own computations, driven from typed DataSet rows,
-    /// typed text or files in memory (there is no SQL server here).
+    /// Device profiles and locations: the profile pages edited from the main window on a database of the SQL
+    /// Server stand-in, and the screens' own computations driven from typed DataSet rows, typed text or files.
     /// </summary>
     public class ProfileScreenTests
     {
@@ -42,6 +42,74 @@ namespace Enterprise.Tests
                 dialog.icmbAction.SelectedValue = (short)SmsActionTypes.SmsChannel6;
                 Assert.False(dialog.CombineWithSms6);
                 Assert.Equal(20, dialog.Delay);
+            }
+        }
+
+        [Fact]
+        public void DeviceProfilesAreEditedOnTheirPagesAndSaved()
+        {
+            string db;
+            Guid hybrid, plus, duo, modularPlus;
+            bool seat, used, passive, passive2, passive3;
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Profiles", out db);
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeProfiles tree = main.MainWindow1.GetMainTreeProfile;
+                var prop = Field<ctrlMainProfilesProp>(main.MainWindow1, "MainProfilesProp");
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvProfiles");
+                var known = new HashSet<Guid>();
+                Func<string, Guid> add = button =>
+                {
+                    Call(tree, button, null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    // The user clicks the new profile in the tree.
+                    Guid id = Mekm3Sql.Database.dsMekm3.Profiles.Select(r => r.ProfileID).Single(p => known.Add(p));
+                    tv.SelectSingleNode(tv.Nodes.Find("X:" + id, true).Single(), true);
+                    MainWindowTests.Pump(1000);
+                    Assert.Equal(id, tree.SelectedProfileRow.ProfileID);
+                    return id;
+                };
+                Func<string, string, string, CheckBox> toggle = (page, control, box) =>
+                {
+                    ScreenTests.ShowPage(prop, page);
+                    CheckBox check = Field<CheckBox>(Field<Control>(prop, control), box);
+                    check.Checked = !check.Checked;
+                    return check;
+                };
+
+                // A hybrid profile: memory for a fixed number of log entries, login and log entries pages.
+                hybrid = add("btnNewHybrid_Click");
+                ScreenTests.ShowPage(prop, "tabMem");
+                var mem = Field<Control>(prop, "ProfileMem");
+                Field<RadioButton>(mem, "rbtnFixedLogCount").Checked = true;
+                Field<NumericUpDown>(mem, "numMemLog").Value = 1000;
+                Call(mem, "Mem_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                seat = toggle("tabLogin", "ProfileLogin", "chkLoginWithoutSeat").Checked;
+                used = toggle("tabEvents", "ProfileBasicLogEntries", "chkEventUsed").Checked;
+
+                // Crash, crash 2R and Modular Plus: passive crash switched; Modular Plus takes it with its save button.
+                plus = add("btnNewCrashPlusLegacy_Click");
+                passive = toggle("tabCrash", "ProfileCrash", "chkPassiveCrash").Checked;
+                duo = add("btnNewCrashDuo_Click");
+                passive2 = toggle("tabCrash2R", "ProfileCrash2R", "chkPassiveCrash").Checked;
+                modularPlus = add("btnNewCrashRemote_Click");
+                passive3 = toggle("tabCrashCS3Mek", "ctrlProfileCrashModularPlus1", "chkPassiveCrash").Checked;
+                Call(Field<Control>(prop, "ctrlProfileCrashModularPlus1"), "btnSaveCSIII_Click", null, EventArgs.Empty);
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+            // Opened again, the program's data layer reads what each page wrote.
+            using (Form owner = new Form())
+            using (Mekm3Sql again = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                again.FillUITable(Mekm3DataSet.UITables.Profiles);
+                var row = again.dsMekm3.Profiles.FindByProfileID(hybrid);
+                Assert.Equal(new object[] { 1000, 0, seat, used ? 3 : 0 }, new object[] { row.LogCount, row.UserCount, row.LoginWithoutSeat, (int)row.EvUsedLogMode });
+                Assert.Equal(new[] { passive, passive2, passive3 }, new[] { plus, duo, modularPlus }.Select(id => again.dsMekm3.Profiles.FindByProfileID(id).PassiveCrash));
             }
         }
 

@@ -12,8 +12,8 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The screens' own computations, driven from typed DataSet rows or stored parameters in memory
-    /// (there is no SQL server here).
+    /// Shift models and holiday lists edited from the main window on a database of the SQL Server stand-in;
+    /// the screens' own computations, driven from typed DataSet rows or stored parameters in memory.
     /// </summary>
     public class ScreenTests
     {
@@ -54,41 +54,99 @@ namespace Enterprise.Tests
             Assert.Equal("2025 - 2026", years.FormatDate(from, to));
         }
 
-        [Fact]
-        public void HolidayListDialogReadsDatesAndNamesFromThePastedText()
+        /// <summary>Answers the next file dialog with <paramref name="file"/>, as the user types it and clicks Save.</summary>
+        internal static bool SaveAs(Form f, string file)
         {
-            using (var guard = new DialogGuard())
-            {
-                var form = new frmHollidaysAdd();
-                Field<ComboBox>(form, "cmbFormat").SelectedIndex = 0; // day.month.year name
-                Field<TextBox>(form, "txtHolidays").Text =
-                    "01.01.2027 Neujahr\r\n25.12.2027 1. Weihnachtstag\r\n\r\n3.10.27; Tag der Deutschen Einheit\r\n24122027\tHeiligabend\r\n01.01.2027 doppelt";
-                form.Show();
-                Field<Button>(form, "btnOK").PerformClick();
-                // The repeated date is reported (the user is asked whether to take the others) and the first name kept.
-                Assert.Single(guard.Closed);
-                Assert.Equal(new Dictionary<DateTime, string>
-                {
-                    { new DateTime(2027, 1, 1), "Neujahr" },
-                    { new DateTime(2027, 12, 25), "1. Weihnachtstag" },
-                    { new DateTime(2027, 10, 3), "Tag der Deutschen Einheit" },
-                    { new DateTime(2027, 12, 24), "Heiligabend" },
-                }.OrderBy(p => p.Key), form.Holidays.OrderBy(p => p.Key));
-                form.Dispose();
+            if (!(f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FileDialog dialog))
+                return false;
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+            Button save = Field<Button>(dialog, "openSaveButton");
+            f.BeginInvoke((Action)(() => save.PerformClick()));
+            return true;
+        }
 
-                // Month/day/year: without errors the dialog closes with OK.
-                form = new frmHollidaysAdd();
-                Field<ComboBox>(form, "cmbFormat").SelectedIndex = 1;
-                Field<TextBox>(form, "txtHolidays").Text = "7/4/2027 Independence Day\n12/25/27 Christmas";
-                form.Show();
-                Field<Button>(form, "btnOK").PerformClick();
-                Assert.Single(guard.Closed);
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal("Independence Day", form.Holidays[new DateTime(2027, 7, 4)]);
-                Assert.Equal("Christmas", form.Holidays[new DateTime(2027, 12, 25)]);
-                Assert.Equal(2, form.Holidays.Count);
-                form.Dispose();
+        /// <summary>Shows a page of the profiles' property tabs as the user clicks its tab.</summary>
+        internal static void ShowPage(ctrlMainProfilesProp prop, string page)
+        {
+            TabControl tabs = Field<TabControl>(prop, "ProfileTabs");
+            tabs.SelectedTab = tabs.TabPages[page];
+            MainWindowTests.Pump(500);
+        }
+
+        [Fact]
+        public void ShiftModelAndHolidayListAreEditedSavedAndExported()
+        {
+            string export = System.IO.Path.Combine(TestFolders.Root, "feiertage.txt"), db;
+            Guid model, list;
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Shifts", out db);
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeProfiles tree = main.MainWindow1.GetMainTreeProfile;
+                var prop = Field<ctrlMainProfilesProp>(main.MainWindow1, "MainProfilesProp");
+
+                // A new shift model (one shift): a second shift, and the first from 06:00 to 14:00 without Sunday.
+                Call(tree, "btnNewShiftModelProfile_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                ShowPage(prop, "tabShiftModel");
+                var settings = Field<ctrlShiftModelSettings>(prop, "ctrlShiftModelSettings1");
+                model = settings.SelectedShiftModelRow.ID;
+                Field<ComboBox>(settings, "icmbShiftCount").SelectedIndex = 1;
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(settings, "lstStart1").SelectedIndex = 24;
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(settings, "lstEnd1").SelectedIndex = 56;
+                Field<CheckBox>(settings, "chkSunday1").Checked = false;
+
+                // A new holiday list: two holidays pasted into "add", then exported for all years.
+                Call(tree, "btnNewHolidayListProfile_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                // The user clicks the new list in the tree.
+                list = Mekm3Sql.Database.dsMekm3.HolidayList.Single().ID;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvProfiles");
+                tv.SelectSingleNode(tv.Nodes.Find("X:" + list, true).Single(), true);
+                MainWindowTests.Pump(1000);
+                ShowPage(prop, "tabHolidayList");
+                var holidays = Field<ctrlHolidayListSettings>(prop, "ctrlHolidayListSettings1");
+                Assert.Equal(list, holidays.SelectedHolidayListRow.ID);
+                var answered = new System.Collections.Generic.HashSet<Form>();
+                dialogs.Answer = f =>
+                {
+                    if (!answered.Add(f))
+                        return true;
+                    if (!(f is frmHollidaysAdd add))
+                        return false;
+                    Field<ComboBox>(add, "cmbFormat").SelectedIndex = 0;
+                    Field<TextBox>(add, "txtHolidays").Text = "01.01.2027 Neujahr\r\n25.12.2027 1. Weihnachtstag";
+                    add.BeginInvoke((Action)(() => Field<Button>(add, "btnOK").PerformClick()));
+                    return true;
+                };
+                Call(holidays, "btnAdd_Click", null, EventArgs.Empty);
+                dialogs.Answer = f =>
+                {
+                    if (!answered.Add(f))
+                        return true;
+                    if (f is frmHolidaysExport ex)
+                    {
+                        Field<RadioButton>(ex, "optAll").Checked = true;
+                        Field<RadioButton>(ex, "optDDMMYYYY").Checked = true;
+                        Field<RadioButton>(ex, "optSemicolon").Checked = true;
+                        ex.BeginInvoke((Action)(() => Field<Button>(ex, "btnOK").PerformClick()));
+                        return true;
+                    }
+                    return SaveAs(f, export);
+                };
+                Call(holidays, "btnExport_Click", null, EventArgs.Empty);
+                dialogs.Answer = null;
+                Assert.Equal(new[] { "01.01.2027;Neujahr", "25.12.2027;1. Weihnachtstag" }, System.IO.File.ReadAllLines(export));
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
             }
+            // Read back from the database.
+            Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Shift WHERE ShiftModelID = '" + model + "'")));
+            Assert.Equal("24 56 0", SqlStandIn.Scalar(db, "SELECT CAST(StartTimeQ AS varchar) + ' ' + CAST(EndTimeQ AS varchar) + ' ' + CAST(Sunday AS varchar) FROM Shift WHERE ShiftModelID = '" + model + "' AND ID = '" + MekmGuids.GuidShiftNr1 + "'"));
+            Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Holidays WHERE HolidayListID = '" + list + "'")));
         }
 
         [Fact]

@@ -208,6 +208,92 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void OnlineStatisticSchedulerAndStatisticProgramStartFromTheMainWindow()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "StatMain", out string db);
+                try
+                {
+                    Call(main.MainWindow1.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    dialogs.Closed.Clear();
+                    // The online statistics need their licence: their page as the module window adds it once the licence lets it;
+                    // the fleet utilisation's chart is refused without the chart's licence (its data: StatisticEngineCounts...).
+                    var statistic = new ctrlOnlineStatistic { TreeType = TreeTypes.ModulesTree };
+                    Call(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "AddPage", "tabModulesStatistic", "Statistik", statistic, ctrlMain.SubTabs.StatisticOnline);
+                    main.MainWindow1.Goto("tabModulesTree", "tabModulesStatistic", "");
+                    MainWindowTests.Pump(3000);
+                    Assert.Equal("tabOverview", statistic.SelectedTabName);
+                    Assert.Contains("frmErrorBox: " + CommonTranslations.InitError, dialogs.Closed);
+
+                    // The scheduler from the main menu; the fleet utilisation of 7 days as the tool bar's "add to scheduler" hands it over.
+                    Call(main, "DoMainMenu", Mekm_Enums.eMainMenuTags.Sheduler, null);
+                    MainWindowTests.Pump(2000);
+                    frmSheduler sheduler = Application.OpenForms.OfType<frmSheduler>().Single();
+                    var param = new FenneRix.ShedulerStatistisParams { ShedulerStatisticType = FenneRix.ShedulerStatisticTypes.Fuhrparkauslastung, Width = 640, Height = 480,
+                        Columns = new List<FenneRix.ShedulerStatisticsColumn>(), IntervalType = FenneRix.ShedulerStatisticIntervalTypes.Day, IntervalCount = 7, LanguageSuffix = MekmLanguages.LanguageID };
+                    var pages = new List<string>();
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmShedulerTask task) || !f.Visible) return false;
+                        string page = Field<TabControl>(task, "tabPages").SelectedTab.Name;
+                        if (!pages.Contains(page)) pages.Add(page);
+                        Button next = Field<Button>(task, "btnNext"), ok = Field<Button>(task, "btnOK");
+                        if (page == "Page1b_Modul" && !next.Enabled)
+                        {
+                            TreeView modules = Field<TreeView>(task, "ModulTreeView");
+                            modules.SelectedNode = modules.Nodes[0];
+                            next.Enabled = true;
+                        }
+                        if (page == "Page2f_Statistic" && !ok.Enabled)
+                        {
+                            // The chart as PNG, sent by e-mail.
+                            Field<ComboBox>(task, "cmbImageType").SelectedIndex = 1;
+                            object mail = Field<object>(task, "chkStatisticSendMail");
+                            mail.GetType().GetProperty("Checked").SetValue(mail, true);
+                            Field<TextBox>(task, "txtStatisticEmailAddresses").Text = "lager@example.com";
+                            Call(task, "Page2FEnableNext");
+                        }
+                        if (ok.Visible && ok.Enabled)
+                            ok.PerformClick();
+                        else if (next.Visible && next.Enabled)
+                            next.PerformClick();
+                        else
+                            f.Close();
+                        return true;
+                    };
+                    frmSheduler.AddStatisticTask(sheduler, Field<ValsaRa.SoftwareUser>(main, "actualSoftwareUser"), Mekm3Sql.Database, System.Text.Json.JsonSerializer.Serialize(param), FenneRix.ShedulerStatisticTypes.Fuhrparkauslastung);
+                    Assert.Equal(new[] { "Page1b_Modul", "Page3_Time", "Page2f_Statistic" }, pages);
+                    Assert.Contains("\"IntervalCount\":7", SqlStandIn.Scalar(db, "SELECT ParamsJson FROM DsTasks").ToString());
+                    // Read back: the scheduler lists it.
+                    Call(sheduler, "UpdateTasks");
+                    MainWindowTests.Pump(500);
+                    Assert.Equal(1, Field<DataGridView>(sheduler, "dgvSheduler").RowCount);
+                    dialogs.Answer = null;
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox") && d != "frmErrorBox: " + CommonTranslations.InitError);
+
+                    // MekmStatistic from the menu (here from the test's folder), given the database and its connection string.
+                    SetField(main, "MekmStatisticPath", Path.Combine(Path.GetDirectoryName(typeof(StatisticScreenTests).Assembly.Location), "MekmStatistic.exe"));
+                    Call(main, "DoMainMenu", Mekm_Enums.eMainMenuTags.StatisticExport, null);
+                    MainWindowTests.Pump(3000);
+                    var started = Directory.GetDirectories("/proc").Select(d => { try { return new { Id = Path.GetFileName(d), Cmd = File.ReadAllText(Path.Combine(d, "cmdline")) }; } catch (IOException) { return null; } })
+                        .Where(p => p != null && p.Cmd.Contains("MekmStatistic.exe") && p.Cmd.Contains(db)).ToList();
+                    foreach (var p in started)
+                        System.Diagnostics.Process.GetProcessById(int.Parse(p.Id)).Kill();
+                    Assert.Single(started);
+                    Assert.Contains(Mekm3Sql.Database.SqlConnectionString, started[0].Cmd);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void SchedulerTaskIsSavedAndShownFromTheDatabase()
         {
             string db = SqlStandIn.NewDatabase("Plan");
@@ -249,7 +335,7 @@ namespace Enterprise.Tests
         /// A row of a table on a database of the stand-in: the given columns, and for the other NOT NULL
         /// ones 0, "" or an empty id (identity and rowversion columns are the server's).
         /// </summary>
-        private static void Insert(string db, string table, params object[] values)
+        internal static void Insert(string db, string table, params object[] values)
         {
             var row = new Dictionary<string, object>();
             for (int i = 0; i < values.Length; i += 2)

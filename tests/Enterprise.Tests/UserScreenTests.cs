@@ -47,6 +47,215 @@ namespace Enterprise.Tests
             return row;
         }
 
+        /// <summary>
+        /// Runs a job on MEKM3's main window opened on a new stand-in database (error boxes written to the
+        /// output) and closes the window, also when the job fails.
+        /// </summary>
+        private static void OnMainWindow(string prefix, Action<frmMain, DialogGuard, string> job)
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, prefix, out string db);
+                try
+                {
+                    job(main, dialogs, db);
+                    Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        /// <summary>Writes an error box's text and details to the output (the guard then closes it).</summary>
+        private static bool LogError(Form f)
+        {
+            if (f is frmErrorBox)
+                Console.WriteLine("ERRORBOX " + f.Text + ": " + Field<string>(f, "longText"));
+            return false;
+        }
+
+        /// <summary>A GUID as a T-SQL literal.</summary>
+        private static string Text(Guid id) => "'" + id.ToString().ToUpperInvariant() + "'";
+
+        /// <summary>The tree node of an element (user, battery, group) by its ID.</summary>
+        private static TreeNode Find(TreeNodeCollection nodes, Guid id)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                TreeNode found = (node.Tag as TreeNodeEx)?.Guid == id ? node : Find(node.Nodes, id);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>Shows a tree page of the main window (its tab) and lets the tree load.</summary>
+        private static void ShowTree(frmMain main, string tab)
+        {
+            // The main window builds its pages after the database opened (a busy machine takes a while).
+            for (int i = 0; i < 40 && main.MainWindow1.GetMainTreeUser == null; i++)
+                MainWindowTests.Pump(500);
+            Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, tab);
+            MainWindowTests.Pump(1000);
+        }
+
+        /// <summary>Answers a question box with its first button (Yes/OK).</summary>
+        private static bool Yes(Form f)
+        {
+            if (!(f is frmQuestionBox))
+                return false;
+            Field<Button>(f, "btn1").PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void UserTreeNewGroupUserMoveLinkAndDeleteAreWrittenToTheDatabase()
+        {
+            Guid userID = Guid.Empty, group2 = Guid.Empty;
+            string db = null;
+            OnMainWindow("UserTree", (main, dialogs, name) =>
+            {
+                db = name;
+                dialogs.Answer = LogError;
+                ShowTree(main, "tabUsersTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.GetMainTreeUser;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvUsers");
+                // Two new groups at the top, a new user in the first (the tree reloads its nodes: they are found by ID).
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                Guid group1 = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                group2 = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+                tv.SelectSingleNode(Find(tv.Nodes, group1), true);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                userID = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+                Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserGroups WHERE IsUserGroup = 1")));
+                Assert.Equal(group1, SqlStandIn.Scalar(db, "SELECT UserGroup FROM Users WHERE UserID = " + Text(userID)));
+
+                // Dragged into the second group it moves there; linked back into the first it stands in both.
+                Call(tree, "tvUsers_DragComplete", tv, new MWControlSuite.RWDragCompleteEventArgs(Find(tv.Nodes, userID), Find(tv.Nodes, group2), DragDropEffects.Move));
+                Assert.Equal(group2, SqlStandIn.Scalar(db, "SELECT UserGroup FROM Users WHERE UserID = " + Text(userID)));
+                tree.RefreshData(true);
+                tv.SelectSingleNode(Find(tv.Nodes, userID), true);
+                Call(tree, "tvUsers_MultiDragComplete", tv, new MWControlSuite.RWMultiDragCompleteEventArgs(null, Find(tv.Nodes, group1), DragDropEffects.Link));
+                Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserLinks WHERE Deleted = 0 AND UserID = " + Text(userID))));
+
+                // The link in the first group deleted (the delete dialog confirmed): the user stays in the second.
+                tv.SelectSingleNode(Find(tv.Nodes, group1).Nodes[0], true);
+                MainWindowTests.Pump(500);
+                dialogs.Answer = f => f is frmUsersDelete || Yes(f);
+                Call(tree, "btnDelete_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                dialogs.Answer = LogError;
+                Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserLinks WHERE Deleted = 0 AND UserID = " + Text(userID))));
+
+                // Its name on the properties page.
+                tv.SelectSingleNode(Find(tv.Nodes, userID), true);
+                MainWindowTests.Pump(1000);
+                object props = Field<object>(Field<object>(main.MainWindow1, "MainUserProp"), "UserProperties");
+                Field<TextBox>(props, "txtFirstname").Text = "Anna";
+                Call(props, "txtFirstname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Field<TextBox>(props, "txtLastname").Text = "Schmidt";
+                Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+
+                // A training event in the user's scope, from the training events page.
+                Field<TabControl>(main.MainWindow1, "tabControlUsers").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersEventModul");
+                MainWindowTests.Pump(1000);
+                Call(Field<object>(main.MainWindow1, "ctrlTrainingEvents1"), "btnNew_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                Form training = Application.OpenForms.OfType<frmTrainingEvent>().Single();
+                Field<TextBox>(training, "txtName").Text = "Staplerschein";
+                Field<Button>(training, "btnSave").PerformClick();
+                training.Close();
+                Assert.Equal("Staplerschein", SqlStandIn.Scalar(db, "SELECT Name FROM TrainingEvents WHERE Deleted = 0"));
+            });
+            // Read back by the program's data layer.
+            using (Form owner = new Form())
+            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                DataSetMekm3.UsersRow row = read.dsMekm3.Users.FindByUserID(userID);
+                Assert.Equal(new[] { "Anna", "Schmidt" }, new[] { row.XFirstname, row.XLastname });
+                Assert.Equal(group2, row.UserGroup);
+            }
+        }
+
+        [Fact]
+        public void LocationTreeNewLocationNameAndAccessPointsAreWrittenToTheDatabase()
+        {
+            string db = null;
+            OnMainWindow("LocationTree", (main, dialogs, name) =>
+            {
+                db = name;
+                dialogs.Answer = LogError;
+                ShowTree(main, "tabLocationsTree");
+                ctrlMainTreeLocations tree = main.MainWindow1.GetMainTreeLocations;
+                // A new location, named on its properties page.
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                object props = Field<object>(Field<object>(main.MainWindow1, "MainLocationsProp"), "LocationProperties");
+                Field<TextBox>(props, "txtName").Text = "Halle 1";
+                Call(props, "txtName_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal("Halle 1", SqlStandIn.Scalar(db, "SELECT Name FROM Locations WHERE Deleted = 0"));
+
+                // Access points entered by MAC (one a line, with the location's name): a location each with its MAC.
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmEnterAccessPoints))
+                        return false;
+                    Field<TextBox>(f, "txtAccessPoints").Text = "00:1A:2B:3C:4D:5E Halle 2";
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                };
+                Call(tree, "btnNewElements_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                dialogs.Answer = null;
+                Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Locations WHERE Deleted = 0")));
+            });
+            using (Form owner = new Form())
+            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                DataSetMekm3.LocationsRow hall2 = read.dsMekm3.Locations.Single(l => l.Name == "Halle 2");
+                int nr = read.dsMekm3.nmLocationMac.Single(m => m.LocationID == hall2.LocationID).MacNr;
+                Assert.Equal(nr, read.DsysAccessPoints.GetMacNr(0x001A2B3C4D5E));
+            }
+        }
+
+        [Fact]
+        public void BatteryTreeNewGroupAndBatteryWithItsNameAreWrittenToTheDatabase()
+        {
+            Guid battery = Guid.Empty;
+            string db = null;
+            OnMainWindow("BatteryTree", (main, dialogs, name) =>
+            {
+                db = name;
+                dialogs.Answer = LogError;
+                ShowTree(main, "tabBatteriesTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.GetMainTreeBattery;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvUsers");
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Users WHERE IsBattery = 1")));
+                battery = (Guid)SqlStandIn.Scalar(db, "SELECT UserID FROM Users WHERE IsBattery = 1");
+                tv.SelectSingleNode(Find(tv.Nodes, battery), true);
+                MainWindowTests.Pump(1000);
+                object props = Field<object>(Field<object>(main.MainWindow1, "MainBatteryProp"), "UserProperties");
+                Field<TextBox>(props, "txtLastname").Text = "Batterie 7";
+                Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserGroups WHERE IsBatteryGroup = 1")));
+            });
+            using (Form owner = new Form())
+            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                Assert.Equal("Batterie 7", read.dsMekm3.Users.FindByUserID(battery).XLastname);
+        }
+
         [Fact]
         public void UserTreeShowsEachUserOnceInItsGroupsWithThePlainName()
         {

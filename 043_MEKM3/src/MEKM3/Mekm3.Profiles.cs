@@ -1463,7 +1463,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, scope))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, scope))
                 return null;
             // Validity is recomputed from the row rather than read from IsValid. An invalid
             // profile gets an image key with an "X" prefix and marks every ancestor group invalid.
@@ -1500,7 +1500,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, scope))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ProfileID.ToString(),
                                              row.Name,
@@ -1526,7 +1526,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, scope))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ID.ToString(),
                                              row.Name,
@@ -1550,7 +1550,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, scope))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ID.ToString(),
                                              row.Name,
@@ -1573,7 +1573,7 @@ namespace MEKM3
                 parent = tvProfiles.Nodes[0];
             if (parent == null) return null;
             Guid scope = ((TreeNodeEx)parent.Tag).Scope;
-            if (!actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, scope))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, scope))
                 return null;
             TreeNode newNode = parent.Nodes.Add("X:" + row.ID.ToString(),
                                              row.Name,

@@ -197,7 +197,7 @@ namespace MEKM3
             }
             numMaintenanceDuration.SaveSetValueBetweenMinMax(DsysConfig.GetFixedParamValueInt("MaintenanceDuration", 60));
             chkMaintenancePauseDrivers.Checked = DsysConfig.GetFixedParamValueInt("MaintenancePauseDrivers", 1) == 1;
-            chkMaintenanceReorganizeIndices.Checked = DsysConfig.GetFixedParamValueInt("ReorganizeIndizes", 1) == 1;
+            chkMaintenanceReorganizeIndices.Checked = DsysConfig.GetFixedParamValueInt("MaintenanceReorganizeIndizes", 1) == 1;
 
             // Shown immediately on load. The timer refreshes it afterwards.
             ShowLastExecution();

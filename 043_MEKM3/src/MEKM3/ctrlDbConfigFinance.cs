@@ -160,9 +160,9 @@ namespace MEKM3
                 dtCostTypesOriginaleValues = Database.DsysConfig.FinanceCostTypeTableAdapter.GetData();
                 dtCostTypes = Database.DsysConfig.FinanceCostTypeTableAdapter.GetData();
                 // Both views sit on one table. Type 2 rows are invoice cost types and Type 1 rows
-                // are automatic ones, each ordered by SortOrderNr and then ID.
-                viewCostTypes = new DataView((DataTable)dtCostTypes, "Type=2", "SortOrderNr, ID", DataViewRowState.CurrentRows);
-                viewAutoCostTypes = new DataView((DataTable)dtCostTypes, "Type=1", "SortOrderNr, ID", DataViewRowState.CurrentRows);
+                // are automatic ones, each ordered by ID (this version keeps no SortOrderNr).
+                viewCostTypes = new DataView((DataTable)dtCostTypes, "Type=2", "ID", DataViewRowState.CurrentRows);
+                viewAutoCostTypes = new DataView((DataTable)dtCostTypes, "Type=1", "ID", DataViewRowState.CurrentRows);
 
                 AddColumns();
                 dgvCostTypes.DataSource = viewCostTypes;

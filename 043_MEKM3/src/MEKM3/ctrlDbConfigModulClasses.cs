@@ -447,6 +447,8 @@ namespace MEKM3
 
     private void dgvModulClasses_SelectionChanged(object sender, EventArgs e)
     {
+      // Mono clears the grid's selection while the page is disposed: the editors are gone then.
+      if (Disposing) return;
       // The flag blocks reentry. Setting the editors below raises their change events, which would
       // otherwise write the values straight back into the row.
       if (initializing)

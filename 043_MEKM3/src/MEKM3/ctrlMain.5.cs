@@ -65,6 +65,8 @@ namespace MEKM3
             finally
             {
                 initializing = false;
+                // Translate(true) suspended the layout of the whole view; as the trees' Init, it resumes here.
+                ResumeAllLayout();
             }
         }
 

@@ -525,7 +525,8 @@ namespace MEKM3 {
         /// activates only those on the selected page. Only direct children of a page are checked.
         /// </summary>
         private void ProfileTabs_SelectedIndexChanged(Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser) {
-            if (refreshing) return;
+            // Mono reports the emptied tab control of Init's TabPages.Clear as a change with no tab.
+            if (refreshing || ProfileTabs.SelectedTab == null) return;
             Cursor bakCur = Cursor.Current;
             try {
                 Cursor.Current = Cursors.WaitCursor;

@@ -362,7 +362,8 @@ namespace MEKM3
 
         private void ShiftTabs_SelectedIndexChanged(Mekm3Sql Database, SoftwareUser softwareUser)
         {
-            if (refreshing)
+            // Mono reports the emptied tab control of Init's TabPages.Clear as a change with no tab.
+            if (refreshing || ShiftTabs.SelectedTab == null)
             {
                 return;
             }

@@ -493,6 +493,89 @@ namespace MEKM3
             this.Translate("DeleteUsedProfileBybatteryQuestion", "Dieses Profil ist derzeit {0} Batterien zugewiesen!");
         }
 
+        protected override void Init(Mekm3Sql Database, ValsaRa.SoftwareUser softwareUser)
+        {
+            // InitializeComponent sets Name to the designer name, so the instance name is restored.
+            string name = this.Name;
+            InitializeComponent();
+            if (name != "")
+            {
+                this.Name = name;
+            }
+
+            this.Translate(true);
+            try
+            {
+                tvAlarmProfiles.Name = Main.Name + "-" + tvAlarmProfiles.Name;
+
+                Size iconSize = MekmUserSettings.UserSettings.IconSize;
+                this.Text = CommonTranslations.AlarmProfiles;
+
+                tvAlarmProfiles.ItemHeight = MekmUserSettings.UserSettings.IconHeight + 2;
+                ValidNodeFont = new Font(tvAlarmProfiles.Font, FontStyle.Regular);
+                InvalidNodeFont = new Font(tvAlarmProfiles.Font, FontStyle.Italic);
+
+                toolStrip1.ImageScalingSize = iconSize;
+                btnAddFolder.Image = NorbeVex.ToolIcons.FolderAlarmProfileNew.ToBitmap();
+                btnDelete.Image = NorbeVex.ToolIcons.Delete.ToBitmap();
+                btnRefresh.Image = RefreshImage = RessourceIcons.RefreshMan.ToBitmap();
+                RefreshNeededImage = RessourceIcons.RefreshAuto.ToBitmap();
+                btnSearch.ToolTipText = DialogTranslations.Search;
+                btnSearchNext.ToolTipText = DialogTranslations.SearchNext;
+                btnSearchPrev.ToolTipText = DialogTranslations.SearchPrev;
+                btnSearchExit.ToolTipText = DialogTranslations.SearchExit;
+                btnRefresh.ToolTipText = CommonTranslations.Refresh;
+                btnCopySettings.Image = NorbeVex.ToolIcons.CopySettings.ToBitmap();
+
+                contextMenu.ImageScalingSize = iconSize;
+                mnuDelete.Image = btnDelete.Image;
+                mnuDelete.Text = btnDelete.Text;
+                mnuMove.Image = NorbeVex.ToolIcons.Move.ToBitmap();
+                mnuMove.Text = CommonTranslations.Move;
+                mnuCopySettings.Image = btnCopySettings.Image;
+                mnuCopySettings.Text = btnCopySettings.Text;
+
+                tvAlarmProfiles.ImageList = Database.Icons.iListIcons;
+
+                // The rights must be set before LoadProfiles, because RemoveScopes reads
+                // actualSoftwareUser.
+                SetSoftwareRights(softwareUser);
+                EnableSoftwareRights();
+
+                // The sorter is assigned before the load so that Sort inside LoadProfiles uses it.
+                tvAlarmProfiles.TreeViewNodeSorter = MyNodeSorter;
+
+                actualProfileCount = LoadProfiles();
+                AdjustSoftwareRightsInTree();
+                this.Text = CommonTranslations.AlarmProfiles + " (" + actualProfileCount.ToString() + ")";
+
+                MekmUserSettings.UserSettings.RestoreRwTreeView(Database.DatabaseName, tvAlarmProfiles);
+
+                if (tvAlarmProfiles.Nodes.Count > 0)
+                {
+                    tvAlarmProfiles.Nodes[0].EnsureVisible();
+                }
+                // LoadProfileGroups always adds the root, so Nodes[0] exists here.
+                if (tvAlarmProfiles.SelNode == null)
+                {
+                    tvAlarmProfiles.SelectSingleNode(tvAlarmProfiles.Nodes[0], true);
+                }
+                tvAlarmProfiles.Nodes[0].Expand();
+            }
+            finally
+            {
+                ResumeAllLayout();
+            }
+        }
+
+        public override void Closing()
+        {
+            if (Database != null && tvAlarmProfiles != null)
+            {
+                MekmUserSettings.UserSettings.SaveRwTreeView(Database.DatabaseName, tvAlarmProfiles);
+            }
+        }
+
         public bool isNewNode;
         private bool CatchDragLeave = false;
         private bool MaintenanceValid = false;

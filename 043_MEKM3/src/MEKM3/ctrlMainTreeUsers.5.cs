@@ -82,7 +82,12 @@ namespace MEKM3
 					return 1;
 				}
 				// ImageKey must be at least 3 characters or the index checks below throw; the last
-				// two or three characters carry the W and M status markers.
+				// two or three characters carry the W and M status markers. Mono adds a node by
+				// Nodes.Add(key, text, imageKey, ...) before it sets its image key: such a node sorts by its text.
+				if (treeNode.ImageKey.Length < 3 || treeNode2.ImageKey.Length < 3)
+				{
+					return string.Compare(treeNode.Text, treeNode2.Text);
+				}
 				int num = treeNode.ImageKey.Length - 1;
 				int num2 = treeNode2.ImageKey.Length - 1;
 				bool flag = treeNode.ImageKey[num] == 'W' || treeNode.ImageKey[num - 1] == 'W';

@@ -335,7 +335,7 @@ namespace MEKM3
         try {
           // Only the low byte of the action cell is the action code, for example 0x0186 becomes
           // 0x86. Unboxing a null cell value throws NullReferenceException, which is caught below.
-          action = (LogActions)(Byte)((int)r.Cells[colLogAction.Index].Value & 0xFF);
+          action = (LogActions)(Byte)((short)r.Cells[colLogAction.Index].Value & 0xFF);
 
           switch (action) {
             case LogActions.AccessEnable:
@@ -400,7 +400,7 @@ namespace MEKM3
                     string negativeOffset = "";
                     // This compares the whole action cell value, not the low byte used for action
                     // above. For SetClock the sign is taken out and shown as "+ " or "- " in bold.
-                    if ((int)r.Cells[colLogAction.Index].Value == (int)LogActions.SetClock) {
+                    if ((short)r.Cells[colLogAction.Index].Value == (int)LogActions.SetClock) {
                       if ((Int32)e.Value < 0) {
                         negativeOffset = "- ";
                         e.Value = (Int32)e.Value * -1;
@@ -472,7 +472,7 @@ namespace MEKM3
         LogActions action = 0;
         try {
           Object tmpVal = r.Cells[colLogAction.Index].Value;
-          if (tmpVal != null) action = (LogActions)(Byte)((int)tmpVal & 0xFF);
+          if (tmpVal != null) action = (LogActions)(Byte)((short)tmpVal & 0xFF);
           else {
             // The cell is queued only once, so repeated paints do not add it to InvalidateNeeded
             // again.
@@ -597,7 +597,7 @@ namespace MEKM3
         if (e.Value != null) {
           // The full action value is unboxed here without a null check, unlike the duration
           // columns.
-          LogActions action = (LogActions)(Byte)((int)r.Cells[colLogAction.Index].Value & 0xFF);
+          LogActions action = (LogActions)(Byte)((short)r.Cells[colLogAction.Index].Value & 0xFF);
           switch (action) {
             case LogActions.Tx_RepetitionLog: //  = 	1,
             case LogActions.BatteryLow: // 	        134,

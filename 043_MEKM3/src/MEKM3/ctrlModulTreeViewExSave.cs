@@ -593,8 +593,9 @@ namespace MEKM3
 
         private void CtrlModulTreeViewExSave_Disposed(object sender, EventArgs e)
         {
+            // Only the notify handler goes: the nodes of a disposed tree are not cleared (Mono's tree would need its handle again).
             if (database != null)
-                Database = null;
+                ((Mekm3DataSet)database).MekmNotifyClient.Notify -= MekmNotifyClient_Notify;
         }
 
         /// <summary>

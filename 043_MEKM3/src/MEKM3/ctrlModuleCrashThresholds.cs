@@ -86,7 +86,7 @@ namespace MEKM3
 
             // The clipboard timer runs only for users with the configuration right. The direct
             // tick call updates the button at once instead of after the first 1000 ms interval.
-            if (softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung))
+            if (softwareUser == null || softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung))
             {
                 tmrClipboard_Tick(null, null);
                 tmrClipboard.Start();

@@ -127,12 +127,14 @@ namespace MEKM3
             statToolBar.SetActiveChart(zoomchart, this, false);
             statToolBar.ToolItemExportImageVisible = true;
             statToolBar.ToolItemExportImageEnabled = true;
+            statToolBar.ToolItemAddToShedulerVisible = true;
             statToolBar.TimeTypeMode = ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes._Regular;
             statToolBar.ToolItemResumeLayout();
 
             statToolBar.GetMinDate += statToolBar_GetMinDate;
             statToolBar.GetMaxDate += statToolBar_GetMaxDate;
             statToolBar.ExportImage += statToolBar_ExportImage;
+            statToolBar.AddToSheduler += statToolBar_AddToSheduler;
 
             base.Activate(Database, softwareUser);
         }
@@ -142,6 +144,7 @@ namespace MEKM3
             statToolBar.GetMinDate -= statToolBar_GetMinDate;
             statToolBar.GetMaxDate -= statToolBar_GetMaxDate;
             statToolBar.ExportImage -= statToolBar_ExportImage;
+            statToolBar.AddToSheduler -= statToolBar_AddToSheduler;
             base.Deactivating();
         }
 
@@ -256,6 +259,17 @@ namespace MEKM3
                     bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
                 else
                     bmp.Save(file);
+            }
+        }
+
+        /// <summary>The fleet utilisation of the tool bar's period (x days, weeks, ...) as a scheduled statistic.</summary>
+        private void statToolBar_AddToSheduler(object sender, EventArgs e)
+        {
+            if (!Activated) return;
+            using (DataGridView noData = new DataGridView())
+            using (FenneRix.ShedulerStatistics statistic = new FenneRix.ShedulerStatistics(FenneRix.ShedulerStatisticTypes.Fuhrparkauslastung, zoomchart.chart, noData, statToolBar.IntervalType, statToolBar.IntervalCount))
+            {
+                frmSheduler.AddStatisticTask(this, actualSoftwareUser, Database, System.Text.Json.JsonSerializer.Serialize(statistic.Params), FenneRix.ShedulerStatisticTypes.Fuhrparkauslastung);
             }
         }
 

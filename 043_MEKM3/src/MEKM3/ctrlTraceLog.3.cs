@@ -88,7 +88,7 @@ namespace MEKM3
 					// The table and action are stored here because the tick handler reads them
 					// after this handler has already returned.
 					iTable = (short)row.Cells[colTableName.Index].Value;
-					iAction = (byte)row.Cells[colAction.Index].Value;
+					iAction = (byte)(short)row.Cells[colAction.Index].Value;
 					tmrShowDetails.Enabled = true;
 				}
 				else

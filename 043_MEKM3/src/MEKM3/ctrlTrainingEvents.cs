@@ -748,7 +748,7 @@ namespace MEKM3
             {
                 var SelectedRow = dgvData.Rows[e.RowIndex];
                 Guid Scope = (Guid)SelectedRow.Cells[colScope.Index].Value;
-                if (actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope))
+                if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope))
                 {
                     Edit(SelectedRow);
 
@@ -830,7 +830,7 @@ namespace MEKM3
             // every later query.
             foreach (var ID in InvolvedScopes)
             {
-                if (actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, ID))
+                if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, ID))
                 {
                     scopeSession.AddItemID(ID);
                 }
@@ -1121,8 +1121,8 @@ namespace MEKM3
             if (dgvData.SelectedRows.Count == 1)
             {
                 Guid Scope = (Guid)dgvData.SelectedRows[0].Cells[colScope.Index].Value;
-                this.btnEdit.Enabled = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope);
-                this.btnDelete.Enabled = actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsDelete, Scope);
+                this.btnEdit.Enabled = actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope);
+                this.btnDelete.Enabled = actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsDelete, Scope);
             }
             else
             {
@@ -1384,7 +1384,7 @@ namespace MEKM3
             }
             var SelectedRow = dgvData.SelectedRows[0];
             Guid Scope = (Guid)SelectedRow.Cells[colScope.Index].Value;
-            if (actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope))
+            if (actualSoftwareUser == null || actualSoftwareUser.HasScopeRightForAllScopes(ValsaRa.SoftwareUser.ScopeRightNames.TrainingEventsView, Scope))
             {
                 Edit(SelectedRow);
 

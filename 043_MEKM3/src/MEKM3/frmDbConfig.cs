@@ -38,9 +38,9 @@ namespace MEKM3
         private ctrlDbConfigDrivingRightType pageDrivingRightType;
         private ctrlDbConfigModulClasses pageModulClasses;
         private ctrlDbConfigServicePartners pageServicePartners;
-        private ctrlDbConfigFieldsPage pageModulFields;
-        private ctrlDbConfigFieldsPage pageUserFields;
-        private ctrlDbConfigFieldsPage pageBatteryFields;
+        private ctrlDbConfigFieldsOrder pageModulFields;
+        private ctrlDbConfigFieldsOrder pageUserFields;
+        private ctrlDbConfigFieldsOrder pageBatteryFields;
         private ctrlDbConfigFinance pageFinance;
         private ctrlDbConfigDepartureControl pageDepartureControl;
 
@@ -72,9 +72,9 @@ namespace MEKM3
             pageDrivingRightType = AddPage("tabDrivingRightType", Translate("DrivingRightType", "Fahrberechtigungen"), new ctrlDbConfigDrivingRightType());
             pageModulClasses = AddPage("tabModulClasses", Translate("ModulClasses", "Modulklassen"), new ctrlDbConfigModulClasses());
             pageServicePartners = AddPage("tabServicePartners", Translate("ServicePartners", "Servicepartner"), new ctrlDbConfigServicePartners());
-            pageModulFields = AddPage("tabModulFields", Translate("ModulFields", "Modulfelder"), new ctrlDbConfigFieldsPage());
-            pageUserFields = AddPage("tabUserFields", Translate("UserFields", "Benutzerfelder"), new ctrlDbConfigFieldsPage());
-            pageBatteryFields = AddPage("tabBatteryFields", Translate("BatteryFields", "Batteriefelder"), new ctrlDbConfigFieldsPage());
+            pageModulFields = AddPage("tabModulFields", Translate("ModulFields", "Modulfelder"), new ctrlDbConfigFieldsOrder());
+            pageUserFields = AddPage("tabUserFields", Translate("UserFields", "Benutzerfelder"), new ctrlDbConfigFieldsOrder());
+            pageBatteryFields = AddPage("tabBatteryFields", Translate("BatteryFields", "Batteriefelder"), new ctrlDbConfigFieldsOrder());
             if (database.AutoSums.Finance.Valid)
                 pageFinance = AddPage("tabFinance", Translate("Finance", "Finanzen"), new ctrlDbConfigFinance());
             pageDepartureControl = AddPage("tabDepartureControl", Translate("DepartureControl", "Abfahrtskontrolle"), new ctrlDbConfigDepartureControl());

@@ -69,6 +69,11 @@ namespace MEKM3
                 frmInfoBox.ShowDialog(this, "Mobile Easykey Manager", Translate("MEKM_Key_Error", "Der Parameter für das Konfigurationsverzeichnis ('dir') enthält ungültige Zeichen!\nGültig sind nur Zeichen die in auch einem Dateinamen enthalten sein dürfen."), frmInfoBox.InfoIcons.Error);
             }
 
+            // The window starts with the database closed: its menu (open, new database, settings)
+            // shows until a database opens.
+            panelClosedMenue.Visible = true;
+            panelClosedMenueShadow.Visible = true;
+
             // The menu tags, the update search and the automatic open run once the window shows.
             tmrStart.Start();
         }
@@ -728,6 +733,8 @@ namespace MEKM3
                     StartProgram("MEKMScriptBackup.exe", "-restore -lng:" + MekmLanguages.LanguageID);
                     break;
                 case eMainMenuTags.SwRights:
+                    // Nobody is logged on yet (rights not in force): the rights tree is shown first.
+                    MainWindow1.EnableSwRights();
                     MainWindow1.Goto(ctrlMain.MainTrees.SwRights, ctrlMain.SubTabs.Properties);
                     break;
                 case eMainMenuTags.Login:

@@ -44,7 +44,7 @@ namespace MEKM3
             {
                 // The lock is compared against the server clock rather than the local one, so a
                 // workstation with a wrong time can neither shorten nor extend the lock.
-                if (dgUser.SwLoginLockedUntil > serverDate)
+                if (!dgUser.IsSwLoginLockedUntilNull() && dgUser.SwLoginLockedUntil > serverDate)
                 {
                     frmInfoBox.ShowDialog(this, @"Mobile Easykey Manager", Translate(@"PwLocked", @"Ihr Zugang ist gesperrt!" + "\n" + @"Bitte wenden Sie sich an Ihren Administrator"));
                     return false;
@@ -123,7 +123,7 @@ namespace MEKM3
         {
             DateTime serverDate = Mekm3Database.Dsys.GetServerDate();
 
-            if (admin.LockedUntil > serverDate)
+            if (!admin.IsLockedUntilNull() && admin.LockedUntil > serverDate)
             {
                 frmInfoBox.ShowDialog(this, @"Mobile Easykey Manager", Translate(@"AdminPwLocked", @"Ihr Zugang ist gesperrt!"));
                 return false;

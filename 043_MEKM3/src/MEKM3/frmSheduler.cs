@@ -1554,6 +1554,30 @@ namespace MEKM3
         }
 
 
+        /// <summary>
+        /// A statistic of the online statistics' tool bar ("add to scheduler") as a new task: the
+        /// wizard opens on the statistic's pages; its parameters (ParamsJson) are kept with the task.
+        /// </summary>
+        public static void AddStatisticTask(IWin32Window owner, SoftwareUser softwareUser, Mekm3Sql Database, string ParamsJson, FenneRix.ShedulerStatisticTypes StatisticType)
+        {
+            using (frmShedulerTask frm = new frmShedulerTask(softwareUser, Database, ActionTypes.DoStatisticModulUser, ParamsJson, StatisticType))
+            {
+                if (frm.ShowDialog(owner) != DialogResult.OK) return;
+
+                Database.Ds.taDsTasks.InsertTask(frm.TaskID, frm.TaskName, (int)frm.ActionType, frm.ActionParam, frm.LinkOrGroup,
+                    frm.NextTrigger, (short)frm.TriggerType, frm.TriggerValue, frm.ComputerName, frm.SelectedElementNodes1, frm.SelectedElementNodes2);
+                using (var con = new System.Data.SqlClient.SqlConnection(Database.SqlConnectionString))
+                using (var cmd = new System.Data.SqlClient.SqlCommand("UPDATE DsTasks SET ParamsJson = @ParamsJson WHERE ID = @ID", con))
+                {
+                    cmd.Parameters.AddWithValue("@ParamsJson", ParamsJson);
+                    cmd.Parameters.AddWithValue("@ID", frm.TaskID);
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+
         private void btnShedulerEdit_Click(object sender, EventArgs e)
         {
             if (dgvSheduler.SelectedRows.Count == 0) return;

@@ -209,6 +209,7 @@ namespace MEKM3
                     #endregion
                     break;
                 case ActionTypes.ExportStatistic:
+                case ActionTypes.DoStatisticModulUser:
                 case ActionTypes.Datapipeline:
                 case ActionTypes.ExportSignals:
 

@@ -559,6 +559,7 @@ namespace MEKM3
                         return configTesma.ToString();
 
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm:
+                    case ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery:
 
@@ -673,6 +674,7 @@ namespace MEKM3
                         return TesmaDirectory.ComputerName;
 
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm:
+                    case ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery:
                         return StatisticDirectory.ComputerName;
@@ -693,6 +695,7 @@ namespace MEKM3
             // types act on one.
             if (ActionType == ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm
+                || ActionType == ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery)
             {
@@ -771,6 +774,7 @@ namespace MEKM3
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm:
+                case ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser:
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1b_Modul, Page3_Time, Page2f_Statistic };
                     break;
                 case ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser:

@@ -98,7 +98,7 @@ namespace MEKM3
             }
             if (Transponder > 0)
             {
-                loginForm.txtTransponder.Text = Transponder.ToString();
+                loginForm.txtTransponder.Text = Transponder.ToString("X").PadLeft(10, '0');
                 loginForm.txtPassword.Focus();
                 // A held transponder of an account without password logs in at once, unless
                 // transponder and password are both required.
@@ -138,7 +138,7 @@ namespace MEKM3
 
         private static DataSetMekm3.UsersRow FindSoftwareUser(Mekm3Sql Database, long Transponder)
         {
-            foreach (DataSetMekm3.UsersRow user in Database.dsMekm3.Users.Select("UserType=2 AND Deleted='false' AND Transponder=" + Transponder.ToString()))
+            foreach (DataSetMekm3.UsersRow user in Database.dsMekm3.Users.Select("UserType=2 AND IsDeleted=false AND Transponder=" + Transponder.ToString()))
             {
                 return user;
             }
@@ -156,7 +156,8 @@ namespace MEKM3
         private void TryLogin(bool ShowErrors)
         {
             long transponder;
-            if (!long.TryParse(txtTransponder.Text.Trim(), out transponder) || transponder <= 0)
+            // The number as the rights pages show it: ten hex digits (e.g. "0000001A2B").
+            if (!long.TryParse(txtTransponder.Text.Trim(), System.Globalization.NumberStyles.HexNumber, null, out transponder) || transponder <= 0)
             {
                 if (ShowErrors) lblMessage.Text = Translate("NoTransponder", "Bitte geben Sie Ihren Transponder an!");
                 return;

@@ -78,7 +78,16 @@ namespace MEKM3
             Name = "frmSwUserForceChangePassword";
             Text = Translate("ChangePassword", "Passwort ändern");
             Translate();
-            lblInfo.Text = string.Format(Translate("Info", "Neues Passwort für '{0}':\nmindestens {1} Zeichen aus {2} verschiedenen Zeichenarten\n(Groß-, Kleinbuchstaben, Ziffern, Sonderzeichen)."), Name, rules.length, rules.complexity);
+            lblInfo.Text = string.Format(Translate("Info", "Neues Passwort für '{0}':\nmindestens {1} Zeichen aus {2} verschiedenen Zeichenarten\n(Groß-, Kleinbuchstaben, Ziffern, Sonderzeichen)."), Name, rules.length, Kinds);
+        }
+
+        /// <summary>
+        /// The character kinds the rules ask for: the complexity of the password settings page
+        /// (none, low, medium, high) asks for any, two, three or all four kinds.
+        /// </summary>
+        private int Kinds
+        {
+            get { return rules.complexity > 0 ? rules.complexity + 1 : 0; }
         }
 
         /// <summary>
@@ -102,9 +111,9 @@ namespace MEKM3
                 lblMessage.Text = Translate("NotEqual", "Die Passwörter stimmen nicht überein!");
                 return;
             }
-            if (password.Length < rules.length || CountKinds(password) < rules.complexity)
+            if (password.Length < rules.length || CountKinds(password) < Kinds)
             {
-                lblMessage.Text = string.Format(Translate("TooSimple", "Das Passwort entspricht nicht den Regeln\n(mindestens {0} Zeichen, {1} Zeichenarten)!"), rules.length, rules.complexity);
+                lblMessage.Text = string.Format(Translate("TooSimple", "Das Passwort entspricht nicht den Regeln\n(mindestens {0} Zeichen, {1} Zeichenarten)!"), rules.length, Kinds);
                 return;
             }
             if (rules.hist > 0 && database.DsysPassword.IsInHistory(accountID, password, rules.hist))

@@ -26,7 +26,7 @@ namespace MEKM3
             // name matches SwWinCrypt and the logon name is not empty, so an edited name with a
             // stale hash fails.
             string winCrypt = ValsaRa.MekmDg.SwWinToBase64Hash(row.XSwWinDomainName_DecryptInServiceMode, row.XSwWinLogonName_DecryptInServiceMode, (byte)0, row.UserID);
-            if (winCrypt == row.SwWinCrypt)
+            if (!row.IsSwWinCryptNull() && winCrypt == row.SwWinCrypt)
                 isLDAPValid = (row.XSwWinLogonName_DecryptInServiceMode != "");
             else
                 isLDAPValid = false;

@@ -150,6 +150,8 @@ namespace MEKM3
 
         private void DisableLine(int i)
         {
+            // A line Init did not add keeps row 0, the header row: there is nothing to disable.
+            if (i == 0) return;
             tableLayoutPanel1.GetControlFromPosition(0, i).Enabled = false;
             tableLayoutPanel1.GetControlFromPosition(1, i).Enabled = false;
             tableLayoutPanel1.GetControlFromPosition(2, i).Enabled = false;

@@ -1299,7 +1299,7 @@ namespace SqlServer
                         while (q is QueryParenthesisExpression qp) q = qp.QueryExpression;
                         while (q is BinaryQueryExpression bq) q = bq.FirstQueryExpression;
                         return q is QuerySpecification qs && qs.SelectElements.Count == 1 && qs.SelectElements[0] is SelectScalarExpression se && !(se.Expression is ColumnReferenceExpression)
-                            ? TypeOf(se.Expression) : null;
+                            ? AppliedType(qs, se.Expression) : null;
                     }
                 case ColumnReferenceExpression c:
                     {

@@ -415,7 +415,9 @@ namespace IxleRia.SolreLin
 
 				if (selected && imageListSelected != null)
 				{
-					if (tabPage.ImageIndex != -1)
+					// Mono gives a page shown by its key the key's index as ImageIndex (Windows: -1);
+					// the key below decides then.
+					if (tabPage.ImageIndex != -1 && tabPage.ImageKey == "")
 					{
 						// Per page, an image found in the selected list wins; otherwise the normal
 						// list's image at the same index or key is used.
@@ -551,7 +553,7 @@ namespace IxleRia.SolreLin
 				Image img = null;
 				if (selected && imageListSelected != null)
 				{
-					if (tabPage.ImageIndex != -1)
+					if (tabPage.ImageIndex != -1 && tabPage.ImageKey == "")
 					{
 						img = (ImageListSelected.Images[tabPage.ImageIndex] ?? ImageList.Images[tabPage.ImageIndex]);
 					}

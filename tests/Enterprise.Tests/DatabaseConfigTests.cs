@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using RENVATIX;
+using static MEKM3.Mekm_Enums;
+using Xunit;
+using static Enterprise.Tests.TestReflection;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The database configuration, the global settings and the size warning, each
+    /// from MEKM3's main window on a database of the SQL Server stand-in.
+    /// </summary>
+    public class DatabaseConfigTests
+    {
+        /// <summary>
+        /// Answers the windows a job opens: a colour dialog picks <paramref name="color"/>, a file dialog
+        /// takes the next of <paramref name="files"/>, a question gets Yes (No after a file is saved: the
+        /// question to open its folder), the export of the lists exports, a service partner is confirmed.
+        /// </summary>
+        private static Func<Form, bool> Answers(Color color, Queue<string> files)
+        {
+            var answered = new HashSet<Form>();
+            bool saved = false;
+            return f =>
+            {
+                object owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
+                if (!answered.Add(f))
+                    return true;
+                if (owner is FileDialog dialog)
+                {
+                    saved = dialog is SaveFileDialog;
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = files.Dequeue();
+                    Button save = Field<Button>(dialog, "openSaveButton");
+                    f.BeginInvoke((Action)(() => save.PerformClick()));
+                }
+                else if (f is frmDbConfigExportDepartureControlLists)
+                {
+                    Button export = Field<Button>(f, "btnExport");
+                    f.BeginInvoke((Action)(() => export.PerformClick()));
+                }
+                else if (owner is ColorDialog colors)
+                {
+                    colors.Color = color;
+                    f.DialogResult = DialogResult.OK;
+                }
+                else if (f is frmServicePartner)
+                    f.DialogResult = DialogResult.OK;
+                else if (f is frmQuestionBox)
+                    f.DialogResult = saved ? DialogResult.No : DialogResult.Yes;
+                else
+                {
+                    answered.Remove(f);
+                    return false;
+                }
+                return true;
+            };
+        }
+
+        private static frmDbConfig OpenConfig(frmMain main)
+        {
+            Field<ToolStripItem>(main, "mnuConfigDB").PerformClick();
+            MainWindowTests.Pump(1500);
+            return Application.OpenForms.OfType<frmDbConfig>().Single();
+        }
+
+        private static T Page<T>(frmDbConfig config) where T : Control =>
+            Field<TabControl>(config, "tabConfig").TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<T>()).First();
+
+        private static void EditEnd(Control page, string handler, Control sender) => Call(page, handler, sender, new CancelEventArgs());
+
+        [Fact]
+        public void ConfigurationPagesAreSavedAndReadBackAfterAReopen()
+        {
+            string texts = Path.Combine(TestFolders.Root, "dc-texts.csv"), nl = Environment.NewLine;
+            File.WriteAllText(texts, "Name;Vital;Freigabe;Order;Text1;P1;N1;Text2;P2;N2;Text3;P3;N3;Text4;P4;N4" + nl +
+                "\"Bremse; Hupe\";True;20;NP;\"Bremse" + nl + "ok?\";Ja;Nein;Brakes?;Yes;No;;;;;;" + nl);
+            string textsOut = Path.Combine(TestFolders.Root, "dc-texts-out.csv"), lists = Path.Combine(TestFolders.Root, "dc-lists.csv");
+            // The program's file dialogs start in the folder of the last import/export.
+            MekmUserSettings.UserSettings.LastDepartureControlImportExportDirectory = TestFolders.Root;
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Config", out string database);
+                dialogs.Closed.Clear();
+                dialogs.Answer = Answers(Color.FromArgb(255, 10, 20, 30), new Queue<string>(new[] { texts, textsOut, lists }));
+                frmDbConfig config = OpenConfig(main);
+
+                // Colours: a swatch clicked takes the colour picked; icons, counters, state alarm, auto delete, crash thresholds.
+                var colors = Page<ctrlDbConfigColors>(config);
+                Panel swatch = Field<TableLayoutPanel>(colors, "tableLayoutPanel3").Controls.OfType<Panel>().First(p => p.Tag is ValsaRa.MekmDt.Columns);
+                Call(colors, "panel1_Click", swatch, EventArgs.Empty);
+                Field<CheckBox>(Page<ctrlDbConfigIcons>(config), "chkKpiProfilesIndividualIcons").Checked = true;
+                var counters = Page<ctrlDbConfigCounters>(config);
+                Field<TextBox>(counters, "txtCounter2").Text = "Hubzähler";
+                EditEnd(counters, "txt_EditEnd", Field<TextBox>(counters, "txtCounter2"));
+                var alarm = Page<ctrlDbConfigStateAlarm>(config);
+                Field<NumericUpDown>(alarm, "numYellowHours").Value = 30;
+                EditEnd(alarm, "numYellow_EditEnd", null);
+                var delete = Page<ctrlDbConfigAutoDelete>(config);
+                Field<CheckBox>(delete, "chkMaintenanceReorganizeIndices").Checked = false;
+                Field<NumericUpDown>(delete, "numTraceLogDeleteDays").Value = 120;
+                EditEnd(delete, "num_EditEnd", Field<NumericUpDown>(delete, "numTraceLogDeleteDays"));
+                Field<RadioButton>(Page<ctrlDbConfigCrashThresholds>(config), "optIndividual").Checked = true;
+                // A module class and a service partner added; the first module field moved down.
+                Call(Page<ctrlDbConfigModulClasses>(config), "btnAdd_Click", null, EventArgs.Empty);
+                Call(Page<ctrlDbConfigServicePartners>(config), "btnAdd_Click", null, EventArgs.Empty);
+                var fields = Field<List<ctrlDbConfigFieldsPage>>(Page<ctrlDbConfigFieldsOrder>(config), "Pages")[1];
+                DataGridView fieldGrid = Field<DataGridView>(fields, "dgvExtraFields");
+                string firstField = fieldGrid.Rows[0].Cells[0].Value.ToString();
+                fieldGrid.Rows[0].Selected = true;
+                Call(fields, "btnExtraDown_Click", null, EventArgs.Empty);
+
+                // Departure control: a second language, the texts imported from a file (and exported again),
+                // a list with the text, exported.
+                var departure = Page<ctrlDbConfigDepartureControl>(config);
+                var languages = Field<ctrlDbConfigDepartureControlLanguages>(departure, "Languages");
+                Field<TextBox>(languages, "txtLng2").Text = "English";
+                EditEnd(languages, "txtLng_EditEnd", Field<TextBox>(languages, "txtLng2"));
+                var tabs = Field<TabControl>(departure, "rwTabControl1");
+                tabs.SelectedTab = Field<TabPage>(departure, "tabPageTexts");
+                Call(departure, "rwTabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                var textPage = Field<ctrlDbConfigDepartureControlTexts>(departure, "Texts");
+                Call(textPage, "btnImport_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                Call(textPage, "btnExport_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                Assert.Equal(File.ReadAllText(texts), File.ReadAllText(textsOut));
+                tabs.SelectedTab = Field<TabPage>(departure, "tabPageLists");
+                Call(departure, "rwTabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                var listPage = Field<ctrlDbConfigDepartureControlLists>(departure, "Lists");
+                Call(listPage, "btnAddList_Click", null, EventArgs.Empty);
+                Field<DataGridView>(listPage, "dgvNotSelected").Rows[0].Selected = true;
+                Call(listPage, "btnAddText_Click", null, EventArgs.Empty);
+                Call(listPage, "btnExport_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal("List;Description;QuestionsPerDepartureControl;DM_T10;MEK_KonfigByte1;Name;Vital;Freigabe;Order;Text1;P1;N1;Text2;P2;N2", File.ReadAllLines(lists)[0]);
+                Assert.EndsWith(";\"Bremse; Hupe\";True;20;NP;\"Bremse" + nl + "ok?\";Ja;Nein;Brakes?;Yes;No" + nl, File.ReadAllText(lists));
+
+                Field<Button>(config, "btnOK").PerformClick();
+                MainWindowTests.Pump(1500);
+                Assert.Empty(dialogs.Closed);
+
+
+                // Opened again, the pages show what was saved.
+                config = OpenConfig(main);
+                Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), Field<TableLayoutPanel>(Page<ctrlDbConfigColors>(config), "tableLayoutPanel3").Controls.OfType<Panel>().First(p => p.Tag is ValsaRa.MekmDt.Columns).BackColor.ToArgb());
+                Assert.True(Field<CheckBox>(Page<ctrlDbConfigIcons>(config), "chkKpiProfilesIndividualIcons").Checked);
+                Assert.Equal("Hubzähler", Field<TextBox>(Page<ctrlDbConfigCounters>(config), "txtCounter2").Text);
+                Assert.Equal(30, Field<NumericUpDown>(Page<ctrlDbConfigStateAlarm>(config), "numYellowHours").Value);
+                Assert.False(Field<CheckBox>(Page<ctrlDbConfigAutoDelete>(config), "chkMaintenanceReorganizeIndices").Checked);
+                Assert.Equal(120, Field<NumericUpDown>(Page<ctrlDbConfigAutoDelete>(config), "numTraceLogDeleteDays").Value);
+                Assert.True(Field<RadioButton>(Page<ctrlDbConfigCrashThresholds>(config), "optIndividual").Checked);
+                Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM ModulClasses"));
+                Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM DsysServicePartner"));
+                fields = Field<List<ctrlDbConfigFieldsPage>>(Page<ctrlDbConfigFieldsOrder>(config), "Pages")[1];
+                Assert.Equal(firstField, Field<DataGridView>(fields, "dgvExtraFields").Rows[1].Cells[0].Value);
+                Assert.Equal("English", Field<TextBox>(Field<ctrlDbConfigDepartureControlLanguages>(Page<ctrlDbConfigDepartureControl>(config), "Languages"), "txtLng2").Text);
+                Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM DsysDepartureControlText WHERE Deleted = 0"));
+                Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM DsysDepartureControlNm"));
+                config.Close();
+                MainWindowTests.Pump(500);
+
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GlobalSettingsAreSavedAndReadBackAndTheSizeWarningAsksTheServer()
+        {
+            string globalXml = Path.Combine(TestFolders.Common, "Global.xml");
+            string before = File.Exists(globalXml) ? File.ReadAllText(globalXml) : null;
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Global", out string database);
+                try
+                {
+                    // The size check at the open asked the server for its edition and the size of the files: no warning
+                    // (the stand-in is no Express edition); asked again, it answers the same way.
+                    frmDbSizeWarning.TestDbSizeWarning(main, Mekm3Sql.Database);
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmDbSizeWarning"));
+                    Assert.True(Convert.ToDouble(SqlStandIn.Scalar(database, "SELECT SUM(CAST(size AS bigint)) * 8 / 1024.0 FROM sys.database_files WHERE type = 0")) > 0);
+
+                    // Global settings: the SQL login of the README's start, a limit and a pop-up set and saved.
+                    decimal shown = 0;
+                    string user = null;
+                    bool crash = !MekmGlobalSettings.GlobalSettings.ShowPopupCrash;
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmGlobalSettings) || !f.Visible) return false;
+                        shown = Field<NumericUpDown>(f, "numLogbookViewLimit").Value;
+                        user = Field<TextBox>(f, "txtSqlUserName").Text;
+                        Field<IxleRia.SolreLin.RwGroupCheckBox>(f, "chkSqlAuthentification").Checked = true;
+                        Field<RadioButton>(f, "optSqlAuthentificationFixed").Checked = true;
+                        Field<TextBox>(f, "txtSqlUserName").Text = "sa";
+                        Field<TextBox>(f, "txtSqlPassword").Text = "test";
+                        Field<NumericUpDown>(f, "numLogbookViewLimit").Value = 4321;
+                        Field<CheckBox>(f, "chkPopupCrash").Checked = crash;
+                        Field<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    };
+                    Field<ToolStripItem>(main, "mnuGlobalSettings").PerformClick();
+                    MainWindowTests.Pump(1000);
+                    Assert.Equal(4321, MekmGlobalSettings.GlobalSettings.LogbookViewLimit);
+                    Assert.Equal(crash, MekmGlobalSettings.GlobalSettings.ShowPopupCrash);
+                    Assert.Equal("sa", MekmGlobalSettings.GlobalSettings.FixedSqlAuthetificationUser);
+                    // Opened again, the dialog shows the saved value.
+                    Field<ToolStripItem>(main, "mnuGlobalSettings").PerformClick();
+                    MainWindowTests.Pump(1000);
+                    Assert.Equal(4321, shown);
+                    Assert.Equal("sa", user);
+                    Assert.Equal(MekmSqlSettings.PasswordToBase64("test"), MekmGlobalSettings.GlobalSettings.FixedSqlAuthetificationPassword);
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
+                }
+                finally
+                {
+                    dialogs.Answer = null;
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                    if (before == null) File.Delete(globalXml); else File.WriteAllText(globalXml, before);
+                    MekmGlobalSettings.ReloadGlobalSettings();
+                }
+            }
+        }
+    }
+}

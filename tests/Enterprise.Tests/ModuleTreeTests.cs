@@ -1,0 +1,209 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MEKM3;
+using Xunit;
+using static Enterprise.Tests.TestReflection;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The jobs of MEKM3's module tree on a database of the SQL Server stand-in, as a user runs them from the main window.</summary>
+    public class ModuleTreeTests
+    {
+        private static int Count(string db, string sql) => Convert.ToInt32(SqlStandIn.Scalar(db, sql));
+
+        /// <summary>The ID in a node key ("G:...").</summary>
+        private static Guid Id(string key) => Guid.Parse(key.Substring(2));
+
+        /// <summary>Answers a question with Yes and a file dialog with the given file; the windows of <paramref name="keep"/> stay open.</summary>
+        private static Func<Form, bool> Answers(Func<Form, bool> keep, string file = null) => f =>
+        {
+            if (keep(f))
+                return true;
+            if (f is frmQuestionBox || f is frmBulkDeleteReally)
+            {
+                f.DialogResult = DialogResult.Yes;
+                return true;
+            }
+            if (f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FileDialog dialog)
+            {
+                if (file == null)
+                    return false;
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Button open = Field<Button>(dialog, "openSaveButton");
+                file = null;
+                f.BeginInvoke((Action)(() => open.PerformClick()));
+                return true;
+            }
+            return false;
+        };
+
+        /// <summary>Picks a target group in the context menu's "Verschieben" list as the user does (root, then the group).</summary>
+        private static void MoveTo(ctrlMainTreeModules tree, TreeNode group)
+        {
+            Call(tree, "contextMenu_Opening", null, new CancelEventArgs());
+            var list = Field<ToolStripMenuItem>(tree, "mnuMove");
+            Call(tree, "newMnuMoveItem_DropDownOpening", list, EventArgs.Empty);
+            var root = (ToolStripMenuItem)list.DropDownItems[0];
+            Call(tree, "newMnuMoveItem_DropDownOpening", root, EventArgs.Empty);
+            root.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Tag == group).PerformClick();
+            MainWindowTests.Pump(300);
+        }
+
+        [Fact]
+        public void ModuleTreeGroupsModulesMoveLinkCopySearchAndDeleteAreWrittenToTheDatabase()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModTree", out string db);
+                ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                // The tree is rebuilt after changes: its nodes are found again by their keys.
+                Func<string, TreeNode> node = key => tv.Nodes.Find(key, true).Single();
+                Action<string> select = key => { tv.SelectSingleNode(node(key), true); Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty); };
+                string root = tv.Nodes[0].Name;
+                // Two new groups from the context menu, a new module in each.
+                select(root);
+                Call(tree, "mnuNewFolder_Click", null, EventArgs.Empty);
+                string a = tv.SelectedNode.Name;
+                select(root);
+                Call(tree, "mnuNewFolder_Click", null, EventArgs.Empty);
+                string b = tv.SelectedNode.Name;
+                Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM ModulGroups WHERE Parent = '" + Guid.Empty + "'"));
+                select(a);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                TreeNodeEx m1 = (TreeNodeEx)node(a).Nodes[0].Tag;
+                select(b);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                TreeNodeEx m2 = (TreeNodeEx)node(b).Nodes[0].Tag;
+                string m1Link = "L:" + m1.LinkGuid, name2 = node("L:" + m2.LinkGuid).Text;
+                Assert.Equal<object>(Id(a), SqlStandIn.Scalar(db, "SELECT ModulGroup FROM ModulLinks WHERE ModulID = '" + m1.Guid + "'"));
+                Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM Modules WHERE Deleted = 0"));
+
+                // The first module moved to the second group (context menu), then linked back into the first (dragged with the link key).
+                select(m1Link);
+                MoveTo(tree, node(b));
+                Assert.Equal<object>(Id(b), SqlStandIn.Scalar(db, "SELECT ModulGroup FROM ModulLinks WHERE ModulID = '" + m1.Guid + "'"));
+                Assert.Equal<object>(Id(b), SqlStandIn.Scalar(db, "SELECT ModulGroup FROM Modules WHERE ModulID = '" + m1.Guid + "'"));
+                select(m1Link);
+                Call(tree, "tvModules_MultiDragComplete", tv, new MWControlSuite.RWMultiDragCompleteEventArgs(null, node(a), DragDropEffects.Link));
+                Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM ModulLinks WHERE Deleted = 0 AND ModulID = '" + m1.Guid + "'"));
+
+                // The driving rights of the first module (a user of a user group with a right on its group) copied onto the second.
+                Guid user = Guid.NewGuid();
+                Mekm3Sql.Database.AddNewUser(user, UserTypes.User, MekmGuids.GuidUserIcon, Guid.Empty, Guid.Empty, 0, null);
+                SqlStandIn.Scalar(db, "INSERT INTO nmModulgroupUsergroup (ModulGroupID, UserGroupID, ForUsers, ForBatteries) VALUES ('" + Id(a) + "', '" + Guid.Empty + "', 1, 0)");
+                select(m1Link);
+                Call(tree, "mnuCopyDrivingRights_Click", null, EventArgs.Empty);
+                select("L:" + m2.LinkGuid);
+                Call(tree, "contextMenu_Opening", null, new CancelEventArgs());
+                Call(tree, "mnuPasteDriving_Click", null, EventArgs.Empty);
+                Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM nmModulUser WHERE ModulID = '" + m2.Guid + "' AND UserID = '" + user + "'"));
+
+                // The search finds the second module by its name.
+                select(root);
+                dialogs.Answer = f => f is frmGetSearchValue && (Field<TextBox>(f, "txtSearch").Text = name2) != null && Call(f, "btnOK_Click", null, EventArgs.Empty) == null;
+                Call(tree, "btnSearch_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(300);
+                Assert.Equal(m2.Guid, ((TreeNodeEx)tv.SelectedNode.Tag).Guid);
+
+                // The first module deleted with both its links, then the second group with the second module.
+                select(m1Link);
+                dialogs.Answer = Answers(f => f is frmModulesDelete);
+                Call(tree, "mnuDeleteWholeModul_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM Modules WHERE Deleted = 1 AND ModulID = '" + m1.Guid + "'"));
+                Assert.Equal(0, Count(db, "SELECT COUNT(*) FROM ModulLinks WHERE Deleted = 0 AND ModulID = '" + m1.Guid + "'"));
+                select(b);
+                Call(tree, "btnDelete_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(0, Count(db, "SELECT COUNT(*) FROM ModulGroups WHERE GroupID = '" + Id(b) + "'"));
+                Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM Modules WHERE Deleted = 1 AND ModulID = '" + m2.Guid + "'"));
+
+                // The deleted modules of the selection, as the pages that show deleted ones read them.
+                select(root);
+                using (var session = new MekmSession.Session(Mekm3Sql.Database.Connection))
+                {
+                    tree.FillSession(session, null, null, false, true);
+                    Assert.True(session.Contains(m1.Guid) && session.Contains(m2.Guid));
+                }
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ModulesExportedToXmlAndCsvAndTheXmlFileImportedIntoAGroupOfTheDatabase()
+        {
+            // Mono's file dialogs open in the desktop folder, which a fresh machine may lack.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            string xml = Path.Combine(TestFolders.Root, "modules-export.xml"), csv = Path.Combine(TestFolders.Root, "modules-export.csv");
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModExport", out string db);
+                ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                tv.SelectSingleNode(tv.Nodes[0], true);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                string name = tv.Nodes[0].Nodes[0].Text;
+                tv.SelectSingleNode(tv.Nodes[0], true);
+                Call(tree, "mnuNewFolder_Click", null, EventArgs.Empty);
+                string group = tv.SelectedNode.Name;
+
+                // Exported from the whole tree: as XML, then as CSV.
+                foreach (string file in new[] { xml, csv })
+                {
+                    tv.SelectSingleNode(tv.Nodes[0], true);
+                    Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                    bool clicked = false;
+                    dialogs.Answer = Answers(f =>
+                    {
+                        // "Open the destination?" is answered No (it starts the Windows explorer).
+                        if (f is frmQuestionBox)
+                            return (f.DialogResult = DialogResult.No) == DialogResult.No;
+                        if (!(f is frmExportModules) || !f.Visible || clicked)
+                            return f is frmExportModules;
+                        Field<RadioButton>(f, file == xml ? "optXml" : "optSemicolon").Checked = true;
+                        clicked = true;
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+                        return true;
+                    }, file);
+                    Call(tree, "mnuExport_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    Assert.True(File.Exists(file), file);
+                }
+                Assert.Contains(name, File.ReadAllText(xml));
+                Assert.Contains(name, File.ReadAllText(csv));
+
+                // The XML file imported into the group gives one more module of that name there.
+                tv.SelectSingleNode(tv.Nodes.Find(group, true).Single(), true);
+                dialogs.Answer = Answers(f =>
+                {
+                    if (!(f is frmImportXml) || !f.Visible)
+                        return false;
+                    var import = Field<Button>(f, "btnImport");
+                    if (import.Visible && import.Enabled)
+                        f.BeginInvoke((Action)(() => import.PerformClick()));
+                    else if (Field<Button>(f, "btnNext").Enabled)
+                        Field<Button>(f, "btnNext").PerformClick();
+                    return true;
+                }, xml);
+                Call(tree, "mnuImport_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM ModulLinks l JOIN Modules m ON m.ModulID = l.ModulID WHERE l.Deleted = 0 AND l.ModulGroup = '" + Id(group) + "' AND m.Name = '" + name + "'"));
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+    }
+}
