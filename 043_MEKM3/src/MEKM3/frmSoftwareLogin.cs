@@ -98,7 +98,7 @@ namespace MEKM3
             }
             if (Transponder > 0)
             {
-                loginForm.txtTransponder.Text = Transponder.ToString("X").PadLeft(10, '0');
+                loginForm.txtTransponder.Text = Transponder.ToString("X10");
                 loginForm.txtPassword.Focus();
                 // A held transponder of an account without password logs in at once, unless
                 // transponder and password are both required.
