@@ -11,7 +11,8 @@ namespace ValsaRa
     /// Reads the alarm log (view DbAlarmLogView) of the owners selected in a session, for the alarm
     /// centre: counts, first page and the pages or changes appended later. The filters name the
     /// alarm groups and levels to leave out; the order column is AlarmBeginTime or AlarmTime, newest
-    /// first. Times of the range are local and stored in UTC.
+    /// first. Times of the range are local and stored in UTC; without a range (Start and End null)
+    /// only the open alarms (State below Resetted) are read, as the centre shows them without its history.
     /// </summary>
     public class ValsaRaAlarmLogView : IDisposable
     {
@@ -38,7 +39,7 @@ namespace ValsaRa
             taAlarmView.Connection = Connection;
         }
 
-        /// <summary>The number of alarms of the session in the range (all when Start/End are null).</summary>
+        /// <summary>The number of alarms of the session in the range (the open ones when Start/End are null).</summary>
         public int Count(MekmSession.Session Session, DateTime? Start, DateTime? End, List<Guid> AlarmGroupsFilter, List<byte> AlarmLevelsFilter, string OrderBy)
         {
             using (SqlCommand cmd = connection.CreateCommand())
@@ -128,6 +129,8 @@ namespace ValsaRa
                 where.Append(" AND (v." + Order + " < @End)");
                 cmd.Parameters.Add("@End", SqlDbType.DateTime).Value = Utc(End.Value);
             }
+            if (!Start.HasValue && !End.HasValue)
+                where.Append(" AND (v.State < 4)");
             if (AlarmGroupsFilter != null && AlarmGroupsFilter.Count > 0)
             {
                 where.Append(" AND (v.AlarmGroup NOT IN (");

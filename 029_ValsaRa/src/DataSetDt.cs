@@ -432,6 +432,8 @@ namespace ValsaRa
                 base.Columns.Add(this.columnHidden);
                 this.columnConfidential = new global::System.Data.DataColumn("Confidential", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnConfidential);
+                // Whether RowID is a link of a module or user into a group (read by the trace log; false where not read).
+                base.Columns.Add(new global::System.Data.DataColumn("Row1IsLink", typeof(bool), null, global::System.Data.MappingType.Element) { DefaultValue = false });
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID, this.columnStep }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnStep.AllowDBNull = false;

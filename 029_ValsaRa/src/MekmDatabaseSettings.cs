@@ -260,15 +260,15 @@ namespace ValsaRa
                     ShowOnPage[i] = DsysConfig.GetParamValueInt(key + "Page", 1);
                     ShowOnRowNum[i] = DsysConfig.GetParamValueInt(key + "Row", i);
                 }
-                PageCount = 1;
-                while (PageCount < 10 && !string.IsNullOrEmpty(DsysConfig.GetParamValueString(Sort + "XPageName" + (PageCount + 1).ToString(), "")))
-                    PageCount++;
+                // Page 0 is the master data page; the count and the names of pages 1 and up are
+                // stored as the fields configuration (ctrlDbConfigFieldsOrder/-Page) writes them.
+                PageCount = DsysConfig.GetParamValueInt(Sort + "XPageCount", 2);
                 PageNames = new string[PageCount + 1];
                 PageFieldCount = new int[PageCount + 1];
-                for (int p = 1; p <= PageCount; p++)
-                    PageNames[p] = DsysConfig.GetParamValueString(Sort + "XPageName" + p.ToString(), "");
+                for (int p = 1; p < PageCount; p++)
+                    PageNames[p] = DsysConfig.GetParamValueString(Sort + "XPageName" + p.ToString(), MekmTranslator.CommonTranslations.ExtraField + (p == 1 ? "" : " " + p.ToString()));
                 for (int i = 0; i < ExtraFieldCount; i++)
-                    if (!string.IsNullOrWhiteSpace(FieldNames[i]) && ShowOnPage[i] >= 1 && ShowOnPage[i] <= PageCount)
+                    if (!string.IsNullOrWhiteSpace(FieldNames[i]) && ShowOnPage[i] >= 0 && ShowOnPage[i] < PageFieldCount.Length)
                         PageFieldCount[ShowOnPage[i]]++;
             }
 

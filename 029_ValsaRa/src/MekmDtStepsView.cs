@@ -283,7 +283,8 @@ namespace ValsaRa
             using (SqlCommand cmd = new SqlCommand())
             {
                 cmd.Connection = Connection;
-                StringBuilder sql = new StringBuilder("SELECT l.ID, l.Step, l.RowID, l.RowID2, l.RowID3, l.ColumnNr, l.ColumnName, l.OldValue, l.NewValue, l.Hidden, l.Confidential FROM DtTraceLog l WHERE (l.ID = @StepID) AND (l.Hidden = 0)");
+                StringBuilder sql = new StringBuilder("SELECT l.ID, l.Step, l.RowID, l.RowID2, l.RowID3, l.ColumnNr, l.ColumnName, l.OldValue, l.NewValue, l.Hidden, l.Confidential, " +
+                    "CAST(CASE WHEN EXISTS (SELECT * FROM ModulLinks k WHERE k.ModulLinkID = l.RowID) OR EXISTS (SELECT * FROM UserLinks u WHERE u.UserLinkID = l.RowID) THEN 1 ELSE 0 END AS bit) AS Row1IsLink FROM DtTraceLog l WHERE (l.ID = @StepID) AND (l.Hidden = 0)");
                 cmd.Parameters.Add("@StepID", SqlDbType.UniqueIdentifier).Value = StepID;
                 if (SessionID.HasValue)
                 {

@@ -45,11 +45,42 @@ namespace Enterprise.Tests
                     Assert.Contains(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
                     dialogs.Closed.Clear();
 
-                    // The alarm centre opens on the module (its list of the alarm: see the report of issue 20).
-                    Assert.NotNull(show("tabModulesAlarmCenter"));
+                    // The alarm centre lists the alarm (its history of all times); its export goes to Excel: the program's message.
+                    DataGridView alarms = show("tabModulesAlarmCenter");
+                    Control centre = tabs.SelectedTab.Controls[0];
+                    Assert.Equal("alarms 1", "alarms " + alarms.RowCount);
+                    dialogs.Answer = f =>
+                    {
+                        Button ok = f is frmCenterAlarmExportToExcel ? Field<Button>(f, "btnOK") : null;
+                        if (ok == null || !ok.Enabled) return false;
+                        f.BeginInvoke(new Action(ok.PerformClick));
+                        return true;
+                    };
+                    Call(centre, "btnExportToExcel_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    Assert.Contains("frmErrorBox: Alarmzentrale Export nach Excel", dialogs.Closed);
+                    dialogs.Closed.Clear();
+                    // Without its history the centre lists the open alarms: the alarm until it ends (as the alarm layer resets it).
+                    ToolStripButton history = Field<ToolStripButton>(centre, "btnHistory");
+                    history.Checked = false;
+                    MainWindowTests.Pump(500);
+                    Assert.Equal("open alarms 1", "open alarms " + alarms.RowCount);
+                    Mekm3Sql.Database.DbAlarm.taDbAlarmLog.ResetActive(DateTime.UtcNow, modul, ValsaRa.ValsaRaAlarm_T.DbAlarmGroup.Crash);
+                    history.Checked = true;
+                    history.Checked = false;
+                    MainWindowTests.Pump(500);
+                    Assert.Equal("open alarms 0", "open alarms " + alarms.RowCount);
+
                     // The service calls list the call.
                     DataGridView calls = show("tabModulesServiceCall");
                     Assert.Equal("calls 1", "calls " + calls.RowCount);
+                    // Completing the open call: asked once more, answered Yes; read back from the database.
+                    calls.Rows[0].Selected = true;
+                    dialogs.Answer = f => { if (!(f is frmQuestionBox)) return false; f.DialogResult = DialogResult.Yes; return true; };
+                    Call(tabs.SelectedTab.Controls[0], "btnComplete_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    MainWindowTests.Pump(1000);
+                    Assert.Equal(((byte)ServiceCallStatesEnum.Completed).ToString(), SqlStandIn.Scalar(db, "SELECT ServiceCallState FROM DxServiceCall").ToString());
                     Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
                 }
                 finally

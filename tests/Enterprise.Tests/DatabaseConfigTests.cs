@@ -15,7 +15,7 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The database configuration, the global settings and the size warning, each
+    /// The database configuration, the global settings, the size warning and the user import, each
     /// from MEKM3's main window on a database of the SQL Server stand-in.
     /// </summary>
     public class DatabaseConfigTests
@@ -173,6 +173,157 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>The finance page as the configuration window adds it once the finance unlock code lets it through.</summary>
+        private static ctrlDbConfigFinance FinancePage(frmDbConfig config)
+        {
+            var page = new ctrlDbConfigFinance { Dock = DockStyle.Fill };
+            var tab = new TabPage("Finanzen") { Name = "tabFinance" };
+            tab.Controls.Add(page);
+            TabControl tabs = Field<TabControl>(config, "tabConfig");
+            tabs.TabPages.Insert(tabs.TabPages.Count - 1, tab);
+            tabs.SelectedTab = tab;
+            SetField(config, "pageFinance", page);
+            page.ShowData(Mekm3Sql.Database);
+            return page;
+        }
+
+        [Fact]
+        public void ConnectionsDrivingRightsAndFinancePagesAreShownSavedAndReadBack()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Config", out string database);
+                dialogs.Closed.Clear();
+                frmDbConfig config = OpenConfig(main);
+                // Its pages and buttons lie inside the window.
+                Assert.True(config.ClientRectangle.Contains(Field<Button>(config, "btnOK").Bounds));
+                Assert.True(config.ClientRectangle.Contains(Field<TabControl>(config, "tabConfig").Bounds));
+
+                // Connections: the programs logged in at the database; another program's login shows at the next
+                // refresh and goes with its logout.
+                var connections = Page<ctrlDbConfigConnections>(config);
+                DataGridView running = Field<DataGridView>(connections, "dgvRunningApps");
+                int logins = running.Rows.Count;
+                Assert.Contains(running.Rows.Cast<DataGridViewRow>(), r => "Mobile Easykey Manager".Equals(r.Cells["ApplicationName"].Value));
+                using (new ValsaRa.MekmDsysLogin(SqlStandIn.ConnectionString(database), "MekmStatistic"))
+                {
+                    Call(connections, "tmrRefresh_Tick", null, EventArgs.Empty);
+                    Assert.Equal(logins + 1, running.Rows.Count);
+                }
+                Call(connections, "tmrRefresh_Tick", null, EventArgs.Empty);
+                Assert.Equal(logins, running.Rows.Count);
+
+                // Driving rights: single rights, the choice open to the database's owner (its switch: DatabaseTests.RolledBackTransactionLeavesNothing).
+                var rights = Page<ctrlDbConfigDrivingRightType>(config);
+                Assert.True(Field<RadioButton>(rights, "optSingle").Checked);
+                Assert.True(Field<GroupBox>(rights, "groupDrivingRightsType").Enabled);
+
+                // Finance (behind its unlock code): currency, diesel price, a cost type (a new database holds none)
+                // and an import filter added.
+                var finance = FinancePage(config);
+                TextBox currency = Field<TextBox>(finance, "txtCurrencySign");
+                currency.Text = "CHF";
+                EditEnd(finance, "txtCurrencySign_EditEnd", currency);
+                Field<CheckBox>(finance, "chkDiesel").Checked = true;
+                NumericUpDown diesel = Field<NumericUpDown>(finance, "numDiesel");
+                diesel.Value = 150.5m;
+                EditEnd(finance, "numDiesel_EditEnd", diesel);
+                TabControl financeTabs = Field<TabControl>(finance, "tabControl1");
+                financeTabs.SelectedTab = Field<TabPage>(finance, "tabPageImportFilters");
+                Call(finance, "tabControl1_SelectedIndexChanged", financeTabs, EventArgs.Empty);
+                var answered = new HashSet<Form>();
+                dialogs.Answer = f =>
+                {
+                    if (!answered.Add(f))
+                        return true;
+                    if (f is frmDbConfigAddCostType)
+                    {
+                        Field<TextBox>(f, "txtName").Text = "Miete";
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+                    }
+                    else if (f is frmFinanceImportFilter)
+                    {
+                        Field<TextBox>(f, "txtName").Text = "Tankstelle";
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+                    }
+                    else if (f is frmQuestionBox)
+                        f.DialogResult = DialogResult.OK;
+                    else
+                    {
+                        answered.Remove(f);
+                        return false;
+                    }
+                    return true;
+                };
+                Call(finance, "btnAdd_Click", null, EventArgs.Empty);
+                Call(Field<ctrlDbConfigFinanceImportFilters>(finance, "FinanceImportFilters"), "btnAdd_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                dialogs.Answer = null;
+
+                Field<Button>(config, "btnOK").PerformClick();
+                MainWindowTests.Pump(1500);
+                Assert.Empty(dialogs.Closed);
+
+                config = OpenConfig(main);
+                finance = FinancePage(config);
+                Assert.Equal("CHF", Field<TextBox>(finance, "txtCurrencySign").Text);
+                Assert.True(Field<CheckBox>(finance, "chkDiesel").Checked);
+                Assert.Equal(150.5m, Field<NumericUpDown>(finance, "numDiesel").Value);
+                Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM FiCostTypes WHERE Name = 'Miete' AND Type = 2"));
+                Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM FiImportFilters WHERE Name = 'Tankstelle'"));
+                config.Close();
+                MainWindowTests.Pump(500);
+
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void UsersImportedFromACsvFileThroughTheMainMenu()
+        {
+            string csv = Path.Combine(TestFolders.Root, "import-users.csv");
+            File.WriteAllText(csv, "Lastname,Firstname\r\nMeier,Anna\r\nSchulz,Bernd\r\n");
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Import", out string database);
+                dialogs.Closed.Clear();
+                Func<Form, bool> file = Answers(Color.Empty, new Queue<string>(new[] { csv }));
+                var steps = new List<string>();
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmImportCsv import))
+                        return file(f);
+                    string page = Field<TabControl>(import, "TabControlMain").SelectedTab.Name;
+                    if (steps.LastOrDefault() == page)
+                        return true;
+                    steps.Add(page);
+                    if (page == "tabPageColumns")
+                    {
+                        // Import as users: the file's columns given to last and first name.
+                        var importAs = Field<IxleRia.RwImageCombos.RwImageCombo>(import, "cmbImportAs");
+                        importAs.SelectedIndex = Enumerable.Range(0, importAs.Items.Count).First(i => importAs.Items[i].Value.ToString() == "U");
+                        foreach (ComboBox column in Field<ComboBox[]>(import, "cmbColumnOrderUser").Where(c => c != null))
+                            if ("Lastname".Equals(column.Tag)) column.SelectedIndex = 1;
+                            else if ("Firstname".Equals(column.Tag)) column.SelectedIndex = 2;
+                    }
+                    Button next = Field<Button>(import, page == "tabPageSelect" ? "btnImport" : "btnNext");
+                    import.BeginInvoke((Action)(() => next.PerformClick()));
+                    return true;
+                };
+                Field<ToolStripItem>(main, "mnuImport").PerformClick();
+                MainWindowTests.Pump(1000);
+                dialogs.Answer = null;
+                Assert.Equal(new[] { "tabPageFile", "tabPageFormat", "tabPageColumns", "tabPageSelect" }, steps.Take(4));
+                Assert.Empty(dialogs.Closed);
+                Assert.Equal(2, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM Users WHERE IsBattery = 0"));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void GlobalSettingsAreSavedAndReadBackAndTheSizeWarningAsksTheServer()
         {
@@ -218,7 +369,8 @@ namespace Enterprise.Tests
                     Assert.Equal(4321, shown);
                     Assert.Equal("sa", user);
                     Assert.Equal(MekmSqlSettings.PasswordToBase64("test"), MekmGlobalSettings.GlobalSettings.FixedSqlAuthetificationPassword);
-                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
+                    // (The dialog's own test of the internet access may end in its error first: no network here.)
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox") && d != "frmErrorBox: " + MekmTranslator.CommonTranslations.InternetAccess);
                 }
                 finally
                 {

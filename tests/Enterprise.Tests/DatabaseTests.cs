@@ -65,7 +65,7 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(2000);
                     Assert.Equal("mekm" + name, Mekm3Sql.Database.DatabaseName);
                     // The licence check stays in force (no licence date in a new database: its reminder shows); no error.
-                    Assert.Contains("frmLicenseExpired", dialogs.Closed.Select(d => d.Split(':')[0]));
+                    Assert.Contains("frmLicenseExpired", dialogs.Reminders.Select(d => d.Split(':')[0]));
                     Assert.DoesNotContain("frmErrorBox", dialogs.Closed.Select(d => d.Split(':')[0]));
 
                     // A new module in the module tree is written to the database.

@@ -66,6 +66,18 @@ namespace Enterprise.Tests
                 Assert.True(database.Dg.SoftwareRightsActive);
                 Assert.Equal(1, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DgSwAdmin WHERE HasPassword = 1 AND Transponder = " + 0xA11CE));
 
+                // A new global right and a new scope right: each shows on its page of the rights tree, where one
+                // of its rights is switched on.
+                Call(main.MainWindow1, "MainTabControls_SelectedIndexChanged", Field<TabControl>(main.MainWindow1, "tabControlSwRights"), EventArgs.Empty);
+                var rightsProp = Field<Control>(main.MainWindow1, "MainSwRightsProp");
+                foreach (var (button, page, right) in new[] { ("btnAddRightGlobal_Click", "RightGlobal", "CreateBackup"), ("btnAddRightScope_Click", "RightScope", "ModulesView") })
+                {
+                    Call(tree, button, null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    Field<CheckBox[]>(Field<Control>(rightsProp, page), "chkRight").Single(c => c?.Name == right).Checked = true;
+                }
+                Assert.Equal("Neues globales Recht 1|Neues Bereichs-Recht 1", SqlStandIn.Scalar(db, "SELECT g.Name + ' ' + CAST(g.CreateBackup AS nvarchar) + '|' + s.Name + ' ' + CAST(s.ModulesView AS nvarchar) FROM DgRightsGlobal g, DgRightsScope s"));
+
                 // A software user with a transponder (as his properties page stores it).
                 tree.GotoUser(Guid.Empty);
                 Call(tree, "btnNewElement_Click", null, EventArgs.Empty);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -255,6 +256,7 @@ namespace Enterprise.Tests
             };
             // Oldest first, as the export loads them.
             var rows = new List<DataSetDlLogView.DlLogViewRow> { entry(m1, 0, 3661, "Tür; \"offen\""), entry(m2, 30, null, ""), entry(m1, 120, 60, "") };
+            rows[1].SetUserIDNull();   // an entry without a user (switched on without a login)
             var hide = (LogProhibitions)FormatterServices.GetUninitializedObject(typeof(LogProhibitions));
             using (var export = new MEKMAutoLogExportToExcel(new System.Data.SqlClient.SqlConnection(), null, hide))
             {
@@ -266,7 +268,7 @@ namespace Enterprise.Tests
                 // Excel: the time as a date, the durations as h:mm:ss, the off time 10:00 - 09:01:01.
                 Assert.Equal(new object[] { "Stapler 1", new DateTime(2026, 3, 2, 8, 0, 0), MekmTranslator.MekmLanguages.TranslateEnum(LogActions.PowerOn),
                     "1:01:01", user.ToString(), "Tür; \"offen\"", "", "0:58:59" }, values(0, true, ConfigExportLogBtr.TimeExportTypes.Format_HHMMSS, true));
-                Assert.Equal("", values(1, true, ConfigExportLogBtr.TimeExportTypes.Format_HHMMSS, true)[7]);
+                Assert.Equal(new object[] { "", "" }, new[] { 4, 7 }.Select(i => values(1, true, ConfigExportLogBtr.TimeExportTypes.Format_HHMMSS, true)[i]));
 
                 // CSV: seconds or minutes as chosen; a field holding the separator or a quote is quoted.
                 Func<object[], string> csv = v => string.Join(";", v.Select(o => (string)Call(export, "CsvField", o, ";")));
@@ -419,6 +421,189 @@ namespace Enterprise.Tests
                     var first = db.dsMekm3.Modules.FindByModulID(m1);
                     Assert.Equal(new[] { "Halle 3", "AB12", "" }, new[] { first.Type, first["M5"].ToString(), db.dsMekm3.Modules.FindByModulID(m2)["M5"].ToString() });
                 }
+            }
+        }
+    
+
+        [Fact]
+        public void ModulePagesWriteDrivingRightsDocumentsLogAndBtrCorrectionsAndExportTheLogToCsv()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            string csv = Path.Combine(TestFolders.Root, "log-export.csv"), file = Path.Combine(TestFolders.Root, "Prüfbericht.txt");
+            File.WriteAllText(file, "UVV-Prüfung bestanden");
+            File.Delete(csv);
+            var errors = new List<string>();
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "PageEdits", out string database);
+                Guid m1, user = Guid.NewGuid();
+                string name;
+                // Each answer also notes the text of an error box (which the guard then closes).
+                Func<Func<Form, bool>, Func<Form, bool>> noting = answer => f =>
+                {
+                    if (f is frmErrorBox) errors.Add(Field<Label>(f, "lblText").Text + "\n" + Field<string>(f, "longText"));
+                    return answer(f);
+                };
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    ctrlMainTreeModules tree = window.MainTreeModule;
+                    Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    m1 = tree.SelectedModulRow.ModulID;
+                    name = tree.SelectedModulRow.Name;
+                    // Log entries and operating-hour counts of the module, 10 and 3 days ago, as its reading writes them; a user.
+                    foreach (int days in new[] { 10, 3 })
+                    {
+                        string time = DateTime.UtcNow.AddDays(-days).ToString("yyyy-MM-dd HH:mm:ss");
+                        SqlStandIn.Scalar(database, "INSERT INTO DxLog (ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, CS3Value, CS3ValueQV) VALUES ('"
+                            + m1 + "', " + (100 - days) + ", '" + time + "', " + (100 - days) + ", " + (int)LogActions.PowerOn + ", 0, 1, 1, 0, 60, 0, 0)");
+                        SqlStandIn.Scalar(database, "INSERT INTO DxBtr (ModulID, BtrTime, Type, RuntimeCounter, EffectiveCounter) VALUES ('" + m1 + "', '" + time + "', 0, " + (100 - days) * 3600 + ", 0)");
+                    }
+                    Mekm3Sql.Database.AddNewUser(user, UserTypes.User, MekmGuids.GuidUserIcon, Guid.Empty, Guid.Empty, 0, null);
+                    var modul = Field<ctrlMainModul>(window, "MainModulWindow1");
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+
+                    // Driving rights: the user picked in the list of the others and added.
+                    var rights = ShowPage<ctrlModulRights>(modul, "tabModulesRights");
+                    rights.ReLoadGroupsAndUsers();
+                    var others = Field<MWControlSuite.MWTreeView>(rights, "tvUserNotMembers");
+                    Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+                    all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+                    others.SelectSingleNode(all(others.Nodes).Single(n => user.Equals(n.Tag)), true);
+                    Call(rights, "btnAdd_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+
+                    // The transponder history of the user's transponder (as a reader at the desk shows it): the holder without a history
+                    // entry gets one written by the window.
+                    Mekm3Sql.Database.dsMekm3.Users.FindByUserID(user).Transponder = 0x12AB;
+                    Mekm3Sql.Database.Update();
+                    main.ShowTransponderHist(0x12AB, 0);
+                    MainWindowTests.Pump(500);
+                    var history = Application.OpenForms.OfType<frmTransponderHist>().Single();
+                    Assert.Equal(user, Field<DataSetDu.DuTransponderHistUserDataTable>(history, "dtTransponderHistUser").Single().UserID);
+                    history.Close();
+
+                    // Documents: a file added to the module through the document dialog.
+                    var documents = ShowPage<ctrlDocuments>(modul, "tabModulesDocuments");
+                    int step = 0;
+                    dialogs.Answer = noting(ModuleTreeTests.Answers(f =>
+                    {
+                        if (!(f is frmDocument document) || !f.Visible)
+                            return false;
+                        // The file picked first ("..."), then OK once it is read.
+                        if (step == 0 || step == 1 && document.CompressedDocument != null)
+                        {
+                            Button button = Field<Button>(f, step++ == 0 ? "btnFile" : "btnOK");
+                            f.BeginInvoke((Action)(() => button.PerformClick()));
+                        }
+                        return true;
+                    }, file));
+                    Call(documents, "btnAdd_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+
+                    // The operating-hour and UVV alarm of the module: a profile of each kind (alarm profile tree) given to it, its state
+                    // rows as its reading writes them; each dialog started as the alarm page's "ändern..." starts it once the maintenance
+                    // unlock code lets the page show its lines (the code stays absent: the page shows none).
+                    Guid btrProfile = window.GetMainTreeAlarmProfile.NewBtrAlarm(Guid.Empty, Guid.Empty), uvvProfile = window.GetMainTreeAlarmProfile.NewUvvAlarm(Guid.Empty, Guid.Empty);
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    tree.SelectedModulRows.AlarmProfileBtr[0] = btrProfile;
+                    tree.SelectedModulRows.AlarmProfileUvv[0] = uvvProfile;
+                    Mekm3Sql.Database.Update();
+                    SqlStandIn.Scalar(database, "INSERT INTO DxModulesStateBtr (ModulID" + string.Concat(Enumerable.Range(1, 10).Select(i => ", NextBtr" + i + "Alarm, Btr" + i + "AlarmState"))
+                        + ") VALUES ('" + m1 + "'" + string.Concat(Enumerable.Repeat(", 0, 0", 10)) + ")");
+                    SqlStandIn.Scalar(database, "INSERT INTO DxModulesStateUvv (ModulID" + string.Concat(Enumerable.Range(1, 20).Select(i => ", NextUvv" + i + "Alarm, Uvv" + i + "AlarmState"))
+                        + ") VALUES ('" + m1 + "'" + string.Concat(Enumerable.Repeat(", '2000-01-01 00:00:00.000', 0", 20)) + ")");
+                    var alarms = ShowPage<ctrlModulAlarms>(modul, "tabModulesAlarms");
+                    SetField(alarms, "ModulID", m1);
+                    dialogs.Answer = noting(f =>
+                    {
+                        // The inactive counter alarm set to its first standard interval (250 h on), the UVV date in 30 days.
+                        if (f is frmBtrAlarm) Field<Button>(f, "btnStdIntervall1").PerformClick();
+                        else if (f is frmUvvAlarm) Field<DateTimePicker>(f, "dtpNewAlarmValue").Value = DateTime.Today.AddDays(30);
+                        else return false;
+                        Field<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    });
+                    foreach (Guid group in new[] { ValsaRaAlarm_T.DbAlarmGroup.Btr1, ValsaRaAlarm_T.DbAlarmGroup.Uvv1 })
+                    {
+                        Call(alarms, "btnChange_Click", new Button { Tag = group }, EventArgs.Empty);
+                        MainWindowTests.Pump(300);
+                    }
+
+                    // Operating hours older than 5 days deleted (the range dialog, then the question answered Yes).
+                    Func<Form, bool> olderThan5Days = f =>
+                    {
+                        if (!(f is frmLogDeleteRange))
+                            return false;
+                        Field<DateTimePicker>(f, "dtpDeleteTime").Value = DateTime.Today.AddDays(-5);
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    };
+                    var btr = ShowPage<ctrlModulBtr>(modul, "tabModulesBtr");
+                    dialogs.Answer = noting(ModuleTreeTests.Answers(olderThan5Days));
+                    Call(btr, "btnDelete_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+
+                    // The log: the same correction, then the last 5 days exported to a CSV file.
+                    var log = ShowPage<ctrlModulLog>(modul, "tabModulesLog");
+                    Call(log, "btnDelete_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    dialogs.Answer = noting(f =>
+                    {
+                        if (!(f is frmLogDateRangeFilter)) return false;
+                        Field<DateTimePicker>(f, "dtpFrom").Value = DateTime.Today.AddDays(-5);
+                        Field<DateTimePicker>(f, "dtpTo").Value = DateTime.Today;
+                        Field<Button>(f, "btnOK").PerformClick();
+                        return true;
+                    });
+                    Field<ToolStripComboBox>(log, "toolCmbHistTime").SelectedIndex = Field<int>(log, "UserDefinedIndexValue");
+                    MainWindowTests.Pump(1000);
+                    bool exported = false;
+                    dialogs.Answer = noting(ModuleTreeTests.Answers(f =>
+                    {
+                        // "Open the folder?" is answered No (it starts the Windows explorer).
+                        if (f is frmQuestionBox)
+                            return (f.DialogResult = DialogResult.No) == DialogResult.No;
+                        if (!(f is frmLogExportToExcel) || !f.Visible || exported)
+                            return f is frmLogExportToExcel;
+                        Field<RadioButton>(f, "optCsv").Checked = exported = true;
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+                        return true;
+                    }, csv));
+                    Call(log, "btnExportExcel_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    dialogs.Answer = null;
+                    Assert.Empty(errors);
+                    Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmCatchGlobalException")));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+                // Read back after the window is closed: the right, the transponder's history, the document, the exported entry.
+                Func<string, int> count = sql => Convert.ToInt32(SqlStandIn.Scalar(database, sql + " WHERE ModulID = '" + m1 + "'"));
+                Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM nmModulUser WHERE ModulID = '" + m1 + "' AND UserID = '" + user + "'")));
+                // One log entry and one count left; the alarm values chosen (counter 1, UVV channel 1) calculated.
+                Assert.Equal("DxLog 1, DxBtr 1, DxModulesStateBtrCalc 1, DxModulesStateUvvCalc 1", string.Join(", ",
+                    new[] { "DxLog", "DxBtr", "DxModulesStateBtrCalc", "DxModulesStateUvvCalc" }.Select(t => t + " " + count("SELECT COUNT(*) FROM " + t))));
+                Assert.Equal<object>(user, SqlStandIn.Scalar(database, "SELECT UserID FROM DuTransponderHist WHERE Transponder = '00000012AB'"));
+                // The document's name is personal data, stored encrypted: read through the program's data layer, opened again.
+                using (Form owner = new Form())
+                using (Mekm3Sql db = new Mekm3Sql(owner, SqlStandIn.ConnectionString(database)))
+                {
+                    var documents = new MekmDocuments.DataSetDocuments.DocumentsListDataTable();
+                    db.Doc.FillDocumentsByParentID(documents, m1, false, DocumentTypes.ModulesTree);
+                    db.Doc.UnCryptDocumentsList(documents);
+                    Assert.Equal("Prüfbericht.txt", documents.Single().Name);
+                }
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Equal(2, lines.Length);
+                Assert.StartsWith(name + ";", lines[1]);
             }
         }
     }

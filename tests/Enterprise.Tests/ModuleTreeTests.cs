@@ -19,7 +19,7 @@ namespace Enterprise.Tests
         private static Guid Id(string key) => Guid.Parse(key.Substring(2));
 
         /// <summary>Answers a question with Yes and a file dialog with the given file; the windows of <paramref name="keep"/> stay open.</summary>
-        private static Func<Form, bool> Answers(Func<Form, bool> keep, string file = null) => f =>
+        internal static Func<Form, bool> Answers(Func<Form, bool> keep, string file = null) => f =>
         {
             if (keep(f))
                 return true;
@@ -41,14 +41,15 @@ namespace Enterprise.Tests
             return false;
         };
 
-        /// <summary>Picks a target group in the context menu's "Verschieben" list as the user does (root, then the group).</summary>
-        private static void MoveTo(ctrlMainTreeModules tree, TreeNode group)
+        /// <summary>Picks a target group in the context menu's "Verschieben" or "Verknüpfung erstellen" list as the user does (root, then the group).</summary>
+        private static void PickIn(ctrlMainTreeModules tree, string menu, TreeNode group)
         {
             Call(tree, "contextMenu_Opening", null, new CancelEventArgs());
-            var list = Field<ToolStripMenuItem>(tree, "mnuMove");
-            Call(tree, "newMnuMoveItem_DropDownOpening", list, EventArgs.Empty);
+            var list = Field<ToolStripMenuItem>(tree, menu);
+            string opening = menu == "mnuMove" ? "newMnuMoveItem_DropDownOpening" : "newMnuLinkItem_DropDownOpening";
+            Call(tree, opening, list, EventArgs.Empty);
             var root = (ToolStripMenuItem)list.DropDownItems[0];
-            Call(tree, "newMnuMoveItem_DropDownOpening", root, EventArgs.Empty);
+            Call(tree, opening, root, EventArgs.Empty);
             root.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Tag == group).PerformClick();
             MainWindowTests.Pump(300);
         }
@@ -85,14 +86,18 @@ namespace Enterprise.Tests
                 Assert.Equal<object>(Id(a), SqlStandIn.Scalar(db, "SELECT ModulGroup FROM ModulLinks WHERE ModulID = '" + m1.Guid + "'"));
                 Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM Modules WHERE Deleted = 0"));
 
-                // The first module moved to the second group (context menu), then linked back into the first (dragged with the link key).
+                // The first module moved to the second group (context menu), then linked back into the first (context menu), and dragged with the link key onto the root.
                 select(m1Link);
-                MoveTo(tree, node(b));
+                PickIn(tree, "mnuMove", node(b));
                 Assert.Equal<object>(Id(b), SqlStandIn.Scalar(db, "SELECT ModulGroup FROM ModulLinks WHERE ModulID = '" + m1.Guid + "'"));
                 Assert.Equal<object>(Id(b), SqlStandIn.Scalar(db, "SELECT ModulGroup FROM Modules WHERE ModulID = '" + m1.Guid + "'"));
+                Assert.Equal(b, node(m1Link).Parent.Name);   // the tree shows it there
                 select(m1Link);
-                Call(tree, "tvModules_MultiDragComplete", tv, new MWControlSuite.RWMultiDragCompleteEventArgs(null, node(a), DragDropEffects.Link));
+                PickIn(tree, "mnuLink", node(a));
                 Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM ModulLinks WHERE Deleted = 0 AND ModulID = '" + m1.Guid + "'"));
+                select(m1Link);
+                Call(tree, "tvModules_MultiDragComplete", tv, new MWControlSuite.RWMultiDragCompleteEventArgs(null, node(root), DragDropEffects.Link));
+                Assert.Equal(3, Count(db, "SELECT COUNT(*) FROM ModulLinks WHERE Deleted = 0 AND ModulID = '" + m1.Guid + "'"));
 
                 // The driving rights of the first module (a user of a user group with a right on its group) copied onto the second.
                 Guid user = Guid.NewGuid();
@@ -145,6 +150,7 @@ namespace Enterprise.Tests
             // Mono's file dialogs open in the desktop folder, which a fresh machine may lack.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             string xml = Path.Combine(TestFolders.Root, "modules-export.xml"), csv = Path.Combine(TestFolders.Root, "modules-export.csv");
+            var errors = new System.Collections.Generic.List<string>();
             using (var dialogs = new DialogGuard())
             {
                 frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModExport", out string db);
@@ -199,6 +205,35 @@ namespace Enterprise.Tests
                 Call(tree, "mnuImport_Click", null, EventArgs.Empty);
                 MainWindowTests.Pump(1000);
                 Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM ModulLinks l JOIN Modules m ON m.ModulID = l.ModulID WHERE l.Deleted = 0 AND l.ModulGroup = '" + Id(group) + "' AND m.Name = '" + name + "'"));
+
+                // The CSV file through the import wizard's pages into the same group: a second module of that name there.
+                tv.SelectSingleNode(tv.Nodes.Find(group, true).Single(), true);
+                dialogs.Answer = Answers(f =>
+                {
+                    if (f is frmErrorBox)
+                        errors.Add(Field<Label>(f, "lblText").Text + "\n" + Field<string>(f, "longText"));
+                    if (!(f is frmImportCsv) || !f.Visible)
+                        return false;
+                    // On the columns page the file's name column is chosen for the module name (its header is the untranslated key).
+                    ComboBox names = Field<ComboBox[]>(f, "cmbColumnOrderModules").First(c => c != null && "Name".Equals(c.Tag));
+                    var import = Field<Button>(f, "btnImport");
+                    if (Field<TabControl>(f, "TabControlMain").SelectedTab.Name == "tabPageColumns" && names.SelectedIndex <= 0)
+                        names.SelectedItem = names.Items.Cast<object>().First(o => o.ToString().EndsWith(".Name"));
+                    else if (import.Visible && import.Enabled)
+                    {
+                        // Imported as new modules: "overwrite modules of the same name" unticked.
+                        object overwrite = Field<object>(f, "grpOverwriteIdentify");
+                        overwrite.GetType().GetProperty("Checked").SetValue(overwrite, false);
+                        f.BeginInvoke((Action)(() => import.PerformClick()));
+                    }
+                    else if (Field<Button>(f, "btnNext").Visible && Field<Button>(f, "btnNext").Enabled)
+                        Field<Button>(f, "btnNext").PerformClick();
+                    return true;
+                }, csv);
+                Call(tree, "mnuImport_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM ModulLinks l JOIN Modules m ON m.ModulID = l.ModulID WHERE l.Deleted = 0 AND l.ModulGroup = '" + Id(group) + "' AND m.Name = '" + name + "'"));
+                Assert.Empty(errors);
                 Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
                 main.Close();
                 MainWindowTests.Pump(1000);

@@ -49,7 +49,7 @@ namespace Enterprise.Tests
         public void DeviceProfilesAreEditedOnTheirPagesAndSaved()
         {
             string db;
-            Guid hybrid, plus, duo, modularPlus;
+            Guid hybrid, pro, plus, duo, modularPlus;
             bool seat, used, passive, passive2, passive3;
             using (var dialogs = new DialogGuard())
             {
@@ -89,6 +89,31 @@ namespace Enterprise.Tests
                 seat = toggle("tabLogin", "ProfileLogin", "chkLoginWithoutSeat").Checked;
                 used = toggle("tabEvents", "ProfileBasicLogEntries", "chkEventUsed").Checked;
 
+                // A Modular Pro profile: GPS recording on every 120 s, heartbeat 600 s.
+                pro = add("btnNewModularPro_Click");
+                ScreenTests.ShowPage(prop, "tabGPS");
+                var gps = Field<Control>(prop, "ProfileGPS");
+                Field<CheckBox>(gps, "chkGPSRecord").Checked = true;
+                Field<NumericUpDown>(gps, "numGPSRecord").Value = 120;
+                Call(gps, "numGPSRecord_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Field<NumericUpDown>(gps, "numHeartbeat").Value = 600;
+                Call(gps, "numHeartbeat_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                // The VDI page shows while the user holds Shift+Ctrl; the GSM page is hidden for every profile type
+                // of this version: each is put in as the refresh puts in a shown page.
+                Action<string> showHidden = page =>
+                {
+                    ScreenTests.ShowPage(prop, "tabProfile");
+                    Call(prop, "ShowTab", 1, page, true);
+                    ScreenTests.ShowPage(prop, page);
+                };
+                showHidden("tabVDI");
+                Field<RadioButton>(Field<Control>(prop, "ProfileVDI"), "optDP_JH_VDIPlus").Checked = true;
+                showHidden("tabPhone");
+                var gsm = Field<Control>(prop, "ProfileGsm");
+                Field<TextBox>(gsm, "txtBase").Text = "+4930123456";
+                Call(gsm, "txtBase_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Field<CheckBox>(gsm, "chkUsePermissions").Checked = true;
+
                 // Crash, crash 2R and Modular Plus: passive crash switched; Modular Plus takes it with its save button.
                 plus = add("btnNewCrashPlusLegacy_Click");
                 passive = toggle("tabCrash", "ProfileCrash", "chkPassiveCrash").Checked;
@@ -97,6 +122,14 @@ namespace Enterprise.Tests
                 modularPlus = add("btnNewCrashRemote_Click");
                 passive3 = toggle("tabCrashCS3Mek", "ctrlProfileCrashModularPlus1", "chkPassiveCrash").Checked;
                 Call(Field<Control>(prop, "ctrlProfileCrashModularPlus1"), "btnSaveCSIII_Click", null, EventArgs.Empty);
+
+                // A finance profile: its button stays hidden without the finance unlock code; started as the button does
+                // once the code lets it through, the profile is written, and the tree leaves it out without the code.
+                Assert.False(Field<ToolStripItem>(tree, "btnNewFinanceProfile").Available);
+                Call(tree, "btnNewFiProfile_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(1, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM FiProfile"));
+                Assert.Empty(tv.Nodes.Find("X:" + Mekm3Sql.Database.dsMekm3.FiProfile.Single().ID, true));
                 Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
                 main.Close();
                 MainWindowTests.Pump(1000);
@@ -109,6 +142,8 @@ namespace Enterprise.Tests
                 again.FillUITable(Mekm3DataSet.UITables.Profiles);
                 var row = again.dsMekm3.Profiles.FindByProfileID(hybrid);
                 Assert.Equal(new object[] { 1000, 0, seat, used ? 3 : 0 }, new object[] { row.LogCount, row.UserCount, row.LoginWithoutSeat, (int)row.EvUsedLogMode });
+                row = again.dsMekm3.Profiles.FindByProfileID(pro);
+                Assert.Equal(new object[] { 120, 600, (byte)VDISeatEnum.DataPaq_JH_VDI, "+4930123456", true }, new object[] { row.GPSTick, row.Heartbeat, row.VDISeat, row.GsmPhoneHome, row.GsmUsePermissions });
                 Assert.Equal(new[] { passive, passive2, passive3 }, new[] { plus, duo, modularPlus }.Select(id => again.dsMekm3.Profiles.FindByProfileID(id).PassiveCrash));
             }
         }

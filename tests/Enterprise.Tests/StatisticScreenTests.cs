@@ -327,6 +327,18 @@ namespace Enterprise.Tests
                     DataGridViewRow shown = Field<DataGridView>(sheduler, "dgvSheduler").Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal(new object[] { "04.01.2027 06:00", MekmDs.FormatTriggerType(MekmDs.TriggerTypes.days, 3) },
                         new[] { "NextTrigger", "TriggerValue" }.Select(c => shown.Cells[c].FormattedValue));
+                    // The scheduler's trace log lists the new task with its settings.
+                    Field<TabControl>(sheduler, "rwImageTabControl1").SelectedTab = Field<TabPage>(sheduler, "tabPage2");
+                    MainWindowTests.Pump(1500);
+                    var trace = Field<ctrlTraceLog>(sheduler, "TraceLog");
+                    DataGridView steps = Field<DataGridView>(trace, "dgvTraceSteps"), details = Field<DataGridView>(trace, "dgvTraceLog");
+                    Assert.Equal(1, steps.RowCount);
+                    steps.CurrentCell = steps.Rows[0].Cells["Table"];
+                    MainWindowTests.Pump(1000);
+                    Assert.Equal(new[] { "DsTasks_FirstTrigger", "DsTasks_TriggerValue", "DsTasks_ModulID", "DsTasks_ID" },
+                        details.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column"].FormattedValue));
+                    Assert.All(details.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(MekmLanguages.TranslateEnum(MekmDs.ActionTypes.DoTimesync), r.Cells["ID1"].FormattedValue));
+                    Assert.Empty(dialogs.Closed);
                 }
             }
         }

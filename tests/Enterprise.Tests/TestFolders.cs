@@ -53,32 +53,46 @@ namespace Enterprise.Tests
 
     /// <summary>
     /// Closes every modal window (message box, error box) that opens while it lives and keeps its
-    /// caption, so that a test fails on it instead of waiting for input.
+    /// caption, so that a test fails on it instead of waiting for input. The licence reminder, which
+    /// an unlicensed database shows again every minute, is kept apart (Reminders); a window that the
+    /// test's Answer keeps open for a minute is closed as well, so a missed click fails instead of hanging.
     /// </summary>
     internal sealed class DialogGuard : IDisposable
     {
         private readonly Timer timer = new Timer { Interval = 200 };
+        private readonly Dictionary<Form, DateTime> shown = new Dictionary<Form, DateTime>();
         public readonly List<string> Closed = new List<string>();
-        /// <summary>Answers a window itself (true) instead of closing it.</summary>
+        public readonly List<string> Reminders = new List<string>();
+        /// <summary>Answers a window itself (true) instead of closing it; called once the window shows.</summary>
         public Func<Form, bool> Answer;
 
         public DialogGuard()
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    if (Answer != null && Answer(f))
+                    bool reminder = f.GetType().Name == "frmLicenseExpired";
+                    if (!shown.ContainsKey(f))
+                        shown[f] = DateTime.Now;
+                    if (!reminder && Answer != null && DateTime.Now - shown[f] < TimeSpan.FromMinutes(1) && Answer(f))
                         continue;
-                    Closed.Add(f.GetType().Name + ": " + f.Text);
+                    (reminder ? Reminders : Closed).Add(f.GetType().Name + ": " + f.Text);
                     f.Close();
                 }
             };
             timer.Start();
         }
 
+        /// <summary>A main window that a failed test left open is closed here, so its timers end with the test.</summary>
         public void Dispose()
         {
+            foreach (frmMain main in Application.OpenForms.OfType<frmMain>().ToList())
+            {
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
             timer.Stop();
             timer.Dispose();
         }

@@ -174,6 +174,28 @@ namespace Enterprise.Tests
                 Field<Button>(training, "btnSave").PerformClick();
                 training.Close();
                 Assert.Equal("Staplerschein", SqlStandIn.Scalar(db, "SELECT Name FROM TrainingEvents WHERE Deleted = 0"));
+
+                // Its PDF forms: a new form from a PDF with a form field (the file picked), kept as the form list closes.
+                string pdf = System.IO.Path.Combine(TestFolders.Root, "Teilnahme" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");
+                System.IO.File.WriteAllBytes(pdf, FormPdf());
+                bool added = false;
+                dialogs.Answer = f =>
+                {
+                    if (f is frmTrainingEventPdfForms)
+                    {
+                        if (!added)
+                            f.BeginInvoke((Action)(() => Field<ToolStripItem>(f, "btnAdd").PerformClick()));
+                        else if (Field<DataGridView>(f, "dgvForms").Rows.Count > 0)
+                            f.Close();
+                        added = true;
+                        return true;
+                    }
+                    return ScreenTests.SaveAs(f, pdf) || LogError(f);
+                };
+                Call(Field<object>(main.MainWindow1, "ctrlTrainingEvents1"), "btnEditPdfForms_Click", null, EventArgs.Empty);
+                dialogs.Answer = LogError;
+                Assert.Equal(System.IO.Path.GetFileNameWithoutExtension(pdf), SqlStandIn.Scalar(db, "SELECT Name FROM TrainingEventPdfForms"));
+                Assert.Equal(FormPdf(), SqlStandIn.Scalar(db, "SELECT Data FROM TrainingEventPdfForms"));
             });
             // Read back by the program's data layer.
             using (Form owner = new Form())
@@ -183,6 +205,204 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "Anna", "Schmidt" }, new[] { row.XFirstname, row.XLastname });
                 Assert.Equal(group2, row.UserGroup);
             }
+        }
+
+        /// <summary>A one-page PDF with an interactive form of one text field ("Name").</summary>
+        private static byte[] FormPdf()
+        {
+            string[] objects =
+            {
+                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [4 0 R] >> >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] /Annots [4 0 R] >>",
+                "<< /Type /Annot /Subtype /Widget /FT /Tx /T (Name) /Rect [10 10 190 40] /P 3 0 R >>",
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        /// <summary>A node of a tree by its Tag (a module or module group ID on the rights pages).</summary>
+        private static TreeNode FindTag(TreeNodeCollection nodes, Guid id)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                TreeNode found = node.Tag is Guid g && g == id ? node : FindTag(node.Nodes, id);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void UserPagesPropertiesFieldsRightsAndGroupRightsAreSavedAndReadBack()
+        {
+            Guid userID = Guid.Empty, group = Guid.Empty, modul = Guid.Empty;
+            string db = null;
+            OnMainWindow("UserPages", (main, dialogs, name) =>
+            {
+                db = name;
+                dialogs.Answer = LogError;
+                // A module to grant (module tree, new element in the root).
+                Call(main.MainWindow1.GetMainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                modul = (Guid)SqlStandIn.Scalar(db, "SELECT ModulID FROM Modules WHERE Deleted = 0");
+
+                ShowTree(main, "tabUsersTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.GetMainTreeUser;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvUsers");
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                group = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                userID = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+
+                // Properties: personnel number, description, the master role.
+                object mainProp = Field<object>(main.MainWindow1, "MainUserProp");
+                object props = Field<object>(mainProp, "UserProperties");
+                Field<TextBox>(props, "txtPkNumber").Text = "P-4711";
+                Call(props, "txtPkNumber_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Field<TextBox>(props, "txtDescription").Text = "Frühschicht";
+                Call(props, "txtDescription_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Field<CheckBox>(Field<object>(mainProp, "UserSettings"), "chkIsMaster").Checked = true;
+                // Fields (second page): description 2.
+                Field<TabControl>(mainProp, "tabProperties").SelectedTab = Field<TabPage>(mainProp, "tabExtraFields");
+                MainWindowTests.Pump(1000);
+                object fields = Field<object>(mainProp, "UserFields");
+                Field<TextBox>(fields, "txtDescription2").Text = "Stapler";
+                Call(fields, "txtDescription2_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+
+                // Driving rights: the module added to the user.
+                Field<TabControl>(main.MainWindow1, "tabControlUsers").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersDrivingRights");
+                MainWindowTests.Pump(1000);
+                object rights = Field<object>(main.MainWindow1, "UserRights");
+                var notMembers = Field<MWControlSuite.MWTreeView>(rights, "tvModulNotMembers");
+                notMembers.SelectSingleNode(FindTag(notMembers.Nodes, modul), true);
+                Call(rights, "btnAdd_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM nmModulUser WHERE ModulID = " + Text(modul) + " AND UserID = " + Text(userID))));
+
+                // Group rights: the user's group gets the module root, clicked on its check box.
+                tv.SelectSingleNode(Find(tv.Nodes, group), true);
+                MainWindowTests.Pump(500);
+                // (The group's description on its properties page first.)
+                Field<TabControl>(main.MainWindow1, "tabControlUsers").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersMain");
+                MainWindowTests.Pump(1000);
+                Field<TextBox>(props, "txtDescription").Text = "Lager";
+                Call(props, "txtDescription_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                Field<TabControl>(main.MainWindow1, "tabControlUsers").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersGroupDrivingRights");
+                MainWindowTests.Pump(1000);
+                object groupRights = Field<object>(main.MainWindow1, "UserGroupRights");
+                var tvGroups = Field<TreeView>(groupRights, "tvGroups");
+                TreeNode root = tvGroups.Nodes[0];
+                int x = Enumerable.Range(0, root.Bounds.Left).FirstOrDefault(i => tvGroups.HitTest(i, root.Bounds.Top + 2).Location == TreeViewHitTestLocations.StateImage);
+                Call(groupRights, "tvGroups_NodeMouseClick", tvGroups, new TreeNodeMouseClickEventArgs(root, MouseButtons.Left, 1, x, root.Bounds.Top + 2));
+                MainWindowTests.Pump(500);
+                Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM nmModulgroupUsergroup WHERE ForUsers = 1 AND UserGroupID = " + Text(group))));
+            });
+            // Read back by the program's data layer.
+            using (Form owner = new Form())
+            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                DataSetMekm3.UsersRow row = read.dsMekm3.Users.FindByUserID(userID);
+                Assert.Equal(new[] { "P-4711", "Frühschicht", "Stapler" }, new[] { row.XPkNumber, row.XDescription, row.XDescription2 });
+                Assert.True(row.IsMaster);
+                Assert.NotNull(read.dsMekm3.nmModulUser.FindByModulIDUserID(modul, userID));
+                Assert.True(read.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(Guid.Empty, group).ForUsers);
+                Assert.Equal("Lager", read.dsMekm3.UserGroups.FindByGroupID(group).Description);
+            }
+        }
+
+        /// <summary>One step of the CSV import wizard as the user takes it (a tick of the dialog guard each).</summary>
+        private static void ImportStep(Form f)
+        {
+            string page = Field<TabControl>(f, "TabControlMain").SelectedTab.Name;
+            switch (page)
+            {
+                case "tabPageFile":
+                case "tabPageFormat":
+                    Field<Button>(f, "btnNext").PerformClick();
+                    break;
+                case "tabPageColumns":
+                    // Imported as users (the wizard picks the type from the column names); the last name from its column.
+                    ComboBox lastname = Field<ComboBox[]>(f, "cmbColumnOrderUser").First(c => c != null && (string)c.Tag == "Lastname");
+                    if (lastname.SelectedIndex <= 0)
+                        lastname.SelectedIndex = lastname.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("Lastname"));
+                    Field<Button>(f, "btnNext").PerformClick();
+                    break;
+                case "tabPageSelect":
+                    Field<Button>(f, "btnImport").PerformClick();
+                    break;
+                default:
+                    f.Close();
+                    break;
+            }
+        }
+
+        [Fact]
+        public void UsersExportedFromTheMenuAreImportedBackAsNewUsers()
+        {
+            string file = System.IO.Path.Combine(TestFolders.Root, "benutzer" + Guid.NewGuid().ToString("N") + ".csv"), db = null;
+            OnMainWindow("UserExport", (main, dialogs, name) =>
+            {
+                db = name;
+                dialogs.Answer = LogError;
+                ShowTree(main, "tabUsersTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.GetMainTreeUser;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvUsers");
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                object props = Field<object>(Field<object>(main.MainWindow1, "MainUserProp"), "UserProperties");
+                Field<TextBox>(props, "txtLastname").Text = "Schmidt";
+                Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+
+                // Export/Import → Exportieren → Benutzer: OK, then the file.
+                dialogs.Answer = f =>
+                {
+                    if (f is frmExportUsers && Field<Control>(f, "tableOkCancel").Visible)
+                    {
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+                        return true;
+                    }
+                    return f is frmExportUsers || ScreenTests.SaveAs(f, file) || LogError(f);
+                };
+                Field<ToolStripMenuItem>(main, "mnuExportUsers").PerformClick();
+                MainWindowTests.Pump(500);
+                string[] lines = System.IO.File.ReadAllLines(file);
+                Assert.Equal(2, lines.Length);
+                Assert.Contains("Schmidt", lines[1]);
+
+                // Export/Import → Importieren: the file, imported as users (last name from its column).
+                dialogs.Answer = f =>
+                {
+                    if (f is frmImportCsv)
+                    {
+                        ImportStep(f);
+                        return true;
+                    }
+                    return ScreenTests.SaveAs(f, file) || LogError(f);
+                };
+                Field<ToolStripMenuItem>(main, "mnuImport").PerformClick();
+                MainWindowTests.Pump(500);
+                dialogs.Answer = LogError;
+                Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Users WHERE IsUser = 1 AND IsDeleted = 0")));
+            });
+            using (Form owner = new Form())
+            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                Assert.Equal(2, read.dsMekm3.Users.Count(u => !u.IsDeleted && u.XLastname == "Schmidt"));
         }
 
         [Fact]
@@ -250,6 +470,12 @@ namespace Enterprise.Tests
                 Field<TextBox>(props, "txtLastname").Text = "Batterie 7";
                 Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserGroups WHERE IsBatteryGroup = 1")));
+
+                // Its BTR page reads the battery's daily BTR statistic (none yet in a new database).
+                Field<TabControl>(main.MainWindow1, "tabControlBatteries").SelectedTab = Field<TabPage>(main.MainWindow1, "tabBatteriesBTR");
+                MainWindowTests.Pump(1500);
+                object btr = Field<object>(main.MainWindow1, "BatteryBtr");
+                Assert.Same(Field<TabPage>(btr, "tabPageNoData"), Field<TabControl>(btr, "InvisibleTab").SelectedTab);
             });
             using (Form owner = new Form())
             using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))

@@ -102,7 +102,7 @@ namespace MEKM3
         public partial class nmModulgroupUsergroupDataTable
         {
             /// <summary>Gives the user group (for its users and/or its batteries) the right to drive the modules of the module group.</summary>
-            public nmModulgroupUsergroupRow AddnmModulgroupUsergroupRow(Guid ModulGroupID, Guid UserGroupID, bool ForBatteries, bool ForUsers)
+            public nmModulgroupUsergroupRow AddnmModulgroupUsergroupRow(Guid ModulGroupID, Guid UserGroupID, bool ForUsers, bool ForBatteries)
             {
                 return AddnmModulgroupUsergroupRow(ModulGroupID, UserGroupID, null, ForUsers, ForBatteries);
             }

@@ -80,7 +80,7 @@ namespace RENVATIX
         public partial class DiTablesDataTable : global::System.Data.TypedTableBase<DiTablesRow>
         {
             private global::System.Data.DataColumn columnID;
-            private global::System.Data.DataColumn columnText;
+            private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnTableName;
             private global::System.Data.DataColumn columnIcon;
 
@@ -94,7 +94,7 @@ namespace RENVATIX
 
             public global::System.Data.DataColumn IDColumn => this.columnID;
 
-            public global::System.Data.DataColumn TextColumn => this.columnText;
+            public global::System.Data.DataColumn NameColumn => this.columnName;
 
             public global::System.Data.DataColumn TableNameColumn => this.columnTableName;
 
@@ -118,10 +118,10 @@ namespace RENVATIX
                 this.Rows.Add(row);
             }
 
-            public DiTablesRow AddDiTablesRow(short ID, string Text, string TableName, global::System.Guid Icon)
+            public DiTablesRow AddDiTablesRow(short ID, string Name, string TableName, global::System.Guid Icon)
             {
                 DiTablesRow row = (DiTablesRow)this.NewRow();
-                row.ItemArray = new object[] { ID, Text, TableName, Icon };
+                row.ItemArray = new object[] { ID, Name, TableName, Icon };
                 this.Rows.Add(row);
                 return row;
             }
@@ -146,7 +146,7 @@ namespace RENVATIX
             internal void InitVars()
             {
                 this.columnID = base.Columns["ID"];
-                this.columnText = base.Columns["Text"];
+                this.columnName = base.Columns["Name"];
                 this.columnTableName = base.Columns["TableName"];
                 this.columnIcon = base.Columns["Icon"];
             }
@@ -155,15 +155,15 @@ namespace RENVATIX
             {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnText = new global::System.Data.DataColumn("Text", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnText);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
                 this.columnTableName = new global::System.Data.DataColumn("TableName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTableName);
                 this.columnIcon = new global::System.Data.DataColumn("Icon", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIcon);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
-                this.columnText.AllowDBNull = false;
+                this.columnName.AllowDBNull = false;
                 this.columnTableName.AllowDBNull = false;
                 this.columnIcon.AllowDBNull = false;
             }
@@ -244,10 +244,10 @@ namespace RENVATIX
                 set { this[this.tableDiTables.IDColumn] = value; }
             }
 
-            public string Text
+            public string Name
             {
-                get { return (string)this[this.tableDiTables.TextColumn]; }
-                set { this[this.tableDiTables.TextColumn] = value; }
+                get { return (string)this[this.tableDiTables.NameColumn]; }
+                set { this[this.tableDiTables.NameColumn] = value; }
             }
 
             public string TableName

@@ -3995,11 +3995,12 @@ GO
 CREATE INDEX [IX_DsysPasswordHistory_AccountID] ON [dbo].[DsysPasswordHistory] ([AccountID], [ID])
 GO
 
--- The alarm log with the first e-mail of each alarm (its state and address), read by the alarm log list.
+-- The alarm log with the state of each alarm (DbAlarmState: active until its reset time, then reset; the alarm centre lists
+-- the alarms below 4 and reads the e-mails' states from EventState) and the address of its first e-mail, read by the alarm log list.
 CREATE VIEW [dbo].[DbAlarmLogView] AS
 SELECT l.[AlarmID], l.[OwnerID], l.[AlarmGroup], l.[AlarmLevel], l.[Icon], l.[AlarmBeginTime], l.[AlarmTime], l.[AlarmResetTime],
        l.[AlarmCount], l.[AlarmTrigger], l.[AlarmLimit], l.[Causer], l.[AlarmProfileID], l.[AlarmText], l.[EventState], l.[Popup],
-       l.[AlarmEmailText], l.[BinData], e.[State], e.[EmailAddress] AS [EmailAdresses], l.[Timestamp]
+       l.[AlarmEmailText], l.[BinData], CAST(CASE WHEN l.[AlarmResetTime] IS NULL THEN 1 ELSE 4 END AS tinyint) AS [State], e.[EmailAddress] AS [EmailAdresses], l.[Timestamp]
 FROM dbo.DbAlarmLog l
-OUTER APPLY (SELECT TOP (1) x.[State], x.[EmailAddress] FROM dbo.DbAlarmEmail x WHERE (x.AlarmID = l.AlarmID) ORDER BY x.Created) e
+OUTER APPLY (SELECT TOP (1) x.[EmailAddress] FROM dbo.DbAlarmEmail x WHERE (x.AlarmID = l.AlarmID) ORDER BY x.Created) e
 GO

@@ -237,7 +237,7 @@ namespace MEKM3
             else v.Add(Excel ? (object)local : local.ToShortDateString() + " " + local.ToLongTimeString());
             v.Add(Hidden(logProhibitions?.HideLogAction ?? LogProhibitionTypes.Visible) ? "" : MekmLanguages.TranslateEnum((LogActions)row.LogAction));
             v.Add(Hidden(logProhibitions?.HideDuration ?? LogProhibitionTypes.Visible) || row.IsDurationNull() ? "" : FormatDuration(row.Duration, TimeType));
-            v.Add(MayViewUser(row.ModulID) ? UserName(row.UserID) : "");
+            v.Add(MayViewUser(row.ModulID) && !row.IsUserIDNull() ? UserName(row.UserID) : "");
             bool hideComment = Hidden(logProhibitions?.HideComment ?? LogProhibitionTypes.Visible);
             v.Add(hideComment || row.IsCommentNull() ? "" : row.Comment);
             v.Add(hideComment || row.IsComment2Null() ? "" : row.Comment2);

@@ -3429,7 +3429,8 @@ namespace MEKM3
             {
                 supressRefresh = false;
             }
-            RefreshData(changed || forceRepaintAfterSupressRefresh, false);
+            // Moved nodes stay where they were in the tree (unlike a drag, which moves them), so a move repaints it.
+            RefreshData(changed || owner == mnuMove || forceRepaintAfterSupressRefresh, false);
             contextMenu.Close();
             tvModules.SelectedNode.EnsureVisible();
         }

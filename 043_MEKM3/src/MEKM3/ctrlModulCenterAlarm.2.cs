@@ -427,9 +427,8 @@ namespace MEKM3
                     if (reload)
                     {
                         this.SwAdmins = this.Database.Dg.GetSwAdminDataTable(true);
-                        // An extra Guid column is filled from XIcon, and Name is copied from
+                        // The Icon column is filled from XIcon, and Name is copied from
                         // XName, so the column can read both from fixed column names.
-                        this.SwAdmins.Columns.Add("Icon", typeof(System.Guid));
                         foreach (DataSetDg.DgSwAdminRow row in this.SwAdmins)
                         {
                             row["Icon"] = row.XIcon;

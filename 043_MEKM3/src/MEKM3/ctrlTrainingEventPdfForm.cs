@@ -797,7 +797,7 @@ namespace MEKM3
         {
             // Without AdminTraining, name, PDF and mappings are read-only, and clicks on a row are
             // ignored.
-            this.mayEdit = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsEdit);
+            this.mayEdit = softwareUser == null || softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsEdit);
             this.txtName.Enabled = this.mayEdit;
             this.btnLoadPdf.Enabled = this.mayEdit;
             this.tableLayoutPanelFields.Enabled = this.mayEdit;

@@ -356,6 +356,11 @@ namespace MEKM3
             this.Database.FillUITable(Mekm3DataSet.UITables.UserGroups);
             this.Database.FillUITable(Mekm3DataSet.UITables.NmModulesGroups);
             this.Database.FillUITable(Mekm3DataSet.UITables.NmChargersGroupsModules);
+            // A changed UserGroups table is filled anew: the group's row is taken from it again.
+            if (this.userGroupRow != null)
+            {
+                this.userGroupRow = ((Mekm3DataSet)this.Database).dsMekm3.UserGroups.FindByGroupID((Guid)this.userGroupID);
+            }
 
             try
             {

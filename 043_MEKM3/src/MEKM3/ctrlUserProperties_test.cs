@@ -498,8 +498,8 @@ um diesen Transponder trotzdem zu benutzen.");
                 // Only the transponder comes from the text box. The password and logon name are
                 // read from the row.
                 if ((this.txtTransponder.Text.Length > 0 && SelectedUserRow.HasSwUserPassword) ||
-                   (this.txtTransponder.Text.Length > 0 && !string.IsNullOrEmpty(SelectedUserRow.SwWinLogonName)) ||
-                   (SelectedUserRow.HasSwUserPassword && !string.IsNullOrEmpty(SelectedUserRow.SwWinLogonName)))
+                   (this.txtTransponder.Text.Length > 0 && !string.IsNullOrEmpty(SelectedUserRow.XSwWinLogonName)) ||
+                   (SelectedUserRow.HasSwUserPassword && !string.IsNullOrEmpty(SelectedUserRow.XSwWinLogonName)))
                 {
                     this.lblTransponder.BackColor = Color.Empty;
                 }
@@ -511,7 +511,7 @@ um diesen Transponder trotzdem zu benutzen.");
             else
             {
                 if ((this.txtTransponder.Text.Length > 0) ||
-                    (!string.IsNullOrEmpty(SelectedUserRow.SwWinLogonName)) ||
+                    (!string.IsNullOrEmpty(SelectedUserRow.XSwWinLogonName)) ||
                     (SelectedUserRow.HasSwUserPassword))
                     this.lblTransponder.BackColor = Color.Empty;
                 else

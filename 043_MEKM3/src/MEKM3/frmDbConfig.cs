@@ -24,7 +24,7 @@ namespace MEKM3
         private SoftwareUser softwareUser;
         private MekmDsysLogin dsysLogin;
 
-        private RwImageTabControl tabConfig;
+        private TabControl tabConfig;
         private Button btnOK;
         private Button btnCancel;
 
@@ -56,7 +56,9 @@ namespace MEKM3
 
         private void InitializeComponent()
         {
-            tabConfig = new RwImageTabControl { Name = "tabConfig", Location = new Point(8, 8), Size = new Size(784, 520), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            // The size the anchored controls are placed for, set before they are added (they keep their distances to the edges).
+            ClientSize = new Size(800, 570);
+            tabConfig = new TabControl { Name = "tabConfig", Location = new Point(8, 8), Size = new Size(784, 520), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
             btnOK = new Button { Name = "btnOK", Text = "OK", Location = new Point(626, 536), Size = new Size(80, 25), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             btnCancel = new Button { Name = "btnCancel", Text = "Abbrechen", Location = new Point(712, 536), Size = new Size(80, 25), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;
@@ -82,7 +84,6 @@ namespace MEKM3
             Controls.AddRange(new Control[] { tabConfig, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
-            ClientSize = new Size(800, 570);
             Size saved = MekmUserSettings.UserSettings.DbSettingsSize;
             if (saved.Width > 0 && saved.Height > 0)
             {

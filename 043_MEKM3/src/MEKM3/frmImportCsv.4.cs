@@ -486,10 +486,10 @@ namespace MEKM3
 			string value = obj.ToString().ToLower();
 			byte nr;
 			
-			// Text is compared with the enum's translations in every language. A plain number is
-			// accepted only if it is a defined enum value, otherwise the result is 0.
+			// Text is compared with the enum's translations in every language (none while the enum's key is not loaded yet). A
+			// plain number is accepted only if it is a defined enum value, otherwise the result is 0.
 			foreach (ModulTypes item in Enum.GetValues(typeof(ModulTypes))) {
-				foreach (string lang in MekmTranslator.MekmLanguages.TranslateEnumAllLanguages(item)) {
+				foreach (string lang in MekmTranslator.MekmLanguages.TranslateEnumAllLanguages(item) ?? new string[0]) {
 					if (value == lang.ToLower()) {
 						return (byte)(int)item;
 					}
@@ -512,7 +512,7 @@ namespace MEKM3
 			byte nr;
 
 			foreach (DriveTypes item in Enum.GetValues(typeof(DriveTypes))) {
-				foreach (string lang in MekmTranslator.MekmLanguages.TranslateEnumAllLanguages(item)) {
+				foreach (string lang in MekmTranslator.MekmLanguages.TranslateEnumAllLanguages(item) ?? new string[0]) {
 					if (value == lang.ToLower()) {
 						return (byte)(int)item;
 					}

@@ -2748,7 +2748,7 @@ namespace MEKM3
 
             // page4
             page4.AutoScroll = true;
-            page4.AutoScrollMargin = new Size(0, 5);
+            // No scroll margin on this empty panel: under Mono it made the 0x0 panel show scroll bars of a negative range.
             page4.AutoSize = true;
             page4.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             page4.Location = new Point(0, 0);

@@ -127,6 +127,8 @@ namespace MEKM3
                         row["ModulGroup"] = GroupID;
                         row["ParentScope"] = ScopeID;
                         row["CreationTime"] = DateTime.Now;
+                        // The module icon, as a module made in the tree gets it (the tree reads it from every module).
+                        if (row.IsNull("Icon")) row["Icon"] = MekmGuids.GuidModulIcon;
                         FillRequired(row);
                         row["IsValid"] = false;
                         target.Rows.Add(row);

@@ -282,14 +282,14 @@ namespace MEKM3
             actualSoftwareUser = softwareUser;
             // Without access to the training event manager, the dialog closes and no other rights
             // are applied.
-            if (!softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsView))
+            if (softwareUser != null && !softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsView))
             {
                 Close();
                 return;
             }
             // Adding and deleting are both governed by the modification right. Delete also needs a
             // selected row.
-            btnAdd.Enabled = mayDelete = softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsEdit);
+            btnAdd.Enabled = mayDelete = softwareUser == null || softwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.TrainingEventPdfFormsEdit);
             btnDelete.Enabled = mayDelete && dgvForms.SelectedRows.Count > 0;
             TrainingEventPdfForm.SetSoftwareRights(softwareUser);
             if (rwTabControl1.SelectedTab == tabPageTraceLog)

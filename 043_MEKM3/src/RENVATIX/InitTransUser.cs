@@ -198,7 +198,7 @@ namespace MEKM3
                 if (dirty)
                     SetDirty(row.UserID);
             }
-            Database.Update(Mekm3DataSet.UITables.Users);
+            Database.Update();
         }
 
         /// <summary>

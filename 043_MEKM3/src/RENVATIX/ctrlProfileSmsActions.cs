@@ -377,6 +377,7 @@ namespace MEKM3
             DataSetMekm3.SmsActionsRow newSmsAction = ((Mekm3DataSet)Database).dsRenvatix.SmsActions.NewSmsActionsRow();
             newSmsAction.ID = Guid.NewGuid();
             newSmsAction.Profile = this.SelectedProfileRow.ProfileID;
+            newSmsAction.Name = "";
             newSmsAction.Description = "";
             // EventNumber 0 stands for "no event chosen", so EditRow opens the dialog with no
             // action selected.
