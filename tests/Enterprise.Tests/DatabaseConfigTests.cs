@@ -34,12 +34,10 @@ namespace Enterprise.Tests
                 object owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
                 if (!answered.Add(f))
                     return true;
-                if (owner is FileDialog dialog)
+                if (owner is FileDialog)
                 {
-                    saved = dialog is SaveFileDialog;
-                    Field<ComboBox>(dialog, "fileNameComboBox").Text = files.Dequeue();
-                    Button save = Field<Button>(dialog, "openSaveButton");
-                    f.BeginInvoke((Action)(() => save.PerformClick()));
+                    saved = owner is SaveFileDialog;
+                    ScreenTests.SaveAs(f, files.Dequeue());
                 }
                 else if (f is frmDbConfigExportDepartureControlLists)
                 {

@@ -28,14 +28,9 @@ namespace Enterprise.Tests
                 f.DialogResult = DialogResult.Yes;
                 return true;
             }
-            if (f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FileDialog dialog)
+            if (file != null && ScreenTests.SaveAs(f, file))
             {
-                if (file == null)
-                    return false;
-                Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                Button open = Field<Button>(dialog, "openSaveButton");
                 file = null;
-                f.BeginInvoke((Action)(() => open.PerformClick()));
                 return true;
             }
             return false;

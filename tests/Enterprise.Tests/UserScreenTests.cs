@@ -81,12 +81,12 @@ namespace Enterprise.Tests
         /// <summary>A GUID as a T-SQL literal.</summary>
         private static string Text(Guid id) => "'" + id.ToString().ToUpperInvariant() + "'";
 
-        /// <summary>The tree node of an element (user, battery, group) by its ID.</summary>
+        /// <summary>The tree node of an element (user, battery, group; a module of a rights list, tagged with its ID) by its ID.</summary>
         private static TreeNode Find(TreeNodeCollection nodes, Guid id)
         {
             foreach (TreeNode node in nodes)
             {
-                TreeNode found = (node.Tag as TreeNodeEx)?.Guid == id ? node : Find(node.Nodes, id);
+                TreeNode found = (node.Tag as TreeNodeEx)?.Guid == id || node.Tag is Guid g && g == id ? node : Find(node.Nodes, id);
                 if (found != null)
                     return found;
             }
@@ -232,18 +232,6 @@ namespace Enterprise.Tests
             return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
-        /// <summary>A node of a tree by its Tag (a module or module group ID on the rights pages).</summary>
-        private static TreeNode FindTag(TreeNodeCollection nodes, Guid id)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                TreeNode found = node.Tag is Guid g && g == id ? node : FindTag(node.Nodes, id);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
         [Fact]
         public void UserPagesPropertiesFieldsRightsAndGroupRightsAreSavedAndReadBack()
         {
@@ -288,7 +276,7 @@ namespace Enterprise.Tests
                 MainWindowTests.Pump(1000);
                 object rights = Field<object>(main.MainWindow1, "UserRights");
                 var notMembers = Field<MWControlSuite.MWTreeView>(rights, "tvModulNotMembers");
-                notMembers.SelectSingleNode(FindTag(notMembers.Nodes, modul), true);
+                notMembers.SelectSingleNode(Find(notMembers.Nodes, modul), true);
                 Call(rights, "btnAdd_Click", null, EventArgs.Empty);
                 MainWindowTests.Pump(500);
                 Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM nmModulUser WHERE ModulID = " + Text(modul) + " AND UserID = " + Text(userID))));
