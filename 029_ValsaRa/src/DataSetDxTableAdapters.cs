@@ -2661,7 +2661,7 @@ namespace ValsaRa.DataSetDxTableAdapters
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT p.ProfileID, p.Name, p.ModulType, p.UserCount, p.LogCount, p.LockWithCrash, p.CS_SetText, p.CS_Para1, p.CS_Para2 FROM Profiles p INNER JOIN Modules m ON m.Profile = p.ProfileID WHERE (m.ModulID = @ModulID)";
+            this._commandCollection[1].CommandText = "SELECT p.ProfileID, p.Name, p.ModulType, p.UserCount, p.LogCount, p.LockWithCrash, p.CS_SetText, p.CS_Para1, p.CS_Para2, p.PassiveCrash, p.R2ActiveFlash, p.R2PassiveFlash, p.LoadSensorMode, p.CrashCV1, p.CrashCV2, p.CrashCV3 FROM Profiles p INNER JOIN Modules m ON m.Profile = p.ProfileID WHERE (m.ModulID = @ModulID)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ModulID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ModulID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }

@@ -14,7 +14,7 @@ namespace Enterprise.Tests
     /// </summary>
     public class AlarmProfileTests
     {
-        [Fact(Skip = "Under Mono the pages of a new alarm profile (nested auto-size group boxes) can lay themselves out without end after an edit: the test hangs (open)")]
+        [Fact]
         public void AlarmProfilesAreEditedOnTheirIntervalAndCountPagesAndSaved()
         {
             string db;

@@ -20,9 +20,15 @@ namespace Enterprise.Tests
                 frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Centre", out string db);
                 try
                 {
-                    // A module made in the module tree, an alarm and a service call of it as the drivers write them.
+                    // A module made in the module tree with a profile of the profile tree, an alarm and a service call of it as the drivers write them.
+                    Call(main.MainWindow1.GetMainTreeProfile, "btnNewHybrid_Click", null, EventArgs.Empty);
                     Call(main.MainWindow1.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
+                    // Its type and profile set as its properties page sets them (the page's save marks the programming state dirty as the module turns valid).
+                    main.MainWindow1.MainTreeModule.SelectedModulRows.ModulType = (int)ModulTypes.Basic;
+                    main.MainWindow1.MainTreeModule.SelectedModulRows.Profile = Mekm3Sql.Database.dsMekm3.Profiles.Single().ProfileID;
+                    var tabs = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul");
+                    Call(tabs.TabPages["tabModulesProperties"].Controls[0], "SetChanged", true, false);
                     Guid modul = new Guid(SqlStandIn.Scalar(db, "SELECT ModulID FROM Modules WHERE Deleted = 0").ToString());
                     string name = SqlStandIn.Scalar(db, "SELECT Name FROM Modules WHERE Deleted = 0").ToString();
                     StatisticScreenTests.Insert(db, "DbAlarmLog", "OwnerID", modul, "AlarmGroup", ValsaRa.ValsaRaAlarm_T.DbAlarmGroup.Crash, "AlarmLevel", (byte)3, "AlarmBeginTime", DateTime.UtcNow.AddHours(-1),
@@ -30,7 +36,6 @@ namespace Enterprise.Tests
                     StatisticScreenTests.Insert(db, "DxServiceCall", "ID", Guid.NewGuid(), "ModulID", modul, "ServiceCallType", (byte)1, "ServiceCallState", (byte)ServiceCallStatesEnum.Created,
                         "Priority", (byte)1, "Description", "Gabel prüfen", "DateCreated", DateTime.UtcNow.AddHours(-2), "HasPdf", false);
 
-                    var tabs = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul");
                     Func<string, DataGridView> show = page =>
                     {
                         main.MainWindow1.Goto("tabModulesTree", page, "");
@@ -44,6 +49,41 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(1000);
                     Assert.Contains(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
                     dialogs.Closed.Clear();
+
+                    // The module's init from its info window (its programming state worked out by the centre's background, no state read yet):
+                    // the update to the order folder asks the counters to set (1234:30 h), the orders are made and read back.
+                    Control infoCentre = tabs.SelectedTab.Controls[0];
+                    for (int i = 0; i < 20 && Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT ISNULL(MAX(UpdateState), 0) FROM DxModulesStateProg")) != (int)UpdateStates.UpdateInit; i++)
+                        MainWindowTests.Pump(500);
+                    Call(infoCentre, "tmrRefreshData_Tick", null, EventArgs.Empty);
+                    info.Rows[0].Selected = true;
+                    string folder = System.IO.Path.Combine(TestFolders.Root, "orders");
+                    System.IO.Directory.CreateDirectory(folder);
+                    int step = 0;
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmModulCenterInfoWindow && f.Visible && step == 0 && Field<Button>(f, "btnUpdate").Enabled && ++step > 0)
+                        {
+                            Field<RadioButton>(f, "optConnectionFile").Checked = true;
+                            Field<TextBox>(f, "txtDirectory").Text = folder;
+                            f.BeginInvoke(new Action(Field<Button>(f, "btnUpdate").PerformClick));
+                        }
+                        else if (f is frmCreateSetBtr && f.Visible && step == 1 && ++step > 0)
+                        {
+                            Field<NumericUpDown>(f, "numBtrHours").Value = 1234;
+                            Field<NumericUpDown>(f, "numBtrMinutes").Value = 30;
+                            f.BeginInvoke(new Action(Field<Button>(f, "btnOK").PerformClick));
+                        }
+                        else if (f is frmCreateUpdate && Field<Button>(f, "btnOK").Enabled)
+                            Field<Button>(f, "btnOK").PerformClick();
+                        else
+                            return step > 0 && (f is frmModulCenterInfoWindow || f is frmCreateSetBtr || f is frmCreateUpdate);
+                        return true;
+                    };
+                    Call(infoCentre, "btnStart_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    Assert.Equal("1234:30", SqlStandIn.Scalar(db, "SELECT SetRuntimeCounter FROM DaSetBtr") is long set ? set / 3600 + ":" + set % 3600 / 60 : string.Join("|", dialogs.Closed));
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox") || d.StartsWith("frmCatchGlobalException"));
 
                     // The alarm centre lists the alarm (its history of all times); its export goes to Excel: the program's message.
                     DataGridView alarms = show("tabModulesAlarmCenter");

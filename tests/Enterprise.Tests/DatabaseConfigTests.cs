@@ -211,7 +211,7 @@ namespace Enterprise.Tests
                 Call(connections, "tmrRefresh_Tick", null, EventArgs.Empty);
                 Assert.Equal(logins, running.Rows.Count);
 
-                // Driving rights: single rights, the choice open to the database's owner (its switch: DatabaseTests.RolledBackTransactionLeavesNothing).
+                // Driving rights: single rights, the choice open to the database's owner (switched below).
                 var rights = Page<ctrlDbConfigDrivingRightType>(config);
                 Assert.True(Field<RadioButton>(rights, "optSingle").Checked);
                 Assert.True(Field<GroupBox>(rights, "groupDrivingRightsType").Enabled);
@@ -269,6 +269,28 @@ namespace Enterprise.Tests
                 Assert.Equal(150.5m, Field<NumericUpDown>(finance, "numDiesel").Value);
                 Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM FiCostTypes WHERE Name = 'Miete' AND Type = 2"));
                 Assert.Equal(1, SqlStandIn.Scalar(database, "SELECT COUNT(*) FROM FiImportFilters WHERE Name = 'Tankstelle'"));
+
+                // Driving rights switched to group rights and back (the switch alters the rights' view and function): a
+                // user of a user group that holds a right for a module group drives a module of its subgroup, then not.
+                Guid modul = Guid.NewGuid(), user = Guid.NewGuid(), group = Guid.NewGuid(), sub = Guid.NewGuid(), users = Guid.NewGuid(), none = Guid.Empty;
+                SqlStandIn.Scalar(database, $"INSERT INTO ModulGroups (GroupID, Parent, IsScope, ParentScope) VALUES ('{group}', '{none}', 0, '{none}'), ('{sub}', '{group}', 0, '{none}'); " +
+                    $"INSERT INTO ModulLinks (ModulLinkID, ModulID, ModulGroup, Deleted, ParentScope) VALUES (NEWID(), '{modul}', '{sub}', 0, '{none}'); " +
+                    $"INSERT INTO UserGroups (GroupID, Parent, IsScope, IsBatteryGroup, IsUserGroup, ParentScope, IsSwUserGroup) VALUES ('{users}', '{none}', 0, 0, 1, '{none}', 0); " +
+                    $"INSERT INTO UserLinks (UserLinkID, UserID, UserGroup, Deleted, ParentScope, IsBattery, IsUser, IsSwUser) VALUES (NEWID(), '{user}', '{users}', 0, '{none}', 0, 1, 0); " +
+                    $"INSERT INTO nmModulgroupUsergroup (ModulGroupID, UserGroupID, ForUsers, ForBatteries) VALUES ('{group}', '{users}', 1, 0)");
+                foreach (string type in new[] { "optGroup", "optSingle" })
+                {
+                    Field<RadioButton>(Page<ctrlDbConfigDrivingRightType>(config), type).Checked = true;
+                    Field<Button>(config, "btnOK").PerformClick();
+                    MainWindowTests.Pump(1500);
+                    Assert.Empty(dialogs.Closed);
+                    int byGroups = type == "optGroup" ? 1 : 0;
+                    Assert.Equal(byGroups.ToString(), SqlStandIn.Scalar(database, "SELECT ParamValue FROM DsysConfig WHERE ID = 'DrivingRightsByGroups'"));
+                    Assert.Equal(byGroups, SqlStandIn.Scalar(database, $"SELECT COUNT(*) FROM nmModulUserWithoutClassView WHERE ModulID = '{modul}' AND UserID = '{user}'"));
+                    Assert.Equal(byGroups, SqlStandIn.Scalar(database, $"SELECT COUNT(*) FROM dbo.nmModulUserProg('{modul}') WHERE UserID = '{user}'"));
+                    config = OpenConfig(main);
+                    Assert.True(Field<RadioButton>(Page<ctrlDbConfigDrivingRightType>(config), type).Checked);
+                }
                 config.Close();
                 MainWindowTests.Pump(500);
 

@@ -117,13 +117,14 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Saving the driving-rights type writes the settings and alters the rights view and function in one
-        /// transaction; a statement that fails rolls it back (the schema has neither the view nor the
-        /// function): the setting keeps its value and no view is left behind.
+        /// transaction; a statement that fails rolls it back (here the view is gone): the setting keeps its
+        /// value and no view is left behind.
         /// </summary>
         [Fact]
         public void RolledBackTransactionLeavesNothing()
         {
             string db = SqlStandIn.NewDatabase("Rollback");
+            SqlStandIn.Scalar(db, "DROP VIEW nmModulUserWithoutClassView");
             using (var dialogs = new DialogGuard())
             using (Form owner = new Form())
             using (Mekm3Sql database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))

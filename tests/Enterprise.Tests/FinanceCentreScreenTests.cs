@@ -157,36 +157,10 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ImportValueMappingKeepsItsListAndRestoresDeletedRows()
+        public void CostTypeAndImportFilterWithItsMappingAddedBehindTheFinanceUnlockAreSaved()
         {
-            using (var form = new Form())
-            {
-                var mapping = new ctrlFinanceImportFilterMapping();
-                form.Controls.Add(mapping);
-                form.Show();
-                mapping.ClearMappedKeyValues();
-                mapping.AddMappedKeyValue(new IxleRia.SolreLin.KeyValue<string, string>("1", "Diesel"), new IxleRia.SolreLin.KeyValue<string, string>("3", "Strom"));
-
-                // As the filter stores it: case flag, default, then one import text and its value a line.
-                mapping.MappingList = "X\t3\nDiesel\t1\nSTROM\t3\nGas";
-                Assert.Equal("X\t3\nDiesel\t1\nSTROM\t3\nGas\t3", mapping.MappingList);
-
-                var grid = Field<DataGridView>(mapping, "dgvData");
-                // Two rows deleted (chosen from the bottom up) come back in their places with Ctrl+Z.
-                grid.ClearSelection();
-                grid.Rows[2].Selected = true;
-                grid.Rows[0].Selected = true;
-                Call(mapping, "btnDelete_Click", null, EventArgs.Empty);
-                Assert.Equal("X\t3\nSTROM\t3", mapping.MappingList);
-                Call(mapping, "dgvData_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.Z));
-                Assert.Equal("X\t3\nDiesel\t1\nSTROM\t3\nGas\t3", mapping.MappingList);
-            }
-        }
-
-        [Fact]
-        public void CostTypeAddedBehindTheFinanceUnlockIsSaved()
-        {
-            string db;
+            string db, mapping = null, csv = Path.Combine(TestFolders.Root, "tankrechnung.csv");
+            File.WriteAllText(csv, "Firma;Betrag;Kostenart\r\nA;10;Miete\r\nB;7;Wartung\r\nC;3;Öl\r\n");
             using (var dialogs = new DialogGuard())
             {
                 frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Finance", out db);
@@ -213,10 +187,78 @@ namespace Enterprise.Tests
                         return true;
                     };
                     Call(page, "btnAdd_Click", null, EventArgs.Empty);
-                    dialogs.Answer = null;
+
+                    // An import filter (its page's "Neu"): the wizard's pages in turn with an example file; the cost type
+                    // taken from its column and mapped: the file's values added, "Miete" set to the new cost type, a row
+                    // deleted and restored with Ctrl+Z; saved although incomplete (its question answered OK).
+                    TabControl financeTabs = Field<TabControl>(page, "tabControl1");
+                    financeTabs.SelectedTab = Field<TabPage>(page, "tabPageImportFilters");
+                    Call(page, "tabControl1_SelectedIndexChanged", financeTabs, EventArgs.Empty);
+                    var filters = Field<ctrlDbConfigFinanceImportFilters>(page, "FinanceImportFilters");
+                    string miete = page.GetCostTypes().Single(c => c.Name == "Miete").ID.ToString();
+                    dialogs.Answer = f =>
+                    {
+                        if (!answered.Add(f))
+                            return true;
+                        if (f is frmFinanceImportFilter filter)
+                            filter.BeginInvoke((Action)(() =>
+                            {
+                                var costTypes = Field<ctrlFinanceImportFilterMapping>(filter, "CostTypeMapping");
+                                if (mapping != null)
+                                {
+                                    // Opened again: its pages in turn up to the mapping, read back from the database.
+                                    mapping = null;
+                                    for (int i = 0; i < 5 && Field<TabControl>(filter, "TabControlMain").SelectedTab.Name != "tabPageCostTypeMapping"; i++)
+                                        Field<Button>(filter, "btnNext").PerformClick();
+                                    mapping = costTypes.MappingList;
+                                    Field<Button>(filter, "btnCancel").PerformClick();
+                                    return;
+                                }
+                                Field<TextBox>(filter, "txtName").Text = "Tankstelle";
+                                Button next = Field<Button>(filter, "btnNext");
+                                next.PerformClick();
+                                Call(filter, "btnSelectFile_Click", null, EventArgs.Empty);
+                                next.PerformClick();
+                                next.PerformClick();
+                                next.PerformClick();
+                                ComboBox column = Field<ComboBox>(filter, "cmbCostType");
+                                column.SelectedIndex = column.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("Kostenart");
+                                next.PerformClick();
+                                Call(costTypes, "btnAdd_Click", null, EventArgs.Empty);
+                                DataGridView grid = Field<DataGridView>(costTypes, "dgvData");
+                                grid.Rows[0].Cells[1].Value = miete;
+                                grid.ClearSelection();
+                                grid.Rows[1].Selected = true;
+                                Call(costTypes, "btnDelete_Click", null, EventArgs.Empty);
+                                Call(costTypes, "dgvData_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.Z));
+                                mapping = costTypes.MappingList;
+                                Field<Button>(filter, "btnOK").PerformClick();
+                            }));
+                        else if (f is frmFinanceImportFilterAddMappingValues values)
+                            values.BeginInvoke((Action)(() => Field<Button>(values, "btnOK").PerformClick()));
+                        else if (f is frmQuestionBox)
+                            f.DialogResult = DialogResult.OK;
+                        else
+                            return ScreenTests.SaveAs(f, csv);
+                        return true;
+                    };
+                    Call(filters, "btnAdd_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    Assert.Equal("\t-1\nMiete\t" + miete + "\nWartung\t-1\nÖl\t-1", mapping);
                     using (MekmDt.ManualStep step = Mekm3Sql.Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.Change, MekmDt.Tables.DbConfig))
-                        Assert.Equal(1, page.WriteData(step));
+                        Assert.True(page.WriteData(step) > 0);
                     Mekm3Sql.Database.Update();
+                    Assert.Equal(mapping, SqlStandIn.Scalar(db, "SELECT CostTypeMapping FROM FiImportFilters WHERE Name = 'Tankstelle' AND ImportCostTypeField = 'Kostenart'"));
+
+                    // Read back as the filter opens again from the list.
+                    string saved = mapping;
+                    page.ShowData(Mekm3Sql.Database);
+                    Call(page, "tabControl1_SelectedIndexChanged", financeTabs, EventArgs.Empty);
+                    Field<DataGridView>(filters, "dgvImportFilters").Rows[0].Selected = true;
+                    Call(filters, "btnEdit_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    dialogs.Answer = null;
+                    Assert.Equal(saved, mapping);
                 }
                 Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
                 main.Close();

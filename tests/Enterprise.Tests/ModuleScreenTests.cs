@@ -362,10 +362,11 @@ namespace Enterprise.Tests
                         SqlStandIn.Scalar(database, "INSERT INTO DxLog (ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, CS3Value, CS3ValueQV) VALUES ('"
                             + m1 + "', " + (100 - days) + ", '" + DateTime.UtcNow.AddDays(-days).ToString("yyyy-MM-dd HH:mm:ss") + "', " + (100 - days) + ", " + (int)LogActions.PowerOn + ", 0, 1, 1, 0, 60, 0, 0)");
 
-                    // Every page of the module window is shown; CO2, behind its unlock code, the way the window adds it.
+                    // Every page of the module window is shown; CO2 and finance, behind their unlock codes, the way the window adds them.
                     var modul = Field<ctrlMainModul>(window, "MainModulWindow1");
-                    Assert.False(db.AutoSums.CO2.Valid);
+                    Assert.False(db.AutoSums.CO2.Valid || db.AutoSums.Finance.Valid);
                     Call(modul, "AddPage", "tabModulesCO2", "CO2", new ctrlModulCO2(), ctrlMain.SubTabs.CO2);
+                    Call(modul, "AddPage", "tabModulesFinance", "Finanzen", new ctrlModulFinance(), ctrlMain.SubTabs.Finance);
                     window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
                     MainWindowTests.Pump(1000);
                     foreach (TabPage page in Field<TabControl>(modul, "tabModul").TabPages.Cast<TabPage>().ToList())
@@ -373,8 +374,34 @@ namespace Enterprise.Tests
                     // The centres are another part's pages (info/alarm centre, service call).
                     Assert.DoesNotContain(errors, e => !e.Contains("ctrlModulCenter"));
 
-                    // Fields: the description and extra field 5 of the first module are written.
-                    var fields = ShowPage<ctrlModulFields>(modul, "tabModulesProperties");
+                    // Finance of the first module: a new invoice of the module (company, number, a cost type as the finance settings store it, amount).
+                    SqlStandIn.Scalar(database, "INSERT INTO FiCostTypes (ID, Name, Type) VALUES (1, 'Miete', 2)");
+                    db.DsysConfig.Refresh();
+                    var finance = ShowPage<ctrlModulFinance>(modul, "tabModulesFinance");
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmModulFinance)
+                        {
+                            Field<ctrlDatabaseComboText>(f, "icmbCompany").SelectedValue = "Stapler AG";
+                            Call(f, "icmbCompany_SelectedIndexChanged", null, EventArgs.Empty);
+                            Field<ComboBox>(f, "cmbCostType").SelectedIndex = 0;
+                            Field<TextBox>(f, "txtInvoiceNr").Text = "R-17";
+                            Call(f, "txtInvoiceNr_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                            Field<NumericUpDown>(f, "numAmount").Value = 250;
+                            Call(f, "numAmount_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                        }
+                        Button ok = f is frmModulFinance ? Field<Button>(f, "btnOK") : null;
+                        ok?.PerformClick();
+                        return ok != null;
+                    };
+                    finance.SelectItems();
+                    MainWindowTests.Pump(1000);
+                    Call(Field<ctrlFinanceItems>(finance, "FinanceItems"), "btnNew_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    dialogs.Answer = null;
+
+                    // Fields: the description and extra field 5 of the first module are written on the first fields page after the master data.
+                    var fields = ShowPage<ctrlModulFields>(modul, "tabModulesExtraFields1");
                     Field<TextBox>(fields, "txtDescription2").Text = "Halle 3";
                     Call(fields, "txtDescription2_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                     Call(fields, "txt_EditEnd", new IxleRia.SolreLin.RwDifferentTextBox { Tag = 5, Text = "AB12" }, new System.ComponentModel.CancelEventArgs());
@@ -384,6 +411,11 @@ namespace Enterprise.Tests
                     Call(fields, "txt_EditEnd", new IxleRia.SolreLin.RwDifferentTextBox { Tag = 5, Text = " ab12" }, new System.ComponentModel.CancelEventArgs());
                     MainWindowTests.Pump(500);
                     Assert.Contains(dialogs.Closed, d => d.StartsWith("frmInfoBox"));
+                    // Crash thresholds of the second module as a crash remote module (its type set as its properties page sets it).
+                    tree.SelectedModulRows.ModulType = (int)ModulTypes.modularPlusCrash;
+                    var crash = ShowPage<ctrlModuleCrashThresholds>(modul, "tabModulesCrashThresholds");
+                    Field<NumericUpDown>(crash, "numAxisTh1").Value = 40;
+                    Call(crash, "numAxisTh1_EditEnd", null, new System.ComponentModel.CancelEventArgs());
 
                     // Log of the first module in the range of the last 5 days (the dialog's last day included): the newer entry only.
                     window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
@@ -419,8 +451,10 @@ namespace Enterprise.Tests
                 using (Mekm3Sql db = new Mekm3Sql(owner, SqlStandIn.ConnectionString(database)))
                 {
                     var first = db.dsMekm3.Modules.FindByModulID(m1);
-                    Assert.Equal(new[] { "Halle 3", "AB12", "" }, new[] { first.Type, first["M5"].ToString(), db.dsMekm3.Modules.FindByModulID(m2)["M5"].ToString() });
+                    var second = db.dsMekm3.Modules.FindByModulID(m2);
+                    Assert.Equal(new[] { "Halle 3", "AB12", "", "40" }, new[] { first.Type, first["M5"].ToString(), second["M5"].ToString(), second["CrashValue1"].ToString() });
                 }
+                Assert.Equal(25000, SqlStandIn.Scalar(database, "SELECT AltAmount FROM FiInvoice WHERE InvoiceNumber = 'R-17' AND ModulID = '" + m1 + "'"));
             }
         }
     

@@ -338,6 +338,9 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "DsTasks_FirstTrigger", "DsTasks_TriggerValue", "DsTasks_ModulID", "DsTasks_ID" },
                         details.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column"].FormattedValue));
                     Assert.All(details.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(MekmLanguages.TranslateEnum(MekmDs.ActionTypes.DoTimesync), r.Cells["ID1"].FormattedValue));
+                    // Its dates and IDs come back from the sql_variant values with their types and show formatted.
+                    Assert.Equal(new object[] { new DateTime(2027, 1, 4, 6, 0, 0).ToShortDateString() + " " + new DateTime(2027, 1, 4, 6, 0, 0).ToShortTimeString(),
+                        MekmDs.FormatTriggerType(MekmDs.TriggerTypes.days, 3), "Alle Module" }, details.Rows.Cast<DataGridViewRow>().Take(3).Select(r => r.Cells["NewValue"].FormattedValue));
                     Assert.Empty(dialogs.Closed);
                 }
             }
@@ -398,9 +401,7 @@ namespace Enterprise.Tests
                     format.Invoke(log, new object[] { column, e });
                     return e.Value;
                 };
-                Assert.Equal(MekmDs.FormatTriggerType(MekmDs.TriggerTypes.weekday, 17), shown("DsTasks_TriggerInterval", "17|4"));
                 Assert.Equal(CommonTranslations.None, shown("DsTasks_FirstTrigger", new DateTime(9999, 12, 31)));
-                Assert.Equal("Alle Module", shown("DsTasks_ModulOrGroup", MekmGuids.GuidModulGroupIcon));
 
                 // The report's last day, in the user's language.
                 MekmLanguages.UseLanguageNrWithoutSaving = -1;

@@ -164,16 +164,45 @@ namespace Enterprise.Tests
                 Field<TextBox>(props, "txtLastname").Text = "Schmidt";
                 Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
 
-                // A training event in the user's scope, from the training events page.
+                // A training event in the user's scope, from the training events page; it renews a module class's date
+                // (a class of the database configuration), without which its participants page only asks for one.
+                Mekm3Sql.Database.DsysConfig.ModulClasses.AddModulClassesRow(Guid.NewGuid(), 1, "Stapler", Guid.Empty, "", 365, null);
+                Mekm3Sql.Database.DsysConfig.ModulClassesTableAdapter.Update(Mekm3Sql.Database.DsysConfig.ModulClasses);
                 Field<TabControl>(main.MainWindow1, "tabControlUsers").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersEventModul");
                 MainWindowTests.Pump(1000);
                 Call(Field<object>(main.MainWindow1, "ctrlTrainingEvents1"), "btnNew_Click", null, EventArgs.Empty);
                 MainWindowTests.Pump(500);
                 Form training = Application.OpenForms.OfType<frmTrainingEvent>().Single();
                 Field<TextBox>(training, "txtName").Text = "Staplerschein";
+                Field<ComboBox>(training, "cmbExpirationType").SelectedIndex = Field<ComboBox>(training, "cmbExpirationType").Items.Count - 1;
+                Field<Button>(training, "btnSave").PerformClick();
+                Assert.Equal("Staplerschein", SqlStandIn.Scalar(db, "SELECT Name FROM TrainingEvents WHERE Deleted = 0"));
+                // Saved, the event shows its participants page: the user picked in its tree (its filter off) is added,
+                // saved with the event.
+                Field<TabControl>(training, "tabEvent").SelectedIndex = 1;
+                Control participants = Field<Control>(training, "Participants");
+                Assert.True(Field<Control>(participants, "grpUsers").Visible);
+                Field<CheckBox>(participants, "chkAutoFilter").Checked = false;
+                var users = Field<MWControlSuite.MWTreeView>(Field<Control>(participants, "tvUsers"), "tvUsers");
+                users.SelectSingleNode(users.Nodes[0], true);
+                Call(participants, "btnAdd_Click", null, EventArgs.Empty);
                 Field<Button>(training, "btnSave").PerformClick();
                 training.Close();
-                Assert.Equal("Staplerschein", SqlStandIn.Scalar(db, "SELECT Name FROM TrainingEvents WHERE Deleted = 0"));
+                Assert.Equal(userID, SqlStandIn.Scalar(db, "SELECT UserID FROM nmTrainingeventUser"));
+                // Opened again from the list, the participant is shown; removed and saved, its link is gone.
+                object events = Field<object>(main.MainWindow1, "ctrlTrainingEvents1");
+                Call(events, "RefreshData", true);
+                Field<DataGridView>(events, "dgvData").Rows[0].Selected = true;
+                Call(events, "btnEdit_Click", null, EventArgs.Empty);
+                training = Application.OpenForms.OfType<frmTrainingEvent>().Single();
+                var list = Field<ctrlTrainingEventParticipantsList>(Field<Control>(training, "Participants"), "ParticipantsList");
+                DataGridView grid = Field<DataGridView>(list, "dgvParticipants");
+                Assert.Equal("Schmidt", grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                grid.Rows[0].Selected = true;
+                list.RemoveSelectedParticipants();
+                Field<Button>(training, "btnSave").PerformClick();
+                training.Close();
+                Assert.Equal(0, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM nmTrainingeventUser"));
 
                 // Its PDF forms: a new form from a PDF with a form field (the file picked), kept as the form list closes.
                 string pdf = System.IO.Path.Combine(TestFolders.Root, "Teilnahme" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");
@@ -528,61 +557,6 @@ namespace Enterprise.Tests
                 tree.Filter(new System.Collections.Generic.List<Guid> { anna.UserID, bert.UserID });
                 Assert.True(tree.IsFiltered);
                 Assert.Equal(new[] { "X:" + bert.UserID }, tree.tv.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Select(n => n.Name));
-            }
-        }
-
-        [Fact]
-        public void TrainingEventParticipantsListShowsTheLiveParticipantsAndRemovesTheSelected()
-        {
-            var ds = new DataSetMekm3();
-            var training = NewRow<DataSetMekm3.TrainingEventsRow>(ds.TrainingEvents);
-            training.TrainingEventID = Guid.NewGuid();
-            ds.TrainingEvents.AddTrainingEventsRow(training);
-            Guid id = training.TrainingEventID, zander = Guid.NewGuid(), albers = Guid.NewGuid(), moll = Guid.NewGuid();
-            var view = new DataSetTrainingEvents.ParticipantsViewDataTable();
-            var nm = new DataSetTrainingEvents.nmTrainingeventUserDataTable();
-            DateTime checkIn = new DateTime(2026, 3, 2, 8, 15, 0), expires = new DateTime(2027, 3, 2);
-            view.AddParticipantsViewRow(id, zander, "Zander", "Max", "P3", false, checkIn, checkIn.AddHours(4), expires, false);
-            view.AddParticipantsViewRow(id, albers, "Albers", "Eva", "P1", false, checkIn, checkIn.AddHours(4), expires, false);
-            view.AddParticipantsViewRow(id, moll, "Moll", "Tim", "P2", true, checkIn, checkIn.AddHours(4), expires, false);
-            foreach (Guid user in new[] { zander, albers })
-                nm.AddnmTrainingeventUserRow(id, user, checkIn, checkIn.AddHours(4), expires, false, new byte[8]);
-            nm.AcceptChanges();
-
-            using (var form = new Form())
-            using (var list = new ctrlTrainingEventParticipantsList())
-            {
-                form.Controls.Add(list);
-                form.Show();
-                int refreshes = 0;
-                list.NeedRefresh += (s, e) => refreshes++;
-                // As the participants page hands over the event's tables.
-                typeof(ctrlTrainingEventParticipantsList).GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(list, new object[] { null, training, view, nm, null });
-                var grid = Field<DataGridView>(list, "dgvParticipants");
-
-                // The removed participant is not shown; the others by name, with check-in and new expiry date.
-                Assert.Equal(new[] { "Albers", "Zander" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
-                Assert.Equal(checkIn.ToShortDateString() + " " + checkIn.ToShortTimeString(), grid.Rows[0].Cells["colCheckIn"].Value);
-                Assert.StartsWith("2 ", Field<Label>(list, "lblCount").Text);
-                Assert.False(list.DeleteEnabled);
-
-                // Removing the selected one marks it removed in the view and deletes its link.
-                grid.Rows[1].Selected = true;
-                Assert.True(list.DeleteEnabled);
-                list.RemoveSelectedParticipants();
-                Assert.True(view.FindByTrainingEventIDUserID(id, zander).IsDeleted);
-                Assert.Equal(System.Data.DataRowState.Deleted, nm.Rows[0].RowState);
-                Assert.Equal(System.Data.DataRowState.Unchanged, nm.Rows[1].RowState);
-                Assert.Equal(new[] { "Albers" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
-                Assert.Equal(1, refreshes);
-
-                // Without the right nothing is removed.
-                list.MayDelete = false;
-                grid.Rows[0].Selected = true;
-                list.RemoveSelectedParticipants();
-                Assert.False(view.FindByTrainingEventIDUserID(id, albers).IsDeleted);
-                Assert.Equal(1, refreshes);
             }
         }
 

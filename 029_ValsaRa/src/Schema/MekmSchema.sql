@@ -3347,6 +3347,41 @@ FROM dbo.ModulLinks ml INNER JOIN dbo.nmModulgroupUsergroup g ON g.ModulGroupID 
 WHERE (ul.Deleted = 0) AND (ml.Deleted = 0)
 GO
 
+-- Each group with itself and every group below it (the group rights of a group hold for its subgroups).
+CREATE VIEW [dbo].[ModulgroupNmModulSubgroupWith0View] AS
+WITH Sub (GroupID, SubGroupID) AS
+(SELECT GroupID, GroupID FROM dbo.ModulGroups
+ UNION ALL
+ SELECT s.GroupID, g.GroupID FROM Sub s INNER JOIN dbo.ModulGroups g ON g.Parent = s.SubGroupID)
+SELECT GroupID, SubGroupID FROM Sub
+GO
+
+CREATE VIEW [dbo].[UsergroupNmUsersubgroupWith0View] AS
+WITH Sub (GroupID, SubGroupID) AS
+(SELECT GroupID, GroupID FROM dbo.UserGroups
+ UNION ALL
+ SELECT s.GroupID, g.GroupID FROM Sub s INNER JOIN dbo.UserGroups g ON g.Parent = s.SubGroupID)
+SELECT GroupID, SubGroupID FROM Sub
+GO
+
+-- The driving rights; single rights (DrivingRightsByGroups 0) as here, the database configuration's
+-- driving-right type alters both to the group rights and back.
+CREATE VIEW [dbo].[nmModulUserWithoutClassView] AS
+SELECT ModulID, UserID
+FROM nmModulUser
+GO
+
+CREATE FUNCTION [dbo].[nmModulUserProg](@ModulID uniqueidentifier)
+RETURNS TABLE
+AS
+RETURN
+(
+SELECT ModulID, UserID
+FROM nmModulUser
+WHERE (ModulID = @ModulID)
+)
+GO
+
 CREATE VIEW [dbo].[DxErrorStat] AS
 SELECT Source, ErrorType, COUNT(*) AS ErrorCount, MAX(Created) AS LastError, MAX(Timestamp) AS Timestamp
 FROM dbo.DerrorErrorLog GROUP BY Source, ErrorType

@@ -243,7 +243,7 @@ namespace MEKM3 {
         private void FormatDsTasks(string manualColumnName, DataGridViewCellFormattingEventArgs e) {
             try {
                 switch (manualColumnName) {
-                    case "DsTasks_ModulOrGroup":
+                    case "DsTasks_ModulID":
                         // Two marker GUIDs stand for "all modules" and "multiple selections". Any
                         // other GUID is left for the grid to show as is.
                         if ((Guid)e.Value == MekmGuids.GuidModulGroupIcon) {
@@ -255,7 +255,7 @@ namespace MEKM3 {
                         }
                         break;
 
-                    case "DsTasks_TriggerInterval":
+                    case "DsTasks_TriggerValue":
                         e.Value = MekmDs.FormatTriggerIntervalConfigString(e.Value.ToString());
                         e.FormattingApplied = true;
                         break;

@@ -64,7 +64,12 @@ namespace MEKM3
         /// </summary>
         public static void SuspendDrawing(Control parent)
         {
-            SendMessage(parent.Handle, WM_SETREDRAW, false, 0);
+            // A control without a window has nothing to repaint; asking for its Handle here would
+            // create the window before its page has one (Mono then keeps it outside the page).
+            if (parent.IsHandleCreated)
+            {
+                SendMessage(parent.Handle, WM_SETREDRAW, false, 0);
+            }
         }
 
         /// <summary>
@@ -80,7 +85,10 @@ namespace MEKM3
         {
             try
             {
-                SendMessage(parent.Handle, WM_SETREDRAW, true, 0);
+                if (parent.IsHandleCreated)
+                {
+                    SendMessage(parent.Handle, WM_SETREDRAW, true, 0);
+                }
                 if (WithRefresh)
                 {
                     parent.Refresh();

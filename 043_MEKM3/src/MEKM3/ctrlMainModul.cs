@@ -59,6 +59,10 @@ namespace MEKM3
                 tabModul.Dock = DockStyle.Fill;
 
                 AddPage("tabModulesProperties", Translate("Properties", "Eigenschaften"), new ctrlModulFields(), ctrlMain.SubTabs.Properties);
+                // Page 0 of the fields is the master data page; the fields of pages 1 and up (the
+                // standard fields and every extra field unless configured otherwise) get a page each.
+                for (int p = 1; p < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.PageCount; p++)
+                    AddPage("tabModulesExtraFields" + p, MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.PageNames[p], new ctrlModulFields { Page = p }, ctrlMain.SubTabs.None);
                 AddPage("tabModulesBtr", Translate("Btr", "Betriebsstunden"), new ctrlModulBtr(), ctrlMain.SubTabs.Btr);
                 AddPage("tabModulesLog", Translate("Log", "Logbuch"), new ctrlModulLog(), ctrlMain.SubTabs.Log);
                 AddPage("tabModulesRights", Translate("Rights", "Fahrberechtigungen"), new ctrlModulRights(), ctrlMain.SubTabs.None);
@@ -76,7 +80,7 @@ namespace MEKM3
                     AddPage("tabModulesStatistic", Translate("Statistic", "Statistik"), new ctrlOnlineStatistic { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.StatisticOnline);
                 if (Database.AutoSums.Finance.Valid)
                 {
-                    AddPage("tabModulesFinance", Translate("Finance", "Finanzen"), new ctrlFinance(), ctrlMain.SubTabs.Finance);
+                    AddPage("tabModulesFinance", Translate("Finance", "Finanzen"), new ctrlModulFinance(), ctrlMain.SubTabs.Finance);
                     AddPage("tabModulesInvoice", Translate("Invoice", "Rechnungen"), new ctrlFinanceDocuments(), ctrlMain.SubTabs.Invoice);
                 }
                 if (Database.AutoSums.CO2.Valid)

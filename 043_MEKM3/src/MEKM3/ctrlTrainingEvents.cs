@@ -442,8 +442,8 @@ namespace MEKM3
             colTrainingEventName.SortMode = DataGridViewColumnSortMode.Programmatic;
             colTrainingEventName.DataTableExternal = Database == null ?
               null : Database.dsMekm3.TrainingEvents;
-            colTrainingEventName.DataTableExternal_PropertyName_Icon = "TrainingEventIcon";
-            colTrainingEventName.DataTableExternal_PropertyName_Text = "TrainingEventName";
+            colTrainingEventName.DataTableExternal_PropertyName_Icon = "Icon";
+            colTrainingEventName.DataTableExternal_PropertyName_Text = "Name";
             colTrainingEventName.DefaultCellStyle.Padding = new Padding(0, 0, 10, 0);
             // The name column is bound to the event ID, and its icon and text are looked up in
             // TrainingEvents. Header clicks sort the view on its TrainingEventName column.
@@ -1031,12 +1031,12 @@ namespace MEKM3
                 else
                 {
                     // Incremental path: only rows changed since SaveMaxTimeStamp within the
-                    // current filter range are fetched. Rows flagged IsDeleted are dropped from
+                    // current filter range are fetched. Rows flagged Deleted are dropped from
                     // this batch, and Merge updates or adds the rest by primary key.
                     using (ValsaRa.DataSetTrainingEvents.TrainingEventsViewDataTable dtCorrections = new ValsaRa.DataSetTrainingEvents.TrainingEventsViewDataTable())
                     {
                         Database.DtrainingEvents.taTrainingEventsView.FillByTimestamp(dtCorrections, scopeSession.SessionID, userSession.SessionID, SaveMaxTimeStamp, FilterStart, FilterEnd);
-                        foreach (var UpdateRow in dtCorrections.Select("IsDeleted='true'"))
+                        foreach (var UpdateRow in dtCorrections.Select("Deleted='true'"))
                         {
                             dtCorrections.Rows.Remove(UpdateRow);
                         }

@@ -312,6 +312,16 @@ namespace MEKM3
 
             InitializeComponent();
 
+            // Mono's GroupBox counts its caption twice when it measures itself: an auto-sized group
+            // with a filling child grew on every layout pass until its page could not be painted.
+            // Under Mono the groups keep their designed size.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Action<Control> keepSize = null;
+                keepSize = parent => { foreach (Control control in parent.Controls) { if (control is GroupBox) control.AutoSize = false; keepSize(control); } };
+                keepSize(this);
+            }
+
             // The default size is set before restoring the saved size, so a missing saved size
             // still gives a usable window.
             this.Size = new System.Drawing.Size(500, 620);

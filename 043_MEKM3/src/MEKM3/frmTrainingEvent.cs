@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,7 +14,8 @@ namespace MEKM3
     /// (an expiration date of the users or a module class) with its new date, and the trainer.
     /// A new event is created in the given scope when it is saved the first time. Without the
     /// add/edit right on the event's scope, or when the scope is not viewable, the window only
-    /// shows the event.
+    /// shows the event. A saved event has a second page with its participants (nmTrainingeventUser),
+    /// written with the event.
     /// </summary>
     public class frmTrainingEvent : TransForm
     {
@@ -21,6 +23,12 @@ namespace MEKM3
         private readonly List<Guid> viewableScopes;
         private readonly Guid Scope;
         private readonly bool isNew;
+        private readonly SoftwareUser softwareUser;
+        private readonly DataSetTrainingEvents.ParticipantsViewDataTable dtParticipants = new DataSetTrainingEvents.ParticipantsViewDataTable();
+        private readonly DataSetTrainingEvents.nmTrainingeventUserDataTable dtParticipantsNm = new DataSetTrainingEvents.nmTrainingeventUserDataTable();
+        private TabControl tabEvent;
+        private TabPage tabPageEvent, tabPageParticipants;
+        private ctrlTrainingEventsParticipants Participants;
 
         /// <summary>The event shown (the key of the window in ctrlTrainingEvents).</summary>
         public readonly Guid ID;
@@ -59,6 +67,7 @@ namespace MEKM3
             this.viewableScopes = viewableScopes ?? new List<Guid>();
             this.ID = ID;
             this.isNew = isNew;
+            this.softwareUser = softwareUser;
 
             InitializeComponent();
             Translate();
@@ -83,6 +92,7 @@ namespace MEKM3
                 txtTrainerMail.Text = row.IsNull("TrainerMail") ? "" : row.TrainerMail;
                 txtTrainerPhone.Text = row.IsNull("TrainerPhone") ? "" : row.TrainerPhone;
                 Text = row.Name;
+                ShowParticipants(row);
             }
             else
             {
@@ -91,6 +101,48 @@ namespace MEKM3
                 if (cmbExpirationType.Items.Count > 0) cmbExpirationType.SelectedIndex = 0;
             }
             SetSoftwareRights(softwareUser);
+        }
+
+        /// <summary>The participants page of the saved event: its links, with the names of the users.</summary>
+        private void ShowParticipants(DataSetMekm3.TrainingEventsRow row)
+        {
+            using (SqlDataAdapter da = new SqlDataAdapter("SELECT TrainingEventID, UserID, CheckIn, CheckOut, ExpirationDate, FormularDocumentCreated, Timestamp FROM nmTrainingeventUser WHERE TrainingEventID = @ID", Database.Connection))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@ID", ID);
+                da.Fill(dtParticipantsNm);
+            }
+            foreach (DataSetTrainingEvents.nmTrainingeventUserRow nm in dtParticipantsNm)
+            {
+                DataSetMekm3.UsersRow user = Database.dsMekm3.Users.FindByUserID(nm.UserID);
+                DataSetTrainingEvents.ParticipantsViewRow view = dtParticipants.NewParticipantsViewRow();
+                foreach (string column in new[] { "TrainingEventID", "UserID", "CheckIn", "CheckOut", "ExpirationDate", "FormularDocumentCreated" })
+                    view[column] = nm[column];
+                view.Lastname = user?.XLastname ?? "";
+                view.Firstname = user?.XFirstname ?? "";
+                view.PkNumber = user?.XPkNumber ?? "";
+                view.IsDeleted = user == null || user.IsDeleted;
+                dtParticipants.AddParticipantsViewRow(view);
+            }
+            dtParticipants.AcceptChanges();
+            Participants = new ctrlTrainingEventsParticipants { Dock = DockStyle.Fill, Name = "Participants" };
+            tabPageParticipants.Controls.Add(Participants);
+            tabEvent.TabPages.Add(tabPageParticipants);
+            Participants.Init(Database, row, dtParticipants, dtParticipantsNm, softwareUser);
+        }
+
+        /// <summary>Writes the participants added and removed on the page.</summary>
+        private void SaveParticipants()
+        {
+            using (SqlDataAdapter da = new SqlDataAdapter())
+            {
+                da.InsertCommand = new SqlCommand("INSERT INTO nmTrainingeventUser (TrainingEventID, UserID, FormularDocumentCreated) VALUES (@TrainingEventID, @UserID, 0)", Database.Connection);
+                da.InsertCommand.Parameters.Add("@TrainingEventID", System.Data.SqlDbType.UniqueIdentifier, 0, "TrainingEventID");
+                da.InsertCommand.Parameters.Add("@UserID", System.Data.SqlDbType.UniqueIdentifier, 0, "UserID");
+                da.DeleteCommand = new SqlCommand("DELETE FROM nmTrainingeventUser WHERE TrainingEventID = @TrainingEventID AND UserID = @UserID", Database.Connection);
+                da.DeleteCommand.Parameters.Add("@TrainingEventID", System.Data.SqlDbType.UniqueIdentifier, 0, "TrainingEventID").SourceVersion = System.Data.DataRowVersion.Original;
+                da.DeleteCommand.Parameters.Add("@UserID", System.Data.SqlDbType.UniqueIdentifier, 0, "UserID").SourceVersion = System.Data.DataRowVersion.Original;
+                da.Update(dtParticipantsNm);
+            }
         }
 
         private DateTime ClampDate(DateTime Date)
@@ -175,6 +227,10 @@ namespace MEKM3
                 if (add) Database.dsMekm3.TrainingEvents.AddTrainingEventsRow(row);
                 Database.Update(Mekm3DataSet.UITables.TrainingEvents);
                 Text = row.Name;
+                if (Participants == null)
+                    ShowParticipants(row);
+                else
+                    SaveParticipants();
             }
             catch (Exception ex)
             {
@@ -223,6 +279,9 @@ namespace MEKM3
             this.flowButtons = new FlowLayoutPanel();
             this.btnSave = new Button();
             this.btnClose = new Button();
+            this.tabEvent = new TabControl();
+            this.tabPageEvent = new TabPage();
+            this.tabPageParticipants = new TabPage();
             this.tableLayoutPanel1.SuspendLayout();
             this.flowButtons.SuspendLayout();
             this.SuspendLayout();
@@ -252,9 +311,15 @@ namespace MEKM3
                 this.tableLayoutPanel1.Controls.Add(grid[r, 1], 1, r);
             }
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.flowButtons, 0, 8);
-            this.tableLayoutPanel1.SetColumnSpan(this.flowButtons, 2);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tabPageEvent.Controls.Add(this.tableLayoutPanel1);
+            this.tabPageEvent.Name = "tabPageEvent";
+            this.tabPageEvent.Text = "Schulung";
+            this.tabPageParticipants.Name = "tabPageParticipants";
+            this.tabPageParticipants.Text = "Teilnehmer";
+            this.tabEvent.Dock = DockStyle.Fill;
+            this.tabEvent.Name = "tabEvent";
+            this.tabEvent.TabPages.Add(this.tabPageEvent);
 
             this.flowButtons.AutoSize = true;
             this.flowButtons.Dock = DockStyle.Bottom;
@@ -269,8 +334,9 @@ namespace MEKM3
             this.btnClose.Name = "btnClose";
             this.btnClose.Click += new EventHandler(delegate { Close(); });
 
-            this.ClientSize = new Size(460, 300);
-            this.Controls.Add(this.tableLayoutPanel1);
+            this.ClientSize = new Size(780, 480);
+            this.Controls.Add(this.tabEvent);
+            this.Controls.Add(this.flowButtons);
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "frmTrainingEvent";

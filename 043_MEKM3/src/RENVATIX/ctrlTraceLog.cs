@@ -1077,6 +1077,7 @@ namespace MEKM3
                             FormatModulState(column, e);
                             break;
                         case MekmDt.Tables.DgSwDbTasks:
+                        case MekmDt.Tables.DsTasks:
                             FormatDsTasks(column, e);
                             break;
                         case MekmDt.Tables.DbInvoviceAddress:

@@ -549,10 +549,8 @@ namespace MEKM3
                         orders &= ~OrderTypes.TimeSync;
                         orders |= OrderTypes.TimeSync;
                     }
-                    // A module swap keeps the module in the update list too: btnUpdate_Click loads
-                    // the preset counters from ModulesToUpdate.Keys. It is added there only when a
-                    // later branch runs, and this branch never adds it, so those Keys come from
-                    // ModulesToUpdate as built by the other paths.
+                    // A module swap is in the update list too (added after the branches):
+                    // btnUpdate_Click loads the preset counters from ModulesToUpdate.Keys.
                     ModulesToInit.Add(ModulID, (OrderTypes)2);    // Part write, ignore log, needs preset btr
                 }
                 else if (state == UpdateStates.UpdateInit ||
@@ -838,12 +836,11 @@ namespace MEKM3
                         else if (!row.IsDiffUpdateCellCountNull() && row.DiffUpdateCellCount > 0 && (orders & OrderTypes.ReadLog) == 0)
                             orders |= OrderTypes.CellsDiff;
                     }    // optUpdateAuto
-
-                    // Modules that end with no orders are left out, so the Update button stays
-                    // disabled when there is nothing to send.
-                    if (orders != 0)
-                        ModulesToUpdate.Add(ModulID, orders);
                 }    // modules with existing values
+                // Modules that end with no orders are left out, so the Update button stays
+                // disabled when there is nothing to send. Modules to init or swap are sent too.
+                if (orders != 0)
+                    ModulesToUpdate.Add(ModulID, orders);
             }
             // Quick connect cannot be used while any module still needs to be initialised.
             chkQuickConnect.Enabled = ModulesToInit.Count == 0;

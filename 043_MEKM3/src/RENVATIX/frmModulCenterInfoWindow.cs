@@ -67,9 +67,10 @@ namespace MEKM3 {
 				}
 
 				// Builds a run of spaces at least 24 pixels wide in the position label's font. The
-				// width depends on the font, so the count is measured rather than fixed.
+				// width depends on the font, so the count is measured rather than fixed. A space is at least a pixel
+				// wide, so 24 spaces are always enough (Mono measures a run of spaces without them).
 				Space16 = " ";
-				while(TextRenderer.MeasureText(Space16, lblLastPositionValue.Font).Width < 24) {
+				while(TextRenderer.MeasureText(Space16, lblLastPositionValue.Font).Width < 24 && Space16.Length < 24) {
 					Space16 += " ";
 				}
 

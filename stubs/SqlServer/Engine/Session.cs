@@ -11,7 +11,7 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServer
 {
-    public sealed partial class Session : ISqlSession, ITranslationContext, IColumnTypes
+    public sealed partial class Session : ISqlSession, ITranslationContext, IColumnTypes, IInlineFunctions
     {
         /// <summary>A variable of a batch: its type and its value in storage form; Table: the SQLite table of a table variable.</summary>
         sealed class Variable
@@ -351,6 +351,12 @@ namespace SqlServer
                 sink.Done(null, null);
                 return Flow.Next;
             }
+            if (s is FunctionStatementBody && ((FunctionStatementBody)s).ReturnType is SelectFunctionReturnType)
+            {
+                InlineFunction((FunctionStatementBody)s);
+                sink.Done(null, null);
+                return Flow.Next;
+            }
             if (IsIgnored(s))
             {
                 if (s is SetCommandStatement || s is SetTransactionIsolationLevelStatement || s is SetOnOffStatement)
@@ -360,6 +366,29 @@ namespace SqlServer
             }
             RunTranslated(new SqliteWriter(this).Write(s), sink);
             return Flow.Next;
+        }
+
+        /// <summary>
+        /// CREATE/ALTER FUNCTION ... RETURNS TABLE AS RETURN (select): an inline table-valued function, kept as its
+        /// T-SQL text in __functions; a FROM that names it gets its select (SqliteWriter, IInlineFunctions).
+        /// </summary>
+        void InlineFunction(FunctionStatementBody f)
+        {
+            string name = f.Name.BaseIdentifier.Value;
+            db.Exec("CREATE TABLE IF NOT EXISTS \"__functions\" (name TEXT COLLATE NOCASE PRIMARY KEY, definition TEXT NOT NULL)");
+            bool exists = db.Scalar("SELECT 1 FROM \"__functions\" WHERE name = @n", n => name) != null;
+            if (f is AlterFunctionStatement && !exists)
+                throw new SqlError(208, "Invalid object name '" + name + "'.", 16);
+            if (f is CreateFunctionStatement && exists)
+                throw new SqlError(2714, "There is already an object named '" + name + "' in the database.", 16);
+            db.Run("INSERT OR REPLACE INTO \"__functions\" (name, definition) VALUES (@n, @d)", n => n == "@n" ? name : (object)FragmentText(f));
+        }
+
+        /// <summary>IInlineFunctions: the T-SQL text of an inline table-valued function, or null.</summary>
+        public string InlineFunctionText(string name)
+        {
+            try { return db.Scalar("SELECT definition FROM \"__functions\" WHERE name = @n", n => name) as string; }
+            catch (SqliteFailure) { return null; }
         }
 
         /// <summary>Statements the stand-in accepts and does nothing for: options, logins and rights, files and filegroups, DBCC.</summary>

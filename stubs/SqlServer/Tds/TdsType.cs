@@ -283,9 +283,21 @@ namespace SqlServer
             throw new InvalidCastException();
         }
 
-        /// <summary>A sql_variant value: one of the .NET values a column carries, strings as nvarchar.</summary>
+        /// <summary>
+        /// A sql_variant value: one of the .NET values a column carries, strings as nvarchar; a text in the storage
+        /// form of a datetime or a uniqueidentifier (upper case) is one stored from that type and goes with it.
+        /// </summary>
         private static object Variant(object v)
         {
+            if (v is string s && s.Length == SqlTypes.DateFormat.Length
+                && DateTime.TryParseExact(s, SqlTypes.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d))
+            {
+                return d;
+            }
+            if (v is string g && g.Length == 36 && g == g.ToUpperInvariant() && Guid.TryParseExact(g, "D", out Guid id))
+            {
+                return id;
+            }
             if (v is bool || v is byte || v is short || v is int || v is long || v is float || v is double || v is decimal
                 || v is DateTime || v is Guid || v is string || v is byte[])
             {

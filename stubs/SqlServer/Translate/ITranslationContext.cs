@@ -29,6 +29,13 @@ namespace SqlServer
         SqlTypeInfo ColumnType(string table, string column);
     }
 
+    /// <summary>Optional: the inline table-valued functions of the database (CREATE FUNCTION ... RETURNS TABLE AS RETURN).</summary>
+    public interface IInlineFunctions
+    {
+        /// <summary>The T-SQL text of the function's CREATE/ALTER statement; null if there is none of that name.</summary>
+        string InlineFunctionText(string name);
+    }
+
     /// <summary>A T-SQL statement translated to SQLite.</summary>
     public sealed class TranslatedSql
     {

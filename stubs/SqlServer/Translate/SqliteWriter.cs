@@ -44,6 +44,7 @@ namespace SqlServer
         readonly Dictionary<string, Dictionary<string, SqlTypeInfo>> ctes = new Dictionary<string, Dictionary<string, SqlTypeInfo>>(StringComparer.OrdinalIgnoreCase);
         string renameFrom, renameTo;   // UPDATE ... FROM: the target's alias inside the FROM clause
         bool output;                    // writing an OUTPUT clause: inserted.x / deleted.x → x
+        Dictionary<string, string> inlineArgs;   // writing an inline table-valued function: its parameters → the arguments
 
         public SqliteWriter(ITranslationContext context)
         {
@@ -57,6 +58,7 @@ namespace SqlServer
             ctes.Clear();
             renameFrom = renameTo = null;
             output = false;
+            inlineArgs = null;
         }
 
         public TranslatedSql WriteExpression(ScalarExpression e)
@@ -94,7 +96,7 @@ namespace SqlServer
                 case AlterTableAddTableElementStatement s: AlterTableAdd(s); break;
                 case AlterTableDropTableElementStatement s: AlterTableDrop(s); break;
                 case CreateViewStatement s: CreateView(s.SchemaObjectName, s.Columns, s.SelectStatement, false); break;
-                case AlterViewStatement s: CreateView(s.SchemaObjectName, s.Columns, s.SelectStatement, true); break;
+                case AlterViewStatement s: Add("DROP VIEW " + Table(s.SchemaObjectName)); CreateView(s.SchemaObjectName, s.Columns, s.SelectStatement, false); break;
                 case CreateOrAlterViewStatement s: CreateView(s.SchemaObjectName, s.Columns, s.SelectStatement, true); break;
                 case CreateIndexStatement s: CreateIndex(s); break;
                 case DropTableStatement s:
@@ -378,6 +380,26 @@ namespace SqlServer
                         var q = Query(d.QueryExpression);
                         Current.Derived[d.Alias.Value] = Hints(q.Names, q.Types);
                         return "(" + q.Sql + ") AS " + Q(Rename(d.Alias.Value));
+                    }
+                case SchemaObjectFunctionTableReference f:
+                    {
+                        var text = (ctx as IInlineFunctions)?.InlineFunctionText(f.SchemaObject.BaseIdentifier.Value);
+                        if (text == null) throw new NotSupportedException("table-valued function " + f.SchemaObject.BaseIdentifier.Value);
+                        IList<ParseError> errors;
+                        var body = (FunctionStatementBody)((TSqlScript)new TSql160Parser(true).Parse(new System.IO.StringReader(text), out errors)).Batches[0].Statements[0];
+                        var select = ((SelectFunctionReturnType)body.ReturnType).SelectStatement;
+                        if (select.WithCtesAndXmlNamespaces != null || f.Columns.Count > 0) throw new NotSupportedException("table-valued function with a CTE or column list");
+                        var args = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        for (int i = 0; i < body.Parameters.Count; i++)
+                            args[body.Parameters[i].VariableName.Value] = i < f.Parameters.Count ? "(" + Expr(f.Parameters[i]) + ")" : "NULL";
+                        var outer = inlineArgs;
+                        inlineArgs = args;
+                        QueryText q;
+                        try { q = Query(select.QueryExpression); }
+                        finally { inlineArgs = outer; }
+                        var alias = f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value;
+                        Current.Derived[alias] = Hints(q.Names, q.Types);
+                        return "(" + q.Sql + ") AS " + Q(Rename(alias));
                     }
                 case JoinParenthesisTableReference p:
                     {
@@ -1103,6 +1125,7 @@ namespace SqlServer
 
         string Var(string name)
         {
+            if (inlineArgs != null && inlineArgs.TryGetValue(name, out var arg)) return arg;
             if (!result.Variables.Contains(name, StringComparer.OrdinalIgnoreCase)) result.Variables.Add(name);
             return ctx.VariableParameter(name);
         }

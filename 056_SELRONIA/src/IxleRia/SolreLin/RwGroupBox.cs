@@ -156,6 +156,30 @@ namespace IxleRia.SolreLin
 			}
 		}
 
+		/// <summary>
+		/// Mono's group box takes its preferred height from the children's present bottom and adds
+		/// its caption once more, so an auto-sized group measured by an auto-sized parent grew by a
+		/// caption height on every layout pass and the window never settled. Under Mono the caption
+		/// is counted once and a filling child gives its preferred height, as .NET measures it.
+		/// </summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			Size size = base.GetPreferredSize(proposedSize);
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				size.Height -= Font.Height;
+				foreach (Control control in Controls)
+				{
+					if (control.Dock == DockStyle.Fill)
+					{
+						size.Height = control.GetPreferredSize(proposedSize).Height + Font.Height + Padding.Vertical;
+					}
+				}
+			}
+
+			return size;
+		}
+
 		protected override void OnParentBackColorChanged(EventArgs e)
 		{
 			base.OnParentBackColorChanged(e);

@@ -83,6 +83,10 @@ namespace IxleRia.SolreLin
 			lblUnit.MouseClick += lblUnit_MouseClick;
 			this.Controls.Add(lblUnit);
 			lblUnit.BringToFront();
+			// Mono dockt das Textfeld (Fill) vor den Spin-Buttons (Controls[1]), so liegt es unter ihnen
+			// und rechtsbündiger Text ist verdeckt: under Mono the buttons are docked first.
+			if (Type.GetType("Mono.Runtime") != null)
+				Controls[1].SendToBack();
 			initFlag = false;
 		}
 		protected override void Dispose(bool disposing)
@@ -558,6 +562,12 @@ namespace IxleRia.SolreLin
 		{
 			// Den kalkulierten Wert vergrößern wenn Unit gesetzt ist
 			Size s = base.GetPreferredSize(proposedSize);
+			// Mono's UpDownBase misst nur Rahmen und angedockte Kinder: das Textfeld (Fill, ohne AutoSize)
+			// zählt nicht, so kamen nur Rahmen und Spin-Buttons heraus (20x4) und das Feld wurde zur Linie.
+			// Under Mono the size is taken as .NET takes it: the text of Maximum plus border and spin
+			// buttons wide, PreferredHeight high.
+			if (Type.GetType("Mono.Runtime") != null)
+				s = new Size(SizeFromClientSize(TextRenderer.MeasureText(Maximum.ToString((ThousandsSeparator ? "N" : "F") + DecimalPlaces), Font)).Width + SystemInformation.VerticalScrollBarWidth, PreferredHeight) + Padding.Size;
 			// The width of the unit text is added so the unit is not clipped when AutoSize is
 			// used.
 			if (lblUnit.Text != "")
