@@ -164,15 +164,20 @@ namespace IxleRia.SolreLin
 		/// </summary>
 		public override Size GetPreferredSize(Size proposedSize)
 		{
-			Size size = base.GetPreferredSize(proposedSize);
+			return GroupBoxPreferredSize(this, base.GetPreferredSize(proposedSize), proposedSize);
+		}
+
+		/// <summary>The preferred size of a group box (this one, RwGroupCheckBox) as .NET measures it, from Mono's.</summary>
+		internal static Size GroupBoxPreferredSize(GroupBox box, Size size, Size proposedSize)
+		{
 			if (Type.GetType("Mono.Runtime") != null)
 			{
-				size.Height -= Font.Height;
-				foreach (Control control in Controls)
+				size.Height -= box.Font.Height;
+				foreach (Control control in box.Controls)
 				{
 					if (control.Dock == DockStyle.Fill)
 					{
-						size.Height = control.GetPreferredSize(proposedSize).Height + Font.Height + Padding.Vertical;
+						size.Height = control.GetPreferredSize(proposedSize).Height + box.Font.Height + box.Padding.Vertical;
 					}
 				}
 			}

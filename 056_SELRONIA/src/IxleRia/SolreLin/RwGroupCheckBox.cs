@@ -231,28 +231,10 @@ namespace IxleRia.SolreLin
 			}
 		}
 
-		/// <summary>
-		/// Mono's group box takes its preferred height from the children's present bottom and adds
-		/// its caption once more, so an auto-sized group measured by an auto-sized parent grew by a
-		/// caption height on every layout pass and the window never settled. Under Mono the caption
-		/// is counted once and a filling child gives its preferred height, as .NET measures it.
-		/// </summary>
+		/// <summary>Under Mono the caption is counted once (see RwGroupBox.GetPreferredSize).</summary>
 		public override Size GetPreferredSize(Size proposedSize)
 		{
-			Size size = base.GetPreferredSize(proposedSize);
-			if (Type.GetType("Mono.Runtime") != null)
-			{
-				size.Height -= Font.Height;
-				foreach (Control control in Controls)
-				{
-					if (control.Dock == DockStyle.Fill)
-					{
-						size.Height = control.GetPreferredSize(proposedSize).Height + Font.Height + Padding.Vertical;
-					}
-				}
-			}
-
-			return size;
+			return RwGroupBox.GroupBoxPreferredSize(this, base.GetPreferredSize(proposedSize), proposedSize);
 		}
 
 		protected override void OnParentBackColorChanged(EventArgs e)
