@@ -32,10 +32,10 @@ namespace ValsaRa
             Custom = 2,
         }
 
-        /// <summary>The first column number of entries that name a column of a changed row (plus its ordinal).</summary>
+        /// <summary>The first column number of entries that name a column of a changed row (plus its ordinal; the trace log reads 1024 + ordinal).</summary>
         public enum ExtColumnOffset
         {
-            Value = 1000,
+            Value = 1024,
         }
 
         public enum TrOffset
@@ -579,7 +579,9 @@ namespace ValsaRa
         }
 
         #region Automatic trace of the watched tables
-        private readonly List<object[]> pending = new List<object[]>();
+        // The entries of each watched row that was changed and not yet written; a row that is
+        // loaded, written or accepted again (unchanged) has none.
+        private readonly Dictionary<DataRow, List<object[]>> pending = new Dictionary<DataRow, List<object[]>>();
         private Tables pendingTable = Tables.Unknown;
         private TraceActions pendingAction = TraceActions.Change;
 
@@ -589,43 +591,54 @@ namespace ValsaRa
                 return;
             DataRow row = e.Row;
             DataTable table = row.Table;
+            // The row's changes since it was loaded or written replace those of its earlier events.
+            pending.Remove(row);
+            DataRowState state = e.Action != DataRowAction.Delete ? row.RowState : row.RowState == DataRowState.Added ? DataRowState.Detached : DataRowState.Deleted;
+            if (state == DataRowState.Unchanged || state == DataRowState.Detached)
+                return;
             Guid id = table.PrimaryKey.Length > 0 && row.HasVersion(DataRowVersion.Current) && row[table.PrimaryKey[0]] is Guid ? (Guid)row[table.PrimaryKey[0]]
                     : (table.PrimaryKey.Length > 0 && row.HasVersion(DataRowVersion.Original) && row[table.PrimaryKey[0], DataRowVersion.Original] is Guid ? (Guid)row[table.PrimaryKey[0], DataRowVersion.Original] : Guid.Empty);
             Tables t;
             pendingTable = Enum.TryParse(table.TableName, out t) ? t : Tables.Unknown;
-            switch (e.Action)
+            List<object[]> entries = new List<object[]>();
+            switch (state)
             {
-                case DataRowAction.Add:
+                case DataRowState.Added:
                     pendingAction = TraceActions.Insert;
-                    pending.Add(new object[] { id, 0, "ID", "", "" });
+                    entries.Add(new object[] { id, 0, "ID", "", "" });
                     break;
-                case DataRowAction.Delete:
+                case DataRowState.Deleted:
                     pendingAction = TraceActions.Delete;
-                    pending.Add(new object[] { id, 0, "ID", "", "" });
+                    entries.Add(new object[] { id, 0, "ID", "", "" });
                     break;
-                case DataRowAction.Change:
+                default:
                     pendingAction = TraceActions.Change;
-                    if (!row.HasVersion(DataRowVersion.Original))
-                        break;
                     foreach (DataColumn c in table.Columns)
                     {
                         object o = row[c, DataRowVersion.Original];
                         object n = row[c, DataRowVersion.Current];
                         if (c.DataType == typeof(byte[]) || object.Equals(o, n))
                             continue;
-                        pending.Add(new object[] { id, (int)ExtColumnOffset.Value + c.Ordinal, table.TableName + "." + c.ColumnName, o, n });
+                        entries.Add(new object[] { id, (int)ExtColumnOffset.Value + c.Ordinal, table.TableName + "." + c.ColumnName, o, n });
                     }
                     break;
             }
+            pending.Add(row, entries);
         }
 
-        /// <summary>Writes the changes of the watched tables traced since the last step as one step.</summary>
+        /// <summary>Writes the changes of the watched rows written since the last step as one step (rows not yet written stay for a later one).</summary>
         public void NextTraceStep()
         {
-            if (pending.Count == 0)
+            List<object[]> entries = new List<object[]>();
+            foreach (DataRow row in new List<DataRow>(pending.Keys))
+            {
+                if (row.RowState != DataRowState.Unchanged && row.RowState != DataRowState.Detached)
+                    continue;
+                entries.AddRange(pending[row]);
+                pending.Remove(row);
+            }
+            if (entries.Count == 0)
                 return;
-            List<object[]> entries = new List<object[]>(pending);
-            pending.Clear();
             WriteStep(new ManualStep(this, OverrideActualUser != Guid.Empty ? OverrideActualUser : AutoUser != Guid.Empty ? AutoUser : ActualUser, pendingAction, pendingTable), entries);
         }
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using MEKM3;
 using Xunit;
@@ -10,7 +11,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Alarm profiles: made in the main window's alarm-profile tree on a database of the SQL Server stand-in,
-    /// edited on the page of their kind and read back after a reopen.
+    /// edited on the page of their kind and read back after a reopen; given to a module on its alarm-profile pages.
     /// </summary>
     public class AlarmProfileTests
     {
@@ -72,6 +73,82 @@ namespace Enterprise.Tests
                 Assert.Equal(new object[] { true, 750, 15, 24 }, new object[] { row(0).Intervall2Use, row(0).Intervall2, row(1).Intervall2, row(2).Intervall2 });
                 Assert.Equal(new[] { 10, 10, 4, 150 }, new[] { row(3).AlarmParam1, row(3).WarningParam1, row(3).AlarmParam2, row(4).AlarmParam2 });
             }
+        }
+
+        [Fact]
+        public void ModuleAlarmProfilePagesGiveTheModuleAProfileOfEachKindAndSaveIt()
+        {
+            string db;
+            Guid modul;
+            var chosen = new Dictionary<string, Guid>();
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModAlarm", out db);
+                ctrlMain window = main.MainWindow1;
+                ctrlMainTreeAlarmProfiles profiles = window.GetMainTreeAlarmProfile;
+                var made = new Dictionary<string, Guid> { { "AlarmProfileState", profiles.NewStateAlarm(Guid.Empty, Guid.Empty) },
+                    { "AlarmProfileCrash", profiles.NewCrashAlarm(Guid.Empty, Guid.Empty) }, { "AlarmProfileKpiPower", profiles.NewKpiAlarm(Guid.Empty, Guid.Empty) },
+                    { "AlarmProfileFinanceMonth", profiles.NewFinanceAlarm(Guid.Empty, Guid.Empty) }, { "AlarmProfileUvv1", profiles.NewUvvAlarm(Guid.Empty, Guid.Empty) } };
+                // A new crash remote module (its type set as its properties page sets it).
+                ctrlMainTreeModules tree = window.MainTreeModule;
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                modul = tree.SelectedModulRow.ModulID;
+                tree.SelectedModulRows.ModulType = (int)ModulTypes.modularPlusCrash;
+                window.Goto(ctrlMain.MainTrees.Modules, modul, ctrlMain.SubTabs.Properties);
+                MainWindowTests.Pump(1000);
+                var modulWindow = Field<ctrlMainModul>(window, "MainModulWindow1");
+                modulWindow.Goto("tabModulesAlarmProfiles", null);
+                MainWindowTests.Pump(1000);
+                var page = Field<TabControl>(modulWindow, "tabModul").SelectedTab.Controls.OfType<ctrlModulAlarmProfiles>().Single();
+                // KPI and finance pages behind their unlock codes (online statistics, finance): kept as Init keeps them once the codes let them.
+                var tabs = Field<TabControl>(page, "tabAlarmPages");
+                Assert.Equal(2, tabs.TabPages.Count);
+                tabs.TabPages.Add(Field<TabPage>(page, "tabPageKPI"));
+                tabs.TabPages.Add(Field<TabPage>(page, "tabPageFinance"));
+                foreach (TabPage tab in tabs.TabPages.Cast<TabPage>().ToList())
+                {
+                    tabs.SelectedTab = tab;
+                    MainWindowTests.Pump(500);
+                    var lines = tab.Controls.OfType<ctrlModulAlarmProfilePage>().Single().Controls.Find("tableLayoutPanel1", true).Single();
+                    // On each page a profile of the line's kind is chosen from its drop-down tree, as a click on it chooses it.
+                    foreach (var line in made.Where(p => lines.Controls.ContainsKey("tcmb" + p.Key)))
+                    {
+                        var combo = (ctrlTreeCombo)lines.Controls["tcmb" + line.Key];
+                        Assert.True(combo.Enabled, line.Key);
+                        var drop = Field<frmTreeComboChild>(combo, "frmTree");
+                        Call(drop, "Choose", Call(drop, "FindNode", drop.treeView.Nodes, line.Value));
+                        chosen[line.Key] = line.Value;
+                    }
+                }
+                Assert.Equal(made.Keys.OrderBy(k => k), chosen.Keys.OrderBy(k => k));
+                // The alarm page shows the inspection (UVV) alarm of the profile given with the module's state row, as its reading writes it.
+                SqlStandIn.Scalar(db, "INSERT INTO DxModulesStateUvv (ModulID" + string.Concat(Enumerable.Range(1, 20).Select(i => ", NextUvv" + i + "Alarm, Uvv" + i + "AlarmState"))
+                    + ") VALUES ('" + modul + "'" + string.Concat(Enumerable.Range(1, 20).Select(i => ", '" + (i == 1 ? DateTime.Today.AddDays(20) : new DateTime(2000, 1, 1)).ToString("yyyy-MM-dd") + "', 0")) + ")");
+                modulWindow.Goto("tabModulesAlarms", null);
+                MainWindowTests.Pump(1000);
+                var alarms = Field<TabControl>(modulWindow, "tabModul").SelectedTab.Controls.OfType<ctrlModulAlarms>().Single();
+                Assert.Equal(DateTime.Today.AddDays(20).ToShortDateString() + " 00:00", alarms.Controls.Find("lblAlarmValue" + ValsaRa.ValsaRaAlarm_T.DbAlarmGroup.Uvv[0], true).Single().Text);
+                modulWindow.Goto("tabModulesAlarmProfiles", null);
+                MainWindowTests.Pump(1000);
+                // "Neues Alarmprofil" of the last finance line: a new finance profile, given to the module and shown in the alarm-profile tree.
+                var newLine = Field<frmTreeComboChild>(tabs.SelectedTab.Controls.Find("tcmbAlarmProfileFinanceTotal", true).Single(), "frmTree");
+                Call(newLine, "Choose", newLine.treeView.Nodes[1]);
+                MainWindowTests.Pump(500);
+                chosen["AlarmProfileFinanceTotal"] = profiles.SelectedAlarmProfileRow.AlarmProfileID;
+                Assert.Equal(AlarmProfileSort.Finance, profiles.SelectedAlarmProfileSort);
+                Assert.DoesNotContain(chosen["AlarmProfileFinanceTotal"], made.Values);
+                // "..." of the line before it shows its profile in the tree.
+                Call(tabs.SelectedTab.Controls.Find("btnAlarmProfileFinanceMonth", true).Single(), "OnClick", EventArgs.Empty);
+                Assert.Equal(made["AlarmProfileFinanceMonth"], profiles.SelectedAlarmProfileRow.AlarmProfileID);
+                Assert.Empty(dialogs.Closed.FindAll(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+            // Opened again: the module's columns of each line hold the profiles chosen.
+            foreach (var line in chosen)
+                Assert.Equal(line.Value.ToString(), SqlStandIn.Scalar(db, "SELECT " + line.Key + " FROM Modules WHERE ModulID = '" + modul + "'")?.ToString(), StringComparer.OrdinalIgnoreCase);
         }
     }
 }

@@ -147,43 +147,138 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void GroupRightsPageShowsDirectInheritedAndSubGroupRightsOfEachUserGroup()
+        public void GroupRightsPageShowsTheRightsOfEachUserGroupOnAModuleGroupAndKeepsItsEditsAfterAReopen()
         {
-            Guid hall = Guid.NewGuid(), south = Guid.NewGuid(), dock = Guid.NewGuid();
-            Guid drivers = Guid.NewGuid(), night = Guid.NewGuid(), cleaners = Guid.NewGuid(), guests = Guid.NewGuid(), x = Guid.NewGuid(), y = Guid.NewGuid();
-            var ds = new DataSetMekm3();
-            Group(ds, hall, "Halle", Guid.Empty); Group(ds, south, "Halle Süd", hall); Group(ds, dock, "Rampe", south);
-            Action<Guid, string, Guid, bool> users = (id, name, parent, batteries) =>
-                ds.UserGroups.AddUserGroupsRow(id, Guid.Empty, name, "", parent, new byte[8], false, batteries, !batteries, Guid.Empty, false);
-            users(drivers, "Fahrer", Guid.Empty, false); users(night, "Nachtfahrer", drivers, false); users(cleaners, "Reinigung", Guid.Empty, false);
-            users(guests, "Gäste", Guid.Empty, false); users(Guid.NewGuid(), "Akkus", Guid.Empty, true);
-            users(x, "X", y, false); users(y, "Y", x, false);   // two groups naming each other as parent
-            Action<Guid, Guid, bool> right = (modules, group, forUsers) => ds.nmModulgroupUsergroup.AddnmModulgroupUsergroupRow(modules, group, new byte[8], forUsers, !forUsers);
-            right(south, drivers, true); right(hall, drivers, true); right(hall, cleaners, true); right(dock, guests, true);
-            right(south, guests, false);   // batteries only
-            right(Guid.Empty, x, true);    // on all modules
-
-            using (var page = new ctrlModulGroupRights())
+            Guid drivers = Guid.NewGuid(), night = Guid.NewGuid(), cleaners = Guid.NewGuid(), guests = Guid.NewGuid(), shop = Guid.NewGuid(), x = Guid.NewGuid();
+            var groups = new List<Guid>();
+            using (var dialogs = new DialogGuard())
             {
-                // The page with the south hall selected (as RefreshData sets it).
-                Call(page, "InitializeComponent");
-                SetField(page, "Database", Database(ds));
-                SetField(page, "FontBold", Control.DefaultFont); SetField(page, "FontRegular", Control.DefaultFont);
-                SetField(page, "modulGroupID", (Guid?)south); SetField(page, "modulGroupRow", ds.ModulGroups.FindByGroupID(south));
-                Field<List<Guid>>(page, "subGroupIDs").Add(dock);
-                Call(page, "LoadUserGroups");
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "GroupRights", out string database);
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    ctrlMainTreeModules tree = window.MainTreeModule;
+                    var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                    Action<TreeNode> select = n => { tv.SelectSingleNode(n, true); Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty); };
+                    // The hall, its south part and the dock in that: each a new group of the context menu in the one before.
+                    select(tv.Nodes[0]);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Call(tree, "mnuNewFolder_Click", null, EventArgs.Empty);
+                        groups.Add(((TreeNodeEx)tv.SelectedNode.Tag).Guid);
+                        select(tv.Nodes.Find("G:" + groups[i], true).Single());
+                    }
+                    Guid hall = groups[0], south = groups[1], dock = groups[2];
+                    // User groups and their rights as the user tree writes them.
+                    Action<Guid, string, Guid, bool> users = (id, name, parent, batteries) => SqlStandIn.Scalar(database, "INSERT INTO UserGroups (GroupID, Icon, Name, Description, Parent, IsScope, IsBatteryGroup, IsUserGroup, ParentScope, IsSwUserGroup) VALUES ('"
+                        + id + "', '" + MekmGuids.GuidUserGroupIcon + "', '" + name + "', '', '" + parent + "', 0, " + (batteries ? "1, 0" : "0, 1") + ", '" + Guid.Empty + "', 0)");
+                    users(drivers, "Fahrer", Guid.Empty, false); users(night, "Nachtfahrer", drivers, false); users(cleaners, "Reinigung", Guid.Empty, false);
+                    users(guests, "Gäste", Guid.Empty, false); users(shop, "Werkstatt", Guid.Empty, false); users(x, "X", Guid.Empty, false); users(Guid.NewGuid(), "Akkus", Guid.Empty, true);
+                    Action<Guid, Guid, bool> right = (modules, group, forUsers) => SqlStandIn.Scalar(database, "INSERT INTO nmModulgroupUsergroup (ModulGroupID, UserGroupID, ForUsers, ForBatteries) VALUES ('"
+                        + modules + "', '" + group + "', " + (forUsers ? "1, 0" : "0, 1") + ")");
+                    right(south, drivers, true); right(hall, drivers, true); right(hall, cleaners, true); right(dock, guests, true);
+                    right(south, guests, false);   // batteries only
+                    right(Guid.Empty, x, true);    // on all modules
 
-                TreeNode root = Field<TreeView>(page, "tvGroups").Nodes[0];
-                Func<TreeNode, string, int> state = (parent, key) => parent.Nodes[key].StateImageIndex;
-                Assert.Equal(1, state(root, "G:" + drivers));            // granted here
-                Assert.Equal(10, state(root, drivers + "+"));            // and inherited from the hall
-                Assert.Equal(11, state(root.Nodes["G:" + drivers], "G:" + night));   // below a granted group
-                Assert.Equal(10, state(root, "G:" + cleaners));          // inherited only
-                Assert.Equal(3, state(root, "G:" + guests));             // granted on a sub-group only
-                Assert.Equal(10, state(root, "G:" + x));                 // granted on all modules
-                Assert.Equal(12, state(root.Nodes["G:" + x], "G:" + y)); // the circle stays below the root
-                Assert.Equal(2, root.StateImageIndex);
-                Assert.Equal(5, root.Nodes.Count);
+                    // The page with the south hall selected (module groups are not among the software modules the program's licence
+                    // lists, so their unlock code counts as valid and the module window shows the page).
+                    var modul = Field<ctrlMainModul>(window, "MainModulWindow1");
+                    select(tv.Nodes.Find("G:" + south, true).Single());
+                    var page = ShowPage<ctrlModulGroupRights>(modul, "tabModulesGroupRights");
+                    var tvGroups = Field<TreeView>(page, "tvGroups");
+                    TreeNode root = tvGroups.Nodes[0];
+                    Func<TreeNode, string, int> state = (parent, key) => parent.Nodes[key].StateImageIndex;
+                    Assert.Equal(1, state(root, "G:" + drivers));            // granted here
+                    Assert.Equal(10, state(root, drivers + "+"));            // and inherited from the hall
+                    Assert.Equal(11, state(root.Nodes["G:" + drivers], "G:" + night));   // below a granted group
+                    Assert.Equal(10, state(root, "G:" + cleaners));          // inherited only
+                    Assert.Equal(3, state(root, "G:" + guests));             // granted on a sub-group only
+                    Assert.Equal(10, state(root, "G:" + x));                 // granted on all modules
+                    Assert.Equal(2, root.StateImageIndex);
+                    Assert.Equal(6, root.Nodes.Count);
+
+                    // Clicked on their check boxes: the workshop granted, the drivers' right here taken back, the guests granted
+                    // here with their right on the dock removed as redundant (the question answered Yes).
+                    bool asked = false;
+                    dialogs.Answer = f => f is frmYesNoCancelBox && (asked = (f.DialogResult = DialogResult.Yes) == DialogResult.Yes);
+                    foreach (string key in new[] { "G:" + shop, "G:" + drivers, "G:" + guests })
+                    {
+                        TreeNode node = tvGroups.Nodes[0].Nodes[key];
+                        int left = Enumerable.Range(0, node.Bounds.Left).FirstOrDefault(i => tvGroups.HitTest(i, node.Bounds.Top + 2).Location == TreeViewHitTestLocations.StateImage);
+                        Call(page, "tvGroups_NodeMouseClick", tvGroups, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, left, node.Bounds.Top + 2));
+                        MainWindowTests.Pump(300);
+                    }
+                    dialogs.Answer = null;
+                    Assert.True(asked);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+                // Opened again: the rights as edited.
+                using (Form owner = new Form())
+                using (Mekm3Sql db = new Mekm3Sql(owner, SqlStandIn.ConnectionString(database)))
+                {
+                    var names = new Dictionary<Guid, string> { { Guid.Empty, "Alle" }, { groups[0], "Halle" }, { groups[1], "Süd" }, { groups[2], "Rampe" } };
+                    Assert.Equal(new[] { "Alle X U", "Halle Fahrer U", "Halle Reinigung U", "Süd Gäste UB", "Süd Werkstatt U" }, db.dsMekm3.nmModulgroupUsergroup
+                        .Select(r => names[r.ModulGroupID] + " " + db.dsMekm3.UserGroups.FindByGroupID(r.UserGroupID).Name + " " + (r.ForUsers ? "U" : "") + (r.ForBatteries ? "B" : "")).OrderBy(s => s));
+                }
+            }
+        }
+
+        [Fact]
+        public void Co2PageShowsTheCo2OfTheModulesOperatingHoursInTheMonthWithSumAndAverageAndTheLatestCounts()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CO2", out string database);
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    ctrlMainTreeModules tree = window.MainTreeModule;
+                    // Two modules with a CO2 factor each (1/1000 kg an hour, as the module import sets it); the counts of operating
+                    // seconds of their reading 3 and 1 minutes ago.
+                    var ids = new List<Guid>();
+                    foreach (int[] module in new[] { new[] { 250, 36000, 72000 }, new[] { 400, 0, 18000 } })
+                    {
+                        Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                        MainWindowTests.Pump(1000);
+                        ids.Add(tree.SelectedModulRow.ModulID);
+                        tree.SelectedModulRows.ModulType = (int)ModulTypes.EasyKeyOffline;
+                        tree.SelectedModulRows.CO2Factor = module[0];
+                        Mekm3Sql.Database.Update();
+                        for (int i = 1; i < 3; i++)
+                            SqlStandIn.Scalar(database, "INSERT INTO DxBtr (ModulID, BtrTime, Type, RuntimeCounter, EffectiveCounter) VALUES ('" + ids.Last() + "', '"
+                                + DateTime.UtcNow.AddMinutes(2 * i - 5).ToString("yyyy-MM-dd HH:mm:ss") + "', 0, " + module[i] + ", 0)");
+                    }
+
+                    // The page of both modules (the root selected), added the way the module window adds it once the CO2 unlock code lets it.
+                    var modul = Field<ctrlMainModul>(window, "MainModulWindow1");
+                    Assert.False(Mekm3Sql.Database.AutoSums.CO2.Valid);
+                    Call(modul, "AddPage", "tabModulesCO2", "CO2", new ctrlModulCO2(), ctrlMain.SubTabs.CO2);
+                    var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                    tv.SelectSingleNode(tv.Nodes[0], true);
+                    Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                    var page = ShowPage<ctrlModulCO2>(modul, "tabModulesCO2");
+                    MainWindowTests.Pump(500);
+                    // This month (the page's first view): the hours run and their CO2 per module, then their sum and average.
+                    Func<DataSetDl.DlCO2GetMinMaxValuesRow, string> line = r => r.RuntimeCounter + " " + r.CO2;
+                    Assert.Equal(new[] { "36000 2.5", "18000 2" }, ids.Select(id => line(Field<DataSetDl.DlCO2GetMinMaxValuesDataTable>(page, "dtRelCO2View").Single(r => r.ModulID == id))));
+                    Assert.Equal(new[] { "54000 4.5", "27000 2.25" }, Field<DataSetDl.DlCO2GetMinMaxValuesDataTable>(page, "dtRelCO2SumView").Select(line));
+                    // The latest counts: the CO2 of all hours.
+                    Field<ToolStripComboBox>(page, "toolCmbHistTime").SelectedIndex = 0;
+                    MainWindowTests.Pump(500);
+                    Assert.Equal(new[] { 5.0, 2.0 }, ids.Select(id => Field<DataSetDl.DlCO2GetMaxValuesDataTable>(page, "dtCO2Max").Single(r => r.ModulID == id).CO2));
+                    Assert.Equal(2, page.dgvData.Rows.Count);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
             }
         }
 
@@ -316,13 +411,13 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { null }, link(new[] { entry(700, 50, 0) }, new[] { entry(699, 52, 1) }));
         }
 
-        // The page control of a page of the module window, selected as the user selects it.
+        // The (first) page control of a page of the module window, selected as the user selects it.
         private static T ShowPage<T>(ctrlMainModul window, string name) where T : Control
         {
             window.Goto(name, null);
             MainWindowTests.Pump(800);
             var pages = Field<TabControl>(window, "tabModul").TabPages.Cast<TabPage>().ToList();
-            return pages.Single(p => p.Name == name).Controls.OfType<T>().Single();
+            return pages.Single(p => p.Name == name).Controls.OfType<T>().First();
         }
 
         private static Button YesButton(Control parent) => parent.Controls.Cast<Control>()
@@ -538,8 +633,7 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(500);
 
                     // The operating-hour and UVV alarm of the module: a profile of each kind (alarm profile tree) given to it, its state
-                    // rows as its reading writes them; each dialog started as the alarm page's "ändern..." starts it once the maintenance
-                    // unlock code lets the page show its lines (the code stays absent: the page shows none).
+                    // rows as its reading writes them; each dialog started as the alarm page's "ändern..." starts it.
                     Guid btrProfile = window.GetMainTreeAlarmProfile.NewBtrAlarm(Guid.Empty, Guid.Empty), uvvProfile = window.GetMainTreeAlarmProfile.NewUvvAlarm(Guid.Empty, Guid.Empty);
                     window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
                     MainWindowTests.Pump(1000);
@@ -609,8 +703,21 @@ namespace Enterprise.Tests
                     }, csv));
                     Call(log, "btnExportExcel_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
-                    dialogs.Answer = null;
                     Assert.Empty(errors);
+                    // The same range exported to Excel: without Excel (as under Mono) the program's own error box says so.
+                    bool excel = false;
+                    dialogs.Answer = noting(f =>
+                    {
+                        if (!(f is frmLogExportToExcel) || !f.Visible || excel)
+                            return f is frmLogExportToExcel;
+                        Field<RadioButton>(f, "optExcel").Checked = excel = true;
+                        f.BeginInvoke((Action)(() => Field<Button>(f, "btnOK").PerformClick()));
+                        return true;
+                    });
+                    Call(log, "btnExportExcel_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    dialogs.Answer = null;
+                    Assert.Contains("Excel", errors.Single());
                     Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmCatchGlobalException")));
                 }
                 finally

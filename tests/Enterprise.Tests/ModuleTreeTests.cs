@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MEKM3;
 using Xunit;
@@ -47,6 +48,33 @@ namespace Enterprise.Tests
             Call(tree, opening, root, EventArgs.Empty);
             root.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Tag == group).PerformClick();
             MainWindowTests.Pump(300);
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+        [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, IntPtr[] xevent);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Presses (or releases) Shift and Ctrl on the window as the X server reports keys (Mono's Control.ModifierKeys follows them).</summary>
+        private static void ShiftCtrl(Control window, bool down)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            int state = 0;
+            foreach (long keysym in new long[] { 0xffe1, 0xffe3 })   // Shift_L, Control_L
+            {
+                // An XKeyEvent (64 bit): type, serial, send_event, display, window, root, subwindow, time, x/y, x_root/y_root, state/keycode, same_screen.
+                var e = new IntPtr[24];
+                e[0] = (IntPtr)(down ? 2 : 3);
+                e[3] = display;
+                e[4] = window.Handle;
+                e[10] = (IntPtr)(((long)XKeysymToKeycode(display, (IntPtr)keysym) << 32) | (uint)state);
+                e[11] = (IntPtr)1;
+                XSendEvent(display, window.Handle, false, IntPtr.Zero, e);
+                state |= keysym == 0xffe1 ? 1 : 4;
+            }
+            XCloseDisplay(display);
+            for (int i = 0; i < 50 && (Control.ModifierKeys == (Keys.Shift | Keys.Control)) != down; i++)
+                MainWindowTests.Pump(20);
         }
 
         [Fact]
@@ -132,6 +160,98 @@ namespace Enterprise.Tests
                     tree.FillSession(session, null, null, false, true);
                     Assert.True(session.Contains(m1.Guid) && session.Contains(m2.Guid));
                 }
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SmartLockSeriesAddedWithShiftCtrlAndADeletedOneFoundInTheTraceLogSearch()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModMulti", out string db);
+                ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                tv.SelectSingleNode(tv.Nodes[0], true);
+                // "Modul hinzufügen" with Shift+Ctrl held: Smart-Lock modules 0x1E to 0x20 named "%T-%N".
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmAddMultiSmartLockModules))
+                        return false;
+                    Field<ComboBox>(f, "cmbType").SelectedIndex = 0;
+                    Field<TextBox>(f, "txtName").Text = "%T-%N";
+                    Field<NumericUpDown>(f, "numSnrStart").Value = 0x1E;
+                    Field<NumericUpDown>(f, "numSnrEnd").Value = 0x20;
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                };
+                ShiftCtrl(main, true);
+                try
+                {
+                    Assert.Equal(Keys.Shift | Keys.Control, Control.ModifierKeys);
+                    Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                }
+                finally
+                {
+                    ShiftCtrl(main, false);
+                }
+                MainWindowTests.Pump(1500);
+                string name = MekmTranslator.MekmLanguages.TranslateEnum(ModulTypes.smartlock) + "-001F";
+                Assert.Equal(3, Count(db, "SELECT COUNT(*) FROM Modules m JOIN ModulLinks l ON l.ModulID = m.ModulID WHERE m.Deleted = 0 AND l.ModulGroup = '" + Guid.Empty + "' AND m.ModulType = " + (int)ModulTypes.smartlock + " AND m.SmartLockV2Snr BETWEEN 30 AND 32"));
+                Assert.Equal(31, Count(db, "SELECT SmartLockV2Snr FROM Modules WHERE Name = '" + name + "'"));
+                Assert.Equal(0x21, MekmUserSettings.UserSettings.frmAddMultiSmartLockModules_Snr);
+
+                // Another program renames the module 001E; its notice reloads the table (a reload is no change of this program's to trace).
+                Guid first = new Guid(SqlStandIn.Scalar(db, "SELECT ModulID FROM Modules WHERE SmartLockV2Snr = 30").ToString());
+                SqlStandIn.Scalar(db, "UPDATE Modules SET Name = 'Halle 2' WHERE ModulID = '" + first + "'");
+                Mekm3Sql.Database.FillUITable(Mekm3DataSet.UITables.Modules);
+                Assert.Equal("Halle 2", Mekm3Sql.Database.dsMekm3.Modules.FindByModulID(first).Name);
+
+                // The module 001F deleted.
+                TreeNode node = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                Guid modul = ((TreeNodeEx)node.Tag).Guid;
+                tv.SelectSingleNode(node, true);
+                Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                dialogs.Answer = Answers(f => f is frmModulesDelete);
+                Call(tree, "mnuDeleteWholeModul_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM Modules WHERE Deleted = 1 AND ModulID = '" + modul + "'"));
+
+                // The module window's trace log ("Änderungsprotokoll") of the module 001E lists the step of its insertion, its only one (the reloads traced nothing).
+                tv.SelectSingleNode(tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((TreeNodeEx)n.Tag).Guid == first), true);
+                Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                var window = Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1");
+                window.Goto("tabModulesTraceLog", null);
+                MainWindowTests.Pump(1000);
+                var trace = Field<TabControl>(window, "tabModul").TabPages["tabModulesTraceLog"].Controls.OfType<ctrlTraceLog>().Single();
+                Func<Guid[]> steps = () => Field<DataGridView>(trace, "dgvTraceSteps").Rows.Cast<DataGridViewRow>().Select(r => (Guid)((System.Data.DataRowView)r.DataBoundItem)["ID"]).ToArray();
+                Func<string, Guid> step = sql => new Guid(SqlStandIn.Scalar(db, "SELECT ID FROM DtTraceLog WHERE " + sql).ToString());
+                Assert.Equal(1, Count(db, "SELECT COUNT(DISTINCT ID) FROM DtTraceLog WHERE RowID = '" + first + "'"));
+                Assert.Contains(step("RowID = '" + first + "'"), steps());
+
+                // With the root selected, its search: Suche → Modul lists the deleted module (red); picked, the log shows the step of its deletion.
+                tv.SelectSingleNode(tv.Nodes[0], true);
+                Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                bool red = false;
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmTraceLogSearch))
+                        return false;
+                    var search = Field<MekmModulTreeView.ModulTreeView>(f, "ModulTreeView1");
+                    TreeNode deleted = search.tv.Nodes.Find("L:" + ((TreeNodeEx)node.Tag).LinkGuid, true).Single();
+                    red = deleted.ForeColor == System.Drawing.Color.Red;
+                    search.tv.SelectSingleNode(deleted, true);
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                };
+                Call(trace, "btnSearchGuid_Click", Field<ToolStripMenuItem>(trace, "btnSearchModule"), EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.True(red);
+                Assert.Equal(modul.ToString(), Field<ValsaRa.MekmDtStepsView>(trace, "DtStepsView").Search);
+                Assert.Contains(step("RowID = '" + modul + "' AND ColumnName = 'Modules.Deleted'"), steps());
                 Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
                 main.Close();
                 MainWindowTests.Pump(1000);

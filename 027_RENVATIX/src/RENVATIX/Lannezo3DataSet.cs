@@ -1764,7 +1764,8 @@ namespace MEKM3
         {
             if (dsRenvatix.nmModulgroupUsergroup.GetChanges() == null)
                 return false;
-            taNmModugroupUsergroup.UpdateBatchSize = 100;
+            // Row by row: each command reads the row's new Timestamp back, which a batched update
+            // refuses.
             taNmModugroupUsergroup.Update(dsRenvatix.nmModulgroupUsergroup);
             if (dsRenvatix.nmModulgroupUsergroup.HasErrors)
             {

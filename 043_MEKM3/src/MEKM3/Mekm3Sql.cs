@@ -131,7 +131,11 @@ namespace MEKM3
             this.ServerInstance = ServerName;
             this.DatabaseName = DatabaseName;
 
-            this.Dt = new MekmDt(Connection);
+            // The user's changes of the data set's tables are traced with each update (the pages
+            // of the driving, group and class rights trace their n:m tables themselves).
+            this.Dt = new MekmDt(Connection, new DataTable[] { dsMekm3.LogEntries, dsMekm3.Modules, dsMekm3.ModulGroups, dsMekm3.ModulLinks, dsMekm3.Users, dsMekm3.UserGroups, dsMekm3.UserLinks,
+                dsMekm3.Profiles, dsMekm3.ProfileGroups, dsMekm3.KpiProfiles, dsMekm3.FiProfile, dsMekm3.FiProfileGroups, dsMekm3.Locations, dsMekm3.LocationGroups, dsMekm3.nmLocationMac,
+                dsMekm3.UI_AlarmProfiles, dsMekm3.UI_AlarmProfileGroups, dsMekm3.ShiftModels, dsMekm3.Shift, dsMekm3.HolidayList, dsMekm3.Holidays }, Guid.Empty);
             OnLoadStep();
             this.Dsys = new MekmDsys(Connection);
             this.DatabaseWasUpdated = Dsys.UpdateDatabase(Restoring);

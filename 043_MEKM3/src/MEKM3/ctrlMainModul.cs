@@ -10,14 +10,15 @@ namespace MEKM3
 {
     /// <summary>
     /// The pages of the modules tree (one of the two module windows of a main view): the
-    /// module's fields, BTR, log, rights, alarms, alarm profiles, crash thresholds, documents,
+    /// module's or group's properties above the master data fields, the other fields, BTR, log,
+    /// rights, alarms, alarm profiles, crash thresholds, documents,
     /// the info, alarm and service-call centres, the online statistics, finance, CO2 and invoices.
     /// Pages of software modules without a valid licence are not shown. Only the selected page is
     /// active.
     /// </summary>
     public class ctrlMainModul : InitTrans
     {
-        private RwImageTabControl tabModul;
+        private RwColorTabControl tabModul;
         private readonly Dictionary<ctrlMain.SubTabs, TabPage> subTabPages = new Dictionary<ctrlMain.SubTabs, TabPage>();
         private bool initializing;
 
@@ -54,11 +55,13 @@ namespace MEKM3
             SuspendLayout();
             try
             {
-                tabModul = new RwImageTabControl();
+                tabModul = new RwColorTabControl();
                 tabModul.Name = "tabModul";
                 tabModul.Dock = DockStyle.Fill;
 
                 AddPage("tabModulesProperties", Translate("Properties", "Eigenschaften"), new ctrlModulFields(), ctrlMain.SubTabs.Properties);
+                // The module's or group's own properties above the master data fields.
+                subTabPages[ctrlMain.SubTabs.Properties].Controls.Add(new ctrlModulProperties { Dock = DockStyle.Top });
                 // Page 0 of the fields is the master data page; the fields of pages 1 and up (the
                 // standard fields and every extra field unless configured otherwise) get a page each.
                 for (int p = 1; p < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.PageCount; p++)
@@ -72,6 +75,7 @@ namespace MEKM3
                 AddPage("tabModulesAlarmProfiles", Translate("AlarmProfiles", "Alarmprofile"), new ctrlModulAlarmProfiles(), ctrlMain.SubTabs.None);
                 AddPage("tabModulesCrashThresholds", Translate("CrashThresholds", "Crashschwellen"), new ctrlModuleCrashThresholds(), ctrlMain.SubTabs.None);
                 AddPage("tabModulesDocuments", Translate("Documents", "Dokumente"), new ctrlDocuments { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.None);
+                AddPage("tabModulesTraceLog", Translate("TraceLog", "Änderungsprotokoll"), new ctrlTraceLog { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.None);
                 AddPage("tabModulesInformationCenter", Translate("InformationCenter", "Infocenter"), new ctrlModulCenterInfo { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.InfoCenter);
                 AddPage("tabModulesAlarmCenter", Translate("AlarmCenter", "Alarmcenter"), new ctrlModulCenterAlarm { TreeType = TreeTypes.ModulesTree }, ctrlMain.SubTabs.AlarmCenter);
                 if (Database.AutoSums.Service.Valid)

@@ -23,8 +23,10 @@ namespace MEKM3
 
         /// <summary>
         /// An alarm profile chosen for the selected modules: after the prompt for several modules
-        /// it is written into their profile field and the modules are marked changed. Declining
-        /// returns the combo to the stored profile. Programmatic changes (Updating) are ignored.
+        /// it is written into their profile field and the modules are marked changed; "new alarm
+        /// profile" makes one of the line's kind in the alarm-profile tree (which shows it) and
+        /// writes that. Declining returns the combo to the stored profile. Programmatic changes
+        /// (Updating) are ignored.
         /// </summary>
         private void tcmbAlarmProfile_SelectedIDChanged(object sender, EventArgs e)
         {
@@ -39,7 +41,8 @@ namespace MEKM3
             Label lbl = tableLayoutPanel1.GetControlFromPosition(0, row) as Label;
             if (SecurityCheck(lbl != null ? lbl.Text.Trim() : alarmProfileType.fieldName))
             {
-                SelectedModulRows.AlarmProfile[alarmProfileType.fieldName] = tcmb.SelectedID;
+                SelectedModulRows.AlarmProfile[alarmProfileType.fieldName] = tcmb.SelectedCreateNew
+                    ? Main.GetMainTreeAlarmProfile.NewAlarmProfile(alarmProfileType.alarmProfileSort, Guid.Empty, Guid.Empty) : tcmb.SelectedID;
                 SetChanged(false);
             }
             else

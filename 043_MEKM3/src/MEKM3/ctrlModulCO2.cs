@@ -263,6 +263,8 @@ namespace MEKM3
         dgvSum.ColumnDividerDoubleClickAutoSizeVisibleOnly = true;
 
 
+        // The sum and the average row both carry the empty module ID: no key on the sum table.
+        dtRelCO2SumView.Constraints.Clear();
         dgvSum.DataSource = dtRelCO2SumView;
         AddColumns(dgvSum,false);
         dgvSum.CellFormatting += new DataGridViewCellFormattingEventHandler(dgvData_CellFormatting);
@@ -752,14 +754,13 @@ namespace MEKM3
         e.FormattingApplied = true;
       }
 
-      // The cast requires the cell value to be a boxed Int32; any other numeric type throws
-      // InvalidCastException here.
+      // The factor comes as a float (the views cast it, the average row holds the mean).
       if (colCO2Factor.Visible && e.ColumnIndex == colCO2Factor.Index)
       {
-        if (e.Value == null || e.Value.GetType() == typeof(DBNull) || (Int32)e.Value < 0)
+        if (e.Value == null || e.Value.GetType() == typeof(DBNull) || Convert.ToInt32(e.Value) < 0)
           e.Value = "";
         else
-          e.Value = LocalFormatCO2PerH((Int32)e.Value);
+          e.Value = LocalFormatCO2PerH(Convert.ToInt32(e.Value));
 
         e.FormattingApplied = true;
       }

@@ -17,7 +17,7 @@ namespace MEKM3
     public class ctrlOnlineStatistic : InitTrans
     {
         private ctrlOnlineStatisticToolBar statToolBar;
-        private RwImageTabControl tabStatistic;
+        private RwColorTabControl tabStatistic;
 
         /// <summary>
         /// Which tree the statistics follow; decides the statistics offered.
@@ -61,7 +61,7 @@ namespace MEKM3
             SuspendLayout();
             try
             {
-                tabStatistic = new RwImageTabControl();
+                tabStatistic = new RwColorTabControl();
                 tabStatistic.Name = "tabStatistic";
                 tabStatistic.Dock = DockStyle.Fill;
                 statToolBar = new ctrlOnlineStatisticToolBar();

@@ -140,7 +140,9 @@ namespace MEKM3 {
             count = DtStepsView.FillByBatterySession(dtSteps, session);
             break;
           case TreeTypes.ProfilesTree:
-            count = DtStepsView.FillByProfileSession(dtSteps, session, actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScopes), actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesView, SelectedScopes));
+            // Without a software user (a database without software rights) every profile is shown, as SetSoftwareRights allows.
+            bool noUser = actualSoftwareUser == null;
+            count = DtStepsView.FillByProfileSession(dtSteps, session, noUser || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScopes), noUser || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesEdit, SelectedScopes), noUser || actualSoftwareUser.HasScopeRightForOneScope(SoftwareUser.ScopeRightNames.ProfilesView, SelectedScopes));
             break;
           case TreeTypes.AlarmProfilesTree:
             count = DtStepsView.FillByAlarmProfileSession(dtSteps, session);

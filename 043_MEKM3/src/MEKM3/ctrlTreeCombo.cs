@@ -572,6 +572,15 @@ namespace MEKM3
 
 
         /// <summary>
+        /// Mono's combo box raises DropDown itself instead of reflecting CBN_DROPDOWN (which
+        /// WndProc swallows under Windows, so base never raises it there).
+        /// </summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            ShowDropDown();
+        }
+
+        /// <summary>
         /// Returns bits 16 to 31 of n. Example: 0x00070000 gives 7, which is CBN_DROPDOWN.
         /// </summary>
         public static int HIWORD(int n)

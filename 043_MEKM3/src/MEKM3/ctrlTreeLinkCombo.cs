@@ -462,6 +462,15 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// Mono's combo box raises DropDown itself instead of reflecting CBN_DROPDOWN (which
+        /// WndProc swallows under Windows, so base never raises it there).
+        /// </summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            ShowDropDown();
+        }
+
+        /// <summary>
         /// Upper 16 bits of a message parameter; for WM_COMMAND this is the notification code.
         /// </summary>
         public static int HIWORD(int n)
