@@ -122,9 +122,10 @@ namespace Enterprise.Tests
                 Call(tree, "tvModules_MultiDragComplete", tv, new MWControlSuite.RWMultiDragCompleteEventArgs(null, node(root), DragDropEffects.Link));
                 Assert.Equal(3, Count(db, "SELECT COUNT(*) FROM ModulLinks WHERE Deleted = 0 AND ModulID = '" + m1.Guid + "'"));
 
-                // The driving rights of the first module (a user of a user group with a right on its group) copied onto the second.
+                // The driving rights of the first module (two users of a user group with a right on its group) copied onto the second in one save.
                 Guid user = Guid.NewGuid();
                 Mekm3Sql.Database.AddNewUser(user, UserTypes.User, MekmGuids.GuidUserIcon, Guid.Empty, Guid.Empty, 0, null);
+                Mekm3Sql.Database.AddNewUser(Guid.NewGuid(), UserTypes.User, MekmGuids.GuidUserIcon, Guid.Empty, Guid.Empty, 0, null);
                 SqlStandIn.Scalar(db, "INSERT INTO nmModulgroupUsergroup (ModulGroupID, UserGroupID, ForUsers, ForBatteries) VALUES ('" + Id(a) + "', '" + Guid.Empty + "', 1, 0)");
                 select(m1Link);
                 Call(tree, "mnuCopyDrivingRights_Click", null, EventArgs.Empty);
@@ -132,6 +133,7 @@ namespace Enterprise.Tests
                 Call(tree, "contextMenu_Opening", null, new CancelEventArgs());
                 Call(tree, "mnuPasteDriving_Click", null, EventArgs.Empty);
                 Assert.Equal(1, Count(db, "SELECT COUNT(*) FROM nmModulUser WHERE ModulID = '" + m2.Guid + "' AND UserID = '" + user + "'"));
+                Assert.Equal(2, Count(db, "SELECT COUNT(*) FROM nmModulUser WHERE ModulID = '" + m2.Guid + "'"));
 
                 // The search finds the second module by its name.
                 select(root);

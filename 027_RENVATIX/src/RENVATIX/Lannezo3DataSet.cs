@@ -838,22 +838,18 @@ namespace MEKM3
                 this.taNmModulUser = new nmModulUserTableAdapter();
                 this.taNmModulUser.Connection = Connection;
                 this.taNmModulUser.ContinueUpdateOnError = true;
-                // A batch size above 1 lets ADO.NET send many commands in one round trip; with
-                // ContinueUpdateOnError, failed rows are marked with errors instead of aborting
-                // the batch.
-                this.taNmModulUser.UpdateBatchSize = 1001;
+                // Row by row: each command reads the row back (Timestamp, ID), which a batched
+                // update refuses; with ContinueUpdateOnError, failed rows are marked with errors
+                // instead of aborting the update.
                 this.taNmModulUserDeleted = new nmModulUserDeletedTableAdapter();
                 this.taNmModulUserDeleted.Connection = Connection;
                 this.taNmModulUserDeleted.ContinueUpdateOnError = true;
-                this.taNmModulUserDeleted.UpdateBatchSize = 1001;
                 this.taNmUserClass = new nmUserClassTableAdapter();
                 this.taNmUserClass.Connection = Connection;
                 this.taNmUserClass.ContinueUpdateOnError = true;
-                this.taNmUserClass.UpdateBatchSize = 1001;
                 this.taNmUserClassDeleted = new nmUserClassDeletedTableAdapter();
                 this.taNmUserClassDeleted.Connection = Connection;
                 this.taNmUserClassDeleted.ContinueUpdateOnError = true;
-                this.taNmUserClassDeleted.UpdateBatchSize = 1001;
                 OnLoadStep();
 
                 this.dsRenvatix = new DataSetMekm3();
@@ -1734,9 +1730,6 @@ namespace MEKM3
             bool result = false;
             if (dsRenvatix.nmUserClass.GetChanges() != null)
             {
-                // This overrides the 1001 set in the constructor for every later update through
-                // this adapter.
-                taNmUserClass.UpdateBatchSize = 100;
                 taNmUserClass.Update(dsRenvatix.nmUserClass);
                 if (dsRenvatix.nmUserClass.HasErrors)
                 {
