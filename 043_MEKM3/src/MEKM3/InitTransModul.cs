@@ -271,6 +271,18 @@ namespace MEKM3 {
 			}
 			Database.Update();
 		}
+		/// <summary>
+		/// Returns true without asking when one module or none is selected. For more, the user must
+		/// confirm the change with OK (the pages of the module's properties and fields).
+		/// </summary>
+		protected bool SecurityCheck(string Property) {
+			if ((SelectedModulRows == null) || (SelectedModulRows.Count <= 1)) { return true; }
+
+			if (MessageBox.Show(this, String.Format(Translate("SecurityCheck", "Soll die Eigenschaft '{0}'\nfür {1} Module verändert werden?"), Property, SelectedModulRows.Count), "Mobile Easykey Manager", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK) {
+				return true;
+			}
+			return false;
+		}
 		private void InitializeComponent() {
 			this.SuspendLayout();
 			// 

@@ -242,17 +242,6 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// Returns true without asking for one module; for more, the user confirms with OK.
-        /// </summary>
-        private bool SecurityCheck(string Property)
-        {
-            if (SelectedModulRows == null || SelectedModulRows.Count <= 1)
-                return true;
-            return MessageBox.Show(this, string.Format(Translate("SecurityCheck", "Soll die Eigenschaft '{0}'\nfür {1} Module verändert werden?"), Property, SelectedModulRows.Count),
-                "Mobile Easykey Manager", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK;
-        }
-
-        /// <summary>
         /// Saves a change of the selected modules that their programming depends on (type,
         /// profiles): they are marked for programming, as the crash thresholds page does.
         /// </summary>
