@@ -8,9 +8,9 @@ namespace _MEKMScriptBackup
 {
     /// <summary>
     /// Lays out the key storage of a new, empty database before the archive scripts run: the
-    /// filegroup XKEY with its own file and, on it, the table DsysKey (KeyCode). The scripts of
-    /// DsysKey are skipped by the restore, which writes the key row of the archive into this table
-    /// (XKEY read-write, DELETE, INSERT, XKEY read-only again). No key value is made here.
+    /// filegroup XKEY with its own file and, on it, the table DsysKey (KeyCode) with the new
+    /// database's key (MekmDsys.CreateKey). The scripts of DsysKey are skipped by the restore, which
+    /// replaces it with the key row of the archive (XKEY read-write, DELETE, INSERT, XKEY read-only again).
     /// </summary>
     internal static class CreateKeys
     {
@@ -46,6 +46,7 @@ namespace _MEKMScriptBackup
                 }
                 using (SqlCommand cmd = new SqlCommand("CREATE TABLE [dbo].[DsysKey] ([KeyCode] varbinary(max) NOT NULL) ON [XKEY] TEXTIMAGE_ON [XKEY]", Connection))
                     await cmd.ExecuteNonQueryAsync().ConfigureAwait(true);
+                ValsaRa.MekmDsys.CreateKey(Connection);
 
                 // A filegroup only turns read-only while the database has no other user.
                 using (SqlCommand cmd = new SqlCommand("ALTER DATABASE " + db + " SET SINGLE_USER WITH ROLLBACK IMMEDIATE", Connection))

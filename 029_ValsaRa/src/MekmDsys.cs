@@ -70,6 +70,19 @@ namespace ValsaRa
             ElviLix.MekmCrypt.K = key;
         }
 
+        /// <summary>
+        /// Writes the key of a new database's personal data into its DsysKey: a new random key (read
+        /// back by <see cref="SetCryptKey"/>). A script restore replaces it with its archive's key.
+        /// </summary>
+        public static void CreateKey(SqlConnection Connection)
+        {
+            using (SqlCommand cmd = new SqlCommand("INSERT INTO [dbo].[DsysKey] (KeyCode) VALUES (@KeyCode)", Connection))
+            {
+                cmd.Parameters.Add("@KeyCode", SqlDbType.VarBinary, -1).Value = ElviLix.MekmCrypt.CreateKey();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>The server's local time.</summary>
         public DateTime GetServerDate()
         {
@@ -89,7 +102,7 @@ namespace ValsaRa
 
         /// <summary>
         /// A database without the tables of the program (a new one) gets them from the schema
-        /// script; true when it was created now. A database being restored is left as it is.
+        /// script and its key (<see cref="CreateKey"/>); true when it was created now. A database being restored is left as it is.
         /// </summary>
         public bool UpdateDatabase(bool Restoring)
         {
@@ -112,6 +125,7 @@ namespace ValsaRa
                     using (SqlCommand cmd = new SqlCommand(batch, Connection))
                         cmd.ExecuteNonQuery();
                 }
+                CreateKey(Connection);
                 taDsysConstParam.Fill(constParam);
                 return true;
             }

@@ -105,32 +105,32 @@ namespace Enterprise.Tests
             Assert.Equal("Werk 1", SqlStandIn.Scalar("mekm" + name, "SELECT ParamValue FROM DsysConfig WHERE ID = N'Kunde'"));
             Assert.NotNull(SqlStandIn.Scalar("mekm" + name, "SELECT ParamValue FROM DsysConfig WHERE ID = N'LastScriptRestore'"));
             Assert.Equal(0, SqlStandIn.Scalar("mekm" + name, "SELECT COUNT(*) FROM DxMirrorLock"));
+            // The archive's key replaced the one that the new database's key creation wrote.
+            Assert.Equal((byte[])SqlStandIn.Scalar(source, "SELECT KeyCode FROM DsysKey"), (byte[])SqlStandIn.Scalar("mekm" + name, "SELECT KeyCode FROM DsysKey"));
         }
 
         [Fact]
-        public void BackupOfTheMainWindowPacksTheServersBackupOfTheDatabase()
+        public void BackupFromTheFileMenuPacksTheServersBackupOfTheDatabase()
         {
-            string server = SqlStandIn.Server;
-            string name = SqlStandIn.NewDatabase("Backup");
-            SqlStandIn.Scalar(name, "INSERT INTO DsysConfig (ID, ParamValue) VALUES (N'Kunde', N'Werk 2')");
             MekmUserSettings.UserSettings.LastBackupPath = TestFolders.Root;
-            string zip;
-            // As frmMain's backup: the destination (the proposed file, confirmed), then the running backup (left to end).
-            using (var dialogs = new DialogGuard { Answer = f => f is frmBackupRunning || f is frmBackupDestination && Click(f, "btnOK") })
-            using (frmBackupRunning running = new frmBackupRunning(null, server, name))
-            using (frmBackupDestination destination = new frmBackupDestination(null))
+            string name;
+            using (var dialogs = new DialogGuard())
             {
-                Assert.Equal(DialogResult.OK, destination.ShowBackupDialog(null, MekmDatabaseSettings.MakeShortDatabaseName(name), frmBackupRunning.GetServerVersion(server)));
-                running.Host = server.Split('\\')[0];
-                running.BackupFilename = destination.LocalFilename;
-                running.BackupFilenameIsTemp = destination.LocalFilenameIsTemp;
-                running.BackupPassword = destination.BackupPassword;
-                Assert.Equal(DialogResult.OK, running.ShowDialog());
-                Assert.Null(running.LastException);
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Backup", out name);
+                SqlStandIn.Scalar(name, "INSERT INTO DsysConfig (ID, ParamValue) VALUES (N'Kunde', N'Werk 2')");
+                // Datei → Datensicherung on the database opened as the README says: the destination (the proposed file,
+                // confirmed), then the running backup (left to end).
+                ToolStripItem backup = Field<ToolStripItem>(main, "mnuBackup");
+                Assert.True(backup.Enabled);
+                dialogs.Answer = f => f is frmBackupRunning || f is frmBackupDestination && Click(f, "btnOK");
+                dialogs.Closed.Clear();
+                backup.PerformClick();
+                dialogs.Answer = null;
                 Assert.Empty(dialogs.Closed);
-                zip = destination.LocalFilename;
+                main.Close();
             }
-            // The zip holds the server's backup file: restored, it is the database.
+            // The zip the menu wrote holds the server's backup file: restored, it is the database.
+            string zip = Directory.GetFiles(TestFolders.Root, MekmDatabaseSettings.MakeShortDatabaseName(name) + "_*.zip").Single();
             string bak = Path.Combine(TestFolders.Root, name + ".bak");
             using (ZipArchive archive = ZipFile.OpenRead(zip))
                 archive.Entries.Single().ExtractToFile(bak);

@@ -1,9 +1,12 @@
 using System.Linq;
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using MEKM3;
 using MekmGlobalException;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -40,6 +43,32 @@ namespace Enterprise.Tests
             string[] reports = Directory.GetFiles(errorDir, "*.cerr").Select(File.ReadAllText).ToArray();
             Assert.Contains(reports, r => r.Contains("Database: srv\\MEKM/mekmWerk") && r.Contains("=========="));
             Assert.DoesNotContain(reports, r => r.Contains("Modul 4711 antwortet nicht") || r.Contains("InvalidOperationException"));
+        }
+
+        /// <summary>
+        /// "Programm beenden" after a critical error ends the program: the catcher's exit closes the main window, and not
+        /// inside Mono's Application.Exit, which holds its list of forms then; a form's finalizer takes that list too, so
+        /// the window's closing, which waits for the finalizers (CloseSqlDb), hung there once a dropped window was due
+        /// for finalizing: the window stayed and the process ran on.
+        /// </summary>
+        [Fact]
+        public void ProgramEndAfterCriticalErrorClosesTheMainWindow()
+        {
+            Assert.NotNull(TestFolders.Root);
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = MainWindowTests.Start();
+                CatchGlobalException catcher = Field<CatchGlobalException>(main, "catchGlobalException");
+                bool closedInsideExit = true;
+                main.FormClosed += (s, e) => closedInsideExit = Monitor.IsEntered(Application.OpenForms);
+                dialogs.Answer = f => { if (f is frmCatchGlobalException) Field<Button>(f, "btnExit").PerformClick(); return f is frmCatchGlobalException; };
+                Application.OnThreadException(new InvalidOperationException("Modul 4711 antwortet nicht"));
+                for (int i = 0; i < 100 && !main.IsDisposed; i++)
+                    MainWindowTests.Pump(100);
+                catcher.StopAutoExit();
+                Assert.True(main.IsDisposed);
+                Assert.False(closedInsideExit);
+            }
         }
     }
 }

@@ -32,11 +32,7 @@ namespace Enterprise.Tests
         internal static frmMain OpenMainWindow(DialogGuard dialogs, string prefix, out string database)
         {
             database = SqlStandIn.NewDatabase(prefix);
-            frmMain.Splash = new Form();
-            typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            frmMain main = new frmMain();
-            main.Show();
-            MainWindowTests.Pump(2000);
+            frmMain main = MainWindowTests.Start();
             dialogs.Answer = OpenDb(SqlStandIn.Server, database.Substring(4));
             Field<ToolStripItem>(main, "mnxOpen").PerformClick();
             MainWindowTests.Pump(2000);
@@ -52,13 +48,8 @@ namespace Enterprise.Tests
             string name = SqlStandIn.NewName("Werk");
             using (var dialogs = new DialogGuard())
             {
-                frmMain.Splash = new Form();
-                // One main window a process: the service trigger of an earlier window of this test run goes.
-                typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                using (frmMain main = new frmMain())
+                using (frmMain main = MainWindowTests.Start())
                 {
-                    main.Show();
-                    MainWindowTests.Pump(2000);
                     // "Neue Datenbank": the program creates it on the server, builds its tables and opens it.
                     dialogs.Answer = OpenDb(server, name);
                     Field<ToolStripItem>(main, "mnxNew").PerformClick();
@@ -76,6 +67,11 @@ namespace Enterprise.Tests
                     // Its pages fill the module window (the view's layout runs again after its start).
                     Control modulWindow = Field<Control>(main.MainWindow1, "MainModulWindow1");
                     Assert.Equal(modulWindow.ClientSize, modulWindow.Controls[0].Size);
+                    // A new user in the users tree: its name is kept encrypted with the key the new database got.
+                    Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersTree");
+                    MainWindowTests.Pump(1000);
+                    Call(main.MainWindow1.GetMainTreeUser, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
                     // The program is closed (its drivers end with it).
                     main.Close();
                     MainWindowTests.Pump(1000);
@@ -85,6 +81,7 @@ namespace Enterprise.Tests
                 using (Mekm3Sql db = new Mekm3Sql(owner, SqlStandIn.ConnectionString("mekm" + name)))
                 {
                     Assert.Single(db.dsMekm3.Modules.Where(m => !m.Deleted));
+                    Assert.Equal(MekmTranslator.CommonTranslations.User + " 1", Assert.Single(db.dsMekm3.Users.Where(u => u.IsUser)).XLastname);
                 }
             }
         }

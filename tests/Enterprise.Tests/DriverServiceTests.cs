@@ -45,14 +45,6 @@ namespace Enterprise.Tests
                 track.Update(points);
             }
 
-            // The key of the database's personal data, without which nothing is thinned or deleted.
-            using (var con = new SqlConnection(SqlStandIn.ConnectionString(db)))
-            using (var cmd = new SqlCommand("INSERT INTO DsysKey (KeyCode) VALUES (@Key)", con))
-            {
-                cmd.Parameters.AddWithValue("@Key", Enumerable.Range(1, 32).Select(i => (byte)i).ToArray());
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
             byte[] key = ElviLix.MekmCrypt.K;
 
             var settings = new ServiceSettings { ServerName = SqlStandIn.Server, DbName = db.Substring("mekm".Length) };

@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MEKM3;
 using static MEKM3.Mekm_Enums;
@@ -23,20 +25,27 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>MEKM3's main window started and shown as the program starts it; one main window a process: the service trigger of an earlier window of this test run goes.</summary>
+        internal static frmMain Start()
+        {
+            frmMain.Splash = new Form();
+            typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            frmMain main = new frmMain();
+            main.Show();
+            Pump(2000);
+            return main;
+        }
+
         [Fact]
         public void MainWindowStartsWithoutDatabaseAndDispatchesItsMenu()
         {
             Assert.NotNull(TestFolders.Root);
             using (var dialogs = new DialogGuard())
             {
-                frmMain.Splash = new Form();
-                // One main window a process: the service trigger of an earlier window of this test run goes.
-                typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                using (frmMain main = new frmMain())
+                using (frmMain main = Start())
                 {
                     Assert.False(frmMain.ProgramExit);
-                    main.Show();
-                    Pump(3000);
+                    Pump(1000);
 
                     // The start assigns the entries of the main menu their commands.
                     Assert.Equal(eMainMenuTags.Backup, Field<ToolStripItem>(main, "mnuBackup").Tag);
@@ -83,6 +92,59 @@ namespace Enterprise.Tests
                     Assert.Equal(false, opened);
                     Assert.Equal(new[] { "frmErrorBox" }, dialogs.Closed.Skip(before).Select(d => d.Split(':')[0]));
                 }
+            }
+        }
+
+        [DllImport("__Internal")] private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        /// <summary>The command line of the process started from the program file <paramref name="exe"/>, which is ended here.</summary>
+        private static string EndStarted(string exe)
+        {
+            foreach (Process p in Process.GetProcesses())
+            {
+                string line = File.Exists("/proc/" + p.Id + "/cmdline") ? File.ReadAllText("/proc/" + p.Id + "/cmdline") : "";
+                if (line.Contains(exe + "\0"))
+                {
+                    p.Kill();
+                    return line.Replace('\0', ' ');
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// MEKM3 starts the programs of its installation from its own folder (Application.StartupPath, the folder of
+        /// the process's program file): the test process takes MEKM3's build folder as a user starts MEKM3 there.
+        /// "Sicherung wiederherstellen" on the closed database starts the script restore; the statistics menu stays
+        /// hidden without its unlock code, and behind it (its click handled as the menu does once the code lets it) starts MekmStatistic.
+        /// </summary>
+        [Fact]
+        public void RestoreAndStatisticsStartTheirProgramsFromMEKM3sFolder()
+        {
+            string[] args = Environment.GetCommandLineArgs(), asMekm = (string[])args.Clone();
+            string folder = new[] { "../../../../MEKM3/bin/Debug/net48", "../../../../../043_MEKM3/bin/Debug/net48" }
+                .Select(p => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p))).First(Directory.Exists);
+            asMekm[0] = Path.Combine(folder, Path.GetFileName(args[0]));
+            mono_runtime_set_main_args(asMekm.Length, asMekm);
+            try
+            {
+                using (var dialogs = new DialogGuard())
+                {
+                    frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Programs", out string db);
+                    Assert.False(Field<ToolStripItem>(main, "mnuStatistic").Available);
+                    Call(main, "mnuClick_Click", Field<ToolStripItem>(main, "mnuStatistic"), EventArgs.Empty);
+                    Assert.Contains(db, EndStarted(Path.Combine(folder, "MekmStatistic.exe")));
+                    Field<ToolStripItem>(main, "mnuClose").PerformClick();
+                    Pump(1000);
+                    Assert.True(Field<ToolStripItem>(main, "mnuRestore").Enabled);   // offered on the closed database only
+                    Field<ToolStripItem>(main, "mnuRestore").PerformClick();
+                    Assert.Contains("-restore", EndStarted(Path.Combine(folder, "MEKMScriptBackup.exe")));
+                    Assert.DoesNotContain("frmErrorBox", dialogs.Closed.Select(d => d.Split(':')[0]));
+                }
+            }
+            finally
+            {
+                mono_runtime_set_main_args(args.Length, args);
             }
         }
 

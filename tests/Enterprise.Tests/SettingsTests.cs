@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using MEKM3;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -50,6 +51,36 @@ namespace Enterprise.Tests
                 MekmUserSettings.MainForm = null;
                 RestartProgram();
                 Assert.Empty(dialogs.Closed);
+            }
+        }
+
+        [Fact]
+        public void GlobalSettingsShowTheSqlLoginOnTheirDatabaseTabWithoutScrolling()
+        {
+            int sqlBottom = 0, tableHeight = 0, pageHeight = 0;
+            using (var dialogs = new DialogGuard())
+            {
+                using (frmMain main = MainWindowTests.Start())
+                {
+                    // Datei → Globale Einstellungen, tab "Datenbank" laid out: its groups at their content's height.
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmGlobalSettings) || !f.Visible) return false;
+                        TabControl tabs = Field<TabControl>(f, "tabControl1");
+                        TabPage page = Field<TabPage>(f, "tabOpenDatabase");
+                        if (tabs.SelectedTab != page) { tabs.SelectedTab = page; return true; }
+                        Control table = Field<Control>(f, "tableLayoutPanel18");
+                        sqlBottom = table.Top + Field<Control>(f, "chkSqlAuthentification").Bottom;
+                        tableHeight = table.Height;
+                        pageHeight = page.ClientSize.Height;
+                        f.Close();
+                        return true;
+                    };
+                    Field<ToolStripItem>(main, "mnuGlobalSettings").PerformClick();
+                    MainWindowTests.Pump(1000);
+                    Assert.InRange(sqlBottom, 1, pageHeight);
+                    Assert.InRange(tableHeight, 1, pageHeight);
+                }
             }
         }
 

@@ -70,9 +70,6 @@ namespace Enterprise.Tests
                     using (SqlConnection con = new SqlConnection(ConnectionString("mekmTemplate")))
                     using (ValsaRa.MekmDsys dsys = new ValsaRa.MekmDsys(con, false))
                         dsys.UpdateDatabase(false);
-                    // The database's key of the personal data (DsysKey, as a database restored with its key holds it;
-                    // the program makes none): opened, the program derives MekmCrypt.K from it.
-                    Scalar("mekmTemplate", "INSERT INTO DsysKey (KeyCode) VALUES (0x" + Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N") + ")");
                     Scalar("master", "BACKUP DATABASE [mekmTemplate] TO DISK = N'template.bak'");
                     templateReady = true;
                 }

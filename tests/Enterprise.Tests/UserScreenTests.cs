@@ -436,6 +436,9 @@ namespace Enterprise.Tests
                 Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
                 MainWindowTests.Pump(1000);
                 object props = Field<object>(Field<object>(main.MainWindow1, "MainLocationsProp"), "LocationProperties");
+                // Its "Ort" page shows at once, with the new location's name.
+                Assert.True(Field<TextBox>(props, "txtName").Visible);
+                Assert.Equal("Ort 1", Field<TextBox>(props, "txtName").Text);
                 Field<TextBox>(props, "txtName").Text = "Halle 1";
                 Call(props, "txtName_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal("Halle 1", SqlStandIn.Scalar(db, "SELECT Name FROM Locations WHERE Deleted = 0"));

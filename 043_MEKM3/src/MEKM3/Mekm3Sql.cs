@@ -207,12 +207,12 @@ namespace MEKM3
             return SqlConnectionString;
         }
 
-        /// <summary>A SQL backup can be written: the server runs on the computer of the notify service.</summary>
+        /// <summary>A SQL backup can be written: the server ("computer\instance" or "computer,port") runs on the computer of the notify service.</summary>
         public bool BackupPossible
         {
             get
             {
-                string server = ServerInstance.Split('\\')[0];
+                string server = ServerInstance.Split('\\', ',')[0];
                 return server == "." || string.Equals(server, "localhost", StringComparison.OrdinalIgnoreCase) || string.Equals(server, "(local)", StringComparison.OrdinalIgnoreCase)
                     || string.Equals(server, NotifyHost, StringComparison.OrdinalIgnoreCase);
             }

@@ -204,6 +204,9 @@ namespace MEKM3
                 }
                 else
                 {
+                    // Mono keeps the index of a removed selected page for the page that takes its
+                    // place, without showing it: the selection is cleared first, as TabPages.Clear does.
+                    LocationTabs.SelectedIndex = -1;
                     LocationTabs.SelectedIndex = 0;
                 }
             }

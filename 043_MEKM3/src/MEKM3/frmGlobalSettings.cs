@@ -634,6 +634,16 @@ namespace MEKM3
             initializing = true;
             initServer();
             initializing = false;
+
+            // Mono's GroupBox counts its caption twice and measures a filling child by its present
+            // bounds: the auto-sized groups grew on every layout pass, the SQL login far down a blank
+            // page. Under Mono they take their content's height once, as RwGroupBox measures it.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Action<Control> fitContent = null;
+                fitContent = parent => { foreach (Control control in parent.Controls) { fitContent(control); if (control.GetType() == typeof(GroupBox) && control.AutoSize) { control.AutoSize = false; control.Height = RwGroupBox.GroupBoxPreferredSize((GroupBox)control, control.GetPreferredSize(Size.Empty), Size.Empty).Height; } } };
+                fitContent(this);
+            }
         }
 
         #endregion Constructors

@@ -485,9 +485,9 @@ namespace MEKM3
             MekmGlobalSettings settings = MekmGlobalSettings.GlobalSettings;
             bool autoOpens = settings.AutoOpenDatabase || settings.AutoOpenLastDatabase;
 
-            mnxNew.Visible = !settings.AutoOpenHideNewDB;
-            mnuBackup.Visible = btxBackup.Visible = mnuRestore.Visible = !settings.AutoOpenHideBackup;
-            toolSeparatorAfterBackupRestore.Visible = !settings.AutoOpenHideBackup;
+            mnxNew.Visible = mnuRestore.Visible = !settings.AutoOpenHideNewDB;
+            mnuBackup.Visible = btxBackup.Visible = !settings.AutoOpenHideBackup;
+            toolSeparatorAfterBackupRestore.Visible = !settings.AutoOpenHideBackup || !settings.AutoOpenHideNewDB;
             mnxOpen.Visible = !(autoOpens && settings.AutoOpenHideOpenClose);
             mnuClose.Visible = !(autoOpens && settings.AutoOpenHideOpenClose);
 

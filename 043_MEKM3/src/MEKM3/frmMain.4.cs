@@ -38,9 +38,9 @@ namespace MEKM3
                 lblStatusDbClosed.Visible = false;
                 string WindowsText = "";
                 // Backup runs only when the database server is this host. The part of ServerName
-                // before the first backslash is compared with Host, ignoring case:
-                // "PC1\SQLEXPRESS" gives "PC1", and a name with no instance is compared whole.
-                if (Host.ToUpperInvariant() == ServerName.Split('\\')[0].ToUpperInvariant())
+                // before the first backslash or comma is compared with Host, ignoring case:
+                // "PC1\SQLEXPRESS" and "PC1,1433" give "PC1", and a name with neither is compared whole.
+                if (Host.ToUpperInvariant() == ServerName.Split('\\', ',')[0].ToUpperInvariant())
                 {
                     // Every "&" is doubled so the label shows it as a literal character instead of
                     // a mnemonic underline.

@@ -306,9 +306,10 @@ namespace MEKM3
                 // mnues
                 mnuDebugWlanBt.Enabled = true;
                 mnuClose.Enabled = true;
-                // EasyCloud and backup both depend on BackupPossible. The tooltips explain why
-                // they are unavailable.
-                mnuEasyCloud.Enabled = Mekm3Database.BackupPossible;
+                // EasyCloud and backup both depend on BackupPossible (with software rights, the
+                // login then applies the user's backup right). The tooltips explain why they are
+                // unavailable.
+                mnuEasyCloud.Enabled = mnuBackup.Enabled = btxBackup.Enabled = mnuBackupScript.Enabled = Mekm3Database.BackupPossible;
                 if (Mekm3Database.BackupPossible)
                 {
                     mnuBackup.ToolTipText = "";

@@ -316,6 +316,15 @@ namespace MEKM3
 		/// </summary>
 		private async void frmMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			// Mono's Application.Exit (the exit after a critical error) raises this event while it holds its list of forms,
+			// which the finalizer of a dropped form takes as well, so CloseSqlDb's wait for the finalizers never ended. Under
+			// Mono the window lets that call pass and closes itself right after it, as "Beenden" does.
+			if (e.CloseReason == CloseReason.ApplicationExitCall && Type.GetType("Mono.Runtime") != null)
+			{
+				e.Cancel = true;
+				BeginInvoke(new Action(Close));
+				return;
+			}
 			// On an automatic exit from the global exception handler, the rights check and backup
 			// prompt are skipped so the close cannot be blocked.
 			bool flag = !catchGlobalException.IsAutoExit;
