@@ -182,12 +182,13 @@ namespace ValsaRa
         }
 
         /// <summary>
-        /// Creates an order reading the log and/or the btr of the module; the result is the
+        /// Creates an order reading the log and/or the btr of the module (the log from ReadFrom on, when
+        /// given, to the order folder Destination); the result is the
         /// <see cref="MekmDa.OrderEnd"/> the order stands for (0: no order).
         /// </summary>
         public int CreateAutoReadLogBtrOrder(ref bool NeedsFWUpdate, int MaxOrders, Guid UserID, Guid ModulID,
             ConnectionDrivers PossibleConnections, ConnectionDrivers WorkerType, DataSetDx.ModulesRow dxModul, DataSetDx.DxModulesStateRow dxState,
-            DateTime Now, ConfigReadLogBtr ReadLogBtrSettings, ref int OrderID, bool ModulConnected)
+            DateTime Now, ConfigReadLogBtr ReadLogBtrSettings, ref int OrderID, bool ModulConnected, string Destination = "", DateTime? ReadFrom = null)
         {
             NeedsFWUpdate = false;
             bool BtrOnly = ReadLogBtrSettings.ReadLogBtrType == ConfigReadLogBtr.ReadLogBtrTypes.OnlyBtr;
@@ -208,6 +209,8 @@ namespace ValsaRa
                         From = dxState.LastLogEntryTime;
                     break;
             }
+            if (ReadFrom.HasValue)
+                From = ReadFrom.Value;
             int MaxRead = ReadLogBtrSettings.UseMaxRead ? ReadLogBtrSettings.MaxRead : 0;
             long LastValue = (dxState == null || dxState.IsLastLogEntryValueNull()) ? 0 : dxState.LastLogEntryValue;
             int LastPos = (dxState == null || dxState.IsLastLogEntryPositionNull()) ? 0 : dxState.LastLogEntryPosition;
@@ -219,7 +222,7 @@ namespace ValsaRa
                     DataSetDa.DaReadLogDataTable dt = new DataSetDa.DaReadLogDataTable();
                     dt.AddDaReadLogRow(id, MaxRead, From, Now, From, LastValue, LastPos, false);
                     Da.taReadLog.Update(dt);
-                });
+                }, Destination);
             if (OrderID <= 0)
                 return 0;
             return BtrOnly ? (int)MekmDa.OrderEnd.ReadBtrOnlyDone : (int)MekmDa.OrderEnd.DataOK;

@@ -289,6 +289,25 @@ namespace ValsaRa
             taDaReport.Update(Order);
         }
 
+        /// <summary>
+        /// Takes the answer to an order that was executed elsewhere (its tables as an order file of the
+        /// Communicator holds them) into the order's tables. Gives back the order's rows with the answer
+        /// merged in (its DaOrders row not written), or null when the order is no longer in the database.
+        /// </summary>
+        public DataSetDa MergeOrderAnswer(DataSetDa Answer)
+        {
+            int OrderID = Answer.DaOrders[0].OrderID;
+            DataSetDa Order = new DataSetDa();
+            Order.Merge(taDaOrders.GetDataByOrderID(OrderID));
+            if (Order.DaOrders.Count == 0)
+                return null;
+            FillOrderTables(Order, OrderID);
+
+            Order.Merge(Answer);
+            UpdateOrderTables(Order);
+            return Order;
+        }
+
         /// <summary>The order ended with an error.</summary>
         public void SetOrderError(int OrderID)
         {

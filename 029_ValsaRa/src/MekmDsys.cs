@@ -102,7 +102,7 @@ namespace ValsaRa
 
         /// <summary>
         /// A database without the tables of the program (a new one) gets them from the schema
-        /// script and its key (<see cref="CreateKey"/>); true when it was created now. A database being restored is left as it is.
+        /// script, its key (<see cref="CreateKey"/>) and its identity; true when it was created now. A database being restored is left as it is.
         /// </summary>
         public bool UpdateDatabase(bool Restoring)
         {
@@ -126,6 +126,12 @@ namespace ValsaRa
                         cmd.ExecuteNonQuery();
                 }
                 CreateKey(Connection);
+                // Its identity (DBID), by which its licence and its order files name it.
+                using (SqlCommand cmd = new SqlCommand("INSERT INTO [dbo].[DsysConstParam] (DBID, DbVersion, MaxMasterCount) VALUES (@DBID, 0, 0)", Connection))
+                {
+                    cmd.Parameters.Add("@DBID", SqlDbType.Int).Value = new Random().Next(1, int.MaxValue);
+                    cmd.ExecuteNonQuery();
+                }
                 taDsysConstParam.Fill(constParam);
                 return true;
             }

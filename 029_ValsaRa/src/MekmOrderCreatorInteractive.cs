@@ -35,6 +35,13 @@ namespace ValsaRa
         private readonly SqlConnection Connection;
         private readonly MekmAutoOrderCreator Creator;
 
+        /// <summary>
+        /// The connection and the order folder of the orders made (the module info window's choice);
+        /// none and "": any driver that reaches the module, no folder.
+        /// </summary>
+        public ConnectionDrivers PossibleConnections { get; set; }
+        public string Destination { get; set; } = "";
+
         public MekmOrderCreatorInteractive(Control Owner, SqlConnection Connection, MekmTcpNotifyClient MekmNotifyClient)
         {
             this.Owner = Owner;
@@ -56,8 +63,8 @@ namespace ValsaRa
 
         private int Create(Guid ModulID, Guid UserID, OrderTypes OrderType, MekmDa.PriorityTypes Priority, Action<int> AddData)
         {
-            return Creator.CreateOrder(int.MaxValue, UserID, ModulID, OrderType, ConnectionDrivers._None, ConnectionDrivers._None, Priority,
-                Hybrid(ModulID), 0, OrderStates.State_WaitForTransfer, AddData);
+            return Creator.CreateOrder(int.MaxValue, UserID, ModulID, OrderType, PossibleConnections, ConnectionDrivers._None, Priority,
+                Hybrid(ModulID), 0, OrderStates.State_WaitForTransfer, AddData, Destination);
         }
 
         private int Hybrid(Guid ModulID)
@@ -112,7 +119,7 @@ namespace ValsaRa
             return Result(OrderID);
         }
 
-        /// <summary>Creates an order reading the log (All: the whole log, else the new entries; MaxCount 0: no limit).</summary>
+        /// <summary>Creates an order reading the log (All: the whole log, or from ReadFrom on, else the new entries; MaxCount 0: no limit).</summary>
         public string Create_ReadLog(Guid ModulID, Guid UserID, bool All, int MaxCount, DateTime? ReadFrom, out int TotalOrders)
         {
             ConfigReadLogBtr settings = new ConfigReadLogBtr();
@@ -139,8 +146,8 @@ namespace ValsaRa
             Creator.OverrideCreator = UserID;
             try
             {
-                Creator.CreateAutoReadLogBtrOrder(ref NeedsFW, int.MaxValue, UserID, ModulID, ConnectionDrivers._None, ConnectionDrivers._None,
-                    null, dxState, ReadFrom ?? DateTime.Now, Settings, ref OrderID, false);
+                Creator.CreateAutoReadLogBtrOrder(ref NeedsFW, int.MaxValue, UserID, ModulID, PossibleConnections, ConnectionDrivers._None,
+                    null, dxState, DateTime.Now, Settings, ref OrderID, false, Destination, ReadFrom);
             }
             finally
             {
@@ -181,6 +188,12 @@ namespace ValsaRa
                 dt.AddDaStateRow(row);
                 Creator.Da.taDaState.Update(dt);
             }));
+        }
+
+        /// <summary>Creates an order reading the state of the module.</summary>
+        public string Create_ReadState(Guid ModulID, Guid UserID)
+        {
+            return Result(Create(ModulID, UserID, OrderTypes.GetStatus, MekmDa.PriorityTypes.High, null));
         }
 
         public string Create_SetClock(Guid ModulID, Guid UserID)

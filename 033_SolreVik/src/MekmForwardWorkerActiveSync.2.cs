@@ -46,16 +46,9 @@ namespace SolreVik {
             Guid ModulID = answer.DaOrders[0].ModulID;
             try {
                 lock (syncConnection) {
-                    DataSetDa Order = new DataSetDa();
-                    Order.Merge(Da.taDaOrders.GetDataByOrderID(OrderID));
                     // An order no longer in the database (deleted meanwhile) has nothing to take
                     // the answer; the file is dropped.
-                    if (Order.DaOrders.Count > 0) {
-                        Da.FillOrderTables(Order, OrderID);
-
-                        Order.Merge(answer);
-                        Da.UpdateOrderTables(Order);
-
+                    if (Da.MergeOrderAnswer(answer) != null) {
                         object UpdateNrResult = Da.taUpdate.GetUpdateNr(OrderID);
                         if (UpdateNrResult != null && UpdateNrResult.GetType() != typeof(DBNull) && (int)UpdateNrResult > 0) {
                             Da.SetOrderFinished(OrderID, (int)UpdateNrResult, ModulID);

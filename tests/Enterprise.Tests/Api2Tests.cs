@@ -66,6 +66,8 @@ namespace Enterprise.Tests
             connectors.Single().HardwareConfig = string.Join(",", FreePort(), EvroLinPort, 1, Api2Port, "", 0, 0, 24, 5, 30, FreePort());
             DriverConfigXml.SaveConnectionsXml(connectors);
             certificate = BindSelfSignedCertificate(Api2Port);
+            // The API's certificate in its folder of the driver settings, as an installation holds it: the driver makes the app's QR code of it.
+            File.Copy(certificate[0], Path.Combine(DriverConfigXml.ConfigDirApi, "MobileEasyKeyApi.cer"));
 
             service = new BackgroundService(@"127.0.0.1\" + Database, connectionString, new MekmTcpNotifyClient(new SqlConnection(connectionString)), new MekmAutoSums("", true), "pc", "user", false, false);
             service.ErrorMessage += (s, e) => { lock (Errors) Errors.Add(e); };
@@ -173,6 +175,45 @@ namespace Enterprise.Tests
                 Assert.Equal(HttpStatusCode.OK, groups.Item1);
                 Assert.Contains("{\"id\":\"" + hall + "\",\"name\":\"Halle 1\"", groups.Item2);
                 Assert.Empty(stand.Errors);
+            }
+        }
+
+        /// <summary>
+        /// Tools → "MEKM APP: QR-Code anzeigen" shows the app's pairing code that the API 2 driver of the driver service
+        /// stored in the database as a QR code; on a database without it, error 267.
+        /// </summary>
+        [Fact]
+        public void AppQrCodeMenuShowsTheCodeTheApi2DriverStored()
+        {
+            var errors = new List<ErrorNums>();
+            using (var stand = new ApiStand())
+            using (var dialogs = new DialogGuard())
+            {
+                // The program runs on a workstation of its own, without the service's drivers.
+                DriverConfigXml.ConfigDir = null;
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "NoQr", out _);
+                dialogs.Answer = f => { if (f is frmErrorBox box) errors.Add(box.ErrorNum); return false; };
+                Field<ToolStripItem>(main, "mnuEvvaRexQrCode").PerformClick();
+                MainWindowTests.Pump(500);
+                Assert.Equal(ErrorNums.MekmAppNoQrCode, Assert.Single(errors));
+                Assert.Null(Application.OpenForms["EvvaRexQrCode"]);
+
+                Field<ToolStripItem>(main, "mnuClose").PerformClick();
+                MainWindowTests.Pump(1000);
+                dialogs.Answer = DatabaseTests.OpenDb(SqlStandIn.Server, stand.Database.Substring(4));
+                Field<ToolStripItem>(main, "mnxOpen").PerformClick();
+                MainWindowTests.Pump(2000);
+                dialogs.Answer = null;
+                Field<ToolStripItem>(main, "mnuEvvaRexQrCode").PerformClick();
+                MainWindowTests.Pump(500);
+                var shown = (System.Drawing.Bitmap)Field<PictureBox>(Application.OpenForms["EvvaRexQrCode"], "picQrCode").Image;
+                string stored = (string)SqlStandIn.Scalar(stand.Database, "SELECT ParamValue FROM DsysConfig WHERE ID = 'AppQrCode'");
+                Assert.NotEmpty(stored);
+                // The window's image is the code alone (ZXing's search of a whole scene misses a few dense codes).
+                var reader = new ZXing.BarcodeReader { Options = { PureBarcode = true, PossibleFormats = new[] { ZXing.BarcodeFormat.QR_CODE } } };
+                Assert.Equal(stored, reader.Decode(shown)?.Text);
+                Assert.Single(dialogs.Closed, d => d.StartsWith("frmErrorBox"));   // the one of the database without a code
+                main.Close();
             }
         }
     }

@@ -12,6 +12,31 @@ namespace Enterprise.Tests
     /// </summary>
     public class CentreTests
     {
+        /// <summary>
+        /// A module made in the module tree with a profile of the profile tree, its type and profile set as its properties page sets them
+        /// (the page's save marks the programming state dirty as the module turns valid); the module window's pages.
+        /// </summary>
+        private static TabControl NewModule(frmMain main, string db, out Guid modul)
+        {
+            Call(main.MainWindow1.GetMainTreeProfile, "btnNewHybrid_Click", null, EventArgs.Empty);
+            Call(main.MainWindow1.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+            MainWindowTests.Pump(500);
+            main.MainWindow1.MainTreeModule.SelectedModulRows.ModulType = (int)ModulTypes.Basic;
+            main.MainWindow1.MainTreeModule.SelectedModulRows.Profile = Mekm3Sql.Database.dsMekm3.Profiles.Single().ProfileID;
+            var tabs = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul");
+            Call(tabs.TabPages["tabModulesProperties"].Controls[0], "SetChanged", true, false);
+            modul = new Guid(SqlStandIn.Scalar(db, "SELECT ModulID FROM Modules WHERE Deleted = 0").ToString());
+            return tabs;
+        }
+
+        /// <summary>A page of the module window shown from the modules tree; its grid.</summary>
+        private static DataGridView Show(frmMain main, TabControl tabs, string page)
+        {
+            main.MainWindow1.Goto("tabModulesTree", page, "");
+            MainWindowTests.Pump(3000);
+            return Field<DataGridView>(tabs.SelectedTab.Controls[0], "dgvData");
+        }
+
         [Fact]
         public void CentresListTheModulesAlarmsAndServiceCallsOfTheDatabase()
         {
@@ -20,30 +45,16 @@ namespace Enterprise.Tests
                 frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Centre", out string db);
                 try
                 {
-                    // A module made in the module tree with a profile of the profile tree, an alarm and a service call of it as the drivers write them.
-                    Call(main.MainWindow1.GetMainTreeProfile, "btnNewHybrid_Click", null, EventArgs.Empty);
-                    Call(main.MainWindow1.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
-                    MainWindowTests.Pump(500);
-                    // Its type and profile set as its properties page sets them (the page's save marks the programming state dirty as the module turns valid).
-                    main.MainWindow1.MainTreeModule.SelectedModulRows.ModulType = (int)ModulTypes.Basic;
-                    main.MainWindow1.MainTreeModule.SelectedModulRows.Profile = Mekm3Sql.Database.dsMekm3.Profiles.Single().ProfileID;
-                    var tabs = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul");
-                    Call(tabs.TabPages["tabModulesProperties"].Controls[0], "SetChanged", true, false);
-                    Guid modul = new Guid(SqlStandIn.Scalar(db, "SELECT ModulID FROM Modules WHERE Deleted = 0").ToString());
+                    // A module, an alarm and a service call of it as the drivers write them.
+                    TabControl tabs = NewModule(main, db, out Guid modul);
                     string name = SqlStandIn.Scalar(db, "SELECT Name FROM Modules WHERE Deleted = 0").ToString();
                     StatisticScreenTests.Insert(db, "DbAlarmLog", "OwnerID", modul, "AlarmGroup", ValsaRa.ValsaRaAlarm_T.DbAlarmGroup.Crash, "AlarmLevel", (byte)3, "AlarmBeginTime", DateTime.UtcNow.AddHours(-1),
                         "AlarmTime", DateTime.UtcNow.AddHours(-1), "AlarmCount", 1, "EventState", 0L, "Popup", false);
                     StatisticScreenTests.Insert(db, "DxServiceCall", "ID", Guid.NewGuid(), "ModulID", modul, "ServiceCallType", (byte)1, "ServiceCallState", (byte)ServiceCallStatesEnum.Created,
                         "Priority", (byte)1, "Description", "Gabel prüfen", "DateCreated", DateTime.UtcNow.AddHours(-2), "HasPdf", false);
 
-                    Func<string, DataGridView> show = page =>
-                    {
-                        main.MainWindow1.Goto("tabModulesTree", page, "");
-                        MainWindowTests.Pump(3000);
-                        return Field<DataGridView>(tabs.SelectedTab.Controls[0], "dgvData");
-                    };
                     // The info centre lists the module; its export goes to Excel, which Mono cannot start: the program's message.
-                    DataGridView info = show("tabModulesInformationCenter");
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
                     Assert.Equal(name, info.Rows.Cast<DataGridViewRow>().Single().Cells["ModulID"].FormattedValue);
                     Call(tabs.SelectedTab.Controls[0], "btnExportToExcel_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(1000);
@@ -86,7 +97,7 @@ namespace Enterprise.Tests
                     Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox") || d.StartsWith("frmCatchGlobalException"));
 
                     // The alarm centre lists the alarm (its history of all times); its export goes to Excel: the program's message.
-                    DataGridView alarms = show("tabModulesAlarmCenter");
+                    DataGridView alarms = Show(main, tabs, "tabModulesAlarmCenter");
                     Control centre = tabs.SelectedTab.Controls[0];
                     Assert.Equal("alarms 1", "alarms " + alarms.RowCount);
                     dialogs.Answer = f =>
@@ -112,7 +123,7 @@ namespace Enterprise.Tests
                     Assert.Equal("open alarms 0", "open alarms " + alarms.RowCount);
 
                     // The service calls list the call.
-                    DataGridView calls = show("tabModulesServiceCall");
+                    DataGridView calls = Show(main, tabs, "tabModulesServiceCall");
                     Assert.Equal("calls 1", "calls " + calls.RowCount);
                     // Completing the open call: asked once more, answered Yes; read back from the database.
                     calls.Rows[0].Selected = true;
@@ -121,6 +132,144 @@ namespace Enterprise.Tests
                     dialogs.Answer = null;
                     MainWindowTests.Pump(1000);
                     Assert.Equal(((byte)ServiceCallStatesEnum.Completed).ToString(), SqlStandIn.Scalar(db, "SELECT ServiceCallState FROM DxServiceCall").ToString());
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void InfoWindowOrderButtonsMakeTheirOrdersForTheSelectedModuleToTheChosenFolder()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "InfoOrders", out string db);
+                try
+                {
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
+                    Control infoCentre = tabs.SelectedTab.Controls[0];
+                    Call(infoCentre, "tmrRefreshData_Tick", null, EventArgs.Empty);
+                    info.Rows[0].Selected = true;
+                    // The module's details, connection "Datei" to a folder: each order button in turn, the log read from a date
+                    // (at most 50 entries); then "BTR setzen" (shown: this version installs no service or maintenance unlock code,
+                    // so the program counts them as let through): its counter dialog set to 1500:15 h, the window closes as after an update.
+                    string folder = System.IO.Path.Combine(TestFolders.Root, "infoorders");
+                    System.IO.Directory.CreateDirectory(folder);
+                    DateTime from = new DateTime(2026, 3, 1);
+                    int step = 0;
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmModulCenterInfoWindow && f.Visible && step == 0 && ++step > 0)
+                            f.BeginInvoke(new Action(() =>
+                            {
+                                Field<RadioButton>(f, "optConnectionFile").Checked = true;
+                                Field<TextBox>(f, "txtDirectory").Text = folder;
+                                foreach (string button in new[] { "btnReadState", "btnClearCrash", "btnSetClock", "btnGarageOn", "btnReadBtr", "btnTeachStart", "btnTeachStop" })
+                                    Field<Button>(f, button).PerformClick();
+                                Field<RadioButton>(f, "optReadLogAllFrom").Checked = true;
+                                Field<DateTimePicker>(f, "dtpReadLogAllFrom").Value = from;
+                                Field<CheckBox>(f, "chkReadLogMax").Checked = true;
+                                Field<NumericUpDown>(f, "numReadLogMax").Value = 50;
+                                Field<Button>(f, "btnReadLog").PerformClick();
+                                Field<Button>(f, "btnSetBtr").PerformClick();
+                            }));
+                        else if (f is frmCreateSetBtr && f.Visible && step == 1 && ++step > 0)
+                        {
+                            Field<NumericUpDown>(f, "numBtrHours").Value = 1500;
+                            Field<NumericUpDown>(f, "numBtrMinutes").Value = 15;
+                            f.BeginInvoke(new Action(Field<Button>(f, "btnOK").PerformClick));
+                        }
+                        else
+                            return step > 0 && (f is frmModulCenterInfoWindow || f is frmCreateSetBtr);
+                        return true;
+                    };
+                    Call(infoCentre, "btnStart_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox") || d.StartsWith("frmInfoBox") || d.StartsWith("frmCatchGlobalException"));
+
+                    // One order each for the module, to the folder; the log's range and limit, the counter's difference.
+                    Func<string, string> order = where => SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DaOrders o WHERE ModulID = '" + modul + "' AND Destination = N'" + folder + "' AND " + where).ToString();
+                    foreach (OrderTypes type in new[] { OrderTypes.GetStatus, OrderTypes.ClearCrash, OrderTypes.TimeSync, OrderTypes.SetRepairMode, OrderTypes.ReadBtr, OrderTypes.CSIIITeachStart, OrderTypes.CSIIITeachStop, OrderTypes.SetBtr })
+                        Assert.Equal(type + " 1", type + " " + order("OrderType = " + (int)type));
+                    Assert.Equal("1", order("OrderType = " + (int)(OrderTypes.ReadLog | OrderTypes.ReadBtr) +
+                        " AND EXISTS (SELECT * FROM DaReadLog r WHERE r.OrderID = o.OrderID AND ReadMaxCount = 50 AND ReadFromTime = '2026-03-01')"));
+                    Assert.Equal("1", order("EXISTS (SELECT * FROM DaSetBtr b WHERE b.OrderID = o.OrderID AND SetRuntimeCounter = " + (1500 * 3600 + 15 * 60) + ")"));
+                    Assert.Equal("9", SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DaOrders").ToString());
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void InfoWindowLogoutHidesThePersonalDataAndCopyTakesThePosition()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "InfoLogout", out string db);
+                try
+                {
+                    // The last user of a module hidden by data protection; the module's last user and position as the driver writes them.
+                    StatisticScreenTests.Insert(db, "DsysConfig", "ID", "HideInfoLastUser", "ParamValue", "1");
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersTree");
+                    MainWindowTests.Pump(1000);
+                    Call(main.MainWindow1.GetMainTreeUser, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    Guid user = (Guid)SqlStandIn.Scalar(db, "SELECT UserID FROM Users WHERE IsUser = 1");
+                    StatisticScreenTests.Insert(db, "DxModulesState", "ModulID", modul, "LastUser", user, "LastPositionX", "P:Halle 3, Tor 2");
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
+                    Control infoCentre = tabs.SelectedTab.Controls[0];
+                    // The info centre (started with the database, before the setting was made) with the setting as it reads it at its start,
+                    // and its log login (its token: nothing in this version sets the log passwords that would make it); the module's row refreshed.
+                    SetField(infoCentre, "logProhibitions", Mekm3Sql.Database.DsysPassword.GetLogProhibitions());
+                    SetField(infoCentre, "LogToken", Guid.NewGuid());
+                    SetField(infoCentre, "ActualLogUserName", "Prüfer");
+                    for (int i = 0; i < 20 && !(info.RowCount == 1 && info.Rows[0].Cells["LastUser"].Value is Guid); i++)
+                    {
+                        Call(infoCentre, "tmrRefreshData_Tick", null, EventArgs.Empty);
+                        MainWindowTests.Pump(500);
+                    }
+                    info.Rows[0].Selected = true;
+
+                    // The details show the user while logged in; the data-protection panel's "Abmelden" hides it as the centre does,
+                    // and logs the centre out; "Kopieren" on the position puts its text on the clipboard.
+                    string[] seen = null;
+                    bool answered = false;
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmModulCenterInfoWindow && f.Visible && !answered && (answered = true))
+                            f.BeginInvoke(new Action(() =>
+                            {
+                                Label last = Field<Label>(f, "lblLastUserValue");
+                                string before = last.Text.Trim();
+                                Field<Button>(f, "btnLogout2").PerformClick();
+                                Label position = Field<Label>(f, "lblLastPositionValue");
+                                ContextMenuStrip menu = Field<ContextMenuStrip>(f, "contextMenuStrip1");
+                                var message = Message.Create(position.Handle, 0x7B, IntPtr.Zero, new IntPtr(-1));
+                                Call(position, "WndProc", message);
+                                Field<ToolStripMenuItem>(f, "copyToolStripMenuItem").PerformClick();
+                                menu.Close();
+                                seen = new[] { before, last.Text.Trim(), Field<Control>(f, "flowLayoutPanelDataprotection").Visible.ToString(), Clipboard.GetText() };
+                                f.Close();
+                            }));
+                        return f is frmModulCenterInfoWindow;
+                    };
+                    Call(infoCentre, "btnStart_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    string name = ((Mekm3DataSet)Mekm3Sql.Database).dsRenvatix.Users.FindByUserID(user).XName;
+                    Assert.Equal(new[] { name, MekmTranslator.CommonTranslations.Dataprotection, "False", "Halle 3, Tor 2" }, seen);
+                    Assert.Equal(Guid.Empty, Field<Guid>(infoCentre, "LogToken"));
                     Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
                 }
                 finally

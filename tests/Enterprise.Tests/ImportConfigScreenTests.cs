@@ -13,7 +13,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The import of modules and users from CSV/XML files and the departure-control pages of the
-    /// database configuration, driven from files and rows in memory (there is no SQL server here).
+    /// database configuration, driven from files and rows in memory; the icon export for the
+    /// Communicator on a database of the SQL Server stand-in.
     /// </summary>
     public class ImportConfigScreenTests
     {
@@ -160,6 +161,59 @@ namespace Enterprise.Tests
             list.Texts.Add(Guid.NewGuid(), Guid.Empty);
             Assert.Equal(3, list.Texts.Count);
             Assert.True(list.IsNmChanged());
+        }
+
+        [Fact]
+        public void IconsExportWritesTheModuleIconsForTheCommunicator()
+        {
+            string picture = Path.Combine(TestFolders.Root, "stapler.png"), export = Path.Combine(TestFolders.Root, "icons.xml");
+            using (var bitmap = new System.Drawing.Bitmap(16, 16))
+            {
+                bitmap.SetPixel(3, 3, System.Drawing.Color.Red);
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Guid icon;
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Icons", out string db);
+                try
+                {
+                    // A new module gets the user's picture as its icon on its properties page ("+").
+                    ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
+                    Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                    tv.SelectSingleNode(tv.Nodes[0].Nodes[0], true);
+                    Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                    MainWindowTests.Pump(300);
+                    var page = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul")
+                        .TabPages["tabModulesProperties"].Controls.OfType<ctrlModulProperties>().Single();
+                    dialogs.Answer = f => ScreenTests.SaveAs(f, picture);
+                    Call(page, "btnAddIcon_Click", null, EventArgs.Empty);
+                    icon = Field<IxleRia.JaltaTec.AlvaNo>(page, "icmbIcons").SelectedValue;
+                    Assert.Equal(icon, Guid.Parse(SqlStandIn.Scalar(db, "SELECT Icon FROM Modules").ToString()));
+
+                    // "Icons exportieren" saves them to the file chosen in its dialog.
+                    dialogs.Answer = f => ScreenTests.SaveAs(f, export);
+                    Field<ToolStripItem>(main, "mnuCommunicatorExportIcons").PerformClick();
+                    dialogs.Answer = null;
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox"));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+            // The Communicator's icons (no database) read the file: the module's icon is among them.
+            using (var form = new Form())
+            {
+                var communicator = new MEKM3.DbIcons.MekmIcons(form, 16, MEKM3.DbIcons.MekmIcons.IconTypes.Modules);
+                Assert.False(communicator.iListIcons.Images.ContainsKey(icon.ToString()));
+                communicator.AddMekmIconsXml(export);
+                Assert.True(communicator.iListIcons.Images.ContainsKey(icon.ToString()));
+            }
         }
 
         /// <summary>Sets the columns a database row always has to the empty values of their types.</summary>

@@ -121,11 +121,7 @@ namespace Enterprise.Tests
         [Fact]
         public void RestoreAndStatisticsStartTheirProgramsFromMEKM3sFolder()
         {
-            string[] args = Environment.GetCommandLineArgs(), asMekm = (string[])args.Clone();
-            string folder = new[] { "../../../../MEKM3/bin/Debug/net48", "../../../../../043_MEKM3/bin/Debug/net48" }
-                .Select(p => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p))).First(Directory.Exists);
-            asMekm[0] = Path.Combine(folder, Path.GetFileName(args[0]));
-            mono_runtime_set_main_args(asMekm.Length, asMekm);
+            string folder = TakeMekm3Folder(out string[] args);
             try
             {
                 using (var dialogs = new DialogGuard())
@@ -144,6 +140,54 @@ namespace Enterprise.Tests
             }
             finally
             {
+                mono_runtime_set_main_args(args.Length, args);
+            }
+        }
+
+        /// <summary>MEKM3's build folder, taken by the test process as its program's folder (give the process its arguments back after).</summary>
+        private static string TakeMekm3Folder(out string[] args)
+        {
+            args = Environment.GetCommandLineArgs();
+            string[] asMekm = (string[])args.Clone();
+            string folder = new[] { "../../../../MEKM3/bin/Debug/net48", "../../../../../043_MEKM3/bin/Debug/net48" }
+                .Select(p => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p))).First(Directory.Exists);
+            asMekm[0] = Path.Combine(folder, Path.GetFileName(args[0]));
+            mono_runtime_set_main_args(asMekm.Length, asMekm);
+            return folder;
+        }
+
+        /// <summary>
+        /// Help → "Fernwartung", shown when a TeamViewerQS*.exe lies beside MEKM3.exe, starts that file. Tools → "GPS-Anzeige",
+        /// hidden without the OutdoorLocator unlock code (its click handled as the menu does once the code lets it), shows
+        /// the module window's info centre, which holds the GPS view.
+        /// </summary>
+        [Fact]
+        public void RemoteAccessStartsTheProgramBesideMEKM3AndGpsShowsTheInfoCentre()
+        {
+            string folder = TakeMekm3Folder(out string[] args);
+            string remote = Path.Combine(folder, "TeamViewerQS_Test.exe"), started = Path.Combine(TestFolders.Root, "remote-access");
+            File.WriteAllText(remote, "#!/bin/sh\necho \"$0\" > \"" + started + "\"\n");
+            Process.Start("chmod", "+x \"" + remote + "\"").WaitForExit();
+            try
+            {
+                using (var dialogs = new DialogGuard())
+                {
+                    frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Remote", out string db);
+                    Field<ToolStripItem>(main, "mnuRemoteAccess").PerformClick();
+                    for (int i = 0; i < 50 && !File.Exists(started); i++)
+                        Pump(100);
+                    Assert.Equal(remote, File.ReadAllText(started).Trim());
+
+                    Assert.False(Field<ToolStripItem>(main, "mnuGps").Available);
+                    TabControl pages = Field<TabControl>(Field<object>(main.MainWindow1, "MainModulWindow1"), "tabModul");
+                    pages.SelectedIndex = 0;
+                    Call(main, "mnuClick_Click", Field<ToolStripItem>(main, "mnuGps"), EventArgs.Empty);
+                    Assert.Equal("tabModulesInformationCenter", pages.SelectedTab.Name);
+                }
+            }
+            finally
+            {
+                File.Delete(remote);
                 mono_runtime_set_main_args(args.Length, args);
             }
         }

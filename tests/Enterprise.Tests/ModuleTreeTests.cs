@@ -264,8 +264,6 @@ namespace Enterprise.Tests
         [Fact]
         public void ModulesExportedToXmlAndCsvAndTheXmlFileImportedIntoAGroupOfTheDatabase()
         {
-            // Mono's file dialogs open in the desktop folder, which a fresh machine may lack.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             string xml = Path.Combine(TestFolders.Root, "modules-export.xml"), csv = Path.Combine(TestFolders.Root, "modules-export.csv");
             var errors = new System.Collections.Generic.List<string>();
             using (var dialogs = new DialogGuard())

@@ -54,11 +54,16 @@ namespace Enterprise.Tests
             Assert.Equal("2025 - 2026", years.FormatDate(from, to));
         }
 
-        /// <summary>Answers the next file dialog with <paramref name="file"/>, as the user types it and clicks Save.</summary>
+        /// <summary>
+        /// Answers the next file dialog with <paramref name="file"/>, as the user opens its folder ("Look in"), types it and clicks Save.
+        /// Mono's dialog opens in the folder it was last closed in (~/.mono/mwf_config), or in the desktop folder where that is gone
+        /// (the temporary folder of an earlier test class); while the folder it shows is missing (a new machine has no desktop folder), it takes no name.
+        /// </summary>
         internal static bool SaveAs(Form f, string file)
         {
             if (!(f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FileDialog dialog))
                 return false;
+            Call(Field<ListView>(dialog, "mwfFileView"), "ChangeDirectory", null, System.IO.Path.GetDirectoryName(file));
             Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
             Button save = Field<Button>(dialog, "openSaveButton");
             f.BeginInvoke((Action)(() => save.PerformClick()));

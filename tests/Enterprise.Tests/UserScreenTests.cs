@@ -503,6 +503,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void BatteryBtrRangeEntryShowsTheChosenMonth()
+        {
+            OnMainWindow("BatteryRange", (main, dialogs, name) =>
+            {
+                // The battery tree's BTR page (this version installs no battery unlock code: the battery pages are free).
+                ShowTree(main, "tabBatteriesTree");
+                Field<TabControl>(main.MainWindow1, "tabControlBatteries").SelectedTab = Field<TabPage>(main.MainWindow1, "tabBatteriesBTR");
+                MainWindowTests.Pump(1500);
+                object btr = Field<object>(main.MainWindow1, "BatteryBtr");
+
+                // By months, "Bereich eingeben": the month before last chosen in the range entry, the page then shows it.
+                Field<ToolStripComboBox>(btr, "toolCmbHistTime").SelectedIndex = 1;
+                DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmViewRangeSelect))
+                        return false;
+                    Field<DateTimePicker>(f, "dtpDate").Value = month;
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                };
+                Field<ToolStripItem>(btr, "btnUserDefinedRange").PerformClick();
+                Assert.Equal(MekmTranslator.CommonTranslations.GetMonthName(month.Month) + " " + month.Year, Field<ToolStripItem>(btr, "toolLabelFilterRange").Text);
+            });
+        }
+
+        [Fact]
         public void UserTreeShowsEachUserOnceInItsGroupsWithThePlainName()
         {
             // The database's data key, as opening a database loads it.

@@ -154,6 +154,26 @@ namespace MEKM3
 			}
 		}
 
+		/// <summary>
+		/// A double click on a statistic's row in the column of its element (module, user, battery,
+		/// location) goes to that element's online statistic; the element's ID is read from colID.
+		/// A row without one (e.g. an average) goes nowhere.
+		/// </summary>
+		protected void GotoStatisticOfRow(DataGridViewCellEventArgs e, DataGridViewColumn col, DataGridViewColumn colID, ctrlMain.MainTrees tree, ErrorNums errorNum)
+		{
+			try
+			{
+				if (e.RowIndex >= 0 && e.ColumnIndex == col.Index && col.DataGridView.Rows[e.RowIndex].Cells[colID.Index].Value is Guid id)
+				{
+					Main.Goto(tree, id, ctrlMain.SubTabs.StatisticOnline);
+				}
+			}
+			catch (Exception ex)
+			{
+				frmErrorBox.ShowDialog(this, errorNum, "Mobile Easykey Manager", ex);
+			}
+		}
+
 		protected bool IsDesignMode
 		{
 			get

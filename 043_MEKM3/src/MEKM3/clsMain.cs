@@ -331,7 +331,6 @@ namespace MEKM3
         case "mnuSimulateLicenseExpiration": mnu.Tag = eMainMenuTags.SimulateLicenseExpiration; break;
         case "mnuSimulateServiceMode10": mnu.Tag = eMainMenuTags.SimulateServiceMode10; break;
         case "mnuForceServiceMode": mnu.Tag = eMainMenuTags.ForceServiceMode; break;
-        case "mnuRemoteAccess": mnu.Tag = eMainMenuTags.RemoteAccess; break;
         case "mnuFtpSupport": mnu.Tag = eMainMenuTags.FtpSupport; break;
 
         case "mnuAbout": mnu.Tag = eMainMenuTags.About; break;

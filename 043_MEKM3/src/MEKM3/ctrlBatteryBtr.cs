@@ -1417,6 +1417,13 @@ namespace MEKM3
 
 		private void btnUserDefinedRange_Click(object sender, EventArgs e)
 		{
+			// The battery page offers only week, month and year blocks, which the module page
+			// enters through the same range entry.
+			if (ctrlModulBtr.SelectFilterStart(this, OldestBtrEntry, ActualFilterBlockType, ref FilterStart))
+			{
+				CalcEndFilter();
+				RefreshData(true);
+			}
 		}
 
 		/// <summary>

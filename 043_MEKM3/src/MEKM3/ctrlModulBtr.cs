@@ -2138,17 +2138,27 @@ namespace MEKM3
                 return;
             }
 
-            // Substring(1) passes the unit letter ('d', 'w', 'm', 'y') of the filter type.
-            using (frmViewRangeSelect f = new frmViewRangeSelect(OldestBtrEntry, System.DateTime.Now, ActualFilterBlockType.Substring(1), FilterStart))
+            if (SelectFilterStart(this, OldestBtrEntry, ActualFilterBlockType, ref FilterStart))
             {
-                if (f.ShowDialog(this) == DialogResult.OK)
-                {
-                    FilterStart = f.Date;
-                    CalcEndFilter();
-                    RefreshData(true);
-                }
+                CalcEndFilter();
+                RefreshData(true);
             }
+        }
 
+        /// <summary>
+        /// The range entry of the BTR pages (modules and batteries): the start of a block of the
+        /// filter's unit between the oldest entry and now; true when one was chosen.
+        /// </summary>
+        internal static bool SelectFilterStart(IWin32Window owner, DateTime oldestBtrEntry, string filterBlockType, ref DateTime filterStart)
+        {
+            // Substring(1) passes the unit letter ('d', 'w', 'm', 'y') of the filter type.
+            using (frmViewRangeSelect f = new frmViewRangeSelect(oldestBtrEntry, System.DateTime.Now, filterBlockType.Substring(1), filterStart))
+            {
+                if (f.ShowDialog(owner) != DialogResult.OK)
+                    return false;
+                filterStart = f.Date;
+                return true;
+            }
         }
 
         /// <summary>

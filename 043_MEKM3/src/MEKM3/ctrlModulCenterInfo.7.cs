@@ -221,7 +221,8 @@ namespace MEKM3
             }
         }
 
-        private void btnLogout_Click(object sender, EventArgs e)
+        /// <summary>Logs the log user out; the module info window's "Abmelden" calls it too.</summary>
+        internal void btnLogout_Click(object sender, EventArgs e)
         {
             // diese aktion als protokoll schreiben
             using (ValsaRa.MekmDt.ManualStep t = Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.LogOut, ValsaRa.MekmDt.Tables.None))

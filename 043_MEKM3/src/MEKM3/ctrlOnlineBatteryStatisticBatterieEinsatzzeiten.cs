@@ -1398,7 +1398,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-
+            GotoStatisticOfRow(e, colModulID, colModulID, ctrlMain.MainTrees.Modules, ErrorNums.Goto_DoesNotExists);
         }
 
 

@@ -625,6 +625,7 @@ namespace MEKM3
         }
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (SelectedUserRows.Count > 1) GotoStatisticOfRow(e, colBatteryID, colBatteryID, ctrlMain.MainTrees.Batteries, ErrorNums.Goto_DoesNotExists);
         }
         private void dgvData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {

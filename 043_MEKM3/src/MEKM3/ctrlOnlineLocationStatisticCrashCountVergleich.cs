@@ -1067,19 +1067,8 @@ namespace MEKM3 {
         }
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
-            try {
-                if ((e.ColumnIndex >= 0) && (e.RowIndex >= 0)) {
-                    if (e.ColumnIndex == this.colLocation.Index) {
-                        // The location ID is read from the hidden LocationID column. A value that
-                        // is not a Guid throws here, and the error is shown by the catch below.
-                        Guid LocationID = (Guid)this.dgvData.Rows[e.RowIndex].Cells[colLocationID.Index].Value;
-                        Main.Goto(ctrlMain.MainTrees.Locations, LocationID, ctrlMain.SubTabs.StatisticOnline);
-                    }
-                } // END IF
-            }
-            catch (Exception ex) {
-                frmErrorBox.ShowDialog(this, ErrorNums.DataGridViewDoubleClick, "Mobile Easykey Manager", ex);
-            } // END catch
+            // The location ID is read from the hidden LocationID column.
+            GotoStatisticOfRow(e, colLocation, colLocationID, ctrlMain.MainTrees.Locations, ErrorNums.DataGridViewDoubleClick);
         }
 
         /// <summary>

@@ -1851,6 +1851,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            GotoStatisticOfRow(e, colBatteryID, colBatteryID, ctrlMain.MainTrees.Batteries, ErrorNums.Goto_DoesNotExists);
         }
         SortOrder sortOrder = SortOrder.Ascending;
         private void dgvData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -1786,6 +1786,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            GotoStatisticOfRow(e, colUserID, colUserID, ctrlMain.MainTrees.Users, ErrorNums.Goto_DoesNotExists);
         }
 
         private SortOrder sortOrder = SortOrder.Ascending;

@@ -56,6 +56,7 @@ namespace MEKM3
         DataGridViewTextBoxColumn colLoginKpi;
         DataGridViewTextBoxColumn colUsedKpi;
         DataGridViewTextBoxColumn colBLSUsedKpi;
+        DataGridViewTextBoxColumn colModulID;
         DataGridViewTextBoxColumn colDummy;
 
         // Berechnung des ausgewählten im Auswertezeitraum
@@ -561,6 +562,9 @@ namespace MEKM3
             colLoginKpi = AddTextColumn("Login", "KPI Einschaltstunden");
             colUsedKpi = AddTextColumn("Used", "KPI Nutzungsstunden");
             colBLSUsedKpi = AddTextColumn("BLS", "KPI Last");
+            // Hidden ID column of the module rows, read by the double-click navigation.
+            colModulID = AddTextColumn("ModulID", "");
+            colModulID.Visible = false;
 
             // 7. Spalte: Dummy, für rechts
             if (pretranslate) return;
@@ -1111,6 +1115,7 @@ namespace MEKM3
                                 // BLS column. Changing the order of AddColumns shifts every value.
                                 int rowNr = dgvData.Rows.Add(ModulRow.Name, PercentAll, PercentUsed, PercentPower, PercentLogin, PercentBls, PercentBlsUsed);
                                 DataGridViewRow row = dgvData.Rows[rowNr];
+                                row.Cells[colModulID.Index].Value = ModulRow.ModulID;
                                 RwDataGridViewImageTextBoxCell cell = (RwDataGridViewImageTextBoxCell)row.Cells[colModul.Index];
                                 cell.ReportIconKey = ModulRow.Icon.ToString();
 
@@ -1143,6 +1148,7 @@ namespace MEKM3
                         foreach (DataSetMekm3.ModulesRow ModulRow in Modules.Values)
                         {
                             int rowNr = dgvData.Rows.Add(ModulRow.Name, 0.0, null, null, null, null, null);
+                            dgvData.Rows[rowNr].Cells[colModulID.Index].Value = ModulRow.ModulID;
                             RwDataGridViewImageTextBoxCell cell = (RwDataGridViewImageTextBoxCell)dgvData.Rows[rowNr].Cells[colModul.Index];
                             cell.ReportIconKey = ModulRow.Icon.ToString();
                         }
@@ -1403,6 +1409,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (SelectedModulRows.Count > 1) GotoStatisticOfRow(e, colModul, colModulID, ctrlMain.MainTrees.Modules, ErrorNums.Goto_DoesNotExists);
         }
 
         /// <summary>Setzt die Zugriffsrechte entsprechend dem übergebenen softwareUser.</summary>

@@ -2560,23 +2560,9 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            try
-            {
-                // Navigation is offered only when more than one module is selected; the module is
-                // found by the hidden ID column.
-                if ((e.ColumnIndex >= 0) && (e.RowIndex >= 0) && (SelectedModulRows.Count > 1))
-                {
-                    if (e.ColumnIndex == colModul.Index)
-                    {
-                        var modulID = (Guid)dgvData.Rows[e.RowIndex].Cells[colModulID.Index].Value;
-                        Main.Goto(ctrlMain.MainTrees.Modules, modulID, ctrlMain.SubTabs.StatisticOnline);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                frmErrorBox.ShowDialog(this, ErrorNums.Goto_DoesNotExists, "Mobile Easykey Manager", ex);
-            }
+            // Navigation is offered only when more than one module is selected; the module is
+            // found by the hidden ID column.
+            if (SelectedModulRows.Count > 1) GotoStatisticOfRow(e, colModul, colModulID, ctrlMain.MainTrees.Modules, ErrorNums.Goto_DoesNotExists);
         }
 
         /// <summary>

@@ -1853,25 +1853,9 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            try
-            {
-                if (e.ColumnIndex < 0 || e.RowIndex < 0)
-                {
-                    return;
-                }
-                // Requires more than one selected module and a double click in the module column.
-                // The hidden ModulID column provides the target of the jump.
-                if (SelectedModulRows.Count > 1 && e.ColumnIndex == colModul.Index)
-                {
-                    // direktes Springen nur bei enthaltenen Modulen über einen doppelklick
-                    Guid ModulID = (Guid)dgvData.Rows[e.RowIndex].Cells[colModulID.Index].Value;
-                    Main.Goto(ctrlMain.MainTrees.Modules, ModulID, ctrlMain.SubTabs.StatisticOnline);
-                }
-            }
-            catch (Exception ex)
-            {
-                frmErrorBox.ShowDialog(this, ErrorNums.DataGridView_CellDoubleClick, "Mobile Easykey Manager", ex);
-            }
+            // Requires more than one selected module and a double click in the module column.
+            // The hidden ModulID column provides the target of the jump.
+            if (SelectedModulRows.Count > 1) GotoStatisticOfRow(e, colModul, colModulID, ctrlMain.MainTrees.Modules, ErrorNums.DataGridView_CellDoubleClick);
         }
 
         /// <summary>

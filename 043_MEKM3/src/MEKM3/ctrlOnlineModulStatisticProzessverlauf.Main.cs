@@ -47,6 +47,7 @@ namespace MEKM3
         private readonly Queue<ChartList> LoadQueue = new Queue<ChartList>();
 
         private DataGridViewTextBoxColumn colModul;
+        private DataGridViewTextBoxColumn colModulID;
 
         // Range shown, in quarter-hours after Globals.NullDate and as UTC times.
         private int dqStart;
@@ -189,9 +190,13 @@ namespace MEKM3
                 dtStatLogSum.Columns.Add("Name", typeof(string));
                 dtStatLogSum.Columns.Add("HasData", typeof(bool));
                 dtStatLogSum.Columns.Add("Kpi", typeof(double));
+                dtStatLogSum.Columns.Add("ModulID", typeof(Guid));
                 dgvData.AutoGenerateColumns = false;
                 colModul = AddColumn(CommonTranslations.Modul, "Name", false);
                 colModul.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                // Hidden ID column of the module rows, read by the double-click navigation.
+                colModulID = AddColumn("", "ModulID", false);
+                colModulID.Visible = false;
                 AddColumn(Translate("TotalTime", "Gesamtzeit"), "TotalTime", true);
                 AddColumn(Translate("DataTime", "Daten verfügbar"), "DataTime", true);
                 AddColumn(Translate("NoData", "keine Daten"), "NoData", true);
@@ -442,7 +447,7 @@ namespace MEKM3
             return null;
         }
 
-        /// <summary>Name, HasData and Kpi of the summed rows.</summary>
+        /// <summary>Name, ModulID, HasData and Kpi of the summed rows.</summary>
         private void CompleteStatLogSum()
         {
             bool weekDaily = statToolBar.SelectedTimeType == TimeTypes.WeekDaily;
@@ -459,7 +464,11 @@ namespace MEKM3
                     string name = r.ModulNr.ToString();
                     foreach (ShortModul m in ModulNrs)
                     {
-                        if (m.ModulNr == r.ModulNr) name = m.ModulName;
+                        if (m.ModulNr == r.ModulNr)
+                        {
+                            name = m.ModulName;
+                            r["ModulID"] = m.ModulID;
+                        }
                     }
                     r["Name"] = name;
                 }

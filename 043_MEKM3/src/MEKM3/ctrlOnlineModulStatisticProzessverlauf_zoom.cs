@@ -754,6 +754,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (SelectedModulRows.Count > 1) GotoStatisticOfRow(e, colModul, colModulID, ctrlMain.MainTrees.Modules, ErrorNums.Goto_DoesNotExists);
         }
         #region Software
         private void SetSoftwareRights(SoftwareUser softwareUser)

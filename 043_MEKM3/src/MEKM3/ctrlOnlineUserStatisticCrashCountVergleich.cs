@@ -1064,6 +1064,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (SelectedUserRows.Count > 1) GotoStatisticOfRow(e, colUserID, colUserID, ctrlMain.MainTrees.Users, ErrorNums.Goto_DoesNotExists);
         }
 
         private void dgvData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

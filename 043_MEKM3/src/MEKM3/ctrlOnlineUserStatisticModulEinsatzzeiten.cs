@@ -1703,6 +1703,7 @@ namespace MEKM3
 
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            GotoStatisticOfRow(e, colModulID, colModulID, ctrlMain.MainTrees.Modules, ErrorNums.Goto_DoesNotExists);
         }
 
         private void dgvData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -705,6 +705,8 @@ namespace MEKM3
             if (sender == mnuEasyCloud) return eMainMenuTags.EasyCloud;
             if (sender == mnuDebugWlanBt) return eMainMenuTags.DebugWlanBt;
             if (sender == mnuConfigHW) return eMainMenuTags.ConfigHw;
+            // Its Tag keeps the path of the remote-support program (frmMain's constructor).
+            if (sender == mnuRemoteAccess) return eMainMenuTags.RemoteAccess;
             return eMainMenuTags.None;
         }
 
@@ -863,7 +865,8 @@ namespace MEKM3
                     }
                     break;
                 case eMainMenuTags.Gps:
-                    MainWindow1.Goto(ctrlMain.MainTrees.Modules, ctrlMain.SubTabs.Gps);
+                    // The module window has no GPS page; the info centre holds the GPS view (its GPS button).
+                    MainWindow1.Goto(ctrlMain.MainTrees.Modules, ctrlMain.SubTabs.InfoCenter);
                     break;
                 case eMainMenuTags.SelroniaPanel:
                     StartProgram(MekmGlobalSettings.GlobalSettings.IndoorLocatorExe.Replace("%Manager%", Application.StartupPath), "-P mobileeasykey");
@@ -1201,6 +1204,38 @@ namespace MEKM3
                 case "frmDbConfig":
                     if (Mekm3Database != null)
                         f = new frmDbConfig(this, Mekm3Database, actualSoftwareUser);
+                    break;
+                case "CommunicatorImportFiles":
+                    ImportOrderFiles();
+                    break;
+                case "EvvaRexQrCode":
+                    // The app's pairing code as the driver service's API 2 driver stored it in the database.
+                    if (Mekm3Database != null)
+                    {
+                        string qrCode = Mekm3Database.DsysConfig.GetParamValueStringLive("AppQrCode", "");
+                        if (qrCode == "")
+                            frmErrorBox.ShowDialog(this, ErrorNums.MekmAppNoQrCode, mnuEvvaRexQrCode.Text, Translate("AppNoQrCode", "Die Datenbank enthält keinen QR-Code für die MEKM APP: ihn speichert der Treiber der API 2, wenn das Zertifikat MobileEasyKeyApi.cer im API-Ordner seiner Treibereinstellungen liegt."));
+                        else
+                            f = new EvvaRex.frmQrCode(qrCode);
+                    }
+                    break;
+                case "CommunicatorExportIcons":
+                    // The module icons of the open database for the Communicator, saved to a file the user chooses.
+                    if (Mekm3Database != null)
+                        using (SaveFileDialog dialog = new SaveFileDialog())
+                        {
+                            dialog.Title = mnuCommunicatorExportIcons.Text.Replace("&&", "&");
+                            dialog.Filter = "*.xml|*.xml";
+                            try
+                            {
+                                if (dialog.ShowDialog(this) == DialogResult.OK)
+                                    Mekm3Database.Icons.ExportModulIcons(dialog.FileName, true);
+                            }
+                            catch (IOException ex)
+                            {
+                                frmErrorBox.ShowDialog(this, ErrorNums.SaveFileError, dialog.Title, ex);
+                            }
+                        }
                     break;
             }
             if (f == null)

@@ -42,6 +42,8 @@ namespace MEKM3
         private frmCreateSetBtr SetInitBtr;
         private frmCreateSetBtr SetBtr;
         private frmCreateSetUserBtr SetUserBtr;
+        /// <summary>Makes the orders of the state, counter and log buttons; made at the first of them.</summary>
+        private MekmOrderCreatorInteractive InteractiveOrderCreator;
 
         /// <summary>
         /// Guid.Empty means no log token has been issued yet.

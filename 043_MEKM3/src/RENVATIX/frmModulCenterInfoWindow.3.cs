@@ -925,28 +925,8 @@ namespace MEKM3
                     SetInitBtr.LoadData(Database, ModulesToUpdate.Keys, RuntimeCounterValuesType.SetBtrTypes.ChangeModul);
                 else
                     SetInitBtr.LoadData(Database, ModulesToInit.Keys, RuntimeCounterValuesType.SetBtrTypes.NewModul);
-                // Centres the dialog on this window but keeps it on the screen when this window
-                // sits near the top or left edge.
-                SetInitBtr.Top = this.Top + (this.Height -SetInitBtr.Height) / 2;
-                if (SetInitBtr.Top < 0) SetInitBtr.Top = 0;
-                SetInitBtr.Left = this.Left + (this.Width - SetInitBtr.Width) / 2;
-                if (SetInitBtr.Left < 0) SetInitBtr.Left = 0;
-                this.Visible = false;
-                DialogResult dr = SetInitBtr.ShowDialog(this);
-                switch (dr)
-                {
-                    case DialogResult.OK:
-                        break;
-                    case DialogResult.Retry:
-                        this.Visible = true;
-                        return;
-                    case DialogResult.Cancel:
-                        this.Close();
-                        return;
-                    default:
-                        this.Close();
-                        return;
-                }
+                if (!ShowCounterDialog(SetInitBtr))
+                    return;
             }
             else if (SelectedConnection == ConnectionDrivers._None)
             {
@@ -1085,7 +1065,172 @@ namespace MEKM3
             // The window closes after the update dialog, whatever that dialog returned.
             this.Close();
         }
+
+        /// <summary>
+        /// Shows a counter dialog in place of this window, centred on it but kept on the screen when
+        /// this window sits near the top or left edge. OK goes on (true); Retry returns to this
+        /// window, and any other result closes it.
+        /// </summary>
+        private bool ShowCounterDialog(Form dialog)
+        {
+            dialog.Top = this.Top + (this.Height - dialog.Height) / 2;
+            if (dialog.Top < 0) dialog.Top = 0;
+            dialog.Left = this.Left + (this.Width - dialog.Width) / 2;
+            if (dialog.Left < 0) dialog.Left = 0;
+            this.Visible = false;
+            DialogResult dr = dialog.ShowDialog(this);
+            switch (dr)
+            {
+                case DialogResult.OK:
+                    return true;
+                case DialogResult.Retry:
+                    this.Visible = true;
+                    return false;
+                case DialogResult.Cancel:
+                    this.Close();
+                    return false;
+                default:
+                    this.Close();
+                    return false;
+            }
+        }
         #endregion Update
+
+        #region Orders
+
+        /// <summary>
+        /// Makes the order of a button for each selected module over the connection chosen in this
+        /// window (none: to the order folder, asked for when not set), as the update does; a message
+        /// of the order creator stops it and is shown.
+        /// </summary>
+        private void CreateOrders(string strDestination, Func<MekmOrderCreatorInteractive, Guid, Guid, string> create)
+        {
+            if (strDestination == null)
+                return;
+            if (InteractiveOrderCreator == null)
+                InteractiveOrderCreator = new MekmOrderCreatorInteractive(this, Database.Connection, Database.MekmNotifyClient);
+            InteractiveOrderCreator.PossibleConnections = SelectedConnection;
+            InteractiveOrderCreator.Destination = strDestination;
+            try
+            {
+                foreach (Guid ModulID in ModulIDs)
+                {
+                    string ErrorMessage = create(InteractiveOrderCreator, ModulID, actualSoftwareUser != null ? actualSoftwareUser.UserID : Guid.Empty);
+                    if (ErrorMessage != "")
+                    {
+                        frmInfoBox.ShowDialog(this, this.Text, ErrorMessage);
+                        return;
+                    }
+                }
+            }
+            catch (Exception Exc)
+            {
+                frmErrorBox.ShowDialog(this, ErrorNums.UserCommand, this.Text, Exc);
+            }
+        }
+
+        private void btnReadState_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_ReadState(ModulID, UserID));
+        }
+
+        private void btnClearCrash_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_ClearCrash(ModulID, UserID));
+        }
+
+        private void btnSetClock_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_SetClock(ModulID, UserID));
+        }
+
+        private void btnGarageOn_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_GarageOn(ModulID, UserID));
+        }
+
+        private void btnGarageOff_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_GarageOff(ModulID, UserID));
+        }
+
+        private void btnReadBtr_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_ReadBtr(ModulID, UserID));
+        }
+
+        private void btnTeachStart_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_TeachStart(ModulID, UserID, SolreVik.TeachStartFktID.Test));
+        }
+
+        private void btnTeachStop_Click(object sender, EventArgs e)
+        {
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_TeachStop(ModulID, UserID));
+        }
+
+        /// <summary>The labels of overdue alarms change between their two colours each tick.</summary>
+        private void tmrBlink_Tick(object sender, EventArgs e)
+        {
+            BlinkState = !BlinkState;
+            foreach (Label lbl in BlinkLabels)
+                lbl.BackColor = BlinkState ? MekmColors.AlarmOverdueBlink : MekmColors.AlarmOverdue;
+        }
+
+        /// <summary>
+        /// Reads the log as the options ask: the new entries, all, or all from the chosen date on;
+        /// at most the given count when that is ticked.
+        /// </summary>
+        private void btnReadLog_Click(object sender, EventArgs e)
+        {
+            int TotalOrders;
+            CreateOrders(GetDestination(), (creator, ModulID, UserID) => creator.Create_ReadLog(ModulID, UserID, !optLogReadNew.Checked,
+                chkReadLogMax.Checked ? (int)numReadLogMax.Value : 0, optReadLogAllFrom.Checked ? dtpReadLogAllFrom.Value : (DateTime?)null, out TotalOrders));
+        }
+
+        /// <summary>
+        /// The counters to set are asked in the counter dialog; each module gets the difference of
+        /// its new and last counters. The window closes after the orders, as after the update.
+        /// </summary>
+        private void btnSetBtr_Click(object sender, EventArgs e)
+        {
+            string strDestination = GetDestination();
+            if (strDestination == null)
+                return;
+            SetBtr = new frmCreateSetBtr();
+            SetBtr.LoadData(Database, ModulIDs, RuntimeCounterValuesType.SetBtrTypes.SetBtr);
+            if (!ShowCounterDialog(SetBtr))
+                return;
+            CreateOrders(strDestination, (creator, ModulID, UserID) => creator.Create_SetBtr(ModulID, UserID,
+                SetBtr.RuntimeCounterValues[ModulID].NewBtrValue - SetBtr.RuntimeCounterValues[ModulID].LastBtrValue,
+                SetBtr.RuntimeCounterValues[ModulID].NewEffValue - SetBtr.RuntimeCounterValues[ModulID].LastEffValue));
+            this.Close();
+        }
+
+        /// <summary>
+        /// The user counters to set (hours) are asked in their dialog; an unticked counter (-1) is
+        /// left. The window closes after the orders, as after the update.
+        /// </summary>
+        private void btnSetUserBtr_Click(object sender, EventArgs e)
+        {
+            string strDestination = GetDestination();
+            if (strDestination == null)
+                return;
+            SetUserBtr = new frmCreateSetUserBtr(ModulIDs.Count, Database.AutoSums);
+            if (!ShowCounterDialog(SetUserBtr))
+                return;
+            ConfigSetUserBtr config = new ConfigSetUserBtr();
+            for (int i = 0; i < config.UseBtr.Length; i++)
+            {
+                config.UseBtr[i] = SetUserBtr.GetSetUserBtrValue(i + 1) >= 0;
+                config.BtrValue[i] = SetUserBtr.GetSetUserBtrValue(i + 1);
+                config.EffValue[i] = SetUserBtr.GetSetUserEffValue(i + 1);
+            }
+            CreateOrders(strDestination, (creator, ModulID, UserID) => creator.Create_SetUserBtr(ModulID, UserID, config));
+            this.Close();
+        }
+
+        #endregion Orders
 
         #endregion Event handler
     }

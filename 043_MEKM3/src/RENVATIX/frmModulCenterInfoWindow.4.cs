@@ -154,7 +154,7 @@ namespace MEKM3
                     btnLogin.Enabled = false;
                     btnLoginSingle.Enabled = false;
                     lblLogUserName.Text = lblLogUserName2.Text = pwdUser.XName;
-                    lblLogUserName.Visible = true;
+                    lblLogUserName.Visible = btnLogout.Visible = true;
                     flowLayoutPanelDataprotection.Visible = true;
                     // The protected last-person fields are shown again with the lifted limits.
                     ServiceMode_ActiveChanged(this, EventArgs.Empty);
@@ -162,7 +162,32 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// "Abmelden" (toolbar and data-protection panel): the log user is logged out in the info
+        /// centre, whose login this window shows, by its own button's code; this window then hides
+        /// the personal data again.
+        /// </summary>
+        private void btnLogout_Click(object sender, EventArgs e)
+        {
+            info.btnLogout_Click(sender, e);
+            LogToken = Guid.Empty;
+            ActualLogUser = Guid.Empty;
+            btnLogin.Enabled = true;
+            btnLoginSingle.Enabled = true;
+            lblLogUserName.Visible = btnLogout.Visible = false;
+            flowLayoutPanelDataprotection.Visible = false;
+            ServiceMode_ActiveChanged(this, EventArgs.Empty);
+        }
+
         #endregion Login
+
+        /// <summary>"Kopieren" of the position labels' menu: the label's text (an empty one is left, the clipboard takes no empty text).</summary>
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Control label = contextMenuStrip1.SourceControl;
+            if (label != null && label.Text.Trim().Length > 0)
+                Clipboard.SetText(label.Text.Trim());
+        }
 
         /// <summary>
         /// Shows one module: its grid row fills the labels (with the grid's colours), the module's
@@ -178,7 +203,7 @@ namespace MEKM3
 
             bool loggedIn = LogToken != Guid.Empty;
             lblLogUserName.Text = lblLogUserName2.Text = LogUser ?? "";
-            lblLogUserName.Visible = loggedIn;
+            lblLogUserName.Visible = btnLogout.Visible = loggedIn;
             flowLayoutPanelDataprotection.Visible = loggedIn;
             if (loggedIn)
             {
