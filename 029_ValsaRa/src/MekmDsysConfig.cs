@@ -303,8 +303,10 @@ namespace ValsaRa
         }
 
         /// <summary>
-        /// The date until which the database is licensed: the latest date of its valid licences,
-        /// 1.1.2000 (expired) when it has none.
+        /// The date until which the database is licensed: the latest date of its valid licences as
+        /// RwLic reads them (no end, year 9999, for a licence without time limit or not yet
+        /// activated; today plus the days left of an activated time licence), 1.1.2000 (expired)
+        /// when it has none.
         /// </summary>
         public DateTime LicenseTillDate
         {
@@ -313,8 +315,14 @@ namespace ValsaRa
                 DateTime till = new DateTime(2000, 1, 1);
                 foreach (DataSetDsys.DsysLicenseRow row in ValidLicenses())
                 {
-                    if (!row.IsTillDateNull() && row.TillDate > till)
-                        till = row.TillDate;
+                    // AddLicense stores a licence entered without activation code with an empty one.
+                    int days = new RwLic(row.LicenseText, row.LicenseCode, row.ActivationCode.Length > 0 ? row.ActivationCode : null).DaysLeft;
+                    // An activation code that RwLic cannot read (int.MinValue) gives no date.
+                    if (days == int.MinValue)
+                        continue;
+                    DateTime date = days == int.MaxValue ? DateTime.MaxValue.Date : DateTime.Today.AddDays(days);
+                    if (date > till)
+                        till = date;
                 }
                 return till;
             }

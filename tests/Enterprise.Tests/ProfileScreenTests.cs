@@ -148,6 +148,54 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A changed value on the Modular Plus crash page and a click on another profile in the tree: the page asks
+        /// about its unsaved changes (answered "save"), they go into the profile they were made on, and the other
+        /// profile shows and keeps its own values.
+        /// </summary>
+        [Fact]
+        public void CrashPageAsksAboutUnsavedChangesWhenAnotherProfileIsSelected()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CrashLeave", out string db);
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeProfiles tree = main.MainWindow1.GetMainTreeProfile;
+                var prop = Field<ctrlMainProfilesProp>(main.MainWindow1, "MainProfilesProp");
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvProfiles");
+                Call(tree, "btnNewCrashRemote_Click", null, EventArgs.Empty);
+                Call(tree, "btnNewCrashRemote_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Guid[] ids = Mekm3Sql.Database.dsMekm3.Profiles.Select(r => r.ProfileID).ToArray();
+                tv.SelectSingleNode(tv.Nodes.Find("X:" + ids[0], true).Single(), true);
+                MainWindowTests.Pump(1000);
+                ScreenTests.ShowPage(prop, "tabCrashCS3Mek");
+                Control page = Field<Control>(prop, "ctrlProfileCrashModularPlus1");
+                CheckBox passive = Field<CheckBox>(page, "chkPassiveCrash");
+                bool own = passive.Checked;
+                passive.Focus();
+                passive.Checked = !own;
+
+                int asked = 0;
+                dialogs.Answer = f => { if (!(f is frmQuestionBox)) return false; asked++; f.DialogResult = DialogResult.Yes; return true; };
+                // The user clicks the other profile: the tree takes the focus, then selects it.
+                tv.Focus();
+                tv.SelectSingleNode(tv.Nodes.Find("X:" + ids[1], true).Single(), true);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(ids[1], tree.SelectedProfileRow.ProfileID);
+                Assert.Equal(1, asked);
+                Assert.Equal(own, passive.Checked);
+                Call(page, "btnSaveCSIII_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Func<Guid, bool> stored = id => Convert.ToBoolean(SqlStandIn.Scalar(db, "SELECT PassiveCrash FROM Profiles WHERE ProfileID = '" + id + "'"));
+                Assert.Equal(new[] { !own, own }, ids.Select(stored));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void AccessPointAndMacEntryTakeTwelveHexDigitsAndRefuseTheFirstBadLine()
         {

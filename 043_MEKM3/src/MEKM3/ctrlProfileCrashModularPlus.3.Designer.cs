@@ -549,6 +549,7 @@ namespace MEKM3
             this.Controls.Add(this.grpProfile);
             this.Name = "ctrlProfileCrashModularPlus";
             this.Size = new System.Drawing.Size(1429, 1029);
+            this.Validating += new System.ComponentModel.CancelEventHandler(this.ctrlProfileCrash2RC3_Validating);
             this.tableLayoutPanel23.ResumeLayout(false);
             this.tableLayoutPanel23.PerformLayout();
             this.panel24.ResumeLayout(false);
