@@ -206,6 +206,12 @@ namespace ValsaRa
                 this.columnBtrTime.AllowDBNull = false;
                 this.columnRuntimeCounter.AllowDBNull = false;
                 this.columnEffectiveCounter.AllowDBNull = false;
+                // The user counters of DxBtr (Btr1/Eff1 to Btr5/Eff5), which the BTR page shows beside the counters.
+                for (int i = 1; i <= 5; i++)
+                {
+                    base.Columns.Add("Btr" + i, typeof(long));
+                    base.Columns.Add("Eff" + i, typeof(long));
+                }
             }
 
             public DlBtrViewRow NewDlBtrViewRow()
@@ -503,6 +509,12 @@ namespace ValsaRa
                 this.columnBtrTime.AllowDBNull = false;
                 this.columnRuntimeCounter.AllowDBNull = false;
                 this.columnEffectiveCounter.AllowDBNull = false;
+                // The user counters of DxBtr (Btr1/Eff1 to Btr5/Eff5), which the BTR page shows beside the counters.
+                for (int i = 1; i <= 5; i++)
+                {
+                    base.Columns.Add("Btr" + i, typeof(long));
+                    base.Columns.Add("Eff" + i, typeof(long));
+                }
             }
 
             public DlBtrMaxRow NewDlBtrMaxRow()
@@ -788,6 +800,12 @@ namespace ValsaRa
                 this.columnName.AllowDBNull = false;
                 this.columnModulType.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;
+                // The user counters of DxBtr (Btr1/Eff1 to Btr5/Eff5), which the BTR page shows beside the counters.
+                for (int i = 1; i <= 5; i++)
+                {
+                    base.Columns.Add("Btr" + i, typeof(long));
+                    base.Columns.Add("Eff" + i, typeof(long));
+                }
             }
 
             public DlBtrMinMaxViewRow NewDlBtrMinMaxViewRow()

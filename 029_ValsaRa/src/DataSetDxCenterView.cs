@@ -3463,6 +3463,18 @@ namespace ValsaRa
                 base.Columns.Add(this.columnCrashRelaisCountToday);
                 this.columnSelected = new global::System.Data.DataColumn("Selected", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSelected);
+                // The view's values that the info centre shows beside them: KPI factors, date errors, CO2 and the user counters.
+                base.Columns.Add("Y", typeof(int));
+                base.Columns.Add("Z", typeof(double));
+                base.Columns.Add("DateErrorCount", typeof(int));
+                base.Columns.Add("LastDateErrorCount", typeof(global::System.DateTime));
+                foreach (string co2 in new[] { "LastCO2", "LastRelCO2", "LastMonthCO2", "MonthBeforeLastCO2", "DiffCO2" })
+                    base.Columns.Add(co2, typeof(double));
+                for (int i = 1; i <= 5; i++)
+                {
+                    base.Columns.Add("UserBtr" + i, typeof(long));
+                    base.Columns.Add("UserEff" + i, typeof(long));
+                }
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
                 this.columnModulID.AllowDBNull = false;
             }

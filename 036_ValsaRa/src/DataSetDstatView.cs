@@ -485,6 +485,14 @@ namespace ValsaRa
                 base.Columns.Add(this.columnTotalShiftTimeP);
                 this.columnNoDataP = new global::System.Data.DataColumn("NoDataP", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNoDataP);
+                // What the module comparison reads beside them: the module's icon, the range (TotalTime) and the shifts (ShiftNr) of the
+                // fill, and for the relative views each time per time of data (<X>SortRel, the order of the values the grid shows).
+                base.Columns.Add("ModulIcon", typeof(global::System.Guid));
+                base.Columns.Add("ModulInvalid", typeof(bool));
+                base.Columns.Add("ShiftNr", typeof(byte));
+                base.Columns.Add("TotalTime", typeof(int), "PowerOffTime + PowerTime");
+                foreach (string time in new[] { "TotalShiftTime", "PowerOffTime", "PowerTime", "LoginTime", "UsedTime", "BLSUsedTime", "CrashRelaisTime", "ElektrolytLowPowerTime", "OverdueTime", "GarageTime", "NoData", "TimeCorrection", "TimeError" })
+                    base.Columns.Add(time + "SortRel", typeof(double), "IIF(DataTime = 0, 0, " + time + " / Convert(DataTime, 'System.Double'))");
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulNr }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnModulNr.AllowDBNull = false;
@@ -1567,6 +1575,10 @@ namespace ValsaRa
                 this.columnCrashPassive3Count.AllowDBNull = false;
                 this.columnLoginTime.AllowDBNull = false;
                 this.columnUsedTime.AllowDBNull = false;
+                // The module's icon and the shifts of the fill, which the crash count comparison shows.
+                base.Columns.Add("ModulIcon", typeof(global::System.Guid));
+                base.Columns.Add("ModulInvalid", typeof(bool));
+                base.Columns.Add("ShiftNr", typeof(byte));
             }
 
             public StatLog24CountRow NewStatLog24CountRow()
@@ -1850,6 +1862,9 @@ namespace ValsaRa
                 this.columnCrashPassive1Count.AllowDBNull = false;
                 this.columnCrashPassive2Count.AllowDBNull = false;
                 this.columnCrashPassive3Count.AllowDBNull = false;
+                // The location's icon, which the locations' crash count comparison shows.
+                base.Columns.Add("Icon", typeof(global::System.Guid));
+                base.Columns.Add("LocationInvalid", typeof(bool));
             }
 
             public StatLogAccessPoint24CountRow NewStatLogAccessPoint24CountRow()
@@ -2459,6 +2474,10 @@ namespace ValsaRa
                 this.columnModulType.AllowDBNull = false;
                 this.columnShiftModel.AllowDBNull = false;
                 this.columnPowerTime.AllowDBNull = false;
+                // The module's icon and the shift of the fill, which the CO2 comparison shows.
+                base.Columns.Add("ModulIcon", typeof(global::System.Guid));
+                base.Columns.Add("ModulInvalid", typeof(bool));
+                base.Columns.Add("ShiftNr", typeof(byte));
             }
 
             public StatLog24ModulCO2Row NewStatLog24ModulCO2Row()
@@ -2826,6 +2845,9 @@ namespace ValsaRa
                 this.columnTimeError.AllowDBNull = false;
                 this.columnDataTime.AllowDBNull = false;
                 this.columnNoData.AllowDBNull = false;
+                // The battery's number and the range (data and no data), which the battery comparison shows.
+                base.Columns.Add("BatteryNr", typeof(int));
+                base.Columns.Add("TotalTime", typeof(int), "NoData + DataTime");
             }
 
             public StatLog24BatteryCompareRow NewStatLog24BatteryCompareRow()
@@ -6202,6 +6224,9 @@ namespace ValsaRa
                 base.Columns.Add(this.columnLoginTime);
                 this.columnUsedTime = new global::System.Data.DataColumn("UsedTime", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUsedTime);
+                // The other times of StatLog15 that the fleet usage's module list shows and filters by.
+                foreach (string time in new[] { "BLSUsedTime", "CrashTime", "CrashFlashTime", "GarageTime", "OverdueTime", "DataTime", "TimeCorrection", "Overflow", "TimeError", "ElektrolytLowPowerTime", "Event1Time", "Event1UsedTime", "Event2Time", "Event2UsedTime", "Event1And2Time", "Event1And2UsedTime" })
+                    base.Columns.Add(time, typeof(int));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
                 this.columnModulID.AllowDBNull = false;
                 this.columnModulNr.AllowDBNull = false;

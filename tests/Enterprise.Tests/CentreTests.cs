@@ -144,6 +144,39 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InfoCentreShowsTheUserCountersAndCo2OfTheDatabaseAndTheHardwareStateTooltip()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CentreValues", out string db);
+                try
+                {
+                    // A module with 2.50 kg CO2 an hour, 10 h used as its reading stores them, its last counts with user counter 1 at 2 h.
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    SqlStandIn.Scalar(db, "UPDATE Modules SET CO2Factor = 250");
+                    if (Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DxModulesState")) == 0)
+                        StatisticScreenTests.Insert(db, "DxModulesState", "ModulID", modul);
+                    SqlStandIn.Scalar(db, "UPDATE DxModulesState SET LastEffCounter = 36000");
+                    StatisticScreenTests.Insert(db, "DxBtr", "ModulID", modul, "BtrTime", DateTime.UtcNow, "RuntimeCounter", 72000L, "EffectiveCounter", 36000L, "Btr1", 7200L, "Eff1", 3600L);
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
+                    var row = Field<ValsaRa.DataSetDxCenterView.DxCenterInfoDataTable>(tabs.SelectedTab.Controls[0], "dtData").Single();
+                    Assert.Equal(new object[] { 25.0, 7200L, 3600L }, new[] { row["LastCO2"], row["UserBtr1"], row["UserEff1"] });
+                    // The hardware state's cell tells its flags when the grid asks for its tooltip.
+                    var tip = (DataGridViewCellToolTipTextNeededEventArgs)Activator.CreateInstance(typeof(DataGridViewCellToolTipTextNeededEventArgs),
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { "", 0, info.Columns["ModulHwState"].Index }, null);
+                    Call(info, "OnCellToolTipTextNeeded", tip);
+                    Assert.NotEqual("", tip.ToolTipText);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void InfoWindowOrderButtonsMakeTheirOrdersForTheSelectedModuleToTheChosenFolder()
         {
             using (var dialogs = new DialogGuard())

@@ -555,6 +555,36 @@ namespace Enterprise.Tests
     
 
         [Fact]
+        public void BtrPageReadsTheUserCountersOfTheModulesCounts()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "BtrUser", out string database);
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    Call(window.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    Guid m1 = window.MainTreeModule.SelectedModulRow.ModulID;
+                    // A count of the module as its reading stores it: user counter 1 at 2 h, of it 1 h used.
+                    StatisticScreenTests.Insert(database, "DxBtr", "ModulID", m1, "BtrTime", DateTime.UtcNow.AddHours(-1), "RuntimeCounter", 72000L, "EffectiveCounter", 36000L, "Btr1", 7200L, "Eff1", 3600L);
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    var btr = ShowPage<ctrlModulBtr>(Field<ctrlMainModul>(window, "MainModulWindow1"), "tabModulesBtr");
+                    MainWindowTests.Pump(1000);
+                    var shown = (DataTable)Field<DataGridView>(btr, "dgvData").DataSource;
+                    Assert.Equal(new object[] { 7200L, 3600L }, new[] { shown.Rows[0]["Btr1"], shown.Rows[0]["Eff1"] });
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void ModulePagesWriteDrivingRightsDocumentsLogAndBtrCorrectionsAndExportTheLogToCsv()
         {
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));

@@ -173,6 +173,62 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void FleetUsageListAndModuleComparisonReadTheTimesTheirColumnsName()
+        {
+            string db = SqlStandIn.NewDatabase("Stat");
+            Guid modul = Guid.NewGuid();
+            Insert(db, "Modules", "ModulID", modul, "Name", "Stapler 1", "Icon", MekmGuids.GuidModulIcon, "IsValid", true);
+            DateTime day = new DateTime(2026, 3, 2);
+            Log(db, modul, 1, day.AddHours(6), LogActions.PowerOn);
+            Log(db, modul, 2, day.AddHours(7), LogActions.PowerOff);
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(db)))
+            using (var stat = new TaldaTia(con))
+                foreach (DataSetDstat.ModulesRow m in stat.GetModulesWithNewData())
+                    new TaldaTiaModul(stat, m, null).Run();
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            {
+                var database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db));
+                Guid session = Guid.NewGuid();
+                database.Dx.taDxNmSessionInt.Insert(session, database.GetModulNr(modul));
+                // The fleet usage's module list of a quarter hour (as a click on the overview's chart opens it): each of its filters.
+                int quarter = (int)((day.AddHours(6).ToUniversalTime() - Globals.NullDate).Ticks / TimeSpan.TicksPerMinute / 15);
+                using (var list = new frmOnlineStatistikFuhrparkauslastungModulList(database, session, quarter, "IsPowerTime"))
+                {
+                    list.Show();
+                    MainWindowTests.Pump(300);
+                    var grid = Field<DataGridView>(list, "dgvData");
+                    var filter = Field<ComboBox>(list, "cmbFilter");
+                    var shown = new List<string>();
+                    for (int i = 0; i < filter.Items.Count; i++)
+                    {
+                        filter.SelectedIndex = i;
+                        shown.Add(Field<string>(filter.Items[i], "DataProperty") + " " + grid.RowCount);
+                    }
+                    Assert.Contains("PowerTime 1", shown);
+                    Assert.Contains("DataTime 1", shown);
+                    Assert.Contains("CrashTime 0", shown);
+                    Assert.Contains("BLSUsedTime 0", shown);
+                }
+                // The module comparison's rows: the module's icon, the range, the shifts, and the order of its relative views.
+                var compare = new DataSetDstatView.StatLog24ModulCompareDataTable();
+                int date = (int)(day.ToUniversalTime().Date - Globals.NullDate).TotalDays;
+                database.DstatView.taStatLog24ModulCompare.FillBySession(compare, 0, 86400, 86400, 100, session, 0, date, date, 0, 0, 0);
+                System.Data.DataRow row = compare.Single();
+                Assert.Equal(new object[] { MekmGuids.GuidModulIcon, false, (byte)0, 86400 }, new[] { row["ModulIcon"], row["ModulInvalid"], row["ShiftNr"], row["TotalTime"] });
+                compare.DefaultView.Sort = "PowerTimeSortRel DESC";
+                Assert.Equal(3600.0 / compare.Single().DataTime, (double)compare.DefaultView[0]["PowerTimeSortRel"], 6);
+                // The crash count and CO2 comparisons: the module's icon and the shifts of their fills.
+                var crashes = new DataSetDstatView.StatLog24CountDataTable();
+                database.DstatView.taStatLog24Count.FillBySession(crashes, 0, session, 0, date, date, 0xFF, 0xFF, 0xFF);
+                var co2 = new DataSetDstatView.StatLog24ModulCO2DataTable();
+                database.DstatView.taStatLog24ModulCO2.FillBySession(co2, session, 0, date, date);
+                Assert.Equal(new object[] { MekmGuids.GuidModulIcon, (byte)0, MekmGuids.GuidModulIcon, (byte)0 }, new[] { crashes.Single()["ModulIcon"], crashes.Single()["ShiftNr"], co2.Single()["ModulIcon"], co2.Single()["ShiftNr"] });
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
+        [Fact]
         public void StatisticProgramFindsTheLogChainsAndItsReportEndsWithoutExcel()
         {
             string db = SqlStandIn.NewDatabase("Stat");

@@ -4007,11 +4007,24 @@ SELECT m.[ModulID],
        k.[Timestamp] AS [DxModulesStateKpiTimestamp],
        c.[Timestamp] AS [StatLogCurrentKpiTimestamp],
        kp.[Timestamp] AS [KpiProfilesTimestamp],
-       p.[DataTime] AS [DxModulesStateProgDataTime]
+       p.[DataTime] AS [DxModulesStateProgDataTime],
+       lt.[Y], ld.[Z],
+       ISNULL(s.[Date2010Count], 0) + ISNULL(s.[FutureDateCount], 0) + ISNULL(s.[PastDateCount], 0) AS [DateErrorCount],
+       CASE WHEN s.[LastFutureDateCount] >= ISNULL(s.[LastPastDateCount], s.[LastFutureDateCount]) AND s.[LastFutureDateCount] >= ISNULL(s.[LastDate2012Count], s.[LastFutureDateCount]) THEN s.[LastFutureDateCount]
+            WHEN s.[LastPastDateCount] >= ISNULL(s.[LastDate2012Count], s.[LastPastDateCount]) THEN s.[LastPastDateCount] ELSE s.[LastDate2012Count] END AS [LastDateErrorCount],
+       s.[LastEffCounter] / 3600.0 * m.[CO2Factor] / 100.0 AS [LastCO2],
+       (s.[LastRelEff] & 4294967295) / 3600.0 * m.[CO2Factor] / 100.0 AS [LastRelCO2],
+       s.[LastMonthUsedEx] / 3600.0 * m.[CO2Factor] / 100.0 AS [LastMonthCO2],
+       s.[MonthBeforeLastUsedEx] / 3600.0 * m.[CO2Factor] / 100.0 AS [MonthBeforeLastCO2],
+       CASE WHEN s.[MonthBeforeLastUsedEx] > 0 THEN (s.[LastMonthUsedEx] - s.[MonthBeforeLastUsedEx]) * 100.0 / s.[MonthBeforeLastUsedEx] END AS [DiffCO2],
+       ub.[Btr1] AS [UserBtr1], ub.[Eff1] AS [UserEff1], ub.[Btr2] AS [UserBtr2], ub.[Eff2] AS [UserEff2], ub.[Btr3] AS [UserBtr3], ub.[Eff3] AS [UserEff3],
+       ub.[Btr4] AS [UserBtr4], ub.[Eff4] AS [UserEff4], ub.[Btr5] AS [UserBtr5], ub.[Eff5] AS [UserEff5]
 FROM dbo.Modules m LEFT OUTER JOIN dbo.DxModulesState s ON s.ModulID = m.ModulID LEFT OUTER JOIN dbo.DxModulesStateUvv u ON u.ModulID = m.ModulID
      LEFT OUTER JOIN dbo.DxModulesStateBtr b ON b.ModulID = m.ModulID LEFT OUTER JOIN dbo.DxModulesStateKpi k ON k.ModulID = m.ModulID
      LEFT OUTER JOIN dbo.DxModulesStateCrashCount cc ON cc.ModulID = m.ModulID LEFT OUTER JOIN dbo.StatLogCurrentKpi c ON c.ModulNr = m.ModulNr
      LEFT OUTER JOIN dbo.KpiProfiles kp ON kp.ProfileID = m.KpiProfile LEFT OUTER JOIN dbo.DxModulesStateProg p ON p.ModulID = m.ModulID
+     LEFT OUTER JOIN dbo.KpiLoginTypes lt ON lt.ID = m.KpiLoginType LEFT OUTER JOIN dbo.KpiLoadTypes ld ON ld.ID = m.KpiLoadType
+     OUTER APPLY (SELECT TOP 1 Btr1, Eff1, Btr2, Eff2, Btr3, Eff3, Btr4, Eff4, Btr5, Eff5 FROM dbo.DxBtr WHERE (ModulID = m.ModulID) ORDER BY BtrTime DESC) ub
 WHERE (m.Deleted = 0)
 GO
 

@@ -196,6 +196,7 @@ namespace MEKM3
             this.dgvData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvData.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.dgvData_ColumnHeaderMouseClick);
             this.dgvData.DataError += new DataGridViewDataErrorEventHandler(this.dgvData_DataError);
+            this.dgvData.CellToolTipTextNeeded += new DataGridViewCellToolTipTextNeededEventHandler(this.dgvData_CellToolTipTextNeeded);
             this.dgvData.KeyPress += new KeyPressEventHandler(this.dgvData_KeyPress);
             this.dgvData.Scroll += new ScrollEventHandler(this.dgvData_Scroll);
 
