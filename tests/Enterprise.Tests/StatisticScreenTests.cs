@@ -224,6 +224,9 @@ namespace Enterprise.Tests
                 var co2 = new DataSetDstatView.StatLog24ModulCO2DataTable();
                 database.DstatView.taStatLog24ModulCO2.FillBySession(co2, session, 0, date, date);
                 Assert.Equal(new object[] { MekmGuids.GuidModulIcon, (byte)0, MekmGuids.GuidModulIcon, (byte)0 }, new[] { crashes.Single()["ModulIcon"], crashes.Single()["ShiftNr"], co2.Single()["ModulIcon"], co2.Single()["ShiftNr"] });
+                // The battery comparison's and the locations' crash count's reads (no battery or location here).
+                database.DstatView.taStatLog24BatteryCompare.FillBySession(new DataSetDstatView.StatLog24BatteryCompareDataTable(), 86400, session, date, date);
+                database.DstatView.taStatLogAccessPoint24Count.Fill(new DataSetDstatView.StatLogAccessPoint24CountDataTable(), session, date, date);
                 Assert.Empty(dialogs.Closed);
             }
         }
