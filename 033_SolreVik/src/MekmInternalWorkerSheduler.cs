@@ -880,6 +880,49 @@ namespace SolreVik
                 case MekmDs.ActionTypes.ExportLogFileCsvRaw:
                     return ExportLogToCsv(Task, ActionParam, true);
 
+                case MekmDs.ActionTypes.DoExportBtr:
+                case MekmDs.ActionTypes.DbExportBtr:
+                    return ExportBtrToCsv(Task, ActionParam);
+
+                case MekmDs.ActionTypes.DoExportDb:
+                case MekmDs.ActionTypes.BackupLogToCsv:
+                    return BackupDatabase(new ConfigExportLogBtr(ActionParam), false);
+
+                case MekmDs.ActionTypes.DoDelLog:
+                case MekmDs.ActionTypes.DbExportDelLog:
+                case MekmDs.ActionTypes.BackupLogToCsvAndDelete:
+                case MekmDs.ActionTypes.LogbookBackupAndDelLog:
+                    return DeleteOrAnonymizeLog(Task, ActionParam, false);
+
+                case MekmDs.ActionTypes.DoAnonymizLog:
+                case MekmDs.ActionTypes.AnonymizateLog:
+                case MekmDs.ActionTypes.LogbookBackupAndAnonymizeLog:
+                    return DeleteOrAnonymizeLog(Task, ActionParam, true);
+
+                case MekmDs.ActionTypes.DoAnonymizeModulAlarms:
+                case MekmDs.ActionTypes.AnonymizateModulAlarms:
+                case MekmDs.ActionTypes.LogbookBackupAndDelAlarmZentrale:
+                case MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11:
+                    return AnonymizeAlarms(Task, ActionParam, false);
+
+                case MekmDs.ActionTypes.DoAnonymizeUserAlarms:
+                case MekmDs.ActionTypes.AnonymizateUserAlarms:
+                case MekmDs.ActionTypes.LogbookBackupAndDelUserAlarmZentrale:
+                case MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007:
+                    return AnonymizeAlarms(Task, ActionParam, true);
+
+                case MekmDs.ActionTypes.DoReport:
+                case MekmDs.ActionTypes.Report:
+                case MekmDs.ActionTypes.ReportVirtualAlarm:
+                case MekmDs.ActionTypes.ReportGeraet:
+                case MekmDs.ActionTypes.ReportGenerate:
+                case MekmDs.ActionTypes.DoTesmaReport:
+                case MekmDs.ActionTypes.Tesma:
+                case MekmDs.ActionTypes.TesmaExport:
+                case MekmDs.ActionTypes.TesmaProtocol:
+                    // The reports are made by the report module, which is not installed with this program.
+                    return "!" + CommonTranslations.Report2ExeNotFound;
+
                 case MekmDs.ActionTypes.None:
                 case MekmDs.ActionTypes.Ready:
                     return "";
@@ -1071,29 +1114,14 @@ namespace SolreVik
         /// <summary>
         /// Exports the log of the task's modules into a CSV file in the task's export directory
         /// (the log export of the program, with the data protection of the database), keeps the
-        /// configured number of files and starts the configured program afterwards.
+        /// configured number of files and starts the configured program afterwards; the Excel
+        /// type exports into Excel instead.
         /// </summary>
         private string ExportLogToCsv(DataSetDs.DsTasksRow Task, string ActionParam, bool ViewRaw)
         {
             ConfigExportLogBtr Config = new ConfigExportLogBtr(ActionParam);
-            string Separator;
-            switch (Config.ExportType)
-            {
-                case ConfigExportLogBtr.ExportTypes.CsvTab:
-                    Separator = "\t";
-                    break;
-                case ConfigExportLogBtr.ExportTypes.CsvSemikolon:
-                    Separator = ";";
-                    break;
-                case ConfigExportLogBtr.ExportTypes.CsvKomma:
-                    Separator = ",";
-                    break;
-                default:
-                    // The Excel export opens Excel on the desktop; a scheduled task has none.
-                    return "!" + MekmLanguages.TranslateEnum(Config.ExportType) + ": "
-                        + MekmLanguages.Translate("MekmInternalWorkerSheduler_NoEngine", "Diese Aktion kann dieses Programm nicht ausführen.");
-            }
-            if (string.IsNullOrWhiteSpace(Config.ExportPath))
+            string Separator = CsvSeparator(Config.ExportType);
+            if (Separator != null && string.IsNullOrWhiteSpace(Config.ExportPath))
                 return "!" + MekmLanguages.Translate("MekmInternalWorkerSheduler_NoExportPath", "Kein Exportverzeichnis angegeben.");
 
             DateTime EndTime = DateTime.Now;
@@ -1114,7 +1142,8 @@ namespace SolreVik
                 }
             }
 
-            Directory.CreateDirectory(Config.ExportPath);
+            if (Separator != null)
+                Directory.CreateDirectory(Config.ExportPath);
             string FileName = Path.Combine(Config.ExportPath, "Log_" + EndTime.ToString("yyyyMMdd_HHmmss") + ".csv");
             Guid TaskID = Task.ID;
 
@@ -1144,6 +1173,12 @@ namespace SolreVik
                 };
                 try
                 {
+                    if (Separator == null)
+                    {
+                        // The Excel export (it ends in its own error where Excel is not installed).
+                        Export.StartExportToExcel(session, StartTime, EndTime, null, null, false, false, ViewRaw);
+                        return "";
+                    }
                     Export.StartExportToCsv(session, StartTime, EndTime, ref FileName, null, null, true, Separator, Config.TimeType, ViewRaw);
                 }
                 catch (MekmAutoErrorAbortException)

@@ -4,11 +4,14 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using MEKM3;
 using MEKM3.Remote.Client;
 using NorlaRix;
 using SolreVik;
+using ValsaRa;
 using Xunit;
+using static Enterprise.Tests.TestReflection;
 
 namespace Enterprise.Tests
 {
@@ -149,6 +152,195 @@ namespace Enterprise.Tests
                 notify.Close();
                 ElviLix.MekmCrypt.K = key;
             }
+        }
+        /// <summary>
+        /// A task made as a user makes it in the scheduler window's wizard (Tools → "Geplante Aktionen" →
+        /// new): the action chosen, the pages passed with their defaults, Settings filled in on the last
+        /// page (the earlier pages' controls stay), first run now; then MEKM3's scheduler worker started on
+        /// the database runs it at its time. The task row's message.
+        /// </summary>
+        private static string RunWizardTask(string db, MekmDs.ActionTypes action, Action<frmShedulerTask> settings)
+        {
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            {
+                var database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db));
+                var sheduler = new frmSheduler(database);
+                // As the main window opens it for a logged-in administrator.
+                sheduler.SetSoftwareRights(SoftwareUser.GetAdminUser(database.Dg, Guid.NewGuid(), "Admin", "", null, false, true));
+                sheduler.Show();
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmShedulerTask task)) return false;
+                    foreach (DataGridViewRow row in Field<DataGridView>(task, "dgvActionList").Rows)
+                        row.Selected = (MekmDs.ActionTypes)row.Cells["colActionType"].Value == action;
+                    // The settings go in on each page as it shows (the next page waits for them).
+                    for (int page = 0; page < 8 && Field<Button>(task, "btnNext").Visible; page++)
+                    {
+                        settings(task);
+                        Field<Button>(task, "btnNext").PerformClick();
+                    }
+                    Assert.False(Field<Button>(task, "btnNext").Visible, Field<TabControl>(task, "tabPages").SelectedTab.Name);
+                    settings(task);
+                    Field<DateTimePicker>(task, "dtpFirstExecuteDate").Value = DateTime.Today;
+                    Field<DateTimePicker>(task, "dtpFirstExecuteTime").Value = DateTime.Now;
+                    Field<Button>(task, "btnOK").PerformClick();
+                    return true;
+                };
+                Field<ToolStripButton>(sheduler, "btnShedulerNew").PerformClick();
+                MainWindowTests.Pump(500);
+                Assert.Empty(dialogs.Closed);
+                sheduler.Dispose();
+            }
+            Assert.Equal((int)action, SqlStandIn.Scalar(db, "SELECT ActionType FROM DsTasks"));
+            var notify = OpenDatabase(db);
+            var worker = new MekmInternalWorkerSheduler(Guid.NewGuid(), 1, db, SqlStandIn.ConnectionString(db), notify, false, Environment.MachineName, "user", false);
+            try
+            {
+                Assert.Equal("", worker.StartWorker(false, false));
+                Assert.True(WaitFor(() => SqlStandIn.Scalar(db, "SELECT Message FROM DsTasks") is string));
+                return (string)SqlStandIn.Scalar(db, "SELECT Message FROM DsTasks");
+            }
+            finally
+            {
+                worker.StoppWorker();
+                worker.Dispose();
+                notify.Close();
+            }
+        }
+
+        /// <summary>The wizard's settings page of the log deletion and anonymisation: no backup, entries older than a month.</summary>
+        private static void OlderThanAMonthWithoutBackup(frmShedulerTask task)
+        {
+            Field<RadioButton>(task, "optNoBackup").Checked = true;
+            Field<NumericUpDown>(task, "numDelLogCount").Value = 1;
+            Field<ctrlDropDownDayWeekMonth>(task, "cmbLogDelType").CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Month;
+        }
+
+        private static Guid ModulWithLog(string db)
+        {
+            Guid modul = Guid.NewGuid(), user = Guid.NewGuid();
+            InsertRow(db, "Modules", "ModulID", modul, "Name", "Stapler 1", "Icon", Guid.Empty);
+            InsertRow(db, "DxLog", "ModulID", modul, "MemPos", 1, "LogNr", 1L, "LogTime", DateTime.UtcNow.AddMonths(-2), "LogAction", (short)LogActions.LogOn, "UserID", user);
+            InsertRow(db, "DxLog", "ModulID", modul, "MemPos", 2, "LogNr", 2L, "LogTime", DateTime.UtcNow.AddDays(-1), "LogAction", (short)LogActions.LogOn, "UserID", user);
+            return modul;
+        }
+
+        /// <summary>"Logbuchdaten löschen": the entries older than the period go, the newer stay; the task tells the count.</summary>
+        [Fact]
+        public void SchedulerDeletesTheOldLogEntriesOfADelLogTask()
+        {
+            string db = SqlStandIn.NewDatabase("DelLog");
+            ModulWithLog(db);
+            Assert.Equal(string.Format("{0} Logbuch-Einträge gelöscht", 1), RunWizardTask(db, MekmDs.ActionTypes.DoDelLog, OlderThanAMonthWithoutBackup));
+            Assert.Equal(2L, SqlStandIn.Scalar(db, "SELECT LogNr FROM DxLog"));
+        }
+
+        /// <summary>"Logbuchdaten anonymisieren": the old entries lose their person, the newer keep it.</summary>
+        [Fact]
+        public void SchedulerAnonymizesTheOldLogEntriesOfAnAnonymizeLogTask()
+        {
+            string db = SqlStandIn.NewDatabase("AnonLog");
+            ModulWithLog(db);
+            Assert.Equal(string.Format("{0} Logbuch-Einträge anonymisiert", 1), RunWizardTask(db, MekmDs.ActionTypes.DoAnonymizLog, OlderThanAMonthWithoutBackup));
+            Assert.Equal(Guid.Empty, SqlStandIn.Scalar(db, "SELECT UserID FROM DxLog WHERE LogNr = 1"));
+            Assert.NotEqual(Guid.Empty, SqlStandIn.Scalar(db, "SELECT UserID FROM DxLog WHERE LogNr = 2"));
+        }
+
+        /// <summary>An alarm of the alarm centre as the alarm engine writes it, with its causer (times in UTC).</summary>
+        private static void Alarm(string db, Guid owner, Guid causer, DateTime utc)
+        {
+            InsertRow(db, "DbAlarmLog", "OwnerID", owner, "AlarmGroup", ValsaRaAlarm_T.DbAlarmGroup.Crash, "AlarmLevel", (byte)3, "AlarmBeginTime", utc,
+                "AlarmTime", utc, "AlarmResetTime", utc, "AlarmCount", 1, "Causer", causer, "EventState", 0L, "Popup", false);
+        }
+
+        /// <summary>"Modul-Alarmzentrale anonymisieren": the causer of the module's alarms older than the causer period becomes "anonymised".</summary>
+        [Fact]
+        public void SchedulerAnonymizesTheCauserOfOldModuleAlarms()
+        {
+            string db = SqlStandIn.NewDatabase("AnonModAlarm");
+            Guid modul = Guid.NewGuid(), user = Guid.NewGuid();
+            InsertRow(db, "Modules", "ModulID", modul, "Name", "Stapler 1", "Icon", Guid.Empty);
+            Alarm(db, modul, user, DateTime.UtcNow.AddDays(-20));
+            Alarm(db, modul, user, DateTime.UtcNow.AddDays(-2));
+            Assert.Equal(string.Format("{0} Alarme anonymisiert", 1), RunWizardTask(db, MekmDs.ActionTypes.DoAnonymizeModulAlarms, task =>
+            {
+                OlderThanAMonthWithoutBackup(task);
+                Field<NumericUpDown>(task, "numAnonymizeCauser").Value = 2;
+                Field<ctrlDropDownDayWeekMonth>(task, "cmbAnonymizeCauserType").CheckState = ctrlDropDownDayWeekMonth.DropDownDayWeekMonth.Week;
+            }));
+            Assert.Equal(MekmGuids.GuidAnonymized, SqlStandIn.Scalar(db, "SELECT Causer FROM DbAlarmLog WHERE AlarmTime < DATEADD(day, -10, GETUTCDATE())"));
+            Assert.Equal(user, SqlStandIn.Scalar(db, "SELECT Causer FROM DbAlarmLog WHERE AlarmTime > DATEADD(day, -10, GETUTCDATE())"));
+        }
+
+        /// <summary>"Benutzer-Alarmzentrale anonymisieren": the user chosen in the wizard's user tree; the person of its alarms older than the period becomes "anonymised".</summary>
+        [Fact]
+        public void SchedulerAnonymizesTheOldAlarmsOfTheChosenUser()
+        {
+            string db = SqlStandIn.NewDatabase("AnonUsrAlarm");
+            Guid user = Guid.NewGuid(), other = Guid.NewGuid(), resetter = Guid.NewGuid();
+            InsertRow(db, "Users", "UserID", user, "Lastname", "Berg");
+            InsertRow(db, "Users", "UserID", other, "Lastname", "Tal");
+            Alarm(db, user, resetter, DateTime.UtcNow.AddMonths(-2));
+            Alarm(db, user, resetter, DateTime.UtcNow.AddDays(-2));
+            Alarm(db, other, resetter, DateTime.UtcNow.AddMonths(-2));
+            Assert.Equal(string.Format("{0} Alarme anonymisiert", 1), RunWizardTask(db, MekmDs.ActionTypes.DoAnonymizeUserAlarms, task =>
+            {
+                OlderThanAMonthWithoutBackup(task);
+                var users = Field<BriteRio.UserTreeView>(task, "UserTreeView");
+                TreeNode node = Field<TreeView>(users, "tvUsers").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).FirstOrDefault(n => n.Name.Contains(user.ToString()));
+                if (node != null)
+                    users.SelectNodes(new[] { node.Name });
+            }));
+            Assert.Equal(MekmGuids.GuidAnonymized, SqlStandIn.Scalar(db, "SELECT Causer FROM DbAlarmLog WHERE OwnerID = '" + user + "' AND AlarmTime < DATEADD(day, -10, GETUTCDATE())"));
+            Assert.Equal(2, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DbAlarmLog WHERE Causer = '" + resetter + "'"));
+        }
+
+        /// <summary>"Betriebsstunden exportieren": the module's counter readings into a CSV file of the export directory, in the chosen format.</summary>
+        [Fact]
+        public void SchedulerExportsTheCounterReadingsOfAnExportBtrTask()
+        {
+            string db = SqlStandIn.NewDatabase("ExpBtr");
+            string dir = Path.Combine(TestFolders.Root, "btr-" + Guid.NewGuid().ToString("N"));
+            Guid modul = Guid.NewGuid();
+            InsertRow(db, "Modules", "ModulID", modul, "Name", "Stapler 1", "Icon", Guid.Empty);
+            InsertRow(db, "DxBtr", "ModulID", modul, "BtrTime", DateTime.UtcNow.AddDays(-1), "RuntimeCounter", 7200L, "EffectiveCounter", 5400L);
+            string file = RunWizardTask(db, MekmDs.ActionTypes.DoExportBtr, task =>
+            {
+                Field<ctrlShedulerTaskDirectory>(task, "ExportDirectory").ExportPath = dir;
+                Field<RadioButton>(task, "optExportAll").Checked = true;
+                Field<RadioButton>(task, "optCsv_MEKM3").Checked = true;
+                Field<ComboBox>(task, "cmbCsvType").SelectedIndex = 1;
+            });
+            Assert.Equal(dir, Path.GetDirectoryName(file));
+            string line = File.ReadAllLines(file)[1];
+            Assert.StartsWith("Stapler 1;" + DateTime.Now.AddDays(-1).ToShortDateString(), line);
+            Assert.EndsWith(";2:00:00;1:30:00", line);
+        }
+
+        /// <summary>"Datenbank sichern": the database's backup as Datei → "Datensicherung" makes it, a zip in the chosen directory.</summary>
+        [Fact]
+        public void SchedulerBacksTheDatabaseUpIntoTheChosenDirectory()
+        {
+            string db = SqlStandIn.NewDatabase("ExpDb");
+            string dir = Path.Combine(TestFolders.Root, "bak-" + Guid.NewGuid().ToString("N"));
+            string file = RunWizardTask(db, MekmDs.ActionTypes.DoExportDb, task =>
+            {
+                Field<RadioButton>(task, "optBackupFile").Checked = true;
+                Field<ctrlShedulerTaskDirectory>(task, "ExportDirectory").ExportPath = dir;
+            });
+            Assert.Equal(dir, Path.GetDirectoryName(file));
+            using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(file))
+                Assert.True(zip[0].Size > 0);
+        }
+
+        /// <summary>The log export into Excel (the format "Excel" of the wizard) ends in the program's own message where Excel is not installed.</summary>
+        [Fact]
+        public void SchedulerLogExportToExcelEndsInExcelsMessageWithoutExcel()
+        {
+            string db = SqlStandIn.NewDatabase("ExpXls");
+            ModulWithLog(db);
+            Assert.Equal("!Microsoft Excel is not installed.", RunWizardTask(db, MekmDs.ActionTypes.DoExportLog, task => Field<RadioButton>(task, "optExcel_MEKM3").Checked = true));
         }
     }
 }

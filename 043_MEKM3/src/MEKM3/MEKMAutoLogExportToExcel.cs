@@ -360,6 +360,32 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// Writes the counter readings (DxBtr) of the session's modules in the time range into a CSV
+        /// file as the log export writes the log: module, time, operating and effective hours in
+        /// the chosen time format. The count of readings written.
+        /// </summary>
+        public static int StartExportBtrToCsv(SqlConnection Connection, Session session, DateTime StartTime, DateTime EndTime, string FileName, string Separator, ConfigExportLogBtr.CsvTimeType TimeType)
+        {
+            ConfigExportLogBtr.TimeExportTypes timeType = TimeType?.TimeExportType ?? ConfigExportLogBtr.TimeExportTypes.Format_HHMMSS;
+            DataSetDl.DlBtrViewDataTable rows = new DataSetDl.DlBtrViewDataTable();
+            using (MekmDl dl = new MekmDl(Connection))
+            {
+                dl.taDlBtrView.FillBySessionAndFilterTop(rows, int.MaxValue, session.SessionID, StartTime.ToUniversalTime(), EndTime.ToUniversalTime());
+            }
+            using (StreamWriter w = new StreamWriter(FileName, false, new UTF8Encoding(true)))
+            {
+                w.WriteLine(string.Join(Separator, new[] { CommonTranslations.Modul, CommonTranslations.Date, CommonTranslations.OperatingHoursCounter, CommonTranslations.OperatingHoursEffective }));
+                foreach (DataSetDl.DlBtrViewRow row in rows)
+                {
+                    w.WriteLine(string.Join(Separator, CsvField(row["Name"], Separator), CsvField(((DateTime)row["BtrTime"]).ToLocalTime(), Separator),
+                        CsvField(row.IsNull("RuntimeCounter") ? "" : FormatDuration((int)Convert.ToInt64(row["RuntimeCounter"]), timeType), Separator),
+                        CsvField(row.IsNull("EffectiveCounter") ? "" : FormatDuration((int)Convert.ToInt64(row["EffectiveCounter"]), timeType), Separator)));
+                }
+            }
+            return rows.Count;
+        }
+
         #endregion
 
         public void Dispose()

@@ -662,7 +662,7 @@ namespace MEKM3
                         step.AddManualTrace(MekmDt.Columns.ComputerName, Guid.Empty, "", SystemInformation.ComputerName + @"\" + SystemInformation.UserName);
                     }
                     foreach (Guid mid in session.IDs)
-                        DeleteLogOlderThan(mid, deleteTimeUtc);
+                        DeleteLogOlderThan(Database.Dl.taDxLog, mid, deleteTimeUtc);
                 }
                 catch (Exception ex)
                 {
@@ -680,29 +680,32 @@ namespace MEKM3
         /// <summary>
         /// Deletes the entries of one module older than DeleteTimeUtc, in LogNr order: a block of
         /// the oldest 1000 goes whole while its newest entry is older, else the block is cut at the
-        /// first entry that is not older.
+        /// first entry that is not older (also the scheduler's log deletion). The count deleted.
         /// </summary>
-        private void DeleteLogOlderThan(Guid ModulID, DateTime DeleteTimeUtc)
+        internal static int DeleteLogOlderThan(ValsaRa.DataSetDlTableAdapters.DxLogTableAdapter taDxLog, Guid ModulID, DateTime DeleteTimeUtc)
         {
+            int count = 0;
             while (true)
             {
-                long? blockNr = Database.Dl.taDxLog.GetLogNr1000(ModulID);
-                if (!blockNr.HasValue) return;
-                DateTime? newestInBlock = (DateTime?)Database.Dl.taDxLog.GetMaxDateBeforeLogNr(ModulID, blockNr.Value);
+                long? blockNr = taDxLog.GetLogNr1000(ModulID);
+                if (!blockNr.HasValue) return count;
+                DateTime? newestInBlock = (DateTime?)taDxLog.GetMaxDateBeforeLogNr(ModulID, blockNr.Value);
                 if (newestInBlock.HasValue && newestInBlock.Value < DeleteTimeUtc)
                 {
-                    if (Database.Dl.taDxLog.DeleteAllBeforeLogNr(ModulID, blockNr.Value) == 0) return;
+                    int deleted = taDxLog.DeleteAllBeforeLogNr(ModulID, blockNr.Value);
+                    if (deleted == 0) return count;
+                    count += deleted;
                     continue;
                 }
                 long lastNr = -1;
-                foreach (DataSetDl.DxLogRow r in Database.Dl.taDxLog.GetDataBeforeLogNr(ModulID, blockNr.Value))
+                foreach (DataSetDl.DxLogRow r in taDxLog.GetDataBeforeLogNr(ModulID, blockNr.Value))
                 {
                     if (r.LogTime >= DeleteTimeUtc) break;
                     lastNr = r.LogNr;
                 }
                 if (lastNr >= 0)
-                    Database.Dl.taDxLog.DeleteAllBeforeLogNr(ModulID, lastNr);
-                return;
+                    count += taDxLog.DeleteAllBeforeLogNr(ModulID, lastNr);
+                return count;
             }
         }
 
@@ -732,23 +735,8 @@ namespace MEKM3
                             step.AddManualTrace(MekmDt.Columns.ModulID, mid, "", timeUtc);
                         step.AddManualTrace(MekmDt.Columns.ComputerName, Guid.Empty, "", SystemInformation.ComputerName + @"\" + SystemInformation.UserName);
                     }
-                    DataSetDx.DxLogDataTable page = new DataSetDx.DxLogDataTable();
                     foreach (Guid mid in session.IDs)
-                    {
-                        long lastLogNr = -1;
-                        while (Database.Dx.taDxLog.FillByNext1000HybridOnly(page, mid, lastLogNr) > 0)
-                        {
-                            long pageLast = lastLogNr;
-                            foreach (DataSetDx.DxLogRow r in page)
-                            {
-                                if (r.LogNr > pageLast) pageLast = r.LogNr;
-                                if (r.LogTime < timeUtc && !r.IsNull("UserID") && r.UserID != Guid.Empty)
-                                    count += Database.Dx.taDxLog.SetUserID(Guid.Empty, r.ModulID, r.MemPos, r.LogTime);
-                            }
-                            if (pageLast <= lastLogNr) break;
-                            lastLogNr = pageLast;
-                        }
-                    }
+                        count += AnonymizeLogOlderThan(Database.Dx.taDxLog, mid, timeUtc);
                 }
                 catch (Exception ex)
                 {
@@ -761,6 +749,30 @@ namespace MEKM3
                 frmInfoBox.ShowDialog(caption, String.Format(Translate("AnonymizedLog", "{0} Logbuch-Einträge wurden anonymisiert."), count));
                 RefreshData(true);
             }
+        }
+
+        /// <summary>
+        /// Removes the person from the entries of one module older than TimeUtc (also the
+        /// scheduler's log anonymisation). The count anonymised.
+        /// </summary>
+        internal static int AnonymizeLogOlderThan(ValsaRa.DataSetDxTableAdapters.DxLogTableAdapter taDxLog, Guid ModulID, DateTime TimeUtc)
+        {
+            int count = 0;
+            DataSetDx.DxLogDataTable page = new DataSetDx.DxLogDataTable();
+            long lastLogNr = -1;
+            while (taDxLog.FillByNext1000HybridOnly(page, ModulID, lastLogNr) > 0)
+            {
+                long pageLast = lastLogNr;
+                foreach (DataSetDx.DxLogRow r in page)
+                {
+                    if (r.LogNr > pageLast) pageLast = r.LogNr;
+                    if (r.LogTime < TimeUtc && !r.IsNull("UserID") && r.UserID != Guid.Empty)
+                        count += taDxLog.SetUserID(Guid.Empty, r.ModulID, r.MemPos, r.LogTime);
+                }
+                if (pageLast <= lastLogNr) break;
+                lastLogNr = pageLast;
+            }
+            return count;
         }
 
         /// <summary>

@@ -584,6 +584,7 @@ namespace MEKM3
             {
                 #region Backup+Anonymize
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndAnonymizeBtrs:
+                case ValsaRa.MekmDs.ActionTypes.DoExportDb:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     groupLogDel.Visible = false;
@@ -616,6 +617,7 @@ namespace MEKM3
                 #endregion
                 #region Backup + Log löschen
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelLog:
+                case ValsaRa.MekmDs.ActionTypes.DoDelLog:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     ExportDirectory.StartProgramVisible = false;
@@ -645,6 +647,7 @@ namespace MEKM3
                 #endregion
                 #region Backup + Log anonymisieren
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndAnonymizeLog:
+                case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     cmbTimeType.Visible = false;
@@ -674,6 +677,7 @@ namespace MEKM3
                 #endregion
                 #region Backup + Alarme anonymisieren
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelAlarmZentrale:
+                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     cmbTimeType.Visible = false;
@@ -704,6 +708,7 @@ namespace MEKM3
                 #endregion
                 #region Backup + Benutzeralarme
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelUserAlarmZentrale:
+                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     cmbTimeType.Visible = false;
@@ -733,6 +738,7 @@ namespace MEKM3
                 #endregion
                 #region CSV-Dateien
                 case ValsaRa.MekmDs.ActionTypes.SaveCsv:
+                case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
                     // Plain exports are not backups: the warning is cleared and the destination
                     // forced to file, because the backup radio buttons are hidden and cannot be
                     // changed.
@@ -761,6 +767,7 @@ namespace MEKM3
                 #endregion
                 #region alle anderen
                 case ValsaRa.MekmDs.ActionTypes.SaveExportLog:
+                case ValsaRa.MekmDs.ActionTypes.DoExportLog:
                 default:
                     noBackupPossible = false;
                     groupLogDel.Visible = false;

@@ -77,6 +77,8 @@ namespace MEKM3
                         return configReadBtr.ToString();
 
                     case ValsaRa.MekmDs.ActionTypes.ExportLogToCsv:
+                    case ValsaRa.MekmDs.ActionTypes.DoExportLog:
+                    case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
 
                         if (optExportAll.Checked) //Alle
                         {
@@ -194,6 +196,7 @@ namespace MEKM3
                     // Backup always exports everything; the range fields are still stored so they
                     // round-trip through the dialog.
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsv:
+                    case ValsaRa.MekmDs.ActionTypes.DoExportDb:
 
                         configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
 
@@ -281,6 +284,7 @@ namespace MEKM3
                     // Unlike the plain backup, this case also allows no target at all; BackupDest
                     // 99 is written then, with all FTP fields cleared.
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete:
+                    case ValsaRa.MekmDs.ActionTypes.DoDelLog:
 
                         configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
 
@@ -361,6 +365,9 @@ namespace MEKM3
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_10:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11:
+                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
+                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
+                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
 
                         configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
 
@@ -426,7 +433,7 @@ namespace MEKM3
                         configExportLog.DelLogIntervalType = DropDownDayWeekMonth_To_ExportLogIntervalType(cmbLogDelType.CheckState); //Einheit (Tag/Woche/Monat/Jahr)
 
                         // Add anonymize options for Alarm_Action_Advanced_Backup_11
-                        if (ActionType == ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11)
+                        if (ActionType == ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11 || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms)
                         {
                             configExportLog.AnonymizeCauserIntervalCount = (int)numAnonymizeCauser.Value;
                             configExportLog.AnonymizeCauserIntervalType = DropDownDayWeekMonth_To_ExportLogIntervalType(cmbAnonymizeCauserType.CheckState);
@@ -665,6 +672,13 @@ namespace MEKM3
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_10:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11:
+                    case ValsaRa.MekmDs.ActionTypes.DoExportLog:
+                    case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
+                    case ValsaRa.MekmDs.ActionTypes.DoExportDb:
+                    case ValsaRa.MekmDs.ActionTypes.DoDelLog:
+                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
+                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
+                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
                         return ExportDirectory.ComputerName;
 
                     case ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm:
@@ -748,6 +762,7 @@ namespace MEKM3
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsv: // 1002
+                case ValsaRa.MekmDs.ActionTypes.DoExportDb:
                     // Plain backup has no module page; it runs without a module choice.
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page2c_Export, Page3_Time };
                     break;
@@ -757,10 +772,16 @@ namespace MEKM3
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete: //kann bei allen Modulen laufen
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_10: //kann bei allen Modulen laufen
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11: //kann bei allen Modulen laufen
+                case ValsaRa.MekmDs.ActionTypes.DoExportLog:
+                case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
+                case ValsaRa.MekmDs.ActionTypes.DoDelLog:
+                case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
+                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1b_Modul, Page2c_Export, Page3_Time };
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007: //Aktion testbit 1007
+                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
                     // This type picks users instead of modules.
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1c_User, Page2c_Export, Page3_Time };
                     break;

@@ -82,7 +82,7 @@ namespace ValsaRa
 
         private void SetStep(string text)
         {
-            if (IsDisposed)
+            if (IsDisposed || !IsHandleCreated)
             {
                 return;
             }
@@ -96,6 +96,19 @@ namespace ValsaRa
         }
 
         private void RunBackup()
+        {
+            DialogResult result = MakeBackup();
+            if (!IsDisposed)
+            {
+                BeginInvoke(new Action(() => { DialogResult = result; }));
+            }
+        }
+
+        /// <summary>
+        /// The backup itself, in the window's thread or without the window (the scheduler's
+        /// database backup): OK, Abort with LastException, Cancel when aborted.
+        /// </summary>
+        public DialogResult MakeBackup()
         {
             DialogResult result;
             string bakFile = Path.ChangeExtension(BackupFilename, ".bak");
@@ -157,10 +170,7 @@ namespace ValsaRa
                 {
                 }
             }
-            if (!IsDisposed)
-            {
-                BeginInvoke(new Action(() => { DialogResult = result; }));
-            }
+            return result;
         }
 
         /// <summary>
