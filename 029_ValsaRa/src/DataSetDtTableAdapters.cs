@@ -689,7 +689,7 @@ namespace ValsaRa.DataSetDtTableAdapters
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT StepID, StepTime, StepNr, UserID, Action, TableNr, TraceID, ElementID, ColumnNr, ColumnName, OldValue, NewValue FROM DtTraceStepsLog WHERE (TableNr = @TableNr) ORDER BY StepTime DESC, StepNr DESC";
+            this._commandCollection[1].CommandText = "SELECT StepID, StepTime, StepNr, UserID, Action, TableNr, TraceID, ElementID, ColumnNr, ColumnName, OldValue, NewValue, StepTime AS [TimeStamp], UserID AS ActualUser, StepID AS ID, ElementID AS RowID, ISNULL(NewValue, OldValue) AS SwCode, CAST(CASE WHEN EXISTS (SELECT * FROM ModulLinks k WHERE k.ModulLinkID = ElementID) OR EXISTS (SELECT * FROM UserLinks u WHERE u.UserLinkID = ElementID) THEN 1 ELSE 0 END AS bit) AS Row1IsLink FROM DtTraceStepsLog WHERE (TableNr = @TableNr) ORDER BY StepTime DESC, StepNr DESC";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@TableNr", global::System.Data.SqlDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "TableNr", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }

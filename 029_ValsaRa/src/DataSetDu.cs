@@ -344,7 +344,7 @@ namespace ValsaRa
                 this.Rows.Add(row);
             }
 
-            public DuTransponderHistUserRow AddDuTransponderHistUserRow(int ID, string Transponder, byte UserType, global::System.DateTime ValidFrom, global::System.DateTime ValidTill, global::System.Guid UserID, bool IsBattery, bool IsDeleted, bool Unattached)
+            public DuTransponderHistUserRow AddDuTransponderHistUserRow(int ID, string Transponder, byte UserType, global::System.DateTime ValidFrom, global::System.DateTime ValidTill, global::System.Guid UserID, bool IsBattery, bool IsDeleted, global::System.DateTime Unattached)
             {
                 DuTransponderHistUserRow row = (DuTransponderHistUserRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Transponder, UserType, ValidFrom, ValidTill, UserID, IsBattery, IsDeleted, Unattached };
@@ -400,8 +400,9 @@ namespace ValsaRa
                 base.Columns.Add(this.columnIsBattery);
                 this.columnIsDeleted = new global::System.Data.DataColumn("IsDeleted", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsDeleted);
-                this.columnUnattached = new global::System.Data.DataColumn("Unattached", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnUnattached = new global::System.Data.DataColumn("Unattached", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnattached);
+                base.Columns.Add(new global::System.Data.DataColumn("Attached", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnID }, true));
                 this.columnID.AllowDBNull = false;
                 this.columnTransponder.AllowDBNull = false;
@@ -558,13 +559,13 @@ namespace ValsaRa
                 set { this[this.tableDuTransponderHistUser.IsDeletedColumn] = value; }
             }
 
-            public bool Unattached
+            public global::System.DateTime Unattached
             {
                 get
                 {
                     try
                     {
-                        return (bool)this[this.tableDuTransponderHistUser.UnattachedColumn];
+                        return (global::System.DateTime)this[this.tableDuTransponderHistUser.UnattachedColumn];
                     }
                     catch (global::System.InvalidCastException e)
                     {

@@ -414,7 +414,7 @@ namespace ValsaRa.DataSetDuTableAdapters
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT h.ID, h.Transponder, h.UserType, h.ValidFrom, h.ValidTill, h.UserID, u.IsBattery, u.IsDeleted, CASE WHEN u.UserID IS NULL THEN CAST(1 AS bit) ELSE NULL END AS Unattached FROM DuTransponderHist h LEFT OUTER JOIN Users u ON u.UserID = h.UserID WHERE (h.Transponder = @Transponder) ORDER BY h.ValidFrom DESC";
+            this._commandCollection[1].CommandText = "SELECT h.ID, h.Transponder, h.UserType, h.ValidFrom, h.ValidTill, h.UserID, u.IsBattery, u.IsDeleted, h.ValidFrom AS Attached, h.ValidTill AS Unattached FROM DuTransponderHist h LEFT OUTER JOIN Users u ON u.UserID = h.UserID WHERE (h.Transponder = @Transponder) ORDER BY h.ValidFrom DESC";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Transponder", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Transponder", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }

@@ -38,6 +38,7 @@ namespace SolreVik
         private DateTime StartOrderTime;
         private int orderDoneCount;
         private bool PreInitMode;
+        private EventHandler lblNoOrdersAction;
         private bool BootloaderMode;
 
         private int hybridTypeVersionSub;
@@ -121,6 +122,11 @@ namespace SolreVik
         public void Connected(MekmOrderWorkerConnectModulEventArgs e, bool BootloaderMode)
         {
             this.BootloaderMode = BootloaderMode;
+            // The waiting message's Ctrl+Shift click acts on the state the module came in: an offline module is
+            // connected anyway; while a swap is prepared, the original module dismisses it and the new one carries it out.
+            lblNoOrders.Click -= lblNoOrdersAction;
+            lblNoOrders.Click += lblNoOrdersAction = e.Disconnected ? lblNoOrders_IgnorOffline_Click : e.IsPreInitOriginalBeforeXchange ? LblNoOrders_DismissXChange_Click
+                : e.PreInitNoInteractive ? lblNoOrders_Click : (EventHandler)null;
             if (e.Disconnected)
             {
                 Disconnected();
@@ -157,7 +163,8 @@ namespace SolreVik
                 picNoOrders.Visible = dtOrders.Rows.Count == 0;
                 lblOrderState.Text = dtOrders.Rows.Count > 0 ? Translate("OrderStateRunning", "Aufträge laufen...") : "";
 
-                lblNoOrders.Visible = false;
+                lblNoOrders.Visible = e.PreInitNoInteractive;
+                tableInteractive.Visible = !e.PreInitNoInteractive;
                 tableInteractive.Enabled = true;
                 btnRefresh.Enabled = dtOrders.Rows.Count == 0;
                 SetSoftwareRights(ActualSoftwareUser);

@@ -125,6 +125,10 @@ namespace Enterprise.Tests
                     // The service calls list the call.
                     DataGridView calls = Show(main, tabs, "tabModulesServiceCall");
                     Assert.Equal("calls 1", "calls " + calls.RowCount);
+                    // Its hidden columns, shown from the column menu, read the call's values (no mail, work or cancelling of it yet).
+                    string[] hidden = { "DateSent", "DateRead", "DateWorkStart", "DateWorkEnd", "CancelReason" };
+                    foreach (string c in hidden) calls.Columns[c].Visible = true;
+                    Assert.All(hidden, c => Assert.Equal(DBNull.Value, calls.Rows[0].Cells[c].Value));
                     // Completing the open call: asked once more, answered Yes; read back from the database.
                     calls.Rows[0].Selected = true;
                     dialogs.Answer = f => { if (!(f is frmQuestionBox)) return false; f.DialogResult = DialogResult.Yes; return true; };

@@ -555,6 +555,37 @@ namespace Enterprise.Tests
     
 
         [Fact]
+        public void SoftwareModulesTraceTabShowsTimeModuleAndCodeOfEachStep()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "SwTrace", out string database);
+                try
+                {
+                    // A code added to the database as the window traces it (made-up codes are refused, so the step is written as its add writes it).
+                    Guid modul = MekmSoftwareModulesObject.GetSoftwareModulGuid(MekmSoftwareModules.M10_100Modules);
+                    using (var step = Mekm3Sql.Database.Dt.AddManualStep(MekmDt.ActualUser, MekmDt.TraceActions.Create, MekmDt.Tables.SoftwareModules))
+                        step.AddManualTrace(MekmSoftwareModules.M10_100Modules.ToString(), modul, null, "AAAA-1234-BBBB");
+                    using (var form = new frmSoftwareModules(Mekm3Sql.Database, Mekm3Sql.Database.AutoSums, "", true))
+                    {
+                        form.Show();
+                        Field<TabControl>(form, "tabControl1").SelectedTab = Field<TabPage>(form, "tabPageLog");
+                        MainWindowTests.Pump(500);
+                        var cells = Field<DataGridView>(form, "dgvTraceLog").Rows.Cast<DataGridViewRow>().Single().Cells;
+                        Assert.True(cells["TimeStamp"].Value is DateTime time && time > DateTime.Now.AddDays(-1), "time " + cells["TimeStamp"].Value);
+                        Assert.Equal(new object[] { modul, "AAAA-1234-BBBB", "1234" }, new[] { cells["ID1"].Value, cells["Code"].Value, cells["SerialNumber"].FormattedValue });
+                    }
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void ModulePagesWriteDrivingRightsDocumentsLogAndBtrCorrectionsAndExportTheLogToCsv()
         {
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
@@ -612,6 +643,9 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(500);
                     var history = Application.OpenForms.OfType<frmTransponderHist>().Single();
                     Assert.Equal(user, Field<DataSetDu.DuTransponderHistUserDataTable>(history, "dtTransponderHistUser").Single().UserID);
+                    // Its start ("von", none for the entry the window wrote) and end ("bis", still held) are the entry's.
+                    var cells = Field<DataGridView>(history, "dgvTransponderHist").Rows[0].Cells;
+                    Assert.Equal(new object[] { Globals.NullDate, DBNull.Value }, new[] { cells["Attached"].Value, cells["Unattached"].Value });
                     history.Close();
 
                     // Documents: a file added to the module through the document dialog.

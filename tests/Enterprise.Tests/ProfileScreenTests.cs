@@ -46,6 +46,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SmsEventsPageInitListsTheSmsEvents()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "SmsEvents", out string db);
+                try
+                {
+                    // The page (shown for no profile type of this version: put in by the window's ShowTab) activated as the profile pages are: its events are the SMS events
+                    // (none in a new database).
+                    Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                    MainWindowTests.Pump(1000);
+                    var prop = Field<ctrlMainProfilesProp>(main.MainWindow1, "MainProfilesProp");
+                    Call(prop, "ShowTab", 0, "tabSmsModul", true);
+                    var sms = Field<ctrlProfileSmsLogEntries>(prop, "ProfileSmsLogEntries");
+                    var errors = new List<string>();
+                    dialogs.Answer = f => { if (f is frmErrorBox) errors.Add(Field<string>(f, "longText")); return false; };
+                    sms.Activate(Mekm3Sql.Database, null);
+                    Assert.True(errors.Count == 0, string.Join("|", errors));
+                    Assert.Empty((System.Data.DataRow[])Field<IxleRia.JaltaTec.AlvaNo>(sms, "icmbEvent1").DataSource);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void DeviceProfilesAreEditedOnTheirPagesAndSaved()
         {
             string db;

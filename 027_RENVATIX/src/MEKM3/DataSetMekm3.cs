@@ -6575,6 +6575,7 @@ namespace MEKM3
                 base.Columns.Add(this.columnOffIcon);
                 this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDescription);
+                base.Columns.Add(new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnLogEntryID }, true));
                 this.columnLogEntryID.AllowDBNull = false;
                 this.columnName.AllowDBNull = false;
@@ -16886,6 +16887,9 @@ namespace MEKM3
                 base.Columns.Add(this.columnPdfFormID);
                 this.columnLocation = new global::System.Data.DataColumn("Location", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLocation);
+                // The icon and name under which the trace log and the documents look an event up.
+                base.Columns.Add(new global::System.Data.DataColumn("TrainingEventIcon", typeof(global::System.Guid), "Icon"));
+                base.Columns.Add(new global::System.Data.DataColumn("TrainingEventName", typeof(string), "Name"));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnTrainingEventID }, true));
                 this.columnTrainingEventID.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;

@@ -340,6 +340,7 @@ CREATE TABLE [dbo].[LogEntries] (
     [OffIcon] uniqueidentifier NULL,
     [Description] nvarchar(max) NOT NULL,
     [LogNr] int NOT NULL,
+    [Type] int NULL,
     CONSTRAINT [PK_LogEntries] PRIMARY KEY ([LogEntryID])
 )
 GO
@@ -2801,7 +2802,7 @@ CREATE TABLE [dbo].[DuTransponderHistUser] (
     [UserID] uniqueidentifier NOT NULL,
     [IsBattery] bit NULL,
     [IsDeleted] bit NULL,
-    [Unattached] bit NULL,
+    [Unattached] datetime NULL,
     CONSTRAINT [PK_DuTransponderHistUser] PRIMARY KEY ([ID])
 )
 GO
@@ -3159,6 +3160,11 @@ CREATE TABLE [dbo].[DxServiceCall] (
     [EffBtrDate] datetime NULL,
     [Location] nvarchar(500) NULL,
     [LocationDate] datetime NULL,
+    [DateSent] datetime NULL,
+    [DateRead] datetime NULL,
+    [DateWorkStart] datetime NULL,
+    [DateWorkEnd] datetime NULL,
+    [CancelReason] nvarchar(max) NULL,
     [Timestamp] rowversion,
     CONSTRAINT [PK_DxServiceCall] PRIMARY KEY ([ID])
 )
