@@ -234,6 +234,28 @@ namespace Enterprise.Tests
             ModulWithLog(db);
             Assert.Equal(string.Format("{0} Logbuch-Einträge gelöscht", 1), RunWizardTask(db, MekmDs.ActionTypes.DoDelLog, OlderThanAMonthWithoutBackup));
             Assert.Equal(2L, SqlStandIn.Scalar(db, "SELECT LogNr FROM DxLog"));
+            // Opened again in the scheduler window ("Bearbeiten"), the wizard shows the task's settings.
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            {
+                var database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db));
+                var sheduler = new frmSheduler(database);
+                sheduler.SetSoftwareRights(SoftwareUser.GetAdminUser(database.Dg, Guid.NewGuid(), "Admin", "", null, false, true));
+                sheduler.Show();
+                Call(sheduler, "UpdateTasks");
+                string shown = null;
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmShedulerTask task)) return false;
+                    shown = Field<NumericUpDown>(task, "numDelLogCount").Value + " " + Field<ctrlDropDownDayWeekMonth>(task, "cmbLogDelType").CheckState + " " + Field<RadioButton>(task, "optNoBackup").Checked;
+                    task.Close();
+                    return true;
+                };
+                Field<DataGridView>(sheduler, "dgvSheduler").Rows[0].Selected = true;
+                Field<ToolStripButton>(sheduler, "btnShedulerEdit").PerformClick();
+                Assert.Equal("1 Month True", shown);
+                sheduler.Dispose();
+            }
         }
 
         /// <summary>"Logbuchdaten anonymisieren": the old entries lose their person, the newer keep it.</summary>

@@ -167,6 +167,13 @@ namespace MEKM3
                 case ActionTypes.ExportUserFtpCsv:
                 case ActionTypes.ExportUserFtpIntern:
                 case ActionTypes.ExportUserCloud:
+                case ActionTypes.DoExportLog:
+                case ActionTypes.DoExportBtr:
+                case ActionTypes.DoExportDb:
+                case ActionTypes.DoDelLog:
+                case ActionTypes.DoAnonymizLog:
+                case ActionTypes.DoAnonymizeModulAlarms:
+                case ActionTypes.DoAnonymizeUserAlarms:
                     #region Export
 
                     this.configReadLog = new ConfigReadLogBtr();

@@ -471,14 +471,18 @@ namespace MEKM3
                         optBackupFile.Checked = true;
                     }
                     break;
-                // 99 means "no backup". It is honoured only for the four backup-and-delete or
+                // 99 means "no backup". It is honoured only for the backup-and-delete or
                 // backup-and-anonymize actions, because only those show optNoBackup; every other
                 // action falls back to a file backup.
                 case 99:
                     if (ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndAnonymizeLog
                        || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelAlarmZentrale
                        || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelUserAlarmZentrale
-                       || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelLog)
+                       || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelLog
+                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizLog
+                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms
+                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms
+                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoDelLog)
                     {
                         optNoBackup.Checked = true;
                     }
