@@ -1124,6 +1124,8 @@ namespace ValsaRa
                 this.columnAltAmount.AllowDBNull = false;
                 this.columnAltAmountType.AllowDBNull = false;
                 this.columnInvoiced.AllowDBNull = false;
+                // The invoices page colours an invoice whose module the import did not know.
+                base.Columns.Add("IsUnassigned", typeof(bool), "UnassignedModulID IS NOT NULL");
             }
 
             public FiInvoiceViewRow NewFiInvoiceViewRow()
@@ -1896,6 +1898,8 @@ namespace ValsaRa
                 this.columnPeriod.AllowDBNull = false;
                 this.columnInvoicingCompany.AllowDBNull = false;
                 this.columnInvoicingPerson.AllowDBNull = false;
+                // The items page sorts its module column by the module's (or scope's) name.
+                base.Columns.Add("ModulName", typeof(string));
             }
 
             public FiItemsViewRow NewFiItemsViewRow()
@@ -2596,6 +2600,8 @@ namespace ValsaRa
                 base.Columns.Add(this.columnTimestamp);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.columnModulID }, true));
                 this.columnModulID.AllowDBNull = false;
+                // The state page reads the column of the database under this name.
+                base.Columns.Add("TotalDoNotInvoiceAmount2", typeof(int), "TotalDoNotInvoiceAmound2");
             }
 
             public DxModulesStateFinanceViewRow NewDxModulesStateFinanceViewRow()

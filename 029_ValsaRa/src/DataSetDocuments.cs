@@ -607,6 +607,15 @@ namespace MekmDocuments
                 this.columnCreated.AllowDBNull = false;
                 this.columnCreatedBy.AllowDBNull = false;
                 this.columnDeleted.AllowDBNull = false;
+                // The documents pages read the date and owner as Date and Owner, and sort by the names of the
+                // parent (invoice: ElementName) and of the owner; a user's name is read with the key of its row.
+                base.Columns.Add("Date", typeof(global::System.DateTime), "Created");
+                base.Columns.Add("Owner", typeof(global::System.Guid), "CreatedBy");
+                base.Columns.Add("ParentName", typeof(string));
+                base.Columns.Add("ParentKey", typeof(byte[]));
+                base.Columns.Add("OwnerName", typeof(string));
+                base.Columns.Add("OwnerKey", typeof(byte[]));
+                base.Columns.Add("ElementName", typeof(string), "ParentName");
             }
 
             public DocumentsListRow NewDocumentsListRow()

@@ -556,6 +556,9 @@ namespace MekmDocuments.DataSetDocumentsTableAdapters
             this._connection.ConnectionString = global::MEKM3.Properties.Settings.Default.valsaRaConnectionString;
         }
 
+        // The names of the parent and of the owner that the documents pages sort by (a user's with its row's key).
+        private const string ListNames = ", COALESCE((SELECT Name FROM Modules WHERE ModulID = d.ParentID), (SELECT Name FROM ModulGroups WHERE GroupID = d.ParentID), (SELECT Name FROM UserGroups WHERE GroupID = d.ParentID), (SELECT Name FROM Scopes WHERE ScopeID = d.ParentID), (SELECT InvoiceName FROM FiInvoice WHERE ID = d.ParentID), (SELECT Lastname FROM Users WHERE UserID = d.ParentID)) AS ParentName, (SELECT key1 FROM Users WHERE UserID = d.ParentID) AS ParentKey, (SELECT Lastname FROM Users WHERE UserID = d.CreatedBy) AS OwnerName, (SELECT key1 FROM Users WHERE UserID = d.CreatedBy) AS OwnerKey";
+
         private void InitCommandCollection()
         {
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[5];
@@ -565,7 +568,7 @@ namespace MekmDocuments.DataSetDocumentsTableAdapters
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT d.DocumentID, d.ParentID, d.ParentType, d.Name, d.Type, d.Description, d.FileSize, d.FileSizeCompressed, d.Created, d.CreatedBy, d.Deleted, d.DelTime, d.DelUser, d.Timestamp FROM Documents d INNER JOIN DxNmSession s ON s.ModulID = d.ParentID WHERE (s.SessionID = @SessionID) AND (d.ParentType = @ParentType) AND (d.Deleted = 0 OR @WithDeleted = 1) AND (@Type = '' OR d.Type = @Type)";
+            this._commandCollection[1].CommandText = "SELECT d.DocumentID, d.ParentID, d.ParentType, d.Name, d.Type, d.Description, d.FileSize, d.FileSizeCompressed, d.Created, d.CreatedBy, d.Deleted, d.DelTime, d.DelUser, d.Timestamp" + ListNames + " FROM Documents d INNER JOIN DxNmSession s ON s.ModulID = d.ParentID WHERE (s.SessionID = @SessionID) AND (d.ParentType = @ParentType) AND (d.Deleted = 0 OR @WithDeleted = 1) AND (@Type = '' OR d.Type = @Type)";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
@@ -573,14 +576,14 @@ namespace MekmDocuments.DataSetDocumentsTableAdapters
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Type", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Type", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT DocumentID, ParentID, ParentType, Name, Type, Description, FileSize, FileSizeCompressed, Created, CreatedBy, Deleted, DelTime, DelUser, Timestamp FROM Documents WHERE (ParentID = @ParentID) AND (ParentType = @ParentType) AND (Deleted = 0 OR @WithDeleted = 1)";
+            this._commandCollection[2].CommandText = "SELECT DocumentID, ParentID, ParentType, Name, Type, Description, FileSize, FileSizeCompressed, Created, CreatedBy, Deleted, DelTime, DelUser, Timestamp" + ListNames + " FROM Documents d WHERE (ParentID = @ParentID) AND (ParentType = @ParentType) AND (Deleted = 0 OR @WithDeleted = 1)";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@WithDeleted", global::System.Data.SqlDbType.Bit, 0, global::System.Data.ParameterDirection.Input, 0, 0, "WithDeleted", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT d.DocumentID, d.ParentID, d.ParentType, d.Name, d.Type, d.Description, d.FileSize, d.FileSizeCompressed, d.Created, d.CreatedBy, d.Deleted, d.DelTime, d.DelUser, d.Timestamp FROM Documents d INNER JOIN DxNmSession s ON s.ModulID = d.ParentID WHERE (s.SessionID = @SessionID) AND (d.ParentType = @ParentType) AND (d.Deleted = 0) AND (@Type = '' OR d.Type = @Type) AND (d.Created >= @StartDate) AND (d.Created < @EndDate)";
+            this._commandCollection[3].CommandText = "SELECT d.DocumentID, d.ParentID, d.ParentType, d.Name, d.Type, d.Description, d.FileSize, d.FileSizeCompressed, d.Created, d.CreatedBy, d.Deleted, d.DelTime, d.DelUser, d.Timestamp" + ListNames + " FROM Documents d INNER JOIN DxNmSession s ON s.ModulID = d.ParentID WHERE (s.SessionID = @SessionID) AND (d.ParentType = @ParentType) AND (d.Deleted = 0) AND (@Type = '' OR d.Type = @Type) AND (d.Created >= @StartDate) AND (d.Created < @EndDate)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@SessionID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "SessionID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ParentType", global::System.Data.SqlDbType.TinyInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "ParentType", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

@@ -297,6 +297,9 @@ namespace ValsaRa
                 this.columnParticipantsSelectedCheckedIn.AllowDBNull = false;
                 this.columnParticipantsSelectedCheckedOut.AllowDBNull = false;
                 this.columnSortDummy.AllowDBNull = false;
+                // The training events page sorts by the event's name and by the name of its scope.
+                base.Columns.Add("TrainingEventName", typeof(string), "Name");
+                base.Columns.Add("ScopeName", typeof(string));
             }
 
             public TrainingEventsViewRow NewTrainingEventsViewRow()

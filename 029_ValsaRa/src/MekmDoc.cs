@@ -120,16 +120,19 @@ namespace ValsaRa
         public void FillDocuments(DataSetDocuments.DocumentsListDataTable dt, Guid SessionID, bool WithDeleted, string Type, TreeTypes ParentType)
         {
             taDocumentsList.FillBySession(dt, SessionID, (byte)ParentType, WithDeleted, Type ?? "");
+            Plain(dt);
         }
 
         public void FillDocumentsByParentID(DataSetDocuments.DocumentsListDataTable dt, Guid ParentID, bool WithDeleted, DocumentTypes ParentType)
         {
             taDocumentsList.FillByParentID(dt, ParentID, (byte)ParentType, WithDeleted);
+            Plain(dt);
         }
 
         public void FillInvoiceDocuments(DataSetDocuments.DocumentsListDataTable dt, Guid SessionID, string Type, DateTime StartDate, DateTime EndDate)
         {
             taDocumentsList.FillInvoices(dt, SessionID, (byte)DocumentTypes.Invoice, Type ?? "", StartDate, EndDate);
+            Plain(dt);
         }
 
         // Name and description of a document are personal data: they are stored encrypted with the
@@ -140,18 +143,31 @@ namespace ValsaRa
                 return crypt.Encrypt(Value ?? "");
         }
 
-        /// <summary>Replaces the stored (encrypted) names and descriptions of the list by their plain text.</summary>
+        /// <summary>Replaces the stored (encrypted) names and descriptions of the list by their plain text
+        /// (the parent's and owner's user names too); a list that the fills above handed on is plain already.</summary>
         public void UnCryptDocumentsList(DataSetDocuments.DocumentsListDataTable dt)
         {
+            if (dt.ExtendedProperties.Contains("Plain"))
+                return;
             using (ElviLix.MekmCrypt crypt = new ElviLix.MekmCrypt(false))
             {
                 foreach (DataSetDocuments.DocumentsListRow row in dt)
                 {
                     row.Name = crypt.Decrypt(row.Name);
                     row.Description = crypt.Decrypt(row.Description);
+                    foreach (string user in new[] { "Parent", "Owner" })
+                        if (row[user + "Key"] is byte[] key)
+                            row[user + "Name"] = MekmRowCrypt.Decrypt(key, row[user + "Name"] as string);
                 }
             }
             dt.AcceptChanges();
+            dt.ExtendedProperties["Plain"] = true;
+        }
+
+        private void Plain(DataSetDocuments.DocumentsListDataTable dt)
+        {
+            dt.ExtendedProperties.Remove("Plain");
+            UnCryptDocumentsList(dt);
         }
 
         public DataSetDocuments.DocumentsListRow GetDocumentRowPlain(Guid DocumentID)

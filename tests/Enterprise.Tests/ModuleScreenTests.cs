@@ -484,6 +484,7 @@ namespace Enterprise.Tests
                             Call(f, "txtInvoiceNr_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                             Field<NumericUpDown>(f, "numAmount").Value = 250;
                             Call(f, "numAmount_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                            Field<CheckBox>(f, "chkDoNotInvoice").Checked = true;
                         }
                         Button ok = f is frmModulFinance ? Field<Button>(f, "btnOK") : null;
                         ok?.PerformClick();
@@ -494,6 +495,15 @@ namespace Enterprise.Tests
                     Call(Field<ctrlFinanceItems>(finance, "FinanceItems"), "btnNew_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(1000);
                     dialogs.Answer = null;
+                    // Its items sort by the module's name; the invoice list gives the ignored invoice its colour.
+                    var items = Field<ctrlFinanceItems>(finance, "FinanceItems");
+                    Call(items, "dgvData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(items, "colModulID").Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Assert.Equal(db.dsMekm3.Modules.FindByModulID(m1).Name, Field<DataTable>(items, "dtItemsView").Rows[0]["ModulName"]);
+                    finance.SelectInvoice();
+                    MainWindowTests.Pump(500);
+                    DataGridViewRow invoice = Field<ctrlFinance>(finance, "Finance").dgvDataInvoice.Rows[0];
+                    Assert.NotNull(invoice.Cells[0].FormattedValue);
+                    Assert.Equal(MekmColors.FinanceColorDoNotInvoice, invoice.DefaultCellStyle.BackColor);
 
                     // Fields: the description and extra field 5 of the first module are written on the first fields page after the master data.
                     var fields = ShowPage<ctrlModulFields>(modul, "tabModulesExtraFields1");
@@ -624,6 +634,7 @@ namespace Enterprise.Tests
                         // The file picked first ("..."), then OK once it is read.
                         if (step == 0 || step == 1 && document.CompressedDocument != null)
                         {
+                            Field<TextBox>(f, "txtDescription").Text = "Jährliche Prüfung";
                             Button button = Field<Button>(f, step++ == 0 ? "btnFile" : "btnOK");
                             f.BeginInvoke((Action)(() => button.PerformClick()));
                         }
@@ -631,6 +642,13 @@ namespace Enterprise.Tests
                     }, file));
                     Call(documents, "btnAdd_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
+                    // The list shows what was stored: the plain name and description, the date added (local time); the module column sorts by its name.
+                    DataGridViewRow listed = Field<DataGridView>(documents, "dgvDocuments").Rows.Cast<DataGridViewRow>().Single();
+                    DateTime created = ((DateTime)SqlStandIn.Scalar(database, "SELECT Created FROM Documents")).ToLocalTime();
+                    Assert.Equal(new object[] { "Prüfbericht.txt", "Jährliche Prüfung", created.ToShortDateString() + " " + created.ToLongTimeString() },
+                        new[] { listed.Cells["Document"].Value, listed.Cells["Description"].Value, listed.Cells["Date"].FormattedValue });
+                    Call(documents, "dgvDocuments_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(listed.Cells["ElementID"].ColumnIndex, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Assert.Equal(name, ((DataRowView)Field<DataGridView>(documents, "dgvDocuments").Rows[0].DataBoundItem)["ParentName"]);
 
                     // The operating-hour and UVV alarm of the module: a profile of each kind (alarm profile tree) given to it, its state
                     // rows as its reading writes them; each dialog started as the alarm page's "ändern..." starts it.

@@ -192,6 +192,10 @@ namespace Enterprise.Tests
                 // Opened again from the list, the participant is shown; removed and saved, its link is gone.
                 object events = Field<object>(main.MainWindow1, "ctrlTrainingEvents1");
                 Call(events, "RefreshData", true);
+                // Its list sorts by the event's name and by its scope's name.
+                foreach (string column in new[] { "colTrainingEventName", "colScope" })
+                    Call(events, "dgvData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(events, column).Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal("ScopeName ASC", Field<System.Data.DataTable>(events, "dtView").DefaultView.Sort);
                 Field<DataGridView>(events, "dgvData").Rows[0].Selected = true;
                 Call(events, "btnEdit_Click", null, EventArgs.Empty);
                 training = Application.OpenForms.OfType<frmTrainingEvent>().Single();
