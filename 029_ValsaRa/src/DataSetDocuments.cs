@@ -579,9 +579,10 @@ namespace MekmDocuments
                 base.Columns.Add(this.columnType);
                 this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDescription);
-                this.columnFileSize = new global::System.Data.DataColumn("FileSize", typeof(long), null, global::System.Data.MappingType.Element);
+                // The documents pages read the sizes as int (the sizes of one document).
+                this.columnFileSize = new global::System.Data.DataColumn("FileSize", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFileSize);
-                this.columnFileSizeCompressed = new global::System.Data.DataColumn("FileSizeCompressed", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnFileSizeCompressed = new global::System.Data.DataColumn("FileSizeCompressed", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFileSizeCompressed);
                 this.columnCreated = new global::System.Data.DataColumn("Created", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCreated);
@@ -726,13 +727,13 @@ namespace MekmDocuments
 
             public long FileSize
             {
-                get { return (long)this[this.tableDocumentsList.FileSizeColumn]; }
+                get { return (int)this[this.tableDocumentsList.FileSizeColumn]; }
                 set { this[this.tableDocumentsList.FileSizeColumn] = value; }
             }
 
             public long FileSizeCompressed
             {
-                get { return (long)this[this.tableDocumentsList.FileSizeCompressedColumn]; }
+                get { return (int)this[this.tableDocumentsList.FileSizeCompressedColumn]; }
                 set { this[this.tableDocumentsList.FileSizeCompressedColumn] = value; }
             }
 

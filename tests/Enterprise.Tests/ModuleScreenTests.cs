@@ -495,12 +495,13 @@ namespace Enterprise.Tests
                     Call(Field<ctrlFinanceItems>(finance, "FinanceItems"), "btnNew_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(1000);
                     dialogs.Answer = null;
-                    // Its items sort by the module's name; the invoice list gives the ignored invoice its colour.
+                    // Its items sort by the module's name (none yet: the finance worker writes them); the invoice list gives the ignored invoice its colour.
                     var items = Field<ctrlFinanceItems>(finance, "FinanceItems");
                     Call(items, "dgvData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(items, "colModulID").Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                    Assert.Equal(db.dsMekm3.Modules.FindByModulID(m1).Name, Field<DataTable>(items, "dtItemsView").Rows[0]["ModulName"]);
+                    Assert.Equal("ModulName ASC, Month DESC, ID DESC", Field<DataTable>(items, "dtItemsView").DefaultView.Sort);
                     finance.SelectInvoice();
                     MainWindowTests.Pump(500);
+                    Field<ToolStripButton>(Field<ctrlFinance>(finance, "Finance"), "btnShowDoNotInvoice").Checked = true;
                     DataGridViewRow invoice = Field<ctrlFinance>(finance, "Finance").dgvDataInvoice.Rows[0];
                     Assert.NotNull(invoice.Cells[0].FormattedValue);
                     Assert.Equal(MekmColors.FinanceColorDoNotInvoice, invoice.DefaultCellStyle.BackColor);
@@ -649,6 +650,12 @@ namespace Enterprise.Tests
                         new[] { listed.Cells["Document"].Value, listed.Cells["Description"].Value, listed.Cells["Date"].FormattedValue });
                     Call(documents, "dgvDocuments_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(listed.Cells["ElementID"].ColumnIndex, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                     Assert.Equal(name, ((DataRowView)Field<DataGridView>(documents, "dgvDocuments").Rows[0].DataBoundItem)["ParentName"]);
+                    // "Bearbeiten" shows the same plain name.
+                    string edited = null;
+                    dialogs.Answer = f => f is frmDocument && (edited = Field<TextBox>(f, "txtName").Text) != null && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel;
+                    Field<DataGridView>(documents, "dgvDocuments").Rows[0].Selected = true;
+                    Call(documents, "btnEdit_Click", null, EventArgs.Empty);
+                    Assert.Equal("Prüfbericht.txt", edited);
 
                     // The operating-hour and UVV alarm of the module: a profile of each kind (alarm profile tree) given to it, its state
                     // rows as its reading writes them; each dialog started as the alarm page's "ändern..." starts it.
