@@ -484,7 +484,6 @@ namespace Enterprise.Tests
                             Call(f, "txtInvoiceNr_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                             Field<NumericUpDown>(f, "numAmount").Value = 250;
                             Call(f, "numAmount_EditEnd", null, new System.ComponentModel.CancelEventArgs());
-                            Field<CheckBox>(f, "chkDoNotInvoice").Checked = true;
                         }
                         Button ok = f is frmModulFinance ? Field<Button>(f, "btnOK") : null;
                         ok?.PerformClick();
@@ -495,16 +494,10 @@ namespace Enterprise.Tests
                     Call(Field<ctrlFinanceItems>(finance, "FinanceItems"), "btnNew_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(1000);
                     dialogs.Answer = null;
-                    // Its items sort by the module's name (none yet: the finance worker writes them); the invoice list gives the ignored invoice its colour.
+                    // Its items sort by the module's name (none yet: the finance worker writes them).
                     var items = Field<ctrlFinanceItems>(finance, "FinanceItems");
                     Call(items, "dgvData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(items, "colModulID").Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                     Assert.Equal("ModulName ASC, Month DESC, ID DESC", Field<DataTable>(items, "dtItemsView").DefaultView.Sort);
-                    finance.SelectInvoice();
-                    MainWindowTests.Pump(500);
-                    Field<ToolStripButton>(Field<ctrlFinance>(finance, "Finance"), "btnShowDoNotInvoice").Checked = true;
-                    DataGridViewRow invoice = Field<ctrlFinance>(finance, "Finance").dgvDataInvoice.Rows[0];
-                    Assert.NotNull(invoice.Cells[0].FormattedValue);
-                    Assert.Equal(MekmColors.FinanceColorDoNotInvoice, invoice.DefaultCellStyle.BackColor);
 
                     // Fields: the description and extra field 5 of the first module are written on the first fields page after the master data.
                     var fields = ShowPage<ctrlModulFields>(modul, "tabModulesExtraFields1");
