@@ -494,6 +494,10 @@ namespace Enterprise.Tests
                     Call(Field<ctrlFinanceItems>(finance, "FinanceItems"), "btnNew_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(1000);
                     dialogs.Answer = null;
+                    // Its items sort by the module's name (none yet: the finance worker writes them).
+                    var items = Field<ctrlFinanceItems>(finance, "FinanceItems");
+                    Call(items, "dgvData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(items, "colModulID").Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Assert.Equal("ModulName ASC, Month DESC, ID DESC", Field<DataTable>(items, "dtItemsView").DefaultView.Sort);
 
                     // Fields: the description and extra field 5 of the first module are written on the first fields page after the master data.
                     var fields = ShowPage<ctrlModulFields>(modul, "tabModulesExtraFields1");
@@ -688,6 +692,7 @@ namespace Enterprise.Tests
                         // The file picked first ("..."), then OK once it is read.
                         if (step == 0 || step == 1 && document.CompressedDocument != null)
                         {
+                            Field<TextBox>(f, "txtDescription").Text = "Jährliche Prüfung";
                             Button button = Field<Button>(f, step++ == 0 ? "btnFile" : "btnOK");
                             f.BeginInvoke((Action)(() => button.PerformClick()));
                         }
@@ -695,6 +700,19 @@ namespace Enterprise.Tests
                     }, file));
                     Call(documents, "btnAdd_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
+                    // The list shows what was stored: the plain name and description, the date added (local time); the module column sorts by its name.
+                    DataGridViewRow listed = Field<DataGridView>(documents, "dgvDocuments").Rows.Cast<DataGridViewRow>().Single();
+                    DateTime created = ((DateTime)SqlStandIn.Scalar(database, "SELECT Created FROM Documents")).ToLocalTime();
+                    Assert.Equal(new object[] { "Prüfbericht.txt", "Jährliche Prüfung", created.ToShortDateString() + " " + created.ToLongTimeString() },
+                        new[] { listed.Cells["Document"].Value, listed.Cells["Description"].Value, listed.Cells["Date"].FormattedValue });
+                    Call(documents, "dgvDocuments_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(listed.Cells["ElementID"].ColumnIndex, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Assert.Equal(name, ((DataRowView)Field<DataGridView>(documents, "dgvDocuments").Rows[0].DataBoundItem)["ParentName"]);
+                    // "Bearbeiten" shows the same plain name.
+                    string edited = null;
+                    dialogs.Answer = f => f is frmDocument && (edited = Field<TextBox>(f, "txtName").Text) != null && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel;
+                    Field<DataGridView>(documents, "dgvDocuments").Rows[0].Selected = true;
+                    Call(documents, "btnEdit_Click", null, EventArgs.Empty);
+                    Assert.Equal("Prüfbericht.txt", edited);
 
                     // The operating-hour and UVV alarm of the module: a profile of each kind (alarm profile tree) given to it, its state
                     // rows as its reading writes them; each dialog started as the alarm page's "ändern..." starts it.
