@@ -22,6 +22,7 @@ namespace SolreVik
         private bool readonlymode;
         private readonly TableLayoutPanel table;
         private readonly List<Action> refreshers = new List<Action>();
+        private readonly List<Action> lineWriters = new List<Action>();
 
         public event EventHandler CriticalChanged;
 
@@ -73,6 +74,11 @@ namespace SolreVik
             {
                 Refreshing = false;
             }
+            // The lines the controls stand for are written with the values they show (a new driver's
+            // row has none), so that the driver finds all the lines it needs; unchanged rows stay as they are.
+            if (mayEdit && !readonlymode)
+                foreach (Action write in lineWriters)
+                    write();
         }
 
         #endregion
@@ -298,6 +304,7 @@ namespace SolreVik
             AddRow(name, text, chk);
             refreshers.Add(() => chk.Checked = GetLine(column, Line).Trim() == "1");
             chk.CheckedChanged += (s, e) => SetLine(column, Line, MinLines, chk.Checked ? "1" : "0", critical);
+            lineWriters.Add(() => SetLine(column, Line, MinLines, chk.Checked ? "1" : "0", false));
             return chk;
         }
 
@@ -310,6 +317,7 @@ namespace SolreVik
             AddRow(name, text, txt);
             refreshers.Add(() => txt.Text = GetLine(column, Line).Trim());
             txt.TextChanged += (s, e) => SetLine(column, Line, MinLines, txt.Text.Trim(), critical);
+            lineWriters.Add(() => SetLine(column, Line, MinLines, txt.Text.Trim(), false));
             return txt;
         }
 
@@ -328,6 +336,7 @@ namespace SolreVik
                 if (cbo.SelectedIndex >= 0)
                     SetLine(column, Line, MinLines, Values[cbo.SelectedIndex], critical);
             };
+            lineWriters.Add(() => SetLine(column, Line, MinLines, Values[Math.Max(0, cbo.SelectedIndex)], false));
             return cbo;
         }
 

@@ -280,5 +280,94 @@ namespace Enterprise.Tests
                 }
             }
         }
+        /// <summary>
+        /// The details of a new module (its state rows as <paramref name="state"/> writes them), opened by the info centre's "Details";
+        /// <paramref name="look"/> runs on the shown window, which then closes; <paramref name="answer"/> answers the boxes it opens.
+        /// </summary>
+        private static void Details(string name, Action<string, Guid> state, Action<frmModulCenterInfoWindow> look, Func<Form, bool> answer = null)
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, name, out string db);
+                try
+                {
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    state?.Invoke(db, modul);
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
+                    Control infoCentre = tabs.SelectedTab.Controls[0];
+                    Call(infoCentre, "tmrRefreshData_Tick", null, EventArgs.Empty);
+                    info.Rows[0].Selected = true;
+                    bool shown = false;
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmModulCenterInfoWindow window && f.Visible && !shown && (shown = true))
+                            f.BeginInvoke(new Action(() => { MainWindowTests.Pump(500); look(window); f.Close(); }));
+                        return f is frmModulCenterInfoWindow || answer != null && answer(f);
+                    };
+                    Call(infoCentre, "btnStart_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    Assert.True(shown);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void InfoWindowScrollsToItsLowerControlsOnTheScreen()
+        {
+            // Below "BTR setzen": the user counters' button, the log's and the connection's, each scrolled into the window's view.
+            var seen = new System.Collections.Generic.List<string>();
+            Details("InfoLayout", null, window =>
+            {
+                Panel content = Field<Panel>(window, "panel5");
+                foreach (string name in new[] { "btnSetUserBtr", "btnReadLog", "optConnectionFile", "txtDirectory" })
+                {
+                    Control control = Field<Control>(window, name);
+                    // Its scroll bar moved down to the control, as the user drags it.
+                    content.AutoScrollPosition = new System.Drawing.Point(0, content.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)).Y - content.AutoScrollPosition.Y);
+                    MainWindowTests.Pump(100);
+                    bool inView = content.ClientRectangle.Contains(content.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)));
+                    seen.Add(name + " " + (inView && Screen.FromControl(window).WorkingArea.Contains(window.Bounds)));
+                }
+            });
+            Assert.Equal(new[] { "btnSetUserBtr True", "btnReadLog True", "optConnectionFile True", "txtDirectory True" }, seen);
+        }
+
+        [Fact]
+        public void InfoWindowPositionClickGivesTheCentreThePositionAndTheModule()
+        {
+            // The module's last position as the driver writes it (GPS); a click on it in the details.
+            string position = "G,4807.0380,N,01131.0000,E", module = null, clicked = null;
+            Details("InfoPosition", (db, modul) =>
+            {
+                StatisticScreenTests.Insert(db, "DxModulesState", "ModulID", modul, "LastPositionX", position);
+                module = SqlStandIn.Scalar(db, "SELECT Name FROM Modules WHERE Deleted = 0").ToString();
+            }, window =>
+            {
+                window.ClickGoogleEarth += (s, e) => clicked = e.Pos + " " + e.Modulname;
+                Call(Field<Label>(window, "lblLastPositionValue"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            });
+            Assert.Equal(position + " " + module, clicked);
+        }
+
+        [Fact]
+        public void InfoWindowScreenshotSavesAnImageOfTheWindow()
+        {
+            string file = System.IO.Path.Combine(TestFolders.Root, "modulinfo.png");
+            System.Drawing.Size size = System.Drawing.Size.Empty;
+            var answered = new System.Collections.Generic.HashSet<Form>();
+            Details("InfoShot", null, window =>
+            {
+                size = Field<Control>(window, "tableLayoutPanel1").Size;
+                Field<ToolStripButton>(window, "btnScreenshot2").PerformClick();
+            }, f => answered.Contains(f) || ScreenTests.SaveAs(f, file) && answered.Add(f));
+            using (var image = System.Drawing.Image.FromFile(file))
+                Assert.Equal(size, image.Size);
+        }
     }
 }

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using IxleRia.RwHexBoxes;
 using MEKM3;
+using NorlaRix;
 using SolreVik;
 using Xunit;
 using static Enterprise.Tests.TestReflection;
@@ -100,6 +101,42 @@ namespace Enterprise.Tests
             form.Close();
             Assert.Empty(closed);
             dialogs.Dispose();
+        }
+
+        /// <summary>
+        /// A BTR import driver made by the window's "Neu" and filled in on its page (import folder and settings, the protocol
+        /// left as the page shows it) starts in the driver engine.
+        /// </summary>
+        [Fact]
+        public void BtrImportDriverFilledInOnItsPageStarts()
+        {
+            string db = SqlStandIn.NewDatabase("BtrPage");
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "btrpage-" + db));
+            string dir = Directory.CreateDirectory(Path.Combine(TestFolders.Root, "btrpage-" + db)).FullName;
+            var form = OpenSettings();
+            Field<ToolStripMenuItem>(form, "btnBtrImportNew").PerformClick();
+            var tab = (TabPage)form.Controls.Find("tabFileDriverBtrImportPage", true).Single();
+            ((TabControl)tab.Parent).SelectedTab = tab;
+            Application.DoEvents();
+            ((TextBox)tab.Controls.Find("txtImportDir", true).Single()).Text = dir;
+            ((TextBox)tab.Controls.Find("Settings", true).Single()).Text = "chkHeadlines=1;txtIDColName=ID;txtBtrColName=BTR;txtEffColName=EFF";
+            MainWindowTests.Pump(500);
+            form.Close();
+
+            var notify = WorkerJobTests.OpenDatabase(db);
+            var service = new BackgroundService(SqlStandIn.Server + "\\" + db, SqlStandIn.ConnectionString(db), notify, new MekmAutoSums(), "pc", "user", false, false);
+            try
+            {
+                // Started by the engine's start, as the program's autostart starts it (the page's "Automatisch starten" is on); then running.
+                Assert.Contains(DriverConfigXml.FileDriverBtrImportGuid, service.Start());
+                Assert.True(service.GetWorker(DriverConfigXml.FileDriverBtrImportGuid).IsAlive());
+            }
+            finally
+            {
+                service.Stop();
+                service.Dispose();
+                notify.Close();
+            }
         }
 
         [Fact]

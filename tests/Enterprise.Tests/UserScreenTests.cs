@@ -487,6 +487,9 @@ namespace Enterprise.Tests
                 tv.SelectSingleNode(Find(tv.Nodes, battery), true);
                 MainWindowTests.Pump(1000);
                 object props = Field<object>(Field<object>(main.MainWindow1, "MainBatteryProp"), "UserProperties");
+                // The new battery shows its default name in the tree and on its page.
+                string named = MekmTranslator.CommonTranslations.Battery + " " + SqlStandIn.Scalar(db, "SELECT UserNr FROM Users WHERE IsBattery = 1");
+                Assert.Equal(new[] { named, named }, new[] { Find(tv.Nodes, battery).Text.Trim(), Field<TextBox>(props, "txtLastname").Text });
                 Field<TextBox>(props, "txtLastname").Text = "Batterie 7";
                 Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserGroups WHERE IsBatteryGroup = 1")));

@@ -1217,7 +1217,7 @@ namespace MEKM3
 			this.flowLayoutPanelDataprotection.Controls.Add(this.btnLogout2);
 			// tableLayoutPanel1
 			this.tableLayoutPanel1.AutoSize = true;
-			this.tableLayoutPanel1.Dock = DockStyle.Fill;
+			this.tableLayoutPanel1.Dock = DockStyle.Top;
 			this.tableLayoutPanel1.ColumnCount = 1;
 			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
 			this.tableLayoutPanel1.RowCount = 11;
@@ -1275,6 +1275,9 @@ namespace MEKM3
 			this.btnLogout.Click += new EventHandler(this.btnLogout_Click);
 			this.btnLogout2.Click += new EventHandler(this.btnLogout_Click);
 			this.copyToolStripMenuItem.Click += new EventHandler(this.copyToolStripMenuItem_Click);
+			this.lblLastPositionValue.MouseClick += new MouseEventHandler(this.lblPosition_MouseClick);
+			this.lblCrashPositionValue.MouseClick += new MouseEventHandler(this.lblPosition_MouseClick);
+			this.btnScreenshot2.Click += new EventHandler(this.btnScreenshot2_Click);
 			this.btnSelectDirectory.Click += new EventHandler(this.btnSelectDirectory_Click);
 			this.btnSelectDirectory2.Click += new EventHandler(this.btnSelectDirectory_Click);
 			this.optUpdateAuto.CheckedChanged += new EventHandler(this.optUpdate_CheckedChanged);

@@ -492,11 +492,19 @@ namespace MEKM3
 
         private void picSnapshot_Click(object sender, EventArgs e)
         {
-            using (Bitmap LagebildBitmap = new Bitmap(tableLayoutPanel1.Width, tableLayoutPanel1.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+            SaveSnapshot(this, tableLayoutPanel1);
+        }
+
+        /// <summary>
+        /// An image of a window's panel, saved as jpg, png or bmp to a file the user chooses (also the
+        /// module info window's "Bildschirmfoto").
+        /// </summary>
+        internal static void SaveSnapshot(IWin32Window owner, Control panel)
+        {
+            using (Bitmap LagebildBitmap = new Bitmap(panel.Width, panel.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
             {
-                // The panel's Bounds serve as the target rectangle. It matches the bitmap only
-                // while the panel sits at (0,0).
-                tableLayoutPanel1.DrawToBitmap(LagebildBitmap, tableLayoutPanel1.Bounds);
+                // The whole bitmap is the target, wherever the panel sits (a scrolled one sits above its parent's top).
+                panel.DrawToBitmap(LagebildBitmap, new Rectangle(Point.Empty, panel.Size));
 
                 using (SaveFileDialog ExportImageDialog = new SaveFileDialog())
                 {
@@ -510,7 +518,7 @@ namespace MEKM3
                     ExportImageDialog.DefaultExt = "jpg";
                     ExportImageDialog.AddExtension = true;
 
-                    if (ExportImageDialog.ShowDialog(this) == DialogResult.OK)
+                    if (ExportImageDialog.ShowDialog(owner) == DialogResult.OK)
                     {
                         // The dialog has already asked about overwriting, so an existing file is
                         // removed before saving.

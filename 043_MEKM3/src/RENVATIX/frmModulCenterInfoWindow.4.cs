@@ -189,6 +189,19 @@ namespace MEKM3
                 Clipboard.SetText(label.Text.Trim());
         }
 
+        /// <summary>A (left) click on a position label: its position and the module's name for the GPS view.</summary>
+        private void lblPosition_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && ((Control)sender).Tag is string pos)
+                ClickGoogleEarth?.Invoke(this, new ClickGoogleEarthEventArgs(pos, lblModulIconName.Text));
+        }
+
+        /// <summary>"Bildschirmfoto": an image of the window's content, as the finance info window saves its own.</summary>
+        private void btnScreenshot2_Click(object sender, EventArgs e)
+        {
+            frmModulFinanceInfoWindow.SaveSnapshot(this, tableLayoutPanel1);
+        }
+
         /// <summary>
         /// Shows one module: its grid row fills the labels (with the grid's colours), the module's
         /// scopes decide the software rights, and the update options are worked out for it.
