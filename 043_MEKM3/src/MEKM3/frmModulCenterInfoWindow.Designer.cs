@@ -1247,6 +1247,7 @@ namespace MEKM3
 			this.tbMenue.Items.AddRange(new ToolStripItem[] { this.lblModulIconName, this.btnClose, this.btnScreenshot2, this.btnLogout, this.lblLogUserName, this.btnLogin, this.btnLoginSingle });
 			this.btnClose.Alignment = ToolStripItemAlignment.Right;
 			this.btnScreenshot2.Alignment = ToolStripItemAlignment.Right;
+			this.btnScreenshot2.Name = "btnScreenshot2";
 			this.btnLogout.Alignment = ToolStripItemAlignment.Right;
 			this.lblLogUserName.Alignment = ToolStripItemAlignment.Right;
 			this.btnLogin.Alignment = ToolStripItemAlignment.Right;
