@@ -122,16 +122,11 @@ namespace SolreVik
         public void Connected(MekmOrderWorkerConnectModulEventArgs e, bool BootloaderMode)
         {
             this.BootloaderMode = BootloaderMode;
-            // The waiting message's Ctrl+Shift click acts on the state the module came in: an offline module is
-            // connected anyway; while a swap is prepared, the original module dismisses it and the new one carries it out.
+            // The waiting message's Ctrl+Shift click acts on the state the module came in, in the worker's order: while a
+            // swap is prepared, the original module dismisses it and the new one carries it out; an offline module is connected anyway.
             lblNoOrders.Click -= lblNoOrdersAction;
-            lblNoOrders.Click += lblNoOrdersAction = e.Disconnected ? lblNoOrders_IgnorOffline_Click : e.IsPreInitOriginalBeforeXchange ? LblNoOrders_DismissXChange_Click
-                : e.PreInitNoInteractive ? lblNoOrders_Click : (EventHandler)null;
-            if (e.Disconnected)
-            {
-                Disconnected();
-                return;
-            }
+            lblNoOrders.Click += lblNoOrdersAction = e.IsPreInitOriginalBeforeXchange ? LblNoOrders_DismissXChange_Click
+                : e.PreInitNoInteractive ? lblNoOrders_Click : e.Disconnected ? lblNoOrders_IgnorOffline_Click : (EventHandler)null;
             ClearAll(true);
             try
             {
@@ -163,8 +158,9 @@ namespace SolreVik
                 picNoOrders.Visible = dtOrders.Rows.Count == 0;
                 lblOrderState.Text = dtOrders.Rows.Count > 0 ? Translate("OrderStateRunning", "Aufträge laufen...") : "";
 
-                lblNoOrders.Visible = e.PreInitNoInteractive;
-                tableInteractive.Visible = !e.PreInitNoInteractive;
+                // The worker waits on a prepared swap or an offline module for the waiting message's click.
+                lblNoOrders.Visible = e.PreInitNoInteractive || e.Disconnected;
+                tableInteractive.Visible = !e.PreInitNoInteractive && !e.Disconnected;
                 tableInteractive.Enabled = true;
                 btnRefresh.Enabled = dtOrders.Rows.Count == 0;
                 SetSoftwareRights(ActualSoftwareUser);

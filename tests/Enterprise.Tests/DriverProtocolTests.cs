@@ -267,6 +267,68 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The order window the driver's window manager shows for a cable worker's module on the stand-in: the order the
+        /// program's order creator left waiting shows its group and time; the waiting message's Ctrl+Shift click on an
+        /// offline module asks to connect it anyway and tells the worker, on a new module of a prepared swap (offline too)
+        /// it asks to carry the swap out.
+        /// </summary>
+        [Fact]
+        public void OrderWindowShowsTheWaitingOrderAndItsMessageActsOnTheModulesState()
+        {
+            string db = SqlStandIn.NewDatabase("OrdWin");
+            Guid modul = Guid.NewGuid();
+            WorkerJobTests.InsertRow(db, "Modules", "ModulID", modul, "Name", "Stapler 7", "ModulType", (int)MEKM3.ModulTypes.Basic);
+            var notify = WorkerJobTests.OpenDatabase(db);
+            string cs = SqlStandIn.ConnectionString(db);
+            // An order waiting to be run by hand, as the info window's update creates it.
+            Action createOrder = () =>
+            {
+                using (var creator = new ValsaRa.MekmAutoOrderCreator(cs, notify, Guid.Empty))
+                    Call(creator, "CreateOrder", int.MaxValue, Guid.Empty, modul, MEKM3.OrderTypes.GetStatus, MEKM3.ConnectionDrivers._None, MEKM3.ConnectionDrivers._None,
+                        ValsaRa.MekmDa.PriorityTypes.High, 0, 0, MEKM3.OrderStates.State_WaitForManExecuton, null, "");
+            };
+            createOrder();
+            var worker = new MekmOrderWorkerSelroniaSerial(Guid.NewGuid(), MEKM3.ConnectionDrivers.SerialPoll, MEKM3.MekmGuids.GuidCable, "Kabel", cs, notify,
+                new PollingConfigType(false, 255, 255, 255, 0, 0, 0, 0, 0, 0, false, 50, 0L, 0), MEKM3.ConnectionDrivers._AllDrivers, "127.0.0.1:1", "", "Network", db, "pc",
+                true, DriverWorkerUserInterfaceVisibillityType.Visible, false, false, false);
+            Func<bool, bool, MekmOrderWorkerConnectModulEventArgs> connect = (offline, preInit) => new MekmOrderWorkerConnectModulEventArgs(worker, modul, MEKM3.ModulTypes.Basic,
+                0x0A5C, 0x4620, null, offline, true, 0, false, preInit, 0, 0, "127.0.0.1", 0, TimeSpan.Zero, false, 0, 0, 0, 0, -1, -1, -1, -1);
+            using (var dialogs = new DialogGuard())
+            using (var windows = new DriverWorkerUserInterface(null, 16, cs, notify, new MEKM3.MekmAutoSums()))
+            {
+                windows.InterfaceConnected(worker, connect(false, false));
+                MainWindowTests.Pump(300);
+                Form form = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "frmUserInterface");
+                DataGridViewRow row = Field<DataGridView>(form, "dgvOrders").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(SqlStandIn.Scalar(db, "SELECT ModificationTime FROM DaOrders"), row.Cells["OrderDate"].Value);
+                Assert.Equal((int)MEKM3.OrderTypes.GetStatus, ((System.Data.DataRowView)row.DataBoundItem)["OrderGroup"]);
+                // An order created while the window is open joins the list.
+                createOrder();
+                Call(form, "tmrOrdersAdded_Tick", null, EventArgs.Empty);
+                Assert.Equal(2, Field<DataGridView>(form, "dgvOrders").Rows.Count);
+
+                Label message = Field<Label>(form, "lblNoOrders");
+                Action<DialogResult> clickAnswering = answer =>
+                {
+                    dialogs.Answer = f => { if (!(f is MEKM3.frmQuestionBox)) return false; f.DialogResult = answer; return true; };
+                    ModuleTreeTests.ShiftCtrl(form, true);
+                    try { Call(message, "OnClick", EventArgs.Empty); }
+                    finally { ModuleTreeTests.ShiftCtrl(form, false); }
+                };
+                windows.InterfaceConnected(worker, connect(true, false));
+                Assert.True(message.Visible);
+                clickAnswering(DialogResult.Yes);
+                Assert.True(Field<bool>(worker, "doReconnectIgnorOffline"));
+                Assert.False(Field<bool>(worker, "doRealModulXchange"));
+                // The worker waits for the swap before it looks at the offline flag.
+                windows.InterfaceConnected(worker, connect(true, true));
+                clickAnswering(DialogResult.OK);
+                Assert.True(Field<bool>(worker, "doRealModulXchange"));
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
         /// <summary>The driver worker the window hands the chosen module to; records DoNewModul.</summary>
         private sealed class WorkerProxy : RealProxy
         {

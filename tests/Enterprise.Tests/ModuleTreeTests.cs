@@ -56,7 +56,7 @@ namespace Enterprise.Tests
         [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
 
         /// <summary>Presses (or releases) Shift and Ctrl on the window as the X server reports keys (Mono's Control.ModifierKeys follows them).</summary>
-        private static void ShiftCtrl(Control window, bool down)
+        internal static void ShiftCtrl(Control window, bool down)
         {
             IntPtr display = XOpenDisplay(IntPtr.Zero);
             int state = 0;
