@@ -473,10 +473,27 @@ namespace Enterprise.Tests
                     SqlStandIn.Scalar(database, "INSERT INTO FiCostTypes (ID, Name, Type) VALUES (1, 'Miete', 2)");
                     db.DsysConfig.Refresh();
                     var finance = ShowPage<ctrlModulFinance>(modul, "tabModulesFinance");
-                    dialogs.Answer = f =>
+                    // Its bill added to its documents (the document dialog with the file picked, then OK) before the invoice's OK.
+                    string bill = Path.Combine(TestFolders.Root, "Rechnung R-17.txt");
+                    File.WriteAllText(bill, "Miete Dezember");
+                    int step = 0;
+                    dialogs.Answer = ModuleTreeTests.Answers(f =>
                     {
-                        if (f is frmModulFinance)
+                        if (f is frmDocument document)
                         {
+                            if (step == 1 || step == 2 && document.CompressedDocument != null)
+                            {
+                                Field<TextBox>(f, "txtDescription").Text = "Mietrechnung";
+                                Button button = Field<Button>(f, step++ == 1 ? "btnFile" : "btnOK");
+                                f.BeginInvoke((Action)(() => button.PerformClick()));
+                            }
+                            return true;
+                        }
+                        if (!(f is frmModulFinance))
+                            return false;
+                        if (step == 0)
+                        {
+                            step++;
                             Field<ctrlDatabaseComboText>(f, "icmbCompany").SelectedValue = "Stapler AG";
                             Call(f, "icmbCompany_SelectedIndexChanged", null, EventArgs.Empty);
                             Field<ComboBox>(f, "cmbCostType").SelectedIndex = 0;
@@ -484,11 +501,15 @@ namespace Enterprise.Tests
                             Call(f, "txtInvoiceNr_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                             Field<NumericUpDown>(f, "numAmount").Value = 250;
                             Call(f, "numAmount_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                            f.BeginInvoke((Action)(() => Call(Field<ctrlInvoiceDocuments>(f, "DocumentsList"), "btnAdd_Click", null, EventArgs.Empty)));
                         }
-                        Button ok = f is frmModulFinance ? Field<Button>(f, "btnOK") : null;
-                        ok?.PerformClick();
-                        return ok != null;
-                    };
+                        else if (step == 3)
+                        {
+                            step++;
+                            Field<Button>(f, "btnOK").PerformClick();
+                        }
+                        return true;
+                    }, bill);
                     finance.SelectItems();
                     MainWindowTests.Pump(1000);
                     Call(Field<ctrlFinanceItems>(finance, "FinanceItems"), "btnNew_Click", null, EventArgs.Empty);
@@ -498,6 +519,29 @@ namespace Enterprise.Tests
                     var items = Field<ctrlFinanceItems>(finance, "FinanceItems");
                     Call(items, "dgvData_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(items, "colModulID").Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                     Assert.Equal("ModulName ASC, Month DESC, ID DESC", Field<DataTable>(items, "dtItemsView").DefaultView.Sort);
+                    // The invoice page lists it (loaded for the module's session) and its row is coloured from its flags: not unassigned.
+                    finance.SelectInvoice();
+                    MainWindowTests.Pump(2000);
+                    var invoices = Field<ctrlFinance>(finance, "Finance");
+                    DataGridViewRow invoiceRow = Field<DataGridView>(invoices, "dgvDataInvoice").Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal(false, invoiceRow.Cells[Field<DataGridViewColumn>(invoices, "colUnassigned").Index].Value);
+                    // Opened again ("Bearbeiten"), its documents list shows the stored bill: plain name and description, the date added (local time).
+                    object[] bills = null;
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmModulFinance))
+                            return false;
+                        bills = Field<DataGridView>(Field<ctrlInvoiceDocuments>(f, "DocumentsList"), "dgvDocuments").Rows.Cast<DataGridViewRow>()
+                            .SelectMany(r => new[] { r.Cells["Document"].Value, r.Cells["Description"].Value, r.Cells["Date"].FormattedValue }).ToArray();
+                        f.DialogResult = DialogResult.Cancel;
+                        return true;
+                    };
+                    invoiceRow.Selected = true;
+                    Call(invoices, "btnEdit_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    dialogs.Answer = null;
+                    DateTime billAdded = ((DateTime)SqlStandIn.Scalar(database, "SELECT Created FROM Documents")).ToLocalTime();
+                    Assert.Equal(new object[] { "Rechnung R-17.txt", "Mietrechnung", billAdded.ToShortDateString() + " " + billAdded.ToLongTimeString() }, bills);
 
                     // Fields: the description and extra field 5 of the first module are written on the first fields page after the master data.
                     var fields = ShowPage<ctrlModulFields>(modul, "tabModulesExtraFields1");

@@ -48,6 +48,7 @@ namespace MEKM3
             {
                 DataTable dtChanges = dtFiInvoice.GetChanges();
                 database.Dfinance.taFinance.Update(dtFiInvoice);
+                DocumentsList.Save(database.Doc);
 
                 if (dtChanges != null)
                 {
