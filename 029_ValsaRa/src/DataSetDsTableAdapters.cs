@@ -1064,7 +1064,7 @@ namespace ValsaRa.DataSetDsTableAdapters
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "WITH g AS (SELECT @GroupID AS GroupID UNION ALL SELECT c.GroupID FROM ModulGroups c INNER JOIN g ON c.Parent = g.GroupID) SELECT m.ModulID AS ID, m.ModulNr AS Nr FROM Modules m WHERE (m.Deleted = 0) AND ((m.ModulGroup IN (SELECT GroupID FROM g)) OR (m.ParentScope IN (SELECT GroupID FROM g)) OR (m.ModulID IN (SELECT l.ModulID FROM ModulLinks l WHERE (l.Deleted = 0) AND (l.ModulGroup IN (SELECT GroupID FROM g)))))";
+            this._commandCollection[1].CommandText = "WITH g AS (SELECT @GroupID AS GroupID UNION ALL SELECT c.GroupID FROM ModulGroups c INNER JOIN g ON c.Parent = g.GroupID) SELECT m.ModulID AS ID, m.ModulNr AS Nr FROM Modules m WHERE (m.Deleted = 0) AND ((m.ModulGroup IN (SELECT GroupID FROM g)) OR (m.ParentScope IN (SELECT GroupID FROM g)) OR (m.ModulID IN (SELECT l.ModulID FROM ModulLinks l WHERE (l.Deleted = 0) AND ((l.ModulGroup IN (SELECT GroupID FROM g)) OR (l.ModulLinkID = @GroupID)))))";
             this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GroupID", global::System.Data.SqlDbType.UniqueIdentifier, 0, global::System.Data.ParameterDirection.Input, 0, 0, "GroupID", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();

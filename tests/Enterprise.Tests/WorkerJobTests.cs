@@ -166,8 +166,8 @@ namespace Enterprise.Tests
             {
                 var database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db));
                 var sheduler = new frmSheduler(database);
-                // As the main window opens it for a logged-in administrator.
-                sheduler.SetSoftwareRights(SoftwareUser.GetAdminUser(database.Dg, Guid.NewGuid(), "Admin", "", null, false, true));
+                // As the main window opens it on a database without software rights: no software user.
+                sheduler.SetSoftwareRights(null);
                 sheduler.Show();
                 dialogs.Answer = f =>
                 {
@@ -318,17 +318,19 @@ namespace Enterprise.Tests
             Assert.Equal(2, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DbAlarmLog WHERE Causer = '" + resetter + "'"));
         }
 
-        /// <summary>"Betriebsstunden exportieren": the module's counter readings into a CSV file of the export directory, in the chosen format.</summary>
+        /// <summary>"Betriebsstunden exportieren": the counter readings of the module chosen in the wizard's module tree into a CSV file of the export directory, in the chosen format.</summary>
         [Fact]
         public void SchedulerExportsTheCounterReadingsOfAnExportBtrTask()
         {
             string db = SqlStandIn.NewDatabase("ExpBtr");
             string dir = Path.Combine(TestFolders.Root, "btr-" + Guid.NewGuid().ToString("N"));
-            Guid modul = Guid.NewGuid();
+            Guid modul = Guid.NewGuid(), link = Guid.NewGuid();
             InsertRow(db, "Modules", "ModulID", modul, "Name", "Stapler 1", "Icon", Guid.Empty);
+            InsertRow(db, "ModulLinks", "ModulLinkID", link, "ModulID", modul, "ModulGroup", Guid.Empty);
             InsertRow(db, "DxBtr", "ModulID", modul, "BtrTime", DateTime.UtcNow.AddDays(-1), "RuntimeCounter", 7200L, "EffectiveCounter", 5400L);
             string file = RunWizardTask(db, MekmDs.ActionTypes.DoExportBtr, task =>
             {
+                Field<ctrlModulTreeViewExSave>(task, "ModulTreeView").SelectNodes(new[] { "L:" + link });
                 Field<ctrlShedulerTaskDirectory>(task, "ExportDirectory").ExportPath = dir;
                 Field<RadioButton>(task, "optExportAll").Checked = true;
                 Field<RadioButton>(task, "optCsv_MEKM3").Checked = true;

@@ -557,7 +557,7 @@ namespace MEKM3
                 return;
             }
 
-            if (!actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.CreateBackup))
+            if (actualSoftwareUser != null && !actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.CreateBackup))
             {
                 picNoBackupWarning.Image = MEKM3.Properties.Resources.SwLogin48;
                 lblNoBackupPossible.Text = Translate("NoBackupRight", "Sie besitzen nicht das nötige Bedienrecht um Backups erstellen zu dürfen.")
