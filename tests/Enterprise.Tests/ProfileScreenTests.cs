@@ -226,6 +226,38 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A profile added with the tree's tool bar while the profile added before still has the focus on its page:
+        /// the pages are replaced without an error, and the new profile shows its pages.
+        /// </summary>
+        [Fact]
+        public void ProfileAddedWhileAPageOfTheSelectedProfileHasTheFocusIsShown()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "AddFocus", out string db);
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeProfiles tree = main.MainWindow1.GetMainTreeProfile;
+                TabControl tabs = Field<TabControl>(Field<ctrlMainProfilesProp>(main.MainWindow1, "MainProfilesProp"), "ProfileTabs");
+                Field<ToolStripItem>(tree, "btnNewHybrid").PerformClick();
+                MainWindowTests.Pump(1000);
+                Assert.True(tabs.ContainsFocus);
+                Field<ToolStripItem>(tree, "btnNewCrashRemote").PerformClick();
+                MainWindowTests.Pump(1000);
+                // The user clicks the new profile in the tree.
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvProfiles");
+                Guid id = Mekm3Sql.Database.dsMekm3.Profiles.Single(r => r.ProfileType == (int)HybridProfileTypes.crashremote).ProfileID;
+                tv.SelectSingleNode(tv.Nodes.Find("X:" + id, true).Single(), true);
+                MainWindowTests.Pump(1000);
+                Assert.True(tabs.TabPages.ContainsKey("tabCrashCS3Mek"));
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void AccessPointAndMacEntryTakeTwelveHexDigitsAndRefuseTheFirstBadLine()
         {

@@ -168,6 +168,9 @@ namespace MEKM3 {
                 // Remembered before the pages are replaced, so the same tab can be reselected at
                 // the end if the new set still contains it.
                 string actTab = ProfileTabs.SelectedTab.Name;
+                // Mono keeps a removed page's index while it moves the focus out of that page, and
+                // the tab control's Enter then reads it: the focus leaves the pages first.
+                if (ProfileTabs.ContainsFocus) ProfileTabs.Focus();
 
                 if (SelNode == null) {
                     grpNoProfile.Visible = true;
