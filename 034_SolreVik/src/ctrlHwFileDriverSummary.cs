@@ -268,7 +268,7 @@ namespace SolreVik
       ((System.Windows.Forms.DataGridViewColumn)this.colState).HeaderText = "Status";
       ((System.Windows.Forms.DataGridViewBand)this.colState).ReadOnly = true;
       this.colState.ImageList = ImageListState;
-      ((System.Windows.Forms.DataGridViewColumn)this.colState).DataPropertyName = "ForwarderID";
+      ((System.Windows.Forms.DataGridViewColumn)this.colState).DataPropertyName = "FileDriverID";
       this.colState.GetCellIconAndText += new System.EventHandler<RwDataGridViewImageTextListColumn<WorkerStateType>.GetIconAndTextEventArgs>(this.colState_GetCellIconAndText);
       this.dgvSummary.Columns.Add(this.colState);
       #endregion

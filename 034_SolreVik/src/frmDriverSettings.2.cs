@@ -429,6 +429,18 @@ namespace SolreVik
 				ForwarderSummary.RowDoubleClick					+= new System.EventHandler<GuidEventArgs>(Summary_RowDoubleClick);
 				ForwarderSummary.Init							( this, AutoSums );
 
+				// ********** Datei-Dienste **********
+				FileDriverSummary								= new ctrlHwFileDriverSummary ();
+				FileDriverSummary.Dock							= DockStyle.Fill;
+				FileDriverSummary.Location						= new System.Drawing.Point(0, 0);
+				FileDriverSummary.Name							= "FileDriverSummary";
+				FileDriverSummary.Size							= new System.Drawing.Size(577, 449);
+				FileDriverSummary.TabIndex						= 0;
+				tabFileDriverPage.Controls.Add					( this.FileDriverSummary );
+				FileDriverSummary.Drivers						= drivers;
+				FileDriverSummary.RowDoubleClick				+= new System.EventHandler<GuidEventArgs>(Summary_RowDoubleClick);
+				FileDriverSummary.Init							( this, AutoSums );
+
 				// ********** Service Database Settings **********
 				if ( serviceMode )
 				{

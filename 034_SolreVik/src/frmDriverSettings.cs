@@ -258,6 +258,11 @@ namespace SolreVik
 		private ctrlHwForwarderSummary ForwarderSummary;
 
 		/// <summary>
+		/// Übersicht der Datei-Dienste
+		/// </summary>
+		private ctrlHwFileDriverSummary FileDriverSummary;
+
+		/// <summary>
 		/// Übersicht der Fernabfragetreiber
 		/// </summary>
 		private ctrlHwMiscSummary HwMiscSummary;

@@ -121,6 +121,16 @@ namespace Enterprise.Tests
             ((TextBox)tab.Controls.Find("txtImportDir", true).Single()).Text = dir;
             ((TextBox)tab.Controls.Find("Settings", true).Single()).Text = "chkHeadlines=1;txtIDColName=ID;txtBtrColName=BTR;txtEffColName=EFF";
             MainWindowTests.Pump(500);
+            // The "Datei-Dienste" node's page lists the driver with its state (no engine here: closed); its double-click
+            // opens the driver's node.
+            var tree = Field<MWControlSuite.MWTreeView>(form, "tvConnections");
+            tree.SelectSingleNode(tree.Nodes.Find("C_filedrivers", true).Single(), true);
+            Application.DoEvents();
+            var grid = Field<DataGridView>(Field<TabPage>(form, "tabFileDriverPage").Controls.OfType<ctrlHwFileDriverSummary>().Single(), "dgvSummary");
+            Assert.Equal(DriverConfigXml.FileDriverBtrImportGuid, grid.Rows.Cast<DataGridViewRow>().Single().Cells["FileDriverID"].Value);
+            Assert.Equal(MekmDriversCommonTranslation.ConnectionClosed, grid.Rows[0].Cells["State"].FormattedValue);
+            Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(DriverConfigXml.FileDriverBtrImportGuid.ToString(), tree.SelNode.Name);
             form.Close();
 
             var notify = WorkerJobTests.OpenDatabase(db);
