@@ -504,6 +504,14 @@ namespace SolreVik
 					}
 				}
 
+				if (FileDriverSummary != null)
+				{
+					if (FileDriverSummary.Drivers != null)
+					{
+						FileDriverSummary.Drivers = null;
+					}
+				}
+
 				if (ServiceDatabaseSettings != null)
 				{
 					if (ServiceDatabaseSettings.Drivers != null)
@@ -585,6 +593,11 @@ namespace SolreVik
 					PlugAndPlaySummary.Drivers = drivers;
 				}
 
+				if (FileDriverSummary != null)
+				{
+					FileDriverSummary.Drivers = drivers;
+				}
+
 				if (ServiceDatabaseSettings != null)
 				{
 					ServiceDatabaseSettings.Drivers = drivers;
@@ -627,6 +640,14 @@ namespace SolreVik
 					if (PlugAndPlaySummary.Drivers != null)
 					{
 						PlugAndPlaySummary.Drivers = null;
+					}
+				}
+
+				if (FileDriverSummary != null)
+				{
+					if (FileDriverSummary.Drivers != null)
+					{
+						FileDriverSummary.Drivers = null;
 					}
 				}
 

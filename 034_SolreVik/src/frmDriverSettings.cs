@@ -560,6 +560,10 @@ namespace SolreVik
 					PlugAndPlaySummary.Drivers = drivers;
 				}
 
+				if (FileDriverSummary != null) {
+					FileDriverSummary.Drivers = drivers;
+				}
+
 				// The refresh runs after all summaries hold the new reference, so the tree and the
 				// visible tab are rebuilt against the same drivers object.
 				RefreshAllNodes();
