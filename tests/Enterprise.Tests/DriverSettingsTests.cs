@@ -139,6 +139,43 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Datei → "Treiberüberwachung" lists the drivers registered in the database (a WLAN connector added in the
+        /// settings, started with the database) and opens the monitoring window of the one chosen.
+        /// </summary>
+        [Fact]
+        public void DriverMonitoringOpensTheWindowOfTheDriverChosen()
+        {
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "monitor-" + Guid.NewGuid().ToString("N")));
+            var form = OpenSettings();
+            Field<ToolStripMenuItem>(form, "btnConnWlanNew").PerformClick();
+            form.Close();
+            Guid driver = DriverConfigXml.LoadConnectionsXml().Single().ManagerID;
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Monitor", out string db);
+                for (int i = 0; i < 50 && (int)SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DdDrivers") == 0; i++)
+                    MainWindowTests.Pump(100);
+                object[] listed = null;
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmDebugSelectDriver) || listed != null) return f is frmDebugSelectDriver;
+                    DataGridViewRow row = Field<DataGridView>(f, "dgvDrivers").Rows.Cast<DataGridViewRow>().Last();
+                    listed = new[] { row.Index, row.Cells["ID"].Value, row.Cells["Name"].Value };
+                    row.Selected = true;
+                    Field<Button>(f, "btnOK").PerformClick();
+                    return true;
+                };
+                Field<ToolStripItem>(main, "mnuDebugWlanBt").PerformClick();
+                MainWindowTests.Pump(1000);
+                Assert.NotNull(listed);
+                Assert.Equal(new object[] { 0, driver }, listed.Take(2));
+                Form panel = Application.OpenForms.OfType<frmDebugPanel>().Single();
+                Assert.Equal("frmDebugPanel_" + driver, panel.Name);
+                Assert.Equal("Treiberüberwachung - " + listed[2], panel.Text);
+            }
+        }
+
         [Fact]
         public void AddressDialogTakesARangeOnlyWhenItEndsAboveItsStartAndRemembersTheNetwork()
         {

@@ -754,8 +754,14 @@ namespace MEKM3
                     break;
                 case eMainMenuTags.AsHardwareConfigure:
                 case eMainMenuTags.ConfigHw:
-                case eMainMenuTags.DebugWlanBt:
                     OpenChild("frmDriverSettings");
+                    break;
+                case eMainMenuTags.DebugWlanBt:
+                    // The monitoring window of the driver chosen among those registered in the database, one a driver.
+                    if (Mekm3Database != null)
+                        using (frmDebugSelectDriver f = new frmDebugSelectDriver(Mekm3Database.Dd))
+                            if (f.ShowDialog(this) == DialogResult.OK)
+                                OpenChild("frmDebugPanel_" + f.SelectedDriver, () => new frmDebugPanel(Mekm3Database.Dd, Mekm3Database, f.SelectedDriver, f.SelectedName, f.SelectedDriverType));
                     break;
                 case eMainMenuTags.GlobalSettings:
                     using (frmGlobalSettings f = new frmGlobalSettings(this, actualSoftwareUser, ActualAutoSums))
@@ -1173,9 +1179,10 @@ namespace MEKM3
         #region Child windows
 
         /// <summary>
-        /// Opens the child window of that name, or brings it to the front when it is open already.
+        /// Opens the child window of that name (one not named below made by Create), or brings it to the
+        /// front when it is open already.
         /// </summary>
-        public void OpenChild(string Name)
+        public void OpenChild(string Name, Func<Form> Create = null)
         {
             Form f;
             if (ChildForms.TryGetValue(Name, out f))
@@ -1236,6 +1243,9 @@ namespace MEKM3
                                 frmErrorBox.ShowDialog(this, ErrorNums.SaveFileError, dialog.Title, ex);
                             }
                         }
+                    break;
+                default:
+                    f = Create?.Invoke();
                     break;
             }
             if (f == null)
