@@ -497,6 +497,11 @@ namespace Enterprise.Tests
                 Field<TextBox>(props, "txtLastname").Text = "Batterie 7";
                 Call(props, "txtLastname_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal(1, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM UserGroups WHERE IsBatteryGroup = 1")));
+                // The renamed battery: its node and the heading of its rights page (no first name) show the name as typed.
+                Field<TabControl>(main.MainWindow1, "tabControlBatteries").SelectedTab = Field<TabPage>(main.MainWindow1, "tabBatteriesRights");
+                MainWindowTests.Pump(1000);
+                Assert.Equal(new[] { "Batterie 7", "Nutzungsberechtigungen von  Batterie 7:" },
+                    new[] { Find(tv.Nodes, battery).Text.Trim(), Field<Label>(Field<object>(main.MainWindow1, "BatteryRights"), "lblSettings").Text });
 
                 // Its BTR page reads the battery's daily BTR statistic (none yet in a new database).
                 Field<TabControl>(main.MainWindow1, "tabControlBatteries").SelectedTab = Field<TabPage>(main.MainWindow1, "tabBatteriesBTR");
@@ -504,9 +509,8 @@ namespace Enterprise.Tests
                 object btr = Field<object>(main.MainWindow1, "BatteryBtr");
                 Assert.Same(Field<TabPage>(btr, "tabPageNoData"), Field<TabControl>(btr, "InvisibleTab").SelectedTab);
             });
-            using (Form owner = new Form())
-            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
-                Assert.Equal("Batterie 7", read.dsMekm3.Users.FindByUserID(battery).XLastname);
+            // A battery's name is stored as it is, not encrypted.
+            Assert.Equal("Batterie 7", SqlStandIn.Scalar(db, "SELECT Lastname FROM Users WHERE UserID = " + Text(battery)));
         }
 
         [Fact]

@@ -154,16 +154,18 @@ namespace MEKM3
                 return Field == "Lastname" || Field == "Firstname";
             }
 
-            /// <summary>The plain text of a personal field ("Lastname", "Email", "U3" ...).</summary>
+            /// <summary>The plain text of a personal field ("Lastname", "Email", "U3" ...); a battery's fields are stored plain.</summary>
             public string GetX(string Field)
             {
                 string stored = this[Field] as string;
+                if (this.UserType == (byte)UserTypes.Battery)
+                    return stored ?? "";
                 return ValsaRa.MekmRowCrypt.Decrypt(IsKey1Field(Field) ? Key1 : Key2, stored);
             }
 
             public void SetX(string Field, string Value)
             {
-                this[Field] = ValsaRa.MekmRowCrypt.Encrypt(IsKey1Field(Field) ? Key1 : Key2, Value);
+                this[Field] = this.UserType == (byte)UserTypes.Battery ? Value ?? "" : ValsaRa.MekmRowCrypt.Encrypt(IsKey1Field(Field) ? Key1 : Key2, Value);
             }
 
             public string XLastname { get { return GetX("Lastname"); } set { SetX("Lastname", value); } }

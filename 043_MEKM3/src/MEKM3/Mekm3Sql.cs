@@ -251,10 +251,11 @@ namespace MEKM3
             {
                 row.key1 = crypt1.Key;
                 row.key2 = crypt2.Key;
-                // The names and the number are stored encrypted with the row's keys, as the user import does.
-                row.Firstname = row.Lastname = crypt1.Encrypt("", true);
+                // The names and the number are stored encrypted with the row's keys, as the user import does; a battery's as they are.
+                bool plain = UserType == UserTypes.Battery;
+                row.Firstname = row.Lastname = plain ? "" : crypt1.Encrypt("", true);
                 if (!string.IsNullOrEmpty(PkNumber))
-                    row.PkNumber = crypt2.Encrypt(PkNumber, true);
+                    row.PkNumber = plain ? PkNumber : crypt2.Encrypt(PkNumber, true);
             }
             // The columns that may not be empty, as the user import fills them.
             row.Locked = row.IsGarage = row.IsDeleted = row.IsMaster = row.IsLowSpeed = row.AllowEmailReset = false;

@@ -1042,8 +1042,8 @@ namespace MEKM3
 
 
         /// <summary>
-        /// Builds "&lt;type word&gt; &lt;UserNr&gt;", stores it on the row (encrypted, through
-        /// XLastname) and returns it. Example: UserNr 7 gives
+        /// Builds "&lt;type word&gt; &lt;UserNr&gt;", stores it on the row and returns it. Users
+        /// and software users get it in XLastname, batteries in Lastname. Example: UserNr 7 gives
         /// "&lt;word&gt; 7".
         /// </summary>
         private string SetDefaultName(Guid ID)
@@ -1062,7 +1062,7 @@ namespace MEKM3
                     {
                         string test = CommonTranslations.Battery + " " + otherwise.UserNr.ToString();
                         string test2;
-                        otherwise.XLastname = (test2 = test);
+                        otherwise.Lastname = (test2 = test);
                         return test2;
                     }
                 case (byte)UserTypes.SwUser:
