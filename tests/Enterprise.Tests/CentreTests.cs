@@ -16,12 +16,12 @@ namespace Enterprise.Tests
         /// A module made in the module tree with a profile of the profile tree, its type and profile set as its properties page sets them
         /// (the page's save marks the programming state dirty as the module turns valid); the module window's pages.
         /// </summary>
-        private static TabControl NewModule(frmMain main, string db, out Guid modul)
+        private static TabControl NewModule(frmMain main, string db, out Guid modul, ModulTypes type = ModulTypes.Basic)
         {
             Call(main.MainWindow1.GetMainTreeProfile, "btnNewHybrid_Click", null, EventArgs.Empty);
             Call(main.MainWindow1.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
             MainWindowTests.Pump(500);
-            main.MainWindow1.MainTreeModule.SelectedModulRows.ModulType = (int)ModulTypes.Basic;
+            main.MainWindow1.MainTreeModule.SelectedModulRows.ModulType = (int)type;
             main.MainWindow1.MainTreeModule.SelectedModulRows.Profile = Mekm3Sql.Database.dsMekm3.Profiles.Single().ProfileID;
             var tabs = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul");
             Call(tabs.TabPages["tabModulesProperties"].Controls[0], "SetChanged", true, false);
@@ -318,17 +318,17 @@ namespace Enterprise.Tests
             }
         }
         /// <summary>
-        /// The details of a new module (its state rows as <paramref name="state"/> writes them), opened by the info centre's "Details";
+        /// The details of a new module of <paramref name="type"/> (its state rows as <paramref name="state"/> writes them), opened by the info centre's "Details";
         /// <paramref name="look"/> runs on the shown window, which then closes; <paramref name="answer"/> answers the boxes it opens.
         /// </summary>
-        private static void Details(string name, Action<string, Guid> state, Action<frmModulCenterInfoWindow> look, Func<Form, bool> answer = null)
+        private static void Details(string name, Action<string, Guid> state, Action<frmModulCenterInfoWindow> look, Func<Form, bool> answer = null, ModulTypes type = ModulTypes.Basic)
         {
             using (var dialogs = new DialogGuard())
             {
                 frmMain main = DatabaseTests.OpenMainWindow(dialogs, name, out string db);
                 try
                 {
-                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    TabControl tabs = NewModule(main, db, out Guid modul, type);
                     state?.Invoke(db, modul);
                     DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
                     Control infoCentre = tabs.SelectedTab.Controls[0];
@@ -343,7 +343,7 @@ namespace Enterprise.Tests
                     };
                     Call(infoCentre, "btnStart_Click", null, EventArgs.Empty);
                     dialogs.Answer = null;
-                    Assert.True(shown);
+                    Assert.True(shown, string.Join("|", dialogs.Closed));
                 }
                 finally
                 {
@@ -373,6 +373,16 @@ namespace Enterprise.Tests
                 }
             });
             Assert.Equal(new[] { "btnSetUserBtr True", "btnReadLog True", "optConnectionFile True", "txtDirectory True" }, seen);
+        }
+
+        [Fact]
+        public void InfoWindowOpensForAnOfflineModuleWithTheFieldsNotItsOwnEmpty()
+        {
+            // A module whose counters a BTR import driver reads: the info centre blanks the columns that are not its own.
+            string[] seen = null;
+            Details("InfoOffline", null, window => seen = new[] { Field<Label>(window, "lblModulTypeValue").Text, Field<Label>(window, "lblHybridIDValue").Text },
+                type: ModulTypes.EasyKeyOffline);
+            Assert.Equal(new[] { MekmTranslator.MekmLanguages.TranslateEnum(ModulTypes.EasyKeyOffline), "" }, seen);
         }
 
         [Fact]

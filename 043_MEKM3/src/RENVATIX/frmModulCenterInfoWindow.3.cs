@@ -34,7 +34,7 @@ namespace MEKM3
         private void SetValue(Label lbl, string prefix, int index)
         {
             DataGridViewCell cell = row.Cells[index];
-            lbl.Text = prefix + cell.FormattedValue.ToString();
+            lbl.Text = prefix + cell.FormattedValue?.ToString();
             lbl.Tag = cell.Value;
             object value = cell.Value;
             DataGridViewCellStyle cstyle = cell.Style;
