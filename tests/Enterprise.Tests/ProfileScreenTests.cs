@@ -228,7 +228,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A profile added with the tree's tool bar while the profile added before still has the focus on its page:
-        /// the pages are replaced without an error, and the new profile shows its pages.
+        /// the pages are replaced without an error, and the new profile shows its pages. A module's log page then
+        /// opens with the profiles' event icons.
         /// </summary>
         [Fact]
         public void ProfileAddedWhileAPageOfTheSelectedProfileHasTheFocusIsShown()
@@ -251,6 +252,15 @@ namespace Enterprise.Tests
                 tv.SelectSingleNode(tv.Nodes.Find("X:" + id, true).Single(), true);
                 MainWindowTests.Pump(1000);
                 Assert.True(tabs.TabPages.ContainsKey("tabCrashCS3Mek"));
+                // A new module's log page, whose events show the profiles' event icons, is set up.
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabModulesTree");
+                MainWindowTests.Pump(1000);
+                Call(main.MainWindow1.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                main.MainWindow1.Goto(ctrlMain.MainTrees.Modules, main.MainWindow1.MainTreeModule.SelectedModulRow.ModulID, ctrlMain.SubTabs.Log);
+                MainWindowTests.Pump(1000);
+                var log = Field<TabControl>(Field<ctrlMainModul>(main.MainWindow1, "MainModulWindow1"), "tabModul").TabPages["tabModulesLog"].Controls.OfType<ctrlModulLog>().Single();
+                Assert.NotEqual("~FilterRange", Field<ToolStripItem>(log, "toolLabelFilterRange").Text);
                 Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
                 main.Close();
                 MainWindowTests.Pump(1000);
