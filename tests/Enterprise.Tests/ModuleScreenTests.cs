@@ -603,6 +603,69 @@ namespace Enterprise.Tests
     
 
         [Fact]
+        public void LogCorrectionModeJoinsAnEntryTheLogCheckFoundPossiblyConsistentWithItsDialog()
+        {
+            var errors = new List<string>();
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "LogJoin", out string database);
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    Call(window.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    Guid m1 = window.MainTreeModule.SelectedModulRow.ModulID;
+                    // Two reads of the module, 20 and 10 days ago, at neighbouring cells above the master cells: the second read began a new chain (not consistent), the first one's ended.
+                    DateTime first = DateTime.UtcNow.Date.AddDays(-20).AddHours(8);
+                    foreach (int cell in new[] { 1001, 1000 })
+                        Mekm3Sql.Database.Dx.taDxLog.InsertNew(m1, cell, first.AddDays(10 * (1001 - cell)), first.AddDays(10 * (1001 - cell)).Ticks - Globals.NullDate.Ticks, false, cell == 1001,
+                            (short)(cell == 1001 ? LogActions.PowerOff : LogActions.PowerOn), null, null, Guid.Empty, new byte[1], null, null, null, 0, 0, 0, 1002 - cell, null, null, null, null, null, null, null, null, null, null);
+                    Func<string, object> read = column => SqlStandIn.Scalar(database, "SELECT " + column + " FROM DxLog WHERE ModulID = '" + m1 + "' AND MemPos = 1000");
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    var log = ShowPage<ctrlModulLog>(Field<ctrlMainModul>(window, "MainModulWindow1"), "tabModulesLog");
+                    // The consistency check, confirmed, marks the second read's entry as possibly consistent with the first.
+                    dialogs.Answer = f => { Button yes = f is frmQuestionBox ? YesButton(f) : null; yes?.PerformClick(); return yes != null; };
+                    Call(log, "btnLogCheck_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(3000);
+                    Assert.Equal((byte)LogCorrectionModes.MayBeConsistent, Convert.ToByte(read("CorrectionMode")));
+                    // In the correction mode (last 30 days shown), a double click on its action opens its dialog; "Einträge verbinden".
+                    log.ToggleCorrectionMode();
+                    bool opened = false;
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmErrorBox) errors.Add(Field<Label>(f, "lblText").Text + "\n" + Field<string>(f, "longText"));
+                        if (f is frmLogDateRangeFilter)
+                        {
+                            Field<DateTimePicker>(f, "dtpFrom").Value = DateTime.Today.AddDays(-30);
+                            Field<Button>(f, "btnOK").PerformClick();
+                        }
+                        else if (opened = f is frmCorrectionMayBeConsistent)
+                            Field<Button>(f, "btnOK").PerformClick();
+                        else return false;
+                        return true;
+                    };
+                    Field<ToolStripComboBox>(log, "toolCmbHistTime").SelectedIndex = Field<int>(log, "UserDefinedIndexValue");
+                    MainWindowTests.Pump(2000);
+                    var grid = Field<DataGridView>(log, "dgvData");
+                    int row = Field<DataSetDlLogView.DlLogViewDataTable>(log, "dtLog").Select(r => r.MemPos).ToList().IndexOf(1000);
+                    Call(log, "dgvData_CellDoubleClick", grid, new DataGridViewCellEventArgs(Field<DataGridViewColumn>(log, "colLogAction").Index, row));
+                    MainWindowTests.Pump(1000);
+                    Assert.True(opened, string.Join(", ", dialogs.Closed.Concat(errors)));
+                    // The entries are joined, as the check joins them: the second one consistent, the first no longer the end of its chain.
+                    Assert.Equal(new object[] { true, (byte)LogCorrectionModes._CorrectedSetConsistentManually, false },
+                        new object[] { read("Consistent"), Convert.ToByte(read("CorrectionMode")), SqlStandIn.Scalar(database, "SELECT LastConsistent FROM DxLog WHERE ModulID = '" + m1 + "' AND MemPos = 1001") });
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void BtrPageReadsTheUserCountersOfTheModulesCounts()
         {
             using (var dialogs = new DialogGuard())

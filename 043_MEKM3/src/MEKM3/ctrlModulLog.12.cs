@@ -834,7 +834,8 @@ namespace MEKM3
 
         /// <summary>
         /// In the correction mode a double click on a correctable entry asks whether it is to be
-        /// marked as inconsistent; the answer is stored as a manual correction.
+        /// marked as inconsistent, a possibly consistent entry whether it is to be joined to the
+        /// entry before it; the answer is stored as a manual correction.
         /// </summary>
         private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -846,9 +847,10 @@ namespace MEKM3
             DlLogViewRow row = (DlLogViewRow)dtLog.DefaultView[e.RowIndex].Row;
             DataGridViewRow prev = dgvData.Rows[Math.Min(e.RowIndex + 1, dgvData.RowCount - 1)];
             DataGridViewRow next = dgvData.Rows[e.RowIndex];
+            bool join = (LogCorrectionModes)tag == LogCorrectionModes.MayBeConsistent;
             try
             {
-                using (frmCorrectionSetInconsistent frm = new frmCorrectionSetInconsistent(prev, next))
+                using (Form frm = join ? (Form)new frmCorrectionMayBeConsistent(prev, next, LogCorrectionModes.MayBeConsistent, false) : new frmCorrectionSetInconsistent(prev, next))
                 {
                     if (frm.ShowDialog(this) != DialogResult.OK) return;
                 }
@@ -864,8 +866,12 @@ namespace MEKM3
                 step.AddManualTrace(MekmDt.Columns.DlLogView_LogTime, row.ModulID, "", row.LogTime);
                 step.AddManualTrace(MekmDt.Columns.ComputerName, Guid.Empty, "", SystemInformation.ComputerName + @"\" + SystemInformation.UserName);
             }
-            Database.Dx.taDxLog.SetConsistent(false, row.ModulID, row.MemPos, row.LogTime);
-            Database.Dx.taDxLog.SetCorrectionMode((byte)LogCorrectionModes._CorrectedSetInconsistentManually, row.ModulID, row.MemPos, row.LogTime);
+            // Joined as the log check joins two entries: the entry before no longer ends its chain.
+            DlLogViewRow prevRow = (DlLogViewRow)dtLog.DefaultView[Math.Min(e.RowIndex + 1, dtLog.DefaultView.Count - 1)].Row;
+            if (join && prevRow != row && prevRow.ModulID == row.ModulID)
+                Database.Dx.taDxLog.SetLastConsistent(false, prevRow.ModulID, prevRow.MemPos, prevRow.LogTime);
+            Database.Dx.taDxLog.SetConsistent(join, row.ModulID, row.MemPos, row.LogTime);
+            Database.Dx.taDxLog.SetCorrectionMode((byte)(join ? LogCorrectionModes._CorrectedSetConsistentManually : LogCorrectionModes._CorrectedSetInconsistentManually), row.ModulID, row.MemPos, row.LogTime);
             RefreshData(true);
         }
 

@@ -55,7 +55,8 @@ namespace MEKM3 {
     }
 
     private void SetTextAndIconByte(System.Windows.Forms.DataGridViewRow row, string colname, System.Windows.Forms.Label label, System.Windows.Forms.PictureBox pictureBox) {
-      IxleRia.RwDataGridView.RwDataGridViewImageTextListCell<byte> cell = ((IxleRia.RwDataGridView.RwDataGridViewImageTextListCell<byte>)(object)row.Cells[colname]);
+      // The log view's action column uses int as its type argument.
+      IxleRia.RwDataGridView.RwDataGridViewImageTextListCell<int> cell = ((IxleRia.RwDataGridView.RwDataGridViewImageTextListCell<int>)(object)row.Cells[colname]);
       label.Text = cell.FormattedValue.ToString();
       pictureBox.Image = cell.FormattedImage;
     }
