@@ -575,8 +575,8 @@ namespace SqlServer
             {
                 case ValuesInsertSource v when v.IsDefaultValues: sb.Append(" DEFAULT VALUES"); break;
                 case ValuesInsertSource v:
-                    sb.Append(" VALUES ").Append(string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select(c =>
-                        c is DefaultLiteral ? throw new NotSupportedException("DEFAULT in VALUES") : Expr(c))) + ")")));
+                    sb.Append(" VALUES ").Append(string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((c, i) =>
+                        c is DefaultLiteral ? throw new NotSupportedException("DEFAULT in VALUES") : Stored(c, () => i < s.Columns.Count ? (ctx as IColumnTypes)?.ColumnType(t, s.Columns[i].MultiPartIdentifier.Identifiers.Last().Value) : null))) + ")")));
                     break;
                 case SelectInsertSource q: sb.Append(" ").Append(Query(q.Select).Sql); break;
                 default: throw new NotSupportedException("INSERT from " + s.InsertSource.GetType().Name);
@@ -687,7 +687,7 @@ namespace SqlServer
                 ScalarExpression value = a.NewValue;
                 if (a.AssignmentKind != AssignmentKind.Equals)
                     value = new BinaryExpression { FirstExpression = a.Column, SecondExpression = a.NewValue, BinaryExpressionType = CompoundOp(a.AssignmentKind) };
-                sets.Add(Q(a.Column.MultiPartIdentifier.Identifiers.Last().Value) + " = " + Expr(value));
+                sets.Add(Q(a.Column.MultiPartIdentifier.Identifiers.Last().Value) + " = " + Stored(value, () => TypeOf(a.Column)));
             }
             if (s.WhereClause != null) where.Insert(0, Where(s.WhereClause));
             var sb = new StringBuilder(with + "UPDATE " + t + (alias != null ? " AS " + Q(alias) : "") + " SET " + string.Join(", ", sets));
@@ -1049,9 +1049,17 @@ namespace SqlServer
                 var t = TypeOf(other);
                 if (Unparen(other) is ColumnReferenceExpression && (t == null || t.Code == SqlTypeCode.Bit) && (v.Equals("true", StringComparison.OrdinalIgnoreCase) || v.Equals("false", StringComparison.OrdinalIgnoreCase)))
                     return v.Equals("true", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
-                if ((t == null || IsDate(t)) && TsqlFunctions.TryParseDateLiteral(v, out var d)) return Str(TsqlFunctions.FormatDate(d));
+                if (t == null || IsDate(t)) return Stored(e, () => t ?? new SqlTypeInfo(SqlTypeCode.DateTime2));
             }
             return Expr(e);
+        }
+
+        /// <summary>A value stored into (or compared with) a column of the type: a date string literal for a date column is
+        /// converted as SQL Server converts it (date: the day; datetime: to 1/300 s) and written in the storage form of dates.</summary>
+        string Stored(ScalarExpression e, Func<SqlTypeInfo> type)
+        {
+            if (!(Unparen(e) is StringLiteral s) || !(type() is SqlTypeInfo t) || !IsDate(t) || !TsqlFunctions.TryParseDateLiteral(s.Value.Trim(), out var d)) return Expr(e);
+            return Str(TsqlFunctions.FormatDate(t.Code == SqlTypeCode.Date ? d.Date : t.Code == SqlTypeCode.DateTime ? new System.Data.SqlTypes.SqlDateTime(d).Value : d));
         }
 
         // ---------------------------------------------------------------- expressions
