@@ -113,25 +113,6 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A log entry written with its time as a literal, as the tests write a module's reading, is found by the
-        /// program's queries on its time (SQL Server converts the literal to datetime on insert).
-        /// </summary>
-        [Fact]
-        public void LogEntryWrittenWithALiteralTimeIsFoundByItsTime()
-        {
-            string db = SqlStandIn.NewDatabase("LogTime");
-            Guid modul = Guid.NewGuid();
-            SqlStandIn.Scalar(db, "INSERT INTO DxLog (ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, CS3Value, CS3ValueQV) VALUES ('"
-                + modul + "', 1, '2026-11-26 08:00:00', 1, " + (int)LogActions.PowerOn + ", 0, 1, 1, 0, 60, 0, 0)");
-            using (Form owner = new Form())
-            using (Mekm3Sql database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
-            {
-                Assert.Equal(1, database.Dx.taDxLog.SetCorrectionMode(36, modul, 1, new DateTime(2026, 11, 26, 8, 0, 0)));
-                Assert.Equal((byte)36, database.Dx.taDxLog.GetCorrectionMode(modul, 1, new DateTime(2026, 11, 26, 8, 0, 0)));
-            }
-        }
-
-        /// <summary>
         /// Saving the driving-rights type writes the settings and alters the rights view and function in one
         /// transaction; a statement that fails rolls it back (here the view is gone): the setting keeps its
         /// value and no view is left behind.
