@@ -649,6 +649,8 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(2000);
                     var grid = Field<DataGridView>(log, "dgvData");
                     int row = Field<DataSetDlLogView.DlLogViewDataTable>(log, "dtLog").Select(r => r.MemPos).ToList().IndexOf(1000);
+                    // Its action cell shows the action's name.
+                    Assert.Equal(MekmTranslator.MekmLanguages.TranslateEnum(LogActions.PowerOn), grid.Rows[row].Cells[Field<DataGridViewColumn>(log, "colLogAction").Index].FormattedValue);
                     Call(log, "dgvData_CellDoubleClick", grid, new DataGridViewCellEventArgs(Field<DataGridViewColumn>(log, "colLogAction").Index, row));
                     MainWindowTests.Pump(1000);
                     Assert.True(opened, string.Join(", ", dialogs.Closed.Concat(errors)));

@@ -303,6 +303,11 @@ namespace MEKM3
             AddColLogActionDataListInternalAdd(LogActions.PMOff_Main_153);
             AddColLogActionDataListInternalAdd(LogActions.PMOff_Obd_154);
             AddColLogActionDataListInternalAdd(LogActions.PMOff_Sensor_155);
+            // The device's own entries (codes up to 0xFF, such as PowerOn) the same way; 254 and
+            // 252 keep their entries above.
+            foreach (LogActions logAction in Enum.GetValues(typeof(LogActions)))
+                if ((int)logAction < 0x100 && !colLogAction.DataListInternal.ContainsKey((int)logAction))
+                    AddColLogActionDataListInternalAdd(logAction);
             // The handler is attached before the column joins the grid, so it is in place for the
             // first paint. It can override the icon and text taken from the lookup list for each
             // cell.

@@ -195,6 +195,8 @@ namespace MEKM3
       // colLogAction
       if (e.ColumnIndex == colLogAction.Index) {
         if (e.Value != null) {
+          // The view reads the action as smallint; the column's names are keyed by int.
+          e.Value = Convert.ToInt32(e.Value);
           switch (HasAnyRight(ValsaRa.SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs)) {
             case HasRightTypes.NoSwRight: {
                 // When the right is missing, the action is swapped for a placeholder action code,
