@@ -657,6 +657,11 @@ namespace Enterprise.Tests
                     // The entries are joined, as the check joins them: the second one consistent, the first no longer the end of its chain.
                     Assert.Equal(new object[] { true, (byte)LogCorrectionModes._CorrectedSetConsistentManually, false },
                         new object[] { read("Consistent"), Convert.ToByte(read("CorrectionMode")), SqlStandIn.Scalar(database, "SELECT LastConsistent FROM DxLog WHERE ModulID = '" + m1 + "' AND MemPos = 1001") });
+                    // With the actions password protected by data protection (and no log login), the cell shows the data-protection text.
+                    StatisticScreenTests.Insert(database, "DsysConfig", "ID", "HideLogAction", "ParamValue", "1");
+                    SetField(log, "logProhibitions", Mekm3Sql.Database.DsysPassword.GetLogProhibitions());
+                    row = Field<DataSetDlLogView.DlLogViewDataTable>(log, "dtLog").Select(r => r.MemPos).ToList().IndexOf(1000);
+                    Assert.Equal(MekmTranslator.CommonTranslations.Dataprotection, Field<DataGridView>(log, "dgvData").Rows[row].Cells[Field<DataGridViewColumn>(log, "colLogAction").Index].FormattedValue);
                 }
                 finally
                 {

@@ -644,7 +644,7 @@ namespace MEKM3
           if (e.ColumnIndex == colLogAction.Index)
           {
             object logAction = dgvData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            if (logAction == null || logAction.GetType() != typeof(byte))
+            if (logAction == null || logAction.GetType() != typeof(short))
             {
               e.ToolTipText = "";
               return;

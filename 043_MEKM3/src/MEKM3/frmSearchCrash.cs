@@ -666,12 +666,12 @@ namespace MEKM3
 				switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs))
 				{
 					case ctrlModulLog.HasRightTypes.NoSwRight:
-						e.Value = (byte)LogActions.DisplayLocked;
+						e.Value = (int)LogActions.DisplayLocked;
 						e.CellStyle.ForeColor = SystemColors.GrayText;
 						e.CellStyle.SelectionForeColor = SystemColors.GrayText;
 						break;
 					case ctrlModulLog.HasRightTypes.Dataprotection:
-						e.Value = (byte)LogActions.Dataprotection;
+						e.Value = (int)LogActions.Dataprotection;
 						e.CellStyle.ForeColor = SystemColors.GrayText;
 						e.CellStyle.SelectionForeColor = SystemColors.GrayText;
 						break;
