@@ -673,6 +673,58 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CrashSearchOfALogEntryListsTheCrashWithItsActionName()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CrashSearch", out string database);
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    Call(window.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    Guid m1 = window.MainTreeModule.SelectedModulRow.ModulID;
+                    // A passive crash of the module an hour ago, written as the driver writes it.
+                    DateTime time = DateTime.UtcNow.AddHours(-1);
+                    time = time.AddTicks(-(time.Ticks % TimeSpan.TicksPerSecond));
+                    Mekm3Sql.Database.Dx.taDxLog.InsertNew(m1, 1000, time, time.Ticks - Globals.NullDate.Ticks, true, true,
+                        (short)LogActions.PassiveCrash, null, null, Guid.Empty, new byte[1], null, 0, null, 0, 0, 0, 1, null, null, null, null, null, null, null, null, null, null);
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    var log = ShowPage<ctrlModulLog>(Field<ctrlMainModul>(window, "MainModulWindow1"), "tabModulesLog");
+                    object shown = "no crash search";
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmLogDateRangeFilter)
+                        {
+                            Field<DateTimePicker>(f, "dtpFrom").Value = DateTime.Today.AddDays(-5);
+                            Field<DateTimePicker>(f, "dtpTo").Value = DateTime.Today;
+                            Field<Button>(f, "btnOK").PerformClick();
+                            return true;
+                        }
+                        if (!(f is frmSearchCrash)) return false;
+                        shown = Field<DataGridView>(f, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LogAction"].FormattedValue).FirstOrDefault() ?? "no row";
+                        f.Close();
+                        return true;
+                    };
+                    Field<ToolStripComboBox>(log, "toolCmbHistTime").SelectedIndex = Field<int>(log, "UserDefinedIndexValue");
+                    MainWindowTests.Pump(2000);
+                    // A right click on the crash, then "Suche nach Crashes (± 15 Sekunden)": the window lists the crash with its action's name.
+                    Call(log, "dgvData_CellMouseDown", Field<DataGridView>(log, "dgvData"), new DataGridViewCellMouseEventArgs(Field<DataGridViewColumn>(log, "colLogAction").Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                    Field<ToolStripMenuItem>(log, "mnuSearchForCrashes").PerformClick();
+                    MainWindowTests.Pump(1000);
+                    Assert.Equal(MekmTranslator.MekmLanguages.TranslateEnum(LogActions.PassiveCrash), shown);
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void BtrPageReadsTheUserCountersOfTheModulesCounts()
         {
             using (var dialogs = new DialogGuard())

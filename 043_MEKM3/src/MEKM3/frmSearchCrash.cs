@@ -340,6 +340,10 @@ namespace MEKM3
 			colLogAction.DataListInternalAdd((byte)LogActions.CS3RepeatingOffsetRecalculation, TranslateEnum(LogActions.CS3RepeatingOffsetRecalculation), ((byte)LogActions.CS3RepeatingOffsetRecalculation).ToString());
 			colLogAction.DataListInternalAdd((byte)LogActions.CS3ResetByCrash, TranslateEnum(LogActions.CS3ResetByCrash), ((byte)LogActions.CS3ResetByCrash).ToString());
 			colLogAction.DataListInternalAdd((byte)LogActions.CS3RepeatingOffsetReset, TranslateEnum(LogActions.CS3RepeatingOffsetReset), ((byte)LogActions.CS3RepeatingOffsetReset).ToString());
+			// The device's own entries (codes up to 0xFF, such as the crashes searched for) the same way.
+			foreach (LogActions logAction in Enum.GetValues(typeof(LogActions)))
+				if ((int)logAction < 0x100 && !colLogAction.DataListInternal.ContainsKey((int)logAction))
+					colLogAction.DataListInternalAdd((int)logAction, TranslateEnum(logAction), ((int)logAction).ToString());
 			dgvData.Columns.Add(colLogAction);
 
 			colDuration = new DataGridViewTextBoxColumn();
@@ -661,6 +665,8 @@ namespace MEKM3
 			else if (e.ColumnIndex == colLogAction.Index && e.Value != null)
 			{
 				#region LogAction
+				// The view reads the action as smallint; the column's names are keyed by int.
+				e.Value = Convert.ToInt32(e.Value);
 				// The substitute values are the DisplayLocked and Dataprotection keys registered
 				// on colLogAction in AddColumns. Any other right keeps the stored action.
 				switch (ModulLog.HasAnyRight(SoftwareUser.ScopeRightNames.LogActionView, FormattingScopeIDs))
