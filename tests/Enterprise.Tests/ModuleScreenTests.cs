@@ -452,10 +452,9 @@ namespace Enterprise.Tests
                     Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(1000);
                     m2 = tree.SelectedModulRow.ModulID;
-                    // Two log entries of the first module, 10 and 3 days ago, as its reading writes them.
+                    // Two log entries of the first module, 10 and 3 days ago, as its reading writes them (with the read's order, an empty user and raw data).
                     foreach (int days in new[] { 10, 3 })
-                        SqlStandIn.Scalar(database, "INSERT INTO DxLog (ModulID, MemPos, LogTime, LogNr, LogAction, LogValue, Consistent, LastConsistent, CorrectionMode, Duration, CS3Value, CS3ValueQV) VALUES ('"
-                            + m1 + "', " + (100 - days) + ", '" + DateTime.UtcNow.AddDays(-days).ToString("yyyy-MM-dd HH:mm:ss") + "', " + (100 - days) + ", " + (int)LogActions.PowerOn + ", 0, 1, 1, 0, 60, 0, 0)");
+                        db.Dx.taDxLog.InsertNew(m1, 100 - days, DateTime.UtcNow.AddDays(-days), 100 - days, true, true, (short)LogActions.PowerOn, null, 60, Guid.Empty, new byte[1], null, null, null, 0, 0, 0, 1, null, null, null, null, null, null, null, null, null, null);
 
                     // Every page of the module window is shown; CO2 and finance, behind their unlock codes, the way the window adds them.
                     var modul = Field<ctrlMainModul>(window, "MainModulWindow1");
@@ -576,11 +575,14 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(2000);
                     var shown = Field<DataSetDlLogView.DlLogViewDataTable>(log, "dtLog");
                     Assert.Equal(new[] { 97L }, shown.Select(r => r.LogNr));
-                    // The consistency check, confirmed, runs on the module's log.
+                    // The consistency check, confirmed, runs on the module's log to its end without an error.
                     dialogs.Answer = f => { Button yes = f is frmQuestionBox ? YesButton(f) : null; yes?.PerformClick(); return yes != null; };
                     Call(log, "btnLogCheck_Click", null, EventArgs.Empty);
+                    var check = ctrlModulLog.logCheck;
                     MainWindowTests.Pump(3000);
                     dialogs.Answer = null;
+                    Assert.Null(ctrlModulLog.logCheck);
+                    Assert.Empty(Field<List<LogCheck.repairerror>>(check, "RepaireErrors").Select(e => e.Ex.Message));
                     Assert.DoesNotContain(errors, e => !e.Contains("ctrlModulCenter"));
                 }
                 finally
