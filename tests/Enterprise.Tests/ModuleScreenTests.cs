@@ -629,6 +629,8 @@ namespace Enterprise.Tests
                     Call(log, "btnLogCheck_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(3000);
                     Assert.Equal((byte)LogCorrectionModes.MayBeConsistent, Convert.ToByte(read("CorrectionMode")));
+                    // The check's window counts that one entry once.
+                    Assert.Equal("1", Field<Label>(Application.OpenForms.OfType<frmLogCheckProgress>().Single(f => f.Owner == main), "lblMaybeConsistentCount").Text);
                     // In the correction mode (last 30 days shown), a double click on its action opens its dialog; "Einträge verbinden".
                     log.ToggleCorrectionMode();
                     bool opened = false;

@@ -3247,6 +3247,8 @@ namespace MEKM3
 							((LogCorrectionMode == LogCorrectionModes.UnexpectedEntryAndDate) || (LogCorrectionMode == LogCorrectionModes.SingleDateWrong))))
 							IncMarkedErrors(LogCorrectionMode);
 					}
+					// The mark is noted, so that the second stage marking the row again does not count it twice.
+					dtCorrections.Merge(Dx.taDxLog.GetDataByModulIDMemPosLogTime(ModulID, row.MemPos, row.LogTime));
 				}
 				Check2ChangeCount++;
 			}
