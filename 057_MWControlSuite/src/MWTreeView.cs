@@ -387,7 +387,9 @@ namespace MWControlSuite
 
 		/// <summary>
 		/// Adds the TreeNode to the selection. A TreeNode that does not fit the MultiSelect mode
-		/// together with the selected ones replaces them. bChangeSelNode makes it SelNode.
+		/// together with the selected ones replaces them. bChangeSelNode makes it SelNode; under
+		/// MultiSameLevel, where only the user joins TreeNodes (Ctrl/Shift+click, rubberband), it
+		/// then selects it alone unless no TreeNode is SelNode (a selection being restored).
 		/// </summary>
 		public bool SelectNode(TreeNode tn, bool bChangeSelNode)
 		{
@@ -395,7 +397,7 @@ namespace MWControlSuite
 			{
 				return false;
 			}
-			if (!FitsSelection(tn))
+			if (!FitsSelection(tn) || (bChangeSelNode && multiSelect == TreeViewMultiSelect.MultiSameLevel && SelNode != null && !selNodes.ContainsKey(tn)))
 			{
 				if (!ClearSelNodes(tn))
 				{
@@ -1034,9 +1036,9 @@ namespace MWControlSuite
 						DeselectNode(tn, true);
 					}
 				}
-				else
+				else if (SelectNode(tn, false))
 				{
-					SelectNode(tn, true);
+					ChangeSelNode(tn, true);
 				}
 			}
 			else

@@ -104,6 +104,23 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A "Neu" while another driver's node is selected (a WLAN connector after a file driver) selects the new node alone
+        /// and shows its page.
+        /// </summary>
+        [Fact]
+        public void NewConnectorAddedWhileAFileDriverIsSelectedIsSelectedAloneWithItsPage()
+        {
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "newsel-" + Guid.NewGuid().ToString("N")));
+            var form = OpenSettings();
+            Field<ToolStripMenuItem>(form, "btnBtrImportNew").PerformClick();
+            Field<ToolStripMenuItem>(form, "btnConnWlanNew").PerformClick();
+            var tree = Field<MWControlSuite.MWTreeView>(form, "tvConnections");
+            Assert.Equal(DriverConfigXml.LoadConnectionsXml().Single().ManagerID.ToString(), tree.SelNodes.Keys.Single().Name);
+            Assert.Same(Field<TabControl>(form, "ActualTabControl"), ShowWlanPage(form).Parent.Parent);
+            form.Close();
+        }
+
+        /// <summary>
         /// A BTR import driver made by the window's "Neu" and filled in on its page (import folder and settings, the protocol
         /// left as the page shows it) starts in the driver engine.
         /// </summary>
