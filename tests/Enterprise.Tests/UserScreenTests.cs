@@ -427,6 +427,56 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SoftwareUserPageAddsADocumentListedWithItsNameAndOpensItsChangeLog()
+        {
+            string file = System.IO.Path.Combine(TestFolders.Root, "Ausweis.txt");
+            System.IO.File.WriteAllText(file, "Dienstausweis gültig");
+            OnMainWindow("SwUserDocuments", (main, dialogs, db) =>
+            {
+                // "Software-Bedienrechte einrichten", its tab chosen in the tree strip, a new software user on its page.
+                main.DoMainMenu(Mekm_Enums.eMainMenuTags.SwRights, null);
+                ShowTree(main, "tabModulesTree");
+                ShowTree(main, "tabSwRightsTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.MainTreeSwRights;
+                tree.GotoUser(Guid.Empty);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                DataSetMekm3.UsersRow user = Mekm3Sql.Database.dsMekm3.Users.Single(u => u.UserType == (byte)UserTypes.SwUser);
+                Control page = Field<Control>(main.MainWindow1, "MainSwRightsProp");
+                TabControl tabs = Field<TabControl>(page, "tabControl1");
+                tabs.SelectedTab = Field<TabPage>(page, "tabPageSwUserDocuments");
+                MainWindowTests.Pump(1000);
+
+                // "Neu": the file picked ("..."), a description, then OK once it is read.
+                ctrlDocuments documents = Field<ctrlDocuments>(page, "Documents");
+                int step = 0;
+                dialogs.Answer = ModuleTreeTests.Answers(f =>
+                {
+                    if (!(f is frmDocument document) || !f.Visible)
+                        return false;
+                    if (step == 0 || step == 1 && document.CompressedDocument != null)
+                    {
+                        Field<TextBox>(f, "txtDescription").Text = "Dienstausweis";
+                        Button button = Field<Button>(f, step++ == 0 ? "btnFile" : "btnOK");
+                        f.BeginInvoke((Action)(() => button.PerformClick()));
+                    }
+                    return true;
+                }, file);
+                Call(documents, "btnAdd_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                DataGridViewRow listed = Field<DataGridView>(documents, "dgvDocuments").Rows.Cast<DataGridViewRow>().Single();
+                DateTime created = ((DateTime)SqlStandIn.Scalar(db, "SELECT Created FROM Documents")).ToLocalTime();
+                Assert.Equal(new object[] { user.XName, "Ausweis.txt", "Dienstausweis", created.ToShortDateString() + " " + created.ToLongTimeString() },
+                    new[] { listed.Cells["ElementID"].FormattedValue, listed.Cells["Document"].Value, listed.Cells["Description"].Value, listed.Cells["Date"].FormattedValue });
+
+                // "Änderungsprotokoll" opens (the guard notes any error box).
+                dialogs.Answer = LogError;
+                tabs.SelectedTab = Field<TabPage>(page, "tabSwRightsTraceLog");
+                MainWindowTests.Pump(1000);
+            });
+        }
+
+        [Fact]
         public void LocationTreeNewLocationNameAndAccessPointsAreWrittenToTheDatabase()
         {
             string db = null;

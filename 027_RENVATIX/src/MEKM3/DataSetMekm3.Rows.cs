@@ -143,7 +143,7 @@ namespace MEKM3
             }
         }
 
-        public partial class UsersRow
+        public partial class UsersRow : IMekmXName, IMekmXFirstNameLastName
         {
             private byte[] Key1 { get { return this.IsNull(this.tableUsers.key1Column) ? null : key1; } }
             private byte[] Key2 { get { return this.IsNull(this.tableUsers.key2Column) ? null : key2; } }

@@ -340,7 +340,6 @@ namespace MEKM3
                         btnSearchGlobalRight.Visible = true;
                         btnSearchScopeRight.Visible = true;
                         break;
-                    case TreeTypes.SwUsersTree:
                     case TreeTypes.UsersTree:
                     case TreeTypes.BatteryTree:
                     case TreeTypes.Sheduler:

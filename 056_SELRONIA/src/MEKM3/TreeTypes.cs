@@ -1,8 +1,8 @@
 namespace MEKM3
 {
     /// <summary>
-    /// ModulesTree 1 to AlarmProfilesTree 5, then SwRightsTree 8, SwUsersTree 9 and LocationsTree
-    /// 10; Shifts is 6 and 7 is unused. Values from 101 name other views.
+    /// ModulesTree 1 to AlarmProfilesTree 5, then SwRightsTree 8 (SwUsersTree, the same tree) and
+    /// LocationsTree 10; Shifts is 6, 7 and 9 are unused. Values from 101 name other views.
     /// </summary>
     public enum TreeTypes
     {
@@ -14,8 +14,8 @@ namespace MEKM3
         AlarmProfilesTree,
         Shifts = 6,         // Schichten (= DocumentTypes.ShiftsTree); caller: ctrlMainShiftsProp (TraceLog)
         SwRightsTree = 8,
-        SwUsersTree,
-        LocationsTree,
+        SwUsersTree = SwRightsTree,
+        LocationsTree = 10,
         Invoice = 101,
         DBSettings = 102,
         Sheduler = 103,
