@@ -405,6 +405,34 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>The report action's "Weiter" shows the report choice; a new database holds no report, so "Weiter" waits there.</summary>
+        [Fact]
+        public void SchedulerWizardGoesOnFromTheReportActionToTheReportChoice()
+        {
+            string db = SqlStandIn.NewDatabase("PlanRep");
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            using (var sheduler = new frmSheduler(new Mekm3Sql(owner, SqlStandIn.ConnectionString(db))))
+            {
+                sheduler.Show();
+                string shown = null;
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmShedulerTask task)) return false;
+                    foreach (DataGridViewRow row in Field<DataGridView>(task, "dgvActionList").Rows)
+                        row.Selected = (MekmDs.ActionTypes)row.Cells["colActionType"].Value == MekmDs.ActionTypes.DoReport;
+                    Field<Button>(task, "btnNext").PerformClick();
+                    shown = Field<TabControl>(task, "tabPages").SelectedTab.Name + " " + Field<Button>(task, "btnNext").Enabled;
+                    task.Close();
+                    return true;
+                };
+                Field<ToolStripButton>(sheduler, "btnShedulerNew").PerformClick();
+                MainWindowTests.Pump(500);
+                Assert.Equal("Page1a_Type False", shown);
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
         /// <summary>
         /// A row of a table on a database of the stand-in: the given columns, and for the other NOT NULL
         /// ones 0, "" or an empty id (identity and rowversion columns are the server's).

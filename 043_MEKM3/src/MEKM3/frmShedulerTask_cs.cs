@@ -708,6 +708,7 @@ namespace MEKM3
             // Report and statistic tasks can act on many modules, users or batteries; the other
             // types act on one.
             if (ActionType == ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm
+                || ActionType == ValsaRa.MekmDs.ActionTypes.DoReport
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm
                 || ActionType == ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser
@@ -787,6 +788,7 @@ namespace MEKM3
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm:
+                case ValsaRa.MekmDs.ActionTypes.DoReport:
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1a_Type, Page3_Time };
                     break;
 
