@@ -98,6 +98,9 @@ namespace Enterprise.Tests
                 var settings = Field<ctrlShiftModelSettings>(prop, "ctrlShiftModelSettings1");
                 model = settings.SelectedShiftModelRow.ID;
                 Field<ComboBox>(settings, "icmbShiftCount").SelectedIndex = 1;
+                // The first shift's start and holiday boxes lie in the page where its table places them.
+                foreach (Control box in new[] { Field<Control>(settings, "lstStart1"), Field<Control>(settings, "tvcmbHolidays1") })
+                    Assert.Equal(box.Parent.PointToScreen(box.Location), box.PointToScreen(System.Drawing.Point.Empty));
                 Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(settings, "lstStart1").SelectedIndex = 24;
                 Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(settings, "lstEnd1").SelectedIndex = 56;
                 Field<CheckBox>(settings, "chkSunday1").Checked = false;

@@ -775,6 +775,9 @@ namespace MEKM3
                 selectedShiftModelRow = Database.dsMekm3.ShiftModels.FindByID(SelectedProfileGuid);
                 OnSelectionChanged();
             }
+            // The shifts are reloaded after their model: the shift model page takes their new rows.
+            if (e.UITable == Mekm3DataSet.UITables.Shift && selectedShiftModelRow != null)
+                OnSelectionChanged();
             if (e.UITable == Mekm3DataSet.UITables.HolidayList && selectedHolidayListRow != null)
             {
                 selectedHolidayListRow = Database.dsMekm3.HolidayList.FindByID(SelectedProfileGuid);

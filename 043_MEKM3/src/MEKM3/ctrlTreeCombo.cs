@@ -208,7 +208,8 @@ namespace MEKM3
                 {
                     int textHeight = 0;
 
-                    using (Graphics g = this.CreateGraphics())
+                    // Without a window of its own the box measures on the screen (see ctrlDropDownAutoSize.DoAutoResize).
+                    using (Graphics g = this.IsHandleCreated ? this.CreateGraphics() : Graphics.FromHwnd(IntPtr.Zero))
                     {
                         textHeight = (int)g.MeasureString("XX", this.Font).Height;
                     }

@@ -99,7 +99,9 @@ namespace IxleRia.SolreLin
 			{
 				var maxWidth = 0F;
 
-				using (var g = this.CreateGraphics())
+				// Without a window of its own the box measures on the screen: asking for its window here made it before
+				// its page had one, and Mono kept it outside the page.
+				using (var g = this.IsHandleCreated ? this.CreateGraphics() : Graphics.FromHwnd(IntPtr.Zero))
 				{
 					foreach (var i in this.Items)
 					{
