@@ -186,6 +186,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ModuleClassAddedOnItsShownPageShowsTheUnitOfItsRelativeDateInsideThePage()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "Classes", out _);
+                frmDbConfig config = OpenConfig(main);
+                var classes = Page<ctrlDbConfigModulClasses>(config);
+                Field<TabControl>(config, "tabConfig").SelectedTab = (TabPage)classes.Parent;
+                MainWindowTests.Pump(1000);
+                Call(classes, "btnAdd_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+
+                // A new class dates "Heute +" 1 year: the unit box shows, its window inside its panel's.
+                ComboBox unit = Field<ComboBox>(classes, "cmbUnit");
+                Assert.True(unit.Visible);
+                Type hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+                object window = hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { unit.Handle });
+                object parent = hwnd.GetProperty("Parent").GetValue(window);
+                Assert.Equal(unit.Parent.Handle, parent == null ? IntPtr.Zero : (IntPtr)hwnd.GetProperty("Handle").GetValue(parent));
+                config.Close();
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void ConnectionsDrivingRightsAndFinancePagesAreShownSavedAndReadBack()
         {
             using (var dialogs = new DialogGuard())
