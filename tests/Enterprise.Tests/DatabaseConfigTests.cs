@@ -198,13 +198,12 @@ namespace Enterprise.Tests
                 Call(classes, "btnAdd_Click", null, EventArgs.Empty);
                 MainWindowTests.Pump(1000);
 
-                // A new class dates "Heute +" 1 year: the unit box shows, its window inside its panel's.
-                ComboBox unit = Field<ComboBox>(classes, "cmbUnit");
-                Assert.True(unit.Visible);
-                Type hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
-                object window = hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { unit.Handle });
-                object parent = hwnd.GetProperty("Parent").GetValue(window);
-                Assert.Equal(unit.Parent.Handle, parent == null ? IntPtr.Zero : (IntPtr)hwnd.GetProperty("Handle").GetValue(parent));
+                // A new class dates "Heute +" 1 year: its number and unit boxes show where their panel places them.
+                foreach (Control box in new[] { Field<Control>(classes, "numValue"), Field<Control>(classes, "cmbUnit") })
+                {
+                    Assert.True(box.Visible);
+                    Assert.Equal(box.Parent.PointToScreen(box.Location), box.PointToScreen(System.Drawing.Point.Empty));
+                }
                 config.Close();
                 main.Close();
                 MainWindowTests.Pump(1000);
