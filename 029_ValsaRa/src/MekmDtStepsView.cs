@@ -52,7 +52,7 @@ namespace ValsaRa
         private static readonly MekmDt.Tables[] AlarmProfileTables = { MekmDt.Tables.UI_AlarmProfiles, MekmDt.Tables.UI_AlarmProfileGroups };
         private static readonly MekmDt.Tables[] SwSettingsTables = { MekmDt.Tables.SwRootSettings, MekmDt.Tables.SwBranchSettings, MekmDt.Tables.SwPasswordSettings, MekmDt.Tables.SoftwareModules, MekmDt.Tables.UiLocalSettings };
         private static readonly MekmDt.Tables[] SwAdminTables = { MekmDt.Tables.SwAdmin, MekmDt.Tables.DgSwAdmin };
-        private static readonly MekmDt.Tables[] SwUserTables = { MekmDt.Tables.SwUsers, MekmDt.Tables.SwUsersGroups, MekmDt.Tables.SwUsersLinks, MekmDt.Tables.DgSwUsers, MekmDt.Tables.SoftwareUser };
+        private static readonly MekmDt.Tables[] SwUserTables = { MekmDt.Tables.SwUsers, MekmDt.Tables.SwUsersGroups, MekmDt.Tables.SwUsersLinks, MekmDt.Tables.DgSwUsers, MekmDt.Tables.SoftwareUser, MekmDt.Tables.Users, MekmDt.Tables.UserGroups, MekmDt.Tables.UserLinks };
         private static readonly MekmDt.Tables[] ScopeTables = { MekmDt.Tables.Scopes, MekmDt.Tables.DgScope };
         private static readonly MekmDt.Tables[] SwRightGlobalTables = { MekmDt.Tables.DgRightsGlobal, MekmDt.Tables.tblDgRightsGlobal, MekmDt.Tables.nmSwRights };
         private static readonly MekmDt.Tables[] SwRightScopeTables = { MekmDt.Tables.DgRightsScope, MekmDt.Tables.DgNmScope, MekmDt.Tables.nmRights };

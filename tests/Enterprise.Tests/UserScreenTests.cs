@@ -427,7 +427,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SoftwareUserPageAddsADocumentListedWithItsNameAndOpensItsChangeLog()
+        public void SoftwareUserPageAddsADocumentListedWithItsNameAndItsChangeLogListsItsCreation()
         {
             string file = System.IO.Path.Combine(TestFolders.Root, "Ausweis.txt");
             System.IO.File.WriteAllText(file, "Dienstausweis gültig");
@@ -473,6 +473,9 @@ namespace Enterprise.Tests
                 dialogs.Answer = LogError;
                 tabs.SelectedTab = Field<TabPage>(page, "tabSwRightsTraceLog");
                 MainWindowTests.Pump(1000);
+                // It lists the software user's own steps: its row's insertion and its name (table Users).
+                DataGridView steps = Field<DataGridView>(Field<ctrlTraceLog>(page, "TraceLog"), "dgvTraceSteps");
+                Assert.Equal(new[] { "Users", "Users" }, steps.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Table"].FormattedValue));
             });
         }
 
