@@ -604,7 +604,7 @@ namespace ValsaRa
             switch (state)
             {
                 case DataRowState.Added:
-                    pendingAction = TraceActions.Insert;
+                    pendingAction = TraceActions.Add;
                     entries.Add(new object[] { id, 0, "ID", "", "" });
                     break;
                 case DataRowState.Deleted:

@@ -476,6 +476,8 @@ namespace Enterprise.Tests
                 // It lists the software user's own steps: its row's insertion and its name (table Users).
                 DataGridView steps = Field<DataGridView>(Field<ctrlTraceLog>(page, "TraceLog"), "dgvTraceSteps");
                 Assert.Equal(new[] { "Users", "Users" }, steps.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Table"].FormattedValue));
+                // Its "Aktion" column names the actions.
+                Assert.Equal(new[] { RENVATIX.LannezoDi.History_ChangeData, RENVATIX.LannezoDi.History_AddRow }, steps.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Action"].FormattedValue).OrderBy(v => v));
             });
         }
 

@@ -637,7 +637,7 @@ namespace RENVATIX
                 this.Rows.Add(row);
             }
 
-            public DiTraceActionsRow AddDiTraceActionsRow(byte ID, string Name, global::System.Guid Icon)
+            public DiTraceActionsRow AddDiTraceActionsRow(short ID, string Name, global::System.Guid Icon)
             {
                 DiTraceActionsRow row = (DiTraceActionsRow)this.NewRow();
                 row.ItemArray = new object[] { ID, Name, Icon };
@@ -645,7 +645,7 @@ namespace RENVATIX
                 return row;
             }
 
-            public DiTraceActionsRow FindByID(byte ID)
+            public DiTraceActionsRow FindByID(short ID)
             {
                 return (DiTraceActionsRow)this.Rows.Find(new object[] { ID });
             }
@@ -671,7 +671,7 @@ namespace RENVATIX
 
             private void InitClass()
             {
-                this.columnID = new global::System.Data.DataColumn("ID", typeof(byte), null, global::System.Data.MappingType.Element);
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
@@ -753,9 +753,9 @@ namespace RENVATIX
                 this.tableDiTraceActions = (DiTraceActionsDataTable)this.Table;
             }
 
-            public byte ID
+            public short ID
             {
-                get { return (byte)this[this.tableDiTraceActions.IDColumn]; }
+                get { return (short)this[this.tableDiTraceActions.IDColumn]; }
                 set { this[this.tableDiTraceActions.IDColumn] = value; }
             }
 
