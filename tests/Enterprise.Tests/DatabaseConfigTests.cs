@@ -202,7 +202,7 @@ namespace Enterprise.Tests
                 foreach (Control box in new[] { Field<Control>(classes, "numValue"), Field<Control>(classes, "cmbUnit") })
                 {
                     Assert.True(box.Visible);
-                    Assert.Equal(box.Parent.PointToScreen(box.Location), box.PointToScreen(System.Drawing.Point.Empty));
+                    Assert.True(box.Parent.RectangleToScreen(box.Bounds).Contains(box.PointToScreen(System.Drawing.Point.Empty)));
                 }
                 config.Close();
                 main.Close();

@@ -47,7 +47,9 @@ namespace IxleRia.SolreLin
 					_isEdit = value;
 					if (_isEdit)
 					{
-						Rectangle controlRectangle = RectangleToScreen(this.ClientRectangle);
+						// Under Mono RectangleToScreen made the window while its page had none; Mono keeps it in a
+						// foster window then and the box never shows. Mono has no hook that reads the rectangle.
+						Rectangle controlRectangle = Type.GetType("Mono.Runtime") != null && !IsHandleCreated ? Rectangle.Empty : RectangleToScreen(this.ClientRectangle);
 						controlRectangle.Inflate(10, 10);
 						IdleHook.OutsideRectangle = controlRectangle;
 						IdleHook.OutsideClick = new IdleHook.OutsideClickDelegate(OnOutsideClick);
