@@ -158,6 +158,57 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ShiftModelsViewOpenedFirstShowsThePageOfTheNodeSelectedInItsOwnTree()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ShiftsView", out string db);
+                // The user clicks the sidebar's "Schichtmodelle" before any other profile view.
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabShiftsTree");
+                MainWindowTests.Pump(1500);
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                var tree = Field<ctrlMainTreeShifts>(main.MainWindow1, "MainTreeShifts");
+                var prop = Field<ctrlMainShiftsProp>(main.MainWindow1, "MainShiftsProp");
+                var tabs = Field<TabControl>(prop, "ShiftTabs");
+                var heading = Field<Label>(main.MainWindow1, "lblActualSelectionName");
+
+                // Its context menu adds a holiday list and a shift model; each shows its own page.
+                Call(tree, "btnNewHolidayList_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal("tabHolidayList", tabs.SelectedTab.Name);
+                Call(tree, "btnNewShiftModel_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal("tabShiftModel", tabs.SelectedTab.Name);
+                var list = Mekm3Sql.Database.dsMekm3.HolidayList.Select(r => new { r.ID, r.Name }).Single();
+                var model = Mekm3Sql.Database.dsMekm3.ShiftModels.Select(r => new { r.ID, r.Name }).Single();
+
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvShiftModels");
+                tv.SelectSingleNode(tv.Nodes.Find("H:" + list.ID, true).Single(), true);
+                MainWindowTests.Pump(1000);
+                Assert.Equal("tabHolidayList", tabs.SelectedTab.Name);
+                Assert.Equal(list.Name, Field<TextBox>(Field<ctrlHolidayListProperties>(prop, "HolidayListProperties"), "txtName").Text);
+                Assert.Equal(list.Name, heading.Text);
+
+                tv.SelectSingleNode(tv.Nodes.Find("X:" + model.ID, true).Single(), true);
+                MainWindowTests.Pump(1000);
+                Assert.Equal("tabShiftModel", tabs.SelectedTab.Name);
+                var properties = Field<ctrlShiftModelProperties>(prop, "ShiftModelProperties");
+                Assert.Equal(model.Name, Field<TextBox>(properties, "txtName").Text);
+                Assert.Equal(model.Name, heading.Text);
+                // A name typed there renames the selected model, in the tree too.
+                Field<TextBox>(properties, "txtName").Text = "Frühdienst";
+                Call(properties, "txtName_EditEnd", null, new System.ComponentModel.CancelEventArgs());
+                MainWindowTests.Pump(500);
+                Assert.Equal("Frühdienst", tv.SelNode.Text);
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+                Assert.Equal("Frühdienst", SqlStandIn.Scalar(db, "SELECT Name FROM ShiftModels WHERE ID = '" + model.ID + "'"));
+            }
+        }
+
+        [Fact]
         public void DrivingRightsOfGroupsResolveToModuleUserPairs()
         {
             Guid mg1 = Guid.NewGuid(), mg1a = Guid.NewGuid(), mg2 = Guid.NewGuid(), ug1 = Guid.NewGuid(), ug1a = Guid.NewGuid();

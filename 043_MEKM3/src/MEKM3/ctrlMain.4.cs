@@ -588,6 +588,7 @@ namespace MEKM3
             this.MainTreeShifts.SuspendDrawingWhileDeactivated = true;
             this.MainTreeShifts.TabIndex = 0;
             this.MainTreeShifts.Visible = false;
+            this.MainTreeShifts.SelectionChanged += new System.EventHandler<MainTreeSelectionChangedEventArgs>(this.MainTree_SelectionChanged);
             // 
             // imgListMainTab
             // 

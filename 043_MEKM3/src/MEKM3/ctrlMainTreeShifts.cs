@@ -1384,12 +1384,12 @@ namespace MEKM3
             // The count and title are updated by hand instead of through a reload.
             actualShiftModelCount++;
             Text = MekmTranslator.CommonTranslations.ShiftModels + " (" + actualShiftModelCount.ToString() + ")";
-            SetChanged();
 
-            // And select it
+            // And select it (before SetChanged, whose reload would replace the node)
             isNewNode = true;
             tvShiftModels.SelectSingleNode(treeNode, true);
             isNewNode = false;
+            SetChanged();
         }
 
         /// <summary>
@@ -1408,12 +1408,12 @@ namespace MEKM3
             // maybe add another treenode
             TreeNode treeNode = AddHolidayListToTreeView(newRow);
             actualHolidayListCount++;
-            SetChanged();
 
-            // And select it
+            // And select it (before SetChanged, whose reload would replace the node)
             isNewNode = true;
             tvShiftModels.SelectSingleNode(treeNode, true);
             isNewNode = false;
+            SetChanged();
 
         }
         /// <summary>

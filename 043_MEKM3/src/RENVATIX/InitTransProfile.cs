@@ -6,13 +6,15 @@ using System.Windows.Forms;
 namespace MEKM3
 {
     /// <summary>
-    /// Panel base that follows the profile tree. The profile, KPI, Fi, shift-model and holiday-list
-    /// selections all share one stored id.
+    /// Panel base that follows the profile tree, or the shift tree for the pages of the Schichtmodelle
+    /// view (ctrlMainShiftsProp). The profile, KPI, Fi, shift-model and holiday-list selections all
+    /// share one stored id.
     /// </summary>
     public class InitTransProfile : InitTrans
     {
 
         ctrlMainTreeProfiles mainTreeProfiles;
+        ctrlMainTreeShifts mainTreeShifts;
 
         TreeNode selectedNode = null;
         Guid profileID = Guid.Empty;
@@ -29,9 +31,13 @@ namespace MEKM3
         /// </summary>
         protected override void Init(Mekm3Sql Database, SoftwareUser softwareUser)
         {
-            MainTreeProfiles.SelectionChanged += new EventHandler<MainTreeSelectionChangedEventArgs>(mainTreeProfiles_SelectionChanged);
+            ctrlMainTreeProfiles profiles = MainTreeProfiles;
+            if (mainTreeShifts != null)
+                mainTreeShifts.SelectionChanged += new EventHandler<MainTreeSelectionChangedEventArgs>(mainTreeProfiles_SelectionChanged);
+            else
+                profiles.SelectionChanged += new EventHandler<MainTreeSelectionChangedEventArgs>(mainTreeProfiles_SelectionChanged);
             base.Init(Database, softwareUser);
-            this.mainTreeProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(MainTreeProfiles.SelNode, MainTreeProfiles.SelNodesCount));
+            this.mainTreeProfiles_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(SelNode, SelNodesCount));
         }
 
         /// <summary>
@@ -46,10 +52,13 @@ namespace MEKM3
                 if (mainTreeProfiles != null)
                     return mainTreeProfiles;
 
-                Control l = Parent;
-                while (!(l is ctrlMain)) { l = l.Parent; }
+                Control l = this;
+                bool shiftsView = false;
+                while (!(l is ctrlMain)) { shiftsView |= l is ctrlMainShiftsProp; l = l.Parent; }
 
                 mainTreeProfiles = ((ctrlMain)l).MainTreeProfile;
+                if (shiftsView)
+                    mainTreeShifts = ((ctrlMain)l).MainTreeShifts;
 
                 return mainTreeProfiles;
             }
@@ -61,9 +70,11 @@ namespace MEKM3
         /// </summary>
         protected virtual void mainTreeProfiles_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
         {
-            this.selectedNode = mainTreeProfiles.SelNode;
+            this.selectedNode = SelNode;
 
-            if (mainTreeProfiles.SelectedProfileRow != null)
+            if (mainTreeShifts != null)
+                this.profileID = mainTreeShifts.SelectedShiftModelRow != null ? mainTreeShifts.SelectedShiftModelRow.ID : mainTreeShifts.SelectedHolidayListRow != null ? mainTreeShifts.SelectedHolidayListRow.ID : Guid.Empty;
+            else if (mainTreeProfiles.SelectedProfileRow != null)
                 this.profileID = mainTreeProfiles.SelectedProfileRow.ProfileID;
             else if (mainTreeProfiles.SelectedKpiProfileRow != null)
                 this.profileID = mainTreeProfiles.SelectedKpiProfileRow.ProfileID;
@@ -76,7 +87,7 @@ namespace MEKM3
             else
                 this.profileID = Guid.Empty;
 
-            if (mainTreeProfiles.SelectedProfileGroupRow != null)
+            if (mainTreeShifts == null && mainTreeProfiles.SelectedProfileGroupRow != null)
                 this.profileGroupID = mainTreeProfiles.SelectedProfileGroupRow.GroupID;
             else
                 this.profileGroupID = Guid.Empty;
@@ -116,7 +127,10 @@ namespace MEKM3
 
         protected void ChangeTreeNodeIconName(string NewIcon, string NewText)
         {
-            mainTreeProfiles.ChangeTreeNodeIconName(new MainTreeCriticalDataChangedEventArgs(this.selectedNode, NewIcon, NewText));
+            if (mainTreeShifts != null)
+                mainTreeShifts.ChangeTreeNodeIconName(new MainTreeCriticalDataChangedEventArgs(this.selectedNode, NewIcon, NewText));
+            else
+                mainTreeProfiles.ChangeTreeNodeIconName(new MainTreeCriticalDataChangedEventArgs(this.selectedNode, NewIcon, NewText));
         }
 
 
@@ -162,8 +176,9 @@ namespace MEKM3
         {
             get
             {
-                if ((mainTreeProfiles.SelectedShiftModelRow != null) && (mainTreeProfiles.SelectedShiftModelRow.ID == profileID))
-                    return mainTreeProfiles.SelectedShiftModelRow;
+                DataSetMekm3.ShiftModelsRow row = mainTreeShifts != null ? mainTreeShifts.SelectedShiftModelRow : mainTreeProfiles.SelectedShiftModelRow;
+                if ((row != null) && (row.ID == profileID))
+                    return row;
                 else
                     return null;
             }
@@ -173,8 +188,9 @@ namespace MEKM3
         {
             get
             {
-                if ((mainTreeProfiles.SelectedHolidayListRow != null) && (mainTreeProfiles.SelectedHolidayListRow.ID == profileID))
-                    return mainTreeProfiles.SelectedHolidayListRow;
+                DataSetMekm3.HolidayListRow row = mainTreeShifts != null ? mainTreeShifts.SelectedHolidayListRow : mainTreeProfiles.SelectedHolidayListRow;
+                if ((row != null) && (row.ID == profileID))
+                    return row;
                 else
                     return null;
             }
@@ -196,8 +212,8 @@ namespace MEKM3
         }
 
         public HybridProfileTypes SelectedProfileType { get { return mainTreeProfiles.SelectedProfileType; } }
-        public TreeNode SelNode { get { return mainTreeProfiles.SelNode; } }
-        public int SelNodesCount { get { return mainTreeProfiles.SelNodesCount; } }
-        public Guid SelectedScope { get { return mainTreeProfiles.SelectedScope; } }
+        public TreeNode SelNode { get { return mainTreeShifts != null ? mainTreeShifts.SelNode : mainTreeProfiles.SelNode; } }
+        public int SelNodesCount { get { return mainTreeShifts != null ? mainTreeShifts.SelNodesCount : mainTreeProfiles.SelNodesCount; } }
+        public Guid SelectedScope { get { return mainTreeShifts != null ? mainTreeShifts.SelectedScope : mainTreeProfiles.SelectedScope; } }
     }
 }
