@@ -49,6 +49,7 @@ namespace ValsaRa
         private static readonly MekmDt.Tables[] ProfileTables = { MekmDt.Tables.Profiles, MekmDt.Tables.ProfileGroups, MekmDt.Tables.UiProfiles, MekmDt.Tables.nmSmsAction };
         private static readonly MekmDt.Tables[] KpiProfileTables = { MekmDt.Tables.KpiProfiles };
         private static readonly MekmDt.Tables[] FinanceProfileTables = { MekmDt.Tables.FiProfile, MekmDt.Tables.FiProfileGroups };
+        private static readonly MekmDt.Tables[] ShiftTables = { MekmDt.Tables.ShiftModels, MekmDt.Tables.Shift, MekmDt.Tables.Shifts, MekmDt.Tables.HolidayList, MekmDt.Tables.Holidays };
         private static readonly MekmDt.Tables[] AlarmProfileTables = { MekmDt.Tables.UI_AlarmProfiles, MekmDt.Tables.UI_AlarmProfileGroups };
         private static readonly MekmDt.Tables[] SwSettingsTables = { MekmDt.Tables.SwRootSettings, MekmDt.Tables.SwBranchSettings, MekmDt.Tables.SwPasswordSettings, MekmDt.Tables.SoftwareModules, MekmDt.Tables.UiLocalSettings };
         private static readonly MekmDt.Tables[] SwAdminTables = { MekmDt.Tables.SwAdmin, MekmDt.Tables.DgSwAdmin };
@@ -73,6 +74,7 @@ namespace ValsaRa
         public int FillByLocationSession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, LocationTables, null, null); }
         public int FillByBatterySession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, BatteryTables, null, null); }
         public int FillByAlarmProfileSession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, AlarmProfileTables, null, null); }
+        public int FillByShiftSession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, ShiftTables, null, null); }
         public int FillBySwAdminSession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, SwAdminTables, null, null); }
         public int FillBySwUserSession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, SwUserTables, null, null); }
         public int FillByScopeSession(DataSetDt.DtTraceStepsDataTable dt, MekmSession.Session session) { return FillSteps(dt, session, ScopeTables, null, null); }

@@ -195,11 +195,20 @@ namespace Enterprise.Tests
                 var properties = Field<ctrlShiftModelProperties>(prop, "ShiftModelProperties");
                 Assert.Equal(model.Name, Field<TextBox>(properties, "txtName").Text);
                 Assert.Equal(model.Name, heading.Text);
+                // Its shift rows show below its name: the first shift's start box lies inside the settings.
+                var settings = Field<ctrlShiftModelSettings>(prop, "ShiftModelSettings");
+                var start = Field<Control>(settings, "lstStart1");
+                Assert.True(settings.RectangleToScreen(settings.ClientRectangle).Contains(start.RectangleToScreen(start.ClientRectangle)));
                 // A name typed there renames the selected model, in the tree too.
                 Field<TextBox>(properties, "txtName").Text = "Frühdienst";
                 Call(properties, "txtName_EditEnd", null, new System.ComponentModel.CancelEventArgs());
                 MainWindowTests.Pump(500);
                 Assert.Equal("Frühdienst", tv.SelNode.Text);
+                // Its "Änderungsprotokoll" lists the model's own steps, its creation and its renaming (not the holiday list's).
+                tabs.SelectedTab = tabs.TabPages["tabTraceLog"];
+                MainWindowTests.Pump(1000);
+                var steps = Field<DataGridView>(Field<ctrlTraceLog>(prop, "TraceLog"), "dgvTraceSteps").Rows.Cast<DataGridViewRow>();
+                Assert.Equal(new[] { RENVATIX.LannezoDi.History_ChangeData, RENVATIX.LannezoDi.History_AddRow }.OrderBy(v => v), steps.Select(r => r.Cells["Action"].FormattedValue).OrderBy(v => v));
                 Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
                 main.Close();
                 MainWindowTests.Pump(1000);

@@ -28,6 +28,7 @@ namespace MEKM3
         private ctrlMainTreeProfiles mainTreeProfiles;
         private ctrlMainTreeAlarmProfiles mainTreeAlarmProfiles;
         private ctrlMainTreeUsers mainTreeSwRights;
+        private ctrlMainTreeShifts mainTreeShifts;
         
         public InitTransMulti()
         {
@@ -90,11 +91,16 @@ namespace MEKM3
                     base.Init(Database, softwareUser);
                     MainTreeSwRights_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeSwRights.SelNode, mainTreeSwRights.SelNodesCount));
                     break;
+                case TreeTypes.Shifts:
+                    MainTreeShifts.SelectionChanged += mainTreeShifts_SelectionChanged;
+                    base.Init(Database, softwareUser);
+                    mainTreeShifts_SelectionChanged(this, new MainTreeSelectionChangedEventArgs(mainTreeShifts.SelNode, mainTreeShifts.SelNodesCount));
+                    break;
                 // None means TreeType was never set. Failing here is better than showing a panel
                 // bound to no tree.
                 case TreeTypes.None:
                     throw new Exception("TreeType not assigned");
-                // Types without a navigation tree of their own (finance, statistic, shifts) end
+                // Types without a navigation tree of their own (finance, statistic) end
                 // here. Nothing is subscribed, and the data loads once with the current software
                 // user.
                 default:
@@ -134,6 +140,9 @@ namespace MEKM3
                     break;
                 case TreeTypes.SwRightsTree:
                     MainTreeSwRights.SelectionChanged -= MainTreeSwRights_SelectionChanged;
+                    break;
+                case TreeTypes.Shifts:
+                    MainTreeShifts.SelectionChanged -= mainTreeShifts_SelectionChanged;
                     break;
                 // Types without a tree subscribed nothing in Init, so there is nothing to remove.
                 default:
@@ -227,6 +236,22 @@ namespace MEKM3
         }
 
         /// <summary>
+        /// The shift tree has no getter on IMainInterface; it is found on the ctrlMain that holds
+        /// this panel.
+        /// </summary>
+        private ctrlMainTreeShifts MainTreeShifts
+        {
+            get
+            {
+                if (mainTreeShifts != null) return mainTreeShifts;
+                Control l = Parent;
+                while (!(l is ctrlMain)) { l = l.Parent; }
+                mainTreeShifts = ((ctrlMain)l).MainTreeShifts;
+                return mainTreeShifts;
+            }
+        }
+
+        /// <summary>
         /// Suspending layout around the reload stops controls from re-laying out once per change.
         /// The finally block makes sure layout always resumes, even if the refresh throws. The
         /// other handlers follow the same pattern.
@@ -309,9 +334,6 @@ namespace MEKM3
             }
         }
 
-        /// <summary>
-        /// No case in Init subscribes this handler.
-        /// </summary>
         private void mainTreeShifts_SelectionChanged(object sender, MainTreeSelectionChangedEventArgs e)
         {
             SuspendAllLayout();
@@ -366,7 +388,7 @@ namespace MEKM3
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int SelNodesCount
         {
-            // Finance, Statistic, Shifts and None have no tree, so they throw here. The same holds
+            // Finance, Statistic, Shifts and None have no case here, so they throw. The same holds
             // for the other selection properties.
             get
             {
@@ -649,6 +671,9 @@ namespace MEKM3
                 case TreeTypes.SwRightsTree:
                     mainTreeSwRights.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
                     break;
+                case TreeTypes.Shifts:
+                    mainTreeShifts.FillSession(session, SwUser, SwRight, AddGroups, AddDeleted);
+                    break;
                 case TreeTypes.None:
                     throw new Exception("TreeType not assigned");
                 default:
@@ -800,6 +825,8 @@ namespace MEKM3
                         return mainTreeAlarmProfiles.Scopes;
                     case TreeTypes.SwRightsTree:
                         return mainTreeSwRights.SelectedUserRows.Scopes;
+                    case TreeTypes.Shifts:
+                        return mainTreeShifts.Scopes;
 
                     default:
                         throw new Exception("TreeType not assigned");

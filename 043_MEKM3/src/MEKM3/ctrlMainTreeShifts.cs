@@ -530,7 +530,7 @@ namespace MEKM3
 
         private void Database_UITableChanged(object sender, Mekm3Sql.UITableChangedEventArgs e)
         {
-            if (e.UITable == Mekm3DataSet.UITables.ShiftModel)
+            if (e.UITable == Mekm3DataSet.UITables.ShiftModels)
             {
                 if (selectedShiftModelRow != null)
                 {

@@ -726,6 +726,15 @@ namespace MEKM3
 			Main.Goto(ctrlMain.MainTrees.Profiles, shifts[GetIndex(sender)].HolidayList, ctrlMain.SubTabs.Properties);
 		}
 
+		/// <summary>
+		/// The Schichtmodelle view docks this page at its top with AutoSize: its height is that of its
+		/// content, which fills it (panel1), also under Mono, whose layout leaves a filling child out.
+		/// </summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			return panel1.GetPreferredSize(proposedSize);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)

@@ -69,6 +69,9 @@ namespace MEKM3 {
             case TreeTypes.SwUsersTree:
               FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.SoftwareUsersEdit, true, true);
               break;
+            case TreeTypes.Shifts:
+              FillSession(session, actualSoftwareUser, SoftwareUser.ScopeRightNames.ShiftModelsView, true, true);
+              break;
           }
           SetFilter();
 
@@ -146,6 +149,9 @@ namespace MEKM3 {
             break;
           case TreeTypes.AlarmProfilesTree:
             count = DtStepsView.FillByAlarmProfileSession(dtSteps, session);
+            break;
+          case TreeTypes.Shifts:
+            count = DtStepsView.FillByShiftSession(dtSteps, session);
             break;
           case TreeTypes.SwUsersTree:
             if (RootGuid == MekmGuids.GuidSwSettings) {

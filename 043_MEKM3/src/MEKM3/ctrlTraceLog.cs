@@ -278,6 +278,10 @@ namespace MEKM3
                         btnSearchInvoice.Visible = false;
                         btnSearchShift.Visible = false;
                         break;
+                    case TreeTypes.Shifts:
+                        treeTypeGlobalRight = null;
+                        treeTypeScopeRight = ValsaRa.SoftwareUser.ScopeRightNames.ShiftModelsView;
+                        break;
                     // Page 3 - Device-Administration-Profile
                     case TreeTypes.Invoice:
                         treeTypeGlobalRight = null;
