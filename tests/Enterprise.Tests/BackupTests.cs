@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -33,13 +32,6 @@ namespace Enterprise.Tests
         {
             Field<Button>(f, button).PerformClick();
             return true;
-        }
-
-        static void PumpUntil(Func<bool> done, int seconds)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.Elapsed.TotalSeconds < seconds)
-                MainWindowTests.Pump(100);
         }
 
         /// <summary>
@@ -98,7 +90,7 @@ namespace Enterprise.Tests
                 SetField(restore, "DbName", name);
                 SetField(restore, "Source", archive);
                 restore.Show();
-                PumpUntil(() => Field<Button>(restore, "btnAbort").Text == "OK" || restore.IsDisposed || !restore.Visible, 240);
+                MainWindowTests.PumpUntil(() => Field<Button>(restore, "btnAbort").Text == "OK" || restore.IsDisposed || !restore.Visible, 240);
                 Assert.Empty(dialogs.Closed);
                 Assert.Equal("OK", Field<Button>(restore, "btnAbort").Text);
             }

@@ -25,11 +25,25 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>MEKM3's main window started and shown as the program starts it; one main window a process: the service trigger of an earlier window of this test run goes.</summary>
+        /// <summary>Pumps until <paramref name="done"/> holds, for at most the given seconds.</summary>
+        internal static void PumpUntil(Func<bool> done, int seconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed.TotalSeconds < seconds)
+                Pump(100);
+        }
+
+        /// <summary>
+        /// MEKM3's main window started and shown as the program starts it; one main window a process: the service trigger of an earlier
+        /// window of this test run goes, with its timer (each tick lists the processes twice, so the timers of earlier windows would add up).
+        /// </summary>
         internal static frmMain Start()
         {
             frmMain.Splash = new Form();
-            typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            FieldInfo trigger = typeof(ServiceTrigger).GetField("trigger", BindingFlags.NonPublic | BindingFlags.Static);
+            if (trigger.GetValue(null) is ServiceTrigger earlier)
+                Field<Timer>(earlier, "tmrQuickSupportRunning").Dispose();
+            trigger.SetValue(null, null);
             frmMain main = new frmMain();
             main.Show();
             Pump(2000);

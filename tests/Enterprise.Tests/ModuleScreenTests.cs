@@ -929,6 +929,8 @@ namespace Enterprise.Tests
 
                     // The log: the same correction, then the last 5 days exported to a CSV file.
                     var log = ShowPage<ctrlModulLog>(modul, "tabModulesLog");
+                    // The page holds the module (its session) and has read its two entries before they are corrected and exported.
+                    MainWindowTests.PumpUntil(() => Field<MekmSession.Session>(log, "session")?.IDs.Contains(m1) == true && Field<DataSetDlLogView.DlLogViewDataTable>(log, "dtLog").Count == 2, 60);
                     Call(log, "btnDelete_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
                     dialogs.Answer = noting(f =>
