@@ -476,9 +476,10 @@ namespace DravoTec.WinForms
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetAngleX() // called from IDE Props
 		{
-			// defaultAngleX/5 is 6, the step index for 30 degrees. Unlike the setters, resetting
-			// does not recompute the combined angle.
+			// defaultAngleX/5 is 6, the step index for 30 degrees. Like the setters, resetting
+			// recomputes the combined angle.
 			angleX = pm.Reset(Ids.AngleX2, defaultAngleX/5);
+			SetCombinedAngle();
 		}
 
 		private bool ShouldSerializeAngleY()
@@ -493,6 +494,7 @@ namespace DravoTec.WinForms
 		public void ResetAngleY() // called from IDE Props
 		{
 			angleY = pm.Reset(Ids.AngleY2, defaultAngleY/5);
+			SetCombinedAngle();
 		}
 
 		private bool ShouldSerializePerspective()
