@@ -104,12 +104,11 @@ namespace DravoTec.WinForms
 					// of the scale's LabelValue, e.g. Origin2 0, LabelValue 2, value 5.2 gives
 					// 2.6, rounded to slot 3.
 					double position = (this.CurrentValue - this.Origin2) / (double)scale.LabelValue;
-					// Adding 0.5 before flooring rounds to the nearest label; a negative result is
-					// not guarded against here, only the upper bound is.
+					// Adding 0.5 before flooring rounds to the nearest label.
 					int offset = (int)AngleConverter.Floor(position + 0.5);
 					// A slot past the end of the label list yields an empty title rather than
 					// falling back to the axis title.
-					if (((Collection<string>)this.labels).Count > offset)
+					if (offset >= 0 && ((Collection<string>)this.labels).Count > offset)
 					{
 						return ((Collection<string>)this.labels)[offset];
 					}
