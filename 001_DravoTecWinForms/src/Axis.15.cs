@@ -55,8 +55,6 @@ namespace DravoTec.WinForms
 			get {return pixelsPerUnitValue;}
 			set
 			{
-				// Ambient is dereferenced here without a null check, unlike in AutoScroll.
-				Ambient.UpdateScaleInfo(null, false, Rectangle.Empty);
 				// A ratio of 0 resets to the default state instead of storing 0, which also clears
 				// property 22 and so turns AutoScroll off.
 				if (value==0)
@@ -66,6 +64,9 @@ namespace DravoTec.WinForms
 
 				ResetTotalSizeInPixels();
 				Repaint(RepaintFlags.SizeChanged | RepaintFlags.Invalidate);
+				// The scale information is updated only when an Ambient is present.
+				if (Ambient != null)
+					Ambient.UpdateScaleInfo(null, false, Rectangle.Empty);
 			}
 		}
 
