@@ -227,7 +227,7 @@ namespace DravoTec.WinForms
 						w = h;
 				}
 
-				s.Height = (int)(s.Width * sinAngNrm + s.Height * cosAngNrm / 2d);
+				s.Height = (int)(s.Width * sinAngNrm + s.Height * cosAngNrm);
 				s.Width = w;
 				return;
 			}
