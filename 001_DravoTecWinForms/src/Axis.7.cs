@@ -213,7 +213,7 @@ namespace DravoTec.WinForms
             {
                 return false;
             }
-            // The zero baseline is broken only when the range lies entirely above it: Origin2
+            // The zero baseline is broken only when the range crosses it: Origin2
             // below the baseline and Increment at or above it.
             return ((Origin2 < baselineValue) && (Increment >= baselineValue));
 		}
@@ -308,8 +308,8 @@ namespace DravoTec.WinForms
 					if (offsetSpan > 0)
 					{
 						TotalSizeInPixels = (int)((size * visibleSize) / offsetSpan);
-						// This still uses minPixel from the pixel mapping above, not minOffset.
-						this.marginCorrection = propertyManager.Set<int>(System.Math.Max(0, (minPixel * this.totalSizeInPixels) / size), 21);
+						// This uses minOffset from the offset mapping just computed.
+						this.marginCorrection = propertyManager.Set<int>((int)System.Math.Max(0, (minOffset * this.totalSizeInPixels) / size), 21);
 						size = totalSizeInPixels;
 					}
 				}
