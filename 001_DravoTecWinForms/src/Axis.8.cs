@@ -192,7 +192,7 @@ namespace DravoTec.WinForms
 						// Only scales whose range overlaps the visible ScaleMin..ScaleMax window
 						// are painted. During hit testing, the first scale that sets labelGroup is
 						// reported and the loop stops.
-						if ((double)axisScale.To >= ScaleMin || (double)axisScale.From <= ScaleMax) {
+						if ((double)axisScale.To >= ScaleMin && (double)axisScale.From <= ScaleMax) {
 							PaintAxis(painter, layout, axisScale, rects, flags, mask, target);
 							if (painter.m_hitTesting && layout.labelGroup != 0) {
 								scale = axisScale;
