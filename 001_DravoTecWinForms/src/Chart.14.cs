@@ -28,9 +28,9 @@ namespace DravoTec.WinForms
 				// The stored value comes back from the property manager, so what is kept may
 				// differ from what was passed in.
 				this.allowChanges = this.propertyManager.Set<AllowChanges>(value, 5);
-				// Any bit of AllowChanges.All widens the mask to int.MaxValue, so every change
+				// Every bit of AllowChanges.All widens the mask to int.MaxValue, so every change
 				// flag, including ones not named here, reads as allowed.
-				if ((value & AllowChanges.All) != 0)
+				if ((value & AllowChanges.All) == AllowChanges.All)
 				{
 					this.allowChanges = (AllowChanges)int.MaxValue;
 				}
