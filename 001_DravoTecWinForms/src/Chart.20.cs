@@ -311,6 +311,7 @@ namespace DravoTec.WinForms
 
 		protected override void OnFontChanged(EventArgs e)
 		{
+			base.OnFontChanged(e);
 			RepaintChart(RepaintFlags.RecalcLayout);
 		}
 		#endregion
