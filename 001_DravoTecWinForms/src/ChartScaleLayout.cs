@@ -221,7 +221,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 
 		// The later assignment reads Rotated from the substitute view, so a gallery that forbids a
 		// 3D view ends up unrotated.
-		if ((m_dwTypeProp & GalleryProp.No3DView) != 0 && m_rotatedView) {
+		if ((m_dwTypeProp & GalleryProp.No3DView) != 0 && t3d.Rotated) {
 			t3d = new Attributes3D(null);
 			t3d.Enabled = true;
 			m_rotatedView = false;
@@ -255,7 +255,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 
 		// Holds one entry per series, and only while stacking is on. It is filled with below/above
 		// neighbours in one of the two branches that follow.
-		m_stackedInfo = (m_stacked != Stacked.No) ? new SeriesStackedFlags[m_seriesCount] : null;
+		m_stackedInfo = (m_stacked != Stacked.No || m_multiStacked) ? new SeriesStackedFlags[m_seriesCount] : null;
 
 		if (m_multiStacked || IsMulti(MultiFlag.AxisY | MultiFlag.Gallery | MultiFlag.Visible) || hasPanes) {
 			Gallery prevGallery = default(Gallery);
@@ -680,7 +680,7 @@ internal sealed class ChartScaleLayout : ScaleInfoBase {
 
 	public override bool IsDataDriven() {
 		if ((m_chart.ExtraStyle & ChartStyles.ForceDataDriven) != 0)
-			return false;
+			return true;
 		if (!m_data.X.HasData)
 			return false;
 		return (m_chart.AllSeries.TypeProp & GalleryProp.XY) != 0;
