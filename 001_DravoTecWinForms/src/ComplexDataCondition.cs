@@ -130,6 +130,10 @@ namespace DravoTec.WinForms
 		{
 			// Needs SetAmbient to have supplied an ambient that is both IDataAmbient and
 			// IDataFieldContainer, and needs Filtering to be set, or this dereferences null.
+			if ( !Active )
+			{
+				return false;
+			}
 			bool matched = Filtering.Evaluate( ambient.GetDataItemByIndex( seriesIndex, pointIndex ), dataFields.DataFields );
 			// Inverse flips the result, so the style applies to points that fail the filter.
 			return Inverse? !matched: matched;
