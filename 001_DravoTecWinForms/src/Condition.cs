@@ -29,7 +29,7 @@ namespace DravoTec.WinForms {
 		/// </summary>
 		PropertyManager __pm = new PropertyManager(__propNames, new int[0]);
 
-		internal Condition(IRefreshable owner)
+		internal Condition(IRefreshable owner) : this()
 		{
 			host = owner;
 		}
