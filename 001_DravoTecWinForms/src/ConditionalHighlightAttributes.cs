@@ -26,8 +26,9 @@ namespace DravoTec.WinForms
 		/// <exclude />
 		public ConditionalHighlightAttributes()
 		{
-			// Starts at the same value ResetCondition restores, so a new instance equals its
-			// default.
+			// Starts at the same values ResetPoint and ResetCondition restore, so a new instance
+			// equals its default.
+			_Point = -3;
 			_Condition = HighlightCondition.GreaterThan;;
 		}
 		#endregion
