@@ -76,11 +76,14 @@ namespace DravoTec.WinForms {
         }
 
         protected override void RemoveItem(int index) {
-            // Removing a view other than the current one leaves CurrentIndex unchanged, even when
-            // the removed view sat before it and the index now points one place further along.
+            // Removing a view other than the current one moves CurrentIndex down by one when the
+            // removed view sat before it, unless the chart is serializing.
             if (CurrentIndex != index) {
                 // just remove it
                 base.RemoveItem(index);
+                if (index < CurrentIndex && !(ambient != null && ((Chart)ambient).IsSerializing)) {
+                    CurrentIndex--;
+                }
                 return;
             }
 
@@ -183,6 +186,7 @@ namespace DravoTec.WinForms {
             // Import replaces the collection rather than merging, and the current view is not
             // reselected afterwards.
             Clear();
+            current = null;
             using (IPersistReader reader = DataAnalysisView.CreateReader(format, stream)) {
                 // Add assembly reference first to load serializers
                 int count = 0;
