@@ -106,7 +106,7 @@ namespace DravoTec.WinForms
                 // Dimmed and normal cells still take the cell's own style, which can set styled
                 // again.
                 if (state != HighlightState.Highlighted)
-                    styled = Owner2.ApplyCellStyle (graphics, iRecordNumber, iFieldNumber, rect, ref CurrentFont, ref TextColor2);
+                    styled |= Owner2.ApplyCellStyle (graphics, iRecordNumber, iFieldNumber, rect, ref CurrentFont, ref TextColor2);
 
                 if (sText != null)
                 {
