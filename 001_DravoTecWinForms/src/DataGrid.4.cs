@@ -185,9 +185,6 @@ namespace DravoTec.WinForms
 				result.Y += (row - verticalScroll.Position) * cellHeight + 1;
 			}
 			result.Height = cellHeight - 1;
-			// Shifts the cell sideways by a share of cachedWidth proportional to how many columns
-			// it sits past the scroll position.
-			result.Offset(cachedWidth * (column - horizontalScroll.Position) / horizontalScroll.Visible, 0);
 			return result;
 		}
 
