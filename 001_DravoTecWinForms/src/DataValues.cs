@@ -491,12 +491,16 @@ namespace DravoTec.WinForms
             {
                 if (points > allocPoints)
                 {
-                    // Aggressive mode doubles the allocation once past the increment. Starting
-                    // from 128, a request for 129 points gives 256.
+                    // Aggressive mode doubles the allocation past the increment until it fits.
+                    // Starting from 128, a request for 129 points gives 256.
                     if (AggressiveAllocation)
                     {
                         if (points > allocIncrement)
-                            allocPoints *= 2;
+                        {
+                            allocPoints = Math.Max(allocPoints, allocIncrement);
+                            while (allocPoints < points)
+                                allocPoints *= 2;
+                        }
                         else
                             allocPoints = allocIncrement;
                     }
