@@ -84,6 +84,7 @@ namespace DravoTec.WinForms
 			// -1 can never equal a real year, so the first monthly label after each recompute
 			// always carries the year context.
 			this.lastYear = -1;
+			this.lastDate = DateTime.MinValue;
 			if (this.ScaleFactor >= 3.1536E+10)
 			{
 				this.isYearly = true;
