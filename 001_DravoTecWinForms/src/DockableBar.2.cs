@@ -198,7 +198,7 @@ namespace DravoTec.WinForms
 				pi.adornmentInfo.clrBack = Color.Transparent;
 				pi.adornmentInfo.bNoBack = true;
 			}
-			pi.adornmentInfo.bNoAdornment = (paintBar & PaintBar.NoBorderDecoration) == 0;
+			pi.adornmentInfo.bNoAdornment = (paintBar & PaintBar.NoBorderDecoration) != 0;
 			pi.adornmentInfo.dockBorder = border;
 			// The client offset applies only to title painting that did not ask for NoOffset;
 			// every other case draws at the origin.
