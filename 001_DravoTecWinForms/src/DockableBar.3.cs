@@ -221,7 +221,7 @@ namespace DravoTec.WinForms
 				{
 					if((barFlags & BarFlags.InternalLine) == 0)
 						args.m_rectBack.Height -= nBar - backOffset;
-					else if(dock == DockArea.Left)
+					else if(dock == DockArea.Top)
 						args.m_rectBack.Height = nBack - args.m_rectBack.Y;
 					else args.m_rectBack.Height = args.m_rect.Height + nBack;
 				}
