@@ -27,11 +27,15 @@ namespace DravoTec.WinForms
 
 		void IDockableBarMouse.OnCancel()
 		{
-			// The explicit OnCancel goes to the current mouse target, not to this bar's own
-			// virtual OnCancel. Nothing happens when no target is set.
+			// The explicit OnCancel goes to the current mouse target, or to this bar's own
+			// virtual OnCancel when no target is set.
 			if (mouseTarget != null)
 			{
 				mouseTarget.OnCancel();
+			}
+			else
+			{
+				OnCancel();
 			}
 		}
 
