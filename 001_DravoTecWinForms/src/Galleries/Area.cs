@@ -205,6 +205,7 @@ namespace DravoTec.WinForms.Galleries
 			{
 				this.template = this.pm.Reset<VectorAreaValue>(0, (VectorAreaValue)VectorAreaTemplate.Default);
 			}
+			this.dataTemplate = null;
 		}
 
 		void IGalleryType.Paint(PaintMarkBase pm, AttributesBase[] sAttr, LogicalItem[][] data)

@@ -126,6 +126,7 @@ namespace DravoTec.WinForms.Galleries {
             }
             if (resetMissing && !found)
                 ResetTemplate();
+            this._dataTemplate = null;
         }
 
         bool ShouldSerializeTension() {
