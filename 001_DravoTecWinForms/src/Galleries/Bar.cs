@@ -381,7 +381,7 @@ namespace DravoTec.WinForms.Galleries {
 					if (item.IsEndMarker || item.IsHidden || item.slotWidth == 0)
 						continue;
 
-					narrow |= item.slotWidth <= 3;
+					narrow |= Math.Abs(item.slotWidth) <= 3;
 				}
 				att[0].m_template = narrow ? null : DataTemplate;
 			}
