@@ -113,6 +113,7 @@ namespace DravoTec.WinForms.Galleries
 			}
 			if (resetMissing && !succeeded)
 				m_propVectorBubbleValue = m_propPath.Reset<VectorBubbleValue>( 1, (VectorBubbleValue)VectorBubbleTemplate.Default);
+			m_dataTemplate = null;
 
 			// UseArea is present only from file version 27. For older files it is neither read nor
 			// reset.
@@ -344,8 +345,9 @@ namespace DravoTec.WinForms.Galleries
 				// Drop the cached parse so that the next paint rebuilds it from the new template.
 				m_dataTemplate = null;
 				// Uses SizeChanged as well, unlike PropertyChanged, since a new template can
-				// change the layout. This assumes that SetAmbient has already run.
-				m_chart.Repaint( RepaintFlags.SizeChanged | RepaintFlags.Invalidate | RepaintFlags.RefreshSpecialObjects);
+				// change the layout. No repaint is requested before the chart is attached.
+				if (null != m_chart)
+					m_chart.Repaint( RepaintFlags.SizeChanged | RepaintFlags.Invalidate | RepaintFlags.RefreshSpecialObjects);
 			}
 		}
 
