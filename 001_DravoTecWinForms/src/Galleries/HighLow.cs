@@ -228,7 +228,7 @@ namespace DravoTec.WinForms.Galleries
             // Series come in groups ordered low, open, close, high. With 3 per group, open and
             // close share the middle index (first + 1). With 4 per group, they are first + 1 and
             // first + 2.
-            int seriesPerGroup = (attributes[0].gallery == Gallery.HighLowClose) ? 3 : 4;
+            int seriesPerGroup = (attributes[0].gallery == Gallery.HighLowClose && !this.m_highLowClose4) ? 3 : 4;
             // Caps the group size at the number of series present, so the close and high indexes
             // stay in range when fewer series than a full group are supplied.
             int groupSize = Math.Min(items.Length, seriesPerGroup);
