@@ -158,6 +158,8 @@ namespace DravoTec.WinForms.Galleries
 
             if (resetMissing && !read)
                 template=propertyManager.Reset(PropertyIndex.TemplateIndex, (VectorPyramidValue)VectorPyramidTemplate.Default);
+
+            compiledTemplate=null;
         }
 
         private bool ShouldSerializeFaces()
