@@ -150,7 +150,7 @@ namespace DravoTec.WinForms
 			{
 				HighlightSpeed speed = (HighlightSpeed)(int)reader.ReadEnum("Speed", typeof(HighlightSpeed), out read);
 				if (read)
-					hoverSpeed = Properties.Set(speed, PropertyIndex.SpeedIndex);
+					Speed = speed;
 			}
 			if (reset && !read)
 				ResetSpeed();
@@ -229,6 +229,7 @@ namespace DravoTec.WinForms
 		public void ResetSpeed()
 		{
 			hoverSpeed = Properties.Reset<HighlightSpeed>(PropertyIndex.SpeedIndex, HighlightSpeed.Normal);
+			timer.Interval = ((int)hoverSpeed) * SystemInformation.MouseHoverTime;
 		}
 
 		private bool ShouldSerializeDimmed()
@@ -251,7 +252,7 @@ namespace DravoTec.WinForms
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetEnabled()
 		{
-			Flags = Properties.Reset<HighlightFlags>(PropertyIndex.EnabledIndex, Flags | HighlightFlags.EnabledFlag);
+			Flags = Properties.Reset<HighlightFlags>(PropertyIndex.EnabledIndex, Flags | ((lockCount != 0) ? HighlightFlags.EnabledFlag : (HighlightFlags.EnabledFlag | HighlightFlags.LockedFlag)));
 		}
 
 		private bool ShouldSerializeIgnorePointAttributes()
@@ -655,6 +656,8 @@ namespace DravoTec.WinForms
 			mode = (HighlightModes)((int)mode | (int)Flags & 7);
 			e.Mode = mode;
 			resolver = ResolveHighlight(sender, e, resolver);
+			if (resolver == null)
+				mode &= ~HighlightModes.On;
 		}
 
 		internal void ProcessKey(IHighlightSource source)
