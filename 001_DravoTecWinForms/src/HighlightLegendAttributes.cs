@@ -258,10 +258,10 @@ namespace DravoTec.WinForms
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetEnabled()
 		{
-			// Resetting Enabled clears only the Enabled4 bit and keeps every other bit of the
-			// current flags. The Selectable bit, which the Enabled setter turns on and off
-			// together with Enabled4, is left as it is.
-			Flags = _propertyManager.Reset<LegendFlags>(PropertyIndexes.EnabledIndex, Flags & ~LegendFlags.Enabled4);
+			// Resetting Enabled sets only the Enabled4 bit, as in the default flags, and keeps every
+			// other bit of the current flags. The Selectable bit, which the Enabled setter turns on
+			// and off together with Enabled4, is left as it is.
+			Flags = _propertyManager.Reset<LegendFlags>(PropertyIndexes.EnabledIndex, Flags | LegendFlags.Enabled4);
 		}
 
 		#endregion
