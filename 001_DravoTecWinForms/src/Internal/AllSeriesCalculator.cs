@@ -99,6 +99,7 @@ namespace DravoTec.WinForms.Internal
       needsCompute = false;
       if (m_DataY < 1) { return; }
       var calculators = Calculators;
+      if (calculators == null) { return; }
 
       double d_avg = 0;
       double d2_avg = 0;
@@ -117,6 +118,7 @@ namespace DravoTec.WinForms.Internal
         d_avg += calculators [series].GetStatistic (LetterSlot.Second);
         d2_avg += calculators [series].GetStatistic (LetterSlot.Seventh);
       }
+      if (arrMerged == null) { return; }
 
       // Median of the merged sorted values. For 4 values the slots 1 and 2 are averaged; for 5
       // values slot 2 is taken.
