@@ -299,10 +299,10 @@ namespace DravoTec.WinForms.Internal
 					break;
 
 				case AttributeCode.Pattern:
-					// This case expects a boxed short. A boxed HatchStyle, such as the value
-					// GetAttribute(Pattern) returns, or a boxed int fails to unbox and throws
+					// This case accepts a boxed short or a boxed HatchStyle, such as the value
+					// GetAttribute(Pattern) returns. A boxed int fails to unbox and throws
 					// InvalidCastException.
-					pattern = (HatchStyle)(short)thisValue;
+					pattern = thisValue is HatchStyle ? (HatchStyle)thisValue : (HatchStyle)(short)thisValue;
 					break;
 
 				case AttributeCode.Line_StartCap:
