@@ -106,6 +106,11 @@ namespace DravoTec.WinForms.Internal
                 m_lastMouse = null;
             }
 
+            if (message == DockableBarMouseMessage.MouseUp) 
+            {
+                m_acceptingClick = false;
+            }
+
             // The hit rectangle is saved together with the bar, so the Contains test above needs
             // no new lookup on each move.
             m_lastMouse = GetBarFromPoint(e.Location, out m_lastMouseRect);
@@ -688,17 +693,25 @@ namespace DravoTec.WinForms.Internal
         private static void ExcludeBar(IDockableBar bar, ref Rectangle rect)
         {
             DockArea dock = bar.Dock;
-            // Only top and right bars are taken off, and both through their height: a top bar of
-            // height 20 on a rectangle at Y=0 with height 100 gives Y=20 and height 80, and a
-            // right bar only lowers the height.
-            if ((dock & (DockArea.TopSide | DockArea.RightSide)) == 0) return;
-
-            int size = bar.Height;
-            if (dock == DockArea.TopSide) 
+            // Each bar is taken off its own edge: a top bar of height 20 on a rectangle at Y=0
+            // with height 100 gives Y=20 and height 80; left and right bars reduce the width.
+            switch (dock) 
             {
-                rect.Y += size;
+                case DockArea.LeftSide:
+                    rect.X += bar.Width;
+                    rect.Width -= bar.Width;
+                    break;
+                case DockArea.TopSide:
+                    rect.Y += bar.Height;
+                    rect.Height -= bar.Height;
+                    break;
+                case DockArea.RightSide:
+                    rect.Width -= bar.Width;
+                    break;
+                case DockArea.BottomSide:
+                    rect.Height -= bar.Height;
+                    break;
             }
-            rect.Height -= size;
         }
 
         public void BeginPaint(IGraphicsEx gx, ref Rectangle r, PaintBar paintBar, out LayoutFlag layoutFlags, out LayoutFlag interactiveLayoutFlags)
