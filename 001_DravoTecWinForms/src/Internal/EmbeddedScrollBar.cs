@@ -189,14 +189,14 @@ namespace DravoTec.WinForms.Internal
                 // Drag distance is divided by the free track length, so moving the mouse the whole
                 // free track changes Position by exactly 1. Screen Y grows downward, hence
                 // oldPoint minus y.
-                newPosition = oldPos + ((double)delta) / ((double)(rBox.Height - 3 - windowThumbSize));
+                newPosition = oldPos + ((double)delta) / ((double)(rBox.Height - 18 - 2 - windowThumbSize));
             }
             else
             {
                 delta = x - oldPoint.X;
                 if ((ScrollFlags & Flags.Inverted) != Flags.None)
                     delta = -delta;
-                newPosition = oldPos + ((double)delta) / ((double)(rBox.Width - 3 - windowThumbSize));
+                newPosition = oldPos + ((double)delta) / ((double)(rBox.Width - 18 - 2 - windowThumbSize));
             }
             // The change check uses the unclamped value, so dragging past an end can still notify
             // the owner even when the clamped Position stays put.
