@@ -157,7 +157,7 @@ namespace DravoTec.WinForms.Internal.Galleries
                 new GalleryItem("ThreeDSlicePie", true, 89, Gallery.Pie, ApplyThreeDSlicePie),
                 new GalleryItem("ThreeDExplodePie", true, 90, Gallery.Pie, ApplyThreeDExplodePie),
                 new GalleryItem("ThreeDDoughnut", true, 91, Gallery.Doughnut, ApplyThreeDDoughnut),
-                new GalleryItem("ThreeDSliceDoughnut", true, 92, Gallery.Pie, ApplyThreeDSliceDoughnut),
+                new GalleryItem("ThreeDSliceDoughnut", true, 92, Gallery.Doughnut, ApplyThreeDSliceDoughnut),
                 new GalleryItem("ThreeDExplodeDoughnut", true, 92, Gallery.Doughnut, ApplyThreeDExplodeDoughnut)
             });
 
