@@ -199,6 +199,8 @@ namespace DravoTec.WinForms.Internal
 			command2.Visible = seriesAttributes.CanMoveToNewAxis;
 			command3.Visible = seriesAttributes.CanMoveToNewPane;
 			command.Visible = seriesAttributes.CanAddLinearRegression;
+			command5.Visible = true;
+			command6.Visible = true;
 			return 29586;
 		}
 
