@@ -58,6 +58,7 @@ namespace DravoTec.WinForms.Internal
                 if (galleryDesignDesiredPoints != -1)
                 {
                     this.pointCount = galleryDesignDesiredPoints;
+                    this.xRange.Initialize((Axis) globalAttributes.axisX, this.pointCount, true, (this.style & RandomDataStyles.NegativeValues) != 0);
                 }
             }
         }
@@ -243,16 +244,17 @@ namespace DravoTec.WinForms.Internal
             {
                 this.values = new double[this.seriesCount];
             }
-            // The field with index 0 triggers generation of the whole row for this point, and
-            // other series read that buffer. So per point, index 0 must be read before the rest,
-            // or they return the previous point's values.
-            if (index == 0)
+            // The first number field (index 0, or 1 after a generated label) triggers generation
+            // of the whole row for this point, and other series read that buffer. So per point,
+            // that field must be read before the rest, or they return the previous point's values.
+            int row = index - (((this.sourceProvider == null) && ((this.style & RandomDataStyles.Labels) != 0)) ? 1 : 0);
+            if (row == 0)
             {
                 this.values[0] = num;
                 this.galleryDesign.GetRandomData(this.values, random, this.seriesCount, point, this.pointCount);
             }
-            // Wraps field indexes beyond seriesCount, e.g. with 4 series, field 5 reads values[1].
-            return this.values[index % this.seriesCount];
+            // Wraps row positions beyond seriesCount, e.g. with 4 series, position 5 reads values[1].
+            return this.values[row % this.seriesCount];
         }
 
         internal string GetSeriesLabel(string name, int index)
