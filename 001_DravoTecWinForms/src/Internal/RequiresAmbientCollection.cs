@@ -109,6 +109,8 @@ namespace DravoTec.WinForms.Internal
 			PrepareItemBeforeAdding(item, index);
 
 			base.SetItem(index, item);
+
+			Repaint(m_repaintFlags);
 		}
 
 		/// <summary>
