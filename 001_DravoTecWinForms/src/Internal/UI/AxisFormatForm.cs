@@ -403,7 +403,7 @@ namespace DravoTec.WinForms.Internal.UI
             {
                 // The split is limited to two parts so that everything after the first space stays
                 // in the time part.
-                parts = customFormat.Split(new string[] { " " }, 2, StringSplitOptions.RemoveEmptyEntries);
+                parts = (customFormat ?? string.Empty).Split(new string[] { " " }, 2, StringSplitOptions.RemoveEmptyEntries);
             }
             else
             {
