@@ -130,10 +130,10 @@ namespace DravoTec.WinForms.Internal.UI {
                 // unit.
                 double pixelToValueRatio = (double)(horizontal ? rect.Width : rect.Height) / (max - min);
                 try {
-                    // The new limits are only applied when the data maximum maps to a positive
-                    // pixel count; an overflowing conversion keeps the current limits.
+                    // A positive data maximum must map to a positive pixel count for the new limits
+                    // to apply; an overflowing conversion keeps the current limits.
                     int dataMax = (int)(axis.DataMax * pixelToValueRatio);
-                    if (dataMax > 0) {
+                    if (dataMax > 0 || axis.DataMax <= 0) {
                         scale.From = (DataUnit)min;
                         scale.To = (DataUnit)max;
                     }
