@@ -191,7 +191,13 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 			set
 			{
-				menu = value;
+				// Measured when the item joins a menu, not on each layout pass that sets it again,
+				// so the common width the menu gives its items is kept.
+				if (menu != value)
+				{
+					menu = value;
+					this.InitializeSize();
+				}
 			}
 		}
 
@@ -371,12 +377,15 @@ namespace DravoTec.WinForms.Internal.UI
 		}
 
 		/// <summary>
-		/// Measuring goes through the owning menu's command height, so the menu must be reachable
-		/// when this runs.
+		/// Measuring goes through the owning menu's command height, so it is skipped until the
+		/// menu is assigned.
 		/// </summary>
 		private void InitializeSize()
 		{
-			MeasureItem();
+			if (menu != null)
+			{
+				MeasureItem();
+			}
 		}
 
 		protected void PlaceAt(int A_0)
