@@ -60,9 +60,9 @@ namespace DravoTec.WinForms.Internal.UI
             {
                 int num = 2;
                 string format = "{0} {1}";
-                // The loop probes with view.ID while the assigned name is built from view.Name, so
-                // the probed key and the stored name are formed from different values.
-                while (chart.DataAnalysisViews.Contains(string.Format(format, view.ID, num)))
+                // The loop probes with view.Name and the assigned name is built from view.Name, so
+                // the probed key and the stored name are formed from the same value.
+                while (chart.DataAnalysisViews.Contains(string.Format(format, view.Name, num)))
                 {
                     num ++ ;
                 }
