@@ -342,6 +342,10 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 			if (selectedIndex + num >= columns || selectedIndex + num < 0)
 			{
+				if (anchor == AnchorStyles.None)
+				{
+					return;
+				}
 				// Stepping past either end of the current side moves to the next enabled side,
 				// landing on its first cell when moving forward or its last cell when moving back.
 				selectedIndex = ((num <= 0) ? (columns - 1) : 0);
