@@ -169,11 +169,9 @@ namespace DravoTec.WinForms.Internal.UI
 					//0.2f stands for 20% of pixel size
 					pen.DashOffset = 0.2f;
 					pen.Width = 1.5f;
-					// The line sits at the top of the clip rectangle, not of the control, and is
-					// inset 4 pixels at each end. The setters invalidate the whole control so the
-					// clip top is the control top then.
-					e.Graphics.DrawLine(pen,new Point(e.ClipRectangle.X + 4, e.ClipRectangle.Y),
-						new Point(e.ClipRectangle.X + e.ClipRectangle.Width - 4, e.ClipRectangle.Y));
+					// The line sits at the top of the control and is inset 4 pixels at each end.
+					e.Graphics.DrawLine(pen,new Point(ClientRectangle.X + 4, ClientRectangle.Y),
+						new Point(ClientRectangle.X + ClientRectangle.Width - 4, ClientRectangle.Y));
 				}
 			}
 			// The base runs after the line is drawn, so Paint event handlers draw over it.
