@@ -19,6 +19,7 @@ namespace DravoTec.WinForms.Internal.UI
 		bool isAllowed;
 		bool itemsLoaded;
 		private static Image galleryStrip;
+		private static int stripUsers;
 		bool loading;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.FlowLayoutPanel topPanel;
@@ -68,7 +69,11 @@ namespace DravoTec.WinForms.Internal.UI
 			// True once at least one item passes validation; a category with no valid items is
 			// reported as not visible.
 			isAllowed = false;
-			// If no category was found, items is still null here and the loop throws.
+			// If no category was found, there is nothing to load yet.
+			if (items == null) {
+				itemsLoaded = false;
+				return;
+			}
 			foreach (DravoTec.WinForms.Internal.Galleries.GalleryItem item in items)
 			{
 				if (!GalleryHelper.ValidateGalleryItem (item, Chart, ChartAnalysisTransformer))
@@ -202,8 +207,10 @@ namespace DravoTec.WinForms.Internal.UI
 			// Select the radio button that describes the current state.
 			if (Is3D())
 				radio3D.Checked = true;
-			else
+			else {
+				radio2D.Checked = true;
 				radio3D_CheckedChanged (radio3D, EventArgs.Empty);
+			}
 
 			// Cleared only at the end; an exception above would leave it set and clicks would no
 			// longer close the menu.
@@ -223,6 +230,7 @@ namespace DravoTec.WinForms.Internal.UI
 			if (galleryStrip == null) {
                 galleryStrip = DravoTec.WinForms.Properties.Resources.GalleryStrip;
 			}
+			stripUsers++;
             InitializeComponentEx ();
             ReloadImageLists ();
 
@@ -237,9 +245,9 @@ namespace DravoTec.WinForms.Internal.UI
 			{
 				if (components != null)
 					components.Dispose();
-				// Disposing the shared strip affects any other open instance; the next
-				// InitializeForm reloads it.
-				if (galleryStrip != null)
+				// The shared strip is disposed only when the last instance using it is disposed;
+				// the next InitializeForm reloads it.
+				if (galleryStrip != null && images2D != null && --stripUsers <= 0)
 				{
 					galleryStrip.Dispose();
 					galleryStrip = null;
