@@ -451,7 +451,7 @@ namespace DravoTec.WinForms.Internal.UI
             {
                 foreach (DataField.IGroupMembership groupMembership in dataFieldIn.GroupMembershipList)
                 {
-                    m_dropDownGroupMembership.Items.Add(new DropDownButtonOption { Value = groupMembership, Text = groupMembership.Name });
+                    m_dropDownGroupMembership.Items.Add(new DropDownButtonOption { Value = groupMembership, Text = (groupMembership != null) ? groupMembership.Name : string.Empty });
                     // Marks the entry equal to the field's current membership as selected. A null
                     // entry in the list is skipped by the null check.
                     if ((groupMembership != null) && groupMembership.Equals(dataFieldIn.GroupMembership))

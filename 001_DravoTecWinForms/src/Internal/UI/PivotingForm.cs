@@ -243,7 +243,7 @@ namespace DravoTec.WinForms.Internal.UI
             {
                 foreach (DataField.IGroupMembership membership in this.dataField.GroupMembershipList)
                 {
-                    this.dropDownGroupMembership.Items.Add(new DropDownButtonOption { Value = membership, Text = membership.Name });
+                    this.dropDownGroupMembership.Items.Add(new DropDownButtonOption { Value = membership, Text = (membership != null) ? membership.Name : string.Empty });
                     if ((membership != null) && membership.Equals(this.dataField.GroupMembership))
                     {
                         this.dropDownGroupMembership.SelectedValue = membership;
