@@ -77,9 +77,9 @@ namespace DravoTec.WinForms.Internal.UI
 
       int galleryCount = itemGallery.Images.Count;
       int availableWidth = Width - ( leftButton.Width + rightButton.Width );
-      // The number of visible slots is counted in 46-pixel steps. For a width of 238, (238 - 22) /
-      // 46 = 4 items.
-      int availableItems = availableWidth / itemWidth;
+      // The number of visible slots is counted in 54-pixel steps. For a width of 238, (238 - 22) /
+      // 54 = 4 items.
+      int availableItems = availableWidth / ( itemWidth + 8 );
       
       // Fewer slots are filled near the end of the gallery. With 6 images and firstVisibleIndex 4,
       // only 2 are shown even if 4 fit.
@@ -236,7 +236,7 @@ namespace DravoTec.WinForms.Internal.UI
     {
       int availableWidth = Width - ( leftButton.Width + rightButton.Width );
       
-      int rightmostVisibleIndex = availableWidth / itemWidth;
+      int rightmostVisibleIndex = availableWidth / ( itemWidth + 8 );
       int totalGalleryItems = 0;
 
       if( itemImages != null )
