@@ -90,6 +90,7 @@ namespace DravoTec.WinForms.Internal.UI
 		public override void LoadState(object state)
 		{
 			base.LoadState(state);
+			this.DetachEvents();
 			this.LoadColors();
 			// Attached only after LoadColors, so filling the picker from the element does not fire
 			// the handler and write the color back.

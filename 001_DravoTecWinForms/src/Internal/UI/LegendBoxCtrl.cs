@@ -243,6 +243,7 @@ namespace DravoTec.WinForms.Internal.UI
     {
       // The base call sets LoadedState, which GetBar reads in UpdateControls.
       base.LoadState(state);
+      DetachHandlers();
       UpdateControls();
     }
 
