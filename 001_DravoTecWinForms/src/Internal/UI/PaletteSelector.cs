@@ -13,6 +13,7 @@ namespace DravoTec.WinForms.Internal.UI
 
 		private System.ComponentModel.IContainer components;
 		private ImageMenu m_paletteList;
+		private bool m_changedHandlerLinked;
 		
 		/// <summary>
 		/// Draws every palette side by side on one strip; palette i occupies x from i*100 to
@@ -40,13 +41,17 @@ namespace DravoTec.WinForms.Internal.UI
 		#region Ambient initialization
 
 		/// <summary>
-		/// Called on every LoadState, so the back image is rendered again and the changed handler
-		/// is attached again on each open.
+		/// Called on every LoadState, so the back image is rendered again on each open; the changed
+		/// handler is attached only once.
 		/// </summary>
 		void LinkAmbients()
 		{
 			this.m_paletteList.SetBackImage(RenderPreview(((IContainerX)this.Chart).PaletteNames));
-			this.m_paletteList.AddChangedHandler(new EventHandler(this.OnPaletteListChanged));
+			if (!this.m_changedHandlerLinked)
+			{
+				this.m_paletteList.AddChangedHandler(new EventHandler(this.OnPaletteListChanged));
+				this.m_changedHandlerLinked = true;
+			}
 		}
 
 		/// <summary>
