@@ -154,23 +154,25 @@ namespace DravoTec.WinForms.Internal.UI
         private static void RemoveAxisX(Chart chartIn, AxisX axisXIn)
         {
             int axisXIndex = chartIn.AxesX.IndexOf(axisXIn);
+            AxisX axisX = chartIn.AxesX[0];
 
             if (axisXIndex > 0)
             {
                 chartIn.AxesX.Remove(axisXIn);
-                return;
+            }
+            else
+            {
+                // Reached only for the first axis, so the next one is moved into slot 0 before the
+                // old one is removed. With a single axis, index 1 does not exist and this throws;
+                // callers check that AxesX.Count > 1 first.
+                axisX = chartIn.AxesX[axisXIndex + 1];
+                chartIn.AxesX.Remove(axisX);
+                chartIn.AxesX.Insert(axisXIndex, axisX);
+                chartIn.AxesX.Remove(axisXIn);
             }
 
-            // Reached only for the first axis, so the next one is moved into slot 0 before the old
-            // one is removed. With a single axis, index 1 does not exist and this throws; callers
-            // check that AxesX.Count > 1 first.
-            AxisX axisX = chartIn.AxesX[axisXIndex + 1];
-            chartIn.AxesX.Remove(axisX);
-            chartIn.AxesX.Insert(axisXIndex, axisX);
-            chartIn.AxesX.Remove(axisXIn);
-
-            // Series bound to the removed first axis are pointed at the axis that took its place,
-            // so none is left referring to an axis that is no longer in the collection.
+            // Series bound to the removed axis are pointed at the first axis, so none is left
+            // referring to an axis that is no longer in the collection.
             if (axisXIn == chartIn.AllSeries.Attributes.axisX)
                 chartIn.AllSeries.Attributes.axisX = axisX;
 

@@ -150,20 +150,23 @@ namespace DravoTec.WinForms.Internal.UI
 
         private static void RemoveAxis(Chart chart, AxisX axis)
         {
-            // Any axis other than the first is simply removed; series links are not moved for it.
+            // Any axis other than the first is simply removed; its series links move to the first axis.
             int index = chart.AxesX.IndexOf(axis);
+            AxisX replacement = chart.AxesX[0];
             if (index > 0)
             {
                 chart.AxesX.Remove(axis);
-                return;
             }
-            // Removing the first axis promotes the next one into slot 0 before the old one goes,
-            // then repoints the default and per-series links to it so no series refers to a
-            // removed axis. Callers ensure a second axis exists.
-            AxisX replacement = chart.AxesX[index + 1];
-            chart.AxesX.Remove(replacement);
-            chart.AxesX.Insert(index, replacement);
-            chart.AxesX.Remove(axis);
+            else
+            {
+                // Removing the first axis promotes the next one into slot 0 before the old one goes,
+                // then repoints the default and per-series links to it so no series refers to a
+                // removed axis. Callers ensure a second axis exists.
+                replacement = chart.AxesX[index + 1];
+                chart.AxesX.Remove(replacement);
+                chart.AxesX.Insert(index, replacement);
+                chart.AxesX.Remove(axis);
+            }
             if (axis == chart.AllSeries.Attributes.axisX)
             {
                 chart.AllSeries.Attributes.axisX = replacement;

@@ -100,22 +100,24 @@ namespace DravoTec.WinForms.Internal.UI
 		/// <summary>
 		/// Index 0 is the primary axis: instead of deleting it, the next axis is moved into slot 0
 		/// and the old one is removed. Series pointing at the removed axis are then repointed to
-		/// the moved one. This call needs at least two axes, as OnClick checks.
+		/// the axis in slot 0. This call needs at least two axes, as OnClick checks.
 		/// </summary>
 		internal static void RemoveAxisX(Chart owner, AxisX axis)
 		{
 			var axisID = owner.AxesX.IndexOf(axis);
+			var newAxisX = owner.AxesX[0];
 
 			if (axisID > 0)
 			{
 				owner.AxesX.Remove(axis);
-				return;
 			}
-
-			var newAxisX = owner.AxesX[axisID + 1];
-			owner.AxesX.Remove(newAxisX);
-			owner.AxesX.Insert(axisID, newAxisX);
-			owner.AxesX.Remove(axis);
+			else
+			{
+				newAxisX = owner.AxesX[axisID + 1];
+				owner.AxesX.Remove(newAxisX);
+				owner.AxesX.Insert(axisID, newAxisX);
+				owner.AxesX.Remove(axis);
+			}
 
 			if (axis == owner.AllSeries.Attributes.axisX)
 			{
