@@ -166,6 +166,9 @@ namespace DravoTec.WinForms.Internal.UI
             else
                 return;
 
+            m_fromCalculationDropdown.Items.Clear();
+            m_toCalculationDropdown.Items.Clear();
+
             // Starts at 1 so that None is never offered; a series-linked position always uses a
             // real calculation.
             for (counter = 1; counter < enumValues.Length; counter++)
