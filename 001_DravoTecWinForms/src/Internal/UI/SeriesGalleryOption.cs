@@ -54,9 +54,9 @@ namespace DravoTec.WinForms.Internal.UI
 			int i;
 			GalleryItem[] localCategory;
 
-			// Runs only once per instance: after the first fill, later calls (including from
-			// LoadState) keep the first category and 3D filter even if the target series or View3D
-			// changes.
+			// Runs only once per load: after a fill, later calls keep that category and 3D filter
+			// until LoadState clears m_isInitialized and fills the list again for the new target
+			// series and View3D mode.
 			if (m_isInitialized)
 				return;
 			m_isInitialized = true;
@@ -207,6 +207,7 @@ namespace DravoTec.WinForms.Internal.UI
 				m_galleryType = "NOAXES";
 			}
 
+			m_isInitialized = false;
 			RefreshGalleryList();
 			// Clearing the selection to -1 lets picking any thumbnail, even the one picked last
 			// time, raise the changed event that applies a gallery.
