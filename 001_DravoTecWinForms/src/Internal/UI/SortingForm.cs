@@ -52,8 +52,9 @@ namespace DravoTec.WinForms.Internal.UI
 			// current list.
 			m_sorting = Chart.DataSourceSettings.DataAnalysisTransformer.Sorting;
 
-			// The position and order controls only show while the field is part of the sort list.
-			m_contentPanel2.Visible = m_sorting.Contains(m_field);
+			// The position and order controls show while the field is part of the sort list, or
+			// while the list is empty so the field can be added as the first sort key.
+			m_contentPanel2.Visible = m_sorting.Contains(m_field) || m_sorting.Count == 0;
 			bool asc = m_field.SortDirection == SortDirection.Ascending;
 			m_ascendingButton.Checked = asc;
 			m_descendingButton.Checked = !asc;
