@@ -139,6 +139,7 @@ namespace DravoTec.WinForms.Internal.UI
 			GalleryProp gallery = galleryType.GetProperties((int)this.m_owner.GetChart().Gallery);
 			if ((gallery & GalleryProp.XY) != 0)
 			{
+				this.panel3.Visible = true;
 				ExtendedDataFieldChartSettings set = DataFieldChartExtensions.GetChartExtendedSettings(this.m_dataField);
 				// Only XValue and Label are offered. If the stored usage is anything else, the
 				// list has no selection.

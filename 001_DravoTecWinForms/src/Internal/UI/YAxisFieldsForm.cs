@@ -202,6 +202,7 @@ namespace DravoTec.WinForms.Internal.UI
 			// usage row is hidden.
 			if((properties & GalleryProp.UseIniValues) == GalleryProp.UseIniValues)
 			{
+				m_panel3.Visible = true;
 				ExtendedDataFieldChartSettings settings=m_dataField.GetChartExtendedSettings();
 				DataFieldUsage[] dataFieldUsages = new DataFieldUsage[] { DataFieldUsage.YValue, DataFieldUsage.FromValue };
 				for (int i = 0; i < dataFieldUsages.Length; i++)
