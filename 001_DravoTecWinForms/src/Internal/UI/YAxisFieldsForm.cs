@@ -147,7 +147,7 @@ namespace DravoTec.WinForms.Internal.UI
 				m_dropDownAggregationMethod.Items.Add(new DropDownButtonOption
 				{
 					Value=aggregationMethod,
-					Text=aggregationMethod.DisplayName
+					Text=aggregationMethod!=null?aggregationMethod.DisplayName:String.Empty
 				});
 				// Methods are matched by Key, not by reference. Null entries are still listed, but
 				// are never selected.
