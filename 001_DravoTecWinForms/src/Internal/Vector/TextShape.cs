@@ -137,10 +137,12 @@ namespace DravoTec.WinForms.Internal.Vector
 			horizontalAlignment = base.HorizontalAlignment;
 			switch (horizontalAlignment)
 			{
-				// Any horizontal alignment other than Middle, including left, draws flush to the
-				// far edge.
+				// Any horizontal alignment other than Left or Middle draws flush to the far edge.
 				default:
 					alignment = StringAlignment.Far;
+					break;
+				case HorizontalAlignment.Left:
+					alignment = StringAlignment.Near;
 					break;
 				case HorizontalAlignment.Middle:
 					alignment = StringAlignment.Center;
