@@ -39,7 +39,7 @@ namespace DravoTec.WinForms
             }
             set
             {
-                valueIntermediateLabels = value;
+                valueIntermediateLabels = propertyManager.Set(value, PropertyIndex.ShowIntermediateLabelsIndex);
                 Repaint(RepaintFlags.Invalidate);
             }
         }
