@@ -83,7 +83,7 @@ namespace DravoTec.WinForms
         /// </summary>
         internal static bool TryDrawVisualStyleBackground(Graphics graphics, Rectangle bounds, out Color textColor)
         {
-            if (VisualStyleRenderer.IsElementDefined(VisualStyleElement.ToolTip.Standard.Normal))
+            if (VisualStyleRenderer.IsSupported && VisualStyleRenderer.IsElementDefined(VisualStyleElement.ToolTip.Standard.Normal))
             {
                 VisualStyleRenderer renderer = new VisualStyleRenderer(VisualStyleElement.ToolTip.Standard.Normal);
                 renderer.DrawBackground(graphics, bounds);
