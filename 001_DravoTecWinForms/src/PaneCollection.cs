@@ -160,7 +160,7 @@ namespace DravoTec.WinForms
                   // For a horizontal chart a gap lies to the left of the pane and inside its
                   // vertical span; otherwise it lies above the pane and inside its horizontal
                   // span.
-                  if ( bounds.X < x && y > bounds.Y && y < bounds.Bottom )
+                  if ( bounds.X > x && y > bounds.Y && y < bounds.Bottom )
                   {
                      return new PaneResizeInfo( previous, pane, horizontal );
                   }
