@@ -131,7 +131,7 @@ namespace DravoTec.WinForms
 				return index;
 			// Inverse of ToBufferIndex: with bufferSize 100 and BufferHead 95, slot 99 maps back
 			// to 4.
-			return (index-BufferHead)%bufferSize;
+			return (index-BufferHead+bufferSize)%bufferSize;
 		}
 
 		internal int ToDataIndex(int index)
@@ -219,6 +219,9 @@ namespace DravoTec.WinForms
 				// Changing the size discards all data. The series count is kept and the point
 				// count is truncated to the new size, for example from 150 points to 100.
 				bufferSize = propertyManager.Set<int>(value, PropertyIndex.BufferSizeIndex);
+				BufferHead = 0;
+				LabelOffset = DataOffset = 0;
+				Flags &= ~RealTimeFlags.BufferFull;
 				int series = data.Series;
 				int points = data.Points;
 				data.SuspendUpdate();
