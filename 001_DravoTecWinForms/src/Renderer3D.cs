@@ -1394,9 +1394,9 @@ namespace DravoTec.WinForms
 				facets = BuildRing(maxPointCount, centerX, upper.y, centerZ, halfWidth, halfDepth, baseRing, out step, upper.x);
 				// With ym == 0 the top ring copies the base at lower.y; it is unused when apex is
 				// true, except for the cap test.
-				for (int i = 0; i < maxPointCount; i++)
+				for (int i = 0; i < facets; i++)
 					topRing[i] = baseRing[i];
-				for (int i = 0; i < maxPointCount; i++)
+				for (int i = 0; i < facets; i++)
 					topRing[i].y = lower.y;
 			}
 			else
@@ -1585,8 +1585,8 @@ namespace DravoTec.WinForms
 		static int BuildRing(int count, int centerX, int y, int centerZ, int radiusX, int radiusZ, Point3D[] points, out double step, int clampX)
 		{
 			// The ring count is clamped to 2..MaxFacets, so the buffers of MaxFacets entries are
-			// never overrun. Callers that loop to maxPointCount rely on it staying within that
-			// size.
+			// never overrun. Callers that loop to the returned count rely on it staying within
+			// that size.
 			count = Math.Max(Math.Abs(count), 2);
 			count = Math.Min(count, MaxFacets);
 			double angle = 2 * Math.PI / count;
