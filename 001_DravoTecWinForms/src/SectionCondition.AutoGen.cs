@@ -50,7 +50,7 @@ namespace DravoTec.WinForms
 		/// <include file='XmlDoc/SectionCondition.ToString.xml' path='Member/Docs/*'/>
 		public override string ToString()
 		{
-			return m_section.ToString();
+			return m_section != null ? m_section.ToString() : base.ToString();
 		}
 
 		[
