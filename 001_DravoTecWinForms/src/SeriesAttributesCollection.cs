@@ -140,10 +140,11 @@ namespace DravoTec.WinForms
                 {
                     RemoveAt(i);
                     Insert(lastBound + 1, found);
+                    i = lastBound + 1;
                 }
 
-                // This records the scan position i rather than the moved slot lastBound + 1, so
-                // later moves are measured from i.
+                // This records the slot the series now occupies, so later moves are measured
+                // from it.
                 lastBound = i;
             }
         }
