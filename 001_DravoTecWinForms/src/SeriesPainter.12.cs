@@ -40,7 +40,7 @@ namespace DravoTec.WinForms
             get
             {
                 if( IsStyle( ChartStyles.Monochrome ) )
-                    return Color.White;
+                    return Color.Black;
                 ElementColor element = ElementColor.Text;
                 if( aun.GlobalAttributes.IsFlag( AttributesFlags.Show3D ) )
                     element = ElementColor.AxisBackground;
@@ -159,8 +159,8 @@ namespace DravoTec.WinForms
             if( m_graphicStore.ContainsKey( key ) )
                 return m_graphicStore[key];
             // An element with no surface of its own falls back to the surface stored under the
-            // default key, and only to m_gx when nothing has been stored.
-            if ( m_graphicStore.Count > 0 )
+            // default key, and only to m_gx when no surface is stored under that key.
+            if ( m_graphicStore.ContainsKey( PaintMarkBase.a ) )
                 return m_graphicStore[PaintMarkBase.a];
             return m_gx;
         }
