@@ -39,7 +39,7 @@ namespace DravoTec.WinForms {
                 // series in steps of the required series count. Otherwise visible series are
                 // counted while skipping each one's RequiredSeries.
                 if (!IsMulti(MultiFlag.Gallery) && m_scaleInfo.m_visibleSeriesCount == seriesCount) {
-                    series = cell / m_attributesGlobal.GetReqSeries();
+                    series = cell * m_attributesGlobal.GetReqSeries();
                 }
                 else {
                     int visibleIndex = 0;
@@ -78,9 +78,10 @@ namespace DravoTec.WinForms {
             // are reversed.
             AttributesBase[] attributes = new AttributesBase[Math.Abs(m_lastSeries - m_firstSeries) + 1];
             int seriesIndex = m_firstSeries;
-            while (seriesIndex <= m_lastSeries) {
-                attributes[seriesIndex - m_firstSeries] = GetSeriesAttributes(seriesIndex);
-                seriesIndex++;
+            int seriesStep = m_lastSeries >= m_firstSeries ? 1 : -1;
+            while (seriesIndex != m_lastSeries + seriesStep) {
+                attributes[Math.Abs(seriesIndex - m_firstSeries)] = GetSeriesAttributes(seriesIndex);
+                seriesIndex += seriesStep;
             }
             IGalleryType galleryType = attributes[0].galleryType;
             IGalleryTypeHitTest galleryTypeHitTest = galleryType as IGalleryTypeHitTest;
