@@ -107,9 +107,9 @@ namespace DravoTec.WinForms
                     {
                         if (entries[index].LinePen == null)
                         {
-                            // The stroke pen is written into the own slot even when the match was
-                            // found in slot 0.
-                            entries[index].LinePen = CreateMarkerPen(attributes, ref entries[cacheIndex].StrokePen);
+                            // The stroke pen is written into the matched slot, next to its line
+                            // pen.
+                            entries[index].LinePen = CreateMarkerPen(attributes, ref entries[index].StrokePen);
                         }
                         return entries[index].LinePen;
                     }
@@ -136,12 +136,19 @@ namespace DravoTec.WinForms
             }
             /// <summary>
             /// GetLinePen is called only for its side effect of refreshing the stroke pen in the
-            /// own slot.
+            /// matching slot.
             /// </summary>
             public Pen GetStrokePen(AttributesBase attributes)
             {
                 GetLinePen(attributes);
                 int cacheIndex = GetCacheIndex(attributes);
+                for (int index = cacheIndex; index >= 0; index--)
+                {
+                    if (IsPenCurrent(attributes, index))
+                    {
+                        return entries[index].StrokePen;
+                    }
+                }
                 return entries[cacheIndex].StrokePen;
             }
             /// <summary>
