@@ -187,11 +187,12 @@ namespace DravoTec.WinForms
 					Rectangle plotRect;
 					Rectangle clipRect;
 					CalculateScaleBounds(paneIndex, axisY, axisScale, axisX, out plotRect, out clipRect);
-					// A scale with no clip area or an unset range is skipped; the series pointer
-					// advances only on the last scale so the outer loop still moves on.
+					// A scale with no clip area or an unset range is skipped; on the last scale the
+					// series pointer advances, unless a painted scale already moved it past the
+					// group, so the outer loop still moves on.
 					if (clipRect.IsEmpty || axisScale.From == (DataUnit)double.MaxValue || axisScale.To == (DataUnit)double.MinValue)
 					{
-						if (remainingScales == 0)
+						if (remainingScales == 0 && series == groupFirstSeries)
 						{
 							series += m_seriesSign;
 						}
