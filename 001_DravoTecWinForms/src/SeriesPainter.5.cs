@@ -277,8 +277,8 @@ namespace DravoTec.WinForms
 
 		public static List<Point> BuildLinePoints(LogicalItem[] logical, int start, int end, GetYPixelDelegate yGetter)
 		{
-			// The first y is read from logical[0], not logical[start].
-			int count = 1, yMax, yMin = yMax = yGetter(ref logical[0]);
+			// The first y is read from logical[start].
+			int count = 1, yMax, yMin = yMax = yGetter(ref logical[start]);
 			var outline = new List<Point>((end - start + 1) * 4);
 			int i = start + 1;
 			while (i <= end)
@@ -291,9 +291,8 @@ namespace DravoTec.WinForms
 				}
 				else
 				{
-					// Within a shared column the y of the previous item widens the range, so the
-					// item at i is read only when a new column starts.
-					int y = yGetter(ref logical[i - 1]);
+					// Within a shared column the y of the item at i widens the range.
+					int y = yGetter(ref logical[i]);
 					count++;
 					if (y < yMin)
 						yMin = y;
