@@ -47,8 +47,8 @@ namespace DravoTec.WinForms {
 			graphics.CurrentObject = null;
 			graphics.ReleaseObject ();
 			solidBrush.Dispose ();
-			// Drawn after the backdrop fill, always into a fixed 120 by 80 area at the origin.
-			graphics.DrawImage (snapshot, new RectangleF (0f, 0f, 120f, 80f));
+			// Drawn after the backdrop fill, into the item bounds.
+			graphics.DrawImage (snapshot, new RectangleF (bounds.X, bounds.Y, bounds.Width, bounds.Height));
 			return AdornmentFlags.Inner;
 		}
 
