@@ -151,9 +151,9 @@ namespace DravoTec.WinForms
 			set
 			{
 				if (value)
-					Flags |= ChartPartFlags.PlotAreaOnlyBit;
+					Flags = propertyManager.Set(Flags | ChartPartFlags.PlotAreaOnlyBit, FlagDefaults.Unset);
 				else
-					Flags &= ~ChartPartFlags.PlotAreaOnlyBit;
+					Flags = propertyManager.Set(Flags & ~ChartPartFlags.PlotAreaOnlyBit, FlagDefaults.Unset);
 			}
 		}
 
