@@ -147,7 +147,7 @@ namespace DravoTec.WinForms
 					// interval being labelled; negative indexes wrap to the end.
 					int index = m_Index - 2;
 					if ( index < 0 )
-						index = m_Rimple.Length + index;
+						index = ( index % m_Rimple.Length + m_Rimple.Length ) % m_Rimple.Length;
 					value = start + m_Rimple[index] + m_Offsets[index];
 				}
 			}
