@@ -47,9 +47,9 @@ namespace DravoTec.WinForms
         public IncrementNumericEffect(string property, int increment)
         {
             Property = property;
-            // The field is assigned directly, so the increment is not recorded as set in the
+            // Assigned through the property so the increment is recorded as set in the
             // property manager.
-            this.incrementValue = increment;
+            Increment = increment;
         }
 
         private void UpdateAttributeCode(IPersistReader reader)
