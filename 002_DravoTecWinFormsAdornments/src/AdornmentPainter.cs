@@ -67,9 +67,9 @@ namespace DravoTec.WinForms.Adornments
             {
                 return Color.Empty;
             }
-            // With three parts alpha stays 0, so "255,0,0" gives a fully transparent red; only the
+            // With three parts alpha stays 255, so "255,0,0" gives an opaque red; only the
             // four-part form "a,r,g,b" sets opacity.
-            int alpha = 0;
+            int alpha = 255;
             int index = 0;
             if (strArray.Length == 4)
             {
