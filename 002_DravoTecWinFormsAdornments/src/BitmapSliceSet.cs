@@ -73,7 +73,7 @@ namespace DravoTec.WinForms.Adornments
 		[SpecialName]
 		public bool HasSlices()
 		{
-			if (this.areaDefinitions != null)
+			if (this.areaDefinitions == null)
 			{
 				return false;
 			}

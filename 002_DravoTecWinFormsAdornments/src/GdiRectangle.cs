@@ -218,8 +218,8 @@ namespace DravoTec.WinForms.Adornments
 			PaintMode edges;
 			PaintMode opposite; 
 
-			// Sizes come from the selected set whenever the normal set has slices.
-			if (NormalImages.HasSlices()) {
+			// Sizes come from the selected set whenever the normal set has no slices.
+			if (!NormalImages.HasSlices()) {
 				images = SelectedImages;
 			}
 			else {
