@@ -403,6 +403,10 @@ namespace DravoTec.WinForms.Adornments
 			string marginName = string.Empty;
 			DataTemplate template = dataTemplate;
 			SelectTemplate(item, ref marginName, ref template);
+			if (template == null)
+			{
+				return;
+			}
 			paintInfo.clippingPath = template.GetBorderShape(graphics, bounds);
 		}
 
@@ -413,6 +417,12 @@ namespace DravoTec.WinForms.Adornments
 			string marginName = string.Empty;
 			DataTemplate template = dataTemplate;
 			SelectTemplate(item, ref marginName, ref template);
+			if (template == null)
+			{
+				bounds.Inflate(-1, -1);
+				graphics.Smooth = oldSmooth;
+				return AdornmentFlags.Paint;
+			}
 			Pen pen = null;
 			Brush brush = null;
 			// The paint area is one pixel smaller than the bounds so the right and bottom strokes
