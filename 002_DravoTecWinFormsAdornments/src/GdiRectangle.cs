@@ -93,7 +93,7 @@ namespace DravoTec.WinForms.Adornments
 			int nTop = r.Top;
 			int nLimit;
 
-			Rectangle rect1 = new Rectangle(nLeft, nTop, normalRect.Width, normalRect.Height);
+			Rectangle rect1 = tiled ? new Rectangle(nLeft, nTop, selectedRect.Width, selectedRect.Height) : new Rectangle(nLeft, nTop, normalRect.Width, normalRect.Height);
 
 			if (horizontal) {
 				if (tiled) {
@@ -226,7 +226,7 @@ namespace DravoTec.WinForms.Adornments
 				images = NormalImages;
 			}
 
-			if (mode != 0) {
+			if (mode != 0 && mode != PaintMode.Option01 && mode != PaintMode.Option02 && mode != PaintMode.Option03 && mode != PaintMode.Option05 && mode != PaintMode.Option07) {
 				ImageSlice slice = images.GetSlice(mode);
 
 				// If the chosen set has no image for this mode, the selected set's slice size is
