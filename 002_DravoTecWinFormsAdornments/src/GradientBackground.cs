@@ -245,9 +245,11 @@ namespace DravoTec.WinForms.Adornments {
         }
       }
       if ( isLegacyV3 && ! usedInCollection ) {
-        // The reset default is null. Afterwards the drawing code takes its default path, which for
-        // colors means host theme colors.
-        this._colors = this.pm.Reset<ColorCollection>( PropertyIndex.ColorsIndex, null );
+        // The reset default is an empty collection. Afterwards the drawing code takes its default
+        // path, which for colors means host theme colors.
+        ColorCollection defaultColors = new ColorCollection();
+        defaultColors.m_host = this.m_host;
+        this._colors = this.pm.Reset<ColorCollection>( PropertyIndex.ColorsIndex, defaultColors );
       }
       usedInCollection = false;
       if ( this.pm.ShouldSerialize( reader, PropertyIndex.PositionIndex ) ) {
