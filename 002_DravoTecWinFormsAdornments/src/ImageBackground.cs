@@ -331,7 +331,7 @@ namespace DravoTec.WinForms.Adornments
         AdornmentFlags IAdornment.Draw(AdornmentItem item, IGraphicsEx gx, ref Rectangle rect, ref AdornmentInfo info, ref PaintInfo paintInfo)
         {
             Color clrBack = info.clrBack;
-            if (clrBack.IsEmpty)
+            if (clrBack.IsEmpty && null != info.host)
             {
                 clrBack = info.host.GetElementColor(AdornmentElementColor.Background);
             }
@@ -398,14 +398,14 @@ namespace DravoTec.WinForms.Adornments
                         // pattern comes from the start point, so adjacent regions painted
                         // separately line up. Example: ptStart.Y 250 with a 100-pixel image gives
                         // r.Y 50, so the first row shows only the lower 50 pixels. A negative
-                        // start point gives a negative remainder in C#.
-                        r.Y = ptStart.Y % size.Height;
+                        // remainder is wrapped back into the image.
+                        r.Y = ((ptStart.Y % size.Height) + size.Height) % size.Height;
                         for (int y = rect.Top; y < rect.Bottom; )
                         {
                             // Each row restarts at the same horizontal phase; only the first
                             // column of a row uses the partial source, after which r.X is set to 0
                             // for whole tiles.
-                            r.X = ptStart.X % size.Width;
+                            r.X = ((ptStart.X % size.Width) + size.Width) % size.Width;
                             // The first row is shortened by the phase offset and later rows use
                             // the full height, then the row is cut to the bottom edge of rect.
                             r.Height = size.Height - r.Y;
@@ -659,8 +659,8 @@ namespace DravoTec.WinForms.Adornments
         public void Draw(IGraphicsEx gx, Rectangle r, Color clrExternal)
         {
             // Builds a default info and paint state so the adornment can be drawn outside the
-            // chart's own pipeline; with an empty clrBack in info, the host is asked for the
-            // background colour.
+            // chart's own pipeline; info has no host, so the fill colour comes from BackColor
+            // alone.
             AdornmentInfo info = default (AdornmentInfo);
             info.clrExternal = clrExternal;
             PaintInfo paintInfo = default (PaintInfo);
