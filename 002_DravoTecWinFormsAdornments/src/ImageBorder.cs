@@ -368,7 +368,7 @@ namespace DravoTec.WinForms.Adornments
 			}
 			if (reset && !found)
 				ResetColor();
-			// Load runs SetType with dispose true, keeping the painter's fill colour and host.
+			// Load runs SetType with dispose true, keeping the painter's colours and host.
 			Load(r);
 		}
 
@@ -395,12 +395,14 @@ namespace DravoTec.WinForms.Adornments
 			// The enum value doubles as the index into the cache array.
 			int index = (int) newType;
 			Color fillColor = Color.Empty;
+			Color color = Color.Empty;
 			IAdornmentHost oldHost = null;
-			// The fill colour and host are read before the dispose below releases the old painter,
+			// The colours and host are read before the dispose below releases the old painter,
 			// so they carry over to the new one.
 			if (painter != null)
 			{
 				fillColor = painter.FillColor;
+				color = painter.GetColor();
 				oldHost = painter.Host;
 			}
 			if (dispose)
@@ -443,6 +445,8 @@ namespace DravoTec.WinForms.Adornments
 			shared = true;
 			if (!fillColor.IsEmpty)
 				painter.FillColor = fillColor;
+			if (propMgr.IsSet(LayoutKeys.SecondaryIndex))
+				painter.SetColor(color);
 			painter.Host = oldHost;
 			UpdateBackColor();
 		}
@@ -599,7 +603,7 @@ namespace DravoTec.WinForms.Adornments
 			if ((bPainter.Flags & PainterFlags.GradientList) != 0)
 			{
 				Rectangle[] rects = painter.GetLayerRects(bPainter.HighlightLayers, r);
-				if (rects != null)
+				if (rects != null && painter.Host != null)
 				{
 					// When no fill colour is set, the gradient starts from the host's colour for
 					// the skin's role.
