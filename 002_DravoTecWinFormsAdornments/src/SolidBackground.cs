@@ -103,7 +103,7 @@ using PropertyManager = SysaVo.WinForms.Internal.PropertyManager;
             get { return this.ihost; }
             set { 
                 this.ihost = value; 
-                if (!this.color.IsEmpty) {
+                if (value != null && !this.color.IsEmpty) {
                     ihost.SetBackColor(this.color);
                 }
             }
