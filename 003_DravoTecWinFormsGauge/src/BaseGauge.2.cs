@@ -355,7 +355,7 @@ namespace DravoTec.WinForms.Gauge
 				{
 				// The previously owned font is disposed before being replaced; inherited and
 				// default fonts are never disposed here because only gaugeFont is touched.
-				if(gaugeFont != null)
+				if(gaugeFont != null && !object.ReferenceEquals(gaugeFont, value))
 					{
 					gaugeFont.Dispose();
 					}
