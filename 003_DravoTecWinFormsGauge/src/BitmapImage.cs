@@ -114,7 +114,10 @@ namespace DravoTec.WinForms.Gauge
 			set
 			{
 				// Disposes the previous picture, including one the caller may still hold.
-				this.Dispose();
+				if (!object.ReferenceEquals(value, this.image))
+				{
+					this.Dispose();
+				}
 				// Goes through the property manager, so the change is marked set and dirty for
 				// saving and undo.
 				this.image = this.propertyManager.Set<System.Drawing.Image>(value, 0);
