@@ -18,6 +18,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 	{
 		private StyleTargetTypes _target;
 		private Dictionary<GaugeInnerElement, PointF> _centerOfGravity;
+		private GaugeType _centerOfGravityGaugeType;
 
 		#region Constructor
 
@@ -48,12 +49,12 @@ namespace DravoTec.WinForms.Gauge.Customization
 		/// </summary>
 		internal PointF GetElementPoint(GaugeInnerElement element, GaugeType matchingGaugeType)
 		{
-			// The cache is filled on the first call only, using that call's matchingGaugeType.
-			// Later calls with a different gauge type still read the points cached for the first
-			// one.
-			if (_centerOfGravity == null)
+			// The cache is filled on the first call, using that call's matchingGaugeType.
+			// A later call with a different gauge type refills it for that gauge type.
+			if (_centerOfGravity == null || _centerOfGravityGaugeType != matchingGaugeType)
 			{
 				_centerOfGravity = new Dictionary<GaugeInnerElement, PointF>();
+				_centerOfGravityGaugeType = matchingGaugeType;
 
 				string imageName = ImageNameContainingMetaData;
 				// Only entries whose Target equals the requested gauge type are kept.
