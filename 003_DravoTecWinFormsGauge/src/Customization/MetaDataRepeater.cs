@@ -32,7 +32,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 			}
 			set
 			{
-				if (this.gapInPercentOfWidth < 0f)
+				if (value < 0f)
 				{
 					throw new ArgumentException("The gap should be greater or equal to zero.");
 				}
