@@ -83,7 +83,7 @@ namespace DravoTec.WinForms.Gauge.Customization
 		{
 			if (this.name == null)
 			{
-				new ThousandMarkerStyle("DummyStyle");
+				new ThousandMarkerStyle("Normal");
 				this.nativeStyle = NativeStyleKind.Normal2;
 				foreach (DictionaryEntry entry in styleNames)
 				{
@@ -141,9 +141,11 @@ namespace DravoTec.WinForms.Gauge.Customization
 		}
 		void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter writer)
 		{
-			// The cast assumes a native value is set; Load reads the enum first so it is restored
-			// before the name.
-			writer.WriteEnum("NativeStyle", (uint)(NativeStyleKind)this.nativeStyle, typeof(NativeStyleKind));
+			// The native value is written only when one is set; Load reads the enum first so it is
+			// restored before the name.
+			this.EnsureInitialized();
+			if (this.nativeStyle != null)
+				writer.WriteEnum("NativeStyle", (uint)(NativeStyleKind)this.nativeStyle, typeof(NativeStyleKind));
 			writer.Write("Name", this.name);
 		}
 		public override int GetHashCode()
