@@ -65,7 +65,7 @@ namespace DravoTec.WinForms.Gauge.Designer {
 			Object applied = property.GetValue (applying, new Object [0]);
 			// A mark is only added when the value shown equals the value the processed instance
 			// currently holds; otherwise the text is left unmarked.
-			if (!applied.Equals (value))
+			if (!Object.Equals (applied, value))
 				return;
 			ConverterSettings settings = GetSettings (context);
 			// Specifiers are tried in order Linked, Palette, Auto, and only the first whose
@@ -298,6 +298,10 @@ namespace DravoTec.WinForms.Gauge.Designer {
 			try {
 				instance = property.GetValue (context.Instance, new Object [0]);
 			} catch (InvalidOperationException) {
+				result.Append (" (Applied: To Be Computed)");
+			} catch (TargetInvocationException e) {
+				if (!(e.InnerException is InvalidOperationException))
+					throw;
 				result.Append (" (Applied: To Be Computed)");
 			}
 			if (instance == null)
