@@ -130,10 +130,9 @@ namespace DravoTec.WinForms.Gauge.Designer
         ///<summary>Formats the pair as a comma-separated string</summary>
         public static string FormatPair(Object x, Object y)
         {
-            // This uses the current culture's number formatting, while parsing uses the invariant
-            // culture. Where the decimal separator is a comma, the text produced here will not
-            // parse back the same way.
-            return string.Format("{0}, {1}", x, y);
+            // This uses the invariant culture's number formatting, matching the invariant parsing
+            // in ConvertFrom, so the text parses back the same way.
+            return string.Format(CultureInfo.InvariantCulture, "{0}, {1}", x, y);
         }
         #endregion
 
