@@ -48,9 +48,9 @@ namespace DravoTec.WinForms.Gauge.Designer
                     double iDuration;
 	                try 
 	                {
-		                // Double.Parse uses the current culture, not the culture argument, so the
-		                // decimal separator follows the thread.
-		                iDuration = Double.Parse(match.Groups[1].Value);
+		                // Parsed with the invariant culture, so the decimal separator is the
+		                // period that ConvertTo writes.
+		                iDuration = Double.Parse(match.Groups[1].Value, CultureInfo.InvariantCulture);
                         return FromSeconds(iDuration);
 	                }
 	                catch 
