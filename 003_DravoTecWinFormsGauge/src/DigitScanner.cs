@@ -56,7 +56,7 @@ namespace DravoTec.WinForms.Gauge
 
       // Trimming zeros drops a lone leading zero and the padding of the fifty decimals, so 0.00123
       // becomes ".00123".
-      var numberString = rawNumberString.Trim('0');
+      var numberString = rawNumberString.Trim('0', '-');
 
       leftDigitCount = 0;
       rightDigitCount = 0;
