@@ -54,11 +54,11 @@ namespace DravoTec.WinForms.Gauge
 				// Boxed doubles compare by value, so a shared edge is kept once and never yields a
 				// zero-width segment. Example: span 0–100 with range 20–40 gives edges 0, 20, 40,
 				// 100 and segments 0–20, 20–40, 40–100.
-				if (!bounds.Contains(min))
+				if (min <= interval.MaxValue && !bounds.Contains(min))
 				{
 					bounds.Add(min);
 				}
-				if (!bounds.Contains(max))
+				if (max >= interval.MinValue && !bounds.Contains(max))
 				{
 					bounds.Add(max);
 				}
