@@ -351,9 +351,12 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
       if (bSerialize)
         fillerStyle_ = fillerStyleValue;
     }
-    // A missing style is set to default(FillerStyle) directly, without a render notification.
+    // A missing style is reset to its declared default, like the other properties.
     if (bResetMissing && !bSerialize)
-      fillerStyle_ = default(FillerStyle);
+    {
+      fillerStyle_ = _oPropertyManager.Reset(PF_FILLERSTYLE, Filler.DEFAULT_FILLERSTYLE);
+      s_ModifiedProperty();
+    }
   }
   /// <summary>
   /// Called when the Dirty flags of the IPropertyManagerContainer are cleared.
@@ -800,7 +803,7 @@ public sealed partial class Filler : Indicator, IPropertyManagerContainer
         }
         bool IFillableLayer.IsVisible
         {
-          get { return !owner_.IsAscending(); }
+          get { return true; }
         }
         bool IFillableLayer.IsFilled
         {
