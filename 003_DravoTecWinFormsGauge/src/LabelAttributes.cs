@@ -255,8 +255,8 @@ namespace DravoTec.WinForms.Gauge
 			{
 				// The previous font is disposed before replacement. A caller must not keep using a
 				// font it passed in earlier once a new one is set; assigning the same instance
-				// again disposes it.
-				if (this.font != null)
+				// again keeps it.
+				if (this.font != null && !object.ReferenceEquals(this.font, value))
 				{
 					this.font.Dispose();
 				}
