@@ -236,7 +236,7 @@ namespace DravoTec.WinForms.Gauge {
             if (this._name == null) {
                 // The instance is discarded; only its side effect of initializing the style table
                 // matters.
-                new LinearBorderStyle("DummyStyle");
+                new LinearBorderStyle("LinearBorder01");
                 this._value = BuiltInStyleId.LinearBorder012;
 
                 IDictionaryEnumerator ide = _builtIn_styles.GetEnumerator();
@@ -298,12 +298,14 @@ namespace DravoTec.WinForms.Gauge {
             // The enum is read before the name. A stored name overwrites the one derived from the
             // id.
             this._value = (BuiltInStyleId)reader.ReadEnum("NativeStyle", typeof(BuiltInStyleId), out has);
+            if (!has) this._value = null;
             reader.Read("Name", ref this._name);
         }
 
         void IPersistable.Save(IPersistWriter writer) {
-            // Stores the id as its numeric value together with the name, so Load can restore both.
-            writer.WriteEnum("NativeStyle", (ulong)(BuiltInStyleId)this._value, typeof(BuiltInStyleId));
+            // Stores the id, if any, as its numeric value together with the name, so Load can restore both.
+            if (this._value != null)
+                writer.WriteEnum("NativeStyle", (ulong)(BuiltInStyleId)this._value, typeof(BuiltInStyleId));
             writer.Write("Name", this._name);
         }
 
