@@ -273,9 +273,10 @@ namespace DravoTec.WinForms.Gauge {
                 }
             }
             if (resetMissing && !found) {
-                // This resets to default(NeedleStyle), which is not DefaultNeedleStyle, and it
-                // writes the field directly, so the gauge is not updated.
-                this.needleStyle = default(NeedleStyle);
+                // This resets to DefaultNeedleStyle through the property manager and updates the
+                // gauge, matching ResetSize.
+                this.needleStyle = this.propertyManager.Reset(1, DefaultNeedleStyle);
+                this.UpdateView();
             }
         }
 
