@@ -147,7 +147,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				// Constructing a built-in name forces the static lookup table to be built before
 				// it is enumerated below; the instance itself is discarded.
-				new NeedleStyle("DummyStyle");
+				new NeedleStyle("Needle01");
 				this.nativeStyle = NativeStyle.Needle012;
 				// The name is taken from the lookup key, so a default instance reports the
 				// lowercase "needle01" rather than "Needle01", and equality and hashing then treat

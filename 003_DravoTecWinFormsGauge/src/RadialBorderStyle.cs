@@ -327,7 +327,7 @@ namespace DravoTec.WinForms.Gauge
 				// This throwaway construction runs only so that the constructor builds
 				// s_nativeTable. The search below reads that table and would meet null without
 				// this step.
-				new RadialBorderStyle("DummyStyle");
+				new RadialBorderStyle("CircularBorder01");
 				// A default-constructed struct has a null name and no native style, so it falls
 				// back to the first circular border.
 				_nativeStyle = (Enum)BorderStyleKey.CircularBorder012;

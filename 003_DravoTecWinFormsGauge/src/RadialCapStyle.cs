@@ -316,7 +316,7 @@ namespace DravoTec.WinForms.Gauge
 			{
 				// The instance is thrown away; the call is made only so the map is built before it
 				// is read below.
-				new RadialCapStyle("DummyStyle");
+				new RadialCapStyle("Cap01");
 				nativeStyle = RadialCapKind.Cap012;
 
 				foreach (DictionaryEntry entry in styleMap)
