@@ -637,7 +637,9 @@ namespace DravoTec.WinForms.Gauge
       // The style is persisted by its numeric PaletteId value, not by its name. Reordering or
       // inserting members anywhere but at the end of PaletteId would change which scheme
       // previously saved data loads as.
-      writer.WriteEnum("NativeStyle", (ulong)(int)((PaletteId)nativeStyle), typeof(PaletteId));
+      EnsureName();
+      if (nativeStyle != null)
+        writer.WriteEnum("NativeStyle", (ulong)(int)((PaletteId)nativeStyle), typeof(PaletteId));
       writer.Write("Name", name);
     }
 
@@ -649,7 +651,7 @@ namespace DravoTec.WinForms.Gauge
       if (name == null) {
         // Running the public constructor makes sure the style table exists before it is enumerated
         // below. The instance it creates is discarded.
-        new Palette("DummyStyle");
+        new Palette("Default");
         nativeStyle = PaletteId.Default2;
         // Hashtable enumeration order is unspecified. The result here is still fixed because only
         // one key maps to Default2. If another alias for Default2 is added, the name chosen here
