@@ -100,7 +100,7 @@ namespace DravoTec.WinForms.Gauge.Primitives {
                 else {
                     // An empty colour has no alpha of its own, so transparency returns to the
                     // default of 255 rather than keeping a value from the previous colour.
-                    m_PropertyManager.Reset(PropertyIndex.ColorTransparencyIndex, s_DefaultColorTransparency);
+                    m_ColorTransparency = m_PropertyManager.Reset(PropertyIndex.ColorTransparencyIndex, s_DefaultColorTransparency);
                 }
                 UpdateGauge();
             }
