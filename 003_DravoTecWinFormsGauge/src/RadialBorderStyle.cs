@@ -415,7 +415,8 @@ namespace DravoTec.WinForms.Gauge
 		{
 			// The enum is stored as its underlying integer widened to ulong. Reordering or
 			// inserting members in BorderStyleKey changes which style a saved value maps back to.
-			writer.WriteEnum("NativeStyle", (ulong)(int)(BorderStyleKey)_nativeStyle, typeof(BorderStyleKey));
+			if (_nativeStyle != null)
+				writer.WriteEnum("NativeStyle", (ulong)(int)(BorderStyleKey)_nativeStyle, typeof(BorderStyleKey));
 			writer.Write("Name", _name);
 		}
 
