@@ -17,10 +17,9 @@ namespace DravoTec.WinForms.Gauge
 		private static readonly RadialCapStyle defaultStyle;
 		private static readonly string[] propertyNames;
 		/// <summary>
-		/// The field is static, so every cap shares one stored look and each new cap writes the
-		/// default back into it.
+		/// Each cap keeps its own stored look.
 		/// </summary>
-		private static RadialCapStyle radialCapStyle;
+		private RadialCapStyle radialCapStyle;
 		private PropertyManager propertyManager;
 		private float sizeRatio;
 		private RadialScale owner;
