@@ -382,9 +382,10 @@ namespace DravoTec.WinForms.Gauge
 
 		void IPersistable.Save (IPersistWriter writer)
 		{
-			// The enum is widened to UInt64 for the writer, which needs a non-null native style; a
-			// custom style with a null native style cannot be cast here.
-			writer.WriteEnum("NativeStyle", (UInt64)(NativeStyle) nativeStyle, typeof(NativeStyle));
+			// The enum is widened to UInt64 for the writer; a custom style has a null native style
+			// and is saved by its name only.
+			if (nativeStyle != null)
+				writer.WriteEnum("NativeStyle", (UInt64)(NativeStyle) nativeStyle, typeof(NativeStyle));
 			writer.Write("Name", name);
 		}
 		#endregion

@@ -383,9 +383,9 @@ namespace DravoTec.WinForms.Gauge
 
 		void IPersistable.Save(IPersistWriter writer)
 		{
-			// The cast to RadialCapKind throws when nativeStyle is null, which is the case for
-			// custom styles.
-			writer.WriteEnum("NativeStyle", (ulong)(RadialCapKind)nativeStyle, typeof(RadialCapKind));
+			// The kind is written only when nativeStyle is set; custom styles have a null kind.
+			if (nativeStyle != null)
+				writer.WriteEnum("NativeStyle", (ulong)(RadialCapKind)nativeStyle, typeof(RadialCapKind));
 			writer.Write("Name", name);
 		}
 
