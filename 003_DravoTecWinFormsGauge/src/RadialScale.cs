@@ -673,7 +673,7 @@ namespace DravoTec.WinForms.Gauge
 			}
 
 			if(resetMissing && !found)
-				this.stripes = null;
+				this.stripes.Clear();
 
 			found = false;
 			if(propertyManager.ShouldSerialize(reader, 3))
@@ -763,6 +763,7 @@ namespace DravoTec.WinForms.Gauge
 		public void ResetStartAngle()
 		{
 			startAngle = propertyManager.Reset(3, 225f);
+			angleCalculator.Reset();
 			FireAngleSpanChanged();
 		}
 		
@@ -781,6 +782,7 @@ namespace DravoTec.WinForms.Gauge
 		public void ResetSweepAngle()
 		{
 			sweepAngle = propertyManager.Reset(4, -270f);
+			angleCalculator.Reset();
 			FireAngleSpanChanged();
 		}
 		
