@@ -204,6 +204,7 @@ namespace SysaVo.WinForms.Internal
             {
                // 2) Read 'ResourcePathName' from the install registry key
                IPersistReader persistReader = ReadInstallRegistryKey(null);
+               registryPath = null;
 
                persistReader.Read("ResourcePathName", ref registryPath);
 
