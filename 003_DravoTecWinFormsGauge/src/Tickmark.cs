@@ -736,7 +736,7 @@ namespace DravoTec.WinForms.Gauge
 					this.tickmarkStyle = style;
 			}
 			if (resetUnread && !isRead)
-				this.tickmarkStyle =  default (TickmarkStyle);
+				this.tickmarkStyle =  DefaultStyle;
 			#endregion
 		}
 		#endregion
