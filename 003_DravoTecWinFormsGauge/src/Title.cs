@@ -298,9 +298,9 @@ namespace DravoTec.WinForms.Gauge
 			set
 			{
 				// The setter disposes the old font before storing the new one. A font object
-				// passed in must not be shared with another owner, and assigning the same instance
-				// again disposes it.
-				if (font != null) { font.Dispose(); font = null; }
+				// passed in must not be shared with another owner. Assigning the same instance
+				// again keeps it undisposed.
+				if (font != null && !ReferenceEquals(font, value)) { font.Dispose(); font = null; }
 				font = propertyManager.Set<GaugeFont>(value, 1);
 				UpdateGauge();
 			}
