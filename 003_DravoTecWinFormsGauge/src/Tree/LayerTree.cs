@@ -403,11 +403,13 @@ namespace DravoTec.WinForms.Gauge.Tree
 
 			if (element != null)
 			{
-				// Only the nearest rotatable item is notified; items without one pass the change
+				// Only the nearest item with a layer is notified; items without one pass the change
 				// up to their parent.
 				if (element.Rotation != null)
+				{
 					element.Rotation.OnChanged();
-				return;
+					return;
+				}
 			}
 
 			if (item.Parent != null)
