@@ -164,8 +164,8 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
         }
 
         /// <summary>
-        /// Always returns null so callers can assign the result back to the tag. Only streams are
-        /// closed; bitmaps are left as they are.
+        /// Always returns null so callers can assign the result back to the tag. Streams are
+        /// closed and bitmaps are disposed.
         /// </summary>
         private object ReleaseCache(object cache, LayerCacheType cacheType)
         {
@@ -175,6 +175,14 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                 if (memoryStream != null)
                 {
                     memoryStream.Close();
+                }
+            }
+            else
+            {
+                Bitmap cachedBitmap = cache as Bitmap;
+                if (cachedBitmap != null)
+                {
+                    cachedBitmap.Dispose();
                 }
             }
             return null;
@@ -218,6 +226,10 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
             if (image != null)
             {
                 this.DrawImage(image);
+                if (cacheType == LayerCacheType.Compressed)
+                {
+                    image.Dispose();
+                }
             }
         }
 
@@ -270,7 +282,7 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
             foreach (IRotatable2 child in node.ChildList)
             {
                 ElementContainer container = (object)child as ElementContainer;
-                if (!container.IsExpanded || child.Rotation == null || !(container.GetElement() is BaseElementItem))
+                if (container == null || !container.IsExpanded || child.Rotation == null || !(container.GetElement() is BaseElementItem))
                 {
                     continue;
                 }
