@@ -199,8 +199,9 @@ namespace DravoTec.WinForms.Gauge.Tree
 
             // Size of one device pixel in world units under the current transform.
             float onePixelSize = ShareUtils.ComputePixelSize(1, graphics.Transform);
-            // Reads BorderElement without a null check, unlike ShouldDrawBorder.
-            bool thinBorder = onePixelSize / PixelDistance
+            // Reads BorderElement only when it is set, as ShouldDrawBorder does.
+            bool thinBorder = _pointer.BorderElement != null
+                && onePixelSize / PixelDistance
                 > _pointer.BorderElement.AppliedThickness;
 
             if (ShouldDrawBorder && thinBorder)
