@@ -65,18 +65,18 @@ namespace DravoTec.WinForms.Gauge.UI
                     // Direction 0 starts fully off the left edge and moves right; 1 starts above
                     // and moves down; 2 starts off the right edge and moves left; 3 starts below
                     // and moves up.
-                    this.bounds = new Rectangle(-this.bounds.Width, random.Next(this.control.Height - 50), 150, 50);
+                    this.bounds = new Rectangle(-this.bounds.Width, random.Next(Math.Max(0, this.control.Height - 50)), 150, 50);
                     break;
                 case 1:
-                    // random.Next throws when the control is narrower than 150 pixels (or shorter
-                    // than 50 for the vertical cases), because its bound turns negative.
-                    this.bounds = new Rectangle(random.Next(this.control.Width - 150), -this.bounds.Height, 150, 50);
+                    // The random bound is kept at zero or above when the control is narrower than
+                    // 150 pixels (or shorter than 50), so the bubble then starts at the edge.
+                    this.bounds = new Rectangle(random.Next(Math.Max(0, this.control.Width - 150)), -this.bounds.Height, 150, 50);
                     break;
                 case 2:
-                    this.bounds = new Rectangle(this.control.Width, random.Next(this.control.Height - 50), 150, 50);
+                    this.bounds = new Rectangle(this.control.Width, random.Next(Math.Max(0, this.control.Height - 50)), 150, 50);
                     break;
                 case 3:
-                    this.bounds = new Rectangle(random.Next(this.control.Width - 150), this.control.Height, 150, 50);
+                    this.bounds = new Rectangle(random.Next(Math.Max(0, this.control.Width - 150)), this.control.Height, 150, 50);
                     break;
             }
             this.fillColor = this.colors[nextIndex];
