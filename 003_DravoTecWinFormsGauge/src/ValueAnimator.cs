@@ -50,6 +50,9 @@ namespace DravoTec.WinForms.Gauge {
 		private double GetValueAt(TimeSpan elapsed) {
 			double seconds = elapsed.TotalSeconds;
 			int direction = Math.Sign(targetValue - startValue);
+			if (direction == 0) {
+				return targetValue;
+			}
 			TimeSpan span = indicator.AnimationSpan;
 			// The rate is set so the whole distance takes AnimationSpan: going from 0 to 100 over
 			// 2 s gives 0.02 s per unit, so after 1 s the value is 50.
