@@ -127,18 +127,18 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Diagnostics
 			this.m_Brush.ComputeAdjustedStartAndEndPoints(this.m_Shape, out adjustedStart, out adjustedEnd);
 
 			object cookie = g.Save(); // Transformation Save.
-			// With Append, the order is scale, then rotate, then translate, so x = 0 lands on the
+			// With Prepend, the order is scale, then rotate, then translate, so x = 0 lands on the
 			// adjusted start and x = 1 on the adjusted end.
-			g.TranslateTransform(adjustedStart.X, adjustedStart.Y, MatrixOrder.Append);
+			g.TranslateTransform(adjustedStart.X, adjustedStart.Y, MatrixOrder.Prepend);
 
 			// AngleBetween is treated as radians here; for example, pi/2 becomes 90 degrees for
 			// RotateTransform.
 			float ang = (float)VectorUtils.AngleBetween(adjustedStart, adjustedEnd) * 180 / (float)Math.PI;
-			g.RotateTransform(ang, MatrixOrder.Append);
+			g.RotateTransform(ang, MatrixOrder.Prepend);
 
 			// A distance of zero makes the pen width and font size below divide by zero.
 			float scale = VectorUtils.Distance(adjustedStart, adjustedEnd);
-			g.ScaleTransform(scale, scale, MatrixOrder.Append);
+			g.ScaleTransform(scale, scale, MatrixOrder.Prepend);
 
 			ColorBlend adjustedColorBlend = this.m_Brush.CreateAdjustedColorBlend(this.m_Shape, 0, null);
 
