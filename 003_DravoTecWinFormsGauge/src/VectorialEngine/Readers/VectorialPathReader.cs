@@ -53,7 +53,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 		private void Read( string path )
 		{
 			bool first = true;
-			PointF current_point = new PointF();
+			PointF current_point = new PointF(), start_point = new PointF();
 			PointF retrieved_point = new PointF(), 
 				retrieved_point2 = new PointF(), control_point;
 			float distX, distY;
@@ -87,6 +87,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 						index++;
 						current_point = VectorUtils.
 							ParsePathPoint( path, ref index, marker, current_point );
+						start_point = current_point;
 						first = false;
 						break;
 					case 'L':
@@ -155,6 +156,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers
 					case 'z':
 						index++;
 						state.Path.CloseFigure();
+						current_point = start_point;
 						// Only spaces are skipped after Z. Other whitespace is handled by the
 						// cases at the top of the loop.
 						while( index < length && path[ index ] == ' ' )
