@@ -113,8 +113,8 @@ internal sealed class VectorialPathState : VectorialShapeState, SysaVo.WinForms.
 		}
 		if (resetMissing && !loaded)
 		{
-			// After this, Path returns null and CreatePath would fail on the null clone.
-			m_path = null;
+			// After this, Path returns an empty path.
+			m_path = new GraphicsPath();
 		}
 	}
 }
