@@ -37,9 +37,12 @@ internal sealed class VectorialPolygonState : VectorialShapeState, SysaVo.WinFor
 	public override GraphicsPath CreatePath()
 	{
 		GraphicsPath graphicsPath = new GraphicsPath();
-		// AddPolygon needs a non-null points array, so this fails after Load has reset Points to
+		// AddPolygon needs a non-null points array, so it is skipped when Load has reset Points to
 		// null.
-		graphicsPath.AddPolygon(m_points);
+		if (m_points != null)
+		{
+			graphicsPath.AddPolygon(m_points);
+		}
 		return graphicsPath;
 	}
 
