@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.Xml;
 
 namespace DravoTec.WinForms.Gauge.VectorialEngine.Readers;
@@ -35,18 +36,18 @@ internal class VectorialRectangleReader : ShapeReaderBase
 			switch (reader.Name)
 			{
 			case "x":
-				// float.Parse uses the current culture, so "1.5" reads differently where comma is
-				// the decimal separator, and bad text throws.
-				rect.X = float.Parse(value);
+				// Values are parsed with the invariant culture, so "1.5" reads the same everywhere,
+				// and bad text throws.
+				rect.X = float.Parse(value, CultureInfo.InvariantCulture);
 				break;
 			case "y":
-				rect.Y = float.Parse(value);
+				rect.Y = float.Parse(value, CultureInfo.InvariantCulture);
 				break;
 			case "width":
-				rect.Width = float.Parse(value);
+				rect.Width = float.Parse(value, CultureInfo.InvariantCulture);
 				break;
 			case "height":
-				rect.Height = float.Parse(value);
+				rect.Height = float.Parse(value, CultureInfo.InvariantCulture);
 				break;
 			default:
 				ReadAttribute(reader.Name, reader.Value, group);
