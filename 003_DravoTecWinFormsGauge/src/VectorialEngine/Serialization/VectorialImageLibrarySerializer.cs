@@ -67,9 +67,9 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Serialization
                         g.PaintRectangle(System.Drawing.Brushes.White, null, 0, 0, bitmap.Width, bitmap.Height);
 
                         image.Render(g, null);
-                        // OpenWrite does not truncate, so a shorter bitmap over an older, larger
-                        // file leaves stale bytes at the end.
-                        using (Stream imageFile = fi.OpenWrite())
+                        // Create truncates any older, larger file, so no stale bytes remain at
+                        // the end.
+                        using (Stream imageFile = fi.Create())
                             bitmap.Save(imageFile, format);
                     }
                 }
@@ -138,9 +138,9 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine.Serialization
                 }
 
 
-                // OpenWrite does not truncate, so if an older file at this path is longer, its
-                // tail survives past the new data and is read back by Load2 below.
-                using (Stream serializedStream = serializedFile.OpenWrite())
+                // Create truncates any older file at this path, so Load2 below reads back only
+                // the new data.
+                using (Stream serializedStream = serializedFile.Create())
                 {
                     try {
                         session.SvgSerializationWatch.Start();
