@@ -467,10 +467,10 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
 				if (isRead)
 					m_stopInfos = stopInfos2Set;
 				else if (isShallow)
-					m_stopInfos = null;
+					m_stopInfos = new StopInfoCollection();
 			}
 			else if (isShallow)
-				m_stopInfos = null;
+				m_stopInfos = new StopInfoCollection();
 		}
 
 		#endregion //Class implementation
