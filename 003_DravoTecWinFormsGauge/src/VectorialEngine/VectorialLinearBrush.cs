@@ -4,6 +4,7 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
     using System.Collections;
     using System.Drawing;
     using System.Drawing.Drawing2D;
+    using System.Globalization;
     using System.IO;
     using System.Xml;
 
@@ -342,21 +343,21 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
                 switch (attributeName)
                 {
                     case "x1":
-                        // float.Parse uses the current culture, so a decimal point in the markup
-                        // depends on the thread culture.
-                        m_start.X = float.Parse(attributeValue);
+                        // float.Parse uses the invariant culture, so a decimal point in the markup
+                        // does not depend on the thread culture.
+                        m_start.X = float.Parse(attributeValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "x2":
-                        m_end.X = float.Parse(attributeValue);
+                        m_end.X = float.Parse(attributeValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "y1":
-                        m_start.Y = float.Parse(attributeValue);
+                        m_start.Y = float.Parse(attributeValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "y2":
-                        m_end.Y = float.Parse(attributeValue);
+                        m_end.Y = float.Parse(attributeValue, CultureInfo.InvariantCulture);
                         break;
 
                     default:
