@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using SysaVo.WinForms.Internal;
@@ -136,25 +137,25 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
                 switch (strName)
                 {
                     case "cx":
-                        // Single.Parse throws on a malformed number and uses the current culture's
+                        // Single.Parse throws on a malformed number and uses the invariant
                         // number format.
-                        m_center.X = Single.Parse(strValue);
+                        m_center.X = Single.Parse(strValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "cy":
-                        m_center.Y = Single.Parse(strValue);
+                        m_center.Y = Single.Parse(strValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "r":
-                        m_radius = Single.Parse(strValue);
+                        m_radius = Single.Parse(strValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "fx":
-                        m_focus.X = Single.Parse(strValue);
+                        m_focus.X = Single.Parse(strValue, CultureInfo.InvariantCulture);
                         break;
 
                     case "fy":
-                        m_focus.Y = Single.Parse(strValue);
+                        m_focus.Y = Single.Parse(strValue, CultureInfo.InvariantCulture);
                         break;
 
                     default:
