@@ -239,7 +239,8 @@ namespace DravoTec.WinForms.Statistical
 			{
 				int count = calc.Length;
 				for(int i = 0; i < count; i++)
-					calc[i].SampleData = value;
+					if(calc[i] != null)
+						calc[i].SampleData = value;
 			}
 		}
 		
@@ -282,9 +283,9 @@ namespace DravoTec.WinForms.Statistical
 				case TestMulti.TTestMeans:
 					// The F test at 0.95 decides between the pooled and the unpooled t test.
 					if(PerformTest(TestMulti.FTestEqual, 0.95))
-						return PerformTest(TestMulti.TTestEqualVariances);
-					else
 						return PerformTest(TestMulti.TTestDifferentVariances);
+					else
+						return PerformTest(TestMulti.TTestEqualVariances);
 				
 				case TestMulti.TTestEqualVariances:
 					// When both samples have at least 30 values, the normal approximation is used.
