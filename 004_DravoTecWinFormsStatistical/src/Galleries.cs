@@ -442,11 +442,11 @@ namespace DravoTec.WinForms.Statistical
                     boxPlot = loadedBoxPlot;
                 }
             }
-            // When resetMissing is true and the entry is absent, the field becomes null and the
-            // BoxPlot property then returns null. The same rule applies to each gallery below.
+            // When resetMissing is true and the entry is absent, the field gets a new instance
+            // with default settings. The same rule applies to each gallery below.
             if (resetMissing && !found)
             {
-                boxPlot = null;
+                boxPlot = new BoxPlot();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 2))
@@ -459,7 +459,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                histogram = null;
+                histogram = new Histogram();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 3))
@@ -472,7 +472,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                frequencyPolygon = null;
+                frequencyPolygon = new FrequencyPolygon();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 4))
@@ -485,7 +485,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                ogive = null;
+                ogive = new Ogive();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 5))
@@ -498,7 +498,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                regression = null;
+                regression = new Regression();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 6))
@@ -511,7 +511,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                xChart = null;
+                xChart = new XChart();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 7))
@@ -524,7 +524,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                rChart = null;
+                rChart = new RChart();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 8))
@@ -537,7 +537,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                pChart = null;
+                pChart = new PChart();
             }
             found = false;
             if (propertyManager.ShouldSerialize(reader, 9))
@@ -550,7 +550,7 @@ namespace DravoTec.WinForms.Statistical
             }
             if (resetMissing && !found)
             {
-                npChart = null;
+                npChart = new NPChart();
             }
         }
         /// <summary>

@@ -182,7 +182,7 @@ namespace DravoTec.WinForms.Statistical
 					_Gallery = loadedGallery;
 			}
 			if (autoSetGallery && !read)
-				_Gallery = null;
+				_Gallery = new Galleries();
 
 			read = false;
 			if (_PropertyManager.ShouldSerialize(reader, 1))
