@@ -496,7 +496,7 @@ namespace DravoTec.WinForms.Statistical
         // A left line dragged past the right line turns into a drag of the right line. Re-entering
         // MouseMove with the switched hit lets the right line's rules run on this same event, so
         // the left limit never ends up greater than the right one.
-        if( newLimit > m_limitRight )
+        if( newLimit > m_limitRight && m_limitLeft <= m_limitRight )
         {
           m_mouseHit = IMouseHits.Line2;
           return ((IMouseX)this).MouseMove( e );
@@ -511,7 +511,7 @@ namespace DravoTec.WinForms.Statistical
           m_percentageL = Distributions.CumulativeNormal( Series.Calculators[0].CalculateZScore( MinData + newLimit*IntervalSize ) );
           if( ( Control.ModifierKeys & Keys.Shift ) != 0 )
           {
-            LimitRight = axisLimit - newLimit;
+            LimitRight = Math.Max( axisLimit - newLimit, newLimit );
             m_percentageR = 1 - Distributions.CumulativeNormal( Series.Calculators[0].CalculateZScore( MinData + m_limitRight*IntervalSize ) );
           }
         }
@@ -533,7 +533,7 @@ namespace DravoTec.WinForms.Statistical
           m_percentageR = 1 - Distributions.CumulativeNormal( Series.Calculators[0].CalculateZScore( MinData + newLimit*IntervalSize ) );
           if( ( Control.ModifierKeys & Keys.Shift ) != 0 )
           {
-            LimitLeft = axisLimit - newLimit;
+            LimitLeft = Math.Min( axisLimit - newLimit, newLimit );
             m_percentageL = Distributions.CumulativeNormal( Series.Calculators[0].CalculateZScore( MinData + m_limitLeft*IntervalSize ) );
           }
         }
@@ -612,9 +612,10 @@ namespace DravoTec.WinForms.Statistical
       set
       {
         m_limitLeft = m_propertyManager.Set<int>( value, 3 );
-        // Setting the limit recomputes its share immediately. This uses calculator 0 with no check
-        // for an empty calculator list, unlike UpdateLimits.
-        m_percentageL = Distributions.CumulativeNormal(Series.Calculators[0].CalculateZScore(MinData + m_limitLeft * IntervalSize));
+        // Setting the limit recomputes its share immediately. Like UpdateLimits, this uses
+        // calculator 0 only when one exists.
+        if (Series.Calculators.Count > 0)
+          m_percentageL = Distributions.CumulativeNormal(Series.Calculators[0].CalculateZScore(MinData + m_limitLeft * IntervalSize));
         RepaintChart();
       }
     }
@@ -637,7 +638,8 @@ namespace DravoTec.WinForms.Statistical
         // The right limit is capped at Intervals, so the curve's points array is never indexed
         // past its end. The left limit has no such cap.
         m_limitRight = m_propertyManager.Set<int>( Math.Min( value, Intervals ), 4 );
-        m_percentageR = 1 - Distributions.CumulativeNormal(Series.Calculators[0].CalculateZScore(MinData + m_limitRight * IntervalSize));
+        if (Series.Calculators.Count > 0)
+          m_percentageR = 1 - Distributions.CumulativeNormal(Series.Calculators[0].CalculateZScore(MinData + m_limitRight * IntervalSize));
         RepaintChart();
       }
     }
