@@ -102,6 +102,8 @@ namespace DravoTec.WinForms.Statistical
             // and the full bitmap is not disposed.
             if (index >= 0)
                b = (Bitmap)b.Clone(new Rectangle(index*s,0,s,s), b.PixelFormat);
+            else
+               using (Bitmap full = b) b = new Bitmap(full);
             #endregion
 
             // The tag stores the resource name so callers can identify which icon was loaded.
