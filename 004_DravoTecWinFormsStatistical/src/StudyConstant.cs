@@ -233,8 +233,9 @@ namespace DravoTec.WinForms.Statistical
 			if (gridLines == null) {
 				return;
 			}
-			// Looping to SeriesCount assumes gridLines has already been sized by EnsureGridLines.
-			for (int i = 0; i < SeriesCount; i++) {
+			// Only the lines that already exist are updated. Lines added later by EnsureGridLines
+			// get their attributes when they are created.
+			for (int i = 0; i < gridLines.Length; i++) {
 				CustomGridLine gridLine = gridLines[i];
 				System.Drawing.Color lineColor = Color;
 				// Empty cannot be assigned as a real colour, so the line's colour is reset
