@@ -86,6 +86,7 @@ namespace DravoTec.WinForms.Statistical {
 		[HiddenAPI]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public StudyCustom(int id) : base(id) {
+			Setup();
 		}
 
 		/// <summary>
