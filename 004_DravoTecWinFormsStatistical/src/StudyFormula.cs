@@ -341,7 +341,7 @@ namespace DravoTec.WinForms.Statistical
 				seriesCount = 1;
 			for (int i = 0; i < seriesCount; ++i)
 			{
-				Paint(gx, r, printing, logX, logY, null, curves[i]);
+				Paint(gx, r, printing, logX, logY, null, curves == null ? null : curves[i]);
 			}
 			return false;
 		}
