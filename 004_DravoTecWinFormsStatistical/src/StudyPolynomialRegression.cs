@@ -241,6 +241,7 @@ namespace DravoTec.WinForms.Statistical {
 			if (SeriesIndex == -1) {
 				return null;
 				}
+			CalculateCurveIfDirty ();
 			StringBuilder result = new StringBuilder ();
 			bool firstTerm = true;
 			// Terms are written from the highest power down. For example, coefficients {1, -2, 3}
