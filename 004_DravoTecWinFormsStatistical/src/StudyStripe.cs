@@ -179,7 +179,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			if (_sections != null)
 			{
-				for (int index = 0; index < SeriesCount; index++)
+				for (int index = 0; index < _sections.Length; index++)
 				{
 					AxisSection section = _sections[index];
 					section.BackColor = Color;
@@ -306,7 +306,7 @@ namespace DravoTec.WinForms.Statistical
 		}
 		[NotifyParentProperty(true)]
 		[DefaultValue(StripeType.Middle)]
-		public StripeType Type { get { return _Type; } set { _Type = propertyManager.Set(value, 1); OnVisibleChanged(); } }
+		public StripeType Type { get { return _Type; } set { _Type = propertyManager.Set(value, 1); if (_sections != null) UpdateValue(); OnVisibleChanged(); } }
 		/// <summary>
 		/// Resizes the sections to the current series count before returning them.
 		/// </summary>
