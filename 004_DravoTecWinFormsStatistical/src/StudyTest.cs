@@ -87,6 +87,7 @@ namespace DravoTec.WinForms.Statistical
 			set
 			{
 				showConfidence = pm.Set( value, (int)(ap.ShowConfidence));
+				c();
 				RepaintStudy();
 			}
 			get
