@@ -167,6 +167,7 @@ namespace _MEKMScriptBackup
         /// </summary>
         private async Task KillDatabase()
         {
+            SqlConnection.ClearAllPools();
             // Create Connection.
             using (SqlConnection Connection = new SqlConnection(sqlCreateConnectionString))
             {
@@ -220,6 +221,15 @@ namespace _MEKMScriptBackup
                           err);
                         return;
                     }
+                }
+                catch (Exception err)
+                {
+                    frmErrorBox.ShowDialog(
+                      this,
+                      ErrorNums.MekmScriptRestoreError,
+                      "Mobile Easykey Manager - " + this.Translate("DropDatabase", "Datenbank Löschen"),
+                      this.Translate("DropDatabaseError", "Fehler beim Löschen der Datenbank!") + "\n\n" + err.Message,
+                      err);
                 }
                 finally
                 {
@@ -393,6 +403,7 @@ namespace _MEKMScriptBackup
                             // A key failure cancels the dialog. The finally below still decides
                             // between dropping and continuing.
                             frmErrorBox.ShowDialog(this, ErrorNums.CreateDbCreateKeysError, this.Translate("CreateDatabase", "Datenbank Erzeugen"), err);
+                            Abort = true;
                             DialogResult = DialogResult.Cancel;
                             Close();
 
@@ -408,19 +419,21 @@ namespace _MEKMScriptBackup
             catch (Exception err)
             {
                 frmErrorBox.ShowDialog(this, ErrorNums.MekmAlterFormGeneralError, this.Text, err);
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
             finally
             {
                 // Runs on every exit from the creation steps, including the early returns. On
-                // abort the new database is dropped. Otherwise the script restore starts, even
-                // after an error shown above.
+                // abort the new database is dropped. Otherwise the script restore starts, unless
+                // the dialog was cancelled above.
                 if (Abort == true)
                 {
                     // Drop database.
                     await KillDatabase();
                     Close();
                 }
-                else
+                else if (DialogResult != DialogResult.Cancel)
                 {
                     tmrStart.Start();
                 }
@@ -563,7 +576,7 @@ namespace _MEKMScriptBackup
                                     await cmd.ExecuteNonQueryAsync().ConfigureAwait(true);
                                 }
 
-                                lProgress += Program.ms.Length;
+                                lProgress += cmdText.Length;
                                 progressBar1.Value = (int)(lProgress / 1024);
                                 await Task.Delay(1);
                             }
@@ -722,17 +735,16 @@ namespace _MEKMScriptBackup
                                     {
                                         await cmd.ExecuteNonQueryAsync().ConfigureAwait(true);
                                     }
+
+                                    // Procedures count toward progress only on success, like views.
+                                    lProgress += Program.ms.Length;
+                                    progressBar1.Value = (int)(lProgress / 1024);
+                                    await Task.Delay(1); // Wait for ProgressBar UI to update.
                                 }
                                 catch (Exception)
                                 {
                                     AddProcs.Add(cmdText); // no error appears till last try round.
                                 }
-
-                                // Procedures count toward progress whether they succeeded or were
-                                // queued for retry. Views count only on success.
-                                lProgress += Program.ms.Length;
-                                progressBar1.Value = (int)(lProgress / 1024);
-                                await Task.Delay(1); // Wait for ProgressBar UI to update.
 
                                 cmdText = null;
                             }
