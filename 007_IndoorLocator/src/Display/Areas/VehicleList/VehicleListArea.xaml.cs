@@ -89,6 +89,13 @@ namespace IndoorLocator.Display.Areas.VehicleList
                 // OrderAlphabetically are not picked up until the control is loaded again.
                 this._comparer = new VehicleComparer(this._areaModel.Function, this._areaModel.OrderAlphabetically);
 
+                foreach (var old in this._items.Values.Concat(this._itemsToRemove).ToList())
+                {
+                    this.ViewCanvas.Children.Remove(old);
+                }
+                this._items.Clear();
+                this._itemsToRemove.Clear();
+
                 foreach (var status in this._areaModel.ShownVehicles.Values)
                 {
                     var itemModel = new VehicleListEntryViewModel(status, this.GlobalConfig);
