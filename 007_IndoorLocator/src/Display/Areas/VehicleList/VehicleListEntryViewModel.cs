@@ -138,7 +138,7 @@ namespace IndoorLocator.Display.Areas.VehicleList
         {
             get
             {
-                return _eventType == VehicleItemEventType.Remove && (int)Opacity == 0;
+                return _eventType == VehicleItemEventType.Remove && Opacity <= 0.0f;
             }
         }
 
