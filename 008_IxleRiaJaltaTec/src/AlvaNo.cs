@@ -366,6 +366,10 @@ namespace IxleRia.JaltaTec
                 // References to the previous source are dropped before the new one is inspected;
                 // only an IBindingList or a DataTable gets a change handler, and the IBindingList
                 // test runs first.
+                if( bindingList != null )
+                    bindingList.ListChanged -= new ListChangedEventHandler( bindingList_ListChanged );
+                if( dataTable != null )
+                    dataTable.RowChanged -= new DataRowChangeEventHandler( dataTable_RowChanged );
                 bindingList = null;
                 dataTable = null;
 
@@ -695,6 +699,8 @@ namespace IxleRia.JaltaTec
                 }
             }
 
+            if( brush != SystemBrushes.GrayText )
+                brush.Dispose();
             base.OnDrawItem( e );
         }
 

@@ -243,6 +243,8 @@ namespace IxleRia.JaltaTec
                         e.Graphics.DrawString( DifferentSettingsText, font, brush, e.Bounds.Left + imgHeight, e.Bounds.Top );
                 }
 
+                if( brush != SystemBrushes.GrayText )
+                    brush.Dispose();
                 // The base drawing is skipped on purpose so the ordinary empty row is not painted
                 // over the mixed state.
                 return;

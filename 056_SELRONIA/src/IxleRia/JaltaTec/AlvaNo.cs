@@ -315,6 +315,10 @@ namespace IxleRia.JaltaTec
       set
       {
         // Both references are cleared first so that only the current source type is tracked.
+        if (bindingList != null)
+          bindingList.ListChanged -= new ListChangedEventHandler(bindingList_ListChanged);
+        if (dataTable != null)
+          dataTable.RowChanged -= new DataRowChangeEventHandler(dataTable_RowChanged);
         bindingList = null;
         dataTable = null;
         ImageComboGuidItems = null;
@@ -572,6 +576,7 @@ namespace IxleRia.JaltaTec
             e.Graphics.DrawString(Text, e.Font, b, e.Bounds.Left + imagesize + 1, e.Bounds.Top + (e.Bounds.Height - textheight) / 2);
           else e.Graphics.DrawString(Text, e.Font, b, e.Bounds.Left + imagesize + 1, e.Bounds.Top);
         }
+        if (b != SystemBrushes.GrayText) b.Dispose();
       }
       else
       {
@@ -650,6 +655,7 @@ namespace IxleRia.JaltaTec
             e.Graphics.DrawString(item.Text, itemFont, b, e.Bounds.Left + imagesize, e.Bounds.Top + (e.Bounds.Height - textheight) / 2);
           else e.Graphics.DrawString(item.Text, itemFont, b, e.Bounds.Left + imagesize, e.Bounds.Top);
         }
+        if (b != SystemBrushes.GrayText) b.Dispose();
       }
       // The base call raises DrawItem after the default painting, so handlers can draw on top.
       base.OnDrawItem(e);

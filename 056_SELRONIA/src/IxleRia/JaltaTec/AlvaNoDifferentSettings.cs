@@ -191,8 +191,7 @@ namespace IxleRia.JaltaTec
                 // in the bounds.
                 int fh = (int)(fn.GetHeight(e.Graphics) + 1);
                 Brush br;
-                // The brush is not disposed. When disabled, the system brush is used, and that one
-                // must not be disposed.
+                // When disabled, the system brush is used, and that one must not be disposed.
                 if (this.Enabled)
                     br = new SolidBrush(fc);
                 else
@@ -206,6 +205,7 @@ namespace IxleRia.JaltaTec
                         e.Graphics.DrawString(DifferentSettingsText, fn, br, e.Bounds.Left, e.Bounds.Top + ((e.Bounds.Height - fh) / 2));
                     else
                         e.Graphics.DrawString(DifferentSettingsText, fn, br, e.Bounds.Left, e.Bounds.Top);
+                    if (br != SystemBrushes.GrayText) br.Dispose();
                     return;
                 }
 
@@ -263,6 +263,7 @@ namespace IxleRia.JaltaTec
                     e.Graphics.DrawString(DifferentSettingsText, fn, br, e.Bounds.Left + imgsize, e.Bounds.Top + ((e.Bounds.Height - fh) / 2));
                 else
                     e.Graphics.DrawString(DifferentSettingsText, fn, br, e.Bounds.Left + imgsize, e.Bounds.Top);
+                if (br != SystemBrushes.GrayText) br.Dispose();
             }
             else
                 base.OnDrawItem(e);
