@@ -636,14 +636,14 @@ namespace IxleRia.RwImageCombos
 
             /// <summary>
             /// Both sides are compared with Equals on the item's Value. An item whose Value is null
-            /// throws NullReferenceException, and a boxed int does not equal a boxed long. The
+            /// matches only a null value, and a boxed int does not equal a boxed long. The
             /// first match wins when values repeat.
             /// </summary>
             public int FindValue(object value)
             {
                 for (int i = 0; i < Items.Count; i++)
                 {
-                    if (this[i].Value.Equals(value))
+                    if (object.Equals(this[i].Value, value))
                     {
                         return i;
                     }

@@ -1139,15 +1139,15 @@ namespace IxleRia.RwImageCombos
 			}
 
 			/// <summary>
-			/// Compares with the stored Value's Equals. An item whose Value is null throws
-			/// NullReferenceException here. Boxed types must match, so an int 1 does not find a
+			/// Compares with the stored Value's Equals. An item whose Value is null matches only
+			/// a null value. Boxed types must match, so an int 1 does not find a
 			/// long 1.
 			/// </summary>
 			public int FindValue( object value )
 			{
 				for( int i = 0; i < Items.Count ; i++ )
 				{
-					if( this[i].Value.Equals(  value) )
+					if( object.Equals( this[i].Value, value ) )
 					{
 						return i;								
 					}
