@@ -102,6 +102,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ScriptRestoreRunsToTheEndWhenTheLastTableScriptIsLongerThanTheAlarmScript()
+        {
+            string server = SqlStandIn.Server;
+            string archive = ScriptArchive(SqlStandIn.NewDatabase("Wide"));
+            // A wide table's script, kilobytes longer than the held-back DbAlarmEmail script, is the archive's last table script.
+            using (ZipArchive zip = ZipFile.Open(archive, ZipArchiveMode.Update))
+            using (StreamWriter script = new StreamWriter(zip.CreateEntry("ZzWide.sql").Open()))
+                script.Write("CREATE TABLE [dbo].[ZzWide](\r\n\t[ID] [int] NOT NULL,\r\n" +
+                    string.Concat(Enumerable.Range(1, 120).Select(i => "\t[Note" + i + "] [nvarchar](500) NULL,\r\n")) +
+                    " CONSTRAINT [PK_ZzWide] PRIMARY KEY CLUSTERED \r\n(\r\n\t[ID] ASC\r\n)\r\n) ON [PRIMARY]\r\n");
+            string name = SqlStandIn.NewName("Wide");
+            using (var dialogs = new DialogGuard { Answer = f => f.Name == "frmGrantNewDatabase" && Click(f, "btnOK") })
+            using (Form restore = (Form)Activator.CreateInstance(ScriptBackup().GetType("_MEKMScriptBackup.frmRestoreScript")))
+            {
+                SetField(restore, "Host", "127.0.0.1");
+                SetField(restore, "ServerName", server);
+                SetField(restore, "DbName", name);
+                SetField(restore, "Source", archive);
+                restore.Show();
+                MainWindowTests.PumpUntil(() => Field<Button>(restore, "btnAbort").Text == "OK" || restore.IsDisposed || !restore.Visible, 240);
+                Assert.Empty(dialogs.Closed);
+                Assert.Equal("OK", Field<Button>(restore, "btnAbort").Text);
+            }
+            Assert.Equal(0, SqlStandIn.Scalar("mekm" + name, "SELECT COUNT(*) FROM ZzWide"));
+        }
+
+        [Fact]
         public void BackupFromTheFileMenuPacksTheServersBackupOfTheDatabase()
         {
             MekmUserSettings.UserSettings.LastBackupPath = TestFolders.Root;
