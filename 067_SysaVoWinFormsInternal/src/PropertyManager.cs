@@ -316,10 +316,8 @@ namespace SysaVo.WinForms.Internal
 				packageSize = LoadStateHeader (savedPropertyManagers, out level_, out index_);
 				//advance the stream...
 				savedPropertyManagers.BaseStream.Seek (packageSize, SeekOrigin.Current);
-				// A match on the last package also lands here at end of stream, so the final
-				// package in a stream can never be found.
 				if (savedPropertyManagers.BaseStream.Position == savedPropertyManagers.BaseStream.Length)
-				{ return false; }
+				{ break; }
 			} while ((level_ > level) || ((level_ == level) && (index_ < index)));
 			//rollback to the header of the package...
 			savedPropertyManagers.BaseStream.Seek (-(packageSize + sizeof (ushort) + sizeof (ushort) + sizeof (int)), SeekOrigin.Current);
