@@ -38,7 +38,7 @@ namespace SysaVo.WinForms.Internal.Vector
 				Bitmap tmpBmp = new Bitmap(bmpSize.Width, bmpSize.Height);
 
 				// create a graphics from this bitmap
-				IGraphicsEx gxCopy = GraphicsEx.FromImage(tmpBmp);
+				IGraphicsEx gxCopy = GraphicsEx.FromImage(tmpBmp, false);
 
 				if (null != gxCopy)
 				{
