@@ -65,31 +65,30 @@ namespace SysaVo.WinForms {
 	#region Private
 		// Parameterless constructor
 			Command() {
-				// Only this constructor starts SelectedItemIndex at -1; the others leave it at 0.
 				_selidx = -1;
 			}
 
 		// Special constructor
-			public Command(int id) {
+			public Command(int id) : this() {
 				_id = id;
 			}
 	#endregion
 
 	#region Internal
 		// Special construcor
-			internal Command(CommandCollection owner, int index, int id) {
+			internal Command(CommandCollection owner, int index, int id) : this() {
 				_owner = owner;
 				_index = index;
 				_id = id;
 			}
 
 		// Special construcor
-			internal Command(CommandCollection owner) {
+			internal Command(CommandCollection owner) : this() {
 				_owner = owner;
 			}
 
 		// Normal constructors
-			internal Command(CommandCollection owner, ref ResourceReaderState reader, int index, int commandId, int transId, int imageOffs) {
+			internal Command(CommandCollection owner, ref ResourceReaderState reader, int index, int commandId, int transId, int imageOffs) : this() {
 				_owner = owner;
 				_index = index;
 				// The stored id is shifted by transId, but the record and the resource keys still
@@ -196,9 +195,9 @@ namespace SysaVo.WinForms {
 			void Save(IPersistWriter writer, ref bool handled) {
 				writer.Write("Pos", _index);
 
-				// An index of 0 or less ends persistence here, so such a command saves only "Pos".
+				// A negative index ends persistence here, so such a command saves only "Pos".
 				// Load stops the same way, which also skips the sub-command rebinding.
-				if(_index <= 0)
+				if(_index < 0)
 					handled = true;
 			}
 
@@ -206,7 +205,7 @@ namespace SysaVo.WinForms {
 			void Load(IPersistReader reader, ref bool handled) {
 				reader.Read("Pos", ref _index);
 
-				if(_index <= 0)
+				if(_index < 0)
 					handled = true;
 			}
 
@@ -363,9 +362,10 @@ namespace SysaVo.WinForms {
 					if(value == Checked)
 						return;
 
+					if(value) _state |= CommandStates.Checked; else _state &= ~CommandStates.Checked;
 					_state |= CommandStates.DirtyState;
 
-					// Only DirtyState is changed here; the check goes through the owner's
+					// The other members of a group are unchecked through the owner's
 					// TrySetCheck. The returned index is ignored.
 					if(_owner != null) {
 						int checkedIndex;
