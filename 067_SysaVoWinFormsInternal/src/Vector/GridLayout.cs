@@ -160,10 +160,6 @@ namespace SysaVo.WinForms.Internal.Vector
 				index++;
 			}
 
-			// With only Px entries, Spacing is already final and Margin is not recomputed here.
-			if (starTotal == 0.0f && !hasAuto)
-				return;
-
 			float remaining = available - used;
 			float offset = 0.0f;
 
