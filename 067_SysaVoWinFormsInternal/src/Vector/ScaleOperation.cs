@@ -10,7 +10,7 @@ namespace SysaVo.WinForms.Internal.Vector
 			// The unboxing cast requires value to be a boxed float; a double or an int throws.
 			float floatValue = (float)value;
 			// Factor is parsed from the parameter's text on each call.
-			float factor = float.Parse(parameter.ToString());
+			float factor = VectorUtils.ParseFloat(parameter.ToString());
 			return floatValue * factor;
 		}
 	};
