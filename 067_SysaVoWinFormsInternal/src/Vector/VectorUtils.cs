@@ -219,8 +219,6 @@ namespace SysaVo.WinForms.Internal.Vector
 			if (cMarker >= 'A' && cMarker <= 'Z')
 			{
 				// Coordinates are truncated toward zero, so 2.7 becomes 2 and -2.7 becomes -2.
-				// ParsePath reads every point through this method, so its path points are always
-				// whole numbers.
 				return new Point((int) x, (int) y);
 			}
 			else
@@ -335,14 +333,14 @@ namespace SysaVo.WinForms.Internal.Vector
 						//start a new figure
 						if (!bBegin)
 							gp.StartFigure();
-						ptCurr = (PointF) ReadPoint(text, ref i, c, ptCurr);
+						ptCurr = ReadPointF(text, ref i, c, ptCurr);
 						bBegin = false;
 						break;
 
 					//line
 					case 'L':
 					case 'l':
-						pt = (PointF) ReadPoint(text, ref i, c, ptCurr);
+						pt = ReadPointF(text, ref i, c, ptCurr);
 
 						//draw a line
 						gp.AddLine(ptCurr, pt);
@@ -356,8 +354,8 @@ namespace SysaVo.WinForms.Internal.Vector
 						// first control point mirrors the previous second one
 						PointF diff = new PointF(pt2.X - ptCurr.X, pt2.Y - ptCurr.Y);
 						pt1 = new PointF(ptCurr.X - diff.X, ptCurr.Y - diff.Y);
-						pt2 = (PointF) ReadPoint(text, ref i, c, ptCurr);
-						pt = (PointF) ReadPoint(text, ref i, c, ptCurr);
+						pt2 = ReadPointF(text, ref i, c, ptCurr);
+						pt = ReadPointF(text, ref i, c, ptCurr);
 
 						gp.AddBezier(ptCurr, pt1, pt2, pt);
 						ptCurr = pt;
@@ -390,8 +388,8 @@ namespace SysaVo.WinForms.Internal.Vector
 					case 'b':
 					{
 						// Marker B = absolute, b = relative
-						pt1 = (PointF) ReadPoint(text, ref i, c, ptCurr);
-						pt2 = (PointF) ReadPoint(text, ref i, c, ptCurr);
+						pt1 = ReadPointF(text, ref i, c, ptCurr);
+						pt2 = ReadPointF(text, ref i, c, ptCurr);
 
 						// sweep angles
 						float angStart = VectorUtils.ReadNumber(text, ref i);
@@ -419,9 +417,9 @@ namespace SysaVo.WinForms.Internal.Vector
 					case 'c':
 						// four corners required (starting point from 
 						// line above)
-						pt1 = (PointF) ReadPoint(text, ref i, c, ptCurr);
-						pt2 = (PointF) ReadPoint(text, ref i, c, ptCurr);
-						pt = (PointF) ReadPoint(text, ref i, c, ptCurr);
+						pt1 = ReadPointF(text, ref i, c, ptCurr);
+						pt2 = ReadPointF(text, ref i, c, ptCurr);
+						pt = ReadPointF(text, ref i, c, ptCurr);
 
 						gp.AddBezier(ptCurr, pt1, pt2, pt);
 						ptCurr = pt;
@@ -467,7 +465,7 @@ namespace SysaVo.WinForms.Internal.Vector
 				if (i >= iMax)
 					break;
 				// The 'A' marker makes every point absolute, so pt is not added to the next point.
-				pt = (PointF) ReadPoint(text, ref i, 'A', pt);
+				pt = ReadPointF(text, ref i, 'A', pt);
 				plist.Add(pt);
 			}
 			return plist.ToArray();
