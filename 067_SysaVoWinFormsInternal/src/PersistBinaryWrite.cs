@@ -624,8 +624,8 @@ namespace SysaVo.WinForms.Internal
 				binaryWriter.Write((byte)itemTypeCode);
 			}
 
-			// Object subtags: 0 enum, 1 colour, 2 other object, 3 array; the type follows for 0
-			// and 2 only when written per item.
+			// Object subtags: 0 enum, 1 colour, 2 other object, 3 array; the type follows for 0,
+			// 2 and 3 only when written per item.
 			if (itemTypeCode == TypeCode.Object)
 			{
 				if (itemType.IsEnum)
@@ -641,6 +641,8 @@ namespace SysaVo.WinForms.Internal
 				else if (itemType.IsArray)
 				{
 					binaryWriter.Write((byte)3);
+					if (writeType)
+						WriteType(itemType);
 				}
 				else
 				{
