@@ -54,9 +54,7 @@ namespace SysaVo.WinForms.Internal.Vector
 
         public override void Apply(Matrix matrix, RectangleF rect, PointF center)
         {
-             // Unlike the other transforms, this uses the default Prepend order and ignores the
-             // center argument, so the rotation runs before transforms already in the matrix.
-             matrix.RotateAt(this.angle, new PointF(rect.Left + (this.center.X * rect.Width), rect.Top + (this.center.Y * rect.Height)));
+             matrix.RotateAt(this.angle, new PointF(rect.Left + ((this.center.X + center.X) * rect.Width), rect.Top + ((this.center.Y + center.Y) * rect.Height)), MatrixOrder.Append);
         }
 
         public override string GetDescription()
