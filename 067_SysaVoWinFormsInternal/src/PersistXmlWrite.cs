@@ -125,7 +125,7 @@ namespace SysaVo.WinForms.Internal
 				return;
 			}
 			WriteAttributes();
-			m_writer.WriteElementString(name.ToLower(Culture), (value ?? string.Empty).ToString());
+			m_writer.WriteElementString(name.ToLower(Culture), Convert.ToString(value ?? string.Empty, Culture));
 		}
 
 		private void WriteAttributes()
@@ -271,7 +271,7 @@ namespace SysaVo.WinForms.Internal
 			{
 				OpenElement(propertyName.ToUpper(Culture), false, null);
 				string name = font.Name;
-				float size = font.Size;
+				float size = font.SizeInPoints;
 				bool bold = font.Bold;
 				bool italic = font.Italic;
 				bool underline = font.Underline;
