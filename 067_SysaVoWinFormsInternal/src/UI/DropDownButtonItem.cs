@@ -40,8 +40,7 @@ namespace SysaVo.WinForms.Internal.UI
             }
         }
         /// <summary>
-        /// Base handler is not called, so MouseMove subscribers are never raised; the check avoids
-        /// invalidating on every move.
+        /// The check avoids invalidating on every move.
         /// </summary>
         protected override void OnMouseMove(System.Windows.Forms.MouseEventArgs e)
         {
@@ -50,6 +49,8 @@ namespace SysaVo.WinForms.Internal.UI
                 
                 this.Hovered = true;
             }
+
+            base.OnMouseMove(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
