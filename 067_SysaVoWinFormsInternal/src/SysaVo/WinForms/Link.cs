@@ -391,6 +391,8 @@ namespace SysaVo.WinForms
 					ResetFlags();
 				}
 			}
+			UpdateMacroFlag();
+			UpdateHasUrls();
 		}
 
 
