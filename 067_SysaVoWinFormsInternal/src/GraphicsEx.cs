@@ -1187,17 +1187,17 @@ namespace SysaVo.WinForms.Internal
 
 		bool IGraphicsEx.StartEffect(string name)
 		{
-			// This name opens a surface that discards its content and suspends drawing until
-			// EndEffect. Every other name blurs a surface the size of the image given to
-			// FromImage.
+			// This name blurs a surface the size of the image given to FromImage. Every other
+			// name opens a surface that discards its content and suspends drawing until
+			// EndEffect.
 			if (name == "BlurBitmapEffect")
 			{
-				Push(new EmptyEffect());
-				m_nEffectCounter++;
+				Push(new BlurEffect(new Rectangle(Point.Empty, m_imgSize)));
 			}
 			else
 			{
-				Push(new BlurEffect(new Rectangle(Point.Empty, m_imgSize)));
+				Push(new EmptyEffect());
+				m_nEffectCounter++;
 			}
 			return true;
 		}
