@@ -81,6 +81,8 @@ namespace SysaVo.WinForms.Internal.Vector
         case "C":
         case "Color":
           this.color = VectorUtils.ParseColor(value);
+          if (this.opacity != 1f)
+            this.color = Color.FromArgb((int)(this.opacity * 255f), this.color.R, this.color.G, this.color.B);
           return true;
 
         case "A":
