@@ -246,8 +246,8 @@ namespace SysaVo.WinForms.Data
           };
 
         // The null branch yields an empty key unless nulls are replaced by a configured value; the
-        // year of NullValue is used only when NullUsage is AssumeValue or a NullValue is set.
-        if (DataField.NullUsage != NullUsage.AssumeValue && DataField.NullValue == null)
+        // year of NullValue is used only when NullUsage is AssumeValue and a NullValue is set.
+        if (DataField.NullUsage != NullUsage.AssumeValue || DataField.NullValue == null)
           tbc.TrueExpression =
             new NumericLeaf
             {
