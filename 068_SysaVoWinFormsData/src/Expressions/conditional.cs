@@ -81,10 +81,9 @@ namespace SysaVo.WinForms.Data.Expressions
 			propertyManager.Load(reader);
 
 			IPersistBase persist = reader;
-			// The load treats the stream as carrying explicit property values only when the
-			// Default style bit is clear. In that case an operand absent from the stream is meant
-			// to be cleared, not kept.
-			bool serializeProperties = (persist.Style & PersistableStyle.Default) == 0;
+			// Unless the reader keeps old values, an operand absent from the stream is cleared,
+			// not kept.
+			bool serializeProperties = (persist.Style & PersistableStyle.KeepOldValues) == 0;
 			bool didSerializeProperty = false;
 			IOperand<TInput> localOperand = default(IOperand<TInput>);
 
