@@ -125,9 +125,8 @@ namespace SysaVo.WinForms.Data
             if (pagingEnabled)
                 src = (IIndexableEnumerable)SortItems(src, false);
 
-            // The range is clipped to the item count. A from greater than the count makes the list
-            // capacity negative, which throws.
-            int to = Math.Min(from + count, src.Count);
+            // The range is clipped to the item count; a from past the count gives an empty range.
+            int to = Math.Max(from, Math.Min(from + count, src.Count));
             List<object> list = new List<object>(to - from);
             for (int i = from; i < to; i++)
                 list.Add(src[i]);
