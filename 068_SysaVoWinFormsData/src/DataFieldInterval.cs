@@ -307,10 +307,8 @@ namespace SysaVo.WinForms.Data
                     if(exists)
                         PrecisionDigits = __precision_digits__;
                 }
-                // A missing precision resets to 0 here, not to the constructor default of 10;
-                // likewise a missing epsilon becomes 0.0 rather than 1e-10.
                 if(resetMissing && !exists)
-                    PrecisionDigits = 0;
+                    PrecisionDigits = 10;
 
                 exists = false;
                 if(propertyManager.ShouldSerialize(reader, PropertyEpsilon))
@@ -321,7 +319,7 @@ namespace SysaVo.WinForms.Data
                         Epsilon = __epsilon__;
                 }
                 if(resetMissing && !exists)
-                    Epsilon = 0.0;
+                    Epsilon = 1e-10;
             }
 
             bool ShouldSerializeOriginMode()
