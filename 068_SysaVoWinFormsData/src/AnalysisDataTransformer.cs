@@ -162,20 +162,22 @@ namespace SysaVo.WinForms.Data {
                 // front, keeping each at its grouping position, so that rows come out ordered by
                 // group first. They are removed again after TransformData so the user's sort order
                 // is left as it was.
+                var added = new List<DataField>();
                 if(unlimited) {
                     ((MonitoredCollection<DataField>)sortingFields).CollectionChanged -= OnSortingChanged;
                     for(int i=0; i<Grouping.Count; ++i) {
-                        if(!Sorting.Contains(Grouping[i]))
+                        if(!Sorting.Contains(Grouping[i])) {
                             Sorting.Insert(i, Grouping[i]);
+                            added.Add(Grouping[i]);
+                        }
                     }
                     ((MonitoredCollection<DataField>)sortingFields).CollectionChanged += OnSortingChanged;
                 }
                 result = TransformData(data);
                 if(unlimited) {
                     ((MonitoredCollection<DataField>)sortingFields).CollectionChanged -= OnSortingChanged;
-                    using(var i = Grouping.GetEnumerator())
-                        while(i.MoveNext())
-                            Sorting.Remove(i.Current);
+                    foreach(DataField f in added)
+                        Sorting.Remove(f);
                     ((MonitoredCollection<DataField>)sortingFields).CollectionChanged += OnSortingChanged;
                 }
             }
