@@ -96,6 +96,7 @@ namespace SysaVo.WinForms.Data
 
         protected override void RemoveItem(int index)
         {
+            ((IStringIndexed)base[index]).IDChanged -= new ValueChangedEventHandler<string>(OnFieldIDChanged);
             // Marked dirty before removal, while the index still refers to this field.
             base[index].MarkPropertyManagerDirty();
             base.RemoveItem(index);
