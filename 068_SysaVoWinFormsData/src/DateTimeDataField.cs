@@ -203,8 +203,10 @@ namespace SysaVo.WinForms.Data {
 				// so the list is expected to be non-empty.
 				contentType = propertyManager.Set(value, 2);
 				ResetGroupMembershipList();
-				if(groupMembership != null && !GroupMembershipList.Contains(groupMembership))
+				if(groupMembership != null && !GroupMembershipList.Contains(groupMembership)) {
 					groupMembership = (IGroupMembership<DateTime?>)GroupMembershipList[0];
+					groupMembership.Initialize(new ConversionFunction<DateTime?>(ToNullableDateTime), this);
+				}
 			}
 		}
 		/// <summary>
