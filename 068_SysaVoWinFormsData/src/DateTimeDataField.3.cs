@@ -33,12 +33,12 @@ namespace SysaVo.WinForms.Data {
 			/// Multiplier for the month term of the key; BuildWeekOperand and GetKeyFromValue must
 			/// use the same factor so filter values match grouping keys.
 			/// </summary>
-			private const int MonthKeyFactor = 5;
+			private const int MonthKeyFactor = 7;
 			/// <summary>
 			/// Multiplier for the year term of the key; must stay identical in BuildWeekOperand and
 			/// GetKeyFromValue.
 			/// </summary>
-			private const int MonthsPerYear = 12;
+			private const int MonthsPerYear = 100;
 
 			#endregion
 
@@ -239,8 +239,8 @@ namespace SysaVo.WinForms.Data {
 			/// <param name="value">The value for which the key will be returned.</param>
 			/// <returns>The key.</returns>
 			protected override int? GetKeyFromValue(DateTime value) {
-				// Key layout: year * 12 + month * 5 + week of month. For 10 March 2021 in a week-3
-				// position: 2021*12 + 3*5 + 3 = 24270. Dropping the year or month term merges
+				// Key layout: year * 100 + month * 7 + week of month. For 10 March 2021 in a week-3
+				// position: 2021*100 + 3*7 + 3 = 202124. Dropping the year or month term merges
 				// those parts into one group.
 				int key = 0;
 				if(!MergeYears) {
