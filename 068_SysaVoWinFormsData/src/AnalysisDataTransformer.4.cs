@@ -182,6 +182,10 @@ namespace SysaVo.WinForms.Data
 			if (!isDesignMode && !hasValue)
 				EnableUI = true;
 
+			if (pivotFields != null) { pivotFields.CollectionChanged -= OnPivotingChanged; pivotFields.CollectionChanged += OnPivotingChanged; }
+			if (groupingFields != null) { groupingFields.CollectionChanged -= OnGroupingChanged; groupingFields.CollectionChanged += OnGroupingChanged; }
+			if (sortingFields != null) { sortingFields.CollectionChanged -= OnSortingChanged; sortingFields.CollectionChanged += OnSortingChanged; }
+
 			// Runs last, so any additional properties are read after all the standard settings are
 			// in place.
 			ReadAdditionalProperties(reader);
