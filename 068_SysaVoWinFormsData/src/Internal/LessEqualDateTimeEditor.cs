@@ -74,11 +74,10 @@ namespace SysaVo.WinForms.Data.Internal
 						if (this.Value.DateType == SysaVo.WinForms.Data.Expressions.VariableDateTimeLeaf.VariableDateType.Fixed)
 						{
 							DateTimeLeaf dayLeaf = new DateTimeLeaf();
-							// Subtracts the time of day plus one whole day, so the bound is
-							// midnight at the start of the previous day. Example: 2020-03-10 14:30
-							// gives 2020-03-09 00:00. Only Fixed values get this; other date types
-							// pass their leaf through unchanged.
-							dayLeaf.Value = ((System.DateTime) this.Value).Subtract(((System.DateTime) this.Value).TimeOfDay.Add(new System.TimeSpan(1, 0, 0, 0)));
+							// The bound is the last tick of the chosen day. Example: 2020-03-10 14:30
+							// gives 2020-03-10 23:59:59.9999999. Only Fixed values get this; other
+							// date types pass their leaf through unchanged.
+							dayLeaf.Value = ((System.DateTime) this.Value).Date.AddDays(1).AddTicks(-1);
 							lessThanEqual1.RightHandOperand = dayLeaf;
 						}
 						else
