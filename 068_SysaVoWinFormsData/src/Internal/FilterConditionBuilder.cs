@@ -442,17 +442,17 @@ namespace SysaVo.WinForms.Data.Internal
 					notDayOfWeek.SetItemValue(number, true);
 					return notDayOfWeek;
 				case "weekOfMonth":
-					// Week-of-month indexes are accepted only from 0 to 3.
-					if (number < 0 || number > 3)
+					// Week-of-month numbers are 1-based (1 to 5); the condition takes 0-based indexes.
+					if (number < 1 || number > 5)
 						return null;
 					if (!negated)
 					{
 						var weekOfMonth = new DateTimeWeekOfMonthEditor.WeekOfMonthCondition(field);
-						weekOfMonth.SetWeekSelected(number, true);
+						weekOfMonth.SetWeekSelected(number - 1, true);
 						return weekOfMonth;
 					}
 					var notWeekOfMonth = new NegatedWeekOfMonthEditor.NegatedWeekOfMonthCondition(field);
-					notWeekOfMonth.SetItemValue(number, true);
+					notWeekOfMonth.SetItemValue(number - 1, true);
 					return notWeekOfMonth;
 				default:
 					return null;
