@@ -192,6 +192,7 @@ namespace SysaVo.WinForms.Data
       flag1 = this.HasGrouping;
 
       this.ConstantGrouping = false;
+      this.GroupingFields.Clear();
       this.GroupingFieldsWithExpression.Clear();
       this.GroupingFieldsWithoutExpression.Clear();
       this.AllFields = null;
