@@ -69,11 +69,13 @@ protected override IOperand<bool> CreateOperation() {
 				new TimeOfDate((DateTimeDataField)this.DataField),
 				new TimeOfDate(Value.GetLeaf()));
 			break;
-		// Day builds the same tree as ExactTime; the field and value are compared in full.
+		// A fixed value is compared from the start of its day.
 		case DateTimeLevel.Day: {
 			DateTimeGreaterThanEqual greaterThanEqual = new DateTimeGreaterThanEqual();
 			greaterThanEqual.LeftHandOperand = (DateTimeLeaf)FieldLeaf;
-			greaterThanEqual.RightHandOperand = Value.GetLeaf();
+			greaterThanEqual.RightHandOperand = Value.DateType == VariableDateTimeLeaf.VariableDateType.Fixed
+				? new DateTimeLeaf { Value = ((DateTime)this.Value).Date }
+				: Value.GetLeaf();
 			operation = greaterThanEqual;
 			break;
 		}
