@@ -749,17 +749,18 @@ namespace SysaVo.WinForms.Data
 		public void ResetPrecision()
 		{
 			precision = propertyManager.Reset(PropertyIndexes.PrecisionIndex, 0);
+			ResolvePrecision();
 		}
 
 		/// <summary>
-		/// With no aggregation chosen, Min is used and stored, so later reads return the same
+		/// With no aggregation chosen, Sum is used and stored, so later reads return the same
 		/// instance.
 		/// </summary>
 		private IAggregationMethod<double?> ResolveAggregationMethod()
 		{
 			// Initialization of AggregationMethod
 			if (aggregationMethod == null)
-				aggregationMethod = AggregationMethods.Min;
+				aggregationMethod = AggregationMethods.Sum;
 
 			return aggregationMethod;
 		}
