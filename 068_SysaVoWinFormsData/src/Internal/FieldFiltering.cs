@@ -240,7 +240,7 @@ namespace SysaVo.WinForms.Data.Internal
 
 			if (reset && !read)
 			{
-				MonitoredCollection<TreeFieldFilteringConditionContainer> value = null;
+				MonitoredCollection<TreeFieldFilteringConditionContainer> value = new MonitoredCollection<TreeFieldFilteringConditionContainer>();
 				this.Conditions = pm.Reset<MonitoredCollection<TreeFieldFilteringConditionContainer>>(PropertyIndexes.ConditionsIndex, value);
 			}
 
