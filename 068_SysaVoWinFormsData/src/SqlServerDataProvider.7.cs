@@ -103,11 +103,13 @@ namespace SysaVo.WinForms.Data
 					insertCommand.Transaction = t;
 					var result = insertCommand.ExecuteNonQuery();
 					if (result > 0)
+					{
 						t.Commit();
+						insertCount++;
+					}
 					else
 						t.Rollback();
 					t.Dispose();
-					insertCount++;
 				}
 			}
 			catch
