@@ -231,11 +231,11 @@ namespace SysaVo.WinForms.Data
     }
 
     /// <summary>
-    /// The day number for dw depends on the server's DATEFIRST setting.
+    /// The day number is 0 for Sunday to 6 for Saturday, whatever the server's DATEFIRST setting.
     /// </summary>
     static string SqlDatePartWeekday(Expressions.OperationBase operation)
     {
-      return "datepart(dw, {0})";
+      return "((datepart(dw, {0}) + @@DATEFIRST - 1) % 7)";
     }
 
     /// <summary>
