@@ -847,10 +847,8 @@ namespace SysaVo.WinForms.Data
                     if (wasSet)
                         Values = tmpValues;
                 }
-                // When a non-document load has no saved values, Values is set to null. Grouping
-                // code that reads Values.Count or iterates it would then throw.
                 if (nonBrowse && !wasSet)
-                    Values = null;
+                    Values = new List<string>();
             }   // Load
 
             #endregion IPersistable Members
