@@ -182,7 +182,7 @@ namespace SysaVo.WinForms.Data.Internal
 
 			// The count label stays blank for a zero count or an early preset.
 			m_level3Text.Text =
-				(m_numberPicker.Value == 0 || m_dateTimeTypeCombo.SelectedIndex < 15) ?
+				(m_numberPicker.Value == 0 || m_dateTimeTypeCombo.SelectedIndex <= 15) ?
 				String.Empty : m_numberPicker.Value.ToString();
 
 			m_picker.MouseLeave += this.OnMouseLeaveControl;
@@ -249,7 +249,7 @@ namespace SysaVo.WinForms.Data.Internal
 			m_numberPicker.Visible = m_picker.Visible && m_dateTimeTypeCombo.SelectedIndex > 15;
 
 			//  update the value picker
-			m_level3Text.Text = (m_numberPicker.Value == 0 || m_dateTimeTypeCombo.SelectedIndex < 15) ? String.Empty : m_numberPicker.Value.ToString();
+			m_level3Text.Text = (m_numberPicker.Value == 0 || m_dateTimeTypeCombo.SelectedIndex <= 15) ? String.Empty : m_numberPicker.Value.ToString();
 			// Setting a different value raises OnPickerValueChanged, which reports its own
 			// condition change.
 			m_picker.Value = (DateTime)GetVariableDateTime();
@@ -259,7 +259,7 @@ namespace SysaVo.WinForms.Data.Internal
 		void OnNumberPickerValueChanged(object sender, EventArgs e)
 		{
 			//  update the value picker
-			m_level3Text.Text = (m_numberPicker.Value == 0 || m_dateTimeTypeCombo.SelectedIndex < 15) ? String.Empty : m_numberPicker.Value.ToString();
+			m_level3Text.Text = (m_numberPicker.Value == 0 || m_dateTimeTypeCombo.SelectedIndex <= 15) ? String.Empty : m_numberPicker.Value.ToString();
 			OnConditionChanged(ConditionChangedEventArgs.Empty);
 		}
 
