@@ -131,6 +131,23 @@ namespace SysaVo.WinForms.Data.Internal
                                typeof (DateTimeLevel));
           }
 
+          protected override void Load(IPersistReader reader)
+          {
+              base.Load(reader);
+              levelProperties.Load(reader);
+              // A missing "Level" resets the level to ExactTime unless old values are kept.
+              bool resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == 0;
+              bool found = false;
+              if (levelProperties.ShouldSerialize(reader, 0))
+              {
+                  DateTimeLevel readLevel = (DateTimeLevel) (int) reader.ReadEnum("Level", typeof (DateTimeLevel), out found);
+                  if (found)
+                      ((IDateTimeFilteringCondition) this).Level = readLevel;
+              }
+              if (resetMissing && !found)
+                  ((IDateTimeFilteringCondition) this).Level = DateTimeLevel.ExactTime;
+          }
+
           static DateTimeCondition()
           {
               propertyNames = new string[] {"Level"};
