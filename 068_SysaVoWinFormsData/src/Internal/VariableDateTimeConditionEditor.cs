@@ -129,6 +129,23 @@ namespace SysaVo.WinForms.Data.Internal
 				// DateTimeLevel.
 				writer.WriteEnum("Level", (ulong)level, typeof(DateTimeLevel));
 			}
+
+			protected override void Load(IPersistReader reader)
+			{
+				base.Load(reader);
+				propertyManager.Load(reader);
+				// A missing "Level" resets the level to ExactTime unless old values are kept.
+				bool resetMissing = (reader.Style & PersistableStyle.KeepOldValues) == 0;
+				bool found = false;
+				if (propertyManager.ShouldSerialize(reader, 0))
+				{
+					DateTimeLevel readLevel = (DateTimeLevel)(int)reader.ReadEnum("Level", typeof(DateTimeLevel), out found);
+					if (found)
+						level = readLevel;
+				}
+				if (resetMissing && !found)
+					level = DateTimeLevel.ExactTime;
+			}
 		}
 	}
 }
