@@ -4,12 +4,14 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DravoTec.WinForms;
 using DravoTec.WinForms.Adornments;
 using DravoTec.WinForms.Gauge;
 using DravoTec.WinForms.Gauge.Customization;
+using SysaVo.WinForms.Data;
 using SysaVo.WinForms.Internal;
 using Xunit;
 using static Enterprise.Tests.TestReflection;
@@ -79,6 +81,84 @@ namespace Enterprise.Tests
         {
             Assert.Contains("default", Save(default(Palette)));
             Assert.Contains("normal", Save(default(ThousandMarkerStyle)));
+        }
+
+        // A command built with an id starts with no sub item selected and takes and drops a check mark.
+        [Fact]
+        public void CommandTakesCheckAndStartsWithoutSelection()
+        {
+            var command = new SysaVo.WinForms.Command(5);
+            Assert.Equal(-1, command.SelectedItemIndex);
+            command.Checked = true;
+            Assert.True(command.Checked);
+            command.Checked = false;
+            Assert.False(command.Checked);
+        }
+
+        // Vector markup keeps fractional points and reads a scale factor in the invariant culture.
+        [Fact]
+        public void VectorMarkupKeepsFractions()
+        {
+            Assert.Equal(0.5f, SysaVo.WinForms.Internal.Vector.VectorUtils.ParsePointsF("0.5,0 1,1 0,1")[0].X);
+            using (var path = SysaVo.WinForms.Internal.Vector.VectorUtils.ParsePath("M 0.5 0 L 1 1 L 0 1 Z"))
+                Assert.Equal(0.5f, path.PathPoints[0].X);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Type type = typeof(Chart).Assembly.GetType("SysaVo.WinForms.Internal.Vector.ScaleOperation", true);
+                object scale = Activator.CreateInstance(type, true);
+                Assert.Equal(1f, type.GetInterface("IConverter").GetMethod("Convert").Invoke(scale, new object[] { 2f, "0.5" }));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        // An XML save writes numbers in the file's culture and font sizes in points, as the reader reads them.
+        [Fact]
+        public void XmlSaveWritesFileCultureAndPoints()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                var stream = new MemoryStream();
+                using (var font = new Font(FontFamily.GenericSansSerif, 16f, GraphicsUnit.Pixel))
+                {
+                    using (var writer = new PersistXmlWrite(stream, new CultureInfo("en-US")))
+                    {
+                        writer.Start(font, "Style");
+                        writer.Write("Value", 8.25);
+                        writer.Write("Font", font);
+                    }
+                    string xml = Encoding.UTF8.GetString(stream.ToArray());
+                    Assert.Contains("<value>8.25</value>", xml);
+                    Assert.Contains("<size>" + font.SizeInPoints.ToString(CultureInfo.InvariantCulture) + "</size>", xml);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        // A numeric field sums by default, keeps its type's decimals after a reset, and can be renamed once it left a collection.
+        [Fact]
+        public void NumericFieldDefaultsAndRenameAfterRemoval()
+        {
+            var field = new NumericDataField(typeof(double));
+            Assert.IsType(NumericDataField.AggregationMethods.Sum.GetType(), field.AggregationMethod);
+            field.Precision = 4;
+            field.ResetPrecision();
+            Assert.Equal(2, field.Precision);
+            var fields = new DataFieldCollection();
+            field.ID = "a";
+            fields.Add(field);
+            fields.Remove(field);
+            field.ID = "b";
+            Assert.Equal("b", field.ID);
         }
 
         private static string Save(IPersistable style)
