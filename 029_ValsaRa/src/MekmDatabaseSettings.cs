@@ -423,8 +423,8 @@ namespace ValsaRa
                 Read(DsysConfig, "StatLogPower", out StatPowerAutoDelete, out StatPowerValue, out StatPowerUnit);
                 Read(DsysConfig, "StatLogGarage", out StatGarageAutoDelete, out StatGarageValue, out StatGarageUnit);
                 Read(DsysConfig, "StatLogLogoff", out StatLogoffAutoDelete, out StatLogoffValue, out StatLogoffUnit);
-                Read(DsysConfig, "StatLogbook", out StatLogAutoDelete, out StatLogbookValue, out StatLogbookUnit);
-                Read(DsysConfig, "StatBtr", out StatBtrAutoDelete, out StatBtrValue, out StatBtrUnit);
+                Read(DsysConfig, "Log", out StatLogAutoDelete, out StatLogbookValue, out StatLogbookUnit);
+                Read(DsysConfig, "Btr", out StatBtrAutoDelete, out StatBtrValue, out StatBtrUnit);
                 StatLogoffTreashold = DsysConfig.GetParamValueInt("numStatLogLogoffRangeMinutes", 5);
             }
 
