@@ -836,8 +836,8 @@ namespace MEKM3
                 }
             }
             // With exactly one user selected and no user group, that user's linked, non-deleted
-            // scopes are added as well. The check reads the row count left by the previous load.
-            if ((userSession.IDs.Count == 1) && (dtView.Count > 0) && (SelectedUserGroupRow == null))
+            // scopes are added as well.
+            if ((userSession.IDs.Count == 1) && (SelectedUserGroupRow == null))
             {
                 var UserID = userSession.IDs[0];
                 foreach (DataSetMekm3.UserLinksRow UserRow in Database.dsMekm3.UserLinks.Select("UserID='" + UserID.ToString() + "' AND Deleted='false'"))
