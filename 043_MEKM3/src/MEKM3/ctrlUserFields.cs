@@ -653,7 +653,7 @@ namespace MEKM3
 						}
 						catch
 						{
-							try { cmbLanguage.SelectedValue = 0; } catch{ cmbLanguage.SelectedIndex = -1; }
+							try { cmbLanguage.SelectedValue = (byte)0; } catch{ cmbLanguage.SelectedIndex = -1; }
 						}
 					}
 					else
