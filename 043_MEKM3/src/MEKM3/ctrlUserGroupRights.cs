@@ -878,12 +878,13 @@ namespace MEKM3
                         }
 
                         TreeNode hOwningNode = owningNode;
-                        while (hOwningNode != null)
+                        while (hOwningNode != null && hOwningNode != childnode)
                         {
-                            if (hOwningNode != childnode)
-                            {
-                                hOwningNode = hOwningNode.Parent;
-                            }
+                            hOwningNode = hOwningNode.Parent;
+                        }
+                        if (hOwningNode == childnode)
+                        {
+                            continue;
                         }
 
                         // ReSorting
