@@ -422,11 +422,10 @@ namespace MEKM3
                     if (scopesCheck.TryGetValue(row.Parent, out TreeNode parentNode))
                     {
                         TreeNode parent = parentNode;
-                        while (parent != null)
-                        {
-                            if (parent != node)
-                                parent = parent.Parent;
-                        }
+                        while (parent != null && parent != node)
+                            parent = parent.Parent;
+                        if (parent == node)
+                            continue;
                         node.Remove();
                         parentNode.Nodes.Add(node);
                     }
@@ -443,11 +442,10 @@ namespace MEKM3
                     if (scopesNotCheck.TryGetValue(row.Parent, out TreeNode parentNode))
                     {
                         TreeNode parent = parentNode;
-                        while (parent != null)
-                        {
-                            if (parent != node)
-                                parent = parent.Parent;
-                        }
+                        while (parent != null && parent != node)
+                            parent = parent.Parent;
+                        if (parent == node)
+                            continue;
                         node.Remove();
                         parentNode.Nodes.Add(node);
                     }
@@ -1082,7 +1080,7 @@ namespace MEKM3
         {
             e.Effect = DragDropEffects.None;
             TreeView sourceTree = GetDragSourceTreeView(e);
-            if (sourceTree == this.tvUserMembers && sourceTree == this.tvUserNotMembers)
+            if (sourceTree == this.tvUserMembers || sourceTree == this.tvUserNotMembers)
                 this.Cursor = dragBitmapCursor.DisallowCursor;
         }
 
