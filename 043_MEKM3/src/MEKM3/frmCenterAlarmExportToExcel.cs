@@ -718,7 +718,7 @@ namespace MEKM3
             // exact values 1, 2, 4 and 8 place an address. A nibble of 0 or with mixed bits leaves
             // that address out of every column. Example: "a;b" with state 0x21 puts a in Outbox
             // and b in Sent.
-            string[] names = row.EmailAdresses.Split(new char[] { ',', ';' });
+            string[] names = row.XEmailAdresses.Split(new char[] { ',', ';' });
             long EmailState = row.EventState;
             StringBuilder ToOutbox = new StringBuilder();
             StringBuilder ToSent = new StringBuilder();
@@ -840,6 +840,8 @@ namespace MEKM3
                     }
                 }
 
+                List<Guid> groups = chkUseFilter.Checked ? this.AlarmGroupsFilter : null;
+                List<byte> levels = chkUseFilter.Checked ? this.AlarmLevelsFilter : null;
                 this.Cursor = Cursors.WaitCursor;
                 using (SqlConnection con = SqlEx.NewSqlConnection(Database.SqlConnectionString))
                 {
@@ -850,11 +852,11 @@ namespace MEKM3
                         // Excel schafft bis zu 1048576 Zeilen, eine davon ist die Kopfzeile.
                         if (chkActualAlarmsOnly.Checked)
                         {
-                            MaxRows = DbAlarmLogView.Count(session, null, null, this.AlarmGroupsFilter, this.AlarmLevelsFilter, OrderBy);
+                            MaxRows = DbAlarmLogView.Count(session, null, null, groups, levels, OrderBy);
                         }
                         else
                         {
-                            MaxRows = DbAlarmLogView.Count(session, StartTime, EndTime, this.AlarmGroupsFilter, this.AlarmLevelsFilter, OrderBy);
+                            MaxRows = DbAlarmLogView.Count(session, StartTime, EndTime, groups, levels, OrderBy);
                         }
                         // 1048575 data rows plus the header row fill Excel's 1048576 rows.
                         if (MaxRows > 1048575)
@@ -882,11 +884,11 @@ namespace MEKM3
                             //ersten 1000 Meldungen holen
                             if (chkActualAlarmsOnly.Checked)
                             {
-                                AlarmsCount = DbAlarmLogView.FillBySession(dtAlarmsView, 1000, session, null, null, this.AlarmGroupsFilter, this.AlarmLevelsFilter, OrderBy);
+                                AlarmsCount = DbAlarmLogView.FillBySession(dtAlarmsView, 1000, session, null, null, groups, levels, OrderBy);
                             }
                             else
                             {
-                                AlarmsCount = DbAlarmLogView.FillBySession(dtAlarmsView, 1000, session, StartTime, EndTime, this.AlarmGroupsFilter, this.AlarmLevelsFilter, OrderBy);
+                                AlarmsCount = DbAlarmLogView.FillBySession(dtAlarmsView, 1000, session, StartTime, EndTime, groups, levels, OrderBy);
                             }
                             // Clamped because the batches can load more rows than the earlier
                             // Count, and the Maximum may be capped. Setting Value above Maximum
@@ -915,11 +917,11 @@ namespace MEKM3
                                 {
                                     // Each batch asks for up to 1000 rows after the last loaded
                                     // OrderBy value.
-                                    Appended = DbAlarmLogView.AppendBySession(dtAlarmsView, 1000, null, session, null, null, this.AlarmGroupsFilter, this.AlarmLevelsFilter, GetLastAlarmTimeFromDtAlarmsView(dtAlarmsView), ValsaRaAlarmLogView.AppendTypes.WhereNew, OrderBy);
+                                    Appended = DbAlarmLogView.AppendBySession(dtAlarmsView, 1000, null, session, null, null, groups, levels, GetLastAlarmTimeFromDtAlarmsView(dtAlarmsView), ValsaRaAlarmLogView.AppendTypes.WhereNew, OrderBy);
                                 }
                                 else
                                 {
-                                    Appended = DbAlarmLogView.AppendBySession(dtAlarmsView, 1000, null, session, StartTime, EndTime, this.AlarmGroupsFilter, this.AlarmLevelsFilter, GetLastAlarmTimeFromDtAlarmsView(dtAlarmsView), ValsaRaAlarmLogView.AppendTypes.WhereNew, OrderBy);
+                                    Appended = DbAlarmLogView.AppendBySession(dtAlarmsView, 1000, null, session, StartTime, EndTime, groups, levels, GetLastAlarmTimeFromDtAlarmsView(dtAlarmsView), ValsaRaAlarmLogView.AppendTypes.WhereNew, OrderBy);
                                 }
                                 AlarmsCount += Appended;
                                 if (AlarmsCount <= this.progressBarLoad.Maximum)
