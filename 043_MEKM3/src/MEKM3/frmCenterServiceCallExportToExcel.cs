@@ -420,9 +420,9 @@ namespace MEKM3
                         {
                             int cnt = 0;
                             if (chkOpenServiceCallsOnly.Checked)
-                                Database.DxServiceCall.taDxServiceCallView.AppendBySession(dtServiceCallView, 1000, session.SessionID, (byte)ServiceCallStatesEnum.Completed, int.MaxValue);
+                                cnt = Database.DxServiceCall.taDxServiceCallView.AppendBySession(dtServiceCallView, 1000, session.SessionID, (byte)ServiceCallStatesEnum.Completed, int.MaxValue);
                             else
-                                Database.DxServiceCall.taDxServiceCallView.AppendBySessionWithHist(dtServiceCallView, 1000, session.SessionID, FilterStart, FilterEnd, int.MaxValue);
+                                cnt = Database.DxServiceCall.taDxServiceCallView.AppendBySessionWithHist(dtServiceCallView, 1000, session.SessionID, FilterStart, FilterEnd, int.MaxValue);
                             if (cnt <= progressBarLoad.Maximum)
                                 progressBarLoad.Value = cnt;
                             else
