@@ -506,6 +506,7 @@ namespace MEKM3
             lblStdMin3.Enabled=true;
             txtRelBtrHours.Enabled=true;
             txtRelEffHours.Enabled=true;
+            lblActualDate.BackColor=Color.FromArgb(240, 240, 240);
             }
           //--TextBox-----------------------------
           lblActualDate.Text=actualRuntimeCounterValues.LastBtrDate.ToShortDateString()+" "+actualRuntimeCounterValues.LastBtrDate.ToString("HH:mm");
