@@ -909,11 +909,11 @@ namespace MEKM3
                         // left is 234,000,000 ticks; the remainder 34,000,000 is dropped and one
                         // step added, giving 300,000,000 ticks, shown as 00:00:30.
                         long time = val.Ticks - DateTime.Now.Ticks;
-                        if (time % 100000000 != 0) // round to 10 sec
-                        {
-                            time -= time % 100000000;
-                            time += 100000000;
-                        }
+                        long rem = time % 100000000; // round up to 10 sec
+                        if (rem > 0)
+                            time += 100000000 - rem;
+                        else if (rem < 0)
+                            time -= rem;
                         TimeSpan waitTime = new TimeSpan(time);
                         e.Value = waitTime.ToString();
                         // A negative result marks an overdue try and turns the cell yellow, orange
