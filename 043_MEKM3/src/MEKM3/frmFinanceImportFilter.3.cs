@@ -42,13 +42,14 @@ namespace MEKM3
 				initializing=true;
 				
 				chkColumnNamesInFirstLine.Checked=row.UseColumnNames;
+				columnNamesInFirstLine=row.UseColumnNames;
 
 				switch ( row.Separator )
 				{
 					case ","	:	optComma.Checked=true;break;
 					case ";"	:	optSemicolon.Checked=true;break;
 					case "\t"	:	optTab.Checked=true;break;
-					default		:	optCustom.Checked=true;txtSeparator.Text=row.Separator;break;
+					default		:	txtSeparator.Text=row.Separator;optCustom.Checked=true;break;
 				}
 				
 				if ( row.IsDecimalSeparatorNull() )
