@@ -63,6 +63,7 @@ namespace MEKM3
 
 		private void frmGlobalSettings_Disposed(object sender, EventArgs e)
 		{
+			ServiceMode.ActiveChanged -= ServiceMode_ActiveChanged;
 			disposeServer();
 		}
 
