@@ -772,7 +772,7 @@ namespace MEKM3
         private void txtProxyPassword_Enter(object sender, EventArgs e)
         {
             TextBox t = sender as TextBox;
-            if (t != null && this.txtProxyPassword.Tag.ToString() == "unchanged")
+            if (t != null && t.Tag.ToString() == "unchanged")
             {
                 t.SelectAll();
             }
@@ -781,7 +781,7 @@ namespace MEKM3
         private void txtProxyPassword_MouseClick(object sender, MouseEventArgs e)
         {
             TextBox t = sender as TextBox;
-            if (t != null && this.txtProxyPassword.Tag.ToString() == "unchanged")
+            if (t != null && t.Tag.ToString() == "unchanged")
             {
                 t.SelectAll();
             }
