@@ -277,8 +277,8 @@ namespace MEKM3
                 groupWindowBattery.Visible = false;
             }
 
-            picInfraredConnection.Image = MekmManagerIcons.ConnDirect16.ToBitmap();
-            picCableConnection.Image = MekmManagerIcons.ConnInfrared16.ToBitmap();
+            picInfraredConnection.Image = MekmManagerIcons.ConnInfrared16.ToBitmap();
+            picCableConnection.Image = MekmManagerIcons.ConnDirect16.ToBitmap();
 
             groupWindowModules.Text = CommonTranslations.Modules;
             groupWindowUsers.Text = CommonTranslations.Users;
