@@ -353,11 +353,9 @@ namespace MEKM3
             // #################################################################################
             // Batterie
             lHider.Clear();
-            // The battery hide list is built from the user label fields, while the loop below
-            // checks it against battery table labels.
-            if (!Database.DsysConfig.GetParamValueBool("chkViewBatCompany", true)) lHider.Add(lblUserCompany);
-            if (!Database.DsysConfig.GetParamValueBool("chkViewBatDepartment", true)) lHider.Add(lblUserDepartment);
-            if (!Database.DsysConfig.GetParamValueBool("chkViewBatDescription2", true)) lHider.Add(lblUserDescription2);
+            if (!Database.DsysConfig.GetParamValueBool("chkViewBatCompany", true)) lHider.Add(lblBatCompany);
+            if (!Database.DsysConfig.GetParamValueBool("chkViewBatDepartment", true)) lHider.Add(lblBatDepartment);
+            if (!Database.DsysConfig.GetParamValueBool("chkViewBatDescription2", true)) lHider.Add(lblBatDescription2);
 
             if (MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmCount > 0)
             {
