@@ -220,6 +220,7 @@ namespace MEKM3
 					dgvCsvFile.DataSource = null;
 					dgvCsvFile.Columns.Clear();
 					dgvCsvFile.AutoGenerateColumns = true;
+					dgvCsvFile.DataSource = table;
 
 					TabControlMain.SelectedTab = tabPageColumns;
 					TabControlMain.Refresh();
