@@ -138,6 +138,12 @@ namespace MEKM3
                 dsModules.Modules.Columns["NewUnconfigured"].DefaultValue = false;
                 foreach (DataColumn dc in dsModules.Modules.Columns)
                 {
+                    // Collects every AlarmProfile* column name so each row can have those columns
+                    // reset below.
+                    if (dc.ColumnName.StartsWith("AlarmProfile"))
+                    {
+                        AlarmProfileColumns.Add(dc.ColumnName);
+                    }
                     dc.ReadOnly = false;
                 }
                 dsModules.DxModulesState.Columns["CrashSensorError"].DefaultValue = false;
@@ -150,12 +156,6 @@ namespace MEKM3
                 dsModules.DxModulesState.Columns["LastDriverValid"].DefaultValue = false;
                 foreach (DataColumn dc in dsModules.DxModulesState.Columns)
                 {
-                    // Collects every AlarmProfile* column name so each row can have those columns
-                    // reset below.
-                    if (dc.ColumnName.StartsWith("AlarmProfile"))
-                    {
-                        AlarmProfileColumns.Add(dc.ColumnName);
-                    }
                     if (dc.ColumnName.EndsWith("AlarmTime"))
                     {
                         dc.DefaultValue = Globals.NullDate;
