@@ -277,9 +277,7 @@ namespace MEKM3
                 // size for the new text before stretching again.
                 staLogin.Spring = false;
                 staLogin.Width = 16;
-                // LoggedInName was already escaped above, so each & of the name shows up as four
-                // characters here.
-                staLogin.Text = LoggedInName.Replace("&", "&&");
+                staLogin.Text = LoggedInName;
                 staLogin.Image = softwareUser.Icon;
                 staLogin.Spring = true;
             }
