@@ -567,7 +567,7 @@ namespace MEKM3
 					rows.Add(editRow);
 					foreach (FiInvoiceRow row in dtFiInvoice.Rows)
 					{
-						if (!row.IsSplitted && !row.IsDeleted)
+						if (row != editRow && !row.IsSplitted && !row.IsDeleted)
 						{
 							rows.Add(row);
 							if (!row.IsCreditFromNull())
