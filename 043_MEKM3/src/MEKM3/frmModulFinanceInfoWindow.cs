@@ -87,6 +87,7 @@ namespace MEKM3
             // Blinking from a previous load is stopped before the grid is rebuilt. SetValue and
             // SetAlarmState start the timer again when a value is overdue.
             tmrBlink.Stop();
+            BlinkLabels.Clear();
 
             // Shown may have switched the form to a fixed size with scrolling. This puts it back
             // so a reload sizes to its content again.
@@ -163,13 +164,11 @@ namespace MEKM3
                 colTotal1.HeaderText = string.Format(Translate("TotalTill", "Gesamt bis\n{0}"), CalcMonth.ToShortDateString());
                 colMonth1.HeaderText = string.Format(Translate("InMonth", "Im\n{0}"), CommonTranslations.GetMonthName(CalcMonth.Month));
 
-                // AddMonths keeps the day but clamps it to the target month's length, e.g. 31
-                // March steps back to 28 or 29 February.
-                CalcMonth = CalcMonth.AddMonths(-1);
+                CalcMonth = CalcMonth.AddDays(1).AddMonths(-1).AddDays(-1);
                 colTotal2.HeaderText = string.Format(Translate("TotalTill", "Gesamt bis\n{0}"), CalcMonth.ToShortDateString());
                 colMonth2.HeaderText = string.Format(Translate("InMonth", "Im\n{0}"), CommonTranslations.GetMonthName(CalcMonth.Month));
 
-                CalcMonth = CalcMonth.AddMonths(-1);
+                CalcMonth = CalcMonth.AddDays(1).AddMonths(-1).AddDays(-1);
                 colTotal3.HeaderText = string.Format(Translate("TotalTill", "Gesamt bis\n{0}"), CalcMonth.ToShortDateString());
             }
 
