@@ -1022,6 +1022,7 @@ namespace MEKM3
                 }
                 else
                 {
+                    this.abort = true;
                     return false;
                 }
 
