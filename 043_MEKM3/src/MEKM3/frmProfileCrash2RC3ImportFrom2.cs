@@ -839,7 +839,7 @@ namespace MEKM3
             lblDescription.Enabled = settextValue != "";
             SetDescription();
             chkSettings.Enabled = para1Value != "" && para2Value != "";
-            chkTeach.Enabled = para2Value != "";
+            chkTeach.Enabled = teachValue != "";
 
             // True if the profile holds any of the four values, even if no checkbox ends up
             // enabled.
