@@ -199,12 +199,12 @@ namespace MEKM3
 			if (ServiceMode.Active)
 			{
 				colUserID.LogProhibition = XViewTypes.AllowIDOnly;
-				colPkNumber.LogProhibition = XViewTypes.AllowIDOnly;
+				if (colPkNumber != null) colPkNumber.LogProhibition = XViewTypes.AllowIDOnly;
 			}
 			else if (ModulLog.LogToken != Guid.Empty)
 			{
 				colUserID.LogProhibition = XViewTypes.AllowAll;
-				colPkNumber.LogProhibition = XViewTypes.AllowAll;
+				if (colPkNumber != null) colPkNumber.LogProhibition = XViewTypes.AllowAll;
 			}
 			else
 			{
@@ -214,6 +214,7 @@ namespace MEKM3
 					case LogProhibitionTypes.HideVia0815Transponder: colUserID.LogProhibition = XViewTypes.AllowIDOnly; break;
 					default: colUserID.LogProhibition = XViewTypes.AllowNothing; break;
 				}
+				if (colPkNumber != null)
 				switch ((LogProhibitionTypes)ModulLog.LogProhibitions.HidePkNumber)
 				{
 					case LogProhibitionTypes.NeverHide: colPkNumber.LogProhibition = XViewTypes.AllowAll; break;
@@ -222,7 +223,7 @@ namespace MEKM3
 				}
 			}
 			dgvData.InvalidateColumn(colUserID.Index);
-			dgvData.InvalidateColumn(colPkNumber.Index);
+			if (colPkNumber != null) dgvData.InvalidateColumn(colPkNumber.Index);
 		}
 		/// <summary>
 		/// The size is restored first because Width is used to centre the window horizontally on
