@@ -188,8 +188,7 @@ namespace MEKM3
 
         private void ServiceMode_ActiveChanged(object sender, EventArgs e)
         {
-            // Only repaints the scope column. LogProhibition is chosen once in AddColumns and is
-            // not recomputed when service mode changes.
+            colModulLinkOrGroup2.LogProhibition = ServiceMode.Active ? XViewTypes.ServiceMode : XViewTypes.AllowNothing;
             dgvSheduler.InvalidateColumn(colModulLinkOrGroup2.Index);
         }
 
@@ -244,7 +243,7 @@ namespace MEKM3
             foreach (DataGridViewRow row in this.dgvSheduler.Rows)
             {
                 object v = row.Cells[colRunningState.Index].Value;
-                if ((v != null) || (v.GetType() != typeof(DBNull)))
+                if ((v != null) && (v.GetType() != typeof(DBNull)))
                 {
                     tmrUpdateTasks.Start();
                     break;
@@ -432,8 +431,8 @@ namespace MEKM3
             colModulLinkOrGroup2.DataTableExternal_XDefault = CommonTranslations.Dataprotection;
 
             // Service mode shows the users (and the logged ones) under the service-mode rule;
-            // otherwise nothing but the data-protection default is shown. The choice is fixed
-            // when the column is created.
+            // otherwise nothing but the data-protection default is shown. ServiceMode_ActiveChanged
+            // sets it again when service mode changes.
             if (ServiceMode.Active)
             {
                 colModulLinkOrGroup2.LogProhibition = XViewTypes.ServiceMode;
