@@ -180,6 +180,7 @@ namespace MEKM3 {
                 // The list is cleared and rebuilt only when software rights are valid and active.
                 // Otherwise the existing entries stay as they are.
                 colUserID.DataListInternal.Clear();
+                colUserID.DataListInternalAdd(MekmGuids.GuidLockedIcon, MekmTranslator.CommonTranslations.DisplayLocked, MekmGuids.GuidLockedIcon.ToString());
                 foreach (DataSetDg.DgSwAdminRow row in Database.Dg.GetSwAdminDataTable(true).Rows) {
                     colUserID.DataListInternalAdd(row.SwAdminID, row.XName, row.XIcon.ToString());
                 }
@@ -273,7 +274,8 @@ namespace MEKM3 {
             }
             // The locked entry is keyed by GuidLockedIcon. CellFormatting puts that Guid into
             // hidden owner cells so they render as this entry.
-            colUserID.DataListInternalAdd(MekmGuids.GuidLockedIcon, MekmTranslator.CommonTranslations.DisplayLocked, MekmGuids.GuidLockedIcon.ToString());
+            if (!colUserID.DataListInternal.ContainsKey(MekmGuids.GuidLockedIcon))
+                colUserID.DataListInternalAdd(MekmGuids.GuidLockedIcon, MekmTranslator.CommonTranslations.DisplayLocked, MekmGuids.GuidLockedIcon.ToString());
             // Owners are resolved from the Users table. IDs not found there show the anonymous
             // icon and the data-protection text.
             colUserID.DataTableExternal = Database == null ? null : Database.dsMekm3.Users;
