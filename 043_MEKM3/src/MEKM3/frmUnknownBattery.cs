@@ -51,7 +51,7 @@ namespace MEKM3
             // This keeps all three buttons side by side, plus a fixed 83 pixels, and sets a
             // 300-pixel height floor.
             this.MinimumSize = new Size(this.btnThisBattery.Width + this.btnNewBattery.Width + this.btnCancel.Width + 83, 300);
-            this.userTreeView1.LoadTreeView("tvUnknownBatteries", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.User, false, SoftwareUser.ScopeRightNames.BatteryView, ActualSoftwareUser);
+            this.userTreeView1.LoadTreeView("tvUnknownBatteries", Database.Connection, Database.Icons, Database.DsysConfig, UserTypes.Battery, false, SoftwareUser.ScopeRightNames.BatteryView, ActualSoftwareUser);
             MekmUserSettings.UserSettings.RestoreWindowPosition(this);
             // Tree keys are a prefix plus the GUID. "R:" is tried before "G:"; if neither node
             // exists, the root is selected instead.
