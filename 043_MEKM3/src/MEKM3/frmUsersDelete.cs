@@ -143,7 +143,7 @@ namespace MEKM3
         case UserTypes.Battery:
           this.treetype = TreeTypes.BatteryTree;
           this.DeleteElementQuestion = this.Translate("DeleteBatElementQuestion", "Batterie '{0}' löschen");
-          this.DeleteElementWithSubQuestion = this.Translate("BatSubCount", "Der Batterie '{0}' sind noch\n"
+          this.DeleteElementWithSubQuestion = this.Translate("BatDocCount", "Der Batterie '{0}' sind noch\n"
             + "{1} Dokumente und\n"
             + "{2} Statistikdaten zugeordnet!\n\n"
             + "Die Batterie inclusive dieser Daten jetzt löschen?");
