@@ -586,8 +586,8 @@ namespace MEKM3
                 DsysServicePartnerRow DataRowView = dtServicePartnersView.FindByID(Id);
 
                 // These counts only feed the hint text. Deletion is offered either way.
-                var CountModules = Database.DsysConfig.ModulClassesTableAdapter.CountModulesWithClassID(Id) ?? 0;
-                var CountUsers = Database.DsysConfig.ModulClassesTableAdapter.CountUsersWithClassID(Id) ?? 0;
+                var CountModules = Database.dsRenvatix.Modules.Select("ServicePartner='" + Id + "' AND Deleted=false").Length;
+                var CountUsers = Database.dsRenvatix.Users.Select("ServicePartner='" + Id + "' AND IsDeleted=false").Length;
                 string HintUsed = "";
                 if (CountModules > 0 && CountUsers > 0)
                 {
