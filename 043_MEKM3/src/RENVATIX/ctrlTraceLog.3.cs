@@ -352,10 +352,10 @@ namespace MEKM3
 								{
 									int nDate = int.Parse(e.Value.ToString());
 									// The value is minutes from the start of the month, for
-									// example 2940 minutes gives day 2 at 1:00. TotalDays is
+									// example 2940 minutes gives day 3 at 1:00. TotalDays is
 									// truncated by the cast.
 									TimeSpan tsMinutes = new TimeSpan(0, nDate, 0);
-									e.Value = String.Format(CommonTranslations.OnDayOfMonth, (int)tsMinutes.TotalDays) + " " + String.Format(CommonTranslations.AtTimeOfDay, tsMinutes.Hours.ToString() + ":" + tsMinutes.Minutes.ToString("00"));
+									e.Value = String.Format(CommonTranslations.OnDayOfMonth, (int)tsMinutes.TotalDays + 1) + " " + String.Format(CommonTranslations.AtTimeOfDay, tsMinutes.Hours.ToString() + ":" + tsMinutes.Minutes.ToString("00"));
 									e.FormattingApplied = true;
 								}
 								catch
@@ -818,10 +818,8 @@ namespace MEKM3
 						}
 					}
 
-					// Split always returns at least one element, so this branch runs for every
-					// non-null value; a null value throws here and is swallowed by the outer
-					// catch.
-					if (e.Value.ToString().Split('\n').Length > 0)
+					// A null value throws here and is swallowed by the outer catch.
+					if (e.Value.ToString().Split('\n').Length > 1)
 					{
 						e.CellStyle.WrapMode = DataGridViewTriState.True;
 						this.dgvTraceLog.Rows[e.RowIndex].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
