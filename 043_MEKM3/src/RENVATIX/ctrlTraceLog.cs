@@ -795,6 +795,7 @@ namespace MEKM3
                                         switch ((AlarmProfileSort)(((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort ?? 0))
                                         {
                                             case AlarmProfileSort.Crashalarm:
+                                            case AlarmProfileSort.CrashCount:
                                                 {
                                                     // Bit 0 chooses between active crashes only (0) and
                                                     // active plus passive crashes (1).
@@ -802,9 +803,9 @@ namespace MEKM3
                                                     e.FormattingApplied = true;
                                                     break;
                                                 }
-                                            case AlarmProfileSort.CrashCount:
+                                            case AlarmProfileSort.RelCrashCount:
                                                 {
-                                                    // For count alarms, the bits above bit 0 hold the
+                                                    // For relative count alarms, the bits above bit 0 hold the
                                                     // reference value. Example: configHex = 7 means
                                                     // active and passive crashes, with reference 7 >> 1
                                                     // = 3.
@@ -827,10 +828,10 @@ namespace MEKM3
                                     {
                                         int configHex = (int)e.Value;
                                         Guid altid = (Guid)dgvTraceLog.Rows[e.RowIndex].Cells[colLogID1.Index].Value;
-                                        // Param2 is labeled only for count-alarm profiles. For
+                                        // Param2 is labeled only for relative count-alarm profiles. For
                                         // every other sort, the value keeps its default
                                         // formatting.
-                                        if (((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort == (int)AlarmProfileSort.CrashCount)
+                                        if (((Mekm3DataSet)Database).dsRenvatix.UI_AlarmProfiles.FindByAlarmProfileID(altid)?.AlarmSort == (int)AlarmProfileSort.RelCrashCount)
                                         {
                                             // Bit 0 = 0 means the threshold is automatic.
                                             // Otherwise the remaining bits hold a threshold in
