@@ -328,7 +328,7 @@ namespace MEKM3
 					foreach (DataSetMekm3.ModulesRow modulesRow in
 						selectedModules != null ? selectedModules.Rows.Values : (IEnumerable<DataSetMekm3.ModulesRow>)database.dsRenvatix.Modules)
 					{
-						if (!modulesRow.Deleted)
+						if (!modulesRow.Deleted && MayExport(modulesRow.ParentScope))
 						{
 							foreach (String columnName in ColumnNames)
 							{
