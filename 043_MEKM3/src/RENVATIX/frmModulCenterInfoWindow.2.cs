@@ -40,7 +40,7 @@ namespace MEKM3
                 case ModulTypes.smartlockV3:
                     return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeSmartLockV3.ToString());
                 case ModulTypes.modularPro:
-                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeModularPlusCrash.ToString());
+                    return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeModularX.ToString());
                 case ModulTypes.EasyKeyOffline:
                     return Database.Icons.GetIcon16FromList(MekmGuids.GuidModulTypeEasyKeyOffline.ToString());
                 case ModulTypes.NoEasyKey:
@@ -177,7 +177,7 @@ namespace MEKM3
                 // ModulIDs, do not count toward the hybrid type totals, and do not affect the
                 // garage buttons. They are still counted in the "X modules selected" caption,
                 // which uses SelectedRows.Count.
-                if ((row.ModulType == 255) || (row.ModulType == 254)) continue;
+                if ((row.ModulType == 255) || (row.ModulType == 254)) { cntVisibleD--; cntUpdatePossibleF--; continue; }
 
                 ModulIDs.Add(row.ModulID);
 
@@ -515,9 +515,7 @@ namespace MEKM3
                     groupConnection2.Visible = true;
                     lblNoValidModules.Visible = false;
                     // If only modules still awaiting init remain once invalid ones are removed,
-                    // the state, BTR and log buttons are disabled. In the other branch only the
-                    // state and BTR buttons are re-enabled, so tableLogButtons keeps whatever
-                    // state it had before.
+                    // the state, BTR and log buttons are disabled.
                     if (ModulIDs.Count - ModulesInvalid.Count - ModulesToInit.Count <= 0)
                     {
                         tableLogButtons.Enabled = false;
@@ -526,6 +524,7 @@ namespace MEKM3
                     }
                     else
                     {
+                        tableLogButtons.Enabled = true;
                         tableStateButtons.Enabled = true;
                         tableBtrButtons.Enabled = true;
                     }
@@ -601,8 +600,7 @@ namespace MEKM3
                 if (Left < scr.WorkingArea.Left) Left = scr.WorkingArea.Left;
             }
 
-            // This subscribes each time the dialog is shown. Nothing in this code unsubscribes, so
-            // showing the dialog again adds another handler.
+            ServiceMode.ActiveChanged -= ServiceMode_ActiveChanged;
             ServiceMode.ActiveChanged += ServiceMode_ActiveChanged;
 
             if (groupConnection.Visible)
