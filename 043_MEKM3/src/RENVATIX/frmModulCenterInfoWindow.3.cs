@@ -1013,7 +1013,7 @@ namespace MEKM3
                     {
                         pmUnknownCount = 1;
                         if (!Firmware.Hybrid_F_Allowed_WlanBt(GlobalVersion.DevMode, row.HybridTypeVersionSub >> 8,
-                            row.DeviceVersion, actualSoftwareUser.IsMekmServiceAdmin))
+                            row.IsDeviceVersionNull() ? "" : row.DeviceVersion, actualSoftwareUser != null && actualSoftwareUser.IsMekmServiceAdmin))
                             wlanbtAllowed = false;
                     }
                 }
