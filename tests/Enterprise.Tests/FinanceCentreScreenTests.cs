@@ -157,6 +157,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ImportFilterLoadsItsStoredFormatForTheExampleFile()
+        {
+            // A stored filter without column names in the first line and with its own separator.
+            string file = Path.Combine(TestFolders.Root, "rechnungen-pipe.csv");
+            File.WriteAllText(file, "A|10|x\r\nB|7|y\r\n");
+            var ds = new DataSetDsys();
+            var row = ds.FiImportFilters.NewFiImportFiltersRow();
+            row.ColumnsList = "";
+            row.UseColumnNames = false;
+            row.Separator = "|";
+            row.Quotes = "";
+            row.IsValid = true;
+            using (new DialogGuard())
+            using (var form = new frmFinanceImportFilter())
+            {
+                SetField(form, "row", row);
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbEncoding").ItemsAdd(Field<object[]>(form, "EncodingList"));
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbEncoding").SelectedIndex = 0;
+                Field<Label>(form, "lblFilename").Text = file;
+
+                Call(form, "TabFormatInit");
+                var table = Field<DataTable>(form, "table");
+                // Three columns (and the grid's filler), both lines as data.
+                Assert.Equal(4, table.Columns.Count);
+                Assert.Equal(new[] { "A", "B" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+                Assert.Equal("y", table.Rows[1][2]);
+            }
+        }
+
+        [Fact]
         public void CostTypeAndImportFilterWithItsMappingAddedBehindTheFinanceUnlockAreSaved()
         {
             string db, mapping = null, csv = Path.Combine(TestFolders.Root, "tankrechnung.csv");

@@ -133,6 +133,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void XmlImportDropsTheAlarmProfilesOfTheExportFile()
+        {
+            string file = Path.Combine(TestFolders.Root, "modules-alarms.xml");
+            using (var export = new DataSetExportMekm3Modules())
+            {
+                var row = export.Modules.NewModulesRow();
+                FillRequired(row);
+                row.ModulID = Guid.NewGuid();
+                row.Name = "Stapler 3";
+                row.AlarmProfileCrash = Guid.NewGuid();
+                row.AlarmProfileRelCrashCountI = Guid.NewGuid();
+                export.Modules.AddModulesRow(row);
+                var state = export.DxModulesState.NewDxModulesStateRow();
+                FillRequired(state);
+                state["ModulID"] = row.ModulID;
+                export.DxModulesState.AddDxModulesStateRow(state);
+                export.WriteXml(file);
+            }
+            using (var guard = new DialogGuard())
+            using (var form = new frmImportXml(null, null, file))
+            {
+                Assert.Empty(guard.Closed);
+                // No alarm profile of the other database comes along.
+                var modules = Field<DataSetExportMekm3Modules>(form, "dsModules").Modules;
+                Assert.Equal("Stapler 3", Assert.Single(modules).Name);
+                Assert.Equal(Guid.Empty, modules[0].AlarmProfileCrash);
+                Assert.Equal(Guid.Empty, modules[0].AlarmProfileRelCrashCountI);
+            }
+        }
+
+        [Fact]
         public void DepartureControlListAsksAtMostItsQuestionsAndSavesOnlyWhatChanged()
         {
             // A list as the lists page reads it: 4 questions wanted, three texts assigned, triggers on.

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MEKM3;
@@ -80,6 +81,47 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(1000);
                     Assert.InRange(sqlBottom, 1, pageHeight);
                     Assert.InRange(tableHeight, 1, pageHeight);
+                }
+            }
+        }
+
+        [Fact]
+        public void StatisticAutoDeleteOfLogbookAndBtrIsSavedAndReadBack()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "StatDelete", out string db);
+                try
+                {
+                    // Statistik → Einstellungen: logbook kept 5, BTR 7 (in the unit shown), OK.
+                    using (var form = new frmStatisticActivate(Mekm3Sql.Database))
+                    {
+                        Field<CheckBox>(form, "chkLog").Checked = true;
+                        Field<NumericUpDown>(form, "numLog").Value = 5;
+                        Field<CheckBox>(form, "chkBtr").Checked = true;
+                        Field<NumericUpDown>(form, "numBtr").Value = 7;
+                        Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    }
+                    var data = ValsaRa.MekmDatabaseSettings.DatabaseSettins.StatisticAutoDelete;
+                    Assert.True(data.StatLogAutoDelete);
+                    Assert.Equal(5, data.StatLogbookValue);
+                    Assert.True(data.StatBtrAutoDelete);
+                    Assert.Equal(7, data.StatBtrValue);
+                    // Opened again, the dialog shows what was saved.
+                    using (var form = new frmStatisticActivate(Mekm3Sql.Database))
+                    {
+                        Assert.True(Field<CheckBox>(form, "chkLog").Checked);
+                        Assert.Equal(5, Field<NumericUpDown>(form, "numLog").Value);
+                        Assert.True(Field<CheckBox>(form, "chkBtr").Checked);
+                        Assert.Equal(7, Field<NumericUpDown>(form, "numBtr").Value);
+                    }
+                    Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
                 }
             }
         }
