@@ -844,8 +844,9 @@ namespace SolreVik
 
         private static bool IsBackupAction(MekmDs.ActionTypes ActionType)
         {
-            string Name = ActionType.ToString();
-            return Name.StartsWith("Backup") || Name.StartsWith("LogbookBackup");
+            // By value: the wizard's actions that write a backup first (Page2c's backup destination).
+            return ActionType == MekmDs.ActionTypes.DoExportDb || ActionType == MekmDs.ActionTypes.DoDelLog || ActionType == MekmDs.ActionTypes.DoAnonymizLog
+                || ActionType == MekmDs.ActionTypes.DoAnonymizeModulAlarms || ActionType == MekmDs.ActionTypes.DoAnonymizeUserAlarms;
         }
 
         /// <summary>
@@ -860,20 +861,11 @@ namespace SolreVik
                 case MekmDs.ActionTypes.DoTimesync:
                 case MekmDs.ActionTypes.DoUpdateFull:
                 case MekmDs.ActionTypes.DoUpdatequick:
-                case MekmDs.ActionTypes.ModulReadLogBtr:
                 case MekmDs.ActionTypes.DoLogBtr:
-                case MekmDs.ActionTypes.ReadLog:
-                case MekmDs.ActionTypes.ReadLogFromDevice:
-                case MekmDs.ActionTypes.ReadBtr:
-                case MekmDs.ActionTypes.ReadBtrFromDevice:
-                case MekmDs.ActionTypes.ModulSetUserBtr:
-                case MekmDs.ActionTypes.SetUserBtr:
                 case MekmDs.ActionTypes.DoRealtimecounter:
                     return CreateOrders(Task, ActionType, ActionParam);
 
                 case MekmDs.ActionTypes.DoExportLog:
-                case MekmDs.ActionTypes.DbExportLog:
-                case MekmDs.ActionTypes.ExportLogToCsv:
                 case MekmDs.ActionTypes.ExportLogFileCsvMrg:
                     return ExportLogToCsv(Task, ActionParam, false);
 
@@ -881,45 +873,25 @@ namespace SolreVik
                     return ExportLogToCsv(Task, ActionParam, true);
 
                 case MekmDs.ActionTypes.DoExportBtr:
-                case MekmDs.ActionTypes.DbExportBtr:
                     return ExportBtrToCsv(Task, ActionParam);
 
                 case MekmDs.ActionTypes.DoExportDb:
-                case MekmDs.ActionTypes.BackupLogToCsv:
                     return BackupDatabase(new ConfigExportLogBtr(ActionParam), false);
 
                 case MekmDs.ActionTypes.DoDelLog:
-                case MekmDs.ActionTypes.DbExportDelLog:
-                case MekmDs.ActionTypes.BackupLogToCsvAndDelete:
-                case MekmDs.ActionTypes.LogbookBackupAndDelLog:
                     return DeleteOrAnonymizeLog(Task, ActionParam, false);
 
                 case MekmDs.ActionTypes.DoAnonymizLog:
-                case MekmDs.ActionTypes.AnonymizateLog:
-                case MekmDs.ActionTypes.LogbookBackupAndAnonymizeLog:
                     return DeleteOrAnonymizeLog(Task, ActionParam, true);
 
                 case MekmDs.ActionTypes.DoAnonymizeModulAlarms:
-                case MekmDs.ActionTypes.AnonymizateModulAlarms:
-                case MekmDs.ActionTypes.LogbookBackupAndDelAlarmZentrale:
-                case MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11:
                     return AnonymizeAlarms(Task, ActionParam, false);
 
                 case MekmDs.ActionTypes.DoAnonymizeUserAlarms:
-                case MekmDs.ActionTypes.AnonymizateUserAlarms:
-                case MekmDs.ActionTypes.LogbookBackupAndDelUserAlarmZentrale:
-                case MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007:
                     return AnonymizeAlarms(Task, ActionParam, true);
 
                 case MekmDs.ActionTypes.DoReport:
-                case MekmDs.ActionTypes.Report:
-                case MekmDs.ActionTypes.ReportVirtualAlarm:
-                case MekmDs.ActionTypes.ReportGeraet:
-                case MekmDs.ActionTypes.ReportGenerate:
                 case MekmDs.ActionTypes.DoTesmaReport:
-                case MekmDs.ActionTypes.Tesma:
-                case MekmDs.ActionTypes.TesmaExport:
-                case MekmDs.ActionTypes.TesmaProtocol:
                     // The reports are made by the report module, which is not installed with this program.
                     return "!" + CommonTranslations.Report2ExeNotFound;
 
@@ -987,8 +959,6 @@ namespace SolreVik
                                 ConnectionDrivers._None, dxModul, dxState, false, false, false, false, false, false, true, ref OrderID, false);
                             break;
 
-                        case MekmDs.ActionTypes.ModulSetUserBtr:
-                        case MekmDs.ActionTypes.SetUserBtr:
                         case MekmDs.ActionTypes.DoRealtimecounter:
                             if (Interactive == null)
                                 Interactive = new MekmOrderCreatorInteractive(null, ConnectionShedulerTask, MekmNotifyClient);
@@ -997,10 +967,6 @@ namespace SolreVik
 
                         default:
                             ConfigReadLogBtr Settings = new ConfigReadLogBtr(ActionParam);
-                            if (ActionType == MekmDs.ActionTypes.ReadLog || ActionType == MekmDs.ActionTypes.ReadLogFromDevice)
-                                Settings.ReadLogBtrType = ConfigReadLogBtr.ReadLogBtrTypes.OnlyLog;
-                            else if (ActionType == MekmDs.ActionTypes.ReadBtr || ActionType == MekmDs.ActionTypes.ReadBtrFromDevice)
-                                Settings.ReadLogBtrType = ConfigReadLogBtr.ReadLogBtrTypes.OnlyBtr;
                             Done = AutoOrderCreator.CreateAutoReadLogBtrOrder(ref NeedsFW, 1, Guid.Empty, ModulID, ConnectionDrivers._None,
                                 ConnectionDrivers._None, dxModul, dxState, DateTime.Now, Settings, ref OrderID, false) != 0;
                             break;

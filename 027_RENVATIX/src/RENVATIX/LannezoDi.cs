@@ -310,6 +310,8 @@ namespace RENVATIX
 
             foreach (MekmDs.ActionTypes column in Enum.GetValues(typeof(MekmDs.ActionTypes)))
             {
+                // The names of one action share its value: one row each value.
+                if (dsDi.DiAllElements.FindByID(MekmDs.GetActionTypeGuid(column)) != null) continue;
                 // Action types use the same GUID as ID and icon, with the translated enum name.
                 dsDi.DiAllElements.AddDiAllElementsRow(MekmDs.GetActionTypeGuid(column), MekmLanguages.TranslateEnum(column), MekmDs.GetActionTypeGuid(column), false);
             }

@@ -1560,7 +1560,7 @@ namespace MEKM3
         /// </summary>
         public static void AddStatisticTask(IWin32Window owner, SoftwareUser softwareUser, Mekm3Sql Database, string ParamsJson, FenneRix.ShedulerStatisticTypes StatisticType)
         {
-            using (frmShedulerTask frm = new frmShedulerTask(softwareUser, Database, ActionTypes.DoStatisticModulUser, ParamsJson, StatisticType))
+            using (frmShedulerTask frm = new frmShedulerTask(softwareUser, Database, ActionTypes.DoStatisticFiAccounting, ParamsJson, StatisticType))
             {
                 if (frm.ShowDialog(owner) != DialogResult.OK) return;
 

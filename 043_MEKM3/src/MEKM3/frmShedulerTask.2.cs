@@ -167,13 +167,6 @@ namespace MEKM3
                 case ActionTypes.ExportUserFtpCsv:
                 case ActionTypes.ExportUserFtpIntern:
                 case ActionTypes.ExportUserCloud:
-                case ActionTypes.DoExportLog:
-                case ActionTypes.DoExportBtr:
-                case ActionTypes.DoExportDb:
-                case ActionTypes.DoDelLog:
-                case ActionTypes.DoAnonymizLog:
-                case ActionTypes.DoAnonymizeModulAlarms:
-                case ActionTypes.DoAnonymizeUserAlarms:
                     #region Export
 
                     this.configReadLog = new ConfigReadLogBtr();
@@ -216,7 +209,6 @@ namespace MEKM3
                     #endregion
                     break;
                 case ActionTypes.ExportStatistic:
-                case ActionTypes.DoStatisticModulUser:
                 case ActionTypes.Datapipeline:
                 case ActionTypes.ExportSignals:
 

@@ -478,11 +478,7 @@ namespace MEKM3
                     if (ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndAnonymizeLog
                        || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelAlarmZentrale
                        || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelUserAlarmZentrale
-                       || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelLog
-                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizLog
-                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms
-                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms
-                       || ActionType == ValsaRa.MekmDs.ActionTypes.DoDelLog)
+                       || ActionType == ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelLog)
                     {
                         optNoBackup.Checked = true;
                     }
@@ -588,7 +584,6 @@ namespace MEKM3
             {
                 #region Backup+Anonymize
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndAnonymizeBtrs:
-                case ValsaRa.MekmDs.ActionTypes.DoExportDb:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     groupLogDel.Visible = false;
@@ -621,7 +616,6 @@ namespace MEKM3
                 #endregion
                 #region Backup + Log löschen
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelLog:
-                case ValsaRa.MekmDs.ActionTypes.DoDelLog:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     ExportDirectory.StartProgramVisible = false;
@@ -651,7 +645,6 @@ namespace MEKM3
                 #endregion
                 #region Backup + Log anonymisieren
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndAnonymizeLog:
-                case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     cmbTimeType.Visible = false;
@@ -681,7 +674,6 @@ namespace MEKM3
                 #endregion
                 #region Backup + Alarme anonymisieren
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelAlarmZentrale:
-                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     cmbTimeType.Visible = false;
@@ -712,7 +704,6 @@ namespace MEKM3
                 #endregion
                 #region Backup + Benutzeralarme
                 case ValsaRa.MekmDs.ActionTypes.LogbookBackupAndDelUserAlarmZentrale:
-                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
                     grpExportRange.Visible = false;
                     grpFormat.Visible = false;
                     cmbTimeType.Visible = false;
@@ -742,7 +733,6 @@ namespace MEKM3
                 #endregion
                 #region CSV-Dateien
                 case ValsaRa.MekmDs.ActionTypes.SaveCsv:
-                case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
                     // Plain exports are not backups: the warning is cleared and the destination
                     // forced to file, because the backup radio buttons are hidden and cannot be
                     // changed.
@@ -771,7 +761,6 @@ namespace MEKM3
                 #endregion
                 #region alle anderen
                 case ValsaRa.MekmDs.ActionTypes.SaveExportLog:
-                case ValsaRa.MekmDs.ActionTypes.DoExportLog:
                 default:
                     noBackupPossible = false;
                     groupLogDel.Visible = false;

@@ -578,7 +578,6 @@ namespace MEKM3
                 case MekmDs.ActionTypes.Statistic_BtrPerModulOrUser:
                 case MekmDs.ActionTypes.Statistic_BtrSentPerDay:
                 case MekmDs.ActionTypes.Statistic_Alarms:
-                case MekmDs.ActionTypes.DoStatisticModulUser:
                     // InitPage2F runs before configStatistic exists and before the label is read
                     // below, so it must not rely on configStatistic.
                     InitPage2F(ParamsJson);

@@ -77,8 +77,6 @@ namespace MEKM3
                         return configReadBtr.ToString();
 
                     case ValsaRa.MekmDs.ActionTypes.ExportLogToCsv:
-                    case ValsaRa.MekmDs.ActionTypes.DoExportLog:
-                    case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
 
                         if (optExportAll.Checked) //Alle
                         {
@@ -196,7 +194,6 @@ namespace MEKM3
                     // Backup always exports everything; the range fields are still stored so they
                     // round-trip through the dialog.
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsv:
-                    case ValsaRa.MekmDs.ActionTypes.DoExportDb:
 
                         configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
 
@@ -284,7 +281,6 @@ namespace MEKM3
                     // Unlike the plain backup, this case also allows no target at all; BackupDest
                     // 99 is written then, with all FTP fields cleared.
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete:
-                    case ValsaRa.MekmDs.ActionTypes.DoDelLog:
 
                         configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
 
@@ -365,9 +361,6 @@ namespace MEKM3
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_10:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11:
-                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
-                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
-                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
 
                         configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
 
@@ -433,7 +426,7 @@ namespace MEKM3
                         configExportLog.DelLogIntervalType = DropDownDayWeekMonth_To_ExportLogIntervalType(cmbLogDelType.CheckState); //Einheit (Tag/Woche/Monat/Jahr)
 
                         // Add anonymize options for Alarm_Action_Advanced_Backup_11
-                        if (ActionType == ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11 || ActionType == ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms)
+                        if (ActionType == ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11)
                         {
                             configExportLog.AnonymizeCauserIntervalCount = (int)numAnonymizeCauser.Value;
                             configExportLog.AnonymizeCauserIntervalType = DropDownDayWeekMonth_To_ExportLogIntervalType(cmbAnonymizeCauserType.CheckState);
@@ -566,7 +559,6 @@ namespace MEKM3
                         return configTesma.ToString();
 
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm:
-                    case ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery:
 
@@ -672,13 +664,6 @@ namespace MEKM3
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_10:
                     case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11:
-                    case ValsaRa.MekmDs.ActionTypes.DoExportLog:
-                    case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
-                    case ValsaRa.MekmDs.ActionTypes.DoExportDb:
-                    case ValsaRa.MekmDs.ActionTypes.DoDelLog:
-                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
-                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
-                    case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
                         return ExportDirectory.ComputerName;
 
                     case ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm:
@@ -688,7 +673,6 @@ namespace MEKM3
                         return TesmaDirectory.ComputerName;
 
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm:
-                    case ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser:
                     case ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery:
                         return StatisticDirectory.ComputerName;
@@ -708,9 +692,7 @@ namespace MEKM3
             // Report and statistic tasks can act on many modules, users or batteries; the other
             // types act on one.
             if (ActionType == ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm
-                || ActionType == ValsaRa.MekmDs.ActionTypes.DoReport
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm
-                || ActionType == ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser
                 || ActionType == ValsaRa.MekmDs.ActionTypes.StatisticVirtualBattery)
             {
@@ -753,9 +735,6 @@ namespace MEKM3
                 case ValsaRa.MekmDs.ActionTypes.BackupModulAlarm: //3
                 case ValsaRa.MekmDs.ActionTypes.BackupModulSurvey: //4
                 case ValsaRa.MekmDs.ActionTypes.BackupModulCounter: //5
-                case ValsaRa.MekmDs.ActionTypes.DoTimesync:
-                case ValsaRa.MekmDs.ActionTypes.DoUpdateFull:
-                case ValsaRa.MekmDs.ActionTypes.DoUpdatequick:
 
                     // These backup types, the time sync and the updates of the modules offered on
                     // Page0 need only a module and a time, no settings page.
@@ -763,7 +742,6 @@ namespace MEKM3
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsv: // 1002
-                case ValsaRa.MekmDs.ActionTypes.DoExportDb:
                     // Plain backup has no module page; it runs without a module choice.
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page2c_Export, Page3_Time };
                     break;
@@ -773,22 +751,15 @@ namespace MEKM3
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete: //kann bei allen Modulen laufen
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_10: //kann bei allen Modulen laufen
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_Alarm_11: //kann bei allen Modulen laufen
-                case ValsaRa.MekmDs.ActionTypes.DoExportLog:
-                case ValsaRa.MekmDs.ActionTypes.DoExportBtr:
-                case ValsaRa.MekmDs.ActionTypes.DoDelLog:
-                case ValsaRa.MekmDs.ActionTypes.DoAnonymizLog:
-                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeModulAlarms:
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1b_Modul, Page2c_Export, Page3_Time };
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.BackupLogToCsvAndDelete_TB_1007: //Aktion testbit 1007
-                case ValsaRa.MekmDs.ActionTypes.DoAnonymizeUserAlarms:
                     // This type picks users instead of modules.
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1c_User, Page2c_Export, Page3_Time };
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.ReportVirtualAlarm:
-                case ValsaRa.MekmDs.ActionTypes.DoReport:
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1a_Type, Page3_Time };
                     break;
 
@@ -797,7 +768,6 @@ namespace MEKM3
                     break;
 
                 case ValsaRa.MekmDs.ActionTypes.StatisticVirtualAlarm:
-                case ValsaRa.MekmDs.ActionTypes.DoStatisticModulUser:
                     Pages = new System.Windows.Forms.TabPage[] { Page0, Page1b_Modul, Page3_Time, Page2f_Statistic };
                     break;
                 case ValsaRa.MekmDs.ActionTypes.StatisticVirtualUser:
