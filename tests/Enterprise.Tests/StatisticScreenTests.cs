@@ -382,7 +382,7 @@ namespace Enterprise.Tests
                     MainWindowTests.Pump(500);
                     Assert.Empty(dialogs.Closed);
                     // Saved in the database and read back from it into the list.
-                    Assert.Equal("30 3 3", SqlStandIn.Scalar(db, "SELECT CONCAT(ActionType, ' ', TriggerType, ' ', TriggerValue) FROM DsTasks"));
+                    Assert.Equal("5 3 3", SqlStandIn.Scalar(db, "SELECT CONCAT(ActionType, ' ', TriggerType, ' ', TriggerValue) FROM DsTasks"));
                     DataGridViewRow shown = Field<DataGridView>(sheduler, "dgvSheduler").Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal(new object[] { "04.01.2027 06:00", MekmDs.FormatTriggerType(MekmDs.TriggerTypes.days, 3) },
                         new[] { "NextTrigger", "TriggerValue" }.Select(c => shown.Cells[c].FormattedValue));
@@ -429,6 +429,76 @@ namespace Enterprise.Tests
                 Field<ToolStripButton>(sheduler, "btnShedulerNew").PerformClick();
                 MainWindowTests.Pump(500);
                 Assert.Equal("Page1a_Type False", shown);
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
+        /// <summary>
+        /// Actions of the wizard as the scheduler window opens it ("Neu"): "Weiter" leads through each
+        /// action's pages (a report's as its data need) to the last; the task is saved under the number
+        /// of the list's icon, with its settings (the chosen report) and scope (a backup: the database).
+        /// </summary>
+        [Fact]
+        public void SchedulerWizardActionsReachTheirPagesAndAreSavedWithTheirSettings()
+        {
+            string db = SqlStandIn.NewDatabase("PlanActs");
+            Guid report = Guid.NewGuid();
+            Insert(db, "DrReports", "ReportID", report, "Name", "Monatsbericht", "ReportType", (int)MEKMReport2.ReportTypes.IndividualModulReport);
+            var expected = new Dictionary<MekmDs.ActionTypes, string[]>
+            {
+                { MekmDs.ActionTypes.DoLogBtr, new[] { "Page0", "Page1b_Modul", "Page2a_Log", "Page3_Time" } },
+                { MekmDs.ActionTypes.DoExportDb, new[] { "Page0", "Page2c_Export", "Page3_Time" } },
+                { MekmDs.ActionTypes.DoReport, new[] { "Page0", "Page1a_Type", "Page1b_Modul", "Page1p_TimePeriod", "Page2d_Report", "Page3_Time" } },
+            };
+            using (var dialogs = new DialogGuard())
+            using (var owner = new Form())
+            using (var sheduler = new frmSheduler(new Mekm3Sql(owner, SqlStandIn.ConnectionString(db))))
+            {
+                sheduler.Show();
+                foreach (var action in expected)
+                {
+                    var pages = new List<string>();
+                    dialogs.Answer = f =>
+                    {
+                        if (!(f is frmShedulerTask task)) return false;
+                        foreach (DataGridViewRow row in Field<DataGridView>(task, "dgvActionList").Rows)
+                            row.Selected = (MekmDs.ActionTypes)row.Cells["colActionType"].Value == action.Key;
+                        for (int i = 0; i < 6 && Field<Button>(task, "btnNext").Visible; i++)
+                        {
+                            pages.Add(Field<TabControl>(task, "tabPages").SelectedTab.Name);
+                            if (pages.Last() == "Page1a_Type")
+                                Field<MekmReportTreeView.ReportTreeView>(task, "ReportTreeView").SelectedReportID = report;
+                            if (pages.Last() == "Page2d_Report")
+                            {
+                                object mail = Field<object>(task, "chkReportSendMail");
+                                mail.GetType().GetProperty("Checked").SetValue(mail, true);
+                                object save = Field<object>(task, "chkReportSave");
+                                save.GetType().GetProperty("Checked").SetValue(save, false);
+                                Field<TextBox>(task, "txtReportFilename").Text = "Monatsbericht";
+                                Field<TextBox>(task, "txtReportEmailAddresses").Text = "lager@example.com";
+                                Call(task, "Page2DEnableNext");
+                            }
+                            if (pages.Last() == "Page2c_Export")
+                            {
+                                Field<RadioButton>(task, "optBackupFile").Checked = true;
+                                Field<ctrlShedulerTaskDirectory>(task, "ExportDirectory").ExportPath = TestFolders.Root;
+                            }
+                            Field<Button>(task, "btnNext").PerformClick();
+                        }
+                        pages.Add(Field<TabControl>(task, "tabPages").SelectedTab.Name);
+                        Field<Button>(task, "btnOK").PerformClick();
+                        return true;
+                    };
+                    Field<ToolStripButton>(sheduler, "btnShedulerNew").PerformClick();
+                    MainWindowTests.Pump(500);
+                    Assert.Equal(action.Value, pages);
+                    Assert.True(Field<ImageList>(sheduler, "iListActions2").Images.ContainsKey(((int)action.Key).ToString()));
+                    Assert.Equal(1, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DsTasks WHERE ActionType = " + (int)action.Key));
+                }
+                Assert.Equal(MekmGuids.GuidDatabaseIcon, SqlStandIn.Scalar(db, "SELECT ModulOrGroupID FROM DsTasks WHERE ActionType = " + (int)MekmDs.ActionTypes.DoExportDb));
+                var reportTask = MEKMReport2.ShedulerConfigType.ReadFromXml((string)SqlStandIn.Scalar(db, "SELECT ActionParam FROM DsTasks WHERE ActionType = " + (int)MekmDs.ActionTypes.DoReport));
+                Assert.Equal(new object[] { report, "Monatsbericht", true }, new object[] { reportTask.ReportID, reportTask.FileName, reportTask.SendMail });
+                dialogs.Answer = null;
                 Assert.Empty(dialogs.Closed);
             }
         }
