@@ -1209,7 +1209,7 @@ namespace SolreVik
 
                                 this.DxCenterView.taDxModulesStateProg.SetDirtyByUserID(rowLine.UserID);
                             }
-                            else
+                            else if (transponderSt != null)
                             {
                                 if ((!rowLine.IsDeleted) && ((rowLine.IsTransponder1Null() ? null : rowLine.Transponder1) == transponderSt) && (rowLine.UserType == (int)UserTypes.User))
                                 {
@@ -1219,7 +1219,7 @@ namespace SolreVik
 
                                     this.DxCenterView.taDxModulesStateProg.SetDirtyByUserID(rowLine.UserID);
                                 }
-                                else if ((!rowLine.IsDeleted) && ((rowLine.IsTransponder2Null() ? null : rowLine.Transponder1) == transponderSt) && (rowLine.UserType == (int)UserTypes.User))
+                                else if ((!rowLine.IsDeleted) && ((rowLine.IsTransponder2Null() ? null : rowLine.Transponder2) == transponderSt) && (rowLine.UserType == (int)UserTypes.User))
                                 {
                                     Du.SetTransponderHist(rowLine.UserID, UserTypes.User, rowLine.IsTransponder2Null() ? null : rowLine.Transponder2, null);
 
