@@ -170,17 +170,14 @@ namespace SolreVik
 			}
 			else if (ModulNamesChanged || ModulStatesChanged)
 			{
-				// Only ModulNamesChanged is reset here. ModulStatesChanged stays set, so once it
-				// is true every later call runs a delta load.
 				ModulNamesChanged = false;
+				ModulStatesChanged = false;
 				// Both maxima are read before the delta fill and stored only after it, so a fill
 				// that throws leaves the old baseline and the same delta is fetched again.
 				byte[] array = (byte[])taDxModulesState.GetMaxDxTimestamp();
 				byte[] array2 = (byte[])taDxModulesState.GetMaxModulTimestamp();
-				dtDxModulesState.Clear();
-				// Only rows changed after the previous timestamps are loaded. The table is cleared
-				// first and ClearBeforeFill is false, so after a delta load the cache holds only
-				// the changed rows, not the full set.
+				// Only rows changed after the previous timestamps are loaded. ClearBeforeFill is
+				// false, so they are merged into the full set by ModulID.
 				taDxModulesState.FillByTimestamps(dtDxModulesState, LastDxTimestamp, LastModulTimestamp);
 				LastDxTimestamp = array;
 				LastModulTimestamp = array2;
