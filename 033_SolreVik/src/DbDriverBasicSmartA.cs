@@ -3336,10 +3336,10 @@ namespace SolreVik
                                     lastrow.CSValue = packedrow.CSValue;
                                 if (packedrow.CSValueQV > lastrow.CSValueQV)
                                     lastrow.CSValueQV = packedrow.CSValueQV;
-                                if (lastrow.GetCSClassMikro() > packedrow.GetCSClassMikro())
-                                    packedrow.CSClassMikro = lastrow.GetCSClassMikro();
-                                if (lastrow.GetCSClassSensor() > packedrow.GetCSClassSensor())
-                                    packedrow.CSClassSensor = lastrow.GetCSClassSensor();
+                                if (packedrow.GetCSClassMikro() > lastrow.GetCSClassMikro())
+                                    lastrow.CSClassMikro = packedrow.GetCSClassMikro();
+                                if (packedrow.GetCSClassSensor() > lastrow.GetCSClassSensor())
+                                    lastrow.CSClassSensor = packedrow.GetCSClassSensor();
                                 packedrow.CSCount = 0;
                                 packedrow.CSDuration = 0;
                             }
