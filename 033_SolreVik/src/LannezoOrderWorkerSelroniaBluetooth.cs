@@ -55,7 +55,7 @@ namespace SolreVik
 
         /// <summary>
         /// Builds the display suffix from the config prefix. An empty config or "stickactive" means
-        /// an active stick, any other "stick…" a passive stick, "active," or "ap3201active," an
+        /// an active stick, any other "stick…" a passive stick, "active" or "ap3201active" an
         /// active access point, and anything else a passive one.
         /// </summary>
         private static string GetNameHardwareExtention(ConnectionDrivers WorkerType, string HardwareAddress, string HardwareConfig)
@@ -64,7 +64,7 @@ namespace SolreVik
                 return MekmDriversCommonTranslation.Active + " " + MekmDriversCommonTranslation.Stick;
             else if (HardwareConfig.StartsWith("stick"))
                 return MekmDriversCommonTranslation.Passive + " " + MekmDriversCommonTranslation.Stick;
-            else if (HardwareConfig.StartsWith("active,") || HardwareConfig.StartsWith("ap3201active,"))
+            else if (HardwareConfig.StartsWith("active") || HardwareConfig.StartsWith("ap3201active"))
                 return MekmDriversCommonTranslation.Active + " " + HardwareAddress;
             else
                 return MekmDriversCommonTranslation.Passive + " " + HardwareAddress;
@@ -207,35 +207,35 @@ namespace SolreVik
 
                             SelroniaDriver = new BluetoothStickDriver(FullName, WorkerID, false);
 
-                            // Unlike the active branch, the passive stick branch indexes up to
-                            // config[6] without a length check. Shorter configs throw and end as a
-                            // config error.
-                            UInt32.TryParse(config[1], out ConnectTime);
-                            UInt32.TryParse(config[2], out LogEntryTreshold);
                             SearchActiveModules = true;
                             PassiveConnectWithDriverStart = true;
-                            UInt32.TryParse(config[4], out ConnectTimeIfOrdersInMinutes);
-                            int intConnectConfig = (int)connectConfig;
-                            int.TryParse(config[6], out intConnectConfig);
-                            connectConfig = (AccConnectConfig)intConnectConfig;
-
-                            for (int i = 1; i < driverConfig.Length; i++)
+                            if (config.Length >= 6)
                             {
-                                MacFilter.Add(ConvertToMacFilter(driverConfig[i]));
-                            }
+                                UInt32.TryParse(config[1], out ConnectTime);
+                                UInt32.TryParse(config[2], out LogEntryTreshold);
+                                UInt32.TryParse(config[4], out ConnectTimeIfOrdersInMinutes);
+                                int intConnectConfig = (int)connectConfig;
+                                if (config.Length > 6)
+                                    int.TryParse(config[6], out intConnectConfig);
+                                connectConfig = (AccConnectConfig)intConnectConfig;
 
-                            //enthaelt keine blaken, standard filter notwendig
-                            if (config[5] == "0" || config[5] == "1")
-                            {
-                                foreach (string strFilter in DriverGlobals.Bluetooth_DefaultMacFilter)
+                                for (int i = 1; i < driverConfig.Length; i++)
                                 {
-                                    if (!MacFilter.Contains("^" + strFilter))
-                                        MacFilter.Add("^" + strFilter);
+                                    MacFilter.Add(ConvertToMacFilter(driverConfig[i]));
                                 }
+
+                                //enthaelt keine blaken, standard filter notwendig
+                                if (config[5] == "0" || config[5] == "1")
+                                {
+                                    foreach (string strFilter in DriverGlobals.Bluetooth_DefaultMacFilter)
+                                    {
+                                        if (!MacFilter.Contains("^" + strFilter))
+                                            MacFilter.Add("^" + strFilter);
+                                    }
+                                }
+
+                                ((BluetoothStickDriver)SelroniaDriver).MacFilter = MacFilter;
                             }
-
-                            ((BluetoothStickDriver)SelroniaDriver).MacFilter = MacFilter;
-
                         }
 
                         SelroniaDriver.ModuleInfo += new EventHandler<ModuleInfoEventArgs>(SelroniaDriver_ModuleInfo);
@@ -1074,12 +1074,10 @@ namespace SolreVik
 
                         //Modul ist gesperrt !
                         case DisconnectReasons.ModulLocked:
-                            // 450 minutes * 6000 would be 2,700,000 hundredths. Above that a
-                            // locked module gets a fixed 45000 hundredths (450 seconds) instead of
-                            // the ConnectTimeIfOrdersInMinutes value.
+                            // Above 450 minutes a locked module waits the 450-minute cap.
                             if (ConnectTimeIfOrdersInMinutes > 450)
                             {
-                                ProxyDb.Proxy.AccConnectInterval = 45000;
+                                ProxyDb.Proxy.AccConnectInterval = 450 * 6000;
                             }
                             else
                             {
