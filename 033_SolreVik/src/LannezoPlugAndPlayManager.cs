@@ -571,7 +571,7 @@ namespace SolreVik
         }
 
         /// <summary>
-        /// When a driver reaches Idle, it is removed from the table and disposed. Listeners receive
+        /// When a driver reaches Stopped, it is removed from the table and disposed. Listeners receive
         /// a DummyWorker snapshot taken before disposal, never the disposed instance. Any other
         /// state is forwarded with the real driver as sender.
         /// </summary>
@@ -581,7 +581,7 @@ namespace SolreVik
 
             // This handler may run on a driver thread while one of the *All methods is using a
             // snapshot. That is why those methods tolerate ObjectDisposedException.
-            if (Worker.WorkerState == WorkerStateType.Running)
+            if (Worker.WorkerState == WorkerStateType.Stopped)
             {
                 lock (runningPnPWorkers.SyncRoot)
                 {
@@ -591,7 +591,7 @@ namespace SolreVik
                     }
                 }
 
-                DummyWorker worker = new DummyWorker(Worker, WorkerStateType.Running);
+                DummyWorker worker = new DummyWorker(Worker, WorkerStateType.Stopped);
                 Worker.Dispose();
                 Worker = null;
 
@@ -761,7 +761,7 @@ namespace SolreVik
 
             if (PlugAndPlayManagerRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.Running, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, WorkerStateType.Stopped, "", false, "");
             }
             else
             {
@@ -787,7 +787,7 @@ namespace SolreVik
 
             if (PlugAndPlayManagerRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.Starting : WorkerStateType.Running, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)PlugAndPlayManagerRow.HardwareConnection), PlugAndPlayManagerRow.HardwareAddress, oughtRunning ? WorkerStateType.Starting : WorkerStateType.Stopped, "", false, "");
             }
             else
             {
