@@ -38,7 +38,7 @@ namespace SolreVik
         }
 
         /// <summary>
-        /// The state is set to Idle after the base kill. A failure there is reported only as a
+        /// The state is set to Stopped after the base kill. A failure there is reported only as a
         /// warning.
         /// </summary>
         public override void KillWorker()
@@ -47,7 +47,7 @@ namespace SolreVik
 
             try
             {
-                WorkerState = WorkerStateType.Running;
+                WorkerState = WorkerStateType.Stopped;
             }
             catch (Exception ex)
             {
