@@ -624,7 +624,15 @@ namespace SolreVik
                                 // Each user's runtime is stored as the module total minus that
                                 // user's share. The delta recorded for the user is the total delta
                                 // plus that share.
-                                if (Dx.taDxModulRtc.SetBtr1(state.ModuleTime, login - modLogin, used - modUsed, ModulID) > 0)
+                                int rows = i switch
+                                {
+                                    0 => Dx.taDxModulRtc.SetBtr1(state.ModuleTime, login - modLogin, used - modUsed, ModulID),
+                                    1 => Dx.taDxModulRtc.SetBtr2(state.ModuleTime, login - modLogin, used - modUsed, ModulID),
+                                    2 => Dx.taDxModulRtc.SetBtr3(state.ModuleTime, login - modLogin, used - modUsed, ModulID),
+                                    3 => Dx.taDxModulRtc.SetBtr4(state.ModuleTime, login - modLogin, used - modUsed, ModulID),
+                                    _ => Dx.taDxModulRtc.SetBtr5(state.ModuleTime, login - modLogin, used - modUsed, ModulID),
+                                };
+                                if (rows > 0)
                                 {
 
                                     deltaLoginUser[i] = deltaLogin + modLogin;
