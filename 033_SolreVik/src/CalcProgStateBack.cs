@@ -583,11 +583,10 @@ namespace SolreVik
                 NeedsProgram = WildCount - FileCount - UnchangedCount;
             }
 
-            // If masters are missing they are added to the database count. Otherwise the result is
-            // at least MasterCount, which is never above 0 here, so it has no effect on a
-            // non-negative result.
+            // If masters are missing they are added to the database count. Otherwise a negative
+            // MasterCount (more stored masters than allowed) is counted as surplus masters.
             if (MasterCount > 0) return Math.Max(FileCount + DbCount + MasterCount, FileCount + NeedsProgram);
-            else return Math.Max(MasterCount, Math.Max(FileCount + DbCount, FileCount + NeedsProgram));
+            else return Math.Max(MasterCount * -1, Math.Max(FileCount + DbCount, FileCount + NeedsProgram));
         }
 
         /// <summary>
