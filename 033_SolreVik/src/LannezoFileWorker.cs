@@ -548,7 +548,7 @@ namespace SolreVik
                 this.LoadFromXml().FindByFileDriverID(WorkerID);
             if (driverRow != null)
             {
-                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), "", WorkerStateType.Stopped, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)driverRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)driverRow.HardwareConnection), "", WorkerStateType.Stopped, "", false, "");
             }
 
             return null;
@@ -573,7 +573,7 @@ namespace SolreVik
             {
                 // With oughtRunning set, a configured worker that is not in the table is reported
                 // as Starting rather than Stopped.
-                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), MekmLanguages.TranslateEnum((ForwardConnectionTypes)driverRow.HardwareConnection), "", (oughtRunning == true) ? WorkerStateType.Starting : WorkerStateType.Stopped, "", false, "");
+                return new DummyWorker(WorkerID, (ConnectionDrivers)driverRow.HardwareConnection, MekmLanguages.TranslateEnum((ConnectionDrivers)driverRow.HardwareConnection), MekmLanguages.TranslateEnum((ConnectionDrivers)driverRow.HardwareConnection), "", (oughtRunning == true) ? WorkerStateType.Starting : WorkerStateType.Stopped, "", false, "");
             }
 
             return null;
