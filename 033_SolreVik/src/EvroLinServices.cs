@@ -426,15 +426,18 @@ namespace SolreVik
                   if (swUser.IsAdmin || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, userId) || swUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersEditTransponder, userId))
                   {
                      // With prohibitions active, only the hex transponder is shown, for example
-                     // 255 gives "[000000FF]". Otherwise only a data protection placeholder is
-                     // shown.
+                     // 255 gives "[000000FF]". Otherwise the user's name is shown.
                      switch (logProhibitions.HideApiUserID)
                      {
                         case LogProhibitionTypes.AllProhibited:
                         case LogProhibitionTypes.ProhibitWithIds:
                            return User.Builder().Id(userId).Name("[" + transponderId.ToString("X8") + "]").Build();
                         default:
-                           return User.Builder().Id(userId).Name(MekmTranslator.CommonTranslations.Dataprotection).Build();
+                           using (DataSetDu.UsersDataTable newDu = new DataSetDu.UsersDataTable())
+                           {
+                              Du.taUsers.FillByUserID(newDu, userId);
+                              return User.Builder().Id(userId).Name(newDu.Count > 0 ? newDu[0].Lastname : CommonTranslations.NameNotFound).Build();
+                           }
                      }
 
                   }
