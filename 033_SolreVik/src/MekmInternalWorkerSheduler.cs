@@ -74,6 +74,8 @@ namespace SolreVik
             {
                 return MekmDriversCommonTranslation.DriverAlreadyRunning;
             }
+            ExitThreadFlag = false;
+            ShedulerThreadFinishedEvent.Reset();
 
             WorkerState = WorkerStateType.Starting;
 
