@@ -43,8 +43,8 @@ namespace SolreVik
 		protected DebugWriterPro debugWriterPro;
 		private bool quickConnectionsIpRunning = false;
 		private bool quickConnectionsBtRunning = false;
-		private System.Threading.ManualResetEvent quickConnectionsIpResetEvent = new System.Threading.ManualResetEvent(false);
-		private System.Threading.ManualResetEvent quickConnectionsBtResetEvent = new System.Threading.ManualResetEvent(false);
+		private System.Threading.AutoResetEvent quickConnectionsIpResetEvent = new System.Threading.AutoResetEvent(false);
+		private System.Threading.AutoResetEvent quickConnectionsBtResetEvent = new System.Threading.AutoResetEvent(false);
 		private object syncKillWorker = new object();
 		public bool IsRunning { get { return !waitForOrdersAndStop && !killDriver; } }
 		#endregion
@@ -330,10 +330,9 @@ namespace SolreVik
 										debugWriterPro?.WriteLine("->" + connectionDebugWriter.Filename);
 									}
 									// Tracked so that StoppWorker can tell whether connections are
-									// still active; ConnectionReady removes it from the IP list
-									// because isBluetooth is false.
+									// still active; ConnectionReady removes it again.
 									_runningBluetoothThreads.Add(Thread.CurrentThread);
-									ConnectionReady(adStr, sock, false, connectionDebugWriter);
+									ConnectionReady(adStr, sock, true, connectionDebugWriter);
 								}
 								// The first address that connects ends the search; the others are
 								// not tried.
