@@ -49,7 +49,7 @@ namespace SolreVik
 		/// <summary>
 		/// Read under lock because the ID can be changed from another thread.
 		/// </summary>
-		public Guid? ModulID { get { lock (sync_modulId) return modulID; } }
+		public Guid? ModulID { get { lock (sync_modulId) return modulID == Guid.Empty ? (Guid?)null : modulID; } }
 
 		public event EventHandler<MekmBackgroundServiceErrorEventArgs> ErrorMessage;
 		public event EventHandler<MekmOrderWorkerProgressEventArgs> Progress;
