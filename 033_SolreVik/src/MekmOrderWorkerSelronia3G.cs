@@ -490,10 +490,9 @@ namespace SolreVik
                     lock (lockModulNr_PachetLossCount)
                     {
                         long value = 0;
-                        // The first loss of a module only creates no entry and sends the
-                        // "discarded 1" warning. After that, the counter keeps missing on the
-                        // lookup. The 100-loss branch runs only for modules that already have an
-                        // entry, and it resets that entry to 0 after the warning.
+                        // The first loss of a module creates its entry and sends the
+                        // "discarded 1" warning. Every 100 further losses send the "discarded 100"
+                        // warning and reset the entry to 0.
                         if (ModulNr_PacketLossCount.TryGetValue(ModulNr.Value, out value))
                         {
                             value++;
@@ -506,7 +505,10 @@ namespace SolreVik
                                 ModulNr_PacketLossCount[ModulNr.Value] = value;
                         }
                         else
+                        {
+                            ModulNr_PacketLossCount[ModulNr.Value] = 0;
                             errorMessage1 = true;
+                        }
                     }
                     if (errorMessage1)
                         OnErrorMessage(new NorlaRix.MekmBackgroundServiceErrorEventArgs(MEKM3.ErrorNums.BufferOverflow, MEKM3.WorkerMessageType.Warning, ErrorSource, 
@@ -565,7 +567,7 @@ namespace SolreVik
             UnknownModules.Clear();
             passiveWlanHostTargets.Clear();
 
-            WorkerState = MEKM3.WorkerStateType.Running;
+            WorkerState = MEKM3.WorkerStateType.Starting;
 
             try
             {
