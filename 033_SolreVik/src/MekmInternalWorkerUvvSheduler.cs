@@ -158,10 +158,9 @@ namespace SolreVik
                 try { WorkerState = WorkerStateType.Stopping; } catch (Exception ex) { OnErrorMessage(new MekmBackgroundServiceErrorEventArgs(ErrorNums.UVV_STOP_WORKER, WorkerMessageType.Info, ErrorLogSources.NONE, FullName, Guid.Empty, SourceCompanyTypes.SELRONIA, ex.Message,ex)); }
             }
             if (mekmNotifyClient != null) {
-                // Unsubscribes before the client reference is dropped, so no notifications reach a
-                // stopped worker.
+                // Unsubscribes, so no notifications reach a stopped worker. The client is kept for
+                // a later start.
                 mekmNotifyClient.Notify -= MekmNotifyClient_Notify;
-                mekmNotifyClient = null;
             }
             if (NextTriggerTimer != null) try { NextTriggerTimer.Change(Timeout.Infinite, Timeout.Infinite); } catch { }
             if (DbAlarm != null) {
