@@ -243,7 +243,7 @@ namespace SolreVik
                                 (
                                     HybridTypeVersion >> 8 == 50 ||
                                     HybridTypeVersion >> 8 == 51 ||
-                                    (HybridTypeVersion >> 8 == 70 && HybridTypeVersion > 18000)
+                                    (HybridTypeVersion >> 8 == 70 && HybridTypeVersion >= 18000)
                                 ) && !dxModul.IsSmartLockV2SnrNull() && dxModul.SmartLockV2Snr != 0
                                     ? dxModul.SmartLockV2Snr
                                     : (int?)null,
