@@ -193,8 +193,8 @@ namespace SolreVik
 				// NOT_RUNNING placeholders, so every configured worker shows up with some state.
 				DummyWorker worker = new DummyWorker( row.HardwareID,
 					(MEKM3.ConnectionDrivers) row.HardwareConnection,
-					MekmLanguages.TranslateEnum( (MEKM3.HardwareConnectionTypes) row.HardwareConnection ),
-					MekmLanguages.TranslateEnum( (MEKM3.HardwareConnectionTypes) row.HardwareConnection ),
+					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ),
+					MekmLanguages.TranslateEnum( (MEKM3.StdHardwareType) row.HardwareConnection ),
 					row.HardwareAddress,
 					MEKM3.WorkerStateType.Stopped,
 					"",
