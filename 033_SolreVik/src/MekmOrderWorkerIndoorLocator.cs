@@ -105,6 +105,7 @@ namespace SolreVik
             {
                 KillWorker();
             }
+            base.Dispose();
         }
 
         #endregion
