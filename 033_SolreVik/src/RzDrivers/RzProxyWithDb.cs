@@ -822,7 +822,7 @@ namespace RzDrivers
                     if (CurrentOrderIDObject == null || CurrentOrderIDObject.GetType() == typeof(DBNull))
                     {
                         // no further order found - check up to priority level 2
-                        while ((int)ActualPriority > (int)MekmDa.PriorityTypes.High)
+                        while ((int)ActualPriority > (int)MekmDa.PriorityTypes.LOW)
                         {
                             ActualPriority--;
                             // search order with lower priority, start with order with higher id
@@ -1123,7 +1123,7 @@ namespace RzDrivers
                     }
                     break;
             }
-            if (type == WorkerMessageType.Error)
+            if (e.ErrorLevel == DriverErrorEventArgs.DriverErrorLevel.FAILURE)
             {
                 // The error number is the driver error start plus the error type value. Failures
                 // also get the unexpected-stop text prefixed.
