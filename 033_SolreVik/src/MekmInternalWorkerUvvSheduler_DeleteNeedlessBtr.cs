@@ -88,7 +88,7 @@ namespace SolreVik
         {
             try
             {
-                taBtr.Insert(btr.ModulID, (byte)btr.OrderID
+                taBtr.Insert(btr.ModulID, btr.OrderID
                            , (byte)Stat
                            , BtrTime, btr.RuntimeCounter, btr.EffectiveCounter
                            , btr.Btr1Stat, (btr.IsBtr1Null() ? new long?() : btr.Btr1), (btr.IsEff1Null() ? new long?() : btr.Eff1)
@@ -110,7 +110,7 @@ namespace SolreVik
                                , btr.Btr3Stat, (btr.IsBtr3Null() ? new long?() : btr.Btr3), (btr.IsEff3Null() ? new long?() : btr.Eff3)
                                , btr.Btr4Stat, (btr.IsBtr4Null() ? new long?() : btr.Btr4), (btr.IsEff4Null() ? new long?() : btr.Eff4)
                                , btr.Btr5Stat, (btr.IsBtr5Null() ? new long?() : btr.Btr5), (btr.IsEff5Null() ? new long?() : btr.Eff5)
-                               , btr.ModulID, (byte)btr.OrderID, (byte)Stat, BtrTime
+                               , btr.ModulID, btr.OrderID, (byte)Stat, BtrTime
                     );
                 }
                 else
