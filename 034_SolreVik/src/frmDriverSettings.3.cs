@@ -1036,24 +1036,24 @@ namespace SolreVik
 
 			if (Drivers != null)
 			{
-				DataSetDriverConfig.DbFileManagerRow fileManagerRow = e.Row as DataSetDriverConfig.DbFileManagerRow;
+				DataSetDriverConfig.DbForwardManagerRow fwRow = e.Row as DataSetDriverConfig.DbForwardManagerRow;
 
-				if (fileManagerRow == null)
+				if (fwRow == null)
 				{
 					return;
 				}
 
-				if (fileManagerRow.IsNull("HardwareConnection"))
+				if (fwRow.IsNull("HardwareConnection"))
 				{
 					return;
 				}
 
-				if (fileManagerRow.IsNull("FileDriverID"))
+				if (fwRow.IsNull("ForwarderID"))
 				{
 					return;
 				}
 
-				IWorkersInterface wi = Drivers.GetWorker(fileManagerRow.FileDriverID);
+				IWorkersInterface wi = Drivers.GetWorker(fwRow.ForwarderID);
 
 				if (wi == null)
 				{
