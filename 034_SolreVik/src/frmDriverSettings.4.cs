@@ -689,6 +689,7 @@ namespace SolreVik
                                 case ConnectionDrivers.Infrared:
                                 case ConnectionDrivers.ForwardToFile:
                                 case ConnectionDrivers.EvroLin:
+                                case ConnectionDrivers.IndoorLocator:
                                     node.Tag = new ConnectorTagSetting(this, (HardwareConnectionTypes)riRow.DriverType);
                                     break;
                                 case ConnectionDrivers.ForwardToMail:
@@ -743,6 +744,7 @@ namespace SolreVik
             databaseRoot = null;
             connectorsRoot = null;
             forwardersRoot = null;
+            fileDriversRoot = null;
             stdhardwareRoot = null;
             plugandplayRoot = null;
 
