@@ -320,11 +320,11 @@ namespace SolreVik
 						this.tableLayoutPanelFirmwareSelectDF.Visible = false;
 						this.btnFirmwareUpdate.Enabled = Firmware.Hybrid_F_Allowed(this.hybridTypeVersionSub >> 8, this.deviceVersionShort);
 					}
-					else if (HybridTypeVersion >= 0x448000
-						&& HybridTypeVersion <= 0x449000)
+					else if (this.hybridTypeVersionSub >= 0x448000
+						&& this.hybridTypeVersionSub <= 0x449000)
 					{
-						// The raw value is not formatted in this range; a fixed label is shown and
-						// the update button is hidden.
+						// This range is not formatted; a fixed label is shown and the update button
+						// is hidden.
 						this.lblFirmwareVersionValue.Text = "D-80";
 						this.btnFirmwareUpdate.Visible = false;
 						
@@ -415,10 +415,10 @@ namespace SolreVik
 				}
 				else if (this.hybridTypeVersionSub >= 0x445400) // >= 68.84.0
 				{
-					// Only outside this raw range are the D/F choices offered; inside it the
+					// Only outside the D-80 range are the D/F choices offered; inside it the
 					// controls keep what the default branch set.
-					if (HybridTypeVersion < 0x448000
-						|| HybridTypeVersion > 0x449000)
+					if (this.hybridTypeVersionSub < 0x448000
+						|| this.hybridTypeVersionSub > 0x449000)
 					{
 						this.optFirmwareD.Visible = true;
 						this.optFirmwareF.Visible = true;
