@@ -251,7 +251,7 @@ namespace SolreVik
             TransponderReaderImageList.ImageSize = IconSize;
 
             TransponderReaderImageList.Images.Add(StdHardwareType.TableReader.ToString(), DbIcons.MekmManagerIcons.TransponderReader);
-            TransponderReaderImageList.Images.Add(StdHardwareType.TableReader.ToString(), DbIcons.MekmManagerIcons.Mailer);
+            TransponderReaderImageList.Images.Add(StdHardwareType.Mailer.ToString(), DbIcons.MekmManagerIcons.Mailer);
 
             colHardwareConnection = new RwDataGridViewComboBoxColumn(this);
             colHardwareConnection.Name = "HardwareConnection";
