@@ -432,9 +432,7 @@ namespace SolreVik
             foreach (DataSetDa.DaOrdersWithStateRow row in this.dtOrders.Rows)
             {
                 // Progress -1..101 counts as not finished, because 102 is done and 103 is error.
-                // Note the OR with this.ConnectionType is above zero whenever either side is
-                // non-zero.
-                if ((row.Progress >= -1) && (row.Progress < 102) && ((row.PossibleConnections | (int)this.ConnectionType) > 0) && ((row.OrderType & (int)OrderType) > 0))
+                if ((row.Progress >= -1) && (row.Progress < 102) && ((row.PossibleConnections & (int)this.ConnectionType) > 0) && ((row.OrderType & (int)OrderType) > 0))
                 {
                     // Only orders that go over a serial or firmware-update link are counted. This
                     // applies either to this window's connection or to the connection chosen for
