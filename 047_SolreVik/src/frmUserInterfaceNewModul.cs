@@ -302,7 +302,7 @@ namespace SolreVik
 			else
 			{
 				lblUnknownModul.Text = lblUnknownModulOriginalText;
-				bool TRUE = optInit.Enabled = optChange.Enabled = optAll.Enabled = optPreInit.Enabled = true;
+				bool TRUE = optInit.Enabled = optChange.Enabled = optAll.Enabled = true;
 
 				dtModules = new DataSetDa.ModulesDataTable();
 				dtModulLinks = new DataSetDa.ModulLinksDataTable();
