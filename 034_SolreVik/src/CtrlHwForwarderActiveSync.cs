@@ -220,6 +220,7 @@ namespace SolreVik
                         {
                             dtActiveSyncDirs.RemoveDbActiveSyncDirsRow(row);
                             DriverConfigXml.SaveActiveSyncDirXml(dtActiveSyncDirs);
+                            OnCriticalChanged();
                         }
                     }
                     catch (Exception ex)
@@ -232,9 +233,6 @@ namespace SolreVik
                             ex);
                     }
                 }
-                // Raised after any answer to the question, including No and Cancel, and also after
-                // a failed delete.
-                OnCriticalChanged();
             }
         }
 
