@@ -306,6 +306,8 @@ namespace SolreVik
 		/// </summary>
 		public void RefreshData(IDriversInterface Drivers, DataSetDriverConfig.DbPlugAndPlayManagerRow row, bool DatabaseIsOpen, bool mayStart, bool mayStop)
 		{
+            this.panelNoLicense.Visible = false;
+            this.panel2.BackColor = System.Drawing.SystemColors.ControlLightLight;
 			this.lblConnectorType.Text = MekmLanguages.TranslateEnum((PlugAndPlayTypes)row.HardwareConnection);
 
 			this.picConnectorType.Image = MekmManagerIcons.GetPlugAndPlayTypeIcon((PlugAndPlayTypes)row.HardwareConnection).ToBitmap();
