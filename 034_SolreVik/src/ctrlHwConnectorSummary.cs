@@ -268,7 +268,7 @@ namespace SolreVik
                             this.btnStart.Image = DriverIcons.ConnectionOnDisabled.ToBitmap();
                         }
                         break;
-                    case WorkerStateType.Disabled:
+                    case WorkerStateType.Stopped:
                         this.btnStop.Enabled = false;
                         this.btnStop.Image = DriverIcons.ConnectionOffDisabled.ToBitmap();
 
@@ -453,7 +453,7 @@ namespace SolreVik
             StateImages.Images.Add("RestartWarning", MekmManagerIcons.ConnectionRestartWarning);
             // State keys are the enum names, matching WorkerState.ToString() in
             // colState_GetCellIconAndText. A state added to the enum needs its image here.
-            StateImages.Images.Add(WorkerStateType.Disabled.ToString(), MekmManagerIcons.ConnectionStopped);
+            StateImages.Images.Add(WorkerStateType.Stopped.ToString(), MekmManagerIcons.ConnectionStopped);
             StateImages.Images.Add(WorkerStateType.Running.ToString(), MekmManagerIcons.ConnectionRunning);
             StateImages.Images.Add(WorkerStateType.Stopping.ToString(), MekmManagerIcons.ConnectionStopping);
             StateImages.Images.Add(WorkerStateType.Starting.ToString(), MekmManagerIcons.ConnectionStarting);
@@ -877,7 +877,7 @@ namespace SolreVik
             {
                 Guid ManagerID = (Guid)this.dgvSummary.SelectedRows[0].Cells[this.colManagerID.Index].Value;
                 IWorkersInterface drv = this.drivers.GetWorker(ManagerID);
-                if (drv == null || drv.WorkerState == WorkerStateType.Disabled || drv.WorkerState == WorkerStateType.Error)
+                if (drv == null || drv.WorkerState == WorkerStateType.Stopped || drv.WorkerState == WorkerStateType.Error)
                 {
                     StartWorkerDelegate Del = new StartWorkerDelegate(Drivers.StartWorker);
                     // BeginInvoke runs StartWorker on a thread-pool thread, so the UI does not
@@ -908,9 +908,9 @@ namespace SolreVik
             {
                 Guid ManagerID = (Guid)this.dgvSummary.SelectedRows[0].Cells[this.colManagerID.Index].Value;
                 IWorkersInterface drv = this.drivers.GetWorker(ManagerID);
-                // Stop is sent only to an existing worker that is neither Inactive nor already
+                // Stop is sent only to an existing worker that is neither Stopped nor already
                 // Stopping.
-                if (drv != null && !(drv.WorkerState == WorkerStateType.Disabled || drv.WorkerState == WorkerStateType.Stopping))
+                if (drv != null && !(drv.WorkerState == WorkerStateType.Stopped || drv.WorkerState == WorkerStateType.Stopping))
                 {
                     StoppWorkerDelegate Del = new StoppWorkerDelegate(Drivers.StoppWorker);
                     // The ID goes in as AsyncState so the callback can find the worker again.
