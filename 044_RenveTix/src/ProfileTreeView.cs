@@ -393,8 +393,8 @@ namespace RenveTix
                         NewNode = true;
                     }
                 }
-                // Null here means the parent is a pruned scope, so the row is left out; its
-                // descendants are left out too because they never get an entry.
+                // Null here means the parent is a pruned scope, so the row is left out; a group
+                // records null, so its descendants and profiles are left out too.
                 if (ParentNode != null)
                 {
                     TreeNode tn;
@@ -425,6 +425,8 @@ namespace RenveTix
                         unconnected.Add(ui);
                     }
                 }
+                else if (!ScopesOnly && !row.IsScope)
+                    GroupNodesQuickSearch.Add(row.GroupID, null);
 
             }
             // Nochmal probieren die Eltern zu finden
