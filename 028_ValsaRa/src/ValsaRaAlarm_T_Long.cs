@@ -205,10 +205,10 @@ namespace ValsaRa
         
         private string FormatSeconds( int seconds )
         {
-            // Only hours and minutes are shown, and hours exclude whole days: 9015 s gives "2:30",
-            // 90000 s (25 h) gives "1:00".
+            // Only hours and minutes are shown, and hours include whole days: 9015 s gives "2:30",
+            // 90000 s (25 h) gives "25:00".
             TimeSpan span = new TimeSpan(seconds * TimeSpan.TicksPerSecond);
-            return string.Format ( @"{0}:{1}", span.Hours, span.Minutes.ToString("00") );   
+            return string.Format ( @"{0}:{1}", (long)span.TotalHours, span.Minutes.ToString("00") );   
         }
 
         /// <param name="ModulID">has to be != NULL</param>
