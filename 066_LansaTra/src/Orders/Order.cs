@@ -154,7 +154,7 @@ namespace LansaTra.Orders
             }
 
             DataSet.DaState[0].Done = true;
-            if (connection.UsingHours != null || connection.HybConfig != null)
+            if (connection.TimerData != null || connection.HybConfig != null)
             {
                 if (DataSet.DaConfiguration.Count > 0)
                     DataSet.DaConfiguration[0].Done = true;
