@@ -579,11 +579,14 @@ namespace BriteRio
                             circelTestNode = circelTestNode.Parent;
                         }
 
-                        testNode.Remove();
-                        // Dictionary entries may be null, so the node is only re-added when a
-                        // target node exists.
-                        if (ParentNode != null)
-                            ParentNode.Nodes.Add(testNode);
+                        if (test.Parent != Guid.Empty)
+                        {
+                            testNode.Remove();
+                            // Dictionary entries may be null, so the node is only re-added when a
+                            // target node exists.
+                            if (ParentNode != null)
+                                ParentNode.Nodes.Add(testNode);
+                        }
                     }
                     else if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(ScopeRightView))
                         test.Parent = Guid.Empty; // Test Bereich kein Bezugsbereich => auf "AlleScopes" schieben
