@@ -677,7 +677,7 @@ namespace RenveTix
         private TreeNode ShowNode(TreeNode node)
         {
             // Only the direct parent is expanded here.
-            if (node.Parent.IsExpanded == false)
+            if (node.Parent != null && node.Parent.IsExpanded == false)
                 node.Parent.Expand();
 
             tvItems.SelectSingleNode(node, true);
