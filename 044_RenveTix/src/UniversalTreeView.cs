@@ -978,7 +978,7 @@ namespace RenveTix
         /// </summary>
         private TreeNode ShowNode(TreeNode node)
         {
-            if (!node.Parent.IsExpanded)
+            if (node.Parent != null && !node.Parent.IsExpanded)
             {
                 node.Parent.Expand();
             }
