@@ -860,7 +860,7 @@ namespace ValsaRa
             ret = ret.Replace("%V", ActualValue);
             ret = ret.Replace("%A", ActualLimit);
 
-            if (ValsaRaAlarm_T.DbAlarmGroup.GetBtrType(Group) == 0)
+            if (Group == ValsaRaAlarm_T.DbAlarmGroup.RelBtr)
                 ret = ret.Replace("%E", CommonTranslations.AlarmEinschaltstunden);
             else
                 ret = ret.Replace("%E", CommonTranslations.AlarmNutzungsstunden);
