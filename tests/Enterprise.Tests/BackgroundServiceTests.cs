@@ -13,6 +13,51 @@ namespace Enterprise.Tests
     public class BackgroundServiceTests
     {
         /// <summary>
+        /// Drivers of the settings that are not started (a user import file driver, a mailer) are told as stopped under
+        /// the name of their kind; the scheduler stopped and started again runs again.
+        /// </summary>
+        [Fact]
+        public void DriversNotStartedAreToldStoppedByTheirKindAndARestartedSchedulerRuns()
+        {
+            string db = SqlStandIn.NewDatabase("Stop");
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "stop-" + db));
+            var files = new DataSetDriverConfig.DbFileManagerDataTable();
+            Guid import = files.AddDbFileManagerRow(Guid.NewGuid(), false, false, (int)FileDriverTypes.FileDriverUserImport, DriverConfigXml.ConfigDir, 0, 0, 0, 0, 0, 0, "", "", "", "").FileDriverID;
+            DriverConfigXml.SaveFileDriverXml(files);
+            var hardware = new DataSetDriverConfig.DbStdHardwareManagerDataTable();
+            Guid mailer = hardware.AddDbStdHardwareManagerRow(Guid.NewGuid(), false, false, (int)StdHardwareType.Mailer, "", 0, "", "", "", "", false, "", "", false, 0, "", "", "", false, 25, false, 110, false, false, false, false, "", false, false).HardwareID;
+            DriverConfigXml.SaveHardwareXml(hardware);
+
+            var notify = WorkerJobTests.OpenDatabase(db);
+            var service = new BackgroundService(SqlStandIn.Server + "\\" + db, SqlStandIn.ConnectionString(db), notify, new MekmAutoSums(), "pc", "user", false, false);
+            var told = new List<IWorkersInterface>();
+            service.WorkerStateChanged += (s, e) => { lock (told) told.Add((IWorkersInterface)s); };
+            try
+            {
+                service.Start();
+                IWorkersInterface worker = service.GetWorker(import);
+                Assert.Equal(new object[] { MekmTranslator.MekmLanguages.TranslateEnum(ConnectionDrivers.FileDriverUserImporter), WorkerStateType.Stopped }, new object[] { worker.Name, worker.WorkerState });
+                lock (told)
+                    Assert.Equal(MekmTranslator.MekmLanguages.TranslateEnum(StdHardwareType.Mailer), told.Single(w => w.WorkerID == mailer).Name);
+
+                IWorkersInterface sheduler = service.GetWorkers(DriverConfigXml.ShedulerGuid).Single();
+                Assert.True(WorkerJobTests.WaitFor(() => sheduler.WorkerState == WorkerStateType.Running));
+                Assert.True(service.StoppWorker(DriverConfigXml.ShedulerGuid));
+                Assert.True(WorkerJobTests.WaitFor(() => sheduler.WorkerState == WorkerStateType.Stopped));
+                Assert.Equal("", service.StartWorker(DriverConfigXml.ShedulerGuid, 0));
+                Assert.True(WorkerJobTests.WaitFor(() => sheduler.WorkerState == WorkerStateType.Running));
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(WorkerStateType.Running, sheduler.WorkerState);
+            }
+            finally
+            {
+                service.Stop();
+                service.Dispose();
+                notify.Close();
+            }
+        }
+
+        /// <summary>
         /// Started as frmMain.StartDrivers starts it (no driver service running): every licensed internal
         /// worker runs past its start; the order importer takes the order a driver left executed for a
         /// module, writes the module's counters of its read state and finishes the order; an executed order

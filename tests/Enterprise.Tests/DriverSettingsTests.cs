@@ -203,6 +203,32 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// With a database open, Ctrl+Shift+T rebuilds the tree with the local PC and the network; the "Datei-Dienste"
+        /// folder and its file driver are in the tree after each rebuild.
+        /// </summary>
+        [Fact]
+        public void TreeRebuiltByCtrlShiftTKeepsTheFileDrivers()
+        {
+            string db = SqlStandIn.NewDatabase("Tree");
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "tree-" + db));
+            var form = new frmDriverSettings("Mobile Easykey Manager", DriverConfigXml.ConfigDir, false, "", false, false, null, null,
+                new ValsaRa.MekmDd(new System.Data.SqlClient.SqlConnection(SqlStandIn.ConnectionString(db))), null, new MekmAutoSums());
+            form.Show();
+            Application.DoEvents();
+            Field<ToolStripMenuItem>(form, "btnBtrImportNew").PerformClick();
+            var tree = Field<MWControlSuite.MWTreeView>(form, "tvConnections");
+            for (int i = 0; i < 2; i++)
+            {
+                Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.T));
+                Application.DoEvents();
+                TreeNode folder = tree.Nodes.Find("C_filedrivers", true).Single();
+                Assert.Same(tree, folder.TreeView);
+                Assert.Equal(DriverConfigXml.FileDriverBtrImportGuid.ToString(), folder.Nodes.Cast<TreeNode>().Single().Name);
+            }
+            form.Close();
+        }
+
         [Fact]
         public void AddressDialogTakesARangeOnlyWhenItEndsAboveItsStartAndRemembersTheNetwork()
         {
