@@ -154,6 +154,47 @@ namespace Enterprise.Tests
             }
         }
         /// <summary>
+        /// The user import takes a long transponder (more than 10 hex digits) from the user who held it in the second
+        /// slot; an ordinary transponder leaves the other users and their modules as they are.
+        /// </summary>
+        [Fact]
+        public void UserImportTakesALongTransponderFromTheSecondSlotAndLeavesOtherUsersAlone()
+        {
+            string db = SqlStandIn.NewDatabase("UsrT");
+            Guid holder = Guid.NewGuid(), other = Guid.NewGuid(), modul = Guid.NewGuid();
+            InsertRow(db, "Users", "UserID", holder, "UserType", (int)UserTypes.User, "Transponder", 5L, "Transponder2", "AABBCCDDEEFF");
+            InsertRow(db, "Users", "UserID", other, "UserType", (int)UserTypes.User, "Transponder", 6L);
+            InsertRow(db, "Modules", "ModulID", modul, "Name", "M1");
+            InsertRow(db, "nmModulUser", "ModulID", modul, "UserID", other);
+            InsertRow(db, "DxModulesStateProg", "ModulID", modul, "Dirty", 0);
+            string dir = Directory.CreateDirectory(Path.Combine(TestFolders.Root, "usrt-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(dir, "users.csv"), "Firstname;Lastname;Transponder;Email\r\nAnna;Berg;xAABBCCDDEEFF;a@example.com\r\nCarl;Dorn;12AB;c@example.com\r\n");
+            DriverConfigXml.ConfigDir = MekmGlobalSettings.CreateDirectory(Path.Combine(TestFolders.Common, "usr"));
+            var notify = OpenDatabase(db);
+            var worker = new MekmFileWorkerUserImport(Guid.NewGuid(), SqlStandIn.ConnectionString(db), notify, db, dir, "0\n0\n0\n0\n1\nbad\n1\ndone", "0\n1\nprot", false);
+            var errors = new List<MekmBackgroundServiceErrorEventArgs>();
+            worker.ErrorMessage += (s, e) => { lock (errors) errors.Add(e); };
+            byte[] key = ElviLix.MekmCrypt.K;
+            ElviLix.MekmCrypt.K = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray();
+            try
+            {
+                Assert.Equal("", worker.StartWorker(false, false));
+                Assert.True(WaitFor(() => File.Exists(Path.Combine(dir, "done", "users.csv")) || File.Exists(Path.Combine(dir, "bad", "users.csv"))));
+                lock (errors)
+                    Assert.Empty(errors.Select(e => e.DetailedMessage));
+                Assert.Equal(DBNull.Value, SqlStandIn.Scalar(db, "SELECT Transponder2 FROM Users WHERE UserID = '" + holder + "'"));
+                Assert.Equal(0, SqlStandIn.Scalar(db, "SELECT Dirty FROM DxModulesStateProg WHERE ModulID = '" + modul + "'"));
+            }
+            finally
+            {
+                worker.StoppWorker();
+                worker.Dispose();
+                notify.Close();
+                ElviLix.MekmCrypt.K = key;
+            }
+        }
+
+        /// <summary>
         /// A task made as a user makes it in the scheduler window's wizard (Tools → "Geplante Aktionen" →
         /// new): the action chosen, the pages passed with their defaults, Settings filled in on the last
         /// page (the earlier pages' controls stay), first run now; then MEKM3's scheduler worker started on
