@@ -48,6 +48,27 @@ namespace Enterprise.Tests
             Assert.Equal(42, LogEntry.ParseFromFlash(new byte[] { 255, 0, 0, 0 }.Concat(special.Skip(4)).ToArray(), 0).Transponder);
         }
 
+        /// <summary>
+        /// A Bluetooth access point set to active on its page ("active", "ap3201active") is named as the driver settings
+        /// show it: active with its address; a passive one passive.
+        /// </summary>
+        [Fact]
+        public void BluetoothAccessPointIsNamedActiveAsItsSettingsShow()
+        {
+            string cs = SqlStandIn.ConnectionString(SqlStandIn.NewDatabase("Bt"));
+            var rows = new SolreVik.DataSetDriverConfig.DbOrderManagerDataTable();
+            foreach (string config in new[] { "active", "ap3201active", "active,5,5,1,5,0", "passive" })
+            {
+                var row = rows.NewDbOrderManagerRow();
+                row.HardwareAddress = "10.0.0.5";
+                row.HardwareConfig = config;
+                var worker = new SolreVik.LannezoOrderWorkerSelroniaBluetooth(Guid.NewGuid(), MEKM3.ConnectionDrivers.Bluetooth, "BT", cs, null,
+                    new SolreVik.PollingConfigType(false, 255, 255, 255, 0, 0, 0, 0, 0, 0, false, 50, 0L, 0), MEKM3.ConnectionDrivers.Bluetooth, "10.0.0.5", config, "db", "pc", "10.0.0.1:5001");
+                Assert.Equal("BT (" + SolreVik.frmDriverSettings.BluetoothPostfix(row) + ")", worker.FullName);
+                worker.Dispose();
+            }
+        }
+
         [Fact]
         public void HybridConverterRefusesBadValues()
         {
