@@ -45,8 +45,8 @@ namespace MEKM3
 
           // The grid can hold more rows than dtLog, so rows past its end get inconsistentRemoved =
           // false instead of an index error.
-          if (e.RowIndex < dtLog.Count) {
-            ValsaRa.DataSetDlLogView.DlLogViewRow _r = dtLog[e.RowIndex];
+          if (e.RowIndex < dtLog.DefaultView.Count) {
+            ValsaRa.DataSetDlLogView.DlLogViewRow _r = (ValsaRa.DataSetDlLogView.DlLogViewRow)dtLog.DefaultView[e.RowIndex].Row;
             // A null InconsistentRemoved column reads as false.
             inconsistentRemoved = !_r.IsInconsistentRemovedNull() && _r.InconsistentRemoved;
           } else {
@@ -651,8 +651,7 @@ namespace MEKM3
             e.CellStyle.ForeColor = SystemColors.WindowText;
             e.CellStyle.SelectionForeColor = SystemColors.WindowText;
 
-            // The PK number reuses the HideUserID prohibition for the confidentiality rule.
-            if (!ServiceMode.Active && (logProhibitions.HideUserID == 0 || LogToken != Guid.Empty)) {
+            if (!ServiceMode.Active && (logProhibitions.HidePkNumber == 0 || LogToken != Guid.Empty)) {
               ConfidentialData();
             }
           }
