@@ -245,8 +245,8 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// Precedence: light mode changes nothing. Service mode hides both columns fully, even
-        /// after a login. A login token shows both. Otherwise the stored per-column setting
+        /// Precedence: light mode changes nothing. Service mode gives both columns the service-mode
+        /// display, even after a login. A login token shows both. Otherwise the stored per-column setting
         /// decides, and any value other than Visible or Hidden shows only the ID (XViewTypes.AllowIDOnly).
         /// </summary>
         public void SetAnonymDataTables()
@@ -255,8 +255,8 @@ namespace MEKM3
             {
                 if (ServiceMode.Active)
                 {
-                    colLastUserID.LogProhibition = XViewTypes.AllowNothing;
-                    colLastCrashCauser.LogProhibition = XViewTypes.AllowNothing;
+                    colLastUserID.LogProhibition = XViewTypes.ServiceMode;
+                    colLastCrashCauser.LogProhibition = XViewTypes.ServiceMode;
                 }
                 else if (LogToken != System.Guid.Empty)
                 {
