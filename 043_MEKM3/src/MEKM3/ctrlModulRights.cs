@@ -1601,7 +1601,7 @@ namespace MEKM3
 				}
 			else
 				{
-				mayEditDrivingRights = softwareUser.HasScopeRightForAllScopes(ScopeRightName, SelectedModulRows.Scopes);
+				mayEditDrivingRights = softwareUser.HasScopeRightForAllScopes(RightName, SelectedModulRows.Scopes);
 				}
 			// The global read-only setting disables editing even for admins.
 			if (!mayEditDrivingRights
