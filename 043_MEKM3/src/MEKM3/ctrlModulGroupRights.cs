@@ -1217,7 +1217,7 @@ namespace MEKM3
 			}
 			else
 			{
-				isEditEnabled = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesEdit, SelectedModulRows.Scopes) && !MekmGlobalSettings.GlobalSettings.ctrlModulGroupRights_ReadOnly;
+				isEditEnabled = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ModulesEditDrivingRights, SelectedModulRows.Scopes) && !MekmGlobalSettings.GlobalSettings.ctrlModulGroupRights_ReadOnly;
 			}
 		}
 
