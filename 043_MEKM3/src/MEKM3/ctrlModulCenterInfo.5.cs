@@ -1543,7 +1543,7 @@ namespace MEKM3
                 {
                     colNextBtrAlarm[i] = new RwDataGridViewImageTextBoxColumn
                     {
-                        Name = "NextBtr" + (i + 1) + "Alarm",
+                        Name = "NextBtrAlarm" + i,
                         Tag = colTagAlarm,
                         HeaderText = "",
                         ReadOnly = true,
@@ -1562,7 +1562,7 @@ namespace MEKM3
                     //--------------------------------------------------------------------------------------------
                     colNextBtrAlarmIn[i] = new RwDataGridViewImageTextBoxColumn
                     {
-                        Name = "NextBtr" + (i + 1) + "AlarmIn",
+                        Name = "NextBtrAlarm" + i + "In",
                         Tag = colTagAlarm,
                         HeaderText = "",
                         ReadOnly = true,
