@@ -310,17 +310,26 @@ namespace MEKM3
             {
                 colServicePartner.LogProhibition = XViewTypes.ServiceMode;
                 colSwUser.LogProhibition = XViewTypes.ServiceMode;
+                colWorkStartBy.LogProhibition = XViewTypes.ServiceMode;
+                colWorkEndBy.LogProhibition = XViewTypes.ServiceMode;
+                colCompletedBy.LogProhibition = XViewTypes.ServiceMode;
                 colCanceledBy.LogProhibition = XViewTypes.ServiceMode;
             }
             else
             {
                 colServicePartner.LogProhibition = XViewTypes.AllowAll;
                 colSwUser.LogProhibition = XViewTypes.AllowAll;
+                colWorkStartBy.LogProhibition = XViewTypes.AllowAll;
+                colWorkEndBy.LogProhibition = XViewTypes.AllowAll;
+                colCompletedBy.LogProhibition = XViewTypes.AllowAll;
                 colCanceledBy.LogProhibition = XViewTypes.AllowAll;
             }
 
             dgvData.InvalidateColumn(colServicePartner.Index);
             dgvData.InvalidateColumn(colSwUser.Index);
+            dgvData.InvalidateColumn(colWorkStartBy.Index);
+            dgvData.InvalidateColumn(colWorkEndBy.Index);
+            dgvData.InvalidateColumn(colCompletedBy.Index);
             dgvData.InvalidateColumn(colCanceledBy.Index);
         }
 
@@ -1823,8 +1832,6 @@ namespace MEKM3
 
             switch ((ServiceCallStatesEnum)row.ServiceCallState)
             {
-                // Completed calls are reported with the same "already cancelled" text.
-                case ServiceCallStatesEnum.Completed:
                 case ServiceCallStatesEnum.CancelManual:
                 case ServiceCallStatesEnum.CancelModulDeleted:
                 case ServiceCallStatesEnum.CancelAutoWithoutAnswer:
