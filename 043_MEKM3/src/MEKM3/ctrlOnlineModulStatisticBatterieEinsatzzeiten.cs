@@ -1086,10 +1086,10 @@ namespace MEKM3
             {
                 if (e.Value != null)
                 {
-                    // Only Int64 values are formatted as durations. Negative values get "- "
+                    // Only int values are formatted as durations. Negative values get "- "
                     // before the formatted magnitude, so -90 becomes "- " + FormatBtr(90). If
                     // conversion fails, the cell keeps its default formatting.
-                    if (e.Value.GetType() == typeof(Int64))
+                    if (e.Value.GetType() == typeof(int))
                     {
                         try
                         {
