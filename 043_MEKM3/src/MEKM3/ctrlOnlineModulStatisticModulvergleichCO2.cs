@@ -1002,6 +1002,7 @@ namespace MEKM3
             statToolBar.GetMaxDate -= statToolBar_GetMaxDate;
             statToolBar.Zoom -= statToolBar_Zoom;
             statToolBar.SeriesVisibleChanged -= statToolBar_SeriesVisibleChanged;
+            statToolBar.Rot90 -= StatToolBar_Rot90;
             base.Deactivating();
         }
 
