@@ -909,13 +909,13 @@ namespace MEKM3
 
                         long TotalTime;
                         // There are three ways to get TotalTime and the data. With no common shift
-                        // model, the modules' own shift time is used and all shifts are loaded.
+                        // model, the mean of the modules' own shift times is used and all shifts are loaded.
                         // With 24h selected, the whole range in seconds is used, for example 7
                         // days = 604800. Otherwise only the selected shifts are used, and each
                         // unselected shift slot is passed as 99 instead of its number.
                         if ((ShiftModel?.Length ?? 0) == 0)
                         {
-                            TotalTime = SelectedModulRows.GetTotalShiftTime(statToolBar.RangeFrom, statToolBar.RangeTo);
+                            TotalTime = SelectedModulRows.GetTotalShiftTime(statToolBar.RangeFrom, statToolBar.RangeTo) / Math.Max(1, SelectedModulRows.Count);
                             Database.DstatView.taStatLog24Kpi.FillWithModul_AllShifts(dtStatLogKpi, Session, statToolBar.RangeFromDays(ShiftStartQ), statToolBar.RangeToDays(ShiftStartQ));
                         }
                         else
@@ -1098,8 +1098,8 @@ namespace MEKM3
                             // Power 0.833, Login 0.8, Used 0.75, Load 0.333 and KPI 2400/7200 =
                             // 0.333.
                             double PercentAll = TotalTime == 0 ? 0 : (double)cAll / TotalTime;
-                            double PercentUsed = cUsed / (double)cAll;
-                            double PercentPower = cPower / (double)cAll;
+                            double PercentUsed = cAll == 0 ? 0 : cUsed / (double)cAll;
+                            double PercentPower = cAll == 0 ? 0 : cPower / (double)cAll;
                             double PercentLogin = cPower == 0 ? 0 : (double)cLogin / cPower;
                             double PercentBls = cLogin == 0 ? 0 : (double)cUsed / cLogin;
                             double PercentBlsUsed = cBls == 0 ? 0 : (double)cBlsUsed / cBls;
