@@ -1436,12 +1436,12 @@ namespace MEKM3
                                 try
                                 {
                                     var value = Convert.ToInt64(e.Value);
-                                    // Relative durations: TotalShiftTime is divided by TotalTime,
+                                    // Relative durations: TotalShiftTime and NoData are divided by TotalTime,
                                     // all other columns by the row's DataTime, then multiplied by
                                     // the unit length. Example: 1296000 s over a 30-day TotalTime
                                     // in the Day view gives 43200 (12 h per day). A DataTime of 0
                                     // throws and is caught, leaving default formatting.
-                                    if (e.ColumnIndex == colTotalShiftTime.Index)
+                                    if (e.ColumnIndex == colTotalShiftTime.Index || e.ColumnIndex == colNoData.Index)
                                     {
                                         value = value * SelectedViewType.GetRelTime(TotalTime, TotalSelectedTime) / (long)TotalTime;
                                     }
@@ -2239,7 +2239,10 @@ namespace MEKM3
                         dtStatLog24ModulCompare.Clear();
                         lastRowNum = null;
                         statToolBar.CalcRange();
-                        if (CalcTotalShiftData())
+                        bool tempTimes = CalcTotalShiftData();
+                        if (Series != null && SelectedRelType != ViewType.RelTypes.Absolut && SelectedRelType != ViewType.RelTypes.Percent)
+                            foreach (var serie in Series) serie.SetRel(TotalTime, SelectedViewType.GetRelTime(TotalTime, TotalSelectedTime));
+                        if (tempTimes)
                         {
                             if (statToolBar.ToolItemShiftSelectedFlags == 0)
                             {
