@@ -494,9 +494,9 @@ namespace MEKM3
                         if (secondsPerLabel > 60 * 60)
                         {
                             if (bef.ToLocalTime().IsDaylightSavingTime() && !utcT.ToLocalTime().IsDaylightSavingTime())
-                                utcT.AddHours(-1);
+                                utcT = utcT.AddHours(-1);
                             else if (!bef.ToLocalTime().IsDaylightSavingTime() && utcT.ToLocalTime().IsDaylightSavingTime())
-                                utcT.AddHours(1);
+                                utcT = utcT.AddHours(1);
                         }
 
                     } while (utcT <= utcEnde);
