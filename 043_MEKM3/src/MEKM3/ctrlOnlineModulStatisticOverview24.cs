@@ -116,6 +116,7 @@ namespace MEKM3
             var Level = 1500;
             var Size = 3000;
 
+            Bitmap oldAm = am, oldPm = pm;
             am = new Bitmap(All + Level + All + Level, All + Level + All + Level, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             pm = new Bitmap(All + Level + All + Level, All + Level + All + Level, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
@@ -226,6 +227,7 @@ namespace MEKM3
             // PictureBox Zoom scales the 3000-pixel bitmaps down to the box size.
             picAM.Image = am;
             picPM.Image = pm;
+            oldAm?.Dispose(); oldPm?.Dispose();
         }
 
         private void statToolBar_GetMaxDate(object sender, ctrlOnlineStatisticToolBar.GetMinMaxEventArgs e)
