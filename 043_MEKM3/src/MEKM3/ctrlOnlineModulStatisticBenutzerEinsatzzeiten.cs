@@ -173,14 +173,14 @@ namespace MEKM3
                 colDummy.SortMode = DataGridViewColumnSortMode.NotSortable;
 
                 //Testen was für Zähler der Benutzer eingestellt hat und Spalten entsprechend ausblenden / einblenden
-                if(Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.UsedTime)
+                if(Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.LoginTime)
                 {
                     // The configured counter type decides which of the two time columns is hidden;
                     // the header is blanked too.
                     colUsedTime.HeaderText = "";
                     colUsedTime.Visible = false;
                 }
-                else if (Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.LoginTime)
+                else if (Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.UsedTime)
                 {
                     colLoginTime.HeaderText = "";
                     colLoginTime.Visible = false;
@@ -437,13 +437,13 @@ namespace MEKM3
 
                     // Series hidden by the counter configuration get Tag "!", like the time-error
                     // series outside admin mode.
-                    if (Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.UsedTime)
+                    if (Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.LoginTime)
                     {
                         serieUsed.Visible = false;
                         serieUsed.Tag = "!";
                     }
 
-                    if (Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.LoginTime)
+                    if (Database.DsysConfig.ViewCounterType == MekmDsysConfig.ViewCounterTypes.UsedTime)
                     {
                         serieLogin.Visible = false;
                         serieLogin.Tag = "!";
