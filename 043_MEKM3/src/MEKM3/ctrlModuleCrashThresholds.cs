@@ -218,7 +218,7 @@ namespace MEKM3
                                         break;
                                 }
                             }
-                            if (actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung))
+                            if (actualSoftwareUser == null || actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.Crashwertfindung))
                             {
                                 // Visible is set only with the configuration right, but Enabled is
                                 // set in either case.
