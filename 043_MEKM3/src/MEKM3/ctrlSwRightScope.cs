@@ -220,6 +220,7 @@ namespace MEKM3
                 // A default right hides the name box and shows the warning notice instead.
                 groupRightName.Visible = !actualRow.IsDefaultRight;
                 groupRightName.Enabled = true;
+                groupRightValues.Enabled = true;
                 panelDefaultScopeRight.Visible = actualRow.IsDefaultRight;
 
                 if (actualRow.IsDefaultRight)
