@@ -81,6 +81,7 @@ namespace MEKM3
         /// </summary>
         private void opt_CheckedChanged(object sender, EventArgs e)
         {
+            if (Updating) return;
             if (optInput.Checked) SelectedProfileRow.VDISeat = (byte)VDISeatEnum.KonventioneleEingabe;
             else if (optDP_VDI.Checked) SelectedProfileRow.VDISeat = (byte)VDISeatEnum.DataPaq_VDI;
             else if (optDP_JH_VDIPlus.Checked) SelectedProfileRow.VDISeat = (byte)VDISeatEnum.DataPaq_JH_VDI;
