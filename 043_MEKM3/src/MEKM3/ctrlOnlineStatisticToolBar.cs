@@ -87,9 +87,9 @@ namespace MEKM3
                 // With TimeTypes.All there is no start and end to show, so the second separator
                 // and the start/end filter stay hidden.
                 toolStripSeparator_SelectRange2.Visible = value && !((TimeTypes)toolCmbHistTime.SelectedValue==TimeTypes.All);
-				// The block navigation buttons only show for time types whose int value is below
-				// 8; this relies on the numeric order of TimeTypes.
-				toolBtnFirst.Visible = toolBtnPrevBlock.Visible = toolBtnPrev.Visible = toolBtnNext.Visible = toolBtnNextBlock.Visible = toolBtnLast.Visible = value && ((int)toolCmbHistTime.SelectedValue)<8;
+				// The block navigation buttons only show for time types before FromTo; this relies
+				// on the numeric order of TimeTypes.
+				toolBtnFirst.Visible = toolBtnPrevBlock.Visible = toolBtnPrev.Visible = toolBtnNext.Visible = toolBtnNextBlock.Visible = toolBtnLast.Visible = value && ((int)toolCmbHistTime.SelectedValue)<(int)TimeTypes.FromTo;
 				btnFilterStart.Visible = toolLblTo.Visible = btnFilterEnd.Visible = value && !((TimeTypes)toolCmbHistTime.SelectedValue==TimeTypes.All);
 			}
         }
@@ -362,17 +362,16 @@ namespace MEKM3
                 btnSelectShift4.Visible = false;
                 btnSelectShift4.Checked = false;
                 break;
-            // With four shifts the single-choice buttons and btnSelectShift4 are shown whatever
-            // AllowMultipleShifts says, and the current selection is never reset here.
+            // With four shifts the current selection is never reset here.
             case 4:
                 btnShift24All.Visible = true;
-                btnShift1.Visible = true;
+                btnShift1.Visible = !AllowMultipleShifts;
                 btnShift1.ToolTipText = String.Format( Translate("ShofShiftXOnly", "Nur {0} anzeigen"), ShiftModel[0].Name );
-                btnShift2.Visible = true;
+                btnShift2.Visible = !AllowMultipleShifts;
                 btnShift2.ToolTipText = String.Format( Translate("ShofShiftXOnly", "Nur {0} anzeigen"), ShiftModel[1].Name );
-                btnShift3.Visible = true;
+                btnShift3.Visible = !AllowMultipleShifts;
                 btnShift3.ToolTipText = String.Format( Translate("ShofShiftXOnly", "Nur {0} anzeigen"), ShiftModel[2].Name );
-                btnShift4.Visible = true;
+                btnShift4.Visible = !AllowMultipleShifts;
                 btnShift4.ToolTipText = String.Format( Translate("ShofShiftXOnly", "Nur {0} anzeigen"), ShiftModel[3].Name );
 
                 btnSelectShift12.Visible = false;
@@ -397,7 +396,7 @@ namespace MEKM3
                 if (AllowMultipleShifts && PreSelectAllShifts)
                     btnSelectShift3.Checked = true;
 
-                btnSelectShift4.Visible = true;
+                btnSelectShift4.Visible = AllowMultipleShifts;
                 btnSelectShift4.ToolTipText = String.Format( Translate("ShowShiftX", "{0} anzeigen / nicht anzeigen"), ShiftModel[3].Name );
                 if (AllowMultipleShifts && PreSelectAllShifts)
                     btnSelectShift4.Checked = true;
