@@ -173,6 +173,7 @@ namespace MEKM3
 
         private void chkGroupGPSCompress_CheckedChanged(object sender, EventArgs e)
         {
+            if (Updating == true) return;
             SelectedProfileRow.UseGPSCompression = chkGroupGPSCompress.Checked;
             SetChanged(false);
         }
