@@ -171,12 +171,12 @@ namespace MEKM3
 
                 // The view counter type hides the matching column here. The chart setup below
                 // hides the matching series the same way.
-                if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.UsedTime)
+                if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.LoginTime)
                 {
                     colUsedTime.HeaderText = "";
                     colUsedTime.Visible = false;
                 }
-                else if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.LoginTime)
+                else if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.UsedTime)
                 {
                     colLoginTime.HeaderText = "";
                     colLoginTime.Visible = false;
@@ -366,13 +366,13 @@ namespace MEKM3
                     serieTimeError.Visible = LocalAdminMode;
                     serieTimeError.Tag = LocalAdminMode ? null : "!";
 
-                    if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.UsedTime)
+                    if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.LoginTime)
                     {
                         serieUsed.Visible = false;
                         serieUsed.Tag = "!";
                     }
 
-                    if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.LoginTime)
+                    if (Database.DsysConfig.ViewCounterType == ValsaRa.MekmDsysConfig.ViewCounterTypes.UsedTime)
                     {
                         serieLogin.Visible = false;
                         serieLogin.Tag = "!";
