@@ -160,6 +160,7 @@ namespace MEKM3
             if (!Updating)
             {
                 SelectedProfileRow.EvUsedLogMode = (byte)((chkEventUsed.Checked) ? 3 : 0);
+                SetChanged(true);
             }
         }
 
@@ -199,6 +200,7 @@ namespace MEKM3
                     SelectedProfileRow.EventD5 = (byte)0;    // Ereignis 1 & 2 als Ereignise
                     ctrlBasicEventProperties2.Visible = true;
                 }
+                SetChanged(true);
 
                 // Both panels reload so they show the log modes just forced into the row.
                 ctrlBasicEventProperties1.RefreshData();
