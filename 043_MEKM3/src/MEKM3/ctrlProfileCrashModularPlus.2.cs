@@ -1112,7 +1112,7 @@ namespace MEKM3
             {
                 this.chkActiveRelais.Enabled = this.chkActiveFlash.Checked;
                 this.numLockAfterFlash.Enabled = this.numLockAfterFlash.Enabled = this.chkActiveCrash.Checked && this.chkActiveFlash.Checked && this.chkActiveRelais.Checked;
-                this.lblSeconds1.Enabled = this.chkActiveFlash.Checked && this.chkActiveRelais.Checked;
+                this.lblSeconds.Enabled = this.chkActiveFlash.Checked && this.chkActiveRelais.Checked;
                 this.IsChanged = true;
             }
         }
