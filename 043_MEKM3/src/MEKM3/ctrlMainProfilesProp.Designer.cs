@@ -830,7 +830,7 @@ namespace MEKM3 {
             this.ProfileSmsLogEntries.Dock = System.Windows.Forms.DockStyle.Top;
             this.ProfileSmsLogEntries.Location = new System.Drawing.Point(0, 0);
             this.ProfileSmsLogEntries.Name = "ProfileSmsLogEntries";
-            this.ProfileSmsLogEntries.ProfileSmsActions = null;
+            this.ProfileSmsLogEntries.ProfileSmsActions = this.ProfileSmsActions;
             this.ProfileSmsLogEntries.Size = new System.Drawing.Size(732, 185);
             this.ProfileSmsLogEntries.SuspendDrawingWhileDeactivated = true;
             this.ProfileSmsLogEntries.TabIndex = 0;
