@@ -179,6 +179,81 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A profile only looked at on the GPS and VDI pages keeps its change time; the event-used box and the
+        /// load-sensor choice stamp and save the profile; the old crash group's relay box switches its own label.
+        /// </summary>
+        [Fact]
+        public void ProfilePagesSaveWhatTheUserChangesAndNotWhatTheyOnlyShow()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ProfileStamps", out string db);
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeProfiles tree = main.MainWindow1.GetMainTreeProfile;
+                var prop = Field<ctrlMainProfilesProp>(main.MainWindow1, "MainProfilesProp");
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvProfiles");
+                var known = new HashSet<Guid>();
+                Func<string, DataSetMekm3.ProfilesRow> add = button =>
+                {
+                    if (known.Count > 0) ScreenTests.ShowPage(prop, "tabProfile");
+                    Call(tree, button, null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    Guid id = Mekm3Sql.Database.dsMekm3.Profiles.Select(r => r.ProfileID).Single(p => known.Add(p));
+                    tv.SelectSingleNode(tv.Nodes.Find("X:" + id, true).Single(), true);
+                    MainWindowTests.Pump(1000);
+                    return tree.SelectedProfileRow;
+                };
+                Func<Guid, string, object> stored = (id, column) => SqlStandIn.Scalar(db, "SELECT " + column + " FROM Profiles WHERE ProfileID = '" + id + "'");
+                Action showVdi = () =>
+                {
+                    ScreenTests.ShowPage(prop, "tabProfile");
+                    Call(prop, "ShowTab", 1, "tabVDI", true);
+                    ScreenTests.ShowPage(prop, "tabVDI");
+                };
+
+                // A Modular Pro profile set to GPS compression and VDI plus; a second one only looked at on both pages.
+                add("btnNewModularPro_Click");
+                ScreenTests.ShowPage(prop, "tabGPS");
+                var compress = Field<IxleRia.SolreLin.RwGroupCheckBox>(Field<Control>(prop, "ProfileGPS"), "chkGroupGPSCompress");
+                compress.Checked = !compress.Checked;
+                showVdi();
+                Field<RadioButton>(Field<Control>(prop, "ProfileVDI"), "optDP_JH_VDIPlus").Checked = true;
+                Guid other = add("btnNewModularPro_Click").ProfileID;
+                object shown = stored(other, "LastChangeTime");
+                ScreenTests.ShowPage(prop, "tabGPS");
+                showVdi();
+                Assert.Equal(shown, stored(other, "LastChangeTime"));
+
+                // A hybrid profile: the event-used box and event 1 as load sensor, each stamped and saved at once.
+                Guid hybrid = add("btnNewHybrid_Click").ProfileID;
+                ScreenTests.ShowPage(prop, "tabEvents");
+                Control events = Field<Control>(prop, "ProfileBasicLogEntries");
+                CheckBox used = Field<CheckBox>(events, "chkEventUsed");
+                used.Checked = !used.Checked;
+                Assert.Equal(used.Checked ? 3 : 0, Convert.ToInt32(stored(hybrid, "EvUsedLogMode")));
+                Field<RadioButton>(events, "optEvent1AsLoadSensor").Checked = true;
+                Assert.Equal(1, Convert.ToInt32(stored(hybrid, "LoadSensorMode")));
+
+                // Modular Plus: the relay box of the old crash group switches the seconds label beside its lock time.
+                add("btnNewCrashRemote_Click");
+                ScreenTests.ShowPage(prop, "tabCrashCS3Mek");
+                Control crash = Field<Control>(prop, "ctrlProfileCrashModularPlus1");
+                Field<CheckBox>(crash, "chkActiveCrash").Checked = true;
+                Field<CheckBox>(crash, "chkActiveFlash").Checked = true;
+                CheckBox relay = Field<CheckBox>(crash, "chkActiveRelais");
+                relay.Checked = true;
+                Assert.True(Field<Label>(crash, "lblSeconds").Enabled);
+                relay.Checked = false;
+                Assert.False(Field<Label>(crash, "lblSeconds").Enabled);
+                Assert.Empty(dialogs.Closed.Where(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        /// <summary>
         /// A changed value on the Modular Plus crash page and a click on another profile in the tree: the page asks
         /// about its unsaved changes (answered "save"), they go into the profile they were made on, and the other
         /// profile shows and keeps its own values.
