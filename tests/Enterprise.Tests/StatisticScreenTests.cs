@@ -118,6 +118,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void StatisticToolBarShowsTheButtonsOfTheChosenPeriodAndShiftMode()
+        {
+            Assert.NotNull(TestFolders.Root);
+            var ds = new DataSetMekm3();
+            Guid model = Guid.NewGuid();
+            for (int nr = 1; nr <= 4; nr++)
+                ds.Shift.AddShiftRow(model, (byte)nr, (short)(nr * 24 - 24), (short)(nr * 24 % 96), true, true, true, true, true, false, false, Guid.Empty, new byte[8], Guid.NewGuid(), "Schicht " + nr, 30, Guid.Empty);
+            DataSetMekm3.ShiftRow[] rows = ds.Shift.OrderBy(r => r.Nr).ToArray();
+            using (var bar = new ctrlOnlineStatisticToolBar())
+            {
+                bar.GetMinDate += (s, e) => e.MinMaxDate = new DateTime(2020, 1, 12, 12, 0, 0, DateTimeKind.Utc);
+                bar.GetMaxDate += (s, e) => e.MinMaxDate = new DateTime(2026, 3, 18, 12, 0, 0, DateTimeKind.Utc);
+                bar.TimeTypeMode = ctrlOnlineStatisticToolBarHistTimeDropDown.TimeTypeModes._Regular;
+                // "x years" steps like every period before "from - to": a page's Activate keeps its step buttons.
+                Field<ctrlOnlineStatisticToolBarHistTimeDropDown>(bar, "toolCmbHistTime").SelectedValue = TimeTypes.XYears;
+                bar.ToolItemSelectRangeVisible = true;
+                Assert.True(Field<ToolStripButton>(bar, "toolBtnPrev").Available);
+
+                // Four shifts: several at once shows only the toggle buttons, one at a time only the single choices.
+                string[] single = { "btnShift1", "btnShift2", "btnShift3", "btnShift4" };
+                bar.ToolItemSetShiftNrs(rows, true, true);
+                Assert.Equal(new[] { false, false, false, false, true }, single.Concat(new[] { "btnSelectShift4" }).Select(b => Field<ToolStripButton>(bar, b).Available));
+                bar.ToolItemSetShiftNrs(rows);
+                Assert.Equal(new[] { true, true, true, true, false }, single.Concat(new[] { "btnSelectShift4" }).Select(b => Field<ToolStripButton>(bar, b).Available));
+            }
+        }
+
+        [Fact]
         public void StatisticEngineCountsTheLogAndTheOverviewReadsItBehindItsChart()
         {
             string db = SqlStandIn.NewDatabase("Stat");
