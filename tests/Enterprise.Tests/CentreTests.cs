@@ -148,6 +148,40 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ServiceCallsRefuseToCancelACompletedCallNamingItsState()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CentreCancel", out string db);
+                ToolStripButton history = null;
+                try
+                {
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    StatisticScreenTests.Insert(db, "DxServiceCall", "ID", Guid.NewGuid(), "ModulID", modul, "ServiceCallType", (byte)1, "ServiceCallState", (byte)ServiceCallStatesEnum.Completed,
+                        "Priority", (byte)1, "Description", "Gabel prüfen", "DateCreated", DateTime.UtcNow.AddHours(-2), "HasPdf", false);
+                    DataGridView calls = Show(main, tabs, "tabModulesServiceCall");
+                    // The history lists the completed call.
+                    history = Field<ToolStripButton>(tabs.SelectedTab.Controls[0], "btnHistory");
+                    history.Checked = true;
+                    MainWindowTests.Pump(1000);
+                    calls.Rows[0].Selected = true;
+                    // The cancel button on the completed call: the message that it cannot be cancelled in its state, not "already cancelled".
+                    Call(tabs.SelectedTab.Controls[0], "btnDelete_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                    Assert.Equal(new[] { "frmInfoBoxRtf" }, dialogs.Closed.Select(d => d.Split(':')[0]).Where(d => d.StartsWith("frmInfoBox")));
+                    Assert.Equal(((byte)ServiceCallStatesEnum.Completed).ToString(), SqlStandIn.Scalar(db, "SELECT ServiceCallState FROM DxServiceCall").ToString());
+                }
+                finally
+                {
+                    if (history != null) history.Checked = false;
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void InfoCentreShowsTheUserCountersAndCo2OfTheDatabaseAndTheHardwareStateTooltip()
         {
             using (var dialogs = new DialogGuard())
