@@ -215,6 +215,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InfoCentreDefaultViewShowsTheOperatingHourAlarmColumns()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CentreDefaults", out string db);
+                try
+                {
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
+                    // "Standardansicht" from the column menu: the first operating-hour alarm (active in a new database) and its "in" column show.
+                    Call(tabs.SelectedTab.Controls[0], "mnuSetDefault_Click", null, EventArgs.Empty);
+                    var alarm = info.Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName == "NextBtr1Alarm").ToArray();
+                    Assert.Equal(new[] { true, true }, alarm.Select(c => c.Visible));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void InfoWindowOrderButtonsMakeTheirOrdersForTheSelectedModuleToTheChosenFolder()
         {
             using (var dialogs = new DialogGuard())
