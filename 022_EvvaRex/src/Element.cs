@@ -103,7 +103,7 @@ namespace EvvaRex
 
 		/// <summary>
 		/// Same scope scan as for modules, using UsersView. prohibition then picks the form: 0
-		/// gives the full name, 2 gives only the transponder in hex, and 1 or any other value gives
+		/// gives the full name, 1 gives only the transponder in hex, and 2 or any other value gives
 		/// a work-council lock.
 		/// </summary>
 		public static Element NewElement(UsersRow row, DataSetDg.DgRightsScopeViewDataTable ActualScopeRights, LogProhibitionTypes prohibition, string Language, SoftwareUser.ScopeRightNames? ScopeDataRight = null)
@@ -152,9 +152,9 @@ namespace EvvaRex
 			switch ((byte)prohibition)
 			{
 			case 1:
-				return new Element(Language, WorkCouncilProtected: true);
-			case 2:
 				return new Element(userID, row.Transponder, row.IsDeleted, Language, item);
+			case 2:
+				return new Element(Language, WorkCouncilProtected: true);
 			case 0:
 				return new Element(userID, row.XName + (row.IsDeleted ? (Language.ToLowerInvariant().StartsWith("de") ? " (gelöscht)" : " (deleted)") : ""), row.Icon.ToString(), ViewRightEnum.yes, item);
 			default:
