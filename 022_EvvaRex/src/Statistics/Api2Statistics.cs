@@ -562,16 +562,13 @@ namespace EvvaRex.Statistics {
                         Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Graph, Globals.NullDate);
                         Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.User, Globals.NullDate);
 
-                        // forbidden mixes two kinds of keys in one dictionary: plain ModulNr or
-                        // UserNr values for a module or user that is blocked, and combined
-                        // module/user keys for pairs whose module could not be found.
+                        // forbidden holds two kinds of keys in one dictionary: plain ModulNr
+                        // values for a module that is blocked, and combined module/user keys
+                        // for pairs whose module or user could not be found.
                         Dictionary<UInt64, bool> forbidden = new Dictionary<ulong, bool>();
                         Dictionary<UInt64, StatisticsStatLogUser24Modul> ret = new Dictionary<ulong, StatisticsStatLogUser24Modul>();
                         using (ValsaRa.DataSetDstat.StatLogUser24DataTable taData = (sum ? Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo_Sum(ToDay(filterFromDt), ToDay(filterToDt)) : Api2.Data.Dstat.taStatLogUser24.GetDataByFromTo(ToDay(filterFromDt), ToDay(filterToDt)))) {
                             foreach (ValsaRa.DataSetDstat.StatLogUser24Row statRow in taData) {
-                                // This check is done with the row's ModulNr, but line 521 stores
-                                // plain UserNr values in the same dictionary, so a user number can
-                                // match a module number here.
                                 if (forbidden.ContainsKey((ulong)statRow.ModulNr)) {
                                     continue;
                                 }
@@ -602,7 +599,7 @@ namespace EvvaRex.Statistics {
 
                                     DataSetMekm3.UsersRow userRow = Api2.Data.Database.dsLannezo3.Users.Select("UserNr = " + statRow.UserNr).FirstOrDefault() as DataSetMekm3.UsersRow;
                                     if (userRow == null) {
-                                        forbidden.Add((ulong)statRow.UserNr, true);
+                                        forbidden.Add(lkey, true);
                                         continue;
                                     }
                                     stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers), element0);
@@ -742,9 +739,7 @@ namespace EvvaRex.Statistics {
                             Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = "IsDeleted=0";
                             Api2.Data.Database.dsLannezo3.Modules.DefaultView.RowFilter = "Deleted=0";
 
-                            // The single-module case checks the module against User_Statistic,
-                            // while the other branches check modules against Module_Statistic.
-                            Element element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
+                            Element element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
                             if (element.viewRight == Element.ViewRightEnum.no || element.dataRight == Element.DataRightEnum.no) {
                                 return new StatisticsStatLogUser24Modul[] {
                                     new StatisticsStatLogUser24Modul(null, element)
