@@ -49,10 +49,10 @@ namespace EvvaRex
 
             this.offline = Row.Disconnected;
             this.locked = Row.Locked;
-            // A zero load sensor maps to an empty string; otherwise the value is written as 12
+            // A zero load sensor or Globals.NoLoadSensor maps to an empty string; otherwise the value is written as 12
             // uppercase hex digits and split into colon-separated pairs, so 0x00112233AABB becomes
             // "00:11:22:33:AA:BB".
-            this.loadSensorMac = Row.LoadSensor == 0 ? "" : Regex.Replace(Row.LoadSensor.ToString("X12"), "(.{2})(.{2})(.{2})(.{2})(.{2})(.{2})", "$1:$2:$3:$4:$5:$6");
+            this.loadSensorMac = (Row.LoadSensor == 0 || Row.LoadSensor == Globals.NoLoadSensor) ? "" : Regex.Replace(Row.LoadSensor.ToString("X12"), "(.{2})(.{2})(.{2})(.{2})(.{2})(.{2})", "$1:$2:$3:$4:$5:$6");
             // Only the long threshold value gives longFork; any other threshold, including unset
             // ones, reads as a regular fork.
             this.loadSensorFork = Row.LoadSensorThreshold == Globals.LoadSensorThreshold_Long ? Api2LoadSensorTypes.longFork : Api2LoadSensorTypes.regularFork;
