@@ -179,7 +179,7 @@ namespace EvvaRex
                                  Row.XDepartment,
                                  "Department"));
         if (Api2.Data.DsysConfig.GetParamValueBool("chkViewBatDescription2",
-                                                   false))
+                                                   true))
           li.Add(new BatteryData(Language,
                                  rowDescription2,
                                  Row.XDescription2,
