@@ -35,7 +35,7 @@ namespace EvvaRex
 						{
 							// sofort Benutzer Objekt gefunden
 							// Element <- Benutzer
-							garageOnUser = Element.NewElement(userRow, actualScopeRights, language);
+							garageOnUser = Element.NewElement(userRow, actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, language);
 						}
 					}
 				}
@@ -56,7 +56,7 @@ namespace EvvaRex
 						{
 							// sofort Benutzer Objekt gefunden
 							// Element <- Benutzer
-							garageOffUser = Element.NewElement(userRow, actualScopeRights, language);
+							garageOffUser = Element.NewElement(userRow, actualScopeRights, Api2.Data.LogProhibitions.HideApiUserID, language);
 						}
 					}
 				}
