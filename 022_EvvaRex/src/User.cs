@@ -310,9 +310,9 @@ namespace EvvaRex
 
                         var scopes = Api2.Data.Database.dsLannezo3.ModulLinks.GetScopes(nmmodulUserView.ModulID);
 
-                        // Edit permission is granted if the caller holds UsersEdit in any scope
+                        // The module may be shown if the caller holds ModulesView in any scope
                         // the module is linked to.
-                        drivingRights.Add(DrivingRight.NewDrivingRight(modul, ActualScopeRights.HasRightForAnyScope(ValsaRa.SoftwareUser.ScopeRightNames.UsersEdit, scopes.ToArray()), valid, Language));
+                        drivingRights.Add(DrivingRight.NewDrivingRight(modul, ActualScopeRights.HasRightForAnyScope(ValsaRa.SoftwareUser.ScopeRightNames.ModulesView, scopes.ToArray()), valid, Language));
                     }
                 }
             }
