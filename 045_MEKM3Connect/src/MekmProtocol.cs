@@ -171,7 +171,7 @@ namespace MEKM3.Connect
 					if (RecCount == -1)
 					{
 						errorRetry++;
-						if (retry > retries - 3)
+						if (errorRetry > retries - 3)
 						{
 							selTimeout += 50;
 						}
