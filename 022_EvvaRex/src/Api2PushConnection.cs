@@ -262,6 +262,10 @@ namespace EvvaRex
                     }
                     LastCrashCount = crashcount;
                 }
+                else
+                {
+                    sending = false;
+                }
 
 
             }
