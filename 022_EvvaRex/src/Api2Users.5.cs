@@ -214,6 +214,7 @@ namespace EvvaRex
                 if (userRow != null)
                 {
                     Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Scopes, MEKM3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UI_AlarmProfiles, MEKM3.Globals.NullDate);
 
                     var dtScopeRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
                     var rightsScope = dtScopeRights?.FindByScopeID(userRow.ParentScope);
