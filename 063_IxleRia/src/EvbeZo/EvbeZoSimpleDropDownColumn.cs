@@ -88,8 +88,8 @@ namespace IxleRia.RwDataGridView
             }
         }
         /// <summary>
-        /// The button size and margin setters also cast the template to RwDataGridViewComboBoxCell; that
-        /// cast needs the template to be of that type as well.
+        /// The button size and margin setters also pass the value to the template, a
+        /// RwDataGridViewSimpleDropDownCell.
         /// </summary>
         public Size MaxButtonSize
         {
@@ -97,7 +97,7 @@ namespace IxleRia.RwDataGridView
             set
             {
                 maxButtonSize = value;
-                ((RwDataGridViewComboBoxCell)CellTemplate).MaxButtonSize = value;
+                ((RwDataGridViewSimpleDropDownCell)CellTemplate).MaxButtonSize = value;
             }
         }
         public Size MinButtonSize
@@ -106,7 +106,7 @@ namespace IxleRia.RwDataGridView
             set
             {
                 minButtonSize = value;
-                ((RwDataGridViewComboBoxCell)CellTemplate).MinButtonSize = value;
+                ((RwDataGridViewSimpleDropDownCell)CellTemplate).MinButtonSize = value;
             }
         }
         public Padding TextMargin
@@ -115,7 +115,7 @@ namespace IxleRia.RwDataGridView
             set
             {
                 textMargin = value;
-                ((RwDataGridViewComboBoxCell)CellTemplate).TextMargin = value;
+                ((RwDataGridViewSimpleDropDownCell)CellTemplate).TextMargin = value;
             }
         }
         public Padding ButtonMargin
@@ -124,7 +124,7 @@ namespace IxleRia.RwDataGridView
             set
             {
                 buttonMargin = value;
-                ((RwDataGridViewComboBoxCell)CellTemplate).ButtonMargin = value;
+                ((RwDataGridViewSimpleDropDownCell)CellTemplate).ButtonMargin = value;
             }
         }
 
