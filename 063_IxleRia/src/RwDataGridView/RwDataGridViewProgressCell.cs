@@ -78,9 +78,7 @@ namespace IxleRia.RwDataGridView
 			get { 
 				return max; }
 			set { 
-				// Checks the current max rather than the incoming value. The column setter does
-				// the real range check before it gets here.
-				if(max < 1)
+				if(value < 1)
 					throw new ArgumentOutOfRangeException("Max");
 				max = value; 
 			}

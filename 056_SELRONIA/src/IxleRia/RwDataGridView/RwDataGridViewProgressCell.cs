@@ -73,9 +73,7 @@ namespace IxleRia.RwDataGridView
             get => max;
             set
             {
-                // This check reads the current max, not the new value. The column's Max setter
-                // rejects values below 1 before it gets here.
-                if (max < 1)
+                if (value < 1)
                 {
                     throw new ArgumentOutOfRangeException(nameof(Max));
                 }
