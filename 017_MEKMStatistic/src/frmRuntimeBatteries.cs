@@ -713,15 +713,14 @@ namespace MEKMStatistic
 				UserNames.Add(_User.UserID, _User);
 				CInterval _Interval = new CInterval(0, IntervalFirst, IntervalUnit);
 				// Each battery restarts at interval 0, and every battery writes the same start
-				// times into IntervalStartTimes. The query takes UTC bounds, end of the last
-				// interval before start of the first; the rows are turned back to local time
-				// below.
+				// times into IntervalStartTimes. The query takes UTC bounds, start of the first
+				// interval to end of the last; the rows are turned back to local time below.
 				IntervalStartTimes[_Interval.IntervalNr] = _Interval.Start;
 
 				// 121.0.1 #1587:
 				taRuntimeUsersSplits.FillByUserIDBetweenStartAndEnd(dtRuntimeUsersSplit, 127,
-				                                                    IntervalLastTime.End.ToUniversalTime(),
 				                                                    _Interval.Start.ToUniversalTime(),
+				                                                    IntervalLastTime.End.ToUniversalTime(),
 				                                                    ModulSessionID, _User.UserID);
 				progressBar1.PerformStep();
 				Application.DoEvents();
@@ -774,7 +773,7 @@ namespace MEKMStatistic
 						{
 							_IntervalCounters[_Interval.IntervalNr] += ComputedRuntime;
 						}
-						if (RuntimeEnd > _Interval.End)
+						if ((RuntimeEnd > _Interval.End) && (_Interval.Start < IntervalLast))
 						{
 							_Interval.Next();
 							IntervalStartTimes[_Interval.IntervalNr] = _Interval.Start;
