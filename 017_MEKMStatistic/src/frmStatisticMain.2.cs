@@ -692,8 +692,7 @@ namespace MEKMStatistic
                 statisticShiftCompare.AddSumBar = optShiftCompareWithSum.Checked;
 
                 // With the group off, every single diagram flag is cleared, so old checkbox states
-                // have no effect. The data available and crash include flags are left as they
-                // were.
+                // have no effect. The crash include flag is left as it was.
                 if (groupShiftCompare.Checked)
                 {
                     statisticShiftCompare.AllDurationsInSingleDiagram = chkAllDurationsInSingleDiagram.Checked;
@@ -716,6 +715,7 @@ namespace MEKMStatistic
                 else
                 {
                     statisticShiftCompare.AllDurationsInSingleDiagram = false;
+                    statisticShiftCompare.AddDataAvailableDiagramm = false;
                     statisticShiftCompare.AddPowerDiagram = false;
                     statisticShiftCompare.AddLoginDiagram = false;
                     statisticShiftCompare.AddEvent1Diagram = false;
