@@ -645,7 +645,7 @@ namespace MEKMStatistic
                 {
                     da.Connection = Connection;
                     da.Timeout = StatGlobals.Timeout;
-                    da.Fill(dt, session.SessionID, StatisticIntervalFirst, LastDate, 30);
+                    da.Fill(dt, session.SessionID, StatisticIntervalFirst.ToUniversalTime(), LastDate.ToUniversalTime(), 30);
 
                     dataAvailable = new frmDataAvailable(Connection, dt, StatisticIntervalFirst.ToUniversalTime(), LastDate.ToUniversalTime());
                     dataAvailable.Show((IWin32Window)this);
