@@ -893,11 +893,11 @@ namespace MEKMStatistic
                     wsShiftList.Cell(ShiftRow + 1 + i, 2).Value = ShiftName[i];
                     // The shift's start on the first day of the range, in local time.
                     wsShiftList.Cell(ShiftRow + 1 + i, 3).Value = IntervalStart.Date.AddMinutes(ShiftInterval[i].ShiftStartMinutes);
-                    // An end minute below the start minute means the shift crosses midnight. Its
+                    // An end minute below or equal to the start minute means the shift crosses midnight. Its
                     // last occurrence then ends on IntervalEnd's date, otherwise on the day
                     // before. For a range ending at midnight of day N+1, 06:00–14:00 ends at day N
                     // 14:00, and 22:00–06:00 ends at day N+1 06:00.
-                    if (ShiftInterval[i].ShiftEndMinutes < ShiftInterval[i].ShiftStartMinutes)
+                    if (ShiftInterval[i].ShiftEndMinutes <= ShiftInterval[i].ShiftStartMinutes)
                         wsShiftList.Cell(ShiftRow + 1 + i, 4).Value = IntervalEnd.Date.AddMinutes(ShiftInterval[i].ShiftEndMinutes);
                     else
                         wsShiftList.Cell(ShiftRow + 1 + i, 4).Value = IntervalEnd.Date.AddDays(-1).AddMinutes(ShiftInterval[i].ShiftEndMinutes);
