@@ -38,9 +38,8 @@ namespace IxleRia.SolreLin
 			}
 			set
 			{
+				if (blink == value) return;
 				blink = value;
-				// Every set flips every page, whatever the value, so each assignment swaps the
-				// icons once.
 				foreach (TabPage tabPage in tabPages.Keys)
 				{
 					// each toggle from normal -> message and from message -> normal
