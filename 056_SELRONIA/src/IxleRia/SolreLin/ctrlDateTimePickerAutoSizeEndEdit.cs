@@ -251,6 +251,8 @@ namespace IxleRia.SolreLin
 			// ends without raising EditEnd.
 			if (this.originalValue == this.RealValue)
 			{
+				this.isEdit = false;
+				this.BackColor = this.backColorNormal;
 				this.OnExitEdit();
 			}
 			else
