@@ -498,10 +498,12 @@ namespace AlroLor
 
             // Longer prefixes are replaced first so "_" and "__" suffixes are not left behind by
             // the plain SourcePath replacement.
+            if (SourcePath != null)
+                result = result
+                    .Replace(SourcePath + "__", @"D:\TALBENOR\")
+                    .Replace(SourcePath + "_", @"D:\TALBENOR\")
+                    .Replace(SourcePath, @"D:\TALBENOR\");
             return result
-                .Replace(SourcePath + "__", @"D:\TALBENOR\")
-                .Replace(SourcePath + "_", @"D:\TALBENOR\")
-                .Replace(SourcePath, @"D:\TALBENOR\")
                 .Replace("frmMain.cs", "frmMain2.cs")
                 ;
         }
