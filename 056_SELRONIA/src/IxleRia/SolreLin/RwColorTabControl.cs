@@ -801,9 +801,7 @@ namespace IxleRia.SolreLin
                         shiftX = -2;
                     }
 
-                    // Here unselected icons are greyed whenever ImageListSelected is null.
-                    // GrayUnselectedIcons is not consulted.
-                    if (selected || this.imageListSelected != null)
+                    if (selected || this.imageListSelected != null || !this.grayUnselectedIcons)
                     {
                         // invert on unselected
                         if (!selected && !hover)
