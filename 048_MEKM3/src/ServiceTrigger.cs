@@ -387,7 +387,7 @@ namespace MEKM3
 				catch { continue; }
 				if (ForeignTeamViewerProcesses.ContainsKey(ID) && ForeignTeamViewerProcesses[ID] > 20)
 				{
-					return;
+					continue;
 				}
 				string path = GetProcessPath(p);
 				if (!String.IsNullOrWhiteSpace(path))

@@ -536,9 +536,9 @@ namespace MEKM3
 				}
 
 				// Once a process has been seen as foreign more than 20 times, or marked with
-				// int.MaxValue, the whole tick ends here.
+				// int.MaxValue, it is skipped.
 				if (ForeignTeamViewerProcesses.ContainsKey(ID) && ForeignTeamViewerProcesses[ID] > 20)
-					return;
+					continue;
 
 
 

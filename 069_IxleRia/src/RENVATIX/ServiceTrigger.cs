@@ -347,7 +347,7 @@ namespace RENVATIX
                 }
                 if (this.ForeignTeamViewerProcesses.ContainsKey(ID) && (this.ForeignTeamViewerProcesses[ID] > 20))
                 {
-                    return;
+                    continue;
                 }
                 string executablePath = GetProcessPath(p);
                 if (!string.IsNullOrWhiteSpace(executablePath))
