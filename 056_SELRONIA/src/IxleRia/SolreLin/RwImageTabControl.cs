@@ -644,7 +644,7 @@ namespace IxleRia.SolreLin
 
 							switch (Alignment)
 							{
-								case TabAlignment.Top:
+								case TabAlignment.Right:
 									rectangle = new Rectangle (xImg - direct, yImg, img.Width, img.Height);
 									break;
 
