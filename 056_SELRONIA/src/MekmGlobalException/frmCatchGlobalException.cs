@@ -199,7 +199,7 @@ namespace MekmGlobalException
 								AlroLor.MekmErrorApi.DriverVersion,
 								AlroLor.MekmErrorApi.OSVersion,
 								database,
-								this.CompanyName,
+								computerName,
 								now);
 							se.SaveToFile(AutoExitFileName);
 						}
