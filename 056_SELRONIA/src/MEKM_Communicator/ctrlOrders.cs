@@ -285,10 +285,11 @@ namespace MEKM_Communicator
         }
       }
       // Second pass, run after the merge so its values win over the merged ones. Rows run in
-      // descending OrderID, so when several done orders point at the same module, the one with the
-      // lowest OrderID is applied last and its HybridID and database ID remain.
-      foreach (DataSetDc.DcOrdersRow r in DcRows)
+      // ascending OrderID, so when several done orders point at the same module, the one with the
+      // highest OrderID is applied last and its HybridID and database ID remain.
+      for (int i = DcRows.Length - 1; i >= 0; i--)
       {
+        DataSetDc.DcOrdersRow r = DcRows[i];
         try
         {
           // Only orders with bit 0 or 1 of OrderDone set update the module, e.g. OrderDone 2 or 3
@@ -572,7 +573,7 @@ namespace MEKM_Communicator
         }
         int HybridID = 0;
         if (dsDa.DaState.Count > 0)
-          HybridID = dsDa.DaState[0].OldHybridID;
+          HybridID = dsDa.DaState[0].HybridID;
 
         #endregion
 
@@ -987,6 +988,8 @@ namespace MEKM_Communicator
       if (pretranslate)
         return;
 
+      this.dgvOrders.ColumnWidthChanged -= this.dgvOrders_ColumnWidthChanged;
+      this.dgvOrders.ColumnStateChanged -= this.dgvOrders_ColumnStateChanged;
       // These settings keys must match the ones in the two save handlers, or layouts are saved
       // under one name and restored from another.
       switch(this.dcOrderShowType)
