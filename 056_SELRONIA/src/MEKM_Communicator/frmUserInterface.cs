@@ -697,7 +697,7 @@ namespace MEKM_Communicator
                             Proxy.OrderProgress -= Proxy_OrderProgress;
                         }
 
-                        break;
+                        if (blAktiv) break;
                     }
                     catch (Exception ex)
                     {
