@@ -351,7 +351,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
 
 		private void StartStagedFlashIfAvailable(ConnectionProxy proxy)
 		{
-			if (!_fetchAccInfo && !proxy.Connection.Capabilities.IsSmartLock())
+			if (!_fetchAccInfo || proxy.Connection.Capabilities.IsSmartLock())
 			{
 				return;
 			}
