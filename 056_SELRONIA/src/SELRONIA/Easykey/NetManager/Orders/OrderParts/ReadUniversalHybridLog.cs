@@ -150,9 +150,9 @@ namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
             }
             
             // Counts inclusive entries on the ring. Example with wrap: upper 0xFF00, lower 0x0010
-            // gives 0x100 + 0x0C + 2 = 270.
+            // gives 0x100 + 0x0C + 1 = 269.
             _totalLogEntriesToRead = inclusiveLowerBoundary >= inclusiveUpperBoundary ? inclusiveLowerBoundary - inclusiveUpperBoundary + 1
-                : MemorySize - inclusiveUpperBoundary + (inclusiveLowerBoundary - FirstPos) + 2;
+                : MemorySize - inclusiveUpperBoundary + (inclusiveLowerBoundary - FirstPos) + 1;
             if (_readLogConfig.IsReadMaxCountNull() == false)
             {
                 int overflow = _totalLogEntriesToRead - _readLogConfig.ReadMaxCount;
