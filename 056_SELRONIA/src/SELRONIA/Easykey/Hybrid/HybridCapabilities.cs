@@ -36,7 +36,7 @@ namespace SELRONIA.Easykey.Hybrid
             get
             {
                 return SupportsExpirationDateAfter2031()
-                    ? new DateTime(2064, 12, 31)
+                    ? new DateTime(2063, 12, 31)
                     : new DateTime(2031, 12, 31);
             }
         }
