@@ -506,6 +506,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
             }
 
             var orderResult = new OrderResult();
+            var originalMaxCommandTries = Connection.MaxCommandTries;
             try
             {
                 if (!IsBootloaderActive)
@@ -517,15 +518,11 @@ namespace SELRONIA.Easykey.NetManager.Driver
 
                 // Performing an order requires a lot of modbus responses. Some might be garbled because of weak connections, thus
                 // we allow to retry them.
-                var originalMaxCommandTries = Connection.MaxCommandTries;
                 Connection.MaxCommandTries = 8;
 
                 _currentOrder.OrderProgress += order_OrderProgress;
                 _currentOrder.DriverError += order_DriverError;
                 _currentOrder.Execute();
-                // Restored only on success; after an exception the raised retry count of 8 remains
-                // in effect.
-                Connection.MaxCommandTries = originalMaxCommandTries;
                 if (_currentOrder.SuccessfullyReadLogbook)
                 {
                     SuccessfullyReadLogbook = true;
@@ -561,6 +558,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
             }
             finally
             {
+                Connection.MaxCommandTries = originalMaxCommandTries;
                 _currentOrder.OrderProgress -= order_OrderProgress;
                 _currentOrder.DriverError -= order_DriverError;
 
@@ -622,7 +620,7 @@ namespace SELRONIA.Easykey.NetManager.Driver
 
             if (!IsBootloaderActive)
             {
-                Connection.AutoHoldMode = alternating ? HoldMode.OnTimerAlternate : HoldMode.OnTimer;
+                Connection.AutoHoldMode = alternating ? HoldMode.BlinkAlternating : HoldMode.OnTimer;
                 Connection.HoldCommandFrequency = toggleDuration;
             }
             else
