@@ -148,11 +148,9 @@ namespace MekmTranslator
     {
       foreach (Control child in ctrl.Controls)
       {
-        // Here the form type name is passed on, whereas saving uses the user control's own Name as
-        // the prefix; the two keys differ for controls inside a TransUserControl.
         if (child is TransUserControl)   // Die TransUserControls während der Owner Control besucht wurde, über dieses TransUserControl iterieren um die Ressourcen zu finden
         {
-          RestoreOriginalTexts(parentName, child);
+          RestoreOriginalTexts(child.Name, child);
         }
         else if (child is DateTimePicker || child is NumericUpDown || child is TextBoxBase || child is ComboBox)
         { 
