@@ -166,9 +166,9 @@ namespace SolreVik
                                 Name = FriendlyName;
                                 CheckBluetooth.Key1 = Key1;
                                 CheckBluetooth.Key2 = Key2;
-                                // An active radio on an otherwise matching adapter is reported as
-                                // disabled before any vendor or name check.
-                                if (active) return CheckBluetoothResult.disabled;
+                                // A radio that is not active is reported as disabled before any
+                                // vendor or name check.
+                                if (!active) return CheckBluetoothResult.disabled;
                                 if (DeviceInstanceId.ToUpper().StartsWith(@"USB\VID_0A12"))
                                 {
                                     return CheckBluetoothResult.ok;
