@@ -277,6 +277,7 @@ namespace MekmTranslator
       Form f = this.FindForm();
       if (f != null)
       {
+        owner = f;
         f.FormClosing += Owner_FormClosing;
         f.ResizeBegin += Owner_ResizeBegin;
         f.ResizeEnd += Owner_ResizeEnd;
@@ -323,12 +324,11 @@ namespace MekmTranslator
 
     void Owner_FormClosing(object sender, FormClosingEventArgs e)
     {
-      // owner is never assigned in this class, so this block does not run.
       if (owner != null)
       {
-        owner.FormClosing += Owner_FormClosing;
-        owner.ResizeBegin += Owner_ResizeBegin;
-        owner.ResizeEnd += Owner_ResizeEnd;
+        owner.FormClosing -= Owner_FormClosing;
+        owner.ResizeBegin -= Owner_ResizeBegin;
+        owner.ResizeEnd -= Owner_ResizeEnd;
         owner = null;
       }
     }
