@@ -934,8 +934,8 @@ namespace SELRONIA.Easykey.Hybrid
         public virtual void UploadFirmware(List<string> firmwareLines, EventHandler<SELRONIA.Easykey.Hybrid.Firmware.ProgressEventArgs> progress)
         {
             // The whole upload may be restarted up to three times. A line that fails six attempts
-            // sets cellNr to 0, which the loop increment turns into 1, so line 0 is not resent on
-            // a restart.
+            // sets cellNr to -1, which the loop increment turns into 0, so a restart begins with
+            // line 0.
             int tries = 3;
             var buffer = new byte[256];
             var awaitedLineEnd = 0;
@@ -1032,7 +1032,7 @@ namespace SELRONIA.Easykey.Hybrid
 
                 if (!success) {
                     Thread.Sleep(1500);
-                    cellNr = 0;
+                    cellNr = -1;
                     if (--tries == 0) {
                         throw new ModuleErrorException($"Error transferring firmware at cell {awaitedLineEnd}/{firmwareLines.Count}");
                     }
