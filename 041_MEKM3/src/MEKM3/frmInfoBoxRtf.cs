@@ -288,13 +288,13 @@ namespace MEKM3
         private void frmInfoBox_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Ctrl+C reaches the form even while the OK button has focus. The
-            // whole text is copied either way.
+            // selection is copied, or the whole text when nothing is selected.
             if (e.Control == true && e.KeyCode == Keys.C)
             {
                 if (this.richTextBox1.SelectedText.Trim().Length > 0)
                 {
                     // The control's Text uses "\n" line breaks; the clipboard gets "\r\n".
-                    System.Windows.Forms.Clipboard.SetText(this.richTextBox1.Text.Replace("\n", "\r\n"));
+                    System.Windows.Forms.Clipboard.SetText(this.richTextBox1.SelectedText.Replace("\n", "\r\n"));
                 }
                 else
                 {
