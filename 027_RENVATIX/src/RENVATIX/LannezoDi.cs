@@ -294,6 +294,7 @@ namespace RENVATIX
         public void FillDiTables()
         {
             dsDi.DiAllElements.Clear();
+            maxTimestampDeleted = maxTimestampLogEntries = maxTimestampModules = maxTimestampLocations = maxTimestampDocuments = maxTimestampModulGroups = maxTimestampLocationGroups = maxTimestampProfiles = maxTimestampKpiProfiles = maxTimestampProfileGroups = maxTimestampAlarmProfiles = maxTimestampAlarmProfileGroups = maxTimestampSmsActions = maxTimestampUserGroups = maxTimestampIcons = maxTimestampDgRightsGlobal = maxTimestampDgRightsScope = maxTimestampShiftModels = maxTimestampHolidayList = maxTimestampModulClasses = maxTimestampFiProfileGroups = maxTimestampFiProfile = maxTimestampTrainingEvents = maxTimestampTrainingEventPdfForms = 0;
             if (connection != null)
             {
                 // A zero marker fetches every deleted element. maxTimestampDeleted is not updated
