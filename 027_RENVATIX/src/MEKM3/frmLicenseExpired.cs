@@ -17,9 +17,9 @@ namespace MEKM3 {
 			CurrDate = CurrDate.Date;
 
 			// CurrDate is at midnight, so this is whole days until LicenseValidDate; the extra
-			// hour absorbs a difference just short of a full day. Division truncates toward zero:
-			// 2 days ahead gives 2, 3 days past gives (-72h+1h)/24h = -2.
-			return (Int32)((GlobalVersion.LicenseValidDate.Ticks - CurrDate.Ticks + TimeSpan.TicksPerHour) / TimeSpan.TicksPerDay);
+			// hour absorbs a difference just short of a full day. The result is rounded down:
+			// 2 days ahead gives 2, 3 days past gives floor((-72h+1h)/24h) = -3.
+			return (Int32)Math.Floor((double)(GlobalVersion.LicenseValidDate.Ticks - CurrDate.Ticks + TimeSpan.TicksPerHour) / TimeSpan.TicksPerDay);
 		}
 
 		public static Int32 TestLicenseStart(Form Main, MekmDsysConfig DsysConfig) {
@@ -47,7 +47,7 @@ namespace MEKM3 {
 			}
 
 			// Returned whether or not a new licence was entered; negative once expired.
-			return (Int32)((GlobalVersion.LicenseValidDate.Ticks - CurrDate.Ticks + TimeSpan.TicksPerHour) / TimeSpan.TicksPerDay);
+			return (Int32)Math.Floor((double)(GlobalVersion.LicenseValidDate.Ticks - CurrDate.Ticks + TimeSpan.TicksPerHour) / TimeSpan.TicksPerDay);
 		}	// public static Int32 TestLicenseStart(Form Main, MekmDsysConfig DsysConfig)
 
 		public static Int32 TestLicenseDynamic(Form Main, MekmDsysConfig DsysConfig) {
@@ -72,7 +72,7 @@ namespace MEKM3 {
 				}
 			}
 
-			return (Int32)((GlobalVersion.LicenseValidDate.Ticks - CurrDate.Ticks + TimeSpan.TicksPerHour) / TimeSpan.TicksPerDay);
+			return (Int32)Math.Floor((double)(GlobalVersion.LicenseValidDate.Ticks - CurrDate.Ticks + TimeSpan.TicksPerHour) / TimeSpan.TicksPerDay);
 		}	// public static Int32 TestLicenseDynamic(Form Main, MekmDsysConfig DsysConfig)
 
 		private const Int32	CP_NOCLOSE_BUTTON = 0x200;	// Blocks close button
