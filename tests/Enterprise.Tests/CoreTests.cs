@@ -3,7 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Windows.Forms;
 using ElviLix;
+using IxleRia.RwDataGridView;
+using IxleRia.SolreLin;
 using MEKM3;
 using Xunit;
 
@@ -34,6 +37,55 @@ namespace Enterprise.Tests
             MekmCrypt.DestroyK();
             using (var crypt = new MekmCrypt(false))
                 Assert.Throws<MekmCryptNoKeyException>(() => crypt.Encrypt("x"));
+        }
+
+        /// <summary>
+        /// The shared grid cells and columns take the values set on them, the tab pages' alert icon follows
+        /// the blink state, and a date edit changed back to its value and ended leaves edit mode.
+        /// </summary>
+        [Fact]
+        public void SharedControlsTakeTheirValuesAndEndTheirStates()
+        {
+            var cell = new RwDataGridViewProgressCell();
+            Assert.Throws<ArgumentOutOfRangeException>(() => cell.Max = 0);
+            cell.Max = 50;
+            Assert.Equal(50, cell.Max);
+
+            using (var column = new RwDataGridViewSimpleDropDownColumn())
+            {
+                column.ButtonMargin = new Padding(3, 3, 1, 3);
+                Assert.Equal(new Padding(3, 3, 1, 3), ((RwDataGridViewSimpleDropDownCell)column.CellTemplate).ButtonMargin);
+            }
+
+            // The main window's blink timer assigns false on every tick while blinking is off.
+            using (var page = new TabPage { ImageKey = "Alert" })
+            {
+                RwTabPageBlink.Blink = false;
+                RwTabPageBlink.AddTabPage(page);
+                try
+                {
+                    RwTabPageBlink.Blink = false;
+                    Assert.Equal("Alert", page.ImageKey);
+                    RwTabPageBlink.Blink = true;
+                    Assert.Equal("AlertBlink", page.ImageKey);
+                    RwTabPageBlink.Blink = true;
+                    Assert.Equal("AlertBlink", page.ImageKey);
+                }
+                finally
+                {
+                    RwTabPageBlink.RemoveTabPage(page);
+                }
+            }
+
+            using (var picker = new ctrlDateTimePickerAutoSizeEndEdit())
+            {
+                picker.SetValueBetweenMinMax(new DateTime(2025, 3, 10), false);
+                picker.Value = new DateTime(2025, 3, 11);
+                Assert.True(picker.IsEdit);
+                picker.Value = new DateTime(2025, 3, 10);
+                picker.AcceptEdit();
+                Assert.False(picker.IsEdit);
+            }
         }
 
         [Fact]
