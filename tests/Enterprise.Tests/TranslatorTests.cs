@@ -29,6 +29,45 @@ namespace Enterprise.Tests
 
     public class TranslatorTests
     {
+        /// <summary>
+        /// On a language switch the texts inside a user control of an open window come back to their source
+        /// text before they are translated again, so a language without an entry shows the source text.
+        /// </summary>
+        [Fact]
+        public void UserControlTextsComeBackToTheirSourceOnALanguageSwitch()
+        {
+            string file = Path.Combine(TestFolders.Root, "usercontrol.lng");
+            File.WriteAllText(file,
+                "x;Deutsch;English;Français\n" +
+                "x;de;en;fr\n" +
+                typeof(TransForm) + "\\lblHall;Werkhalle Nord;North hall;\n", Encoding.UTF8);
+
+            using (var dialogs = new DialogGuard())
+            {
+                MekmLanguages.UseLanguageNrWithoutSaving = 0;
+                MekmLanguages.Load(file, "de");
+                using (var f = new TransForm())
+                using (var control = new TransUserControl { Name = "ucHall" })
+                {
+                    var label = new Label { Name = "lblHall", Text = "Werkhalle Nord" };
+                    control.Controls.Add(label);
+                    f.Controls.Add(control);
+                    f.SaveOriginalTexts();
+                    f.Show();
+                    MekmLanguages.UseLanguageNrWithoutSaving = 1;
+                    MekmLanguages.ReLoad();
+                    Assert.Equal("North hall", label.Text);
+                    MekmLanguages.UseLanguageNrWithoutSaving = 2;
+                    MekmLanguages.ReLoad();
+                    Assert.Equal("Werkhalle Nord", label.Text);
+                    MekmLanguages.UseLanguageNrWithoutSaving = 0;
+                    MekmLanguages.ReLoad();
+                    f.Close();
+                }
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
         [Fact]
         public void FormTextsFollowTheLanguageOfTheLngFile()
         {
