@@ -46,6 +46,46 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// An error report goes to the incident API (here a listener of the test's own on loopback) with its
+        /// stack trace as it is, also where the program's own source folder does not show in the trace.
+        /// </summary>
+        [Fact]
+        public void ErrorReportIsSentWithItsStackTrace()
+        {
+            string oldUri = AlroLor.MekmErrorApi.ApiUri;
+            string posted = null;
+            using (var listener = new System.Net.HttpListener())
+            {
+                string uri = "http://127.0.0.1:" + FreePort() + "/";
+                listener.Prefixes.Add(uri);
+                listener.Start();
+                var answer = listener.GetContextAsync().ContinueWith(t =>
+                {
+                    using (var reader = new StreamReader(t.Result.Request.InputStream))
+                        posted = reader.ReadToEnd();
+                    byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"StacktraceHash\":\"4711ab\",\"IssueKey\":\"MEKM-12\"}");
+                    t.Result.Response.ContentType = "application/json";
+                    t.Result.Response.OutputStream.Write(body, 0, body.Length);
+                    t.Result.Response.Close();
+                });
+                try
+                {
+                    AlroLor.MekmErrorApi.ApiUri = uri;
+                    string[] response = AlroLor.MekmErrorApi.ReportErrorAsync(false, "   at Werk.Halle__Nord.Start()", "Modul 4711 antwortet nicht", 1,
+                        AlroLor.ApiErrorTypes.Error, AlroLor.SourceCompanyTypes.TALBENOR, "2025.0", "24.0", "Linux", "", "", MekmGlobalSettings.AutoSendErrorMailTypes.Anonym);
+                    Assert.True(answer.Wait(10000));
+                    Assert.Equal("4711ab", response[0]);
+                    Assert.Equal("MEKM-12", response[3]);
+                    Assert.Contains("at Werk.Halle__Nord.Start()", posted);
+                }
+                finally
+                {
+                    AlroLor.MekmErrorApi.ApiUri = oldUri;
+                }
+            }
+        }
+
+        /// <summary>
         /// "Programm beenden" after a critical error ends the program: the catcher's exit closes the main window, and not
         /// inside Mono's Application.Exit, which holds its list of forms then; a form's finalizer takes that list too, so
         /// the window's closing, which waits for the finalizers (CloseSqlDb), hung there once a dropped window was due
