@@ -177,6 +177,29 @@ namespace Enterprise.Tests
             finally { connection.AutoHoldMode = HoldMode.Off; }
         }
 
+        /// <summary>
+        /// An order that fails leaves the connection with the command tries it had before, and the latest
+        /// expiration date the F-10 hybrid takes is one that a transponder cell holds.
+        /// </summary>
+        [Fact]
+        public void FailedOrderKeepsTheCommandTriesAndTheLatestExpirationDateFitsTheCell()
+        {
+            var module = new HybridModule(F10Hybrid);
+            ConnectionProxy proxy = Connect(module, out IoControllerConnection connection);
+            try
+            {
+                DateTime latest = connection.Capabilities.MaxExpirationDate;
+                Assert.Equal(latest, MEKConverter.ParseEKMTime(MEKConverter.ConvertTimeToEKM(latest)));
+
+                int tries = connection.MaxCommandTries;
+                module.CloseOn = 0x12;
+                Record.Exception(() => proxy.ExecuteOrder(OrderXml(OrderTypes.ReadBtr)));
+                Assert.False(proxy.IsConnected());
+                Assert.Equal(tries, connection.MaxCommandTries);
+            }
+            finally { connection.AutoHoldMode = HoldMode.Off; }
+        }
+
         [Fact]
         public void LogStateCountsTheEntriesWrittenSinceTheLastKnownOne()
         {
