@@ -266,6 +266,35 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The batteries' running times of a range of days: the runs of each day, a run still going on at the
+        /// end of the last day counted up to that end.
+        /// </summary>
+        [Fact]
+        public void BatteryRuntimesCountTheRunsOfEachDay()
+        {
+            string db = SqlStandIn.NewDatabase("Stat");
+            Guid modul = Guid.NewGuid(), battery = Guid.NewGuid();
+            Insert(db, "Modules", "ModulID", modul, "Name", "Stapler 1");
+            Insert(db, "Users", "UserID", battery, "Lastname", "Batterie 7", "IsBattery", true);
+            DateTime day = new DateTime(2026, 3, 2);
+            Log(db, modul, 1, day.AddHours(8), (LogActions)127, battery, duration: 3600);
+            Log(db, modul, 2, day.AddHours(47), (LogActions)127, battery, duration: 2 * 3600);
+            using (var con = new SqlConnection(SqlStandIn.ConnectionString(db)))
+            {
+                var modules = new MekmSession.Session(con);
+                modules.AddItemID(modul);
+                var batteries = new MekmSession.Session(con);
+                batteries.AddItemID(battery);
+                using (var report = new frmRuntimeBatteries("Batterielaufzeiten", con, IntervalTypes.Day, day, day.AddDays(1), modules, batteries, false, false))
+                {
+                    // The times go to Excel, which is not there: they are calculated up to the export.
+                    Assert.IsType<NullReferenceException>(Assert.Throws<TargetInvocationException>(() => Call(report, "CreateStatistic")).InnerException);
+                    Assert.Equal(new double[] { 3600, 3600 }, Field<Dictionary<Guid, double[]>>(report, "UserCounters")[battery]);
+                }
+            }
+        }
+
         [Fact]
         public void OnlineStatisticSchedulerAndStatisticProgramStartFromTheMainWindow()
         {
