@@ -2564,7 +2564,7 @@ namespace MEKM3
 				case LogActions.MekmOutputEffectiveOn:
 					if (expectEffectiveOn)
 					{
-						CheckDuration(ref lastEvent1Off, row);
+						CheckDuration(ref lastEffectiveOff, row);
 						if ((lastLogOn == null) && (lastLogOnWithFollowingCrash != null)) lastLogOn = lastLogOnWithFollowingCrash;
 						lastLogOnWithFollowingCrash = null;
 						lastActiveCrashFollowingLogOn = null;
