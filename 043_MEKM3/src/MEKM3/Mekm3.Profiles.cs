@@ -3109,6 +3109,8 @@ namespace MEKM3
                             selectedProfileRow.Delete();
                             foreach (DataRow mRow in Database.dsMekm3.Modules.Select("Profile = '" + guid.ToString() + "'"))
                                 ((DataSetMekm3.ModulesRow)mRow).ProfileGuid = Guid.Empty;
+                            foreach (DataRow mRow in Database.dsMekm3.Modules.Select("CrashProfile = '" + guid.ToString() + "'"))
+                                ((DataSetMekm3.ModulesRow)mRow).CrashProfileGuid = Guid.Empty;
 
                             // Flags the module state rows of this profile as dirty.
                             Database.DxCenterView.taDxModulesStateProg.SetDirtyByProfile(guid);
@@ -4266,16 +4268,14 @@ namespace MEKM3
             {
 
                 mayViewProfiles = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesView, selectedScope);
-                // Add and delete rights for all three kinds also require ReadProfiles in this
-                // scope.
                 mayAddProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesEdit, selectedScope);
                 mayDeleteProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ProfilesDelete, selectedScope);
                 mayViewShiftsModels = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsView, selectedScope);
-                mayAddShiftModels = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, selectedScope);
-                mayDeleteShiftModels = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsDelete, selectedScope);
+                mayAddShiftModels = mayViewShiftsModels && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsEdit, selectedScope);
+                mayDeleteShiftModels = mayViewShiftsModels && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.ShiftModelsDelete, selectedScope);
                 mayViewInvoiceProfiles = actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesView, selectedScope);
-                mayAddInvoiceProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, selectedScope);
-                mayDeleteInvoiceProfiles = mayViewProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, selectedScope);
+                mayAddInvoiceProfiles = mayViewInvoiceProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesEdit, selectedScope);
+                mayDeleteInvoiceProfiles = mayViewInvoiceProfiles && actualSoftwareUser.HasScopeRightForAllScopes(SoftwareUser.ScopeRightNames.InvoiceProfilesDelete, selectedScope);
             }
             EnableDelete();
         }
