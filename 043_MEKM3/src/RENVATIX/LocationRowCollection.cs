@@ -41,15 +41,15 @@ namespace MEKM3
         private int lastChangeTimeColumn = -1;
 
         /// <summary>
-        /// Looks up the indexes of "Timestamp" and "LastChangeTime" in the Modules table, stopping
+        /// Looks up the indexes of "Timestamp" and "LastChangeTime" in the Locations table, stopping
         /// once both are found.
         /// </summary>
         public LocationRowCollection(Mekm3Sql Database)
         {
             this.Database = Database;
-            for (int i = 0; i < Database.dsRenvatix.Modules.Columns.Count; i++)
+            for (int i = 0; i < Database.dsRenvatix.Locations.Columns.Count; i++)
             {
-                DataColumn dc = Database.dsRenvatix.Modules.Columns[i];
+                DataColumn dc = Database.dsRenvatix.Locations.Columns[i];
                 if (dc.ColumnName == "Timestamp")
                 {
                     this.timestampColumn = i;
@@ -70,21 +70,22 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// Fills the collection from the given node first, then looks up the skipped columns. This
-        /// loop stops at "Timestamp", so if that column comes before "LastChangeTime",
-        /// lastChangeTimeColumn stays -1.
+        /// Fills the collection from the given node first, then looks up the skipped columns.
         /// </summary>
         public LocationRowCollection(Mekm3Sql Database, TreeNode node)
         {
             this.Database = Database;
             AddNodeAndSubNodes(node);
-            for (int i = 0; i < Database.dsRenvatix.Modules.Columns.Count; i++)
+            for (int i = 0; i < Database.dsRenvatix.Locations.Columns.Count; i++)
             {
-                DataColumn dc = Database.dsRenvatix.Modules.Columns[i];
+                DataColumn dc = Database.dsRenvatix.Locations.Columns[i];
                 if (dc.ColumnName == "Timestamp")
                 {
                     this.timestampColumn = i;
-                    break;
+                    if (this.lastChangeTimeColumn >= 0)
+                    {
+                        break;
+                    }
                 }
                 if (dc.ColumnName == "LastChangeTime")
                 {
