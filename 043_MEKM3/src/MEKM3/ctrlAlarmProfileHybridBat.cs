@@ -120,6 +120,10 @@ public class ctrlAlarmProfileHybridBat : InitTransAlarmProfile
 
  private void groupWarning_CheckedChanged(object sender, EventArgs e)
  {
+   if (this.initializing)
+     return;
+   this.SelectedAlarmProfileRow.WarningUse = this.groupWarning.Checked;
+   this.SetChanged();
  }
 
  protected override void Dispose(bool disposing)
