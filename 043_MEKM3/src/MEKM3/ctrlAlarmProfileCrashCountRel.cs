@@ -528,7 +528,7 @@ namespace MEKM3
                 // Alle nutzenden Module im DxVar-System suchen, ob
                 // verwendet durch Alarmsystem prüfen
                 bool testAlarms = false;
-                foreach (ValsaRa.DataSetDx.ModulesRow dr in Database.Dx.taModules.GetDataByAlarmProfile(SelectedAlarmProfileRow.AlarmProfileID).Rows)
+                foreach (ValsaRa.DataSetDx.ModulesRow dr in Database.Dx.taModules.GetDataByAlarmProfile(ProfileID).Rows)
                 {
                     // The non-short-circuit |= runs the crash-count test for every module that
                     // uses this profile, even after one module has already returned true.
