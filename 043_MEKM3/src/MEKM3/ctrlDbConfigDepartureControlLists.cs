@@ -245,6 +245,7 @@ namespace MEKM3
         #region Verwaltung Icons
         private void Icons_IconAdded(Guid IconID, MEKM3.DbIcons.MekmIcons.IconTypes IconType)
         {
+            if (IconType != MEKM3.DbIcons.MekmIcons.IconTypes.AlarmProfileDepartureControl) return;
             // An icon is added only if its ID is not yet listed. If it is the selected icon, it is
             // repainted.
             if (icmbIcons.Items.FindValue(IconID) == -1)
@@ -435,6 +436,7 @@ namespace MEKM3
             // selection or filling the fields must therefore happen inside it, or the loads would
             // be recorded as edits to the list.
             initializing = true;
+            numT10Minutes.Minimum = 0;
 
             // geladen
             dgvNotSelected.Rows.Clear();
