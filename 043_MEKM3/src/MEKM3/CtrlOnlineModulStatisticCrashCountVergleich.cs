@@ -440,13 +440,13 @@ namespace MEKM3
 
                 else
                 {
-                    // The casts unbox, so the boxed value must be exactly Int32 here and Int64 in
-                    // the next line; any other type lands in the catch.
+                    // The cast unboxes, so the boxed value must be exactly Int32 here; any other
+                    // type lands in the catch.
                     int count = (Int32)field.GetValue(item);
-                    long used = (long)dfUsedTimeX.GetValue(item);
+                    long used = Convert.ToInt64(dfUsedTimeX.GetValue(item));
                     // UsedTime is taken as seconds: 100 h = 100 * 60 * 60 = 360000 s. Example: 6
                     // crashes over 720000 s (200 h) give 6 / 2 = 3.0 per 100 hours. Used = 0 gives
-                    // Infinity or NaN in double, not an exception. A null or non-int value fails
+                    // Infinity or NaN in double, not an exception. A null or non-int count fails
                     // the unboxing cast and ends in the catch, which returns null.
                     return count / (used / (100.0 * 60.0 * 60.0));
                 }
@@ -758,7 +758,7 @@ namespace MEKM3
                 if (cmbType.SelectedIndex > 0)
                 {
                     int Count = (int)e.Value;
-                    long Used = (long)(dgvData.Rows[e.RowIndex].Cells[colUsedTime.Index].Value);
+                    long Used = Convert.ToInt64(dgvData.Rows[e.RowIndex].Cells[colUsedTime.Index].Value);
                     // Same per-100-hours formula as GetValue, shown with two decimals. Used is
                     // cast to double before dividing, so the integer constant 360000 does not
                     // truncate the result. The return skips the remaining formatting branches for
