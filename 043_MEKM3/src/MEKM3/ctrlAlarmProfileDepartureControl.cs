@@ -119,6 +119,7 @@ namespace MEKM3
 
 
          initializing = true;
+         ((ComboBox)cmbLanguage).SelectedIndex = -1;
          if (SelectedAlarmProfileRow != null)
          {
             foreach (var n in ((ComboBox)cmbLanguage).Items)
