@@ -227,7 +227,7 @@ namespace MEKM3
 
                 // Stored indices are offset by 2. Values below 2 select the first entry.
                 if (CmbHistTimeSelectedIndex != null && CmbHistTimeSelectedIndex.Value >= 2)
-                    toolCmbHistTime.SelectedIndex = CmbHistTimeSelectedIndex.Value - 2;
+                    toolCmbHistTime.SelectedIndex = Math.Min(CmbHistTimeSelectedIndex.Value - 2, toolCmbHistTime.Items.Count - 1);
                 else
                     toolCmbHistTime.SelectedIndex = 0;
 
