@@ -2208,9 +2208,7 @@ namespace MEKM3
                 if ((pos < 0))
                     pos = this.dgvDocuments.Rows.Count - 1;
 
-                // Unlike SearchNext, a match on the start row is always taken here, even after
-                // earlier hits.
-                if (Compare(pos))
+                if (Compare(pos) && (pos != this.start | !this.hits))
                 {
                     this.hits = true;
                     // Keeps dgvDocuments_SelectionChanged from resetting the search state while
