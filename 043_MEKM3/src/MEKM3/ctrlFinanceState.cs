@@ -551,11 +551,11 @@ namespace MEKM3
 
 				// Each step back by one month gives the headers of the "1" and "2" columns, which
 				// show the previous and the one-before-previous periods.
-				DataTill = DataTill.AddMonths( -1 );
+				DataTill = DataTill.AddDays( 1 ).AddMonths( -1 ).AddDays( -1 );
 				monthBefore = CommonTranslations.GetMonthName( DataTill.Month );
 				dateMonthBefore = DataTill.ToShortDateString();
 
-				DataTill = DataTill.AddMonths( -1 );
+				DataTill = DataTill.AddDays( 1 ).AddMonths( -1 ).AddDays( -1 );
 				dateBeforeMonthBefore = DataTill.ToShortDateString();
 
 				// When rows end in different months, the bracketed names mark the headers as only
