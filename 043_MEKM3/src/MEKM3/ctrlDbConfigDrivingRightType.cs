@@ -371,7 +371,7 @@ namespace MEKM3
 						}
 
 						// Benutzer fragen
-						if (dtResolveNmGroups.Count > 1 &&
+						if (dtResolveNmGroups.Count > 0 &&
 							frmQuestionBox.ShowOKCancelDialog(this, optSingle.Text,
 								string.Format(base.Translate("ResolveAllNmGroups", "Damit werden {0} Gruppenberechtigungen in {1} Einzelberechtigungen umgewandelt!") + "\r\n\r\n" +
 								MekmTranslator.CommonTranslations.Attention + "!\n\r" + base.Translate("ResolveAllNmGroupsCannotUndo", "Diese Umwandlung kann nicht automatisch rückgängig gemacht werden, \r\nwenn später wieder auf Gruppenberechtigungen zurückgestellt wird."),
