@@ -123,6 +123,7 @@ namespace MEKM3
                     // Focus is moved on a later tick, after the selection change has finished, so
                     // it isn't taken back by the tree. The timer stops itself and fires once.
                     tmrSelectName.Start();
+                    Main.GetMainTreeProfile.isNewNode = false;
                 }
             }
 		}
