@@ -94,7 +94,7 @@ namespace MEKM3
 			{
 				// While unpinned, the hit area grows with the drag so the tree does not hide
 				// mid-move.
-				recTree = new Rectangle(splitContainerCtrlMain.Panel1.Left, splitContainerCtrlMain.Panel1.Top, splitContainerCtrlMain.Panel1.Width + e.SplitX + splitContainerCtrlMain.SplitterWidth + 6, splitContainerCtrlMain.Panel1.Height);
+				recTree = new Rectangle(splitContainerCtrlMain.Panel1.Left, splitContainerCtrlMain.Panel1.Top, e.SplitX + splitContainerCtrlMain.SplitterWidth + 6, splitContainerCtrlMain.Panel1.Height);
 				Console.WriteLine(recTree.ToString());
 				Console.WriteLine((panelHiddenTree.Width + splitContainerCtrlMain.SplitterDistance + splitContainerCtrlMain.SplitterWidth + 6).ToString());
 			}
