@@ -451,6 +451,7 @@ namespace MEKM3
             this.MainTreeLocations.SuspendDrawingWhileDeactivated = true;
             this.MainTreeLocations.TabIndex = 0;
             this.MainTreeLocations.Visible = false;
+            this.MainTreeLocations.SelectionChanged += new System.EventHandler<MainTreeSelectionChangedEventArgs>(this.MainTree_SelectionChanged);
             // 
             // tabBatteriesTree
             // 
@@ -562,6 +563,7 @@ namespace MEKM3
             this.MainTreeFinance.SuspendDrawingWhileDeactivated = true;
             this.MainTreeFinance.TabIndex = 0;
             this.MainTreeFinance.Visible = false;
+            this.MainTreeFinance.SelectionChanged += new System.EventHandler<MainTreeSelectionChangedEventArgs>(this.MainTree_SelectionChanged);
             // 
             // tabShiftsTree
             // 
