@@ -1409,7 +1409,7 @@ namespace MEKM3
                     rowk.Delete();
                     foreach (DataSetMekm3.ModulesRow rowm in Database.dsMekm3.Modules.Select("FinanceProfile = '" + actualID.ToString() + "'"))
                     {
-                        rowm.ProfileGuid = Guid.Empty;
+                        rowm.FinanceProfileGuid = Guid.Empty;
                     }
                     this.refresnNeeded = true;
                     SetChanged();
