@@ -374,7 +374,7 @@ namespace MEKM3
                     case AlarmProfileSort.Garage:
                         return MekmIcons.IconTypes.AlarmProfilesGarage;
                     case AlarmProfileSort.GPS:
-                        return MekmIcons.IconTypes.Location;
+                        return MekmIcons.IconTypes.AlarmProfileGPS;
                     case AlarmProfileSort.BatLoad:
                         return MekmIcons.IconTypes.AlarmProfilesBatLoad;
                     case AlarmProfileSort.BatChange:
@@ -401,6 +401,10 @@ namespace MEKM3
                         return MekmIcons.IconTypes.AlarmProfileElektrolyt;
                     case AlarmProfileSort.LoadSensorBatteryCapacity:
                         return MekmIcons.IconTypes.AlarmProfileLoadSensorBatteryCapacity;
+                    case AlarmProfileSort.HybridBat:
+                        return MekmIcons.IconTypes.AlarmProfileHybridBat;
+                    case AlarmProfileSort.Kpi:
+                        return MekmIcons.IconTypes.AlarmProfilesKpi;
                     default:
                         return MekmIcons.IconTypes.None;
                 }
