@@ -282,28 +282,28 @@ namespace MEKM3
 
         private void btnGotoModules_Click(object sender, EventArgs e)
         {
-            // For example, ID 42 gives the filter "Profile='42'". Nothing happens when no profile
+            // For example, ID 42 gives the filter "FinanceProfile='42'". Nothing happens when no profile
             // row is selected.
             if (SelectedFiProfileRow != null)
-                Main.Goto(ctrlMain.MainTrees.Modules, "Profile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.Properties);
+                Main.Goto(ctrlMain.MainTrees.Modules, "FinanceProfile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.Properties);
         }
 
         private void btnGotoInfoCenter_Click(object sender, EventArgs e)
         {
             if (SelectedFiProfileRow != null)
-                Main.Goto(ctrlMain.MainTrees.Modules, "Profile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.InfoCenter);
+                Main.Goto(ctrlMain.MainTrees.Modules, "FinanceProfile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.InfoCenter);
         }
 
         private void btnGotoCommCenter_Click(object sender, EventArgs e)
         {
             if (SelectedFiProfileRow != null)
-                Main.Goto(ctrlMain.MainTrees.Modules, "Profile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.CommCenter);
+                Main.Goto(ctrlMain.MainTrees.Modules, "FinanceProfile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.CommCenter);
         }
 
         private void btnGotoAlarmCenter_Click(object sender, EventArgs e)
         {
             if (SelectedFiProfileRow != null)
-                Main.Goto(ctrlMain.MainTrees.Modules, "Profile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.AlarmCenter);
+                Main.Goto(ctrlMain.MainTrees.Modules, "FinanceProfile='" + SelectedFiProfileRow.ID.ToString() + "'", ctrlMain.SubTabs.AlarmCenter);
         }
 
         private void SetSoftwareRights(ValsaRa.SoftwareUser softwareUser)
