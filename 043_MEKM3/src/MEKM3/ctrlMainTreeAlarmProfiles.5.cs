@@ -85,13 +85,13 @@ namespace MEKM3
                 newName = newName.Substring(0, 40);
             }
 
-            // A name counts as taken when any row in the Profiles table already has it. Single
+            // A name counts as taken when any row in the UI_AlarmProfiles table already has it. Single
             // quotes are doubled so the name cannot break the filter expression.
-            DataRow[] userRows = Database.dsMekm3.Profiles.Select("Name = '" + newName.Replace("'", "''") + "'");
+            DataRow[] userRows = Database.dsMekm3.UI_AlarmProfiles.Select("Name = '" + newName.Replace("'", "''") + "'");
             if (userRows.Length > 0)
             {
                 // The counter is incremented before use, so the first numbered name uses 2. The
-                // loop keeps going until the Profiles table has no row with the name.
+                // loop keeps going until the UI_AlarmProfiles table has no row with the name.
                 int i = 1;
                 do
                 {
@@ -101,7 +101,7 @@ namespace MEKM3
                     {
                         newName = newName.Substring(0, 40);
                     }
-                    userRows = Database.dsMekm3.Profiles.Select("Name = '" + newName.Replace("'", "''") + "'");
+                    userRows = Database.dsMekm3.UI_AlarmProfiles.Select("Name = '" + newName.Replace("'", "''") + "'");
                 }
                 while (userRows.Length > 0);
             }
