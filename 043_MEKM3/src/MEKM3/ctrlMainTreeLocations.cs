@@ -1923,6 +1923,8 @@ namespace MEKM3
 						nodetoDelete.Remove();
 						rowToDelete.Deleted = true;
 						rowToDelete.DelTime = DateTime.Now;
+						foreach (DataSetMekm3.LocationsRow row in SelectedLocationRows.Rows.Values)
+							row.Deleted = true;
 						refresnNeeded = true;
 						SetChanged();
 						tvLocations.SelectSingleNode(selectnode);
