@@ -1291,11 +1291,12 @@ namespace MEKM3
                 // a header.
                 if (!localAdminMode) { colOrderID.HeaderText = ""; colStat.HeaderText = ""; }
                 colBtrTime.HeaderText = "";
-                for (int i = 0; i < 5; i++)
-                {
-                    colUserBtrValue[i].HeaderText = "";
-                    colEffUserBtrValue[i].HeaderText = "";
-                }
+                if (Database.AutoSums.UserBtr.Valid)
+                    for (int i = 0; i < 5; i++)
+                    {
+                        colUserBtrValue[i].HeaderText = "";
+                        colEffUserBtrValue[i].HeaderText = "";
+                    }
                 MekmUserSettings.UserSettings.RestoreDataGridView(dgv, CenterName, true, false);
                 if (LocalViewCounterType == MekmDsysConfig.ViewCounterTypes.EffectiveOnly)
                 {
