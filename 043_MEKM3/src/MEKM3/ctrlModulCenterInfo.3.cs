@@ -147,10 +147,10 @@ namespace MEKM3
                             if (!dxCenterRow.IsHybridTypeVersionSubNull())
                             {
                                 // The shift keeps bits 16 and up, so the first test only narrows
-                                // the search to those two types. The button still needs one of the
-                                // exact values listed below. Any other sub-version of those types
+                                // the search to that type. The button still needs one of the
+                                // exact values listed below. Any other sub-version of that type
                                 // is treated as not updatable.
-                                if (dxCenterRow.HybridTypeVersionSub >> 16 == 68 || dxCenterRow.HybridTypeVersionSub >> 16 == 69)
+                                if (dxCenterRow.HybridTypeVersionSub >> 16 == 0x46)
                                 {
                                     updatable = (dxCenterRow.HybridTypeVersionSub == 0x461500)
                                         || (dxCenterRow.HybridTypeVersionSub == 0x461600)
