@@ -200,12 +200,12 @@ namespace MEKM3
           case ValsaRa.MekmDsysConfig.ViewCounterTypes.BtrOnly:
             dgvData.Name = "dgvDataBtrOnly";
             dgvSum.Name = "dgvSumBtrOnly";
-            CenterName = "BtrViewBtrOnly";
+            CenterName = "CO2ViewBtrOnly";
             break;
           case ValsaRa.MekmDsysConfig.ViewCounterTypes.EffOnly:
             dgvData.Name = "dgvDataEffOnly";
             dgvSum.Name = "dgvSumEffOnly";
-            CenterName = "BtrViewEffOnly";
+            CenterName = "CO2ViewEffOnly";
             break;
         }
 
