@@ -946,7 +946,7 @@ namespace MEKM3
                     PictureBox pic = tableFields.GetControlFromPosition(1, tableFields.GetRow(txt)) as PictureBox;
                     if (pic != null)
                     {
-                      if (String.IsNullOrWhiteSpace(txt.Text) == pic.Visible)
+                      if (String.IsNullOrWhiteSpace(txt.Text) != pic.Visible)
                       {
                         RefreshData();
                       }
