@@ -1101,7 +1101,7 @@ namespace MEKM3
 
                         // The battery's age is taken from UtcNow, because HybridBatUtcDate is
                         // compared in UTC.
-                        double fYears = (DateTime.UtcNow.Ticks - centerInfoRow.HybridBatUtcDate.Ticks) / 31556952000000.0;
+                        double fYears = (DateTime.UtcNow.Ticks - centerInfoRow.HybridBatUtcDate.Ticks) / (TimeSpan.TicksPerDay * 365.2425);
                         // The expiry is WarningParam1 in tenths, so 55 shows as 5.5.
                         double fExpire = Database.dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(centerInfoRow.AlarmProfileHybridBat).WarningParam1 / 10.0;
                         // On Overdue the numbers are replaced by the empty-battery text and both
