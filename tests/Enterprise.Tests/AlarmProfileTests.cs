@@ -75,6 +75,56 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// GPS, hybrid battery and KPI profiles offer their own icon type; the hybrid battery page stores its warning box;
+        /// a profile copied twice gets two different names.
+        /// </summary>
+        [Fact]
+        public void AlarmProfilesGetTheirIconTypeWarningAndFreeCopyNames()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "AlarmIcons", out _);
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabAlarmProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeAlarmProfiles tree = main.MainWindow1.GetMainTreeAlarmProfile;
+                var types = new List<string>();
+                foreach (Func<Guid, Guid, Guid> add in new Func<Guid, Guid, Guid>[] { tree.NewGPSAlarm, tree.NewKpiAlarm, tree.NewHybridBatAlarm })
+                {
+                    add(Guid.Empty, Guid.Empty);
+                    MainWindowTests.Pump(1000);
+                    types.Add(tree.SelectedIconType.ToString());
+                }
+                Assert.Equal(new[] { "AlarmProfileGPS", "AlarmProfilesKpi", "AlarmProfileHybridBat" }, types);
+
+                // The hybrid battery profile's warning box switched: the profile keeps the new state.
+                var page = Field<Dictionary<AlarmProfileSort, InitTransAlarmProfile>>(Field<ctrlMainAlarmProfilesProp>(main.MainWindow1, "MainAlarmProfilesProp"), "pages")[AlarmProfileSort.HybridBat];
+                Guid source = tree.SelectedAlarmProfileRow.AlarmProfileID;
+                var warning = Field<IxleRia.SolreLin.RwGroupCheckBox>(page, "groupWarning");
+                bool use = !warning.Checked;
+                warning.Checked = use;
+                Assert.Equal(use, tree.SelectedAlarmProfileRow.WarningUse);
+
+                // "Kopieren" twice on the same profile.
+                int before = Mekm3Sql.Database.dsMekm3.UI_AlarmProfiles.Count;
+                for (int i = 0; i < 2; i++)
+                {
+                    var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvAlarmProfiles");
+                    tv.SelectSingleNode(tv.Nodes.Find("X:" + source, true).Single(), true);
+                    MainWindowTests.Pump(500);
+                    Call(tree, "btnCopySettings_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(500);
+                }
+                var names = Mekm3Sql.Database.dsMekm3.UI_AlarmProfiles.Select(r => r.Name).ToList();
+                Assert.Equal(before + 2, names.Count);
+                Assert.Equal(names.Count, names.Distinct().Count());
+                Assert.Empty(dialogs.Closed.FindAll(d => d.StartsWith("frmErrorBox")));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void ModuleAlarmProfilePagesGiveTheModuleAProfileOfEachKindAndSaveIt()
         {
