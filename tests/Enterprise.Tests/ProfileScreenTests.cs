@@ -179,6 +179,42 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A device profile that a module has as its crash profile, deleted with "Ja": the module no longer points at it.
+        /// </summary>
+        [Fact]
+        public void DeletedProfileIsTakenFromTheModulesThatHaveItAsCrashProfile()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "CrashDelete", out _);
+                ctrlMainTreeModules modules = main.MainWindow1.MainTreeModule;
+                Call(modules, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Guid modul = modules.SelectedModulRow.ModulID;
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabProfilesTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeProfiles tree = main.MainWindow1.GetMainTreeProfile;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvProfiles");
+                Call(tree, "btnNewCrashRemote_Click", null, EventArgs.Empty);
+                Call(tree, "btnNewCrashRemote_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Guid id = Mekm3Sql.Database.dsMekm3.Profiles.First().ProfileID;
+                modules.SelectedModulRows.CrashProfile = id;
+                tv.SelectSingleNode(tv.Nodes.Find("X:" + id, true).Single(), true);
+                MainWindowTests.Pump(1000);
+                int asked = 0;
+                dialogs.Answer = f => { if (!(f is frmQuestionBox)) return false; asked++; f.DialogResult = DialogResult.Yes; return true; };
+                Call(tree, "btnDelete_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(1, asked);
+                Assert.Equal(Guid.Empty, Mekm3Sql.Database.dsMekm3.Modules.FindByModulID(modul).CrashProfileGuid);
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
+        /// <summary>
         /// A changed value on the Modular Plus crash page and a click on another profile in the tree: the page asks
         /// about its unsaved changes (answered "save"), they go into the profile they were made on, and the other
         /// profile shows and keeps its own values.
