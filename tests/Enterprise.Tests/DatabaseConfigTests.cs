@@ -185,6 +185,36 @@ namespace Enterprise.Tests
             return page;
         }
 
+        /// <summary>
+        /// A departure-control list whose time is cut to minutes only (days and hours 0), then a new list of 10 hours:
+        /// the editor shows the new list's hours.
+        /// </summary>
+        [Fact]
+        public void DepartureControlListOfWholeHoursIsShownAfterAListOfMinutesOnly()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "DcTime", out _);
+                frmDbConfig config = OpenConfig(main);
+                var departure = Page<ctrlDbConfigDepartureControl>(config);
+                var tabs = Field<TabControl>(departure, "rwTabControl1");
+                tabs.SelectedTab = Field<TabPage>(departure, "tabPageLists");
+                Call(departure, "rwTabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                var listPage = Field<ctrlDbConfigDepartureControlLists>(departure, "Lists");
+                Call(listPage, "btnAddList_Click", null, EventArgs.Empty);
+                NumericUpDown days = Field<NumericUpDown>(listPage, "numT10Days"), hours = Field<NumericUpDown>(listPage, "numT10Hours"), minutes = Field<NumericUpDown>(listPage, "numT10Minutes");
+                Assert.Equal(new[] { 0m, 10m, 0m }, new[] { days.Value, hours.Value, minutes.Value });
+                hours.Value = 0;
+                Assert.Equal(new[] { 0m, 0m, 1m }, new[] { days.Value, hours.Value, minutes.Value });
+                Call(listPage, "btnAddList_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 0m, 10m, 0m }, new[] { days.Value, hours.Value, minutes.Value });
+                config.Close();
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void ModuleClassAddedOnItsShownPageShowsTheUnitOfItsRelativeDateInsideThePage()
         {
