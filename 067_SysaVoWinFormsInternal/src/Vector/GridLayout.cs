@@ -114,7 +114,6 @@ namespace SysaVo.WinForms.Internal.Vector
 			float starTotal = 0.0f;
 			float used = 0.0f;
 			int index = 0;
-			bool hasAuto = false;
 
 			foreach (SizedXamlObject definition in definitions)
 			{
@@ -154,7 +153,6 @@ namespace SysaVo.WinForms.Internal.Vector
 
 					used += extent;
 					definition.Spacing = extent;
-					hasAuto = true;
 				}
 
 				index++;
