@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
@@ -31,10 +32,16 @@ namespace Enterprise.Tests
                     {
                         server = new TdsServer(new SqlEngine(Path.Combine(TestFolders.Root, "sql")), 0);
                         server.Start();
-                        // The notify service stand-in on its default port, where the program looks for it on the
-                        // database's computer (a run beside this one may have started it already).
-                        new Thread(() => { try { Assembly.Load("MekmNotifyServer").EntryPoint.Invoke(null, new object[] { new string[0] }); } catch (TargetInvocationException) { } }) { IsBackground = true }.Start();
-                        for (int i = 0; i < 50 && !Listening(MEKM3.Remote.Client.MekmTcpNotifyClient.DefaultPort); i++)
+                        // The notify service stand-in on a port of this run's own, where the program's appSettings
+                        // "MekmNotifyPort" point it (added to the configuration that Mono's config system has loaded
+                        // for this process), so that no other run on this machine, nor a process that one left
+                        // behind on the default port, answers in its place.
+                        int port = TestReflection.FreePort();
+                        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                        ((Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system))
+                            .AppSettings.Settings.Add("MekmNotifyPort", port.ToString());
+                        new Thread(() => { try { Assembly.Load("MekmNotifyServer").EntryPoint.Invoke(null, new object[] { new[] { port.ToString() } }); } catch (TargetInvocationException) { } }) { IsBackground = true }.Start();
+                        for (int i = 0; i < 50 && !Listening(port); i++)
                             Thread.Sleep(100);
                     }
                 }
