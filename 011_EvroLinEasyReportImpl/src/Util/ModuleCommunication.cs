@@ -27,7 +27,7 @@ namespace EvroLin.EasyReport.Impl.Util
                 var client = Connect(hostnameOrIp);
                 var connection = new HybridConnection(client.Client);
 
-                Connect(hostnameOrIp);
+                Connect(hostnameOrIp).Close();
                 Log.Info("Clearing crash");
                 connection.EasykeyInit();
                 connection.ClearCrash();
@@ -49,7 +49,7 @@ namespace EvroLin.EasyReport.Impl.Util
                 var client = Connect(hostnameOrIp);
                 var connection = new HybridConnection(client.Client);
 
-                Connect(hostnameOrIp);
+                Connect(hostnameOrIp).Close();
                 Log.Info("Activating repair mode");
                 connection.EasykeyInit();
                 connection.ClearCrash();
