@@ -29,6 +29,7 @@ namespace SELRONIA.Obdario.EventDoku.AppConfig
                 if (Equals(value, _mekmUsers)) return;
                 _mekmUsers = value;
                 OnPropertyChanged();
+                OnPropertyChanged(nameof(HasMekmUsers));
             }
         }
         /// <summary>
