@@ -332,6 +332,11 @@ namespace MEKMStatistic
             {
                 CreateStatistic();
             }
+            catch
+            {
+                xlApp.Abort();
+                throw;
+            }
             finally
             {
                 mayclose = true;
@@ -521,10 +526,10 @@ namespace MEKMStatistic
                     xlLogin24.Range(3, row, TimeSliceCount + 2, row).Value = (object)Login24;
                     xlLogin.Cell(1, row).Value = dtNmModulSessionRow.Name;
                     xlLogin.Range(3, row, TimeSliceCount + 2, row).Value = (object)Login;
-                    xlLogin90.Cell(row, 1).Value = dtNmModulSessionRow.Name;
+                    xlLogin90.Cell(row + (sheetnr - 1) * (maxcol - 2), 1).Value = dtNmModulSessionRow.Name;
                     // The 90 sheet is transposed: each module is a row, and the time slices run
                     // across the columns, capped at maxcol.
-                    xlLogin90.Range(row, 3, row, Math.Min(TimeSliceCount, maxcol) + 2).Value = RotateTable(Login);
+                    xlLogin90.Range(row + (sheetnr - 1) * (maxcol - 2), 3, row + (sheetnr - 1) * (maxcol - 2), Math.Min(TimeSliceCount, maxcol) + 2).Value = RotateTable(Login);
                     if (useEvent1)
                     {
                         xlEvent1.Cell(1, row).Value = dtNmModulSessionRow.Name;
@@ -874,7 +879,7 @@ namespace MEKMStatistic
                             ShiftEnd = StartDay.Date.AddDays(1);
                         }
                         int IStart24 = GetArrayIndex(ShiftStart, false, ref ForeignSchichtDayNrX);
-                        int IEnd24 = GetArrayIndex(ShiftEnd, true, ref ForeignSchichtDayNrY);
+                        int IEnd24 = GetArrayIndex(ShiftEnd, false, ref ForeignSchichtDayNrY);
                         // IEnd24 is an exclusive bound here, so it is clamped to TimeSliceCount
                         // rather than TimeSliceCount - 1.
                         if (IEnd24 >= TimeSliceCount)
