@@ -218,6 +218,11 @@ namespace MEKMStatistic
             {
                 CreateStatistic();
             }
+            catch
+            {
+                xlApp.Abort();
+                throw;
+            }
             finally
             {
                 mayclose = true;
@@ -548,7 +553,7 @@ namespace MEKMStatistic
                 {
                     if (eff > 0)
                         StatValueEff += unchecked((int)(eff * duration / interp));
-                    StatValueCount += duration / interp;
+                    StatValueCount += (double)duration / interp;
                 }
             }
         }
@@ -617,7 +622,7 @@ namespace MEKMStatistic
                     long duration; // duration of change
                     duration = unchecked((int)((Interval.End.Ticks - LogTime.Ticks) / System.TimeSpan.TicksPerSecond));
                     StatValue += unchecked((int)duration);
-                    StatValueCount += duration / Duration;
+                    StatValueCount += (double)duration / Duration;
                     if (DurationEff > 0)
                         StatValueEff += unchecked((int)(DurationEff * duration / Duration));
                 }
