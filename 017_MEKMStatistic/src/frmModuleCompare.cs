@@ -486,6 +486,9 @@ namespace MEKMStatistic {
 			mayclose = false;
 			try {
 				CreateStatistic();
+			} catch {
+				xlApp.Abort();
+				throw;
 			} finally {
 				mayclose = true;
 			}
@@ -1684,10 +1687,10 @@ namespace MEKMStatistic {
 				if (SplitIntervals) {
 					this.taRuntimeModulesSplits.FillModul(dtRuntimeModulesSplit, kvp.Key, (byte) Action, SingleInterval.Start.ToUniversalTime(), SingleInterval.End.ToUniversalTime());
 					foreach (DsStat.RuntimeModulesSplitsRow rowSplit in dtRuntimeModulesSplit.Rows) {
-						if (rowSplit.Duration > 0) {
+						{
 							Application.DoEvents();
 							stattimes = ModulStatisticTimes[rowSplit.ModulID];
-							if (rowSplit.Duration > 0) {
+							if (!rowSplit.IsDurationNull() && rowSplit.Duration > 0) {
 								AddSplits(ref stattimes[Col], SingleInterval, rowSplit.LogTime.ToLocalTime(), rowSplit.Duration);
 							} else {
 								AddSplits(ref stattimes[Col], SingleInterval, rowSplit.LogTime.ToLocalTime(), GetDuration(rowSplit, TillAction));
