@@ -215,6 +215,11 @@ namespace MEKMStatistic
 			{
 				CreateStatistic();
 			}
+			catch
+			{
+				xlApp.Abort();
+				throw;
+			}
 			finally
 			{
 				mayclose = true;
@@ -330,7 +335,7 @@ namespace MEKMStatistic
 					DateTimeKW KwLast = new DateTimeKW(IntervalLast);
 					// Weeks are grouped by the calendar-week year, which can differ from the
 					// calendar year near New Year.
-					Count = KwLast.Year - KwFirst.Year + 1;
+					Count = new DateTimeKW(IntervalStartTimes[IntervalCount - 1]).Year - KwFirst.Year + 1;
 					sheetSum.Range(1, 1, 1, colSum - 1).MergeCells = true;
 					sheetSum.Cell(1, 1).Value = CommonTranslations.CalendarWeekShort + " " + KwFirst + " " + CommonTranslations.To + " " + KwLast;
 					sheetSum.CenterHeader = Description + " " + string.Format(MekmStatisticCommonTranslations.FromTo, CommonTranslations.CalendarWeekShort + " " + KwFirst.ToString(), KwLast.ToString());
