@@ -378,6 +378,11 @@ namespace MEKMStatistic
             {
                 CreateStatistic();
             }
+            catch
+            {
+                xlApp.Abort();
+                throw;
+            }
             finally
             {
                 mayclose = true;
