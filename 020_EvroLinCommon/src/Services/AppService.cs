@@ -61,7 +61,7 @@ namespace EvroLin.Common.Services
 
             var appEntity = new AppEntity
             {
-                Imei = app.Imei,
+                Imei = appImei,
                 UserName = app.UserName,
                 IsAuthorized = app.IsAuthorized ?? false,
                 LannezoUserId = app.LannezoUserId != null ? (Guid?)Guid.Parse(app.LannezoUserId) : null
