@@ -13,7 +13,7 @@ namespace EvvaRex
 	{
 		/// <summary>
 		/// Translates the module name; a "ref:" result has the prefix cut off, and texts longer
-		/// than 40 characters take 40 characters after the prefix.
+		/// than 40 characters after the prefix are cut to 40.
 		/// </summary>
 		private static string GetName(MEKM3.DataSetMekm3.ModulesRow row)
 		{
@@ -22,7 +22,7 @@ namespace EvvaRex
 			{
 				return nameMD;
 			}
-			if (nameMD.Length > 40)
+			if (nameMD.Length > 44)
 			{
 				return nameMD.Substring(4, 40);
 			}
