@@ -111,7 +111,7 @@ namespace EvvaRex
                                     // A badge may belong to only one active person of type User.
                                     // Anyone already holding it loses it first, and the history
                                     // records the old value with no new one.
-                                    for (int i = 0; i < areas.Length; i++)
+                                    for (int i = 0; trans != 0 && i < areas.Length; i++)
                                     {
                                         DataSetMekm3.UsersRow usrow = areas[i];
                                         Api2.Data.Du.SetTransponderHist(usrow.UserID, UserTypes.User, usrow.Transponder.ToString("X10"), null);
@@ -145,6 +145,7 @@ namespace EvvaRex
                                     // Setting this is what a later "no change" comparison on a
                                     // repeat request relies on.
                                     row.Transponder = trans;
+                                    if (trans1 == null) row.SetTransponder1Null(); else row.Transponder1 = trans1;
                                     Api2.Data.DxCenterView.taDxModulesStateProg.SetDirtyByUserID(row.UserID);
                                     break;
                                 }
