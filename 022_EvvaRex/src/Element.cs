@@ -71,9 +71,9 @@ namespace EvvaRex
 				{
 					list.Add(modulLinksRow.Scope);
 					DataSetDg.DgRightsScopeViewRow dgRightsScopeViewRow = ActualScopeRights.FindByScopeID(modulLinksRow.Scope);
-					// Unlike the user and battery overloads, a scope missing from
-					// ActualScopeRights is not null-checked here.
-					if (dgRightsScopeViewRow.ModulesView <= 0)
+					// As in the user and battery overloads, a scope missing from
+					// ActualScopeRights is skipped.
+					if (dgRightsScopeViewRow == null || dgRightsScopeViewRow.ModulesView <= 0)
 					{
 						continue;
 					}
