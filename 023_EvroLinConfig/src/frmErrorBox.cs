@@ -106,11 +106,10 @@ namespace _EvroLinConfig
             // DialogResult btnOK is given here.
             switch (errorButtons)
             {
-                // The right-hand button becomes Cancel and Retry is shown, the same buttons as
-                // Retry_Cancel.
+                // The right-hand button stays OK and Retry is shown next to it.
                 case ErrorButtons.OK_Retry:
-                    EB.btnOK.Text = "Cancel";
-                    EB.btnOK.DialogResult = DialogResult.Cancel;
+                    EB.btnOK.Text = "OK";
+                    EB.btnOK.DialogResult = DialogResult.OK;
                     EB.btnRetry.Visible = true;
                     break;
                 // Here btnOK keeps OK, and the left button is relabelled Cancel.
