@@ -294,7 +294,7 @@ namespace ValsaRa
 						rtn.changed = AddAlarmRelCrashCount(ModulRow, Group, DbAlarmLevel.Alarm, GetDate(LastFullDay),
 							rtn, uppperLimit, profile);
 					}
-					else if (profile.WarningUse && (rtn.value < (limit = uppperLimit - uppperLimit * profile.WarningParam2 / 100.0)))
+					else if (profile.WarningUse && rtn.value >= 0 && (rtn.value < (limit = uppperLimit - uppperLimit * profile.WarningParam2 / 100.0)))
 					{
 						rtn.changed = AddAlarmRelCrashCount(ModulRow, Group, DbAlarmLevel.Warning, GetDate(LastFullDay),
 							rtn, uppperLimit, profile);
