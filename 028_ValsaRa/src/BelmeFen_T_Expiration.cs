@@ -271,7 +271,7 @@ namespace ValsaRa
                                                 // does not count as the earliest one.
                                                 if (AlarmMinuteOfDay < CurrentMinutesOfDay) // Se depois das 24 h
                                                 {
-                                                    AlarmMinuteOfDay += 60 * 60;
+                                                    AlarmMinuteOfDay += 24 * 60;
                                                 }
                                                 if (AlarmMinuteOfDay < earlyAlarmMinuteOfDay)
                                                 {
@@ -305,7 +305,7 @@ namespace ValsaRa
                                                 AlarmMinuteOfDay = ProfileRow.AlarmParam1;
                                                 if (AlarmMinuteOfDay < CurrentMinutesOfDay) // Se depois das 24 h
                                                 {
-                                                    AlarmMinuteOfDay += 60 * 60;
+                                                    AlarmMinuteOfDay += 24 * 60;
                                                 }
                                                 if (AlarmMinuteOfDay < earlyAlarmMinuteOfDay)
                                                 {
