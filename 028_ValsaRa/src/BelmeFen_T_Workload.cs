@@ -90,7 +90,7 @@ namespace ValsaRa
                 short retVal = LastDay;
                 int counted = 0;
                 totalWorkSeconds = 0;
-                while (counted < workdays)
+                while (counted < workdays && retVal >= 0)
                 {
                     int dayCount = 0;
                     byte? StartQBefore = null;
@@ -284,6 +284,8 @@ namespace ValsaRa
                 throw new System.Exception("unknown DbAlarmGroup");
             // Logged seconds are scaled to percent of the working seconds. The cast to long keeps
             // workload * 100 from overflowing. Example: 162,000 s of 324,000 s gives 50.
+            if (totalWorkSeconds == 0)
+                return int.MaxValue;
             return (int)(((long)workload * 100) / totalWorkSeconds);
         }
         bool AddAlarmWorkload(DataSetDbAlarm.ModulesRow ModulRow, Guid Group, DbAlarmLevel AlarmLevel, DateTime UtcAlarmBeginTime, int workdays, int percent, DataSetDbAlarm.UI_AlarmProfilesRow AlarmProfileRow)
