@@ -32,8 +32,8 @@ namespace ValsaRa
             lock (DbAlarm.syncObject)
             {
                 // A transaction is opened only when none is running, so nested calls share the
-                // caller's transaction. Only the opener commits it, and the early returns below
-                // leave an opened transaction uncommitted.
+                // caller's transaction. Only the opener commits it, also before the early returns
+                // that follow the clearing steps.
                 using (PelmeNo transaction = DbAlarm.Transaction == null ? DbAlarm.PelmeNoStart() : null)
                 {
                     ModulRow = DbAlarm.GetModuleRow(ModulID);
@@ -72,7 +72,11 @@ namespace ValsaRa
                         // Without a state row no later group can be tested either, so the method
                         // returns what the clearing steps already reported.
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceMonthBtr);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceMonthBtr);
                     }
@@ -81,7 +85,11 @@ namespace ValsaRa
                         if (ModulStateRow == null)
                             ModulStateRow = DbAlarm.GetModulesStateFinanceRow(ModulID);
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceMonthEff);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceMonthEff);
                     }
@@ -90,7 +98,11 @@ namespace ValsaRa
                         if (ModulStateRow == null)
                             ModulStateRow = DbAlarm.GetModulesStateFinanceRow(ModulID);
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceAvgBtr);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceAvgBtr);
                     }
@@ -99,7 +111,11 @@ namespace ValsaRa
                         if (ModulStateRow == null)
                             ModulStateRow = DbAlarm.GetModulesStateFinanceRow(ModulID);
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceAvgEff);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceAvgEff);
                     }
@@ -108,7 +124,11 @@ namespace ValsaRa
                         if (ModulStateRow == null)
                             ModulStateRow = DbAlarm.GetModulesStateFinanceRow(ModulID);
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceMonth);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceMonth);
                     }
@@ -117,7 +137,11 @@ namespace ValsaRa
                         if (ModulStateRow == null)
                             ModulStateRow = DbAlarm.GetModulesStateFinanceRow(ModulID);
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceTotal);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceTotal);
                     }
@@ -126,7 +150,11 @@ namespace ValsaRa
                         if (ModulStateRow == null)
                             ModulStateRow = DbAlarm.GetModulesStateFinanceRow(ModulID);
                         if (ModulStateRow == null)
+                        {
+                            if (transaction != null)
+                                transaction.Commit();
                             return retval;
+                        }
                         AlarmProfile = DbAlarm.Profile.GetAlarmProfileRow(ModulRow.AlarmProfileFinanceAvg);
                         retval |= TestAlarm(ModulRow, ModulStateRow, AlarmProfile, ValsaRaAlarm_T.DbAlarmGroup.FinanceAvg);
                     }
