@@ -343,7 +343,7 @@ namespace ValsaRa
                 DataSetDbAlarm.UI_AlarmProfilesPartRow    profilePart;
                 profilePart = DbAlarm.Profile.GetAlarmProfilePartRow(AlarmProfile, AlarmLevel);
                 // The limit and hysteresis are passed combined into one long value.
-                int     Alarm_ID = DbAlarm.Alarm.IncAlarm(ModulRow.ModulID, icon , group, AlarmLevel, DateTime.UtcNow, UtcAlarmBeginTime, actualDistance, (long)profilePart.Param1 + profilePart.Param2 << 32, null, profilePart);
+                int     Alarm_ID = DbAlarm.Alarm.IncAlarm(ModulRow.ModulID, icon , group, AlarmLevel, DateTime.UtcNow, UtcAlarmBeginTime, actualDistance, (long)profilePart.Param1 + ((long)profilePart.Param2 << 32), null, profilePart);
                 if ( Alarm_ID != 0 )
                 {
                     string body = FormatGpsText(profilePart.AlarmText, ModulRow, AlarmLevel, profilePart.Param1, profilePart.Param2, actualDistance, HomePos, ActualPos);             
@@ -370,7 +370,7 @@ namespace ValsaRa
                 DataSetDbAlarm.UI_AlarmProfilesPartRow    profilePart;
                 profilePart = DbAlarm.Profile.GetAlarmProfilePartRow(AlarmProfile, AlarmLevel);
                 // Same as AddGpsAlarm, but calls DecAlarm to move to a lower level.
-                int     Alarm_ID = DbAlarm.Alarm.DecAlarm(ModulRow.ModulID, icon , group, AlarmLevel, DateTime.UtcNow, UtcAlarmBeginTime, actualDistance, (long)profilePart.Param1 + profilePart.Param2 << 32, null, profilePart);
+                int     Alarm_ID = DbAlarm.Alarm.DecAlarm(ModulRow.ModulID, icon , group, AlarmLevel, DateTime.UtcNow, UtcAlarmBeginTime, actualDistance, (long)profilePart.Param1 + ((long)profilePart.Param2 << 32), null, profilePart);
                 if ( Alarm_ID != 0 )
                 {
                     string body = FormatGpsText(profilePart.AlarmText, ModulRow, AlarmLevel, profilePart.Param1, profilePart.Param2, actualDistance, HomePos, ActualPos);             
