@@ -209,7 +209,7 @@ namespace ValsaRa
 
 											int nextEvent = profile.AlarmParam1;
 											if (nextEvent < nowMin)
-												nextEvent += 3600; //Zeit vom nächsten Tag (-12..12)
+												nextEvent += 1440; //Zeit vom nächsten Tag (-12..12)
 											if (nextEvent < earlyTime)
 												earlyTime = nextEvent;
 										}
