@@ -18,7 +18,7 @@ namespace SolreVik {
 			long responseTime;
 			long responseDelay;
 
-			using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp)) {
+			using (Socket socket = new Socket(IpEndPoint.AddressFamily, SocketType.Dgram, ProtocolType.Udp)) {
 				socket.Connect(IpEndPoint);
 				socket.ReceiveTimeout = 5000;
 				socket.Send(NtpData);
