@@ -97,6 +97,10 @@ namespace SolreVik
             lock(this.LockConnection)
             {
                 DataSetDx.ModulesRow ModulRow = this.Dx.GetModulRow(ModulID);
+                if (ModulRow == null)
+                {
+                    return false;                           //Kein Modul vorhanden
+                }
 
                 int? UpdateStateProg = this.DxCenterView.taDxModulesStateProg.GetDirty(ModulID);
 
