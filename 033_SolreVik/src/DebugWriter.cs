@@ -33,7 +33,7 @@ namespace SolreVik
 					string s = i > 0 ? "_" + i : "";
 					// The extension is appended after the date and suffix here, so Ext must carry
 					// any dot the caller wants.
-					string fn2 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Filename), System.IO.Path.GetFileName(Filename) + "_" + lastDate.ToString("yyyy-MM-dd") + s + Ext);
+					string fn2 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Filename), System.IO.Path.GetFileNameWithoutExtension(Filename) + "_" + lastDate.ToString("yyyy-MM-dd") + s + Ext + System.IO.Path.GetExtension(Filename));
 					writer = new System.IO.StreamWriter(fn2, true);
 				}
 #pragma warning disable S2737 // "catch" clauses should do more than rethrow
@@ -70,17 +70,18 @@ namespace SolreVik
 					if (lastDate != now.Date)
 					{
 						// new file
+						// This name is built like the constructor's: the Filename
+						// extension is moved after the date and Ext.
+						string fn2 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Filename), System.IO.Path.GetFileNameWithoutExtension(Filename) + "_" + now.Date.ToString("yyyy-MM-dd") + Ext + System.IO.Path.GetExtension(Filename));
+						// Opened without append, so an existing file with the same name is
+						// overwritten.
+						System.IO.StreamWriter newWriter = new System.IO.StreamWriter(fn2);
 						writer.Flush();
 						writer.Close();
 						writer.Dispose();
 
 						lastDate = now.Date;
-						// This name is built differently from the constructor's: the Filename
-						// extension is moved after the date and Ext.
-						string fn2 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Filename), System.IO.Path.GetFileNameWithoutExtension(Filename) + "_" + lastDate.ToString("yyyy-MM-dd") + Ext + System.IO.Path.GetExtension(Filename));
-						// Opened without append, so an existing file with the same name is
-						// overwritten.
-						writer = new System.IO.StreamWriter(fn2);
+						writer = newWriter;
 					}
 
 					// schreiben
@@ -99,13 +100,14 @@ namespace SolreVik
 					if (lastDate != now.Date)
 					{
 						// new file
+						string fn2 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Filename), System.IO.Path.GetFileNameWithoutExtension(Filename) + "_" + now.Date.ToString("yyyy-MM-dd") + Ext + System.IO.Path.GetExtension(Filename));
+						System.IO.StreamWriter newWriter = new System.IO.StreamWriter(fn2);
 						writer.Flush();
 						writer.Close();
 						writer.Dispose();
 
 						lastDate = now.Date;
-						string fn2 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Filename), System.IO.Path.GetFileNameWithoutExtension(Filename) + "_" + lastDate.ToString("yyyy-MM-dd") + Ext + System.IO.Path.GetExtension(Filename));
-						writer = new System.IO.StreamWriter(fn2);
+						writer = newWriter;
 					}
 
 					// schreiben
