@@ -75,6 +75,10 @@ namespace SolreVik
 					dx_factor = 111319.4917 * Math.Cos(front.Latitude * Math.PI / 180);
 					maxSpeed = front.SpeedInKnots;
 				}
+				else if (p2.SpeedInKnots > maxSpeed)
+				{
+					maxSpeed = p2.SpeedInKnots;
+				}
 			}
 			if (front != null)
 			{
