@@ -41,7 +41,7 @@ namespace SolreVik
         {
             if (socket != null)
             {
-                socket.Shutdown(SocketShutdown.Both);
+                try { socket.Shutdown(SocketShutdown.Both); } catch (SocketException) { }
                 socket.Close();
                 socket.Dispose();
                 socket = null;
@@ -123,18 +123,19 @@ namespace SolreVik
 
                 long done = 0;
                 long block = 0;
+                int count;
                 do
                 {
 #pragma warning disable RZ10100
                     // Telegram caps the block so the whole frame stays below 0x3FFE bytes, and
                     // count comes back holding the number of source bytes actually taken.
-                    int count = MaxDataLen;
+                    count = MaxDataLen;
                     telegram = Telegram((byte)'S', block, stream, ref count);
                     done += count;
                     // The block that reaches the announced length goes out as 'F' instead of 'S',
-                    // which marks the last block. If the stream runs short, done never reaches
-                    // length and the loop keeps sending blocks.
-                    if (done >= length)
+                    // which marks the last block. If the stream runs short, the first block that
+                    // takes no bytes goes out as 'F' and ends the upload.
+                    if (done >= length || count == 0)
                     {
                         telegram[3] = (byte)'F';
                     }
@@ -186,7 +187,7 @@ namespace SolreVik
                     } while (Frame.result != Results.ACK);
                     block++;
                     OnFileProgress(length, done);
-                } while (done < length);
+                } while (done < length && count > 0);
                 return Results.ACK;
             }
             catch (SocketException ex)
@@ -594,6 +595,7 @@ namespace SolreVik
                                     // For 'E', 6 header bytes (start, 2 length, cmd, 2 cfg) are
                                     // subtracted from the length to leave the data count.
                                     count = Frame.len - 6;
+                                    Frame.acknak = (byte)Results.NAK;
                                     if (count > 0)
                                         state = State.data;
                                     else
