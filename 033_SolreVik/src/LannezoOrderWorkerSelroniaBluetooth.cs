@@ -457,8 +457,9 @@ namespace SolreVik
                 // here and finishes in AccessPointConnected.
                 if (SelroniaDriver is BluetoothStickDriver)
                 {
-                    // The ModuleInfo handler was already attached above, so this line adds a
-                    // second subscription.
+                    // The ModuleInfo handler was already attached above, so it is detached first
+                    // to keep a single subscription.
+                    SelroniaDriver.ModuleInfo -= new EventHandler<ModuleInfoEventArgs>(SelroniaDriver_ModuleInfo);
                     SelroniaDriver.ModuleInfo += new EventHandler<ModuleInfoEventArgs>(SelroniaDriver_ModuleInfo);
                     SelroniaDriver.Start();
 
