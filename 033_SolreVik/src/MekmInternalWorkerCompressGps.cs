@@ -660,6 +660,15 @@ namespace SolreVik
 
                 #endregion // Thread-Mainloop
             }
+            catch (Exception ex)
+            {
+                // Errors outside the per-pass handling are logged and the thread ends.
+                try
+                {
+                    if (Derror != null) Derror.AddAutoActionLog(ErrorLogTypes.FatalError, Guid.Empty, Guid.Empty, ErrorLogSources.Driver_CompressGps, ex);
+                }
+                catch { }
+            }
             finally
             {
                 // Runs on every exit, including an early return during the startup step, so the
