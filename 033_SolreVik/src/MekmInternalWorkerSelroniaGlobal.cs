@@ -129,8 +129,26 @@ namespace SolreVik
                         Api = new EvroLinServices(MekmNotifyClient, ConnectionString, UseMaintenance);
                         Api.ApiException += Api_ApiException;
 
-                        EvroLinServices.Init(Api);
-                        IndoorLocatorFeature.Init();
+                        try
+                        {
+                            EvroLinServices.Init(Api);
+                            IndoorLocatorFeature.Init();
+                        }
+                        catch
+                        {
+                            // init did not complete, so the next start runs it again
+                            Api.ApiException -= Api_ApiException;
+                            try
+                            {
+                                Api.Stop();
+                            }
+                            catch
+                            {
+                                //nothing
+                            }
+                            Api = null;
+                            throw;
+                        }
                     }
                     else
                     {
