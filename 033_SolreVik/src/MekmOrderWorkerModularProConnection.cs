@@ -253,6 +253,7 @@ namespace SolreVik
 						case 32:
 						case 64:
 						case 128:
+						case 4096:
 						case 8192:
 							{
 								return daOrders[0];
