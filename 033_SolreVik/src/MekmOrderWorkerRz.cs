@@ -95,6 +95,8 @@ namespace SolreVik
         {
             // Handlers are attached before StartDriver so no early connection or error event is
             // missed.
+            RzDriver.ConnectionReady -= new EventHandler<LansaTra.MekmConnectionReadyEventArgs>(RzDriver_ConnectionReady);
+            RzDriver.Error -= new EventHandler<LansaTra.DriverErrorEventArgs>(RzDriver_Error);
             RzDriver.ConnectionReady += new EventHandler<LansaTra.MekmConnectionReadyEventArgs>(RzDriver_ConnectionReady);
             RzDriver.Error += new EventHandler<LansaTra.DriverErrorEventArgs>(RzDriver_Error);
 
