@@ -163,7 +163,8 @@ namespace SolreVik
                             if (AutoOrderCreator.CreateAutoInitOrder(
                                 ModulID, HybridTypeVersion, WorkerType, "",
                                 dxState,
-                                dxState.LastBtrCounter, dxState.LastEffCounter, false,
+                                dxState.IsLastBtrCounterNull() ? 0 : dxState.LastBtrCounter,
+                                dxState.IsLastEffCounterNull() ? 0 : dxState.LastEffCounter, false,
                                 (HybridTypeVersion >> 8 == 50 || HybridTypeVersion >> 8 == 51 || HybridTypeVersion >> 8 == 80) && !dxModul.IsSmartLockV2SnrNull()
                                     && dxModul.SmartLockV2Snr != 0
                                         ? dxModul.SmartLockV2Snr
@@ -699,8 +700,7 @@ namespace SolreVik
                             {
                                 // For the ALT worker types, changed ELS/BLS or departure-control
                                 // data clears only that part of the mirror, so the update sends it
-                                // again. This dereferences dxState, so it expects a state row to
-                                // exist for these workers.
+                                // again. Without a state row, nothing is cleared here.
                                 switch (WorkerType)
                                 {
                                     // the MEKM server drivers (serial, WLAN, LAN, BT) of this version
@@ -708,9 +708,9 @@ namespace SolreVik
                                     case ConnectionDrivers.WLAN:
                                     case ConnectionDrivers.Direct:
                                     case ConnectionDrivers.Bluetooth:
-                                        if (dxState.ElsBlsChanged)
+                                        if (dxState != null && dxState.ElsBlsChanged)
                                             this.Dx.taDxMirrorModulSettings.ClearAllElsBls(ModulID);
-                                        if (dxState.DepartureControlChanged)
+                                        if (dxState != null && dxState.DepartureControlChanged)
                                             this.Dx.taDxMirrorModulSettings.ClearAllDepartureControl(ModulID);
                                         break;
                                         
