@@ -855,10 +855,12 @@ namespace RzDrivers
                     }
                     CurrentOrderID = (int)CurrentOrderIDObject;
                     DaOrdersTable = Da.taDaOrders.GetDataByOrderID(CurrentOrderID);
-                    // continue re-enters the loop with CurrentOrderID still set but with no rows,
-                    // so DaOrdersTable[0] below needs at least one row.
+                    // An empty row set clears CurrentOrderID, so the loop queries again after
+                    // this order before DaOrdersTable[0] is read.
                     if (DaOrdersTable.Count == 0)
                     {
+                        NextOrderID = CurrentOrderID;
+                        CurrentOrderID = 0;
                         continue;
                     }
                 }
@@ -896,9 +898,12 @@ namespace RzDrivers
                     case OrderStates.State_VirtualizeResponseReceived:
                     case OrderStates.State_VirtualizeRequestReceived:
                     case OrderStates.State_WaitForVirtualizeResponse:
-                        // Any other state keeps the loop going with the same CurrentOrderID, which
-                        // requeries the same row.
+                        // Any other state clears CurrentOrderID, so the loop queries again after
+                        // this order.
                         return NextOrderID;
+                    default:
+                        CurrentOrderID = 0;
+                        break;
                 }
             } while (true);
         }
