@@ -20,6 +20,7 @@ namespace SolreVik {
         private bool readonlymode;
 
         public ctrlHwConnectorDebug() {
+            InitFinished = true;
             InitializeComponent();
             Translate();
             this.Translate("Texftiles", "Textdateien");
