@@ -95,6 +95,7 @@ namespace SolreVik
                 else
                 { // Condition is automatik
                     chk.ForeColor = System.Drawing.Color.IndianRed;
+                    chk.Enabled = false;
                     if (!chk.Checked)
                     {
                         // Refreshing is true here, so the CheckedChanged handler will not store
@@ -119,6 +120,7 @@ namespace SolreVik
                 else
                 { // Condition is automatik
                     chk.ForeColor = System.Drawing.Color.IndianRed;
+                    chk.Enabled = false;
                     if (!chk.Checked)
                     {
                         this.row.DoInfoOrderConditions |= (long)chk.Tag;
