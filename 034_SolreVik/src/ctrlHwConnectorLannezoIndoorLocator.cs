@@ -253,7 +253,7 @@ namespace SolreVik
 
         void SaveValues()
         {
-            if (Refreshing == true) return;
+            if (row == null || Refreshing == true) return;
             try
             {
                 Refreshing = true;
