@@ -80,12 +80,19 @@ namespace SolreVik
         public void Init(frmDriverSettings FrmDriverSettings, MEKM3.MekmAutoSums AutoSums)
         {
             this.AutoSums = AutoSums;
+            dgvSummary.ColumnStateChanged -= dgvSummary_ColumnStateChanged;
+            dgvSummary.ColumnWidthChanged -= dgvSummary_ColumnWidthChanged;
             AddColumns();
             TranslateColumns(dgvSummary.Columns);
             dtForwardManagers = FrmDriverSettings.dtForwardManagers;
             // Columns are added before the data source is set, and AutoGenerateColumns is off, so
             // only these columns are bound.
             dgvSummary.DataSource = FrmDriverSettings.dtForwardManagers;
+            // The saved layout is applied to the columns just created, before the save handlers
+            // are attached again.
+            DriverSettings.UserSettings.RestoreDataGridView(dgvSummary, "ForwarderSummary");
+            dgvSummary.ColumnStateChanged += dgvSummary_ColumnStateChanged;
+            dgvSummary.ColumnWidthChanged += dgvSummary_ColumnWidthChanged;
 
         }
 
