@@ -466,7 +466,16 @@ namespace SolreVik
 		{
 			// EndInvoke returns the start result and rethrows any exception from StartWorker. An
 			// empty result means success, and results starting with "**" are not shown.
-			string Result = ((StartWorkerDelegate)(((AsyncResult)ar).AsyncDelegate)).EndInvoke(ar);
+			string Result;
+			try
+			{
+				Result = ((StartWorkerDelegate)(((AsyncResult)ar).AsyncDelegate)).EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+				return;
+			}
 			if ((Result != ""))
 			{
 				if (!Result.StartsWith("**"))
@@ -496,10 +505,11 @@ namespace SolreVik
 			// worker if it can still be found, and a success opens frmStoppDriver.
 			// ObjectDisposedException, for example when the control has already been disposed, is
 			// ignored.
-			bool Result = ((StoppWorkerDelegate)(((AsyncResult)ar).AsyncDelegate)).EndInvoke(ar);
+			StoppWorkerDelegate stopDelegate = (StoppWorkerDelegate)(((AsyncResult)ar).AsyncDelegate);
+			bool Result = stopDelegate.EndInvoke(ar);
 			try
 			{
-				IWorkersInterface w = Drivers.GetWorker((Guid)ar.AsyncState);
+				IWorkersInterface w = ((IDriversInterface)stopDelegate.Target).GetWorker((Guid)ar.AsyncState);
 				if (!(Result))
 				{
                     if (w != null)
