@@ -472,7 +472,7 @@ namespace SolreVik
 			HwMiscSummary.Size						= new Size(577, 449);
 			HwMiscSummary.TabIndex					= 0;
 			tabHardwarePage.Controls.Add			( this.HwMiscSummary );
-			HwMiscSummary.Drivers					= Drivers;
+			HwMiscSummary.Drivers					= drivers;
 			HwMiscSummary.RowDoubleClick			+= new System.EventHandler<GuidEventArgs>(Summary_RowDoubleClick);
 			HwMiscSummary.Init						( this, AutoSums );
 
