@@ -392,7 +392,7 @@ namespace SolreVik
                 {
                     ActivatePages(table[0]);
                 }
-                properties.SetLastStates(row);
+                properties?.SetLastStates(row);
             }
             /// <summary>
             /// Activate TabControl and deactivate other TabControl
