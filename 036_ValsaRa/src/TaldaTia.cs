@@ -711,9 +711,10 @@ namespace ValsaRa
 			long LogNr = 0;
 			
 			if (!LockModul(ModulID)) return false;
+			ConnectionState state = Connection.State;
 			try
 			{
-				Connection.Open();
+				if ((Connection.State & ConnectionState.Open) != ConnectionState.Open) Connection.Open();
 				// The lock is taken before the connection is opened and before the transaction
 				// starts, so no other processor can import this device while its state is rolled
 				// back.
@@ -946,8 +947,8 @@ namespace ValsaRa
 			}
 			finally
 			{
-				// The connection is always closed here, even if the caller had it open before.
-				Connection.Close();
+				// The connection is closed here only when it was closed before.
+				if (state == ConnectionState.Closed) Connection.Close();
 				UnlockModul(ModulID);
 			}
 			return true;
@@ -1110,9 +1111,8 @@ namespace ValsaRa
 			}
 			else
 			{
-				// The direct short cast throws when no date exists, unlike the shift branch, which
-				// can yield null.
-				MaxDateShort = (short)taStatLog24.GetMaxDateShort(ModulNr);
+				// Like the shift branch, this yields null when no date exists.
+				MaxDateShort = (short?)taStatLog24.GetMaxDateShort(ModulNr);
 			}
 			if (MaxDateShort == null)
 			{
