@@ -46,10 +46,10 @@ namespace MEKM3
 
       using ( SHA512 sha = SHA512.Create() )
       {
-        // Unlike Hash64, this rehashes the raw bytes 1000 times and outputs uppercase hex.
+        // Unlike Hash64, this rehashes the raw bytes count times and outputs uppercase hex.
         hashWork = sha.ComputeHash( Encoding.UTF8.GetBytes( input ) );
 
-        for ( int i = 0; i < 1000; i++ )
+        for ( int i = 0; i < count; i++ )
         {
           hashWork = sha.ComputeHash( hashWork );
         }
