@@ -1690,9 +1690,10 @@ namespace MEKM3
                         {
                             if (!split.Panel1Collapsed)
                             {
-                                // Here, unlike in SaveSplitter, the width is Panel1's pixel width
-                                // regardless of FixedPanel. It is restored as a pixel distance.
-                                int width = (int)(split.Panel1.Width / scale);
+                                // Here, unlike in SaveSplitter, the width is Panel1's pixel size
+                                // along the splitter axis regardless of FixedPanel. It is restored
+                                // as a pixel distance.
+                                int width = (int)((split.Orientation == Orientation.Horizontal ? split.Panel1.Height : split.Panel1.Width) / scale);
                                 if (wp.SplitWidth != width)
                                 {
                                     wp.SplitWidth = width;
