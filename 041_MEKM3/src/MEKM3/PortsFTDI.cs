@@ -477,7 +477,7 @@ namespace MEKM3
                         status = MyFtdiDevice.WriteFT2232EEPROM(ee);
                         if (status != FTDI.FT_STATUS.FT_OK) return false;
                       }
-                      catch { }
+                      catch { return false; }
                       break;
                     }
                   case FTDI.FT_DEVICE.FT_DEVICE_2232H:
@@ -493,7 +493,7 @@ namespace MEKM3
                         status = MyFtdiDevice.WriteFT2232HEEPROM(ee);
                         if (status != FTDI.FT_STATUS.FT_OK) return false;
                       }
-                      catch { }
+                      catch { return false; }
                       break;
                     }
                   case FTDI.FT_DEVICE.FT_DEVICE_232R:
@@ -509,7 +509,7 @@ namespace MEKM3
                         status = MyFtdiDevice.WriteFT232REEPROM(ee);
                         if (status != FTDI.FT_STATUS.FT_OK) return false;
                       }
-                      catch { }
+                      catch { return false; }
                       break;
                     }
                   case FTDI.FT_DEVICE.FT_DEVICE_232H:
@@ -525,7 +525,7 @@ namespace MEKM3
                         status = MyFtdiDevice.WriteFT232HEEPROM(ee);
                         if (status != FTDI.FT_STATUS.FT_OK) return false;
                       }
-                      catch { }
+                      catch { return false; }
                       break;
                     }
                   case FTDI.FT_DEVICE.FT_DEVICE_4232H:
@@ -541,7 +541,7 @@ namespace MEKM3
                         status = MyFtdiDevice.WriteFT4232HEEPROM(ee);
                         if (status != FTDI.FT_STATUS.FT_OK) return false;
                       }
-                      catch { }
+                      catch { return false; }
                       break;
                     }
                   case FTDI.FT_DEVICE.FT_DEVICE_BM:
@@ -557,7 +557,7 @@ namespace MEKM3
                         status = MyFtdiDevice.WriteFT232BEEPROM(ee);
                         if (status != FTDI.FT_STATUS.FT_OK) return false;
                       }
-                      catch { }
+                      catch { return false; }
                       break;
                     }
                   // X-series and unknown chips are never rewritten.
