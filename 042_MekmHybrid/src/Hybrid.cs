@@ -566,8 +566,8 @@ namespace MekmHybrid
             {
                 throw new ArgumentOutOfRangeException("PackedData too small");
             }
-            Relais = ((PackedData[6 + StartIndex] & 0x02) == 0x02);
-            LedRed = ((PackedData[6 + StartIndex] & 0x01) == 0x01);
+            Relais = ((PackedData[6 + StartIndex] & 0x01) == 0x01);
+            LedRed = ((PackedData[6 + StartIndex] & 0x02) == 0x02);
             return UnpackTransponder(PackedData, StartIndex);
         }
 
