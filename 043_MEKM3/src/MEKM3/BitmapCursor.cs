@@ -37,6 +37,9 @@ namespace MEKM3
 		[DllImport("USER32.DLL")]
 		public static extern bool DestroyIcon(IntPtr hIcon);
 
+		[DllImport("gdi32.dll")]
+		private static extern bool DeleteObject(IntPtr hObject);
+
 		void Create()
 		{
 			handleDefaultCursor = CreateIconIndirect(ref iconInfoDefault);
@@ -124,6 +127,11 @@ namespace MEKM3
 
 				// This needs both ICONINFO structs filled first.
 				Create();
+
+				DeleteObject(iconInfoDefault.hbmMask);
+				DeleteObject(iconInfoDefault.hbmColor);
+				DeleteObject(iconInfoNo.hbmMask);
+				DeleteObject(iconInfoNo.hbmColor);
 			}
 		}
 
