@@ -300,6 +300,7 @@ namespace MEKM3
 
                 if (Filter == "")
                 {
+                    supressRefresh = false;
                     btnFilterClear_Click(null, null);
                 }
                 else
