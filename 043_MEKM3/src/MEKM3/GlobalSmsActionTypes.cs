@@ -63,7 +63,7 @@ namespace MEKM3
         /// 38  { ( byte ) SmsKeine , 0 , 0 , 0 , 0 },
         /// 39  { ( byte ) SmsKeine , 0 , 0 , 0 , 0 },
         /// 40  { 9 , 0 , 30 , 1 , 0 },
-        /// 41  { 9 , 0 , 30 , 1 , 0 },
+        /// 41  { 9 , 1 , 30 , 1 , 0 },
         /// 42  { 11 , 0 , 20 , 1 , 0 },
         /// 43  { 11 , 1 , 20 , 1 , 0 },
         /// 44  { 13 , 0 , 10 , 1 , 0 },
@@ -128,7 +128,7 @@ namespace MEKM3
           new byte[]{ 0, 0, 0, 0, 0 },
           new byte[]{ 0, 0, 0, 0, 0 },
           new byte[]{ (byte)SmsActionTypes.SmsChannel1, 0, Channel1Delay, 1, 0 }, // 40
-          new byte[]{ (byte)SmsActionTypes.SmsChannel1, 0, Channel1Delay, 1, 0 }, // 41
+          new byte[]{ (byte)SmsActionTypes.SmsChannel1, 1, Channel1Delay, 1, 0 }, // 41
           new byte[]{ (byte)SmsActionTypes.SmsChannel2, 0, Channel2Delay, 1, 0 }, // 42
           new byte[]{ (byte)SmsActionTypes.SmsChannel2, 1, Channel2Delay, 1, 0 }, // 43
           new byte[]{ (byte)SmsActionTypes.SmsChannel3, 0, Channel3Delay, 1, 0 }, // 44
