@@ -473,7 +473,10 @@ namespace MEKM3
 		{
 			if (this.Activated)
 			{
-				BeforeKeyDownSub(this, e);
+				foreach (Control ctrl in this.Controls)
+				{
+					BeforeKeyDownSub(ctrl, e);
+				}
 				this.OnBeforeKeyDown(e);
 			}
 		}
