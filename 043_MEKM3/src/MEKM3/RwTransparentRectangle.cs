@@ -12,14 +12,14 @@ namespace MEKM3
     {
         public RwTransparentRectangle()
         {
-            this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+            this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            // Drawn into the clip rectangle. When only part of the panel is invalidated, the
-            // ellipse fits that region rather than the whole panel.
-            e.Graphics.FillEllipse(Brushes.Aqua, e.ClipRectangle);
+            // Drawn into the client rectangle. When only part of the panel is invalidated, the
+            // ellipse still fits the whole panel and is clipped to that region.
+            e.Graphics.FillEllipse(Brushes.Aqua, this.ClientRectangle);
         }
 
         /// <summary>
