@@ -68,7 +68,7 @@ namespace MEKM3
         /// </summary>
         private void ServiceMode_ActiveChanged(object sender, EventArgs e)
         {
-            if (parent.Activated)
+            if (parent != null && parent.Activated)
                 ShowData(parent);
         }
 
