@@ -974,6 +974,7 @@ namespace MEKM3
 				TotalDays = FilterEndDate - FilterStartDate;
 
 				LastBatteryRow = null;
+				LastBatteryID = Guid.Empty;
 
 				// A changed range clears both tables and reloads them, restores the column layout
 				// and sorting, and re-syncs the sum grid. A plain refresh refills the tables in
