@@ -610,6 +610,9 @@ namespace MEKM3
         /// </summary>
         private void btnRemoveList_Click(object sender, EventArgs e)
         {
+            if (SelectedDepartureControlList == null)
+                return;
+
             // Sicherheitsabfrage
             if (!dontAskDelete)
             {
@@ -913,6 +916,9 @@ namespace MEKM3
 
                 // neuer Wert
                 ChangedValues[SelectedID] = SelectedDepartureControlList;
+
+                // check questions
+                CheckQuestionCount();
             }
         }
 
@@ -1001,6 +1007,9 @@ namespace MEKM3
 
             // neuer Wert
             ChangedValues[SelectedID] = SelectedDepartureControlList;
+
+            // check questions
+            CheckQuestionCount();
         }
 
         /// <summary>
