@@ -470,6 +470,7 @@ namespace MEKM3
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
+            if (dgvData.SelectedRows.Count <= 0) return;
             if (!dontAskDelete)
             {
                 // Ignore is the "yes, don't ask again" answer. It suppresses the question for the
