@@ -215,9 +215,9 @@ namespace MEKM3
 			}
 			if (!changed)
 			{
-				// A new field goes to page 0 if asked for or if only one page exists. Any other
+				// A new field goes to page 0 if asked for or if only one page is visible. Any other
 				// page number places it on page 1.
-				if (Page == 0 || Pages.Count == 1)
+				if (Page == 0 || Pages.Count == 1 || Pages[1].Deleted)
 					Pages[0].LateAddField(Text, ParamNameID);
 				else
 					Pages[1].LateAddField(Text, ParamNameID);
