@@ -370,7 +370,7 @@ namespace MEKM3
 
                 DataTable dt = dtCostTypes.GetChanges();
                 if (dt == null)
-                    return NewValues.Count;
+                    return NewValues.Count + FinanceImportFilters.ChangeCount;
                 else
                     return dt.Rows.Count + NewValues.Count + FinanceImportFilters.ChangeCount;
             }
@@ -413,7 +413,8 @@ namespace MEKM3
                     parentID = null;
                     int NrID = 0;
                     // The values of a deleted row can no longer be read, so the names for its
-                    // trace come from the table loaded at start, which is never edited.
+                    // trace come from the table loaded at start or after the last save, which is
+                    // never edited.
                     foreach (int id in DeletedCostTypes)
                     {
                         FiCostTypesRow row = dtCostTypesOriginaleValues.FindByID(id);
@@ -495,6 +496,7 @@ namespace MEKM3
                         }
                     }
 
+                    dtCostTypesOriginaleValues = Database.DsysConfig.FinanceCostTypeTableAdapter.GetData();
                 }
             }
 
