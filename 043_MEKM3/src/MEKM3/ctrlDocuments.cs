@@ -341,6 +341,7 @@ namespace MEKM3
                 // Must be false before DataSource is set, or the grid adds a column for every
                 // DataTable column next to those from AddColumns.
                 this.dgvDocuments.AutoGenerateColumns = false;
+                this.dgvDocuments.ColumnWidthChanged -= dgvDocuments_ColumnWidthChanged;
                 this.dgvDocuments.DataSource = this.dtDocumentsList;
                 this.AddColumns(false);
                 this.TranslateColumns(dgvDocuments.Columns);
@@ -374,6 +375,7 @@ namespace MEKM3
                 // It uses the same key that the ColumnStateChanged and ColumnWidthChanged handlers
                 // save under.
                 MekmUserSettings.UserSettings.RestoreDataGridView(this.dgvDocuments,this.TreeType.ToString() + "Documents");
+                this.dgvDocuments.ColumnWidthChanged += dgvDocuments_ColumnWidthChanged;
 
                 // This filler column takes the remaining width. Its empty header keeps it out of
                 // the column menu.
@@ -1890,7 +1892,7 @@ namespace MEKM3
                     // is counted once, and the right must exist in all of them.
                     List<Guid> scopes = new List<Guid>();
                     foreach (DataGridViewRow r in this.dgvDocuments.SelectedRows) {
-                        Guid parentID = (Guid)r.Cells[this.colElementID.Index].Value;
+                        Guid parentID = (Guid)r.Cells[this.colParentID.Index].Value;
                         switch (this.TreeType) {
                             case TreeTypes.ModulesTree:
                             case TreeTypes.Invoice:
@@ -2047,10 +2049,10 @@ namespace MEKM3
 
 
 
-            switch (this.colOwner.DataTableExternal_PropertyName_Text)
+            switch (this.UserSortMode)
             {
                 case "XFirstNameLastName":
-                    this.colOwner.DataTableExternal_PropertyName_Text = this.UserSortMode = "XLastNameFirstName";
+                    this.UserSortMode = "XLastNameFirstName";
                     if (clearSortOrder)
                     {
                         this.colElementID.DataTableExternal_PropertyName_Text = this.UserSortMode = "XLastNameFirstName";
@@ -2058,7 +2060,7 @@ namespace MEKM3
                     break;
 
                 case "XLastNameFirstName":
-                    this.colOwner.DataTableExternal_PropertyName_Text = this.UserSortMode = "XFirstNameLastName";
+                    this.UserSortMode = "XFirstNameLastName";
                     if (clearSortOrder)
                     {
                         this.colElementID.DataTableExternal_PropertyName_Text = this.UserSortMode = "XFirstNameLastName";
@@ -2071,7 +2073,7 @@ namespace MEKM3
                 default:
                     if (MekmUserSettings.UserSettings.frmUsers_LastnameFirstname)
                     {
-                        this.colOwner.DataTableExternal_PropertyName_Text = this.UserSortMode = "XFirstNameLastName";
+                        this.UserSortMode = "XFirstNameLastName";
                         if (clearSortOrder)
                         {
                             this.colElementID.DataTableExternal_PropertyName_Text = this.UserSortMode = "XFirstNameLastName";
@@ -2079,7 +2081,7 @@ namespace MEKM3
                     }
                     else
                     {
-                        this.colOwner.DataTableExternal_PropertyName_Text = this.UserSortMode = "XLastNameFirstName";
+                        this.UserSortMode = "XLastNameFirstName";
                         if (clearSortOrder)
                         {
                             this.colElementID.DataTableExternal_PropertyName_Text = this.UserSortMode = "XLastNameFirstName";
@@ -2087,7 +2089,11 @@ namespace MEKM3
                     }
                     break;
             }
-            this.dgvDocuments.InvalidateColumn(this.colOwner.Index);
+            if (this.colOwner != null)
+            {
+                this.colOwner.DataTableExternal_PropertyName_Text = this.UserSortMode;
+                this.dgvDocuments.InvalidateColumn(this.colOwner.Index);
+            }
             if (clearSortOrder)
             {
                 this.dgvDocuments.InvalidateColumn(this.colElementID.Index);
