@@ -185,17 +185,17 @@ namespace MEKM3
                         this.chkCostPerUsedHour.Visible = this.numCostPerUsedHour.Visible = this.cmbCostTypeUsedHour.Visible = (this.Database.DsysConfig.ViewCounterType != ValsaRa.MekmDsysConfig.ViewCounterTypes.BusinessHours);
 
                     this.chkProfitPerLoginHour.Checked = this.SelectedFiProfileRow.UseProfitPerLoginHour;
-                    // Profit options are hidden whenever they are off, whatever the counting mode.
+                    // Profit options follow the same rule as the cost options.
                     if (this.SelectedFiProfileRow.UseProfitPerLoginHour)
                         this.chkProfitPerLoginHour.Visible = this.numProfitPerLoginHour.Visible = this.cmbProfitTypeLoginHour.Visible = true;
                     else
-                        this.chkProfitPerLoginHour.Visible = this.numProfitPerLoginHour.Visible = this.cmbProfitTypeLoginHour.Visible = false;
+                        this.chkProfitPerLoginHour.Visible = this.numProfitPerLoginHour.Visible = this.cmbProfitTypeLoginHour.Visible = (this.Database.DsysConfig.ViewCounterType != ValsaRa.MekmDsysConfig.ViewCounterTypes.OperationTime);
 
                     this.chkProfitPerUsedHour.Checked = this.SelectedFiProfileRow.UseProfitPerUsedHour;
                     if (this.SelectedFiProfileRow.UseProfitPerUsedHour)
                         this.chkProfitPerUsedHour.Visible = this.numProfitPerUsedHour.Visible = this.cmbProfitTypeUsedHour.Visible = true;
                     else
-                        this.chkProfitPerUsedHour.Visible = this.numProfitPerUsedHour.Visible = this.cmbProfitTypeUsedHour.Visible = false;
+                        this.chkProfitPerUsedHour.Visible = this.numProfitPerUsedHour.Visible = this.cmbProfitTypeUsedHour.Visible = (this.Database.DsysConfig.ViewCounterType != ValsaRa.MekmDsysConfig.ViewCounterTypes.BusinessHours);
 
                     // Amounts are stored as integer hundredths. 1234 shows as 12.34.
                     this.numCostPerLoginHour.SaveSetValueBetweenMinMax((Decimal)this.SelectedFiProfileRow.CostPerLoginHour / 100);
