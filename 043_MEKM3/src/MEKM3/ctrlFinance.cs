@@ -335,11 +335,20 @@ namespace MEKM3
 
                 // Uses an index handed over by SetCmbHistTime before Init, or else the month view.
                 // initializing is still true here, so the selection handler loads no data.
+                DateTime storedStart = FilterStart;
+                DateTime storedEnd = FilterEnd;
                 toolCmbHistTime.SelectedIndex = CmbHistTimeSelectedIndex ?? 2;
                 initializing = false;
                 base.Init(Database, softwareUser);
 
-                CalcDefaultFilter();
+                if (CmbHistTimeSelectedIndex == null || (storedStart == Globals.NullDate && storedEnd == Globals.MaxSqlSmallDate))
+                    CalcDefaultFilter();
+                else
+                {
+                    FilterStart = storedStart;
+                    FilterEnd = storedEnd;
+                    CalcEndFilter();
+                }
                 SetFilterRangeText();
             }
             finally
@@ -1641,11 +1650,11 @@ namespace MEKM3
             {
                 if (btnShowDeleted.Checked)
                 {
-                    dtInvoiceView.DefaultView.RowFilter = "(DoNotInvoice='false')";
+                    dtInvoiceView.DefaultView.RowFilter = "(DoNotInvoice='false') AND (IsSplitted='false')";
                 }
                 else
                 {
-                    dtInvoiceView.DefaultView.RowFilter = "(DoNotInvoice='false') AND (IsDeleted='false')";
+                    dtInvoiceView.DefaultView.RowFilter = "(DoNotInvoice='false') AND (IsSplitted='false') AND (IsDeleted='false')";
                 }
             }
         }
