@@ -232,11 +232,20 @@ namespace MEKM3
 
 				// Defaults to the month view unless SetCmbHistTime stored an index before
 				// initialization.
+				DateTime storedStart = this.FilterStart;
+				DateTime storedEnd = this.FilterEnd;
 				this.toolCmbHistTime.SelectedIndex = this.CmbHistTimeSelectedIndex ?? 2;
 				// Must be cleared before base.Init so that later combo changes trigger a reload.
 				this.initializing = false;
 				base.Init(Database, softwareUser);
-				CalcDefaultFilter();
+				if (this.CmbHistTimeSelectedIndex == null || (storedStart == Globals.NullDate && storedEnd == Globals.MaxSqlSmallDate))
+					CalcDefaultFilter();
+				else
+				{
+					this.FilterStart = storedStart;
+					this.FilterEnd = storedEnd;
+					this.CalcEndFilter();
+				}
 				SetFilterRangeText();
 			}
 			finally
