@@ -254,6 +254,7 @@ namespace MEKM3
                 // row that needs it.
                 bool First = true;
                 dgvData.Rows.Clear();
+                DeletedRows.Clear();
                 Values.Clear();
                 foreach (string s in value.Split(new Char[] { '\n' }))
                 {
@@ -408,7 +409,7 @@ namespace MEKM3
                     // Any edit, add or new delete clears the undo list, because the stored indices
                     // no longer match the grid afterwards. Only the last delete can be restored.
                     DeletedRows.Clear();
-                    string oldvalue = this.dgvData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    string oldvalue = Convert.ToString(this.dgvData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     // The old text leaves Values when editing starts and the new text is added in
                     // CellEndEdit, so Values follows the edited content.
                     if (Values.ContainsKey(oldvalue))
@@ -420,7 +421,7 @@ namespace MEKM3
                 private void dgvData_CellEndEdit(object sender, DataGridViewCellEventArgs e)
                 {
                     DeletedRows.Clear();
-                    string value = this.dgvData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    string value = Convert.ToString(this.dgvData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     Values[value] = 0;
                     OnChanged();
                 }
