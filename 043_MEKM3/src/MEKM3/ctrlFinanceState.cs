@@ -1284,6 +1284,8 @@ namespace MEKM3
 			}
 			catch( System.Data.SqlClient.SqlException ex )
 			{
+				// Without stamps, the next refresh reloads and rebinds everything.
+				this.Timestamps = null;
 				// A failed full load has no data to show, so the error page with details appears.
 				// A failed incremental load is only logged, and the grid keeps its current rows.
 				if( forceReloadAll || FilterChanged )
