@@ -702,7 +702,7 @@ namespace MEKM3
             this.groupNoRights.Size = new Size(811, 579);
             this.groupNoRights.TabIndex = 14;
             this.groupNoRights.TabStop = false;
-            this.groupNoRights.Visible = false;
+            this.groupNoRights.Visible = true;
             // 
             // tableLayoutPanel2
             // 
