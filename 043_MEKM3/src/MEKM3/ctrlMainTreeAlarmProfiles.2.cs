@@ -125,15 +125,15 @@ namespace MEKM3
                 //wichtig: diese Zeit muss _vor_ dem Füllen der Tabellen gespeichert werden
                 DateTime t = DateTime.Now;
 
-                // Profile and group tables are filled first; their result does not decide whether
-                // the tree is rebuilt, only the customer groups, customer scopes or forceRepaint
-                // do.
-                Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, LastUpdate);
-                Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfileGroups, LastUpdate);
+                // Profile and group tables are filled first; their result, like that of the
+                // customer groups, customer scopes or forceRepaint, decides whether the tree is
+                // rebuilt.
+                bool profilesChanged = Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, LastUpdate)
+                    | Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfileGroups, LastUpdate);
 
                 // The non-short-circuit | is needed so both FillUITable calls always run; with ||
                 // the scopes table would not be filled whenever the groups table had changes.
-                if (Database.FillUITable(Mekm3DataSet.UITables.UI_CustomerGroups, LastUpdate) | Database.FillUITable(Mekm3DataSet.UITables.UI_CustomerScopes, LastUpdate) | forceRepaint)
+                if (profilesChanged | Database.FillUITable(Mekm3DataSet.UITables.UI_CustomerGroups, LastUpdate) | Database.FillUITable(Mekm3DataSet.UITables.UI_CustomerScopes, LastUpdate) | forceRepaint)
                 {
                     tmrRefreshNeededBlink.Stop();
                     refresnNeeded = false;
@@ -141,7 +141,7 @@ namespace MEKM3
                     btnRefresh.Image = RefreshImage;
 
                     // LastUpdate only moves forward when the tree is rebuilt, so an unforced
-                    // refresh with no group or scope changes keeps the older timestamp and fetches
+                    // refresh with no table changes keeps the older timestamp and fetches
                     // the same window again next time.
                     LastUpdate = t;
 
