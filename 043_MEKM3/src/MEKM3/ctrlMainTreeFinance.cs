@@ -587,6 +587,7 @@ namespace MEKM3
                         newMnuItem.DropDownOpening += new EventHandler(newMnuItem_DropDownOpening);
                     }
                 }
+                mnuItem.Click -= new EventHandler(newMnuItem_Click);
                 if (IsCopy(mnuItem))
                 {
                     if (mayCopy(tvProfiles.SelectedNode, node))
@@ -759,10 +760,11 @@ namespace MEKM3
                 {
                     DataSetMekm3.FiProfileGroupsRow parentRow = Database.dsMekm3.FiProfileGroups.FindByGroupID(row.Parent);
                     // The null-coalescing test stops both at a scope and at a missing parent row,
-                    // so an unknown parent counts as top level.
+                    // so an unknown parent counts as top level, as does a row that repeats.
+                    var seen = new HashSet<Guid>();
                     while (!(parentRow?.IsScope ?? true))
                     {
-                        parentRow = Database.dsMekm3.FiProfileGroups.FindByGroupID(parentRow.Parent);
+                        parentRow = seen.Add(parentRow.GroupID) ? Database.dsMekm3.FiProfileGroups.FindByGroupID(parentRow.Parent) : null;
                     }
                     Guid rowScope = parentRow?.GroupID ?? Guid.Empty;
                     if (row.ParentScope != rowScope)
@@ -1778,7 +1780,7 @@ namespace MEKM3
         /// <param name="node">Node to show.</param>
         private TreeNode ShowNode(TreeNode node)
         {
-            if (!node.Parent.IsExpanded)
+            if (node.Parent != null && !node.Parent.IsExpanded)
                 node.Parent.Expand();
             tvProfiles.SelectSingleNode(node, true);
             return node;
