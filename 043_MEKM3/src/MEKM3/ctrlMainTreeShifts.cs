@@ -652,6 +652,7 @@ namespace MEKM3
                         subItem.DropDownOpening += new EventHandler(newMnuItem_DropDownOpening);
                     }
                 }
+                item.Click -= new EventHandler(newMnuItem_Click);
                 if (IsCopy(item))
                 {
                     if (mayCopy(tvShiftModels.SelectedNode, node))
@@ -1646,10 +1647,12 @@ namespace MEKM3
             // Only the owning model ID changes.
             foreach (DataSetMekm3.ShiftRow row in Database.dsMekm3.Shift.Select("ShiftModelID='" + sRow.ID.ToString() + "'"))
             {
-                    Database.dsMekm3.Shift.AddShiftRow(newRow.ID, row.Nr, null,
+                    DataSetMekm3.ShiftRow newShift = Database.dsMekm3.Shift.AddShiftRow(newRow.ID, row.Nr, null,
                         row.Icon, row.Name, row.StartTimeQ, row.EndTimeQ, row.Monday, 
                         row.Tuesday, row.Wednesday, row.Thursday, row.Friday, row.Saturday, 
-                        row.Sunday, row.HolidayList, row.PauseTime);
+                        row.Sunday, row.IsHolidayListNull() ? System.Guid.Empty : row.HolidayList, row.PauseTime);
+                    if (row.IsHolidayListNull())
+                        newShift.SetHolidayListNull();
                 }
             TreeNode treeNode = AddShiftModelToTreeView(newRow);
 
