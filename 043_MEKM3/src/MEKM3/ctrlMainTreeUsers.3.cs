@@ -217,7 +217,7 @@ namespace MEKM3
                     else if (treeNode.Name.StartsWith("G") || treeNode.Name.StartsWith("S"))
                     {
                         mnuLink.Visible = false;
-                        break;
+                        continue;
                     }
                 }
                 switch (contextMenueSelectedType)
@@ -666,6 +666,7 @@ namespace MEKM3
 
 				if(mayDrop(groupNode))
 				{
+                    item.Click-=newMnuItem_Click;
                     item.Click+=newMnuItem_Click;
 				}
 				else
