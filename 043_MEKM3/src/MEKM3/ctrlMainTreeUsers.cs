@@ -699,7 +699,7 @@ namespace MEKM3
                     // The software panel always reloads, because its tree also shows rights.
                     if (NewStuff || deletedUserLinks || forceRepaint || UserType == UserTypes.SwUser)
                     {
-                        NewStuff |= LoadUsers();
+                        NewStuff |= LoadUsers() | deletedUserLinks;
                     }
                     tmrRefreshNeededBlink.Stop();
                     refresnNeeded = false;
@@ -810,9 +810,17 @@ namespace MEKM3
                 {
                     Refreshing = true;
                     // Link rows altered by LoadUserLinks are written back here.
-                    if (linksChanged)
+                    try
                     {
-                        SetChanged();
+                        if (linksChanged)
+                        {
+                            SetChanged();
+                        }
+                    }
+                    catch
+                    {
+                        Refreshing = false;
+                        throw;
                     }
                     tmrRefresh_Tick(null, null);
                 }
