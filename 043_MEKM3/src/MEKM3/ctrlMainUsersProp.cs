@@ -708,7 +708,7 @@ namespace MEKM3
                 RwTabPageBlink.AddTabPage(tabPropertyPage);
             }
 
-            if (Fields.PageCount >= 2)
+            if (Fields.PageCount >= 2 && !GlobalVersion.LightMode)
             {
 
                 for (int p = 1; p < Fields.PageCount; p++)
