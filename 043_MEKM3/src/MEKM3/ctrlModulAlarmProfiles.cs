@@ -72,8 +72,7 @@ namespace MEKM3
 
         private void tabAlarmPages_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Passes the user cached by SetSoftwareRights, not a fresh one; before the first
-            // RefreshData while activated this is still null.
+            // Passes the user cached by Activate or SetSoftwareRights.
             this.tabAlarmPages_SelectedIndexChanged(this.Database, this.actualSoftwareUser);
         }
 
@@ -89,9 +88,9 @@ namespace MEKM3
         {
             base.Activate(Database, softwareUser);
 
-            // Uses the cached user, not the softwareUser argument, so the first activation can
-            // pass null to the visible page.
-            this.tabAlarmPages_SelectedIndexChanged(Database, this.actualSoftwareUser);
+            // Caches the supplied user so the visible page and later tab changes use it.
+            this.actualSoftwareUser = softwareUser;
+            this.tabAlarmPages_SelectedIndexChanged(Database, softwareUser);
         }
         #endregion
 
