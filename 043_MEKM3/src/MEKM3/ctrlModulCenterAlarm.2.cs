@@ -310,10 +310,10 @@ namespace MEKM3
 
         private void DefaultView_ListChanged(object sender, ListChangedEventArgs e)
         {
-            // Only repaints when both indexes fall in the visible window plus one row, so changes
+            // Only repaints when every index that is not -1 falls in the visible window plus one row, so changes
             // outside the window cost no repaint. Each index is bounds-checked on its own because
             // a removed or added row reports -1 on one side.
-            if (Math.Min(e.OldIndex, e.NewIndex) >= dgvData.FirstDisplayedScrollingRowIndex 
+            if ((e.OldIndex < 0 ? e.NewIndex : e.NewIndex < 0 ? e.OldIndex : Math.Min(e.OldIndex, e.NewIndex)) >= dgvData.FirstDisplayedScrollingRowIndex 
                     &&  Math.Max(e.OldIndex, e.NewIndex) <= dgvData.FirstDisplayedScrollingRowIndex + dgvData.DisplayedRowCount(true) + 1)
             {
                 if (e.NewIndex >= 0 && e.NewIndex < dgvData.RowCount)
