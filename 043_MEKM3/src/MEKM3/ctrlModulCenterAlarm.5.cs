@@ -786,6 +786,7 @@ namespace MEKM3
             // time, and the loops then scan both ways for the matching ID among rows with the same
             // time.
             int rowAct = dtAlarmsView.DefaultView.Find(date);
+            if (rowAct < 0) return -1;
             for (int i = rowAct; i < dtAlarmsView.Count; i++)
             {
                 if (Equals(dtAlarmsView.DefaultView[i].Row["AlarmID"], ID)) return i;
