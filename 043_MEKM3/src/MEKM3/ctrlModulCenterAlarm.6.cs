@@ -299,6 +299,11 @@ namespace MEKM3
                         dgvData.ContextMenuStrip.Items.Insert(idxContextMenu++, mnuCopyMessage);
                         dgvData.ContextMenuStrip.Items.Insert(idxContextMenu, new ToolStripSeparator());
                     }
+                    else
+                    {
+                        dgvData.ContextMenuStrip.Items[0].Visible = true;
+                        dgvData.ContextMenuStrip.Items[1].Visible = true;
+                    }
                     // Right click selects the row so the menu clearly applies to it.
                     dgvData.Rows[e.RowIndex].Selected = true;
                     return;
@@ -306,6 +311,12 @@ namespace MEKM3
             }
             // For any other click or row the built-in menu item is hidden.
             mnuViewDepartureControl.Visible = false;
+            if (dgvData.ContextMenuStrip != null && dgvData.ContextMenuStrip.Items.Count > 1
+                && "SpecialContext".Equals(dgvData.ContextMenuStrip.Items[0].Tag))
+            {
+                dgvData.ContextMenuStrip.Items[0].Visible = false;
+                dgvData.ContextMenuStrip.Items[1].Visible = false;
+            }
         }
         #endregion
 
