@@ -912,7 +912,7 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// A right click shows only the clicked level by unchecking it and checking all other
+        /// A right click shows only the clicked level by checking it and unchecking all other
         /// buttons, then reloads the data once. This works only while the filter bar is visible.
         /// </summary>
         private void btnFilterLevel_MouseUp(object sender, MouseEventArgs e)
@@ -923,11 +923,11 @@ namespace MEKM3
                 try
                 {
                     supressFilterRefresh = true;
-                    btnFilterWarning.Checked = !(btnFilterWarning == sender);
-                    btnFilterAlarm.Checked = !(btnFilterAlarm == sender);
-                    btnFilterOverdue.Checked = !(btnFilterOverdue == sender);
-                    btnFilterReset.Checked = !(btnFilterReset == sender);
-                    btnFilterChangeLimit.Checked = !(btnFilterChangeLimit == sender);
+                    btnFilterWarning.Checked = (btnFilterWarning == sender);
+                    btnFilterAlarm.Checked = (btnFilterAlarm == sender);
+                    btnFilterOverdue.Checked = (btnFilterOverdue == sender);
+                    btnFilterReset.Checked = (btnFilterReset == sender);
+                    btnFilterChangeLimit.Checked = (btnFilterChangeLimit == sender);
                     SetAlarmLevelsFilter();
                     RefreshData(true, false);
                 }
