@@ -187,17 +187,17 @@ namespace MEKM3
       foreach (DataSetMekm3.ProfilesRow ProfilesRow in Database.dsMekm3.Profiles)
       {
         // The icon is taken from the shared Database.Icons list by the profile's icon id as a
-        // string. ImageList's string indexer gives null when that key is not present there.
-        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev1IconOn.ToString()]);
-        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev1IconOff.ToString()]);
+        // string, or ProfileEventIcon's generic icon of the action when that key is not there.
+        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString(), ProfileEventIcon(ProfilesRow.Ev1IconOn.ToString(), LogActions.Event1On));
+        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString(), ProfileEventIcon(ProfilesRow.Ev1IconOff.ToString(), LogActions.Event1Off));
         // The text and icon id stored here are the baseline that UpdateImageLists compares against
         // to detect later profile edits. Both the key set and the stored values must stay in step
         // with the images added just above.
         SpecialEvents1On.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev1TextOn, ProfilesRow.Ev1IconOn));
         SpecialEvents1Off.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev1TextOff, ProfilesRow.Ev1IconOff));
 
-        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev2IconOn.ToString()]);
-        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev2IconOff.ToString()]);
+        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString(), ProfileEventIcon(ProfilesRow.Ev2IconOn.ToString(), LogActions.Event2On));
+        iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString(), ProfileEventIcon(ProfilesRow.Ev2IconOff.ToString(), LogActions.Event2Off));
         SpecialEvents2On.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev2TextOn, ProfilesRow.Ev2IconOn));
         SpecialEvents2Off.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev2TextOff, ProfilesRow.Ev2IconOff));
       }
@@ -249,7 +249,7 @@ namespace MEKM3
         // baseline are added; there is nothing cached to evict yet.
         if (!SpecialEvents1On.ContainsKey(ProfilesRow.ProfileID))
         {
-          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev1IconOn.ToString()]);
+          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString(), ProfileEventIcon(ProfilesRow.Ev1IconOn.ToString(), LogActions.Event1On));
           SpecialEvents1On.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev1TextOn, ProfilesRow.Ev1IconOn));
         }
         else
@@ -259,7 +259,7 @@ namespace MEKM3
             // return the new picture rather than the one already stored under it.
             if (iListLogActions.Images.ContainsKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString()))
               iListLogActions.Images.RemoveByKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString());
-            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev1IconOn.ToString()]);
+            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1On).ToString(), ProfileEventIcon(ProfilesRow.Ev1IconOn.ToString(), LogActions.Event1On));
             // The column keeps its own image cache keyed by the same string. Without this
             // eviction, rows already drawn would go on showing the old icon. The eviction comes
             // after the list holds the new image, so a refetch never finds the key missing.
@@ -276,7 +276,7 @@ namespace MEKM3
         // change to that sequence has to be made in all four.
         if (!SpecialEvents1Off.ContainsKey(ProfilesRow.ProfileID))
         {
-          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev1IconOff.ToString()]);
+          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString(), ProfileEventIcon(ProfilesRow.Ev1IconOff.ToString(), LogActions.Event1Off));
           SpecialEvents1Off.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev1TextOff, ProfilesRow.Ev1IconOff));
         }
         else
@@ -284,7 +284,7 @@ namespace MEKM3
           {
             if (iListLogActions.Images.ContainsKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString()))
               iListLogActions.Images.RemoveByKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString());
-            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev1IconOff.ToString()]);
+            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString(), ProfileEventIcon(ProfilesRow.Ev1IconOff.ToString(), LogActions.Event1Off));
 
             colLogAction.CachedImageList.RemoveFromCache(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event1Off).ToString());
 
@@ -294,7 +294,7 @@ namespace MEKM3
 
         if (!SpecialEvents2On.ContainsKey(ProfilesRow.ProfileID))
         {
-          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev2IconOn.ToString()]);
+          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString(), ProfileEventIcon(ProfilesRow.Ev2IconOn.ToString(), LogActions.Event2On));
           SpecialEvents2On.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev2TextOn, ProfilesRow.Ev2IconOn));
         }
         else
@@ -303,7 +303,7 @@ namespace MEKM3
             if (iListLogActions.Images.ContainsKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString()))
               iListLogActions.Images.RemoveByKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString());
 
-            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev2IconOn.ToString()]);
+            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString(), ProfileEventIcon(ProfilesRow.Ev2IconOn.ToString(), LogActions.Event2On));
             colLogAction.CachedImageList.RemoveFromCache(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2On).ToString());
 
             SpecialEvents2On[ProfilesRow.ProfileID].Text = ProfilesRow.Ev2TextOn;
@@ -312,7 +312,7 @@ namespace MEKM3
 
         if (!SpecialEvents2Off.ContainsKey(ProfilesRow.ProfileID))
         {
-          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev2IconOff.ToString()]);
+          iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString(), ProfileEventIcon(ProfilesRow.Ev2IconOff.ToString(), LogActions.Event2Off));
           SpecialEvents2Off.Add(ProfilesRow.ProfileID, new SpecialEventData(ProfilesRow.Ev2TextOff, ProfilesRow.Ev2IconOff));
         }
         else
@@ -321,13 +321,22 @@ namespace MEKM3
             if (iListLogActions.Images.ContainsKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString()))
               iListLogActions.Images.RemoveByKey(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString());
 
-            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString(), Database.Icons.iListIcons.Images[ProfilesRow.Ev2IconOff.ToString()]);
+            iListLogActions.Images.Add(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString(), ProfileEventIcon(ProfilesRow.Ev2IconOff.ToString(), LogActions.Event2Off));
             colLogAction.CachedImageList.RemoveFromCache(ProfilesRow.ProfileID.ToString() + ((int)LogActions.Event2Off).ToString());
 
             SpecialEvents2Off[ProfilesRow.ProfileID].Text = ProfilesRow.Ev2TextOff;
             SpecialEvents2Off[ProfilesRow.ProfileID].Icon = ProfilesRow.Ev2IconOff;
           }
       }
+    }
+
+    /// <summary>
+    /// Gives the shared icon for a profile event, or the generic icon of the action when the id is
+    /// not in the shared icon list.
+    /// </summary>
+    private Image ProfileEventIcon(string iconKey, LogActions fallback)
+    {
+      return Database.Icons.iListIcons.Images[iconKey] ?? iListLogActions.Images[((int)fallback).ToString()];
     }
 
  #region "Data"
