@@ -214,6 +214,10 @@ namespace MEKM3
                         {
                             prelaodTo = dgvData.Rows.Count - 1;
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
                     else
                     {
@@ -310,6 +314,10 @@ namespace MEKM3
                             // Starting at -1 makes the first step of the forward walk land on row
                             // 0.
                             prelaodTo = -1;
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
                     else
