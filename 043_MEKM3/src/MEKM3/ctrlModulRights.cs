@@ -685,6 +685,8 @@ namespace MEKM3
 				tvUserMembers.Nodes[0].EnsureVisible();
 
 				AdjustSoftwareRightsInTrees();
+				tvUserMembers.RestoreCurrentStates();
+				tvUserNotMembers.RestoreCurrentStates();
 				}
 			finally
 				{
@@ -710,6 +712,7 @@ namespace MEKM3
 
                 SaveCurrentStatesLocal();
                 LoadGroupsAndUsers();
+                AdjustSoftwareRightsInTrees();
                 this.tvUserMembers.RestoreCurrentStates();
                 this.tvUserNotMembers.RestoreCurrentStates();
                 }
