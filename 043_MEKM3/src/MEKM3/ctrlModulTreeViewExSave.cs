@@ -205,7 +205,7 @@ namespace MEKM3
 
                     if (actualSoftwareUser != null)
                     {
-                        AdjustSoftwareRightsInTree();
+                        AdjustSoftwareRightsInTree(true);
                     }
                 }
             }
@@ -931,7 +931,7 @@ namespace MEKM3
                     {
                         TreeNode node = copyNodes[0];
 
-                        while (node != null)
+                        while (node != null && node.Parent != null)
                         {
                             if (node.Nodes.Count > 0)
                             {
@@ -1102,8 +1102,8 @@ namespace MEKM3
 
         private TreeNode ShowNode(TreeNode node)
         {
-            // Assumes the node has a parent, so it must not be called with the root node.
-            if (!node.Parent.IsExpanded)
+            // The root node has no parent to expand.
+            if (node.Parent != null && !node.Parent.IsExpanded)
             {
                 node.Parent.Expand();
             }
