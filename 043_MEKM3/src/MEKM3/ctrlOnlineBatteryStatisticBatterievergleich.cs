@@ -921,6 +921,7 @@ namespace MEKM3
                 {
                     ZoomChart.chart.AxisY.Step = 0;
                 }
+                forceAdjustAxis = false;
 
                 // The axis is measured in seconds, so this is the visible range in seconds.
                 Int64 TimeRangeSec = (Int64)ZoomChart.chart.AxisY.MainScale.To - (Int64)ZoomChart.chart.AxisY.MainScale.From;
