@@ -1263,6 +1263,7 @@ namespace MEKM3
                 recursionAdjustAxisY++;
                 if (forceAdjustAxis)
                 {
+                    forceAdjustAxis = false;
                     if (ZoomChart.chart.AxisY.Step != 0)
                     {
                         ZoomChart.chart.AxisY.Step = 0;//Autom.)
