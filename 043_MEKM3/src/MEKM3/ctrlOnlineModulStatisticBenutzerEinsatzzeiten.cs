@@ -1234,6 +1234,7 @@ namespace MEKM3
                 {
                     ZoomChart.chart.AxisY.Step = 0;
                 }
+                forceAdjustAxis = false;
                 long AxisRangeDiff = ((long)ZoomChart.chart.AxisY.MainScale.To) - ((long)ZoomChart.chart.AxisY.MainScale.From);
                 long height = TextRenderer.MeasureText("12:34:56", ZoomChart.chart.AxisY.Font).Height;
                 height += 1;
@@ -1506,6 +1507,7 @@ namespace MEKM3
             {
                 foreach (DataSetDstatView.StatLog24Modul_UserWorkingTimeRow row in dtStatLog24Modul_UserWorkingTime)
                 {
+                    if (row.RowState == DataRowState.Deleted) continue;
                     row.Name = "[" + row.Transponder.ToString("X10") + "]";
                 }
             }
@@ -1513,6 +1515,7 @@ namespace MEKM3
             {
                 foreach (DataSetDstatView.StatLog24Modul_UserWorkingTimeRow row in dtStatLog24Modul_UserWorkingTime)
                 {
+                    if (row.RowState == DataRowState.Deleted) continue;
                     row.Name = CommonTranslations.Dataprotection;
                 }
             }
@@ -1521,6 +1524,7 @@ namespace MEKM3
                 //Anzeige des Namens
                 foreach (DataSetDstatView.StatLog24Modul_UserWorkingTimeRow row in dtStatLog24Modul_UserWorkingTime)
                 {
+                    if (row.RowState == DataRowState.Deleted) continue;
                     // Errors are caught per row: a row that fails shows the "crypted" text and the
                     // other rows are still resolved.
                     try
