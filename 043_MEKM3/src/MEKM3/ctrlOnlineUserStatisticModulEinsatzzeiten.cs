@@ -1194,6 +1194,7 @@ namespace MEKM3
                 {
                     ZoomChart.chart.AxisY.Step = 0;
                 }
+                forceAdjustAxis = false;
                 // Despite its name, min holds the visible span of the axis in seconds.
                 long min = (long)((double)ZoomChart.chart.AxisY.MainScale.To) - (long)((double)ZoomChart.chart.AxisY.MainScale.From);
                 // Labels are rotated 90°, so each label takes up its text height along the axis.
