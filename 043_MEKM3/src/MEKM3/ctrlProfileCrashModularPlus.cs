@@ -535,15 +535,15 @@ namespace MEKM3
             // multiplication comes before the division so small rises don't truncate to 0. For
             // example, C1=300 and C2=350 gives 50*100/300 = 16, because integer division truncates
             // the 16.67. Dividing first would give 50/300 = 0.
-            this.numAxisTh2.SaveSetValueBetweenMinMax((C2 - C1) * 100 / C1);
-            this.numAxisTh3.SaveSetValueBetweenMinMax((C3 - C1) * 100 / C1);
+            this.numAxisTh2.SaveSetValueBetweenMinMax(C1 == 0 ? 0 : (C2 - C1) * 100 / C1);
+            this.numAxisTh3.SaveSetValueBetweenMinMax(C1 == 0 ? 0 : (C3 - C1) * 100 / C1);
 
             this.numMicThreshold.SaveSetValueBetweenMinMax(M1);
             this.numMicTh1.SaveSetValueBetweenMinMax(0);
             // Same percent-above-base rule as the axis levels, with M1 as the base. For example,
             // M1=40 and M2=50 gives 10*100/40 = 25.
-            this.numMicTh2.SaveSetValueBetweenMinMax((M2 - M1) * 100 / M1);
-            this.numMicTh3.SaveSetValueBetweenMinMax((M3 - M1) * 100 / M1);
+            this.numMicTh2.SaveSetValueBetweenMinMax(M1 == 0 ? 0 : (M2 - M1) * 100 / M1);
+            this.numMicTh3.SaveSetValueBetweenMinMax(M1 == 0 ? 0 : (M3 - M1) * 100 / M1);
 
             // A null UseMic leaves the mic checkbox as the user set it.
             if (this.UseMic.HasValue)
