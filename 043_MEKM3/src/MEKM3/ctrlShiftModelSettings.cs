@@ -335,11 +335,11 @@ namespace MEKM3
 						DataSetMekm3.ShiftRow Shift = Database.dsMekm3.Shift.FindByShiftModelIDNr(SelectedShiftModelRow.ID, MekmGuids.GuidShiftNrs[i]);
 						if (Shift != null)
                         {
-							if (!bChanged) if (!DeleteShiftData()) return;
 							// This extra confirmation appears only when the first change is a
 							// deletion; declining leaves the loop before any row is deleted.
 							if (!bChanged && MessageBox.Show(this, Translate("DeleteShifts", "Überzählige Schichten werden gelöscht\nFortfahren?"), "Mobile Easykey Manager",
 								MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) break;
+							if (!bChanged) if (!DeleteShiftData()) return;
 							Shift.Delete();
 							bChanged = true;
 						}
@@ -348,6 +348,7 @@ namespace MEKM3
 				if (bChanged)
 				{
 					SetChanged(true);
+					Updating = true;
 					RefreshSettings();
 				}
 			}
