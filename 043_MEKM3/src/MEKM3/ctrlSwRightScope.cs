@@ -213,6 +213,7 @@ namespace MEKM3
             }
 
             initializing = true;
+            bool building = (chkRight == null);
             try
             {
                 flow.SuspendLayout();
@@ -398,7 +399,16 @@ namespace MEKM3
             catch
             {
                 // Any failure while building or filling the boxes reports false. The finally block
-                // still resumes layout and clears initializing.
+                // still resumes layout and clears initializing. A failed first build is undone, so
+                // the next call builds the boxes again.
+                if (building)
+                {
+                    while (flow.Controls.Count > 0)
+                    {
+                        flow.Controls[0].Dispose();
+                    }
+                    chkRight = null;
+                }
                 return false;
             }
             finally
