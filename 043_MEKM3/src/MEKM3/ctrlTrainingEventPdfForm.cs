@@ -767,6 +767,8 @@ namespace MEKM3
                             }
                         }
                     }
+                    var tep = this.database.DtrainingEvents.taTrainingEventPdfForms.GetData(this.pdfFormRow.PdfFormID);
+                    this.pdfFormRow = tep[0];
                     // Cleared so that the next save does not report the same file again.
                     this.LastLoadedPdf = null;
                     return true;
