@@ -470,7 +470,7 @@ namespace MEKM3
             else if (this.frmTree?.SelectedNode != null)
             {
                 // A node without a matching image gets no icon, and its text starts at x = 4.
-                Image img = this.ImageList.Images[this.frmTree.SelectedNode.ImageKey];
+                Image img = this.ImageList?.Images[this.frmTree.SelectedNode.ImageKey];
                 if (img != null)
                 {
                     if (this.Enabled)
@@ -551,15 +551,15 @@ namespace MEKM3
 
             // If fewer than five item heights fit below the combo, the tree opens upward with its
             // bottom-left corner at the combo's top-left, capped at 600 px.
-            if ((curScreen.WorkingArea.Height - frmTree.Location.Y) < (5 * this.ItemHeight))
+            if ((curScreen.WorkingArea.Bottom - frmTree.Location.Y) < (5 * this.ItemHeight))
             {
                 frmTree.MaximumSize = new Size(this.Width, 600);
                 frmTree.OpenToTop = true;
                 frmTree.BottomLeft = this.PointToScreen(new Point(0, 0));
             }
-            else if ((curScreen.WorkingArea.Height - frmTree.Location.Y) < 600)
+            else if ((curScreen.WorkingArea.Bottom - frmTree.Location.Y) < 600)
             {
-                frmTree.MaximumSize = new Size(this.Width, curScreen.WorkingArea.Height - frmTree.Location.Y);
+                frmTree.MaximumSize = new Size(this.Width, curScreen.WorkingArea.Bottom - frmTree.Location.Y);
                 frmTree.OpenToTop = false;
             }
             else
