@@ -399,6 +399,7 @@ namespace MEKM3
         {
             if (Updating) return;
             if (!Activated) return;
+            actualSoftwareUser = softwareUser;
             LoadIcmbAlarmProfiles();
             RefreshData();
             SetSoftwareRights(softwareUser);
@@ -867,8 +868,8 @@ namespace MEKM3
         private void SetSoftwareRights(SoftwareUser softwareUser)
         {
             if (!Activated) return;
-            // LoadIcmbAlarmProfiles reads this field, and the public RefreshData calls it before
-            // this method, so the combos are loaded with the user stored on the previous call.
+            // LoadIcmbAlarmProfiles reads this field; the public RefreshData stores it before
+            // loading the combos.
             actualSoftwareUser = softwareUser;
             bool activeProfiles;
 
@@ -927,6 +928,7 @@ namespace MEKM3
                 // three in step.
                 dtpExpirationDate[i].Enabled = mayEditAlarm[i] && dtpExpirationDate[i].Visible && tcmbAlarmProfile[i].SelectedID != Guid.Empty;
                 btnSetExpirationDate[i].Enabled = mayEditAlarm[i] && dtpExpirationDate[i].Visible && tcmbAlarmProfile[i].SelectedID != Guid.Empty && newExDate[i] != dtpExpirationDate[i].Value;
+                FormatExpirationDate(i);
                 tcmbAlarmProfile[i].Enabled = activeProfiles;
                 // The no-right marker appears only on shown rows the operator may not edit.
                 picSwRight[i].Visible = lblAlarmName[i].Visible && !mayEditAlarm[i];
