@@ -296,13 +296,15 @@ namespace MEKM3
                 tvModulNotMembers.TreeViewNodeSorter = MyNodeSorter;
                 tvModulMembers.TreeViewNodeSorter = MyNodeSorter;
                 LoadGroupsAndModules();
+                AdjustSoftwareRightsInTrees();
+                tvModulMembers.RestoreCurrentStates();
+                tvModulNotMembers.RestoreCurrentStates();
                 // Nodes[0] always exists, because LoadGroups adds the root and neither
                 // RemoveScopes nor RemoveEmptyGroups removes it.
                 tvModulNotMembers.Nodes[0].Expand();
                 tvModulMembers.Nodes[0].Expand();
                 tvModulNotMembers.Nodes[0].EnsureVisible();
                 tvModulMembers.Nodes[0].EnsureVisible();
-                AdjustSoftwareRightsInTrees();
             }
             finally
             {
@@ -340,6 +342,7 @@ namespace MEKM3
 
                 SaveCurrentStatesLocal();
                 LoadGroupsAndModules();
+                AdjustSoftwareRightsInTrees();
 
                 tvModulMembers.RestoreCurrentStates();
                 tvModulNotMembers.RestoreCurrentStates();
