@@ -305,7 +305,7 @@ namespace MEKM3
         private string GetPosition(object value)
         {
             string Position = value.ToString();
-            switch (Position.Substring(0, 2))
+            switch (Position.Length >= 2 ? Position.Substring(0, 2) : "")
             {
                 case "P:":
                 case "T:":
@@ -462,6 +462,8 @@ namespace MEKM3
                             rowI++;
                             foreach (ValsaRa.DataSetDxServiceCall.DxServiceCallViewRow row in dtServiceCallView.Rows)
                             {
+                                if (rowI > 1048576)
+                                    break;
                                 int colI = 0;
                                 foreach (DataGridViewColumn col in cols)
                                 {
