@@ -197,8 +197,6 @@ namespace MEKM3
         private void SetPowerOnRow(DataGridViewRow row, int RowNr, ref DateTime rowTime)
         {
             this.SetTextAndIconGuid(row, "ModulID", lblModul4, picModul4);
-            picModul4.Image = picModul1.Image;
-            lblModul4.Text = lblModul1.Text;
             rowTime = this.GetDate(row, "LogTime").ToLocalTime();
             if (rowTime.Millisecond > 0) rowTime = rowTime.AddMilliseconds(-1 * rowTime.Millisecond);
             lblTime4.Text = rowTime.ToString("dd.MM.yyyy HH:mm:ss");
@@ -244,8 +242,8 @@ namespace MEKM3
 
         private void SetPowerOffRow()
         {
-            picModul3.Image = picModul1.Image;
-            lblModul3.Text = lblModul1.Text;
+            picModul3.Image = picModul4.Image;
+            lblModul3.Text = lblModul4.Text;
             // The new power-off must lie between the time of prev and the time of the power-on
             // entry. prevTime stays Globals.NullDate when prev is null.
             dtpNewTime3.MinDate = prevTime;
