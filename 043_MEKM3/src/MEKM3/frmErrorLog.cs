@@ -578,8 +578,6 @@ namespace MEKM3
         {
             tmrLoad.Stop();
 
-            Parent = null;
-
 
             // Loading continues one batch per tick, 50 ms apart, until the table holds Count rows.
             // The fill queries must use the same filter as the count, or Count is never reached.
