@@ -672,6 +672,8 @@ namespace MEKM3
             //
             // ColumnSetup
             //
+            this.dgvErrorStat.ColumnWidthChanged -= new DataGridViewColumnEventHandler(this.dgvErrorLog_ColumnWidthChanged);
+            this.dgvErrorStat.ColumnStateChanged -= new DataGridViewColumnStateChangedEventHandler(this.dgvErrorLog_ColumnStateChanged);
             MekmUserSettings.UserSettings.RestoreDataGridView(this.dgvErrorStat, "ErrorStat");
 
             // Built after the restore so the check marks start from the restored visibility.
