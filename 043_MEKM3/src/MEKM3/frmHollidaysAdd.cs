@@ -325,7 +325,7 @@ namespace MEKM3
 								line = sr.ReadLine();
 								// Only DATE-valued DTSTART and DTEND lines are read. An event
 								// without a DTSTART;VALUE=DATE line writes nothing.
-								if (isevent)
+								if (isevent && line != null)
 								{
 									if (string.Compare(line, "END:VEVENT", true) == 0)
 									{
