@@ -592,7 +592,7 @@ namespace MEKM3
 
             foreach (ctrlDropDownAutoSize cmb in cmbExtraFields)
             {
-                if (cmb.SelectedIndex > 0 && !Imported.Contains(cmb.SelectedIndex))
+                if (cmb != null && cmb.SelectedIndex > 0 && !Imported.Contains(cmb.SelectedIndex))
                 {
                     Imported.Add(cmb.SelectedIndex);
                 }
