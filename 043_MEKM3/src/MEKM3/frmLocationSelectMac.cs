@@ -48,7 +48,7 @@ namespace MEKM3
             this.Location = location;
             // The window may reach the bottom of the screen's working area, but never more than
             // 600 pixels.
-            this.maxHeight = Screen.FromPoint(location).WorkingArea.Height - location.Y;
+            this.maxHeight = Screen.FromPoint(location).WorkingArea.Bottom - location.Y;
             if (maxHeight > 600)
             {
                 maxHeight = 600;
