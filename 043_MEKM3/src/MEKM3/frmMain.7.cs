@@ -297,7 +297,16 @@ namespace MEKM3
 				foreach (Process process in Process.GetProcessesByName("IndoorLocator"))
 				{
 					// Reading MainModule of another process can throw if access is denied.
-					bool flag2 = Path.GetFullPath(process.MainModule.FileName).ToLower() == b;
+					// Such a process is skipped.
+					bool flag2;
+					try
+					{
+						flag2 = Path.GetFullPath(process.MainModule.FileName).ToLower() == b;
+					}
+					catch (Exception)
+					{
+						flag2 = false;
+					}
 					if (flag2)
 					{
 						// The -C argument is the inverse of the right: a user who may configure
