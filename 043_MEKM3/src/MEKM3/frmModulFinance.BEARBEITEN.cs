@@ -227,11 +227,12 @@ namespace MEKM3
       }
       else
       {
+        string oldCompany = editRow.InvoicingCompany;
         foreach (DataSetDfinance.FiInvoiceRow r in dtFiInvoice.Rows)
         {
           // Besides the invoices, this also updates credits that still carry the old company, so
           // credits that were changed by hand keep their own company.
-          if (r.IsCreditFromNull() || r.InvoicingCompany == editRow.InvoicingCompany)
+          if (r.IsCreditFromNull() || r.InvoicingCompany == oldCompany)
           {
             r.InvoicingCompany = icmbCompany.SelectedValue;
             if (r.InvoiceName.Trim() == "" && r.InvoiceNumber.Trim() != "" && r.InvoicingCompany.Trim() != "")
@@ -251,9 +252,10 @@ namespace MEKM3
       }
       else
       {
+        string oldPerson = editRow.InvoicingPerson;
         foreach (DataSetDfinance.FiInvoiceRow r in dtFiInvoice.Rows)
         {
-          if (r.IsCreditFromNull() || r.InvoicingPerson == editRow.InvoicingPerson)
+          if (r.IsCreditFromNull() || r.InvoicingPerson == oldPerson)
           {
             r.InvoicingPerson = txtPersonName.Text;
           }
