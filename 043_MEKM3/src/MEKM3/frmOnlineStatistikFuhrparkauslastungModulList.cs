@@ -115,6 +115,7 @@ namespace MEKM3
             dgvData.AutoResizeColumns();
 
             UserSettings.RestoreDataGridView(dgvData, "FuhrparkauslastungModulList");
+            layoutRestored = true;
 
             // Setting SelectedIndex runs cmbFilter_SelectedIndexChanged, which filters this.dt.
             // The table must therefore be filled first. With no matching column, the first filter
@@ -200,6 +201,8 @@ namespace MEKM3
 
         private void dgvData_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
+            if (!layoutRestored)
+                return;
             UserSettings.SaveDataGridView(dgvData, "FuhrparkauslastungModulList");
         }
 
@@ -316,6 +319,7 @@ namespace MEKM3
         private Font SortGlyphFont;
         private Size SortGlyphSize;
         private ListSortDirection sortOrder;
+        private bool layoutRestored;
 
         private void dgvData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
