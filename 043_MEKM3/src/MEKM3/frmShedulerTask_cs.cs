@@ -130,9 +130,18 @@ namespace MEKM3
 
                         return configExportLog.ToString();
 
-                    // This case leaves ExportAmountType as it was; only the range fields are
-                    // written.
+                    // This case takes ExportAmountType and the range fields from the dialog, as
+                    // the plain CSV export does.
                     case ValsaRa.MekmDs.ActionTypes.ExportLogToCsv_Alarm_9:
+
+                        if (optExportAll.Checked) //Alle
+                        {
+                            configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportAll;
+                        }
+                        else //Nur die vergangene x Tage
+                        {
+                            configExportLog.ExportAmountType = ValsaRa.ConfigExportLogBtr.ExportAmountTypes.ExportLast;
+                        }
 
                         configExportLog.IntervalCount = (int)numExportRange.Value; //Anzahl
                         configExportLog.IntervalType = DropDownDayWeekMonth_To_ExportLogIntervalType(cmbExportRangeType.CheckState); //Einheit (Tag/Woche/Monat/Jahr)
