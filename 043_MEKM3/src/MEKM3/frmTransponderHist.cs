@@ -136,6 +136,9 @@ namespace MEKM3 {
                 if (!row.IsIsDeletedNull() && row.IsDeleted || !row.IsUnattachedNull()) {
                     btnGoTo.Enabled = false;
                     UserID = Guid.Empty;
+                } else if (!CanGoTo(row)) {
+                    btnGoTo.Enabled = false;
+                    UserID = Guid.Empty;
                 } else {
                     btnGoTo.Enabled = true;
                     UserID = row.UserID;
@@ -173,6 +176,20 @@ namespace MEKM3 {
                 panelNewTransponder.Visible = true;
                 panelTransponder.Visible = false;
             }
+        }
+
+        private bool CanGoTo(DataSetDu.DuTransponderHistUserRow row) {
+            if (actualSoftwareUser == null || actualSoftwareUser.IsAdmin) return true;
+            try {
+                switch ((UserTypes)(byte)row.UserType) {
+                    case UserTypes.Battery:
+                        return actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.BatteryView, row.UserID);
+                    case UserTypes.User:
+                        return actualSoftwareUser.HasScopeRightForUser(SoftwareUser.ScopeRightNames.UsersView, row.UserID);
+                }
+            } catch {
+            }
+            return false;
         }
 
         private void LoadAdmins() {
