@@ -573,7 +573,8 @@ namespace MEKM3
         {
             // Restores the date stored when the dialog opened. The picker's ValueChanged handler
             // then updates the individual fields.
-            this.dtpNewAlarmValue.Value = this.ActualAlarmValue;
+            if (this.ActualAlarmValue.Year <= 2000) this.dtpNewAlarmValue.Value = Globals.NullDate;
+            else this.dtpNewAlarmValue.Value = this.ActualAlarmValue;
             this.SetAlarmColor();
 
         }
