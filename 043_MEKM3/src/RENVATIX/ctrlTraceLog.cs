@@ -541,7 +541,7 @@ namespace MEKM3
                     // Reads the raw column key from the same row. The Cells value is the stored
                     // value, not the translated text shown in colLogColumn, so keys like
                     // "Users.Email" can be matched below.
-                    string column = (string)dgvTraceLog.Rows[e.RowIndex].Cells[colLogColumn.Index].Value;
+                    string column = (colLogColumn != null ? dgvTraceLog.Rows[e.RowIndex].Cells[colLogColumn.Index].Value as string : null) ?? "";
                     // How a value is shown depends on the table this log is showing, held in
                     // iTable, and then on the last part of the column key.
                     switch ((ValsaRa.MekmDt.Tables)iTable)
