@@ -199,8 +199,8 @@ namespace BriteRio
 
         public bool IsAllGroupsSelected()
         {
-            // SelectedGroups can also hold Guid.Empty for the root, hence >= rather than ==.
-            return SelectedGroups.Count >= dtUserGroups.Rows.Count;
+            // Every scope and group node shown in the tree must be selected; the root's Guid.Empty is not required.
+            return ScopeNodesQuickSearch.Keys.All(id => id == Guid.Empty || SelectedGroups.ContainsKey(id));
         }
 
         public bool HasUserRightForAllSelectedNodes()
@@ -337,6 +337,11 @@ namespace BriteRio
             if (node.Name[0] == '0' || node.Parent == null)
             {
                 ScopeNodesQuickSearch.Add(Guid.Empty, ScopeID);
+
+                foreach (TreeNode node2 in node.Nodes)
+                {
+                    LoadScopeNodesQuickSearch(node2, ScopeID);
+                }
             }
             else
             {
