@@ -3208,8 +3208,8 @@ namespace SolreVik
             if (dxMirrorModulSettings == null || dxMirrorModulSettings.IsCS_Para1Null() || dxMirrorModulSettings.CS_Para1.Length < 24)
             {
                 // With no usable mirror settings, the profile's CS_Para1 is used, and the built-in
-                // default string if that is empty. dxProfilesRow must not be null here.
-                if (dxProfilesRow.CS_Para1 == "")
+                // default string if that is empty or there is no profile.
+                if (dxProfilesRow == null || dxProfilesRow.CS_Para1 == "")
                     pl = "S:1;X:1;Y:1;Z:1;M:1;V:1;C1:10|10|10|10|10;C2:20|20|20|20|20;C3:30|30|30|30|30;CO:2|2|2|2|2;".Split(new char[] { ';' });
                 else
                     pl = dxProfilesRow.CS_Para1.Split(new char[] { ';' });
