@@ -675,17 +675,17 @@ namespace SolreVik
                         }
                         else
                         {
-                            // Each check only tests that the array is not empty. A shorter array
-                            // throws when indexed, and that is caught by SaveBTR.
+                            // Each check tests that the array is long enough to hold the slot
+                            // before it is indexed.
                             if (intern?.UserRuntime?.Length > 0 && intern.UserRuntime[0] != null)
                                 Dx.taDxBtr.UpdateBtr1WithCalcualtedValuesForBtrTimeOlderThen(ModulID, modTime);
-                            if (intern?.UserRuntime?.Length > 0 && intern.UserRuntime[1] != null)
+                            if (intern?.UserRuntime?.Length > 1 && intern.UserRuntime[1] != null)
                                 Dx.taDxBtr.UpdateBtr2WithCalcualtedValuesForBtrTimeOlderThen(ModulID, modTime);
-                            if (intern?.UserRuntime?.Length > 0 && intern.UserRuntime[2] != null)
+                            if (intern?.UserRuntime?.Length > 2 && intern.UserRuntime[2] != null)
                                 Dx.taDxBtr.UpdateBtr3WithCalcualtedValuesForBtrTimeOlderThen(ModulID, modTime);
-                            if (intern?.UserRuntime?.Length > 0 && intern.UserRuntime[3] != null)
+                            if (intern?.UserRuntime?.Length > 3 && intern.UserRuntime[3] != null)
                                 Dx.taDxBtr.UpdateBtr4WithCalcualtedValuesForBtrTimeOlderThen(ModulID, modTime);
-                            if (intern?.UserRuntime?.Length > 0 && intern.UserRuntime[4] != null)
+                            if (intern?.UserRuntime?.Length > 4 && intern.UserRuntime[4] != null)
                                 Dx.taDxBtr.UpdateBtr5WithCalcualtedValuesForBtrTimeOlderThen(ModulID, modTime);
                         }
 
