@@ -1023,12 +1023,12 @@ namespace SolreVik
                         switch (UserIdentificationtype)
                         {
                             case UserIdentificationtypes.PkNumber:
-                                if (rowUser.XFirstname != firstname)
+                                if ((FirstnameIndex != -1) && (rowUser.XFirstname != firstname))
                                 {
                                     commitChanges = true;
                                     rowUser.XFirstname = firstname;
                                 }
-                                if (rowUser.XLastname != lastname)
+                                if ((LastnameIndex != -1) && (rowUser.XLastname != lastname))
                                 {
                                     commitChanges = true;
                                     rowUser.XLastname = lastname;
@@ -1036,7 +1036,7 @@ namespace SolreVik
                                 break;
 
                             case UserIdentificationtypes.FirstnameLastname:
-                                if (rowUser.XPkNumber != pknumber)
+                                if ((PknumberIndex != -1) && (rowUser.XPkNumber != pknumber))
                                 {
                                     commitChanges = true;
                                     rowUser.XPkNumber = pknumber;
@@ -1199,6 +1199,8 @@ namespace SolreVik
                                 Du.SetTransponderHist(rowLine.UserID, UserTypes.User, rowLine.IsTransponder1Null() ? null : rowLine.Transponder1, transponderSt);
 
                                 rowLine.Transponder = transponderLong.Value;
+                                if (transponderSt == null) rowLine.SetTransponder1Null();
+                                else rowLine.Transponder1 = transponderSt;
 
                                 this.DxCenterView.taDxModulesStateProg.SetDirtyByUserID(rowLine.UserID);
                             }
