@@ -234,7 +234,10 @@ namespace SolreVik
                 }
             }
             simulator_timers.Clear();
-            simulatedModules.Clear();
+            lock (simulatedModulesLock)
+            {
+                simulatedModules.Clear();
+            }
         }
         /// <summary>
         /// Timer callback for one module. It generates points in steps of simulatorSpeed until the
@@ -259,7 +262,8 @@ namespace SolreVik
                 simulatedModul sim;
                 lock (simulatedModulesLock)
                 {
-                    sim = simulatedModules[modulNr];
+                    if (!simulatedModules.TryGetValue(modulNr, out sim))
+                        return;
                 }
                 actdbid = sim.ActualDbID;
                 hybridid = sim.HybridID;
