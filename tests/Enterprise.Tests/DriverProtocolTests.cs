@@ -129,6 +129,48 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A module that answers the read of a file with its error frame 'E': the download ends with NAK.</summary>
+        [Fact]
+        public void ModularProProtocolDownloadEndsOnTheModulesErrorFrame()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task<int> module = Task.Run(() =>
+            {
+                int reads = 0;
+                using (Socket peer = listener.AcceptSocket())
+                using (var stream = new NetworkStream(peer))
+                {
+                    stream.ReadTimeout = 5000;
+                    byte[] head;
+                    // After 20 reads the module hangs up.
+                    while (reads < 20 && (head = ReadExactly(stream, 3)) != null)
+                    {
+                        byte[] rest = ReadExactly(stream, ((head[1] << 7) | head[2]) - 3);
+                        char cmd = (char)rest[0];
+                        if (cmd == 'R') reads++;
+                        peer.Send(cmd == 'O' ? ModuleFrame(cmd, Seven(10, 5).Concat(new byte[] { 6 }))
+                            : cmd == 'R' ? ModuleFrame('E', Seven(0, 2).Concat(Encoding.ASCII.GetBytes("busy")))
+                            : ModuleFrame(cmd, new byte[] { 6 }));
+                    }
+                }
+                return reads;
+            });
+            try
+            {
+                var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                socket.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                using (var protocol = new MekmOrderWorkerModularProProtocol(socket))
+                    Assert.Equal(MekmOrderWorkerModularProProtocol.Results.NAK, protocol.GetFile(FileProtocolJson.State.DefaultName, new MemoryStream()));
+                Assert.True(module.Wait(10000));
+                Assert.Equal(1, module.Result);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
         [Fact]
         public void ModularProSettingsAndConfigMirrorTextReadBack()
         {
