@@ -183,6 +183,7 @@ namespace Enterprise.Tests
                 lock (errors)
                     Assert.Empty(errors.Select(e => e.DetailedMessage));
                 Assert.Equal(DBNull.Value, SqlStandIn.Scalar(db, "SELECT Transponder2 FROM Users WHERE UserID = '" + holder + "'"));
+                Assert.Equal(1, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Users WHERE Transponder1 = 'AABBCCDDEEFF'"));
                 Assert.Equal(0, SqlStandIn.Scalar(db, "SELECT Dirty FROM DxModulesStateProg WHERE ModulID = '" + modul + "'"));
             }
             finally
