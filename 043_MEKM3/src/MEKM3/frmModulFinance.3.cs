@@ -486,7 +486,7 @@ namespace MEKM3
 					//die Verbleibende Rechnungsdifferenz ausrechnen
 					foreach (FiInvoiceRow row in dtFiInvoice.Rows)
 					{
-						if (!row.IsCreditFromNull() && (row.CreditFrom == creditFromRow.ID))
+						if (!row.IsCreditFromNull() && (row.CreditFrom == creditFromRow.ID) && !row.IsDeleted)
 						{
 							amount += row.Amount;
 							altAmount += row.AltAmount;
