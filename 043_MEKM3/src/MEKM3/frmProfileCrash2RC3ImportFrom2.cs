@@ -875,6 +875,7 @@ namespace MEKM3
             // stays disabled.
             para1Value = "";
             para2Value = "";
+            teachValue = "";
             // Matching here is case-insensitive, and the last SETPARA2 line wins.
             foreach (string ln in drModulState.CS_LastTeachProfile.Split(new char[] { '\n', '\r' }))
             {
@@ -888,7 +889,7 @@ namespace MEKM3
             lblDescription.Enabled = settextValue != "";
             SetDescription();
             chkSettings.Enabled = false;
-            chkTeach.Enabled = true;
+            chkTeach.Enabled = teachValue != "";
 
             return true;
         }
