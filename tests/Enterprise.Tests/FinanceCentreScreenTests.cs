@@ -105,6 +105,38 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void InvoiceCreditAfterADeletedCreditCoversTheWholeInvoice()
+        {
+            Assert.NotNull(TestFolders.Root);
+            using (var guard = new DialogGuard())
+            using (var form = new frmModulFinance())
+            {
+                var dt = Field<DataSetDfinance.FiInvoiceDataTable>(form, "dtFiInvoice");
+                var invoice = Invoice(dt, 120000, 12);
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbPeriod").ItemsAdd("Full service", "MBV", "Leasing", "Miete", "Direkt", "Abschreibung");
+                Field<IxleRia.SolreLin.ctrlDropDownAutoSize>(form, "cmbPeriodUnit").ItemsAdd("Monat", "Jahr");
+                SetField(form, "financeRow", invoice);
+                SetField(form, "editRow", invoice);
+                Call(form, "AddCredit", invoice);
+                var first = dt.Single(r => !r.IsCreditFromNull());
+                // Saved (as OK leaves it), then deleted: the stored credit stays in the table, marked deleted.
+                Field<System.Collections.Generic.List<Guid>>(form, "NewRows").Clear();
+                SetField(form, "editRow", first);
+                guard.Answer = f => { if (!(f is frmQuestionBox)) return false; f.DialogResult = DialogResult.Yes; return true; };
+                Call(form, "btnDelete_Click", null, EventArgs.Empty);
+                guard.Answer = null;
+                Assert.True(first.IsDeleted);
+
+                // The next credit takes the whole invoice again.
+                Call(form, "AddCredit", invoice);
+                var second = dt.Single(r => !r.IsCreditFromNull() && !r.IsDeleted);
+                Assert.Equal(-120000, second.Amount);
+                Assert.Equal(-120000, second.AltAmount);
+                Assert.Empty(guard.Closed);
+            }
+        }
+
+        [Fact]
         public void DeactivationMonthStaysWithinTheBookedPeriod()
         {
             // As the invoice's "deactivate" button sets it up: invoice of 10 March, 12 months booked.
