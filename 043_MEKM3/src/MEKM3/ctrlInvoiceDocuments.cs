@@ -163,11 +163,13 @@ namespace MEKM3
             // Must be set before DataSource, otherwise binding would generate a column for every
             // table field alongside the ones added by hand.
             dgvDocuments.AutoGenerateColumns = false;
+            dgvDocuments.ColumnWidthChanged -= dgvDocuments_ColumnWidthChanged;
             dgvDocuments.DataSource = dtDocumentsList;
             dgvDocuments.AutoResizeColumns();
             // Restores the stored layout before the Dummy column and the column menu are added, so
             // the menu checkboxes start from the restored visibility.
             MekmUserSettings.UserSettings.RestoreDataGridView(dgvDocuments, "InvoiceDocuments");
+            dgvDocuments.ColumnWidthChanged += dgvDocuments_ColumnWidthChanged;
 
             // The Dummy column absorbs the remaining width; its empty header keeps it out of the
             // column chooser.
