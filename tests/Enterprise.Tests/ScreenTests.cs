@@ -158,6 +158,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HolidayImportOfAnICalFileThatEndsInsideAnEventKeepsTheEventsBefore()
+        {
+            string ics = System.IO.Path.Combine(TestFolders.Root, "feiertage_offen.ics");
+            System.IO.File.WriteAllLines(ics, new[] { "BEGIN:VCALENDAR", "BEGIN:VEVENT", "DTSTART;VALUE=DATE:20271225", "DTEND;VALUE=DATE:20271227",
+                "SUMMARY:Weihnachten", "END:VEVENT", "BEGIN:VEVENT", "DTSTART;VALUE=DATE:20271231", "SUMMARY:Silvester" });
+            using (new DialogGuard())
+            using (var add = new frmHollidaysAdd())
+            {
+                Field<ComboBox>(add, "cmbFormat").SelectedIndex = 0;
+                // As "Import" does once the file is chosen.
+                SetField(add, "ImportFilename", ics);
+                Call(add, "Import");
+                Assert.Equal(new[] { "25.12.2027 Weihnachten", "26.12.2027 Weihnachten" },
+                    Field<TextBox>(add, "txtHolidays").Text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+        }
+
+        [Fact]
         public void ShiftModelsViewOpenedFirstShowsThePageOfTheNodeSelectedInItsOwnTree()
         {
             using (var dialogs = new DialogGuard())
