@@ -131,11 +131,11 @@ namespace ValsaRa
                                 TestExpirationAlarm(row.UserID, alarmprofileRow, row.XName, row.ClassName, row.ClassIcon, row.ModulClassID, UtcNow, row.ValidUntil);
 
                                 diff = alarmprofileRow.AlarmParam1; // es ist das Zeitfenster, in dem ein Alarm auftreten wird.
-                                // A window minute already passed today is shifted by 60*60, i.e.
-                                // 3600 minutes.
+                                // A window minute already passed today is shifted by one day,
+                                // 24*60 minutes.
                                 if (diff < CyclicSeconds)
                                 {
-                                    diff += 60*60;
+                                    diff += 24*60;
                                 }
 
                                 if (diff < answerDiff)
