@@ -882,7 +882,7 @@ namespace BriteRio
                     {
                         found = found.Nodes[found.Nodes.Count - 1];
                     }
-                    if (CompareNode(found))
+                    if (found.Parent != null && CompareNode(found))
                         ShowNode(found);
                     else
                         found = ShowPrevNode(found);
