@@ -26,7 +26,7 @@ namespace EvroLin.EasyReport.Impl.Util
             {
                 var tcpClient = Connect(hostnameOrIp);
                 var hybridConnection = new HybridConnection(tcpClient.Client);
-                Connect(hostnameOrIp);
+                Connect(hostnameOrIp).Close();
                 Log.Info("Clearing crash");
                 hybridConnection.EasykeyInit();
                 hybridConnection.ClearCrash();
@@ -45,7 +45,7 @@ namespace EvroLin.EasyReport.Impl.Util
             {
                 var tcpClient = Connect(hostnameOrIp);
                 var hybridConnection = new HybridConnection(tcpClient.Client);
-                Connect(hostnameOrIp);
+                Connect(hostnameOrIp).Close();
                 Log.Info("Activating repair mode");
                 hybridConnection.EasykeyInit();
                 hybridConnection.ClearCrash();
