@@ -55,7 +55,7 @@ namespace EvroLin.Common.Services
             Log.Info($"AppConfig aktualisiert App {appImei}");
             var newApp = new AppEntity
             {
-                Imei = app.Imei,
+                Imei = appImei,
                 UserName = app.UserName,
                 IsAuthorized = app.IsAuthorized ?? false,
                 MekmUserId = app.MekmUserId == null ? (Guid?)null : Guid.Parse(app.MekmUserId)
