@@ -35,8 +35,8 @@ namespace MEKM3
 			}
 
 		/// <summary>
-		/// The count parameter is not used. There are always 1000 more rounds over the raw bytes,
-		/// and the result is 128 uppercase hex characters, so it does not match Hash64.
+		/// There are count more rounds over the raw bytes, and the result is 128 uppercase hex
+		/// characters, so it does not match Hash64.
 		/// </summary>
 		public static String HashX(String input, int count)
 			{
@@ -45,7 +45,7 @@ namespace MEKM3
 				{
 				data = shaM.ComputeHash(Encoding.UTF8.GetBytes(input));
 
-				for (int i = 0; i < 1000; i++)
+				for (int i = 0; i < count; i++)
 					data = shaM.ComputeHash(data);
 				}
 			StringBuilder sb = new StringBuilder();
