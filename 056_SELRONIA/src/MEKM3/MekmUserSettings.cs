@@ -4006,9 +4006,9 @@ namespace MEKM3
                     {
                         if (!split.Panel1Collapsed)
                         {
-                            // This overload stores the Panel1 width in 96-DPI pixels, without the
-                            // per-mille mode that SaveSplitter uses.
-                            int splitWidth = (int)(split.Panel1.Width / scale);
+                            // This overload stores the Panel1 size along the splitter axis in 96-DPI
+                            // pixels, without the per-mille mode that SaveSplitter uses.
+                            int splitWidth = (int)((split.Orientation == Orientation.Horizontal ? split.Panel1.Height : split.Panel1.Width) / scale);
                             if (windowPosition.SplitWidth != splitWidth)
                             {
                                 windowPosition.SplitWidth = splitWidth;
