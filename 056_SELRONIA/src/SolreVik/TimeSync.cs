@@ -31,9 +31,7 @@ namespace SolreVik
             long t1 = now.Ticks;
             long t4;
 
-            // InterNetwork restricts the socket to IPv4, so an IPv6 address from DNS would fail on
-            // Connect.
-            using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            using (var socket = new Socket(ipEndPoint.AddressFamily, SocketType.Dgram, ProtocolType.Udp))
             {
                 socket.Connect(ipEndPoint);
                 // Without a timeout Receive would block forever when the reply datagram is lost.
