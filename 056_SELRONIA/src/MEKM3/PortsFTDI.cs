@@ -510,7 +510,7 @@ namespace MEKM3
                         }
                       }
                       catch
-                      { }
+                      { return false; }
                       break;
                     case FTDI.FT_DEVICE.FT_DEVICE_2232H:
                       try
@@ -529,7 +529,7 @@ namespace MEKM3
                         }
                       }
                       catch
-                      { }
+                      { return false; }
                       break;
                     case FTDI.FT_DEVICE.FT_DEVICE_232R:
                       try
@@ -548,7 +548,7 @@ namespace MEKM3
                         }
                       }
                       catch
-                      { }
+                      { return false; }
                       break;
                     case FTDI.FT_DEVICE.FT_DEVICE_232H:
                       try
@@ -567,7 +567,7 @@ namespace MEKM3
                         }
                       }
                       catch
-                      { }
+                      { return false; }
                       break;
                     case FTDI.FT_DEVICE.FT_DEVICE_4232H:
                       try
@@ -586,7 +586,7 @@ namespace MEKM3
                         }
                       }
                       catch
-                      { }
+                      { return false; }
                       break;
                     case FTDI.FT_DEVICE.FT_DEVICE_BM:
                       try
@@ -605,7 +605,7 @@ namespace MEKM3
                         }
                       }
                       catch
-                      { }
+                      { return false; }
                       break;
                     default:
                       {
