@@ -210,6 +210,9 @@ namespace MEKMStatistic {
 			mayclose = false;
 			try {
 				CreateStatistic();
+			} catch {
+				xlApp.Abort();
+				throw;
 			} finally {
 				mayclose = true;
 			} // try/finally
