@@ -237,6 +237,11 @@ namespace MEKMStatistic
 			{
 				CreateStatistic();
 			}
+			catch
+			{
+				xlApp.Abort();
+				throw;
+			}
 			finally
 			{
 				mayclose = true;
