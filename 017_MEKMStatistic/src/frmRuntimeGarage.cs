@@ -239,6 +239,11 @@ namespace MEKMStatistic
             {
                 CreateStatistic();
             }
+            catch
+            {
+                xlApp.Abort();
+                throw;
+            }
             finally
             {
                 mayclose = true;
