@@ -210,6 +210,11 @@ namespace MEKMStatistic
          {
             this.CreateStatistic();
          }
+         catch
+         {
+            this.xlApp.Abort();
+            throw;
+         }
          finally
          {
             this.mayclose = true;
