@@ -368,6 +368,11 @@ namespace MEKMStatistic
 			{
 				CreateStatistic();
 			}
+			catch
+			{
+				xlApp.Abort();
+				throw;
+			}
 			finally
 			{
 				mayclose = true;
