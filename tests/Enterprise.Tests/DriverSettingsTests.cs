@@ -291,5 +291,30 @@ namespace Enterprise.Tests
                 Assert.InRange(diff, (ahead - TimeSpan.FromMilliseconds(200)).Ticks, (ahead + TimeSpan.FromMilliseconds(200)).Ticks);
             }
         }
+
+        [Fact]
+        public void TimeSyncReachesATimeServerThatResolvesToAnIPv6Address()
+        {
+            // A loopback NTP server on IPv6, as a dual-stack machine may resolve the server name first.
+            using (var server = new UdpClient(new IPEndPoint(IPAddress.IPv6Loopback, 123)))
+            {
+                server.Client.ReceiveTimeout = 5000;
+                var thread = new Thread(() =>
+                {
+                    IPEndPoint client = null;
+                    try { server.Receive(ref client); } catch (SocketException) { return; }
+                    byte[] reply = new byte[48];
+                    uint seconds = (uint)((DateTime.UtcNow - new DateTime(1900, 1, 1)).Ticks / TimeSpan.TicksPerSecond);
+                    for (int i = 0; i < 4; i++)
+                        reply[40 + i] = (byte)(seconds >> (24 - 8 * i));
+                    server.Send(reply, reply.Length, client);
+                });
+                thread.Start();
+                long diff;
+                try { diff = TimeSync.GetNetworkTimeDiffTicks("::1"); }
+                finally { thread.Join(); }
+                Assert.InRange(diff, -TimeSpan.FromSeconds(2).Ticks, TimeSpan.FromSeconds(2).Ticks);
+            }
+        }
     }
 }
