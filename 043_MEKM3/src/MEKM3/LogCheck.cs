@@ -3307,6 +3307,7 @@ namespace MEKM3
 									Check2ChangeCount++;
 								}
 							}
+							Transaction.Commit();
 							return false;
 						}
 						else
@@ -3366,6 +3367,7 @@ namespace MEKM3
 							totalErrorsDone++;
 							Check2ChangeCount++;
 						}
+						Transaction.Commit();
 						return false;
 					}
 					else
