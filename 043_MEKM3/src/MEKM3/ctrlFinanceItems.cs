@@ -226,6 +226,8 @@ namespace MEKM3
                 }
 
                 // Stored indices are offset by 2. Values below 2 select the first entry.
+                DateTime storedStart = FilterStart;
+                DateTime storedEnd = FilterEnd;
                 if (CmbHistTimeSelectedIndex != null && CmbHistTimeSelectedIndex.Value >= 2)
                     toolCmbHistTime.SelectedIndex = Math.Min(CmbHistTimeSelectedIndex.Value - 2, toolCmbHistTime.Items.Count - 1);
                 else
@@ -235,7 +237,14 @@ namespace MEKM3
                 // data.
                 initializing = false;
                 base.Init(Database, softwareUser);
-                CalcDefaultFilter();
+                if (CmbHistTimeSelectedIndex == null || (storedStart == Globals.NullDate && storedEnd == Globals.MaxSqlSmallDate))
+                    CalcDefaultFilter();
+                else
+                {
+                    FilterStart = storedStart;
+                    FilterEnd = storedEnd;
+                    CalcEndFilter();
+                }
                 SetFilterRangeText();
             }
             finally
