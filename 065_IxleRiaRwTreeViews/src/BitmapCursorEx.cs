@@ -41,6 +41,9 @@ namespace IxleRia.RwTreeViews
         [DllImport("USER32.DLL")]
         public static extern bool DestroyIcon(IntPtr hIcon);
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private void Create()
         {
             this.handleDefaultCursor = CreateIconIndirect(ref this.iconInfoDefault);
@@ -238,6 +241,15 @@ namespace IxleRia.RwTreeViews
                                     this.iconInfoCopy.hbmColor = image3.GetHbitmap();
 
                                     this.Create();
+
+                                    DeleteObject(this.iconInfoDefault.hbmMask);
+                                    DeleteObject(this.iconInfoDefault.hbmColor);
+                                    DeleteObject(this.iconInfoNo.hbmMask);
+                                    DeleteObject(this.iconInfoNo.hbmColor);
+                                    DeleteObject(this.iconInfoLink.hbmMask);
+                                    DeleteObject(this.iconInfoLink.hbmColor);
+                                    DeleteObject(this.iconInfoCopy.hbmMask);
+                                    DeleteObject(this.iconInfoCopy.hbmColor);
                                 }
                             }
                         }
