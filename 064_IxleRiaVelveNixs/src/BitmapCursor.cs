@@ -103,6 +103,9 @@ namespace IxleRia.VelveNixs {
         [DllImport("USER32.DLL", EntryPoint = "DestroyIcon")]
         public static extern bool DestroyIcon(nint hIcon);
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(nint hObject);
+
         public BitmapCursor(Bitmap bmp, Cursor MoveCursor, Cursor NoCursor, Control ctrl) {
             // Both cursors take the move cursor's hotspot, because each bitmap starts with the
             // move cursor drawn at the origin.
@@ -190,6 +193,11 @@ namespace IxleRia.VelveNixs {
 
                     // Create the icons.
                     Create();
+
+                    DeleteObject(iconInfoDefault.hbmMask);
+                    DeleteObject(iconInfoDefault.hbmColor);
+                    DeleteObject(iconInfoNo.hbmMask);
+                    DeleteObject(iconInfoNo.hbmColor);
                 }
             }
      }
