@@ -677,6 +677,44 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void LogCheckKeepsTheChainOpenBeforeAnEntrySetInconsistentByHand()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "LogManualBreak", out string database);
+                try
+                {
+                    ctrlMain window = main.MainWindow1;
+                    Call(window.MainTreeModule, "btnNewElement_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(1000);
+                    Guid m1 = window.MainTreeModule.SelectedModulRow.ModulID;
+                    // Two reads of the module, 3 and 2 days ago, at neighbouring cells, neither ending nor beginning a chain;
+                    // the newer entry was set "inconsistent" by hand in the correction mode.
+                    DateTime first = DateTime.UtcNow.Date.AddDays(-3).AddHours(8);
+                    foreach (int cell in new[] { 1001, 1000 })
+                        Mekm3Sql.Database.Dx.taDxLog.InsertNew(m1, cell, first.AddDays(1001 - cell), first.AddDays(1001 - cell).Ticks - Globals.NullDate.Ticks, false, false,
+                            (short)(cell == 1001 ? LogActions.PowerOff : LogActions.PowerOn), null, null, Guid.Empty, new byte[1], null, null, null, 0, 0, 0, 1002 - cell, null, null, null, null, null, null, null, null, null, null);
+                    SqlStandIn.Scalar(database, "UPDATE DxLog SET CorrectionMode = " + (byte)LogCorrectionModes.SetInconsistentManually + " WHERE ModulID = '" + m1 + "' AND MemPos = 1000");
+                    window.Goto(ctrlMain.MainTrees.Modules, m1, ctrlMain.SubTabs.Properties);
+                    MainWindowTests.Pump(1000);
+                    var log = ShowPage<ctrlModulLog>(Field<ctrlMainModul>(window, "MainModulWindow1"), "tabModulesLog");
+                    // The consistency check, confirmed, does not join them: the older entry now ends its chain, the newer one stays unjoined.
+                    dialogs.Answer = f => { Button yes = f is frmQuestionBox ? YesButton(f) : null; yes?.PerformClick(); return yes != null; };
+                    Call(log, "btnLogCheck_Click", null, EventArgs.Empty);
+                    MainWindowTests.Pump(3000);
+                    Func<string, int, object> read = (column, cell) => SqlStandIn.Scalar(database, "SELECT " + column + " FROM DxLog WHERE ModulID = '" + m1 + "' AND MemPos = " + cell);
+                    Assert.Equal(new object[] { true, false }, new[] { read("LastConsistent", 1001), read("Consistent", 1000) });
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void CrashSearchOfALogEntryListsTheCrashWithItsActionName()
         {
             using (var dialogs = new DialogGuard())
