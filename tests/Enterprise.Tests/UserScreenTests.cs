@@ -468,6 +468,9 @@ namespace Enterprise.Tests
                 DateTime created = ((DateTime)SqlStandIn.Scalar(db, "SELECT Created FROM Documents")).ToLocalTime();
                 Assert.Equal(new object[] { user.XName, "Ausweis.txt", "Dienstausweis", created.ToShortDateString() + " " + created.ToLongTimeString() },
                     new[] { listed.Cells["ElementID"].FormattedValue, listed.Cells["Document"].Value, listed.Cells["Description"].Value, listed.Cells["Date"].FormattedValue });
+                // The first/last name toggle lists the software user last name first.
+                Call(documents, "btnToggleFirstnameLastname_Click", null, EventArgs.Empty);
+                Assert.Equal(user.XLastNameFirstName, listed.Cells["ElementID"].FormattedValue);
 
                 // "Änderungsprotokoll" opens (the guard notes any error box).
                 dialogs.Answer = LogError;
