@@ -603,7 +603,7 @@ namespace MEKM3
 				tvLocations.ContextMenuStrip = null;
 			}
 			else
-				btnNewFolder.Visible = true;
+				btnNewFolder.Visible = !readOnly;
 			btnNewFolder.Image =  (ToolIcons.FolderLocationNew.ToBitmap());
 			btnNewElement.Image =  (ToolIcons.LocationNew.ToBitmap());
 			btnImport.Image = (RessourceIcons.ImportCsv.ToBitmap());
@@ -748,10 +748,11 @@ namespace MEKM3
 				if (!g.Deleted && !g.IsScope)
 				{
 					var s = Database.dsMekm3.LocationGroups.FindByGroupID(g.Parent); ;
-					// The walk ends at a scope row or at a missing row, which "?? true" treats as
-					// an end.
+					// The walk ends at a scope row, at a missing row, which "?? true" treats as
+					// an end, or when a row repeats.
+					var seen = new HashSet<Guid>();
 					while (!(s?.IsScope ?? true))
-						s = Database.dsMekm3.LocationGroups.FindByGroupID(s.Parent);
+						s = seen.Add(s.GroupID) ? Database.dsMekm3.LocationGroups.FindByGroupID(s.Parent) : null;
 					var scopeID = s?.GroupID ?? Guid.Empty;
 					if (g.ParentScope != scopeID)
 					{
@@ -892,7 +893,7 @@ namespace MEKM3
 					{
 						if(GroupNodesQuickSearch.TryGetValue(grow.GroupID, out node))
 						{
-							node.Remove();
+							node?.Remove();
 							GroupNodesQuickSearch.Remove(grow.GroupID);
 						}
 					}
@@ -901,7 +902,7 @@ namespace MEKM3
 						if (GroupNodesQuickSearch.TryGetValue(grow.GroupID, out node))
 						{
 							TreeNode Parentnode = null;
-							if (!GroupNodesQuickSearch.TryGetValue(grow.Parent, out Parentnode))
+							if (!GroupNodesQuickSearch.TryGetValue(grow.Parent, out Parentnode) || node == null || Parentnode == null)
 							{
 								foreach (TreeNode n in selectionChanged)
 									tvLocations.SelectNode(n, false);
@@ -1160,6 +1161,12 @@ namespace MEKM3
 							foreach (TreeNode n in selectionChanged)
 								tvLocations.SelectNode(n, false);
 							return true;
+						}
+						if (nodeSearchParent == null)
+						{
+							foreach (TreeNode n in nodes)
+								n.Remove();
+							continue;
 						}
 						if (nodes.Length > 0)
 						{
@@ -1722,8 +1729,8 @@ namespace MEKM3
 			tvLocationsWasFocused = false;
 		}
 		/// <summary>
-		/// Returns the ParentScope of the group with that ID, else of the location with that ID,
-		/// else Guid.Empty.
+		/// Returns the ParentScope of the group with that ID (for a scope row its own ID), else of
+		/// the location with that ID, else Guid.Empty.
 		/// </summary>
 		Guid FindScope(Guid groupID)
 		{
@@ -1737,7 +1744,7 @@ namespace MEKM3
 					return Guid.Empty;
 				return l.ParentScope;
 			}
-			return row.ParentScope;
+			return row.IsScope ? row.GroupID : row.ParentScope;
 		}
 		public bool isNewNode = false;
 
@@ -2217,7 +2224,7 @@ namespace MEKM3
 
 		TreeNode ShowNode(TreeNode node)
 		{
-			if (!node.Parent.IsExpanded)
+			if (node.Parent != null && !node.Parent.IsExpanded)
 				node.Parent.Expand();
 			tvLocations.SelectSingleNode(node);
 			return node;
@@ -2513,6 +2520,7 @@ namespace MEKM3
 				}
 				// Each item is tagged with its tree node. Targets without the right are greyed out
 				// and get no click handler.
+				mnuItem.Click -= new EventHandler(newMnuItem_Click);
 				if (mayDrop(theParentNode, SoftwareUser.ScopeRightNames.LocationsView))
 					mnuItem.Click += new EventHandler(newMnuItem_Click);
 				else
@@ -2551,6 +2559,7 @@ namespace MEKM3
 						mnuItemSub.DropDownOpening += new EventHandler(newMnuLinkItem_DropDownOpening);
 					}
 				}
+				mnuItem.Click -= new EventHandler(newMnuItem_Click);
 				if (mayDrop(theParentNode, SoftwareUser.ScopeRightNames.LocationsView))
 					mnuItem.Click += new EventHandler(newMnuItem_Click);
 				else
