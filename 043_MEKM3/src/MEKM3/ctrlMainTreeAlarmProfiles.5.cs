@@ -1218,6 +1218,7 @@ namespace MEKM3
                         newMnuItem.DropDownOpening += new EventHandler(newMnuItem_DropDownOpening);
                     }
                 }
+                mnuItem.Click -= new EventHandler(newMnuItem_Click);
                 bool allowed = IsCopy(mnuItem) ? mayCopy(tvAlarmProfiles.SelNode, node) : mayMove(tvAlarmProfiles.SelNode, node);
                 if (allowed)
                 {
