@@ -2895,11 +2895,11 @@ namespace MEKM3
         }
 
         /// <summary>
-        /// Expects a node with a parent. Only the direct parent is expanded here.
+        /// Only the direct parent, if there is one, is expanded here.
         /// </summary>
         private TreeNode ShowNode(TreeNode node)
         {
-            if (!node.Parent.IsExpanded)
+            if (node.Parent != null && !node.Parent.IsExpanded)
                 node.Parent.Expand();
             tvModules.SelectSingleNode(node, true);
             return node;
@@ -3305,6 +3305,7 @@ namespace MEKM3
                         mnuSubItem.DropDownOpening += newMnuMoveItem_DropDownOpening;
                     }
                 }
+                mnuItem.Click -= newMnuItem_Click;
                 if (mayDrop(node, ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove))
                     mnuItem.Click += newMnuItem_Click;
                 else
@@ -3346,6 +3347,7 @@ namespace MEKM3
                         mnuSubItem.DropDownOpening += newMnuLinkItem_DropDownOpening;
                     }
                 }
+                mnuItem.Click -= newMnuItem_Click;
                 if (mayDrop(node, ValsaRa.SoftwareUser.ScopeRightNames.ModulesMove))
                     mnuItem.Click += newMnuItem_Click;
                 else
