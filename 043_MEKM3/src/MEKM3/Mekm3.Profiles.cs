@@ -978,6 +978,7 @@ namespace MEKM3
                 }
                 // A forbidden destination is grayed and gets no click handler, but it is not
                 // disabled. Its submenu still opens, so deeper folders stay reachable.
+                mnuItem.Click -= new EventHandler(newMnuItem_Click);
                 if (IsCopy(mnuItem))
                 {
                     if (mayCopy(tvProfiles.SelectedNode, node))
@@ -4086,7 +4087,7 @@ namespace MEKM3
         /// </summary>
         private TreeNode ShowNode(TreeNode node)
         {
-            if (!node.Parent.IsExpanded)
+            if (node.Parent != null && !node.Parent.IsExpanded)
                 node.Parent.Expand();
             tvProfiles.SelectSingleNode(node, true);
             return node;
