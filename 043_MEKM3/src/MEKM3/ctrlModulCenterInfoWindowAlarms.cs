@@ -1091,7 +1091,7 @@ namespace MEKM3
                         Alarms++;
                     }
 
-                    if (centerInfoRow.IsHybridBatAlarmStateNull() || centerInfoRow.IsHybridBatUtcDateNull() || centerInfoRow.IsAlarmProfileHybridBatNull() || centerInfoRow.AlarmProfileHybridBat == Guid.Empty)
+                    if (centerInfoRow.IsHybridBatAlarmStateNull() || centerInfoRow.IsHybridBatUtcDateNull() || centerInfoRow.IsAlarmProfileHybridBatNull() || centerInfoRow.AlarmProfileHybridBat == Guid.Empty || Database.dsMekm3.UI_AlarmProfiles.FindByAlarmProfileID(centerInfoRow.AlarmProfileHybridBat) == null)
                     {
                         EnableLine(ValsaRaAlarm_T.DbAlarmGroup.HybridBat, false);
                     }
