@@ -646,6 +646,7 @@ namespace MEKM3
                                 dcmb.SelectedValue = value;
                             }
                             dcmb.Enabled = true;
+                            IdWarningPics[i].Visible = false;
                         }
                         else if (ctrl is IxleRia.RwImageCombos.RwImageCombo)
                         {
@@ -654,6 +655,7 @@ namespace MEKM3
                             // Any previous selection is cleared before a new one is chosen.
                             cmb.SelectedIndex = -1;
                             cmb.Enabled = true;
+                            IdWarningPics[i].Visible = false;
                             string value = SelectedModulRows.M[nameCounter];
                             if (value == CommonTranslations.DifferentSettings)
                             {
