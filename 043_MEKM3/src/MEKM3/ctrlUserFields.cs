@@ -723,6 +723,7 @@ namespace MEKM3
 						else
 							icmb.SetValue(icmbText, ViewableUserRows.GroupByXU(index));
 						icmb.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.SwUser) && (UserType != UserTypes.User));
+						IdWarningPics[i].Visible = false;
 					}
 					else
 						if (ctrl is RwImageCombo)
@@ -731,6 +732,7 @@ namespace MEKM3
 							index = (int)cmb.Tag;
 							cmb.SelectedIndex = -1;
 							cmb.Enabled = ((!ServiceMode.Active) && (MekmCrypt.K != null)) || ((UserType != UserTypes.SwUser) && (UserType != UserTypes.User));
+							IdWarningPics[i].Visible = false;
 							string text = SelectedUserRows.U[index];
 							if (text == MekmTranslator.CommonTranslations.DifferentSettings)
 							{
