@@ -948,6 +948,7 @@ namespace MEKM3
                 {
                     ZoomChart.chart.AxisY.Step = 0;
                 }
+                forceAdjustAxis = false;
                 Int64 rangeAxisY = (Int64)ZoomChart.chart.AxisY.MainScale.To - (Int64)ZoomChart.chart.AxisY.MainScale.From;
                 Int64 labelHeight = System.Windows.Forms.TextRenderer.MeasureText("12:34:56", ZoomChart.chart.AxisY.Font).Height;
                 labelHeight += 1;
