@@ -1855,6 +1855,7 @@ namespace MEKM3
                     {
                         zoomchart.chart.AxisY.Step = 0;
                     }
+                    forceAdjustAxis = false;
                     // Seconds covered by the axis. Labels are rotated 90 degrees, so the room one
                     // label needs along the axis is the text height, not its width.
                     long range = (long)(double)zoomchart.chart.AxisY.MainScale.To - (long)(double)zoomchart.chart.AxisY.MainScale.From;
