@@ -1069,6 +1069,7 @@ namespace MEKM3
                 {
                     if (ZoomChart.chart.AxisY.Step != 0d) ZoomChart.chart.AxisY.Step = 0;
                 }
+                forceAdjustAxis = false;
                 // The scale values are cast through double to Int64 before the difference is
                 // taken.
                 Int64 diff = (Int64)(double)ZoomChart.chart.AxisY.MainScale.To - (Int64)(double)ZoomChart.chart.AxisY.MainScale.From;
