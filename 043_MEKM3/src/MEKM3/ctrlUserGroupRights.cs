@@ -1032,8 +1032,9 @@ namespace MEKM3
         /// <param name="modulNode">Actual treenode</param>
         private void UnChechBranch(TreeNode modulNode)
         {
-            foreach (TreeNode subNode in modulNode.Nodes)
+            for (int i = modulNode.Nodes.Count - 1; i >= 0; i--)
             {
+                TreeNode subNode = modulNode.Nodes[i];
                 // "+" copies show inherited rights and stay as they are. "-" copies show sub-group
                 // rights and are taken out of the branch.
                 if (subNode.Name.EndsWith("+"))
