@@ -819,8 +819,9 @@ namespace MEKM3
 		/// </summary>
 		private void UnChechBranch(System.Windows.Forms.TreeNode userNode)
 		{
-			foreach (System.Windows.Forms.TreeNode node in userNode.Nodes)
+			for (int i = userNode.Nodes.Count - 1; i >= 0; i--)
 			{
+				System.Windows.Forms.TreeNode node = userNode.Nodes[i];
 				if (!node.Name.EndsWith("+"))
 				{
 					if (node.Name.EndsWith("-"))
