@@ -154,6 +154,8 @@ namespace Enterprise.Tests
             // Read back from the database.
             Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Shift WHERE ShiftModelID = '" + model + "'")));
             Assert.Equal("24 56 0", SqlStandIn.Scalar(db, "SELECT CAST(StartTimeQ AS varchar) + ' ' + CAST(EndTimeQ AS varchar) + ' ' + CAST(Sunday AS varchar) FROM Shift WHERE ShiftModelID = '" + model + "' AND ID = '" + MekmGuids.GuidShiftNr1 + "'"));
+            // The added second shift keeps its whole day, 00:00 to 24:00.
+            Assert.Equal("0 96", SqlStandIn.Scalar(db, "SELECT CAST(StartTimeQ AS varchar) + ' ' + CAST(EndTimeQ AS varchar) FROM Shift WHERE ShiftModelID = '" + model + "' AND ID = '" + MekmGuids.GuidShiftNr2 + "'"));
             Assert.Equal(2, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Holidays WHERE HolidayListID = '" + list + "'")));
         }
 
