@@ -598,13 +598,6 @@ namespace MEKM3
               }
             }
             FieldItemType item = (FieldItemType)cmbField.SelectedItem;
-            // Columns without a table prefix get "Users." so they stay unambiguous when the
-            // expression joins nmUserClass. The prefix is stripped again at the end when nothing
-            // references nmUserClass.
-            if (!item.ColumnName.Contains("."))
-            {
-              filter.Append("Users.");
-            }
             // Class-bound and expiration-date columns open an extra parenthesis that is closed
             // further down. This list and the closing list must name the same columns, or the
             // parentheses stop balancing.
@@ -615,19 +608,19 @@ namespace MEKM3
                 filter.Append("(nmUserClass.ModulClassID = '" + item.UserClassID.ToString() + "' AND ");
                 break;
               case "ExpirationDate1":
-                filter.Append("(AlarmProfileExpiration1 <> '" + "{00000000-0000-0000-0000-0000}" + "' AND ");
+                filter.Append("(AlarmProfileExpiration1 <> '" + "{00000000-0000-0000-0000-000000000000}" + "' AND ");
                 break;
               case "ExpirationDate2":
-                filter.Append("(AlarmProfileExpiration2 <> '" + "{00000000-0000-0000-0000-0000}" + "' AND ");
+                filter.Append("(AlarmProfileExpiration2 <> '" + "{00000000-0000-0000-0000-000000000000}" + "' AND ");
                 break;
               case "ExpirationDate3":
-                filter.Append("(AlarmProfileExpiration3 <> '" + "{00000000-0000-0000-0000-0000}" + "' AND ");
+                filter.Append("(AlarmProfileExpiration3 <> '" + "{00000000-0000-0000-0000-000000000000}" + "' AND ");
                 break;
               case "ExpirationDate4":
-                filter.Append("(AlarmProfileExpiration4 <> '" + "{00000000-0000-0000-0000-0000}" + "' AND ");
+                filter.Append("(AlarmProfileExpiration4 <> '" + "{00000000-0000-0000-0000-000000000000}" + "' AND ");
                 break;
               case "ExpirationDate5":
-                filter.Append("(AlarmProfileExpiration5 <> '" + "{00000000-0000-0000-0000-0000}" + "' AND ");
+                filter.Append("(AlarmProfileExpiration5 <> '" + "{00000000-0000-0000-0000-000000000000}" + "' AND ");
                 break;
             }
 
@@ -653,6 +646,13 @@ namespace MEKM3
             }
             else
             {
+              // Columns without a table prefix get "Users." so they stay unambiguous when the
+              // expression joins nmUserClass. The prefix is stripped again at the end when nothing
+              // references nmUserClass.
+              if (!item.ColumnName.Contains("."))
+              {
+                filter.Append("Users.");
+              }
               filter.Append(item.ColumnName);
               switch (item.ValueType)
               {
