@@ -143,7 +143,11 @@ namespace EvroLin.EasyReport.Api.Modules
                 string crashId = Parameters.ValueOf<string>(parameters, Context.Request, "crashId", ParameterType.Path);
                 var body = Request.Body.AsString();
                 // Extract the Value from the body by removing possible leading and trailing "" while support null values
-                var processorName = string.IsNullOrEmpty(body) ? null : body.Substring(1, body.Length - 2);
+                var processorName = string.IsNullOrEmpty(body) || body == "null"
+                    ? null
+                    : body.Length >= 2 && body.StartsWith("\"") && body.EndsWith("\"")
+                        ? body.Substring(1, body.Length - 2)
+                        : body;
 
                 Preconditions.IsNotNull(crashId, "Required parameter: 'crashId' is missing at 'CrashCrashIdProcessorPut'");
                 _easyReportService.SetCrashProcessor(crashId, processorName);
