@@ -254,7 +254,7 @@ namespace EvroLin.EasyReport.Impl.Services
             entity.Processor = processor;
             if (processor != null)
             {
-                entity.ProcessingTime = DateTime.Now;
+                entity.ProcessingTime = DateTime.UtcNow;
                 entity.Status = Api.Models.Crash.StatusEnum.PROCESSING;
             }
             else
