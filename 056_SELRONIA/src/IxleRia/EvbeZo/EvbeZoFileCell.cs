@@ -296,7 +296,7 @@ namespace IxleRia.EvbeZo
 				// the current value never throws.
 				if (reportIconIndex == value)
 					return;
-				if (DataSource != null)
+				if ((dataSource != null || DataGridView != null) && DataSource != null)
 				{
 					if (reportIconIndexPropertyName != "" || reportIconKeyPropertyName != "")
 						throw new Exception("set ReportIcon not allowed in DataBound Mode");
@@ -315,7 +315,7 @@ namespace IxleRia.EvbeZo
 			{
 				if (reportIconKey == value)
 					return;
-				if (DataSource != null)
+				if ((dataSource != null || DataGridView != null) && DataSource != null)
 				{
 					if (reportIconIndexPropertyName != "" || reportIconKeyPropertyName != "")
 						throw new Exception("set ReportIcon not allowed in DataBound Mode");
@@ -704,10 +704,10 @@ namespace IxleRia.EvbeZo
 			else
 			{
 				lockImage = GetReportIcon(rowIndex);
-				if (lockImage == null)
+				if (lockImage == null && value != null)
 				{
 					// File type fallback uses the lower-case extension of the cell value. A null
-					// value throws here.
+					// value gets no icon.
 					lockImage = FileIcons.GetFileIcon(IO.Path.GetExtension(value.ToString()).ToLowerInvariant(), ImageSize);
 				}
 			}
@@ -795,17 +795,18 @@ namespace IxleRia.EvbeZo
 
 							// MEASURE THE WIDTH OF THE DISPLAYED VALUE
 							SizeF sz = graphics.MeasureString(formattedValue.ToString(), cellStyle.Font);
+							int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)sz.Width) / 2) : 0;
 
 							if (lockImage != null)
 							{
 								int ImageWidth = lockImage.Width + ImageMargin.Left + ImageMargin.Right;
 								// ALLOW 1 PIXEL OF ROOM
-								ImageBounds = new Rectangle((int)sz.Width + 1,
+								ImageBounds = new Rectangle(textLeft + (int)sz.Width + 1,
 									0,
 									ImageWidth,
 									cellBounds.Height);
 
-								Rectangle imgBounds = new Rectangle(cellBounds.X + (int)sz.Width + 1 + ImageMargin.Left,
+								Rectangle imgBounds = new Rectangle(cellBounds.X + textLeft + (int)sz.Width + 1 + ImageMargin.Left,
 									cellBounds.Y + ImageMargin.Top,
 									lockImage.Width,
 									lockImage.Height);
@@ -815,7 +816,7 @@ namespace IxleRia.EvbeZo
 							}
 							else
 							{
-								ImageBounds = new Rectangle((int)sz.Width + 1, 0, 0, cellBounds.Height);
+								ImageBounds = new Rectangle(textLeft + (int)sz.Width + 1, 0, 0, cellBounds.Height);
 							}
 							break;
 						}
