@@ -9,7 +9,7 @@ namespace IxleRia.EvbeZo
 	/// <summary>
 	/// Column whose template is a EvbeZoFileCell. Each property here reads and writes the
 	/// template's value, which reaches existing rows only through cells cloned from the template
-	/// later.
+	/// later, except the image lists, which are also handed to existing cells that held the old list.
 	/// </summary>
 	public class EvbeZoFileColumn: DataGridViewTextBoxColumn
 	{
@@ -100,9 +100,10 @@ namespace IxleRia.EvbeZo
 				return ((EvbeZoFileCell)CellTemplate).ImageList.ImageList;
 			}
 			// The old cached list is disposed before a new one wraps the ImageList given. Cells
-			// cloned earlier keep a reference to the disposed list.
+			// cloned earlier that held the old list are given the new one.
 			set
 			{
+				var oldList = ((EvbeZoFileCell)CellTemplate).ImageList;
 				if (((EvbeZoFileCell)CellTemplate).ImageList != null)
 				{
 					((EvbeZoFileCell)CellTemplate).ImageList.Dispose();
@@ -114,6 +115,15 @@ namespace IxleRia.EvbeZo
 				else
 				{
 					((EvbeZoFileCell)CellTemplate).ImageList = new CachedImageList(value);
+				}
+				if (oldList != null && DataGridView != null)
+				{
+					for (int i = 0; i < DataGridView.Rows.Count; i++)
+					{
+						EvbeZoFileCell cell = DataGridView.Rows.SharedRow(i).Cells[Index] as EvbeZoFileCell;
+						if (cell != null && cell != CellTemplate && cell.ImageList == oldList)
+							cell.ImageList = ((EvbeZoFileCell)CellTemplate).ImageList;
+					}
 				}
 			}
 		}
@@ -128,6 +138,7 @@ namespace IxleRia.EvbeZo
 			}
 			set
 			{
+				var oldHooverList = ((EvbeZoFileCell)CellTemplate).ImageListHoover;
 				if (((EvbeZoFileCell)CellTemplate).ImageListHoover != null)
 				{
 					((EvbeZoFileCell)CellTemplate).ImageListHoover.Dispose();
@@ -139,6 +150,15 @@ namespace IxleRia.EvbeZo
 				else
 				{
 					((EvbeZoFileCell)CellTemplate).ImageListHoover = new CachedImageList(value);
+				}
+				if (oldHooverList != null && DataGridView != null)
+				{
+					for (int i = 0; i < DataGridView.Rows.Count; i++)
+					{
+						EvbeZoFileCell cell = DataGridView.Rows.SharedRow(i).Cells[Index] as EvbeZoFileCell;
+						if (cell != null && cell != CellTemplate && cell.ImageListHoover == oldHooverList)
+							cell.ImageListHoover = ((EvbeZoFileCell)CellTemplate).ImageListHoover;
+					}
 				}
 			}
 		}
