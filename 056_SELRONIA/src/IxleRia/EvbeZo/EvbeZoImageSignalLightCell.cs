@@ -152,18 +152,19 @@ namespace IxleRia.EvbeZo
             // an alarm.
             if (value != null && threshold != null)
             {
-                // Exact double comparison is used only when both sides are boxed doubles. Any
-                // other pair goes through Convert.ToInt64, which rounds to the nearest whole
-                // number: a float 3.4 against an int threshold 3 becomes 3 > 3, so it does not
-                // alarm. A non-numeric value makes Convert throw, which the caller catches.
-                if (value.GetType() == typeof(double) && threshold.GetType() == typeof(double))
+                // Double comparison is used when both sides are boxed doubles, floats or decimals
+                // of the same type. Any other pair goes through Convert.ToInt64, which rounds to
+                // the nearest whole number: a float 3.4 against an int threshold 3 becomes 3 > 3,
+                // so it does not alarm. A non-numeric value makes Convert throw, which the caller
+                // catches.
+                if (value.GetType() == threshold.GetType() && (value is double || value is float || value is decimal))
                 {
                     // AlarmIfLower flips the direction for values where falling below the limit is
                     // the bad case. Equal values never trip in either direction.
                     if (AlarmIfLower)
-                        return ((double)value) < ((double)threshold);
+                        return Convert.ToDouble(value) < Convert.ToDouble(threshold);
                     else
-                        return ((double)value) > ((double)threshold);
+                        return Convert.ToDouble(value) > Convert.ToDouble(threshold);
                 }
                 else
                 {
@@ -365,6 +366,7 @@ namespace IxleRia.EvbeZo
             DataGridViewThisCell.ImageMargin = ImageMargin;
             DataGridViewThisCell.ImageSize = ImageSize;
             DataGridViewThisCell.DisplayStyle = DisplayStyle;
+            DataGridViewThisCell.AlarmIfLower = AlarmIfLower;
             return DataGridViewThisCell;
         }
         protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
@@ -579,14 +581,15 @@ namespace IxleRia.EvbeZo
                     default: //links ausgerichteter Text
                         {
                             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
-                            // For left-aligned text, the icon sits just after the measured text.
-                            // MeasureString can differ slightly from how the grid draws text, so
-                            // the position is approximate.
+                            // For left-aligned or centred text, the icon sits just after the
+                            // measured text. MeasureString can differ slightly from how the grid
+                            // draws text, so the position is approximate.
                             SizeF textSize = graphics.MeasureString(formattedValue.ToString(), cellStyle.Font);
-                            ImageBounds = new Rectangle((int)textSize.Width + 1, 0, imgHorizontalExtension, cellBounds.Height);
+                            int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)textSize.Width) / 2) : 0;
+                            ImageBounds = new Rectangle(textLeft + (int)textSize.Width + 1, 0, imgHorizontalExtension, cellBounds.Height);
                             if (reportIcon != null)
                             {
-                                Rectangle iconBounds = new Rectangle(cellBounds.X + (int)textSize.Width + 1 + ImageMargin.Left, cellBounds.Y + ImageMargin.Top, reportIcon.Width, reportIcon.Height);
+                                Rectangle iconBounds = new Rectangle(cellBounds.X + textLeft + (int)textSize.Width + 1 + ImageMargin.Left, cellBounds.Y + ImageMargin.Top, reportIcon.Width, reportIcon.Height);
                                 graphics.DrawImage(reportIcon, iconBounds);
                             }
                         }
