@@ -936,10 +936,11 @@ namespace IxleRia.EvbeZo
                             // it is between the text anf the plus sign.  well, at least a try
                             //
                             SizeF size = new SizeF();
-                            // The text width decides where the image goes, so the image follows
-                            // the text. Example: text 40.6 pixels wide gives an image band
-                            // starting at x = 41.
-                            size = graphics.MeasureString(formattedValue.ToString(), cellStyle.Font);
+                            // The text end decides where the image goes, so the image follows
+                            // the text. Example: left aligned text 40.6 pixels wide gives an image
+                            // band starting at x = 41.
+                            size = graphics.MeasureString(Convert.ToString(formattedValue), cellStyle.Font);
+                            int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)size.Width) / 2) : 0;
                             
                             if (img != null)
                             {
@@ -948,17 +949,17 @@ namespace IxleRia.EvbeZo
 
                                 // One pixel gap after the measured text; the band spans the full
                                 // cell height so hovering anywhere above or below the icon counts.
-                                ImageBounds = new Rectangle((int)size.Width + 1, 0,
+                                ImageBounds = new Rectangle(textLeft + (int)size.Width + 1, 0,
                                     width, cellBounds.Height);
 
-                                Rectangle imgRct = new Rectangle(cellBounds.X + (int)size.Width + 1 + ImageMargin.Left,
+                                Rectangle imgRct = new Rectangle(cellBounds.X + textLeft + (int)size.Width + 1 + ImageMargin.Left,
                                     cellBounds.Y + ImageMargin.Top,
                                     img.Width, img.Height
                                     );
                                 graphics.DrawImage(img, imgRct);
                             }
                             else
-                                ImageBounds = new Rectangle((int)size.Width + 1, 0,
+                                ImageBounds = new Rectangle(textLeft + (int)size.Width + 1, 0,
                                     0, cellBounds.Height);
 
                             break;
