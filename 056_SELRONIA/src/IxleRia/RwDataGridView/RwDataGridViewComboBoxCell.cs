@@ -459,6 +459,7 @@ namespace IxleRia.RwDataGridView
 
 		protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
 		{
+			object rawValue = value;
 			value = base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
 			if (!(OwningColumn is RwDataGridViewComboBoxColumn) || ((RwDataGridViewComboBoxColumn)OwningColumn).LockValue == null)
 			{
@@ -476,7 +477,7 @@ namespace IxleRia.RwDataGridView
 				{
 					ImageCombo.SelectedIndex = -1;
 				}
-				if (value != null)
+				if (value != null && rawValue != null && !(rawValue is DBNull))
 				{
 					switch (showErrorValue)
 					{
@@ -714,7 +715,7 @@ namespace IxleRia.RwDataGridView
 				{
 					image = null;
 				}
-				if (image == null && indentIfNoImage)
+				if (image == null && !indentIfNoImage)
 				{
 					textClip = clipBounds;
 					cellBoundsText = cellBounds;
