@@ -26,10 +26,10 @@ namespace IxleRia.RwDataGridView
             [SuppressMessage("ReSharper", "VirtualMemberCallInConstructor")]
             set
             {
-                // Accepts null or a template whose type is assignable from
-                // RwDataGridViewImageTextBoxCell. Any other cell type is rejected, because every
+                // Accepts null or a template that is a RwDataGridViewImageTextBoxCell or derives
+                // from it. Any other cell type is rejected, because every
                 // property below casts the template to that type.
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RwDataGridViewImageTextBoxCell)))
+                if (value != null && !typeof(RwDataGridViewImageTextBoxCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a RwDataGridViewImageTextBoxCell");
                 }
