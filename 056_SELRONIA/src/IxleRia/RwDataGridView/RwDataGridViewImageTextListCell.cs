@@ -825,6 +825,8 @@ namespace IxleRia.RwDataGridView
             catch (Exception e)
             {
                 System.Console.WriteLine(e.ToString());
+                icon = DataErrorIcon ?? "";
+                text = DataErrorText ?? (value == null ? "" : value.ToString());
             }
         }
 
@@ -1015,11 +1017,12 @@ namespace IxleRia.RwDataGridView
 
                         // Paint the image in the remaining space.
                         SizeF airdeLine = graphics.MeasureString(txt, cellStyle.Font);
+                        int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)airdeLine.Width) / 2) : 0;
 
                         if (img != null && ImageList != null)
                         {
                             int imageWidth = ImageList.ImageSize.Width + ImageMargin.Left + ImageMargin.Right;
-                            ImageBounds = new Rectangle((int)airdeLine.Width + 1, 0, imageWidth, cellBounds.Height);
+                            ImageBounds = new Rectangle(textLeft + (int)airdeLine.Width + 1, 0, imageWidth, cellBounds.Height);
                             switch (cellStyle.Alignment)
                             {
                                 case DataGridViewContentAlignment.MiddleLeft:
@@ -1027,7 +1030,7 @@ namespace IxleRia.RwDataGridView
                                 case DataGridViewContentAlignment.MiddleRight:
 
                                     Rectangle imageRectCen = new Rectangle(
-                                        cellBounds.X + (int)airdeLine.Width + 1 + ImageMargin.Left,
+                                        cellBounds.X + textLeft + (int)airdeLine.Width + 1 + ImageMargin.Left,
                                         cellBounds.Y + ImageMargin.Top + (cellBounds.Height - ImageList.ImageSize.Height - ImageMargin.Vertical) / 2,
                                         ImageList.ImageSize.Width,
                                         ImageList.ImageSize.Height);
@@ -1050,7 +1053,7 @@ namespace IxleRia.RwDataGridView
                                 default:
 
                                     Rectangle imageRectTop = new Rectangle(
-                                        cellBounds.X + (int)airdeLine.Width + 1 + ImageMargin.Left,
+                                        cellBounds.X + textLeft + (int)airdeLine.Width + 1 + ImageMargin.Left,
                                         cellBounds.Y + ImageMargin.Top,
                                         ImageList.ImageSize.Width,
                                         ImageList.ImageSize.Height);
@@ -1073,7 +1076,7 @@ namespace IxleRia.RwDataGridView
                         }
                         else
                         {
-                            ImageBounds = new Rectangle((int)airdeLine.Width + 1, 0, 0, cellBounds.Height);
+                            ImageBounds = new Rectangle(textLeft + (int)airdeLine.Width + 1, 0, 0, cellBounds.Height);
                         }
 
                         break;
