@@ -406,6 +406,7 @@ namespace IxleRia.RwDataGridView
 
                 }
                 graphics.DrawImage(img, r);
+                img.Dispose();
             }
             base.PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
         }
