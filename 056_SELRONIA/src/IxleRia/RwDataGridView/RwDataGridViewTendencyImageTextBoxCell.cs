@@ -43,11 +43,11 @@ namespace IxleRia.RwDataGridView
         {
             get
             {
-                // Falls back to the grid's data source; this throws if the cell is not yet
+                // Falls back to the grid's data source, and to null when the cell is not yet
                 // attached to a grid.
                 if (dataSource == null)
                 {
-                    return DataGridView.DataSource;
+                    return DataGridView != null ? DataGridView.DataSource : null;
                 }
                 return dataSource;
             }
@@ -359,9 +359,16 @@ namespace IxleRia.RwDataGridView
 
                         // then paint image at writting text end
                         SizeF sizeMeasurement = graphics.MeasureString(formattedValue.ToString(), cellStyle.Font);
+                        int nTextStart = 0;
+                        if (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter ||
+                            cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter ||
+                            cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter)
+                        {
+                            nTextStart = Math.Max(0, (cellBounds.Width - (int)sizeMeasurement.Width) / 2);
+                        }
 
-                        // The icon starts 1 pixel after the measured text width, e.g. text 50
-                        // pixels wide puts the icon area at X = 51.
+                        // The icon starts 1 pixel after the end of the measured text, e.g. left
+                        // aligned text 50 pixels wide puts the icon area at X = 51.
                         if (PlayIcon != null)
                         {
 
@@ -369,11 +376,11 @@ namespace IxleRia.RwDataGridView
                             int nImageWidth = PlayIcon.Width + ImageMargin.Left + ImageMargin.Right ;
 
                             // set image bounds
-                            ImageBounds = new Rectangle((int)sizeMeasurement.Width+1, 0, nImageWidth, cellBounds.Height);
+                            ImageBounds = new Rectangle(nTextStart + (int)sizeMeasurement.Width+1, 0, nImageWidth, cellBounds.Height);
 
                             // paint image
                             Rectangle pitt = new Rectangle(
-                                cellBounds.X + (int)sizeMeasurement.Width + 1 + ImageMargin.Left,
+                                cellBounds.X + nTextStart + (int)sizeMeasurement.Width + 1 + ImageMargin.Left,
                                 cellBounds.Y + ImageMargin.Top,
                                 PlayIcon.Width,
                                 PlayIcon.Height);
@@ -381,7 +388,7 @@ namespace IxleRia.RwDataGridView
                         }
                         else 
                         {
-                            ImageBounds = new Rectangle((int)sizeMeasurement.Width+1, 0,0 , cellBounds.Height); ;
+                            ImageBounds = new Rectangle(nTextStart + (int)sizeMeasurement.Width+1, 0,0 , cellBounds.Height); ;
                         }
 
                         return;
