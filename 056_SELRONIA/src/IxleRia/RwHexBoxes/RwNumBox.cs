@@ -27,7 +27,14 @@ namespace IxleRia.RwHexBoxes
             {
                 if (this.Text.Length > 0)
                 {
-                    return Int32.Parse(this.Text);
+                    try
+                    {
+                        return Int32.Parse(this.Text);
+                    }
+                    catch (OverflowException)
+                    {
+                        return Int32.MaxValue;
+                    }
                 }
                 else
                 {
@@ -78,6 +85,10 @@ namespace IxleRia.RwHexBoxes
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
+            if (this.Value < this.minValue)
+            {
+                this.Value = this.minValue;
+            }
             this.justEntered = false;
         }
 
@@ -113,7 +124,7 @@ namespace IxleRia.RwHexBoxes
                 this.Text = s.ToString();
             }
             int i1 = this.Value;   // there may be errors
-            if ((i1 < this.minValue) || (i1 > this.maxValue))
+            if (i1 > this.maxValue)
             {
                 bRealError = true;
                 this.Value = i1;    // put back within range, generating a new textChanged
