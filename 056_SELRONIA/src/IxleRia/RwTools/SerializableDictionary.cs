@@ -69,10 +69,13 @@ namespace IxleRia.RwTools
 
             if (wasEmpty) return;
             //<list>
+            reader.MoveToContent();
+            bool listWasEmpty = reader.IsEmptyElement;
             reader.ReadStartElement("list");
+            reader.MoveToContent();
 
             //if <list/> empty
-            if (reader.NodeType == System.Xml.XmlNodeType.EndElement) //empty list
+            if (listWasEmpty) //empty list
             {
             }
             else
@@ -107,7 +110,9 @@ namespace IxleRia.RwTools
                 reader.ReadEndElement();
             }
             //</parent>
-            reader.ReadEndElement();
+            reader.MoveToContent();
+            if (reader.NodeType == System.Xml.XmlNodeType.EndElement)
+                reader.ReadEndElement();
         }
 
 
