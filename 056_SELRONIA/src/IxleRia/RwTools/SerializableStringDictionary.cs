@@ -71,10 +71,13 @@ namespace IxleRia.RwTools
 
             if (wasEmpty) return;
             //<list>
+            reader.MoveToContent();
+            bool listWasEmpty = reader.IsEmptyElement;
             reader.ReadStartElement("list");
+            reader.MoveToContent();
 
             //if <list/> empty
-            if (reader.NodeType == System.Xml.XmlNodeType.EndElement) //empty list
+            if (listWasEmpty) //empty list
             {
             }
             else
@@ -108,7 +111,9 @@ namespace IxleRia.RwTools
                 reader.ReadEndElement();
             }
             //</parent>
-            reader.ReadEndElement();
+            reader.MoveToContent();
+            if (reader.NodeType == System.Xml.XmlNodeType.EndElement)
+                reader.ReadEndElement();
         }
 
 
