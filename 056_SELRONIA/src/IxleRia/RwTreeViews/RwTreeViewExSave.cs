@@ -237,6 +237,11 @@ namespace IxleRia.RwTreeViews
             {
                 return null;
             }
+            finally
+            {
+                if (nodeView != null)
+                    nodeView.Dispose();
+            }
         }
 
 
