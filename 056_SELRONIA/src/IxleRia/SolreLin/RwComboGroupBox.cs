@@ -141,13 +141,13 @@ namespace IxleRia.SolreLin
 				// The list is sorted only for the "<< " removal entries. The ">> " suggestions
 				// follow the key order of the SortedDictionary.
 				Array.Sort(textParts);
-				var partsList = new List<string>(textParts);
+				var partsList = new List<string>(Array.ConvertAll(textParts, p => p.Trim()));
 
 				// Vorschläge zur zusatz-Zuordnung
 				foreach (var item in breakText)
 				{
-					// Untrimmed parts are compared here, so a part with spaces around it does not
-					// hide its suggestion.
+					// Trimmed parts are compared here, so a part with spaces around it still
+					// hides its suggestion.
 					if (!partsList.Contains(item.Key))
 					{
 						this.Items.Add(
@@ -266,6 +266,7 @@ namespace IxleRia.SolreLin
 				else if (text.StartsWith("<< "))
 				{
 					text = text.Substring(3);
+					this.oldText = string.Join(this.splitString, Array.ConvertAll(this.oldText.Split(this.splitChar), p => p.Trim()));
 					if (this.oldText != "" &&
 						text != "")
 					{
