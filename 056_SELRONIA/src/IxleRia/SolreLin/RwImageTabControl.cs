@@ -421,7 +421,7 @@ namespace IxleRia.SolreLin
 					{
 						// Per page, an image found in the selected list wins; otherwise the normal
 						// list's image at the same index or key is used.
-						img = (ImageListSelected.Images[tabPage.ImageIndex] ?? ImageList.Images[tabPage.ImageIndex]);
+						img = ((tabPage.ImageIndex < ImageListSelected.Images.Count ? ImageListSelected.Images[tabPage.ImageIndex] : null) ?? ImageList.Images[tabPage.ImageIndex]);
 					}
 					// A non-empty ImageKey overrides the image chosen by ImageIndex.
 					if (tabPage.ImageKey != "")
@@ -555,7 +555,7 @@ namespace IxleRia.SolreLin
 				{
 					if (tabPage.ImageIndex != -1 && tabPage.ImageKey == "")
 					{
-						img = (ImageListSelected.Images[tabPage.ImageIndex] ?? ImageList.Images[tabPage.ImageIndex]);
+						img = ((tabPage.ImageIndex < ImageListSelected.Images.Count ? ImageListSelected.Images[tabPage.ImageIndex] : null) ?? ImageList.Images[tabPage.ImageIndex]);
 					}
 					if (tabPage.ImageKey != "")
 					{
