@@ -51,7 +51,7 @@ namespace IxleRia.SolreLin
 
 				// Normalizes CRLF and the two-character sequence backslash-n to newlines, then
 				// splits on spaces so each newline starts a word.
-				Words = value.
+				Words = (value ?? "").
 					Replace("\r\n", "\n").
 					Replace("\\n", "\n").
 					Replace(" \n", "\n").
