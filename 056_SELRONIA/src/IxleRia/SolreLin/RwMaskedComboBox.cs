@@ -27,6 +27,8 @@ namespace IxleRia.SolreLin
 			// the next keystroke replaces it.
 			SelectedIndexChanged += delegate (object sender, EventArgs e)
 			{
+				if (SelectedIndex >= 0)
+					maskedTextBox.Text = GetItemText(SelectedItem);
 				maskedTextBox.Focus();
 				maskedTextBox.SelectAll();
 			};
