@@ -117,6 +117,7 @@ namespace IxleRia.SolreLin
 			get { return Text; }
 			set
 			{
+				initFlag = true;
 				base.Text = value;
 				isEdit = false;
 				originalText = Text;
@@ -127,7 +128,7 @@ namespace IxleRia.SolreLin
 
 		/// <summary>
 		/// Programmatic assignment raises TextChanged with initFlag set, so it does not switch to
-		/// edit mode; outside edit mode the old text becomes the value Escape restores.
+		/// edit mode; outside edit mode the new text becomes the value Escape restores.
 		/// </summary>
 		public override string Text
 		{
@@ -135,7 +136,7 @@ namespace IxleRia.SolreLin
 			set
 			{
 				if (!isEdit)
-					originalText = Text;
+					originalText = value;
 				initFlag = true;
 				base.Text = value;
 				initFlag = false;
