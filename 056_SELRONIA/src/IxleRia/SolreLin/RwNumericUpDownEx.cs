@@ -92,7 +92,7 @@ namespace IxleRia.SolreLin
 			HideUnit = false;
 			Select();
 			Select(0, Text.Length);
-			Value = statValue.Avg;
+			SaveSetValueBetweenMinMax(statValue.Avg);
 			SetEdit();
 		}
 
