@@ -18,6 +18,12 @@ namespace IxleRia.SolreLin
 
 		protected override void Dispose(bool disposing) 
 		{
+			if (timer != null)
+			{
+				timer.Stop();
+				timer.Dispose();
+				timer = null;
+			}
 			if (marqueeBrush != null)
 			{
 				marqueeBrush.Dispose();
