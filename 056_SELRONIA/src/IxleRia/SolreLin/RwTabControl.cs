@@ -297,9 +297,14 @@ namespace IxleRia.SolreLin
 					Bitmap imageBack = new Bitmap(src.Width, src.Height);
 					using (Graphics g = Graphics.FromImage(imageBack)) 
 					{
-						g.CopyFromScreen(src.X, src.Y, 0, 0, src.Size);
-						r.Inflate(-3, -2);
-						g.FillRectangle(semiTransparentBrush, r);
+						try {
+							g.CopyFromScreen(src.X, src.Y, 0, 0, src.Size);
+							r.Inflate(-3, -2);
+							g.FillRectangle(semiTransparentBrush, r);
+						} catch (System.ComponentModel.Win32Exception) 
+						{
+							g.FillRectangle(Brushes.White, 0, 0, imageBack.Width, imageBack.Height);
+						}
 					}
 					this.SwitchPanel.BackgroundImage = imageBack;
 
