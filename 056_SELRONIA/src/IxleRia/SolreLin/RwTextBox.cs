@@ -107,7 +107,7 @@ namespace IxleRia.SolreLin
 				// originalText is only taken while not editing, so Escape returns to the text from
 				// before the edit.
 				if (!this.isEdit)
-					originalText = Text;
+					originalText = value;
 				// initFlag stops text set through code from starting an edit in OnTextChanged.
 				this.initFlag = true;
 				base.Text = value;
