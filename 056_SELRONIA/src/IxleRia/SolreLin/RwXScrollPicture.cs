@@ -48,6 +48,7 @@ namespace IxleRia.SolreLin
             { 
                 image = value;
                 this.Invalidate();
+                if (smallImage != null) smallImage.Dispose();
                 smallImage = null;
             }
         }
@@ -110,7 +111,7 @@ namespace IxleRia.SolreLin
                 }
                 else
                 {
-                    rect = new Rectangle(rect.X + (rect.Height - rect.Width) / 2, rect.Y, rect.Width, rect.Width);
+                    rect = new Rectangle(rect.X, rect.Y + (rect.Height - rect.Width) / 2, rect.Width, rect.Width);
                 }
             }
 
