@@ -405,7 +405,7 @@ namespace IxleRia.SolreLin
                     // The format is set to a single-space custom format so the base control draws
                     // nothing. WndProc then paints the placeholder text over it.
                     base.Format = DateTimePickerFormat.Custom;
-                    this.CustomFormat = " ";
+                    this.BlankCustomFormat();
 
                     // The base value is set last. OnValueChanged then sees the placeholder flags
                     // that are already set and keeps the blank format.
@@ -416,7 +416,7 @@ namespace IxleRia.SolreLin
                     this.isinactive = true;
                     this.isdifferent = false;
                     base.Format = DateTimePickerFormat.Custom;
-                    this.CustomFormat = " ";
+                    this.BlankCustomFormat();
 
                     base.Value = this.defaultDate;
                 }
@@ -427,6 +427,7 @@ namespace IxleRia.SolreLin
                     // The private format field is restored rather than base.Format, because
                     // base.Format is still Custom after a placeholder.
                     base.Format = this.format;
+                    this.RestoreCustomFormat();
 
                     base.Value = value;
                 }
@@ -463,6 +464,27 @@ namespace IxleRia.SolreLin
 
         private DateTimePickerFormat format = DateTimePickerFormat.Short;
 
+        /// <summary>custom format string kept while the blank placeholder format is shown. </summary>
+        private string customFormat;
+
+        private void BlankCustomFormat()
+        {
+            if (this.CustomFormat != " ")
+            {
+                this.customFormat = this.CustomFormat;
+            }
+
+            this.CustomFormat = " ";
+        }
+
+        private void RestoreCustomFormat()
+        {
+            if (this.CustomFormat == " ")
+            {
+                this.CustomFormat = this.customFormat;
+            }
+        }
+
         /// <summary>
         /// The format is reapplied on every change, so a value change from the base control cannot
         /// leave the blank format in place for a real date, or the other way round.
@@ -472,16 +494,17 @@ namespace IxleRia.SolreLin
             if (this.Value == DifferentDate)
             {
                 base.Format = DateTimePickerFormat.Custom;
-                CustomFormat = " ";
+                this.BlankCustomFormat();
             }
             else if (this.Value == InactiveDate)
             {
                 base.Format = DateTimePickerFormat.Custom;
-                CustomFormat = " ";
+                this.BlankCustomFormat();
             }
             else
             {
                 base.Format = this.format;
+                this.RestoreCustomFormat();
             }
 
             // While SetValueBetweenMinMax runs with RiseChangeEvent false, this skips the base
@@ -689,7 +712,7 @@ namespace IxleRia.SolreLin
                     // placeholder state and blanks the format.
                     base.Value = this.defaultDate;
                     base.Format = DateTimePickerFormat.Custom;
-                    this.CustomFormat = " ";
+                    this.BlankCustomFormat();
 
                     return true;
                 }
@@ -700,7 +723,7 @@ namespace IxleRia.SolreLin
 
                     base.Value = this.defaultDate;
                     base.Format = DateTimePickerFormat.Custom;
-                    this.CustomFormat = " ";
+                    this.BlankCustomFormat();
 
                     return true;
                 }
@@ -711,6 +734,7 @@ namespace IxleRia.SolreLin
 
                     base.Value = this.MinDate;
                     base.Format = this.format;
+                    this.RestoreCustomFormat();
 
                     return false;
                 }
@@ -721,6 +745,7 @@ namespace IxleRia.SolreLin
 
                     base.Value = this.MaxDate;
                     base.Format = this.format;
+                    this.RestoreCustomFormat();
 
                     return false;
                 }
@@ -730,6 +755,7 @@ namespace IxleRia.SolreLin
                     this.isdifferent = false;
                     base.Value = value;
                     base.Format = this.format;
+                    this.RestoreCustomFormat();
 
                     return true;
                 }
