@@ -12,7 +12,7 @@ namespace MEKM3
 		{
 		StreamWriter writer;
 		char Separator = ';';
-		Char[] InvalidChars = new System.Char[] { '\"', ';' };
+		Char[] InvalidChars = new System.Char[] { '\"', ';', '\r', '\n' };
 		bool first = true;
 
 		public CsvWriter( String Filename, Char Separator )
@@ -43,8 +43,8 @@ namespace MEKM3
 				this.first = false;
 			else
 				this.writer.Write( this.Separator );
-			// The check covers only quotes and the separator; a field with a line break is written
-			// without quotes.
+			// The check covers quotes, the separator and line breaks; such a field is written
+			// in quotes.
 			if( element.IndexOfAny( InvalidChars ) >= 0 )
 				{
 				this.writer.Write('\"');
