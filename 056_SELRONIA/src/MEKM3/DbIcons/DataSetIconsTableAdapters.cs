@@ -138,7 +138,7 @@ namespace MEKM3.DbIcons.DataSetIconsTableAdapters
             this._commandCollection[3].CommandText = "SELECT IconID, Type, Icon, Timestamp FROM Icons WHERE (Timestamp > @Timestamp) AND ((Type & @Type) <> 0)";
             this._commandCollection[3].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Timestamp", global::System.Data.SqlDbType.Timestamp, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Timestamp", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
-            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Type", global::System.Data.SqlDbType.Int, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Type", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[3].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Type", global::System.Data.SqlDbType.BigInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "Type", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[4] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[4].Connection = this.Connection;
             this._commandCollection[4].CommandText = "SELECT IconID, Type, Icon, Timestamp FROM Icons WHERE (IconID = @IconID)";
@@ -195,7 +195,7 @@ namespace MEKM3.DbIcons.DataSetIconsTableAdapters
             return this.Adapter.Fill(dataTable);
         }
 
-        public virtual int FillByTimestampAndType(DataSetIcons.IconsDataTable dataTable, byte[] Timestamp, int Type)
+        public virtual int FillByTimestampAndType(DataSetIcons.IconsDataTable dataTable, byte[] Timestamp, long Type)
         {
             global::System.Data.SqlClient.SqlCommand cmd = this.CommandCollection[3];
             this.Adapter.SelectCommand = cmd;

@@ -493,7 +493,7 @@ namespace MEKM3.DbIcons
                     if (LoadIconTypes == IconTypes.All)
                         taIcons.FillByTimeStamp(MekmIcons, OldMax);
                     else
-                        taIcons.FillByTimestampAndType(MekmIcons, OldMax, (int)(long)LoadIconTypes);
+                        taIcons.FillByTimestampAndType(MekmIcons, OldMax, (long)LoadIconTypes);
 
                     // Merge updates rows already in dtIcons by primary key and appends the rest,
                     // so later FindByIconID calls see the new bytes.
