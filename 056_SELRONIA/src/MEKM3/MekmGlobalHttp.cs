@@ -249,8 +249,8 @@ namespace MEKM3
 
 		/// <summary>
 		/// Shows the proxy dialog until a request succeeds or the user cancels, which returns null.
-		/// Only a 407 shows the dialog again; every other error is thrown. defaultProxy must not be
-		/// null.
+		/// Only a 407 shows the dialog again; every other error is thrown. A null defaultProxy
+		/// opens the dialog with an empty address.
 		/// </summary>
 		public HttpWebResponse GetResponseWithManualProxy( IWin32Window Owner, Uri defaultProxy )
 			{
@@ -260,7 +260,7 @@ namespace MEKM3
 			WebProxy proxy = null;
 			while( true )
 				{
-				using( frmProxy frm = new frmProxy( defaultProxy.AbsoluteUri, proxy != null ) )
+				using( frmProxy frm = new frmProxy( defaultProxy != null ? defaultProxy.AbsoluteUri : String.Empty, proxy != null ) )
 					{
 					try
 						{
