@@ -309,9 +309,9 @@ namespace MEKM3
         Dictionary<string, FtdiDeviceParams> tmp = new Dictionary<string, FtdiDeviceParams>();
         lock (actualPortsLock)
         {
-          foreach (FtdiDeviceParams Params in this.actualPorts.Values)
+          foreach (KeyValuePair<string, FtdiDeviceParams> entry in this.actualPorts)
           {
-            tmp.Add(Params.Portname, Params);
+            tmp.Add(entry.Key, entry.Value);
           }
         }
         return tmp;
