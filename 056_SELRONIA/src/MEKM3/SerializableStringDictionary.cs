@@ -38,7 +38,7 @@ namespace MEKM3
             
             try
             {
-                ReadXml(Reader);
+                ReadXml(Reader, false);
             }
             finally
             {
@@ -48,13 +48,21 @@ namespace MEKM3
 
         public void ReadXml(XmlReader reader)
         {
+            ReadXml(reader, true);
+        }
+
+        private void ReadXml(XmlReader reader, bool Wrapped)
+        {
             XmlSerializer KeySerializer = new XmlSerializer(typeof(string));
             XmlSerializer ValSerializer = new XmlSerializer(typeof(string));
 
-            // An empty wrapper element has no content and no end tag, so after stepping past it
-            // there is nothing left to read.
-            bool WasEmpty = reader.IsEmptyElement;
-            reader.Read();
+            // An empty wrapper element (or, without a wrapper, an empty list element) has no content
+            // and no end tag, so after stepping past it there is nothing left to read.
+            bool WasEmpty = Wrapped ? reader.IsEmptyElement : reader.MoveToContent() == XmlNodeType.Element && reader.IsEmptyElement;
+            if (Wrapped)
+            {
+                reader.Read();
+            }
             if (WasEmpty)
             {
                 return;
@@ -91,7 +99,10 @@ namespace MEKM3
 
             // Consumes the wrapper's end tag, leaving the reader after this object as
             // XmlSerializer expects.
-            reader.ReadEndElement();
+            if (Wrapped)
+            {
+                reader.ReadEndElement();
+            }
         }
 
         public void WriteXml(string Filename)
