@@ -39,8 +39,11 @@ namespace MEKM3
 				Process p = Process.Start(t);
 				// Exited is only raised when EnableRaisingEvents is set; the handler then deletes
 				// the temp file as soon as the viewer closes.
-				p.EnableRaisingEvents = true;
-				p.Exited += new System.EventHandler(GoogleEarthExited);
+				if (p != null)
+				{
+					p.EnableRaisingEvents = true;
+					p.Exited += new System.EventHandler(GoogleEarthExited);
+				}
 			}
 			else
 			{
@@ -77,8 +80,11 @@ namespace MEKM3
 				TempFiles.Add(t);
 
 				Process p = Process.Start(t);
-				p.EnableRaisingEvents = true;
-				p.Exited += new System.EventHandler(GoogleEarthExited);
+				if (p != null)
+				{
+					p.EnableRaisingEvents = true;
+					p.Exited += new System.EventHandler(GoogleEarthExited);
+				}
 			}
 			else
 			{
@@ -123,8 +129,11 @@ namespace MEKM3
 				string t = ExportToKml_Points(pos, DatabaseName);
 				TempFiles.Add(t);
 				Process p = Process.Start(t);
-				p.EnableRaisingEvents = true;
-				p.Exited += new System.EventHandler(GoogleEarthExited);
+				if (p != null)
+				{
+					p.EnableRaisingEvents = true;
+					p.Exited += new System.EventHandler(GoogleEarthExited);
+				}
 				return true;
 			}
 			else if (pos.Count == 1)
@@ -148,8 +157,11 @@ namespace MEKM3
 				string t = ExportToKml_Route(poss, DatabaseName, ModulNameWithTime, fromLocalTime, toLocalTime, pins, PinName_Modulname, PinName_Date, PinName_Time, ShowStartEndPin, StartEndPinName_Modulname, StartEndPinName_Date, StartEndPinName_Time);
 				TempFiles.Add(t);
 				Process p = Process.Start(t);
-				p.EnableRaisingEvents = true;
-				p.Exited += new System.EventHandler(GoogleEarthExited);
+				if (p != null)
+				{
+					p.EnableRaisingEvents = true;
+					p.Exited += new System.EventHandler(GoogleEarthExited);
+				}
 				return true;
 			}
 			return false;
@@ -160,8 +172,11 @@ namespace MEKM3
 			{
 				TempFiles.Add(kml);
 				Process p = Process.Start(kml);
-				p.EnableRaisingEvents = true;
-				p.Exited += new System.EventHandler(GoogleEarthExited);
+				if (p != null)
+				{
+					p.EnableRaisingEvents = true;
+					p.Exited += new System.EventHandler(GoogleEarthExited);
+				}
 				return true;
 			}
 			return false;
@@ -173,8 +188,11 @@ namespace MEKM3
 				string t = ExportToKml(pos, DatabaseName, ModulName);
 				TempFiles.Add(t);
 				Process p = Process.Start(t);
-				p.EnableRaisingEvents = true;
-				p.Exited += new System.EventHandler(GoogleEarthExited);
+				if (p != null)
+				{
+					p.EnableRaisingEvents = true;
+					p.Exited += new System.EventHandler(GoogleEarthExited);
+				}
 				return true;
 			}
 			else if (pos.Count == 1)
@@ -436,6 +454,7 @@ namespace MEKM3
 						// Route letters start at 65 ('A'); the reset below fires on reaching 'Z',
 						// so the letters cycle through A to Y.
 						int LetterOffset=65;
+						int FolderNo=0;
 
 						foreach (var pos in poss)
 						{
@@ -458,6 +477,7 @@ namespace MEKM3
 							else
 							{
 								string LetterColor = (new string((char)LetterOffset, 1));
+								string StyleSuffix = "_" + (FolderNo++).ToString();
 								LetterOffset++;
 								if (LetterOffset>='Z')
 									LetterOffset = 'A';
@@ -478,7 +498,7 @@ namespace MEKM3
 									else
 										XmlTag.WriteTag(sw, "name", LetterColor + ": "+plist[0].Name);
 
-									using (new XmlTag(sw, "Style", "id=\"Style1\""))
+									using (new XmlTag(sw, "Style", "id=\"Style1" + StyleSuffix + "\""))
 									{
 										using (new XmlTag(sw, "LineStyle"))
 										{
@@ -501,7 +521,7 @@ namespace MEKM3
 										}
 									}
 
-									using (new XmlTag(sw, "Style", "id=\"Style2\""))
+									using (new XmlTag(sw, "Style", "id=\"Style2" + StyleSuffix + "\""))
 									{
 										using (new XmlTag(sw, "IconStyle"))
 										{
@@ -522,7 +542,7 @@ namespace MEKM3
 										{
 											if (StartEndPinName_Modulname | StartEndPinName_Date | StartEndPinName_Time)
 												XmlTag.WriteTag(sw, "name", GetPinName(plist[0], StartEndPinName_Modulname, StartEndPinName_Date, StartEndPinName_Time));
-											XmlTag.WriteTag(sw, "styleUrl", "#Style2");
+											XmlTag.WriteTag(sw, "styleUrl", "#Style2" + StyleSuffix);
 
 											string sp = plist[0].Longitude.ToString("G", CultureInfo.InvariantCulture) + "," + plist[0].Latitude.ToString("G", CultureInfo.InvariantCulture) + ",0";
 											using (new XmlTag(sw, "Point"))
@@ -535,7 +555,7 @@ namespace MEKM3
 										{
 											if (StartEndPinName_Modulname | StartEndPinName_Date | StartEndPinName_Time)
 												XmlTag.WriteTag(sw, "name", GetPinName(plist[plist.Count - 1], StartEndPinName_Modulname, StartEndPinName_Date, StartEndPinName_Time));
-											XmlTag.WriteTag(sw, "styleUrl", "#Style2");
+											XmlTag.WriteTag(sw, "styleUrl", "#Style2" + StyleSuffix);
 											string ep = plist[plist.Count - 1].Longitude.ToString("G", CultureInfo.InvariantCulture) + "," + plist[plist.Count - 1].Latitude.ToString("G", CultureInfo.InvariantCulture) + ",0";
 											using (new XmlTag(sw, "Point"))
 											{
@@ -590,13 +610,13 @@ namespace MEKM3
 												{
 													if (PinName_Modulname | PinName_Date | PinName_Time)
 														XmlTag.WriteTag(sw, "name",GetPinName( p,PinName_Modulname,PinName_Date,PinName_Time));
-													XmlTag.WriteTag(sw, "styleUrl", "#Style1");
+													XmlTag.WriteTag(sw, "styleUrl", "#Style1" + StyleSuffix);
 												}
 												else
 												{
 													if (StartEndPinName_Modulname | StartEndPinName_Date | StartEndPinName_Time)
 														XmlTag.WriteTag(sw, "name", GetPinName(p, StartEndPinName_Modulname, StartEndPinName_Date, StartEndPinName_Time));
-													XmlTag.WriteTag(sw, "styleUrl", "#Style2");
+													XmlTag.WriteTag(sw, "styleUrl", "#Style2" + StyleSuffix);
 												}
 												
 												// Each pin is visible from the previous pin's time
@@ -632,7 +652,7 @@ namespace MEKM3
 										{
 											if (StartEndPinName_Modulname | StartEndPinName_Date | StartEndPinName_Time)
 												XmlTag.WriteTag(sw, "name", GetPinName(plist[plist.Count - 1], StartEndPinName_Modulname, StartEndPinName_Date, StartEndPinName_Time));
-											XmlTag.WriteTag(sw, "styleUrl", "#Style2");
+											XmlTag.WriteTag(sw, "styleUrl", "#Style2" + StyleSuffix);
 											using (new XmlTag(sw, "TimeSpan"))
 											{
 												XmlTag.WriteTag(sw, "begin", plist[plist.Count - 1].LocalTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ"));
@@ -671,7 +691,7 @@ namespace MEKM3
 										using (new XmlTag(sw, "Placemark"))
 										{
 											XmlTag.WriteTag(sw, "name", plist[0].Name);
-											XmlTag.WriteTag(sw, "styleUrl", "#Style1");
+											XmlTag.WriteTag(sw, "styleUrl", "#Style1" + StyleSuffix);
 											using (new XmlTag(sw, "LineString"))
 											{
 												using (new XmlTag(sw, "coordinates"))
