@@ -135,6 +135,7 @@ namespace MEKM_Communicator
                         SelroniaDriver.Error += SelroniaDriver_Error;
 
                         // connect / abort
+                        this.stopping = false;
                         SelroniaDriver.Start();
                         ActualPort = Portname;
                     }
