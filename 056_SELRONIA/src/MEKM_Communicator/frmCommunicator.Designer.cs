@@ -906,7 +906,7 @@ namespace MEKM_Communicator
 
       private void StopHybrid_Timer(object stateInfo)
       {
-         StopHybrid();
+         BeginInvoke(new MethodInvoker(StopHybrid));
       }
 
       private void ftdi_PortSearch(object sender, MEKM3.PortsFTDI.PortsSearchEventArgs e)
@@ -1238,7 +1238,10 @@ namespace MEKM_Communicator
             if (modulWaiting)
             {
                modulWaiting = false;
-               CableDriver.Reconnect();
+               if (CableDriver != null)
+               {
+                  CableDriver.Reconnect();
+               }
             }
          }
       }
@@ -1275,7 +1278,10 @@ namespace MEKM_Communicator
             if (modulWaiting)
             {
                modulWaiting = false;
-               CableDriver.Reconnect();
+               if (CableDriver != null)
+               {
+                  CableDriver.Reconnect();
+               }
             }
          }
       }
