@@ -207,7 +207,7 @@ namespace ObveNor
                     Guid g = guid;
                     // Only devices present now in the current hardware profile are listed.
                     IntPtr hDevInfo = SetupDiGetClassDevs(ref g, (System.IntPtr)0, (System.IntPtr)0, DIGCF_PRESENT | DIGCF_PROFILE);
-                    if (hDevInfo.ToInt32() != INVALID_HANDLE_VALUE)
+                    if (hDevInfo.ToInt64() != INVALID_HANDLE_VALUE)
                     {
                         Int32 iDevInfo = 0;
 
@@ -277,7 +277,7 @@ namespace ObveNor
                 {
                     Guid g = guid;
                     IntPtr hDevInfo = SetupDiGetClassDevs(ref g, (System.IntPtr)0, (System.IntPtr)0, DIGCF_PRESENT | DIGCF_PROFILE);
-                    if (hDevInfo.ToInt32() != INVALID_HANDLE_VALUE)
+                    if (hDevInfo.ToInt64() != INVALID_HANDLE_VALUE)
                     {
                         Int32 iDevInfo = 0;
 
