@@ -99,8 +99,11 @@ namespace SELRONIA.Easykey.Hybrid {
 
         public virtual string SendRawAccCommandWithDetachedOkErrResponse(string data) {
             string detachedResponse = SendRawAccCommandWithDetachedResponse(data);
+            if (detachedResponse == null) {
+                return null;
+            }
             // Strips the "OK:" prefix; any other reply is thrown as the module error text. On
-            // smart locks the null reply makes StartsWith throw.
+            // smart locks there is no reply, so null is returned.
             return detachedResponse.StartsWith("OK:")
                 ? detachedResponse.Substring(3)
                 : throw new ModuleErrorException(detachedResponse);
@@ -109,7 +112,7 @@ namespace SELRONIA.Easykey.Hybrid {
         public virtual AccGetStatusResponse AccGetStatus() {
             string resp = SendRawAccCommandWithDetachedResponse("HoldON;");
             var parsed = new AccGetStatusResponse();
-            string[] statusParams = resp.Split(';');
+            string[] statusParams = resp?.Split(';') ?? new string[0];
             foreach (string param in statusParams) {
                 if (param.Length == 0) {
                     continue;
