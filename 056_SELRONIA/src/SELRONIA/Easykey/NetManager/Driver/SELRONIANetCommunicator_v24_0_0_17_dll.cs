@@ -203,6 +203,12 @@ namespace SELRONIA.Easykey.NetManager.Driver
 						// runs.
 						if (!initialized)
 						{
+							connection.AutoHoldMode = HoldMode.Off;
+							if (!_reusedConnection)
+							{
+								connection.Dispose();
+							}
+							ConnectionEnded(remoteAddress);
 							return;
 						}
 						connection.ModuleLost += (object sender, EventArgs args) =>
@@ -487,6 +493,11 @@ namespace SELRONIA.Easykey.NetManager.Driver
 						// cleanup below still runs.
 						if (connectionReady == null)
 						{
+							connection.AutoHoldMode = HoldMode.Off;
+							if (!_reusedConnection)
+							{
+								connection.Dispose();
+							}
 							return;
 						}
 						bool isAtMega = bootloaderType.IsAtMega();
