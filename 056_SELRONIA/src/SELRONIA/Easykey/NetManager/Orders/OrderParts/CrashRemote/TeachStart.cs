@@ -25,15 +25,16 @@ namespace SELRONIA.Easykey.NetManager.Orders.OrderParts.CrashRemote
             int profileNr = 1;
 
             // read profile
-            if (!_stateRow.IsCSIII_ProfileNull() && !String.IsNullOrEmpty(_stateRow.CSIII_Profile))
+            int micGain;
+            if (!_stateRow.IsCSIII_ProfileNull() && !String.IsNullOrEmpty(_stateRow.CSIII_Profile) && Int32.TryParse(_stateRow.CSIII_Profile, out micGain))
             {
                 Log.Info("Reading current profile to adjust MicGain");
                 Cs3Profile profile = Connection.Cs3ReadProfile(profileNr);
                 _step++;
 
-                // CSIII_Profile is parsed as an integer here; a non-numeric value throws before
-                // teach starts.
-                profile.Para2.MicGain = Int32.Parse(_stateRow.CSIII_Profile);
+                // CSIII_Profile is parsed as an integer here; a non-numeric value skips the
+                // MicGain adjustment.
+                profile.Para2.MicGain = micGain;
                 Log.Debug("Writing back adjusted MicGain");
                 Connection.SendRawIfCommand(IfEndpoints.Cs3, 153, profile.Para2.CreateString(profileNr));
                 _step++;
