@@ -145,9 +145,9 @@ namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
                 {
                     Log.InfoFormat("Case 2a: Continue from MEKM position, pos={0:X4}", _readLogConfig.LastLogEntryPosition);
                     var comparedLogEntry = Connection.ReadLogEntryFromEEProm(_readLogConfig.LastLogEntryPosition);
-                    // Date.Value throws if the cell has no date; the comparison is only reached
+                    // A cell without a date never matches; the comparison is only reached
                     // for a valid stored position.
-                    if (comparedLogEntry.Transponder == _readLogConfig.LastLogEntryValue && comparedLogEntry.Date.Value == _readLogConfig.LastLogEntryTime)
+                    if (comparedLogEntry.Transponder == _readLogConfig.LastLogEntryValue && comparedLogEntry.Date == _readLogConfig.LastLogEntryTime)
                     {
                         Log.InfoFormat("Compared log entry, matches, continue possible");
                         readStart = _readLogConfig.LastLogEntryPosition;
