@@ -65,11 +65,11 @@ namespace SELRONIA.Easykey.NetManager.Orders.OrderParts
 
         public override void Execute()
         {
-            while (true)
+            while (_currentCellNr < _cells.Count)
             {
                 CheckForAbort();
 
-                // Execute assumes at least one row not done; IsObsolete only checks for an empty
+                // The loop condition stops once no row is left undone; IsObsolete only checks for an empty
                 // table.
                 MekmDataSetDa.DataSetDa.DaCellsRow cell = _cells[_currentCellNr];
 
