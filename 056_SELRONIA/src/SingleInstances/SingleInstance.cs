@@ -212,7 +212,9 @@ namespace SingleInstances
         private bool Send(bool showerror, string[] args)
         {
             // Register the channel used during object marshalling.
-            System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new IpcClientChannel(), false);
+            IpcClientChannel clientChannel = new IpcClientChannel();
+            if (System.Runtime.Remoting.Channels.ChannelServices.GetChannel(clientChannel.ChannelName) == null)
+                System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(clientChannel, false);
             SingleInstance si;
 
             // Create an instance of the remote object.
