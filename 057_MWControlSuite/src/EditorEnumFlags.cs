@@ -233,7 +233,7 @@ namespace MWControlSuite
 
 
         /// <summary>
-        /// Adds the values of the checked items. Example: checking 1 and 4 gives 5. A checked zero
+        /// Combines the values of the checked items bitwise. Example: checking 1 and 4 gives 5. A checked zero
         /// item overrides everything and yields 0.
         /// </summary>
         private int GetResult()
@@ -242,7 +242,7 @@ namespace MWControlSuite
             foreach (Item oSi in clb.CheckedItems)
             {
                 if(oSi.Value != 0)
-                    iResult += oSi.Value;
+                    iResult |= oSi.Value;
                 else
                 {
                     iResult = 0;
