@@ -68,8 +68,7 @@ namespace MWControlSuite
 		public Brush InitializeBrush( Brush br )
 		{
 			// Keys come only from settings, so two separate brushes with equal settings share one
-			// entry; the caller's brush is returned even when another one is already cached, and
-			// only the first is kept.
+			// entry; the first one cached is kept and returned.
 			string strKey = GetBrushHashKey( br );
 			if( ! this.htBrushes.Contains( strKey ) )
 			{
@@ -77,7 +76,7 @@ namespace MWControlSuite
 				// GetBrushHashKey never returns null.
 				this.htBrushes.Add( strKey, br );
 			} // Eof if
-			return br;
+			return ( this.htBrushes[strKey] as Brush );
 		} // Eof InitializeBrush
 
 		#region InitializeBrush( Brush br, string strBrushHashKey)
@@ -110,7 +109,7 @@ namespace MWControlSuite
 				// the key describes.
 				this.htBrushes.Add( strBrushHashKey, br );
 			} // Eof if
-			return br;
+			return ( this.htBrushes[strBrushHashKey] as Brush );
 		} // Eof InitializeBrush
 
 
@@ -121,6 +120,10 @@ namespace MWControlSuite
 		{
 			// The brush is rebuilt from the key and cached under that same key, so it is found
 			// again even when a rebuilt brush would hash differently.
+			if( this.htBrushes.Contains( strBrushHashKey ) )
+			{
+				return ( this.htBrushes[strBrushHashKey] as Brush );
+			}
 			return ( InitializeBrush( MWCacheBrushes.GetBrushUsingHashKey(strBrushHashKey), strBrushHashKey) );
 		} // Eof InitializeBrush(string strBrushHashKey)
 		#endregion
@@ -548,13 +551,12 @@ namespace MWControlSuite
 	
 					foreach(Brush br in htBrushes.Values)
 					{
-						// Solid brushes are matched by type alone, and their cache key is rebuilt
-						// from the color, so a brush stored under a custom key through
-						// InitializeBrush( Brush, string ) is removed under a key that may not
-						// exist.
+						// Solid brushes are matched by type alone, and are removed under the key
+						// they are cached with, which may be a custom key from
+						// InitializeBrush( Brush, string ).
 						if( ( (cbt & CacheBrushTypes.SolidBrush) == CacheBrushTypes.SolidBrush ) && ( br is SolidBrush ) && ( br != null ) )
 						{
-							string strBrushHashKey = GetBrushHashKey(br);
+							string strBrushHashKey = GetCachedBrushKey(br);
 							br.Dispose();
 							htBrushes.Remove(strBrushHashKey);
 							bDisposedOf = true;
@@ -562,7 +564,7 @@ namespace MWControlSuite
 						}
 						else if( ( (cbt & CacheBrushTypes.HatchBrush) == CacheBrushTypes.HatchBrush ) && ( br is HatchBrush ) && ( br != null ) )
 						{
-							string strBrushHashKey = GetBrushHashKey(br);
+							string strBrushHashKey = GetCachedBrushKey(br);
 							br.Dispose();
 							htBrushes.Remove(strBrushHashKey);
 							bDisposedOf = true;
@@ -601,6 +603,15 @@ namespace MWControlSuite
 			} // Eof if cbt
 		} // Eof ClearBrushes( CacheBrushTypes cbt )
 		#endregion
+
+		private string GetCachedBrushKey( Brush br )
+		{
+			foreach( DictionaryEntry de in this.htBrushes )
+			{
+				if( de.Value == br ) { return ( de.Key as string ); }
+			}
+			return GetBrushHashKey( br );
+		}
 
 		#region ClearBrush()
 
