@@ -158,7 +158,16 @@ namespace MWControlSuite
 		//to clear the specified pen...
 		public void ClearPen(Pen pen)
 		{
-			this.ClearPen(pen.Color,pen.Width);
+			string strPenHashKey = GetPenHashKey(pen);
+
+			if (htPens.Contains(strPenHashKey))
+			{
+				Pen cachedPen = htPens[strPenHashKey] as Pen;
+
+				cachedPen.Dispose();
+
+				htPens.Remove(strPenHashKey);
+			}
 		}
 
 
