@@ -46,10 +46,23 @@ namespace SELRONIA.Easykey.IndoorLocator.Events.Json
         {
             // Type is read first only to choose the target class; the full string is then
             // deserialized again.
-            var jsonObject = JObject.Parse(jsonString);
-            var type = jsonObject["Type"];
+            JObject jsonObject;
+            string eventTypeString;
+            try
+            {
+                jsonObject = JObject.Parse(jsonString);
+                var type = jsonObject["Type"];
 
-            var eventTypeString = (string) type;
+                eventTypeString = (string) type;
+            }
+            catch (JsonReaderException)
+            {
+                return null;
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
             // A missing or unknown Type gives null rather than an exception.
             if (eventTypeString == null || !EventTypeMapping.ContainsKey(eventTypeString))
                 return null;
