@@ -491,6 +491,10 @@ namespace ObveNor
 		/// <filterpriority>2</filterpriority>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				ObveNor_Disposed(this, EventArgs.Empty);
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
