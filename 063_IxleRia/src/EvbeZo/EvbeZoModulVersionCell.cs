@@ -31,7 +31,7 @@ namespace IxleRia.RwDataGridView
                 return;
             }
             // Shows the formatted value with the caret at the end instead of all text selected.
-            c.Text = MekmGlobalFunctions.FormatHybridVersionSub(Convert.ToInt32(v));
+            c.Text = MekmGlobalFunctions.FormatHybridVersionSub((v is DBNull) ? 0 : Convert.ToInt32(v));
             c.Select(c.Text.Length, 0);
         }
 
