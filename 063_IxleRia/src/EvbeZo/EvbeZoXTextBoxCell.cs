@@ -145,7 +145,7 @@ namespace IxleRia.RwDataGridView
         /// </summary>
         protected override object GetValue(int rowIndex)
         {
-            string v1 =(string) base.GetValue(rowIndex);
+            string v1 = base.GetValue(rowIndex) as string;
             if (string.IsNullOrWhiteSpace(v1)) { return v1; }
             byte[] k1 = GetKey2(rowIndex);
             if (k1 == null) { return CommonTranslations.KeyDeleted; }
