@@ -62,7 +62,7 @@ namespace IxleRia.RwDataGridView
       // Stays 0 when the selected item of the source combo is filtered out.
       int SelectedIndex1 = 0;
       TheEditCobmobox.CloneFromRwImageCombo(ImageCombo, GetIntField(rowIndex, bitFieldPropertyName), true, ref SelectedIndex1);
-      TheEditCobmobox.SelectedIndex = SelectedIndex1;
+      TheEditCobmobox.SelectedIndex = TheEditCobmobox.Items.Count > 0 ? SelectedIndex1 : -1;
     }
     public override Type EditType {
       get { return typeof(RwDataGridViewComboBoxBitFieldEdit);}
@@ -180,8 +180,8 @@ namespace IxleRia.RwDataGridView
         }
       }
 
-      // A null value from a property or field would fail here on GetType.
-      if (o2.GetType() == typeof(System.DBNull)) return -1;
+      // A null value from a property or field is treated like DBNull.
+      if (o2 == null || o2.GetType() == typeof(System.DBNull)) return -1;
       return System.Convert.ToInt32(o2);
     }
 
