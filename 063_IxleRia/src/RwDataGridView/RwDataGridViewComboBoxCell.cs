@@ -319,6 +319,7 @@ namespace IxleRia.RwDataGridView
             {
                 int oImageComboIndex;
 
+                object rawValue = value;
                 value = base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
 
                 if ((this.OwningColumn is RwDataGridViewComboBoxColumn) && ((RwDataGridViewComboBoxColumn)this.OwningColumn).LockValue != null)
@@ -348,7 +349,7 @@ namespace IxleRia.RwDataGridView
                     this.ImageCombo.SelectedIndex = -1;
                 }
 
-                if (value == null)
+                if (value == null || rawValue == null || rawValue is DBNull)
                 {
                     return this.nullValue;
                 }
@@ -698,10 +699,10 @@ namespace IxleRia.RwDataGridView
                     {
                         oImg = null;
                     }
-                    // When no image is found and IndentIfNoImage is set, the text takes the full
-                    // cell width. Otherwise the image column stays reserved so the text lines up
-                    // with rows that have an image.
-                    if (oImg == null && this.indentIfNoImage)
+                    // When no image is found and IndentIfNoImage is not set, the text takes the
+                    // full cell width. Otherwise the image column stays reserved so the text lines
+                    // up with rows that have an image.
+                    if (oImg == null && !this.indentIfNoImage)
                     {
                         textRectangle = clipBounds;
                         containingRectangle = cellBounds;
