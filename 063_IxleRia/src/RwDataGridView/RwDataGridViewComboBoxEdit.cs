@@ -24,6 +24,7 @@ namespace IxleRia.RwDataGridView
 		{
 			// Starts from an empty list so repeated edits do not accumulate items from earlier
 			// copies.
+			DataSource = null;
 			Items.Clear();
 			imgs = imageCombo.CachedImageList;
 			Font = imageCombo.Font;
