@@ -311,7 +311,7 @@ namespace IxleRia.RwDataGridView
             {
                 if (reportIconIndex == value) return;
 
-                if (DataSource != null)
+                if ((dataSource != null || DataGridView != null) && DataSource != null)
                 {
                     if (reportIconIndexPropertyName != "" || reportIconKeyPropertyName != "")
                         throw new Exception("set ReportIcon not allowed in DataBound Mode");
@@ -331,7 +331,7 @@ namespace IxleRia.RwDataGridView
             {
                 if(reportIconKey == value) return;
 
-                if (DataSource != null)
+                if ((dataSource != null || DataGridView != null) && DataSource != null)
                 {
                     if (reportIconIndexPropertyName != "" || reportIconKeyPropertyName != "")
                         throw new Exception("set ReportIcon not allowed in DataBound Mode");
@@ -673,10 +673,10 @@ namespace IxleRia.RwDataGridView
             {
                 img = GetReportIcon(rowIndex);
 
-                if (img == null)
+                if (img == null && value != null)
                 {
-                    // File-type icon for the extension of the cell value, lowercased. This throws
-                    // if the value is null.
+                    // File-type icon for the extension of the cell value, lowercased. It is
+                    // skipped if the value is null.
                     img = FileIcons.GetFileIcon(Path.GetExtension(value.ToString()).ToLowerInvariant(), ImageSize);
                 }
             }
@@ -733,21 +733,22 @@ namespace IxleRia.RwDataGridView
                     default:
                         base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
 
-                        // For other alignments the icon is drawn right after the measured text
-                        // width, over the text cell that is already painted.
+                        // For other alignments the icon is drawn right after the end of the
+                        // measured text, over the text cell that is already painted.
                         SizeF stringSize = graphics.MeasureString(formattedValue.ToString(), cellStyle.Font);
+                        int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)stringSize.Width) / 2) : 0;
                         if (img != null)
                         {
                             int imgWidth = img.Width + ImageMargin.Left + ImageMargin.Right;
-                            ImageBounds = new Rectangle((int)stringSize.Width + 1, 0, imgWidth, cellBounds.Height);
+                            ImageBounds = new Rectangle(textLeft + (int)stringSize.Width + 1, 0, imgWidth, cellBounds.Height);
 
-                            Rectangle imageBounds = new Rectangle(cellBounds.X + (int)stringSize.Width + 1 + ImageMargin.Left, cellBounds.Y + ImageMargin.Top, img.Width, img.Height);
+                            Rectangle imageBounds = new Rectangle(cellBounds.X + textLeft + (int)stringSize.Width + 1 + ImageMargin.Left, cellBounds.Y + ImageMargin.Top, img.Width, img.Height);
 
                             graphics.DrawImage(img, imageBounds);
                         }
                         else
                         {
-                            ImageBounds = new Rectangle((int)stringSize.Width + 1, 0, 0, cellBounds.Height);
+                            ImageBounds = new Rectangle(textLeft + (int)stringSize.Width + 1, 0, 0, cellBounds.Height);
                         }
 
                         break;
