@@ -476,19 +476,19 @@ namespace IxleRia.RwDataGridView
 			// DBNull falls through to the next, lower check.
 			if(value == null || threshold == null) return false;
 
-			// Only when both sides are boxed doubles are they compared as doubles. Any other mix
-			// goes through Convert.ToInt64, which rounds to the nearest integer: value 2.6 against
-			// threshold 3 becomes 3 > 3, which is false.
-			if(value.GetType() == typeof(double) &&
-				threshold.GetType() == typeof(double))
+			// When both sides are boxed doubles, floats or decimals of the same type they are
+			// compared as doubles. Any other mix goes through Convert.ToInt64, which rounds to the
+			// nearest integer: value 2.6 against threshold 3 becomes 3 > 3, which is false.
+			if(value.GetType() == threshold.GetType() &&
+				(value is double || value is float || value is decimal))
 			{
 				if(AlarmIfLower)
 				{
-					return (double)value < (double)threshold;
+					return Convert.ToDouble(value) < Convert.ToDouble(threshold);
 				}
 				else
 				{
-					return (double)value > (double)threshold;
+					return Convert.ToDouble(value) > Convert.ToDouble(threshold);
 				}
 			}
 			// A value that cannot be converted to Int64 throws here, and the calling GetReportIcon
@@ -688,7 +688,7 @@ namespace IxleRia.RwDataGridView
 			}
 
 			// DBNull is turned into null, so Alarm treats an empty database field as no limit.
-			if(result.GetType() == typeof(System.DBNull))
+			if(result == null || result.GetType() == typeof(System.DBNull))
 			{
 				return null;
 			}
@@ -725,6 +725,7 @@ namespace IxleRia.RwDataGridView
 			dataGridViewImageCell.ImageMargin = ImageMargin;
 			dataGridViewImageCell.ImageSize = ImageSize;
 			dataGridViewImageCell.DisplayStyle = DisplayStyle;
+			dataGridViewImageCell.AlarmIfLower = AlarmIfLower;
 			return dataGridViewImageCell;
 		}
 
@@ -1049,18 +1050,19 @@ namespace IxleRia.RwDataGridView
 							paintParts);
 
 						// For other alignments the image is placed just after the measured text,
-						// one pixel past its width.
+						// one pixel past its end.
 						SizeF sizeF = graphics.MeasureString(
 							formattedValue.ToString(),
 							cellStyle.Font);
+						int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)sizeF.Width) / 2) : 0;
 
-						ImageBounds = new Rectangle((int)sizeF.Width + 1, 0,
+						ImageBounds = new Rectangle(textLeft + (int)sizeF.Width + 1, 0,
 							ImageBoundsWidth, cellBounds.Height);
 
 						if(img != null)
 						{
 							Rectangle imageClipBounds = new Rectangle(cellBounds.X +
-								(int)sizeF.Width + 1 +
+								textLeft + (int)sizeF.Width + 1 +
 								this.ImageMargin.Left, cellBounds.Y +
 								this.ImageMargin.Top, img.Width, img.Height);
 
