@@ -676,27 +676,29 @@ namespace IxleRia.RwDataGridView
                     }
                 }
 
-                // With TextBeforeImage and left or center alignment, the icon follows the measured
-                // text width. This places it correctly only for left-aligned text.
+                // With TextBeforeImage and left or center alignment, the icon follows the end of
+                // the measured text; centred text starts half the free width in.
                 base.Paint( graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts ) ;
 
+                if ( formattedValue != null )
                 {
                     // This runs only when formattedValue is not null. Otherwise ToString throws.
                     SizeF contentSize = graphics.MeasureString( formattedValue.ToString() , cellStyle.Font ) ;
+                    int textLeft = ( cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter ) ? Math.Max( 0, ( cellBounds.Width - (int)contentSize.Width ) / 2 ) : 0 ;
 
                     if ( image != null )
                     {
                         int imageTotalWidth = image.Width + ImageMargin.Left + ImageMargin.Right;
                         // The +1 px gap after the text is repeated in the drawn rectangle below,
                         // so hover bounds and the drawn image stay aligned.
-                        ImageBounds = new System.Drawing.Rectangle((int)contentSize.Width +1 , 0, imageTotalWidth, cellBounds.Height);
+                        ImageBounds = new System.Drawing.Rectangle(textLeft + (int)contentSize.Width +1 , 0, imageTotalWidth, cellBounds.Height);
 
-                        var imageBounds = new System.Drawing.Rectangle( cellBounds.X + (int)contentSize.Width +1 + ImageMargin.Left , cellBounds.Y + ImageMargin.Top , image.Width , image.Height );
+                        var imageBounds = new System.Drawing.Rectangle( cellBounds.X + textLeft + (int)contentSize.Width +1 + ImageMargin.Left , cellBounds.Y + ImageMargin.Top , image.Width , image.Height );
 
                         graphics.DrawImage(image, imageBounds);
                     }
                     else
-                        ImageBounds = new System.Drawing.Rectangle((int)contentSize.Width +1 , 0, 0, cellBounds.Height);
+                        ImageBounds = new System.Drawing.Rectangle(textLeft + (int)contentSize.Width +1 , 0, 0, cellBounds.Height);
 
                 }
                 return ;
