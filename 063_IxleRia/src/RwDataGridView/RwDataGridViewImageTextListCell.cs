@@ -898,8 +898,8 @@ namespace IxleRia.RwDataGridView
                             }
                             else
                             {
-                                // An unknown member name throws. GetInternalRow catches it, so the
-                                // cell keeps its previous text and icon.
+                                // An unknown member name throws. GetInternalRow catches it and
+                                // shows the error icon and text.
                                 throw (new ArgumentException("No value with that name fount", PropertyName_IconPrefixMainKey));
                             }
                         }
@@ -1084,8 +1084,8 @@ namespace IxleRia.RwDataGridView
         #region Internal icons/texts
         /// <summary>
         /// Resolves icon and text for one value and then lets the owning column change them through
-        /// OnGetCellIconAndText. Any exception is only written to the console and icon and text
-        /// stay unchanged, so the cell shows the previous result. Values that are null or not
+        /// OnGetCellIconAndText. Any exception is written to the console and gives the error icon
+        /// and text, as an unknown value does. Values that are null or not
         /// assignable to T get no icon and their ToString text.
         /// </summary>
         protected virtual void GetInternalRow(int rowIndex, object value, ref string icon, ref string text)
@@ -1462,6 +1462,8 @@ namespace IxleRia.RwDataGridView
             catch (Exception e)
             {
                 System.Console.WriteLine(e.ToString());
+                icon = DataErrorIcon ?? "";
+                text = DataErrorText ?? (value == null ? "" : value.ToString());
             }
         }
         #endregion Internal icons/texts
@@ -1668,12 +1670,13 @@ namespace IxleRia.RwDataGridView
                 // icon may not line up exactly with the text end.
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, text, errorText, cellStyle, advancedBorderStyle, paintParts);
                 SizeF textSize = graphics.MeasureString(text, cellStyle.Font);
+                int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)textSize.Width) / 2) : 0;
 
                 if (image != null)
                 {
                     int imageWidth = this.ImageList.ImageSize.Width + this.ImageMargin.Left + this.ImageMargin.Right;
                     int imageHeight = this.ImageList.ImageSize.Height + this.ImageMargin.Top + this.ImageMargin.Bottom;
-                    ImageBounds = new Rectangle((int)textSize.Width + 1, 0, imageWidth, cellBounds.Height);
+                    ImageBounds = new Rectangle(textLeft + (int)textSize.Width + 1, 0, imageWidth, cellBounds.Height);
 
                     switch (cellStyle.Alignment)
                     {
@@ -1681,7 +1684,7 @@ namespace IxleRia.RwDataGridView
                         case DataGridViewContentAlignment.MiddleCenter:
                         case DataGridViewContentAlignment.MiddleRight:
                             {
-                                int imageLeft = cellBounds.X + (int)textSize.Width + 1 + this.ImageMargin.Left;
+                                int imageLeft = cellBounds.X + textLeft + (int)textSize.Width + 1 + this.ImageMargin.Left;
                                 // The icon is centred vertically. For example, a cell 24 high with
                                 // a 16 high image and margins 2 and 2 gives a top of Y + 2 + (24 -
                                 // 16 - 4) / 2 = Y + 4.
@@ -1700,7 +1703,7 @@ namespace IxleRia.RwDataGridView
                             }
                         default:
                             {
-                                int imageLeft = cellBounds.X + (int)textSize.Width + 1 + this.ImageMargin.Left;
+                                int imageLeft = cellBounds.X + textLeft + (int)textSize.Width + 1 + this.ImageMargin.Left;
                                 int imageTop = cellBounds.Y + this.ImageMargin.Top;
                                 Rectangle imageRectangle = new Rectangle(imageLeft, imageTop, ImageList.ImageSize.Width, ImageList.ImageSize.Height);
 
@@ -1718,7 +1721,7 @@ namespace IxleRia.RwDataGridView
                 }
                 else
                 {
-                    ImageBounds = new Rectangle((int)textSize.Width + 1, 0, 0, cellBounds.Height);
+                    ImageBounds = new Rectangle(textLeft + (int)textSize.Width + 1, 0, 0, cellBounds.Height);
                 }
 
             }
