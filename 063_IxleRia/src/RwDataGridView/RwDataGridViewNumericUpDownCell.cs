@@ -89,9 +89,9 @@ namespace IxleRia.RwDataGridView
                 // A null formatted value parses to a double 0, not to the decimal ValueType.
                 return (double)0;
             }
-            // Reads the cell's own Style.Tag, not the cellStyle argument; the text must fit in an
+            // Reads the Tag of the cellStyle argument; the text must fit in an
             // int, e.g. "FF" gives 255m.
-            if (Style.Tag != null && Style.Tag.ToString().ToLowerInvariant().StartsWith("x"))
+            if (cellStyle != null && cellStyle.Tag != null && cellStyle.Tag.ToString().ToLowerInvariant().StartsWith("x"))
             {
                 return (decimal)int.Parse(formattedValue.ToString(), System.Globalization.NumberStyles.HexNumber);
             }
