@@ -41,7 +41,7 @@ namespace IxleRia.RwDataGridView
 					if( Hexadecimal ) {
 						// Hex text such as "1F" parses to 31; a sign or "0x" prefix does not parse
 						// under HexNumber.
-						this.Value = decimal.Parse( (String)value, System.Globalization.NumberStyles.HexNumber );
+						this.Value = long.Parse( (String)value, System.Globalization.NumberStyles.HexNumber );
 					} else {
 						this.Value = decimal.Parse( (String)value );
 					}
