@@ -404,6 +404,7 @@ namespace IxleRia.RwDataGridView
 				}
 
 				graphics.DrawImage(img, bitmapBounds);
+				img.Dispose();
 			}
 
 			PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
