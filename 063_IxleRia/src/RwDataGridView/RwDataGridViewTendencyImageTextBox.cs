@@ -40,10 +40,10 @@ namespace IxleRia.RwDataGridView
 		{
 			get
 			{
-				// Falls back to the grid's own DataSource when none is set on the cell; this needs
-				// the cell to be attached to a grid.
+				// Falls back to the grid's own DataSource when none is set on the cell, and to null
+				// when the cell is not attached to a grid.
 				if (dataSource == null)
-					return this.DataGridView.DataSource;
+					return this.DataGridView != null ? this.DataGridView.DataSource : null;
 				else
 					return dataSource;
 			}
@@ -319,21 +319,22 @@ namespace IxleRia.RwDataGridView
 
 						// Text border size
 						var sizeString = graphics.MeasureString(formattedValue.ToString(), cellStyle.Font);
+						int textLeft = (cellStyle.Alignment == DataGridViewContentAlignment.TopCenter || cellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter || cellStyle.Alignment == DataGridViewContentAlignment.BottomCenter) ? Math.Max(0, (cellBounds.Width - (int)sizeString.Width) / 2) : 0;
 
 						// Draw Image
 						if (icon != null)
 						{
 							int width = icon.Width + ImageMargin.Left + ImageMargin.Right;
 
-							this.ImageBounds = new Rectangle((int)sizeString.Width + 1, 0, width, cellBounds.Height);
-							// The icon starts one pixel past the measured text width. Example:
-							// text measuring 40.6 px truncates to 40, so with ImageMargin.Left 1
-							// the icon starts 42 px right of the cell's left edge.
-							location = new Rectangle(cellBounds.X + (int)sizeString.Width + 1 + ImageMargin.Left, cellBounds.Y + ImageMargin.Top, icon.Width, icon.Height);
+							this.ImageBounds = new Rectangle(textLeft + (int)sizeString.Width + 1, 0, width, cellBounds.Height);
+							// The icon starts one pixel past the end of the measured text. Example:
+							// left-aligned text measuring 40.6 px truncates to 40, so with
+							// ImageMargin.Left 1 the icon starts 42 px right of the cell's left edge.
+							location = new Rectangle(cellBounds.X + textLeft + (int)sizeString.Width + 1 + ImageMargin.Left, cellBounds.Y + ImageMargin.Top, icon.Width, icon.Height);
 							graphics.DrawImage(icon, location);
 						}
 						else
-							this.ImageBounds = new Rectangle((int)sizeString.Width + 1, 0, 0, cellBounds.Height);
+							this.ImageBounds = new Rectangle(textLeft + (int)sizeString.Width + 1, 0, 0, cellBounds.Height);
 
 						break;
 				}
