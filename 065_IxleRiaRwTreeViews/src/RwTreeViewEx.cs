@@ -31,7 +31,7 @@ namespace IxleRia.RwTreeViews
 
         /// <summary>
         /// The drag mode for the current drag. A DragStart handler can replace it through
-        /// e2.AllowDrag; otherwise it keeps its last value.
+        /// e2.AllowDrag; otherwise it takes the control's AllowDrag.
         /// </summary>
         private MWControlSuite.DragDropMode LocalAllowDrag = MWControlSuite.DragDropMode.Move;
 
@@ -145,6 +145,7 @@ namespace IxleRia.RwTreeViews
             {
                 return;
             }
+            LocalAllowDrag = this.AllowDrag;
             if (this.DragStart != null)
             {
                 e2.AllowDrag = this.AllowDrag;
