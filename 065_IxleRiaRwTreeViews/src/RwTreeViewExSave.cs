@@ -226,6 +226,13 @@ namespace IxleRia.RwTreeViews
             catch(Exception)
             {
              }
+            finally
+            {
+                if (treeview != null)
+                {
+                    treeview.Dispose();
+                }
+            }
 
             return null;
         }
