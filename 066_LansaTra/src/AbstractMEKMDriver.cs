@@ -11,7 +11,7 @@ namespace LansaTra
         public abstract void StopDriver();
         public abstract void ConnectToModule(ModuleAccessInformation moduleAddress);
 
-        public bool IsStarted { get; }
+        public bool IsStarted { get; protected set; }
 
         public event EventHandler<MekmConnectionReadyEventArgs> ConnectionReady;
         public event EventHandler<DriverErrorEventArgs> Error;
@@ -28,6 +28,10 @@ namespace LansaTra
         public void OnModulEInfo(ModuleAccessInformation moduleAddress, ModuleInfoEventArgs.ModuleAction currentAction, DateTime nextConnectTry, Exception exception = null)
         {
             ModuleInfo?.Invoke(this, new ModuleInfoEventArgs(moduleAddress, currentAction, nextConnectTry, exception));
+        }
+        public void OnError(DriverErrorEventArgs e)
+        {
+            Error?.Invoke(this, e);
         }
 
 
