@@ -15,8 +15,6 @@ namespace LansaTra
         private Thread _acceptThread;
         private readonly IPEndPoint _localEp;
 
-        public bool IsStarted { get; private set; }
-
 
         /// <summary>
         /// Neue Verbindung zu Modul herstellen
@@ -102,7 +100,19 @@ namespace LansaTra
                     Debug.WriteLine("Accepted socket");
                     // Background threads do not keep the process alive, so running client handlers
                     // end when the process ends.
-                    new Thread(() => { Thread.CurrentThread.IsBackground = true; HandleAcceptedClient(acceptedSocket); }).Start();
+                    new Thread(() =>
+                    {
+                        Thread.CurrentThread.IsBackground = true;
+                        try
+                        {
+                            HandleAcceptedClient(acceptedSocket);
+                        }
+                        catch (System.Exception ex)
+                        {
+                            Debug.WriteLine($"Client handling failed: {ex.Message}");
+                            acceptedSocket.Dispose();
+                        }
+                    }).Start();
                 }
             }
             catch { /*ignored*/ }
