@@ -91,12 +91,19 @@ namespace LansaTra
 
                     //Recieve Answer
                     SocketError err = SocketError.Success;
-                    // A single Receive call, so an answer is only what arrives in one read of at
-                    // most 8192 bytes. The receive buffer is reused by every request, and
+                    // Reads in chunks of at most 8192 bytes until a complete JSON value has arrived
+                    // or nothing more is read. The receive buffer is reused by every request, and
                     // ReceiveTimeout makes this fail after 5000 ms without data.
                     int read = _Socket.Receive(recieve, 0, recieve.Length, SocketFlags.None, out err);
+                    MemoryStream answer = new MemoryStream();
+                    answer.Write(recieve, 0, read);
+                    while (read > 0 && !IsCompleteJson(answer.ToArray()))
+                    {
+                        read = _Socket.Receive(recieve, 0, recieve.Length, SocketFlags.None, out err);
+                        answer.Write(recieve, 0, read);
+                    }
 
-                    string r = Encoding.ASCII.GetString(recieve.ToArray(), 0, read);
+                    string r = Encoding.ASCII.GetString(answer.ToArray(), 0, (int)answer.Length);
 
                     return r;
                 }
@@ -112,7 +119,14 @@ namespace LansaTra
                     _Stream.Write(bytes, 0, bytes.Length);
                     _Stream.Flush();
                     int read = _Stream.Read(recieve, 0, recieve.Length);
-                    return Encoding.ASCII.GetString(recieve, 0, read);
+                    MemoryStream answer = new MemoryStream();
+                    answer.Write(recieve, 0, read);
+                    while (read > 0 && !IsCompleteJson(answer.ToArray()))
+                    {
+                        read = _Stream.Read(recieve, 0, recieve.Length);
+                        answer.Write(recieve, 0, read);
+                    }
+                    return Encoding.ASCII.GetString(answer.ToArray(), 0, (int)answer.Length);
                 }
                 catch (Exception e)
                 {
@@ -121,6 +135,19 @@ namespace LansaTra
             }
 
             return "";
+        }
+
+        private static bool IsCompleteJson(byte[] data)
+        {
+            Utf8JsonReader reader = new Utf8JsonReader(data, false, default(JsonReaderState));
+            try
+            {
+                return reader.Read() && reader.TrySkip();
+            }
+            catch (JsonException)
+            {
+                return true;
+            }
         }
 
         /// <summary>
@@ -527,12 +554,22 @@ namespace LansaTra
         }
 
         /// <summary>
-        /// Returns rather than throws, so callers write "throw ThrowException(...)". The text must
-        /// deserialize as an ErrorResponse, and the raw text is kept in it.
+        /// Returns rather than throws, so callers write "throw ThrowException(...)". Text that does
+        /// not deserialize as an ErrorResponse gives an empty one; the raw text is kept in it.
         /// </summary>
         internal DriverJsonException ThrowException(string response)
         {
-            JsonDefines.ErrorResponse er = JsonSerializer.Deserialize<JsonDefines.ErrorResponse>(response);
+            JsonDefines.ErrorResponse er;
+            try
+            {
+                er = JsonSerializer.Deserialize<JsonDefines.ErrorResponse>(response);
+            }
+            catch (JsonException)
+            {
+                er = null;
+            }
+            if (er == null)
+                er = new JsonDefines.ErrorResponse();
             er.response = response;
 
             return new DriverJsonException(er);
