@@ -27,6 +27,7 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 		public override void Execute(ModulConnection connection)
 		{
 			List<MEKMTransponder> t_list = new();
+			List<DaCellsRow> t_rows = new();
 
 			// Rows already marked Done are skipped, so a rerun after a partial send only writes
 			// the remaining cards.
@@ -55,9 +56,8 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 					};
 					t_list.Add(newTransponder);
 
-					// The row is marked Done as soon as it is queued, before its package is
-					// actually sent.
-					row.Done = true;
+					// The row is marked Done only after its package has been sent.
+					t_rows.Add(row);
 					InvokeProgressChanged();
 				}
 
@@ -77,6 +77,12 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 
 					connection.SendTransponderPackage(list);
 
+					foreach (DaCellsRow sentRow in t_rows)
+					{
+						sentRow.Done = true;
+					}
+					t_rows.Clear();
+
 					// The list is cleared after sending so the next package starts empty.
 					t_list.Clear();
 				}
@@ -92,6 +98,10 @@ namespace LansaTra.Orders.DefinedOrdersByMEKM
 				};
 				Debug.WriteLine($"Send {list.transponders.Count} transponders.");
 				connection.SendTransponderPackage(list);
+				foreach (DaCellsRow sentRow in t_rows)
+				{
+					sentRow.Done = true;
+				}
 			}
 
 			Debug.WriteLine("has send all transponders.");
