@@ -58,6 +58,7 @@ namespace SysaVo.WinForms.Internal
 			// State is updated and repainted before the event, so handlers see the control already
 			// showing the pick.
 			m_nSelected = evArgs.nID;
+			m_bDropped = false;
 			Refresh ();
 			OnSelectionChangeCommitted (EventArgs.Empty);
 		}
