@@ -67,8 +67,8 @@ namespace SysaVo.WinForms.Internal
 						{
 							xmlBuilder = xmlChild2.ChildNodes[0];
 							// Only the first child node's text is stored, normally the summary; a
-							// member with no children throws here and is skipped by the catch
-							// below.
+							// member with no children is skipped.
+							if (xmlBuilder == null) continue;
 							ms_docComments.Add(strDescription, xmlBuilder.InnerText);
 						}
 						catch (ArgumentException)
