@@ -254,10 +254,19 @@ namespace SysaVo.WinForms.Internal
             if (hasArray)
             {
                 bool found;
+                var knownIds = new HashSet<long>(this.references.Keys);
                 result = (Array)this.ReadObject(propertyName, arrayType, array, out found);
                 if (!found)
                 {
+                    var placeholder = result;
                     result = this.ReadArray(arrayType, itemType);
+                    foreach (var key in new List<long>(this.references.Keys))
+                    {
+                        if (!knownIds.Contains(key) && ReferenceEquals(this.references[key], placeholder))
+                        {
+                            this.references[key] = result;
+                        }
+                    }
                 }
             }
 
@@ -538,7 +547,7 @@ namespace SysaVo.WinForms.Internal
                 if (hasIndex)
                 {
                     var item = this.ReadObject(oldItem, itemType, typeCode);
-                    if (!keepOldValues || item != oldItem)
+                    if (list != null && (!keepOldValues || item != oldItem))
                     {
                         list.SetItem(items, item);
                     }
