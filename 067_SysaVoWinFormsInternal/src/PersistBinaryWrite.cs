@@ -356,7 +356,8 @@ namespace SysaVo.WinForms.Internal
 
 			// Types share the id space with objects, so a type seen again is written as its id
 			// alone.
-			id = idGenerator.GetId(type, out firstTime);
+			firstTime = false;
+			id = (type == null) ? 0L : idGenerator.GetId(type, out firstTime);
 
 			binaryWriter.Write(id);
 
