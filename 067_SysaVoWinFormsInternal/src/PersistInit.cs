@@ -4,6 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing;
+using System.Runtime.CompilerServices;
 
 namespace SysaVo.WinForms.Internal
 {
@@ -137,13 +138,16 @@ namespace SysaVo.WinForms.Internal
 				return null;
 
 			// A repeated object returns the first one recorded, which stops endless recursion on
-			// cycles. Two different objects with equal hash codes also count as repeats, so the
-			// second one is not loaded.
-			if (forwardDeclarations.TryGetValue(reference.GetHashCode(), out result))
-				return result;
+			// cycles. A different object with an equal hash code is still loaded.
+			if (forwardDeclarations.TryGetValue(RuntimeHelpers.GetHashCode(reference), out result))
+			{
+				if (Object.ReferenceEquals(result, reference))
+					return result;
+			}
+			else
+				forwardDeclarations.Add(RuntimeHelpers.GetHashCode(reference), reference);
 
 			// load the data
-			forwardDeclarations.Add(reference.GetHashCode(), reference);
 			iPersist = reference as IPersistable;
 			if (iPersist != null)
 				iPersist.Load(this);
