@@ -372,10 +372,10 @@ namespace SysaVo.WinForms.Internal
 			// process the string that represents the enumeration
 			try
 			{
-				if (Enum.GetUnderlyingType(enumType) == typeof(Int32))
-					val = (UInt64)(Int32)Enum.Parse(enumType, str, true);
+				if (Enum.GetUnderlyingType(enumType) == typeof(UInt64))
+					val = Convert.ToUInt64(Enum.Parse(enumType, str, true));
 				else
-					val = (UInt64)(Int64)Enum.Parse(enumType, str, true);
+					val = (UInt64)Convert.ToInt64(Enum.Parse(enumType, str, true));
 
 				wasRead = true;
 				return val;
