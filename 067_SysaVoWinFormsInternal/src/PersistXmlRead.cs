@@ -72,10 +72,20 @@ namespace SysaVo.WinForms.Internal
 			reader.MoveToContent();
 			if (reader.IsEmptyElement)
 				return null;
+			int depth = reader.Depth;
 			reader.Read();
 			looped = false;
 			if (reader.MoveToContent() != XmlNodeType.Text)
+			{
+				if (name != null)
+				{
+					while (reader.Depth > depth && reader.Read())
+					{
+					}
+					reader.Read();
+				}
 				return null;
+			}
 			string str = reader.Value;
 			if (name == null)
 				return str;
