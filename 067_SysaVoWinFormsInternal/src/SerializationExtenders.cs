@@ -901,9 +901,14 @@ namespace SysaVo.WinForms.Internal
 			wasRead = true;
 
 			int count = 0;
-			// Whether the elements exist is not checked here. The element structure is assumed to
-			// be laid out as WriteDictionary writes it.
-			reader.OpenElement(propertyName);
+			// Only the property element is checked here. The rest of the element structure is
+			// assumed to be laid out as WriteDictionary writes it.
+			if (!reader.OpenElement(propertyName))
+			{
+				wasRead = false;
+				return dictionary;
+			}
+
 			reader.Read("Count", ref count);
 
 			if (count < 0)
