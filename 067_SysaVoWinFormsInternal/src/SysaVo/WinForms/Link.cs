@@ -742,8 +742,9 @@ namespace SysaVo.WinForms
 
 
 		/// <summary>
-		/// MemberwiseClone shares the same property manager instance with the copy, so set and
-		/// dirty state changes in one show up in the other. Only the owner and host are replaced.
+		/// MemberwiseClone copies the property manager, a struct, so the copy starts with the same
+		/// set and dirty state and later changes in one do not show up in the other. Only the
+		/// owner and host are replaced.
 		/// </summary>
 		ILink ILink.Clone(IHotSpot owner, ILinkHost host)
 		{
