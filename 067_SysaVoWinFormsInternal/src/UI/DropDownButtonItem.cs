@@ -143,13 +143,28 @@ namespace SysaVo.WinForms.Internal.UI
             // Graphics is created only when there is text; a null value tells both adjust methods
             // to skip text measurement.
             Graphics g = null;
+            Bitmap measureBitmap = null;
             if (!string.IsNullOrEmpty(this.Text))
             {
-                Bitmap measureBitmap = new Bitmap(1, 1);
+                measureBitmap = new Bitmap(1, 1);
                 g = Graphics.FromImage(measureBitmap);
             }
-            this.AdjustWidth(g);
-            this.AdjustHeight(g);
+            try
+            {
+                this.AdjustWidth(g);
+                this.AdjustHeight(g);
+            }
+            finally
+            {
+                if (g != null)
+                {
+                    g.Dispose();
+                }
+                if (measureBitmap != null)
+                {
+                    measureBitmap.Dispose();
+                }
+            }
         }
 
         private void AdjustHeight(Graphics g)
