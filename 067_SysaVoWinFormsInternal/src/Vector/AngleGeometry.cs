@@ -53,15 +53,15 @@ namespace SysaVo.WinForms.Internal.Vector
         {
             x -= centerX;
             y -= centerY;
-            // A point on either axis relative to the centre skips the slope and returns the larger
-            // radius, whatever its distance from the centre.
+            // A point on either axis relative to the centre skips the slope and measures against
+            // the radius along that axis.
             if (x == 0)
             {
-                return Math.Max(radiusX, radiusY);
+                return (double)radiusY - Math.Abs((double)y);
             }
             if (y == 0)
             {
-                return Math.Max(radiusX, radiusY);
+                return (double)radiusX - Math.Abs((double)x);
             }
             double slope = (double)y / (double)x;
             double angle = Math.Atan(slope);
