@@ -53,11 +53,11 @@ namespace SysaVo.WinForms.Internal.Vector
 				// An empty string marks merge as on; null means no merge.
 				case -2: return m_merge ? "" : null;
 				// Offsets are emitted only when nonzero, e.g. 2 and 0 give "2,0".
-				case -1: return (m_offsetX != 0 || m_offsetY != 0) ? (m_offsetX.ToString() + "," + m_offsetY.ToString()) : null;
+				case -1: return (m_offsetX != 0 || m_offsetY != 0) ? (m_offsetX.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + m_offsetY.ToString(System.Globalization.CultureInfo.InvariantCulture)) : null;
 				case 0: return "feGaussianBlur";
 				// With name true this gives the attribute name; otherwise it gives the radius as
 				// its value.
-				case 1: return name ? "stdDeviation" : m_radius.ToString();
+				case 1: return name ? "stdDeviation" : m_radius.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return null;
 		}
