@@ -10,15 +10,6 @@ namespace SysaVo.WinForms.Internal.Vector
 	/// </summary>
 	internal class MemoryEntityResolver : XmlResolver
 	{
-		private Stream stream;
-
-		public MemoryEntityResolver()
-		{
-			// One empty stream is shared by every call, so each entity reads as empty; it is never
-			// rewound or recreated.
-			stream = new MemoryStream();
-		}
-
 		public override ICredentials Credentials
 		{
 			// Credentials are ignored, since nothing is fetched.
@@ -27,7 +18,9 @@ namespace SysaVo.WinForms.Internal.Vector
 
 		public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn)
 		{
-			return stream;
+			// Each call hands out its own new empty stream, so each entity reads as empty and
+			// closing one does not affect another.
+			return new MemoryStream();
 		}
 	}
 }
