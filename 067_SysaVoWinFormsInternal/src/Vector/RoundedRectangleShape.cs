@@ -271,7 +271,7 @@ namespace SysaVo.WinForms.Internal.Vector
 
 		public override SizeF Measure(IGraphicsEx graphics, SizeF available)
 		{
-			SizeF childSize = m_child.Measure(graphics, available);
+			SizeF childSize = (m_child != null) ? m_child.Measure(graphics, available) : SizeF.Empty;
 
 			// The border counts on both sides. A zero-width border still reserves 2 units,
 			// matching the inset Paint uses.
