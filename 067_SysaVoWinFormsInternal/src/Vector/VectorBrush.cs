@@ -25,8 +25,9 @@ namespace SysaVo.WinForms.Internal.Vector
 
     public ColorStop(float offset, Color color)
     {
-      this.offset = offset;
-      this.color  = color;
+      this.offset  = offset;
+      this.color   = color;
+      this.opacity = 1f;
     }
 
     public float Offset
