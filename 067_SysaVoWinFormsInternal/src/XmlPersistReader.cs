@@ -27,7 +27,8 @@ namespace SysaVo.WinForms.Internal {
 
       public override bool Start(object value, string name) {
          if (base.Start(value, name)) {
-            this.gn = this.gm.DocumentElement;
+            this.gn = this.gm?.DocumentElement;
+            return true;
          }
          return false;
       }
