@@ -83,7 +83,8 @@ namespace SysaVo.WinForms.Internal {
 		public override void Close()
 		{
 			base.Close();
-			this.rootKey.Close();
+			if (this.rootKey != null)
+				this.rootKey.Close();
 		}
 
 		/// <summary>
