@@ -223,9 +223,12 @@ namespace SysaVo.WinForms.Data
 						if (field.SortingExpression != null) {
 							IComparable first = field.SortingExpression.Evaluate(x, field);
 							IComparable second = field.SortingExpression.Evaluate(y, field);
-							// The first key must be non-null here, since CompareTo is called on it
-							// directly.
-							result = first.CompareTo(second);
+							// A null first key sorts before a non-null second key, and two null
+							// keys compare equal.
+							if (first != null)
+								result = first.CompareTo(second);
+							else
+								result = second != null ? -1 : 0;
 						} else {
 							object first = field.GetValue(x);
 							object second = field.GetValue(y);
