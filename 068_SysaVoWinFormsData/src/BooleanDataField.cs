@@ -312,6 +312,7 @@ namespace SysaVo.WinForms.Data
           {
             GroupMembershipList.RemoveAt(i);
             GroupMembershipList.Insert(i, (IGroupMembership)this.groupMembership);
+            InvalidateData();
             return;
           }
         }
