@@ -77,7 +77,7 @@ namespace SysaVo.WinForms.Data
 				{
 					while (list.MoveNext())
 					{
-						((AnalysisDataTransformer)list.Current).DataChanged += dataChanged;
+						list.Current.DataChanged += dataChanged;
 					}
 				}
 				finally
