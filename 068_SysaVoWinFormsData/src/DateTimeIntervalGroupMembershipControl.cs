@@ -15,6 +15,8 @@ namespace SysaVo.WinForms.Data
 
 		private bool m_isEditingIntervalUpperTitle;
 
+		private OriginSyncHandler m_originSyncHandler;
+
 		private IContainer components;
 
 		private Label m_labelOrigin;
@@ -51,10 +53,14 @@ namespace SysaVo.WinForms.Data
 			set
 			{
 				// Each assignment builds a new handler bound to the new grouping and adds its
-				// origin handler to the picker without removing any earlier one. Setting this
-				// twice leaves both handlers live, so the picker would also write to the old
-				// grouping.
+				// origin handler to the picker after removing the one added by the previous
+				// assignment, so the picker only writes to the current grouping.
+				if (m_originSyncHandler != null)
+				{
+					m_dateTimePickerOrigin.ValueChanged -= m_originSyncHandler.OnOriginValueChanged;
+				}
 				OriginSyncHandler originSyncHandler = new OriginSyncHandler();
+				m_originSyncHandler = originSyncHandler;
 				originSyncHandler.Owner = this;
 				m_groupMembership = value;
 				originSyncHandler.Grouping = (DateTimeDataField.VariableSizeIntervalGrouping)value;
