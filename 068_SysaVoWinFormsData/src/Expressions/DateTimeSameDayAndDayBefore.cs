@@ -51,14 +51,13 @@ namespace SysaVo.WinForms.Data.Expressions
 
             DateTime rightHandValue = RightHandOperand.GetTypedValue(dataRow);
 
-            // The difference is right minus left, so the left value must not be later than the
-            // right value by a full day or more for a match.
-            TimeSpan diff = rightHandValue.Subtract(leftHandValue);
-            // Days truncates toward zero, so it counts whole 24-hour spans and not calendar days.
-            // A 30-hour gap gives 1 and matches, while 23:00 on one day to 01:00 two days later is
-            // 26 hours, gives 1 and also matches.
+            // The difference is right date minus left date, so the left value must fall on the
+            // same calendar day as the right value or on the day before for a match.
+            TimeSpan diff = rightHandValue.Date.Subtract(leftHandValue.Date);
+            // Both values are reduced to their dates, so Days counts calendar days and not
+            // 24-hour spans.
             int dayDif = diff.Days;
-			// A left value later than the right by less than 24 hours still gives 0 and passes, so
+			// A left value later in the same day as the right value gives 0 and passes, so
 			// the test is not strictly "before".
 			if (dayDif == 1 || dayDif == 0)
                 return true;
