@@ -59,8 +59,12 @@ namespace SysaVo.WinForms.Data.Expressions
             // AddDays(1 - Day) moves to the 1st of the same month. For a date on the 15th, 14 days
             // are taken off. The difference of the two week-of-year numbers plus 1 gives 1 for the
             // first week. In January, a culture rule that puts the 1st into week 52 or 53 of the
-            // previous year can make the result negative.
-            return cal.GetWeekOfYear(operandValue, rule, firstDayOfWeek) - cal.GetWeekOfYear(operandValue.AddDays(1 - operandValue.Day), rule, firstDayOfWeek) + 1;
+            // previous year makes that week count as week 0 here.
+            int week = cal.GetWeekOfYear(operandValue, rule, firstDayOfWeek);
+            int firstWeek = cal.GetWeekOfYear(operandValue.AddDays(1 - operandValue.Day), rule, firstDayOfWeek);
+            if (firstWeek > week)
+                firstWeek = 0;
+            return week - firstWeek + 1;
         }
 	}
 }
