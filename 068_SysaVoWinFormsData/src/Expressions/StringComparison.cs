@@ -70,7 +70,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			}
 		}
 
-		private bool ignoreCase;
+		private bool ignoreCase = true;
 		private PropertyManager propertyManager = new PropertyManager(PropertyIds, new int[0]);
 
 
