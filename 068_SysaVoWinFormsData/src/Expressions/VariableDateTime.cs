@@ -259,8 +259,8 @@ namespace SysaVo.WinForms.Data.Expressions {
         /// Creates a new <see cref="VariableDateTime"/> value based on the specified <see cref="PresetVariableDateTimes"/> value.
         /// </summary>
         public static VariableDateTime FromPresetValue(PresetVariableDateTimes value, int xValue, DateTime fixedDate) {
-            // Only LastMinute, NextMinute, LastHour and NextHour use Now as the base. Every other
-            // relative preset, including the X-minutes and X-hours ones, starts from Today, which
+            // The minute and hour presets, including the X-minutes and X-hours ones, use Now as
+            // the base. Every other relative preset starts from Today, which
             // is midnight.
             switch (value) {
             // xValue is read only by the X presets. fixedDate is read only by the fallback after
@@ -272,7 +272,7 @@ namespace SysaVo.WinForms.Data.Expressions {
             case PresetVariableDateTimes.VariableDateNextWeek:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Days = 7 }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateXMinutesAgo:
-                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Minutes = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Past };
+                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Now, Offset = new DateTimeSpan() { Minutes = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Past };
             case PresetVariableDateTimes.VariableDateTomorrow:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Days = 1 }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateLastWeek:
@@ -284,11 +284,11 @@ namespace SysaVo.WinForms.Data.Expressions {
             case PresetVariableDateTimes.VariableDateNextMonth:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Months = 1 }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateXHoursAgo:
-                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Hours = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Past };
+                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Now, Offset = new DateTimeSpan() { Hours = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Past };
             case PresetVariableDateTimes.VariableDateXYearsAgo:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Years = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Past };
             case PresetVariableDateTimes.VariableDateXMinutesFromNow:
-                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Minutes = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
+                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Now, Offset = new DateTimeSpan() { Minutes = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateNextHour:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Now, Offset = new DateTimeSpan() { Hours = 1 }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateNextMinute:
@@ -302,7 +302,7 @@ namespace SysaVo.WinForms.Data.Expressions {
             case PresetVariableDateTimes.VariableDateXDaysFromNow:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Days = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateXHoursFromNow:
-                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Today, Offset = new DateTimeSpan() { Hours = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
+                return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Now, Offset = new DateTimeSpan() { Hours = xValue }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Future };
             case PresetVariableDateTimes.VariableDateLastMinute:
                 return new VariableDateTime() { DateType = VariableDateTimeLeaf.VariableDateType.Now, Offset = new DateTimeSpan() { Minutes = 1 }, OffsetDirection = Expressions.VariableDateTimeLeaf.OffsetDirection.Past };
             case PresetVariableDateTimes.VariableDateNextQuarter:
