@@ -491,16 +491,20 @@ namespace SysaVo.WinForms.Data.Internal
             // the button is disabled.
             editorTypeButton.Enabled = multiEditors;
 
-            foreach (ConditionEditorBase editor in Editors)
+            if (editorTypeButton.Items.Count == 0)
             {
-                DropDownButtonOption option = new DropDownButtonOption();
-                // The option carries the editor itself, so the selection handler can map the
-                // selection back to an editor.
-                option.Value = editor;
-                option.Text = editor.DisplayString;
-                editorTypeButton.Items.Add(option);
+                foreach (ConditionEditorBase editor in Editors)
+                {
+                    DropDownButtonOption option = new DropDownButtonOption();
+                    // The option carries the editor itself, so the selection handler can map the
+                    // selection back to an editor.
+                    option.Value = editor;
+                    option.Text = editor.DisplayString;
+                    editorTypeButton.Items.Add(option);
+                }
             }
 
+            editorTypeButton.SelectedValueChanged -= new EventHandler(OnEditorTypeSelectedValueChanged);
             editorTypeButton.SelectedValueChanged += new EventHandler(OnEditorTypeSelectedValueChanged);
         }
 
