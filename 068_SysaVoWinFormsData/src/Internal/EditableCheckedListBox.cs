@@ -73,7 +73,7 @@ namespace SysaVo.WinForms.Data.Internal
 		}
 
 		bool checkView;
-		[System.ComponentModel.DefaultValue(true)]
+		[System.ComponentModel.DefaultValue(false)]
 		public bool ShowCheckBox
 		{
 			get
@@ -194,6 +194,9 @@ namespace SysaVo.WinForms.Data.Internal
 			MouseEventArgs eventArgs, Rectangle bounds, int index)
 		{
 			if (this.removeButtonVisible == false)
+				return false;
+
+			if (this.removeButtonVisibleOnLast == false && index >= this.Items.Count - 1)
 				return false;
 
 			using (Graphics g = base.CreateGraphics())
