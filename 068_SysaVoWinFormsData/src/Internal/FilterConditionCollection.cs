@@ -296,6 +296,7 @@ namespace SysaVo.WinForms.Data.Internal
             // keeps the current collection instead.
             if (resetIfNotRead && !read)
                 _conditionsByField = _propertyManager.Reset<FieldFilterDictionary>(DefaultValues.Origin, null);
+            _conditions = null;
             // Runs after the collection is replaced or reset so handlers are attached to the
             // instances that are actually in use.
             Load2(reader);
