@@ -84,8 +84,8 @@ namespace SysaVo.WinForms.Data.Internal
                             UnCheckedMouseDownBackColor;
                      flatAppearance.MouseOverBackColor =
                             UnCheckedMouseOverBackColor;
-                     // The unchecked resting background goes back into BackColor. This undoes the
-                     // pressed colour that OnMouseDown wrote there.
+                     // The unchecked resting background goes back into BackColor. The pressed
+                     // colour that OnMouseDown uses lives in MouseDownBackColor.
                      BackColor = UnCheckedBackColor;
               }
               /// <summary>
@@ -180,9 +180,9 @@ namespace SysaVo.WinForms.Data.Internal
                      }
                      else
                      {
-                            // An unchecked flat button paints BackColor, so the pressed colour is
-                            // written straight into it.
-                            this.BackColor = UnCheckedMouseDownBackColor;
+                            // An unchecked flat button paints MouseDownBackColor while pressed, so
+                            // the pressed colour is written there and BackColor keeps its value.
+                            FlatAppearance.MouseDownBackColor = UnCheckedMouseDownBackColor;
                             FlatAppearance.BorderColor = UnCheckedMouseDownBorderColor;
                      }
               }
