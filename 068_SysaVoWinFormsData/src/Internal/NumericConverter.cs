@@ -77,9 +77,9 @@ namespace SysaVo.WinForms.Data.Internal
                     return new BooleanConverter();
                 case TypeCode.Char:
                     return new CharConverter();
-                // SByte shares the byte converter; since it unboxes to byte, a boxed sbyte value
-                // will throw on conversion.
+                // SByte has its own converter, since the byte converter unboxes to byte.
                 case TypeCode.SByte:
+                    return new SByteConverter();
                 case TypeCode.Byte:
                     return new ByteConverter();
                 case TypeCode.Int16:
@@ -105,9 +105,9 @@ namespace SysaVo.WinForms.Data.Internal
                 case TypeCode.String:
                     return new StringConverter();
                 default:
-                    // TimeSpan has no TypeCode of its own, so it is matched by type here, and only
-                    // the exact type passed in is compared.
-                    if (type == typeof(TimeSpan))
+                    // TimeSpan has no TypeCode of its own, so it is matched by type here, after
+                    // unwrapping a nullable type.
+                    if (DataField.UnwrapNullableType(type) == typeof(TimeSpan))
                         return new TimeSpanConverter();
                     // Unsupported types get a converter that maps every non-null value to null
                     // both ways, so callers always receive a converter.
@@ -144,6 +144,15 @@ namespace SysaVo.WinForms.Data.Internal
             /// </summary>
             protected override double? ConvertToDoubleNotNull(object value, IFormatProvider formatProvider) =>
                 (byte)value;
+        }
+
+        private sealed class SByteConverter : NumericConverter
+        {
+            protected override object ConvertFromDoubleNotNull(double value, IFormatProvider formatProvider) =>
+                (sbyte)value;
+
+            protected override double? ConvertToDoubleNotNull(object value, IFormatProvider formatProvider) =>
+                (sbyte)value;
         }
 
         private sealed class CharConverter : NumericConverter
