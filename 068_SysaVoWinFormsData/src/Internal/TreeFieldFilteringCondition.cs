@@ -78,6 +78,8 @@ namespace SysaVo.WinForms.Data.Internal
 				this.m_dataField = this.m_propertyManager.Set<DataField>(value, PropertyIndex.Unset);
 				if(this.m_dataField != null)
 					this.m_dataField.UpdateDataPath();
+				this.m_fieldLeaf = null;
+				this.ConditionChanged = true;
 			}
 		}
 
@@ -205,8 +207,8 @@ namespace SysaVo.WinForms.Data.Internal
 		{
 			get
 			{
-				// The leaf is created once from the data field and kept, so assigning a different
-				// DataField afterwards does not replace it.
+				// The leaf is created once from the data field and kept until a different
+				// DataField is assigned.
 				return this.m_fieldLeaf ?? (m_fieldLeaf = this.DataField.CreateLeafOperand());
 			}
 		}
