@@ -51,6 +51,14 @@ namespace SysaVo.WinForms.Data
       hostControl.Padding = Padding.Empty;
 
       m_toolStripDropDownMacros.Items.Add(hostControl);
+      m_toolStripDropDownMacros.Closed += new ToolStripDropDownClosedEventHandler(OnMacroListClosed);
+    }
+
+    private void OnMacroListClosed(object sender, ToolStripDropDownClosedEventArgs e)
+    {
+      // Closed by the user rather than from code, so the held back TextChanged is raised here.
+      if (e.CloseReason != ToolStripDropDownCloseReason.CloseCalled)
+        OnTextChanged(EventArgs.Empty);
     }
 
     private void OnMacroListDoubleClick(object sender, EventArgs e)
@@ -109,6 +117,7 @@ namespace SysaVo.WinForms.Data
         else
         {
           // nothing left of the keyword so bail
+          m_richTextBox.SelectionStart = selectionIndex - 1;
           m_toolStripDropDownMacros.Hide();
 
           // The list was visible when the text changed, so the outer TextChanged was held back; it
@@ -156,6 +165,7 @@ namespace SysaVo.WinForms.Data
       {
         // save the index of the open curly brace
         m_selectionIndexAtButtonPress = m_richTextBox.SelectionStart;
+        m_strMacroKeywordSoFar = String.Empty;
 
         // sort the macros
         m_macros.Sort(StringComparer.Ordinal);
