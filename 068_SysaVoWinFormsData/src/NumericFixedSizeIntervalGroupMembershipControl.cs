@@ -10,6 +10,9 @@ namespace SysaVo.WinForms.Data
   /// </summary>
   partial class NumericFixedSizeIntervalGroupMembershipControl : GroupMembershipUserControl
   {
+    private EventHandler m_originChangedHandler;
+    private EventHandler m_sizeChangedHandler;
+
     /// <summary>
     /// Constructor.
     /// </summary>
@@ -34,26 +37,30 @@ namespace SysaVo.WinForms.Data
 
         // The cast throws unless the membership is a fixed size interval grouping.
         NumericDataField.FixedSizeIntervalGrouping grouping = (NumericDataField.FixedSizeIntervalGrouping)value;
+        m_numericUpDownOrigin.ValueChanged -= m_originChangedHandler;
+        m_numericUpDownSize.ValueChanged -= m_sizeChangedHandler;
         
         // set the origin                    
         m_label.Text = Resources.UIGroupingOrigin;
         // Setting Value throws if the converted value lies outside the up-down's Minimum or
         // Maximum; the size box allows no value below 1.
         m_numericUpDownOrigin.Value = (decimal)grouping.Origin;
-        // A new handler is added each time this setter runs and none is removed, so handlers for
-        // earlier groupings stay attached.
-        m_numericUpDownOrigin.ValueChanged += delegate(object sender, EventArgs e)
+        // A new handler is added each time this setter runs; the handler for the earlier
+        // grouping is removed first.
+        m_originChangedHandler = delegate(object sender, EventArgs e)
         {
           grouping.Origin = (double)m_numericUpDownOrigin.Value;
         };
+        m_numericUpDownOrigin.ValueChanged += m_originChangedHandler;
         
         // set the size                    
         m_labelSize.Text = Resources.UIGroupingSize;
         m_numericUpDownSize.Value = (decimal)grouping.Size;
-        m_numericUpDownSize.ValueChanged += delegate(object sender, EventArgs e)
+        m_sizeChangedHandler = delegate(object sender, EventArgs e)
         {
           grouping.Size = (double)m_numericUpDownSize.Value;
         };
+        m_numericUpDownSize.ValueChanged += m_sizeChangedHandler;
         // Decimal places are set after Value, so the displayed size follows the field's precision.
         m_numericUpDownSize.DecimalPlaces = ((NumericDataField)grouping.DataField).Precision;
       }
