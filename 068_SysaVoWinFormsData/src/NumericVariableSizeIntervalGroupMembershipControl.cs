@@ -320,6 +320,7 @@ namespace SysaVo.WinForms.Data
 			m_numericUpDownOrigin.Location = new Point( 106, 3 );
 			m_numericUpDownOrigin.Name = "m_numericUpDownOrigin";
 			m_numericUpDownOrigin.Maximum = new decimal( new Int32[]{-1,-1,-1,0} );
+			m_numericUpDownOrigin.Minimum = decimal.MinValue;
 			m_numericUpDownOrigin.Size = new Size( 160, 20 );
 			m_numericUpDownOrigin.TabIndex = 8;
 
