@@ -184,9 +184,9 @@ namespace SysaVo.WinForms.Data
                     throw new ArgumentNullException("value", Resources.CannotFormatNull);
 
                 default:
-                    // The invariant culture gives the same text on every machine, for example
-                    // 01/31/2020 14:05:00.
-                    return Format(value.Value.ToString(CultureInfo.InvariantCulture));
+                    // The ISO 8601 form gives the same text on every machine and session, for
+                    // example 2020-01-31T14:05:00.000.
+                    return Format(value.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
             }
         }
         #endregion
