@@ -312,8 +312,7 @@ namespace SysaVo.WinForms.Data
                     return true;
                 }
 
-                // The reader is closed when the rows run out; stopping early leaves it open, since
-                // Dispose does nothing.
+                // The reader is closed when the rows run out; stopping early leaves it to Dispose.
                 Provider.reader.Close();
                 return false;
             }
@@ -338,6 +337,8 @@ namespace SysaVo.WinForms.Data
 
             void IDisposable.Dispose()
             {
+                if (state != 0 && Provider.reader != null)
+                    Provider.reader.Close();
             }
         }
 
@@ -405,6 +406,8 @@ namespace SysaVo.WinForms.Data
 
             void IDisposable.Dispose()
             {
+                if (state != 0 && Provider.reader != null)
+                    Provider.reader.Close();
             }
         }
 
