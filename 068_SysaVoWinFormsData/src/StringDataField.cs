@@ -547,13 +547,13 @@ namespace SysaVo.WinForms.Data
 
             /// <reference/>
             protected override IOperand<bool> CreateFilterConditionInternal(ILeafOperand left, ILeafOperand right) {
-                // Finds the first list holding the exact filter value. If found, the filter
-                // becomes field == v1 OR field == v2 ... across that list. Otherwise it is a plain
-                // equality test on the value.
+                // Finds the first list holding the exact filter value or titled with it. If found,
+                // the filter becomes field == v1 OR field == v2 ... across that list. Otherwise it
+                // is a plain equality test on the value.
                 string value = (string)right.Value;
                 List<string> rightValues = null;
                 foreach(ListOfValuesItem item in List)
-                    if(item.Values.Contains(value)) {
+                    if(item.Values.Contains(value) || (item.Title == value && item.Values.Count > 0)) {
                         rightValues = item.Values;
                         break;
                     }
@@ -670,8 +670,8 @@ namespace SysaVo.WinForms.Data
             /// <summary>
             /// Maps each side to the title of the list that contains its trimmed text, then
             /// compares the titles with IgnoreCase. This makes every member of one list compare
-            /// equal. Membership uses List.Contains, which is exact and case-sensitive, unlike the
-            /// case-insensitive match in CreateGroupFromValue. When a value sits in several lists,
+            /// equal. Membership uses the same trimmed, IgnoreCase-aware match as
+            /// CreateGroupFromValue. When a value sits in several lists,
             /// the last list wins here but the first wins in CreateGroupFromValue.
             /// </summary>
             int IComparer.Compare(object x, object y) {
@@ -686,13 +686,22 @@ namespace SysaVo.WinForms.Data
                 xtitle = xString;
                 ytitle = yString;
                 foreach (ListOfValuesItem item in this.List) {
-                    if (item.Values.Contains(xString))
+                    if (ContainsValue(item.Values, xString))
                         xtitle = item.Title;
-                    if (item.Values.Contains(yString))
+                    if (ContainsValue(item.Values, yString))
                         ytitle = item.Title;
                 }   //  foreach item
                 return string.Compare(xtitle, ytitle, this.IgnoreCase);
             }   // Compare
+
+            private bool ContainsValue(List<string> values, string value) {
+                foreach (string listValue in values) {
+                    string listValueTrimmed = string.IsNullOrEmpty(listValue) ? listValue : listValue.Trim();
+                    if (string.Compare(value, listValueTrimmed, this.IgnoreCase) == 0)
+                        return true;
+                }
+                return false;
+            }   // ContainsValue
 
             #endregion
 
@@ -1057,12 +1066,12 @@ namespace SysaVo.WinForms.Data
                 string value = (string)right.Value;
                 ILeafOperand from = null, to = null;
                 foreach (IntervalDefinition item in this.Intervals) {
-                    // Uses culture-sensitive, case-sensitive CompareTo and includes both bounds,
-                    // unlike the half-open, IgnoreCase-aware test in CreateGroupFromValue. A null
+                    // Uses culture-sensitive, case-sensitive CompareTo over the half-open range,
+                    // unlike the IgnoreCase-aware test in CreateGroupFromValue. A null
                     // `value` throws here. A null bound compares as smaller than any string.
                     if (value.CompareTo(item.From) < 0)
                         continue;
-                    if (value.CompareTo(item.To) > 0)
+                    if (value.CompareTo(item.To) >= 0)
                         continue;
                     from = this.DataField.CreateLeafOperand(item.From);
                     to = this.DataField.CreateLeafOperand(item.To);
@@ -1073,9 +1082,10 @@ namespace SysaVo.WinForms.Data
                 if (from == null) {
                     from = this.DataField.CreateLeafOperand(value);
                     to = this.DataField.CreateLeafOperand(value);
+                    return new And(CreateConditionOperand("greaterThanEqual", left, from), CreateConditionOperand("lessThanEqual", left, to));
                 }
-                // Builds From <= field <= To using the named condition operands.
-                return new And(CreateConditionOperand("greaterThanEqual", left, from), CreateConditionOperand("lessThanEqual", left, to));
+                // Builds From <= field < To, the same half-open range used for grouping.
+                return new And(CreateConditionOperand("greaterThanEqual", left, from), CreateConditionOperand("lessThan", left, to));
             }   // DataField :: CreateFilterConditionInternal
 
             /// <summary>
@@ -1821,13 +1831,13 @@ namespace SysaVo.WinForms.Data
                 DataField.IGroupMembership<string> v = m_groupMembership = m_propertyManager.Set<DataField.IGroupMembership<string>>((DataField.IGroupMembership<string>)value, StringDataFieldPropertyIndexes.GroupMembershipIndex);
 				v.Initialize(delegate(object _value) { return ClrValueToString(_value); }, this);
 
-				// Groupings are matched by Name, and a same-named entry is replaced in place. That
-				// path returns without InvalidateData, unlike the append path and the
-				// AggregationMethod setter.
+				// Groupings are matched by Name, and a same-named entry is replaced in place. Both
+				// paths invalidate data, as the AggregationMethod setter does.
 				for (int i = 0; i < GroupMembershipList.Count; i++) {
                     if (v.Name == GroupMembershipList[i].Name) {
                         GroupMembershipList.RemoveAt(i);
                         GroupMembershipList.Insert(i, v);
+                        InvalidateData();
                         return;
                     }
                 }
