@@ -124,7 +124,11 @@ namespace SysaVo.WinForms.Data
 			while (nextLine != null && nextLine.Length == 0)
 				nextLine = reader.ReadLine();
 
-			if (nextLine == null) return new ItemProperties(new PropertyDescriptor[0]);
+			if (nextLine == null)
+			{
+				data = new List<string[]>();
+				return new ItemProperties(new PropertyDescriptor[0]);
+			}
 
 			//a leading separator means the first column holds the legend
 			legend		= false;
@@ -189,7 +193,7 @@ namespace SysaVo.WinForms.Data
 				// The header line is consumed here. Names keep the header text, but types come
 				// from this first data line, which the enumerator then serves as row one.
 				nextLine		= reader.ReadLine();
-				textLength		= nextLine.Length;
+				textLength		= nextLine == null ? 0 : nextLine.Length;
 				textIndex		= 0;
 				currIndex		= 0;
 
@@ -199,7 +203,7 @@ namespace SysaVo.WinForms.Data
 					currIndex++;
 				}
 
-				while (currIndex < fColumnCount)
+				while (nextLine != null && currIndex < fColumnCount)
 				{
 					mode = ParseField(nextLine, textLength, ref textIndex, true, out text);
 					type = ModeToType(mode, text);
