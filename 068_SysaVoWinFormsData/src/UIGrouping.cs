@@ -346,6 +346,7 @@ namespace SysaVo.WinForms.Data
 			}
 			StringDataField.ListOfValuesGrouping _listOfValuesGrouping = (StringDataField.ListOfValuesGrouping)this.GetGroupMembership();
 			_listOfValuesGrouping.List.RemoveAt(m_editableCheckedListBoxGroups.SelectedIndex);
+			_listOfValuesGrouping.OnGroupingValueChanged();
 			FillInControl();
 		}
 
