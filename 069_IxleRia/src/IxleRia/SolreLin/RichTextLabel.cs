@@ -93,6 +93,10 @@ namespace IxleRia.SolreLin
             // " gives 17, which is incremented to 18. Then big1 = 24, big2 = 30, big3 = 36, and
             // every closing size tag sets 18.
             int fsIndex = result.IndexOf("\\fs");
+            while (fsIndex >= 0 && (fsIndex + 3 >= result.Length || !char.IsDigit(result[fsIndex + 3])))
+            {
+                fsIndex = result.IndexOf("\\fs", fsIndex + 3);
+            }
             if (fsIndex >= 0)
             {
                 int spaceIndex = result.IndexOf(' ', fsIndex);
