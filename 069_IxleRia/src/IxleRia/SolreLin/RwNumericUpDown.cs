@@ -63,7 +63,7 @@ namespace IxleRia.SolreLin
                     {
                     // Adding half an increment before dividing rounds to the nearest step.
                     decimal newVal = (Value + (Increment / (decimal)2)) / Increment;
-                    Value = newVal * Increment;
+                    Value = (long)newVal * Increment;
                     }
                 }
             }
@@ -387,7 +387,14 @@ namespace IxleRia.SolreLin
                     long extra;
                     // Snaps up to a multiple first. Example: 12 goes to 15, then Down gives 10.
                     if ((extra = LValue % (long)Increment) != 0)
+                        {
+                        if (Value + Increment - extra > Maximum)
+                            {
+                            base.Value -= extra;
+                            return;
+                            }
                         base.Value += Increment - extra;
+                        }
                     }
                 base.DownButton();
                 }
