@@ -78,7 +78,7 @@ namespace IxleRia.SolreLin
             this.Select(0, this.Text.Length);
             // Clicking the range shows the average as the edited value. This requires statValue to
             // be set, which is true whenever the label is visible.
-            this.Value = statValue.Avg;
+            SaveSetValueBetweenMinMax(statValue.Avg);
             SetEdit();
             }
 
