@@ -73,7 +73,7 @@ namespace LANNEZO
                 if (post != null)
                 {
                     webRequest.Method = "POST";
-                    webRequest.ContentLength = post.Length;
+                    webRequest.ContentLength = Encoding.UTF8.GetByteCount(post);
                     webRequest.ContentType = "application/x-www-form-urlencoded";
                     using (StreamWriter writer = new StreamWriter(webRequest.GetRequestStream()))
                     {
@@ -112,7 +112,7 @@ namespace LANNEZO
                     if (post != null)
                     {
                         webRequest.Method = "POST";
-                        webRequest.ContentLength = post.Length;
+                        webRequest.ContentLength = Encoding.UTF8.GetByteCount(post);
                         webRequest.ContentType = "application/x-www-form-urlencoded";
                         using (StreamWriter writer = new StreamWriter(webRequest.GetRequestStream()))
                         {
@@ -149,7 +149,7 @@ namespace LANNEZO
                     if (post != null)
                     {
                         webRequest.Method = "POST";
-                        webRequest.ContentLength = post.Length;
+                        webRequest.ContentLength = Encoding.UTF8.GetByteCount(post);
                         webRequest.ContentType = "application/x-www-form-urlencoded";
                         using (StreamWriter writer = new StreamWriter(webRequest.GetRequestStream()))
                         {
