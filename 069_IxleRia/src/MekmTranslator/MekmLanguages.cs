@@ -196,7 +196,9 @@ namespace MekmTranslator
                         {
                             // Culture names shorter than two characters (the invariant culture has
                             // an empty name) make Substring throw; s then stays "en".
-                            s = Thread.CurrentThread.CurrentUICulture.Name.Substring(0, 2).ToLowerInvariant();
+                            s = preselectLanguageSuffix != ""
+                                ? preselectLanguageSuffix.ToLowerInvariant()
+                                : Thread.CurrentThread.CurrentUICulture.Name.Substring(0, 2).ToLowerInvariant();
                         }
                         catch
                         {
