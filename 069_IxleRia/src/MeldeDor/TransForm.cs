@@ -61,7 +61,7 @@ namespace MeldeDor {
 			foreach ( System.Type t in ass.GetTypes() ) {
 				// Types are keyed by ToString, so the sorted dictionary pretranslates them in name
 				// order. Add throws if the same type name turns up from two assemblies.
-				if ( typeof( TransForm ).IsAssignableFrom( t ) )        // irgendwas mit TransForms
+				if ( typeof( TransForm ).IsAssignableFrom( t ) && !t.IsAbstract )        // irgendwas mit TransForms
 					transForms.Add( t.ToString(), t );
 			}
 			foreach ( AssemblyName refAssName in ass.GetReferencedAssemblies() ) {
