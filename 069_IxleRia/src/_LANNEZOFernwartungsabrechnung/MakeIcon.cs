@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 
 namespace _LANNEZOFernwartungsabrechnung
 {
@@ -12,6 +14,9 @@ namespace _LANNEZOFernwartungsabrechnung
         /// below the middle.
         /// </summary>
         private static Rectangle rect = new Rectangle(0, 4, 92, 92);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         public static Icon Create(string Text)
         {
@@ -40,7 +45,19 @@ namespace _LANNEZOFernwartungsabrechnung
             }
 
             // Erstelle das Icon aus der Bitmap
-            return Icon.FromHandle(bitmap.GetHicon());
+            IntPtr hIcon = bitmap.GetHicon();
+            bitmap.Dispose();
+            try
+            {
+                using (Icon tmp = Icon.FromHandle(hIcon))
+                {
+                    return (Icon)tmp.Clone();
+                }
+            }
+            finally
+            {
+                DestroyIcon(hIcon);
+            }
         }
 
     }
