@@ -252,7 +252,7 @@ namespace EvroLin.EasyReport.Impl.Services
 
             if (processor != null)
             {
-                crash.ProcessingTime = DateTime.Now;
+                crash.ProcessingTime = DateTime.UtcNow;
                 crash.Status = Crash.StatusEnum.InProgress;
             }
             else
