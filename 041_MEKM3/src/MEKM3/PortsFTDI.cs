@@ -149,9 +149,9 @@ namespace MEKM3
         Dictionary<string, FtdiDeviceParams> tmp = new Dictionary<string, FtdiDeviceParams>();
         lock (actualPortsLock)
         {
-          foreach (var dp in actualPorts.Values)
+          foreach (var entry in actualPorts)
           {
-            tmp.Add(dp.Portname, dp);
+            tmp.Add(entry.Key, entry.Value);
           }
         }
         return tmp;
