@@ -12,7 +12,7 @@ namespace MEKM3
     private StreamWriter writer;
     private char separator = ';';
     private bool first = true;
-    private char[] invalidChars = new char[ 2 ];
+    private char[] invalidChars = new char[] { '"', ';', '\r', '\n' };
 
     public CsvWriter( string Filename, char Separator )
     {
