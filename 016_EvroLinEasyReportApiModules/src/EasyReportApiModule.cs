@@ -136,10 +136,14 @@ namespace EvroLin.EasyReport.Api.Modules
                 // The body is read before the crashId check, so it is consumed even when that
                 // check then fails.
                 string body = Request.Body.AsString();
-                // Strips the first and last character of the raw body, e.g. a body of "abc"
-                // wrapped in quotes becomes abc. A one-character body yields an empty string, and
-                // an empty or missing body passes null to SetCrashProcessor.
-                var json = string.IsNullOrEmpty(body) ? null : body.Substring(1, body.Length - 2);
+                // Strips the quotes around the raw body, e.g. a body of "abc" wrapped in quotes
+                // becomes abc; a body without them is kept. A JSON null, an empty or missing body
+                // passes null to SetCrashProcessor.
+                var json = string.IsNullOrEmpty(body) || body == "null"
+                    ? null
+                    : body.Length >= 2 && body.StartsWith("\"") && body.EndsWith("\"")
+                        ? body.Substring(1, body.Length - 2)
+                        : body;
                 Preconditions.IsNotNull(crashId, "Required parameter: 'crashId' is missing at 'CrashCrashIdProcessorPut'");
                 _easyReportService.SetCrashProcessor(crashId, json);
                 // Returns an empty response with a JSON content type and Nancy's default status.
