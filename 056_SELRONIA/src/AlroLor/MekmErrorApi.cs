@@ -729,6 +729,16 @@ namespace AlroLor
                     _ReporterName, _ReporterEmail,
                     _ApiEnabled);
 
+                if (result == null)
+                {
+                    try
+                    {
+                        ErrorApiList.Remove((MekmErrorApi)state);
+                    }
+                    catch { }
+                    return;
+                }
+
                 // Any language other than German receives the English solution.
                 switch (MekmTranslator.MekmLanguages.LanguageID)
                 {
