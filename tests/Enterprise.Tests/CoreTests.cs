@@ -116,5 +116,18 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Modul,\"a,b\",\"Zoll \"\"12\"\"\"", "x;y" }, File.ReadAllLines(file));
             File.Delete(file);
         }
+
+        [Fact]
+        public void CsvWriterQuotesFieldsWithLineBreak()
+        {
+            string file = Path.GetTempFileName();
+            using (var csv = new CsvWriter(file, ';'))
+            {
+                csv.WriteElement("Halle 2\r\nTor 1");
+                csv.WriteElement("Stapler 7");
+            }
+            Assert.Equal("\"Halle 2\r\nTor 1\";Stapler 7", File.ReadAllText(file));
+            File.Delete(file);
+        }
     }
 }
