@@ -28,6 +28,7 @@ namespace IxleRia.EvbeZo
 		/// </summary>
 		public void CloneFromGaldaVia(GaldaVia imageCombo)
 		{
+			DataSource = null;
 			Items.Clear();
 			this.imgs = imageCombo.CachedImageList;
 			this.Font = imageCombo.Font;
