@@ -31,7 +31,7 @@ namespace IxleRia.RwDataGridView
 			set {
 				// Ensure that the cell used for the template is a ImageTextBoxCell.
 				if(value != null &&
-						!value.GetType().IsAssignableFrom(typeof(RwDataGridViewImageTextBoxCell))) {
+						!typeof(RwDataGridViewImageTextBoxCell).IsAssignableFrom(value.GetType())) {
 					throw new InvalidCastException("Must be a RwDataGridViewImageTextBoxCell");
 				}
 				base.CellTemplate = value;
