@@ -5,7 +5,8 @@ namespace IxleRia.RwDataGridView
 {
     /// <summary>
     /// Column whose settings all live on the cell template. Cells cloned from it afterwards copy
-    /// them, and existing row cells are not updated by these setters.
+    /// them, and existing row cells are not updated by these setters, except the image lists,
+    /// which are also handed to existing cells that held the old list.
     /// </summary>
     public class RwDataGridViewFileColumn : System.Windows.Forms.DataGridViewTextBoxColumn
     {
@@ -87,7 +88,7 @@ namespace IxleRia.RwDataGridView
 
         /// <summary>
         /// Takes a plain ImageList and wraps it in a new CachedImageList. The previous wrapper is
-        /// disposed first, so row cells still holding it need new clones.
+        /// disposed first, and row cells still holding it are given the new one.
         /// </summary>
         public System.Windows.Forms.ImageList ImageList
         {
@@ -99,6 +100,7 @@ namespace IxleRia.RwDataGridView
             }
             set
             {
+                CachedImageList oldList = ((RwDataGridViewFileCell)CellTemplate).ImageList;
                 if (((RwDataGridViewFileCell)CellTemplate).ImageList != null)
                 {
                     ((RwDataGridViewFileCell)CellTemplate).ImageList.Dispose();
@@ -108,6 +110,15 @@ namespace IxleRia.RwDataGridView
                     ((RwDataGridViewFileCell)CellTemplate).ImageList = null;
                 else
                     ((RwDataGridViewFileCell)CellTemplate).ImageList = new CachedImageList(value);
+                if (oldList != null && DataGridView != null)
+                {
+                    for (int i = 0; i < DataGridView.Rows.Count; i++)
+                    {
+                        RwDataGridViewFileCell cell = DataGridView.Rows.SharedRow(i).Cells[Index] as RwDataGridViewFileCell;
+                        if (cell != null && cell != CellTemplate && cell.ImageList == oldList)
+                            cell.ImageList = ((RwDataGridViewFileCell)CellTemplate).ImageList;
+                    }
+                }
                
             }
         }
@@ -121,6 +132,7 @@ namespace IxleRia.RwDataGridView
             }
             set
             {
+                CachedImageList oldHooverList = ((RwDataGridViewFileCell)CellTemplate).ImageListHoover;
                 if (((RwDataGridViewFileCell)CellTemplate).ImageListHoover != null)
                 {
                     ((RwDataGridViewFileCell)CellTemplate).ImageListHoover.Dispose();
@@ -130,6 +142,15 @@ namespace IxleRia.RwDataGridView
                     ((RwDataGridViewFileCell)CellTemplate).ImageListHoover = null;
                 else
                     ((RwDataGridViewFileCell)CellTemplate).ImageListHoover = new CachedImageList(value);
+                if (oldHooverList != null && DataGridView != null)
+                {
+                    for (int i = 0; i < DataGridView.Rows.Count; i++)
+                    {
+                        RwDataGridViewFileCell cell = DataGridView.Rows.SharedRow(i).Cells[Index] as RwDataGridViewFileCell;
+                        if (cell != null && cell != CellTemplate && cell.ImageListHoover == oldHooverList)
+                            cell.ImageListHoover = ((RwDataGridViewFileCell)CellTemplate).ImageListHoover;
+                    }
+                }
 
             }
         }
