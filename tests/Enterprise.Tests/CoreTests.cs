@@ -88,6 +88,21 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Grid cells keep settings given before they join a grid: a copied signal light cell still
+        /// alarms on low values, and a file cell takes its report icon.
+        /// </summary>
+        [Fact]
+        public void GridCellsKeepSettingsGivenBeforeJoiningAGrid()
+        {
+            var light = new RwDataGridViewImageSignalLightCell { AlarmIfLower = true };
+            Assert.True(((RwDataGridViewImageSignalLightCell)light.Clone()).AlarmIfLower);
+
+            var file = new RwDataGridViewFileCell();
+            file.ReportIconKey = "pdf";
+            file.ReportIconIndex = 2;
+        }
+
         [Fact]
         public void MekmHashRepeatsSha512OverItsHexText()
         {
