@@ -161,6 +161,28 @@ namespace Enterprise.Tests
             Assert.Equal("b", field.ID);
         }
 
+        private enum Step : byte { Off, On }
+
+        // An enum whose type is byte-sized reads back from an XML save.
+        [Fact]
+        public void XmlReadsByteSizedEnum()
+        {
+            var stream = new MemoryStream();
+            using (var writer = new PersistXmlWrite(stream, CultureInfo.InvariantCulture))
+            {
+                writer.Start(stream, "Style");
+                writer.WriteEnum("Step", (ulong)Step.On, typeof(Step));
+            }
+            stream.Position = 0;
+            using (var reader = new PersistXmlRead(stream, CultureInfo.InvariantCulture))
+            {
+                reader.Start(stream, "Style");
+                bool wasRead;
+                Assert.Equal((ulong)Step.On, reader.ReadEnum("Step", typeof(Step), out wasRead));
+                Assert.True(wasRead);
+            }
+        }
+
         private static string Save(IPersistable style)
         {
             var stream = new MemoryStream();
