@@ -103,6 +103,36 @@ namespace Enterprise.Tests
                 listener.Stop();
             }
         }
+        [Fact]
+        public void LansaTraModulConnectionReadsAReplyLongerThanOneReceive()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                string name = new string('x', 9000);
+                Task<List<string>> module = PlayJsonModule(listener, q =>
+                    q.Contains("\"MEKM_GetVersion\"")
+                        ? "{\"Type\":7,\"Version\":3,\"SN\":4711}"
+                        : "{\"GPS\":true,\"SS\":-61,\"NWFN\":\"" + name + "\"}", 2);
+
+                using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                {
+                    socket.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                    using (var connection = new ModulConnection(socket))
+                    {
+                        connection.StartConnection();
+                        Assert.True(module.Wait(10000));
+                        Assert.Equal(name, connection.ConnectionInfo.NetworkAdressFriendlyName);
+                    }
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
         /// <summary>The module's checksum over bytes 1..count-1 of a frame (the 0x2A start byte is not in it).</summary>
         private static byte ModuleChecksum(byte[] frame, int count)
         {
