@@ -20,13 +20,12 @@ namespace MWControlSuite
 		//to create a new brush and add it to the hash table...
 		public Brush InitializeBrush(Color c)
 		{
-			// A new brush is built on every call, even when the color is already cached.
-			SolidBrush brush = new SolidBrush(c);
+			// A color that is already cached gets its cached brush back; no new one is built.
+			if (htBrushes.Contains(c))
+				return htBrushes[c] as Brush;
 
-			// The first brush cached for a color is kept, so a later call does not replace it in
-			// the table.
-			if (!htBrushes.Contains(c))
-				htBrushes.Add(c,brush);
+			SolidBrush brush = new SolidBrush(c);
+			htBrushes.Add(c,brush);
 
 			return brush;
 		}
