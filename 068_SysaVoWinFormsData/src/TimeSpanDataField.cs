@@ -349,6 +349,7 @@ namespace SysaVo.WinForms.Data
           {
             GroupMembershipList.RemoveAt(i);
             GroupMembershipList.Insert(i, (IGroupMembership)this.groupMembership);
+            InvalidateData();
             return;
           }
         }
