@@ -170,7 +170,7 @@ namespace SysaVo.WinForms.Data {
 			/// <summary>
 			/// Builds an expression that evaluates to the same key as GetKeyFromValue, so
 			/// expression-based grouping and filtering agree with keys computed in code. The month
-			/// term is wrapped before the year term, giving year*12 + (month*5 + week).
+			/// term is wrapped before the year term, giving year*100 + (month*7 + week).
 			/// </summary>
 			IOperand<double> BuildWeekOperand(LeafOperand<DateTime, DateTimeDataField>.LeafValue dateTime) {
 				IOperand<double> operand = new DateTimeWeekOfMonth() { Operand = new DateTimeLeaf() { Value = dateTime } };
@@ -252,10 +252,11 @@ namespace SysaVo.WinForms.Data {
 				// Week of the month is the calendar week of the date minus the calendar week of
 				// the first of that month, plus one, so the first partial week is 1. Both weeks
 				// come from the current culture's week rule and first day of week, so a key can
-				// differ between cultures. Across a year boundary (e.g. early January falling in
-				// week 52 or 53 of the previous year) the difference can come out negative or
-				// large.
-				int weekOfMonth = GetCalendarWeek(value) - GetCalendarWeek(value.AddDays(1 - value.Day)) + 1;
+				// differ between cultures. When the first of January falls in week 52 or 53 of the
+				// previous year, that week counts as week 0, as in DateTimeWeekOfMonth.
+				int week = GetCalendarWeek(value);
+				int firstWeek = GetCalendarWeek(value.AddDays(1 - value.Day));
+				int weekOfMonth = week - (firstWeek > week ? 0 : firstWeek) + 1;
 				key += weekOfMonth;
 				return key;
 			}
