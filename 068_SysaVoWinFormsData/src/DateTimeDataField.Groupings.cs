@@ -101,7 +101,10 @@ namespace SysaVo.WinForms.Data
 				Calendar calendar = culture.Calendar;
 				CalendarWeekRule rule = culture.DateTimeFormat.CalendarWeekRule;
 				DayOfWeek first = culture.DateTimeFormat.FirstDayOfWeek;
-				return calendar.GetWeekOfYear(date, rule, first) - calendar.GetWeekOfYear(date.AddDays(1 - date.Day), rule, first) + 1;
+				int week = calendar.GetWeekOfYear(date, rule, first);
+				int firstWeek = calendar.GetWeekOfYear(date.AddDays(1 - date.Day), rule, first);
+				// A first of January in week 52 or 53 of the previous year counts as week 0.
+				return week - (firstWeek > week ? 0 : firstWeek) + 1;
 			}
 		}
 
