@@ -350,7 +350,7 @@ namespace SysaVo.WinForms.Data
               }
           };
 
-        // This condition uses "or", unlike the year grouping: the year of a configured NullValue
+        // This condition uses "or", like the year grouping: the year of a configured NullValue
         // is used only when NullUsage is AssumeValue and NullValue is set at the same time.
         if (DataField.NullUsage != NullUsage.AssumeValue || DataField.NullValue == null)
           tbc.TrueExpression =
