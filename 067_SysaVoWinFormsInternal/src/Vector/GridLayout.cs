@@ -297,7 +297,7 @@ namespace SysaVo.WinForms.Internal.Vector
 				childBounds.Offset(location);
 				childBounds = VectorUtils.ApplyMargin(childBounds, child.m_margins);
 
-				path = child.GetPath(graphics, ref pathBounds, ref bounds);
+				path = child.GetPath(graphics, ref pathBounds, ref childBounds);
 			}
 
 			return path;
