@@ -314,7 +314,7 @@ namespace SysaVo.WinForms.Internal.Vector
 				// read as a command character and throws.
 				char c = text[i];
 				// a number without a command repeats the previous command
-				if (c >= '0' && c <= '9' && cMarker != '\0')
+				if (c >= '0' && c <= '9' && cMarker != '\0' && cMarker != 'Z' && cMarker != 'z')
 					c = cMarker;
 				else
 					i++;
