@@ -183,6 +183,24 @@ namespace Enterprise.Tests
             }
         }
 
+        // A mid-January date counts its week of the month from January 1, also where the culture puts
+        // January 1 into the last week of the year before.
+        [Fact]
+        public void WeekOfMonthInJanuaryCountsFromTheFirst()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                var week = new SysaVo.WinForms.Data.Expressions.DateTimeWeekOfMonth((SysaVo.WinForms.Data.Expressions.DateTimeLeaf)new DateTime(2021, 1, 15));
+                Assert.Equal(3.0, week.GetTypedValue(null));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         private static string Save(IPersistable style)
         {
             var stream = new MemoryStream();
