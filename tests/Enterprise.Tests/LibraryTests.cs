@@ -201,6 +201,17 @@ namespace Enterprise.Tests
             }
         }
 
+        // "Same day or day before" compares calendar days: a time just after midnight is the day after
+        // the evening before.
+        [Fact]
+        public void SameDayOrDayBeforeComparesCalendarDays()
+        {
+            var test = new SysaVo.WinForms.Data.Expressions.DateTimeSameDayAndDayBefore(
+                (SysaVo.WinForms.Data.Expressions.DateTimeLeaf)new DateTime(2021, 1, 2, 0, 30, 0),
+                (SysaVo.WinForms.Data.Expressions.DateTimeLeaf)new DateTime(2021, 1, 1, 23, 0, 0));
+            Assert.False(test.GetTypedValue(null));
+        }
+
         private static string Save(IPersistable style)
         {
             var stream = new MemoryStream();
