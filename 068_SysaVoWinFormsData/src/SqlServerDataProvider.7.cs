@@ -99,17 +99,18 @@ namespace SysaVo.WinForms.Data
 						connection.Open();
 					// Each row gets its own serializable transaction, so rolling back one row
 					// leaves rows committed earlier in the loop in place.
-					var t = connection.BeginTransaction(IsolationLevel.Serializable);
-					insertCommand.Transaction = t;
-					var result = insertCommand.ExecuteNonQuery();
-					if (result > 0)
+					using (var t = connection.BeginTransaction(IsolationLevel.Serializable))
 					{
-						t.Commit();
-						insertCount++;
+						insertCommand.Transaction = t;
+						var result = insertCommand.ExecuteNonQuery();
+						if (result > 0)
+						{
+							t.Commit();
+							insertCount++;
+						}
+						else
+							t.Rollback();
 					}
-					else
-						t.Rollback();
-					t.Dispose();
 				}
 			}
 			catch
@@ -224,6 +225,11 @@ namespace SysaVo.WinForms.Data
 			catch
 			{
 				succeeded = false;
+			}
+			finally
+			{
+				if (transaction != null)
+					transaction.Dispose();
 			}
 			// Return the result of the operation
 			return succeeded;
