@@ -220,7 +220,7 @@ namespace SysaVo.WinForms.Data.Internal
 		private static ITreeFieldFilteringCondition CreateTypedCondition(IBinaryOperation operation, DataField dataField, bool negated, object value)
 		{
 			Type conditionType;
-			var id = operation.ID;
+			var id = GetFieldSideId(operation);
 			switch (id)
 			{
 				case "equal":
@@ -323,7 +323,7 @@ namespace SysaVo.WinForms.Data.Internal
 		private static ITreeFieldFilteringCondition CreateVariableDateTimeCondition(IBinaryOperation operation, DateTimeDataField field, bool negated, VariableDateTime value)
 		{
 			TypedTreeFieldFilteringCondition<VariableDateTime> condition;
-			var id = operation.ID;
+			var id = GetFieldSideId(operation);
 			switch (id)
 			{
 				case "equal":
@@ -432,6 +432,8 @@ namespace SysaVo.WinForms.Data.Internal
 					// Weekday indexes are accepted only from 0 to 6.
 					if (number < 0 || number > 6)
 						return null;
+					if (!ApplyEqualityId(operation, ref negated))
+						return null;
 					if (!negated)
 					{
 						var dayOfWeek = new DayOfWeekConditionEditor.DayOfWeekCondition(field);
@@ -444,6 +446,8 @@ namespace SysaVo.WinForms.Data.Internal
 				case "weekOfMonth":
 					// Week-of-month numbers are 1-based (1 to 5); the condition takes 0-based indexes.
 					if (number < 1 || number > 5)
+						return null;
+					if (!ApplyEqualityId(operation, ref negated))
 						return null;
 					if (!negated)
 					{
@@ -465,25 +469,26 @@ namespace SysaVo.WinForms.Data.Internal
 		private static ITreeFieldFilteringCondition CreateLevelCondition(IBinaryOperation operation, DateTimeDataField field, bool negated, DateTimeLevel level, VariableDateTime? value)
 		{
 			TypedTreeFieldFilteringCondition<VariableDateTime> condition;
-			switch (operation.ID)
+			var id = GetFieldSideId(operation);
+			switch (id)
 			{
 				case "equal":
 				case "notEqual":
-					if (negated != (operation.ID == "equal"))
+					if (negated != (id == "equal"))
 						condition = new DateTimeEqualEditor.DateTimeEqualCondition();
 					else
 						condition = new DateTimeNotEqualEditor.DateTimeNotEqualCondition();
 					break;
 				case "lessThan":
 				case "greaterThanEqual":
-					if (negated != (operation.ID == "lessThan"))
+					if (negated != (id == "lessThan"))
 						condition = new DateTimeLessThanEditor.DateTimeCondition();
 					else
 						condition = new DateTimeConditionEditor.DateTimeFilterCondition();
 					break;
 				case "greaterThan":
 				case "lessThanEqual":
-					if (negated != (operation.ID == "greaterThan"))
+					if (negated != (id == "greaterThan"))
 						condition = new VariableDateTimeConditionEditor.VariableDateTimeCondition();
 					else
 						condition = new LessEqualDateTimeEditor.DateTimeLessEqualCondition();
@@ -499,6 +504,33 @@ namespace SysaVo.WinForms.Data.Internal
 			if (dateTimeCondition != null)
 				dateTimeCondition.Level = level;
 			return condition;
+		}
+
+		private static string GetFieldSideId(IBinaryOperation operation)
+		{
+			// With the constant on the left, ordering operators are mirrored so they read from the field's side.
+			var left = operation.LeftHandOperand;
+			if (left == null || left.GetDataFields().Count > 0)
+				return operation.ID;
+			switch (operation.ID)
+			{
+				case "lessThan": return "greaterThan";
+				case "greaterThan": return "lessThan";
+				case "lessThanEqual": return "greaterThanEqual";
+				case "greaterThanEqual": return "lessThanEqual";
+				default: return operation.ID;
+			}
+		}
+
+		private static bool ApplyEqualityId(IBinaryOperation operation, ref bool negated)
+		{
+			// Weekday and week-of-month conditions hold a set of values, so only equal and notEqual map onto them.
+			if (operation.ID == "notEqual")
+			{
+				negated = !negated;
+				return true;
+			}
+			return operation.ID == "equal";
 		}
 
 		private static object GetLeafValue(IBinaryOperation operation)
