@@ -46,6 +46,7 @@ namespace SysaVo.WinForms.Data
                                         -1,
                                         -1,
                                         0});
+      m_numericUpDownOrigin.Minimum = System.Decimal.MinValue;
       m_numericUpDownOrigin.Name = "m_numericUpDownOrigin";
       m_numericUpDownOrigin.Size = new System.Drawing.Size(160, 20);
       m_numericUpDownOrigin.TabIndex = 8;
