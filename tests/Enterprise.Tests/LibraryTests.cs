@@ -212,6 +212,16 @@ namespace Enterprise.Tests
             Assert.False(test.GetTypedValue(null));
         }
 
+        // A text of only a header line gives the header's columns and no rows; an empty text gives no rows.
+        [Fact]
+        public void TextProviderReadsHeaderOnlyAndEmptyText()
+        {
+            var header = new TextProvider(new StringReader("Name,Value\n"));
+            Assert.NotNull(((SysaVo.WinForms.Data.Internal.IDataProvider)header).GetItemProperties().Find("Value", false));
+            Assert.Empty(header);
+            Assert.Empty(new TextProvider(new StringReader("")));
+        }
+
         private static string Save(IPersistable style)
         {
             var stream = new MemoryStream();
