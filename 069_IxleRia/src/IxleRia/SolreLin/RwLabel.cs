@@ -43,7 +43,7 @@ namespace IxleRia.SolreLin
                 // The two-character sequence backslash-n becomes a real newline. Each newline gets
                 // a leading space so the split keeps it at the front of the next word. Example: "a
                 // b\\nc" gives the words "a", "b" and "\nc".
-                Words = value.Replace("\\n", "\n").Replace(" \n", "\n").Replace("\n", " \n").Split(new char[] { ' ' });
+                Words = (value ?? "").Replace("\\n", "\n").Replace(" \n", "\n").Replace("\n", " \n").Split(new char[] { ' ' });
                 base.Text = value;
                 }
             }
