@@ -449,6 +449,11 @@ namespace IxleRia.SolreLin
 				{
 					// Raises to the next multiple before stepping down, e.g. Value 7, Increment 5:
 					// 7 becomes 10 and the step then gives 5.
+					if (Value + Increment - (decimal)r > Maximum)
+					{
+						base.Value -= (decimal)r;
+						return;
+					}
 					base.Value += Increment - (decimal)r;
 				}
 			}
