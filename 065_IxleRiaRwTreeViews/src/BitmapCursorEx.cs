@@ -277,6 +277,18 @@ namespace IxleRia.RwTreeViews
                 {
                     DestroyIcon(this.handleDefaultCursor);
                 }
+                if (this.handleNoCursor != IntPtr.Zero)
+                {
+                    DestroyIcon(this.handleNoCursor);
+                }
+                if (this.handleLinkCursor != IntPtr.Zero)
+                {
+                    DestroyIcon(this.handleLinkCursor);
+                }
+                if (this.handleCopyCursor != IntPtr.Zero)
+                {
+                    DestroyIcon(this.handleCopyCursor);
+                }
             }
             catch
             {
