@@ -147,6 +147,8 @@ namespace MEKM3
 			{
 				if (handleDefaultCursor != IntPtr.Zero)
 					DestroyIcon(handleDefaultCursor);
+				if (handleNoCursor != IntPtr.Zero)
+					DestroyIcon(handleNoCursor);
 			}
 			catch
 			{ }
