@@ -104,6 +104,17 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void NumberBoxRoundedToItsIncrementStepsDownFromAMaximumOffTheSteps()
+        {
+            using (var box = new RwNumericUpDown { Maximum = 13, Increment = 5, RoundToIncrement = true })
+            {
+                box.SetValue(13);
+                box.DownButton();
+                Assert.Equal(10, box.Value);
+            }
+        }
+
+        [Fact]
         public void MekmHashRepeatsSha512OverItsHexText()
         {
             byte[] data;
