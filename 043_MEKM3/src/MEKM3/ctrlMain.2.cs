@@ -647,10 +647,11 @@ namespace MEKM3
                 img.RotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
             picActualSelectionIcon.Image = img;
             // Missing value marks are checked only for the users and batteries tabs, after every
-            // selection change.
-            if (tabTrees.SelectedTab == tabUsersTree)
+            // selection change of their own tree. Another tree may still report a change after the
+            // tab was switched, before the new tab's tree is activated (and first initialised).
+            if (tabTrees.SelectedTab == tabUsersTree && (sender == null || sender == MainTreeUser))
                 TestUserTabPagesForMissingValues();
-            else if (tabTrees.SelectedTab == tabBatteriesTree)
+            else if (tabTrees.SelectedTab == tabBatteriesTree && (sender == null || sender == MainTreeBattery))
                 TestBatteryTabPagesForMissingValues();
         }
 
