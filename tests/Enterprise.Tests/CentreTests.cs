@@ -318,6 +318,8 @@ namespace Enterprise.Tests
                     StatisticScreenTests.Insert(db, "DsysConfig", "ID", "HideInfoLastUser", "ParamValue", "1");
                     TabControl tabs = NewModule(main, db, out Guid modul);
                     Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersTree");
+                    // The module tree may still report a refresh before the users tree is first activated.
+                    Call(main.MainWindow1.GetMainTreeModule, "OnSelectionChanged");
                     MainWindowTests.Pump(1000);
                     Call(main.MainWindow1.GetMainTreeUser, "btnNewElement_Click", null, EventArgs.Empty);
                     MainWindowTests.Pump(500);
