@@ -19,7 +19,7 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The driver jobs of issue 9 that run without a database or a device: each module protocol
+    /// The driver jobs that run without a database or a device: each module protocol
     /// against a peer on loopback that the test plays itself.
     /// </summary>
     public class DriverJobTests

@@ -21,7 +21,7 @@ using static Enterprise.Tests.TestReflection;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The driver protocols and worker windows of issue 9 that run without a database or device:
+    /// The driver protocols and worker windows that run without a database or device:
     /// the Modular Pro 0xAA file protocol with its JSON files, the LansaTra JSON over a stream,
     /// the 045 line closed by its peer, and the counters the 047 worker windows compute.
     /// </summary>
