@@ -31,7 +31,7 @@ namespace MEKM3
 				Cursor cursor = Cursor;
 				// Set to true only after the whole teardown succeeded; the finally block uses it
 				// to log a failed close.
-				bool flag = false;
+				bool closedCleanly = false;
 				try
 				{
 					try
@@ -39,8 +39,8 @@ namespace MEKM3
 						Cursor = Cursors.WaitCursor;
 						tmrAutoDelete.Stop();
 						Cursor = Cursors.WaitCursor;
-						bool flag2 = Mekm3Database != null;
-						if (flag2)
+						bool databaseOpen = Mekm3Database != null;
+						if (databaseOpen)
 						{
 							// Records the disconnect as a trace entry while the database is still
 							// open; this must happen before the dataset is disposed further down.
@@ -52,8 +52,8 @@ namespace MEKM3
 						toolTopLeft.Enabled = false;
 						// Assumes the Help menu has at least two items. A custom block starts at
 						// index 1 and runs up to the next separator.
-						bool flag5 = mnuHelp.DropDownItems[1].Tag?.ToString() == "CustomMenue";
-						if (flag5)
+						bool hasCustomHelpItems = mnuHelp.DropDownItems[1].Tag?.ToString() == "CustomMenue";
+						if (hasCustomHelpItems)
 						{
 							ToolStripItem toolStripItem = mnuHelp.DropDownItems[1];
 							mnuHelp.DropDownItems.RemoveAt(1);
@@ -93,8 +93,8 @@ namespace MEKM3
 						mnuLogin.Visible = false;
 						mnuLogout.Visible = false;
 						mnuChangePassword.Visible = false;
-						bool flag6 = driverUserInterface != null;
-						if (flag6)
+						bool hasDriverUserInterface = driverUserInterface != null;
+						if (hasDriverUserInterface)
 						{
 							try
 							{
@@ -108,8 +108,8 @@ namespace MEKM3
 						CloseAllChilds();
 						// Drivers may still be starting. Wait for that to end before stopping the
 						// service, so Stop does not race the start-up.
-						bool flag7 = startDriversRunning;
-						if (flag7)
+						bool driversStarting = startDriversRunning;
+						if (driversStarting)
 						{
 							tableLayoutPanel1.Enabled = false;
 							statusStrip1.Enabled = false;
@@ -118,13 +118,13 @@ namespace MEKM3
 							Application.DoEvents();
 							// The service object may not exist yet during early start-up. A single
 							// 50 ms pause gives it one chance to appear before the abort.
-							bool flag8 = backgroundService == null;
-							if (flag8)
+							bool serviceNotCreated = backgroundService == null;
+							if (serviceNotCreated)
 							{
 								Thread.Sleep(50);
 							}
-							bool flag9 = backgroundService != null;
-							if (flag9)
+							bool serviceCreated = backgroundService != null;
+							if (serviceCreated)
 							{
 								backgroundService.AbortStarting();
 							}
@@ -135,8 +135,8 @@ namespace MEKM3
 							{
 								Application.DoEvents();
 							}
-							bool flag10 = exit || init;
-							if (!flag10)
+							bool closingForInitOrExit = exit || init;
+							if (!closingForInitOrExit)
 							{
 								panelPleaseWait.Visible = false;
 								tableLayoutPanel1.Enabled = true;
@@ -144,15 +144,15 @@ namespace MEKM3
 								Application.DoEvents();
 							}
 						}
-						bool flag11 = !exit && !init;
-						if (flag11)
+						bool showClosedMenu = !exit && !init;
+						if (showClosedMenu)
 						{
 							panelClosedMenue.Visible = true;
 							panelClosedMenueShadow.Visible = true;
 							Application.DoEvents();
 						}
-						bool flag12 = backgroundService != null;
-						if (flag12)
+						bool hasBackgroundService = backgroundService != null;
+						if (hasBackgroundService)
 						{
 							Console.WriteLine("BackgroundServices: Try to Stopp");
 							// Detach every handler before Stop, so that late events from worker
@@ -172,15 +172,15 @@ namespace MEKM3
 							// that, the user is shown a dialog to wait for or stop them.
 							for (int i = 0; i < 20; i++)
 							{
-								bool flag13 = backgroundService.CountRunningOrders <= 0;
-								if (flag13)
+								bool noOrdersRunning = backgroundService.CountRunningOrders <= 0;
+								if (noOrdersRunning)
 								{
 									break;
 								}
 								Thread.Sleep(50);
 							}
-							bool flag14 = backgroundService.CountRunningOrders > 0;
-							if (flag14)
+							bool ordersStillRunning = backgroundService.CountRunningOrders > 0;
+							if (ordersStillRunning)
 							{
 								// Mekm3Database is dereferenced here. This assumes a database is
 								// always open while the background service exists.
@@ -197,8 +197,8 @@ namespace MEKM3
 						// the 1-minute mode set in ViewLicenseWarning.
 						tmrTestLicense.Interval = 300000;
 						lblLicenseWarning.Visible = false;
-						bool flag15 = Mekm3Database != null;
-						if (flag15)
+						bool databaseStillOpen = Mekm3Database != null;
+						if (databaseStillOpen)
 						{
 							MekmNotifyClient.ConnectionLost -= this.MekmNotifyClient_ConnectionLost;
 							MekmNotifyClient.ThreadException -= this.MekmNotifyClient_ThreadException;
@@ -220,8 +220,8 @@ namespace MEKM3
 						MekmCrypt.DestroyK();
 						try
 						{
-							bool flag16 = AlarmPopupWindow != null;
-							if (flag16)
+							bool hasAlarmPopup = AlarmPopupWindow != null;
+							if (hasAlarmPopup)
 							{
 								AlarmPopupWindow.ReallyClose();
 								AlarmPopupWindow.Dispose();
@@ -233,7 +233,7 @@ namespace MEKM3
 						}
 						StatusBarDisableAllPnP();
 						CatchGlobalException.LastServerDatabase = "";
-						flag = true;
+						closedCleanly = true;
 						splitContainerMain.Cursor = Cursors.Default;
 					}
 					catch (Exception e)
@@ -244,8 +244,8 @@ namespace MEKM3
 				finally
 				{
 					Cursor = cursor;
-					bool flag17 = !flag;
-					if (flag17)
+					bool closeFailed = !closedCleanly;
+					if (closeFailed)
 					{
 						Console.WriteLine("CloseDatabaseError");
 					}
@@ -286,8 +286,8 @@ namespace MEKM3
 		/// </summary>
 		private void UpdateIndoorLocatorConfigRight(bool mayConfigIndoorLocator)
 		{
-			bool flag = lastMayConfigIndoorLocator == null || lastMayConfigIndoorLocator.Value != mayConfigIndoorLocator;
-			if (flag)
+			bool rightChanged = lastMayConfigIndoorLocator == null || lastMayConfigIndoorLocator.Value != mayConfigIndoorLocator;
+			if (rightChanged)
 			{
 				// "%Manager%" in the setting stands for the program folder. Paths are compared
 				// case-insensitively after full-path normalization.
@@ -298,16 +298,16 @@ namespace MEKM3
 				{
 					// Reading MainModule of another process can throw if access is denied.
 					// Such a process is skipped.
-					bool flag2;
+					bool isConfiguredExe;
 					try
 					{
-						flag2 = Path.GetFullPath(process.MainModule.FileName).ToLower() == b;
+						isConfiguredExe = Path.GetFullPath(process.MainModule.FileName).ToLower() == b;
 					}
 					catch (Exception)
 					{
-						flag2 = false;
+						isConfiguredExe = false;
 					}
-					if (flag2)
+					if (isConfiguredExe)
 					{
 						// The -C argument is the inverse of the right: a user who may configure
 						// gets "false".
@@ -336,11 +336,11 @@ namespace MEKM3
 			}
 			// On an automatic exit from the global exception handler, the rights check and backup
 			// prompt are skipped so the close cannot be blocked.
-			bool flag = !catchGlobalException.IsAutoExit;
-			if (flag)
+			bool isUserExit = !catchGlobalException.IsAutoExit;
+			if (isUserExit)
 			{
-				bool flag2 = actualSoftwareUser != null && !actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ExitProgram);
-				if (flag2)
+				bool lacksExitRight = actualSoftwareUser != null && !actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ExitProgram);
+				if (lacksExitRight)
 				{
 					e.Cancel = true;
 					MessageBox.Show(this, string.Format(base.Translate("NoRightsToExitProgram", "Sie haben nicht das erforderliche Bedienrecht\num den {0} zu beenden!"), "Mobile Easykey Manager"), "Mobile Easykey Manager");
@@ -348,20 +348,20 @@ namespace MEKM3
 				}
 				// Cancel the close unless the user explicitly confirms aborting the running
 				// backup.
-				bool flag3 = backup != null && frmQuestionBox.ShowYesNoDialog(this, CommonTranslations.Backup, string.Format(base.Translate("BackupStillRunning", "Es wird gerade eine Sicherung erstellt!\nWenn Sie den {0} jetzt beenden wird die Sicherung abgebrochen.\n\nSicherung abbrechen und {0} beenden?"), "Mobile Easykey Manager")) != DialogResult.Yes;
-				if (flag3)
+				bool keepBackupRunning = backup != null && frmQuestionBox.ShowYesNoDialog(this, CommonTranslations.Backup, string.Format(base.Translate("BackupStillRunning", "Es wird gerade eine Sicherung erstellt!\nWenn Sie den {0} jetzt beenden wird die Sicherung abgebrochen.\n\nSicherung abbrechen und {0} beenden?"), "Mobile Easykey Manager")) != DialogResult.Yes;
+				if (keepBackupRunning)
 				{
 					e.Cancel = true;
 					return;
 				}
 			}
-			bool flag4 = backup != null;
-			if (flag4)
+			bool backupRunning = backup != null;
+			if (backupRunning)
 			{
 				backup.Abort();
 			}
-			bool flag5 = PollFtdiThreadRunning;
-			if (flag5)
+			bool ftdiPollRunning = PollFtdiThreadRunning;
+			if (ftdiPollRunning)
 			{
 				Console.WriteLine("PollFtdiThreadRunning");
 				PortsFTDI.kill = true;
@@ -382,13 +382,13 @@ namespace MEKM3
 			}
 			string directoryName = Path.GetDirectoryName(Application.ExecutablePath);
 			// Language files are written back only when running from a build output folder.
-			bool flag6 = directoryName.EndsWith("\\bin\\Release") || directoryName.EndsWith("\\bin\\Release_Light") || directoryName.EndsWith("\\bin\\Debug");
-			if (flag6)
+			bool runsFromBuildFolder = directoryName.EndsWith("\\bin\\Release") || directoryName.EndsWith("\\bin\\Release_Light") || directoryName.EndsWith("\\bin\\Debug");
+			if (runsFromBuildFolder)
 			{
 				MekmLanguages.Save();
 			}
-			bool flag7 = PollFtdiThreadRunning;
-			if (flag7)
+			bool ftdiPollStillRunning = PollFtdiThreadRunning;
+			if (ftdiPollStillRunning)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				do
@@ -410,22 +410,22 @@ namespace MEKM3
 		/// </summary>
 		private void SaveExtraWindows()
 		{
-			bool flag = Mekm3Database == null;
-			if (!flag)
+			bool noDatabase = Mekm3Database == null;
+			if (!noDatabase)
 			{
 				MekmUserSettings.UserSettings.ClearMainTabs();
 				MekmUserSettings.UserSettings.SetMainTabs(MainWindow1.Name, MainWindow1.SelectedTabs);
 				// The second pane stores an empty selection when it is hidden, so that it is not
 				// restored as visible.
 				MekmUserSettings.UserSettings.SetMainTabs(MainWindow2.Name, (MainWindow2?.Visible ?? false) ? MainWindow2.SelectedTabs : "");
-				bool flag2 = reopening || MekmUserSettings.UserSettings.SaveExtraWindow;
-				if (flag2)
+				bool saveChildTabs = reopening || MekmUserSettings.UserSettings.SaveExtraWindow;
+				if (saveChildTabs)
 				{
 					foreach (Form form in ChildForms.Values)
 					{
 						frmMainX frmMainX = form as frmMainX;
-						bool flag3 = frmMainX != null;
-						if (flag3)
+						bool isExtraWindow = frmMainX != null;
+						if (isExtraWindow)
 						{
 							MekmUserSettings.UserSettings.SetMainTabs(frmMainX.MainName, frmMainX.GetSelectedTabs());
 						}
@@ -498,15 +498,15 @@ namespace MEKM3
 			}
 			else
 			{
-				bool flag = sender == mnuTreeViewSaveClosed;
-				if (flag)
+				bool isSaveClosed = sender == mnuTreeViewSaveClosed;
+				if (isSaveClosed)
 				{
 					MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.SaveCollapsed;
 				}
 				else
 				{
-					bool flag2 = sender == mnuTreeViewOpenAll;
-					if (flag2)
+					bool isOpenAll = sender == mnuTreeViewOpenAll;
+					if (isOpenAll)
 					{
 						MekmUserSettings.UserSettings.SaveTreeCollapse = MekmUserSettings.MekmTreeViewCollapsStates.ExpandAll;
 					}
@@ -809,15 +809,15 @@ namespace MEKM3
 
 		private void MaintenanceShutDown()
 		{
-			bool flag = Mekm3Database != null;
-			if (flag)
+			bool databaseOpen = Mekm3Database != null;
+			if (databaseOpen)
 			{
 				string paramValueStringLive = Mekm3Database.DsysConfig.GetParamValueStringLive("ShutDown", "");
 				DateTime dateTime = default(DateTime);
 				// Only a future time in exact "yyyy-MM-dd-HH-mm-ss" form schedules a shutdown;
 				// e.g. "2030-01-31-22-00-00". Past or malformed values are ignored.
-				bool flag2 = !string.IsNullOrWhiteSpace(paramValueStringLive) && DateTime.TryParseExact(paramValueStringLive, "yyyy-MM-dd-HH-mm-ss", null, DateTimeStyles.None, out dateTime) && dateTime > DateTime.Now;
-				if (flag2)
+				bool shutDownScheduled = !string.IsNullOrWhiteSpace(paramValueStringLive) && DateTime.TryParseExact(paramValueStringLive, "yyyy-MM-dd-HH-mm-ss", null, DateTimeStyles.None, out dateTime) && dateTime > DateTime.Now;
+				if (shutDownScheduled)
 				{
 					last_t = null;
 					ShutDownDate = new DateTime?(dateTime);
@@ -825,8 +825,8 @@ namespace MEKM3
 					// warning blocks.
 					tmrShutDown_Tick(null, null);
 					tmrShutDown.Start();
-					bool flag3 = frmShutDownWarning.ShowWarning(this, ShutDownDate.Value);
-					if (flag3)
+					bool shutDownNow = frmShutDownWarning.ShowWarning(this, ShutDownDate.Value);
+					if (shutDownNow)
 					{
 						// If the user accepts in the warning, the shutdown time moves to now, so
 						// it happens at the next tick.
