@@ -272,13 +272,13 @@ namespace MEKM3
 		private void FormatRow(int index)
 		{
 			DataGridViewRow dataGridViewRow = dgvData.Rows[index];
-			object obj = dataGridViewRow.Cells[colOK.Index].Value;
+			object okValue = dataGridViewRow.Cells[colOK.Index].Value;
 			// Only failed rows are coloured. They are yellow when Vital is false and red for any
 			// other Vital value.
-			if (obj != null && obj.GetType() == typeof(bool) && !(bool)obj)
+			if (okValue != null && okValue.GetType() == typeof(bool) && !(bool)okValue)
 			{
-				object obj2 = dataGridViewRow.Cells[colVital.Index].Value;
-				if (obj2 != null && obj2.GetType() == typeof(bool) && !(bool)obj2)
+				object vitalValue = dataGridViewRow.Cells[colVital.Index].Value;
+				if (vitalValue != null && vitalValue.GetType() == typeof(bool) && !(bool)vitalValue)
 				{
 					dataGridViewRow.DefaultCellStyle.BackColor = Color.Yellow;
 					dataGridViewRow.DefaultCellStyle.SelectionBackColor = Color.Yellow;
