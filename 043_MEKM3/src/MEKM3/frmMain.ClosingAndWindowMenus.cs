@@ -55,17 +55,17 @@ namespace MEKM3
 						bool hasCustomHelpItems = mnuHelp.DropDownItems[1].Tag?.ToString() == "CustomMenue";
 						if (hasCustomHelpItems)
 						{
-							ToolStripItem toolStripItem = mnuHelp.DropDownItems[1];
+							ToolStripItem customMenuItem = mnuHelp.DropDownItems[1];
 							mnuHelp.DropDownItems.RemoveAt(1);
-							toolStripItem.Dispose();
+							customMenuItem.Dispose();
 							// Removes items at index 1 until a separator is reached. If no
 							// separator follows the custom block, the index runs past the end and
 							// throws.
 							while (mnuHelp.DropDownItems[1].GetType() != typeof(ToolStripSeparator))
 							{
-								ToolStripItem toolStripItem2 = mnuHelp.DropDownItems[1];
+								ToolStripItem followingItem = mnuHelp.DropDownItems[1];
 								mnuHelp.DropDownItems.RemoveAt(1);
-								toolStripItem2.Dispose();
+								followingItem.Dispose();
 							}
 						}
 						mnuDebugWlanBt.Enabled = false;
@@ -842,21 +842,21 @@ namespace MEKM3
 		/// </summary>
 		private bool CloseLastModalWindow()
 		{
-			Form form = null;
-			foreach (object obj in Application.OpenForms)
+			Form lastModalForm = null;
+			foreach (object openFormItem in Application.OpenForms)
 			{
-				Form form2 = (Form)obj;
-				bool modal = form2.Modal;
+				Form openForm = (Form)openFormItem;
+				bool modal = openForm.Modal;
 				if (modal)
 				{
-					form = form2;
+					lastModalForm = openForm;
 				}
 			}
-			bool flag = form != null;
+			bool flag = lastModalForm != null;
 			bool result;
 			if (flag)
 			{
-				form.Close();
+				lastModalForm.Close();
 				result = true;
 			}
 			else
