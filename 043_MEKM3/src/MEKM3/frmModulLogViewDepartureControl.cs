@@ -334,18 +334,18 @@ namespace MEKM3
 			{
 				// The choice is stored as the user's default for the next time this window opens.
 				MekmUserSettings.UserSettings.ModulLogViewDepartureControl_ViewMultiline = chkMultiline.Checked;
-				DataGridViewCellStyle defaultCellStyle = colText1.DefaultCellStyle;
+				DataGridViewCellStyle text1Style = colText1.DefaultCellStyle;
 				bool @checked = chkMultiline.Checked;
-				defaultCellStyle.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
-				DataGridViewCellStyle defaultCellStyle2 = colText2.DefaultCellStyle;
+				text1Style.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
+				DataGridViewCellStyle text2Style = colText2.DefaultCellStyle;
 				@checked = chkMultiline.Checked;
-				defaultCellStyle2.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
-				DataGridViewCellStyle defaultCellStyle3 = colText3.DefaultCellStyle;
+				text2Style.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
+				DataGridViewCellStyle text3Style = colText3.DefaultCellStyle;
 				@checked = chkMultiline.Checked;
-				defaultCellStyle3.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
-				DataGridViewCellStyle defaultCellStyle4 = colText4.DefaultCellStyle;
+				text3Style.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
+				DataGridViewCellStyle text4Style = colText4.DefaultCellStyle;
 				@checked = chkMultiline.Checked;
-				defaultCellStyle4.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
+				text4Style.WrapMode = (@checked ? DataGridViewTriState.True : DataGridViewTriState.False);
 				// CellFormatting reads the checkbox, so repainting applies or removes the
 				// whitespace collapsing.
 				dgvData.Invalidate();
