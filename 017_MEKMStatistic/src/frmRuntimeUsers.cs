@@ -315,100 +315,100 @@ namespace MEKMStatistic
          // Column numbers: 1 to 6 hold user data, 7 holds the sum, and 8 onward holds intervals
          // (or one column per sheet on the summary). Row 1 holds the title and totals, row 2 the
          // headers, and rows 3 onward the users.
-         int index1 = 1;
-         int index2 = 2;
-         int index3 = 3;
-         int index4 = 4;
-         int index5 = 5;
-         int index6 = 6;
-         int index7 = 7;
-         int index8 = 8;
-         string str1 = this.EventName + " " + this.Translate("PerUser", "pro Benutzer");
+         int userColumn = 1;
+         int typeColumn = 2;
+         int pkColumn = 3;
+         int companyColumn = 4;
+         int departmentColumn = 5;
+         int groupColumn = 6;
+         int sumColumn = 7;
+         int firstIntervalColumn = 8;
+         string title = this.EventName + " " + this.Translate("PerUser", "pro Benutzer");
          xlWorksheet xlWorksheet = this.xlApp.AddWorksheet(this.Translate("SumSheetName", "Summe"));
-         int num3;
+         int sheetCount;
          switch (IntervalUnit)
          {
             case IntervalTypes.Day:
-               DateTime dateTime1 = new DateTime(IntervalFirst.Year, IntervalFirst.Month, 1);
-               DateTime dateTime2 = new DateTime(IntervalLast.Year, IntervalLast.Month, 1);
-               // For the Day unit there is one sheet per calendar month touched, so num3 counts
+               DateTime firstMonth = new DateTime(IntervalFirst.Year, IntervalFirst.Month, 1);
+               DateTime lastMonth = new DateTime(IntervalLast.Year, IntervalLast.Month, 1);
+               // For the Day unit there is one sheet per calendar month touched, so sheetCount counts
                // months, not days.
-               num3 = dateTime2.Year * 12 + dateTime2.Month - (dateTime1.Year * 12 + dateTime1.Month) + 1;
-               xlWorksheet.Range(1, 1, 1, index7 - 1).MergeCells = true;
+               sheetCount = lastMonth.Year * 12 + lastMonth.Month - (firstMonth.Year * 12 + firstMonth.Month) + 1;
+               xlWorksheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
                xlWorksheet.Cell(1, 1).Value = (object)(IntervalFirst.ToShortDateString() + " " + CommonTranslations.To + " " + IntervalLast.ToShortDateString() + "   (" + CommonTranslations.ConfidentialData + ")");
-               xlWorksheet.CenterHeader = str1 + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)IntervalFirst.ToShortDateString(), (object)IntervalLast.ToShortDateString());
+               xlWorksheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)IntervalFirst.ToShortDateString(), (object)IntervalLast.ToShortDateString());
                break;
             case IntervalTypes.Week:
                DateTimeKW dateTimeKw1 = new DateTimeKW(IntervalFirst);
                DateTimeKW dateTimeKw2 = new DateTimeKW(IntervalLast);
                // The Week unit uses the same DateTimeKW.Year as the grouping at 337, so the sheet
                // count and the sheets actually opened come from one rule.
-               num3 = dateTimeKw2.Year - dateTimeKw1.Year + 1;
-               xlWorksheet.Range(1, 1, 1, index7 - 1).MergeCells = true;
+               sheetCount = dateTimeKw2.Year - dateTimeKw1.Year + 1;
+               xlWorksheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
                xlWorksheet.Cell(1, 1).Value = (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString() + " " + CommonTranslations.To + " " + dateTimeKw2.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
-               xlWorksheet.CenterHeader = str1 + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString()), (object)dateTimeKw2.ToString());
+               xlWorksheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString()), (object)dateTimeKw2.ToString());
                break;
             case IntervalTypes.Month:
-               num3 = IntervalLast.Year - IntervalFirst.Year + 1;
-               xlWorksheet.Range(1, 1, 1, index7 - 1).MergeCells = true;
+               sheetCount = IntervalLast.Year - IntervalFirst.Year + 1;
+               xlWorksheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
                xlWorksheet.Cell(1, 1).Value = (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString() + " " + CommonTranslations.To + " " + CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
-               xlWorksheet.CenterHeader = str1 + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString()), (object)(CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString()));
+               xlWorksheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString()), (object)(CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString()));
                break;
             default:
                throw new Exception("Unknown IntervalUnit");
          }
-         // numArray[i] is the index of the first interval on sheet i. The entry numArray[num3] =
-         // IntervalCount is a sentinel, so numArray[i+1] - numArray[i] is always the interval
+         // sheetFirstIntervals[i] is the index of the first interval on sheet i. The entry sheetFirstIntervals[sheetCount] =
+         // IntervalCount is a sentinel, so sheetFirstIntervals[i+1] - sheetFirstIntervals[i] is always the interval
          // count of sheet i. For example, 40 days starting on the 10th of a month give 0, 22, 40.
-         int[] numArray = new int[num3 + 1];
-         xlWorksheet[] worksheetArray = new xlWorksheet[num3];
-         int index9 = 0;
-         numArray[num3] = this.IntervalCount;
-         int num4 = 0;
+         int[] sheetFirstIntervals = new int[sheetCount + 1];
+         xlWorksheet[] worksheetArray = new xlWorksheet[sheetCount];
+         int nextSheet = 0;
+         sheetFirstIntervals[sheetCount] = this.IntervalCount;
+         int currentSheetKey = 0;
          // A new sheet opens whenever the month (Day unit) or the year (Week and Month units)
-         // changes. num4 starts at 0, which no month or year equals, so the first interval always
+         // changes. currentSheetKey starts at 0, which no month or year equals, so the first interval always
          // opens sheet 0. This relies on IntervalStartTimes being fully filled by Calc.
-         for (int index10 = 0; index10 < this.IntervalCount; ++index10)
+         for (int intervalIndex = 0; intervalIndex < this.IntervalCount; ++intervalIndex)
          {
             switch (IntervalUnit)
             {
                case IntervalTypes.Day:
-                  if (num4 != this.IntervalStartTimes[index10].Month)
+                  if (currentSheetKey != this.IntervalStartTimes[intervalIndex].Month)
                   {
-                     num4 = this.IntervalStartTimes[index10].Month;
-                     numArray[index9] = index10;
-                     string name = CommonTranslations.GetMonthShortName(this.IntervalStartTimes[index10].Month) + "-" + this.IntervalStartTimes[index10].Year.ToString();
-                     worksheetArray[index9] = this.xlApp.AddWorksheet(name);
-                     worksheetArray[index9].Cell(2, index7).Value = (object)name;
+                     currentSheetKey = this.IntervalStartTimes[intervalIndex].Month;
+                     sheetFirstIntervals[nextSheet] = intervalIndex;
+                     string name = CommonTranslations.GetMonthShortName(this.IntervalStartTimes[intervalIndex].Month) + "-" + this.IntervalStartTimes[intervalIndex].Year.ToString();
+                     worksheetArray[nextSheet] = this.xlApp.AddWorksheet(name);
+                     worksheetArray[nextSheet].Cell(2, sumColumn).Value = (object)name;
                      // The summary sheet has one column per month or year sheet, filled with that
                      // sheet's totals.
-                     xlWorksheet.Cell(2, index8 + index9).Value = (object)name;
-                     ++index9;
+                     xlWorksheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
+                     ++nextSheet;
                   }
                   break;
                case IntervalTypes.Week:
-                  DateTimeKW dateTimeKw = new DateTimeKW(this.IntervalStartTimes[index10]);
-                  if (num4 != dateTimeKw.Year)
+                  DateTimeKW dateTimeKw = new DateTimeKW(this.IntervalStartTimes[intervalIndex]);
+                  if (currentSheetKey != dateTimeKw.Year)
                   {
-                     num4 = dateTimeKw.Year;
-                     numArray[index9] = index10;
+                     currentSheetKey = dateTimeKw.Year;
+                     sheetFirstIntervals[nextSheet] = intervalIndex;
                      string name = dateTimeKw.Year.ToString();
-                     worksheetArray[index9] = this.xlApp.AddWorksheet(name);
-                     worksheetArray[index9].Cell(2, index7).Value = (object)name;
-                     xlWorksheet.Cell(2, index8 + index9).Value = (object)name;
-                     ++index9;
+                     worksheetArray[nextSheet] = this.xlApp.AddWorksheet(name);
+                     worksheetArray[nextSheet].Cell(2, sumColumn).Value = (object)name;
+                     xlWorksheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
+                     ++nextSheet;
                   }
                   break;
                case IntervalTypes.Month:
-                  if (num4 != this.IntervalStartTimes[index10].Year)
+                  if (currentSheetKey != this.IntervalStartTimes[intervalIndex].Year)
                   {
-                     num4 = this.IntervalStartTimes[index10].Year;
-                     numArray[index9] = index10;
-                     string name = this.IntervalStartTimes[index10].Year.ToString();
-                     worksheetArray[index9] = this.xlApp.AddWorksheet(name);
-                     worksheetArray[index9].Cell(2, index7).Value = (object)name;
-                     xlWorksheet.Cell(2, index8 + index9).Value = (object)name;
-                     ++index9;
+                     currentSheetKey = this.IntervalStartTimes[intervalIndex].Year;
+                     sheetFirstIntervals[nextSheet] = intervalIndex;
+                     string name = this.IntervalStartTimes[intervalIndex].Year.ToString();
+                     worksheetArray[nextSheet] = this.xlApp.AddWorksheet(name);
+                     worksheetArray[nextSheet].Cell(2, sumColumn).Value = (object)name;
+                     xlWorksheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
+                     ++nextSheet;
                   }
                   break;
                default:
@@ -418,29 +418,29 @@ namespace MEKMStatistic
             if (this.TestAbort())
                return false;
          }
-         xlWorksheet.Cell(2, index1).Value = (object)this.Translate("UserColumn", "Benutzer");
-         xlWorksheet.Cell(2, index2).Value = (object)this.Translate("TypeColumn", "Typ");
-         xlWorksheet.Cell(2, index3).Value = (object)this.Translate("PKColumn", "PK");
-         xlWorksheet.Cell(2, index4).Value = (object)this.Translate("CompanyColumn", "Firma");
-         xlWorksheet.Cell(2, index5).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
-         xlWorksheet.Cell(2, index6).Value = (object)this.Translate("GroupColumn", "Gruppe");
-         xlWorksheet.Cell(2, index7).Value = (object)this.Translate("SumColumn", "Summe");
-         // The last column is index7 + num3, that is, 7 fixed columns plus one per sheet.
-         xlWorksheet.Range(1, 1, 2, num3 + index7).BordersAll = Excel.XlBorderWeight.xlMedium;
-         xlRange xlRange1 = xlWorksheet.Range(2, 1, 2, num3 + index7);
+         xlWorksheet.Cell(2, userColumn).Value = (object)this.Translate("UserColumn", "Benutzer");
+         xlWorksheet.Cell(2, typeColumn).Value = (object)this.Translate("TypeColumn", "Typ");
+         xlWorksheet.Cell(2, pkColumn).Value = (object)this.Translate("PKColumn", "PK");
+         xlWorksheet.Cell(2, companyColumn).Value = (object)this.Translate("CompanyColumn", "Firma");
+         xlWorksheet.Cell(2, departmentColumn).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
+         xlWorksheet.Cell(2, groupColumn).Value = (object)this.Translate("GroupColumn", "Gruppe");
+         xlWorksheet.Cell(2, sumColumn).Value = (object)this.Translate("SumColumn", "Summe");
+         // The last column is sumColumn + sheetCount, that is, 7 fixed columns plus one per sheet.
+         xlWorksheet.Range(1, 1, 2, sheetCount + sumColumn).BordersAll = Excel.XlBorderWeight.xlMedium;
+         xlRange xlRange1 = xlWorksheet.Range(2, 1, 2, sheetCount + sumColumn);
          xlRange1.Interior.ColorIndex = 6;
          xlRange1.Interior.Pattern = Excel.Constants.xlSolid;
          xlRange1.HorizontalAlignment = Excel.Constants.xlCenter;
          xlRange1.VerticalAlignment = Excel.Constants.xlCenter;
          xlRange1.RowHeight = 48.0;
          xlRange1.DoAutoFilterMacro();
-         xlRange xlRange2 = xlWorksheet.Range(1, 1, 1, num3 + index7);
+         xlRange xlRange2 = xlWorksheet.Range(1, 1, 1, sheetCount + sumColumn);
          xlRange2.Interior.ColorIndex = 15;
          xlRange2.Interior.Pattern = Excel.Constants.xlSolid;
          xlRange2.BorderRight = Excel.XlBorderWeight.xlMedium;
          xlRange2.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
          xlRange2.Font.Bold = true;
-         xlRange xlRange3 = xlWorksheet.Range(1, index7, this.UserCount + 2, index7);
+         xlRange xlRange3 = xlWorksheet.Range(1, sumColumn, this.UserCount + 2, sumColumn);
          xlRange3.Interior.ColorIndex = 15;
          xlRange3.Interior.Pattern = Excel.Constants.xlSolid;
          xlRange3.BorderLeft = Excel.XlBorderWeight.xlMedium;
@@ -448,181 +448,181 @@ namespace MEKMStatistic
          xlRange3.Font.Bold = true;
          // Durations are stored as fractions of a day (seconds / 86400). "[h]:mm:ss" lets hours
          // run past 24. For example, 90000 s gives 1.0417, shown as 25:00:00.
-         xlWorksheet.Range(1, index7, 1, num3 + index7).NumberFormat = "[h]:mm:ss";
-         xlWorksheet.Range(3, index7, this.UserCount + 2, num3 + index7).NumberFormat = "[h]:mm:ss";
-         for (int index10 = 0; index10 < num3; ++index10)
+         xlWorksheet.Range(1, sumColumn, 1, sheetCount + sumColumn).NumberFormat = "[h]:mm:ss";
+         xlWorksheet.Range(3, sumColumn, this.UserCount + 2, sheetCount + sumColumn).NumberFormat = "[h]:mm:ss";
+         for (int sheet = 0; sheet < sheetCount; ++sheet)
          {
-            int num5 = numArray[index10 + 1] - numArray[index10];
-            string[] strArray = new string[num5];
-            for (int index11 = 0; index11 < num5; ++index11)
+            int sheetIntervalCount = sheetFirstIntervals[sheet + 1] - sheetFirstIntervals[sheet];
+            string[] strArray = new string[sheetIntervalCount];
+            for (int intervalOnSheet = 0; intervalOnSheet < sheetIntervalCount; ++intervalOnSheet)
             {
-               DateTime dateTime3 = this.IntervalStartTimes[numArray[index10] + index11];
+               DateTime intervalStart = this.IntervalStartTimes[sheetFirstIntervals[sheet] + intervalOnSheet];
                switch (IntervalUnit)
                {
                   case IntervalTypes.Day:
-                     strArray[index11] = dateTime3.ToShortDateString();
+                     strArray[intervalOnSheet] = intervalStart.ToShortDateString();
                      break;
                   case IntervalTypes.Week:
-                     DateTimeKW dateTimeKw = new DateTimeKW(dateTime3);
-                     strArray[index11] = CommonTranslations.CalendarWeekShort + " " + dateTimeKw.ToString();
+                     DateTimeKW dateTimeKw = new DateTimeKW(intervalStart);
+                     strArray[intervalOnSheet] = CommonTranslations.CalendarWeekShort + " " + dateTimeKw.ToString();
                      break;
                   case IntervalTypes.Month:
-                     strArray[index11] = CommonTranslations.GetMonthShortName(dateTime3.Month) + "/" + dateTime3.Year.ToString();
+                     strArray[intervalOnSheet] = CommonTranslations.GetMonthShortName(intervalStart.Month) + "/" + intervalStart.Year.ToString();
                      break;
                   default:
                      throw new Exception("Unknown IntervalUnit");
                }
             }
-            worksheetArray[index10].CenterHeader = str1;
-            worksheetArray[index10].Range(1, 1, 1, index7 - 1).MergeCells = true;
-            worksheetArray[index10].Cell(1, 1).Value = (object)(this.Translate("Sum", "Summe") + "   (" + CommonTranslations.ConfidentialData + ")");
-            worksheetArray[index10].Cell(2, index1).Value = (object)this.Translate("UserColumn", "Benutzer");
-            worksheetArray[index10].Cell(2, index2).Value = (object)this.Translate("TypeColumn", "Typ");
-            worksheetArray[index10].Cell(2, index3).Value = (object)this.Translate("PKColumn", "PK");
-            worksheetArray[index10].Cell(2, index4).Value = (object)this.Translate("CompanyColumn", "Firma");
-            worksheetArray[index10].Cell(2, index5).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
-            worksheetArray[index10].Cell(2, index6).Value = (object)this.Translate("GroupColumn", "Gruppe");
-            worksheetArray[index10].Cell(2, index7).Value = (object)this.Translate("SumColumn", "Summe");
-            // The labels are written in one call as an array across columns 8 to 7 + num5.
-            worksheetArray[index10].Range(2, index8, 2, index7 + num5).Value = (object)strArray;
-            worksheetArray[index10].Range(1, 1, 2, num5 + index7).BordersAll = Excel.XlBorderWeight.xlMedium;
-            xlRange xlRange4 = worksheetArray[index10].Range(2, 1, 2, num5 + index7);
+            worksheetArray[sheet].CenterHeader = title;
+            worksheetArray[sheet].Range(1, 1, 1, sumColumn - 1).MergeCells = true;
+            worksheetArray[sheet].Cell(1, 1).Value = (object)(this.Translate("Sum", "Summe") + "   (" + CommonTranslations.ConfidentialData + ")");
+            worksheetArray[sheet].Cell(2, userColumn).Value = (object)this.Translate("UserColumn", "Benutzer");
+            worksheetArray[sheet].Cell(2, typeColumn).Value = (object)this.Translate("TypeColumn", "Typ");
+            worksheetArray[sheet].Cell(2, pkColumn).Value = (object)this.Translate("PKColumn", "PK");
+            worksheetArray[sheet].Cell(2, companyColumn).Value = (object)this.Translate("CompanyColumn", "Firma");
+            worksheetArray[sheet].Cell(2, departmentColumn).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
+            worksheetArray[sheet].Cell(2, groupColumn).Value = (object)this.Translate("GroupColumn", "Gruppe");
+            worksheetArray[sheet].Cell(2, sumColumn).Value = (object)this.Translate("SumColumn", "Summe");
+            // The labels are written in one call as an array across columns 8 to 7 + sheetIntervalCount.
+            worksheetArray[sheet].Range(2, firstIntervalColumn, 2, sumColumn + sheetIntervalCount).Value = (object)strArray;
+            worksheetArray[sheet].Range(1, 1, 2, sheetIntervalCount + sumColumn).BordersAll = Excel.XlBorderWeight.xlMedium;
+            xlRange xlRange4 = worksheetArray[sheet].Range(2, 1, 2, sheetIntervalCount + sumColumn);
             xlRange4.Interior.ColorIndex = 6;
             xlRange4.Interior.Pattern = Excel.Constants.xlSolid;
             xlRange4.HorizontalAlignment = Excel.Constants.xlCenter;
             xlRange4.VerticalAlignment = Excel.Constants.xlCenter;
             xlRange4.RowHeight = 48.0;
             xlRange4.DoAutoFilterMacro();
-            xlRange xlRange5 = worksheetArray[index10].Range(1, 1, 1, num5 + index7);
+            xlRange xlRange5 = worksheetArray[sheet].Range(1, 1, 1, sheetIntervalCount + sumColumn);
             xlRange5.Interior.ColorIndex = 15;
             xlRange5.Interior.Pattern = Excel.Constants.xlSolid;
             xlRange5.BorderRight = Excel.XlBorderWeight.xlMedium;
             xlRange5.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
             xlRange5.Font.Bold = true;
-            xlRange xlRange6 = worksheetArray[index10].Range(1, index7, this.UserCount + 2, index7);
+            xlRange xlRange6 = worksheetArray[sheet].Range(1, sumColumn, this.UserCount + 2, sumColumn);
             xlRange6.Interior.ColorIndex = 15;
             xlRange6.Interior.Pattern = Excel.Constants.xlSolid;
             xlRange6.BorderLeft = Excel.XlBorderWeight.xlMedium;
             xlRange6.BorderRight = Excel.XlBorderWeight.xlMedium;
             xlRange6.Font.Bold = true;
-            worksheetArray[index10].Range(1, index7, 1, num5 + index7).NumberFormat = "[h]:mm:ss";
-            worksheetArray[index10].Range(3, index7, this.UserCount + 2, num5 + index7).NumberFormat = "[h]:mm:ss";
+            worksheetArray[sheet].Range(1, sumColumn, 1, sheetIntervalCount + sumColumn).NumberFormat = "[h]:mm:ss";
+            worksheetArray[sheet].Range(3, sumColumn, this.UserCount + 2, sheetIntervalCount + sumColumn).NumberFormat = "[h]:mm:ss";
             Application.DoEvents();
             if (this.TestAbort())
                return false;
          }
          // These are the column totals over all users, one per interval, and they fill row 1 of
          // each sheet.
-         int[] numArray1 = new int[this.IntervalCount];
-         for (int index10 = 0; index10 < this.IntervalCount; ++index10)
-            numArray1[index10] = 0;
-         int num6 = 0;
+         int[] intervalTotals = new int[this.IntervalCount];
+         for (int intervalIndex = 0; intervalIndex < this.IntervalCount; ++intervalIndex)
+            intervalTotals[intervalIndex] = 0;
+         int userRow = 0;
          foreach (KeyValuePair<Guid, int[]> userCounter in this.UserCounters)
          {
             // UserNames and UserCounters are filled together in Calc, so this lookup always finds
             // the key.
             DsStat.DxNmUserSessionRow userName = this.UserNames[userCounter.Key];
-            string str2;
+            string userFullName;
             if (userName.XFirstname.Length > 0 && userName.XLastname.Length > 0)
-               str2 = userName.XFirstname + " " + userName.XLastname;
+               userFullName = userName.XFirstname + " " + userName.XLastname;
             else
-               str2 = userName.XFirstname + userName.XLastname;
-            string str3 = "";
+               userFullName = userName.XFirstname + userName.XLastname;
+            string userType = "";
             if (userName.IsMaster && userName.IsGarage)
-               str3 = this.Translate("IsGarageMaster", "WerkstattMaster");
+               userType = this.Translate("IsGarageMaster", "WerkstattMaster");
             else if (userName.IsMaster && userName.IsUser)
-               str3 = this.Translate("IsUserMaster", "Benutzer+Master");
+               userType = this.Translate("IsUserMaster", "Benutzer+Master");
             else if (userName.IsMaster)
-               str3 = this.Translate("IsMaster", "Master");
+               userType = this.Translate("IsMaster", "Master");
             else if (userName.IsUser)
-               str3 = this.Translate("IsUser", "Benutzer");
+               userType = this.Translate("IsUser", "Benutzer");
             else if (userName.IsBattery)
-               str3 = this.Translate("IsBattery", "Batterie");
+               userType = this.Translate("IsBattery", "Batterie");
             else
-               str3 = CommonTranslations.Unknown;
+               userType = CommonTranslations.Unknown;
             string xpkNumber = userName.XPkNumber;
             string xcompany = userName.XCompany;
             string xdepartment = userName.XDepartment;
-            string str4 = !userName.IsGroupNameNull() ? userName.GroupName : "";
-            xlWorksheet.Cell(3 + num6, index1).Value = (object)str2;
-            xlWorksheet.Cell(3 + num6, index2).Value = (object)str3;
-            xlWorksheet.Cell(3 + num6, index3).Value = (object)xpkNumber;
-            xlWorksheet.Cell(3 + num6, index4).Value = (object)xcompany;
-            xlWorksheet.Cell(3 + num6, index5).Value = (object)xdepartment;
-            xlWorksheet.Cell(3 + num6, index6).Value = (object)str4;
-            int num7 = 0;
-            int num8 = 0;
-            int[] numArray2 = userCounter.Value;
-            for (int index10 = 0; index10 < num3; ++index10)
+            string groupName = !userName.IsGroupNameNull() ? userName.GroupName : "";
+            xlWorksheet.Cell(3 + userRow, userColumn).Value = (object)userFullName;
+            xlWorksheet.Cell(3 + userRow, typeColumn).Value = (object)userType;
+            xlWorksheet.Cell(3 + userRow, pkColumn).Value = (object)xpkNumber;
+            xlWorksheet.Cell(3 + userRow, companyColumn).Value = (object)xcompany;
+            xlWorksheet.Cell(3 + userRow, departmentColumn).Value = (object)xdepartment;
+            xlWorksheet.Cell(3 + userRow, groupColumn).Value = (object)groupName;
+            int userTotal = 0;
+            int sheetUserTotal = 0;
+            int[] userIntervals = userCounter.Value;
+            for (int sheet = 0; sheet < sheetCount; ++sheet)
             {
-               worksheetArray[index10].Cell(3 + num6, index1).Value = (object)str2;
-               worksheetArray[index10].Cell(3 + num6, index2).Value = (object)str3;
-               worksheetArray[index10].Cell(3 + num6, index3).Value = (object)xpkNumber;
-               worksheetArray[index10].Cell(3 + num6, index4).Value = (object)xcompany;
-               worksheetArray[index10].Cell(3 + num6, index5).Value = (object)xdepartment;
-               worksheetArray[index10].Cell(3 + num6, index6).Value = (object)str4;
-               num8 = 0;
-               int num9 = numArray[index10 + 1] - numArray[index10];
-               object[] objArray = new object[num9];
-               int index11 = 0;
-               for (int index12 = numArray[index10]; index12 < numArray[index10 + 1]; ++index12)
+               worksheetArray[sheet].Cell(3 + userRow, userColumn).Value = (object)userFullName;
+               worksheetArray[sheet].Cell(3 + userRow, typeColumn).Value = (object)userType;
+               worksheetArray[sheet].Cell(3 + userRow, pkColumn).Value = (object)xpkNumber;
+               worksheetArray[sheet].Cell(3 + userRow, companyColumn).Value = (object)xcompany;
+               worksheetArray[sheet].Cell(3 + userRow, departmentColumn).Value = (object)xdepartment;
+               worksheetArray[sheet].Cell(3 + userRow, groupColumn).Value = (object)groupName;
+               sheetUserTotal = 0;
+               int sheetIntervalCount = sheetFirstIntervals[sheet + 1] - sheetFirstIntervals[sheet];
+               object[] objArray = new object[sheetIntervalCount];
+               int valueIndex = 0;
+               for (int intervalIndex = sheetFirstIntervals[sheet]; intervalIndex < sheetFirstIntervals[sheet + 1]; ++intervalIndex)
                {
                   // Values of zero or below stay blank and are left out of both the row total and
                   // the column totals.
-                  if (numArray2[index12] > 0)
+                  if (userIntervals[intervalIndex] > 0)
                   {
-                     num8 += numArray2[index12];
+                     sheetUserTotal += userIntervals[intervalIndex];
                      // Seconds divided by 86400 gives an Excel time value.
-                     objArray[index11] = (object)((double)numArray2[index12] / 86400.0);
-                     numArray1[index12] += numArray2[index12];
+                     objArray[valueIndex] = (object)((double)userIntervals[intervalIndex] / 86400.0);
+                     intervalTotals[intervalIndex] += userIntervals[intervalIndex];
                   }
                   else
-                     objArray[index11] = (object)"";
-                  ++index11;
+                     objArray[valueIndex] = (object)"";
+                  ++valueIndex;
                }
                // The whole row segment is written in one call.
-               worksheetArray[index10].Range(3 + num6, index8, 3 + num6, index7 + num9).Value = (object)objArray;
-               worksheetArray[index10].Cell(3 + num6, index7).Value = (object)((double)num8 / 86400.0);
-               num7 += num8;
-               if (num8 > 0)
-                  xlWorksheet.Cell(3 + num6, index8 + index10).Value = (object)((double)num8 / 86400.0);
+               worksheetArray[sheet].Range(3 + userRow, firstIntervalColumn, 3 + userRow, sumColumn + sheetIntervalCount).Value = (object)objArray;
+               worksheetArray[sheet].Cell(3 + userRow, sumColumn).Value = (object)((double)sheetUserTotal / 86400.0);
+               userTotal += sheetUserTotal;
+               if (sheetUserTotal > 0)
+                  xlWorksheet.Cell(3 + userRow, firstIntervalColumn + sheet).Value = (object)((double)sheetUserTotal / 86400.0);
                else
-                  xlWorksheet.Cell(3 + num6, index8 + index10).Value = (object)"";
-               this.progressBar1.Increment(num9);
+                  xlWorksheet.Cell(3 + userRow, firstIntervalColumn + sheet).Value = (object)"";
+               this.progressBar1.Increment(sheetIntervalCount);
                Application.DoEvents();
                if (this.TestAbort())
                   return false;
             }
-            xlWorksheet.Cell(3 + num6, index7).Value = (object)((double)num7 / 86400.0);
-            ++num6;
+            xlWorksheet.Cell(3 + userRow, sumColumn).Value = (object)((double)userTotal / 86400.0);
+            ++userRow;
          }
-         int num10 = 0;
-         int num11 = 0;
-         for (int index10 = 0; index10 < num3; ++index10)
+         int grandTotal = 0;
+         int sheetTotal = 0;
+         for (int sheet = 0; sheet < sheetCount; ++sheet)
          {
-            num11 = 0;
-            int num5 = numArray[index10 + 1] - numArray[index10];
-            object[] objArray = new object[num5];
-            int index11 = 0;
-            for (int index12 = numArray[index10]; index12 < numArray[index10 + 1]; ++index12)
+            sheetTotal = 0;
+            int sheetIntervalCount = sheetFirstIntervals[sheet + 1] - sheetFirstIntervals[sheet];
+            object[] objArray = new object[sheetIntervalCount];
+            int valueIndex = 0;
+            for (int intervalIndex = sheetFirstIntervals[sheet]; intervalIndex < sheetFirstIntervals[sheet + 1]; ++intervalIndex)
             {
-               num11 += numArray1[index12];
-               objArray[index11] = (object)((double)numArray1[index12] / 86400.0);
-               ++index11;
+               sheetTotal += intervalTotals[intervalIndex];
+               objArray[valueIndex] = (object)((double)intervalTotals[intervalIndex] / 86400.0);
+               ++valueIndex;
             }
             // Row 1 gets the per-interval totals, with the sheet total in the sum column.
-            worksheetArray[index10].Range(1, index8, 1, index7 + num5).Value = (object)objArray;
-            worksheetArray[index10].Cell(1, index7).Value = (object)((double)num11 / 86400.0);
-            num10 += num11;
-            xlWorksheet.Cell(1, index8 + index10).Value = (object)((double)num11 / 86400.0);
-            worksheetArray[index10].Range(1, 1, 1, index7 + num5).EntireColumn.AutoFit();
-            this.progressBar1.Increment(num5);
+            worksheetArray[sheet].Range(1, firstIntervalColumn, 1, sumColumn + sheetIntervalCount).Value = (object)objArray;
+            worksheetArray[sheet].Cell(1, sumColumn).Value = (object)((double)sheetTotal / 86400.0);
+            grandTotal += sheetTotal;
+            xlWorksheet.Cell(1, firstIntervalColumn + sheet).Value = (object)((double)sheetTotal / 86400.0);
+            worksheetArray[sheet].Range(1, 1, 1, sumColumn + sheetIntervalCount).EntireColumn.AutoFit();
+            this.progressBar1.Increment(sheetIntervalCount);
             Application.DoEvents();
             if (this.TestAbort())
                return false;
          }
-         xlWorksheet.Cell(1, index7).Value = (object)((double)num10 / 86400.0);
-         xlWorksheet.Range(1, 1, 1, index7 + num3).EntireColumn.AutoFit();
+         xlWorksheet.Cell(1, sumColumn).Value = (object)((double)grandTotal / 86400.0);
+         xlWorksheet.Range(1, 1, 1, sumColumn + sheetCount).EntireColumn.AutoFit();
          // A filter sheet is written only when a module session was given.
          if (this.ModulSessionID != Guid.Empty)
          {
@@ -633,7 +633,7 @@ namespace MEKMStatistic
             xlRange4.Interior.ColorIndex = 15;
             xlRange4.Interior.Pattern = Excel.Constants.xlSolid;
             xlRange4.BordersAll = Excel.XlBorderWeight.xlMedium;
-            int index10 = 4;
+            int filterRow = 4;
             using (DsStat.DxNmModulSessionDataTable sessionDataTable = new DsStat.DxNmModulSessionDataTable())
             {
                using (DsStatTableAdapters.DxNmModulSessionTableAdapter modulSessionTableAdapter = new DsStatTableAdapters.DxNmModulSessionTableAdapter())
@@ -643,9 +643,9 @@ namespace MEKMStatistic
                   modulSessionTableAdapter.Fill(sessionDataTable, this.ModulSessionID);
                   foreach (DsStat.DxNmModulSessionRow row in sessionDataTable.Rows)
                   {
-                     xlWorksheet1.Cell(index10, 1).Value = (object)row.Name;
-                     xlWorksheet1.Cell(index10, 2).Value = (object)(!row.IsGroupNameNull() ? row.GroupName : "");
-                     ++index10;
+                     xlWorksheet1.Cell(filterRow, 1).Value = (object)row.Name;
+                     xlWorksheet1.Cell(filterRow, 2).Value = (object)(!row.IsGroupNameNull() ? row.GroupName : "");
+                     ++filterRow;
                   }
                }
             }
@@ -678,7 +678,7 @@ namespace MEKMStatistic
          if (this.TestAbort())
             return;
          this.UserCount = this.dtNmUserSession.Rows.Count;
-         // Calc adds UserCount per interval and Export adds num9 per user and sheet. Each of these
+         // Calc adds UserCount per interval and Export adds sheetIntervalCount per user and sheet. Each of these
          // adds up to IntervalCount * UserCount, which is why the Maximum is twice that.
          this.progressBar1.Maximum = this.IntervalCount * this.UserCount * 2;
          CInterval interval = new CInterval(0, IntervalFirst, IntervalUnit);
