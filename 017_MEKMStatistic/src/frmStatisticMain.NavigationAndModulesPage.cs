@@ -623,21 +623,21 @@ namespace MEKMStatistic
                             // default translated name is used instead. Empty names are skipped.
                             foreach (Guid modul_ID in tvModules.GetSelectedModules())
                             {
-                                DsStat.EventNamesRow row2 = dtEventNames.FindByModulID(modul_ID);
-                                if (row2 != null)
+                                DsStat.EventNamesRow eventNamesRow = dtEventNames.FindByModulID(modul_ID);
+                                if (eventNamesRow != null)
                                 {
-                                    if (row2.Event1Name.Trim() != "")
+                                    if (eventNamesRow.Event1Name.Trim() != "")
                                     {
                                         if (name1 == "")
-                                            name1 = row2.Event1Name;
-                                        else if (name1 != row2.Event1Name)
+                                            name1 = eventNamesRow.Event1Name;
+                                        else if (name1 != eventNamesRow.Event1Name)
                                             name1 = MekmStatisticCommonTranslations.Event1DefaultName;
                                     }
-                                    if (row2.Event2Name.Trim() != "")
+                                    if (eventNamesRow.Event2Name.Trim() != "")
                                     {
                                         if (name2 == "")
-                                            name2 = row2.Event2Name;
-                                        else if (name2 != row2.Event2Name)
+                                            name2 = eventNamesRow.Event2Name;
+                                        else if (name2 != eventNamesRow.Event2Name)
                                             name2 = MekmStatisticCommonTranslations.Event2DefaultName;
                                     }
                                 }

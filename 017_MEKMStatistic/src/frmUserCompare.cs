@@ -654,10 +654,10 @@ namespace MEKMStatistic
 						// Lists the modules of the filter session from row 4, below the caption in
 						// row 3.
 						taModuls.Fill(dtModuls, ModulSessionID);
-						foreach (DsStat.DxNmModulSessionRow row1 in dtModuls.Rows)
+						foreach (DsStat.DxNmModulSessionRow modulRow in dtModuls.Rows)
 						{ //Module zeilenweise eintragen
-							xlFilterSheet.Cell(filterRow, 1).Value = row1.Name;
-							xlFilterSheet.Cell(filterRow, 2).Value = row1.IsGroupNameNull() ? "" : row1.GroupName;
+							xlFilterSheet.Cell(filterRow, 1).Value = modulRow.Name;
+							xlFilterSheet.Cell(filterRow, 2).Value = modulRow.IsGroupNameNull() ? "" : modulRow.GroupName;
 							filterRow++;
 						}
 					}
