@@ -428,8 +428,8 @@ namespace _MEKMScriptBackup
                                                     // A batch of ten skipped tables adds 200 (10 × 20).
                                                     // Any remainder under ten is covered when the bar is
                                                     // set to Maximum after the loops.
-                                                    int num2 = this.progressBar2.Value + 200;
-                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, num2);
+                                                    int newValue = this.progressBar2.Value + 200;
+                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, newValue);
                                                     await this.RefreshLock();
                                                     if (this.Abort)
                                                         return;
@@ -463,16 +463,16 @@ namespace _MEKMScriptBackup
                                                         {
                                                             // A null scalar counts as 0 rows.
                                                             int? nullable = (int?)await cmd.ExecuteScalarAsync();
-                                                            int num = nullable ?? 0;
+                                                            int rowCount = nullable ?? 0;
                                                             // Only tables over 200000 rows, and any table named
                                                             // "Documents", are recorded here. The export loop
                                                             // streams these tables in chunks and loads every
                                                             // other table with a single Fill. Only the presence
                                                             // of the key matters later.
-                                                            if (num > 200000 || t.Name == "Documents")
-                                                                TableSizes[t.Name] = num;
-                                                            totalRowCount += (long)num;
-                                                            totalRowCount += (long)num * 2L;
+                                                            if (rowCount > 200000 || t.Name == "Documents")
+                                                                TableSizes[t.Name] = rowCount;
+                                                            totalRowCount += (long)rowCount;
+                                                            totalRowCount += (long)rowCount * 2L;
                                                         }
                                                         finally
                                                         {
@@ -507,8 +507,8 @@ namespace _MEKMScriptBackup
                                                     sysSteps = 0;
                                                     // A batch of ten skipped views adds 10, one per
                                                     // view.
-                                                    int num2 = this.progressBar2.Value + 10;
-                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, num2);
+                                                    int newValue = this.progressBar2.Value + 10;
+                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, newValue);
                                                     await this.RefreshLock();
                                                     if (this.Abort)
                                                         return;
@@ -535,8 +535,8 @@ namespace _MEKMScriptBackup
                                                 if (sysSteps >= 10)
                                                 {
                                                     sysSteps = 0;
-                                                    int num2 = this.progressBar2.Value + 10;
-                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, num2);
+                                                    int newValue = this.progressBar2.Value + 10;
+                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, newValue);
                                                     await this.RefreshLock();
                                                     if (this.Abort)
                                                         return;
@@ -563,8 +563,8 @@ namespace _MEKMScriptBackup
                                                 if (sysSteps >= 10)
                                                 {
                                                     sysSteps = 0;
-                                                    int num2 = this.progressBar2.Value + 10;
-                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, num2);
+                                                    int newValue = this.progressBar2.Value + 10;
+                                                    this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, newValue);
                                                     await this.RefreshLock();
                                                     if (this.Abort)
                                                         return;
