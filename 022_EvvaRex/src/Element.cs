@@ -229,8 +229,8 @@ namespace EvvaRex
 			{
 				return null;
 			}
-			Guid guid = (Guid)row[row.Table.PrimaryKey[0]];
-			if (guid == Guid.Empty)
+			Guid rowId = (Guid)row[row.Table.PrimaryKey[0]];
+			if (rowId == Guid.Empty)
 			{
 				return null;
 			}
@@ -242,13 +242,13 @@ namespace EvvaRex
 			{
 				throw new NotSupportedException("Not allwoed with datatype UsersRow");
 			}
-			Guid guid2 = (Guid)row["ParentScope"];
-			DataSetDg.DgRightsScopeViewRow dgRightsScopeViewRow = ActualScopeRights.FindByScopeID(guid2);
+			Guid parentScopeId = (Guid)row["ParentScope"];
+			DataSetDg.DgRightsScopeViewRow dgRightsScopeViewRow = ActualScopeRights.FindByScopeID(parentScopeId);
 			if (dgRightsScopeViewRow == null || (byte)dgRightsScopeViewRow[ScopeRight.ToString()] == 0)
 			{
 				return new Element(Language);
 			}
-			return new Element(guid, row["Name"].ToString(), row["Icon"].ToString());
+			return new Element(rowId, row["Name"].ToString(), row["Icon"].ToString());
 		}
 
 		public static Element NewElement(DsysServicePartnerRow row)

@@ -174,13 +174,13 @@ namespace SolreVik
 				ModulStatesChanged = false;
 				// Both maxima are read before the delta fill and stored only after it, so a fill
 				// that throws leaves the old baseline and the same delta is fetched again.
-				byte[] array = (byte[])taDxModulesState.GetMaxDxTimestamp();
-				byte[] array2 = (byte[])taDxModulesState.GetMaxModulTimestamp();
+				byte[] maxDxTimestamp = (byte[])taDxModulesState.GetMaxDxTimestamp();
+				byte[] maxModulTimestamp = (byte[])taDxModulesState.GetMaxModulTimestamp();
 				// Only rows changed after the previous timestamps are loaded. ClearBeforeFill is
 				// false, so they are merged into the full set by ModulID.
 				taDxModulesState.FillByTimestamps(dtDxModulesState, LastDxTimestamp, LastModulTimestamp);
-				LastDxTimestamp = array;
-				LastModulTimestamp = array2;
+				LastDxTimestamp = maxDxTimestamp;
+				LastModulTimestamp = maxModulTimestamp;
 			}
 		}
 
