@@ -315,7 +315,7 @@ namespace _MEKMScriptBackup
             List<UserDefinedFunction> _Func;
             long totalRowCount;
             int sysSteps;
-            Microsoft.SqlServer.Management.Smo.Table t;
+            Microsoft.SqlServer.Management.Smo.Table table;
             SqlCommand cmd;
             TimeSpan timeSpan;
             int index;
@@ -413,13 +413,13 @@ namespace _MEKMScriptBackup
                                     {
                                         totalRowCount = 0L;
                                         sysSteps = 0;
-                                        foreach (object t1 in this.smoDatabase.Tables)
+                                        foreach (object tableObject in this.smoDatabase.Tables)
                                         {
-                                            t = (Microsoft.SqlServer.Management.Smo.Table)t1;
+                                            table = (Microsoft.SqlServer.Management.Smo.Table)tableObject;
                                             // Schema-qualified names starting with [sys] are
                                             // skipped without being listed. They only move the bar
                                             // forward in batches of ten.
-                                            if (t.ToString().ToLower().StartsWith("[sys]"))
+                                            if (table.ToString().ToLower().StartsWith("[sys]"))
                                             {
                                                 ++sysSteps;
                                                 if (sysSteps >= 10)
@@ -436,9 +436,9 @@ namespace _MEKMScriptBackup
                                                 }
                                                 continue;
                                             }
-                                            if (!t.IsSystemObject)
+                                            if (!table.IsSystemObject)
                                             {
-                                                _Tables.Add(t);
+                                                _Tables.Add(table);
                                                 // Progress is counted in units. Each object to be
                                                 // scripted adds 15000, and each data row adds 3: one
                                                 // when it is read and two when it is written to XML.
@@ -450,12 +450,12 @@ namespace _MEKMScriptBackup
                                                 // their script, and their 15000 units, but no rows
                                                 // are counted. dsyslogin never gets its data
                                                 // counted.
-                                                if (!(t.Name.ToLower() == "dsyslogin") && (!(t.Name.ToLower() == "dsyskey") || this.chkUserdata.Checked) && (!(t.Name.ToLower() == "dxlog") || this.chkLog.Checked) && (!(t.Name.ToLower() == "dxbtr") || this.chkBtr.Checked) && (!t.Name.ToLower().StartsWith("statlog") || this.chkStat.Checked))
+                                                if (!(table.Name.ToLower() == "dsyslogin") && (!(table.Name.ToLower() == "dsyskey") || this.chkUserdata.Checked) && (!(table.Name.ToLower() == "dxlog") || this.chkLog.Checked) && (!(table.Name.ToLower() == "dxbtr") || this.chkBtr.Checked) && (!table.Name.ToLower().StartsWith("statlog") || this.chkStat.Checked))
                                                 {
                                                     // The name is bracket-quoted with "]" doubled. It
                                                     // has no schema, so SQL Server resolves it against
                                                     // the connection's default schema.
-                                                    string cmdText = "SELECT Count(*) From [" + t.Name.Replace("]", "]]") + "]";
+                                                    string cmdText = "SELECT Count(*) From [" + table.Name.Replace("]", "]]") + "]";
                                                     try
                                                     {
                                                         cmd = new SqlCommand(cmdText, this.Connection);
@@ -469,8 +469,8 @@ namespace _MEKMScriptBackup
                                                             // streams these tables in chunks and loads every
                                                             // other table with a single Fill. Only the presence
                                                             // of the key matters later.
-                                                            if (rowCount > 200000 || t.Name == "Documents")
-                                                                TableSizes[t.Name] = rowCount;
+                                                            if (rowCount > 200000 || table.Name == "Documents")
+                                                                TableSizes[table.Name] = rowCount;
                                                             totalRowCount += (long)rowCount;
                                                             totalRowCount += (long)rowCount * 2L;
                                                         }
@@ -486,7 +486,7 @@ namespace _MEKMScriptBackup
                                                 }
                                             }
                                             else
-                                                Console.WriteLine(t.Owner);
+                                                Console.WriteLine(table.Owner);
                                             // The clamp keeps Value within Maximum, because
                                             // skipped-object batches can push it past the total.
                                             this.progressBar2.Value = Math.Min(this.progressBar2.Maximum, this.progressBar2.Value + 20);
@@ -527,9 +527,9 @@ namespace _MEKMScriptBackup
                                             if (this.Abort)
                                                 return;
                                         }
-                                        foreach (StoredProcedure t2 in this.smoDatabase.StoredProcedures)
+                                        foreach (StoredProcedure procedure in this.smoDatabase.StoredProcedures)
                                         {
-                                            if (t2.ToString().ToLower().StartsWith("[sys]"))
+                                            if (procedure.ToString().ToLower().StartsWith("[sys]"))
                                             {
                                                 ++sysSteps;
                                                 if (sysSteps >= 10)
@@ -543,21 +543,21 @@ namespace _MEKMScriptBackup
                                                 }
                                                 continue;
                                             }
-                                            if (!t2.IsSystemObject)
+                                            if (!procedure.IsSystemObject)
                                             {
-                                                _Proc.Add(t2);
+                                                _Proc.Add(procedure);
                                                 totalRowCount += 15000L;
                                             }
                                             else
-                                                Console.WriteLine(t2.Owner);
+                                                Console.WriteLine(procedure.Owner);
                                             this.progressBar2.PerformStep();
                                             await this.RefreshLock();
                                             if (this.Abort)
                                                 return;
                                         }
-                                        foreach (UserDefinedFunction t2 in this.smoDatabase.UserDefinedFunctions)
+                                        foreach (UserDefinedFunction function in this.smoDatabase.UserDefinedFunctions)
                                         {
-                                            if (t2.ToString().ToLower().StartsWith("[sys]"))
+                                            if (function.ToString().ToLower().StartsWith("[sys]"))
                                             {
                                                 ++sysSteps;
                                                 if (sysSteps >= 10)
@@ -571,13 +571,13 @@ namespace _MEKMScriptBackup
                                                 }
                                                 continue;
                                             }
-                                            if (!t2.IsSystemObject)
+                                            if (!function.IsSystemObject)
                                             {
-                                                _Func.Add(t2);
+                                                _Func.Add(function);
                                                 totalRowCount += 15000L;
                                             }
                                             else
-                                                Console.WriteLine(t2.Owner);
+                                                Console.WriteLine(function.Owner);
                                             this.progressBar2.PerformStep();
                                             await this.RefreshLock();
                                             if (this.Abort)
@@ -606,19 +606,19 @@ namespace _MEKMScriptBackup
                                             this.progressBar2.Visible = false;
                                             foreach (Microsoft.SqlServer.Management.Smo.Table _Table in _Tables)
                                             {
-                                                t = _Table;
-                                                this.lblActualObject.Text = t.Name;
+                                                table = _Table;
+                                                this.lblActualObject.Text = table.Name;
                                                 await this.RefreshLock();
                                                 try
                                                 {
-                                                    UrnObjects[0] = t.Urn;
+                                                    UrnObjects[0] = table.Urn;
                                                     StringCollection stringCollection = this.smoScripter.Script(UrnObjects);
                                                     StringBuilder stringBuilder = new StringBuilder();
                                                     foreach (string str in stringCollection)
                                                         stringBuilder.AppendLine(str);
                                                     byte[] bytes = Encoding.UTF8.GetBytes(stringBuilder.ToString());
 
-                                                    await zip.AddFileAsync(bytes, bytes.Length, t.Name + ".sql", null);
+                                                    await zip.AddFileAsync(bytes, bytes.Length, table.Name + ".sql", null);
                                                     totalRowCount += 15000L;
                                                     this.progressBar1.Value = (int)(totalRowCount / 10000L);
                                                     await this.RefreshLock();
@@ -627,23 +627,23 @@ namespace _MEKMScriptBackup
                                                     // The script is already in the archive at this
                                                     // point, so tables excluded here keep their
                                                     // structure but not their data.
-                                                    if (t.Name.ToLower() == "dsyslogin"
-                                                        || (t.Name.ToLower() == "dsyskey" && !this.chkUserdata.Checked)
-                                                        || (t.Name.ToLower() == "dxlog" && !this.chkLog.Checked)
-                                                        || (t.Name.ToLower() == "dxbtr" && !this.chkBtr.Checked)
-                                                        || (t.Name.ToLower().StartsWith("statlog") && !this.chkStat.Checked))
+                                                    if (table.Name.ToLower() == "dsyslogin"
+                                                        || (table.Name.ToLower() == "dsyskey" && !this.chkUserdata.Checked)
+                                                        || (table.Name.ToLower() == "dxlog" && !this.chkLog.Checked)
+                                                        || (table.Name.ToLower() == "dxbtr" && !this.chkBtr.Checked)
+                                                        || (table.Name.ToLower().StartsWith("statlog") && !this.chkStat.Checked))
                                                         continue;
-                                                    string quotedName = "[" + t.Name.Replace("]", "]]") + "]";
+                                                    string quotedName = "[" + table.Name.Replace("]", "]]") + "]";
                                                     // Only presence in TableSizes matters. The out value
                                                     // is not used.
-                                                    if (TableSizes.TryGetValue(t.Name, out index))
+                                                    if (TableSizes.TryGetValue(table.Name, out index))
                                                     {
                                                         this.Connection.Open();
                                                         try
                                                         {
                                                             using (DataTable schemaTable = new DataTable())
                                                             {
-                                                                schemaTable.TableName = t.Name;
+                                                                schemaTable.TableName = table.Name;
                                                                 using (SqlDataAdapter dataAdapter = new SqlDataAdapter("SELECT * FROM " + quotedName, this.Connection))
                                                                     dataAdapter.FillSchema(schemaTable, SchemaType.Mapped);
                                                                 foreach (DataColumn column in (InternalDataCollectionBase)schemaTable.Columns)
@@ -714,7 +714,7 @@ namespace _MEKMScriptBackup
                                                                                         nextStep = (totalRowCount / 10000L + 1L) * 10000L;
                                                                                     }
                                                                                     Program.ms.Position = 0L;
-                                                                                    await zip.AddFileAsync((Stream)Program.ms, t.Name + "." + sysSteps.ToString() + ".xml", (object)null);
+                                                                                    await zip.AddFileAsync((Stream)Program.ms, table.Name + "." + sysSteps.ToString() + ".xml", (object)null);
                                                                                     // Clear drops the rows but keeps the columns, so
                                                                                     // every chunk file carries the same schema.
                                                                                     schemaTable.Clear();
@@ -757,7 +757,7 @@ namespace _MEKMScriptBackup
                                                                                     nextStep = (totalRowCount / 10000L + 1L) * 10000L;
                                                                                 }
                                                                                 Program.ms.Position = 0L;
-                                                                                await zip.AddFileAsync((Stream)Program.ms, t.Name + "." + sysSteps.ToString() + ".xml", (object)null);
+                                                                                await zip.AddFileAsync((Stream)Program.ms, table.Name + "." + sysSteps.ToString() + ".xml", (object)null);
                                                                             }
                                                                         }
                                                                     }
@@ -781,7 +781,7 @@ namespace _MEKMScriptBackup
                                                         {
                                                             using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT * FROM " + quotedName, this.Connection))
                                                             {
-                                                                schemaTable.TableName = t.Name;
+                                                                schemaTable.TableName = table.Name;
                                                                 // CommandTimeout 0 means no time limit for loading a
                                                                 // whole table. Fill opens and closes the closed
                                                                 // connection itself.
@@ -800,7 +800,7 @@ namespace _MEKMScriptBackup
                                                             totalRowCount += (long)(schemaTable.Rows.Count * 2);
                                                             this.progressBar1.Value = (int)(totalRowCount / 10000L);
                                                             Program.ms.Position = 0L;
-                                                            await zip.AddFileAsync((Stream)Program.ms, t.Name + ".xml", (object)null);
+                                                            await zip.AddFileAsync((Stream)Program.ms, table.Name + ".xml", (object)null);
                                                             if (this.Abort)
                                                                 return;
                                                         }
