@@ -324,7 +324,7 @@ namespace MEKMStatistic
          int sumColumn = 7;
          int firstIntervalColumn = 8;
          string title = this.EventName + " " + this.Translate("PerUser", "pro Benutzer");
-         xlWorksheet xlWorksheet = this.xlApp.AddWorksheet(this.Translate("SumSheetName", "Summe"));
+         xlWorksheet summarySheet = this.xlApp.AddWorksheet(this.Translate("SumSheetName", "Summe"));
          int sheetCount;
          switch (IntervalUnit)
          {
@@ -334,25 +334,25 @@ namespace MEKMStatistic
                // For the Day unit there is one sheet per calendar month touched, so sheetCount counts
                // months, not days.
                sheetCount = lastMonth.Year * 12 + lastMonth.Month - (firstMonth.Year * 12 + firstMonth.Month) + 1;
-               xlWorksheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
-               xlWorksheet.Cell(1, 1).Value = (object)(IntervalFirst.ToShortDateString() + " " + CommonTranslations.To + " " + IntervalLast.ToShortDateString() + "   (" + CommonTranslations.ConfidentialData + ")");
-               xlWorksheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)IntervalFirst.ToShortDateString(), (object)IntervalLast.ToShortDateString());
+               summarySheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
+               summarySheet.Cell(1, 1).Value = (object)(IntervalFirst.ToShortDateString() + " " + CommonTranslations.To + " " + IntervalLast.ToShortDateString() + "   (" + CommonTranslations.ConfidentialData + ")");
+               summarySheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)IntervalFirst.ToShortDateString(), (object)IntervalLast.ToShortDateString());
                break;
             case IntervalTypes.Week:
-               DateTimeKW dateTimeKw1 = new DateTimeKW(IntervalFirst);
-               DateTimeKW dateTimeKw2 = new DateTimeKW(IntervalLast);
+               DateTimeKW firstWeek = new DateTimeKW(IntervalFirst);
+               DateTimeKW lastWeek = new DateTimeKW(IntervalLast);
                // The Week unit uses the same DateTimeKW.Year as the grouping at 337, so the sheet
                // count and the sheets actually opened come from one rule.
-               sheetCount = dateTimeKw2.Year - dateTimeKw1.Year + 1;
-               xlWorksheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
-               xlWorksheet.Cell(1, 1).Value = (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString() + " " + CommonTranslations.To + " " + dateTimeKw2.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
-               xlWorksheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.CalendarWeekShort + " " + dateTimeKw1.ToString()), (object)dateTimeKw2.ToString());
+               sheetCount = lastWeek.Year - firstWeek.Year + 1;
+               summarySheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
+               summarySheet.Cell(1, 1).Value = (object)(CommonTranslations.CalendarWeekShort + " " + firstWeek.ToString() + " " + CommonTranslations.To + " " + lastWeek.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
+               summarySheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.CalendarWeekShort + " " + firstWeek.ToString()), (object)lastWeek.ToString());
                break;
             case IntervalTypes.Month:
                sheetCount = IntervalLast.Year - IntervalFirst.Year + 1;
-               xlWorksheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
-               xlWorksheet.Cell(1, 1).Value = (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString() + " " + CommonTranslations.To + " " + CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
-               xlWorksheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString()), (object)(CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString()));
+               summarySheet.Range(1, 1, 1, sumColumn - 1).MergeCells = true;
+               summarySheet.Cell(1, 1).Value = (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString() + " " + CommonTranslations.To + " " + CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString() + "   (" + CommonTranslations.ConfidentialData + ")");
+               summarySheet.CenterHeader = title + " " + string.Format(MekmStatisticCommonTranslations.FromTo, (object)(CommonTranslations.GetMonthShortName(IntervalFirst.Month) + "/" + IntervalFirst.Year.ToString()), (object)(CommonTranslations.GetMonthShortName(IntervalLast.Month) + "/" + IntervalLast.Year.ToString()));
                break;
             default:
                throw new Exception("Unknown IntervalUnit");
@@ -361,7 +361,7 @@ namespace MEKMStatistic
          // IntervalCount is a sentinel, so sheetFirstIntervals[i+1] - sheetFirstIntervals[i] is always the interval
          // count of sheet i. For example, 40 days starting on the 10th of a month give 0, 22, 40.
          int[] sheetFirstIntervals = new int[sheetCount + 1];
-         xlWorksheet[] worksheetArray = new xlWorksheet[sheetCount];
+         xlWorksheet[] sheets = new xlWorksheet[sheetCount];
          int nextSheet = 0;
          sheetFirstIntervals[sheetCount] = this.IntervalCount;
          int currentSheetKey = 0;
@@ -378,24 +378,24 @@ namespace MEKMStatistic
                      currentSheetKey = this.IntervalStartTimes[intervalIndex].Month;
                      sheetFirstIntervals[nextSheet] = intervalIndex;
                      string name = CommonTranslations.GetMonthShortName(this.IntervalStartTimes[intervalIndex].Month) + "-" + this.IntervalStartTimes[intervalIndex].Year.ToString();
-                     worksheetArray[nextSheet] = this.xlApp.AddWorksheet(name);
-                     worksheetArray[nextSheet].Cell(2, sumColumn).Value = (object)name;
+                     sheets[nextSheet] = this.xlApp.AddWorksheet(name);
+                     sheets[nextSheet].Cell(2, sumColumn).Value = (object)name;
                      // The summary sheet has one column per month or year sheet, filled with that
                      // sheet's totals.
-                     xlWorksheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
+                     summarySheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
                      ++nextSheet;
                   }
                   break;
                case IntervalTypes.Week:
-                  DateTimeKW dateTimeKw = new DateTimeKW(this.IntervalStartTimes[intervalIndex]);
-                  if (currentSheetKey != dateTimeKw.Year)
+                  DateTimeKW week = new DateTimeKW(this.IntervalStartTimes[intervalIndex]);
+                  if (currentSheetKey != week.Year)
                   {
-                     currentSheetKey = dateTimeKw.Year;
+                     currentSheetKey = week.Year;
                      sheetFirstIntervals[nextSheet] = intervalIndex;
-                     string name = dateTimeKw.Year.ToString();
-                     worksheetArray[nextSheet] = this.xlApp.AddWorksheet(name);
-                     worksheetArray[nextSheet].Cell(2, sumColumn).Value = (object)name;
-                     xlWorksheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
+                     string name = week.Year.ToString();
+                     sheets[nextSheet] = this.xlApp.AddWorksheet(name);
+                     sheets[nextSheet].Cell(2, sumColumn).Value = (object)name;
+                     summarySheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
                      ++nextSheet;
                   }
                   break;
@@ -405,9 +405,9 @@ namespace MEKMStatistic
                      currentSheetKey = this.IntervalStartTimes[intervalIndex].Year;
                      sheetFirstIntervals[nextSheet] = intervalIndex;
                      string name = this.IntervalStartTimes[intervalIndex].Year.ToString();
-                     worksheetArray[nextSheet] = this.xlApp.AddWorksheet(name);
-                     worksheetArray[nextSheet].Cell(2, sumColumn).Value = (object)name;
-                     xlWorksheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
+                     sheets[nextSheet] = this.xlApp.AddWorksheet(name);
+                     sheets[nextSheet].Cell(2, sumColumn).Value = (object)name;
+                     summarySheet.Cell(2, firstIntervalColumn + nextSheet).Value = (object)name;
                      ++nextSheet;
                   }
                   break;
@@ -418,95 +418,95 @@ namespace MEKMStatistic
             if (this.TestAbort())
                return false;
          }
-         xlWorksheet.Cell(2, userColumn).Value = (object)this.Translate("UserColumn", "Benutzer");
-         xlWorksheet.Cell(2, typeColumn).Value = (object)this.Translate("TypeColumn", "Typ");
-         xlWorksheet.Cell(2, pkColumn).Value = (object)this.Translate("PKColumn", "PK");
-         xlWorksheet.Cell(2, companyColumn).Value = (object)this.Translate("CompanyColumn", "Firma");
-         xlWorksheet.Cell(2, departmentColumn).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
-         xlWorksheet.Cell(2, groupColumn).Value = (object)this.Translate("GroupColumn", "Gruppe");
-         xlWorksheet.Cell(2, sumColumn).Value = (object)this.Translate("SumColumn", "Summe");
+         summarySheet.Cell(2, userColumn).Value = (object)this.Translate("UserColumn", "Benutzer");
+         summarySheet.Cell(2, typeColumn).Value = (object)this.Translate("TypeColumn", "Typ");
+         summarySheet.Cell(2, pkColumn).Value = (object)this.Translate("PKColumn", "PK");
+         summarySheet.Cell(2, companyColumn).Value = (object)this.Translate("CompanyColumn", "Firma");
+         summarySheet.Cell(2, departmentColumn).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
+         summarySheet.Cell(2, groupColumn).Value = (object)this.Translate("GroupColumn", "Gruppe");
+         summarySheet.Cell(2, sumColumn).Value = (object)this.Translate("SumColumn", "Summe");
          // The last column is sumColumn + sheetCount, that is, 7 fixed columns plus one per sheet.
-         xlWorksheet.Range(1, 1, 2, sheetCount + sumColumn).BordersAll = Excel.XlBorderWeight.xlMedium;
-         xlRange xlRange1 = xlWorksheet.Range(2, 1, 2, sheetCount + sumColumn);
-         xlRange1.Interior.ColorIndex = 6;
-         xlRange1.Interior.Pattern = Excel.Constants.xlSolid;
-         xlRange1.HorizontalAlignment = Excel.Constants.xlCenter;
-         xlRange1.VerticalAlignment = Excel.Constants.xlCenter;
-         xlRange1.RowHeight = 48.0;
-         xlRange1.DoAutoFilterMacro();
-         xlRange xlRange2 = xlWorksheet.Range(1, 1, 1, sheetCount + sumColumn);
-         xlRange2.Interior.ColorIndex = 15;
-         xlRange2.Interior.Pattern = Excel.Constants.xlSolid;
-         xlRange2.BorderRight = Excel.XlBorderWeight.xlMedium;
-         xlRange2.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
-         xlRange2.Font.Bold = true;
-         xlRange xlRange3 = xlWorksheet.Range(1, sumColumn, this.UserCount + 2, sumColumn);
-         xlRange3.Interior.ColorIndex = 15;
-         xlRange3.Interior.Pattern = Excel.Constants.xlSolid;
-         xlRange3.BorderLeft = Excel.XlBorderWeight.xlMedium;
-         xlRange3.BorderRight = Excel.XlBorderWeight.xlMedium;
-         xlRange3.Font.Bold = true;
+         summarySheet.Range(1, 1, 2, sheetCount + sumColumn).BordersAll = Excel.XlBorderWeight.xlMedium;
+         xlRange headerRange = summarySheet.Range(2, 1, 2, sheetCount + sumColumn);
+         headerRange.Interior.ColorIndex = 6;
+         headerRange.Interior.Pattern = Excel.Constants.xlSolid;
+         headerRange.HorizontalAlignment = Excel.Constants.xlCenter;
+         headerRange.VerticalAlignment = Excel.Constants.xlCenter;
+         headerRange.RowHeight = 48.0;
+         headerRange.DoAutoFilterMacro();
+         xlRange titleRange = summarySheet.Range(1, 1, 1, sheetCount + sumColumn);
+         titleRange.Interior.ColorIndex = 15;
+         titleRange.Interior.Pattern = Excel.Constants.xlSolid;
+         titleRange.BorderRight = Excel.XlBorderWeight.xlMedium;
+         titleRange.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
+         titleRange.Font.Bold = true;
+         xlRange sumColumnRange = summarySheet.Range(1, sumColumn, this.UserCount + 2, sumColumn);
+         sumColumnRange.Interior.ColorIndex = 15;
+         sumColumnRange.Interior.Pattern = Excel.Constants.xlSolid;
+         sumColumnRange.BorderLeft = Excel.XlBorderWeight.xlMedium;
+         sumColumnRange.BorderRight = Excel.XlBorderWeight.xlMedium;
+         sumColumnRange.Font.Bold = true;
          // Durations are stored as fractions of a day (seconds / 86400). "[h]:mm:ss" lets hours
          // run past 24. For example, 90000 s gives 1.0417, shown as 25:00:00.
-         xlWorksheet.Range(1, sumColumn, 1, sheetCount + sumColumn).NumberFormat = "[h]:mm:ss";
-         xlWorksheet.Range(3, sumColumn, this.UserCount + 2, sheetCount + sumColumn).NumberFormat = "[h]:mm:ss";
+         summarySheet.Range(1, sumColumn, 1, sheetCount + sumColumn).NumberFormat = "[h]:mm:ss";
+         summarySheet.Range(3, sumColumn, this.UserCount + 2, sheetCount + sumColumn).NumberFormat = "[h]:mm:ss";
          for (int sheet = 0; sheet < sheetCount; ++sheet)
          {
             int sheetIntervalCount = sheetFirstIntervals[sheet + 1] - sheetFirstIntervals[sheet];
-            string[] strArray = new string[sheetIntervalCount];
+            string[] intervalLabels = new string[sheetIntervalCount];
             for (int intervalOnSheet = 0; intervalOnSheet < sheetIntervalCount; ++intervalOnSheet)
             {
                DateTime intervalStart = this.IntervalStartTimes[sheetFirstIntervals[sheet] + intervalOnSheet];
                switch (IntervalUnit)
                {
                   case IntervalTypes.Day:
-                     strArray[intervalOnSheet] = intervalStart.ToShortDateString();
+                     intervalLabels[intervalOnSheet] = intervalStart.ToShortDateString();
                      break;
                   case IntervalTypes.Week:
-                     DateTimeKW dateTimeKw = new DateTimeKW(intervalStart);
-                     strArray[intervalOnSheet] = CommonTranslations.CalendarWeekShort + " " + dateTimeKw.ToString();
+                     DateTimeKW week = new DateTimeKW(intervalStart);
+                     intervalLabels[intervalOnSheet] = CommonTranslations.CalendarWeekShort + " " + week.ToString();
                      break;
                   case IntervalTypes.Month:
-                     strArray[intervalOnSheet] = CommonTranslations.GetMonthShortName(intervalStart.Month) + "/" + intervalStart.Year.ToString();
+                     intervalLabels[intervalOnSheet] = CommonTranslations.GetMonthShortName(intervalStart.Month) + "/" + intervalStart.Year.ToString();
                      break;
                   default:
                      throw new Exception("Unknown IntervalUnit");
                }
             }
-            worksheetArray[sheet].CenterHeader = title;
-            worksheetArray[sheet].Range(1, 1, 1, sumColumn - 1).MergeCells = true;
-            worksheetArray[sheet].Cell(1, 1).Value = (object)(this.Translate("Sum", "Summe") + "   (" + CommonTranslations.ConfidentialData + ")");
-            worksheetArray[sheet].Cell(2, userColumn).Value = (object)this.Translate("UserColumn", "Benutzer");
-            worksheetArray[sheet].Cell(2, typeColumn).Value = (object)this.Translate("TypeColumn", "Typ");
-            worksheetArray[sheet].Cell(2, pkColumn).Value = (object)this.Translate("PKColumn", "PK");
-            worksheetArray[sheet].Cell(2, companyColumn).Value = (object)this.Translate("CompanyColumn", "Firma");
-            worksheetArray[sheet].Cell(2, departmentColumn).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
-            worksheetArray[sheet].Cell(2, groupColumn).Value = (object)this.Translate("GroupColumn", "Gruppe");
-            worksheetArray[sheet].Cell(2, sumColumn).Value = (object)this.Translate("SumColumn", "Summe");
+            sheets[sheet].CenterHeader = title;
+            sheets[sheet].Range(1, 1, 1, sumColumn - 1).MergeCells = true;
+            sheets[sheet].Cell(1, 1).Value = (object)(this.Translate("Sum", "Summe") + "   (" + CommonTranslations.ConfidentialData + ")");
+            sheets[sheet].Cell(2, userColumn).Value = (object)this.Translate("UserColumn", "Benutzer");
+            sheets[sheet].Cell(2, typeColumn).Value = (object)this.Translate("TypeColumn", "Typ");
+            sheets[sheet].Cell(2, pkColumn).Value = (object)this.Translate("PKColumn", "PK");
+            sheets[sheet].Cell(2, companyColumn).Value = (object)this.Translate("CompanyColumn", "Firma");
+            sheets[sheet].Cell(2, departmentColumn).Value = (object)this.Translate("DepartmentColumn", "Abteilung");
+            sheets[sheet].Cell(2, groupColumn).Value = (object)this.Translate("GroupColumn", "Gruppe");
+            sheets[sheet].Cell(2, sumColumn).Value = (object)this.Translate("SumColumn", "Summe");
             // The labels are written in one call as an array across columns 8 to 7 + sheetIntervalCount.
-            worksheetArray[sheet].Range(2, firstIntervalColumn, 2, sumColumn + sheetIntervalCount).Value = (object)strArray;
-            worksheetArray[sheet].Range(1, 1, 2, sheetIntervalCount + sumColumn).BordersAll = Excel.XlBorderWeight.xlMedium;
-            xlRange xlRange4 = worksheetArray[sheet].Range(2, 1, 2, sheetIntervalCount + sumColumn);
-            xlRange4.Interior.ColorIndex = 6;
-            xlRange4.Interior.Pattern = Excel.Constants.xlSolid;
-            xlRange4.HorizontalAlignment = Excel.Constants.xlCenter;
-            xlRange4.VerticalAlignment = Excel.Constants.xlCenter;
-            xlRange4.RowHeight = 48.0;
-            xlRange4.DoAutoFilterMacro();
-            xlRange xlRange5 = worksheetArray[sheet].Range(1, 1, 1, sheetIntervalCount + sumColumn);
-            xlRange5.Interior.ColorIndex = 15;
-            xlRange5.Interior.Pattern = Excel.Constants.xlSolid;
-            xlRange5.BorderRight = Excel.XlBorderWeight.xlMedium;
-            xlRange5.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
-            xlRange5.Font.Bold = true;
-            xlRange xlRange6 = worksheetArray[sheet].Range(1, sumColumn, this.UserCount + 2, sumColumn);
-            xlRange6.Interior.ColorIndex = 15;
-            xlRange6.Interior.Pattern = Excel.Constants.xlSolid;
-            xlRange6.BorderLeft = Excel.XlBorderWeight.xlMedium;
-            xlRange6.BorderRight = Excel.XlBorderWeight.xlMedium;
-            xlRange6.Font.Bold = true;
-            worksheetArray[sheet].Range(1, sumColumn, 1, sheetIntervalCount + sumColumn).NumberFormat = "[h]:mm:ss";
-            worksheetArray[sheet].Range(3, sumColumn, this.UserCount + 2, sheetIntervalCount + sumColumn).NumberFormat = "[h]:mm:ss";
+            sheets[sheet].Range(2, firstIntervalColumn, 2, sumColumn + sheetIntervalCount).Value = (object)intervalLabels;
+            sheets[sheet].Range(1, 1, 2, sheetIntervalCount + sumColumn).BordersAll = Excel.XlBorderWeight.xlMedium;
+            xlRange sheetHeaderRange = sheets[sheet].Range(2, 1, 2, sheetIntervalCount + sumColumn);
+            sheetHeaderRange.Interior.ColorIndex = 6;
+            sheetHeaderRange.Interior.Pattern = Excel.Constants.xlSolid;
+            sheetHeaderRange.HorizontalAlignment = Excel.Constants.xlCenter;
+            sheetHeaderRange.VerticalAlignment = Excel.Constants.xlCenter;
+            sheetHeaderRange.RowHeight = 48.0;
+            sheetHeaderRange.DoAutoFilterMacro();
+            xlRange sheetTitleRange = sheets[sheet].Range(1, 1, 1, sheetIntervalCount + sumColumn);
+            sheetTitleRange.Interior.ColorIndex = 15;
+            sheetTitleRange.Interior.Pattern = Excel.Constants.xlSolid;
+            sheetTitleRange.BorderRight = Excel.XlBorderWeight.xlMedium;
+            sheetTitleRange.BorderInsideVertical = Excel.XlBorderWeight.xlMedium;
+            sheetTitleRange.Font.Bold = true;
+            xlRange sheetSumColumnRange = sheets[sheet].Range(1, sumColumn, this.UserCount + 2, sumColumn);
+            sheetSumColumnRange.Interior.ColorIndex = 15;
+            sheetSumColumnRange.Interior.Pattern = Excel.Constants.xlSolid;
+            sheetSumColumnRange.BorderLeft = Excel.XlBorderWeight.xlMedium;
+            sheetSumColumnRange.BorderRight = Excel.XlBorderWeight.xlMedium;
+            sheetSumColumnRange.Font.Bold = true;
+            sheets[sheet].Range(1, sumColumn, 1, sheetIntervalCount + sumColumn).NumberFormat = "[h]:mm:ss";
+            sheets[sheet].Range(3, sumColumn, this.UserCount + 2, sheetIntervalCount + sumColumn).NumberFormat = "[h]:mm:ss";
             Application.DoEvents();
             if (this.TestAbort())
                return false;
@@ -544,26 +544,26 @@ namespace MEKMStatistic
             string xcompany = userName.XCompany;
             string xdepartment = userName.XDepartment;
             string groupName = !userName.IsGroupNameNull() ? userName.GroupName : "";
-            xlWorksheet.Cell(3 + userRow, userColumn).Value = (object)userFullName;
-            xlWorksheet.Cell(3 + userRow, typeColumn).Value = (object)userType;
-            xlWorksheet.Cell(3 + userRow, pkColumn).Value = (object)xpkNumber;
-            xlWorksheet.Cell(3 + userRow, companyColumn).Value = (object)xcompany;
-            xlWorksheet.Cell(3 + userRow, departmentColumn).Value = (object)xdepartment;
-            xlWorksheet.Cell(3 + userRow, groupColumn).Value = (object)groupName;
+            summarySheet.Cell(3 + userRow, userColumn).Value = (object)userFullName;
+            summarySheet.Cell(3 + userRow, typeColumn).Value = (object)userType;
+            summarySheet.Cell(3 + userRow, pkColumn).Value = (object)xpkNumber;
+            summarySheet.Cell(3 + userRow, companyColumn).Value = (object)xcompany;
+            summarySheet.Cell(3 + userRow, departmentColumn).Value = (object)xdepartment;
+            summarySheet.Cell(3 + userRow, groupColumn).Value = (object)groupName;
             int userTotal = 0;
             int sheetUserTotal = 0;
             int[] userIntervals = userCounter.Value;
             for (int sheet = 0; sheet < sheetCount; ++sheet)
             {
-               worksheetArray[sheet].Cell(3 + userRow, userColumn).Value = (object)userFullName;
-               worksheetArray[sheet].Cell(3 + userRow, typeColumn).Value = (object)userType;
-               worksheetArray[sheet].Cell(3 + userRow, pkColumn).Value = (object)xpkNumber;
-               worksheetArray[sheet].Cell(3 + userRow, companyColumn).Value = (object)xcompany;
-               worksheetArray[sheet].Cell(3 + userRow, departmentColumn).Value = (object)xdepartment;
-               worksheetArray[sheet].Cell(3 + userRow, groupColumn).Value = (object)groupName;
+               sheets[sheet].Cell(3 + userRow, userColumn).Value = (object)userFullName;
+               sheets[sheet].Cell(3 + userRow, typeColumn).Value = (object)userType;
+               sheets[sheet].Cell(3 + userRow, pkColumn).Value = (object)xpkNumber;
+               sheets[sheet].Cell(3 + userRow, companyColumn).Value = (object)xcompany;
+               sheets[sheet].Cell(3 + userRow, departmentColumn).Value = (object)xdepartment;
+               sheets[sheet].Cell(3 + userRow, groupColumn).Value = (object)groupName;
                sheetUserTotal = 0;
                int sheetIntervalCount = sheetFirstIntervals[sheet + 1] - sheetFirstIntervals[sheet];
-               object[] objArray = new object[sheetIntervalCount];
+               object[] cellValues = new object[sheetIntervalCount];
                int valueIndex = 0;
                for (int intervalIndex = sheetFirstIntervals[sheet]; intervalIndex < sheetFirstIntervals[sheet + 1]; ++intervalIndex)
                {
@@ -573,27 +573,27 @@ namespace MEKMStatistic
                   {
                      sheetUserTotal += userIntervals[intervalIndex];
                      // Seconds divided by 86400 gives an Excel time value.
-                     objArray[valueIndex] = (object)((double)userIntervals[intervalIndex] / 86400.0);
+                     cellValues[valueIndex] = (object)((double)userIntervals[intervalIndex] / 86400.0);
                      intervalTotals[intervalIndex] += userIntervals[intervalIndex];
                   }
                   else
-                     objArray[valueIndex] = (object)"";
+                     cellValues[valueIndex] = (object)"";
                   ++valueIndex;
                }
                // The whole row segment is written in one call.
-               worksheetArray[sheet].Range(3 + userRow, firstIntervalColumn, 3 + userRow, sumColumn + sheetIntervalCount).Value = (object)objArray;
-               worksheetArray[sheet].Cell(3 + userRow, sumColumn).Value = (object)((double)sheetUserTotal / 86400.0);
+               sheets[sheet].Range(3 + userRow, firstIntervalColumn, 3 + userRow, sumColumn + sheetIntervalCount).Value = (object)cellValues;
+               sheets[sheet].Cell(3 + userRow, sumColumn).Value = (object)((double)sheetUserTotal / 86400.0);
                userTotal += sheetUserTotal;
                if (sheetUserTotal > 0)
-                  xlWorksheet.Cell(3 + userRow, firstIntervalColumn + sheet).Value = (object)((double)sheetUserTotal / 86400.0);
+                  summarySheet.Cell(3 + userRow, firstIntervalColumn + sheet).Value = (object)((double)sheetUserTotal / 86400.0);
                else
-                  xlWorksheet.Cell(3 + userRow, firstIntervalColumn + sheet).Value = (object)"";
+                  summarySheet.Cell(3 + userRow, firstIntervalColumn + sheet).Value = (object)"";
                this.progressBar1.Increment(sheetIntervalCount);
                Application.DoEvents();
                if (this.TestAbort())
                   return false;
             }
-            xlWorksheet.Cell(3 + userRow, sumColumn).Value = (object)((double)userTotal / 86400.0);
+            summarySheet.Cell(3 + userRow, sumColumn).Value = (object)((double)userTotal / 86400.0);
             ++userRow;
          }
          int grandTotal = 0;
@@ -602,37 +602,37 @@ namespace MEKMStatistic
          {
             sheetTotal = 0;
             int sheetIntervalCount = sheetFirstIntervals[sheet + 1] - sheetFirstIntervals[sheet];
-            object[] objArray = new object[sheetIntervalCount];
+            object[] cellValues = new object[sheetIntervalCount];
             int valueIndex = 0;
             for (int intervalIndex = sheetFirstIntervals[sheet]; intervalIndex < sheetFirstIntervals[sheet + 1]; ++intervalIndex)
             {
                sheetTotal += intervalTotals[intervalIndex];
-               objArray[valueIndex] = (object)((double)intervalTotals[intervalIndex] / 86400.0);
+               cellValues[valueIndex] = (object)((double)intervalTotals[intervalIndex] / 86400.0);
                ++valueIndex;
             }
             // Row 1 gets the per-interval totals, with the sheet total in the sum column.
-            worksheetArray[sheet].Range(1, firstIntervalColumn, 1, sumColumn + sheetIntervalCount).Value = (object)objArray;
-            worksheetArray[sheet].Cell(1, sumColumn).Value = (object)((double)sheetTotal / 86400.0);
+            sheets[sheet].Range(1, firstIntervalColumn, 1, sumColumn + sheetIntervalCount).Value = (object)cellValues;
+            sheets[sheet].Cell(1, sumColumn).Value = (object)((double)sheetTotal / 86400.0);
             grandTotal += sheetTotal;
-            xlWorksheet.Cell(1, firstIntervalColumn + sheet).Value = (object)((double)sheetTotal / 86400.0);
-            worksheetArray[sheet].Range(1, 1, 1, sumColumn + sheetIntervalCount).EntireColumn.AutoFit();
+            summarySheet.Cell(1, firstIntervalColumn + sheet).Value = (object)((double)sheetTotal / 86400.0);
+            sheets[sheet].Range(1, 1, 1, sumColumn + sheetIntervalCount).EntireColumn.AutoFit();
             this.progressBar1.Increment(sheetIntervalCount);
             Application.DoEvents();
             if (this.TestAbort())
                return false;
          }
-         xlWorksheet.Cell(1, sumColumn).Value = (object)((double)grandTotal / 86400.0);
-         xlWorksheet.Range(1, 1, 1, sumColumn + sheetCount).EntireColumn.AutoFit();
+         summarySheet.Cell(1, sumColumn).Value = (object)((double)grandTotal / 86400.0);
+         summarySheet.Range(1, 1, 1, sumColumn + sheetCount).EntireColumn.AutoFit();
          // A filter sheet is written only when a module session was given.
          if (this.ModulSessionID != Guid.Empty)
          {
-            xlWorksheet xlWorksheet1 = this.xlApp.AddWorksheet(this.Translate("FilterSheetName", "Filter"), xlWorksheet, (xlWorksheet)null);
-            xlWorksheet1.Cell(3, 1).Value = (object)this.Translate("FilterModuleColumn", "Modul");
-            xlWorksheet1.Cell(3, 2).Value = (object)this.Translate("FilterGroupColumn", "Gruppe");
-            xlRange xlRange4 = xlWorksheet1.Range(3, 1, 3, 2);
-            xlRange4.Interior.ColorIndex = 15;
-            xlRange4.Interior.Pattern = Excel.Constants.xlSolid;
-            xlRange4.BordersAll = Excel.XlBorderWeight.xlMedium;
+            xlWorksheet filterSheet = this.xlApp.AddWorksheet(this.Translate("FilterSheetName", "Filter"), summarySheet, (xlWorksheet)null);
+            filterSheet.Cell(3, 1).Value = (object)this.Translate("FilterModuleColumn", "Modul");
+            filterSheet.Cell(3, 2).Value = (object)this.Translate("FilterGroupColumn", "Gruppe");
+            xlRange filterHeaderRange = filterSheet.Range(3, 1, 3, 2);
+            filterHeaderRange.Interior.ColorIndex = 15;
+            filterHeaderRange.Interior.Pattern = Excel.Constants.xlSolid;
+            filterHeaderRange.BordersAll = Excel.XlBorderWeight.xlMedium;
             int filterRow = 4;
             using (DsStat.DxNmModulSessionDataTable sessionDataTable = new DsStat.DxNmModulSessionDataTable())
             {
@@ -643,20 +643,20 @@ namespace MEKMStatistic
                   modulSessionTableAdapter.Fill(sessionDataTable, this.ModulSessionID);
                   foreach (DsStat.DxNmModulSessionRow row in sessionDataTable.Rows)
                   {
-                     xlWorksheet1.Cell(filterRow, 1).Value = (object)row.Name;
-                     xlWorksheet1.Cell(filterRow, 2).Value = (object)(!row.IsGroupNameNull() ? row.GroupName : "");
+                     filterSheet.Cell(filterRow, 1).Value = (object)row.Name;
+                     filterSheet.Cell(filterRow, 2).Value = (object)(!row.IsGroupNameNull() ? row.GroupName : "");
                      ++filterRow;
                   }
                }
             }
-            xlWorksheet1.Range(1, 1, 1, 2).EntireColumn.AutoFit();
-            xlWorksheet1.Cell(1, 1).Value = (object)this.Translate("FilterText", "In dieser Statistik sind nur die folgenden Module enthalten:");
-            xlWorksheet1.Cell(1, 1).Font.Bold = true;
-            xlWorksheet1.Cell(3, 3).Select();
+            filterSheet.Range(1, 1, 1, 2).EntireColumn.AutoFit();
+            filterSheet.Cell(1, 1).Value = (object)this.Translate("FilterText", "In dieser Statistik sind nur die folgenden Module enthalten:");
+            filterSheet.Cell(1, 1).Font.Bold = true;
+            filterSheet.Cell(3, 3).Select();
          }
          // The summary sheet is activated, and Excel is shown only when everything has been
          // written.
-         xlWorksheet.Activate();
+         summarySheet.Activate();
          this.xlApp.Visible = true;
          return true;
       }
