@@ -80,9 +80,9 @@ namespace MEKMStatistic {
 			InitializeComponent();
 			Translate();
 			Translate("BtrSheetName", "Tabelle");
-			Translate("BtrCompare", (string)"Betriebsstundenvergleich");
-			Translate("SumTimeSheetName", (string)"Übersicht");
-			Translate(@"SumTimeSheetTitle", (string)"Übersicht");
+			Translate("BtrCompare", "Betriebsstundenvergleich");
+			Translate("SumTimeSheetName", "Übersicht");
+			Translate(@"SumTimeSheetTitle", "Übersicht");
 			Translate("BtrTimeSheetName", "Einschalt");
 			Translate("BtrTimeSheetTitle", "Einschaltstunden");
 			Translate("EffTimeSheetName", "Nutzung");
@@ -91,10 +91,10 @@ namespace MEKMStatistic {
 			Translate("BtrMinmaxTimeSheetTitle", "Einschaltstunden");
 			Translate("EffMinMaxTimeSheetName", "Nutzung MinMax");
 			Translate("EffMinMaxTimeSheetTitle", "Nutzungsstunden");
-			Translate(@"EffMinMaxTimeSheetTitle", (string)"Nutzungsstunden");
-			Translate(@"BtrMinmaxTimeSheetTitle", (string)"Einschaltstunden");
-			Translate(@"BtrTimeSheetTitle", (string)"Einschaltstunden");
-			Translate(@"EffTimeSheetTitle", (string)"Nutzungsstunden");
+			Translate(@"EffMinMaxTimeSheetTitle", "Nutzungsstunden");
+			Translate(@"BtrMinmaxTimeSheetTitle", "Einschaltstunden");
+			Translate(@"BtrTimeSheetTitle", "Einschaltstunden");
+			Translate(@"EffTimeSheetTitle", "Nutzungsstunden");
 			// Translate Spaltenüberschriften
 			TranslateExcelColumns("BtrCompareSheet", new string[] {
 				"Modul",

@@ -556,10 +556,10 @@ namespace SolreVik
 							MekmWorkerMailerLegacy tmp3 = new MekmWorkerMailerLegacy( workerID, this.sqlConnectionString, this.mekmNotifyClient, this.databaseName,
 								row.SmtpServer, row.SmtpFromAddress, row.SmtpFromName,
 								row.SmtpNeedAuth, row.SmtpUsername, row.SmtpPassword,
-								row.IsSmtpPortNull() | legacy ? (int)0 : row.SmtpPort,
+								row.IsSmtpPortNull() | legacy ? 0 : row.SmtpPort,
 								row.UsePop3, row.Pop3Server, row.Pop3Username,
 								row.Pop3Password,
-								row.IsPop3PortNull() | legacy ? (int)0 : row.Pop3Port,
+								row.IsPop3PortNull() | legacy ? 0 : row.Pop3Port,
 								row.ReadMailInterval );
 							this.emailSystem = tmp3;
 							drv = tmp3;

@@ -39,9 +39,9 @@ namespace SolreVik
             this.chkDirect.Tag = (int)MEKM3.ConnectionDrivers.Direct;
             this.chkFile.Tag = (int)MEKM3.ConnectionDrivers.ForwardToFile;
             // A zero tag adds no bit to Value and matches no bit when Value is set.
-            this.chkGSM.Tag = (int)0;
+            this.chkGSM.Tag = 0;
             this.chkMail.Tag = (int)MEKM3.ConnectionDrivers.ForwardToMail;
-            this.chkSMS.Tag = (int)0;
+            this.chkSMS.Tag = 0;
             this.chkWlan.Tag = (int)MEKM3.ConnectionDrivers.WLAN;
             this.chkEvroLin.Tag = (int)MEKM3.ConnectionDrivers.EvroLin;
             this.chkAuto.Tag = (int)MEKM3.ConnectionDrivers.Auto;
