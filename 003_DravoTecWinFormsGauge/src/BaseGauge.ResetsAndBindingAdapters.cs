@@ -145,12 +145,12 @@ namespace DravoTec.WinForms.Gauge
 			private readonly BaseGauge gauge;
 			private CompositeReferenceProvider bindingHandler;
 
-			public BaseGaugeBindingAdapter(BaseGauge A_0)
+			public BaseGaugeBindingAdapter(BaseGauge owner)
 			{
-				gauge = A_0;
+				gauge = owner;
 				gauge.DataBindings.CollectionChanged += new CollectionChangeEventHandler(this.OnDataBindingsChanged);
 			}
-			private void OnDataBindingsChanged(object A_0, CollectionChangeEventArgs A_1)
+			private void OnDataBindingsChanged(object sender, CollectionChangeEventArgs e)
 			{
 				// Binding changes made while the gauge is initializing are ignored here, so
 				// BeforeDataBinding is not rebuilt once for every binding added during setup.
@@ -193,11 +193,11 @@ namespace DravoTec.WinForms.Gauge
 				return (ElementValue[])adapters.ToArray(typeof(ElementValue));
 			}
 			/// <summary>Removes the specified binding from the component. </summary>
-			void BindingAdapter.RemoveBinding(ElementValue A_0)
+			void BindingAdapter.RemoveBinding(ElementValue bindingToRemove)
 			{
 				foreach (Binding binding in gauge.DataBindings)
 				{
-					if (binding.PropertyName == A_0.GetPropertyName())
+					if (binding.PropertyName == bindingToRemove.GetPropertyName())
 					{
 						gauge.DataBindings.Remove(binding);
 						ShareUtils.NotifyComponentChange(gauge);
@@ -209,17 +209,17 @@ namespace DravoTec.WinForms.Gauge
 				}
 			}
 			/// <summary>Add the specified binding to the component.</summary>
-			void BindingAdapter.AddBinding(DataBoundPropertyDescriptor A_0, object A_1, string A_2)
+			void BindingAdapter.AddBinding(DataBoundPropertyDescriptor property, object dataSource, string dataMember)
 			{
 				// The descriptor's Name becomes the bound property name, which
 				// OnDataBindingsChanged later matches against the descriptors.
-				gauge.DataBindings.Add(A_0.Name, A_1, A_2);
+				gauge.DataBindings.Add(property.Name, dataSource, dataMember);
 				ShareUtils.NotifyComponentChange(gauge);
 			}
 			/// <summary>
 			/// Not supported
 			/// </summary>
-			void BindingAdapter.AddExpressionBinding(DataBoundPropertyDescriptor A_0, string A_1)
+			void BindingAdapter.AddExpressionBinding(DataBoundPropertyDescriptor property, string expression)
 			{
 				// Expression bindings are rejected on every call; callers must use AddBinding
 				// instead.
@@ -242,9 +242,9 @@ namespace DravoTec.WinForms.Gauge
 		{
 			private readonly System.Windows.Forms.Binding binding;
 
-			public BindingAdapter2(System.Windows.Forms.Binding A_0)
+			public BindingAdapter2(System.Windows.Forms.Binding dataBinding)
 			{
-				binding = A_0;
+				binding = dataBinding;
 			}
 
 			object ElementValue.GetBinding()

@@ -124,26 +124,26 @@ namespace DravoTec.WinForms.Gauge
 			return OuterGauge != null && !propertyManager.IsSet(7);
 		}
 
-		internal Color ResolveColor(PaletteKind A_0)
+		internal Color ResolveColor(PaletteKind kind)
 		{
-			return ResourceLibrary.Current.GetPalette(Palette).GetColor(A_0);
+			return ResourceLibrary.Current.GetPalette(Palette).GetColor(kind);
 		}
 
-		private void OnTreeNodeChanged(object A_0, NodeEventArgs A_1)
+		private void OnTreeNodeChanged(object sender, NodeEventArgs e)
 		{
 			// Change notifications are marked handled and dropped while serialization is in
 			// progress (status not 0), so loading does not trigger refreshes or the change event.
 			if (SerializationStatus != 0)
 			{
-				A_1.Handled(true);
+				e.Handled(true);
 				return;
 			}
-			RefreshTreeNode(A_1);
+			RefreshTreeNode(e);
 			if (changeHandler != null)
 				changeHandler(this, EventArgs.Empty);
 		}
 
-		internal virtual void RefreshTreeNode(NodeEventArgs A_0)
+		internal virtual void RefreshTreeNode(NodeEventArgs e)
 		{
 		}
 
@@ -152,20 +152,20 @@ namespace DravoTec.WinForms.Gauge
 		/// request (null) from an inner gauge is sent up as its own RootNode, so only that subtree
 		/// is re-rendered.
 		/// </summary>
-		internal void UpdateTree(ElementContainer A_0)
+		internal void UpdateTree(ElementContainer node)
 		{
 			if (OuterGauge != null)
 			{
-				if (A_0 == null && RootNode.Parent != null)
+				if (node == null && RootNode.Parent != null)
 				{
 					((IRotatable2) RootNode.Parent).Rotation.OnChanged();
 					OuterGauge.UpdateTree(RootNode);
 					return;
 				}
-				OuterGauge.UpdateTree(A_0);
+				OuterGauge.UpdateTree(node);
 			}
 			else if (tree != null)
-				tree.RenderTree(A_0);
+				tree.RenderTree(node);
 		}
 
 		internal void InvalidateTree()
@@ -198,34 +198,34 @@ namespace DravoTec.WinForms.Gauge
 			}
 		}
 
-		internal void DrawLayout(IGraphicsEx A_0)
+		internal void DrawLayout(IGraphicsEx graphicsEx)
 		{
-			this.DrawLayers(A_0, new RectangleF(0, 0, layout.GetSize().Width, layout.GetSize().Height));
+			this.DrawLayers(graphicsEx, new RectangleF(0, 0, layout.GetSize().Width, layout.GetSize().Height));
 		}
 
-		private void DrawLayers(IGraphicsEx A_0, RectangleF A_1)
+		private void DrawLayers(IGraphicsEx graphicsEx, RectangleF region)
 		{
-			this.DrawLayersOfType(A_0, A_1, GaugeLayerType.All);
+			this.DrawLayersOfType(graphicsEx, region, GaugeLayerType.All);
 		}
 
 		/// <summary>
 		/// Draws the layers onto an off-screen bitmap the size of the layout, then copies the
-		/// region A_1 onto the caller's graphics. Returns at once when the rendering size has zero
+		/// region onto the caller's graphics. Returns at once when the rendering size has zero
 		/// width or height, so no bitmap is created and drawingStatus stays unchanged.
 		/// </summary>
-		private void DrawLayersOfType(IGraphicsEx A_0, RectangleF A_1, GaugeLayerType A_2)
+		private void DrawLayersOfType(IGraphicsEx graphicsEx, RectangleF region, GaugeLayerType layerType)
 		{
 			var size = RenderingSystem.GetSize();
 			if (size.Height == 0 || size.Width == 0)
 				return;
 			drawingStatus = DravoTec.WinForms.Gauge.DrawingStatus.Drawing;
 			var bitmap = new Bitmap(layout.GetSize().Width, layout.GetSize().Height);
-			var graphics = Graphics.FromImage(bitmap);
-			var graphics2 = A_0.Graphics;
-			var ixGraphicsEx = A_0;
-			// From here on, drawing goes to the bitmap. The caller's Graphics is kept in graphics2
+			var bitmapGraphics = Graphics.FromImage(bitmap);
+			var callerGraphics = graphicsEx.Graphics;
+			var ixGraphicsEx = graphicsEx;
+			// From here on, drawing goes to the bitmap. The caller's Graphics is kept in callerGraphics
 			// and is always put back before the method returns.
-			A_0.Graphics = graphics;
+			graphicsEx.Graphics = bitmapGraphics;
 			if (!RenderingSystem.Surface.IsTransparent())
 			{
 				Brush brush = new SolidBrush(BackColor);
@@ -254,26 +254,26 @@ namespace DravoTec.WinForms.Gauge
 					// later drawing on this IGraphicsEx is not recorded for hit detection.
 					ixGraphicsEx.CurrentHost = new HitTestPaintHost();
 					this.Tree.Paint(ixGraphicsEx);
-					this.Tree.RenderLayers(ixGraphicsEx, bitmap, A_2);
+					this.Tree.RenderLayers(ixGraphicsEx, bitmap, layerType);
 					ixGraphicsEx.CurrentHost = null;
 					// The caller's Graphics is swapped back only for the blit, then the bitmap
 					// Graphics is restored so the after-paint hook and the caption still draw into
 					// the bitmap.
-					ixGraphicsEx.Graphics = graphics2;
+					ixGraphicsEx.Graphics = callerGraphics;
 					if (bitmap != null)
-						A_0.DrawImage(bitmap, A_1, A_1.X, A_1.Y, A_1.Width, A_1.Height, GraphicsUnit.Pixel, null);
-					ixGraphicsEx.Graphics = graphics;
+						graphicsEx.DrawImage(bitmap, region, region.X, region.Y, region.Width, region.Height, GraphicsUnit.Pixel, null);
+					ixGraphicsEx.Graphics = bitmapGraphics;
 				}
 				if (customPaintAfter != null)
 					customPaintAfter(this, args);
 				this.DrawCaption(ixGraphicsEx);
 			}
-			painter.Paint(A_0);
+			painter.Paint(graphicsEx);
 			drawingStatus = DravoTec.WinForms.Gauge.DrawingStatus.Drawn;
-			A_0.Graphics = graphics2;
+			graphicsEx.Graphics = callerGraphics;
 			if (bitmap != null)
 			{
-				if (A_0 != ixGraphicsEx)
+				if (graphicsEx != ixGraphicsEx)
 					((IDisposable) ixGraphicsEx).Dispose();
 				bitmap.Dispose();
 			}
@@ -288,7 +288,7 @@ namespace DravoTec.WinForms.Gauge
 		/// The performance caption is drawn bottom-left in 10pt, and only when the source returns
 		/// non-empty text.
 		/// </summary>
-		private void DrawCaption(IGraphicsEx A_0)
+		private void DrawCaption(IGraphicsEx graphicsEx)
 		{
 			var s = PerformanceTextSource.GetText();
 			if (s == string.Empty || s == null)
@@ -297,7 +297,7 @@ namespace DravoTec.WinForms.Gauge
 			var format = new StringFormat();
 			format.Alignment = StringAlignment.Near;
 			format.LineAlignment = StringAlignment.Far;
-			A_0.DrawString(s, font, Brushes.Black, new Rectangle(Point.Empty, RenderingSystem.GetSize()), format);
+			graphicsEx.DrawString(s, font, Brushes.Black, new Rectangle(Point.Empty, RenderingSystem.GetSize()), format);
 			format.Dispose();
 			font.Dispose();
 		}
