@@ -10,9 +10,9 @@ namespace DravoTec.WinForms.Gauge
 	{
 		private readonly BaseGauge gauge;
 
-		public GaugePropertyProvider(BaseGauge A_0)
+		public GaugePropertyProvider(BaseGauge owner)
 		{
-			this.gauge = A_0;
+			this.gauge = owner;
 		}
 
 		private BindingKey GetBindingKey()
@@ -34,9 +34,9 @@ namespace DravoTec.WinForms.Gauge
 		/// Matches by descriptor name against the adapter's element values and returns the first
 		/// hit, so a null descriptor or an unknown name yields null.
 		/// </summary>
-		private ElementValue FindElementValue(DataBoundPropertyDescriptor A_0)
+		private ElementValue FindElementValue(DataBoundPropertyDescriptor propertyDescriptor)
 		{
-			if (A_0 == null)
+			if (propertyDescriptor == null)
 			{
 				return null;
 			}
@@ -44,7 +44,7 @@ namespace DravoTec.WinForms.Gauge
 			for (int i = 0; i < array.Length; i++)
 			{
 				ElementValue elementValue = array[i];
-				if (elementValue.GetPropertyName() == A_0.Name)
+				if (elementValue.GetPropertyName() == propertyDescriptor.Name)
 				{
 					return elementValue;
 				}
@@ -86,9 +86,9 @@ namespace DravoTec.WinForms.Gauge
 			this.SetElementData(this.FindDescriptor(element, element_prop), elementValue, value);
 		}
 
-		public void SetElementData(DataBoundPropertyDescriptor A_0, object A_1, string A_2)
+		public void SetElementData(DataBoundPropertyDescriptor propertyDescriptor, object dataSource, string dataMember)
 		{
-			this.UpdateElement(A_0, A_1, A_2, null);
+			this.UpdateElement(propertyDescriptor, dataSource, dataMember, null);
 		}
 
 		/// <summary>
@@ -96,23 +96,23 @@ namespace DravoTec.WinForms.Gauge
 		/// with a non-empty field wins; otherwise a non-empty text value is bound; if neither is
 		/// given, the property is left unbound.
 		/// </summary>
-		private void UpdateElement(DataBoundPropertyDescriptor A_0, object A_1, string A_2, string A_3)
+		private void UpdateElement(DataBoundPropertyDescriptor propertyDescriptor, object dataSource, string dataMember, string expression)
 		{
-			ElementValue existing = this.FindElementValue(A_0);
+			ElementValue existing = this.FindElementValue(propertyDescriptor);
 			if (existing != null)
 			{
 				this.GetBindingAdapter().RemoveBinding(existing);
 			}
 			// Both the source and a non-empty field are needed; a source with a null or empty
 			// field falls through to the text branch.
-			if (A_2 != string.Empty && A_2 != null && A_1 != null)
+			if (dataMember != string.Empty && dataMember != null && dataSource != null)
 			{
-				this.GetBindingAdapter().AddBinding(A_0, A_1, A_2);
+				this.GetBindingAdapter().AddBinding(propertyDescriptor, dataSource, dataMember);
 				return;
 			}
-			if (!string.IsNullOrEmpty(A_3))
+			if (!string.IsNullOrEmpty(expression))
 			{
-				this.GetBindingAdapter().AddExpressionBinding(A_0, A_3);
+				this.GetBindingAdapter().AddExpressionBinding(propertyDescriptor, expression);
 			}
 		}
 
@@ -124,9 +124,9 @@ namespace DravoTec.WinForms.Gauge
 		/// <summary>
 		/// Passing no source and no field removes the existing binding without adding a new one.
 		/// </summary>
-		public void ResetElement(DataBoundPropertyDescriptor A_0)
+		public void ResetElement(DataBoundPropertyDescriptor propertyDescriptor)
 		{
-			this.SetElementData(A_0, null, null);
+			this.SetElementData(propertyDescriptor, null, null);
 		}
 
 		public ReferenceSpec GetElementView(IElement element, string element_prop)
@@ -134,9 +134,9 @@ namespace DravoTec.WinForms.Gauge
 			return this.GetElementViewByDescriptor(this.FindDescriptor(element, element_prop));
 		}
 
-		public ReferenceSpec GetElementViewByDescriptor(DataBoundPropertyDescriptor A_0)
+		public ReferenceSpec GetElementViewByDescriptor(DataBoundPropertyDescriptor propertyDescriptor)
 		{
-			ElementValue elementValue = this.FindElementValue(A_0);
+			ElementValue elementValue = this.FindElementValue(propertyDescriptor);
 			if (elementValue == null)
 			{
 				return null;
@@ -149,9 +149,9 @@ namespace DravoTec.WinForms.Gauge
 			return this.ContainsElementDescriptor(this.FindDescriptor(element, element_prop));
 		}
 
-		public bool ContainsElementDescriptor(DataBoundPropertyDescriptor A_0)
+		public bool ContainsElementDescriptor(DataBoundPropertyDescriptor propertyDescriptor)
 		{
-			ElementValue elementValue = this.FindElementValue(A_0);
+			ElementValue elementValue = this.FindElementValue(propertyDescriptor);
 			return elementValue != null;
 		}
 
@@ -160,11 +160,11 @@ namespace DravoTec.WinForms.Gauge
 		/// type is added as a gauge-level reference with all indexes at -1. Duplicates are then
 		/// removed.
 		/// </summary>
-		public PropertyDescriptorCollection GetGaugeProperties(PropertyScope A_0)
+		public PropertyDescriptorCollection GetGaugeProperties(PropertyScope scope)
 		{
 			ArrayList arrayList = new ArrayList();
 			arrayList.AddRange((ICollection)this.GetBindingKey().GetDescriptors());
-			if (A_0 == PropertyScope.All)
+			if (scope == PropertyScope.All)
 			{
 				PropertyDescriptor[] array = PropertyDescriptorProvider.GetPropertyDescriptors(this.gauge.GetType());
 				for (int i = 0; i < array.Length; i++)
@@ -181,11 +181,11 @@ namespace DravoTec.WinForms.Gauge
 		/// Joins the bound gauge properties with the gauge's attribute-filtered properties; no
 		/// duplicate removal is done here.
 		/// </summary>
-		public PropertyDescriptorCollection GetFilteredProperties(Attribute[] A_0)
+		public PropertyDescriptorCollection GetFilteredProperties(Attribute[] attributes)
 		{
 			ArrayList arrayList = new ArrayList();
 			arrayList.AddRange((ICollection)this.GetGaugeProperties(PropertyScope.Bound));
-			arrayList.AddRange((ICollection)TypeDescriptor.GetProperties(this.gauge, A_0, true));
+			arrayList.AddRange((ICollection)TypeDescriptor.GetProperties(this.gauge, attributes, true));
 			return new PropertyDescriptorCollection((PropertyDescriptor[])arrayList.ToArray(typeof(PropertyDescriptor)));
 		}
 	}
