@@ -8,9 +8,9 @@ namespace DravoTec.WinForms.Gauge.Customization
     {
         private readonly VectorialEngine.VectorialImageState imageState;
 
-        public VectorialImageAdapter(VectorialEngine.VectorialImageState A_0)
+        public VectorialImageAdapter(VectorialEngine.VectorialImageState state)
         {
-            imageState = A_0;
+            imageState = state;
         }
 
         public override System.Drawing.SizeF MeasureSize()

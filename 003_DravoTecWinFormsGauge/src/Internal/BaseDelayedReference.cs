@@ -118,9 +118,9 @@ namespace DravoTec.WinForms.Gauge.Internal
             isAnyPropertyDirty  = _manager.IsAnyDirty;
         }
 
-        void IPropertyManagerContainer.ResolveNestedProperties(BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
+        void IPropertyManagerContainer.ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
         {
-            ResolveNestedProperties(A_0, A_1, A_2, A_3, out A_4, out A_5);
+            ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
         }
 
         /// <summary>
@@ -135,9 +135,9 @@ namespace DravoTec.WinForms.Gauge.Internal
             _manager.RestoreFromState(savedPropertyManagers, level, index);
         }
 
-        void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader A_0, int A_1, int A_2, bool A_3)
+        void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
         {
-            RestorePropertyManagers(A_0, A_1, A_2, A_3);
+            RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
         }
 
         /// <summary>
@@ -166,9 +166,9 @@ namespace DravoTec.WinForms.Gauge.Internal
             MakeSetDirty();
         }
 
-        void IPersistable.Save(IPersistWriter A_0)
+        void IPersistable.Save(IPersistWriter writer)
         {
-            Save(A_0);
+            Save(writer);
         }
 
         [CLSCompliant(false)]
@@ -184,9 +184,9 @@ namespace DravoTec.WinForms.Gauge.Internal
             }
         }
 
-        void IPersistable.Load(IPersistReader A_0)
+        void IPersistable.Load(IPersistReader reader)
         {
-            Load(A_0);
+            Load(reader);
         }
 
         [CLSCompliant(false)]
