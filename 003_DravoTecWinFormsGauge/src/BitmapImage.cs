@@ -178,20 +178,20 @@ namespace DravoTec.WinForms.Gauge
 			this.propertyManager.Load(reader);
 			// Any style without KeepOldValues counts as a full load, where a missing Image entry means
 			// it was at its default.
-			bool flag = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
-			bool flag2 = false;
+			bool isFullLoad = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
+			bool imageRead = false;
 			if (this.propertyManager.ShouldSerialize(reader, 0))
 			{
 				System.Drawing.Image loadedImage = null;
-				flag2 = reader.Read("Image", ref loadedImage);
-				if (flag2)
+				imageRead = reader.Read("Image", ref loadedImage);
+				if (imageRead)
 				{
 					this.image = this.propertyManager.Set<System.Drawing.Image>(loadedImage, 0);
 				}
 			}
 			// Clears the picture only on a full load with no stored value. A KeepOldValues load keeps the
 			// current picture.
-			if (flag && !flag2)
+			if (isFullLoad && !imageRead)
 			{
 				this.ResetImage();
 			}

@@ -107,20 +107,20 @@ namespace DravoTec.WinForms.Gauge.Designer
 			{
 				throw new ArgumentException("The parameter is not a style.", "style");
 			}
-			string[] array = ((IStyleCategoryService)this).Categories;
+			string[] categories = ((IStyleCategoryService)this).Categories;
 			string result = null;
 			// With no categories declared every style is uncategorized, so null comes back.
-			if (array.Length == 0)
+			if (categories.Length == 0)
 			{
 				return result;
 			}
 			// The index is kept across iterations, so a matching property without its own
 			// IndexAttribute takes the last index seen on an earlier property.
 			IndexAttribute indexAttribute = null;
-			PropertyInfo[] array2 = StyleUtils.GetStyleProperties(this.styleType);
-			for (int i = 0; i < array2.Length; i++)
+			PropertyInfo[] styleProperties = StyleUtils.GetStyleProperties(this.styleType);
+			for (int i = 0; i < styleProperties.Length; i++)
 			{
-				PropertyInfo propertyInfo = array2[i];
+				PropertyInfo propertyInfo = styleProperties[i];
 				object[] customAttributes = propertyInfo.GetCustomAttributes(typeof(IndexAttribute), false);
 				if (customAttributes.Length != 0)
 				{
@@ -134,9 +134,9 @@ namespace DravoTec.WinForms.Gauge.Designer
 					}
 					// An index past the end of the category list leaves the style uncategorized
 					// rather than throwing.
-					if (indexAttribute.GetIndex() < array.Length)
+					if (indexAttribute.GetIndex() < categories.Length)
 					{
-						result = array[indexAttribute.GetIndex()];
+						result = categories[indexAttribute.GetIndex()];
 					}
 					break;
 				}

@@ -24,16 +24,16 @@ namespace DravoTec.WinForms.Gauge.Labeling
 		{
 			if (_scale.IsAutoMin())
 			{
-				double num = (_interval != null) ? _interval.MinValue : 0.0;
+				double intervalMin = (_interval != null) ? _interval.MinValue : 0.0;
 				// The range widens only past its current bound. For a reading of -40 with
 				// expansion e, the low end becomes -40 - 40e before rounding.
-				if (minValue < 0.0 && (_interval == null || minValue < num))
+				if (minValue < 0.0 && (_interval == null || minValue < intervalMin))
 				{
-					double num2 = minValue - Math.Abs(minValue) * GaugeSettings.GetInstance().GetAutoScaleExpansionInPercent();
-					num2 = GetCorrectMin(num2, minValue);
-					return num2;
+					double expandedMin = minValue - Math.Abs(minValue) * GaugeSettings.GetInstance().GetAutoScaleExpansionInPercent();
+					expandedMin = GetCorrectMin(expandedMin, minValue);
+					return expandedMin;
 				}
-				return num;
+				return intervalMin;
 			}
 			return _scale.Min;
 		}

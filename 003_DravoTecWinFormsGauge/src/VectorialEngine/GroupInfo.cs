@@ -49,27 +49,27 @@ namespace DravoTec.WinForms.Gauge.VectorialEngine
       }
       do
       {
-        string text;
-        if ((text = reader.Name) != null)
+        string attributeName;
+        if ((attributeName = reader.Name) != null)
         {
-          if (text == "style")
+          if (attributeName == "style")
           {
-            string text2 = VectorUtils.ExtractAttributeValue(reader.Value, "opacity:");
-            if (text2 != null)
+            string opacityText = VectorUtils.ExtractAttributeValue(reader.Value, "opacity:");
+            if (opacityText != null)
             {
               // Opacity multiplies down the tree, so 0.5 inside a parent at 0.5 gives 0.25.
-              this.opacity.Multiply(new Opacity(float.Parse(text2, CultureInfo.InvariantCulture)));
+              this.opacity.Multiply(new Opacity(float.Parse(opacityText, CultureInfo.InvariantCulture)));
             }
-            string text3 = VectorUtils.ExtractAttributeValue(reader.Value, "stroke:");
-            if (text3 != null)
+            string strokeText = VectorUtils.ExtractAttributeValue(reader.Value, "stroke:");
+            if (strokeText != null)
             {
-              this.stroke = VectorUtils.ParseColor(text3);
+              this.stroke = VectorUtils.ParseColor(strokeText);
             }
             // Runs for every style attribute, so the result of parsing this style text replaces
             // the inherited mode.
             this.blendingMode = VectorUtils.ParseBlendingMode(reader.Value);
           }
-          else if (text == "id")
+          else if (attributeName == "id")
           {
             this.id = reader.Value;
           }
