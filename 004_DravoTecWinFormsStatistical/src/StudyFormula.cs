@@ -358,21 +358,21 @@ namespace DravoTec.WinForms.Statistical
 			{
 				return false;
 			}
-			Axis	axis = Axis;
-            if (axis == null)
+			Axis	yAxis = Axis;
+            if (yAxis == null)
             {
-                axis = Statistics.Axis;
+                yAxis = Statistics.Axis;
             }
-            if (axis == null)
+            if (yAxis == null)
             {
-                axis = Statistics.Chart.AxisY;
+                yAxis = Statistics.Chart.AxisY;
             }
-			Axis	axis2 = Statistics.Chart.AxisX;
+			Axis	xAxis = Statistics.Chart.AxisX;
 			DataUnit	minned;
 			DataUnit	maxned;
 			// The Y scroll view bounds are what Adjust maps a rescaled curve onto. The same
 			// minimum is also the baseline for the filled area.
-			axis.GetScrollView(out minned, out maxned);
+			yAxis.GetScrollView(out minned, out maxned);
 			int	numValues = yValues.Length;
 			Point[]	points = new Point[numValues];
 			if (xValues == null)
@@ -383,9 +383,9 @@ namespace DravoTec.WinForms.Statistical
 					// The X positions are rebuilt with the same spacing that CalculateCurve used,
 					// so index i here lines up with sample i of the curve.
 					double	x = this.xMin + i * (this.xMax - this.xMin) / (numValues - 1);
-					double	num4 = yValues[i];
-					points[i].X = axis2.ValueToPixel(x);
-					points[i].Y = axis.ValueToPixel(this.Adjust(num4, (double)minned, (double)maxned));
+					double	y = yValues[i];
+					points[i].X = xAxis.ValueToPixel(x);
+					points[i].Y = yAxis.ValueToPixel(this.Adjust(y, (double)minned, (double)maxned));
 					i++;
 				}
 			}
@@ -395,9 +395,9 @@ namespace DravoTec.WinForms.Statistical
 				while (i < numValues)
 				{
 					double	x = xValues[i];
-					double	num4 = yValues[i];
-					points[i].X = axis2.ValueToPixel(x);
-					points[i].Y = axis.ValueToPixel(this.Adjust(num4, (double)minned, (double)maxned));
+					double	y = yValues[i];
+					points[i].X = xAxis.ValueToPixel(x);
+					points[i].Y = yAxis.ValueToPixel(this.Adjust(y, (double)minned, (double)maxned));
 					i++;
 				}
 			}
@@ -410,7 +410,7 @@ namespace DravoTec.WinForms.Statistical
 			{
 				// The fill closes down to the visible Y minimum rather than to zero. The shape
 				// therefore always reaches the bottom of the view.
-				int	num3 = axis.ValueToPixel(minned);
+				int	baselineY = yAxis.ValueToPixel(minned);
 				hl.Alignment = PenAlignment.Inset;
 				GraphicsPath graphicsPath = new GraphicsPath();
 				if (spline)
@@ -423,7 +423,7 @@ namespace DravoTec.WinForms.Statistical
 				}
 				// This joins the last point to the first along the baseline, which turns the curve
 				// into a closed shape that can be filled.
-				graphicsPath.AddLine(points[numValues - 1].X, num3, points[0].X, num3);
+				graphicsPath.AddLine(points[numValues - 1].X, baselineY, points[0].X, baselineY);
 				graphicsPath.CloseFigure();
 				// The fill uses the pen colour at alpha 128, roughly half transparent, so grid
 				// lines and series stay visible beneath it.
