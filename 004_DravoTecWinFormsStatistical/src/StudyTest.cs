@@ -37,7 +37,7 @@ namespace DravoTec.WinForms.Statistical
 		public StudyTest( StudyType studyType, int id) : base( studyType, id)
 		{
 		}
-		private static class ap
+		private static class PropertyIndex
 		{
 			public const int Confidence = 0;
 			public const int ShowConfidence = 1;
@@ -55,7 +55,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			set
 			{
-				confidence = pm.Set( value, (int)(ap.Confidence));
+				confidence = pm.Set( value, (int)(PropertyIndex.Confidence));
 				// Changing the confidence level changes every test outcome, so the cached values
 				// are recomputed rather than only repainted.
 				c();
@@ -73,12 +73,12 @@ namespace DravoTec.WinForms.Statistical
 		}
 		private bool ShouldSerializeConfidence()
 		{
-			return pm.IsSet( (int)(ap.Confidence));
+			return pm.IsSet( (int)(PropertyIndex.Confidence));
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetConfidence()
 		{
-			confidence = pm.Reset( (int)(ap.Confidence), -1);
+			confidence = pm.Reset( (int)(PropertyIndex.Confidence), -1);
 		}
 		[NotifyParentProperty( true)]
 		[DefaultValue( false)]
@@ -86,7 +86,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			set
 			{
-				showConfidence = pm.Set( value, (int)(ap.ShowConfidence));
+				showConfidence = pm.Set( value, (int)(PropertyIndex.ShowConfidence));
 				c();
 				RepaintStudy();
 			}
@@ -97,12 +97,12 @@ namespace DravoTec.WinForms.Statistical
 		}
 		private bool ShouldSerializeShowConfidence()
 		{
-			return pm.IsSet( (int)(ap.ShowConfidence));
+			return pm.IsSet( (int)(PropertyIndex.ShowConfidence));
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetShowConfidence()
 		{
-			showConfidence = pm.Reset( (int)(ap.ShowConfidence), false);
+			showConfidence = pm.Reset( (int)(PropertyIndex.ShowConfidence), false);
 		}
 		#endregion
 		#region Implementation
@@ -190,9 +190,9 @@ namespace DravoTec.WinForms.Statistical
 		{
 			base.Save( writer);
 			pm.Save( writer);
-			if ( pm.ShouldSerialize( writer, (int)(ap.Confidence)))
+			if ( pm.ShouldSerialize( writer, (int)(PropertyIndex.Confidence)))
 				writer.Write( "Confidence", confidence);
-			if ( pm.ShouldSerialize( writer, (int)(ap.ShowConfidence)))
+			if ( pm.ShouldSerialize( writer, (int)(PropertyIndex.ShowConfidence)))
 				writer.Write( "ShowConfidence", showConfidence);
 		}
 
@@ -205,24 +205,24 @@ namespace DravoTec.WinForms.Statistical
 			// back to its default rather than keeping its current value.
 			bool resetUnread = ((int)((IPersistBase)reader).Style & 1) == 0;
 			bool read = false;
-			if ( pm.ShouldSerialize( reader, (int)(ap.Confidence)))
+			if ( pm.ShouldSerialize( reader, (int)(PropertyIndex.Confidence)))
 			{
 				int confidenceRead = 0;
 				read = reader.Read( "Confidence", ref confidenceRead);
 				if ( read)
-					this.confidence = pm.Set( confidenceRead, (int)(ap.Confidence));
+					this.confidence = pm.Set( confidenceRead, (int)(PropertyIndex.Confidence));
 			}
 			if ( resetUnread && !read)
 				ResetConfidence();
 			// Cleared so that the result of reading Confidence cannot stop ShowConfidence from
 			// being reset.
 			read = false;
-			if ( pm.ShouldSerialize( reader, (int)(ap.ShowConfidence)))
+			if ( pm.ShouldSerialize( reader, (int)(PropertyIndex.ShowConfidence)))
 			{
 				bool showConfidenceRead = false;
 				read = reader.Read( "ShowConfidence", ref showConfidenceRead);
 				if ( read)
-					this.showConfidence = pm.Set( showConfidenceRead, (int)(ap.ShowConfidence));
+					this.showConfidence = pm.Set( showConfidenceRead, (int)(PropertyIndex.ShowConfidence));
 			}
 			if ( resetUnread && !read)
 				ResetShowConfidence();
