@@ -63,12 +63,12 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
             // Once this becomes true it stays true for the rest of the pass, so every later layer
             // is redrawn too. A null target bitmap forces redrawing from the start with no cache
             // reuse.
-            bool flag = this.bitmap == null;
+            bool redrawing = this.bitmap == null;
             LayerCollection layerCollection = tree.Layers;
-            int num = 0;
-            for (int num2 = 0; num2 < layerCollection.Count; num2++)
+            int replayStartIndex = 0;
+            for (int layerIndex = 0; layerIndex < layerCollection.Count; layerIndex++)
             {
-                ILayerableElement layer = layerCollection[num2];
+                ILayerableElement layer = layerCollection[layerIndex];
                 GaugeLayerNode node = tree.GetNode(layer);
                 // Layers whose type shares no flag bit with the requested layer type are skipped
                 // entirely and keep their cache.
@@ -79,21 +79,21 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                 // When caches are not being used, or the stored object does not match the
                 // configured cache kind, the stale cache is dropped before deciding whether to
                 // redraw.
-                if ((flag && node.Tag != null) || this.HasMismatchedCache(node, layer))
+                if ((redrawing && node.Tag != null) || this.HasMismatchedCache(node, layer))
                 {
                     node.Tag = this.ReleaseCache(node.Tag, layer.LayerCacheType);
                 }
                 // Records whether drawing had already started before this layer, or this is the
                 // first layer. In either case there are no earlier cached layers to replay.
-                bool flag2 = flag || num2 == 0;
+                bool nothingToReplay = redrawing || layerIndex == 0;
                 // Redrawing starts at the first layer that is suspended, or that wants a cache but
                 // has none.
-                flag = flag || node.IsSuspended || (node.Tag == null && layer.LayerCacheType != LayerCacheType.None);
+                redrawing = redrawing || node.IsSuspended || (node.Tag == null && layer.LayerCacheType != LayerCacheType.None);
                 if (layer.LayerCacheType == LayerCacheType.None && node.Tag != null)
                 {
                     node.Tag = this.ReleaseCache(node.Tag, layer.LayerCacheType);
                 }
-                if (!flag)
+                if (!redrawing)
                 {
                     continue;
                 }
@@ -104,9 +104,9 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                     // Layers from the last cached index up to this one are replayed before this
                     // layer draws, so the target holds the right background before it is
                     // snapshotted.
-                    if (!flag2 && node.Tag == null)
+                    if (!nothingToReplay && node.Tag == null)
                     {
-                        this.ProcessRange(tree, layerCollection, num, num2);
+                        this.ProcessRange(tree, layerCollection, replayStartIndex, layerIndex);
                     }
                     if (node.Tag == null && node.LayerType == GaugeLayerType.InnerGauge)
                     {
@@ -118,7 +118,7 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                     {
                         node.Tag = this.CreateCache(node.Tag, layer.LayerCacheType, node.LayerType);
                         // Marks where ProcessRange begins replaying for the next uncached layer.
-                        num = num2;
+                        replayStartIndex = layerIndex;
                     }
                     if (node.Tag != null)
                     {
@@ -139,7 +139,7 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
             }
             // If no layer needed redrawing, the composite snapshot alone reproduces the whole
             // image.
-            if (!flag && tree.Stream != null)
+            if (!redrawing && tree.Stream != null)
             {
                 this.DrawCache(tree.Stream, LayerCacheType.Compressed);
             }
@@ -332,7 +332,7 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                 this.ProcessLayers(((InnerBaseGauge)container.Rotation.GetElement()).GetInnerGauge().Layers);
                 return;
             }
-            bool flag = false;
+            bool overlayOpen = false;
             foreach (GaugeItem child in container.Children)
             {
                 ITreeProcessingContext childContext = this.context.GetInput().CreateContext(child);
@@ -340,8 +340,8 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                 this.FindPendingItem(child);
                 // An unfinished ancestor, or this child itself, opens a pending scope in the
                 // buffer for as long as this child is processed.
-                bool flag2 = this.pendingItem != null;
-                if (flag2)
+                bool pendingOpened = this.pendingItem != null;
+                if (pendingOpened)
                 {
                     this.cacheBuffer.BeginPending(this.context.GetInput().CreateContext(this.pendingItem));
                     this.pendingItem = null;
@@ -349,7 +349,7 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                 if (child.HasOverlay())
                 {
                     this.cacheBuffer.BeginOverlay();
-                    flag = true;
+                    overlayOpen = true;
                 }
                 if ((object)child is ProcessingRequest && child.IsVisible())
                 {
@@ -370,26 +370,26 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                 }
                 else if ((object)child is ElementContainer)
                 {
-                    bool flag3;
+                    bool repeatGroup;
                     // The group is processed again for as long as LeaveGroup returns true.
                     // lastGroup then holds the group that asked to repeat.
                     do
                     {
                         ElementContainer group = (ElementContainer)(object)child;
-                        bool flag4 = false;
+                        bool isCurrentGroup = false;
                         // Only the outermost selected group becomes current, and it is cleared
                         // once that group finishes.
                         if (group.IsSelected && this.GetCurrentGroup() == null)
                         {
                             this.currentGroup = group;
-                            flag4 = true;
+                            isCurrentGroup = true;
                         }
                         if (this.context.GetProcessor().EnterGroup(group, childContext, this) && child.IsVisible())
                         {
                             this.ProcessTreeNode((GaugeItem)group);
                         }
-                        flag3 = this.context.GetProcessor().LeaveGroup(group, childContext, this);
-                        if (flag3)
+                        repeatGroup = this.context.GetProcessor().LeaveGroup(group, childContext, this);
+                        if (repeatGroup)
                         {
                             this.lastGroup = group;
                         }
@@ -397,19 +397,19 @@ namespace DravoTec.WinForms.Gauge.Tree.Processing
                         {
                             this.lastGroup = null;
                         }
-                        if (flag4)
+                        if (isCurrentGroup)
                         {
                             this.currentGroup = null;
                         }
                     }
-                    while (flag3);
+                    while (repeatGroup);
                 }
-                if (flag)
+                if (overlayOpen)
                 {
                     this.cacheBuffer.EndOverlay();
-                    flag = false;
+                    overlayOpen = false;
                 }
-                if (flag2)
+                if (pendingOpened)
                 {
                     this.cacheBuffer.EndPending();
                 }
