@@ -306,7 +306,7 @@ namespace DravoTec.WinForms.Gauge
 
 				// The culture is stored through the property manager and the tree rebuilt so
 				// numbers are reformatted.
-				cultureOverride = propertyManager.Set<CultureInfo>(value, 1);
+				cultureOverride = propertyManager.Set<CultureInfo>(value, PropertyIndices.CultureIndex);
 				this.InvalidateTree();
 				}
 			get
@@ -360,7 +360,7 @@ namespace DravoTec.WinForms.Gauge
 					gaugeFont.Dispose();
 					}
 
-				gaugeFont = propertyManager.Set<GaugeFont>(value, 2);
+				gaugeFont = propertyManager.Set<GaugeFont>(value, PropertyIndices.FontIndex);
 				this.InvalidateTree();
 				}
 			}

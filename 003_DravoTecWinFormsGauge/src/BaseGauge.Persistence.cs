@@ -46,7 +46,7 @@ namespace DravoTec.WinForms.Gauge
                 writer.Write("Culture", this.cultureOverride);
             }
 
-            if (this.propertyManager.ShouldSerialize(writer, 2))
+            if (this.propertyManager.ShouldSerialize(writer, PropertyIndices.FontIndex))
             {
                 writer.WriteObject("Font", this.gaugeFont, typeof(GaugeFont));
             }
@@ -54,7 +54,7 @@ namespace DravoTec.WinForms.Gauge
             writer.WriteCollection("Titles", this.titleCollection, typeof(TitleCollection), null);
             writer.WriteCollection("Images", this.images, typeof(ImageCollection), null);
             writer.WriteCollection("InnerGauges", this.innerGaugeItems, typeof(InnerGaugeCollection), null);
-            if (this.propertyManager.ShouldSerialize(writer, 6))
+            if (this.propertyManager.ShouldSerialize(writer, PropertyIndices.AntialiasingIndex))
             {
                 // The enum goes through int before ulong because WriteEnum takes an unsigned
                 // 64-bit value. ReadEnum returns a value that Load casts back through int.
@@ -62,7 +62,7 @@ namespace DravoTec.WinForms.Gauge
             }
 
             writer.WriteObject("Palette", this.palette, typeof(Palette));
-            if (this.propertyManager.ShouldSerialize(writer, 8))
+            if (this.propertyManager.ShouldSerialize(writer, PropertyIndices.ToolTipEnabledIndex))
             {
                 writer.Write("ToolTipEnabled", this.toolTipEnabledState);
             }
@@ -78,7 +78,7 @@ namespace DravoTec.WinForms.Gauge
                 writer.Write("BackColor", base.BackColor);
             }
 
-            if (this.propertyManager.ShouldSerialize(writer, 12))
+            if (this.propertyManager.ShouldSerialize(writer, PropertyIndices.UseCallbacksForEventsIndex))
             {
                 writer.Write("UseCallbacksForEvents", this.useCallbacksForEvents);
             }
@@ -154,12 +154,12 @@ namespace DravoTec.WinForms.Gauge
             // This reset is required. Without it, a found Culture would stop the Font from being
             // reset when Font is absent.
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 2))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.FontIndex))
             {
                 GaugeFont font = (GaugeFont)reader.ReadObject("Font", this.gaugeFont, typeof(GaugeFont), out found);
                 if (found)
                 {
-                    this.gaugeFont = this.propertyManager.Set<GaugeFont>(font, 2);
+                    this.gaugeFont = this.propertyManager.Set<GaugeFont>(font, PropertyIndices.FontIndex);
                 }
             }
 
@@ -167,11 +167,11 @@ namespace DravoTec.WinForms.Gauge
             {
                 // Font is reset in place rather than through a Reset method, so unlike Culture
                 // this does not call InvalidateBecauseOfPropertyChange.
-                this.gaugeFont = this.propertyManager.Reset<GaugeFont>(2, null);
+                this.gaugeFont = this.propertyManager.Reset<GaugeFont>(PropertyIndices.FontIndex, null);
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 3))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.TitlesIndex))
             {
                 TitleCollection titles = (TitleCollection)reader.ReadCollection("Titles", this.titleCollection, typeof(TitleCollection), null, out found);
                 if (found)
@@ -188,7 +188,7 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 4))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.ImagesIndex))
             {
                 ImageCollection imageCollection = (ImageCollection)reader.ReadCollection("Images", this.images, typeof(ImageCollection), null, out found);
                 if (found)
@@ -203,7 +203,7 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 5))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.InnerGaugesIndex))
             {
                 InnerGaugeCollection innerGaugeCollection = (InnerGaugeCollection)reader.ReadCollection("InnerGauges", this.innerGaugeItems, typeof(InnerGaugeCollection), null, out found);
                 if (found)
@@ -218,12 +218,12 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 6))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.AntialiasingIndex))
             {
                 AntialiasingModes mode = (AntialiasingModes)(int)reader.ReadEnum("Antialiasing", typeof(AntialiasingModes), out found);
                 if (found)
                 {
-                    this.antialiasing = this.propertyManager.Set<AntialiasingModes>(mode, 6);
+                    this.antialiasing = this.propertyManager.Set<AntialiasingModes>(mode, PropertyIndices.AntialiasingIndex);
                 }
             }
 
@@ -233,7 +233,7 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 7))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.PaletteIndex))
             {
                 Palette value = (Palette)reader.ReadObject("Palette", this.palette, typeof(Palette), out found);
                 if (found)
@@ -249,13 +249,13 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 8))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.ToolTipEnabledIndex))
             {
                 bool toolTipEnabled = false;
                 found = reader.Read("ToolTipEnabled", ref toolTipEnabled);
                 if (found)
                 {
-                    this.toolTipEnabledState = this.propertyManager.Set<bool>(toolTipEnabled, 8);
+                    this.toolTipEnabledState = this.propertyManager.Set<bool>(toolTipEnabled, PropertyIndices.ToolTipEnabledIndex);
                 }
             }
 
@@ -281,7 +281,7 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 10))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.BeforeDataBindingIndex))
             {
                 DelayedReferenceCollection references = (DelayedReferenceCollection)reader.ReadCollection("BeforeDataBinding", this.delayedReferences, typeof(DelayedReferenceCollection), null, out found);
                 if (found)
@@ -314,13 +314,13 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 12))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.UseCallbacksForEventsIndex))
             {
                 bool flag = false;
                 found = reader.Read("UseCallbacksForEvents", ref flag);
                 if (found)
                 {
-                    this.useCallbacksForEvents = this.propertyManager.Set<bool>(flag, 12);
+                    this.useCallbacksForEvents = this.propertyManager.Set<bool>(flag, PropertyIndices.UseCallbacksForEventsIndex);
                 }
             }
 
@@ -346,7 +346,7 @@ namespace DravoTec.WinForms.Gauge
             }
 
             found = false;
-            if (this.propertyManager.ShouldSerialize(reader, 14))
+            if (this.propertyManager.ShouldSerialize(reader, PropertyIndices.ExportImageSizeIndex))
             {
                 Size size = default(Size);
                 found = SerializationExtenders.Read(reader, "ExportImageSize", ref size);
@@ -431,7 +431,7 @@ namespace DravoTec.WinForms.Gauge
         /// </remarks>
         private bool ShouldSerializeAntialiasing()
         {
-            return this.propertyManager.IsSet(6);
+            return this.propertyManager.IsSet(PropertyIndices.AntialiasingIndex);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace DravoTec.WinForms.Gauge
         {
             // The default is AntialiasingModes.All. Calling this from Load also triggers an
             // invalidate for each reset property.
-            this.antialiasing = this.propertyManager.Reset(6, AntialiasingModes.All);
+            this.antialiasing = this.propertyManager.Reset(PropertyIndices.AntialiasingIndex, AntialiasingModes.All);
             this.InvalidateTree();
         }
 
@@ -458,7 +458,7 @@ namespace DravoTec.WinForms.Gauge
             get { return this.toolTipEnabledState; }
             set
             {
-                this.toolTipEnabledState = this.propertyManager.Set<bool>(value, 8);
+                this.toolTipEnabledState = this.propertyManager.Set<bool>(value, PropertyIndices.ToolTipEnabledIndex);
                 this.RefreshToolTipState();
             }
         }
@@ -469,7 +469,7 @@ namespace DravoTec.WinForms.Gauge
         /// </summary>
         private bool ShouldSerializeToolTipEnabled()
         {
-            return this.propertyManager.IsSet(8);
+            return this.propertyManager.IsSet(PropertyIndices.ToolTipEnabledIndex);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace DravoTec.WinForms.Gauge
         public void ResetToolTipEnabled()
         {
             // The default is true, so a full load without ToolTipEnabled turns tooltips back on.
-            this.toolTipEnabledState = this.propertyManager.Reset(8, true);
+            this.toolTipEnabledState = this.propertyManager.Reset(PropertyIndices.ToolTipEnabledIndex, true);
             this.InvalidateTree();
         }
     }

@@ -32,7 +32,7 @@ namespace DravoTec.WinForms.Gauge
 		private bool ShouldSerializeToolTip()
 		{
 			// Slot 9 is the tool tip entry in propertyNames and PropertyIndices.
-			return propertyManager.IsSet(9);
+			return propertyManager.IsSet(PropertyIndices.ToolTipIndex);
 		}
 		/// <summary>
 		/// A method that restores the tool tip template of the control back to its default value.
@@ -43,7 +43,7 @@ namespace DravoTec.WinForms.Gauge
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetToolTip()
 		{
-			toolTipText = propertyManager.Reset(9, "");
+			toolTipText = propertyManager.Reset(PropertyIndices.ToolTipIndex, "");
 			InvalidateTree();
 		}
 		/// <summary>
@@ -55,7 +55,7 @@ namespace DravoTec.WinForms.Gauge
 		private bool ShouldSerializeBackColor()
 		{
 			// Slot 11 is the back color entry in propertyNames and PropertyIndices.
-			return propertyManager.IsSet(11);
+			return propertyManager.IsSet(PropertyIndices.BackColorIndex);
 		}
 		/// <summary>
 		/// A method that restores the back color of the control back to its default value.
@@ -68,7 +68,7 @@ namespace DravoTec.WinForms.Gauge
 		{
 			// The value returned by Reset is written to the base control's BackColor, with
 			// Color.Empty as the default for slot 11.
-			base.BackColor = propertyManager.Reset(11, Color.Empty);
+			base.BackColor = propertyManager.Reset(PropertyIndices.BackColorIndex, Color.Empty);
 			InvalidateTree();
 		}
 		/// <summary>
@@ -80,7 +80,7 @@ namespace DravoTec.WinForms.Gauge
 		private bool ShouldSerializeUseCallbacksForEvents()
 		{
 			// Slot 12 is the callback setting entry in propertyNames and PropertyIndices.
-			return propertyManager.IsSet(12);
+			return propertyManager.IsSet(PropertyIndices.UseCallbacksForEventsIndex);
 		}
 		/// <summary>
 		/// A method that restores the use of callbacks for events back to its default value.
@@ -91,7 +91,7 @@ namespace DravoTec.WinForms.Gauge
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetUseCallbacksForEvents()
 		{
-			useCallbacksForEvents = propertyManager.Reset(12, false);
+			useCallbacksForEvents = propertyManager.Reset(PropertyIndices.UseCallbacksForEventsIndex, false);
 			InvalidateTree();
 		}
 		/// <summary>
@@ -103,7 +103,7 @@ namespace DravoTec.WinForms.Gauge
 		private bool ShouldSerializeRefreshInterval()
 		{
 			// Slot 13 is the refresh interval entry in propertyNames and PropertyIndices.
-			return propertyManager.IsSet(13);
+			return propertyManager.IsSet(PropertyIndices.RefreshIntervalIndex);
 		}
 		/// <summary>
 		/// A method that restores the refresh interval back to its default value.
@@ -115,7 +115,7 @@ namespace DravoTec.WinForms.Gauge
 		public void ResetRefreshInterval()
 		{
 			// The default TimeSpan passed to Reset is zero, i.e. TimeSpan.Zero.
-			refreshInterval = propertyManager.Reset(13, default(System.TimeSpan));
+			refreshInterval = propertyManager.Reset(PropertyIndices.RefreshIntervalIndex, default(System.TimeSpan));
 			InvalidateTree();
 		}
 

@@ -91,7 +91,7 @@ namespace DravoTec.WinForms.Gauge
 				// gauge always throws.
 				if (OuterGauge != null)
 					throw new InvalidOperationException("The InnerGauge cannot have its own antialiasing mode.");
-				antialiasing = propertyManager.Set(value, 6);
+				antialiasing = propertyManager.Set(value, PropertyIndices.AntialiasingIndex);
 				InvalidateTree();
 			}
 		}
@@ -112,7 +112,7 @@ namespace DravoTec.WinForms.Gauge
 			get { return IsLinkedPalette() ? OuterGauge.Palette : palette; }
 			set
 			{
-				palette = propertyManager.Set(value, 7);
+				palette = propertyManager.Set(value, PropertyIndices.PaletteIndex);
 				InvalidateTree();
 			}
 		}
@@ -121,7 +121,7 @@ namespace DravoTec.WinForms.Gauge
 		[HiddenAPI]
 		public bool IsLinkedPalette()
 		{
-			return OuterGauge != null && !propertyManager.IsSet(7);
+			return OuterGauge != null && !propertyManager.IsSet(PropertyIndices.PaletteIndex);
 		}
 
 		internal Color ResolveColor(PaletteKind kind)
