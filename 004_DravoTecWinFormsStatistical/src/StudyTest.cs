@@ -55,7 +55,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			set
 			{
-				confidence = pm.Set( value, (int)(PropertyIndex.Confidence));
+				confidence = pm.Set( value, PropertyIndex.Confidence);
 				// Changing the confidence level changes every test outcome, so the cached values
 				// are recomputed rather than only repainted.
 				c();
@@ -73,12 +73,12 @@ namespace DravoTec.WinForms.Statistical
 		}
 		private bool ShouldSerializeConfidence()
 		{
-			return pm.IsSet( (int)(PropertyIndex.Confidence));
+			return pm.IsSet( PropertyIndex.Confidence);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetConfidence()
 		{
-			confidence = pm.Reset( (int)(PropertyIndex.Confidence), -1);
+			confidence = pm.Reset( PropertyIndex.Confidence, -1);
 		}
 		[NotifyParentProperty( true)]
 		[DefaultValue( false)]
@@ -86,7 +86,7 @@ namespace DravoTec.WinForms.Statistical
 		{
 			set
 			{
-				showConfidence = pm.Set( value, (int)(PropertyIndex.ShowConfidence));
+				showConfidence = pm.Set( value, PropertyIndex.ShowConfidence);
 				c();
 				RepaintStudy();
 			}
@@ -97,12 +97,12 @@ namespace DravoTec.WinForms.Statistical
 		}
 		private bool ShouldSerializeShowConfidence()
 		{
-			return pm.IsSet( (int)(PropertyIndex.ShowConfidence));
+			return pm.IsSet( PropertyIndex.ShowConfidence);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetShowConfidence()
 		{
-			showConfidence = pm.Reset( (int)(PropertyIndex.ShowConfidence), false);
+			showConfidence = pm.Reset( PropertyIndex.ShowConfidence, false);
 		}
 		#endregion
 		#region Implementation
@@ -190,9 +190,9 @@ namespace DravoTec.WinForms.Statistical
 		{
 			base.Save( writer);
 			pm.Save( writer);
-			if ( pm.ShouldSerialize( writer, (int)(PropertyIndex.Confidence)))
+			if ( pm.ShouldSerialize( writer, PropertyIndex.Confidence))
 				writer.Write( "Confidence", confidence);
-			if ( pm.ShouldSerialize( writer, (int)(PropertyIndex.ShowConfidence)))
+			if ( pm.ShouldSerialize( writer, PropertyIndex.ShowConfidence))
 				writer.Write( "ShowConfidence", showConfidence);
 		}
 
@@ -205,24 +205,24 @@ namespace DravoTec.WinForms.Statistical
 			// back to its default rather than keeping its current value.
 			bool resetUnread = ((int)((IPersistBase)reader).Style & 1) == 0;
 			bool read = false;
-			if ( pm.ShouldSerialize( reader, (int)(PropertyIndex.Confidence)))
+			if ( pm.ShouldSerialize( reader, PropertyIndex.Confidence))
 			{
 				int confidenceRead = 0;
 				read = reader.Read( "Confidence", ref confidenceRead);
 				if ( read)
-					this.confidence = pm.Set( confidenceRead, (int)(PropertyIndex.Confidence));
+					this.confidence = pm.Set( confidenceRead, PropertyIndex.Confidence);
 			}
 			if ( resetUnread && !read)
 				ResetConfidence();
 			// Cleared so that the result of reading Confidence cannot stop ShowConfidence from
 			// being reset.
 			read = false;
-			if ( pm.ShouldSerialize( reader, (int)(PropertyIndex.ShowConfidence)))
+			if ( pm.ShouldSerialize( reader, PropertyIndex.ShowConfidence))
 			{
 				bool showConfidenceRead = false;
 				read = reader.Read( "ShowConfidence", ref showConfidenceRead);
 				if ( read)
-					this.showConfidence = pm.Set( showConfidenceRead, (int)(PropertyIndex.ShowConfidence));
+					this.showConfidence = pm.Set( showConfidenceRead, PropertyIndex.ShowConfidence);
 			}
 			if ( resetUnread && !read)
 				ResetShowConfidence();
