@@ -26,7 +26,7 @@ namespace DravoTec.WinForms
             Color color = (painter.IsStyle(ChartStyles.Monochrome) ? Color.Black : TextColor);
             // Shading for the parallel lines drawn across the break, one pixel apart; the
             // transparent entry leaves a one-pixel gap and is skipped when drawing.
-            Color[] array = new Color[7]
+            Color[] breakColors = new Color[7]
             {
             Color.FromArgb(102, Color.White),
             Color.FromArgb(128, color),
@@ -41,7 +41,7 @@ namespace DravoTec.WinForms
             int breakPosition = ComputeScaledOffset(painter.m_scaleInfo, scale2, scale2.ValidatedMax) + (ComputeScaledOffset(painter.m_scaleInfo, scale1, scale1.ValidatedMin) - ComputeScaledOffset(painter.m_scaleInfo, scale2, scale2.ValidatedMax)) / 2;
             // Shifts back by the seven-line band width minus one so the band of parallel lines
             // ends on the midpoint rather than starting there.
-            breakPosition -= array.Length - 1;
+            breakPosition -= breakColors.Length - 1;
             Point location = (vertical ? new Point(breakPosition, area.Top) : new Point(area.Left, breakPosition));
             // Skips painting when the break start falls outside the combined axis and plot area,
             // as when the sections are scrolled or scaled off screen.
@@ -50,11 +50,11 @@ namespace DravoTec.WinForms
                 return;
             }
             Color interlacedColor = Grids.InterlacedColor;
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < breakColors.Length; i++)
             {
                 // Each color is passed by reference so highlight or dimming state can change it
                 // before drawing.
-                GetHighlightColors(painter, ref array[i], ref interlacedColor);
+                GetHighlightColors(painter, ref breakColors[i], ref interlacedColor);
             }
             GraphicsRegion clip = gx.Clip;
             GraphicsPath graphicsPath = new GraphicsPath();
@@ -159,34 +159,34 @@ namespace DravoTec.WinForms
                 axisBounds = Rectangle.Union(axisBounds, plotBounds);
                 graphicsPath.AddRectangle(axisBounds);
             }
-            List<Point> list = new List<Point>();
+            List<Point> zigzagPoints = new List<Point>();
             // Number of zigzag teeth needed to span the area; a fractional count rounds up in the
             // loop, so the last tooth may run past the edge and is cut by the clip.
             double relation = (vertical ? ((double)Math.Abs(area.Height) / (double)zigzagStep) : ((double)Math.Abs(area.Width) / (double)zigzagStep));
-            BuildZigzagPoints(vertical, zigzagStep, zigzagDepth, location, relation, list);
+            BuildZigzagPoints(vertical, zigzagStep, zigzagDepth, location, relation, zigzagPoints);
             // Clips to the axis and plot region so the band does not paint over labels or
             // neighboring chart parts.
             gx.Clip = gx.CreateRegion(graphicsPath);
             // Fills the strip behind the lines with the chart background before drawing them, so
             // gridlines and series under the break are hidden.
-            PaintBackgroundPolygon(painter, list, vertical, array.Length - 1);
-            for (int j = 0; j < array.Length; j++)
+            PaintBackgroundPolygon(painter, zigzagPoints, vertical, breakColors.Length - 1);
+            for (int j = 0; j < breakColors.Length; j++)
             {
-                if (array[j] == Color.Transparent)
+                if (breakColors[j] == Color.Transparent)
                 {
                     continue;
                 }
-                List<Point> list2 = new List<Point>();
-                for (int k = 0; k < list.Count; k++)
+                List<Point> shiftedPoints = new List<Point>();
+                for (int k = 0; k < zigzagPoints.Count; k++)
                 {
-                    Point point = list[k];
+                    Point point = zigzagPoints[k];
                     // Each line is the zigzag moved j pixels across, building a band as wide as
                     // the color table.
-                    list2.Add(new Point(vertical ? (point.X + j) : point.X, vertical ? point.Y : (point.Y + j)));
+                    shiftedPoints.Add(new Point(vertical ? (point.X + j) : point.X, vertical ? point.Y : (point.Y + j)));
                 }
-                using (Pen pen = new Pen(array[j]))
+                using (Pen pen = new Pen(breakColors[j]))
                 {
-                    gx.DrawPolyLine(pen, list2.ToArray());
+                    gx.DrawPolyLine(pen, shiftedPoints.ToArray());
                 }
             }
             // Restores the clip the caller had set.

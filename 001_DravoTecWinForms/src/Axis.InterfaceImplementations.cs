@@ -199,12 +199,12 @@ namespace DravoTec.WinForms
 				return false;
 			}
 			// param must be a boxed double; any other boxed type throws here.
-			double num = (double)param;
+			double highlightValue = (double)param;
 			// Non-categorical axes highlight by value; HighlightValues selects the Maximal
 			// condition, otherwise Minimal.
 			if (!this.IsCategorical(Ambient.ScaleInfo.m_useXData))
 			{
-				e.Resolver = new Internal.Highlight.AxisValueResolver(chart, this, num, ((this.styles & AxisStyles.HighlightValues) != 0) ? HighlightCondition.Maximal : HighlightCondition.Minimal, true);
+				e.Resolver = new Internal.Highlight.AxisValueResolver(chart, this, highlightValue, ((this.styles & AxisStyles.HighlightValues) != 0) ? HighlightCondition.Maximal : HighlightCondition.Minimal, true);
 				e.Mode |= Internal.Highlight.HighlightModes.Immediate;
 				return true;
 			}
@@ -213,23 +213,23 @@ namespace DravoTec.WinForms
 			double max;
 			this.GetScaleRange(out min, out max);
 			// Number of categories from Origin2 to the scale maximum, truncated to int.
-			int max2 = (int)(max - this.Origin2);
-			num -= this.Origin2;
+			int categoryCount = (int)(max - this.Origin2);
+			highlightValue -= this.Origin2;
 			// Connected galleries (lines, areas) have one fewer highlightable point than there are
 			// category slots.
 			if ((customData.GetProperties(0) & GalleryProp.Connected) != 0)
 			{
-				max2--;
+				categoryCount--;
 			}
 			// Categories are 1-based along the axis, so a value of 1.0 or anything in (0, 1] maps
 			// to point 0; an exact integer n maps to point n-1.
-			int num4 = (int)AngleConverter.Ceiling(num) - 1;
+			int pointIndex = (int)AngleConverter.Ceiling(highlightValue) - 1;
 			// Values outside the category range do not highlight anything.
-			if (num4 < 0 || num4 >= max2)
+			if (pointIndex < 0 || pointIndex >= categoryCount)
 			{
 				return false;
 			}
-			e.Resolver = new Internal.Highlight.SeriesPointResolver(chart, -1, num4, (Pane)null, true, true);
+			e.Resolver = new Internal.Highlight.SeriesPointResolver(chart, -1, pointIndex, (Pane)null, true, true);
 			e.Mode |= Internal.Highlight.HighlightModes.Immediate;
 			return true;
 		}

@@ -59,7 +59,7 @@ namespace DravoTec.WinForms
             /// <summary>
             /// Returning false means this item does no painting of its own.
             /// </summary>
-            bool ILegendItem.Paint(PaintMarkBase A_0, AttributesBase A_1, int A_2, int A_3, int A_4)
+            bool ILegendItem.Paint(PaintMarkBase paintMark, AttributesBase attributes, int x, int y, int height)
             {
                 return false;
             }
@@ -68,16 +68,16 @@ namespace DravoTec.WinForms
             /// Starts from a clone of the global attributes, so the per-point changes and the
             /// marker override below never alter the shared set.
             /// </summary>
-            AttributesBase ILegendItem.GetAttributes(PaintMarkBase A_0)
+            AttributesBase ILegendItem.GetAttributes(PaintMarkBase paintMark)
             {
-                AttributesBase attributesBase = A_0.m_attributesGlobal.Clone();
-                attributesBase = A_0.GetPointAttributes(attributesBase, index);
+                AttributesBase attributesBase = paintMark.m_attributesGlobal.Clone();
+                attributesBase = paintMark.GetPointAttributes(attributesBase, index);
                 // The point's own marker is kept only for marker galleries that are either drawn
                 // in 2D or are scatter charts. Every other case shows a rectangle as the legend
                 // key.
                 if ((attributesBase.typeProp & GalleryProp.Marker) != 0)
                 {
-                    if (!A_0.IsFlag(AttributesFlags.Show3D))
+                    if (!paintMark.IsFlag(AttributesFlags.Show3D))
                     {
                         return attributesBase;
                     }
@@ -97,14 +97,14 @@ namespace DravoTec.WinForms
             /// A line is drawn in the key only when the gallery needs a pen and the chart is not
             /// 3D.
             /// </summary>
-            bool ILegendItem.ShouldDrawLine(AttributesBase A_0)
+            bool ILegendItem.ShouldDrawLine(AttributesBase attributes)
             {
-                if ((A_0.typeProp & GalleryProp.NeedPen) == 0)
+                if ((attributes.typeProp & GalleryProp.NeedPen) == 0)
                 {
                     return false;
                 }
 
-                return !A_0.IsFlag(AttributesFlags.Show3D);
+                return !attributes.IsFlag(AttributesFlags.Show3D);
             }
 
             /// <summary>
@@ -112,20 +112,20 @@ namespace DravoTec.WinForms
             /// menu targets the point across all series. The cast requires the collection to be an
             /// Axis.
             /// </summary>
-            int ICommandContext.GetCommandMenu(out string A_0)
+            int ICommandContext.GetCommandMenu(out string title)
             {
                 PointAttributesUIObject pointAttributesUIObject = new PointAttributesUIObject((Chart)((Axis)collection).Ambient, -1, index, true, false);
-                return ((ICommandContext)pointAttributesUIObject).GetCommandMenu(out A_0);
+                return ((ICommandContext)pointAttributesUIObject).GetCommandMenu(out title);
             }
 
             /// <summary>
             /// A new object is built for each event, so no state is kept between the menu request
             /// and the command.
             /// </summary>
-            void ICommandContext.OnCommandEvent(object A_0, CommandsEventArgs A_1, ref bool A_2)
+            void ICommandContext.OnCommandEvent(object sender, CommandsEventArgs e, ref bool handled)
             {
                 PointAttributesUIObject pointAttributesUIObject = new PointAttributesUIObject((Chart)((Axis)collection).Ambient, -1, index, true, false);
-                ((ICommandContext)pointAttributesUIObject).OnCommandEvent(A_0, A_1, ref A_2);
+                ((ICommandContext)pointAttributesUIObject).OnCommandEvent(sender, e, ref handled);
             }
         }
 
@@ -189,30 +189,30 @@ namespace DravoTec.WinForms
             public ValueFormat valueFormatter;
             public Axis owner;
 
-            public string GetPrimaryLabel(int A_0)
+            public string GetPrimaryLabel(int index)
             {
-                return primaryLabels[A_0];
+                return primaryLabels[index];
             }
 
-            public string FormatValue(int A_0)
+            public string FormatValue(int index)
             {
                 // Reads the X value of the shared data at this index. The index must lie within
                 // the data's X range.
-                return valueFormatter.FormatNumber(scaleInfo.m_data.X[A_0]);
+                return valueFormatter.FormatNumber(scaleInfo.m_data.X[index]);
             }
 
-            public string GetSecondaryLabel(int A_0)
+            public string GetSecondaryLabel(int index)
             {
-                return secondaryLabels[A_0];
+                return secondaryLabels[index];
             }
 
             /// <summary>
             /// Reads the same secondary label collection as GetSecondaryLabel. It serves as the key
             /// text source.
             /// </summary>
-            public string GetAlternateLabel(int A_0)
+            public string GetAlternateLabel(int index)
             {
-                return secondaryLabels[A_0];
+                return secondaryLabels[index];
             }
         }
 
@@ -390,9 +390,9 @@ namespace DravoTec.WinForms
             public AxisLabelFormatter labelFormatter;
 
             [DebuggerHidden]
-            public LegendItemEnumerator(int A_0)
+            public LegendItemEnumerator(int initialState)
             {
-                state = A_0;
+                state = initialState;
                 threadId = Thread.CurrentThread.ManagedThreadId;
             }
         }
@@ -403,7 +403,7 @@ namespace DravoTec.WinForms
         /// <summary>
         /// Maps a point index to legend or key text.
         /// </summary>
-        internal delegate string AxisLegendEntry(int A_0);
+        internal delegate string AxisLegendEntry(int index);
 
         /// <summary>
         /// Fixed slot numbers from 0 to 31.

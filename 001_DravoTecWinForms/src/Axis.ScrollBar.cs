@@ -24,32 +24,32 @@ namespace DravoTec.WinForms
         /// </summary>
         internal bool UpdateScrollOffsets(ScaleInfoBase scaleInfo, int minMargin, int maxMargin, bool adjustToData)
         {
-            bool flag = false;
+            bool marginsChanged = false;
             if (adjustToData)
             {
                 // Slack already present between the data and the axis limits is subtracted from
                 // the requested margins; e.g. a margin of 3 with 2 units of slack leaves 1, and
                 // the result never drops below 0.
-                int num = Math.Max(FirstScale.ToIndex(dataMinimum) - FirstScale.ToIndex(Origin2), 0);
-                int num2 = Math.Max(LastScale.ToIndex(Increment) - LastScale.ToIndex(dataMaximum), 0);
-                minMargin = Math.Max(minMargin - num, 0);
-                maxMargin = Math.Max(maxMargin - num2, 0);
+                int leadingSlack = Math.Max(FirstScale.ToIndex(dataMinimum) - FirstScale.ToIndex(Origin2), 0);
+                int trailingSlack = Math.Max(LastScale.ToIndex(Increment) - LastScale.ToIndex(dataMaximum), 0);
+                minMargin = Math.Max(minMargin - leadingSlack, 0);
+                maxMargin = Math.Max(maxMargin - trailingSlack, 0);
             }
             // A positive margin is left untouched; only zero or negative margins follow the
             // computed value, stored as its negative.
             if (marginFromMinValue <= 0 && -marginFromMinValue != minMargin)
             {
                 marginFromMinValue = -minMargin;
-                flag = true;
+                marginsChanged = true;
             }
             if (marginFromMaxValue <= 0 && -marginFromMaxValue != maxMargin)
             {
                 marginFromMaxValue = -maxMargin;
-                flag = true;
+                marginsChanged = true;
             }
             // Returns true when either margin changed, so the caller knows a recalculation is
             // needed.
-            return flag;
+            return marginsChanged;
         }
 
         [Conditional("SERVER")]
