@@ -50,8 +50,8 @@ public class AxisSectionValue : SysaVo.WinForms.Internal.IPropertyManagerContain
     }
     
     void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(
-        System.IO.BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5) =>
-        ResolveNestedProperties(A_0, A_1, A_2, A_3, out A_4, out A_5);
+        System.IO.BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty) =>
+        ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
     
     [CLSCompliant(false)]
     protected virtual void RestorePropertyManagers(
@@ -60,8 +60,8 @@ public class AxisSectionValue : SysaVo.WinForms.Internal.IPropertyManagerContain
         acq.RestoreFromState(savedPropertyManagers, level, index);
         
     void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(
-        System.IO.BinaryReader A_0, int A_1, int A_2, bool A_3) =>
-        RestorePropertyManagers(A_0, A_1, A_2, A_3);
+        System.IO.BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations) =>
+        RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
     
     protected virtual void ResetDirty() => acq.ResetDirty();
     
@@ -73,8 +73,8 @@ public class AxisSectionValue : SysaVo.WinForms.Internal.IPropertyManagerContain
     void SysaVo.WinForms.Internal.IPropertyManagerContainer.MakeSetDirty() =>
         MakeSetDirty();
 
-    void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter A_0) =>
-        Save(A_0);
+    void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter writer) =>
+        Save(writer);
 
     [CLSCompliant(false)]
     protected virtual void Save(SysaVo.WinForms.Internal.IPersistWriter writer) {
@@ -86,8 +86,8 @@ public class AxisSectionValue : SysaVo.WinForms.Internal.IPropertyManagerContain
             writer.Write("Value", this.d);
     }
 
-    void SysaVo.WinForms.Internal.IPersistable.Load(SysaVo.WinForms.Internal.IPersistReader A_0) =>
-        Load(A_0);
+    void SysaVo.WinForms.Internal.IPersistable.Load(SysaVo.WinForms.Internal.IPersistReader reader) =>
+        Load(reader);
 
     [CLSCompliant(false)]
     protected virtual void Load(SysaVo.WinForms.Internal.IPersistReader reader) {
