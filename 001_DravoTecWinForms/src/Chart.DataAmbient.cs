@@ -28,13 +28,13 @@ namespace DravoTec.WinForms
 	{
 		#region IDataAmbient Members
 
-		void IDataAmbient.DataChanged(IData A_0)
+		void IDataAmbient.DataChanged(IData data)
 		{
-			AllSeries.AllCalculators.Update(A_0);
+			AllSeries.AllCalculators.Update(data);
 
 			// Extensions and gallery conversion react only to changes in the raw data, not in the
 			// displayed copy.
-			if (A_0 == dataValues)
+			if (data == dataValues)
 			{
 				if (extensions != null)
 				{
@@ -108,11 +108,11 @@ namespace DravoTec.WinForms
 			}
 		}
 
-		ILabelCollection IDataAmbient.GetSeriesLegend(IData A_0)
+		ILabelCollection IDataAmbient.GetSeriesLegend(IData data)
 		{
 			// While a snapshot exists, any data other than the displayed copy gets the saved
 			// legends, which belong to the raw data.
-			if (A_0 != dataValues2 && dataSnapshot != null)
+			if (data != dataValues2 && dataSnapshot != null)
 			{
 				return dataSnapshot.SeriesAttributes;
 			}
@@ -120,11 +120,11 @@ namespace DravoTec.WinForms
 			return this.Series as ILabelCollection;
 		}
 
-		ILabelCollection IDataAmbient.GetValuesLegend(IData A_0, bool A_1)
+		ILabelCollection IDataAmbient.GetValuesLegend(IData data, bool keys)
 		{
-			if (A_0 != dataValues2 && dataSnapshot != null)
+			if (data != dataValues2 && dataSnapshot != null)
 			{
-				if (A_1)
+				if (keys)
 				{
 					return dataSnapshot.KeyLabels;
 				}
@@ -136,7 +136,7 @@ namespace DravoTec.WinForms
 
 			IList<string> labels;
 
-			if (A_1)
+			if (keys)
 			{
 				labels = this.AxisX.KeyLabels;
 			}
@@ -148,14 +148,14 @@ namespace DravoTec.WinForms
 			return labels as ILabelCollection;
 		}
 
-		void IDataAmbient.ReadFromDataProvider(IDataProvider A_0)
+		void IDataAmbient.ReadFromDataProvider(IDataProvider dataProvider)
 		{
-			this.DataSourceSettings.a(A_0);
+			this.DataSourceSettings.a(dataProvider);
 		}
 
-		void IDataAmbient.SetData(DataValues A_0)
+		void IDataAmbient.SetData(DataValues data)
 		{
-			dataValues2 = A_0;
+			dataValues2 = data;
 			ChartSettings.AttachRawData();
 		}
 
@@ -168,9 +168,9 @@ namespace DravoTec.WinForms
 			}
 		}
 
-		object IDataAmbient.GetDataItemByIndex(int A_0, int A_1)
+		object IDataAmbient.GetDataItemByIndex(int seriesIndex, int pointIndex)
 		{
-			return this.GetDataSourceValueAt(A_0, A_1);
+			return this.GetDataSourceValueAt(seriesIndex, pointIndex);
 		}
 
 		#endregion
@@ -185,20 +185,20 @@ namespace DravoTec.WinForms
 			}
 		}
 
-		void IDataFieldContainer.InvalidateData(ListChangedEventArgs A_0)
+		void IDataFieldContainer.InvalidateData(ListChangedEventArgs e)
 		{
-			((IDataFieldContainer)DataSourceSettings).InvalidateData(A_0);
+			((IDataFieldContainer)DataSourceSettings).InvalidateData(e);
 		}
 
 		#endregion
 
 		#region ILinkHost Members
 
-		string ILinkHost.ExpandMacros(string A_0, IHotSpot A_1)
+		string ILinkHost.ExpandMacros(string text, IHotSpot owner)
 		{
 			SeriesPointIndex seriesPointIndex = null;
 
-			IHitTestElement hte = A_1 as IHitTestElement;
+			IHitTestElement hte = owner as IHitTestElement;
 
 			if (hte != null)
 			{
@@ -207,10 +207,10 @@ namespace DravoTec.WinForms
 
 			if (seriesPointIndex != null)
 			{
-				return this.ExpandFormatString(A_0, hte.HitType, seriesPointIndex.series, seriesPointIndex.point, ExpandMacroStyles.Url);
+				return this.ExpandFormatString(text, hte.HitType, seriesPointIndex.series, seriesPointIndex.point, ExpandMacroStyles.Url);
 			}
 
-			return A_0;
+			return text;
 		}
 
 		bool ILinkHost.HasUrls
@@ -240,13 +240,13 @@ namespace DravoTec.WinForms
 
 		#region IFrameClient Members
 
-		void IFrameClient.GetAdornmentInfo(ref AdornmentInfo A_0)
+		void IFrameClient.GetAdornmentInfo(ref AdornmentInfo info)
 		{
-			A_0.clrBack = BackColor;
-			A_0.adornmentBack = frame.Background;
-			A_0.clrExternal = PageColor;
-			A_0.host = this;
-			A_0.dockBorder = 0;
+			info.clrBack = BackColor;
+			info.adornmentBack = frame.Background;
+			info.clrExternal = PageColor;
+			info.host = this;
+			info.dockBorder = 0;
 		}
 
 		#endregion

@@ -33,10 +33,10 @@ namespace DravoTec.WinForms
         {
             FileContents contents;
             bool nested;
-            bool num;
-            bool num2;
+            bool isAnyPropertySet;
+            bool isAnyPropertyDirty;
             this.memoryStream = new MemoryStream();
-            this.ResolveNestedProperties(new BinaryWriter(this.memoryStream), 0, 0, false, out num, out num2);
+            this.ResolveNestedProperties(new BinaryWriter(this.memoryStream), 0, 0, false, out isAnyPropertySet, out isAnyPropertyDirty);
             nested = ((int)writer.Style & 2) != 0;
             if (!writer.Start(this.settings, "CFX8"))
             {

@@ -47,9 +47,9 @@ public partial class Chart :
     IHitTestHandler
 {
     #region IPersistable Members
-    void IPersistable.Load(IPersistReader A_0)
+    void IPersistable.Load(IPersistReader reader)
     {
-        Load(A_0);
+        Load(reader);
     }
     /// <summary>
     /// Writes each section of the chart's settings to the writer in a fixed order. A section is
