@@ -155,47 +155,47 @@ namespace DravoTec.WinForms {
             // Subscribers are kept in layoutHandler, the same field OnUserZoom invokes.
             add
             {
-                EventHandler eh;
-                EventHandler eh2;
-                EventHandler eh3;
+                EventHandler current;
+                EventHandler previous;
+                EventHandler combined;
                 do
                 {
                     // Take a snapshot of the current list and build the new one from it.
                     // CompareExchange stores the new list only if the field still holds that
                     // snapshot, so a subscriber added or removed by another thread in between is
                     // never lost.
-                    eh2 = layoutHandler;
+                    previous = layoutHandler;
                     // Delegate.Combine returns the other operand when one side is null. Adding a
                     // null handler leaves the list as it is, and the first subscriber becomes the
                     // whole list.
-                    eh3 = (EventHandler)Delegate.Combine(eh2, value);
-                    eh = Interlocked.CompareExchange(
+                    combined = (EventHandler)Delegate.Combine(previous, value);
+                    current = Interlocked.CompareExchange(
                         ref layoutHandler,
-                        eh3,
-                        eh2);
+                        combined,
+                        previous);
                 }
-                while (eh != eh2);
+                while (current != previous);
             }
 
             remove
             {                
-                EventHandler eh;
-                EventHandler eh2;
-                EventHandler eh3;
+                EventHandler current;
+                EventHandler previous;
+                EventHandler remaining;
                 do
                 {
-                    eh2 = layoutHandler;
+                    previous = layoutHandler;
                     // Delegate.Remove drops the last matching occurrence, so a handler added twice
                     // must be removed twice. A handler that was never added leaves the list
                     // unchanged. Removing the only subscriber leaves the field null, which the
                     // raise methods treat as having no listeners.
-                    eh3 = (EventHandler)Delegate.Remove(eh2, value);
-                    eh = Interlocked.CompareExchange(
+                    remaining = (EventHandler)Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange(
                         ref layoutHandler,
-                        eh3,
-                        eh2);
+                        remaining,
+                        previous);
                 }
-                while (eh != eh2);
+                while (current != previous);
             }
 		}
 
@@ -206,36 +206,36 @@ namespace DravoTec.WinForms {
 		{
             add
             {
-                UserZoomingEventHandler eh;
-                UserZoomingEventHandler eh2;
-                UserZoomingEventHandler eh3;
+                UserZoomingEventHandler current;
+                UserZoomingEventHandler previous;
+                UserZoomingEventHandler combined;
                 do
                 {
-                    eh2 = userZoomingHandler;
-                    eh3 = (UserZoomingEventHandler)Delegate.Combine(eh2, value);
-                    eh = Interlocked.CompareExchange(
+                    previous = userZoomingHandler;
+                    combined = (UserZoomingEventHandler)Delegate.Combine(previous, value);
+                    current = Interlocked.CompareExchange(
                         ref userZoomingHandler,
-                        eh3,
-                        eh2);
+                        combined,
+                        previous);
                 }
-                while (eh != eh2);
+                while (current != previous);
             }
 
             remove
             {
-                UserZoomingEventHandler eh;
-                UserZoomingEventHandler eh2;
-                UserZoomingEventHandler eh3;
+                UserZoomingEventHandler current;
+                UserZoomingEventHandler previous;
+                UserZoomingEventHandler remaining;
                 do
                 {
-                    eh2 = userZoomingHandler;
-                    eh3 = (UserZoomingEventHandler)Delegate.Remove(eh2, value);
-                    eh = Interlocked.CompareExchange(
+                    previous = userZoomingHandler;
+                    remaining = (UserZoomingEventHandler)Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange(
                         ref userZoomingHandler,
-                        eh3,
-                        eh2);
+                        remaining,
+                        previous);
                 }
-                while (eh != eh2);
+                while (current != previous);
 			}
 		}
 
@@ -249,31 +249,31 @@ namespace DravoTec.WinForms {
 		{
 			add
 			{
-				EventHandler eh;
-				EventHandler eh2;
-				EventHandler eh3;
+				EventHandler current;
+				EventHandler previous;
+				EventHandler combined;
 				do
 				{
 					// The subscribers are kept in the age field, using the same lock-free update
 					// as the other events.
-					eh2 = this.age;
-					eh3 = (EventHandler) Delegate.Combine(eh2, value);
-					eh = Interlocked.CompareExchange(ref this.age, eh3, eh2);
+					previous = this.age;
+					combined = (EventHandler) Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange(ref this.age, combined, previous);
 				}
-				while ((eh != eh2));
+				while ((current != previous));
 			}
 			remove
 			{
-				EventHandler eh;
-				EventHandler eh2;
-				EventHandler eh3;
+				EventHandler current;
+				EventHandler previous;
+				EventHandler remaining;
 				do
 				{
-					eh2 = this.age;
-					eh3 = (EventHandler) Delegate.Remove(eh2, value);
-					eh = Interlocked.CompareExchange(ref this.age, eh3, eh2);
+					previous = this.age;
+					remaining = (EventHandler) Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange(ref this.age, remaining, previous);
 				}
-				while ((eh != eh2));
+				while ((current != previous));
 			}
 		}
 
@@ -284,31 +284,31 @@ namespace DravoTec.WinForms {
 		{
 			add
 			{
-				DrillDownEventHandler eh;
-				DrillDownEventHandler eh2;
-				DrillDownEventHandler eh3;
+				DrillDownEventHandler current;
+				DrillDownEventHandler previous;
+				DrillDownEventHandler combined;
 				do
 				{
 					// The same compare-and-swap retry as UserZoom. It keeps concurrent
 					// subscriptions from overwriting one another.
-					eh2 = this.drillDownHandler;
-					eh3 = (DrillDownEventHandler) Delegate.Combine(eh2, value);
-					eh = Interlocked.CompareExchange(ref this.drillDownHandler, eh3, eh2);
+					previous = this.drillDownHandler;
+					combined = (DrillDownEventHandler) Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange(ref this.drillDownHandler, combined, previous);
 				}
-				while ((eh != eh2));
+				while ((current != previous));
 			}
 			remove
 			{
-				DrillDownEventHandler eh;
-				DrillDownEventHandler eh2;
-				DrillDownEventHandler eh3;
+				DrillDownEventHandler current;
+				DrillDownEventHandler previous;
+				DrillDownEventHandler remaining;
 				do
 				{
-					eh2 = this.drillDownHandler;
-					eh3 = (DrillDownEventHandler) Delegate.Remove(eh2, value);
-					eh = Interlocked.CompareExchange(ref this.drillDownHandler, eh3, eh2);
+					previous = this.drillDownHandler;
+					remaining = (DrillDownEventHandler) Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange(ref this.drillDownHandler, remaining, previous);
 				}
-				while ((eh != eh2));
+				while ((current != previous));
 			}
 		}
 
@@ -319,31 +319,31 @@ namespace DravoTec.WinForms {
 		{
 			add
 			{
-				System.EventHandler eh;
-				System.EventHandler eh2;
-				System.EventHandler eh3;
+				System.EventHandler current;
+				System.EventHandler previous;
+				System.EventHandler combined;
 				do
 				{
 					// The same compare-and-swap retry as UserZoom. It keeps concurrent
 					// subscriptions from overwriting one another.
-					eh2 = this.dataChangedHandler;
-					eh3 = (System.EventHandler) Delegate.Combine(eh2, value);
-					eh = Interlocked.CompareExchange(ref this.dataChangedHandler, eh3, eh2);
+					previous = this.dataChangedHandler;
+					combined = (System.EventHandler) Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange(ref this.dataChangedHandler, combined, previous);
 				}
-				while ((eh != eh2));
+				while ((current != previous));
 			}
 			remove
 			{
-				System.EventHandler eh;
-				System.EventHandler eh2;
-				System.EventHandler eh3;
+				System.EventHandler current;
+				System.EventHandler previous;
+				System.EventHandler remaining;
 				do
 				{
-					eh2 = this.dataChangedHandler;
-					eh3 = (System.EventHandler) Delegate.Remove(eh2, value);
-					eh = Interlocked.CompareExchange(ref this.dataChangedHandler, eh3, eh2);
+					previous = this.dataChangedHandler;
+					remaining = (System.EventHandler) Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange(ref this.dataChangedHandler, remaining, previous);
 				}
-				while ((eh != eh2));
+				while ((current != previous));
 			}
 		}
 	}

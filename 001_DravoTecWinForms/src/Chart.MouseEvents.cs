@@ -24,17 +24,17 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestHandler;
+				HitTestEventHandler current = this.hitTestHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
+					HitTestEventHandler previous = current;
 					// Delegate.Combine returns a new invocation list and leaves the snapshot
 					// unchanged. A null snapshot or a null value yields the other operand.
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Combine(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestHandler, value2, hitTestEventHandler2);
+					HitTestEventHandler combined = (HitTestEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestHandler, combined, previous);
 					// CompareExchange returns the value it found. Matching the snapshot by
 					// reference means our write landed.
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -42,16 +42,16 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestHandler;
+				HitTestEventHandler current = this.hitTestHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
+					HitTestEventHandler previous = current;
 					// Delegate.Remove drops the last matching occurrence. If the handler was never
 					// subscribed, the list comes back unchanged and the swap still succeeds.
 					// Removing the final handler leaves the field null.
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Remove(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler remaining = (HitTestEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -66,13 +66,13 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestTipHandler;
+				HitTestEventHandler current = this.hitTestTipHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Combine(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestTipHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler combined = (HitTestEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestTipHandler, combined, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -80,13 +80,13 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestTipHandler;
+				HitTestEventHandler current = this.hitTestTipHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Remove(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestTipHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler remaining = (HitTestEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestTipHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -100,13 +100,13 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestLegendHandler;
+				HitTestEventHandler current = this.hitTestLegendHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Combine(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestLegendHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler combined = (HitTestEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestLegendHandler, combined, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -114,13 +114,13 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestLegendHandler;
+				HitTestEventHandler current = this.hitTestLegendHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Remove(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestLegendHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler remaining = (HitTestEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestLegendHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -134,13 +134,13 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestAxisHandler;
+				HitTestEventHandler current = this.hitTestAxisHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Combine(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestAxisHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler combined = (HitTestEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestAxisHandler, combined, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -148,13 +148,13 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestAxisHandler;
+				HitTestEventHandler current = this.hitTestAxisHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Remove(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestAxisHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler remaining = (HitTestEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestAxisHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -169,13 +169,13 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestSeriesHandler;
+				HitTestEventHandler current = this.hitTestSeriesHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Combine(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestSeriesHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler combined = (HitTestEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestSeriesHandler, combined, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -183,13 +183,13 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				HitTestEventHandler hitTestEventHandler = this.hitTestSeriesHandler;
+				HitTestEventHandler current = this.hitTestSeriesHandler;
 				while (true)
 				{
-					HitTestEventHandler hitTestEventHandler2 = hitTestEventHandler;
-					HitTestEventHandler value2 = (HitTestEventHandler)Delegate.Remove(hitTestEventHandler2, value);
-					hitTestEventHandler = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestSeriesHandler, value2, hitTestEventHandler2);
-					if (object.ReferenceEquals(hitTestEventHandler, hitTestEventHandler2))
+					HitTestEventHandler previous = current;
+					HitTestEventHandler remaining = (HitTestEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<HitTestEventHandler>(ref this.hitTestSeriesHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -204,13 +204,13 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				GetTipEventHandler getTipEventHandler = this.getTipHandler;
+				GetTipEventHandler current = this.getTipHandler;
 				while (true)
 				{
-					GetTipEventHandler getTipEventHandler2 = getTipEventHandler;
-					GetTipEventHandler value2 = (GetTipEventHandler)Delegate.Combine(getTipEventHandler2, value);
-					getTipEventHandler = Interlocked.CompareExchange<GetTipEventHandler>(ref this.getTipHandler, value2, getTipEventHandler2);
-					if (object.ReferenceEquals(getTipEventHandler, getTipEventHandler2))
+					GetTipEventHandler previous = current;
+					GetTipEventHandler combined = (GetTipEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<GetTipEventHandler>(ref this.getTipHandler, combined, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -218,13 +218,13 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				GetTipEventHandler getTipEventHandler = this.getTipHandler;
+				GetTipEventHandler current = this.getTipHandler;
 				while (true)
 				{
-					GetTipEventHandler getTipEventHandler2 = getTipEventHandler;
-					GetTipEventHandler value2 = (GetTipEventHandler)Delegate.Remove(getTipEventHandler2, value);
-					getTipEventHandler = Interlocked.CompareExchange<GetTipEventHandler>(ref this.getTipHandler, value2, getTipEventHandler2);
-					if (object.ReferenceEquals(getTipEventHandler, getTipEventHandler2))
+					GetTipEventHandler previous = current;
+					GetTipEventHandler remaining = (GetTipEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<GetTipEventHandler>(ref this.getTipHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -238,13 +238,13 @@ namespace DravoTec.WinForms
 		{
 			add
 			{
-				PointLabelEventHandler pointLabelEventHandler = this.dataChangedByUserHandler;
+				PointLabelEventHandler current = this.dataChangedByUserHandler;
 				while (true)
 				{
-					PointLabelEventHandler pointLabelEventHandler2 = pointLabelEventHandler;
-					PointLabelEventHandler value2 = (PointLabelEventHandler)Delegate.Combine(pointLabelEventHandler2, value);
-					pointLabelEventHandler = Interlocked.CompareExchange<PointLabelEventHandler>(ref this.dataChangedByUserHandler, value2, pointLabelEventHandler2);
-					if (object.ReferenceEquals(pointLabelEventHandler, pointLabelEventHandler2))
+					PointLabelEventHandler previous = current;
+					PointLabelEventHandler combined = (PointLabelEventHandler)Delegate.Combine(previous, value);
+					current = Interlocked.CompareExchange<PointLabelEventHandler>(ref this.dataChangedByUserHandler, combined, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
@@ -252,13 +252,13 @@ namespace DravoTec.WinForms
 			}
 			remove
 			{
-				PointLabelEventHandler pointLabelEventHandler = this.dataChangedByUserHandler;
+				PointLabelEventHandler current = this.dataChangedByUserHandler;
 				while (true)
 				{
-					PointLabelEventHandler pointLabelEventHandler2 = pointLabelEventHandler;
-					PointLabelEventHandler value2 = (PointLabelEventHandler)Delegate.Remove(pointLabelEventHandler2, value);
-					pointLabelEventHandler = Interlocked.CompareExchange<PointLabelEventHandler>(ref this.dataChangedByUserHandler, value2, pointLabelEventHandler2);
-					if (object.ReferenceEquals(pointLabelEventHandler, pointLabelEventHandler2))
+					PointLabelEventHandler previous = current;
+					PointLabelEventHandler remaining = (PointLabelEventHandler)Delegate.Remove(previous, value);
+					current = Interlocked.CompareExchange<PointLabelEventHandler>(ref this.dataChangedByUserHandler, remaining, previous);
+					if (object.ReferenceEquals(current, previous))
 					{
 						break;
 					}
