@@ -613,37 +613,37 @@ namespace DravoTec.WinForms
 			return e.Handled;
 		}
 
-		internal void OnCommandEvent2(object sender, CommandsEventArgs args1)
+		internal void OnCommandEvent2(object sender, CommandsEventArgs args)
 		{
-			ICommandContext c = args1.context;
+			ICommandContext c = args.context;
 			bool bCancel;
-			if (TryHandleCommand(args1, out bCancel))
+			if (TryHandleCommand(args, out bCancel))
 				return;
 			// Commands raised from an element other than the chart area go to that element first;
 			// it sets bContinue to pass the command on to the common dispatcher.
 			if (c != null && (object)c != mChart.ChartArea)
 			{
-				args1.bContinue = false;
-				c.OnCommandEvent(sender, args1, ref bCancel);
-				if (args1.bContinue)
-					DispatchCommand(sender, args1, ref bCancel);
+				args.bContinue = false;
+				c.OnCommandEvent(sender, args, ref bCancel);
+				if (args.bContinue)
+					DispatchCommand(sender, args, ref bCancel);
 			}
 			else
-				DispatchCommand(sender, args1, ref bCancel);
+				DispatchCommand(sender, args, ref bCancel);
 			IReversibleOperationProvider undo = mChart;
 			// The undo step is committed under the command's text only when the command left
 			// bCancel set and a repaint with Invalidate is pending, meaning it changed something
 			// visible; otherwise the open operation is discarded.
 			if (bCancel && (ia.ScaleInfo.m_pendingUpdates & RepaintFlags.Invalidate) != 0)
-				undo.EndOperation(mChart.Commands[args1.nID].Text);
+				undo.EndOperation(mChart.Commands[args.nID].Text);
 			else
 				undo.CancelOperation();
 		}
 
-		internal void DispatchCommand(object sender, CommandsEventArgs args1, ref bool bCancel)
+		internal void DispatchCommand(object sender, CommandsEventArgs args, ref bool bCancel)
 		{
-			CommandId id = (CommandId)args1.nID;
-			int param = args1.nID2;
+			CommandId id = (CommandId)args.nID;
+			int param = args.nID2;
 			switch (id)
 			{
 				case CommandId.Show3D:
@@ -672,7 +672,7 @@ namespace DravoTec.WinForms
 					mChart.AllSeries.PointLabels.Visible = !mChart.AllSeries.PointLabels.Visible;
 					return;
 				case CommandId.Color:
-					if (args1.nNotify == 0)
+					if (args.nNotify == 0)
 						mChart.BackColor = ia.GetPaletteColor(param);
 					return;
 				case CommandId.AxesNone:
@@ -743,7 +743,7 @@ namespace DravoTec.WinForms
 				case CommandId.AxisShowLabels:
 				case CommandId.AxisVertical:
 				case CommandId.Axis2Levels:
-					((ICommandContext)mChart.AxisY).OnCommandEvent(sender, args1, ref bCancel);
+					((ICommandContext)mChart.AxisY).OnCommandEvent(sender, args, ref bCancel);
 					return;
 				case CommandId.AxisXGrid:
 				case CommandId.AxisXInterlaced:
@@ -754,8 +754,8 @@ namespace DravoTec.WinForms
 					// The X-axis commands mirror the Y-axis ones at an offset of 6, so the id is
 					// shifted back into the Y-axis range before the X axis handles it; the axis
 					// object decides which axis is changed, the id only which action.
-					args1.nID = (int)id - 29506 + 29500;
-					((ICommandContext)mChart.AxisX).OnCommandEvent(sender, args1, ref bCancel);
+					args.nID = (int)id - 29506 + 29500;
+					((ICommandContext)mChart.AxisX).OnCommandEvent(sender, args, ref bCancel);
 					return;
 				case CommandId.Zoom100:
 					mChart.Zoom = false;
@@ -776,8 +776,8 @@ namespace DravoTec.WinForms
 						mChart.Data.Compact((DataUnit)(days[param] * 8.64e+07));
 					return;
 				case CommandId.DrillDown:
-					if (args1.context != null)
-						args1.context.OnCommandEvent(sender, args1, ref bCancel);
+					if (args.context != null)
+						args.context.OnCommandEvent(sender, args, ref bCancel);
 					return;
 				case CommandId.DrillUp:
 					bCancel = false;
@@ -798,7 +798,7 @@ namespace DravoTec.WinForms
 					return;
 				default:
 					bCancel = false;
-					HandleDefaultCommand(args1, ref bCancel);
+					HandleDefaultCommand(args, ref bCancel);
 					return;
 			}
 		}
@@ -880,9 +880,9 @@ namespace DravoTec.WinForms
 			get { return (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) != 0; }
 		}
 
-		void HandleDefaultCommand(CommandsEventArgs args1, ref bool bCancel)
+		void HandleDefaultCommand(CommandsEventArgs args, ref bool bCancel)
 		{
-			CommandId id = (CommandId)args1.nID;
+			CommandId id = (CommandId)args.nID;
 			switch (id)
 			{
 				case CommandId.FirstPredefined:
