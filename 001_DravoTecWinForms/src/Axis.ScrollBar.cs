@@ -150,11 +150,11 @@ namespace DravoTec.WinForms
         internal void SwapLabelCollections(ref LabelCollection newLabels, ref LabelCollection newKeyLabels)
         {
             LabelCollection labelCollection = newLabels;
-            LabelCollection labelCollection2 = newKeyLabels;
+            LabelCollection keyLabelCollection = newKeyLabels;
             newLabels = (Labels as LabelCollection);
             newKeyLabels = (KeyLabels as LabelCollection);
             labels = labelCollection;
-            Labels2 = labelCollection2;
+            Labels2 = keyLabelCollection;
         }
 
         internal void ClearSections()
