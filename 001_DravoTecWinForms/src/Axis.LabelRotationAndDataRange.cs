@@ -30,8 +30,8 @@ namespace DravoTec.WinForms
 			Point3D pt, pt2 = new Point3D();
 			var horzAlign = StringAlignment.Near;
 			var vertAlign = StringAlignment.Far;
-			var vertAlign2 = StringAlignment.Near;
-			var vertAlign3 = StringAlignment.Far;
+			var horizontalAxisKeyAlignment = StringAlignment.Near;
+			var verticalAxisKeyAlignment = StringAlignment.Far;
 			var Centered = StringAlignment.Center;
 			bool singleLine;
 
@@ -78,8 +78,8 @@ namespace DravoTec.WinForms
 				bool isUpright = labelAngleValue <= 180;
 				bool isVerticalText = labelAngleValue == 90 || labelAngleValue == 270;
 				centerLabels = false;
-				vertAlign3 = StringAlignment.Center;
-				vertAlign2 = StringAlignment.Center;
+				verticalAxisKeyAlignment = StringAlignment.Center;
+				horizontalAxisKeyAlignment = StringAlignment.Center;
 
 				if( isVerticalText && !vctrl.hasKeyLabels )
 				{
@@ -109,7 +109,7 @@ namespace DravoTec.WinForms
 				return direction;
 			}
 
-			vctrl.verticalAlignment = vctrl.isVertical ? vertAlign3 : vertAlign2;
+			vctrl.verticalAlignment = vctrl.isVertical ? verticalAxisKeyAlignment : horizontalAxisKeyAlignment;
 
 			if( centerLabels )
 			{
