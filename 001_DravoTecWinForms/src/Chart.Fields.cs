@@ -69,8 +69,7 @@ namespace DravoTec.WinForms
         /// <summary>Gets the rectangle the chart paints in.</summary>
         internal Rectangle GetDisplayRectangle()
         {
-            Rectangle bounds = ClientRectangle;
-            return bounds;
+            return ClientRectangle;
         }
 
         /// <summary>Lays out the frame, its bars and the chart area again.</summary>

@@ -45,8 +45,7 @@ namespace DravoTec.WinForms {
    rs.ReferenceAssembly(typeof(Chart).Assembly.GetName());
    rs.ReferenceAssembly(typeof(SimpleBorder).Assembly.GetName());
    // Exactly one Chart component is created, and the designer host registers it.
-   IComponent[] retVal = new IComponent[]{host.CreateComponent(typeof(Chart))};
-   return retVal;
+   return new IComponent[]{host.CreateComponent(typeof(Chart))};
   }
  }
 }
