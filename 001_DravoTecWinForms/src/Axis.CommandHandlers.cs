@@ -285,17 +285,17 @@ namespace DravoTec.WinForms
             // The date-specific entry is added only for a main X axis with date labels, two places
             // from the end of the menu, and is removed otherwise. IgnoreDirty is restored
             // afterwards so this adjustment does not mark the commands as changed.
-            int num = panelMenuCommand.SubCommands.IndexOf(29535);
-            bool flag = IsMainXAxis && labelsFormatValue.IsDate;
+            int entryIndex = panelMenuCommand.SubCommands.IndexOf(29535);
+            bool showEntry = IsMainXAxis && labelsFormatValue.IsDate;
             bool ignoreDirty = panelMenuCommand.Commands.IgnoreDirty;
             panelMenuCommand.Commands.IgnoreDirty = true;
-            if (num < 0)
+            if (entryIndex < 0)
             {
-                if (flag)
+                if (showEntry)
                     panelMenuCommand.SubCommands.Insert(panelMenuCommand.SubCommands.Count - 2, 29535);
             }
-            else if (!flag)
-                panelMenuCommand.SubCommands.RemoveAt(num);
+            else if (!showEntry)
+                panelMenuCommand.SubCommands.RemoveAt(entryIndex);
             panelMenuCommand.Commands.IgnoreDirty = ignoreDirty;
             Ambient.GetCommand(CommandId.ShowHideGridLines).Checked = Grids.Major.Visible;
             Ambient.GetCommand(CommandId.MoveToRightLeft).Checked = Position == AxisPosition.Far;
