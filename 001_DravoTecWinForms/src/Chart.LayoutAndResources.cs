@@ -19,10 +19,10 @@ namespace DravoTec.WinForms
         dockableBar.BarEvent( BarEvent.SetDoubleBuffer, false );
     }
 
-    private void RemoveFrameBars( bool flag )
+    private void RemoveFrameBars( bool disposing )
     {
       if ( frame != null )
-        frame.RemoveAll( flag );
+        frame.RemoveAll( disposing );
     }
 
     internal SeriesPainter PaintBar( PaintBar paintBar, IGraphicsEx graphics, Rectangle bounds )

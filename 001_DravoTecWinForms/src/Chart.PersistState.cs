@@ -82,12 +82,12 @@ namespace DravoTec.WinForms
             FileContents contents;
             bool nested;
             bool found;
-            int num;
+            int fileVersion;
             LabelFlags flags;
             this.dialogCommands = this.commands;
             reader.AddAssemblyReference(typeof(SysaVo.WinForms.Data.DataField).Assembly.GetName());
             reader.AddAssemblyReference(AssemblyAuthorizer.ResolveControlType("SysaVo.{0}.QueryableProvider.8"), typeof(SysaVo.WinForms.Data.DataField).Assembly.GetName().Version);
-            num = 0x1b;
+            fileVersion = 0x1b;
             nested = ((int)reader.Style & 2) != 0;
             if (!reader.Start(this.settings, "CFX8"))
             {
@@ -98,13 +98,13 @@ namespace DravoTec.WinForms
             contents = (FileContents)reader.FileContents;
             if (nested)
             {
-                reader.FileVersion = num;
+                reader.FileVersion = fileVersion;
             }
             else
             {
-                reader.Read("_Build", ref num);
-                reader.FileVersion = num;
-                if (num > 0x1b)
+                reader.Read("_Build", ref fileVersion);
+                reader.FileVersion = fileVersion;
+                if (fileVersion > 0x1b)
                 {
                     throw new FormatException(this.LookupString("InvalidFileVersion"));
                 }
