@@ -34,8 +34,8 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
       }
 
     //--------------------------------------------------------------
-    public NestedFilterCondition( DataField A_0 )
-      : base( A_0 )
+    public NestedFilterCondition( DataField dataField )
+      : base( dataField )
       {
       m_PropertyManager = new PropertyManager( s_PropertyNames, new int[ 1 ] );
       }
@@ -71,22 +71,22 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
 
 
     //---------------------------------------------------------------
-    protected override void AddChildLeaves( IOperand< bool > A_0 )
+    protected override void AddChildLeaves( IOperand< bool > condition )
       {
       }
 
 
     //---------------------------------------------------------------
-    public new bool GetItemValue ( int A_0 )
+    public new bool GetItemValue ( int index )
       {
       // Day indexes pass straight through to the inner condition, which decides their valid range.
-      return GetOrCreateInnerCondition().GetDay ( A_0 ) ;
+      return GetOrCreateInnerCondition().GetDay ( index ) ;
       }
 
     //---------------------------------------------------------------
-    public new void SetItemValue ( int A_0, bool A_1 )
+    public new void SetItemValue ( int index, bool value )
       {
-      GetOrCreateInnerCondition().SetDay ( A_0, A_1 ) ;
+      GetOrCreateInnerCondition().SetDay ( index, value ) ;
       }
 
     //---------------------------------------------------------------
@@ -104,27 +104,27 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
       return l_Ret;
       }
     //---------------------------------------------------------------------
-    protected override void ResolveNestedProperties( BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5 )
+    protected override void ResolveNestedProperties( BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty )
       {
-      m_PropertyManager.SaveState( A_0, A_1, A_2 );
+      m_PropertyManager.SaveState( savedPropertyManagers, level, index );
       // The base condition is written one level deeper at slot 0, and the inner condition at slot
       // 1, so restore must use the same depth and slot order.
-      base.ResolveNestedProperties( A_0, A_1 + 1, 0, A_3, out A_4, out A_5 );
-      BuildContainerCollection().ResolveNestedProperties( ref m_PropertyManager, A_0, A_1 + 1, 1, A_3, ref A_4, ref A_5 );
+      base.ResolveNestedProperties( savedPropertyManagers, level + 1, 0, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty );
+      BuildContainerCollection().ResolveNestedProperties( ref m_PropertyManager, savedPropertyManagers, level + 1, 1, reverseOperations, ref isAnyPropertySet, ref isAnyPropertyDirty );
       }
     //---------------------------------------------------------------------
-    protected override void RestorePropertyManagers( BinaryReader A_0, int A_1, int A_2, bool A_3 )
+    protected override void RestorePropertyManagers( BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations )
       {
-      m_PropertyManager.RestoreFromState( A_0, A_1, A_2 );
+      m_PropertyManager.RestoreFromState( savedPropertyManagers, level, index );
       // Must mirror the save order exactly: own state first, then the base at slot 0, then the
       // inner condition at slot 1.
-      base.RestorePropertyManagers( A_0, A_1 + 1, 0, A_3 );
-      BuildContainerCollection().RestorePropertyManagers( ref m_PropertyManager, A_0, A_1 + 1, 1, A_3 );
+      base.RestorePropertyManagers( savedPropertyManagers, level + 1, 0, reverseOperations );
+      BuildContainerCollection().RestorePropertyManagers( ref m_PropertyManager, savedPropertyManagers, level + 1, 1, reverseOperations );
       }
     //---------------------------------------------------------------------
-    void IPropertyManagerContainer.RestorePropertyManagers( BinaryReader A_0, int A_1, int A_2, bool A_3 )
+    void IPropertyManagerContainer.RestorePropertyManagers( BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations )
       {
-      RestorePropertyManagers( A_0, A_1, A_2, A_3 );
+      RestorePropertyManagers( savedPropertyManagers, level, index, reverseOperations );
       }
 
     //---------------------------------------------------------------------
@@ -151,32 +151,32 @@ internal partial class DataFieldConditionEditor : ConditionEditorBase, ICheckBox
       }
 
     //---------------------------------------------------------------------
-    protected override void Save( IPersistWriter A_0 )
+    protected override void Save( IPersistWriter writer )
       {
-      base.Save( A_0 );
+      base.Save( writer );
 
-      m_PropertyManager.Save( A_0 );
+      m_PropertyManager.Save( writer );
 
-      A_0.WriteObject( "InnerCondition", m_InnerCondition, typeof( DayOfWeekConditionEditor.DayOfWeekCondition ) );
+      writer.WriteObject( "InnerCondition", m_InnerCondition, typeof( DayOfWeekConditionEditor.DayOfWeekCondition ) );
       }
 
     //--------------------------------------------------------------
-    protected override void Load( IPersistReader A_0 )
+    protected override void Load( IPersistReader reader )
       {
-      base.Load( A_0 );
+      base.Load( reader );
 
-      m_PropertyManager.Load( A_0 );
+      m_PropertyManager.Load( reader );
 
       // Fast-style loads keep the current inner condition when the entry is absent; only a full
       // load resets it.
-      bool l_Fast = (0 != (A_0.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues));
+      bool l_Fast = (0 != (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues));
       bool l_Found = false;
 
       // The inner condition is read only when the property manager marks slot 0 as serialized;
       // otherwise l_Found stays false.
-      if( m_PropertyManager.ShouldSerialize( A_0, 0 ) )
+      if( m_PropertyManager.ShouldSerialize( reader, 0 ) )
         {
-        DayOfWeekConditionEditor.DayOfWeekCondition l_InnerCondition = (DayOfWeekConditionEditor.DayOfWeekCondition)A_0.ReadObject( "InnerCondition", m_InnerCondition, typeof( DayOfWeekConditionEditor.DayOfWeekCondition ), out l_Found );
+        DayOfWeekConditionEditor.DayOfWeekCondition l_InnerCondition = (DayOfWeekConditionEditor.DayOfWeekCondition)reader.ReadObject( "InnerCondition", m_InnerCondition, typeof( DayOfWeekConditionEditor.DayOfWeekCondition ), out l_Found );
 
         if( l_Found )
           {
