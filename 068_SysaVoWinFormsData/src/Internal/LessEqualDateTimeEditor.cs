@@ -21,12 +21,12 @@ namespace SysaVo.WinForms.Data.Internal
 		/// DateTime less-or-equal condition, whose value is cast to VariableDateTime and whose
 		/// level is left as it was. Any other condition type is rejected with false.
 		/// </summary>
-		protected override bool SetConditionProtected(ITreeFieldFilteringCondition A_0)
+		protected override bool SetConditionProtected(ITreeFieldFilteringCondition newCondition)
 		{
-			LessEqualDateTimeEditor.DateTimeLessEqualCondition condition = A_0 as LessEqualDateTimeEditor.DateTimeLessEqualCondition;
+			LessEqualDateTimeEditor.DateTimeLessEqualCondition condition = newCondition as LessEqualDateTimeEditor.DateTimeLessEqualCondition;
 			if (condition == null)
 			{
-				ConditionEditorBase.LessThanOrEqualCondition<System.DateTime> dateTimeCondition = A_0 as ConditionEditorBase.LessThanOrEqualCondition<System.DateTime>;
+				ConditionEditorBase.LessThanOrEqualCondition<System.DateTime> dateTimeCondition = newCondition as ConditionEditorBase.LessThanOrEqualCondition<System.DateTime>;
 				if (dateTimeCondition != null)
 				{
 					this.SetVariableDateTime((SysaVo.WinForms.Data.Expressions.VariableDateTime) dateTimeCondition.Value);
@@ -168,10 +168,10 @@ namespace SysaVo.WinForms.Data.Internal
 				get {
 				return base.DataField;
 			}
-				set { DataField A_0 = value;
-				base.DataField = A_0;
-				DateTimeDataField field1 = (DateTimeDataField) A_0;
-				if (field1.ContentType == DateTimeDataField.DateTimeContent.Date)
+				set { DataField dataField = value;
+				base.DataField = dataField;
+				DateTimeDataField dateTimeField = (DateTimeDataField) dataField;
+				if (dateTimeField.ContentType == DateTimeDataField.DateTimeContent.Date)
 				{
 					this.SetLevel(DateTimeLevel.Day);
 				}
@@ -203,25 +203,25 @@ namespace SysaVo.WinForms.Data.Internal
 			}
 
 			/// <summary>
-			/// This class's properties are saved at depth A_1, and nested ones at A_1 + 1. The set
+			/// This class's properties are saved at depth nestingLevel, and nested ones at nestingLevel + 1. The set
 			/// and dirty flags are ORed with this manager's flags, so the caller sees a change from
 			/// any depth.
 			/// </summary>
-			protected override void ResolveNestedProperties(BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
+			protected override void ResolveNestedProperties(BinaryWriter savedPropertyManagers, int nestingLevel, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
 			{
-				this.propertyManager.SaveState(A_0, A_1, A_2);
-				base.ResolveNestedProperties(A_0, A_1 + 1, 0, A_3, out A_4, out A_5);
-				A_4 |= this.propertyManager.IsAnySet;
-				A_5 |= this.propertyManager.IsAnyDirty;
+				this.propertyManager.SaveState(savedPropertyManagers, nestingLevel, index);
+				base.ResolveNestedProperties(savedPropertyManagers, nestingLevel + 1, 0, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
+				isAnyPropertySet |= this.propertyManager.IsAnySet;
+				isAnyPropertyDirty |= this.propertyManager.IsAnyDirty;
 			}
 
 			/// <summary>
-			/// Must mirror SaveProperties: own state first at A_1, then nested state at A_1 + 1.
+			/// Must mirror SaveProperties: own state first at nestingLevel, then nested state at nestingLevel + 1.
 			/// </summary>
-			protected override void RestorePropertyManagers(BinaryReader A_0, int A_1, int A_2, bool A_3)
+			protected override void RestorePropertyManagers(BinaryReader savedPropertyManagers, int nestingLevel, int index, bool reverseOperations)
 			{
-				this.propertyManager.RestoreFromState(A_0, A_1, A_2);
-				base.RestorePropertyManagers(A_0, A_1 + 1, 0, A_3);
+				this.propertyManager.RestoreFromState(savedPropertyManagers, nestingLevel, index);
+				base.RestorePropertyManagers(savedPropertyManagers, nestingLevel + 1, 0, reverseOperations);
 			}
 
 			protected override void ResetDirty()
@@ -236,35 +236,35 @@ namespace SysaVo.WinForms.Data.Internal
 				this.propertyManager.MakeSetDirty();
 			}
 
-			protected override void Save(IPersistWriter A_0)
+			protected override void Save(IPersistWriter writer)
 			{
-				base.Save(A_0);
-				this.propertyManager.Save(A_0);
+				base.Save(writer);
+				this.propertyManager.Save(writer);
 				// The level is written after the base data and the property manager.
 				// LoadPersistent reads in the same order, so changing one side alone breaks
 				// restoring.
-				A_0.WriteEnum("Level", (ulong) (int) this.GetLevel(), typeof(DateTimeLevel));
+				writer.WriteEnum("Level", (ulong) (int) this.GetLevel(), typeof(DateTimeLevel));
 			}
 
-			protected override void Load(IPersistReader A_0)
+			protected override void Load(IPersistReader reader)
 			{
-				base.Load(A_0);
-				this.propertyManager.Load(A_0);
+				base.Load(reader);
+				this.propertyManager.Load(reader);
 				// Bit 1 of Style clear selects the branch below, where a missing "Level" entry
 				// resets the level to ExactTime. With the bit set, the level already held is kept.
-				bool flag1 = ((int) A_0.Style & 1) == 0;
-				bool flag2 = false;
+				bool resetIfMissing = ((int) reader.Style & 1) == 0;
+				bool levelFound = false;
 				// The "Level" entry is read only when the property manager reports property 0 as
-				// serialized. Otherwise flag2 stays false.
-				if (this.propertyManager.ShouldSerialize(A_0, 0))
+				// serialized. Otherwise levelFound stays false.
+				if (this.propertyManager.ShouldSerialize(reader, 0))
 				{
-					DateTimeLevel readLevel = (DateTimeLevel) ((int) A_0.ReadEnum("Level", typeof(DateTimeLevel), out flag2));
-					if (flag2)
+					DateTimeLevel readLevel = (DateTimeLevel) ((int) reader.ReadEnum("Level", typeof(DateTimeLevel), out levelFound));
+					if (levelFound)
 					{
 						this.SetLevel(readLevel);
 					}
 				}
-				if (flag1 && !flag2)
+				if (resetIfMissing && !levelFound)
 				{
 					this.SetLevel(DateTimeLevel.ExactTime);
 				}
