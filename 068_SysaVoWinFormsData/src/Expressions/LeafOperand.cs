@@ -41,9 +41,9 @@ namespace SysaVo.WinForms.Data.Expressions
 			}
 		}
 
-		void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
+		void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
 		{
-			ResolveNestedProperties(A_0, A_1, A_2, A_3, out A_4, out A_5);
+			ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
 		}
 
 		[CLSCompliant(false)]
@@ -53,9 +53,9 @@ namespace SysaVo.WinForms.Data.Expressions
 			propertyManagerContainers.RestorePropertyManagers(ref pm, savedPropertyManagers, level + 1, 0, reverseOperations);
 		}
 
-		void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader A_0, int A_1, int A_2, bool A_3)
+		void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
 		{
-			RestorePropertyManagers(A_0, A_1, A_2, A_3);
+			RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
 		}
 
 		protected virtual void ResetDirty()
@@ -78,9 +78,9 @@ namespace SysaVo.WinForms.Data.Expressions
 			MakeSetDirty();
 		}
 
-		void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter A_0)
+		void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter writer)
 		{
-			Save(A_0);
+			Save(writer);
 		}
 
 		[CLSCompliant(false)]
@@ -94,9 +94,9 @@ namespace SysaVo.WinForms.Data.Expressions
 			writer.WriteObject("Parent", Parent, null);
 		}
 
-		void SysaVo.WinForms.Internal.IPersistable.Load(SysaVo.WinForms.Internal.IPersistReader A_0)
+		void SysaVo.WinForms.Internal.IPersistable.Load(SysaVo.WinForms.Internal.IPersistReader reader)
 		{
-			Load(A_0);
+			Load(reader);
 		}
 
 		[CLSCompliant(false)]
@@ -267,9 +267,9 @@ namespace SysaVo.WinForms.Data.Expressions
 				get { return null; }
 			}
 
-			void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
+			void SysaVo.WinForms.Internal.IPropertyManagerContainer.ResolveNestedProperties(System.IO.BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
 			{
-				ResolveNestedProperties(A_0, A_1, A_2, A_3, out A_4, out A_5);
+				ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
 			}
 
 			[CLSCompliant(false)]
@@ -278,9 +278,9 @@ namespace SysaVo.WinForms.Data.Expressions
 				pm.RestoreFromState(savedPropertyManagers, level, index);
 			}
 
-			void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader A_0, int A_1, int A_2, bool A_3)
+			void SysaVo.WinForms.Internal.IPropertyManagerContainer.RestorePropertyManagers(System.IO.BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
 			{
-				RestorePropertyManagers(A_0, A_1, A_2, A_3);
+				RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
 			}
 
 			protected virtual void ResetDirty()
@@ -303,9 +303,9 @@ namespace SysaVo.WinForms.Data.Expressions
 				MakeSetDirty();
 			}
 
-			void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter A_0)
+			void SysaVo.WinForms.Internal.IPersistable.Save(SysaVo.WinForms.Internal.IPersistWriter writer)
 			{
-				Save(A_0);
+				Save(writer);
 			}
 
 			[CLSCompliant(false)]
@@ -319,9 +319,9 @@ namespace SysaVo.WinForms.Data.Expressions
 				WriteValues(writer);
 			}
 
-			void SysaVo.WinForms.Internal.IPersistable.Load(SysaVo.WinForms.Internal.IPersistReader A_0)
+			void SysaVo.WinForms.Internal.IPersistable.Load(SysaVo.WinForms.Internal.IPersistReader reader)
 			{
-				Load(A_0);
+				Load(reader);
 			}
 
 			[CLSCompliant(false)]
