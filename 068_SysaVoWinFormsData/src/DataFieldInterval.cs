@@ -30,9 +30,9 @@ namespace SysaVo.WinForms.Data
                 return this;
             }
 
-            int IComparer.Compare(object A_0, object A_1)
+            int IComparer.Compare(object x, object y)
             {
-                return CompareObjects(A_0, A_1);
+                return CompareObjects(x, y);
             }
 
             /// <summary>
