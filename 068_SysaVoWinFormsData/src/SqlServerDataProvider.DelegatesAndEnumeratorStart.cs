@@ -25,12 +25,12 @@ namespace SysaVo.WinForms.Data
 		private sealed partial class DescriptorEnumerator : IEnumerator<object>
 		{
 			[System.Diagnostics.DebuggerHidden]
-			public DescriptorEnumerator(int A_0)
+			public DescriptorEnumerator(int initialState)
 			{
 				// The constructor argument becomes the starting state; the enumerator's own
 				// members read and advance it, so the value passed here must match the state they
 				// expect at the start.
-				this.state = A_0;
+				this.state = initialState;
 			}
 
 			/// <summary>
@@ -51,9 +51,9 @@ namespace SysaVo.WinForms.Data
 		/// Generic over the value's type, so one callback shape formats a value of any type to
 		/// text.
 		/// </summary>
-		private delegate string DataFieldList<T0>(T0 A_0);
+		private delegate string DataFieldList<T0>(T0 value);
 
-		private delegate string OperationFormatter(OperationBase A_0);
+		private delegate string OperationFormatter(OperationBase operation);
 
 	#endregion
 	}

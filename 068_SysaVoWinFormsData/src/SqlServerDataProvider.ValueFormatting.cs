@@ -317,14 +317,14 @@ namespace SysaVo.WinForms.Data
             return result;
         }
 
-        private string FormatOperation(OperationBase A_0)
+        private string FormatOperation(OperationBase operation)
         {
-            if (!OperationFormats.TryGetValue(((IOperand)A_0).ID, out OperationFormatter format))
+            if (!OperationFormats.TryGetValue(((IOperand)operation).ID, out OperationFormatter format))
             {
                 throw new Exception(
-                    $"Operation ID '{((IOperand)A_0).ID}' was not found");
+                    $"Operation ID '{((IOperand)operation).ID}' was not found");
             }
-            IOperand[] children = A_0.Children;
+            IOperand[] children = operation.Children;
             string[] formatted = new string[children.Length];
             for (int i = 0; i < children.Length;)
             {
@@ -334,7 +334,7 @@ namespace SysaVo.WinForms.Data
             // The formatter returns a composite format string whose {0}, {1}... placeholders take
             // the children in order. The whole result is wrapped in parentheses so it nests safely
             // inside a larger expression.
-            string content = string.Format(format(A_0), formatted);
+            string content = string.Format(format(operation), formatted);
             return $"({content})";
         }
         #endregion
