@@ -101,15 +101,15 @@ namespace SysaVo.WinForms.Data
     bool IQueryableDataProvider.ApplySorting(IIndexableEnumerable<DataField> unsortedFields, ISortingExpression sortingExpression,
       IIndexableEnumerable<DataField> sortedFields)
     {
-      bool flag0, flag1;
-      IDataFieldSortingExpression dataFieldSortingExpression0;
-      TreeDataFieldSortingExpression treeDataFieldSortingExpression0;
-      TreeSortingExpressionBase sortingExpression1;
-      IOperand sortingTree0;
+      bool hadSorting, isApplied;
+      IDataFieldSortingExpression fieldSortingExpression;
+      TreeDataFieldSortingExpression treeFieldSortingExpression;
+      TreeSortingExpressionBase treeSortingExpression;
+      IOperand sortingOperand;
 
       // Remember whether any sorting was in effect before it is cleared, so removing an existing
       // sort still marks the data as changed even when the new sort is rejected.
-      flag0 = this.SortingFields != null || this.SortingExpression != null;
+      hadSorting = this.SortingFields != null || this.SortingExpression != null;
       this.SortingFields = null;
       this.SortingExpression = null;
 
@@ -117,38 +117,38 @@ namespace SysaVo.WinForms.Data
       // sorting expression below is still checked.
       if (unsortedFields == null || unsortedFields.Count == 0)
       {
-        flag1 = true;
+        isApplied = true;
       }
       else if (ContainsAllFields(unsortedFields, sortedFields))
       {
-        flag1 = true;
-        foreach (DataField dataField0 in unsortedFields)
+        isApplied = true;
+        foreach (DataField field in unsortedFields)
         {
-          dataFieldSortingExpression0 = dataField0.SortingExpression;
-          if (dataFieldSortingExpression0 == null) continue;
-          treeDataFieldSortingExpression0 = dataFieldSortingExpression0 as TreeDataFieldSortingExpression;
-          if (treeDataFieldSortingExpression0 == null ||
-            !this.OperandUsesFields(treeDataFieldSortingExpression0.Tree, sortedFields))
+          fieldSortingExpression = field.SortingExpression;
+          if (fieldSortingExpression == null) continue;
+          treeFieldSortingExpression = fieldSortingExpression as TreeDataFieldSortingExpression;
+          if (treeFieldSortingExpression == null ||
+            !this.OperandUsesFields(treeFieldSortingExpression.Tree, sortedFields))
           {
-            flag1 = false;
+            isApplied = false;
             break;
           }
         }
       }
       else
       {
-        flag1 = false;
+        isApplied = false;
       }
 
-      if (flag1)
+      if (isApplied)
       {
-        sortingExpression1 = sortingExpression as TreeSortingExpressionBase;
-        sortingTree0 = (sortingExpression1 != null) ? sortingExpression1.Tree : null;
+        treeSortingExpression = sortingExpression as TreeSortingExpressionBase;
+        sortingOperand = (treeSortingExpression != null) ? treeSortingExpression.Tree : null;
         // A null sorting expression is accepted, but a non-tree one yields a null tree here and is
         // rejected by the field check.
-        if (sortingExpression != null && !this.OperandUsesFields(sortingTree0, sortedFields))
+        if (sortingExpression != null && !this.OperandUsesFields(sortingOperand, sortedFields))
         {
-          flag1 = false;
+          isApplied = false;
         }
         else
         {
@@ -158,14 +158,14 @@ namespace SysaVo.WinForms.Data
             // sort.
             this.SortingFields = new List<DataField>(unsortedFields);
           }
-          this.SortingExpression = sortingExpression1;
+          this.SortingExpression = treeSortingExpression;
         }
       }
 
       // The data is marked changed when sorting was cleared or newly applied; a previous change
       // flag is never reset here.
-      this.DataChanged |= flag0 || flag1;
-      return flag1;
+      this.DataChanged |= hadSorting || isApplied;
+      return isApplied;
     }
     /// <summary>
     /// Applies tree-based grouping to the collection of fields.
@@ -182,14 +182,14 @@ namespace SysaVo.WinForms.Data
     bool IQueryableDataProvider.ApplyGroupping(IIndexableEnumerable<DataField> ungroupedFields,
       IIndexableEnumerable<DataField> sortedFields)
     {
-      bool flag0 = false, flag1;
+      bool isApplied = false, hadGrouping;
 
       // The reader is closed before the grouping state is rebuilt, so no open reader is left
       // reading with the old grouping.
       this.CloseReader();
       // Capture whether grouping existed before the state is cleared, so that dropping it also
       // counts as a change.
-      flag1 = this.HasGrouping;
+      hadGrouping = this.HasGrouping;
 
       this.ConstantGrouping = false;
       this.GroupingFields.Clear();
@@ -206,57 +206,57 @@ namespace SysaVo.WinForms.Data
         Dictionary<DataField, TreeGroupingExpression> groupingExpressions =
           new Dictionary<DataField, TreeGroupingExpression>();
         List<DataField> groupingFields = new List<DataField>(ungroupedFields);
-        flag0 = true;
+        isApplied = true;
 
         // Fields are walked in the order of sortedFields, not ungroupedFields, so the split lists
         // keep the column order of the full field set.
-        foreach (DataField dataField0 in sortedFields)
+        foreach (DataField field in sortedFields)
         {
-          if (groupingFields.Contains(dataField0))
+          if (groupingFields.Contains(field))
           {
-            DataField.IGroupMembership groupMembership0 = dataField0.GroupMembership;
+            DataField.IGroupMembership groupMembership = field.GroupMembership;
             // A constant grouping only sets the flag and adds no field to either list.
-            if (groupMembership0 is DataField.IConstantGrouping)
+            if (groupMembership is DataField.IConstantGrouping)
             {
               this.ConstantGrouping = true;
               continue;
             }
 
             bool isSupported;
-            IGroupingExpression groupExpression0 = groupMembership0.GetGroupExpression(
-              sortedFields, dataField0.SortDirection, out isSupported);
+            IGroupingExpression groupExpression = groupMembership.GetGroupExpression(
+              sortedFields, field.SortDirection, out isSupported);
             if (!isSupported)
             {
-              flag0 = false;
+              isApplied = false;
               break;
             }
 
             // A supported field with no expression is grouped on its raw column value.
-            if (groupExpression0 == null)
+            if (groupExpression == null)
             {
-              groupingFieldsWithoutExpression.Add(dataField0);
+              groupingFieldsWithoutExpression.Add(field);
               continue;
             }
 
-            TreeGroupingExpression treeGroupingExpression0 = groupExpression0 as TreeGroupingExpression;
-            if (treeGroupingExpression0 == null ||
-              !this.OperandUsesFields(treeGroupingExpression0.Tree, sortedFields))
+            TreeGroupingExpression treeGroupingExpression = groupExpression as TreeGroupingExpression;
+            if (treeGroupingExpression == null ||
+              !this.OperandUsesFields(treeGroupingExpression.Tree, sortedFields))
             {
-              flag0 = false;
+              isApplied = false;
               break;
             }
 
-            groupingExpressions.Add(dataField0, treeGroupingExpression0);
-            groupingFieldsWithExpression.Add(dataField0);
+            groupingExpressions.Add(field, treeGroupingExpression);
+            groupingFieldsWithExpression.Add(field);
           }
-          else if (!this.ShouldAggregate(dataField0.AggregationMethod))
+          else if (!this.ShouldAggregate(field.AggregationMethod))
           {
-            flag0 = false;
+            isApplied = false;
             break;
           }
         }
 
-        if (flag0)
+        if (isApplied)
         {
           this.GroupingFieldsWithoutExpression.AddRange(groupingFieldsWithoutExpression);
           this.GroupingFieldsWithExpression.AddRange(groupingFieldsWithExpression);
@@ -268,11 +268,11 @@ namespace SysaVo.WinForms.Data
         }
       }
 
-      this.DataChanged |= flag1 || flag0;
+      this.DataChanged |= hadGrouping || isApplied;
       // Descriptors are bound even when grouping is rejected, so every field's descriptors stay in
       // step with the current item properties.
       this.BindPropertyDescriptors(sortedFields);
-      return flag0;
+      return isApplied;
     }
 
     /// <summary>
@@ -287,8 +287,8 @@ namespace SysaVo.WinForms.Data
     {
       PropertyDescriptor pd;
 
-      DataField dataField0;
-      DataColumnDescriptor columnDescriptor0;
+      DataField field;
+      DataColumnDescriptor columnDescriptor;
 
       ItemProperties properties = this.GetItemProperties();
 
@@ -299,31 +299,31 @@ namespace SysaVo.WinForms.Data
 
       while (j < fields.Count)
       {
-        dataField0 = fields[j];
+        field = fields[j];
         // The field ID is looked up first and the data path only as a fallback, both ignoring
         // case.
-        pd = properties.Find(dataField0.ID, true);
+        pd = properties.Find(field.ID, true);
 
         if (pd == null)
         {
-          pd = properties.Find(dataField0.DataPath, true);
+          pd = properties.Find(field.DataPath, true);
         }
 
         if (pd != null)
         {
-          columnDescriptor0 = pd as DataColumnDescriptor;
-          if (columnDescriptor0 != null)
+          columnDescriptor = pd as DataColumnDescriptor;
+          if (columnDescriptor != null)
           {
-            columnDescriptor0.SetOrdinal(i++);
-            columnDescriptor0.SetDataIndex(j);
+            columnDescriptor.SetOrdinal(i++);
+            columnDescriptor.SetDataIndex(j);
           }
 
-          dataField0.PropertyDescriptors = new PropertyDescriptor[] { pd };
+          field.PropertyDescriptors = new PropertyDescriptor[] { pd };
         }
         else
         {
           // A field with no matching property loses any descriptors left from an earlier binding.
-          dataField0.PropertyDescriptors = null;
+          field.PropertyDescriptors = null;
         }
         j++;
       }
@@ -343,32 +343,32 @@ namespace SysaVo.WinForms.Data
     /// </returns>
     bool IQueryableDataProvider.ApplyItemLevelFiltering(IFilteringCondition condition, IIndexableEnumerable<DataField> unfilteredFields)
     {
-      bool flag0 = false, flag1 = false;
-      ITreeFilteringCondition treeFilteringCondition0 = null;
+      bool hadFilter = false, isApplied = false;
+      ITreeFilteringCondition treeCondition = null;
 
       // The reader is closed before the filter changes, so later reads follow the new filter.
       this.CloseReader();
       // Any existing filter is dropped first, so a rejected or null condition leaves the data
       // unfiltered.
-      flag0 = this.ItemLevelFiltering != null;
+      hadFilter = this.ItemLevelFiltering != null;
       this.ItemLevelFiltering = null;
-      treeFilteringCondition0 = condition as ITreeFilteringCondition;
+      treeCondition = condition as ITreeFilteringCondition;
 
-      IOperand filteringTree0 = (treeFilteringCondition0 != null) ? treeFilteringCondition0.Tree : null;
+      IOperand filteringTree = (treeCondition != null) ? treeCondition.Tree : null;
 
       // Only tree conditions whose operands all refer to unfilteredFields are accepted; anything
       // else is left for the caller to apply.
-      if (filteringTree0 != null)
+      if (filteringTree != null)
       {
-        if (this.OperandUsesFields(filteringTree0, unfilteredFields))
+        if (this.OperandUsesFields(filteringTree, unfilteredFields))
         {
-          this.ItemLevelFiltering = treeFilteringCondition0;
-          flag1 = true;
+          this.ItemLevelFiltering = treeCondition;
+          isApplied = true;
         }
       }
 
-      this.DataChanged |= flag0 || flag1;
-      return flag1;
+      this.DataChanged |= hadFilter || isApplied;
+      return isApplied;
     }
 
     #endregion
