@@ -52,25 +52,25 @@ namespace SysaVo.WinForms.Data.Internal
 			/// </summary>
 			protected override SysaVo.WinForms.Data.Expressions.IOperand<bool> CreateOperation()
 			{
-				SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual lessThanEqual1;
-				SysaVo.WinForms.Data.Expressions.IOperand<bool> opearnd1 = null;
+				SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual dateComparison;
+				SysaVo.WinForms.Data.Expressions.IOperand<bool> condition = null;
 				DateTimeLevel level = this.GetLevel();
 				switch (level)
 				{
 					case DateTimeLevel.ExactTime:
-						lessThanEqual1 = new SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual();
-						lessThanEqual1.LeftHandOperand = (DateTimeLeaf) (object) this.FieldLeaf;
-						lessThanEqual1.RightHandOperand = this.Value.GetLeaf();
-						opearnd1 = lessThanEqual1;
+						dateComparison = new SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual();
+						dateComparison.LeftHandOperand = (DateTimeLeaf) (object) this.FieldLeaf;
+						dateComparison.RightHandOperand = this.Value.GetLeaf();
+						condition = dateComparison;
 						break;
 					case DateTimeLevel.Time:
 						// Both sides are reduced to time of day, so only the clock part is
 						// compared and the date is ignored.
-						opearnd1 = new SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual((SysaVo.WinForms.Data.Expressions.IOperand<System.DateTime>) new SysaVo.WinForms.Data.Expressions.TimeOfDate((DateTimeDataField) this.DataField), (SysaVo.WinForms.Data.Expressions.IOperand<System.DateTime>) new SysaVo.WinForms.Data.Expressions.TimeOfDate(this.Value.GetLeaf()));
+						condition = new SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual((SysaVo.WinForms.Data.Expressions.IOperand<System.DateTime>) new SysaVo.WinForms.Data.Expressions.TimeOfDate((DateTimeDataField) this.DataField), (SysaVo.WinForms.Data.Expressions.IOperand<System.DateTime>) new SysaVo.WinForms.Data.Expressions.TimeOfDate(this.Value.GetLeaf()));
 						break;
 					case DateTimeLevel.Day:
-						lessThanEqual1 = new SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual();
-						lessThanEqual1.LeftHandOperand = (DateTimeLeaf) (object) this.FieldLeaf;
+						dateComparison = new SysaVo.WinForms.Data.Expressions.DateTimeLessThanEqual();
+						dateComparison.LeftHandOperand = (DateTimeLeaf) (object) this.FieldLeaf;
 						if (this.Value.DateType == SysaVo.WinForms.Data.Expressions.VariableDateTimeLeaf.VariableDateType.Fixed)
 						{
 							DateTimeLeaf dayLeaf = new DateTimeLeaf();
@@ -78,84 +78,84 @@ namespace SysaVo.WinForms.Data.Internal
 							// gives 2020-03-10 23:59:59.9999999. Only Fixed values get this; other
 							// date types pass their leaf through unchanged.
 							dayLeaf.Value = ((System.DateTime) this.Value).Date.AddDays(1).AddTicks(-1);
-							lessThanEqual1.RightHandOperand = dayLeaf;
+							dateComparison.RightHandOperand = dayLeaf;
 						}
 						else
 						{
-							lessThanEqual1.RightHandOperand = this.Value.GetLeaf();
+							dateComparison.RightHandOperand = this.Value.GetLeaf();
 						}
-						opearnd1 = lessThanEqual1;
+						condition = dateComparison;
 						break;
 					case DateTimeLevel.DayOfMonth:
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual4 = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual5 = lessThanEqual4;
-						SysaVo.WinForms.Data.Expressions.DateTimeDayOfMonth operand1 = new SysaVo.WinForms.Data.Expressions.DateTimeDayOfMonth();
-						operand1.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
-						lessThanEqual5.LeftHandOperand = operand1;
-						lessThanEqual5 = lessThanEqual4;
-						SysaVo.WinForms.Data.Expressions.NumericLeaf operand2 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-						SysaVo.WinForms.Data.Expressions.NumericLeaf rightHandOperand1 = operand2;
-						operand2.Value = (double) this.Value.Day;
-						lessThanEqual5.RightHandOperand = rightHandOperand1;
-						opearnd1 = lessThanEqual4;
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual dayComparison = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual dayComparisonAlias = dayComparison;
+						SysaVo.WinForms.Data.Expressions.DateTimeDayOfMonth dayOfMonth = new SysaVo.WinForms.Data.Expressions.DateTimeDayOfMonth();
+						dayOfMonth.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
+						dayComparisonAlias.LeftHandOperand = dayOfMonth;
+						dayComparisonAlias = dayComparison;
+						SysaVo.WinForms.Data.Expressions.NumericLeaf dayNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+						SysaVo.WinForms.Data.Expressions.NumericLeaf dayNumberAlias = dayNumber;
+						dayNumber.Value = (double) this.Value.Day;
+						dayComparisonAlias.RightHandOperand = dayNumberAlias;
+						condition = dayComparison;
 						break;
 					case DateTimeLevel.MonthOfYear:
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual2 = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual10 = lessThanEqual2;
-						SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear operand7 = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
-						operand7.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
-						lessThanEqual10.LeftHandOperand = operand7;
-						lessThanEqual10 = lessThanEqual2;
-						SysaVo.WinForms.Data.Expressions.NumericLeaf operand8 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-						SysaVo.WinForms.Data.Expressions.NumericLeaf rightHandOperand4 = operand8;
-						operand8.Value = (double) this.Value.Month;
-						lessThanEqual10.RightHandOperand = rightHandOperand4;
-						opearnd1 = lessThanEqual2;
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual monthComparison = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual monthComparisonAlias = monthComparison;
+						SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear monthOfYear = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
+						monthOfYear.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
+						monthComparisonAlias.LeftHandOperand = monthOfYear;
+						monthComparisonAlias = monthComparison;
+						SysaVo.WinForms.Data.Expressions.NumericLeaf monthNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+						SysaVo.WinForms.Data.Expressions.NumericLeaf monthNumberAlias = monthNumber;
+						monthNumber.Value = (double) this.Value.Month;
+						monthComparisonAlias.RightHandOperand = monthNumberAlias;
+						condition = monthComparison;
 						break;
 					case DateTimeLevel.Year:
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual3 = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual11 = lessThanEqual3;
-						SysaVo.WinForms.Data.Expressions.DateTimeYear operand9 = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
-						operand9.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
-						lessThanEqual11.LeftHandOperand = operand9;
-						lessThanEqual11 = lessThanEqual3;
-						SysaVo.WinForms.Data.Expressions.NumericLeaf operand10 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-						SysaVo.WinForms.Data.Expressions.NumericLeaf rightHandOperand5 = operand10;
-						operand10.Value = (double) this.Value.Year;
-						lessThanEqual11.RightHandOperand = rightHandOperand5;
-						opearnd1 = lessThanEqual3;
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual yearComparison = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual yearComparisonAlias = yearComparison;
+						SysaVo.WinForms.Data.Expressions.DateTimeYear year = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
+						year.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
+						yearComparisonAlias.LeftHandOperand = year;
+						yearComparisonAlias = yearComparison;
+						SysaVo.WinForms.Data.Expressions.NumericLeaf yearNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+						SysaVo.WinForms.Data.Expressions.NumericLeaf yearNumberAlias = yearNumber;
+						yearNumber.Value = (double) this.Value.Year;
+						yearComparisonAlias.RightHandOperand = yearNumberAlias;
+						condition = yearComparison;
 						break;
 					// Month and year are compared separately and joined with And. This is not a
 					// chronological bound: with 2021-06, a date in 2020-09 fails because 9 > 6.
 					case DateTimeLevel.MonthAndYear:
-						SysaVo.WinForms.Data.Expressions.And and2 = new SysaVo.WinForms.Data.Expressions.And();
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual12 = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual13 = lessThanEqual12;
-						SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear operand11 = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
-						operand11.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
-						lessThanEqual13.LeftHandOperand = operand11;
-						lessThanEqual13 = lessThanEqual12;
-						SysaVo.WinForms.Data.Expressions.NumericLeaf operand12 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-						SysaVo.WinForms.Data.Expressions.NumericLeaf rightHandOperand6 = operand12;
-						operand12.Value = (double) this.Value.Month;
-						lessThanEqual13.RightHandOperand = rightHandOperand6;
-						and2.LeftHandOperand = lessThanEqual12;
-						SysaVo.WinForms.Data.Expressions.And and5 = and2;
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual14 = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
-						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual lessThanEqual15 = lessThanEqual14;
-						SysaVo.WinForms.Data.Expressions.DateTimeYear operand13 = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
-						operand13.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
-						lessThanEqual15.LeftHandOperand = operand13;
-						lessThanEqual15 = lessThanEqual14;
-						SysaVo.WinForms.Data.Expressions.NumericLeaf operand14 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-						SysaVo.WinForms.Data.Expressions.NumericLeaf rightHandOperand7 = operand14;
-						operand14.Value = (double) this.Value.Year;
-						lessThanEqual15.RightHandOperand = rightHandOperand7;
-						and5.RightHandOperand = lessThanEqual14;
-						opearnd1 = and2;
+						SysaVo.WinForms.Data.Expressions.And monthAndYear = new SysaVo.WinForms.Data.Expressions.And();
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual bothMonthComparison = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual bothMonthComparisonAlias = bothMonthComparison;
+						SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear bothMonthOfYear = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
+						bothMonthOfYear.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
+						bothMonthComparisonAlias.LeftHandOperand = bothMonthOfYear;
+						bothMonthComparisonAlias = bothMonthComparison;
+						SysaVo.WinForms.Data.Expressions.NumericLeaf bothMonthNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+						SysaVo.WinForms.Data.Expressions.NumericLeaf bothMonthNumberAlias = bothMonthNumber;
+						bothMonthNumber.Value = (double) this.Value.Month;
+						bothMonthComparisonAlias.RightHandOperand = bothMonthNumberAlias;
+						monthAndYear.LeftHandOperand = bothMonthComparison;
+						SysaVo.WinForms.Data.Expressions.And monthAndYearAlias = monthAndYear;
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual bothYearComparison = new SysaVo.WinForms.Data.Expressions.NumericLessThanEqual();
+						SysaVo.WinForms.Data.Expressions.NumericLessThanEqual bothYearComparisonAlias = bothYearComparison;
+						SysaVo.WinForms.Data.Expressions.DateTimeYear bothYear = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
+						bothYear.Operand = (DateTimeLeaf) (object) this.FieldLeaf;
+						bothYearComparisonAlias.LeftHandOperand = bothYear;
+						bothYearComparisonAlias = bothYearComparison;
+						SysaVo.WinForms.Data.Expressions.NumericLeaf bothYearNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+						SysaVo.WinForms.Data.Expressions.NumericLeaf bothYearNumberAlias = bothYearNumber;
+						bothYearNumber.Value = (double) this.Value.Year;
+						bothYearComparisonAlias.RightHandOperand = bothYearNumberAlias;
+						monthAndYearAlias.RightHandOperand = bothYearComparison;
+						condition = monthAndYear;
 						break;
 				}
-				return opearnd1;
+				return condition;
 			}
 
 			protected override bool ShowAddChildLeaves
