@@ -94,47 +94,47 @@ namespace SysaVo.WinForms.Data.Internal
                         SysaVo.WinForms.Data.Expressions.DateTimeDayOfMonth dtdm = new SysaVo.WinForms.Data.Expressions.DateTimeDayOfMonth();
                         dtdm.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
                         ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = dtdm;
-                        SysaVo.WinForms.Data.Expressions.NumericLeaf nl = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-                        nl.Value = this.Value.Day;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = nl;
+                        SysaVo.WinForms.Data.Expressions.NumericLeaf dayNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+                        dayNumber.Value = this.Value.Day;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = dayNumber;
                         return dteCond;
                     case DateTimeLevel.MonthOfYear:
                         dteCond = new SysaVo.WinForms.Data.Expressions.NumericEqual();
-                        SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear dtmy = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
-                        dtmy.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = dtmy;
-                        SysaVo.WinForms.Data.Expressions.NumericLeaf nl2 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-                        nl2.Value = this.Value.Month;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = nl2;
+                        SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear monthOfYear = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
+                        monthOfYear.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = monthOfYear;
+                        SysaVo.WinForms.Data.Expressions.NumericLeaf monthNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+                        monthNumber.Value = this.Value.Month;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = monthNumber;
                         return dteCond;
                     case DateTimeLevel.Year:
                         dteCond = new SysaVo.WinForms.Data.Expressions.NumericEqual();
-                        SysaVo.WinForms.Data.Expressions.DateTimeYear dty = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
-                        dty.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = dty;
-                        SysaVo.WinForms.Data.Expressions.NumericLeaf nl3 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-                        nl3.Value = this.Value.Year;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = nl3;
+                        SysaVo.WinForms.Data.Expressions.DateTimeYear year = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
+                        year.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = year;
+                        SysaVo.WinForms.Data.Expressions.NumericLeaf yearNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+                        yearNumber.Value = this.Value.Year;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = yearNumber;
                         return dteCond;
                     // Month and year are combined with And, so March 2020 matches only dates whose
                     // month is 3 and whose year is 2020, not March of other years.
                     case DateTimeLevel.MonthAndYear:
                         dteCond = new SysaVo.WinForms.Data.Expressions.NumericEqual();
-                        SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear dtmy2 = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
-                        dtmy2.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = dtmy2;
-                        SysaVo.WinForms.Data.Expressions.NumericLeaf nl4 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-                        nl4.Value = this.Value.Month;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = nl4;
+                        SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear bothMonthOfYear = new SysaVo.WinForms.Data.Expressions.DateTimeMonthOfYear();
+                        bothMonthOfYear.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = bothMonthOfYear;
+                        SysaVo.WinForms.Data.Expressions.NumericLeaf bothMonthNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+                        bothMonthNumber.Value = this.Value.Month;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = bothMonthNumber;
                         SysaVo.WinForms.Data.Expressions.And an = new SysaVo.WinForms.Data.Expressions.And();
                         an.LeftHandOperand = dteCond;
                         dteCond = new SysaVo.WinForms.Data.Expressions.NumericEqual();
-                        SysaVo.WinForms.Data.Expressions.DateTimeYear dty2 = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
-                        dty2.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = dty2;
-                        SysaVo.WinForms.Data.Expressions.NumericLeaf nl5 = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
-                        nl5.Value = this.Value.Year;
-                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = nl5;
+                        SysaVo.WinForms.Data.Expressions.DateTimeYear bothYear = new SysaVo.WinForms.Data.Expressions.DateTimeYear();
+                        bothYear.Operand = (SysaVo.WinForms.Data.Expressions.DateTimeLeaf) this.FieldLeaf;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).LeftHandOperand = bothYear;
+                        SysaVo.WinForms.Data.Expressions.NumericLeaf bothYearNumber = new SysaVo.WinForms.Data.Expressions.NumericLeaf();
+                        bothYearNumber.Value = this.Value.Year;
+                        ((SysaVo.WinForms.Data.Expressions.NumericEqual)dteCond).RightHandOperand = bothYearNumber;
                         an.RightHandOperand = dteCond;
                         return an;
                 }
