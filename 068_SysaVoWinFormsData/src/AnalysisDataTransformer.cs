@@ -198,18 +198,18 @@ namespace SysaVo.WinForms.Data {
             // Handlers are combined with a compare-and-swap loop, so concurrent add/remove calls
             // never lose a subscription without taking a lock.
             add {
-                ListChangedEventHandler handler1, handler2;
+                ListChangedEventHandler originalHandler, combinedHandler;
                 do {
-                    handler1 = dataChangedHandler;
-                    handler2 = (ListChangedEventHandler)Delegate.Combine(handler1, value);
-                } while(Interlocked.CompareExchange(ref dataChangedHandler, handler2, handler1)!=handler1);
+                    originalHandler = dataChangedHandler;
+                    combinedHandler = (ListChangedEventHandler)Delegate.Combine(originalHandler, value);
+                } while(Interlocked.CompareExchange(ref dataChangedHandler, combinedHandler, originalHandler)!=originalHandler);
             }
             remove {
-                ListChangedEventHandler handler1, handler2;
+                ListChangedEventHandler originalHandler, reducedHandler;
                 do {
-                    handler1 = dataChangedHandler;
-                    handler2 = (ListChangedEventHandler)Delegate.Remove(handler1, value);
-                } while(Interlocked.CompareExchange(ref dataChangedHandler, handler2, handler1)!=handler1);
+                    originalHandler = dataChangedHandler;
+                    reducedHandler = (ListChangedEventHandler)Delegate.Remove(originalHandler, value);
+                } while(Interlocked.CompareExchange(ref dataChangedHandler, reducedHandler, originalHandler)!=originalHandler);
             }
         }
 
