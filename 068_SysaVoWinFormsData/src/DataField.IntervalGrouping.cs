@@ -20,16 +20,16 @@ namespace SysaVo.WinForms.Data
 
             protected override SysaVo.WinForms.Data.Expressions.IOperand<bool> CreateFilterConditionInternal(SysaVo.WinForms.Data.Expressions.ILeafOperand left, SysaVo.WinForms.Data.Expressions.ILeafOperand right)
             {
-                // The condition tests that "left" lies between temp1 and temp2,
+                // The condition tests that "left" lies between intervalStart and intervalEnd,
                 // the start and end of the interval that holds "right".
                 // The open end point decides which bound is exclusive; for a
                 // descending sort the interval runs from the higher value down.
 
-                SysaVo.WinForms.Data.Expressions.ILeafOperand temp1 = this.DataField.CreateLeafOperand(this.GetIntervalStart((T)right.Value, this.SortDirection));
+                SysaVo.WinForms.Data.Expressions.ILeafOperand intervalStart = this.DataField.CreateLeafOperand(this.GetIntervalStart((T)right.Value, this.SortDirection));
                 // Both bounds are computed from the same value, and GetIntervalStart runs first
                 // because in FirstRecord mode it may fix the origin that GetIntervalEnd then
                 // depends on.
-                SysaVo.WinForms.Data.Expressions.ILeafOperand temp2 = this.DataField.CreateLeafOperand(this.GetIntervalEnd((T)right.Value, this.SortDirection));
+                SysaVo.WinForms.Data.Expressions.ILeafOperand intervalEnd = this.DataField.CreateLeafOperand(this.GetIntervalEnd((T)right.Value, this.SortDirection));
 
                 // The descending case mirrors the ascending one: start is the higher value, so the
                 // comparisons flip direction but the open end point still decides which bound is
@@ -43,35 +43,35 @@ namespace SysaVo.WinForms.Data
                         if (this.OpenEndPoint == SysaVo.WinForms.Data.EndPoint.Right)
                         {
                             return new SysaVo.WinForms.Data.Expressions.And(
-                                this.CreateConditionOperand("greaterThanEqual", left, temp1),
-                                this.CreateConditionOperand("lessThan", left, temp2));
+                                this.CreateConditionOperand("greaterThanEqual", left, intervalStart),
+                                this.CreateConditionOperand("lessThan", left, intervalEnd));
                         }
                         else
                         {
                             // With the low end open, the start is exclusive and the end inclusive,
                             // so a boundary value falls into the lower interval instead.
                             return new SysaVo.WinForms.Data.Expressions.And(
-                                this.CreateConditionOperand("greaterThan", left, temp1),
-                                this.CreateConditionOperand("lessThanEqual", left, temp2));
+                                this.CreateConditionOperand("greaterThan", left, intervalStart),
+                                this.CreateConditionOperand("lessThanEqual", left, intervalEnd));
                         }
 
                     // Any direction other than Ascending is handled as Descending, so an
                     // unexpected value still yields a condition and never falls out of the switch.
                     case SysaVo.WinForms.Data.SortDirection.Descending:
                     default:
-                        // Here temp1 is the upper bound, so "lessThan" against the start excludes
+                        // Here intervalStart is the upper bound, so "lessThan" against the start excludes
                         // the high value when the high end is open.
                         if (this.OpenEndPoint == SysaVo.WinForms.Data.EndPoint.Right)
                         {
                             return new SysaVo.WinForms.Data.Expressions.And(
-                                this.CreateConditionOperand("lessThan", left, temp1),
-                                this.CreateConditionOperand("greaterThanEqual", left, temp2));
+                                this.CreateConditionOperand("lessThan", left, intervalStart),
+                                this.CreateConditionOperand("greaterThanEqual", left, intervalEnd));
                         }
                         else
                         {
                             return new SysaVo.WinForms.Data.Expressions.And(
-                                this.CreateConditionOperand("lessThanEqual", left, temp1),
-                                this.CreateConditionOperand("greaterThan", left, temp2));
+                                this.CreateConditionOperand("lessThanEqual", left, intervalStart),
+                                this.CreateConditionOperand("greaterThan", left, intervalEnd));
                         }
                 }
             }
@@ -261,16 +261,16 @@ namespace SysaVo.WinForms.Data
             {
                 // Both values go through the same conversion used to build groups, so sorting and
                 // grouping agree on what counts as empty.
-                T? value0 = ConversionFunction(x);
-                T? value1 = ConversionFunction(y);
+                T? xValue = ConversionFunction(x);
+                T? yValue = ConversionFunction(y);
 
                 // Sort the nulls to the start of the dataset.
 
-                if (value0 == null)
+                if (xValue == null)
                 {
                     // Two empty values compare equal; an empty value sorts before any non-empty
                     // one regardless of sort direction.
-                    if (value1 == null)
+                    if (yValue == null)
                     {
                         return 0;
                     }
@@ -281,7 +281,7 @@ namespace SysaVo.WinForms.Data
                 }
                 else
                 {
-                    if (value1 == null)
+                    if (yValue == null)
                     {
                         return 1;
                     }
@@ -291,12 +291,12 @@ namespace SysaVo.WinForms.Data
                 // here would latch the origin from whichever value the sort compares first.
                 if (OriginMode == IntervalOriginMode.FirstRecord)
                 {
-                    return value0.Value.CompareTo(value1.Value);
+                    return xValue.Value.CompareTo(yValue.Value);
                 }
 
                 // Values are ordered by their interval start, so all members of one interval
                 // compare equal and stay together as a group.
-                return GetIntervalStart(value0.Value, DataField.SortDirection).CompareTo(GetIntervalStart(value1.Value, DataField.SortDirection));
+                return GetIntervalStart(xValue.Value, DataField.SortDirection).CompareTo(GetIntervalStart(yValue.Value, DataField.SortDirection));
             }
 
             static IntervalGrouping()
