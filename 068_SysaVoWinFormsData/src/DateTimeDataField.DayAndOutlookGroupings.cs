@@ -114,7 +114,7 @@ namespace SysaVo.WinForms.Data {
 
                 // Null dates are tested first so the day-of-week operand is never evaluated on a
                 // null value.
-                NumericCondition case1 = new NumericCondition {
+                NumericCondition nullCheck = new NumericCondition {
                     TestCondition = new DateTimeEqual {
                         LeftHandOperand = new DateTimeLeaf { Value = (DateTimeDataField)DataField },
                         RightHandOperand = new DateTimeLeaf { Value = null }
@@ -125,17 +125,17 @@ namespace SysaVo.WinForms.Data {
                 // With AssumeValue and a configured NullValue, null rows group under the day of
                 // that substitute date. Otherwise they get a null key and form their own group.
                 if (DataField.NullUsage == NullUsage.AssumeValue && DataField.NullValue != null) {
-                    case1.TrueExpression = new DateTimeDayOfWeek {
+                    nullCheck.TrueExpression = new DateTimeDayOfWeek {
                         Operand = new DateTimeLeaf {
                             Value = ((Nullable<DateTime>)DataField.NullValue).GetValueOrDefault()
                         }
                     };
                 }
                 else {
-                    case1.TrueExpression = new NumericLeaf { Value = null };
+                    nullCheck.TrueExpression = new NumericLeaf { Value = null };
                 }
 
-                theReturn.Tree = case1;
+                theReturn.Tree = nullCheck;
                 supported = true;
                 return theReturn;
             }

@@ -278,8 +278,8 @@ public sealed partial class DateTimeDataField: DataField, IPropertyManagerContai
 
 		[CLSCompliant(false)]
 		protected override void Load(IPersistReader reader) {
-			string s0 = null;
-			string s1 = null;
+			string readTimeSpanFormat = null;
+			string readDateTimeFormat = null;
 			bool ok = false;
 			bool resetMissing;
 
@@ -290,9 +290,9 @@ public sealed partial class DateTimeDataField: DataField, IPropertyManagerContai
 			resetMissing = ((int)((IPersistBase)reader).Style & 1) == 0;
 
 			if (this.propertyManager.ShouldSerialize(reader, 0)) {
-				ok = reader.Read("TimeSpanDisplayFormat", ref s0);
+				ok = reader.Read("TimeSpanDisplayFormat", ref readTimeSpanFormat);
 				if (ok) {
-					timeSpanFormat = this.propertyManager.Set(s0, 0);
+					timeSpanFormat = this.propertyManager.Set(readTimeSpanFormat, 0);
 				}
 			}
 			// ok is still false if ShouldSerialize said no or the read failed, so both cases fall
@@ -305,9 +305,9 @@ public sealed partial class DateTimeDataField: DataField, IPropertyManagerContai
 			// the second.
 			ok = false;
 			if (this.propertyManager.ShouldSerialize(reader, 1)) {
-				ok = reader.Read("DateTimeDisplayFormat", ref s1);
+				ok = reader.Read("DateTimeDisplayFormat", ref readDateTimeFormat);
 				if (ok) {
-					dateTimeFormat = this.propertyManager.Set(s1, 1);
+					dateTimeFormat = this.propertyManager.Set(readDateTimeFormat, 1);
 				}
 			}
 			if (resetMissing && !ok) {

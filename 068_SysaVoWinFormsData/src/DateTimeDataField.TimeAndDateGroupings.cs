@@ -96,29 +96,29 @@ public sealed partial class DateTimeDataField : DataField, SysaVo.WinForms.Inter
         /// </summary>
         protected override int CompareObjects(object x, object y)
         {
-            DateTime? t1 = x as DateTime?;
-            DateTime? t2 = y as DateTime?;
-            if (t1 != null)
+            DateTime? xDate = x as DateTime?;
+            DateTime? yDate = y as DateTime?;
+            if (xDate != null)
             {
-                t1 = t1.Value.Date;
+                xDate = xDate.Value.Date;
             }
 
-            if (t2 != null)
+            if (yDate != null)
             {
-                t2 = t2.Value.Date;
+                yDate = yDate.Value.Date;
             }
 
-            if (t1 == null)
+            if (xDate == null)
             {
-                return t2 == null ? 0 : -1;
+                return yDate == null ? 0 : -1;
             }
 
-            if (t2 == null)
+            if (yDate == null)
             {
                 return 1;
             }
 
-            return t1.Value.CompareTo(t2.Value);
+            return xDate.Value.CompareTo(yDate.Value);
         }
 
         protected override DateTime? GetKeyFromValue(DateTime value)
@@ -305,30 +305,30 @@ public sealed partial class DateTimeDataField : DataField, SysaVo.WinForms.Inter
 
         protected override void ExpandMacro(ref SysaVo.WinForms.Internal.FormatStringExpander.IRenderableItem item, SysaVo.WinForms.Internal.FormatStringExpander.Token token, CultureInfo cultureInfo)
         {
-            string str1 = null;
+            string boundText = null;
             switch (token.Value)
             {
                 // When sorting descending, From and To swap bounds, so the title always reads in
                 // display order.
                 case "From":
-                    str1 = GetSortDirection() == SortDirection.Ascending
+                    boundText = GetSortDirection() == SortDirection.Ascending
                         ? ExpandFormat(GetStart().ToLongTimeString())
                         : ExpandFormat(GetEnd().ToLongTimeString());
                     break;
                 case "To":
-                    str1 = GetSortDirection() == SortDirection.Ascending
+                    boundText = GetSortDirection() == SortDirection.Ascending
                         ? ExpandFormat(GetEnd().ToLongTimeString())
                         : ExpandFormat(GetStart().ToLongTimeString());
                     break;
             }
 
             // Tokens other than From and To leave the item untouched.
-            if (str1 == null)
+            if (boundText == null)
                 return;
 
             if (item is null)
                 item = new SysaVo.WinForms.Internal.FormatStringExpander.TextItem();
-            item.Value = str1;
+            item.Value = boundText;
         }
     }
 

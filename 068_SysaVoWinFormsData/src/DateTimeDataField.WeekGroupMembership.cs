@@ -201,11 +201,11 @@ namespace SysaVo.WinForms.Data {
 			/// <returns>A tree grouping expression.</returns>
 			protected override IGroupingExpression GetGroupExpression(IEnumerable<DataField> dataFields, SortDirection sortDirection, out bool supported) {
 				NumericCondition numericCondition = new NumericCondition();
-				DateTimeLeaf dateTimeLeaf = new DateTimeLeaf() { Value = (DateTimeDataField)DataField };
-				DateTimeLeaf dateTimeLeaf2 = new DateTimeLeaf() { Value = null };
+				DateTimeLeaf fieldLeaf = new DateTimeLeaf() { Value = (DateTimeDataField)DataField };
+				DateTimeLeaf nullLeaf = new DateTimeLeaf() { Value = null };
 				// The condition compares the field with a null leaf, so the true branch handles
 				// null values and the false branch handles real dates.
-				numericCondition.TestCondition = new DateTimeEqual() { LeftHandOperand = dateTimeLeaf, RightHandOperand = dateTimeLeaf2 };
+				numericCondition.TestCondition = new DateTimeEqual() { LeftHandOperand = fieldLeaf, RightHandOperand = nullLeaf };
 				// Null field values group under the key of the configured substitute value when
 				// NullUsage is AssumeValue; otherwise they get a null key.
 				if(DataField.NullUsage == NullUsage.AssumeValue && DataField.NullValue != null) {

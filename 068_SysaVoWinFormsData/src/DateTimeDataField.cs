@@ -119,8 +119,8 @@ namespace SysaVo.WinForms.Data {
 				DateTimeContent cType = contentType;
 				switch(cType){
 					case DateTimeContent.Date:
-						DateTimePrecision p1 = precision;
-						switch(p1){
+						DateTimePrecision datePrecision = precision;
+						switch(datePrecision){
 							case DateTimePrecision.Year: return "yyyy";
 							case DateTimePrecision.Month:return "y";
 							// Any precision finer than Month shows the short date, because the
@@ -128,8 +128,8 @@ namespace SysaVo.WinForms.Data {
 							default: return "d";
 						}
 					case DateTimeContent.Time:
-						DateTimePrecision p2 = precision;
-						switch(p2){
+						DateTimePrecision timePrecision = precision;
+						switch(timePrecision){
 							case DateTimePrecision.Minute: return "t";
 							case DateTimePrecision.Second:return "T";
 							case DateTimePrecision.Millisecond: return "hh:mm:ss.FFFF tt";
@@ -140,8 +140,8 @@ namespace SysaVo.WinForms.Data {
 					case DateTimeContent.DateTime:
 					// Unknown content kinds are formatted the same way as DateTime.
 					default:
-						DateTimePrecision p3 = precision;
-						switch(p3){
+						DateTimePrecision dateTimePrecision = precision;
+						switch(dateTimePrecision){
 							case DateTimePrecision.Year: return "yyyy";
 							case DateTimePrecision.Month: return "y";
 							case DateTimePrecision.Day: return "d";
@@ -319,9 +319,9 @@ namespace SysaVo.WinForms.Data {
 			// it was serialized. These indices must match the ones used in Save and in the
 			// property setters.
 			if(propertyManager.ShouldSerialize(reader, 0)) {
-				IAggregationMethod<DateTime?> aggregationMethod2 = (IAggregationMethod<DateTime?>)reader.ReadObject("AggregationMethod", aggregationMethod, null, out isRead);
+				IAggregationMethod<DateTime?> readAggregationMethod = (IAggregationMethod<DateTime?>)reader.ReadObject("AggregationMethod", aggregationMethod, null, out isRead);
 				if(isRead)
-					this.aggregationMethod = propertyManager.Set(aggregationMethod2, 0);
+					this.aggregationMethod = propertyManager.Set(readAggregationMethod, 0);
 			}
 			if(resetUnread && !isRead)
 				ResetAggregationMethod();
@@ -330,27 +330,27 @@ namespace SysaVo.WinForms.Data {
 			// stop the reset of a later one that was not read.
 			isRead = false;
 			if(propertyManager.ShouldSerialize(reader, 1)) {
-				IGroupMembership<DateTime?> groupMembership2 = (IGroupMembership<DateTime?>)reader.ReadObject("GroupMembership", groupMembership, null, out isRead);
+				IGroupMembership<DateTime?> readGroupMembership = (IGroupMembership<DateTime?>)reader.ReadObject("GroupMembership", groupMembership, null, out isRead);
 				if(isRead)
-					this.groupMembership = propertyManager.Set(groupMembership2, 1);
+					this.groupMembership = propertyManager.Set(readGroupMembership, 1);
 			}
 			if(resetUnread && !isRead)
 				ResetGroupMembership();
 
 			isRead = false;
 			if(propertyManager.ShouldSerialize(reader, 2)) {
-				DateTimeContent contentType2 = (DateTimeContent)(int)reader.ReadEnum("ContentType", typeof(DateTimeContent), out isRead);
+				DateTimeContent readContentType = (DateTimeContent)(int)reader.ReadEnum("ContentType", typeof(DateTimeContent), out isRead);
 				if(isRead)
-					this.contentType = propertyManager.Set(contentType2, 2);
+					this.contentType = propertyManager.Set(readContentType, 2);
 			}
 			if(resetUnread && !isRead)
 				ResetContentType();
 
 			isRead = false;
 			if(propertyManager.ShouldSerialize(reader, 3)) {
-				DateTimePrecision precision2 = (DateTimePrecision)(int)reader.ReadEnum("Precision", typeof(DateTimePrecision), out isRead);
+				DateTimePrecision readPrecision = (DateTimePrecision)(int)reader.ReadEnum("Precision", typeof(DateTimePrecision), out isRead);
 				if(isRead)
-					this.precision = propertyManager.Set(precision2, 3);
+					this.precision = propertyManager.Set(readPrecision, 3);
 			}
 			if(resetUnread && !isRead)
 				ResetPrecision();
