@@ -5,10 +5,10 @@ namespace SysaVo.WinForms.Data.Expressions {
 	/// </summary>
 	public sealed class NumericLeaf : LeafOperand<double, NumericDataField> {
 		public static implicit operator NumericLeaf(double value) {
-			NumericLeaf leaf0;
-			leaf0 = new NumericLeaf();
-			leaf0.Value = value;
-			return leaf0;
+			NumericLeaf leaf;
+			leaf = new NumericLeaf();
+			leaf.Value = value;
+			return leaf;
 		}
 
 		public static implicit operator NumericLeaf(NumericDataField field)
@@ -27,10 +27,10 @@ namespace SysaVo.WinForms.Data.Expressions {
 		}
 
 		public static implicit operator StringLeaf(StringDataField field) {
-			StringLeaf leaf0;
-			leaf0 = new StringLeaf();
-			leaf0.Value = field;
-			return leaf0;
+			StringLeaf leaf;
+			leaf = new StringLeaf();
+			leaf.Value = field;
+			return leaf;
 		}
 	}
 
@@ -40,10 +40,10 @@ namespace SysaVo.WinForms.Data.Expressions {
 		}
 
 		public static implicit operator DateTimeLeaf(DateTimeDataField field) {
-			DateTimeLeaf leaf0;
-			leaf0 = new DateTimeLeaf();
-			leaf0.Value = field;
-			return leaf0;
+			DateTimeLeaf leaf;
+			leaf = new DateTimeLeaf();
+			leaf.Value = field;
+			return leaf;
 		}
 	}
 
@@ -53,10 +53,10 @@ namespace SysaVo.WinForms.Data.Expressions {
 		}
 
 		public static implicit operator BooleanLeaf(BooleanDataField field) {
-			BooleanLeaf leaf0;
-			leaf0 = new BooleanLeaf();
-			leaf0.Value = field;
-			return leaf0;
+			BooleanLeaf leaf;
+			leaf = new BooleanLeaf();
+			leaf.Value = field;
+			return leaf;
 		}
 	}
 
@@ -69,10 +69,10 @@ namespace SysaVo.WinForms.Data.Expressions {
 		}
 
 		public static implicit operator TimeSpanLeaf(TimeSpanDataField field) {
-			TimeSpanLeaf leaf0;
-			leaf0 = new TimeSpanLeaf();
-			leaf0.Value = field;
-			return leaf0;
+			TimeSpanLeaf leaf;
+			leaf = new TimeSpanLeaf();
+			leaf.Value = field;
+			return leaf;
 		}
 	}
 }

@@ -73,8 +73,8 @@ namespace SysaVo.WinForms.Data.Expressions {
 		[CLSCompliant(false)]
 		protected override void Load(IPersistReader reader) {
 			bool resetMissing, read;
-			IOperand<bool> operand;
-			IOperand<T> operand2, operand3;
+			IOperand<bool> readTestCondition;
+			IOperand<T> readTrueExpression, readFalseExpression;
 			base.Load(reader);
 			propertyManager.Load(reader);
 			// If the Omit style is not set, a property missing from the stream is reset to null.
@@ -85,9 +85,9 @@ namespace SysaVo.WinForms.Data.Expressions {
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.TestConditionIndex)) {
 				// The current value is passed in, and the result is assigned only when read
 				// reports success.
-				operand = (IOperand<bool>)reader.ReadObject("TestCondition", TestCondition, null, out read);
+				readTestCondition = (IOperand<bool>)reader.ReadObject("TestCondition", TestCondition, null, out read);
 				if (read) {
-					TestCondition = operand;
+					TestCondition = readTestCondition;
 				}
 			}
 			if (resetMissing && !read) {
@@ -96,9 +96,9 @@ namespace SysaVo.WinForms.Data.Expressions {
 
 			read = false;
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.TrueExpressionIndex)) {
-				operand2 = (IOperand<T>)reader.ReadObject("TrueExpression", TrueExpression, null, out read);
+				readTrueExpression = (IOperand<T>)reader.ReadObject("TrueExpression", TrueExpression, null, out read);
 				if (read) {
-					TrueExpression = operand2;
+					TrueExpression = readTrueExpression;
 				}
 			}
 			if (resetMissing && !read) {
@@ -107,9 +107,9 @@ namespace SysaVo.WinForms.Data.Expressions {
 
 			read = false;
 			if (propertyManager.ShouldSerialize(reader, PropertyIndex.FalseExpressionIndex)) {
-				operand3 = (IOperand<T>)reader.ReadObject("FalseExpression", FalseExpression, null, out read);
+				readFalseExpression = (IOperand<T>)reader.ReadObject("FalseExpression", FalseExpression, null, out read);
 				if (read) {
-					FalseExpression = operand3;
+					FalseExpression = readFalseExpression;
 				}
 			}
 			if (resetMissing && !read) {

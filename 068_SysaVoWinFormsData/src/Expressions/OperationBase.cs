@@ -133,16 +133,16 @@ namespace SysaVo.WinForms.Data.Expressions {
 		/// false.
 		/// </summary>
 		public bool ContainsDataField(DataField field) {
-			bool num;
+			bool found;
 			IOperand[] children = this.Children;
-			int num1 = 0;
-			while (num1 < (int)children.Length) {
-				IOperand child = children[num1];
+			int index = 0;
+			while (index < (int)children.Length) {
+				IOperand child = children[index];
 				if ((child != null) && (child.ContainsDataField(field))) {
-					num = true;
-					return num;
+					found = true;
+					return found;
 				}
-				num1++;
+				index++;
 			}
 			return false;
 		}

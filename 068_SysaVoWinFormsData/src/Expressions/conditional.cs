@@ -991,13 +991,13 @@ namespace SysaVo.WinForms.Data.Expressions
 			DateTime leftOperand = LeftHandOperand.GetTypedValue(dataRow);
 			DateTime rightOperand = RightHandOperand.GetTypedValue(dataRow);
 
-			TimeSpan p1 = leftOperand.TimeOfDay;
-			TimeSpan p2 = rightOperand.TimeOfDay;
+			TimeSpan leftTimeOfDay = leftOperand.TimeOfDay;
+			TimeSpan rightTimeOfDay = rightOperand.TimeOfDay;
 			// Both times of day are cut into 15-minute buckets and the bucket numbers are
 			// compared, so 10:14:59 (bucket 40) and 10:00 (bucket 40) match, while 10:14 and 10:15
 			// (bucket 41) do not. The cast to int truncates, and TotalMinutes is never negative
 			// for a time of day, so truncation acts as floor here.
-			if ((int)(p1.TotalMinutes / 15.0) == (int)(p2.TotalMinutes / 15.0))
+			if ((int)(leftTimeOfDay.TotalMinutes / 15.0) == (int)(rightTimeOfDay.TotalMinutes / 15.0))
 			{
 				// The date must also be equal, so the same quarter hour on different days gives
 				// false. The bucket test runs first, so the dates are compared only when the
