@@ -215,19 +215,19 @@ namespace SysaVo.WinForms.Data
 		/// </summary>
 		private string GetIntervalsMinMaxValue()
 		{
-			DateTime time = m_intervalEditUserControl.DataGrouping.Origin;
-			DateTime time2 = default(DateTime);
+			DateTime startTime = m_intervalEditUserControl.DataGrouping.Origin;
+			DateTime endTime = default(DateTime);
 			foreach (DataField.IntervalDefinition<TimeSpan> intervalDefinition in m_intervalEditUserControl.DataGrouping.Intervals)
 			{
 				if (intervalDefinition != m_intervalEditUserControl.SelectedInterval)
 				{
-					time += intervalDefinition.Size;
+					startTime += intervalDefinition.Size;
 					continue;
 				}
-				time2 = time + intervalDefinition.Size;
+				endTime = startTime + intervalDefinition.Size;
 				break;
 			}
-			return string.Format("{0} - {1}", m_intervalEditUserControl.DataGrouping.DataField.FormatValue(time), m_intervalEditUserControl.DataGrouping.DataField.FormatValue(time2));
+			return string.Format("{0} - {1}", m_intervalEditUserControl.DataGrouping.DataField.FormatValue(startTime), m_intervalEditUserControl.DataGrouping.DataField.FormatValue(endTime));
 		}
 
 		private void m_buttonDelete_Click(object sender, EventArgs e)

@@ -673,12 +673,12 @@ namespace SysaVo.WinForms.Data
             }
 
             // Show a representation of the scale.
-            using (Pen pen1 = new Pen(ControlStyleUtils.BorderHoverColor))
+            using (Pen borderPen = new Pen(ControlStyleUtils.BorderHoverColor))
             {
                 foreach (Rectangle intervalRectangle in this.GetIntervalList())
                 {
                     Rectangle rect = intervalRectangle;
-                    args.Graphics.DrawRectangle(pen1, rect);
+                    args.Graphics.DrawRectangle(borderPen, rect);
                     rect.Inflate(-1, -1);
                     using (Brush brush = new SolidBrush(SystemColors.Window))
                     {

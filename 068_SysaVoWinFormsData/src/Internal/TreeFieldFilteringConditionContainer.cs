@@ -68,15 +68,15 @@ namespace SysaVo.WinForms.Data.Internal
 			// When the reader does not carry settings, a condition absent from the stream is reset
 			// to its default below.
 			var isEmpty = (reader.Style & SysaVo.WinForms.Internal.PersistableStyle.KeepOldValues) == 0;
-			bool temp1Defined = false;
+			bool isConditionRead = false;
 			if(_pm.ShouldSerialize(reader, ContainerDefaults.Default))
 			{
-				var temp1 = (ITreeFieldFilteringCondition)reader.ReadObject("Condition", _condition, null, out temp1Defined);
+				var readCondition = (ITreeFieldFilteringCondition)reader.ReadObject("Condition", _condition, null, out isConditionRead);
 				// Only a condition actually present in the stream replaces the current one.
-				if(temp1Defined)
-					_condition = _pm.Set(temp1, ContainerDefaults.Default);
+				if(isConditionRead)
+					_condition = _pm.Set(readCondition, ContainerDefaults.Default);
 			}
-			if(isEmpty && !temp1Defined)
+			if(isEmpty && !isConditionRead)
 				_condition = _pm.Reset<ITreeFieldFilteringCondition>(ContainerDefaults.Default, null);
 		}
 		private static readonly string[] _propertyNames = new string[] { "Condition" };
