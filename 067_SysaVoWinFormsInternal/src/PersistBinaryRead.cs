@@ -448,14 +448,14 @@ namespace SysaVo.WinForms.Internal
         {
             var keepOldValues = (this.Style & PersistableStyle.KeepOldValues) != 0;
             var typeCode = itemType != null ? Type.GetTypeCode(itemType) : TypeCode.Object;
-            var collection1 = collection as ITraceableCollection;
+            var traceableCollection = collection as ITraceableCollection;
             if (!keepOldValues)
             {
                 collection.Clear();
             }
-            else if (collection1 != null)
+            else if (traceableCollection != null)
             {
-                collection1.AdjustToOperations();
+                traceableCollection.AdjustToOperations();
             }
 
             var num = this.reader.ReadInt32();
@@ -494,9 +494,9 @@ namespace SysaVo.WinForms.Internal
                 }
             }
 
-            if (!keepOldValues && collection1 != null)
+            if (!keepOldValues && traceableCollection != null)
             {
-                collection1.ClearOperations();
+                traceableCollection.ClearOperations();
             }
         }
 
@@ -589,93 +589,93 @@ namespace SysaVo.WinForms.Internal
 
                         return charArray;
                     case TypeCode.SByte:
-                        var numArray2 = new sbyte[itemCount];
+                        var sbyteArray = new sbyte[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray2[index] = this.reader.ReadSByte();
+                            sbyteArray[index] = this.reader.ReadSByte();
                         }
 
-                        return numArray2;
+                        return sbyteArray;
                     case TypeCode.Byte:
-                        var numArray3 = new byte[itemCount];
+                        var byteArray = new byte[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray3[index] = this.reader.ReadByte();
+                            byteArray[index] = this.reader.ReadByte();
                         }
 
-                        return numArray3;
+                        return byteArray;
                     case TypeCode.Int16:
-                        var numArray4 = new short[itemCount];
+                        var shortArray = new short[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray4[index] = this.reader.ReadInt16();
+                            shortArray[index] = this.reader.ReadInt16();
                         }
 
-                        return numArray4;
+                        return shortArray;
                     case TypeCode.UInt16:
-                        var numArray5 = new ushort[itemCount];
+                        var ushortArray = new ushort[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray5[index] = this.reader.ReadUInt16();
+                            ushortArray[index] = this.reader.ReadUInt16();
                         }
 
-                        return numArray5;
+                        return ushortArray;
                     case TypeCode.Int32:
-                        var numArray6 = new int[itemCount];
+                        var intArray = new int[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray6[index] = this.reader.ReadInt32();
+                            intArray[index] = this.reader.ReadInt32();
                         }
 
-                        return numArray6;
+                        return intArray;
                     case TypeCode.UInt32:
-                        var numArray7 = new uint[itemCount];
+                        var uintArray = new uint[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray7[index] = this.reader.ReadUInt32();
+                            uintArray[index] = this.reader.ReadUInt32();
                         }
 
-                        return numArray7;
+                        return uintArray;
                     case TypeCode.Int64:
-                        var numArray8 = new long[itemCount];
+                        var longArray = new long[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray8[index] = this.reader.ReadInt64();
+                            longArray[index] = this.reader.ReadInt64();
                         }
 
-                        return numArray8;
+                        return longArray;
                     case TypeCode.UInt64:
-                        var numArray9 = new ulong[itemCount];
+                        var ulongArray = new ulong[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray9[index] = this.reader.ReadUInt64();
+                            ulongArray[index] = this.reader.ReadUInt64();
                         }
 
-                        return numArray9;
+                        return ulongArray;
                     case TypeCode.Single:
-                        var numArray10 = new float[itemCount];
+                        var floatArray = new float[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray10[index] = this.reader.ReadSingle();
+                            floatArray[index] = this.reader.ReadSingle();
                         }
 
-                        return numArray10;
+                        return floatArray;
                     case TypeCode.Double:
-                        var numArray11 = new double[itemCount];
+                        var doubleArray = new double[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray11[index] = this.reader.ReadDouble();
+                            doubleArray[index] = this.reader.ReadDouble();
                         }
 
-                        return numArray11;
+                        return doubleArray;
                     case TypeCode.Decimal:
-                        var numArray12 = new decimal[itemCount];
+                        var decimalArray = new decimal[itemCount];
                         for (var index = 0; index < itemCount; ++index)
                         {
-                            numArray12[index] = this.reader.ReadDecimal();
+                            decimalArray[index] = this.reader.ReadDecimal();
                         }
 
-                        return numArray12;
+                        return decimalArray;
                     case TypeCode.DateTime:
                         var dateTimeArray = new DateTime[itemCount];
                         for (var index = 0; index < itemCount; ++index)
@@ -742,13 +742,13 @@ namespace SysaVo.WinForms.Internal
 
         private Color ReadColor()
         {
-            var num1 = this.reader.ReadInt16();
-            if (num1 == -2)
+            var colorCode = this.reader.ReadInt16();
+            if (colorCode == -2)
             {
                 return Color.Empty;
             }
 
-            if (num1 == -1)
+            if (colorCode == -1)
             {
                 var a = this.reader.ReadByte();
                 var r = this.reader.ReadByte();
@@ -762,7 +762,7 @@ namespace SysaVo.WinForms.Internal
                 return Color.Transparent;
             }
 
-            return Color.FromKnownColor((KnownColor)num1);
+            return Color.FromKnownColor((KnownColor)colorCode);
         }
     }
 }
