@@ -49,43 +49,43 @@ namespace SysaVo.WinForms.Internal.Vector
         {
             // Order matters: each docked child is cut from what earlier children left. A Fill
             // child does not shrink bounds, so later children share its area.
-            for (int num = 0; num < children.Count; num++)
+            for (int index = 0; index < children.Count; index++)
             {
-                Shape shape = children[num];
+                Shape shape = children[index];
                 Dock dock = (Dock)shape.m_parentData;
                 RectangleF rect = bounds;
                 SizeF sizeF = shape.m_size.ResolveSize(bounds);
-                float num2;
-                float num3;
+                float height;
+                float width;
                 if ((dock & Dock.Vertical) != 0)
                 {
-                    num3 = sizeF.Width;
+                    width = sizeF.Width;
                     if (dock == Dock.Left)
                     {
                         // Example: bounds X=0, W=100 with a Left child of width 30 gives rect X=0,
                         // W=30 and leaves X=30, W=70. A Right child of width 20 then gets X=80.
-                        bounds.X += num3;
+                        bounds.X += width;
                     }
                     else
                     {
-                        rect.X = bounds.Right - num3;
+                        rect.X = bounds.Right - width;
                     }
-                    bounds.Width -= num3;
-                    rect.Width = num3;
+                    bounds.Width -= width;
+                    rect.Width = width;
                 }
                 else if ((dock & Dock.Horizontal) != 0)
                 {
-                    num2 = sizeF.Height;
+                    height = sizeF.Height;
                     if (dock == Dock.Top)
                     {
-                        bounds.Y += num2;
+                        bounds.Y += height;
                     }
                     else
                     {
-                        rect.Y = bounds.Bottom - num2;
+                        rect.Y = bounds.Bottom - height;
                     }
-                    bounds.Height -= num2;
-                    rect.Height = num2;
+                    bounds.Height -= height;
+                    rect.Height = height;
                 }
                 if ((dock & Dock.AdjustWidth) != 0)
                 {
