@@ -172,41 +172,41 @@ namespace SysaVo.WinForms.Internal.Vector
         return;
       }
       GraphicsRegion oldClip = null;
-      Matrix matrix1 = null;
+      Matrix previousTransform = null;
       Transform transform = this.m_matrixOperations;
       // The origin is shifted by -0.5 on each axis, so an origin of (0.5, 0.5) reaches GetMatrix
       // as (0, 0); any offset measured from the centre is left to that unshown method.
-      Matrix matrix2 = Transform.GetMatrix(transform, arrange, new PointF(this.m_renderTransformOrigin.X - 0.5f, this.m_renderTransformOrigin.Y - 0.5f));
-      if (matrix2 != null)
+      Matrix shapeTransform = Transform.GetMatrix(transform, arrange, new PointF(this.m_renderTransformOrigin.X - 0.5f, this.m_renderTransformOrigin.Y - 0.5f));
+      if (shapeTransform != null)
       {
-        matrix1 = graphics.Transform;
-        if (matrix1 != null)
-          matrix2.Multiply(matrix1, MatrixOrder.Append);
+        previousTransform = graphics.Transform;
+        if (previousTransform != null)
+          shapeTransform.Multiply(previousTransform, MatrixOrder.Append);
         // The arrange offset is appended last; DrawChildren is then told the result is
         // transformed, and Canvas resets bounds to the origin so the offset is not applied twice.
-        matrix2.Translate(arrange.Left, arrange.Top, MatrixOrder.Append);
-        graphics.Transform = matrix2;
+        shapeTransform.Translate(arrange.Left, arrange.Top, MatrixOrder.Append);
+        graphics.Transform = shapeTransform;
       }
       if (this.m_clip != null)
       {
-        GraphicsPath graphicsPath1 = this.m_clip;
+        GraphicsPath clipPath = this.m_clip;
         // The stored clip is left untouched; a clone is transformed instead, so repeated draws
         // never compound the matrix into m_clip.
-        if (matrix2 != null)
+        if (shapeTransform != null)
         {
-          graphicsPath1 = (GraphicsPath) graphicsPath1.Clone();
-          graphicsPath1.Transform(matrix2);
+          clipPath = (GraphicsPath) clipPath.Clone();
+          clipPath.Transform(shapeTransform);
         }
         oldClip = graphics.Clip;
-        graphics.Clip = graphics.CreateRegion(graphicsPath1);
+        graphics.Clip = graphics.CreateRegion(clipPath);
         // Only the clone is disposed; m_clip stays owned by this shape and is reused on every
         // draw.
-        if (graphicsPath1 != this.m_clip)
-          graphicsPath1.Dispose();
+        if (clipPath != this.m_clip)
+          clipPath.Dispose();
       }
       // Opacity multiplies down the tree, e.g. a parent alpha of 0.5 and m_alpha of 0.4 give
       // children 0.2.
-      this.DrawChildren(graphics, arrange, alpha * this.m_alpha, matrix2 != null, paintInfo);
+      this.DrawChildren(graphics, arrange, alpha * this.m_alpha, shapeTransform != null, paintInfo);
       if (this.m_clip != null)
       {
         // The region made here is disposed before the previous clip is restored, so each draw
@@ -216,10 +216,10 @@ namespace SysaVo.WinForms.Internal.Vector
         graphics.Clip = oldClip;
       }
       // With no group matrix, graphics.Transform was never changed and must not be overwritten
-      // with the null matrix1.
-      if (matrix2 == null)
+      // with the null previousTransform.
+      if (shapeTransform == null)
         return;
-      graphics.Transform = matrix1;
+      graphics.Transform = previousTransform;
     }
 
     public override GraphicsPath GetPath(IGraphicsEx graphics, ref RectangleF measure, ref RectangleF arrange)
@@ -227,22 +227,22 @@ namespace SysaVo.WinForms.Internal.Vector
       this.m_arrrange = arrange;
       if (!this.Visible || this.children == null || this.children.Count == 0)
         return (GraphicsPath) null;
-      Matrix matrix1 = (Matrix) null;
+      Matrix previousTransform = (Matrix) null;
       Transform transform = this.m_matrixOperations;
-      Matrix matrix2 = Transform.GetMatrix(transform, arrange, new PointF(this.m_renderTransformOrigin.X - 0.5f, this.m_renderTransformOrigin.Y - 0.5f));
-      if (matrix2 != null)
+      Matrix shapeTransform = Transform.GetMatrix(transform, arrange, new PointF(this.m_renderTransformOrigin.X - 0.5f, this.m_renderTransformOrigin.Y - 0.5f));
+      if (shapeTransform != null)
       {
-        matrix1 = graphics.Transform;
-        if (matrix1 != null)
-          matrix2.Multiply(matrix1, MatrixOrder.Append);
-        matrix2.Translate(arrange.Left, arrange.Top, MatrixOrder.Append);
-        graphics.Transform = matrix2;
+        previousTransform = graphics.Transform;
+        if (previousTransform != null)
+          shapeTransform.Multiply(previousTransform, MatrixOrder.Append);
+        shapeTransform.Translate(arrange.Left, arrange.Top, MatrixOrder.Append);
+        graphics.Transform = shapeTransform;
       }
-      GraphicsPath graphicsPath = this.CreatePath(graphics, arrange, matrix2 != null);
+      GraphicsPath graphicsPath = this.CreatePath(graphics, arrange, shapeTransform != null);
       // The transform is restored before returning, so the path comes back with the surface in its
       // prior state.
-      if (matrix2 != null)
-        graphics.Transform = matrix1;
+      if (shapeTransform != null)
+        graphics.Transform = previousTransform;
       return graphicsPath;
     }
 

@@ -173,15 +173,15 @@ namespace SysaVo.WinForms.Internal.Vector
 		public static PointF ReadPointF(string path, ref int i, char cMarker, PointF ptCurr)
 		{
 		    float x, y;
-		    int i1;
+		    int start;
 
 		    x = VectorUtils.ReadNumber(path, ref i);
-		    i1 = i;
+		    start = i;
 		    // Skips any separators between x and y until a digit, a '.' or a leading '-' is found.
 		    while (i < path.Length)
 		    {
 		        char c = path[i];
-		        if ((c >= '0' && c <= '9') || c == '.' || (c == '-' && i == i1))
+		        if ((c >= '0' && c <= '9') || c == '.' || (c == '-' && i == start))
 		            break;
 		        i++;
 		    }
@@ -202,14 +202,14 @@ namespace SysaVo.WinForms.Internal.Vector
 		public static Point ReadPoint(string path, ref int i, char cMarker, PointF ptCurr)
 		{
 		    float x, y;
-		    int i1;
+		    int start;
 
 		    x = VectorUtils.ReadNumber(path, ref i);
-		    i1 = i;
+		    start = i;
 		    while (i < path.Length)
 		    {
 		        char c = path[i];
-		        if ((c >= '0' && c <= '9') || c == '.' || (c == '-' && i == i1))
+		        if ((c >= '0' && c <= '9') || c == '.' || (c == '-' && i == start))
 		            break;
 		        i++;
 		    }
