@@ -987,7 +987,7 @@ namespace SysaVo.WinForms.Internal
 				return SurfaceBitmap;
 			}
 
-			public abstract void ApplyEffect(Graphics g2);
+			public abstract void ApplyEffect(Graphics graphics);
 
 
 			public virtual void ReleaseSurface()
@@ -1019,40 +1019,40 @@ namespace SysaVo.WinForms.Internal
 				g.Dispose();
 			}
 
-			public override void ApplyEffect(Graphics g2)
+			public override void ApplyEffect(Graphics graphics)
 			{
 				Rectangle rLock = new Rectangle(0, 0, SurfaceBitmap.Width, SurfaceBitmap.Height);
-				BitmapData data1 = SurfaceBitmap.LockBits(rLock, ImageLockMode.ReadWrite, SurfaceBitmap.PixelFormat);
-				BitmapData data2 = m_maskBitmap.LockBits(rLock, ImageLockMode.ReadOnly, m_maskBitmap.PixelFormat);
+				BitmapData surfaceData = SurfaceBitmap.LockBits(rLock, ImageLockMode.ReadWrite, SurfaceBitmap.PixelFormat);
+				BitmapData maskData = m_maskBitmap.LockBits(rLock, ImageLockMode.ReadOnly, m_maskBitmap.PixelFormat);
 
-				for (int i = 0; i < data1.Height; i++)
+				for (int i = 0; i < surfaceData.Height; i++)
 				{
-					for (int j = 0; j < data1.Width; j++)
+					for (int j = 0; j < surfaceData.Width; j++)
 					{
 						// Offset of the alpha byte of pixel (j, i), assuming 4 bytes per pixel;
 						// new Bitmap(w, h) gives 32bpp ARGB, and both bitmaps share size and
 						// format, so the same offset and stride fit the mask too.
-						int n = data1.Stride * i + 4*j + 3;
+						int n = surfaceData.Stride * i + 4*j + 3;
 
-						byte result = Marshal.ReadByte(data1.Scan0, n);
+						byte result = Marshal.ReadByte(surfaceData.Scan0, n);
 						// Fully transparent surface pixels stay transparent; any other pixel takes
 						// the mask's alpha, e.g. surface alpha 255 and mask alpha 128 give 128.
 						// Colour bytes are left untouched.
 						if (result != 0)
 						{
-							byte up1 = Marshal.ReadByte(data2.Scan0, n);
+							byte maskAlpha = Marshal.ReadByte(maskData.Scan0, n);
 
-							byte b2 = up1;
+							byte newAlpha = maskAlpha;
 
-							Marshal.WriteByte(data1.Scan0, n, b2);
+							Marshal.WriteByte(surfaceData.Scan0, n, newAlpha);
 						}
 					}
 				}
 				// Both bitmaps must be unlocked before the surface is drawn below.
-				SurfaceBitmap.UnlockBits(data1);
-				m_maskBitmap.UnlockBits(data2);
+				SurfaceBitmap.UnlockBits(surfaceData);
+				m_maskBitmap.UnlockBits(maskData);
 
-				g2.DrawImage(SurfaceBitmap, m_location);
+				graphics.DrawImage(SurfaceBitmap, m_location);
 			}
 
 			public override void ReleaseSurface()
@@ -1077,7 +1077,7 @@ namespace SysaVo.WinForms.Internal
 			{
 			}
 
-			public override void ApplyEffect(Graphics g2)
+			public override void ApplyEffect(Graphics graphics)
 			{
 				// Blur by shrinking to a third and scaling back up, e.g. 300x150 goes to 100x50
 				// and back. A side under 3 pixels gives a zero size here, which Bitmap rejects
@@ -1089,12 +1089,12 @@ namespace SysaVo.WinForms.Internal
 				g.Dispose();
 
 				// The caller's interpolation mode is restored after the upscale.
-				InterpolationMode mode = g2.InterpolationMode;
-				g2.InterpolationMode = InterpolationMode.HighQualityBicubic;
+				InterpolationMode mode = graphics.InterpolationMode;
+				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 				// Drawn at the origin of the target, which matches the blur surface bounds that
 				// always start at Point.Empty.
-				g2.DrawImage(bmp, new RectangleF(0, 0, SurfaceBitmap.Size.Width, SurfaceBitmap.Size.Height));
-				g2.InterpolationMode = mode;
+				graphics.DrawImage(bmp, new RectangleF(0, 0, SurfaceBitmap.Size.Width, SurfaceBitmap.Size.Height));
+				graphics.InterpolationMode = mode;
 
 				bmp.Dispose();
 			}
@@ -1107,7 +1107,7 @@ namespace SysaVo.WinForms.Internal
 			{
 			}
 
-			public override void ApplyEffect(Graphics g2)
+			public override void ApplyEffect(Graphics graphics)
 			{
 			}
 		}
