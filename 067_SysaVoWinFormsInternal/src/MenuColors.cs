@@ -18,9 +18,9 @@ namespace SysaVo.WinForms.Internal
 		{
 			get
 			{
-				// Only the first derived colour is used; color2 is discarded.
-				ControlStyleUtils.GetMenuColors(SystemColors.Control, out Color color1, out Color color2);
-				return color1;
+				// Only the first derived colour is used; dark is discarded.
+				ControlStyleUtils.GetMenuColors(SystemColors.Control, out Color light, out Color dark);
+				return light;
 			}
 		}
 
