@@ -136,7 +136,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 			bool found;
 			IOperand[] children = this.Children;
 			int index = 0;
-			while (index < (int)children.Length) {
+			while (index < children.Length) {
 				IOperand child = children[index];
 				if ((child != null) && (child.ContainsDataField(field))) {
 					found = true;
@@ -156,7 +156,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 		public IList<DataField> GetDataFields() {
 			List<DataField> dataFields = new List<DataField>();
 			IOperand[] children = this.Children;
-			for (int intI = 0; intI < (int)children.Length; intI++) {
+			for (int intI = 0; intI < children.Length; intI++) {
 				IOperand child = children[intI];
 				if (child != null) {
 					IList<DataField> dataField = child.GetDataFields();
@@ -185,7 +185,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 			List<string> operationWithOutputTypes;
 			Type[] typeArray = types;
 			List<string> operationsPerReturnTypes = new List<string>();
-			for (int intI = 0; intI < (int)typeArray.Length; intI++) {
+			for (int intI = 0; intI < typeArray.Length; intI++) {
 				Type type = typeArray[intI];
 				// Asking for IOperand means any operand fits, so the full Operations list is
 				// returned at once and any remaining types are ignored. The caller gets the shared
@@ -204,7 +204,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 				if ((genericArguments != null) && (genericArguments.Length > 0)) {
 					// A generic base such as X<TIn, TOut> is reduced to its last type argument, so
 					// lookups are keyed by that type rather than by the class itself.
-					baseType = genericArguments[(int)genericArguments.Length - 1];
+					baseType = genericArguments[genericArguments.Length - 1];
 				}
 				OperationBuilder.OutputTypeOperations.TryGetValue(baseType, out operationWithOutputTypes);
 				// Types with no registered operations add nothing. An empty types array gives a
@@ -233,7 +233,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 			Dictionary<string, Type> strs;
 			Type[] typeArray = types;
 			List<string> operationsPerParameterTypes = new List<string>();
-			for (int intI = 0; intI < (int)typeArray.Length; intI++) {
+			for (int intI = 0; intI < typeArray.Length; intI++) {
 				Type type = typeArray[intI];
 				// IOperand fits every operation, so the shared Operations list is returned
 				// directly without Leaf being appended a second time.
@@ -248,7 +248,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 				if ((genericArguments != null) && (genericArguments.Length > 0)) {
 					// Same reduction as in GetOperationsPerReturnTypes: the last generic argument
 					// stands for the operand's type.
-					baseType = genericArguments[(int)genericArguments.Length - 1];
+					baseType = genericArguments[genericArguments.Length - 1];
 				}
 				if (!OperationBuilder.Types.TryGetValue(baseType, out strs)) {
 					continue;
@@ -365,7 +365,7 @@ namespace SysaVo.WinForms.Data.Expressions {
 		/// </summary>
 		void IOperand.UpdateDataFields(DataFieldCollection dataFields) {
 			IOperand[] children = this.Children;
-			for (int intI = 0; intI < (int)children.Length; intI++) {
+			for (int intI = 0; intI < children.Length; intI++) {
 				IOperand child = children[intI];
 				if (child != null) {
 					child.UpdateDataFields(dataFields);
