@@ -226,8 +226,8 @@ namespace SysaVo.WinForms.Internal.Vector
     {
       this.m_arrrange = arrange;
       if (!this.Visible || this.children == null || this.children.Count == 0)
-        return (GraphicsPath) null;
-      Matrix previousTransform = (Matrix) null;
+        return null;
+      Matrix previousTransform = null;
       Transform transform = this.m_matrixOperations;
       Matrix shapeTransform = Transform.GetMatrix(transform, arrange, new PointF(this.m_renderTransformOrigin.X - 0.5f, this.m_renderTransformOrigin.Y - 0.5f));
       if (shapeTransform != null)
@@ -253,7 +253,7 @@ namespace SysaVo.WinForms.Internal.Vector
       if (this.m_name == name)
         return (object) this;
       if (this.children == null)
-        return (object) null;
+        return null;
       using (List<Shape>.Enumerator enumerator = this.children.GetEnumerator())
       {
         while (enumerator.MoveNext())
@@ -264,7 +264,7 @@ namespace SysaVo.WinForms.Internal.Vector
             return obj;
         }
       }
-      return (object) null;
+      return null;
     }
 
     internal override void TransposeLinearGradients()
@@ -277,7 +277,7 @@ namespace SysaVo.WinForms.Internal.Vector
 
     public virtual GraphicsPath CreatePath(IGraphicsEx graphics, RectangleF bounds, bool transformed)
     {
-      return (GraphicsPath) null;
+      return null;
     }
 
     public override void Dispose(bool disposing)
