@@ -736,8 +736,7 @@ namespace SysaVo.WinForms.Internal
             }
 
             bool wasRead;
-            var output = SerializationExtenders.Read(this, "item", reference, type, typeCode, out wasRead);
-            return output;
+            return SerializationExtenders.Read(this, "item", reference, type, typeCode, out wasRead);
         }
 
         private Color ReadColor()
