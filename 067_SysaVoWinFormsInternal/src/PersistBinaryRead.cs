@@ -458,8 +458,8 @@ namespace SysaVo.WinForms.Internal
                 traceableCollection.AdjustToOperations();
             }
 
-            var num = this.reader.ReadInt32();
-            for (var index = 0; index < num; ++index)
+            var itemCount = this.reader.ReadInt32();
+            for (var index = 0; index < itemCount; ++index)
             {
                 object oldItem = null;
                 try
@@ -522,8 +522,8 @@ namespace SysaVo.WinForms.Internal
                 list = null;
             }
 
-            var num = this.reader.ReadInt32();
-            for (var index = 0; index < num; ++index)
+            var itemCount = this.reader.ReadInt32();
+            for (var index = 0; index < itemCount; ++index)
             {
                 object oldItem = null;
                 var hasIndex = true;

@@ -348,15 +348,15 @@ namespace SysaVo.WinForms
 
 		bool ICollection<int>.Remove(int item)
 		{
-			int num;
+			int index;
 
 			// Removes only the first match; further copies of the same id stay in the list.
-			if ((num = IndexOf(item)) < 0)
+			if ((index = IndexOf(item)) < 0)
 			{
 				return false;
 			}
 
-			RemoveAt(num);
+			RemoveAt(index);
 
 			return true;
 		}
