@@ -180,16 +180,16 @@ namespace SysaVo.WinForms.Data
 		{
 			m_isEditingIntervalLowerTitle = false;
 			m_isEditingIntervalUpperTitle = false;
-			bool flag = m_intervalEditUserControl.SelectedInterval != null;
-			m_timeSpanEditUserControlSize.Enabled = flag;
-			m_textBoxGroupTitle.Enabled = flag;
-			m_buttonDelete.Enabled = flag;
+			bool hasSelection = m_intervalEditUserControl.SelectedInterval != null;
+			m_timeSpanEditUserControlSize.Enabled = hasSelection;
+			m_textBoxGroupTitle.Enabled = hasSelection;
+			m_buttonDelete.Enabled = hasSelection;
 			// Both edit handlers are detached while the editors are filled from the new selection.
 			// Otherwise filling them would write the values back into the interval that was just
 			// selected.
 			m_timeSpanEditUserControlSize.ValueChanged -= m_timeSpanEditUserControl_ValueChanged;
 			m_textBoxGroupTitle.TextChanged -= m_textBoxGroupTitle_TextChanged;
-			if (!flag)
+			if (!hasSelection)
 			{
 				// With nothing selected the editors are reset and disabled, so typing cannot reach
 				// any interval.

@@ -114,7 +114,7 @@ namespace SysaVo.WinForms.Data.Expressions
 			int sc = (int)reader.Style;
 			// Bit 1 of the reader style clear means a tree absent from the stream resets Tree to
 			// null; bit 1 set keeps the current tree.
-			bool flag = (sc & 1) == 0;
+			bool resetIfMissing = (sc & 1) == 0;
 			bool read = false;
 			// Index 0 selects "Tree", the only entry in propertyNames.
 			if (propertyManager.ShouldSerialize(reader, DefaultValues.Zero))
@@ -127,7 +127,7 @@ namespace SysaVo.WinForms.Data.Expressions
 					this.Tree = loadedTree;
 				}
 			}
-			if (flag && !read)
+			if (resetIfMissing && !read)
 			{
 				Tree = null;
 			}
