@@ -7,7 +7,7 @@ namespace MEKM3
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        // Dispose stands in ctrlMainTreeAlarmProfiles.5.cs, InitializeComponent in ctrlMainTreeAlarmProfiles.2.designer.cs.
+        // Dispose stands in ctrlMainTreeAlarmProfiles.CopyDragSearchAndMenu.cs, InitializeComponent in ctrlMainTreeAlarmProfiles.InitializeComponent.cs.
 
         private IxleRia.SolreLin.RwToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton btnDelete;
