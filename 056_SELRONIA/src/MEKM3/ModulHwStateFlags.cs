@@ -62,7 +62,7 @@ namespace MEKM3
         easykey_offline = 0x100000000000u,
         crash_sensor_failure = 0x200000000000u,
         // Zustände ohne eigenes Icon (nicht in SortOrderList der Modul-Status-Spalte);
-        // caller: ctrlModulCenterInfo.3 (colModulHwState, aus HW_State, HW_StateD2 und Docked)
+        // caller: ctrlModulCenterInfo.CellFormatting (colModulHwState, aus HW_State, HW_StateD2 und Docked)
         PCB_Error = 0x400000000000u,        // HW_State & 0x20: Platinenfehler
         Easykey_RTCerror = 0x800000000000u, // HW_StateD2 & 0x40: Uhr des Easykey fehlerhaft
         Easykey_unknown = 0x1000000000000u, // HW_StateD2 & 0x20: unbekannter Easykey-Fehler

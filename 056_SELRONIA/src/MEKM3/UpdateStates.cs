@@ -18,7 +18,7 @@ namespace MEKM3
 		UpdateOK_WLAN,
         UpdateInitRunning,
 		UpdateModultauschRunning,
-		// Programmierfehler (Varianten teilen Text und Icon von ProgMalfunction); caller: ctrlModulCenterInfo.5 (colUpdateState)
+		// Programmierfehler (Varianten teilen Text und Icon von ProgMalfunction); caller: ctrlModulCenterInfo.Columns (colUpdateState)
 		ProgMalfunction = 11,
 		ProgMalfunctionSerienning = 12,
 		ProgMalfunctionSerienLocked = 13
