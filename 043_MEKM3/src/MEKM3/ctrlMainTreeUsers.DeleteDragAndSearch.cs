@@ -517,26 +517,26 @@ namespace MEKM3
                 // or link gives its looked-up scope.
                 if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin)
                 {
-                    TreeNode node2 = node.Node.Parent;
+                    TreeNode parentNode = node.Node.Parent;
 
-                    if (node2.Name[0] == 'R')
+                    if (parentNode.Name[0] == 'R')
                     {
                         // When consecutive nodes share the scope just checked, the right check is
                         // skipped.
-                        if (ScopeID == ((TreeNodeEx)node2.Tag).Guid)
+                        if (ScopeID == ((TreeNodeEx)parentNode.Tag).Guid)
                         {
                             continue;
                         }
-                        ScopeID = ((TreeNodeEx)node2.Tag).Guid;
+                        ScopeID = ((TreeNodeEx)parentNode.Tag).Guid;
                     }
 
-                    else if (node2.Name[0] == 'G' || node2.Name[0] == 'L')
+                    else if (parentNode.Name[0] == 'G' || parentNode.Name[0] == 'L')
                     {
-                        if (ScopeID == FindScope(((TreeNodeEx)node2.Tag).Guid))
+                        if (ScopeID == FindScope(((TreeNodeEx)parentNode.Tag).Guid))
                         {
                             continue;
                         }
-                        ScopeID = FindScope(((TreeNodeEx)node2.Tag).Guid);
+                        ScopeID = FindScope(((TreeNodeEx)parentNode.Tag).Guid);
                     }
 
                     if (!actualSoftwareUser.HasScopeRightForAllScopes(ScopeRighMove, ScopeID))

@@ -33,115 +33,115 @@ namespace MEKM3
 		{
 			public int Compare(object x, object y)
 			{
-				TreeNode treeNode = x as TreeNode;
-				TreeNode treeNode2 = y as TreeNode;
-				if (treeNode.Name[0] == 'M' && treeNode2.Name[0] != 'M')
+				TreeNode xNode = x as TreeNode;
+				TreeNode yNode = y as TreeNode;
+				if (xNode.Name[0] == 'M' && yNode.Name[0] != 'M')
 				{
 					return -1;
 				}
-				if (treeNode.Name[0] != 'M' && treeNode2.Name[0] == 'M')
+				if (xNode.Name[0] != 'M' && yNode.Name[0] == 'M')
 				{
 					return 1;
 				}
 				// Root sections order among themselves by name, so "M1:" through "M6:" keep their
 				// numeric order.
-				if (treeNode.Name[0] == 'M' && treeNode2.Name[0] == 'M')
+				if (xNode.Name[0] == 'M' && yNode.Name[0] == 'M')
 				{
-					return string.Compare(treeNode.Name, treeNode2.Name);
+					return string.Compare(xNode.Name, yNode.Name);
 				}
-				if (treeNode.Name == "G:ffdcf8ed-4379-4e33-b88c-455fa38af77b")
+				if (xNode.Name == "G:ffdcf8ed-4379-4e33-b88c-455fa38af77b")
 				{
 					return -1;
 				}
-				if (treeNode2.Name == "G:ffdcf8ed-4379-4e33-b88c-455fa38af77b")
+				if (yNode.Name == "G:ffdcf8ed-4379-4e33-b88c-455fa38af77b")
 				{
 					return 1;
 				}
-				if (treeNode.Name[0] == 'R' && treeNode2.Name[0] != 'R')
+				if (xNode.Name[0] == 'R' && yNode.Name[0] != 'R')
 				{
 					return -1;
 				}
-				if (treeNode.Name[0] != 'R' && treeNode2.Name[0] == 'R')
+				if (xNode.Name[0] != 'R' && yNode.Name[0] == 'R')
 				{
 					return 1;
 				}
-				if (treeNode.Name[0] == 'G' && treeNode2.Name[0] != 'G')
+				if (xNode.Name[0] == 'G' && yNode.Name[0] != 'G')
 				{
 					return -1;
 				}
-				if (treeNode.Name[0] != 'G' && treeNode2.Name[0] == 'G')
+				if (xNode.Name[0] != 'G' && yNode.Name[0] == 'G')
 				{
 					return 1;
 				}
-				if (treeNode.Name == "A:816f2a9e-13b9-40d2-bb79-66f4a973c0bf")
+				if (xNode.Name == "A:816f2a9e-13b9-40d2-bb79-66f4a973c0bf")
 				{
 					return -1;
 				}
-				if (treeNode2.Name == "A:816f2a9e-13b9-40d2-bb79-66f4a973c0bf")
+				if (yNode.Name == "A:816f2a9e-13b9-40d2-bb79-66f4a973c0bf")
 				{
 					return 1;
 				}
 				// ImageKey must be at least 3 characters or the index checks below throw; the last
 				// two or three characters carry the W and M status markers. Mono adds a node by
 				// Nodes.Add(key, text, imageKey, ...) before it sets its image key: such a node sorts by its text.
-				if (treeNode.ImageKey.Length < 3 || treeNode2.ImageKey.Length < 3)
+				if (xNode.ImageKey.Length < 3 || yNode.ImageKey.Length < 3)
 				{
-					return string.Compare(treeNode.Text, treeNode2.Text);
+					return string.Compare(xNode.Text, yNode.Text);
 				}
-				int num = treeNode.ImageKey.Length - 1;
-				int num2 = treeNode2.ImageKey.Length - 1;
-				bool flag = treeNode.ImageKey[num] == 'W' || treeNode.ImageKey[num - 1] == 'W';
-				bool flag2 = treeNode2.ImageKey[num2] == 'W' || treeNode2.ImageKey[num2 - 1] == 'W';
-				bool flag3 = treeNode.ImageKey[num] == 'M' || treeNode.ImageKey[num - 1] == 'M' || treeNode.ImageKey[num - 2] == 'M';
-				bool flag4 = treeNode2.ImageKey[num2] == 'M' || treeNode2.ImageKey[num2 - 1] == 'M' || treeNode2.ImageKey[num2 - 2] == 'M';
+				int xLastIndex = xNode.ImageKey.Length - 1;
+				int yLastIndex = yNode.ImageKey.Length - 1;
+				bool xHasWMark = xNode.ImageKey[xLastIndex] == 'W' || xNode.ImageKey[xLastIndex - 1] == 'W';
+				bool yHasWMark = yNode.ImageKey[yLastIndex] == 'W' || yNode.ImageKey[yLastIndex - 1] == 'W';
+				bool xHasMMark = xNode.ImageKey[xLastIndex] == 'M' || xNode.ImageKey[xLastIndex - 1] == 'M' || xNode.ImageKey[xLastIndex - 2] == 'M';
+				bool yHasMMark = yNode.ImageKey[yLastIndex] == 'M' || yNode.ImageKey[yLastIndex - 1] == 'M' || yNode.ImageKey[yLastIndex - 2] == 'M';
 				// Entries marked both W and M come first, then W alone, then M alone, then the
 				// rest.
-				if (flag && flag3 && !(flag2 && flag4))
+				if (xHasWMark && xHasMMark && !(yHasWMark && yHasMMark))
 				{
 					return -1;
 				}
-				if (!(flag && flag3) && flag2 && flag4)
+				if (!(xHasWMark && xHasMMark) && yHasWMark && yHasMMark)
 				{
 					return 1;
 				}
-				if (flag && !flag2)
+				if (xHasWMark && !yHasWMark)
 				{
 					return -1;
 				}
-				if (!flag && flag2)
+				if (!xHasWMark && yHasWMark)
 				{
 					return 1;
 				}
-				if (flag3 && !flag4)
+				if (xHasMMark && !yHasMMark)
 				{
 					return -1;
 				}
-				if (!flag3 && flag4)
+				if (!xHasMMark && yHasMMark)
 				{
 					return 1;
 				}
 				// Nodes of the same kind sort by display text only, so equal texts compare as
 				// equal.
-				if (treeNode.Name[0] == treeNode2.Name[0])
+				if (xNode.Name[0] == yNode.Name[0])
 				{
-					return string.Compare(treeNode.Text, treeNode2.Text);
+					return string.Compare(xNode.Text, yNode.Text);
 				}
 				// Across kinds, text decides; on a tie, L entries go after any other kind and the
 				// rest fall back to the node name.
-				int num3 = string.Compare(treeNode.Text, treeNode2.Text);
-				if (num3 == 0)
+				int textOrder = string.Compare(xNode.Text, yNode.Text);
+				if (textOrder == 0)
 				{
-					if (treeNode.Name[0] == 'L' && treeNode2.Name[0] != 'L')
+					if (xNode.Name[0] == 'L' && yNode.Name[0] != 'L')
 					{
 						return 1;
 					}
-					if (treeNode.Name[0] != 'L' && treeNode2.Name[0] == 'L')
+					if (xNode.Name[0] != 'L' && yNode.Name[0] == 'L')
 					{
 						return -1;
 					}
-					return string.Compare(treeNode.Name, treeNode2.Name);
+					return string.Compare(xNode.Name, yNode.Name);
 				}
-				return num3;
+				return textOrder;
 			}
 		}
 
