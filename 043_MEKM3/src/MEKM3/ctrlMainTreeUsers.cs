@@ -1061,24 +1061,24 @@ namespace MEKM3
             {
                 case (byte)UserTypes.User:
                     {
-                        string test = CommonTranslations.User + " " + otherwise.UserNr.ToString();
-                        string test2;
-                        otherwise.XLastname = (test2 = test);
-                        return test2;
+                        string defaultName = CommonTranslations.User + " " + otherwise.UserNr.ToString();
+                        string assignedName;
+                        otherwise.XLastname = (assignedName = defaultName);
+                        return assignedName;
                     }
                 case (byte)UserTypes.Battery:
                     {
-                        string test = CommonTranslations.Battery + " " + otherwise.UserNr.ToString();
-                        string test2;
-                        otherwise.Lastname = (test2 = test);
-                        return test2;
+                        string defaultName = CommonTranslations.Battery + " " + otherwise.UserNr.ToString();
+                        string assignedName;
+                        otherwise.Lastname = (assignedName = defaultName);
+                        return assignedName;
                     }
                 case (byte)UserTypes.SwUser:
                     {
-                        string test = CommonTranslations.Softwareusers + " " + otherwise.UserNr.ToString();
-                        string test2;
-                        otherwise.XLastname = (test2 = test);
-                        return test2;
+                        string defaultName = CommonTranslations.Softwareusers + " " + otherwise.UserNr.ToString();
+                        string assignedName;
+                        otherwise.XLastname = (assignedName = defaultName);
+                        return assignedName;
                     }
                 default:
                     throw new Exception("UserType is not assigned");
