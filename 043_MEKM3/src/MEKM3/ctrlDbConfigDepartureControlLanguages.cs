@@ -201,8 +201,8 @@ namespace MEKM3
 
 		public int WriteData(MekmDt.ManualStep Step)
 		{
-			int num = 0;
-			int num2 = 0;
+			int writtenCount = 0;
+			int clearedUserCount = 0;
 			foreach (KeyValuePair<string, ChangedItem> newValue in NewValues)
 			{
 				// The trace is added before the value is written, and it keeps the first old value
@@ -216,34 +216,34 @@ namespace MEKM3
 				case "DepartureControlLanguageName2":
 					if (string.IsNullOrWhiteSpace(newValue.Value.NewValue))
 					{
-						num2 += Database.taUsers.DeleteLanguage(1);
+						clearedUserCount += Database.taUsers.DeleteLanguage(1);
 					}
 					break;
 				case "DepartureControlLanguageName3":
 					if (string.IsNullOrWhiteSpace(newValue.Value.NewValue))
 					{
-						num2 += Database.taUsers.DeleteLanguage(2);
+						clearedUserCount += Database.taUsers.DeleteLanguage(2);
 					}
 					break;
 				case "DepartureControlLanguageName4":
 					if (string.IsNullOrWhiteSpace(newValue.Value.NewValue))
 					{
-						num2 += Database.taUsers.DeleteLanguage(3);
+						clearedUserCount += Database.taUsers.DeleteLanguage(3);
 					}
 					break;
 				}
-				num++;
+				writtenCount++;
 			}
 			// Clearing makes ChangeCount 0, so a second WriteData writes and traces nothing. An
 			// exception before this line leaves every entry pending.
 			NewValues.Clear();
 			// Module states are marked dirty only when at least one user row was cleared.
-			if (num2 > 0)
+			if (clearedUserCount > 0)
 			{
 				Database.DxCenterView.taDxModulesStateProg.SetDirtyAll();
 			}
 			// Returns the number of config entries written, not the number of user rows cleared.
-			return num;
+			return writtenCount;
 		}
 
 		private void AddValue(string id, string oldValue, string newValue, string columnName)
@@ -265,8 +265,8 @@ namespace MEKM3
 			if (!initializing)
 			{
 				Control control = sender as Control;
-				string text = (string)control.Tag;
-				string text2;
+				string paramId = (string)control.Tag;
+				string oldValue;
 				if (sender == txtLng1)
 				{
 					// The default language cannot be blanked, so the edit is cancelled and nothing
@@ -280,13 +280,13 @@ namespace MEKM3
 					}
 					// These defaults must match the ones in ShowData, or the traced old value
 					// differs from what was shown.
-					text2 = Database.DsysConfig.GetParamValueString(text, MekmLanguages.Languages[0]);
+					oldValue = Database.DsysConfig.GetParamValueString(paramId, MekmLanguages.Languages[0]);
 				}
 				else
 				{
-					text2 = Database.DsysConfig.GetParamValueString(text, "");
+					oldValue = Database.DsysConfig.GetParamValueString(paramId, "");
 				}
-				AddValue(text, text2, control.Text, "DbConfigStr_" + text);
+				AddValue(paramId, oldValue, control.Text, "DbConfigStr_" + paramId);
 			}
 		}
 
@@ -295,25 +295,25 @@ namespace MEKM3
 			if (!initializing)
 			{
 				ctrlDropDownAutoSize ctrlDropDownAutoSize = sender as ctrlDropDownAutoSize;
-				string text = (string)ctrlDropDownAutoSize.Tag;
-				string text2;
+				string paramId = (string)ctrlDropDownAutoSize.Tag;
+				string oldValue;
 				if (sender == cmbLngCode1)
 				{
-					text2 = Database.DsysConfig.GetParamValueString(text, "de");
+					oldValue = Database.DsysConfig.GetParamValueString(paramId, "de");
 				}
 				else
 				{
-					text2 = Database.DsysConfig.GetParamValueString(text, "");
+					oldValue = Database.DsysConfig.GetParamValueString(paramId, "");
 				}
 				// Both no selection and the last entry are stored as "xx". The last entry is also
 				// what SetLngCode selects for any code not in the list.
 				if (ctrlDropDownAutoSize.SelectedIndex == -1 || ctrlDropDownAutoSize.SelectedIndex == ctrlDropDownAutoSize.Items.Count - 1)
 				{
-					AddValue(text, text2, "xx", "DbConfigStr_" + text);
+					AddValue(paramId, oldValue, "xx", "DbConfigStr_" + paramId);
 				}
 				else
 				{
-					AddValue(text, text2, ctrlDropDownAutoSize.SelectedItem.ToString(), "DbConfigStr_" + text);
+					AddValue(paramId, oldValue, ctrlDropDownAutoSize.SelectedItem.ToString(), "DbConfigStr_" + paramId);
 				}
 			}
 		}
