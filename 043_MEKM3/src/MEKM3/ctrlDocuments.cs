@@ -1241,11 +1241,11 @@ namespace MEKM3
                     // ID, so a repeated ID makes Add throw, and that is reported like any other
                     // error.
                     Dictionary<Guid, Guid> DocDictionary = new Dictionary<Guid, Guid>();
-                    foreach (DataGridViewRow row2 in this.dgvDocuments.SelectedRows) {
-                        if ((this.colDeleted == null || !(bool)row2.Cells[this.colDeleted.Index].Value)) {
+                    foreach (DataGridViewRow selectedRow in this.dgvDocuments.SelectedRows) {
+                        if ((this.colDeleted == null || !(bool)selectedRow.Cells[this.colDeleted.Index].Value)) {
                             try {
-                                Guid ID = (Guid)row2.Cells[this.colElementID.Index].Value;
-                                Guid docID = (Guid)row2.Cells[this.colDocumentID.Index].Value;
+                                Guid ID = (Guid)selectedRow.Cells[this.colElementID.Index].Value;
+                                Guid docID = (Guid)selectedRow.Cells[this.colDocumentID.Index].Value;
                                 DocDictionary.Add(docID, ID);
                             } catch (Exception ex) {
                                 // Only the first error in a batch is shown; later failures are
@@ -1342,15 +1342,15 @@ namespace MEKM3
                 {
                     bool showexception = false;
                     MekmUserSettings.UserSettings.LastDocumentCopyPath = this.dlgFolder.SelectedPath;
-                    foreach (DataGridViewRow row2 in this.dgvDocuments.SelectedRows)
+                    foreach (DataGridViewRow selectedRow in this.dgvDocuments.SelectedRows)
                     {
-                        if ((!this.localAdminMode || this.colDeleted == null || !(bool)row2.Cells[this.colDeleted.Index].Value))
+                        if ((!this.localAdminMode || this.colDeleted == null || !(bool)selectedRow.Cells[this.colDeleted.Index].Value))
                         {
                             try
                             {
-                                Guid docID = (Guid)row2.Cells[this.colDocumentID.Index].Value;
+                                Guid docID = (Guid)selectedRow.Cells[this.colDocumentID.Index].Value;
 
-                                string name = row2.Cells[this.colDocument.Index].Value.ToString();
+                                string name = selectedRow.Cells[this.colDocument.Index].Value.ToString();
                                     if (!String.IsNullOrWhiteSpace(this.Database.ZipDocuments.UnZipArray(this, Doc.GetDocument(docID), Path.Combine(this.dlgFolder.SelectedPath, name), false, false)))
                                     {
                                         infile += 1;
