@@ -1191,27 +1191,27 @@ namespace MEKM3
         {
             int iconSize = MekmUserSettings.UserSettings.IconHeight;
 
-            Bitmap bitmap0 = new Bitmap(iconSize, iconSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            Bitmap bitmap1 = new Bitmap(iconSize, iconSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            Bitmap checkedImage = new Bitmap(iconSize, iconSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            Bitmap uncheckedImage = new Bitmap(iconSize, iconSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
             using (Brush Brush = new SolidBrush(c))
             {
-                using (Graphics g = Graphics.FromImage(bitmap0))
+                using (Graphics g = Graphics.FromImage(checkedImage))
                 {
                     g.FillRectangle(Brush, 1, 1 + iconSize / 5, iconSize - 2, iconSize * 3 / 5);
                 }
                 // The pen width uses integer division before the cast: 24 / 8 = 3 and 20 / 8 = 2.
                 using (Pen pen = new Pen(Color.Red, (float)(iconSize / 8)))
                 {
-                    using (Graphics g = Graphics.FromImage(bitmap1))
+                    using (Graphics g = Graphics.FromImage(uncheckedImage))
                     {
                         g.FillRectangle(Brush, 1, 1 + iconSize / 5, iconSize - 2, iconSize * 3 / 5);
                         g.DrawLine(pen, 2, iconSize - 2, iconSize - 2, 2);
                     }
                 }
             }
-            b.Image = bitmap1;
-            b.ImageChecked = bitmap0;
+            b.Image = uncheckedImage;
+            b.ImageChecked = checkedImage;
         }
 
         protected void SetToolStripIcons()

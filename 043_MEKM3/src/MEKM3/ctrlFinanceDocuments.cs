@@ -546,24 +546,24 @@ namespace MEKM3
 		/// </summary>
 		private void SetButtonImages(RwToolStripButtonCheckedImage b, Color c)
 		{
-			Image image1 = new Bitmap(MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, PixelFormat.Format32bppArgb);
-			Image image2 = new Bitmap(MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, PixelFormat.Format32bppArgb);
+			Image checkedImage = new Bitmap(MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, PixelFormat.Format32bppArgb);
+			Image uncheckedImage = new Bitmap(MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, PixelFormat.Format32bppArgb);
 			using (Brush brush = new SolidBrush(c))
 			{
-				using (Graphics graphics1 = Graphics.FromImage(image1))
-					graphics1.FillRectangle(brush, 1, 1 + MekmUserSettings.UserSettings.IconHeight / 5, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight * 3 / 5);
+				using (Graphics checkedGraphics = Graphics.FromImage(checkedImage))
+					checkedGraphics.FillRectangle(brush, 1, 1 + MekmUserSettings.UserSettings.IconHeight / 5, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight * 3 / 5);
 				using (Pen pen = new Pen(Color.Red, MekmUserSettings.UserSettings.IconHeight / 8))
 				{
-					using (Graphics graphics2 = Graphics.FromImage(image2))
+					using (Graphics uncheckedGraphics = Graphics.FromImage(uncheckedImage))
 					{
-						graphics2.FillRectangle(brush, 1, 1 + MekmUserSettings.UserSettings.IconHeight / 5, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight * 3 / 5);
-						graphics2.DrawLine(pen, 2, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight - 2, 2);
+						uncheckedGraphics.FillRectangle(brush, 1, 1 + MekmUserSettings.UserSettings.IconHeight / 5, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight * 3 / 5);
+						uncheckedGraphics.DrawLine(pen, 2, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight - 2, 2);
 					}
 				}
 			}
 
-			b.Image = image2;
-			b.ImageChecked = image1;
+			b.Image = uncheckedImage;
+			b.ImageChecked = checkedImage;
 		}
 
 		#region ToolStrip

@@ -1334,19 +1334,19 @@ namespace MEKM3
 		private void SetButtonImages( RwToolStripButtonCheckedImage b, Color c )
 		{
 			// Both images are square with the icon height as their side.
-			Image bmp1 = new Bitmap( MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
-			Image bmp2 = new Bitmap( MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
+			Image checkedImage = new Bitmap( MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
+			Image uncheckedImage = new Bitmap( MekmUserSettings.UserSettings.IconHeight, MekmUserSettings.UserSettings.IconHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb );
 			using( Brush brush = new SolidBrush( c ) )
 			{
 				// Image for toggled off button
-				using( Graphics gr = Graphics.FromImage( bmp1 ) )
+				using( Graphics gr = Graphics.FromImage( checkedImage ) )
 				{
 					// Example: with height 24, the box starts at (1, 5) and is 22 by 14.
 					gr.FillRectangle( brush, 1, 1 + MekmUserSettings.UserSettings.IconHeight / 5, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight * 3 / 5 );
 				}
 				// Image for toggled buttton: Rectangle is crossed out in its colour
 				using( Pen pen = new Pen( Color.Red, (float)( MekmUserSettings.UserSettings.IconHeight / 8 ) ) )
-				using( Graphics gr = Graphics.FromImage( bmp2 ) )
+				using( Graphics gr = Graphics.FromImage( uncheckedImage ) )
 				{
 					gr.FillRectangle( brush, 1, 1 + MekmUserSettings.UserSettings.IconHeight / 5, MekmUserSettings.UserSettings.IconHeight - 2, MekmUserSettings.UserSettings.IconHeight * 3 / 5 );
 					// The pen width is height/8 in integer division, which is 3 at height 24. The
@@ -1355,8 +1355,8 @@ namespace MEKM3
 				}
 			}
 			// The unchecked state shows the crossed box, and the checked state the plain box.
-			b.Image = bmp2;
-			b.ImageChecked = bmp1;
+			b.Image = uncheckedImage;
+			b.ImageChecked = checkedImage;
 		}
 
 		protected void SetToolStripIcons()
