@@ -470,9 +470,9 @@ namespace MEKM3
 					tvGroups.ChangeForeColor(node, NodeColorDiabled);
 				}
 			}
-			foreach (System.Windows.Forms.TreeNode node2 in node.Nodes)
+			foreach (System.Windows.Forms.TreeNode childNode in node.Nodes)
 			{
-				SetNodeForeColor(node2);
+				SetNodeForeColor(childNode);
 			}
 		}
 
@@ -507,37 +507,37 @@ namespace MEKM3
 		private bool SetInheritedCheckStatesBackAndForth(System.Windows.Forms.TreeNode node, bool ParentIndeterminated, bool ParentInheritedChecked, bool ParentChecked)
 		{
 			bool result = false;
-			foreach (System.Windows.Forms.TreeNode node2 in node.Nodes)
+			foreach (System.Windows.Forms.TreeNode childNode in node.Nodes)
 			{
-				if (node2.StateImageIndex == -1 && node2.FullPath == "@@@")
+				if (childNode.StateImageIndex == -1 && childNode.FullPath == "@@@")
 				{
 					Console.WriteLine();
 				}
-				bool flag = ParentIndeterminated || node.StateImageIndex == 3 || node.StateImageIndex == 8;
-				bool flag2 = ParentInheritedChecked || node.StateImageIndex == 10;
-				bool flag3 = ParentChecked || node.StateImageIndex == 1 || node.StateImageIndex == 6;
+				bool isIndeterminated = ParentIndeterminated || node.StateImageIndex == 3 || node.StateImageIndex == 8;
+				bool isInheritedChecked = ParentInheritedChecked || node.StateImageIndex == 10;
+				bool isChecked = ParentChecked || node.StateImageIndex == 1 || node.StateImageIndex == 6;
 				// Derived sub-states are reset first so that a removed ancestor right no longer
 				// leaves a mark; they are recomputed just below.
-				if (node2.StateImageIndex == 4 || node2.StateImageIndex == 11 || node2.StateImageIndex == 12 || node2.StateImageIndex == 9)
+				if (childNode.StateImageIndex == 4 || childNode.StateImageIndex == 11 || childNode.StateImageIndex == 12 || childNode.StateImageIndex == 9)
 				{
-					node2.StateImageIndex = 0;
+					childNode.StateImageIndex = 0;
 				}
-				if (node2.StateImageIndex == 0 || node2.StateImageIndex == 5 || node2.StateImageIndex == 2 || node2.StateImageIndex == 7)
+				if (childNode.StateImageIndex == 0 || childNode.StateImageIndex == 5 || childNode.StateImageIndex == 2 || childNode.StateImageIndex == 7)
 				{
-					if (flag3)
+					if (isChecked)
 					{
-						node2.StateImageIndex = 11;
+						childNode.StateImageIndex = 11;
 					}
-					else if (flag2)
+					else if (isInheritedChecked)
 					{
-						node2.StateImageIndex = 12;
+						childNode.StateImageIndex = 12;
 					}
-					else if (flag)
+					else if (isIndeterminated)
 					{
-						node2.StateImageIndex = 4;
+						childNode.StateImageIndex = 4;
 					}
 				}
-				if (SetInheritedCheckStatesBackAndForth(node2, flag, flag2, flag3))
+				if (SetInheritedCheckStatesBackAndForth(childNode, isIndeterminated, isInheritedChecked, isChecked))
 				{
 					result = true;
 				}
@@ -670,18 +670,18 @@ namespace MEKM3
 				}
 				// A parent not yet in the map (later in the table, or a group of the other kind)
 				// makes the row land under the root for now; the loop at the end moves it.
-				if (!GroupNodesQuickSearch.TryGetValue(row.Parent, out var value))
+				if (!GroupNodesQuickSearch.TryGetValue(row.Parent, out var parentNode))
 				{
-					value = tv.Nodes[0];
+					parentNode = tv.Nodes[0];
 				}
-				System.Windows.Forms.TreeNode treeNode;
+				System.Windows.Forms.TreeNode groupNode;
 				if (ScopesOnly)
 				{
 					if (!row.IsScope)
 					{
 						continue;
 					}
-					treeNode = value.Nodes.Add("R:" + row.GroupID.ToString(), row.Name, row.Icon.ToString(), row.Icon.ToString());
+					groupNode = parentNode.Nodes.Add("R:" + row.GroupID.ToString(), row.Name, row.Icon.ToString(), row.Icon.ToString());
 				}
 				else
 				{
@@ -691,19 +691,19 @@ namespace MEKM3
 					}
 					// The parent was found but mapped to null, meaning it is hidden; the row is
 					// recorded as null too so its own children are hidden as well.
-					if (value == null)
+					if (parentNode == null)
 					{
 						GroupNodesQuickSearch.Add(row.GroupID, null);
 						continue;
 					}
-					treeNode = value.Nodes.Add("G:" + row.GroupID.ToString(), row.Name, row.Icon.ToString(), row.Icon.ToString());
+					groupNode = parentNode.Nodes.Add("G:" + row.GroupID.ToString(), row.Name, row.Icon.ToString(), row.Icon.ToString());
 				}
-				treeNode.Tag = row.GroupID;
-				SetCheckState(treeNode, row.GroupID, value.Nodes);
-				GroupNodesQuickSearch.Add(row.GroupID, treeNode);
-				if (!value.IsExpanded)
+				groupNode.Tag = row.GroupID;
+				SetCheckState(groupNode, row.GroupID, parentNode.Nodes);
+				GroupNodesQuickSearch.Add(row.GroupID, groupNode);
+				if (!parentNode.IsExpanded)
 				{
-					value.Expand();
+					parentNode.Expand();
 				}
 			}
 			// Runs backwards because nodes are moved out of the root's collection. Root children
@@ -712,38 +712,38 @@ namespace MEKM3
 			// with the view right in all scopes, or when no user is set.
 			for (int i = tv.Nodes[0].Nodes.Count - 1; i >= 0; i--)
 			{
-				System.Windows.Forms.TreeNode treeNode = tv.Nodes[0].Nodes[i];
-				Guid guid = (Guid)treeNode.Tag;
+				System.Windows.Forms.TreeNode groupNode = tv.Nodes[0].Nodes[i];
+				Guid guid = (Guid)groupNode.Tag;
 				DataSetMekm3.UserGroupsRow userGroupsRow = Database.dsMekm3.UserGroups.FindByGroupID(guid);
 				if (userGroupsRow == null || !(userGroupsRow.Parent != Guid.Empty))
 				{
 					continue;
 				}
-				if (GroupNodesQuickSearch.TryGetValue(userGroupsRow.Parent, out var value2))
+				if (GroupNodesQuickSearch.TryGetValue(userGroupsRow.Parent, out var parentNode))
 				{
-					System.Windows.Forms.TreeNode treeNode2 = value2;
-					while (treeNode2 != null && treeNode2 != treeNode)
+					System.Windows.Forms.TreeNode ancestorNode = parentNode;
+					while (ancestorNode != null && ancestorNode != groupNode)
 					{
-						treeNode2 = treeNode2.Parent;
+						ancestorNode = ancestorNode.Parent;
 					}
 					// A parent inside the node's own subtree (a circular reference): it stays at the root.
-					if (treeNode2 == treeNode)
+					if (ancestorNode == groupNode)
 					{
 						continue;
 					}
-					treeNode.Remove();
-					if (value2 != null)
+					groupNode.Remove();
+					if (parentNode != null)
 					{
-						value2.Nodes.Add(treeNode);
-						if (!value2.IsExpanded)
+						parentNode.Nodes.Add(groupNode);
+						if (!parentNode.IsExpanded)
 						{
-							value2.Expand();
+							parentNode.Expand();
 						}
 					}
 				}
 				else if (actualSoftwareUser != null && !actualSoftwareUser.IsAdmin && !actualSoftwareUser.HasScopeRightForAllScopes(ViewRight))
 				{
-					treeNode.Remove();
+					groupNode.Remove();
 				}
 			}
 		}
