@@ -743,10 +743,10 @@ namespace MEKM3
         switch (v & 0xF0000)
         {
           case 0:
-            DataGridViewCellFormattingEventArgs e2 = e;
+            DataGridViewCellFormattingEventArgs formattingArgs = e;
             DateTime t = Globals.NullDate;
             t = t.AddDays(v & 0xFFFF);
-            e2.Value = t.ToShortDateString();
+            formattingArgs.Value = t.ToShortDateString();
             break;
           case 0x10000:
             e.Value = "+ " + (v & 0xFFFF).ToString() + " " + CommonTranslations.Days;

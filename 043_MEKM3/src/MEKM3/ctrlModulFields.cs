@@ -421,19 +421,19 @@ namespace MEKM3
 
             #region Gruppen
 
-            string values2;
+            string groupDefinitions;
 
             // Group headers for this page come from "MXGroups" + Page. Entries are separated by a
             // newline or "|", and each one is "row;title" or "row<TAB>title", for example
             // "5;Chassis|12;Tyres".
-            values2 = Database.DsysConfig.GetParamValueString("MXGroups" + Page.ToString(), "");
+            groupDefinitions = Database.DsysConfig.GetParamValueString("MXGroups" + Page.ToString(), "");
 
-            if (!String.IsNullOrWhiteSpace(values2))
+            if (!String.IsNullOrWhiteSpace(groupDefinitions))
             {
-                foreach (string s in values2.Split('\n', '|'))
+                foreach (string groupEntry in groupDefinitions.Split('\n', '|'))
                 {
-                    string s2 = s;
-                    string[] values = s2.Split('\t', ';');
+                    string entryText = groupEntry;
+                    string[] values = entryText.Split('\t', ';');
                     // Entries that do not split into exactly two parts are ignored.
                     if (values.Length == 2)
                     {

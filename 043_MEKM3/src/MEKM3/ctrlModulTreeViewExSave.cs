@@ -303,11 +303,11 @@ namespace MEKM3
 
             foreach (TreeNode subnode in node.Nodes)
             {
-                TreeNode node2 = FindNodeRecursiveByID(subnode, id);
+                TreeNode foundNode = FindNodeRecursiveByID(subnode, id);
 
-                if (node2 != null)
+                if (foundNode != null)
                 {
-                    return node2;
+                    return foundNode;
                 }
             }
 
@@ -318,11 +318,11 @@ namespace MEKM3
         {
             foreach (TreeNode node in SelNodes.Keys)
             {
-                TreeNode node2 = FindNodeRecursiveByID(node, id);
+                TreeNode foundNode = FindNodeRecursiveByID(node, id);
 
-                if (node2 != null)
+                if (foundNode != null)
                 {
-                    return node2;
+                    return foundNode;
                 }
             }
 
