@@ -683,8 +683,8 @@ namespace MEKM3
                             // Computed in long because seconds times a year unit overflow int.
                             // Example: 36000 s with DataTime 864000 in the Day view (TotalTime
                             // equal to TotalSelectedTime) gives 3600, i.e. one hour per day.
-                            int value2 = (int)((long)t * (long)SelectedViewType.GetRelTime(TotalTime, TotalSelectedTime) / (long)u);
-                            e.Text = MekmUserSettings.UserSettings.FormatBtr((long)value2);
+                            int relativeTime = (int)((long)t * (long)SelectedViewType.GetRelTime(TotalTime, TotalSelectedTime) / (long)u);
+                            e.Text = MekmUserSettings.UserSettings.FormatBtr((long)relativeTime);
                             break;
                     }
                 }
