@@ -786,25 +786,25 @@ namespace MEKM3
 		{
 			foreach (Guid subGroupID in subGroupIDs)
 			{
-				DataSetMekm3.nmModulgroupUsergroupRow nmModulgroupUsergroupRow = Database.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(subGroupID, (Guid)userNode.Tag);
-				if (nmModulgroupUsergroupRow != null && ((BatteryMode && nmModulgroupUsergroupRow.ForBatteries) || (!BatteryMode && nmModulgroupUsergroupRow.ForUsers)) && !RedundantRights.Contains(nmModulgroupUsergroupRow))
+				DataSetMekm3.nmModulgroupUsergroupRow ownSubGroupRight = Database.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(subGroupID, (Guid)userNode.Tag);
+				if (ownSubGroupRight != null && ((BatteryMode && ownSubGroupRight.ForBatteries) || (!BatteryMode && ownSubGroupRight.ForUsers)) && !RedundantRights.Contains(ownSubGroupRight))
 				{
-					RedundantRights.Add(nmModulgroupUsergroupRow);
+					RedundantRights.Add(ownSubGroupRight);
 				}
 			}
 			foreach (System.Windows.Forms.TreeNode node in userNode.Nodes)
 			{
-				DataSetMekm3.nmModulgroupUsergroupRow nmModulgroupUsergroupRow2 = Database.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(modulGroupID.Value, (Guid)node.Tag);
-				if (nmModulgroupUsergroupRow2 != null && ((BatteryMode && nmModulgroupUsergroupRow2.ForBatteries) || (!BatteryMode && nmModulgroupUsergroupRow2.ForUsers)) && !RedundantRights.Contains(nmModulgroupUsergroupRow2))
+				DataSetMekm3.nmModulgroupUsergroupRow childRight = Database.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(modulGroupID.Value, (Guid)node.Tag);
+				if (childRight != null && ((BatteryMode && childRight.ForBatteries) || (!BatteryMode && childRight.ForUsers)) && !RedundantRights.Contains(childRight))
 				{
-					RedundantRights.Add(nmModulgroupUsergroupRow2);
+					RedundantRights.Add(childRight);
 				}
-				foreach (Guid subGroupID2 in subGroupIDs)
+				foreach (Guid childSubGroupID in subGroupIDs)
 				{
-					DataSetMekm3.nmModulgroupUsergroupRow nmModulgroupUsergroupRow3 = Database.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(subGroupID2, (Guid)node.Tag);
-					if (nmModulgroupUsergroupRow3 != null && ((BatteryMode && nmModulgroupUsergroupRow3.ForBatteries) || (!BatteryMode && nmModulgroupUsergroupRow3.ForUsers)) && !RedundantRights.Contains(nmModulgroupUsergroupRow3))
+					DataSetMekm3.nmModulgroupUsergroupRow childSubGroupRight = Database.dsMekm3.nmModulgroupUsergroup.FindByModulGroupIDUserGroupID(childSubGroupID, (Guid)node.Tag);
+					if (childSubGroupRight != null && ((BatteryMode && childSubGroupRight.ForBatteries) || (!BatteryMode && childSubGroupRight.ForUsers)) && !RedundantRights.Contains(childSubGroupRight))
 					{
-						RedundantRights.Add(nmModulgroupUsergroupRow3);
+						RedundantRights.Add(childSubGroupRight);
 					}
 				}
 				ListRedundantRights(node);
