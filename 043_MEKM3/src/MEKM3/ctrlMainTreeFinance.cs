@@ -889,23 +889,23 @@ namespace MEKM3
                 // and not re-added.
                 if (item.row != null && item.row.Parent != Guid.Empty)
                 {
-                    TreeNode destNode1;
-                    if (GroupNodesQuickSearch.TryGetValue(item.row.Parent, out destNode1))
+                    TreeNode parentNode;
+                    if (GroupNodesQuickSearch.TryGetValue(item.row.Parent, out parentNode))
                     {
-                        TreeNode destNode2 = destNode1;
-                        while (destNode2 != null)
+                        TreeNode ancestorNode = parentNode;
+                        while (ancestorNode != null)
                         {
-                            if (destNode2 == item.node)
+                            if (ancestorNode == item.node)
                             {
                                 item.row.Parent = Guid.Empty;
                                 break;
                             }
-                            destNode2 = destNode2.Parent;
+                            ancestorNode = ancestorNode.Parent;
                         }
                         if (item.row.Parent != Guid.Empty)
                         {
                             item.node.Remove();
-                            if (destNode1 != null) destNode1.Nodes.Add(item.node);
+                            if (parentNode != null) parentNode.Nodes.Add(item.node);
                         }
                     }
                 }
