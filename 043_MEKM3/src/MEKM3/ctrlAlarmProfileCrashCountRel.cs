@@ -271,7 +271,7 @@ namespace MEKM3
                 optFixed.Checked = false;
                 // Auto mode clears bit 0 but still stores the fixed rate, so switching back to
                 // fixed restores the last value.
-                SelectedAlarmProfileRow.Param2 = ((int)(((double)(double)numFixedCrashes.Value * 100d)) << 1);
+                SelectedAlarmProfileRow.Param2 = ((int)(((double)numFixedCrashes.Value * 100d)) << 1);
                 changed = true;
                 SetChanged();
                 LimitChanged();
@@ -322,7 +322,7 @@ namespace MEKM3
             {
                 optAuto.Checked = false;
                 // Fixed mode stores the same shifted rate as auto mode, with bit 0 set to 1.
-                SelectedAlarmProfileRow.Param2 = (((int)(((double)(double)numFixedCrashes.Value * 100d)) << 1) + 1);
+                SelectedAlarmProfileRow.Param2 = (((int)(((double)numFixedCrashes.Value * 100d)) << 1) + 1);
                 changed = true;
                 SetChanged();
                 LimitChanged();
@@ -353,7 +353,7 @@ namespace MEKM3
             // Stores the rate in hundredths, shifted left by one, with bit 0 set only when fixed
             // mode is active. For example, 2.5 gives 250 << 1 = 500, or 501 with fixed. The (int)
             // cast drops any remainder below one hundredth.
-            SelectedAlarmProfileRow.Param2 = (((int)(((double)(double)numFixedCrashes.Value * 100d)) << 1) + (optFixed.Checked ? 1 : 0));
+            SelectedAlarmProfileRow.Param2 = (((int)(((double)numFixedCrashes.Value * 100d)) << 1) + (optFixed.Checked ? 1 : 0));
             changed = true;
             SetChanged();
             LimitChanged();
