@@ -506,8 +506,7 @@ namespace MEKM3
         {
             // This is a weighted sum of squared channels, so the threshold in chart_MouseClick is
             // 130 squared = 16900. White gives 65025 and black 0.
-            int m = (int)(c.R * c.R * 0.241 + c.G * c.G * 0.691 + c.B * c.B * 0.068);
-            return m;
+            return (int)(c.R * c.R * 0.241 + c.G * c.G * 0.691 + c.B * c.B * 0.068);
         }
         
         private void chart_MouseClick(object sender, DravoTec.WinForms.HitTestEventArgs e)
