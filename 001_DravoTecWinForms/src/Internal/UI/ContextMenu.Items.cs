@@ -49,9 +49,9 @@ namespace DravoTec.WinForms.Internal.UI
 
 
 		[System.Runtime.CompilerServices.SpecialName]
-		private void SetChartHolder(ChartHolder A_0)
+		private void SetChartHolder(ChartHolder holder)
 		{
-			chartHolder = A_0;
+			chartHolder = holder;
 		}
 
 
@@ -71,9 +71,9 @@ namespace DravoTec.WinForms.Internal.UI
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		public void SetCloseOnClick(bool A_0)
+		public void SetCloseOnClick(bool close)
 		{
-			closeOnClick = A_0;
+			closeOnClick = close;
 		}
 
 
@@ -85,9 +85,9 @@ namespace DravoTec.WinForms.Internal.UI
 
 
 		[System.Runtime.CompilerServices.SpecialName]
-		private void SetDataField(DataField A_0)
+		private void SetDataField(DataField field)
 		{
-			dataField = A_0;
+			dataField = field;
 		}
 
 
@@ -100,9 +100,9 @@ namespace DravoTec.WinForms.Internal.UI
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		private void SetId(int A_0)
+		private void SetId(int itemId)
 		{
-			id = A_0;
+			id = itemId;
 		}
 
 
@@ -177,9 +177,9 @@ namespace DravoTec.WinForms.Internal.UI
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		private void SetImageIndex(int A_0)
+		private void SetImageIndex(int index)
 		{
-			imageIndex = A_0;
+			imageIndex = index;
 		}
 
 
@@ -246,18 +246,18 @@ namespace DravoTec.WinForms.Internal.UI
 		}
 
 		/// <summary>
-		/// Returns every field in the collection whose parent chain contains A_0, so the result
-		/// holds A_0's descendants. A_0 itself is left out.
+		/// Returns every field in the collection whose parent chain contains ancestor, so the result
+		/// holds ancestor's descendants. The ancestor itself is left out.
 		/// </summary>
-		public static List<DataField> GetUnrelatedFields(DataField A_0, DataFieldCollection A_1)
+		public static List<DataField> GetUnrelatedFields(DataField ancestor, DataFieldCollection fields)
 		{
 			List<DataField> result = new List<DataField>();
-			using (IEnumerator<DataField> enumerator = A_1.GetEnumerator())
+			using (IEnumerator<DataField> enumerator = fields.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					DataField current = enumerator.Current;
-					if (current != A_0 && DataFieldMenuItem.IsAncestorField(A_0, current))
+					if (current != ancestor && DataFieldMenuItem.IsAncestorField(ancestor, current))
 					{
 						result.Add(current);
 					}
@@ -268,15 +268,15 @@ namespace DravoTec.WinForms.Internal.UI
 
 
 		/// <summary>
-		/// True only when A_0 is a strict ancestor of A_1, found by walking A_1's parents and
+		/// True only when ancestor is a strict ancestor of field, found by walking field's parents and
 		/// comparing references. A field is never its own ancestor, and a field with no parent
 		/// yields false.
 		/// </summary>
-		public static bool IsAncestorField(DataField A_0, DataField A_1)
+		public static bool IsAncestorField(DataField ancestor, DataField field)
 		{
-			for (DataField dataField = A_1.ParentField; dataField != null; dataField = dataField.ParentField)
+			for (DataField dataField = field.ParentField; dataField != null; dataField = dataField.ParentField)
 			{
-				if (object.ReferenceEquals(A_0, dataField))
+				if (object.ReferenceEquals(ancestor, dataField))
 				{
 					return true;
 				}
@@ -286,18 +286,18 @@ namespace DravoTec.WinForms.Internal.UI
 
 
 		/// <summary>
-		/// Walks up from A_0's parent and stops at the first ancestor already in the collection, so
+		/// Walks up from field's parent and stops at the first ancestor already in the collection, so
 		/// that ancestor and those above it are left out. Inserting at the front orders the list
-		/// outermost first. For example, with the chain A &gt; B &gt; C &gt; A_0 and only A in the
+		/// outermost first. For example, with the chain A &gt; B &gt; C &gt; field and only A in the
 		/// collection, the result is [B, C]. It is empty when the direct parent is already present
 		/// or there is no parent.
 		/// </summary>
-		public static List<DataField> GetAncestorFields(DataField A_0, DataFieldCollection A_1)
+		public static List<DataField> GetAncestorFields(DataField field, DataFieldCollection fields)
 		{
 			List<DataField> list = new List<DataField>();
-			for (DataField dataField = A_0.ParentField; dataField != null; dataField = dataField.ParentField)
+			for (DataField dataField = field.ParentField; dataField != null; dataField = dataField.ParentField)
 			{
-				if (A_1.Contains(dataField))
+				if (fields.Contains(dataField))
 				{
 					break;
 				}
@@ -388,9 +388,9 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 		}
 
-		protected void PlaceAt(int A_0)
+		protected void PlaceAt(int index)
 		{
-			DataFieldMenuItem.MoveMenuItem((SysaVo.WinForms.Internal.IContextMenuItem)this, A_0);
+			DataFieldMenuItem.MoveMenuItem((SysaVo.WinForms.Internal.IContextMenuItem)this, index);
 		}
 
 
@@ -419,14 +419,14 @@ namespace DravoTec.WinForms.Internal.UI
 		}
 
 		/// <summary>
-		/// The item is removed before it is inserted, so A_1 is an index into the list after
+		/// The item is removed before it is inserted, so index is an index into the list after
 		/// removal. For example, moving the first of four items to 2 leaves it third in the final
-		/// list. A_1 must be within 0..Count-1 of the shortened list.
+		/// list. index must be within 0..Count-1 of the shortened list.
 		/// </summary>
-		internal static void MoveMenuItem(SysaVo.WinForms.Internal.IContextMenuItem A_0, int A_1)
+		internal static void MoveMenuItem(SysaVo.WinForms.Internal.IContextMenuItem item, int index)
 		{
-			A_0.Menu.MenuItems.Remove(A_0);
-			A_0.Menu.MenuItems.Insert(A_1, A_0);
+			item.Menu.MenuItems.Remove(item);
+			item.Menu.MenuItems.Insert(index, item);
 		}
 
 
@@ -501,9 +501,9 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
-			public void SetChart(Chart A_0)
+			public void SetChart(Chart newChart)
 			{
-				chart = A_0;
+				chart = newChart;
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
@@ -513,9 +513,9 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
-			public void SetPaint(SysaVo.WinForms.Internal.IMenuItemPaint A_0)
+			public void SetPaint(SysaVo.WinForms.Internal.IMenuItemPaint newPaint)
 			{
-				paint = A_0;
+				paint = newPaint;
 			}
 		}
 	}

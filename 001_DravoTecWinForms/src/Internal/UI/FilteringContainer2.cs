@@ -18,15 +18,15 @@ namespace DravoTec.WinForms.Internal.UI
 				return this.conditions;
 			}
 
-			public void SetConditions(FilterConditionCollection A_0)
+			public void SetConditions(FilterConditionCollection newConditions)
 			{
-				this.conditions = A_0;
+				this.conditions = newConditions;
 			}
 
-			public FilterConditionHolder(Chart A_0, FilterConditionCollection A_1, bool A_2) : base(A_0)
+			public FilterConditionHolder(Chart chart, FilterConditionCollection initialConditions, bool allDataFields) : base(chart)
 			{
-				this.SetConditions(A_1);
-				this.option = A_2;
+				this.SetConditions(initialConditions);
+				this.option = allDataFields;
 			}
 		}
 
@@ -74,7 +74,7 @@ namespace DravoTec.WinForms.Internal.UI
 		/// <summary>
 		/// A field that already has conditions and is enabled starts with its filter switched on.
 		/// </summary>
-		public FilteringContainer2(DataField A_0, int A_1, FilterConditionHolder A_2) : base(A_0, A_1, A_2)
+		public FilteringContainer2(DataField field, int buttonId, FilterConditionHolder holder) : base(field, buttonId, holder)
 		{
 			if (this.CurrentFiltering().Conditions.Count != 0 && this.CurrentFiltering().Enabled)
 			{
@@ -90,14 +90,14 @@ namespace DravoTec.WinForms.Internal.UI
 		/// A click after the separator switches the filter on, a click on the right icon switches
 		/// it off and disables it, and the submenu is rebuilt in every case.
 		/// </summary>
-		public override void OnClick(MouseEventArgs A_0)
+		public override void OnClick(MouseEventArgs e)
 		{
 			_ = this.GetParentMenu().MenuItems;
 			if (this.AfterSeparator)
 			{
 				this.CurrentFiltering().FilterOn = true;
 			}
-			else if (this.GetPaintHandler().InsideRightIcon(this, A_0.Location))
+			else if (this.GetPaintHandler().InsideRightIcon(this, e.Location))
 			{
 				this.CurrentFiltering().FilterOn = false;
 				this.CurrentFiltering().Enabled = false;

@@ -41,7 +41,7 @@ namespace DravoTec.WinForms.Internal.UI
 
 		#region Constructors and destructors
 
-		public SortingContainer2(DataField A_0, int A_1, DataFieldMenuItem.ChartHolder A_2) : base(A_0, A_1, A_2)
+		public SortingContainer2(DataField field, int buttonId, DataFieldMenuItem.ChartHolder holder) : base(field, buttonId, holder)
 		{
 			// The menu stays open so several fields can be sorted in one visit.
 			this.SetCloseOnClick(false);
@@ -51,7 +51,7 @@ namespace DravoTec.WinForms.Internal.UI
 
 		#region Methods
 
-		public override void OnClick(MouseEventArgs A_0)
+		public override void OnClick(MouseEventArgs e)
 		{
 			DataFieldCollection container = this.DataFields();
 			if (this.SortIndex() < 0)
@@ -72,7 +72,7 @@ namespace DravoTec.WinForms.Internal.UI
 				}
 				this.SortingFields().Add(this.GetDataField());
 			}
-			else if (this.GetPaintHandler().InsideRightIcon(this, A_0.Location))
+			else if (this.GetPaintHandler().InsideRightIcon(this, e.Location))
 			{
 				// Removing a sorted field also removes its related fields from the sort order,
 				// stopping once the order is empty.
