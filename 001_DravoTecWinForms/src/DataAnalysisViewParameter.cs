@@ -64,9 +64,9 @@ namespace DravoTec.WinForms
         /// can override the behaviour.
         /// </summary>
         void IPropertyManagerContainer.ResolveNestedProperties(
-                  BinaryWriter A_0, int A_1, int A_2, bool A_3, 
-                  out bool A_4, out bool A_5)
-                { ResolveNestedProperties(A_0, A_1, A_2, A_3, out A_4, out A_5); }
+                  BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, 
+                  out bool isAnyPropertySet, out bool isAnyPropertyDirty)
+                { ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty); }
         [CLSCompliant(false)]
         protected virtual void RestorePropertyManagers(BinaryReader savedPropertyManagers,
                                 int level, int index, bool reverseOperations) {
@@ -75,9 +75,9 @@ namespace DravoTec.WinForms
                  RestorePropertyManagers(ref localPropertyManager,
                         savedPropertyManagers, level + 1, 0, reverseOperations);
         }
-        void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader A_0, int A_1,
-                                                 int A_2, bool A_3)
-                { RestorePropertyManagers(A_0, A_1, A_2, A_3); }
+        void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader savedPropertyManagers, int level,
+                                                 int index, bool reverseOperations)
+                { RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations); }
         protected virtual void ResetDirty()
             {___GetPropertyManagerCollection().ResetDirty(ref localPropertyManager);}
         void IPropertyManagerContainer.ResetDirty() { ResetDirty(); }
@@ -85,7 +85,7 @@ namespace DravoTec.WinForms
             {___GetPropertyManagerCollection().MakeSetDirty(ref localPropertyManager);}
         void IPropertyManagerContainer.MakeSetDirty() { MakeSetDirty(); }
  
-        void IPersistable.Save(IPersistWriter A_0) { Save(A_0); }
+        void IPersistable.Save(IPersistWriter writer) { Save(writer); }
 
         [CLSCompliant(false)]
         protected virtual void Save(IPersistWriter writer) {
@@ -95,7 +95,7 @@ namespace DravoTec.WinForms
             if (localPropertyManager.ShouldSerialize(writer, Defaults.InitialIndex))
                 writer.WriteObject("DataField", DataField, null);
         }
-        void IPersistable.Load(IPersistReader A_0) { Load(A_0); }
+        void IPersistable.Load(IPersistReader reader) { Load(reader); }
 
         [CLSCompliant(false)]
         protected virtual void Load(IPersistReader reader) {

@@ -186,9 +186,9 @@ namespace DravoTec.WinForms
 			Containers.ResolveNestedProperties(ref propertyManager, savedPropertyManagers, level + 1, 0, reverseOperations, ref isAnyPropertySet, ref isAnyPropertyDirty);
 		}
 
-		void IPropertyManagerContainer.ResolveNestedProperties(BinaryWriter A_0, int A_1, int A_2, bool A_3, out bool A_4, out bool A_5)
+		void IPropertyManagerContainer.ResolveNestedProperties(BinaryWriter savedPropertyManagers, int level, int index, bool reverseOperations, out bool isAnyPropertySet, out bool isAnyPropertyDirty)
 		{
-			ResolveNestedProperties(A_0, A_1, A_2, A_3, out A_4, out A_5);
+			ResolveNestedProperties(savedPropertyManagers, level, index, reverseOperations, out isAnyPropertySet, out isAnyPropertyDirty);
 		}
 
 		[CLSCompliant(false)]
@@ -198,9 +198,9 @@ namespace DravoTec.WinForms
 			Containers.RestorePropertyManagers(ref propertyManager, savedPropertyManagers, level + 1, 0, reverseOperations);
 		}
 
-		void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader A_0, int A_1, int A_2, bool A_3)
+		void IPropertyManagerContainer.RestorePropertyManagers(BinaryReader savedPropertyManagers, int level, int index, bool reverseOperations)
 		{
-			RestorePropertyManagers(A_0, A_1, A_2, A_3);
+			RestorePropertyManagers(savedPropertyManagers, level, index, reverseOperations);
 		}
 
 		protected virtual void ResetDirty()
@@ -228,9 +228,9 @@ namespace DravoTec.WinForms
 
 		#region Persistance
 
-		void IPersistable.Save(IPersistWriter A_0)
+		void IPersistable.Save(IPersistWriter writer)
 		{
-			Save(A_0);
+			Save(writer);
 		}
 
 		[CLSCompliant(false)]
@@ -263,9 +263,9 @@ namespace DravoTec.WinForms
 		}
 
 
-		void IPersistable.Load(IPersistReader A_0)
+		void IPersistable.Load(IPersistReader reader)
 		{
-			Load(A_0);
+			Load(reader);
 		}
 
 		[CLSCompliant(false)]

@@ -40,20 +40,20 @@ namespace DravoTec.WinForms.Internal
             }
         }
 
-        bool System.IEquatable<SeriesPointIndex>.Equals(SeriesPointIndex A_0)
+        bool System.IEquatable<SeriesPointIndex>.Equals(SeriesPointIndex other)
         {
-            if (A_0 == null)
+            if (other == null)
             {
                 return false;
             }
 
             // Equality uses only series and point, so inBetween never affects it.
-            if (A_0.series != series)
+            if (other.series != series)
             {
                 return false;
             }
 
-            return A_0.point == point;
+            return other.point == point;
         }
 
         public enum InternalEnum

@@ -21,10 +21,10 @@ namespace DravoTec.WinForms.Internal.UI
 		{
 		}
 
-		protected override void LoadStrings(IAmbient A_0)
+		protected override void LoadStrings(IAmbient ambient)
 		{
-			m_labelDataAnalysisViews.Text = ((SysaVo.WinForms.Internal.IStringAmbient) A_0).GetStringFromTable("AvailableViews") + ":";
-			m_buttonSaveSelected.Text = ((SysaVo.WinForms.Internal.IStringAmbient) A_0).GetStringFromTable("Save Checked");
+			m_labelDataAnalysisViews.Text = ((SysaVo.WinForms.Internal.IStringAmbient) ambient).GetStringFromTable("AvailableViews") + ":";
+			m_buttonSaveSelected.Text = ((SysaVo.WinForms.Internal.IStringAmbient) ambient).GetStringFromTable("Save Checked");
 		}
 
 		public override void LoadState(object state)
