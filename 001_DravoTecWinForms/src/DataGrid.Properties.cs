@@ -28,18 +28,18 @@ namespace DravoTec.WinForms
 			}
 		}
 
-		private ILegendItemCollection GetLegendItems(bool A_1)
+		private ILegendItemCollection GetLegendItems(bool seriesLegend)
 		{
 			// With a true argument the rows come from the series legend; otherwise they come from
 			// the X axis labels.
-			return (A_1) ? (ILegendItemCollection)ambient.ScaleInfo.m_data.GetSeriesLegend() : ambient.GlobalAttributes.axisX; // get the data for either x/y or legend  
+			return (seriesLegend) ? (ILegendItemCollection)ambient.ScaleInfo.m_data.GetSeriesLegend() : ambient.GlobalAttributes.axisX; // get the data for either x/y or legend  
 		}
 
-		private bool IsSeriesShown(int A_1)
+		private bool IsSeriesShown(int series)
 		{
 			// ShowHiddenSeries overrides the chart's own visibility, so every series is listed
 			// when it is set.
-			return (showHiddenSeries || ambient.IsSeriesVisible(A_1)); // can the requested series be seen
+			return (showHiddenSeries || ambient.IsSeriesVisible(series)); // can the requested series be seen
 		}
 
 		/// <summary>
