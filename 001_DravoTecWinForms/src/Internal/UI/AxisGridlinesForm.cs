@@ -98,17 +98,17 @@ namespace DravoTec.WinForms.Internal.UI
             ((System.Windows.Forms.Control)this.interlacedColorPicker).Parent.Visible = this.TargetAxis.Grids.Interlaced;
 		}
 
-		protected override void LoadStrings(IAmbient A_0)
+		protected override void LoadStrings(IAmbient ambient)
 		{
-            this.majorTitleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("MajorGridlines");
-            this.majorColorLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("Color");
-            this.majorStyleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("Style");
-            this.majorWidthLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("Width");
-            this.minorTitleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("MinorGridlines");
-            this.minorColorLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("Color");
-            this.minorWidthLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("Width");
-            this.minorStyleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("Style");
-            this.interlacedColorLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)A_0).GetStringFromTable("InterlacedColor");
+            this.majorTitleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("MajorGridlines");
+            this.majorColorLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Color");
+            this.majorStyleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Style");
+            this.majorWidthLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Width");
+            this.minorTitleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("MinorGridlines");
+            this.minorColorLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Color");
+            this.minorWidthLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Width");
+            this.minorStyleLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("Style");
+            this.interlacedColorLabel.Text = ((SysaVo.WinForms.Internal.IStringAmbient)ambient).GetStringFromTable("InterlacedColor");
 		}
 
 		/// <summary>
@@ -117,41 +117,41 @@ namespace DravoTec.WinForms.Internal.UI
 		/// unchanged values are not written again. Interlaced color is always applied, even when
 		/// bands are hidden.
 		/// </summary>
-		internal static void ApplyGridSettings(Grids A_0, System.Drawing.Color A_1, System.Drawing.Color A_2, DashStyle A_3, DashStyle A_4, int A_5, int A_6, System.Drawing.Color A_7)
+		internal static void ApplyGridSettings(Grids grids, System.Drawing.Color majorColor, System.Drawing.Color minorColor, DashStyle majorStyle, DashStyle minorStyle, int majorWidth, int minorWidth, System.Drawing.Color interlacedColor)
 		{
-			if (A_0.Major.Visible)
+			if (grids.Major.Visible)
 			{
-				if (A_0.Major.Color != A_1)
+				if (grids.Major.Color != majorColor)
 				{
-					A_0.Major.Color = A_1;
+					grids.Major.Color = majorColor;
 				}
-				if (A_0.Major.Style != A_3)
+				if (grids.Major.Style != majorStyle)
 				{
-					A_0.Major.Style = A_3;
+					grids.Major.Style = majorStyle;
 				}
-				if (A_0.Major.Width != A_5)
+				if (grids.Major.Width != majorWidth)
 				{
-					A_0.Major.Width = A_5;
+					grids.Major.Width = majorWidth;
 				}
 			}
-			if (A_0.Minor.Visible)
+			if (grids.Minor.Visible)
 			{
-				if (A_0.Minor.Color != A_2)
+				if (grids.Minor.Color != minorColor)
 				{
-					A_0.Minor.Color = A_2;
+					grids.Minor.Color = minorColor;
 				}
-				if (A_0.Minor.Style != A_4)
+				if (grids.Minor.Style != minorStyle)
 				{
-					A_0.Minor.Style = A_4;
+					grids.Minor.Style = minorStyle;
 				}
-				if (A_0.Minor.Width != A_6)
+				if (grids.Minor.Width != minorWidth)
 				{
-					A_0.Minor.Width = A_6;
+					grids.Minor.Width = minorWidth;
 				}
 			}
-			if (A_0.InterlacedColor != A_7)
+			if (grids.InterlacedColor != interlacedColor)
 			{
-				A_0.InterlacedColor = A_7;
+				grids.InterlacedColor = interlacedColor;
 			}
 		}
 
@@ -160,40 +160,40 @@ namespace DravoTec.WinForms.Internal.UI
 		/// interlaced, 2 and 3 add major lines, 4 and 5 add major plus minor. Any index outside 0
 		/// to 5 leaves the grid unchanged.
 		/// </summary>
-		internal static void ApplyGridPreset(Grids A_0, int A_1)
+		internal static void ApplyGridPreset(Grids grids, int presetIndex)
 		{
-			int num = A_1;
+			int num = presetIndex;
 			switch (num)
 			{
 			case 0:
-				A_0.Interlaced = false;
-				A_0.Major.Visible = false;
-				A_0.Minor.Visible = false;
+				grids.Interlaced = false;
+				grids.Major.Visible = false;
+				grids.Minor.Visible = false;
 				return;
 			case 1:
-				A_0.Interlaced = true;
-				A_0.Major.Visible = false;
-				A_0.Minor.Visible = false;
+				grids.Interlaced = true;
+				grids.Major.Visible = false;
+				grids.Minor.Visible = false;
 				return;
 			case 2:
-				A_0.Interlaced = false;
-				A_0.Major.Visible = true;
-				A_0.Minor.Visible = false;
+				grids.Interlaced = false;
+				grids.Major.Visible = true;
+				grids.Minor.Visible = false;
 				return;
 			case 3:
-				A_0.Interlaced = true;
-				A_0.Major.Visible = true;
-				A_0.Minor.Visible = false;
+				grids.Interlaced = true;
+				grids.Major.Visible = true;
+				grids.Minor.Visible = false;
 				return;
 			case 4:
-				A_0.Interlaced = false;
-				A_0.Major.Visible = true;
-				A_0.Minor.Visible = true;
+				grids.Interlaced = false;
+				grids.Major.Visible = true;
+				grids.Minor.Visible = true;
 				return;
 			case 5:
-				A_0.Interlaced = true;
-				A_0.Major.Visible = true;
-				A_0.Minor.Visible = true;
+				grids.Interlaced = true;
+				grids.Major.Visible = true;
+				grids.Minor.Visible = true;
 				return;
 			default:
 				return;
@@ -232,7 +232,7 @@ namespace DravoTec.WinForms.Internal.UI
             this.interlacedColorPicker.SelectedColorChanged -= new System.EventHandler(this.OnSettingChanged);
 		}
 
-		private void OnSettingChanged(object A_0, System.EventArgs A_1)
+		private void OnSettingChanged(object sender, System.EventArgs e)
 		{
             // Every control's value is reapplied on any single change, so the casts require each
             // style and width button to hold a DashStyle and an int.
@@ -240,7 +240,7 @@ namespace DravoTec.WinForms.Internal.UI
 			this.UpdatePanelVisibility();
 		}
 
-		private void OnPresetChanged(object A_0, System.EventArgs A_1)
+		private void OnPresetChanged(object sender, System.EventArgs e)
 		{
             DravoTec.WinForms.Internal.UI.AxisGridlinesForm.ApplyGridPreset(this.TargetAxis.Grids, this.presetsPanel.SelectedIndex);
 			// Handlers are detached while the controls are refilled; otherwise setting each picker
@@ -251,11 +251,11 @@ namespace DravoTec.WinForms.Internal.UI
 			this.SubscribeEvents();
 		}
 
-		public override void LoadState(object A_0)
+		public override void LoadState(object state)
 		{
 			// The base call stores the state first, since TargetAxis reads LoadedState.
 			// LoadedState may be an Axis or an AxisScale; the getter resolves both to an Axis.
-			base.LoadState(A_0);
+			base.LoadState(state);
 			this.PopulateControls();
 			// Subscribing only after populating keeps the initial fill from being written back as
 			// user changes.
@@ -271,13 +271,13 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 		}
 
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0 && this.components != null)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
