@@ -138,9 +138,9 @@ namespace DravoTec.WinForms.Internal.UI
             this.InitializeComponent();
         }
 
-        protected override void LoadStrings(IAmbient A_0)
+        protected override void LoadStrings(IAmbient sourceAmbient)
         {
-            IStringAmbient ambient = (IStringAmbient)A_0;
+            IStringAmbient ambient = (IStringAmbient)sourceAmbient;
             this.label1.Text = ambient.GetStringFromTable("DecimalPlaces");
             this.label2.Text = ambient.GetStringFromTable("Symbol");
             this.label3.Text = ambient.GetStringFromTable("YearFormat");
@@ -202,13 +202,13 @@ namespace DravoTec.WinForms.Internal.UI
             this.dropDownButton5.SelectedValue = this.TargetAxis.LabelsFormat.Culture.NumberFormat.CurrencySymbol;
         }
 
-        private string GetFormatKey(ValueFormat A_0)
+        private string GetFormatKey(ValueFormat valueFormat)
         {
             if (this.IsNumberFormat || this.IsScientificFormat)
             {
-                return A_0.Format.ToString();
+                return valueFormat.Format.ToString();
             }
-            if (A_0.Format == AxisFormat.DateTime)
+            if (valueFormat.Format == AxisFormat.DateTime)
             {
                 return "DateTime";
             }
@@ -223,7 +223,7 @@ namespace DravoTec.WinForms.Internal.UI
             return "timespan";
         }
 
-        private void FillFormatDropDown(ValueFormat A_0)
+        private void FillFormatDropDown(ValueFormat valueFormat)
         {
             string[] keys = null;
             if (this.IsNumberFormat || this.IsScientificFormat)
@@ -236,7 +236,7 @@ namespace DravoTec.WinForms.Internal.UI
             }
             // Chooses the options label by kind; every format that is not date, time or number
             // falls through to the timespan label.
-            this.m_optionsLabel.Text = this.IsDateFormat ? this.GetString("dateFormat") : (A_0.Format == AxisFormat.DateTime) ? this.GetString("dateFormat") : this.IsTimeFormat ? this.GetString("timeFormat") : this.IsNumberFormat ? this.GetString("negativeFormat") : this.GetString("timespanFormat");
+            this.m_optionsLabel.Text = this.IsDateFormat ? this.GetString("dateFormat") : (valueFormat.Format == AxisFormat.DateTime) ? this.GetString("dateFormat") : this.IsTimeFormat ? this.GetString("timeFormat") : this.IsNumberFormat ? this.GetString("negativeFormat") : this.GetString("timespanFormat");
             this.valueField.SelectedValue = null;
             this.valueField.Items.Clear();
             // TimeSpan has no list of kinds, so the whole format row is hidden.
@@ -254,7 +254,7 @@ namespace DravoTec.WinForms.Internal.UI
                     Value = key
                 });
             }
-            this.valueField.SelectedValue = this.GetFormatKey(A_0);
+            this.valueField.SelectedValue = this.GetFormatKey(valueFormat);
         }
 
         private void SelectDecimals()
@@ -448,37 +448,37 @@ namespace DravoTec.WinForms.Internal.UI
         }
 
         /// <summary>
-        /// A_0 is a date format of the form "date;month;year;quarter;yearInterval". With exactly
+        /// customFormat is a date format of the form "date;month;year;quarter;yearInterval". With exactly
         /// five non-empty parts, all five outputs are filled; otherwise only the first part is used
-        /// and the other outputs stay as passed in. An empty A_0 would leave parts empty and fail
+        /// and the other outputs stay as passed in. An empty customFormat would leave parts empty and fail
         /// on parts[0], so callers pass a non-empty string.
         /// </summary>
-        private void ParseDateFormat(string A_0, ref string A_1, ref string A_2, ref string A_3, ref string A_4, ref string A_5)
+        private void ParseDateFormat(string customFormat, ref string dateFormat, ref string monthFormat, ref string yearFormat, ref string quarterFormat, ref string yearInterval)
         {
-            string[] parts = A_0.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = customFormat.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 5)
             {
-                A_1 = parts[0];
-                A_2 = parts[1];
-                A_3 = parts[2];
-                A_4 = parts[3];
-                A_5 = parts[4];
+                dateFormat = parts[0];
+                monthFormat = parts[1];
+                yearFormat = parts[2];
+                quarterFormat = parts[3];
+                yearInterval = parts[4];
             }
             else
             {
-                A_1 = parts[0];
+                dateFormat = parts[0];
             }
             // A checkbox is ticked only when its part is present and is one of the offered
             // options. Values not in a list fall back to index 0 in the drop-down but leave the
             // box unticked.
-            this.m_monthIntervalCheckbox.Checked = !string.IsNullOrEmpty(A_2) && this.m_monthFormats.Contains(A_2);
-            this.m_quarterIntervalCheckbox.Checked = !string.IsNullOrEmpty(A_4) && this.m_quarterFormats.Contains(A_4);
-            this.m_yearIntervalCheckbox.Checked = !string.IsNullOrEmpty(A_5) && this.m_yearIntervals.Contains(A_5);
-            this.dropDownButton3.SelectedIndex = this.m_dateFormats.Contains(A_1) ? this.m_dateFormats.IndexOf(A_1) : 0;
-            this.m_monthIntervalDropdown.SelectedIndex = this.m_monthFormats.Contains(A_2) ? this.m_monthFormats.IndexOf(A_2) : 0;
-            this.m_yearIntervalDropdown.SelectedIndex = this.m_yearIntervals.Contains(A_5) ? this.m_yearIntervals.IndexOf(A_5) : 0;
-            this.m_quarterIntervalDropdown.SelectedIndex = this.m_quarterFormats.Contains(A_4) ? this.m_quarterFormats.IndexOf(A_4) : 0;
-            this.m_yearFormatDropdown.SelectedIndex = this.m_yearFormats.Contains(A_3) ? this.m_yearFormats.IndexOf(A_3) : 0;
+            this.m_monthIntervalCheckbox.Checked = !string.IsNullOrEmpty(monthFormat) && this.m_monthFormats.Contains(monthFormat);
+            this.m_quarterIntervalCheckbox.Checked = !string.IsNullOrEmpty(quarterFormat) && this.m_quarterFormats.Contains(quarterFormat);
+            this.m_yearIntervalCheckbox.Checked = !string.IsNullOrEmpty(yearInterval) && this.m_yearIntervals.Contains(yearInterval);
+            this.dropDownButton3.SelectedIndex = this.m_dateFormats.Contains(dateFormat) ? this.m_dateFormats.IndexOf(dateFormat) : 0;
+            this.m_monthIntervalDropdown.SelectedIndex = this.m_monthFormats.Contains(monthFormat) ? this.m_monthFormats.IndexOf(monthFormat) : 0;
+            this.m_yearIntervalDropdown.SelectedIndex = this.m_yearIntervals.Contains(yearInterval) ? this.m_yearIntervals.IndexOf(yearInterval) : 0;
+            this.m_quarterIntervalDropdown.SelectedIndex = this.m_quarterFormats.Contains(quarterFormat) ? this.m_quarterFormats.IndexOf(quarterFormat) : 0;
+            this.m_yearFormatDropdown.SelectedIndex = this.m_yearFormats.Contains(yearFormat) ? this.m_yearFormats.IndexOf(yearFormat) : 0;
         }
 
         private void EnsureTimeOptions()
@@ -517,13 +517,13 @@ namespace DravoTec.WinForms.Internal.UI
         /// Builds the two negative-style previews in this order: parentheses first, then minus
         /// sign. The order matters because index 0 is read back as "parentheses" both on apply and
         /// on reload. The symbol is shown only for Currency. "N" adds group separators and "F" does
-        /// not, and A_3 is the decimal count; for example, N2 gives "(1,234.12)" and "-1,234.12" in
+        /// not, and decimals is the decimal count; for example, N2 gives "(1,234.12)" and "-1,234.12" in
         /// a culture that groups with commas.
         /// </summary>
-        private static string[] GetNegativeSamples(Axis A_0, string A_1, bool A_2, int A_3)
+        private static string[] GetNegativeSamples(Axis axis, string currencySymbol, bool useGrouping, int decimals)
         {
-            string symbol = ((A_0.LabelsFormat.Format == AxisFormat.Currency) && !string.IsNullOrEmpty(A_1)) ? A_1 : string.Empty;
-            string numberFormat = string.Format("{0}{1}", A_2 ? "N" : "F", A_3);
+            string symbol = ((axis.LabelsFormat.Format == AxisFormat.Currency) && !string.IsNullOrEmpty(currencySymbol)) ? currencySymbol : string.Empty;
+            string numberFormat = string.Format("{0}{1}", useGrouping ? "N" : "F", decimals);
             string sample = 1234.1234.ToString(numberFormat);
             return new string[]
             {
@@ -561,12 +561,12 @@ namespace DravoTec.WinForms.Internal.UI
         /// TimeSpan, a fixed span of 1 day 2:03:04.005 formatted with the axis culture. The "{q}"
         /// placeholder is shown as quarter 1. Value keeps the raw format string.
         /// </summary>
-        private void FillDropDown(DropDownImageButton A_0, List<string> A_1)
+        private void FillDropDown(DropDownImageButton dropDown, List<string> options)
         {
             DateTime now = DateTime.Now;
-            A_0.Items.Clear();
+            dropDown.Items.Clear();
             TimeSpan span = new TimeSpan(1, 2, 3, 4, 5);
-            foreach (string item in A_1)
+            foreach (string item in options)
             {
                 string format = item.Replace("{q}", "1");
                 string text;
@@ -580,7 +580,7 @@ namespace DravoTec.WinForms.Internal.UI
                     // containing '{' or '}' would be treated as part of the composite format.
                     text = string.Format("{0:" + format + "}", now);
                 }
-                A_0.Items.Add(new DropDownButtonOption
+                dropDown.Items.Add(new DropDownButtonOption
                 {
                     Text = text,
                     Value = item
@@ -620,39 +620,39 @@ namespace DravoTec.WinForms.Internal.UI
         }
 
         /// <summary>
-        /// A_2 is true when the main format list itself changed: the date entry then maps to Date
+        /// formatChanged is true when the main format list itself changed: the date entry then maps to Date
         /// and other names are parsed without regard to case. Otherwise, the first date option
         /// selects LongDate, any other date option selects Date, and other names are parsed the
         /// same way. An unknown name makes Enum.Parse throw.
         /// </summary>
-        internal static AxisFormat ParseAxisFormat(string A_0, string A_1, bool A_2)
+        internal static AxisFormat ParseAxisFormat(string formatKey, string customFormat, bool formatChanged)
         {
-            if (A_2)
+            if (formatChanged)
             {
-                if (A_0 == "DateValueFormat")
+                if (formatKey == "DateValueFormat")
                 {
                     return AxisFormat.Date;
                 }
-                if (A_0 == "Time")
+                if (formatKey == "Time")
                 {
                     return AxisFormat.Time;
                 }
-                return (AxisFormat)Enum.Parse(typeof(AxisFormat), A_0, true);
+                return (AxisFormat)Enum.Parse(typeof(AxisFormat), formatKey, true);
             }
-            if (A_0 == "DateValueFormat")
+            if (formatKey == "DateValueFormat")
             {
                 List<string> list = GetDateFormatOptions();
-                if (list.IndexOf(A_1) == 0)
+                if (list.IndexOf(customFormat) == 0)
                 {
                     return AxisFormat.LongDate;
                 }
                 return AxisFormat.Date;
             }
-            if (A_0 == "Time")
+            if (formatKey == "Time")
             {
                 return AxisFormat.Time;
             }
-            return (AxisFormat)Enum.Parse(typeof(AxisFormat), A_0, true);
+            return (AxisFormat)Enum.Parse(typeof(AxisFormat), formatKey, true);
         }
 
         /// <summary>
@@ -661,53 +661,53 @@ namespace DravoTec.WinForms.Internal.UI
         /// always has five non-empty fields. For example, ("d", null, " ", null, null) gives "d;d;
         /// ;d;d". With no date part it returns null.
         /// </summary>
-        internal static string JoinFormatParts(string A_0, string A_1, string A_2, string A_3, string A_4)
+        internal static string JoinFormatParts(string dateFormat, string monthFormat, string yearFormat, string quarterFormat, string yearInterval)
         {
-            if (string.IsNullOrEmpty(A_0))
+            if (string.IsNullOrEmpty(dateFormat))
             {
                 return null;
             }
             StringBuilder builder = new StringBuilder();
-            builder.Append(A_0);
-            string part = string.IsNullOrEmpty(A_1) ? A_0 : A_1;
+            builder.Append(dateFormat);
+            string part = string.IsNullOrEmpty(monthFormat) ? dateFormat : monthFormat;
             builder.AppendFormat(";{0}", part);
-            builder.AppendFormat(";{0}", A_2);
-            part = string.IsNullOrEmpty(A_3) ? part : A_3;
+            builder.AppendFormat(";{0}", yearFormat);
+            part = string.IsNullOrEmpty(quarterFormat) ? part : quarterFormat;
             builder.AppendFormat(";{0}", part);
-            part = string.IsNullOrEmpty(A_4) ? part : A_4;
+            part = string.IsNullOrEmpty(yearInterval) ? part : yearInterval;
             builder.AppendFormat(";{0}", part);
             return builder.ToString();
         }
 
-        internal static void ApplyAxisFormat(Axis A_0, Chart A_1, AxisFormat A_2, string A_3, int A_4, bool A_5, bool A_6, string A_7)
+        internal static void ApplyAxisFormat(Axis axis, Chart chart, AxisFormat format, string customFormat, int decimals, bool useGrouping, bool parenthesesSelected, string currencySymbol)
         {
-            if (A_0.LabelsFormat.Format != A_2)
+            if (axis.LabelsFormat.Format != format)
             {
-                A_0.LabelsFormat.Format = A_2;
+                axis.LabelsFormat.Format = format;
             }
             // The culture is cloned from the chart's culture because ApplyNumberFormat then
             // changes separators, patterns and the symbol on its NumberFormatInfo. Those changes
             // must not reach the chart's own culture object. Every apply starts again from the
             // chart's settings, so earlier per-axis tweaks are dropped.
-            A_0.LabelsFormat.Culture = (CultureInfo)A_1.Culture.Clone();
+            axis.LabelsFormat.Culture = (CultureInfo)chart.Culture.Clone();
             // The choice goes by the enum name: any format whose name contains "Date" or "Time"
             // (Date, LongDate, Time, DateTime, TimeSpan) takes the custom format string. All other
             // formats take the decimal count instead.
-            if (A_0.LabelsFormat.Format.ToString().Contains("Date") || A_0.LabelsFormat.Format.ToString().Contains("Time"))
+            if (axis.LabelsFormat.Format.ToString().Contains("Date") || axis.LabelsFormat.Format.ToString().Contains("Time"))
             {
-                if (A_0.LabelsFormat.CustomFormat != A_3)
+                if (axis.LabelsFormat.CustomFormat != customFormat)
                 {
-                    A_0.LabelsFormat.CustomFormat = A_3;
+                    axis.LabelsFormat.CustomFormat = customFormat;
                 }
             }
-            else if (A_0.LabelsFormat.Decimals != A_4)
+            else if (axis.LabelsFormat.Decimals != decimals)
             {
-                A_0.LabelsFormat.Decimals = A_4;
+                axis.LabelsFormat.Decimals = decimals;
             }
             // Only X axes have bound label fields. KeyLabel takes priority over Label, and the
             // chosen field gets the computed format and, in ApplyNumberFormat, the same culture
             // instance, so data-bound labels match the axis.
-            AxisX axisX = A_0 as AxisX;
+            AxisX axisX = axis as AxisX;
             DataField field = null;
             if (axisX != null)
             {
@@ -716,47 +716,47 @@ namespace DravoTec.WinForms.Internal.UI
                 {
                     field = axisX.Bindings.Label;
                 }
-                if ((field != null) && (field.Format != A_0.LabelsFormat.ComputedFormat))
+                if ((field != null) && (field.Format != axis.LabelsFormat.ComputedFormat))
                 {
-                    field.Format = A_0.LabelsFormat.ComputedFormat;
+                    field.Format = axis.LabelsFormat.ComputedFormat;
                 }
             }
-            // A_6 means the first negative sample was selected. It maps to pattern 0, the
+            // parenthesesSelected means the first negative sample was selected. It maps to pattern 0, the
             // parenthesised "(n)" form, while any other selection maps to pattern 1, "-n",
             // matching the two entries built by GetNegativeSamples.
-            ApplyNumberFormat(A_0, A_5, A_7, A_6 ? 0 : 1, field);
+            ApplyNumberFormat(axis, useGrouping, currencySymbol, parenthesesSelected ? 0 : 1, field);
         }
 
-        private static void ApplyNumberFormat(Axis A_0, bool A_1, string A_2, int A_3, DataField A_4)
+        private static void ApplyNumberFormat(Axis axis, bool useGrouping, string currencySymbol, int negativePattern, DataField field)
         {
-            if (A_4 != null)
+            if (field != null)
             {
-                A_4.Culture = A_0.LabelsFormat.Culture;
+                field.Culture = axis.LabelsFormat.Culture;
             }
-            NumberFormatInfo numberFormat = A_0.LabelsFormat.Culture.NumberFormat;
+            NumberFormatInfo numberFormat = axis.LabelsFormat.Culture.NumberFormat;
             // When grouping is on, the group separator is copied from the currency group
             // separator, and when it is off it is set empty. FillNumberOptions reads this back as
             // an empty separator meaning the box is unchecked.
-            numberFormat.NumberGroupSeparator = A_1 ? numberFormat.CurrencyGroupSeparator : string.Empty;
-            if (A_0.LabelsFormat.Format == AxisFormat.Currency)
+            numberFormat.NumberGroupSeparator = useGrouping ? numberFormat.CurrencyGroupSeparator : string.Empty;
+            if (axis.LabelsFormat.Format == AxisFormat.Currency)
             {
-                if (numberFormat.CurrencyNegativePattern != A_3)
+                if (numberFormat.CurrencyNegativePattern != negativePattern)
                 {
-                    numberFormat.CurrencyNegativePattern = A_3;
+                    numberFormat.CurrencyNegativePattern = negativePattern;
                 }
-                if ((A_2 != null) && (numberFormat.CurrencySymbol != A_2))
+                if ((currencySymbol != null) && (numberFormat.CurrencySymbol != currencySymbol))
                 {
-                    numberFormat.CurrencySymbol = A_2;
+                    numberFormat.CurrencySymbol = currencySymbol;
                 }
             }
-            else if (numberFormat.NumberNegativePattern != A_3)
+            else if (numberFormat.NumberNegativePattern != negativePattern)
             {
-                numberFormat.NumberNegativePattern = A_3;
+                numberFormat.NumberNegativePattern = negativePattern;
             }
             // The axis is toggled off and on so that it picks up the changed NumberFormatInfo,
             // whose fields were set in place without going through a property of the axis.
-            A_0.Visible = false;
-            A_0.Visible = true;
+            axis.Visible = false;
+            axis.Visible = true;
         }
 
         private void FillCurrencySymbols()
@@ -795,7 +795,7 @@ namespace DravoTec.WinForms.Internal.UI
         /// Runs on the UI thread, reads the static list only after the volatile flag is set, and
         /// detaches itself after one successful fill so later clicks do not add the symbols again.
         /// </summary>
-        private void OnCurrencyDropDownClick(object A_0, EventArgs A_1)
+        private void OnCurrencyDropDownClick(object sender, EventArgs e)
         {
             if (!s_currencySymbolsLoaded)
             {
@@ -817,7 +817,7 @@ namespace DravoTec.WinForms.Internal.UI
         /// complete. The current UI culture's symbol is added first so it appears at the top, and
         /// duplicate symbols shared by several cultures are skipped.
         /// </summary>
-        private static void LoadCurrencySymbols(object A_0)
+        private static void LoadCurrencySymbols(object state)
         {
             lock (s_currencyLock)
             {
@@ -873,10 +873,10 @@ namespace DravoTec.WinForms.Internal.UI
         /// SelectedIndex, Checked and Value on the same controls; left attached, each of those
         /// writes would re-enter this method and apply a half-rebuilt state to the axis.
         /// </summary>
-        private void OnFormatChanged(object A_0, EventArgs A_1)
+        private void OnFormatChanged(object sender, EventArgs e)
         {
             this.UnsubscribeEvents();
-            bool formatChanged = A_0 == this.valueField;
+            bool formatChanged = sender == this.valueField;
             string customFormat = (string)this.dropDownButton3.SelectedValue;
             if (this.TargetAxis.LabelsFormat.Format == AxisFormat.DateTime)
             {
@@ -922,24 +922,24 @@ namespace DravoTec.WinForms.Internal.UI
         /// Rebuilds every control from the axis with handlers detached, so loading a state only
         /// reads the axis and never writes back to it.
         /// </summary>
-        public override void LoadState(object A_0)
+        public override void LoadState(object state)
         {
-            base.LoadState(A_0);
+            base.LoadState(state);
             this.UnsubscribeEvents();
             this.RefreshForm();
             this.SubscribeEvents();
         }
 
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 if (this.components != null)
                 {
                     this.components.Dispose();
                 }
             }
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
