@@ -57,45 +57,45 @@ namespace DravoTec.WinForms.Internal.UI
 			{
 				return;
 			}
-			double num2 = 0.0;
-			int num3 = 0;
-			int num4 = 0;
+			double totalProportion = 0.0;
+			int maxNearAxes = 0;
+			int maxFarAxes = 0;
 			// First pass finds the pane proportion total and the largest number of near and far
 			// axes on any pane, so every pane reserves the same axis columns and the plot areas
 			// line up.
 			foreach (Pane pane in this.ownerChart.Panes)
 			{
-				num2 += pane.Proportion;
-				int num5 = 0;
-				int num6 = 0;
+				totalProportion += pane.Proportion;
+				int nearAxes = 0;
+				int farAxes = 0;
 				foreach (AxisY axisY in pane.Axes)
 				{
 					if (axisY.Position == AxisPosition.Near)
 					{
-						num5++;
+						nearAxes++;
 					}
 					else
 					{
-						num6++;
+						farAxes++;
 					}
 				}
-				num3 = Math.Max(num5, num3);
-				num4 = Math.Max(num6, num4);
+				maxNearAxes = Math.Max(nearAxes, maxNearAxes);
+				maxFarAxes = Math.Max(farAxes, maxFarAxes);
 			}
 			// Height left after a 4-pixel gap above, between and below the panes; e.g. 200 high
 			// with 3 panes gives 200 - 16 = 184.
-			int num = base.Height - 4 * (this.ownerChart.Panes.Count + 1);
-			int num7 = 2;
-			foreach (Pane pane2 in this.ownerChart.Panes)
+			int availableHeight = base.Height - 4 * (this.ownerChart.Panes.Count + 1);
+			int top = 2;
+			foreach (Pane pane in this.ownerChart.Panes)
 			{
 				Panel panel = new Panel();
 				panel.Width = base.Width;
-				panel.Location = new Point(0, num7);
+				panel.Location = new Point(0, top);
 				// Each pane gets its share of the total proportion; with proportions 1, 1, 2 and
 				// 184 pixels this gives 46, 46, 92, with truncation leaving any remainder unused.
-				panel.Height = (int)((double)num * (pane2.Proportion / num2));
-				num7 += panel.Height + 4;
-				this.AddPaneControls(panel, pane2, num3, num4);
+				panel.Height = (int)((double)availableHeight * (pane.Proportion / totalProportion));
+				top += panel.Height + 4;
+				this.AddPaneControls(panel, pane, maxNearAxes, maxFarAxes);
 				base.Controls.Add(panel);
 			}
 		}
@@ -115,8 +115,8 @@ namespace DravoTec.WinForms.Internal.UI
 			paneHandlers.InvalidateTarget = this;
 			// Far axes start at the right edge and move right by 19 (15 wide plus 4 gap); near
 			// axes start in the outermost left column and move left.
-			int num = base.Width - 19 * rightAxisCount - 2;
-			int num2 = 19 * leftAxisCount - 15;
+			int farAxisX = base.Width - 19 * rightAxisCount - 2;
+			int nearAxisX = 19 * leftAxisCount - 15;
 			foreach (AxisY axisY in paneHandlers.PaneModel.Axes)
 			{
 				PanesPanel.AxisHandlers axisHandlers = new PanesPanel.AxisHandlers();
@@ -124,14 +124,14 @@ namespace DravoTec.WinForms.Internal.UI
 				Panel panel = new Panel();
 				panel.Width = 15;
 				panel.Height = paneHandlers.PaneContainer.Height;
-				panel.Location = new Point((axisY.Position != AxisPosition.Near) ? num : num2);
+				panel.Location = new Point((axisY.Position != AxisPosition.Near) ? farAxisX : nearAxisX);
 				if (axisY.Position != AxisPosition.Near)
 				{
-					num += 19;
+					farAxisX += 19;
 				}
 				else
 				{
-					num2 -= 19;
+					nearAxisX -= 19;
 				}
 				paneHandlers.PaneContainer.Controls.Add(panel);
 				axisHandlers.AxisModel = axisY;
