@@ -320,37 +320,37 @@ namespace DravoTec.WinForms.Internal
 
             public void Initialize(Axis axis, int count, bool sorted, bool allowNegative)
             {
-                double num;
-                double num2;
+                double low;
+                double high;
                 DataUnit min;
                 if (!axis.HasFixedMin)
                 {
                     // Without a fixed limit the range is 0..100, or -100..100 with NegativeValues
                     // (span 200).
                     min = allowNegative ? ((DataUnit) (-100.0)) : ((DataUnit) 0.0);
-                    num = (double) min;
+                    low = (double) min;
                 }
                 else
                 {
                     min = axis.Min;
-                    num = (double) min;
+                    low = (double) min;
                 }
                 if (!axis.HasFixedMax)
                 {
                     DataUnit max = (DataUnit) 100.0;
-                    num2 = (double) max;
+                    high = (double) max;
                 }
                 else
                 {
-                    num2 = (double) axis.Max;
+                    high = (double) axis.Max;
                 }
-                if (num > num2)
+                if (low > high)
                 {
-                    ValueSwapper.a(ref num, ref num2);
+                    ValueSwapper.a(ref low, ref high);
                 }
-                this.span = num2 - num;
-                this.maximum = num2;
-                this.minimum = num;
+                this.span = high - low;
+                this.maximum = high;
+                this.minimum = low;
                 this.count = count;
                 this.sorted = sorted;
             }
@@ -385,35 +385,35 @@ namespace DravoTec.WinForms.Internal
 
             public double NextWalkValue(Random random, double previous, bool fromValues, bool isFromValue)
             {
-                double num = this.span;
+                double range = this.span;
                 double offset = this.minimum;
                 if (fromValues)
                 {
                     // Splits the span in thirds so first values separate, e.g. 0..100: from-values
                     // start in 0–33.3, other values in 66.7–100.
-                    num /= 3.0;
+                    range /= 3.0;
                     if (!isFromValue)
                     {
-                        offset = this.minimum + (num * 2.0);
+                        offset = this.minimum + (range * 2.0);
                     }
                 }
                 // NaN marks the first value of a field; later values walk from the previous one.
                 if (double.IsNaN(previous))
                 {
-                    return ((random.NextDouble() * num) + offset);
+                    return ((random.NextDouble() * range) + offset);
                 }
                 // Each step moves by up to span/5 up and down, e.g. up to ±20 for 0..100. When the
                 // result leaves the range, the downward step is added or subtracted once more.
-                double num3 = (this.span / 5.0) * random.NextDouble();
-                double num4 = (this.span / 5.0) * random.NextDouble();
-                double value = (previous + num3) - num4;
+                double rise = (this.span / 5.0) * random.NextDouble();
+                double fall = (this.span / 5.0) * random.NextDouble();
+                double value = (previous + rise) - fall;
                 if (value < this.minimum)
                 {
-                    value += num4;
+                    value += fall;
                 }
                 else if (value > this.maximum)
                 {
-                    value -= num4;
+                    value -= fall;
                 }
                 return value;
             }
