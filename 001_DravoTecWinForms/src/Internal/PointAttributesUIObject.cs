@@ -294,8 +294,8 @@ namespace DravoTec.WinForms.Internal
 			}
 			case CommandId.TextColor:
 			{
-				Color color2 = (Color)this.GetAttribute(AttributeCode.PointLabels_TextColor);
-				this.SetAttribute(AttributeCode.PointLabels_TextColor, Color.FromArgb(color2.A, this.ambient.GetPaletteColor(arguments.nID2)));
+				Color textColor = (Color)this.GetAttribute(AttributeCode.PointLabels_TextColor);
+				this.SetAttribute(AttributeCode.PointLabels_TextColor, Color.FromArgb(textColor.A, this.ambient.GetPaletteColor(arguments.nID2)));
 				return;
 			}
 			case CommandId.BringSeriesToFront:
@@ -458,39 +458,39 @@ namespace DravoTec.WinForms.Internal
 			this.ambient.GetSeriesAxes(this.seriesIndex, out axisX, out axisY);
 			// When X data is unused, offsetX stays at its last value and the computed X is never
 			// stored.
-			double num2 = axisX.PixelToValue3(scaleInfo, X) - this.offsetX;
-			double num3 = axisY.PixelToValue3(scaleInfo, Y) - this.offsetY;
+			double xValue = axisX.PixelToValue3(scaleInfo, X) - this.offsetX;
+			double yValue = axisY.PixelToValue3(scaleInfo, Y) - this.offsetY;
 			CultureInfo culture = ((IStringAmbient)this.ambient).Culture;
-			PointLabelEventArgs pointLabelEventArgs = new PointLabelEventArgs(num3.ToString(culture), this.seriesIndex, this.pointIndex, axisY);
+			PointLabelEventArgs pointLabelEventArgs = new PointLabelEventArgs(yValue.ToString(culture), this.seriesIndex, this.pointIndex, axisY);
 			this.chart.OnDataChangedByUser(pointLabelEventArgs);
-			bool flag = false;
+			bool valueWritten = false;
 			// Updates are suspended so that writing Y and X triggers a single recalculation.
 			scaleInfo.m_data.SuspendUpdate();
 			if (pointLabelEventArgs.Handled)
 			{
-				num3 = scaleInfo.m_data.Y[this.seriesIndex, this.pointIndex];
+				yValue = scaleInfo.m_data.Y[this.seriesIndex, this.pointIndex];
 			}
 			else
 			{
-				scaleInfo.m_data.Y[this.seriesIndex, this.pointIndex] = num3;
-				flag = true;
+				scaleInfo.m_data.Y[this.seriesIndex, this.pointIndex] = yValue;
+				valueWritten = true;
 			}
 			if (scaleInfo.m_useXData)
 			{
-				pointLabelEventArgs = new PointLabelEventArgs(num2.ToString(culture), this.seriesIndex, this.pointIndex, axisX);
+				pointLabelEventArgs = new PointLabelEventArgs(xValue.ToString(culture), this.seriesIndex, this.pointIndex, axisX);
 				this.chart.OnDataChangedByUser(pointLabelEventArgs);
 				if (pointLabelEventArgs.Handled)
 				{
-					num2 = scaleInfo.m_data.X[this.seriesIndex, this.pointIndex];
+					xValue = scaleInfo.m_data.X[this.seriesIndex, this.pointIndex];
 				}
 				else
 				{
-					scaleInfo.m_data.X[this.seriesIndex, this.pointIndex] = num2;
-					flag = true;
+					scaleInfo.m_data.X[this.seriesIndex, this.pointIndex] = xValue;
+					valueWritten = true;
 				}
 			}
 			scaleInfo.m_data.ResumeUpdate();
-			if (!flag)
+			if (!valueWritten)
 			{
 				return;
 			}
@@ -499,11 +499,11 @@ namespace DravoTec.WinForms.Internal
 				string text;
 				if (!scaleInfo.m_useXData)
 				{
-					text = axisY.GetActiveFormat().FormatNumber(num3);
+					text = axisY.GetActiveFormat().FormatNumber(yValue);
 				}
 				else
 				{
-					text = string.Format(culture, "{0},{1}", axisX.GetActiveFormat().FormatNumber(num2), axisY.GetActiveFormat().FormatNumber(num3));
+					text = string.Format(culture, "{0},{1}", axisX.GetActiveFormat().FormatNumber(xValue), axisY.GetActiveFormat().FormatNumber(yValue));
 				}
 				this.chart.ChartArea.ShowTip(text);
 			}
