@@ -13,25 +13,25 @@ namespace DravoTec.WinForms.Internal.Galleries
 		/// </summary>
 		public static bool ValidateGalleryItem(GalleryItem item, Chart chart, IDataAnalysisTransformer transformer)
 		{
-			bool flag = false;
-			bool flag1 = false;
-			bool flag2 = false;
-			flag = !((chart.RandomData.Style & RandomDataStyles.XValues) == RandomDataStyles.None);
-			bool flag3 = true;
+			bool xValues = false;
+			bool fromValues = false;
+			bool hasXValueField = false;
+			xValues = !((chart.RandomData.Style & RandomDataStyles.XValues) == RandomDataStyles.None);
+			bool isValid = true;
 			IGalleryType galleryType = null;
 			if (item.ValidationDelegate != null)
 			{
 				galleryType = item.ValidationDelegate(chart);
 			}
-			flag1 = !((chart.RandomData.Style & RandomDataStyles.FromValues) == RandomDataStyles.None);
-			flag2 = !((chart.RandomData.Style & RandomDataStyles.XValues) == RandomDataStyles.None);
+			fromValues = !((chart.RandomData.Style & RandomDataStyles.FromValues) == RandomDataStyles.None);
+			hasXValueField = !((chart.RandomData.Style & RandomDataStyles.XValues) == RandomDataStyles.None);
 			bool pivoting = transformer != null && transformer.Pivoting.Count > 0;
-			flag3 = GalleryHelper.IsPivotingAllowed(flag2, pivoting);
-			if (flag3)
+			isValid = GalleryHelper.IsPivotingAllowed(hasXValueField, pivoting);
+			if (isValid)
 			{
-				flag3 = GalleryHelper.IsDataCompatible(chart, galleryType, item.Gallery, flag, flag1, flag2);
+				isValid = GalleryHelper.IsDataCompatible(chart, galleryType, item.Gallery, xValues, fromValues, hasXValueField);
 			}
-			return flag3;
+			return isValid;
 		}
 
 		/// <summary>
