@@ -329,13 +329,13 @@ namespace DravoTec.WinForms.Internal.UI
 											DashStyle? borderStyle, 
 											short? borderWidth,
 											FillMode? fillMode,
-											Color color,
-											Color color2,
+											Color fillColor,
+											Color alternateColor,
 											HatchStyle? hatch)
 		{
-			BorderEffect borderEffect2;
-			Color color3;
-			Color color4;
+			BorderEffect resolvedBorderEffect;
+			Color newAlternateColor;
+			Color newColor;
 
 			//
 			// Marker shape
@@ -353,12 +353,12 @@ namespace DravoTec.WinForms.Internal.UI
 			// Border effect
 			// 
 			if (borderEffect != null)
-				borderEffect2 = borderEffect.Value;
+				resolvedBorderEffect = borderEffect.Value;
 			else
-				borderEffect2 = BorderEffect.None;
+				resolvedBorderEffect = BorderEffect.None;
 
-			if (borderEffect2 != series.Border.Effect)
-				series.Border.Effect = borderEffect2;
+			if (resolvedBorderEffect != series.Border.Effect)
+				series.Border.Effect = resolvedBorderEffect;
 
 			// 
 			// Border style
@@ -400,25 +400,25 @@ namespace DravoTec.WinForms.Internal.UI
 				// Fill color
 				// 
 				if (fillMode.Value == FillMode.Monochrome)
-					color4 = Color.Black;
+					newColor = Color.Black;
 				else
-					color4 = color;
+					newColor = fillColor;
 
-				if (color4 != series.Color)
-					series.Color = color4;
+				if (newColor != series.Color)
+					series.Color = newColor;
 
 				// 
 				// Fill alternate/secondary color
 				// 
 				if (fillMode.Value == FillMode.Monochrome)
-					color3 = Color.White;
+					newAlternateColor = Color.White;
 				else
-					color3 = color2;
+					newAlternateColor = alternateColor;
 
 				// Solid fill ignores the alternate color, so that color is kept for a later switch
 				// back to Pattern or Gradient.
-				if (fillMode.Value != FillMode.Solid && color3 != series.AlternateColor)
-					series.AlternateColor = color3;
+				if (fillMode.Value != FillMode.Solid && newAlternateColor != series.AlternateColor)
+					series.AlternateColor = newAlternateColor;
 			}
 
 			// Bars have no line to share the border with, so the checkbox only toggles border
