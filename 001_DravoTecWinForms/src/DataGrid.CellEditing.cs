@@ -338,31 +338,31 @@ namespace DravoTec.WinForms
 			textBox.Text = this.label;
 			textBox.BorderStyle = BorderStyle.None;
 
-			Color color;
-			Color color2;
+			Color cellBackColor;
+			Color cellTextColor;
 			// Row 0 is the header row only when headers are shown; otherwise it is a data row.
 			if (this.verticalScroll.Span == 0 && this.showHeader)
 			{
 				// headers
-				color = this.BackColorHeader;
-				color2 = this.TextColorHeader;
+				cellBackColor = this.BackColorHeader;
+				cellTextColor = this.TextColorHeader;
 			}
 			else
 			{
 				// data
-				color2 = this.TextColorData;
-				color = this.BackColorData;
+				cellTextColor = this.TextColorData;
+				cellBackColor = this.BackColorData;
 			}
-			Color color3;
-			Color color4;
-			ColorTools.GetEditableColors(color, out color3, out color4);
+			Color editBackColor;
+			Color editForeColor;
+			ColorTools.GetEditableColors(cellBackColor, out editBackColor, out editForeColor);
 			textBox.CausesValidation = false;
-			textBox.ForeColor = color2;
+			textBox.ForeColor = cellTextColor;
 			// A translucent editable color is not applied, since a text box back color is set only
 			// when fully opaque.
-			if (color3.A == 255)
+			if (editBackColor.A == 255)
 			{
-				textBox.BackColor = color3;
+				textBox.BackColor = editBackColor;
 			}
 
 			// Multiline lets the box take the full cell height; WordWrap off keeps the text on one
