@@ -86,13 +86,13 @@ namespace DravoTec.WinForms
 			if( m_sizeValid && ( m_font != font || Ambient.ScaleInfo.IsPrinting ) && gx != null )
 			{
 				string lbl = GetStringItem( m_maxWidthIndex, false );
-				SizeF size1 = gx.MeasureString( lbl, font, 0, false );
-				size = size1.ToSize();
+				SizeF widestSize = gx.MeasureString( lbl, font, 0, false );
+				size = widestSize.ToSize();
 				if( m_maxHeightIndex != m_maxWidthIndex )
 				{
 					lbl = GetStringItem( m_maxHeightIndex, false );
-					SizeF size2 = gx.MeasureString( lbl, font, 0, false );
-					size.Height = (int) size2.Height;
+					SizeF tallestSize = gx.MeasureString( lbl, font, 0, false );
+					size.Height = (int) tallestSize.Height;
 				}
 				fresh = true;
 				return size;

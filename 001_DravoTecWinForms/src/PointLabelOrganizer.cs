@@ -823,10 +823,10 @@ namespace DravoTec.WinForms {
 
       public void Repel(PointLabel other) {
         if (IsNear(other)) {
-          Point point = GetAnchor();
-          Point point2 = other.GetAnchor();
-          double angle = Math.Atan2((double)(point2.Y - point.Y), (double)(point2.X - point.X));
-          double distance = AngleConverter.a(point, point2);
+          Point ownAnchor = GetAnchor();
+          Point otherAnchor = other.GetAnchor();
+          double angle = Math.Atan2((double)(otherAnchor.Y - ownAnchor.Y), (double)(otherAnchor.X - ownAnchor.X));
+          double distance = AngleConverter.a(ownAnchor, otherAnchor);
           // Coincident anchors would divide by zero, so a small distance is used instead.
           if (distance == 0.0) {
             distance = 0.1;

@@ -88,8 +88,8 @@ namespace DravoTec.WinForms
 			// In measure-only mode a plain rectangle is used, since only the size matters.
 			if (!m_measureOnly) markerShape = ResolveMarkerShape(attributes.seriesIndex, attributes.markerShape, attributes.fillMode);
 			Brush fillBrush = GetMarkerBrush(attributes);
-			Pen pen = GraphicsStyles.GetLinePen(attributes);
-			Pen pen2 = GraphicsStyles.GetStrokePen(attributes);
+			Pen linePen = GraphicsStyles.GetLinePen(attributes);
+			Pen strokePen = GraphicsStyles.GetStrokePen(attributes);
 			if((attributes.markerStyle & MarkerStyle.Hollow) != 0)
 			{
 				extraClass += " MarkerHollow";
@@ -97,11 +97,11 @@ namespace DravoTec.WinForms
 			m_gx.ExtraClass = extraClass;
 			if(markerShape == MarkerShape.Template)
 			{
-				PaintTemplateMarker(m_gx, p1.X, p1.Y, (int)attributes.markerSize, fillBrush, pen, pen2, IsStyle(ChartStyles.Monochrome), attributes.markerTemplate);
+				PaintTemplateMarker(m_gx, p1.X, p1.Y, (int)attributes.markerSize, fillBrush, linePen, strokePen, IsStyle(ChartStyles.Monochrome), attributes.markerTemplate);
 			}
 			else
 			{
-				PaintMarkerShape(m_gx, p1.X, p1.Y, (int)attributes.markerSize, markerShape, fillBrush, pen, pen2, IsStyle(ChartStyles.Monochrome), GraphicsStyles.GetMarkerFont(attributes), attributes.image, attributes.color);
+				PaintMarkerShape(m_gx, p1.X, p1.Y, (int)attributes.markerSize, markerShape, fillBrush, linePen, strokePen, IsStyle(ChartStyles.Monochrome), GraphicsStyles.GetMarkerFont(attributes), attributes.image, attributes.color);
 			}
 			// Clear the class again so it does not carry over to later drawing.
 			m_gx.ExtraClass = string.Empty;

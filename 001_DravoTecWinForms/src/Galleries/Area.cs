@@ -1021,9 +1021,9 @@ namespace DravoTec.WinForms.Galleries
 				}
 				bottom.y = Math.Max(Math.Min(bottom.y, attr.bounds.Bottom), attr.bounds.Top);
 				top.y = Math.Max(Math.Min(top.y, attr.bounds.Bottom), attr.bounds.Top);
-				Point point = pm.m_engine3D.Project(ref bottom);
-				Point point2 = pm.m_engine3D.Project(ref top);
-				pm.m_gx.DrawLine(pen, point.X, point.Y, point2.X, point2.Y);
+				Point projectedBottom = pm.m_engine3D.Project(ref bottom);
+				Point projectedTop = pm.m_engine3D.Project(ref top);
+				pm.m_gx.DrawLine(pen, projectedBottom.X, projectedBottom.Y, projectedTop.X, projectedTop.Y);
 			}
 		}
 

@@ -389,9 +389,9 @@ namespace DravoTec.WinForms.Internal {
                                     } catch (XmlException) {
                                     }
                                  }
-                                 string str2 = xtr.GetAttribute("face");
-                                 if (str2 != null)
-                                    font = new Font(str2, font.SizeInPoints, font.Style);
+                                 string faceName = xtr.GetAttribute("face");
+                                 if (faceName != null)
+                                    font = new Font(faceName, font.SizeInPoints, font.Style);
                               } else {
                                  font = (Font)brushstack.Pop();
                                  brush = (Brush)brushstack.Pop();

@@ -245,8 +245,8 @@ namespace DravoTec.WinForms.Internal.UI
 			// The frame starts 1 pixel inside the 8-pixel edge strips and includes a 1-pixel
 			// border on each side of the icon.
 			Rectangle rectangle = new Rectangle(9, 9, icon.Width + 2, icon.Height + 2);
-			Pen pen2 = (Enabled ? SystemPens.ControlDark : SystemPens.InactiveBorder);
-			graphics.DrawRectangle(pen2, rectangle.X, rectangle.Y, rectangle.Width - 1, rectangle.Height - 1);
+			Pen framePen = (Enabled ? SystemPens.ControlDark : SystemPens.InactiveBorder);
+			graphics.DrawRectangle(framePen, rectangle.X, rectangle.Y, rectangle.Width - 1, rectangle.Height - 1);
 			rectangle.Inflate(-1, -1);
 			if (Enabled)
 			{

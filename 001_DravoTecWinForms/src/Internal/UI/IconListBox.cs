@@ -124,19 +124,19 @@ namespace DravoTec.WinForms.Internal.UI
 			// The text starts after the icon plus a one-pixel gap.
 			bounds.X += imageSize.Width + 1;
 			bounds.Width -= imageSize.Width + 1;
-			Brush brush2 = new SolidBrush(color);
+			Brush textBrush = new SolidBrush(color);
 			try
 			{
 				StringFormat stringFormat = new StringFormat();
 				stringFormat.LineAlignment = StringAlignment.Center;
-				graphics.DrawString(this.Items[e.Index].ToString(), e.Font, brush2, bounds, stringFormat);
+				graphics.DrawString(this.Items[e.Index].ToString(), e.Font, textBrush, bounds, stringFormat);
 				stringFormat.Dispose();
 			}
 			finally
 			{
-				if (brush2 != null)
+				if (textBrush != null)
 				{
-					brush2.Dispose();
+					textBrush.Dispose();
 				}
 			}
 		}
