@@ -345,22 +345,22 @@ namespace DravoTec.WinForms {
 			// Lock-free add and remove: retried until no other thread changed the delegate between
 			// read and swap.
 			add {
-				System.EventHandler handler2;
-				System.EventHandler handler = this.loaded;
+				System.EventHandler previous;
+				System.EventHandler current = this.loaded;
 				do {
-					handler2 = handler;
-					System.EventHandler value2 = (System.EventHandler)System.Delegate.Combine(handler2, value);
-					handler = System.Threading.Interlocked.CompareExchange(ref this.loaded, value2, handler2);
-				} while (handler != handler2);
+					previous = current;
+					System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref this.loaded, updated, previous);
+				} while (current != previous);
 			}
 			remove {
-				System.EventHandler handler2;
-				System.EventHandler handler = this.loaded;
+				System.EventHandler previous;
+				System.EventHandler current = this.loaded;
 				do {
-					handler2 = handler;
-					System.EventHandler value2 = (System.EventHandler)System.Delegate.Remove(handler2, value);
-					handler = System.Threading.Interlocked.CompareExchange(ref this.loaded, value2, handler2);
-				} while (handler != handler2);
+					previous = current;
+					System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref this.loaded, updated, previous);
+				} while (current != previous);
 			}
 		}
 
