@@ -167,40 +167,40 @@ namespace DravoTec.WinForms.Internal
 			this.ambient.GetCommand(CommandId.DrillDown).Visible = chart.DrillDownCommandVisible;
 			this.ambient.GetCommand(CommandId.DrillUp).Visible = chart.DrillUpCommandVisible;
 			this.ambient.GetCommand(CommandId.SeriesPane).Visible = chart.Panes.Count > 1 || chart.AxesY.Count > 1;
-			ICommand command = this.ambient.GetCommand(CommandId.AddLinearRegression);
-			ICommand command2 = this.ambient.GetCommand(CommandId.MoveSeriesToNewAxis);
-			ICommand command3 = this.ambient.GetCommand(CommandId.MoveSeriesToNewPane);
-			ICommand command4 = this.ambient.GetCommand(CommandId.StackSeriesToggle);
-			ICommand command5 = this.ambient.GetCommand(CommandId.BringSeriesToFront);
-			ICommand command6 = this.ambient.GetCommand(CommandId.SendSeriesToBack);
+			ICommand linearRegressionCommand = this.ambient.GetCommand(CommandId.AddLinearRegression);
+			ICommand newAxisCommand = this.ambient.GetCommand(CommandId.MoveSeriesToNewAxis);
+			ICommand newPaneCommand = this.ambient.GetCommand(CommandId.MoveSeriesToNewPane);
+			ICommand stackCommand = this.ambient.GetCommand(CommandId.StackSeriesToggle);
+			ICommand bringToFrontCommand = this.ambient.GetCommand(CommandId.BringSeriesToFront);
+			ICommand sendToBackCommand = this.ambient.GetCommand(CommandId.SendSeriesToBack);
 			// With no single series selected, the series-specific commands are hidden and the same
 			// menu id is returned.
 			if (this.seriesIndex == -1)
 			{
-				command.Visible = false;
-				command2.Visible = false;
-				command3.Visible = false;
-				command3.Visible = false;
-				command4.Visible = false;
-				command5.Visible = false;
-				command6.Visible = false;
+				linearRegressionCommand.Visible = false;
+				newAxisCommand.Visible = false;
+				newPaneCommand.Visible = false;
+				newPaneCommand.Visible = false;
+				stackCommand.Visible = false;
+				bringToFrontCommand.Visible = false;
+				sendToBackCommand.Visible = false;
 				return 29586;
 			}
 			SeriesAttributes seriesAttributes = this.chart.Series[this.seriesIndex];
-			command.Checked = seriesAttributes.HasLinearRegression;
+			linearRegressionCommand.Checked = seriesAttributes.HasLinearRegression;
 			// The Stacked check state is set only when stacking is possible. When it is hidden,
 			// the old check state stays as it was.
-			bool flag = seriesAttributes.CanStack;
-			command4.Visible = flag;
-			if (flag)
+			bool canStack = seriesAttributes.CanStack;
+			stackCommand.Visible = canStack;
+			if (canStack)
 			{
-				command4.Checked = seriesAttributes.Stacked;
+				stackCommand.Checked = seriesAttributes.Stacked;
 			}
-			command2.Visible = seriesAttributes.CanMoveToNewAxis;
-			command3.Visible = seriesAttributes.CanMoveToNewPane;
-			command.Visible = seriesAttributes.CanAddLinearRegression;
-			command5.Visible = true;
-			command6.Visible = true;
+			newAxisCommand.Visible = seriesAttributes.CanMoveToNewAxis;
+			newPaneCommand.Visible = seriesAttributes.CanMoveToNewPane;
+			linearRegressionCommand.Visible = seriesAttributes.CanAddLinearRegression;
+			bringToFrontCommand.Visible = true;
+			sendToBackCommand.Visible = true;
 			return 29586;
 		}
 
@@ -265,12 +265,12 @@ namespace DravoTec.WinForms.Internal
 						// Raising the series count creates the new series at index Series - 1,
 						// which is configured on the following lines.
 						this.chart.Data.Series = this.chart.Data.Series + 1;
-						SeriesAttributes seriesAttributes3 = this.chart.Series[this.chart.Data.Series - 1];
-						seriesAttributes3.Study.SeriesStudyType = SeriesStudyType.LinearRegression;
-						seriesAttributes3.Study.TargetSeries.SeriesIndex = this.seriesIndex;
-						SeriesAttributes seriesAttributes2 = this.chart.Series[this.seriesIndex];
-						seriesAttributes3.Pane = seriesAttributes2.Pane;
-						seriesAttributes3.Text = string.Format(((IStringAmbient)this.ambient).GetStringFromTable("LinearRegressionSeries"), ((ILegendItem)seriesAttributes2).LegendText);
+						SeriesAttributes newSeries = this.chart.Series[this.chart.Data.Series - 1];
+						newSeries.Study.SeriesStudyType = SeriesStudyType.LinearRegression;
+						newSeries.Study.TargetSeries.SeriesIndex = this.seriesIndex;
+						SeriesAttributes sourceSeries = this.chart.Series[this.seriesIndex];
+						newSeries.Pane = sourceSeries.Pane;
+						newSeries.Text = string.Format(((IStringAmbient)this.ambient).GetStringFromTable("LinearRegressionSeries"), ((ILegendItem)sourceSeries).LegendText);
 					}
 					this.chart.LayoutChart();
 					return;
