@@ -151,8 +151,8 @@ namespace DravoTec.WinForms.Internal.UI
 				{
 					cells[index].Area = dockArea;
 					cells[index].Index = col;
-					DockArea dockArea2 = dockArea;
-					switch (dockArea2)
+					DockArea area = dockArea;
+					switch (area)
 					{
 					case DockArea.Top:
 						cells[index].Bounds = new Rectangle(8 + col * num + col + 1, 0, num, 8);
@@ -244,17 +244,17 @@ namespace DravoTec.WinForms.Internal.UI
 			Graphics graphics = e.Graphics;
 			// The frame starts 1 pixel inside the 8-pixel edge strips and includes a 1-pixel
 			// border on each side of the icon.
-			Rectangle rectangle = new Rectangle(9, 9, icon.Width + 2, icon.Height + 2);
+			Rectangle iconBounds = new Rectangle(9, 9, icon.Width + 2, icon.Height + 2);
 			Pen framePen = (Enabled ? SystemPens.ControlDark : SystemPens.InactiveBorder);
-			graphics.DrawRectangle(framePen, rectangle.X, rectangle.Y, rectangle.Width - 1, rectangle.Height - 1);
-			rectangle.Inflate(-1, -1);
+			graphics.DrawRectangle(framePen, iconBounds.X, iconBounds.Y, iconBounds.Width - 1, iconBounds.Height - 1);
+			iconBounds.Inflate(-1, -1);
 			if (Enabled)
 			{
-				e.Graphics.DrawImageUnscaled(icon, rectangle);
+				e.Graphics.DrawImageUnscaled(icon, iconBounds);
 			}
 			else
 			{
-				ColorTools.a(e.Graphics, icon, rectangle);
+				ColorTools.a(e.Graphics, icon, iconBounds);
 			}
 			if (cells == null)
 			{
@@ -264,17 +264,17 @@ namespace DravoTec.WinForms.Internal.UI
 			// disabled must not be.
 			Pen pen = (Enabled ? new Pen(MenuColors.MenuBorderHighlighted, 1f) : SystemPens.InactiveBorder);
 			Brush brush = (Enabled ? ((Brush)new SolidBrush(MenuColors.MenuBackHighlighted)) : SystemBrushes.ControlDark);
-			Rectangle rectangle2 = Rectangle.Empty;
+			Rectangle selectedBounds = Rectangle.Empty;
 			for (int i = 0; i < cells.Length; i++)
 			{
-				Rectangle rectangle3 = cells[i].Bounds;
-				e.Graphics.DrawRectangle(pen, rectangle3.X, rectangle3.Y, rectangle3.Width - 1, rectangle3.Height - 1);
+				Rectangle cellBounds = cells[i].Bounds;
+				e.Graphics.DrawRectangle(pen, cellBounds.X, cellBounds.Y, cellBounds.Width - 1, cellBounds.Height - 1);
 				if (cells[i].Area != dock || cells[i].Index != selectedIndex)
 				{
 					continue;
 				}
-				rectangle2 = rectangle3;
-				e.Graphics.FillRectangle(brush, rectangle2.X + 1, rectangle2.Y + 1, rectangle2.Width - 2, rectangle2.Height - 2);
+				selectedBounds = cellBounds;
+				e.Graphics.FillRectangle(brush, selectedBounds.X + 1, selectedBounds.Y + 1, selectedBounds.Width - 2, selectedBounds.Height - 2);
 			}
 			if (Enabled)
 			{
@@ -283,9 +283,9 @@ namespace DravoTec.WinForms.Internal.UI
 			}
 			// The focus rectangle appears only when the selection matches a cell and keyboard cues
 			// are on.
-			if (!rectangle2.IsEmpty && showFocus && Focused)
+			if (!selectedBounds.IsEmpty && showFocus && Focused)
 			{
-				ControlPaint.DrawFocusRectangle(e.Graphics, rectangle2);
+				ControlPaint.DrawFocusRectangle(e.Graphics, selectedBounds);
 			}
 		}
 
