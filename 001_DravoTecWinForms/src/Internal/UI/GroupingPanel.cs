@@ -190,24 +190,24 @@ namespace DravoTec.WinForms.Internal.UI
             if (axisXIndex == 0)
                 return axisXIn;
 
-            AxisX axisX1 = chartIn.AxesX[axisXIndex - 1];
-            DataField dataField1 = axisXIn.Bindings.Label;
-            DataField dataField2 = axisX1.Bindings.Label;
+            AxisX neighbour = chartIn.AxesX[axisXIndex - 1];
+            DataField ownField = axisXIn.Bindings.Label;
+            DataField neighbourField = neighbour.Bindings.Label;
             // The neighbour's Grouping position is read before anything is removed. This axis's
             // field is then reinserted there, so the Grouping order follows the axis order. If the
             // neighbour's field is not grouped, this axis's field is only removed.
-            int index = chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.IndexOf(dataField2);
+            int index = chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.IndexOf(neighbourField);
 
-            chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Remove(dataField1);
+            chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Remove(ownField);
             if (index >= 0)
-                chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Insert(index, dataField1);
+                chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Insert(index, ownField);
 
             // The axes are not reordered. Their data fields are swapped instead, and the neighbour
             // is returned so the panel keeps following the same field.
-            axisXIn.Bindings.Label = dataField2;
-            axisX1.Bindings.Label = dataField1;
+            axisXIn.Bindings.Label = neighbourField;
+            neighbour.Bindings.Label = ownField;
 
-            return axisX1;
+            return neighbour;
         }
 
         private static AxisX MoveAxisXDown(Chart chartIn, AxisX axisXIn)
@@ -218,19 +218,19 @@ namespace DravoTec.WinForms.Internal.UI
             if (axisXIndex == lastIndex)
                 return axisXIn;
 
-            AxisX axisX1 = chartIn.AxesX[axisXIndex + 1];
-            DataField dataField1 = axisXIn.Bindings.Label;
-            DataField dataField2 = axisX1.Bindings.Label;
-            int index = chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.IndexOf(dataField1);
+            AxisX neighbour = chartIn.AxesX[axisXIndex + 1];
+            DataField ownField = axisXIn.Bindings.Label;
+            DataField neighbourField = neighbour.Bindings.Label;
+            int index = chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.IndexOf(ownField);
 
-            chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Remove(dataField2);
+            chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Remove(neighbourField);
             if (index >= 0)
-                chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Insert(index, dataField2);
+                chartIn.DataSourceSettings.DataAnalysisTransformer.Grouping.Insert(index, neighbourField);
 
-            axisXIn.Bindings.Label = dataField2;
-            axisX1.Bindings.Label = dataField1;
+            axisXIn.Bindings.Label = neighbourField;
+            neighbour.Bindings.Label = ownField;
 
-            return axisX1;
+            return neighbour;
         }
 
         #endregion
