@@ -140,15 +140,15 @@ namespace DravoTec.WinForms.Internal.UI
 				axisHandlers.AxisIndex = axisY.Index;
 				panel.Click += new EventHandler(axisHandlers.HandleAxisClick);
 			}
-			Panel panel2 = new Panel();
+			Panel plotPanel = new Panel();
 			// Plot area sits between the reserved axis columns, 4 pixels past the last near
 			// column.
-			panel2.Width = paneHandlers.PaneContainer.Width - (leftAxisCount + rightAxisCount) * 19 - 10;
-			panel2.Height = paneHandlers.PaneContainer.Height;
-			panel2.Location = new Point(19 * leftAxisCount + 4, 0);
-			panel2.Paint += new PaintEventHandler(paneHandlers.DrawFrame);
-			panel2.Click += new EventHandler(paneHandlers.HandleClick);
-			paneHandlers.PaneContainer.Controls.Add(panel2);
+			plotPanel.Width = paneHandlers.PaneContainer.Width - (leftAxisCount + rightAxisCount) * 19 - 10;
+			plotPanel.Height = paneHandlers.PaneContainer.Height;
+			plotPanel.Location = new Point(19 * leftAxisCount + 4, 0);
+			plotPanel.Paint += new PaintEventHandler(paneHandlers.DrawFrame);
+			plotPanel.Click += new EventHandler(paneHandlers.HandleClick);
+			paneHandlers.PaneContainer.Controls.Add(plotPanel);
 		}
 
 		/// <summary>

@@ -483,7 +483,7 @@ namespace DravoTec.WinForms.Internal.UI
 		private void InitOptionSets()
 		{
 			Color defaultColor;
-			Color defaultColor2;
+			Color defaultBorderColor;
 			Color alternateColor;
 			MarkerShape[] markerShapes;
 
@@ -503,16 +503,16 @@ namespace DravoTec.WinForms.Internal.UI
 			else
 				defaultColor = Series.Color;
 			if (Series is GlobalAttributes)
-				defaultColor2 = DravoTec.WinForms.ColorTools.AdjustBrightness(pal.GetSeriesColor(0), 0.5f);
+				defaultBorderColor = DravoTec.WinForms.ColorTools.AdjustBrightness(pal.GetSeriesColor(0), 0.5f);
 			else
-				defaultColor2 = Series.Border.Color;
+				defaultBorderColor = Series.Border.Color;
 			if (Series is GlobalAttributes)
 				alternateColor = DravoTec.WinForms.ColorTools.AdjustBrightness(pal.GetSeriesColor(0), 0.5f);
 			else
 				alternateColor = Series.AlternateColor;
 
 			markerShapes = GetMarkerShapes(Series.Picture != null, !string.IsNullOrEmpty(Series.MarkerTemplate));
-			this.m_shapeDropdown.ImageList.Images.AddStrip(CreateMarkerIcon(defaultColor, Series.Border.Effect, defaultColor2, markerShapes,
+			this.m_shapeDropdown.ImageList.Images.AddStrip(CreateMarkerIcon(defaultColor, Series.Border.Effect, defaultBorderColor, markerShapes,
 				(Series.Picture != null ? DravoTec.WinForms.Properties.Resources.DataFieldType : null),
 				!string.IsNullOrEmpty(Series.MarkerTemplate) ? DravoTec.WinForms.Chart.GetVectorTemplate("MarkerIcon") : null));
 			for (int n = 0; n < markerShapes.Length; n++)
