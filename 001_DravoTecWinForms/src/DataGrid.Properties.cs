@@ -52,12 +52,12 @@ namespace DravoTec.WinForms
 		{
 			ColorTools.Swap(ref horizontalScroll.Step, ref verticalScroll.Step);
 			ColorTools.Swap(ref horizontalScroll.Total, ref verticalScroll.Total);
-			ILegendItemCollection v0 = verticalScroll.legendItems;
+			ILegendItemCollection verticalLegendItems = verticalScroll.legendItems;
 			verticalScroll.legendItems = horizontalScroll.legendItems;
-			horizontalScroll.legendItems = v0;
-			IEnumerable<ILegendItem> v2 = verticalScroll.legendItemList;
+			horizontalScroll.legendItems = verticalLegendItems;
+			IEnumerable<ILegendItem> verticalLegendItemList = verticalScroll.legendItemList;
 			verticalScroll.legendItemList = horizontalScroll.legendItemList;
-			horizontalScroll.legendItemList = v2;
+			horizontalScroll.legendItemList = verticalLegendItemList;
 		}
 
 		private void UpdateCompact()
