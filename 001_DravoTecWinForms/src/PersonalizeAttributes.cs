@@ -234,10 +234,10 @@ namespace DravoTec.WinForms
 				{
 					// The enum is narrowed through int, so Flags values above 32 bits are not
 					// kept.
-					ExportFlags temp = (ExportFlags)(int)reader.ReadEnum("Flags", typeof(ExportFlags), out found);
+					ExportFlags exportFlags = (ExportFlags)(int)reader.ReadEnum("Flags", typeof(ExportFlags), out found);
 					if (found)
 					{
-						this.Flags = m_properties.Set<ExportFlags>(temp, FlagSlots.FlagsSlot);
+						this.Flags = m_properties.Set<ExportFlags>(exportFlags, FlagSlots.FlagsSlot);
 					}
 				}
 				if (resetMissing && !found)
@@ -249,10 +249,10 @@ namespace DravoTec.WinForms
 			found = false;
 			if (this.m_properties.ShouldSerialize(reader, FlagSlots.StoreSlot))
 			{
-				PersonalizationStore temp2 = (PersonalizationStore)(int)reader.ReadEnum("Store", typeof(PersonalizationStore), out found);
+				PersonalizationStore store = (PersonalizationStore)(int)reader.ReadEnum("Store", typeof(PersonalizationStore), out found);
 				if (found)
 				{
-					this.m_store = m_properties.Set<PersonalizationStore>(temp2, FlagSlots.StoreSlot);
+					this.m_store = m_properties.Set<PersonalizationStore>(store, FlagSlots.StoreSlot);
 				}
 			}
 			if (resetMissing && !found)
