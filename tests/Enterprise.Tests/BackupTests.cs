@@ -23,7 +23,7 @@ namespace Enterprise.Tests
         static Assembly ScriptBackup()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = new[] { bin, Path.Combine(bin, "../../../../MEKMScriptBackup/bin/Debug/net48"), Path.Combine(bin, "../../../../../006_MEKMScriptBackup/bin/Debug/net48") }
+            string exe = new[] { bin, Path.Combine(bin, "../../../../MEKMScriptBackup/bin/Debug/net48"), Path.Combine(bin, "../../../../../MEKMScriptBackup/bin/Debug/net48") }
                 .Select(d => Path.GetFullPath(Path.Combine(d, "MEKMScriptBackup.exe"))).First(File.Exists);
             return Assembly.LoadFrom(exe);
         }

@@ -17,7 +17,7 @@ namespace Enterprise.Tests
         private static string ServiceExe()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            return new[] { "../../../../../024_NorlaRix/service/bin/Debug/net48/MekmDriverService.exe", "../../../../MekmDriverService/bin/Debug/net48/MekmDriverService.exe" }
+            return new[] { "../../../../../MekmDriverService/bin/Debug/net48/MekmDriverService.exe", "../../../../MekmDriverService/bin/Debug/net48/MekmDriverService.exe" }
                 .Select(p => Path.GetFullPath(Path.Combine(bin, p))).First(File.Exists);
         }
 

@@ -163,7 +163,7 @@ namespace Enterprise.Tests
         {
             args = Environment.GetCommandLineArgs();
             string[] asMekm = (string[])args.Clone();
-            string folder = new[] { "../../../../MEKM3/bin/Debug/net48", "../../../../../043_MEKM3/bin/Debug/net48" }
+            string folder = new[] { "../../../../MEKM3/bin/Debug/net48", "../../../../../MEKM3/bin/Debug/net48" }
                 .Select(p => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p))).First(Directory.Exists);
             asMekm[0] = Path.Combine(folder, Path.GetFileName(args[0]));
             mono_runtime_set_main_args(asMekm.Length, asMekm);

@@ -35,9 +35,9 @@ namespace Enterprise.Tests
         [Fact]
         public void TheSeparateWinFormsProgramsStartAndRun()
         {
-            Assert.Equal("running", StartAndStop("006_MEKMScriptBackup/bin/Debug/net48/MEKMScriptBackup.exe", ""));
-            Assert.Equal("running", StartAndStop("056_SELRONIA/src/MEKM_Communicator/bin/Debug/net48/MEKM_Communicator.exe", ""));
-            Assert.Equal("running", StartAndStop("017_MEKMStatistic/bin/Debug/net48/MekmStatistic.exe", "100 100 16 mekmWerk \"Data Source=127.0.0.1,1;Initial Catalog=mekmWerk;Connect Timeout=2\""));
+            Assert.Equal("running", StartAndStop("MEKMScriptBackup/bin/Debug/net48/MEKMScriptBackup.exe", ""));
+            Assert.Equal("running", StartAndStop("MEKM_Communicator/bin/Debug/net48/MEKM_Communicator.exe", ""));
+            Assert.Equal("running", StartAndStop("MekmStatistic/bin/Debug/net48/MekmStatistic.exe", "100 100 16 mekmWerk \"Data Source=127.0.0.1,1;Initial Catalog=mekmWerk;Connect Timeout=2\""));
         }
     }
 }
