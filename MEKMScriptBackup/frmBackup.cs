@@ -714,7 +714,7 @@ namespace _MEKMScriptBackup
                                                                                         nextStep = (totalRowCount / 10000L + 1L) * 10000L;
                                                                                     }
                                                                                     Program.ms.Position = 0L;
-                                                                                    await zip.AddFileAsync((Stream)Program.ms, table.Name + "." + sysSteps.ToString() + ".xml", (object)null);
+                                                                                    await zip.AddFileAsync(Program.ms, table.Name + "." + sysSteps.ToString() + ".xml", null);
                                                                                     // Clear drops the rows but keeps the columns, so
                                                                                     // every chunk file carries the same schema.
                                                                                     schemaTable.Clear();
@@ -757,7 +757,7 @@ namespace _MEKMScriptBackup
                                                                                     nextStep = (totalRowCount / 10000L + 1L) * 10000L;
                                                                                 }
                                                                                 Program.ms.Position = 0L;
-                                                                                await zip.AddFileAsync((Stream)Program.ms, table.Name + "." + sysSteps.ToString() + ".xml", (object)null);
+                                                                                await zip.AddFileAsync(Program.ms, table.Name + "." + sysSteps.ToString() + ".xml", null);
                                                                             }
                                                                         }
                                                                     }
@@ -800,7 +800,7 @@ namespace _MEKMScriptBackup
                                                             totalRowCount += (long)(schemaTable.Rows.Count * 2);
                                                             this.progressBar1.Value = (int)(totalRowCount / 10000L);
                                                             Program.ms.Position = 0L;
-                                                            await zip.AddFileAsync((Stream)Program.ms, table.Name + ".xml", (object)null);
+                                                            await zip.AddFileAsync(Program.ms, table.Name + ".xml", null);
                                                             if (this.Abort)
                                                                 return;
                                                         }
@@ -833,7 +833,7 @@ namespace _MEKMScriptBackup
                                                             stringBuilder.AppendLine(str);
                                                     }
                                                     byte[] bytes = Encoding.UTF8.GetBytes(stringBuilder.ToString());
-                                                    await zip.AddFileAsync(bytes, bytes.Length, _View.Name + ".view", (object)null);
+                                                    await zip.AddFileAsync(bytes, bytes.Length, _View.Name + ".view", null);
                                                     totalRowCount += 15000L;
                                                     this.progressBar1.Value = (int)(totalRowCount / 10000L);
                                                     await this.RefreshLock();
@@ -863,7 +863,7 @@ namespace _MEKMScriptBackup
                                                             stringBuilder.AppendLine(str);
                                                     }
                                                     byte[] bytes = Encoding.UTF8.GetBytes(stringBuilder.ToString());
-                                                    await zip.AddFileAsync(bytes, bytes.Length, p.Name + ".proc", (object)null);
+                                                    await zip.AddFileAsync(bytes, bytes.Length, p.Name + ".proc", null);
                                                     totalRowCount += 15000L;
                                                     this.progressBar1.Value = (int)(totalRowCount / 10000L);
                                                     await this.RefreshLock();
@@ -896,7 +896,7 @@ namespace _MEKMScriptBackup
 
                                                     // Functions are stored with the .proc extension, the
                                                     // same as stored procedures.
-                                                    await zip.AddFileAsync(bytes, bytes.Length, udf.Name + ".proc", (object)null);
+                                                    await zip.AddFileAsync(bytes, bytes.Length, udf.Name + ".proc", null);
                                                     totalRowCount += 15000L;
                                                     this.progressBar1.Value = (int)(totalRowCount / 10000L);
                                                     await this.RefreshLock();

@@ -286,7 +286,7 @@ namespace DravoTec.WinForms.Internal.UI
             m_dataFieldButton.Name = "m_dataFieldButton";
             m_dataFieldButton.RespectImageSize = true;
             m_dataFieldButton.SelectedIndex = -1;
-            m_dataFieldButton.SelectedValue = (object)null;
+            m_dataFieldButton.SelectedValue = null;
             m_dataFieldButton.Size = new Size(113, 23);
             m_dataFieldButton.TabIndex = 2;
             m_dataFieldButton.UseVisualStyleBackColor = true;
@@ -325,7 +325,7 @@ namespace DravoTec.WinForms.Internal.UI
             m_dropDownGroupMembership.Name = "m_dropDownGroupMembership";
             m_dropDownGroupMembership.RespectImageSize = false;
             m_dropDownGroupMembership.SelectedIndex = -1;
-            m_dropDownGroupMembership.SelectedValue = (object)null;
+            m_dropDownGroupMembership.SelectedValue = null;
             m_dropDownGroupMembership.Size = new Size(161, 23);
             m_dropDownGroupMembership.TabIndex = 19;
             m_dropDownGroupMembership.UseVisualStyleBackColor = false;
