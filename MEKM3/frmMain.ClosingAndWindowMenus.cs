@@ -531,8 +531,7 @@ namespace MEKM3
 
 		private void staLogin_DoubleClick(object sender, EventArgs e)
 		{
-			bool flag = actualSoftwareUser != null && !actualSoftwareUser.IsDefaultUser;
-			if (flag)
+			if (actualSoftwareUser != null && !actualSoftwareUser.IsDefaultUser)
 			{
 				frmSoftwareLogin.LoginClose();
 				LoginSoftwareUser(null, null, false);
@@ -541,14 +540,12 @@ namespace MEKM3
 
 		private void mnuFile_DropDownOpening(object sender, EventArgs e)
 		{
-			bool flag = Mekm3Database == null;
-			if (flag)
+			if (Mekm3Database == null)
 			{
 				// Modules and maintenance entries appear only when Shift and Control are both held
 				// while the menu opens.
 				mnuSoftwareModules.Enabled = ((Control.ModifierKeys & (Keys.Shift | Keys.Control)) == (Keys.Shift | Keys.Control));
-				bool lightMode = GlobalVersion.LightMode;
-				if (lightMode)
+				if (GlobalVersion.LightMode)
 				{
 					mnuSoftwareModules.Visible = ((Control.ModifierKeys & (Keys.Shift | Keys.Control)) == (Keys.Shift | Keys.Control));
 				}
@@ -579,8 +576,7 @@ namespace MEKM3
 		private void frmMain_KeyDown(object sender, KeyEventArgs e)
 		{
 			MainWindow1.BeforeKeyDown(e);
-			bool visible = MainWindow2.Visible;
-			if (visible)
+			if (MainWindow2.Visible)
 			{
 				MainWindow2.BeforeKeyDown(e);
 			}
@@ -654,13 +650,11 @@ namespace MEKM3
 		private void tmrDatabaseOpend_Tick(object sender, EventArgs e)
 		{
 			tmrDatabaseOpend.Stop();
-			bool flag = actualSoftwareUser == null || actualSoftwareUser.IsDefaultUser;
-			if (flag)
+			if (actualSoftwareUser == null || actualSoftwareUser.IsDefaultUser)
 			{
 				// Shows the login hint only while no real user is logged in and the database marks
 				// a first-admin setup.
-				bool valueBool = Mekm3Database.DsysConfig.GetParamValueBool("firstAdmin", false);
-				if (valueBool)
+				if (Mekm3Database.DsysConfig.GetParamValueBool("firstAdmin", false))
 				{
 					tableLayoutPanelLoginHint.Visible = true;
 				}
@@ -674,11 +668,10 @@ namespace MEKM3
 
 		private void mnuMekConfigTool_Click(object sender, EventArgs e)
 		{
-			string text = Path.Combine(Application.StartupPath, "MEK Config Tool\\MEKConfigTool.exe");
-			bool flag = File.Exists(text);
-			if (flag)
+			string configToolPath = Path.Combine(Application.StartupPath, "MEK Config Tool\\MEKConfigTool.exe");
+			if (File.Exists(configToolPath))
 			{
-				Process.Start(text);
+				Process.Start(configToolPath);
 			}
 			else
 			{
@@ -846,24 +839,17 @@ namespace MEKM3
 			foreach (object openFormItem in Application.OpenForms)
 			{
 				Form openForm = (Form)openFormItem;
-				bool modal = openForm.Modal;
-				if (modal)
+				if (openForm.Modal)
 				{
 					lastModalForm = openForm;
 				}
 			}
-			bool flag = lastModalForm != null;
-			bool result;
-			if (flag)
+			if (lastModalForm != null)
 			{
 				lastModalForm.Close();
-				result = true;
+				return true;
 			}
-			else
-			{
-				result = false;
-			}
-			return result;
+			return false;
 		}
 	}
 }

@@ -438,8 +438,7 @@ namespace SELRONIA.Easykey.CrashRemote
             int tries = 0;
             while (true)
             {
-                bool num = tries > 0;
-                if (num)
+                if (tries > 0)
                 {
                     Log.Info("Composite command retry " + tries.ToString());
                     // Before a resend it waits 300 ms and clears the input. Otherwise a late reply
@@ -449,8 +448,7 @@ namespace SELRONIA.Easykey.CrashRemote
                 }
 
                 IfResponse acknowledge = SendRawIfCommand(targetDevice, requestId, data);
-                bool bad = acknowledge != 0;
-                if (bad)
+                if (acknowledge != 0)
                 {
                     throw new System.IO.IOException("Negative ack from controller");
                 }
@@ -461,8 +459,7 @@ namespace SELRONIA.Easykey.CrashRemote
                 }
                 catch (EasykeyProtocolException)
                 {
-                    bool cnd = tries + 1 >= maxCmdTries;
-                    if (cnd)
+                    if (tries + 1 >= maxCmdTries)
                     {
                         throw;
                     }
@@ -475,8 +472,7 @@ namespace SELRONIA.Easykey.CrashRemote
         public virtual StagedHybridFlashStatus GetStagedHybridFlashStatus()
         {
             string response = SendRawAccCommandWithDetachedResponse("HybFwStatus");
-            StagedHybridFlashStatus result = ParseStagedHybridFlashStatus(response);
-            return result;
+            return ParseStagedHybridFlashStatus(response);
         }
 
         public virtual bool PrepareStagedHybridFlashUpload(string crc32)
@@ -484,14 +480,12 @@ namespace SELRONIA.Easykey.CrashRemote
             string query = "HybFwUpload:" + crc32 + ";";
             string response = SendRawAccCommandWithDetachedResponse(query);
             bool ok = response == "HybFwUploadReady:0;";
-            bool issue = !ok;
-            if (issue)
+            if (!ok)
             {
                 Log.Warn("Unexpected response: " + response);
             }
 
-            bool result = ok;
-            return result;
+            return ok;
         }
 
         public virtual StagedHybridFlashStatus ScheduleStagedHybridFlash(FirmwareStartMode startMode, int wifiTimeoutInSeconds)
@@ -499,23 +493,20 @@ namespace SELRONIA.Easykey.CrashRemote
             Log.Info($"Schedule Staged Hybrid Flash {startMode}, WiFi timeout {wifiTimeoutInSeconds}s");
             // The start mode is sent as two hex digits, and the hold timeout in seconds.
             string response = SendRawAccCommandWithDetachedResponse($"HybFwCtl:{(byte)startMode:X2};HoldTimeout:{wifiTimeoutInSeconds};");
-            StagedHybridFlashStatus result = ParseStagedHybridFlashStatus(response);
-            return result;
+            return ParseStagedHybridFlashStatus(response);
         }
 
         public virtual StagedHybridFlashStatus ClearStagedHybridFlashResult()
         {
             Log.Info("HybFwClearResult");
             string response = SendRawAccCommandWithDetachedResponse("HybFwClearResult");
-            StagedHybridFlashStatus result = ParseStagedHybridFlashStatus(response);
-            return result;
+            return ParseStagedHybridFlashStatus(response);
         }
 
         public virtual bool StartStagedHybridFlash()
         {
             string response = SendRawAccCommandWithDetachedResponse("HybFwFlashOn");
-            bool result = response == "HybFwFlashStart";
-            return result;
+            return response == "HybFwFlashStart";
         }
 
         private static StagedHybridFlashStatus ParseStagedHybridFlashStatus(string response)
@@ -570,8 +561,7 @@ namespace SELRONIA.Easykey.CrashRemote
             // The regex keeps everything from the XML declaration through "</v6>" and drops any
             // leading noise. Singleline lets '.' match newlines.
             Match match = Regex.Match(xml, "<\\?xml.*<\\/v6>", RegexOptions.Singleline);
-            bool fmtIssue = !match.Success;
-            if (fmtIssue)
+            if (!match.Success)
             {
                 throw new FormatException("Could not extract XML file");
             }
@@ -678,15 +668,13 @@ namespace SELRONIA.Easykey.CrashRemote
         {
             // A null MAC is sent as FF:FF:FF:FF:FF:FF, which unpairs the sensor. Addresses that
             // are not 6 bytes are rejected.
-            bool cnd = macAddress == null;
-            if (cnd)
+            if (macAddress == null)
             {
                 macAddress = EmptyMac;
             }
 
             Log.Info($"Write BLS Mac address to V6: {macAddress}");
-            bool arg = macAddress.GetAddressBytes().Length != 6;
-            if (arg)
+            if (macAddress.GetAddressBytes().Length != 6)
             {
                 throw new ArgumentOutOfRangeException("macAddress");
             }
@@ -700,8 +688,7 @@ namespace SELRONIA.Easykey.CrashRemote
         public virtual void V6WriteElektrolytSensorBatteryMacs(List<PhysicalAddress> macAddresses)
         {
             // A null or empty list is sent as one all-FF address, so the count field is never 0.
-            bool arg = macAddresses == null || macAddresses.Count == 0;
-            if (arg)
+            if (macAddresses == null || macAddresses.Count == 0)
             {
                 macAddresses = new List<PhysicalAddress>
                 {
@@ -732,8 +719,7 @@ namespace SELRONIA.Easykey.CrashRemote
                 string str = base.Stream.ReadLine();
                 Log.Debug("Read: " + str);
                 V6RecFwMekHybridResponse v6RecFwMekHybridResponse = V6RecFwMekHybridResponse.Parse(str);
-                bool echoIssue = v6RecFwMekHybridResponse.CommandEcho != cmd;
-                if (echoIssue)
+                if (v6RecFwMekHybridResponse.CommandEcho != cmd)
                 {
                     throw new EasykeyProtocolException(EasykeyProtocolExceptionType.EchoMismatch);
                 }
@@ -845,8 +831,7 @@ namespace SELRONIA.Easykey.CrashRemote
                 // Bytes are rendered as uppercase hex joined by ':'. For example, {0x0A, 0xFF}
                 // gives "0A:FF".
                 sb += $"{addressBytes[i]:X2}";
-                bool cnd = i != addressBytes.Length - 1;
-                if (cnd)
+                if (i != addressBytes.Length - 1)
                 {
                     sb += ":";
                 }
