@@ -103,6 +103,7 @@ namespace Enterprise.Tests
                 listener.Stop();
             }
         }
+
         [Fact]
         public void LansaTraModulConnectionReadsAReplyLongerThanOneReceive()
         {
