@@ -37,7 +37,7 @@ namespace DravoTec.WinForms.Gauge
             if (fileDialog.ShowDialog(this) == DialogResult.OK)
             {
                 // The filter index picks between the XML and binary import formats.
-                Import((fileDialog.FilterIndex == 0) ? FileFormat.Xml : FileFormat.Binary, fileDialog.FileName);
+                Import((fileDialog.FilterIndex == 1) ? FileFormat.Xml : FileFormat.Binary, fileDialog.FileName);
             }
         }
         #endregion
