@@ -268,12 +268,12 @@ namespace DravoTec.WinForms.Internal
 
     internal double[] XValues()
     {
-      return values;
+      return xValues;
     }
 
     internal double[] YValues()
     {
-      return xValues;
+      return values;
     }
 
     internal double GetStatistic(LetterSlot statistic)

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -159,6 +160,21 @@ namespace Enterprise.Tests
             fields.Remove(field);
             field.ID = "b";
             Assert.Equal("b", field.ID);
+        }
+
+        // The statistics of a loaded series give the x values as x and the y values as y.
+        [Fact]
+        public void SeriesStatisticsGiveXAndY()
+        {
+            var data = (DravoTec.WinForms.Internal.IData)Activator.CreateInstance(typeof(DataValues), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { null }, null);
+            data.SuspendUpdate();
+            data.Y[0, 0] = 5;
+            data.X[0, 0] = 1;
+            object series = Activator.CreateInstance(typeof(SeriesAttributes), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { null, 0 }, null);
+            object statistics = typeof(SeriesAttributes).GetProperty("Calculator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(series);
+            Call(statistics, "LoadData", data);
+            Assert.Equal(1.0, ((double[])Call(statistics, "XValues"))[0]);
+            Assert.Equal(5.0, ((double[])Call(statistics, "YValues"))[0]);
         }
 
         private enum Step : byte { Off, On }
