@@ -167,7 +167,7 @@ namespace DravoTec.WinForms
 
       SeriesAttributes series = globalAttributes;
       if ( this.SeriesAttributes != null )
-        series = this.SeriesAttributes.ItemAt( index );
+        series = this.SeriesAttributes.ItemAt( index ) ?? globalAttributes;
       count = series.GetGroupSize();
       if ( count == 1 )
         start = index;
