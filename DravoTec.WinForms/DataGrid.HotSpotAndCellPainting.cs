@@ -251,11 +251,11 @@ namespace DravoTec.WinForms
 				rect.Height = gridBounds.Y + ColorTools.MulDiv(i - verticalScroll.Position + 1, gridBounds.Height, verticalScroll.Visible) - rect.Y;
 
 				AttributesBase attributes = legendItem.GetAttributes(pe);
-				attributes.ResetAttribute (AttributeCode.Border_Style);
-				attributes.ResetAttribute (AttributeCode.Border_Width);
-
 				if (attributes == null)
 					break;
+
+				attributes.ResetAttribute (AttributeCode.Border_Style);
+				attributes.ResetAttribute (AttributeCode.Border_Width);
 
 				// Key text replaces legend text only while the header is being edited and label
 				// text exists.
