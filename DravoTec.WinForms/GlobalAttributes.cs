@@ -152,8 +152,9 @@ namespace DravoTec.WinForms
 			base.Load(reader);
 
 			// Outside Document style, all attributes are reset before reading; document loads
-			// merge into the current values.
+			// merge into the current values. The attributes the base has read then go into them.
 			TryReset(reader);
+			ForEachAttribute(new PointAttributes.GalleryChangeNotifier(SetAttributesValue));
 
 			m_propertyManager.Load(reader);
 			bool isStorage=((reader.Style & SysaVo.WinForms.Internal.PersistableStyle.Java) != 0);

@@ -4,6 +4,9 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -47,6 +50,25 @@ namespace Enterprise.Tests
             var attributes = new DravoTec.WinForms.Internal.AttributesBase();
             point.Apply(attributes);
             Assert.Equal(System.Drawing.Drawing2D.HatchStyle.Cross, attributes.GetAttribute(DravoTec.WinForms.Internal.AttributeCode.Pattern));
+        }
+
+        // All-series attributes read from a file that resets what it leaves out take the file's gallery.
+        [Fact]
+        public void AllSeriesTakeGalleryFromFile()
+        {
+            var file = new SeriesAttributes();
+            file.Gallery = Gallery.Area;
+            var all = (GlobalAttributes)FormatterServices.GetUninitializedObject(typeof(GlobalAttributes));
+            var chart = new AmbientStandIn(all).GetTransparentProxy();
+            typeof(SeriesAttributes).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(DravoTec.WinForms.Internal.IAmbient), typeof(int) }, null).Invoke(all, new[] { chart, -1 });
+            Call(all, "InitializeAmbient", chart);
+            using (var reader = new PersistXmlRead(new MemoryStream(Encoding.UTF8.GetBytes(Save(file))), CultureInfo.InvariantCulture))
+            {
+                reader.Start(all, "Style");
+                reader.Style = PersistableStyle.HumanReadable;
+                ((IPersistable)all).Load(reader);
+            }
+            Assert.Equal(Gallery.Area, all.Gallery);
         }
 
         // The dock selector starts with no anchor sides set; an arrow key on it must return.
@@ -236,6 +258,21 @@ namespace Enterprise.Tests
             Assert.NotNull(((SysaVo.WinForms.Data.Internal.IDataProvider)header).GetItemProperties().Find("Value", false));
             Assert.Empty(header);
             Assert.Empty(new TextProvider(new StringReader("")));
+        }
+
+        /// <summary>The chart around attributes built on their own: it gives their all-series attributes, else nothing.</summary>
+        private sealed class AmbientStandIn : RealProxy
+        {
+            private readonly GlobalAttributes all;
+            public AmbientStandIn(GlobalAttributes all) : base(typeof(DravoTec.WinForms.Internal.IAmbient)) { this.all = all; }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object ret = call.MethodName == "get_GlobalAttributes" ? Field<object>(all, "m_attributes")
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(ret, null, 0, call.LogicalCallContext, call);
+            }
         }
 
         private static string Save(IPersistable style)
