@@ -717,9 +717,8 @@ namespace DravoTec.WinForms
 			{
 				SetAsDefault();
 			}
-			// The event is raised with PersonalizeAction.Save even though this is a load; handlers
-			// see the same action value for both directions.
-			PersonalizeEventArgs e = new PersonalizeEventArgs(PersonalizeAction.Save, null);
+			// The event is raised with PersonalizeAction.Load, so handlers can tell it from a save.
+			PersonalizeEventArgs e = new PersonalizeEventArgs(PersonalizeAction.Load, null);
 			OnPersonalizing(e);
 			// A handler that sets Handled takes over the load entirely and the method reports
 			// success without reading anything.
