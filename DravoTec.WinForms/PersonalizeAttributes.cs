@@ -34,7 +34,7 @@ namespace DravoTec.WinForms
 			"Enabled",
 			"Store"
 		};
-		readonly PropertyManager m_properties = new PropertyManager(s_propertyIds, new int[0]);
+		PropertyManager m_properties = new PropertyManager(s_propertyIds, new int[0]);
 
 		Chart m_chart;
 

@@ -106,6 +106,15 @@ namespace Enterprise.Tests
             Assert.Contains("normal", Save(default(ThousandMarkerStyle)));
         }
 
+        // A personalization name that was set is saved with the properties that were set.
+        [Fact]
+        public void PersonalizationSavesItsSetName()
+        {
+            var personalize = (PersonalizeAttributes)Activator.CreateInstance(typeof(PersonalizeAttributes), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { null }, null);
+            personalize.Name = "Sales";
+            Assert.Contains("Sales", Save(personalize));
+        }
+
         // A command built with an id starts with no sub item selected and takes and drops a check mark.
         [Fact]
         public void CommandTakesCheckAndStartsWithoutSelection()
