@@ -108,8 +108,9 @@ namespace DravoTec.WinForms.Internal {
             Rectangle bounds;
             MeasureBoundsGraphics.GetTextBoundingRectangle(pt, this._DrawText.GetSize(), this._StringFormat.Alignment, this._StringFormat.LineAlignment, out bounds);
             // Each fragment is positioned by its own rectangle from the computed bounds, so
-            // vertical alignment must not be applied again per fragment. This setting is left
-            // changed after the call.
+            // vertical alignment must not be applied again per fragment. The setting is restored
+            // after the fragments are drawn.
+            StringAlignment lineAlignment = _StringFormat.LineAlignment;
             _StringFormat.LineAlignment = StringAlignment.Near;
             int x0 = bounds.X;
             foreach (TextLayout.TextFragment fr in this._DrawText) {
@@ -122,6 +123,7 @@ namespace DravoTec.WinForms.Internal {
                   bounds.X += fr.width;
                }
             }
+            _StringFormat.LineAlignment = lineAlignment;
             // The layout is discarded after every rich draw, so the cache only saves work between
             // a GetTextBounds call and the draw that follows it with the same text.
             this._DrawText.ReleaseFragments();
@@ -155,8 +157,8 @@ namespace DravoTec.WinForms.Internal {
                width.X = r.Right - width.Width;
             }
             // Horizontal alignment is already applied to the whole laid-out block above, so each
-            // fragment is drawn left-aligned at its own offset; this also stays changed after the
-            // call.
+            // fragment is drawn left-aligned at its own offset; it is restored after the fragments
+            // are drawn.
             this._StringFormat.Alignment = StringAlignment.Near;
             Point c =  Point.Empty;
             // When rotation is around the centre, every fragment turns about the centre of r;
@@ -178,6 +180,7 @@ namespace DravoTec.WinForms.Internal {
                   width.X += fr.width;
                }
             }
+            this._StringFormat.Alignment = alignment;
             this._DrawText.ReleaseFragments();
             this._DrawText = null;
          } else {

@@ -98,6 +98,23 @@ namespace Enterprise.Tests
             }
         }
 
+        // A rich text drawn into a rectangle or at a point keeps its alignments for the next draw.
+        [Fact]
+        public void RichTextDrawKeepsAlignments()
+        {
+            using (var text = new DravoTec.WinForms.Internal.DrawText(Color.Black, StringAlignment.Center, StringAlignment.Center, DrawTextStyles.RichText))
+            using (Bitmap bitmap = new Bitmap(100, 40))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (GraphicsEx gx = new GraphicsEx(graphics, false))
+            {
+                Rectangle r = new Rectangle(0, 0, 100, 40);
+                text.DrawString(gx, SystemFonts.DefaultFont, "<b>a</b>b", ref r);
+                text.DrawString(gx, SystemFonts.DefaultFont, "<b>a</b>b", new Point(50, 20));
+                Assert.Equal(StringAlignment.Center, text.Alignment);
+                Assert.Equal(StringAlignment.Center, text.LineAlignment);
+            }
+        }
+
         // A style that was never set (a default instance) is saved as its built-in default.
         [Fact]
         public void UnsetStylesSaveAsDefault()
