@@ -334,10 +334,11 @@ namespace DravoTec.WinForms.Galleries {
 				_linePoints[bufferIndex].X = attr.axisX.ComputeScaledOffset( pmb.m_scaleInfo, attr.axisX.Scale, transformedXValue );
 				_linePoints[bufferIndex].Y = attr.axisY.ComputeScaledOffset( pmb.m_scaleInfo, attr.scaleY, yValue );
 				if (_polyPoints != null) {
-					// The Y value from YFrom is overwritten on the next line. As a result, the
-					// base guard slots end up holding the line's Y and not YFrom.
-					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].Y = attr.axisY.ComputeScaledOffset( pmb.m_scaleInfo, attr.scaleY, pmb.m_scaleInfo.m_data.YFrom[ attr.seriesIndex, pointIndex ] );
-					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].Y = _linePoints[bufferIndex].Y;
+					// The base guard slot takes the line's X and the point's YFrom; a point with no
+					// from-value keeps the line's Y.
+					double fromValue = pmb.m_scaleInfo.m_data.YFrom[ attr.seriesIndex, pointIndex ];
+					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].X = _linePoints[bufferIndex].X;
+					_polyPoints[ _polyPoints.Length - bufferIndex - 1 ].Y = DataUnit.IsValueHidden( fromValue ) ? _linePoints[bufferIndex].Y : attr.axisY.ComputeScaledOffset( pmb.m_scaleInfo, attr.scaleY, fromValue );
 				}
 				count++;
 			}
