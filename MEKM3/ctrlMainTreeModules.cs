@@ -3235,7 +3235,6 @@ namespace MEKM3
                     mnuImport.Enabled = mayAdd && actualSoftwareUser.HasGlobalRight(ValsaRa.SoftwareUser.GlobalRightNames.ImportElements);
                     mnuMove.Enabled = mayMove;
                     mnuLink.Enabled = mayMove;
-                    mnuImport.Enabled = mayAdd;
                     mnuExport.Enabled = actualSoftwareUser.HasScopeRightForOneScope(ValsaRa.SoftwareUser.ScopeRightNames.ModulesExport, modulRows.Scopes);
                 }
             }

@@ -261,6 +261,32 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A user who may add modules but lacks the global right to import them gets no "Module importieren" in the context menu.</summary>
+        [Fact]
+        public void ContextMenuOffersNoImportToAUserWithoutTheImportRight()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModNoImport", out string db);
+                ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                // A default scope right that allows viewing and adding modules in the root scope; no global right.
+                Guid right = Guid.NewGuid();
+                Mekm3Sql.Database.Dg.AddScope(Guid.Empty, Guid.Empty, "Root", Guid.Empty);
+                Mekm3Sql.Database.Dg.AddScopeRight(right, "Module");
+                SqlStandIn.Scalar(db, "UPDATE DgRightsScope SET IsDefaultRight = 1, ModulesView = 1, ModulesAdd = 1 WHERE RightID = '" + right + "'");
+                tv.SelectSingleNode(tv.Nodes[0], true);
+                Call(tree, "SetSoftwareRights", ValsaRa.SoftwareUser.GetDefaultUser(Mekm3Sql.Database.Dg, null));
+                Call(tree, "contextMenu_Opening", null, new CancelEventArgs());
+                Assert.True(Field<ToolStripMenuItem>(tree, "mnuNewElement").Enabled);
+                Assert.False(Field<ToolStripMenuItem>(tree, "mnuImport").Enabled);
+                ValsaRa.SoftwareUser.ClearActualSoftwareUser();
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void ModulesExportedToXmlAndCsvAndTheXmlFileImportedIntoAGroupOfTheDatabase()
         {
