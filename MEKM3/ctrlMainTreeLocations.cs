@@ -2456,7 +2456,6 @@ namespace MEKM3
 					mnuNewFolder.Enabled = mayAdd;
 					mnuImport.Enabled = mayAdd && actualSoftwareUser.HasGlobalRight(SoftwareUser.GlobalRightNames.ImportElements);
 					mnuMove.Enabled = mayMove;
-					mnuImport.Enabled = mayAdd;
 					mnuExport.Enabled = true;
 				}
 			}

@@ -261,7 +261,7 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>A user who may add modules but lacks the global right to import them gets no "Module importieren" in the context menu.</summary>
+        /// <summary>A user who may add modules and locations but lacks the global right to import them gets no import in the trees' context menus.</summary>
         [Fact]
         public void ContextMenuOffersNoImportToAUserWithoutTheImportRight()
         {
@@ -270,16 +270,27 @@ namespace Enterprise.Tests
                 frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModNoImport", out string db);
                 ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
                 var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
-                // A default scope right that allows viewing and adding modules in the root scope; no global right.
+                // A default scope right that allows viewing and adding modules and locations in the root scope; no global right.
                 Guid right = Guid.NewGuid();
                 Mekm3Sql.Database.Dg.AddScope(Guid.Empty, Guid.Empty, "Root", Guid.Empty);
                 Mekm3Sql.Database.Dg.AddScopeRight(right, "Module");
-                SqlStandIn.Scalar(db, "UPDATE DgRightsScope SET IsDefaultRight = 1, ModulesView = 1, ModulesAdd = 1 WHERE RightID = '" + right + "'");
+                SqlStandIn.Scalar(db, "UPDATE DgRightsScope SET IsDefaultRight = 1, ModulesView = 1, ModulesAdd = 1, LocationsView = 1, LocationsAdd = 1 WHERE RightID = '" + right + "'");
+                var user = ValsaRa.SoftwareUser.GetDefaultUser(Mekm3Sql.Database.Dg, null);
                 tv.SelectSingleNode(tv.Nodes[0], true);
-                Call(tree, "SetSoftwareRights", ValsaRa.SoftwareUser.GetDefaultUser(Mekm3Sql.Database.Dg, null));
+                Call(tree, "SetSoftwareRights", user);
                 Call(tree, "contextMenu_Opening", null, new CancelEventArgs());
                 Assert.True(Field<ToolStripMenuItem>(tree, "mnuNewElement").Enabled);
                 Assert.False(Field<ToolStripMenuItem>(tree, "mnuImport").Enabled);
+                // The same in the location tree.
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabLocationsTree");
+                MainWindowTests.Pump(1000);
+                ctrlMainTreeLocations locations = main.MainWindow1.GetMainTreeLocations;
+                var tvl = Field<IxleRia.RwTreeViews.RwTreeViewEx>(locations, "tvLocations");
+                tvl.SelectSingleNode(tvl.Nodes[0], true);
+                Call(locations, "SetSoftwareRights", user);
+                Call(locations, "contextMenu_Opening", null, new CancelEventArgs());
+                Assert.True(Field<ToolStripMenuItem>(locations, "mnuNewElement").Enabled);
+                Assert.False(Field<ToolStripMenuItem>(locations, "mnuImport").Enabled);
                 ValsaRa.SoftwareUser.ClearActualSoftwareUser();
                 main.Close();
                 MainWindowTests.Pump(1000);
