@@ -178,6 +178,40 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>The lists of all users' statistics per module and per module class give no data of a user the app may see only at work-council level.</summary>
+        [Fact]
+        public void Api2UserStatisticsListsWithholdTheDataOfAWorkCouncilProtectedUser()
+        {
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
+            {
+                string api = "https://127.0.0.1:" + stand.Api2Port;
+                // The root scope with a default right to view modules and users and their statistics; a module with a day of the API user's statistics as a driver.
+                Guid modul = Guid.NewGuid();
+                stand.AddRow("Scopes", new Dictionary<string, object> { ["ScopeID"] = Guid.Empty, ["Name"] = "Root", ["Icon"] = Guid.Empty, ["Parent"] = Guid.Empty, ["Description"] = "" });
+                stand.AddRow("DgRightsScope", new Dictionary<string, object> { ["RightID"] = Guid.NewGuid(), ["IsDefaultRight"] = true, ["Name"] = "Statistik", ["ModulesView"] = 1, ["UsersView"] = 1, ["StatisticForModules"] = 1, ["StatisticForUsers"] = 1 });
+                stand.AddRow("Modules", new Dictionary<string, object> { ["ModulID"] = modul, ["Name"] = "Stapler 1", ["Icon"] = Guid.Empty });
+                stand.AddRow("ModulLinks", new Dictionary<string, object> { ["ModulLinkID"] = Guid.NewGuid(), ["ModulID"] = modul, ["ModulGroup"] = Guid.Empty, ["ParentScope"] = Guid.Empty });
+                SqlStandIn.Scalar(stand.Database, "UPDATE Users SET IsUser = 1 WHERE UserID = '" + stand.UserId + "'");   // the API user drives too
+                stand.AddRow("StatLogUser24", new Dictionary<string, object> { ["ModulNr"] = SqlStandIn.Scalar(stand.Database, "SELECT ModulNr FROM Modules"), ["UserNr"] = SqlStandIn.Scalar(stand.Database, "SELECT UserNr FROM Users WHERE UserID = '" + stand.UserId + "'"), ["Date"] = 1, ["LoginCount"] = 7 });
+                var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                string token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                // The app reads the module groups first (which loads the new module's link).
+                ApiStand.Send(client, HttpMethod.Get, api + "/modules/groups", token);
+                foreach (var hide in new[] { ValsaRa.LogProhibitionTypes.Visible, ValsaRa.LogProhibitionTypes.Hidden })
+                {
+                    // The database's data protection for the app (HideApiUserID): drivers shown, then only at work-council level.
+                    EvvaRex.Api2.Data.LogProhibitions.HideApiUserID = hide;
+                    foreach (string list in new[] { "/statistics/statloguser24modules", "/statistics/statloguser24modulclasses" })
+                    {
+                        var answer = ApiStand.Send(client, HttpMethod.Get, api + list, token);
+                        Assert.Equal(HttpStatusCode.OK, answer.Item1);
+                        Assert.Equal(hide == ValsaRa.LogProhibitionTypes.Visible, answer.Item2.Contains("\"loginCount\":7"));
+                    }
+                }
+            }
+        }
+
         /// <summary>
         /// Tools → "MEKM APP: QR-Code anzeigen" shows the app's pairing code that the API 2 driver of the driver service
         /// stored in the database as a QR code; on a database without it, error 267.

@@ -865,7 +865,7 @@ namespace EvvaRex.Statistics {
                                         continue;
                                     }
                                     Element element0 = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
-                                    if (element0.viewRight == Element.ViewRightEnum.no || element0.dataRight == Element.DataRightEnum.no) {
+                                    if (element0.viewRight == Element.ViewRightEnum.no || element0.viewRight == Element.ViewRightEnum.work_council || element0.dataRight == Element.DataRightEnum.no) {
                                         ret.Add((ulong)userRow.UserNr, new StatisticsStatLogUser24Modul(element0, null));
                                         forbidden.Add((ulong)userRow.UserNr, true);
                                         continue;
@@ -1150,7 +1150,7 @@ namespace EvvaRex.Statistics {
                                         continue;
                                     }
                                     Element element0 = Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers);
-                                    if (element0.viewRight == Element.ViewRightEnum.no || element0.dataRight == Element.DataRightEnum.no) {
+                                    if (element0.viewRight == Element.ViewRightEnum.no || element0.viewRight == Element.ViewRightEnum.work_council || element0.dataRight == Element.DataRightEnum.no) {
                                         ret.Add((ulong)userRow.UserNr, new StatisticsStatLogUser24ModulClass(element0, null));
                                         forbidden.Add((ulong)userRow.UserNr, true);
                                         continue;
