@@ -178,9 +178,9 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>The lists of all users' statistics per module and per module class give no data of a user the app may see only at work-council level.</summary>
+        /// <summary>The users' statistics give no data of a user the app may see only at work-council level, nor without the right to the users' statistics.</summary>
         [Fact]
-        public void Api2UserStatisticsListsWithholdTheDataOfAWorkCouncilProtectedUser()
+        public void Api2UserStatisticsWithholdADriversDataAtWorkCouncilLevelOrWithoutTheRight()
         {
             using (var stand = new ApiStand())
             using (var client = ApiStand.Client())
@@ -209,6 +209,13 @@ namespace Enterprise.Tests
                         Assert.Equal(hide == ValsaRa.LogProhibitionTypes.Visible, answer.Item2.Contains("\"loginCount\":7"));
                     }
                 }
+                // Without the right to the users' statistics a module's list gives no driver's data either, as the list of all modules does.
+                SqlStandIn.Scalar(stand.Database, "UPDATE DgRightsScope SET StatisticForUsers = 0");
+                EvvaRex.Api2.Data.LogProhibitions.HideApiUserID = ValsaRa.LogProhibitionTypes.Visible;
+                login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                foreach (string list in new[] { "/statistics/statlogmodul24users", "/statistics/" + modul + "/statlogmodul24users" })
+                    Assert.DoesNotContain("\"loginCount\":7", ApiStand.Send(client, HttpMethod.Get, api + list, token).Item2);
             }
         }
 

@@ -708,10 +708,7 @@ namespace EvvaRex.Statistics {
                                                 forbidden.Add(statRow.UserNr, true);
                                                 continue;
                                             }
-                                            // Users in this branch are checked with the
-                                            // Module_Statistic right name, while the list-all
-                                            // branch uses User_Statistic.
-                                            stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules), element);
+                                            stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers), element);
                                             ret.Add(lkey, stat);
                                         }
                                         if (stat.user.viewRight == Element.ViewRightEnum.no || stat.user.viewRight == Element.ViewRightEnum.work_council || stat.user.dataRight == Element.DataRightEnum.no) {
@@ -761,7 +758,7 @@ namespace EvvaRex.Statistics {
                                             forbidden.Add(statRow.UserNr, true);
                                             continue;
                                         }
-                                        stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules), element);
+                                        stat = new StatisticsStatLogUser24Modul(Element.NewElement(userRow, rights, Api2.Data.LogProhibitions.HideApiUserID, languageCode, SoftwareUser.ScopeRightNames.StatisticForUsers), element);
                                         ret.Add(lkey, stat);
                                     }
                                     if (stat.user.viewRight == Element.ViewRightEnum.no || stat.user.viewRight == Element.ViewRightEnum.work_council || stat.user.dataRight == Element.DataRightEnum.no) {
