@@ -119,13 +119,13 @@ namespace Enterprise.Tests
         [Fact]
         public void CurveBaseGuardPointsTakeFromValues()
         {
-            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             var data = (DataValues)Activator.CreateInstance(typeof(DataValues), flags, null, new object[] { null }, null);
             ((DravoTec.WinForms.Internal.IData)data).SuspendUpdate();
             for (int p = 0; p < 3; p++) { data.Y[0, p] = 10; data.YFrom[0, p] = 2; }
-            object scale = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Chart).Assembly.GetType("DravoTec.WinForms.ChartScaleLayout", true));
+            object scale = FormatterServices.GetUninitializedObject(typeof(Chart).Assembly.GetType("DravoTec.WinForms.ChartScaleLayout", true));
             SetField(scale, "m_data", data); SetField(scale, "m_pointCount", 3); SetField(scale, "m_pointSign", 1); SetField(scale, "m_xSign", 1); SetField(scale, "m_ySign", 1);
-            object painter = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Chart).Assembly.GetType("DravoTec.WinForms.SeriesPainter", true));
+            object painter = FormatterServices.GetUninitializedObject(typeof(Chart).Assembly.GetType("DravoTec.WinForms.SeriesPainter", true));
             SetField(painter, "m_scaleInfo", scale);
             var attr = new DravoTec.WinForms.Internal.AttributesBase { axisX = new AxisX(), axisY = new AxisY(), scaleY = new LinearAxisScale() };
             var curve = new DravoTec.WinForms.Galleries.Curve();
