@@ -193,12 +193,13 @@ namespace MEKM3
 			DataRow[] r = null;
 
 			DataTable dtAlarmGroups = Database.dsMekm3.UI_AlarmProfileGroups;
-			AlarmProfileSort alarmProfileSortActualy = AlarmProfileSort.Unknown;
+			AlarmProfileSort? alarmProfileSortActualy = null;
 			foreach (KeyValuePair<int, ctrlModulAlarmProfilePage.AlarmProfileType> entry in lines)
 			{
 				if (entry.Value.alarmProfileSort != alarmProfileSortActualy)
 				{
 					r = Database.dsMekm3.UI_AlarmProfiles.Select("AlarmSort = " + ((int)entry.Value.alarmProfileSort).ToString());
+					alarmProfileSortActualy = entry.Value.alarmProfileSort;
 				}
 
 				(tableLayoutPanel1.GetControlFromPosition(1, entry.Key) as ctrlTreeCombo).LoadData(
