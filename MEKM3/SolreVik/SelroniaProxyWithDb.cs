@@ -1396,8 +1396,8 @@ namespace SolreVik
              case OrderStates.State_WaitForAutoExecution:
              case OrderStates.State_Transfering:
                // The work-item counter is raised and the state moves from WORKER to WORKER_LOCKED.
-               // The order is returned only if the update hit a row. Otherwise the loop repeats
-               // with the same NextModulOrderID.
+               // The order is returned only if the update hit a row. Otherwise the search moves on
+               // to the orders after it.
                uint WorkItems = Da.taDaOrders.GetWorkItems(NextModulOrderID) ?? 0;
                // ResetExecutingOrder restores this remembered state when it later finds the order
                // stuck in EXECUTIVE.
@@ -1405,6 +1405,7 @@ namespace SolreVik
                if(Da.taDaOrders.UpdateWorkItems((int)OrderStates.State_WaitForAutoExecution, (int)OrderStates.State_Transfering, WorkItems + 1, NextModulOrderID) <= 0)
                {
                  Debug.Fail("Fehler 'Update auf ORDER_STATE.WORKER_LOCKED'!!!");
+                 NextModulOrderID = 0;
                }
                else
                  return NextModulOrderID;
