@@ -1338,11 +1338,13 @@ namespace SolreVik
 
              NextModulOrderID = (int)o;
              DaOrdersDataTable = Da.taDaOrders.GetDataByOrderID(NextModulOrderID);
-             // The order vanished between the lookup and the row read. Looping again with
-             // NextModulOrderID still set would reread the same ID, so this relies on the next
-             // pass finding something else.
+             // The order vanished between the lookup and the row read. NextModulOrderID is
+             // cleared, so the next pass searches again instead of reading the empty table.
              if(DaOrdersDataTable.Count == 0)
+             {
+               NextModulOrderID = 0;
                continue;
+             }
            }
            // RetVal tracks the last order looked at. The next query searches after it, so orders
            // that were skipped are not fetched again in this call.
