@@ -288,8 +288,8 @@ namespace SolreVik
             }
             else
             {
-                // The default is 3, which lets CV1, CV2 and CV3 through. It is also used when
-                // CS_Para1 has no "CO" entry or fails to parse.
+                // The default is 3, as in the profile editor's CO:3, which lets only CV3 through. It is
+                // also used when CS_Para1 has no "CO" entry or fails to parse.
                 int p = 3;
                 try
                 {
