@@ -307,6 +307,22 @@ namespace Enterprise.Tests
             Assert.Empty(new TextProvider(new StringReader("")));
         }
 
+        // A calculated value starts from its initial value: on a reading of -8 an average of 12 over 4
+        // samples moves to 8, and a maximum of -5 stays there.
+        [Fact]
+        public void CalculatedValuesStartFromTheirInitialValue()
+        {
+            var source = new Needle();
+            var average = new DravoTec.WinForms.Gauge.CalculatedValues.CalculatedValueAverage(source, 12, 4);
+            var maximum = new DravoTec.WinForms.Gauge.CalculatedValues.CalculatedValueMax(source, -5);
+            MethodInfo bind = typeof(Needle).Assembly.GetType("DravoTec.WinForms.Gauge.GaugeUtilities").GetMethod("BindTargetValue");
+            bind.Invoke(null, new object[] { new Needle(), average });
+            bind.Invoke(null, new object[] { new Needle(), maximum });
+            source.NumericalValue = -8;
+            Assert.Equal(8.0, average.CurrentValue);
+            Assert.Equal(-5.0, maximum.CurrentValue);
+        }
+
         /// <summary>The chart around attributes built on their own: it gives their all-series attributes, else nothing.</summary>
         private sealed class AmbientStandIn : RealProxy
         {

@@ -10,8 +10,8 @@ namespace DravoTec.WinForms.Gauge.CalculatedValues
 	public abstract class CalculatedInitialValue : CalculatedValue
 	{
 		/// <summary>
-		/// Fixed at construction and only exposed through InitialValue; this class never writes it
-		/// into CurrentValue.
+		/// Fixed at construction and exposed through InitialValue; it is also the starting
+		/// CurrentValue.
 		/// </summary>
 		readonly double initialValue;
 
@@ -29,6 +29,7 @@ namespace DravoTec.WinForms.Gauge.CalculatedValues
 			: base(value)
 		{
 			this.initialValue = initialValue;
+			this.CurrentValue = initialValue;
 		}
 
 		/// <summary>
@@ -40,6 +41,7 @@ namespace DravoTec.WinForms.Gauge.CalculatedValues
 			: base(scaleIndex, indicatorIndex)
 		{
 			this.initialValue = initialValue;
+			this.CurrentValue = initialValue;
 		}
 
 		/// <summary>
@@ -51,6 +53,7 @@ namespace DravoTec.WinForms.Gauge.CalculatedValues
 			: base(innerGaugeIndex)
 		{
 			this.initialValue = initialValue;
+			this.CurrentValue = initialValue;
 		}
 
 
