@@ -676,10 +676,9 @@ namespace DravoTec.WinForms.Gauge
 					xn = readStrips;
 			}
 
-			// A missing stripe collection leaves xn null in this mode, so Stripes returns null
-			// afterwards.
+			// A missing stripe collection empties the strips in this mode.
 			if (resetMissing && !read)
-				xn = null;
+				xn.Clear();
 
 			read = false;
 

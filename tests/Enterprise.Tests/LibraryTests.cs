@@ -323,6 +323,18 @@ namespace Enterprise.Tests
             Assert.Equal(-5.0, maximum.CurrentValue);
         }
 
+        // A linear scale loaded from the settings a missing file gives (every property reset to its
+        // default) keeps an empty strip collection that can be saved again.
+        [Fact]
+        public void LinearScaleResetByLoadKeepsItsStrips()
+        {
+            var scale = new LinearScale();
+            using (var defaults = new PersistInit(PersistableStyle.Default))
+                ((IPersistable)scale).Load(defaults);
+            Assert.NotNull(scale.Stripes);
+            Assert.False(scale.ShouldSerializeStripes());
+        }
+
         /// <summary>The chart around attributes built on their own: it gives their all-series attributes, else nothing.</summary>
         private sealed class AmbientStandIn : RealProxy
         {
