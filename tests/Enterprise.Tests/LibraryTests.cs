@@ -335,6 +335,35 @@ namespace Enterprise.Tests
             Assert.False(scale.ShouldSerializeStripes());
         }
 
+        // The labels placed along a scale for a tickmark with a step of 25 are attached, one for each
+        // of 0, 25, 50, 75 and 100.
+        [Fact]
+        public void TickmarkLabelsAreAttached()
+        {
+            var scale = new LinearScale(0, 100);
+            scale.Tickmarks.Major.Step = 25;
+            Assembly library = typeof(LinearScale).Assembly;
+            var binder = new LabelBinderStandIn(library.GetType("DravoTec.WinForms.Gauge.Labeling.ILabelBinder"));
+            object interval = Activator.CreateInstance(library.GetType("DravoTec.WinForms.Gauge.RangeInterval"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { 0.0, 100.0, scale }, null);
+            Call(scale, "PlaceTickmarkLabel", interval, scale.Tickmarks.Major, false, binder.GetTransparentProxy());
+            Assert.Equal(5, binder.Attached);
+            Assert.Equal(0, binder.Detached);
+        }
+
+        /// <summary>Where the labels of a scale are bound: it counts the labels attached and detached.</summary>
+        private sealed class LabelBinderStandIn : RealProxy
+        {
+            public int Attached, Detached;
+            public LabelBinderStandIn(Type binder) : base(binder) { }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                if (call.MethodName == "Attach") Attached++;
+                else Detached++;
+                return new ReturnMessage(null, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
         /// <summary>The chart around attributes built on their own: it gives their all-series attributes, else nothing.</summary>
         private sealed class AmbientStandIn : RealProxy
         {

@@ -276,7 +276,7 @@ public abstract class BaseSection : Range, IPropertyManagerContainer
 				return;
 			}
 			LabelItem label = new LabelItem(tickmark, value, position);
-			binder.Detach(label);
+			binder.Attach(label);
 			// Each value is recomputed from origin plus step times count rather than by adding the
 			// step repeatedly. This keeps floating-point error from building up across many
 			// labels.
