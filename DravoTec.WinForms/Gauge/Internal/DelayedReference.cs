@@ -80,11 +80,12 @@ namespace DravoTec.WinForms.Gauge.Internal
 
             // A top-level gauge gets index -1; a nested gauge gets its position in the outer
             // gauge's InnerGauges. If RelatedInnerGauge is not in that list, IndexOf also yields
-            // -1 and the reference reads as pointing at the main gauge.
+            // -1 and the reference reads as pointing at the main gauge. A nested gauge's index
+            // is set through GaugeIndex, so Save writes it.
             if (element.RelatedGauge.OuterGauge == null)
                 GaugeIndexValue = -1; // IMPORTANT: this is what differentiates a Main from a nested one
             else  
-                GaugeIndexValue = element.RelatedGauge.OuterGauge.InnerGauges.IndexOf(element.RelatedGauge.RelatedInnerGauge);
+                GaugeIndex = element.RelatedGauge.OuterGauge.InnerGauges.IndexOf(element.RelatedGauge.RelatedInnerGauge);
 	    }
         
 
