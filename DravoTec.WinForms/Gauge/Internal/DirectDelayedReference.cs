@@ -100,29 +100,30 @@ namespace DravoTec.WinForms.Gauge.Internal
 			base.DoInitialize(descriptor, element);
 
 			// The scale position is taken from the element before the element-specific index, so
-			// it is set even when the element is none of the three kinds below.
-			scaleIndex = GetScaleIndex(element);
+			// it is set even when the element is none of the three kinds below. Both go through
+			// their properties, so Save writes them.
+			ScaleIndex = GetScaleIndex(element);
 
 			// Order matters: the first matching type decides which collection the index is taken
 			// from, and an element matching none leaves index at its prior value.
 			if (element is Strip)
 			{
 				Strip strip = (Strip)(element);
-				this.index = strip.RelatedScale.GetStrips().IndexOfStrip(strip);
+				this.Index = strip.RelatedScale.GetStrips().IndexOfStrip(strip);
 				return;
 			}
 
 			if (element is Section)
 			{
 				Section section = (Section)(element);
-				this.index = section.RelatedScale.Sections.IndexOf(section);
+				this.Index = section.RelatedScale.Sections.IndexOf(section);
 				return;
 			}
 
 			if (element is Indicator)
 			{
 				Indicator indicator = (Indicator)(element);
-				this.index = indicator.RelatedScale.Indicators.IndexOf(indicator);
+				this.Index = indicator.RelatedScale.Indicators.IndexOf(indicator);
 				return;
 			}
 		}
