@@ -19,23 +19,23 @@ namespace IndoorLocator.Util {
         }
 
         public WeakTimer(TimerCallback callback, Object state, int dueTime, int period) {
-            timer = new Timer(OnTimerCallback, state, dueTime, period);
             weakCallback = new WeakReference<TimerCallback>(callback);
+            timer = new Timer(OnTimerCallback, state, dueTime, period);
         }
 
         public WeakTimer(TimerCallback callback, Object state, TimeSpan dueTime, TimeSpan period) {
-            timer = new Timer(OnTimerCallback, state, dueTime, period);
             weakCallback = new WeakReference<TimerCallback>(callback);
+            timer = new Timer(OnTimerCallback, state, dueTime, period);
         }
 
         public WeakTimer(TimerCallback callback, Object state, UInt32 dueTime, UInt32 period) {
-            timer = new Timer(OnTimerCallback, state, dueTime, period);
             weakCallback = new WeakReference<TimerCallback>(callback);
+            timer = new Timer(OnTimerCallback, state, dueTime, period);
         }
 
         public WeakTimer(TimerCallback callback, Object state, Int64 dueTime, Int64 period) {
-            timer = new Timer(OnTimerCallback, state, dueTime, period);
             weakCallback = new WeakReference<TimerCallback>(callback);
+            timer = new Timer(OnTimerCallback, state, dueTime, period);
         }
 
         /// <summary>
