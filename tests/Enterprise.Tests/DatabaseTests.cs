@@ -138,5 +138,37 @@ namespace Enterprise.Tests
             Assert.Equal(0, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DsysConfig WHERE ID = 'DrivingRightsByGroups' AND ParamValue = '1'"));
             Assert.IsType<DBNull>(SqlStandIn.Scalar(db, "SELECT OBJECT_ID('nmModulUserWithoutClassView')"));
         }
+
+        /// <summary>
+        /// A database that the backup program holds locked for its maintenance: opening it shows the wait, which opens
+        /// the database once the backup program releases the lock.
+        /// </summary>
+        [Fact]
+        public void LockedDatabaseOpensOnceTheLockIsReleased()
+        {
+            string db = SqlStandIn.NewDatabase("Locked");
+            using (var dialogs = new DialogGuard())
+            using (Form owner = new Form())
+            using (var backup = new ValsaRa.MekmDsysLogin(SqlStandIn.ConnectionString(db), "MEKMScriptBackup"))
+            {
+                backup.Locked = true;
+                // The user waits; the backup ends a second after the wait shows.
+                DateTime shown = DateTime.MaxValue;
+                dialogs.Answer = f =>
+                {
+                    if (!(f is frmLockedDatabase))
+                        return false;
+                    if (shown == DateTime.MaxValue)
+                        shown = DateTime.Now;
+                    else if (backup.Locked && DateTime.Now - shown > TimeSpan.FromSeconds(1))
+                        backup.Locked = false;
+                    return true;
+                };
+                using (Mekm3Sql database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                    Assert.Equal(db, database.DatabaseName);
+                Assert.NotEqual(DateTime.MaxValue, shown);
+                Assert.Empty(dialogs.Closed);
+            }
+        }
     }
 }
