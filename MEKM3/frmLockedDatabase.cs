@@ -53,8 +53,8 @@ namespace MEKM3 {
 			} catch (DatabaseLockedException) {
 				// Database still locked, try again later.
 			} catch(Exception ex) {
-				frmErrorBox.ShowDialog(this, ErrorNums.DatabaseError, ex.Message, ex);
 				timer1.Stop();
+				frmErrorBox.ShowDialog(this, ErrorNums.DatabaseError, ex.Message, ex);
 				// Setting DialogResult closes the modal dialog, so GetDsysLogin returns null.
 				this.DialogResult =  DialogResult.Cancel;
 			}
