@@ -296,7 +296,8 @@ namespace MEKM3
                     // already present locally are never picked up.
                     if (allowEdit)
                     {
-                        dataAdapter.Fill(dt);
+                        if (dataAdapter.Fill(dt) > 0)
+                            flg = true;
                     }
                     else
                     {

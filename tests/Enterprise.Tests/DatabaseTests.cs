@@ -170,5 +170,35 @@ namespace Enterprise.Tests
                 Assert.Empty(dialogs.Closed);
             }
         }
+
+        /// <summary>
+        /// The module-class rights of the users (a table whose deletions are kept in a delete table): a right that
+        /// another program gives after this one read the table counts as a change since then, and is read in.
+        /// </summary>
+        [Fact]
+        public void UserClassRightsOfAnotherProgramCountAsChange()
+        {
+            string db = SqlStandIn.NewDatabase("UserClass");
+            Guid user = Guid.NewGuid(), taken = Guid.NewGuid(), given = Guid.NewGuid();
+            using (Form owner = new Form())
+            using (Mekm3Sql other = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                // A class given and taken away again, as the user screens do it.
+                other.dsMekm3.nmUserClass.AddnmUserClassRow(user, taken, null, Guid.Empty, new DateTime(2030, 1, 1));
+                other.Update(Mekm3DataSet.UITables.nmUserClass);
+                other.dsMekm3.nmUserClassDeleted.AddnmUserClassDeletedRow(user, taken);
+                other.dsMekm3.nmUserClass.FindByUserIDModulClassID(user, taken).Delete();
+                other.Update(Mekm3DataSet.UITables.nmUserClass);
+                using (Mekm3Sql database = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                {
+                    DateTime read = DateTime.Now;
+                    System.Threading.Thread.Sleep(100);
+                    other.dsMekm3.nmUserClass.AddnmUserClassRow(user, given, null, Guid.Empty, new DateTime(2030, 1, 1));
+                    other.Update(Mekm3DataSet.UITables.nmUserClass);
+                    Assert.True(database.FillUITable(Mekm3DataSet.UITables.nmUserClass, read));
+                    Assert.NotNull(database.dsMekm3.nmUserClass.FindByUserIDModulClassID(user, given));
+                }
+            }
+        }
     }
 }
