@@ -314,7 +314,7 @@ namespace SolreVik {
                 }
 
                 // File, mail and mobile sync forwarding are the only types known here. When
-                // isService is set, file and mail forwarding are refused with a message.
+                // isService is set, all three are refused with a message.
                 switch ((MEKM3.ForwardConnectionTypes)row.HardwareConnection) {
                     case MEKM3.ForwardConnectionTypes.ForwardToFile:
                         if (isService) {
