@@ -493,6 +493,7 @@ namespace EvvaRex
                 var dxState = alarms ? Api2.Data.DxUsersState : null;
 
                 Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                 // The battery is looked up before the other tables are filled, so an unknown id
                 // returns not_found without loading them.
                 DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
@@ -502,7 +503,6 @@ namespace EvvaRex
                 {
                     Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Locations, Globals.NullDate);
                     Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UserGroups, Globals.NullDate);
-                    Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                     if (alarms)
                         Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     if (links)
@@ -532,6 +532,7 @@ namespace EvvaRex
                 var dxState = Api2.Data.DxUsersState;
 
                 Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                 DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
 
                 string lng = ((RestUser)this.Context.CurrentUser).languageCode;
@@ -586,6 +587,7 @@ namespace EvvaRex
                 var dxState = Api2.Data.DxUsersState;
 
                 Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Scopes, Globals.NullDate);
+                Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.Users, Globals.NullDate);
                 DataSetMekm3.UsersRow user = Api2.Data.Database.dsLannezo3.Users.FindByUserID(id);
 
                 string lng = ((RestUser)this.Context.CurrentUser).languageCode;

@@ -219,6 +219,31 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A battery the program added after the API had loaded its users is found, with its alarms.</summary>
+        [Fact]
+        public void Api2FindsABatteryAddedAfterItLoadedTheUsers()
+        {
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
+            {
+                string api = "https://127.0.0.1:" + stand.Api2Port;
+                stand.AddRow("Scopes", new Dictionary<string, object> { ["ScopeID"] = Guid.Empty, ["Name"] = "Root", ["Icon"] = Guid.Empty, ["Parent"] = Guid.Empty, ["Description"] = "" });
+                stand.AddRow("DgRightsScope", new Dictionary<string, object> { ["RightID"] = Guid.NewGuid(), ["IsDefaultRight"] = true, ["Name"] = "Batterien", ["UsersView"] = 1, ["BatteryView"] = 1 });
+                var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                string token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                // The app lists the batteries (which loads the users), then the program adds one at the root.
+                Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/batteries/", token).Item1);
+                Guid battery = Guid.NewGuid();
+                using (var database = new Mekm3Sql(null, SqlStandIn.ConnectionString(stand.Database)))
+                    database.AddNewUser(battery, UserTypes.Battery, Guid.Empty, Guid.Empty, Guid.Empty, 0, null);
+                var found = ApiStand.Send(client, HttpMethod.Get, api + "/batteries/" + battery + "?links=true", token);
+                Assert.Equal(HttpStatusCode.OK, found.Item1);
+                Assert.Contains("\"id\":\"" + battery + "\"", found.Item2);
+                Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/batteries/" + battery + "/alarms", token).Item1);
+                Assert.Empty(stand.Errors);
+            }
+        }
+
         /// <summary>
         /// Tools → "MEKM APP: QR-Code anzeigen" shows the app's pairing code that the API 2 driver of the driver service
         /// stored in the database as a QR code; on a database without it, error 267.
