@@ -252,6 +252,8 @@ namespace EvvaRex
           MEKM3.DataSetMekm3.ModulLinksRow modLink = (MEKM3.DataSetMekm3.ModulLinksRow)generic; // convert to strongly typed
 
           DataSetDg.DgRightsScopeViewRow rightsScope = rights.FindByScopeID(modLink.Scope);
+          if (rightsScope == null)
+            continue;
 
           // Each right may come from a different scope; both must be found somewhere among the
           // module's links.

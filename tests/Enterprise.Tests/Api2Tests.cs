@@ -244,6 +244,36 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A service call of a module that is also linked to an area made after the app's rights were read is refused for want of rights, not answered with an error.</summary>
+        [Fact]
+        public void Api2RefusesAServiceCallOfAModuleInAnAreaWithoutTheAppsRights()
+        {
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
+            {
+                string api = "https://127.0.0.1:" + stand.Api2Port;
+                // The root scope with a default right to view modules and add service calls (but not to view them); a module at the root.
+                Guid modul = Guid.NewGuid(), area = Guid.NewGuid();
+                stand.AddRow("Scopes", new Dictionary<string, object> { ["ScopeID"] = Guid.Empty, ["Name"] = "Root", ["Icon"] = Guid.Empty, ["Parent"] = Guid.Empty, ["Description"] = "" });
+                stand.AddRow("DgRightsScope", new Dictionary<string, object> { ["RightID"] = Guid.NewGuid(), ["IsDefaultRight"] = true, ["Name"] = "Service", ["ModulesView"] = 1, ["ServiceCallCenterAdd"] = 1 });
+                stand.AddRow("Modules", new Dictionary<string, object> { ["ModulID"] = modul, ["Name"] = "Stapler 1", ["Icon"] = Guid.Empty });
+                stand.AddRow("ModulLinks", new Dictionary<string, object> { ["ModulLinkID"] = Guid.NewGuid(), ["ModulID"] = modul, ["ModulGroup"] = Guid.Empty, ["ParentScope"] = Guid.Empty });
+                var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                string token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                ApiStand.Send(client, HttpMethod.Get, api + "/modules/groups", token);
+                // The app reports a service call of the module (the number is the one the database gave it).
+                ApiStand.Send(client, HttpMethod.Post, api + "/servicecall", token, "{\"modulId\":\"" + modul + "\",\"description\":\"Bremse\"}");
+                object nr = SqlStandIn.Scalar(stand.Database, "SELECT Nr FROM DxServiceCall WHERE ModulID = '" + modul + "'");
+                // A new area, and the module linked into it too.
+                stand.AddRow("Scopes", new Dictionary<string, object> { ["ScopeID"] = area, ["Name"] = "Halle 2", ["Icon"] = Guid.Empty, ["Parent"] = Guid.Empty, ["Description"] = "", ["IsScope"] = true });
+                stand.AddRow("ModulLinks", new Dictionary<string, object> { ["ModulLinkID"] = Guid.NewGuid(), ["ModulID"] = modul, ["ModulGroup"] = Guid.Empty, ["ParentScope"] = area });
+                ApiStand.Send(client, HttpMethod.Get, api + "/modules/groups", token);
+                var details = ApiStand.Send(client, HttpMethod.Get, api + "/servicecall/" + nr, token);
+                Assert.Equal(HttpStatusCode.Forbidden, details.Item1);
+                Assert.Contains("no_rights", details.Item2);
+            }
+        }
+
         /// <summary>
         /// Tools → "MEKM APP: QR-Code anzeigen" shows the app's pairing code that the API 2 driver of the driver service
         /// stored in the database as a QR code; on a database without it, error 267.
