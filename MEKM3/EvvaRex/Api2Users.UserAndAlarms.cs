@@ -112,6 +112,7 @@ namespace EvvaRex
                 {
                     Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.Scopes, MEKM3.Globals.NullDate);
                     Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.UI_AlarmProfiles, MEKM3.Globals.NullDate);
+                    Api2.Data.Database.FillUITable(MEKM3.Mekm3DataSet.UITables.nmUserClass, MEKM3.Globals.NullDate);
 
                     var dtScopeRights = ((RestUser)Context.CurrentUser).ActualScopeRights;
                     // A missing rights table, a missing scope row and a zero UsersView all count

@@ -274,6 +274,35 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A user's alarms list the modul class the program gave him, though nothing in the API read the class assignments before.</summary>
+        [Fact]
+        public void Api2UserAlarmsListTheModulClassTheProgramGaveTheUser()
+        {
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
+            {
+                string api = "https://127.0.0.1:" + stand.Api2Port;
+                stand.AddRow("Scopes", new Dictionary<string, object> { ["ScopeID"] = Guid.Empty, ["Name"] = "Root", ["Icon"] = Guid.Empty, ["Parent"] = Guid.Empty, ["Description"] = "" });
+                stand.AddRow("DgRightsScope", new Dictionary<string, object> { ["RightID"] = Guid.NewGuid(), ["IsDefaultRight"] = true, ["Name"] = "Benutzer", ["UsersView"] = 1 });
+                stand.AddRow("DgRightsGlobal", new Dictionary<string, object> { ["RightID"] = Guid.NewGuid(), ["IsDefaultRight"] = true, ["Name"] = "Konfiguration", ["DbConfigEdit"] = 1 });
+                var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                string token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                var added = ApiStand.Send(client, HttpMethod.Post, api + "/settings/modulclasses", token, "{\"name\":\"Stapler\"}");
+                Assert.Equal(HttpStatusCode.OK, added.Item1);
+                Guid modulClass = new Guid(added.Item2.Split(new[] { "\"id\":\"" }, StringSplitOptions.None)[1].Substring(0, 36));
+                // The program gives the user the class.
+                using (var database = new Mekm3Sql(null, SqlStandIn.ConnectionString(stand.Database)))
+                {
+                    database.FillUITable(Mekm3DataSet.UITables.nmUserClass, Globals.NullDate);
+                    database.dsMekm3.nmUserClass.AddnmUserClassRow(stand.UserId, modulClass, null, Guid.Empty, DateTime.Today.AddYears(1));
+                    database.Update(Mekm3DataSet.UITables.nmUserClass);
+                }
+                var alarms = ApiStand.Send(client, HttpMethod.Get, api + "/users/" + stand.UserId + "/alarms", token);
+                Assert.Equal(HttpStatusCode.OK, alarms.Item1);
+                Assert.Contains("\"" + modulClass + "\"", alarms.Item2);
+            }
+        }
+
         /// <summary>
         /// Tools → "MEKM APP: QR-Code anzeigen" shows the app's pairing code that the API 2 driver of the driver service
         /// stored in the database as a QR code; on a database without it, error 267.
