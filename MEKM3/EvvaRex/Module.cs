@@ -94,7 +94,7 @@ namespace EvvaRex
                     var Scope = ActualScopeRights.FindByScopeID(ModulLink.Scope);
                     // Scopes without ModulesView add no rights. They show up only as placeholder
                     // entries built from Language.
-                    if (Scope.ModulesView > 0)
+                    if (Scope?.ModulesView > 0)
                     {
                         done.Add(ModulLink.Scope, true);
                         _rights.AddScopeRight(Scope);

@@ -271,6 +271,8 @@ namespace Enterprise.Tests
                 var details = ApiStand.Send(client, HttpMethod.Get, api + "/servicecall/" + nr, token);
                 Assert.Equal(HttpStatusCode.Forbidden, details.Item1);
                 Assert.Contains("no_rights", details.Item2);
+                // The module itself is shown.
+                Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul, token).Item1);
             }
         }
 
