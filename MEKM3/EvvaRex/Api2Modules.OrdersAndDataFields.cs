@@ -46,7 +46,7 @@ namespace EvvaRex
             foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
             {
                 moduleExists = true;
-                if (rights.FindByScopeID(modLink.Scope).CommcenterView > 0)
+                if (rights.FindByScopeID(modLink.Scope)?.CommcenterView > 0)
                 {
                     rightToView = true;
                     break;
@@ -128,7 +128,7 @@ namespace EvvaRex
             foreach (DataSetMekm3.ModulLinksRow modLink in Api2.Data.Database.dsLannezo3.ModulLinks.Select("ModulID='" + modulId.ToString() + "' AND Deleted=0"))
             {
                 moduleExists = true;
-                if (rights.FindByScopeID(modLink.Scope).CommcenterView > 0)
+                if (rights.FindByScopeID(modLink.Scope)?.CommcenterView > 0)
                 {
                     rightToView = true;
                     break;

@@ -271,8 +271,10 @@ namespace Enterprise.Tests
                 var details = ApiStand.Send(client, HttpMethod.Get, api + "/servicecall/" + nr, token);
                 Assert.Equal(HttpStatusCode.Forbidden, details.Item1);
                 Assert.Contains("no_rights", details.Item2);
-                // The module itself is shown.
+                // The module itself is shown, and its orders refused as well.
                 Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul, token).Item1);
+                Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul + "/orders", token).Item1);
+                Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul + "/orders/1", token).Item1);
             }
         }
 
