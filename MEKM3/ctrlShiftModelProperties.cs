@@ -362,10 +362,6 @@ namespace MEKM3
               DataSetMekm3.ShiftRow r = Database.dsMekm3.Shift.FindByShiftModelIDNr( SelectedShiftModelRow.ID, MekmGuids.GuidShiftNrs[n] );
               if( r != null )
               {
-                if( !Changed )
-                {
-                  if( !DeleteShiftData() ) { return; }
-                }
                 // The user confirms only once, before the first deletion. Answering No stops the
                 // loop and leaves this row and every later one in place.
                 if( !Changed )
@@ -374,6 +370,10 @@ namespace MEKM3
                   {
                     break;
                   }
+                }
+                if( !Changed )
+                {
+                  if( !DeleteShiftData() ) { return; }
                 }
                 r.Delete();
                 Changed = true;

@@ -237,6 +237,57 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A shift model of two shifts whose module has shift statistics, lowered to one shift on its page and the
+        /// removal of the surplus shift declined: both shifts and the statistics stay.
+        /// </summary>
+        [Fact]
+        public void ShiftCountLoweredAndRemovalDeclinedKeepsTheShiftStatistics()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ShiftDecline", out string db);
+                ctrlMainTreeModules modules = main.MainWindow1.MainTreeModule;
+                Call(modules, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Guid modul = modules.SelectedModulRow.ModulID;
+                Field<TabControl>(main.MainWindow1, "tabTrees").SelectedTab = Field<TabPage>(main.MainWindow1, "tabShiftsTree");
+                MainWindowTests.Pump(1500);
+                Call(Field<ctrlMainTreeShifts>(main.MainWindow1, "MainTreeShifts"), "btnNewShiftModel_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                var properties = Field<ctrlShiftModelProperties>(Field<ctrlMainShiftsProp>(main.MainWindow1, "MainShiftsProp"), "ShiftModelProperties");
+                Guid model = properties.SelectedShiftModelRow.ID;
+                modules.SelectedModulRows.ShiftModel = model;
+                ComboBox count = Field<ComboBox>(properties, "icmbShiftCount");
+                count.SelectedIndex = 1;
+                MainWindowTests.Pump(500);
+
+                // A day of the module's log, counted by the statistic worker.
+                DateTime day = new DateTime(2026, 3, 2);
+                StatisticScreenTests.Insert(db, "DxLog", "ModulID", modul, "MemPos", 1, "LogNr", 1L, "LogTime", day.AddHours(6).ToUniversalTime(), "LogAction", (short)LogActions.PowerOn, "Consistent", true);
+                StatisticScreenTests.Insert(db, "DxLog", "ModulID", modul, "MemPos", 2, "LogNr", 2L, "LogTime", day.AddHours(10).ToUniversalTime(), "LogAction", (short)LogActions.PowerOff, "Consistent", true);
+                using (var con = new System.Data.SqlClient.SqlConnection(SqlStandIn.ConnectionString(db)))
+                using (var stat = new ValsaRa.TaldaTia(con))
+                    foreach (ValsaRa.DataSetDstat.ModulesRow m in stat.GetModulesWithNewData())
+                        new ValsaRa.TaldaTiaModul(stat, m, null).Run();
+                Func<object> shiftRows = () => SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM StatLog24 WHERE ShiftNr > 0");
+                object counted = shiftRows();
+                Assert.NotEqual(0, Convert.ToInt32(counted));
+
+                // One shift: the statistics question would be answered Yes, the removal question is closed without Yes.
+                dialogs.Answer = f => f is frmQuestionBox && (f.DialogResult = DialogResult.Yes) == DialogResult.Yes;
+                count.SelectedIndex = 0;
+                MainWindowTests.Pump(500);
+                dialogs.Answer = null;
+                Assert.Equal(1, count.SelectedIndex);
+                Assert.Equal(2, Mekm3Sql.Database.dsMekm3.Shift.Count(r => r.ShiftModelID == model));
+                Assert.Equal(counted, shiftRows());
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void DrivingRightsOfGroupsResolveToModuleUserPairs()
         {
