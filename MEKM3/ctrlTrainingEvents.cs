@@ -1032,12 +1032,18 @@ namespace MEKM3
                 {
                     // Incremental path: only rows changed since SaveMaxTimeStamp within the
                     // current filter range are fetched. Rows flagged Deleted are dropped from
-                    // this batch, and Merge updates or adds the rest by primary key.
+                    // this batch and from the shown table, and Merge updates or adds the rest by
+                    // primary key.
                     using (ValsaRa.DataSetTrainingEvents.TrainingEventsViewDataTable dtCorrections = new ValsaRa.DataSetTrainingEvents.TrainingEventsViewDataTable())
                     {
                         Database.DtrainingEvents.taTrainingEventsView.FillByTimestamp(dtCorrections, scopeSession.SessionID, userSession.SessionID, SaveMaxTimeStamp, FilterStart, FilterEnd);
                         foreach (var UpdateRow in dtCorrections.Select("Deleted='true'"))
                         {
+                            var ShownRow = dtView.FindByTrainingEventID((Guid)UpdateRow["TrainingEventID"]);
+                            if (ShownRow != null)
+                            {
+                                dtView.Rows.Remove(ShownRow);
+                            }
                             dtCorrections.Rows.Remove(UpdateRow);
                         }
                         dtView.Merge(dtCorrections);

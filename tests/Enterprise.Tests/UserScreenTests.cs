@@ -719,5 +719,41 @@ namespace Enterprise.Tests
                 return ask();
             }
         }
+
+        [Fact]
+        public void TrainingEventDeletedElsewhereLeavesTheListOnTheNextRefresh()
+        {
+            OnMainWindow("TrainingDeleted", (main, dialogs, db) =>
+            {
+                dialogs.Answer = LogError;
+                ShowTree(main, "tabUsersTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.GetMainTreeUser;
+                Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvUsers").SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                Field<TabControl>(main.MainWindow1, "tabControlUsers").SelectedTab = Field<TabPage>(main.MainWindow1, "tabUsersEventModul");
+                MainWindowTests.Pump(1000);
+                object events = Field<object>(main.MainWindow1, "ctrlTrainingEvents1");
+                Call(events, "btnNew_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                Form training = Application.OpenForms.OfType<frmTrainingEvent>().Single();
+                Field<TextBox>(training, "txtName").Text = "Staplerschein";
+                Field<ComboBox>(training, "cmbExpirationType").SelectedIndex = Field<ComboBox>(training, "cmbExpirationType").Items.Count - 1;
+                Field<Button>(training, "btnSave").PerformClick();
+                training.Close();
+                Call(events, "RefreshData", true);
+                var view = Field<System.Data.DataTable>(events, "dtView");
+                Assert.Equal(1, view.Rows.Count);
+                // Deleted at another workstation as the list's delete button does it: the notified refresh drops it.
+                using (Form owner = new Form())
+                using (Mekm3Sql other = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                {
+                    other.FillUITable(Mekm3DataSet.UITables.TrainingEvents, Globals.NullDate);
+                    other.dsMekm3.TrainingEvents.Single().Deleted = true;
+                    other.Update(Mekm3DataSet.UITables.TrainingEvents);
+                }
+                Call(events, "RefreshData", false);
+                Assert.Equal(0, view.Rows.Count);
+            });
+        }
     }
 }
