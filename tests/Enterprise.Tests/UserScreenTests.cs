@@ -753,6 +753,9 @@ namespace Enterprise.Tests
                 }
                 Call(events, "RefreshData", false);
                 Assert.Equal(0, view.Rows.Count);
+                // Nor does a full reload (as after the list's own delete button) bring it back.
+                Call(events, "RefreshData", true);
+                Assert.Equal(0, view.Rows.Count);
             });
         }
     }
