@@ -957,6 +957,11 @@ namespace MEKM3
                             ExcelRow++;
                             foreach (DataSetDbAlarmLogView.DbAlarmLogViewRow row in dtAlarmsView.Rows)
                             {
+                                // The worksheet ends at row 1048576.
+                                if (ExcelRow > 1048576)
+                                {
+                                    break;
+                                }
                                 int iCell = 0;
                                 while (iCell < cols.Count)
                                 {
