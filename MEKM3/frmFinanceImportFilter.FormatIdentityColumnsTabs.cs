@@ -201,19 +201,18 @@ namespace MEKM3
 							return ret;
 						}
 
+						values = SplitQuoted(line);
+
 						if ( IgnorDoubleQuotes && Quote.Length>0 )
 						{
-							int i = 0;
-							// Collapses each doubled quote to a single quote before splitting, so
-							// an escaped quote inside a value is not taken as a field boundary by
-							// SplitQuoted.
-							while ( (i = line.IndexOf(Quote+Quote)) >= 0 )
+							// Collapses each doubled quote in a value to a single quote once the
+							// line is split, so an empty quoted field stays empty and an escaped
+							// quote before the closing quote is kept.
+							for ( int i = 0 ; i < values.Length ; i++ )
 							{
-								line = line.Replace(Quote+Quote,Quote);
+								values[i] = values[i].Replace(Quote+Quote,Quote);
 							}
 						}
-						
-						values = SplitQuoted(line);
 
 						if ( !firstLineRead )
 						{
