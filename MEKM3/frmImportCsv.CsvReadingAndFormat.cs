@@ -463,11 +463,12 @@ namespace MEKM3
 				while (sr.Peek() >= 0)
 				{
 					string line = sr.ReadLine();
-					// repeated quotes are "escape sequences for quote" so we remove one sequence
-					if ((IgnorDoubleQuotes) && (Quote.Length > 0))
-						while (line.IndexOf(Quote + Quote) >= 0)
-							line = line.Replace(Quote + Quote, Quote);
 					string[] row = SplitQuoted(line);
+					// repeated quotes are "escape sequences for quote" so we remove one sequence,
+					// in each value once the line is split, so an empty quoted field stays empty
+					if ((IgnorDoubleQuotes) && (Quote.Length > 0))
+						for (int i = 0; i < row.Length; i++)
+							row[i] = row[i].Replace(Quote + Quote, Quote);
 					if (!tableBuilded)
 					{
 						// create table
