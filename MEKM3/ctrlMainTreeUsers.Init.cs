@@ -471,13 +471,15 @@ namespace MEKM3
             foreach(DataSetMekm3.UserGroupsRow row in Database.dsRenvatix.UserGroups)
             {
                 // For each non-scope group, the walk goes up through Parent until it reaches the
-                // nearest scope ancestor. With no such ancestor, ParentScope becomes Guid.Empty.
+                // nearest scope ancestor. With no such ancestor, or when the parents run in a
+                // circle, ParentScope becomes Guid.Empty.
                 if (!row.IsScope)
                 {
                     DataSetMekm3.UserGroupsRow parentRow = Database.dsRenvatix.UserGroups.FindByGroupID(row.Parent);
-                    while (parentRow != null && !parentRow.IsScope)
+                    HashSet<Guid> visited = new HashSet<Guid>();
+                    while (parentRow != null && !parentRow.IsScope && visited.Add(parentRow.GroupID))
                         parentRow = Database.dsRenvatix.UserGroups.FindByGroupID(parentRow.Parent);
-                    Guid newParentScope = parentRow != null ? parentRow.GroupID : Guid.Empty;
+                    Guid newParentScope = parentRow != null && parentRow.IsScope ? parentRow.GroupID : Guid.Empty;
                     if(row.ParentScope != newParentScope)
                     {
                         save = true;

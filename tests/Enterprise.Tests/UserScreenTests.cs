@@ -240,6 +240,42 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void UserGroupsWhoseParentsPointAtEachOtherGetTheirScopesWithoutHanging()
+        {
+            Guid group1 = Guid.Empty, group2 = Guid.Empty;
+            string db = null;
+            OnMainWindow("UserCircle", (main, dialogs, name) =>
+            {
+                db = name;
+                dialogs.Answer = LogError;
+                ShowTree(main, "tabUsersTree");
+                ctrlMainTreeUsers tree = main.MainWindow1.GetMainTreeUser;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvUsers");
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                group1 = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+                tv.SelectSingleNode(Field<TreeNode>(tree, "rootUsers"), true);
+                Call(tree, "btnNewFolder_Click", null, EventArgs.Empty);
+                group2 = ((TreeNodeEx)tv.SelectedNode.Tag).Guid;
+                // The first group dragged into the second here.
+                Call(tree, "tvUsers_DragComplete", tv, new MWControlSuite.RWDragCompleteEventArgs(Find(tv.Nodes, group1), Find(tv.Nodes, group2), DragDropEffects.Move));
+                Assert.Equal(group2, SqlStandIn.Scalar(db, "SELECT Parent FROM UserGroups WHERE GroupID = " + Text(group1)));
+            });
+            // Meanwhile another station moved the second group into the first.
+            SqlStandIn.Scalar(db, "UPDATE UserGroups SET Parent = " + Text(group1) + " WHERE GroupID = " + Text(group2));
+            // A users tree started on that database first sets its groups' scopes.
+            using (Form owner = new Form())
+            using (Mekm3Sql read = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            using (var tree = new ctrlMainTreeUsers())
+            {
+                SetField(tree, "Database", read);
+                var check = System.Threading.Tasks.Task.Run(() => Call(tree, "CheckUserGroupScopes"));
+                Assert.True(check.Wait(20000));
+                Assert.Equal(Guid.Empty, read.dsMekm3.UserGroups.FindByGroupID(group1).ParentScope);
+            }
+        }
+
         /// <summary>A one-page PDF with an interactive form of one text field ("Name").</summary>
         private static byte[] FormPdf()
         {
