@@ -1218,8 +1218,8 @@ namespace RenveTix
                 EnableAllNodes(tvItems.Nodes[0]);
                 return;
             }
-            // Checked against the scopes of the current selection.
-            if (actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(ScopeRight, selectedScopes))
+            // Checked against every scope of the database.
+            if (actualSoftwareUser.IsAdmin || actualSoftwareUser.HasScopeRightForAllScopes(ScopeRight))
             {
                 // Admin oder global alle vorhanden
                 EnableAllNodes(tvItems.Nodes[0]);
