@@ -48,6 +48,7 @@ namespace IxleRia.EvbeZo
         IBindingList bindingList;
         System.Data.DataTable dataTable;
         bool SelectEventLocked;
+        bool listChangedSorting;
         public bool ContextMenueStripEnabled = true;
         ContextMenuStrip ContextMenuStrip1, ContextMenuStripHead;
         public EvbeZo() : base()
@@ -1177,7 +1178,8 @@ namespace IxleRia.EvbeZo
         private void bindingList_ListChanged(object sender, ListChangedEventArgs e)
         {
             // wasSorted is true only when at least one image text column exists. Those grids are
-            // re-sorted after every list change to keep the displayed order.
+            // re-sorted after every list change to keep the displayed order; the change that the
+            // sort itself raises is not sorted again.
             bool wasSorted = false;
             foreach (var column in EvbeZoImageTextBoxColumnCollection)
             {
@@ -1185,12 +1187,14 @@ namespace IxleRia.EvbeZo
                 wasSorted = true;
             }
 
-            if (wasSorted && SortedColumn != null)
+            if (wasSorted && SortedColumn != null && !listChangedSorting)
             {
+                listChangedSorting = true;
                 if (SortOrder == SortOrder.Ascending)
                     Sort(SortedColumn, ListSortDirection.Ascending);
                 else if (SortOrder == SortOrder.Descending)
                     Sort(SortedColumn, ListSortDirection.Descending);
+                listChangedSorting = false;
             }
         }
 
