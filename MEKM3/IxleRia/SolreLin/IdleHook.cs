@@ -64,6 +64,8 @@ namespace IxleRia.SolreLin
         private int hMouseHook = 0;
         //ticks once per second while monitoring
         private static Timer tmrTimeout = new Timer();
+        //the one tick handler on the shared timer, taken over by the latest instance
+        private static EventHandler tmrTimeoutTick;
         //seconds elapsed since the last user activity
         private static int timerCounter = 0;
         /// <summary>
@@ -184,9 +186,11 @@ namespace IxleRia.SolreLin
 
             // This is a Windows Forms timer, so Tick runs on the UI thread. Activity resets the
             // count. The timer stops once the count reaches the threshold, so Start must be called
-            // again to re-arm it.
+            // again to re-arm it. A later instance replaces the handler of an earlier one, so the
+            // shared count still advances once a second.
             tmrTimeout.Interval = 1000;
-            tmrTimeout.Tick += (sender, e) =>
+            tmrTimeout.Tick -= tmrTimeoutTick;
+            tmrTimeoutTick = (sender, e) =>
             {
                 timerCounter += 1;
                 if (timerCounter >= timerCounterTimeoutValue)
@@ -195,6 +199,7 @@ namespace IxleRia.SolreLin
                     OnTimeout();
                 }
             };
+            tmrTimeout.Tick += tmrTimeoutTick;
         }
 
 
