@@ -115,6 +115,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void NumberBoxEditCancelledAfterSetValueReturnsToTheSetValue()
+        {
+            using (var box = new RwNumericUpDown { Maximum = 100 })
+            {
+                box.SaveSetValueBetweenMinMax(40);
+                box.Text = "55";
+                Assert.True(box.IsEdit);
+                box.CancelEdit();
+                Assert.Equal(40, box.Value);
+            }
+        }
+
+        [Fact]
         public void MekmHashRepeatsSha512OverItsHexText()
         {
             byte[] data;

@@ -388,7 +388,7 @@ namespace IxleRia.SolreLin
 		{
 			if (!isEdit)
 			{
-				originalValue = Value;
+				originalValue = newValue;
 			}
 			initFlag = true;
 			base.Value = newValue;
