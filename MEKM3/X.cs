@@ -48,7 +48,7 @@ namespace MEKM3
 			}
 		}
 		/// <summary>
-		/// Unlike the static GetHasGarage, this property does not include type P.
+		/// Like the static GetHasGarage, this property includes type P.
 		/// </summary>
 		public bool HasGarage
 		{
@@ -57,7 +57,8 @@ namespace MEKM3
 				return  hybridType == X.SL1 || 
 						hybridType == X.SL2 || 
 						hybridType == X.SL3 || 
-						hybridType == X.F;
+						hybridType == X.F ||
+						hybridType == X.P;
 			}
 		}
 

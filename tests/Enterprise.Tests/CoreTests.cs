@@ -128,6 +128,14 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void DeviceOfTypePHasAGarageByItsPropertiesAsByTheStaticCheck()
+        {
+            int word = (X.P << 8) + 1;
+            Assert.True(GlobalDeviceProperties.GetHasGarage(word));
+            Assert.True(new GlobalDeviceProperties(word).HasGarage);
+        }
+
+        [Fact]
         public void MekmHashRepeatsSha512OverItsHexText()
         {
             byte[] data;
