@@ -214,6 +214,23 @@ namespace Enterprise.Tests
             }
         }
 
+        // A gradient whose two stops are listed from the higher offset down is painted by offset:
+        // blue at 0.2 on the left, red at 0.8 on the right.
+        [Fact]
+        public void DescendingGradientStopsPaintByOffset()
+        {
+            var template = new SysaVo.WinForms.Internal.Vector.DataTemplate("<Rectangle Width=\"100\" Height=\"10\"><Rectangle.Fill><LinearGradientBrush StartPoint=\"0,0\" EndPoint=\"1,0\">"
+                + "<GradientStop Offset=\"0.8\" Color=\"Red\"/><GradientStop Offset=\"0.2\" Color=\"Blue\"/></LinearGradientBrush></Rectangle.Fill></Rectangle>");
+            using (Bitmap bitmap = new Bitmap(100, 10))
+            {
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                using (GraphicsEx gx = new GraphicsEx(graphics, false))
+                    template.Paint(gx, new RectangleF(0, 0, 100, 10), 1f, 0);
+                Assert.True(bitmap.GetPixel(5, 5).B > bitmap.GetPixel(5, 5).R);
+                Assert.True(bitmap.GetPixel(95, 5).R > bitmap.GetPixel(95, 5).B);
+            }
+        }
+
         // A numeric field sums by default, keeps its type's decimals after a reset, and can be renamed once it left a collection.
         [Fact]
         public void NumericFieldDefaultsAndRenameAfterRemoval()

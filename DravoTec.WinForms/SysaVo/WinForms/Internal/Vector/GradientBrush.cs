@@ -258,9 +258,9 @@ namespace SysaVo.WinForms.Internal.Vector
 			if(baseBlend == null && interpolates != null)
 			{
 				bool ascending = true;
-				// The direction is judged only when there are more than two stops; with one or two
-				// stops the list is always treated as ascending.
-				if(interpolates.Count > 2)
+				// The direction is judged from the first two stops; a single stop is treated as
+				// ascending.
+				if(interpolates.Count > 1)
 					ascending = interpolates[0].Offset < interpolates[1].Offset;
 
 				if(ascending)
@@ -275,12 +275,13 @@ namespace SysaVo.WinForms.Internal.Vector
 				}
 				else
 				{
-					// For a descending list the 1 stop goes in at index 1, after the first stop,
-					// not at the front, and the 0 stop goes at the end.
+					// For a descending list the 1 stop goes at the front and the 0 stop at the end;
+					// the list is then turned round, as GDI+ takes the blend from 0 to 1.
 					if(interpolates[0].Offset != 1f)
-						interpolates.Insert(1, new ColorStop(1f, interpolates[0].Color));
+						interpolates.Insert(0, new ColorStop(1f, interpolates[0].Color));
 					if(interpolates[interpolates.Count - 1].Offset != 0f)
 						interpolates.Add(new ColorStop(0f, interpolates[interpolates.Count - 1].Color));
+					interpolates.Reverse();
 				}
 
 				baseBlend = GetColorBlend(interpolates, isReversed, out startColor, out endColor);
