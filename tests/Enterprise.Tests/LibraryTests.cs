@@ -231,6 +231,29 @@ namespace Enterprise.Tests
             }
         }
 
+        // A culture saved to XML and read back by the reader that looks values up by name keeps its
+        // own number format, not its name as separator and symbol.
+        [Fact]
+        public void CultureReadByNameKeepsItsNumberFormat()
+        {
+            var stream = new MemoryStream();
+            using (var writer = new PersistXmlWrite(stream, CultureInfo.InvariantCulture))
+            {
+                writer.Start(stream, "Style");
+                writer.Write("Culture", new CultureInfo("de-DE"));
+            }
+            Type type = typeof(Chart).Assembly.GetType("SysaVo.WinForms.Internal.XmlPersistReader", true);
+            using (var reader = (PersistTextRead)Activator.CreateInstance(type, new MemoryStream(stream.ToArray()), CultureInfo.InvariantCulture))
+            {
+                reader.Start(stream, "Style");
+                CultureInfo culture = null;
+                Assert.True(reader.Read("Culture", ref culture));
+                NumberFormatInfo own = new CultureInfo("de-DE").NumberFormat;
+                Assert.Equal(own.NumberGroupSeparator, culture.NumberFormat.NumberGroupSeparator);
+                Assert.Equal(own.CurrencyNegativePattern, culture.NumberFormat.CurrencyNegativePattern);
+            }
+        }
+
         // A numeric field sums by default, keeps its type's decimals after a reset, and can be renamed once it left a collection.
         [Fact]
         public void NumericFieldDefaultsAndRenameAfterRemoval()

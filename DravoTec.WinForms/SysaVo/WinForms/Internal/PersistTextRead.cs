@@ -245,21 +245,26 @@ namespace SysaVo.WinForms.Internal
 			{
 				CultureInfo temp = new CultureInfo(strName);
 
-				string numberGroupSeparator = null;
+				// Each value starts from the culture's own, which a value not read leaves in place.
+				string numberGroupSeparator = temp.NumberFormat.NumberGroupSeparator;
 				Read(propertyName, ref numberGroupSeparator);
 
-				int numberNegativePattern = 0;
+				int numberNegativePattern = temp.NumberFormat.NumberNegativePattern;
 				Read(propertyName, ref numberNegativePattern);
 
-				string currencySymbol = null;
+				string currencySymbol = temp.NumberFormat.CurrencySymbol;
 				Read(propertyName, ref currencySymbol);
 
-				int currencyNegativePattern = 0;
+				int currencyNegativePattern = temp.NumberFormat.CurrencyNegativePattern;
 				Read(propertyName, ref currencyNegativePattern);
 
-				temp.NumberFormat.NumberGroupSeparator = numberGroupSeparator;
+				// A reader that looks values up by name gives the culture name again, not the
+				// values written after it; the culture then keeps its own separator and symbol.
+				if (numberGroupSeparator != strName)
+					temp.NumberFormat.NumberGroupSeparator = numberGroupSeparator;
 				temp.NumberFormat.NumberNegativePattern = numberNegativePattern;
-				temp.NumberFormat.CurrencySymbol = currencySymbol;
+				if (currencySymbol != strName)
+					temp.NumberFormat.CurrencySymbol = currencySymbol;
 				temp.NumberFormat.CurrencyNegativePattern = currencyNegativePattern;
 
 				value = temp;
