@@ -347,6 +347,20 @@ namespace Enterprise.Tests
             Assert.Empty(new TextProvider(new StringReader("")));
         }
 
+        // The SQL Server provider takes into its query only a filter on its own fields; a filter on a
+        // field outside them is left to be applied by the caller.
+        [Fact]
+        public void SqlProviderTakesOnlyAFilterOnItsOwnFields()
+        {
+            var amount = new NumericDataField { DataPath = "Amount" };
+            var price = new NumericDataField { DataPath = "Price" };
+            var provider = (SysaVo.WinForms.Data.Internal.IQueryableDataProvider)SqlServerDataProvider.CreateFromDataSource(
+                new System.Data.SqlClient.SqlDataAdapter("select 1 as Amount", (System.Data.SqlClient.SqlConnection)null));
+            var fields = new DataFieldCollection { amount };
+            Assert.True(provider.ApplyItemLevelFiltering(new SysaVo.WinForms.Data.Expressions.TreeFilteringCondition { Tree = new SysaVo.WinForms.Data.Expressions.NumericGreaterThan(amount, 1) }, fields));
+            Assert.False(provider.ApplyItemLevelFiltering(new SysaVo.WinForms.Data.Expressions.TreeFilteringCondition { Tree = new SysaVo.WinForms.Data.Expressions.NumericGreaterThan(price, 1) }, fields));
+        }
+
         // A calculated value starts from its initial value: on a reading of -8 an average of 12 over 4
         // samples moves to 8, and a maximum of -5 stays there.
         [Fact]

@@ -50,8 +50,8 @@ public sealed partial class SqlServerDataProvider :
         IIndexableEnumerable<DataField> fields
         )
     {
-        // The fields are copied into a list before the recursive check. The check itself never
-        // reads them, so only the operand's shape decides the result.
+        // The fields are copied into a list before the recursive check, which accepts a field
+        // reference only when its field is in that list.
         List<DataField> fieldList = new( (IEnumerable<DataField>) fields );
 
         return this.OperandUsesFieldList( operand, fieldList );
@@ -67,16 +67,19 @@ public sealed partial class SqlServerDataProvider :
             return false;
         }
 
-        // An operand with no entry in OperationFormats is a leaf. Field holders and other leaf
-        // operands count as usable, and any other unformattable node makes the whole tree fail.
+        // An operand with no entry in OperationFormats is a leaf. Field holders and leaf operands
+        // count as usable when they hold no field or one in the list, and any other unformattable
+        // node makes the whole tree fail.
         if ( !this.OperationFormats.ContainsKey( operand.ID ) )
         {
             if ( operand is DataFieldHolder )
             {
-                return true;
+                return fields.Contains( ( (DataFieldHolder) operand ).Field );
             }
 
-            return operand is ILeafOperand;
+            ILeafOperand leaf = operand as ILeafOperand;
+
+            return leaf != null && ( leaf.DataField == null || fields.Contains( leaf.DataField ) );
         }
 
         IOperand[] children = operand.Children;
