@@ -342,21 +342,25 @@ namespace ValsaRa
                     defaults.Add(r);
             }
             DataSetDg.DgRightsScopeViewDataTable result = new DataSetDg.DgRightsScopeViewDataTable();
+            // The rows stay detached until every profile is merged: their columns are read only once added.
+            Dictionary<Guid, DataSetDg.DgRightsScopeViewRow> rows = new Dictionary<Guid, DataSetDg.DgRightsScopeViewRow>();
             foreach (Guid scope in GetAllScopeIDs())
-                result.AddDgRightsScopeViewRow(NewScopeRightsRow(result, scope, defaults));
+                rows.Add(scope, NewScopeRightsRow(result, scope, defaults));
             foreach (DataSetDg.DgNmScopeRow nm in taNmScope.GetDataByUserID(UserID))
             {
                 DataSetDg.DgRightsScopeRow profile;
                 if (!profiles.TryGetValue(nm.RightID, out profile))
                     continue;
-                DataSetDg.DgRightsScopeViewRow row = result.FindByScopeID(nm.ScopeID);
-                if (row == null)
+                DataSetDg.DgRightsScopeViewRow row;
+                if (!rows.TryGetValue(nm.ScopeID, out row))
                 {
                     row = NewScopeRightsRow(result, nm.ScopeID, defaults);
-                    result.AddDgRightsScopeViewRow(row);
+                    rows.Add(nm.ScopeID, row);
                 }
                 Merge(row, profile);
             }
+            foreach (DataSetDg.DgRightsScopeViewRow row in rows.Values)
+                result.AddDgRightsScopeViewRow(row);
             result.AcceptChanges();
             return result;
         }

@@ -457,5 +457,43 @@ namespace Enterprise.Tests
                 Assert.Equal(4, tree.GetSelectedCount());
             }
         }
+
+        [Fact]
+        public void ProfileTreeLoadedAgainWithAnAllowedProfileSelectedStillGreysTheScopeWithoutRights()
+        {
+            Guid plant = Guid.NewGuid(), hall = Guid.NewGuid(), profile = Guid.NewGuid(), right = Guid.NewGuid(), userID = Guid.NewGuid();
+            using (Form owner = new Form())
+            using (Mekm3Sql db = new Mekm3Sql(owner, SqlStandIn.ConnectionString(SqlStandIn.NewDatabase("TreeRights"))))
+            {
+                // The hall lies in the plant; the software user may view profiles in the hall only.
+                db.Dg.AddScope(plant, Guid.Empty, "Werk", Guid.Empty);
+                db.Dg.AddScope(hall, plant, "Halle", Guid.Empty);
+                db.Dg.AddScopeRight(right, "Halle");
+                db.Dg.UpdateScopeRight(right, "ProfilesView", "1");
+                db.Dg.AddNmScope(userID, right, hall);
+                ValsaRa.SoftwareUser user = ValsaRa.SoftwareUser.GetSoftwareUser(db.Dg, "Meier", "", null, userID, Guid.Empty, true);
+                var ds = new RenveTix.DataSetProfiles();
+                ds.Groups.AddGroupsRow(plant, "Werk", Guid.Empty, Guid.Empty, Guid.Empty, true);
+                ds.Groups.AddGroupsRow(hall, "Halle", Guid.Empty, plant, plant, true);
+                ds.Elements.AddElementsRow(Guid.Empty, profile, Guid.Empty, Guid.Empty, Guid.Empty, "Profil", Guid.Empty, hall, hall, true);
+                try
+                {
+                    using (var tree = new RenveTix.UniversalTreeView { UniversalTreeViewType = RenveTix.UniversalTreeView.UniversalTreeViewTypes.Profile })
+                    {
+                        tree.LoadTreeView("tvProfiles", null, db.Icons, ds.Groups, ds.Elements, user);
+                        Assert.Equal(System.Drawing.SystemColors.GrayText, tree.tv.Nodes.Find("R:" + plant, true).Single().ForeColor);
+                        // The hall's profile selected, the tree is loaded again: the plant stays without rights.
+                        tree.SelectNodes(new[] { "X:" + profile });
+                        tree.LoadTreeView("tvProfiles", null, db.Icons, ds.Groups, ds.Elements, user);
+                        Assert.Equal(System.Drawing.SystemColors.GrayText, tree.tv.Nodes.Find("R:" + plant, true).Single().ForeColor);
+                        Assert.NotEqual(System.Drawing.SystemColors.GrayText, tree.tv.Nodes.Find("R:" + hall, true).Single().ForeColor);
+                    }
+                }
+                finally
+                {
+                    ValsaRa.SoftwareUser.ClearActualSoftwareUser();
+                }
+            }
+        }
     }
 }
