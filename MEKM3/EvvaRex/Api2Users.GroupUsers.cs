@@ -232,7 +232,7 @@ namespace EvvaRex
           // The view's filter and sort are global state; they are set again on each call because
           // other callers may change them.
           Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = DefaultUserRowFilter;
-          Api2.Data.Database.dsLannezo3.Users.DefaultView.Sort = "Name ASC";
+          Api2.Data.Database.dsLannezo3.Users.DefaultView.Sort = "Lastname ASC";
 
           if (flag)
           {
@@ -247,7 +247,8 @@ namespace EvvaRex
                   list.Add(u);
               }
             }
-            // Sorted again by the User name, because the view sort is on the row's Name column.
+            // Sorted again by the User name, because the view sort is on the row's encrypted
+            // Lastname column.
             return list.OrderBy(user => user.name).ToList();
           }
           else
@@ -290,7 +291,7 @@ namespace EvvaRex
             Api2.Data.UpdateUserGroups();
 
           Api2.Data.Database.dsLannezo3.Users.DefaultView.RowFilter = DefaultUserRowFilter;
-          Api2.Data.Database.dsLannezo3.Users.DefaultView.Sort = "Name ASC";
+          Api2.Data.Database.dsLannezo3.Users.DefaultView.Sort = "Lastname ASC";
 
           if (flag)
           {
