@@ -82,9 +82,11 @@ namespace EvvaRex {
 						var ancestor = g;
 
 						if (subpath) {
-							// Walks up until it reaches the requested group or the top; reaching
-							// the top leaves Parent unequal to gid, so the group is skipped.
-							while (ancestor.Parent != Guid.Empty && ancestor.Parent != gid.Value)
+							// Walks up until it reaches the requested group, the top or a group met
+							// before (parents in a circle); the last two leave Parent unequal to
+							// gid, so the group is skipped.
+							var visited = new HashSet<Guid>();
+							while (ancestor.Parent != Guid.Empty && ancestor.Parent != gid.Value && visited.Add(ancestor.GroupID))
 								ancestor = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(ancestor.Parent);
 						}
 
