@@ -314,16 +314,17 @@ namespace EvvaRex
                 {
                   MEKM3.DataSetMekm3.UserGroupsRow userGroup = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(link.UserGroup);
                   List<Guid> md3 = new List<Guid>();
-                  // Walks up the parents until the root or the requested group is reached;
-                  // FindByGroupID must find every parent or userGroup becomes null.
-                  while ((userGroup.Parent != Guid.Empty) && (userGroup.Parent != groupId))
+                  // Walks up the parents until the root, the requested group or a group met
+                  // before (parents in a circle) is reached; FindByGroupID must find every parent
+                  // or userGroup becomes null.
+                  while ((userGroup.Parent != Guid.Empty) && (userGroup.Parent != groupId) && !md3.Contains(userGroup.GroupID))
                   {
                     md3.Add(userGroup.GroupID);
                     userGroup = Api2.Data.Database.dsLannezo3.UserGroups.FindByGroupID(userGroup.Parent);
                   }
-                  // Reaching the root means the group is not under groupId, so the whole path is
-                  // cached as outside and the link is skipped.
-                  if (userGroup.Parent == Guid.Empty)
+                  // Reaching the root or a circle means the group is not under groupId, so the
+                  // whole path is cached as outside and the link is skipped.
+                  if (userGroup.Parent != groupId)
                   {
                     foreach (Guid gid in md3)
                       md[gid] = null;

@@ -307,6 +307,31 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A group's subgroups and users are answered, not hung over, when two of its subgroups' parents point at each other.</summary>
+        [Fact]
+        public void Api2ListsAGroupWhoseSubgroupsParentsPointAtEachOther()
+        {
+            using (var stand = new ApiStand())
+            using (var client = ApiStand.Client())
+            {
+                string api = "https://127.0.0.1:" + stand.Api2Port;
+                stand.AddRow("Scopes", new Dictionary<string, object> { ["ScopeID"] = Guid.Empty, ["Name"] = "Root", ["Icon"] = Guid.Empty, ["Parent"] = Guid.Empty, ["Description"] = "" });
+                stand.AddRow("DgRightsScope", new Dictionary<string, object> { ["RightID"] = Guid.NewGuid(), ["IsDefaultRight"] = true, ["Name"] = "Benutzer", ["UsersView"] = 1, ["UsersAdd"] = 1, ["UsersMove"] = 1 });
+                var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                string token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                // The app makes a group with two subgroups and links its user into the first.
+                Func<string, string> add = url => ApiStand.Send(client, HttpMethod.Post, api + url, token, "{}").Item2.Split(new[] { "\"id\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                string group = add("/users/groups"), first = add("/users/groups/" + group + "/subgroups"), second = add("/users/groups/" + group + "/subgroups");
+                Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, new HttpMethod("PATCH"), api + "/users/groups/" + first + "/links/add", token, "\"" + stand.UserId + "\"").Item1);
+                // Two stations at once move the first subgroup into the second and the second into the first.
+                SqlStandIn.Scalar(stand.Database, "UPDATE UserGroups SET Parent = '" + second + "' WHERE GroupID = '" + first + "'");
+                SqlStandIn.Scalar(stand.Database, "UPDATE UserGroups SET Parent = '" + first + "' WHERE GroupID = '" + second + "'");
+                // Both lists of the group answer within the client's timeout.
+                foreach (string list in new[] { "/subgroups?sub=true", "/users?sub=true" })
+                    Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/users/groups/" + group + list, token).Item1);
+            }
+        }
+
         /// <summary>
         /// Tools → "MEKM APP: QR-Code anzeigen" shows the app's pairing code that the API 2 driver of the driver service
         /// stored in the database as a QR code; on a database without it, error 267.
