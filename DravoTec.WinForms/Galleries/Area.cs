@@ -452,6 +452,12 @@ namespace DravoTec.WinForms.Galleries
 			Area.GetSegmentDepthRange(pm.m_engine3D, ref items[start], out nearZ, out farZ);
 			int count;
 			ClipPoint[] clipPoints = Area.GetClipPoints(attr.bounds, items, start, end, ClippingMember.YValues, nearZ, farZ, pm.m_pointSign, out count);
+			// Nothing is drawn for a segment lying wholly outside the bounds, which yields no
+			// points.
+			if (count == 0)
+			{
+				return;
+			}
 			// The baseline height is taken from the first item and used as a flat floor for the
 			// whole segment.
 			int fromY = items[start].yFromValuePixel;
@@ -582,9 +588,9 @@ namespace DravoTec.WinForms.Galleries
 			{
 				Rectangle clippedBounds = segment.GetBounds();
 				bool intersects = bounds.IntersectsWith(clippedBounds);
-				// Returns null with count 0 only when the clipped box lies entirely beyond both
-				// the left and the right side at once.
-				if (!intersects && clippedBounds.Right < bounds.Left && clippedBounds.Left > bounds.Right)
+				// Returns null with count 0 only when the clipped box lies entirely beyond the
+				// left or the right side.
+				if (!intersects && (clippedBounds.Right < bounds.Left || clippedBounds.Left > bounds.Right))
 				{
 					count = 0;
 					return null;
