@@ -152,6 +152,7 @@ namespace DravoTec.WinForms.Galleries {
         [EditorBrowsable(EditorBrowsableState.Never)]
         public void ResetTemplate() {
             this._template = this.pm.Reset<VectorCurveValue>(1, (VectorCurveValue)VectorCurveTemplate.CurveDefault);
+            this._dataTemplate = null;
             this.SetRepaintFlags();
         }
 
@@ -225,8 +226,8 @@ namespace DravoTec.WinForms.Galleries {
 				// falls back to plain GDI.
 				if ((VectorCurveTemplate)this._template == default(VectorCurveTemplate)) return null;
 				if (string.IsNullOrEmpty(this._template.Template)) return null;
-				// The parsed template is cached. The Template setter and the area preset switch
-				// clear it so that it gets rebuilt.
+				// The parsed template is cached. The Template setter, ResetTemplate and the area
+				// preset switch clear it so that it gets rebuilt.
 				if (this._dataTemplate == null) {
 					this._dataTemplate = new VectorDataTemplate(this._template.Template, new VectorResourceKeyParser(TemplateBinder.ResourceKeyParser));
 				}
