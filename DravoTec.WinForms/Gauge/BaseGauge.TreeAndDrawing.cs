@@ -256,13 +256,6 @@ namespace DravoTec.WinForms.Gauge
 					this.Tree.Paint(ixGraphicsEx);
 					this.Tree.RenderLayers(ixGraphicsEx, bitmap, layerType);
 					ixGraphicsEx.CurrentHost = null;
-					// The caller's Graphics is swapped back only for the blit, then the bitmap
-					// Graphics is restored so the after-paint hook and the caption still draw into
-					// the bitmap.
-					ixGraphicsEx.Graphics = callerGraphics;
-					if (bitmap != null)
-						graphicsEx.DrawImage(bitmap, region, region.X, region.Y, region.Width, region.Height, GraphicsUnit.Pixel, null);
-					ixGraphicsEx.Graphics = bitmapGraphics;
 				}
 				if (customPaintAfter != null)
 					customPaintAfter(this, args);
@@ -273,6 +266,9 @@ namespace DravoTec.WinForms.Gauge
 			graphicsEx.Graphics = callerGraphics;
 			if (bitmap != null)
 			{
+				// The bitmap is copied to the caller's Graphics only now, so what the after-paint
+				// hook, the caption and the painter drew into it shows too.
+				graphicsEx.DrawImage(bitmap, region, region.X, region.Y, region.Width, region.Height, GraphicsUnit.Pixel, null);
 				if (graphicsEx != ixGraphicsEx)
 					((IDisposable) ixGraphicsEx).Dispose();
 				bitmap.Dispose();
