@@ -285,10 +285,9 @@ namespace DravoTec.WinForms.Gauge
 
 			foreach (StripSegment segment in segments)
 			{
-				// This pass stops at the first segment that fails IsValid(), where the first pass only
-				// skips it.
+				// Like the first pass, this one skips a segment that fails IsValid().
 				if (!segment.IsValid())
-					break;
+					continue;
 
 				LabelHitZoneTarget target = (LabelHitZoneTarget)segment.GetTarget();
 
